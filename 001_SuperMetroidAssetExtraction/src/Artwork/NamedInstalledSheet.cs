@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Immutable;
+using SuperMetroid.AssetExtraction.Frontend;
+using SuperMetroid.Core;
+
+namespace SuperMetroid.AssetExtraction.Artwork;
+
+/// <summary>An installed base sheet under the name the renderer records for it.</summary>
+internal sealed record NamedInstalledSheet(string Name, InstalledSheet Sheet) : IStateGraphNode;
+
+/// <summary>An on-screen sheet under its source.</summary>
+internal sealed record NamedScreenPicture<TSource>(string Name, Func<TSource, ScreenPictureSubject> Picture) : IStateGraphNode;
+
+/// <summary>An on-screen sheet as it was reached: its picture, and every name it went under.</summary>
+internal sealed record NamedSheetPicture(SheetPicture Picture, List<string> Names) : IStateGraphNode;

@@ -1,0 +1,9 @@
+using System.Text.Json;
+using SuperMetroid.Core.Assets;
+
+namespace SuperMetroid.AssetExtraction.Artwork;
+
+/// <summary>
+/// A picture shade together with the colours it is checked against.
+/// </summary>
+internal sealed record ShadeColours(PictureShade Shade, RgbColor[] Colours);

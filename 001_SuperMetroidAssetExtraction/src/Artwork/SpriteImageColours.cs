@@ -1,0 +1,27 @@
+namespace SuperMetroid.AssetExtraction.Artwork;
+
+/// <summary>
+/// Distinguishes the colours a sprite image's pixel indices refer to.
+/// </summary>
+public enum SpriteImageColours
+{
+   /// <summary>
+   /// The sprite's own colours.
+   /// </summary>
+   Sprite,
+
+   /// <summary>
+   /// The background's colours.
+   /// </summary>
+   Background,
+
+   /// <summary>
+   /// The two-bits-per-pixel background's colours.
+   /// </summary>
+   TwoBppBackground,
+
+   /// <summary>
+   /// The full palette.
+   /// </summary>
+   FullPalette,
+}

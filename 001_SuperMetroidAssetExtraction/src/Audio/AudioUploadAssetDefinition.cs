@@ -1,0 +1,21 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Audio;
+
+namespace SuperMetroid.AssetExtraction.Audio;
+
+public sealed record AudioUploadAssetDefinition(
+    AudioBank AudioSet,
+    MusicDataSet? DataSet,
+    int SnesAddress,
+    int DataIndex,
+    string Name)
+{
+    /// <summary>
+    /// Redeclaring the property makes every construction check DataIndex against the byte range, 0
+    /// to 255.
+    /// </summary>
+    public int DataIndex { get; init; } = Ensure.BetweenInclusive(
+        minInclusive: byte.MinValue,
+        maxInclusive: byte.MaxValue,
+        value: DataIndex);
+}

@@ -1,0 +1,24 @@
+using System.Collections.Frozen;
+using SuperMetroid.Core.Audio;
+using SuperMetroid.Core.World.RoomStates;
+
+namespace SuperMetroid.AssetExtraction.Audio;
+
+// The room state each listed effect is rendered in.
+internal static class SoundEffectRoomStateDefinitions
+{
+    /// <summary>
+    /// Entries are set through the indexer, so a repeated key would keep the later value rather
+    /// than throw. Several effects can share one room state.
+    /// </summary>
+    internal static readonly FrozenDictionary<SoundEffectId, RoomStateSettings> PlayedIn =
+        new Dictionary<SoundEffectId, RoomStateSettings>
+        {
+            [EnemySound.PhantoonBoom] = WreckedShipRoomStateDefinitions.PhantoonDefault,
+            [EnemySound.PhantoonClaw] = WreckedShipRoomStateDefinitions.PhantoonDefault,
+            [EnemySound.PhantoonFlame] = WreckedShipRoomStateDefinitions.PhantoonDefault,
+            [EnemySound.KraidFist] = NorfairRoomStateDefinitions.CrocomireDefault,
+            [EnemySound.KraidSpit] = NorfairRoomStateDefinitions.CrocomireDefault,
+            [EnemySound.SporeSpawnBlast] = BrinstarRoomStateDefinitions.SporeSpawnDefault,
+        }.ToFrozenDictionary();
+}

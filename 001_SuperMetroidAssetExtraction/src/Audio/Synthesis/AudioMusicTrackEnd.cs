@@ -1,0 +1,6 @@
+namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
+
+/// <summary>
+/// Carries no data, so it serializes as only its discriminator, "end".
+/// </summary>
+public sealed record AudioMusicTrackEnd : AudioMusicTrackInstructionMetadata;

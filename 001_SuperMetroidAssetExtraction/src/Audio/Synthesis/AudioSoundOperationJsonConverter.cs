@@ -1,0 +1,16 @@
+#nullable enable
+using System.Text.Json;
+using SuperMetroid.Core;
+
+namespace SuperMetroid.AssetExtraction.Audio.Synthesis
+{
+    /// <summary>
+    /// Takes its names from AudioSoundOperationKeys.Installed, so JSON names change there.
+    /// </summary>
+    internal sealed class AudioSoundOperationJsonConverter : InstalledKeyJsonConverter<AudioSoundOperation>
+    {
+        public AudioSoundOperationJsonConverter() : base(AudioSoundOperationKeys.Installed)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using SuperMetroid.AssetExtraction.Artwork;
+using SuperMetroid.Core;
+
+namespace SuperMetroid.AssetExtraction.Bosses;
+
+// Value cell plus its CHR bytes.
+internal sealed record BossBodyPaintedCell(
+    int Column,
+    int Row,
+    BackgroundTile Tile,
+    ReadOnlyMemory<byte> Character);

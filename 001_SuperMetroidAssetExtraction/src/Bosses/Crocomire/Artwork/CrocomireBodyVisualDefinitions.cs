@@ -1,0 +1,10 @@
+namespace SuperMetroid.AssetExtraction.Bosses.Crocomire.Artwork;
+
+/////<summary>The number of Crocomire's body frames.</summary>
+internal static class CrocomireBodyVisualDefinitions
+{
+	/// <summary>
+	/// A const, so callers take the value in when they are compiled.
+	/// </summary>
+	internal const int BodyFrameCount = 50;
+}

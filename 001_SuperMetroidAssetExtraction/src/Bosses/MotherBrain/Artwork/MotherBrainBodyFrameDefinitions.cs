@@ -1,0 +1,18 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Compression;
+using SuperMetroid.Core.Game;
+using SuperMetroid.Core.Rom;
+using SuperMetroid.AssetExtraction.Tilesets;
+using System.Collections.Immutable;
+using System.Collections.Concurrent;
+using SuperMetroidTile = SuperMetroid.Core.Assets.SuperMetroidTile;
+
+namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
+
+static class MotherBrainBodyFrameDefinitions
+{
+    /// <summary>
+    /// Number of body frames; as a const, its value is built into each place that uses it.
+    /// </summary>
+    internal const int FrameCount = 16;
+}

@@ -1,0 +1,13 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Assets;
+
+namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
+
+/// <summary>One data-provided retail death-fade palette frame.</summary>
+[StateGraph]
+internal sealed partial record MotherBrainDeathFadeStage(
+    [StateField]
+    RgbColor[] Body,
+    [StateField]
+    RgbColor[] Legs)
+    : IStateGraphNode;

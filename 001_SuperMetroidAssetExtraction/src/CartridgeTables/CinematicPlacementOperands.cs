@@ -1,0 +1,9 @@
+namespace SuperMetroid.AssetExtraction.CartridgeTables;
+
+internal static class CinematicPlacementOperands
+{
+    /// <summary>
+    /// In the first two destruction entries the operands differ by this, e.g. 0xBF29 - 0xBF23 = 6.
+    /// </summary>
+    internal const int Distance = 6;
+}

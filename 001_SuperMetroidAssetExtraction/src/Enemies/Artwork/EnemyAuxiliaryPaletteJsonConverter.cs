@@ -1,0 +1,8 @@
+using SuperMetroid.Core;
+
+namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
+
+/// <summary>
+/// Uses the names installed in EnemyAuxiliaryPaletteKeys as the JSON text for each palette.
+/// </summary>
+internal sealed class EnemyAuxiliaryPaletteJsonConverter() : InstalledKeyJsonConverter<EnemyAuxiliaryPalette>(EnemyAuxiliaryPaletteKeys.Installed);

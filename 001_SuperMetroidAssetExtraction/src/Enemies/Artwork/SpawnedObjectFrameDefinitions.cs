@@ -1,0 +1,463 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Enemies;
+using SuperMetroid.Core.Enemies.EffectActors;
+using SuperMetroid.Core.Enemies.Projectiles;
+
+namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
+
+/// <summary>
+/// Lookup tables that tie enemies, shared sprite sheets and common routines to the projectile
+/// frames and room effect actors whose artwork is exported with them. Static field and property
+/// initializers run in textual order, so every array must stay declared above the dictionaries and
+/// list that read it. If an array were moved below them, the tables would capture null when the
+/// type initializes.
+/// </summary>
+internal static class SpawnedObjectFrameDefinitions
+{
+    /// <summary>
+    /// Same four frames as BotwoonSharedProjectiles, but a separate array instance, so changing one
+    /// list does not change the other.
+    /// </summary>
+    private static readonly EnemyProjectileFrameId[] BotwoonProjectiles =
+    [
+        EnemyProjectileFrameId.BotwoonSpikeBullet,
+        EnemyProjectileFrameId.BotwoonBubbleBullet,
+        EnemyProjectileFrameId.BotwoonPoison,
+        EnemyProjectileFrameId.BotwoonSpit,
+    ];
+
+    /// <summary>
+    /// Same two actors as BotwoonSharedEffectActors, held in its own array.
+    /// </summary>
+    private static readonly RoomEffectActorKind[] BotwoonEffectActors =
+    [
+        RoomEffectActorKind.BotwoonTentacle,
+        RoomEffectActorKind.BotwoonTentacleClaw,
+    ];
+
+    /// <summary>
+    /// Each single-entry pair below matches a *Shared pair further down by content only; the two
+    /// are kept in step by hand.
+    /// </summary>
+    private static readonly EnemyProjectileFrameId[] CrocomireProjectiles = [EnemyProjectileFrameId.CrocomireSpit];
+    private static readonly RoomEffectActorKind[] CrocomireEffectActors = [RoomEffectActorKind.FallingGroundedStalactite];
+
+    private static readonly EnemyProjectileFrameId[] FakeKraidProjectiles = [EnemyProjectileFrameId.FakeKraidNail];
+    private static readonly RoomEffectActorKind[] FakeKraidEffectActors = [RoomEffectActorKind.FakeKraid];
+
+    /// <summary>
+    /// Built once at type initialization from the enum's declared values rather than listed.
+    /// Enum.GetValues returns members in order of their underlying value, so the inclusive range
+    /// PhantoonFire1..PhantoonFire16 picks up every member whose value lies between the two bounds,
+    /// even one that is not named PhantoonFire. If the sixteen members are declared with
+    /// consecutive values, this yields 16 entries, the same as the explicit
+    /// PhantoonSharedProjectiles list. If PhantoonFire1 had a higher value than PhantoonFire16, the
+    /// result would be empty.
+    /// </summary>
+    private static readonly EnemyProjectileFrameId[] PhantoonProjectiles = Enum.GetValues<EnemyProjectileFrameId>().Where(static value => value >= EnemyProjectileFrameId.PhantoonFire1 && value <= EnemyProjectileFrameId.PhantoonFire16).ToArray();
+    private static readonly RoomEffectActorKind[] PhantoonEffectActors = [RoomEffectActorKind.FleasBehaviour];
+
+    private static readonly EnemyProjectileFrameId[] SporeSpawnProjectiles = [EnemyProjectileFrameId.SporeSpawnSpores];
+    private static readonly RoomEffectActorKind[] SporeSpawnEffectActors = [RoomEffectActorKind.FallenPlants];
+
+    /// <summary>
+    /// &amp;&amp; binds tighter than ||, so this filter accepts three alternatives: the inclusive
+    /// range TorizoOrbHorizontal18..TorizoOrbTiltedUp68, the inclusive range
+    /// TorizoGreenOrb..TorizoOrbTransitionRed12, or TorizoEyebeamSpark alone. Both ranges follow
+    /// the enum's underlying values, not the order of names here. Members added between the bounds
+    /// join the list, and members added outside them do not. The result is sorted by value and can
+    /// include frames that TorizoSharedProjectiles does not list.
+    /// </summary>
+    private static readonly EnemyProjectileFrameId[] TorizoProjectiles = Enum.GetValues<EnemyProjectileFrameId>().Where(static value => value >= EnemyProjectileFrameId.TorizoOrbHorizontal18 && value <= EnemyProjectileFrameId.TorizoOrbTiltedUp68 || value >= EnemyProjectileFrameId.TorizoGreenOrb && value <= EnemyProjectileFrameId.TorizoOrbTransitionRed12 || value == EnemyProjectileFrameId.TorizoEyebeamSpark).ToArray();
+    /// <summary>
+    /// Unlike TorizoSharedEffectActors, this pair also carries DeadTorizo.
+    /// </summary>
+    private static readonly RoomEffectActorKind[] TorizoEffectActors = [RoomEffectActorKind.ChozoBallPieces, RoomEffectActorKind.DeadTorizo];
+
+    private static readonly EnemyProjectileFrameId[] AlcoonProjectiles = [EnemyProjectileFrameId.AcidicBlob];
+    private static readonly RoomEffectActorKind[] AlcoonEffectActors = [RoomEffectActorKind.MetalSeedsMothwave];
+
+    private static readonly EnemyProjectileFrameId[] CacatacProjectiles = [EnemyProjectileFrameId.PlasmaFireball];
+    private static readonly RoomEffectActorKind[] CacatacEffectActors = [RoomEffectActorKind.SwintingFireflea];
+
+    private static readonly EnemyProjectileFrameId[] DragonProjectiles = [EnemyProjectileFrameId.DragonFireball];
+    private static readonly RoomEffectActorKind[] DragonEffectActors = [RoomEffectActorKind.FallingItemsSalvation];
+
+    private static readonly EnemyProjectileFrameId[] FuneNamiheProjectiles = [EnemyProjectileFrameId.FuneSpitballHorizontal];
+    private static readonly RoomEffectActorKind[] FuneNamiheEffectActors = [RoomEffectActorKind.FuneBehaviour];
+
+    private static readonly EnemyProjectileFrameId[] KagoProjectiles = [EnemyProjectileFrameId.Leg];
+    private static readonly RoomEffectActorKind[] KagoEffectActors = [RoomEffectActorKind.KagoGenerator];
+
+    private static readonly EnemyProjectileFrameId[] KiHunterProjectiles = [EnemyProjectileFrameId.KiHunterFire];
+    private static readonly RoomEffectActorKind[] KiHunterEffectActors = [RoomEffectActorKind.KraidIntroEntryPlatformHorizontal];
+
+    private static readonly EnemyProjectileFrameId[] MagdolliteProjectiles = [EnemyProjectileFrameId.Magmaball];
+    private static readonly RoomEffectActorKind[] MagdolliteEffectActors = [RoomEffectActorKind.FaunaStem];
+
+    private static readonly EnemyProjectileFrameId[] MetareeProjectiles = [EnemyProjectileFrameId.MetareeMucus];
+    private static readonly RoomEffectActorKind[] MetareeEffectActors = [RoomEffectActorKind.LandmineTile];
+
+    private static readonly EnemyProjectileFrameId[] MetroidProjectiles = [EnemyProjectileFrameId.MetroidDeath1];
+    private static readonly RoomEffectActorKind[] MetroidEffectActors = [RoomEffectActorKind.MetroidGrass];
+
+    private static readonly EnemyProjectileFrameId[] NuclearWaffleProjectiles = [EnemyProjectileFrameId.NuclearWaffleSucker];
+    private static readonly RoomEffectActorKind[] NuclearWaffleEffectActors = [RoomEffectActorKind.MetroidBlahbloo];
+
+    private static readonly EnemyProjectileFrameId[] PolypProjectiles = [EnemyProjectileFrameId.PolypPullySpits];
+    private static readonly RoomEffectActorKind[] PolypEffectActors = [RoomEffectActorKind.FallingHotSand];
+
+    private static readonly EnemyProjectileFrameId[] PowampProjectiles = [EnemyProjectileFrameId.PowampFire];
+    private static readonly RoomEffectActorKind[] PowampEffectActors = [RoomEffectActorKind.HeatedGraphitePiece];
+
+    private static readonly EnemyProjectileFrameId[] SkreeProjectiles = [EnemyProjectileFrameId.SkreeBullet];
+    private static readonly RoomEffectActorKind[] SkreeEffectActors = [RoomEffectActorKind.SkreeTubeBlocksInFrontOfTube];
+
+    private static readonly EnemyProjectileFrameId[] NinjaSpacePirateProjectiles = [EnemyProjectileFrameId.ShotNinjaPirate];
+    private static readonly RoomEffectActorKind[] NinjaSpacePirateEffectActors = [RoomEffectActorKind.SpawnSpaceJump];
+
+    private static readonly EnemyProjectileFrameId[] SparkProjectiles = [EnemyProjectileFrameId.SparkOrb];
+    private static readonly RoomEffectActorKind[] SparkEffectActors = [RoomEffectActorKind.SpeedboosterTile];
+
+    private static readonly EnemyProjectileFrameId[] YappingMawProjectiles = [EnemyProjectileFrameId.YappingMawsHuhLaser];
+    private static readonly RoomEffectActorKind[] YappingMawEffectActors = [RoomEffectActorKind.VertSwingingPlatform];
+
+    private static readonly EnemyProjectileFrameId[] CeresElevatorDoorSharedProjectiles = [EnemyProjectileFrameId.CeresFunnelAlarmWithFlashingRedLight];
+    private static readonly RoomEffectActorKind[] CeresElevatorDoorSharedEffectActors = [RoomEffectActorKind.DoorfallingElevator];
+
+    private static readonly EnemyProjectileFrameId[] CeresSteamSharedProjectiles = [EnemyProjectileFrameId.BlueSteamFast, EnemyProjectileFrameId.BlueSteamMedium, EnemyProjectileFrameId.BlueSteamSlow];
+    private static readonly RoomEffectActorKind[] CeresSteamSharedEffectActors = [RoomEffectActorKind.CeresGlassCeilingSection];
+
+    private static readonly EnemyProjectileFrameId[] TourianEntranceStatueSharedProjectiles = [EnemyProjectileFrameId.TourianStatueGreenLightning];
+    private static readonly RoomEffectActorKind[] TourianEntranceStatueSharedEffectActors = [RoomEffectActorKind.TourianEntranceStatue];
+
+    private static readonly EnemyProjectileFrameId[] BotwoonSharedProjectiles = [EnemyProjectileFrameId.BotwoonSpikeBullet, EnemyProjectileFrameId.BotwoonBubbleBullet, EnemyProjectileFrameId.BotwoonPoison, EnemyProjectileFrameId.BotwoonSpit];
+    private static readonly RoomEffectActorKind[] BotwoonSharedEffectActors = [RoomEffectActorKind.BotwoonTentacle, RoomEffectActorKind.BotwoonTentacleClaw];
+
+    private static readonly EnemyProjectileFrameId[] CrocomireSharedProjectiles = [EnemyProjectileFrameId.CrocomireSpit];
+    private static readonly RoomEffectActorKind[] CrocomireSharedEffectActors = [RoomEffectActorKind.FallingGroundedStalactite];
+
+    private static readonly EnemyProjectileFrameId[] DraygonSharedProjectiles = [EnemyProjectileFrameId.DraygonAcidDrop];
+    private static readonly RoomEffectActorKind[] DraygonSharedEffectActors = [RoomEffectActorKind.GroundUpStalactitesOrHotPoop];
+
+    private static readonly EnemyProjectileFrameId[] FakeKraidSharedProjectiles = [EnemyProjectileFrameId.FakeKraidNail];
+    private static readonly RoomEffectActorKind[] FakeKraidSharedEffectActors = [RoomEffectActorKind.FakeKraid];
+
+    private static readonly EnemyProjectileFrameId[] KraidSharedProjectiles = [EnemyProjectileFrameId.KraidOfSpaghett];
+    private static readonly RoomEffectActorKind[] KraidSharedEffectActors = [RoomEffectActorKind.FlicketsPiece];
+
+    private static readonly EnemyProjectileFrameId[] BabyMetroidSharedProjectiles = [EnemyProjectileFrameId.BabyMetroidWhiteBalloon];
+    private static readonly RoomEffectActorKind[] BabyMetroidSharedEffectActors = [RoomEffectActorKind.BabyMetroidCage];
+
+    private static readonly EnemyProjectileFrameId[] BabyMetroidCutsceneSharedProjectiles = [EnemyProjectileFrameId.BabyMetroidCage2];
+    private static readonly RoomEffectActorKind[] BabyMetroidCutsceneSharedEffectActors = [RoomEffectActorKind.BabyMetroidCutscene];
+
+    private static readonly EnemyProjectileFrameId[] MotherBrainBodySharedProjectiles = [EnemyProjectileFrameId.MotherBrainBodyCloud, EnemyProjectileFrameId.MotherBrainBodyPulse];
+    private static readonly RoomEffectActorKind[] MotherBrainBodySharedEffectActors = [RoomEffectActorKind.MotherBrainSeparate];
+
+    private static readonly EnemyProjectileFrameId[] RinkaSharedProjectiles = [EnemyProjectileFrameId.RinkaPurpleFireball];
+    private static readonly RoomEffectActorKind[] RinkaSharedEffectActors = [RoomEffectActorKind.BigGlowWall];
+
+    private static readonly EnemyProjectileFrameId[] ZebetiteSharedProjectiles = [EnemyProjectileFrameId.ZebetiteBeamEmitter];
+    private static readonly RoomEffectActorKind[] ZebetiteSharedEffectActors = [RoomEffectActorKind.ZebetiteGun];
+
+    /// <summary>
+    /// Explicit counterpart of the range filter in PhantoonProjectiles. Only these sixteen names
+    /// are included, whatever else the enum declares between them.
+    /// </summary>
+    private static readonly EnemyProjectileFrameId[] PhantoonSharedProjectiles = [EnemyProjectileFrameId.PhantoonFire1, EnemyProjectileFrameId.PhantoonFire2, EnemyProjectileFrameId.PhantoonFire3, EnemyProjectileFrameId.PhantoonFire4, EnemyProjectileFrameId.PhantoonFire5, EnemyProjectileFrameId.PhantoonFire6, EnemyProjectileFrameId.PhantoonFire7, EnemyProjectileFrameId.PhantoonFire8, EnemyProjectileFrameId.PhantoonFire9, EnemyProjectileFrameId.PhantoonFire10, EnemyProjectileFrameId.PhantoonFire11, EnemyProjectileFrameId.PhantoonFire12, EnemyProjectileFrameId.PhantoonFire13, EnemyProjectileFrameId.PhantoonFire14, EnemyProjectileFrameId.PhantoonFire15, EnemyProjectileFrameId.PhantoonFire16];
+    private static readonly RoomEffectActorKind[] PhantoonSharedEffectActors = [RoomEffectActorKind.FleasBehaviour];
+
+    private static readonly EnemyProjectileFrameId[] CeresRidleyEntitySharedProjectiles = [EnemyProjectileFrameId.CeresRidleyFireball];
+    private static readonly RoomEffectActorKind[] CeresRidleyEntitySharedEffectActors = [RoomEffectActorKind.CeresRidleysShip];
+
+    private static readonly EnemyProjectileFrameId[] RidleyEntitySharedProjectiles = [EnemyProjectileFrameId.RidleyFireball];
+    private static readonly RoomEffectActorKind[] RidleyEntitySharedEffectActors = [RoomEffectActorKind.RidleySpaceJumpItem];
+
+    private static readonly EnemyProjectileFrameId[] SporeSpawnSharedProjectiles = [EnemyProjectileFrameId.SporeSpawnSpores];
+    private static readonly RoomEffectActorKind[] SporeSpawnSharedEffectActors = [RoomEffectActorKind.FallenPlants];
+
+    /// <summary>
+    /// Explicit list, kept in the written order rather than by enum value; TorizoOrbTiltedUp68
+    /// comes last. It holds only orb frames, with no green orb, transition or eyebeam spark frames,
+    /// so it is narrower than TorizoProjectiles.
+    /// </summary>
+    private static readonly EnemyProjectileFrameId[] TorizoSharedProjectiles = [EnemyProjectileFrameId.TorizoOrbHorizontal18, EnemyProjectileFrameId.TorizoOrbHorizontal22, EnemyProjectileFrameId.TorizoOrbHorizontal26, EnemyProjectileFrameId.TorizoOrbHorizontal30, EnemyProjectileFrameId.TorizoOrbHorizontal34, EnemyProjectileFrameId.TorizoOrbHorizontal38, EnemyProjectileFrameId.TorizoOrbHorizontal42, EnemyProjectileFrameId.TorizoOrbHorizontal46, EnemyProjectileFrameId.TorizoOrbHorizontal50, EnemyProjectileFrameId.TorizoOrbHorizontal54, EnemyProjectileFrameId.TorizoOrbHorizontal58, EnemyProjectileFrameId.TorizoOrbHorizontal62, EnemyProjectileFrameId.TorizoOrbTiltedDown52OrUp46, EnemyProjectileFrameId.TorizoOrbTiltedDown56OrUp42, EnemyProjectileFrameId.TorizoOrbTiltedDown60OrUp38, EnemyProjectileFrameId.TorizoOrbTiltedDown64OrUp34, EnemyProjectileFrameId.TorizoOrbTiltedDown68OrUp30, EnemyProjectileFrameId.TorizoOrbTiltedDown72OrUp26, EnemyProjectileFrameId.TorizoOrbTiltedDown76OrUp22, EnemyProjectileFrameId.TorizoOrbTiltedDown80OrUp18, EnemyProjectileFrameId.TorizoOrbTiltedDown85OrUp14, EnemyProjectileFrameId.TorizoOrbTiltedDown90OrUp10, EnemyProjectileFrameId.TorizoOrbTiltedDown95OrUp6, EnemyProjectileFrameId.TorizoOrbTiltedDown100OrUp2, EnemyProjectileFrameId.TorizoOrbTiltedUp70, EnemyProjectileFrameId.TorizoOrbTiltedUp64, EnemyProjectileFrameId.TorizoOrbTiltedUp58, EnemyProjectileFrameId.TorizoOrbTiltedUp54, EnemyProjectileFrameId.TorizoOrbTiltedUp50, EnemyProjectileFrameId.TorizoOrbTiltedUp46, EnemyProjectileFrameId.TorizoOrbTiltedUp44, EnemyProjectileFrameId.TorizoOrbTiltedUp42, EnemyProjectileFrameId.TorizoOrbTiltedUp40, EnemyProjectileFrameId.TorizoOrbTiltedUp38, EnemyProjectileFrameId.TorizoOrbTiltedUp36, EnemyProjectileFrameId.TorizoOrbTiltedUp34, EnemyProjectileFrameId.TorizoOrbTiltedUp32, EnemyProjectileFrameId.TorizoOrbTiltedUp30, EnemyProjectileFrameId.TorizoOrbTiltedUp28, EnemyProjectileFrameId.TorizoOrbTiltedUp26, EnemyProjectileFrameId.TorizoOrbTiltedUp24, EnemyProjectileFrameId.TorizoOrbTiltedUp22, EnemyProjectileFrameId.TorizoOrbTiltedUp20, EnemyProjectileFrameId.TorizoOrbTiltedUp18, EnemyProjectileFrameId.TorizoOrbTiltedUp16, EnemyProjectileFrameId.TorizoOrbTiltedUp14, EnemyProjectileFrameId.TorizoOrbTiltedUp12, EnemyProjectileFrameId.TorizoOrbTiltedUp10, EnemyProjectileFrameId.TorizoOrbTiltedUp8, EnemyProjectileFrameId.TorizoOrbTiltedUp6, EnemyProjectileFrameId.TorizoOrbTiltedUp4, EnemyProjectileFrameId.TorizoOrbTiltedUp2, EnemyProjectileFrameId.TorizoOrbTiltedUp68];
+    /// <summary>
+    /// Holds only ChozoBallPieces; DeadTorizo appears in TorizoEffectActors but not here.
+    /// </summary>
+    private static readonly RoomEffectActorKind[] TorizoSharedEffectActors = [RoomEffectActorKind.ChozoBallPieces];
+
+    private static readonly EnemyProjectileFrameId[] BeetomSharedProjectiles = [EnemyProjectileFrameId.AcidicBlob];
+    private static readonly RoomEffectActorKind[] BeetomSharedEffectActors = [RoomEffectActorKind.MetalSeedsMothwave];
+
+    private static readonly EnemyProjectileFrameId[] BoulderSharedProjectiles = [EnemyProjectileFrameId.BoulderRemainsPeaks];
+    private static readonly RoomEffectActorKind[] BoulderSharedEffectActors = [RoomEffectActorKind.BoulderDust];
+
+    private static readonly EnemyProjectileFrameId[] ChozoStatueSharedProjectiles = [EnemyProjectileFrameId.ChozoStatueMonsterHeadBreathIn, EnemyProjectileFrameId.ChozoStatueMonsterHeadBreathOut];
+    private static readonly RoomEffectActorKind[] ChozoStatueSharedEffectActors = [RoomEffectActorKind.ProjectilePlatformWithinSolid];
+
+    private static readonly EnemyProjectileFrameId[] DeadSidehopperSharedProjectiles = [EnemyProjectileFrameId.BrightPink];
+    private static readonly RoomEffectActorKind[] DeadSidehopperSharedEffectActors = [RoomEffectActorKind.DeadSidehopperAndMaridia];
+
+    private static readonly EnemyProjectileFrameId[] DeadTorizoSharedProjectiles = [EnemyProjectileFrameId.ElectricalDischarge];
+    private static readonly RoomEffectActorKind[] DeadTorizoSharedEffectActors = [RoomEffectActorKind.ShottingZebetiteItemCutscene];
+
+    private static readonly EnemyProjectileFrameId[] DeadTourianSharedProjectiles = [EnemyProjectileFrameId.TourianStatueFire];
+    private static readonly RoomEffectActorKind[] DeadTourianSharedEffectActors = [RoomEffectActorKind.DeadTourianStatuesTerminatorHall];
+
+    private static readonly EnemyProjectileFrameId[] DragonSharedProjectiles = [EnemyProjectileFrameId.DragonFireball];
+    private static readonly RoomEffectActorKind[] DragonSharedEffectActors = [RoomEffectActorKind.FallingItemsSalvation];
+
+    private static readonly EnemyProjectileFrameId[] EvirSharedProjectiles = [EnemyProjectileFrameId.BulletConsomme];
+    private static readonly RoomEffectActorKind[] EvirSharedEffectActors = [RoomEffectActorKind.AlwaysOpenBlueDoorsTube];
+
+    private static readonly EnemyProjectileFrameId[] FirefleaSharedProjectiles = [EnemyProjectileFrameId.PlasmaFireball];
+    private static readonly RoomEffectActorKind[] FirefleaSharedEffectActors = [RoomEffectActorKind.SwintingFireflea];
+
+    private static readonly EnemyProjectileFrameId[] GunshipSharedProjectiles = [EnemyProjectileFrameId.GunshipBombs];
+    private static readonly RoomEffectActorKind[] GunshipSharedEffectActors = [RoomEffectActorKind.AcidWithinAcidGrating];
+
+    private static readonly EnemyProjectileFrameId[] KagoSharedProjectiles = [EnemyProjectileFrameId.Leg];
+    private static readonly RoomEffectActorKind[] KagoSharedEffectActors = [RoomEffectActorKind.KagoGenerator];
+
+    private static readonly EnemyProjectileFrameId[] MagdolliteSharedProjectiles = [EnemyProjectileFrameId.Magmaball];
+    private static readonly RoomEffectActorKind[] MagdolliteSharedEffectActors = [RoomEffectActorKind.FaunaStem];
+
+    private static readonly EnemyProjectileFrameId[] MamaTurtleSharedProjectiles = [EnemyProjectileFrameId.MamaTurtlePoop];
+    private static readonly RoomEffectActorKind[] MamaTurtleSharedEffectActors = [RoomEffectActorKind.FallingTurtleDroppingSeed];
+
+    private static readonly EnemyProjectileFrameId[] OumSharedProjectiles = [EnemyProjectileFrameId.ProboscisSpiky];
+    private static readonly RoomEffectActorKind[] OumSharedEffectActors = [RoomEffectActorKind.StackTilesHorizontalOscillation];
+
+    private static readonly EnemyProjectileFrameId[] MetroidSharedProjectiles = [EnemyProjectileFrameId.MetroidDeath1];
+    private static readonly RoomEffectActorKind[] MetroidSharedEffectActors = [RoomEffectActorKind.MetroidGrass];
+
+    private static readonly EnemyProjectileFrameId[] MochtroidSharedProjectiles = [EnemyProjectileFrameId.FusionSpeedboosterShinespark];
+    private static readonly RoomEffectActorKind[] MochtroidSharedEffectActors = [RoomEffectActorKind.IronBarList];
+
+    private static readonly EnemyProjectileFrameId[] NoobTubeSharedProjectiles = [EnemyProjectileFrameId.RedFireball];
+    private static readonly RoomEffectActorKind[] NoobTubeSharedEffectActors = [RoomEffectActorKind.HorizontalIronBarRow];
+
+    private static readonly EnemyProjectileFrameId[] PowampSharedProjectiles = [EnemyProjectileFrameId.PowampFire];
+    private static readonly RoomEffectActorKind[] PowampSharedEffectActors = [RoomEffectActorKind.HeatedGraphitePiece];
+
+    private static readonly EnemyProjectileFrameId[] ShaktoolSharedProjectiles = [EnemyProjectileFrameId.ShaktoolClampTrap];
+    private static readonly RoomEffectActorKind[] ShaktoolSharedEffectActors = [RoomEffectActorKind.CrateriaMedieval];
+
+    private static readonly EnemyProjectileFrameId[] ShuttersSharedProjectiles = [EnemyProjectileFrameId.RedShutterOpening];
+    private static readonly RoomEffectActorKind[] ShuttersSharedEffectActors = [RoomEffectActorKind.HorizontalShutter];
+
+    private static readonly EnemyProjectileFrameId[] SkreeSharedProjectiles = [EnemyProjectileFrameId.SkreeBullet];
+    private static readonly RoomEffectActorKind[] SkreeSharedEffectActors = [RoomEffectActorKind.SkreeTubeBlocksInFrontOfTube];
+
+    private static readonly EnemyProjectileFrameId[] NinjaSpacePirateSharedProjectiles = [EnemyProjectileFrameId.ShotNinjaPirate];
+    private static readonly RoomEffectActorKind[] NinjaSpacePirateSharedEffectActors = [RoomEffectActorKind.SpawnSpaceJump];
+
+    private static readonly EnemyProjectileFrameId[] WalkingSpacePirateSharedProjectiles = [EnemyProjectileFrameId.WalkingSpacePirateShot];
+    private static readonly RoomEffectActorKind[] WalkingSpacePirateSharedEffectActors = [RoomEffectActorKind.SpawnPhantoonsEyeOrGoldTorizoItem];
+
+    private static readonly EnemyProjectileFrameId[] WallSpacePirateSharedProjectiles = [EnemyProjectileFrameId.PlasmaCharged];
+    private static readonly RoomEffectActorKind[] WallSpacePirateSharedEffectActors = [RoomEffectActorKind.OrangeDoorDodongoBlocksWarrior];
+
+    private static readonly EnemyProjectileFrameId[] WorkRobotSharedProjectiles = [EnemyProjectileFrameId.WorkRobotGrappleShot];
+    private static readonly RoomEffectActorKind[] WorkRobotSharedEffectActors = [RoomEffectActorKind.GatewayTeleporter];
+
+    private static readonly EnemyProjectileFrameId[] YappingMawSharedProjectiles = [EnemyProjectileFrameId.YappingMawsHuhLaser];
+    private static readonly RoomEffectActorKind[] YappingMawSharedEffectActors = [RoomEffectActorKind.VertSwingingPlatform];
+
+    private static readonly EnemyProjectileFrameId[] YardEnemySharedProjectiles = [EnemyProjectileFrameId.RainbowBeam];
+    private static readonly RoomEffectActorKind[] YardEnemySharedEffectActors = [RoomEffectActorKind.FallingCorpseCeres];
+
+    /// <summary>
+    /// Superset of MotherBrainBodySharedProjectiles with MotherBrainMouthLaser added, paired with
+    /// the same single effect actor.
+    /// </summary>
+    private static readonly EnemyProjectileFrameId[] MotherBrainTankGlassSheetProjectiles = [EnemyProjectileFrameId.MotherBrainBodyCloud, EnemyProjectileFrameId.MotherBrainBodyPulse, EnemyProjectileFrameId.MotherBrainMouthLaser];
+    private static readonly RoomEffectActorKind[] MotherBrainTankGlassSheetEffectActors = [RoomEffectActorKind.MotherBrainSeparate];
+
+    /// <summary>
+    /// Several Common entries below reuse the same projectile frame. That is allowed because Common
+    /// is a list with no key, so repeats are neither merged nor rejected.
+    /// </summary>
+    private static readonly EnemyProjectileFrameId[] CommonCeresFallingDebrisMainProjectiles = [EnemyProjectileFrameId.Leg];
+    private static readonly RoomEffectActorKind[] CommonCeresFallingDebrisMainEffectActors = [RoomEffectActorKind.FallingGroundedStalactite];
+
+    private static readonly EnemyProjectileFrameId[] CommonDownwardGateBehaviorProjectiles = [EnemyProjectileFrameId.CloseBlueGateEvent];
+    private static readonly RoomEffectActorKind[] CommonDownwardGateBehaviorEffectActors = [RoomEffectActorKind.DownwardGateBehaviour];
+
+    private static readonly EnemyProjectileFrameId[] CommonEnemyDeathsAndDropsProjectiles = [EnemyProjectileFrameId.DropItemYellow];
+    private static readonly RoomEffectActorKind[] CommonEnemyDeathsAndDropsEffectActors = [RoomEffectActorKind.SpawnYellowOrRedDropBehaviour];
+
+    private static readonly EnemyProjectileFrameId[] CommonEnemyProjectileEngineCreateBombDudShotProjectiles = [EnemyProjectileFrameId.Leg];
+    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineCreateBombDudShotEffectActors = [RoomEffectActorKind.ProjectileExplosionOrCollision];
+
+    private static readonly EnemyProjectileFrameId[] CommonEnemyProjectileEngineCreateEnemyProjectileDudShotProjectiles = [EnemyProjectileFrameId.Leg];
+    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineCreateEnemyProjectileDudShotEffectActors = [RoomEffectActorKind.TubeBehindPlasma];
+
+    private static readonly EnemyProjectileFrameId[] CommonEnemyProjectileEngineSpawnDustOrExplosionProjectiles = [EnemyProjectileFrameId.Leg];
+    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineSpawnDustOrExplosionEffectActors = [RoomEffectActorKind.EnemyDeathExplosion];
+
+    private static readonly EnemyProjectileFrameId[] CommonEscapeExplosionsBehaviorProjectiles = [EnemyProjectileFrameId.Leg];
+    private static readonly RoomEffectActorKind[] CommonEscapeExplosionsBehaviorEffectActors = [RoomEffectActorKind.MotherBrainsRoomExplosionsEscapeSequence];
+
+    private static readonly EnemyProjectileFrameId[] CommonEyeDoorBehaviorProjectiles = [EnemyProjectileFrameId.RegularOpeningTransitionGreenDoor];
+    private static readonly RoomEffectActorKind[] CommonEyeDoorBehaviorEffectActors = [RoomEffectActorKind.CrateriaBombEyeDoorBehaviour];
+
+    private static readonly EnemyProjectileFrameId[] CommonOldTourianEscapeShaftWallBehaviorProjectiles = [EnemyProjectileFrameId.Leg];
+    private static readonly RoomEffectActorKind[] CommonOldTourianEscapeShaftWallBehaviorEffectActors = [RoomEffectActorKind.OldTourianEscapeShaftWall];
+
+    private static readonly EnemyProjectileFrameId[] CommonRidleyProjectilesProjectiles = [EnemyProjectileFrameId.RidleyFireball];
+    private static readonly RoomEffectActorKind[] CommonRidleyProjectilesEffectActors = [RoomEffectActorKind.StackTilesVertBrokenAchemeskerCeiling];
+
+    private static readonly EnemyProjectileFrameId[] CommonSaveStationElectricityProjectiles = [EnemyProjectileFrameId.SaveStationElectricityEffect];
+    private static readonly RoomEffectActorKind[] CommonSaveStationElectricityEffectActors = [RoomEffectActorKind.BrinStalactite];
+
+    /// <summary>
+    /// Per-enemy table. The indexer-style initializer assigns through the indexer, so a repeated
+    /// key would quietly replace the earlier entry instead of throwing. Each key must appear once.
+    /// A lookup for an enemy not listed here finds nothing; this table does not fall back to
+    /// SharedByEnemy.
+    /// </summary>
+    internal static IReadOnlyDictionary<EnemyDefinitionId, SpawnedObjects> ByEnemy { get; } = new Dictionary<EnemyDefinitionId, SpawnedObjects>
+    {
+        [EnemyDefinitionId.Botwoon] = new(BotwoonProjectiles, BotwoonEffectActors),
+        [EnemyDefinitionId.Crocomire] = new(CrocomireProjectiles, CrocomireEffectActors),
+        [EnemyDefinitionId.FakeKraid] = new(FakeKraidProjectiles, FakeKraidEffectActors),
+        [EnemyDefinitionId.Phantoon] = new(PhantoonProjectiles, PhantoonEffectActors),
+        [EnemyDefinitionId.SporeSpawn] = new(SporeSpawnProjectiles, SporeSpawnEffectActors),
+        [EnemyDefinitionId.Torizo] = new(TorizoProjectiles, TorizoEffectActors),
+        [EnemyDefinitionId.Alcoon] = new(AlcoonProjectiles, AlcoonEffectActors),
+        [EnemyDefinitionId.Cacatac] = new(CacatacProjectiles, CacatacEffectActors),
+        [EnemyDefinitionId.Dragon] = new(DragonProjectiles, DragonEffectActors),
+        [EnemyDefinitionId.FuneNamihe] = new(FuneNamiheProjectiles, FuneNamiheEffectActors),
+        [EnemyDefinitionId.Kago] = new(KagoProjectiles, KagoEffectActors),
+        [EnemyDefinitionId.KiHunter] = new(KiHunterProjectiles, KiHunterEffectActors),
+        [EnemyDefinitionId.Magdollite] = new(MagdolliteProjectiles, MagdolliteEffectActors),
+        [EnemyDefinitionId.Maree] = new(MetareeProjectiles, MetareeEffectActors),
+        [EnemyDefinitionId.Metroid] = new(MetroidProjectiles, MetroidEffectActors),
+        [EnemyDefinitionId.NuclearWaffle] = new(NuclearWaffleProjectiles, NuclearWaffleEffectActors),
+        [EnemyDefinitionId.Polyp] = new(PolypProjectiles, PolypEffectActors),
+        [EnemyDefinitionId.Powamp] = new(PowampProjectiles, PowampEffectActors),
+        [EnemyDefinitionId.Skree] = new(SkreeProjectiles, SkreeEffectActors),
+        [EnemyDefinitionId.NinjaSpacePirate] = new(NinjaSpacePirateProjectiles, NinjaSpacePirateEffectActors),
+        [EnemyDefinitionId.Spark] = new(SparkProjectiles, SparkEffectActors),
+        [EnemyDefinitionId.YappingMaw] = new(YappingMawProjectiles, YappingMawEffectActors),
+    };
+
+    /// <summary>
+    /// Separate from ByEnemy, and many keys appear in both, such as Botwoon, Phantoon and Torizo,
+    /// each backed by its own arrays. An entry here does not replace or merge with ByEnemy's entry
+    /// for the same enemy. Some keys here have no ByEnemy entry at all, such as Draygon, Kraid and
+    /// Ridley. As in ByEnemy, a repeated key would silently overwrite the earlier one.
+    /// </summary>
+    internal static IReadOnlyDictionary<EnemyDefinitionId, SpawnedObjects> SharedByEnemy { get; } = new Dictionary<EnemyDefinitionId, SpawnedObjects>
+    {
+        [EnemyDefinitionId.Botwoon] = new(BotwoonSharedProjectiles, BotwoonSharedEffectActors),
+        [EnemyDefinitionId.Crocomire] = new(CrocomireSharedProjectiles, CrocomireSharedEffectActors),
+        [EnemyDefinitionId.Draygon] = new(DraygonSharedProjectiles, DraygonSharedEffectActors),
+        [EnemyDefinitionId.FakeKraid] = new(FakeKraidSharedProjectiles, FakeKraidSharedEffectActors),
+        [EnemyDefinitionId.Kraid] = new(KraidSharedProjectiles, KraidSharedEffectActors),
+        [EnemyDefinitionId.RidleyBabyMetroidEntity] = new(BabyMetroidSharedProjectiles, BabyMetroidSharedEffectActors),
+        [EnemyDefinitionId.CeresRidley] = new(BabyMetroidCutsceneSharedProjectiles, BabyMetroidCutsceneSharedEffectActors),
+        [EnemyDefinitionId.MotherBrainBody] = new(MotherBrainBodySharedProjectiles, MotherBrainBodySharedEffectActors),
+        [EnemyDefinitionId.Rinka] = new(RinkaSharedProjectiles, RinkaSharedEffectActors),
+        [EnemyDefinitionId.Zebetite] = new(ZebetiteSharedProjectiles, ZebetiteSharedEffectActors),
+        [EnemyDefinitionId.Phantoon] = new(PhantoonSharedProjectiles, PhantoonSharedEffectActors),
+        [EnemyDefinitionId.CeresRidleyEntity] = new(CeresRidleyEntitySharedProjectiles, CeresRidleyEntitySharedEffectActors),
+        [EnemyDefinitionId.Ridley] = new(RidleyEntitySharedProjectiles, RidleyEntitySharedEffectActors),
+        [EnemyDefinitionId.SporeSpawn] = new(SporeSpawnSharedProjectiles, SporeSpawnSharedEffectActors),
+        [EnemyDefinitionId.Torizo] = new(TorizoSharedProjectiles, TorizoSharedEffectActors),
+        [EnemyDefinitionId.Beetom] = new(BeetomSharedProjectiles, BeetomSharedEffectActors),
+        [EnemyDefinitionId.Boulder] = new(BoulderSharedProjectiles, BoulderSharedEffectActors),
+        [EnemyDefinitionId.ChozoStatue] = new(ChozoStatueSharedProjectiles, ChozoStatueSharedEffectActors),
+        [EnemyDefinitionId.DeadSidehopper] = new(DeadSidehopperSharedProjectiles, DeadSidehopperSharedEffectActors),
+        [EnemyDefinitionId.DeadTorizo] = new(DeadTorizoSharedProjectiles, DeadTorizoSharedEffectActors),
+        [EnemyDefinitionId.DeadTourian] = new(DeadTourianSharedProjectiles, DeadTourianSharedEffectActors),
+        [EnemyDefinitionId.Dragon] = new(DragonSharedProjectiles, DragonSharedEffectActors),
+        [EnemyDefinitionId.Evir] = new(EvirSharedProjectiles, EvirSharedEffectActors),
+        [EnemyDefinitionId.Fireflea] = new(FirefleaSharedProjectiles, FirefleaSharedEffectActors),
+        [EnemyDefinitionId.Gunship] = new(GunshipSharedProjectiles, GunshipSharedEffectActors),
+        [EnemyDefinitionId.Kago] = new(KagoSharedProjectiles, KagoSharedEffectActors),
+        [EnemyDefinitionId.Magdollite] = new(MagdolliteSharedProjectiles, MagdolliteSharedEffectActors),
+        [EnemyDefinitionId.MamaTurtle] = new(MamaTurtleSharedProjectiles, MamaTurtleSharedEffectActors),
+        [EnemyDefinitionId.Oum] = new(OumSharedProjectiles, OumSharedEffectActors),
+        [EnemyDefinitionId.Metroid] = new(MetroidSharedProjectiles, MetroidSharedEffectActors),
+        [EnemyDefinitionId.Mochtroid] = new(MochtroidSharedProjectiles, MochtroidSharedEffectActors),
+        [EnemyDefinitionId.NoobTube] = new(NoobTubeSharedProjectiles, NoobTubeSharedEffectActors),
+        [EnemyDefinitionId.Powamp] = new(PowampSharedProjectiles, PowampSharedEffectActors),
+        [EnemyDefinitionId.Shaktool] = new(ShaktoolSharedProjectiles, ShaktoolSharedEffectActors),
+        [EnemyDefinitionId.Shutters] = new(ShuttersSharedProjectiles, ShuttersSharedEffectActors),
+        [EnemyDefinitionId.Skree] = new(SkreeSharedProjectiles, SkreeSharedEffectActors),
+        [EnemyDefinitionId.NinjaSpacePirate] = new(NinjaSpacePirateSharedProjectiles, NinjaSpacePirateSharedEffectActors),
+        [EnemyDefinitionId.WalkingSpacePirate] = new(WalkingSpacePirateSharedProjectiles, WalkingSpacePirateSharedEffectActors),
+        [EnemyDefinitionId.WallSpacePirate] = new(WallSpacePirateSharedProjectiles, WallSpacePirateSharedEffectActors),
+        [EnemyDefinitionId.WorkRobot] = new(WorkRobotSharedProjectiles, WorkRobotSharedEffectActors),
+        [EnemyDefinitionId.YappingMaw] = new(YappingMawSharedProjectiles, YappingMawSharedEffectActors),
+        [EnemyDefinitionId.YardEnemy] = new(YardEnemySharedProjectiles, YardEnemySharedEffectActors),
+    };
+
+    /// <summary>
+    /// Keyed by SpawnedObjectOwner rather than EnemyDefinitionId, so these sheet entries never
+    /// collide with the enemy tables even where contents overlap, as with the Mother Brain entries.
+    /// </summary>
+    internal static IReadOnlyDictionary<SpawnedObjectOwner, SpawnedObjects> BySheet { get; } = new Dictionary<SpawnedObjectOwner, SpawnedObjects>
+    {
+        [SpawnedObjectOwner.CeresElevatorDoor] = new(CeresElevatorDoorSharedProjectiles, CeresElevatorDoorSharedEffectActors),
+        [SpawnedObjectOwner.CeresSteam] = new(CeresSteamSharedProjectiles, CeresSteamSharedEffectActors),
+        [SpawnedObjectOwner.TourianEntranceStatue] = new(TourianEntranceStatueSharedProjectiles, TourianEntranceStatueSharedEffectActors),
+        [SpawnedObjectOwner.MotherBrainTankGlassMainSheet] = new(MotherBrainTankGlassSheetProjectiles, MotherBrainTankGlassSheetEffectActors),
+    };
+
+    /// <summary>
+    /// Ordered list of routine-owned groups with no key. Entries are read in this order, and
+    /// duplicates across entries stay as they are.
+    /// </summary>
+    internal static IReadOnlyList<CommonSpawnedObjects> Common { get; } =
+    [
+        new(CommonCeresFallingDebrisMainProjectiles, CommonCeresFallingDebrisMainEffectActors),
+        new(CommonDownwardGateBehaviorProjectiles, CommonDownwardGateBehaviorEffectActors),
+        new(CommonEnemyDeathsAndDropsProjectiles, CommonEnemyDeathsAndDropsEffectActors),
+        new(CommonEnemyProjectileEngineCreateBombDudShotProjectiles, CommonEnemyProjectileEngineCreateBombDudShotEffectActors),
+        new(CommonEnemyProjectileEngineCreateEnemyProjectileDudShotProjectiles, CommonEnemyProjectileEngineCreateEnemyProjectileDudShotEffectActors),
+        new(CommonEnemyProjectileEngineSpawnDustOrExplosionProjectiles, CommonEnemyProjectileEngineSpawnDustOrExplosionEffectActors),
+        new(CommonEscapeExplosionsBehaviorProjectiles, CommonEscapeExplosionsBehaviorEffectActors),
+        new(CommonEyeDoorBehaviorProjectiles, CommonEyeDoorBehaviorEffectActors),
+        new(CommonOldTourianEscapeShaftWallBehaviorProjectiles, CommonOldTourianEscapeShaftWallBehaviorEffectActors),
+        new(CommonRidleyProjectilesProjectiles, CommonRidleyProjectilesEffectActors),
+        new(CommonSaveStationElectricityProjectiles, CommonSaveStationElectricityEffectActors),
+    ];
+
+    /// <summary>
+    /// Describes this class's tables to the state-graph registry. The calls below run in a fixed
+    /// order: each enum is registered on the line before the array or map built from it.
+    /// </summary>
+    internal static void __StateRegister(IStateGraphRegistry registry)
+    {
+        // When Begin returns false, this call registers nothing further for the class.
+        if (!registry.Begin(typeof(SpawnedObjectFrameDefinitions)))
+        {
+            return;
+        }
+
+        // The name is a string literal and does not follow a rename of the namespace or class; it
+        // has to be edited by hand to stay equal to the type's full name.
+        registry.Name(typeof(SpawnedObjectFrameDefinitions), new StateGraphName("SuperMetroid.AssetExtraction.Enemies.Artwork.SpawnedObjectFrameDefinitions", Array.Empty<Type>()));
+        // Each enum name string must match the enum's namespace and type name by hand for the same
+        // reason.
+        registry.Enum<EnemyProjectileFrameId>(new StateGraphName("SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileFrameId", Array.Empty<Type>()), false);
+        // One Array registration per element type covers every EnemyProjectileFrameId[] field
+        // above.
+        registry.Array<EnemyProjectileFrameId>();
+        registry.Enum<RoomEffectActorKind>(new StateGraphName("SuperMetroid.Core.Enemies.EffectActors.RoomEffectActorKind", Array.Empty<Type>()), false);
+        // Likewise covers every RoomEffectActorKind[] field.
+        registry.Array<RoomEffectActorKind>();
+        registry.Enum<EnemyDefinitionId>(new StateGraphName("SuperMetroid.Core.Enemies.EnemyDefinitionId", Array.Empty<Type>()), false);
+        // Registration is by type, so this single Map call covers both ByEnemy and SharedByEnemy.
+        registry.Map<EnemyDefinitionId, SpawnedObjects>();
+        // Covers BySheet.
+        registry.Map<SpawnedObjectOwner, SpawnedObjects>();
+        // Covers the Common list.
+        registry.Sequence<CommonSpawnedObjects>();
+    }
+}

@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace SuperMetroid.AssetExtraction.Enemies;
+
+/// <summary>
+/// Looks composed for a frame, with the ArtworkOfLook flag alongside.
+/// </summary>
+internal sealed record FrameDrawnLooks(IReadOnlyList<ComposedLook> Looks, bool ArtworkOfLook);

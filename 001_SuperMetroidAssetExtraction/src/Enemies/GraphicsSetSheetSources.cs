@@ -1,0 +1,9 @@
+namespace SuperMetroid.AssetExtraction.Enemies;
+
+/// <summary>
+/// Both sheets' sources for one graphics set - enemy sprites and spawned
+/// objects.
+/// </summary>
+internal sealed record GraphicsSetSheetSources(
+    IReadOnlyList<EnemySheetSource> Enemies,
+    IReadOnlyList<SpawnedObjectSheetSource> Spawned);

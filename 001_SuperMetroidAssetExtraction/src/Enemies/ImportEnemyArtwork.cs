@@ -1,0 +1,14 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Bosses.Kraid;
+using SuperMetroid.Core.Enemies.Artwork;
+using SuperMetroid.Core.Enemies.Charts;
+
+namespace SuperMetroid.AssetExtraction.Enemies;
+
+/// <summary>
+/// Positional record: equality and hashing cover all three sources, member by member.
+/// </summary>
+public sealed record ImportEnemyArtwork(
+    EnemyTileSourceArtwork Enemies,
+    BossSourceArtwork Bosses,
+    AreaSourceArtwork Areas) : IStateGraphNode;

@@ -1,0 +1,26 @@
+#nullable enable
+
+using global::System.Collections.Generic;
+using global::System.Collections.Immutable;
+using global::System.Runtime.CompilerServices;
+using global::SuperMetroid.Core;
+
+namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork;
+
+#pragma warning disable
+partial class CeresRevealActorLayoutFormat
+{
+    /// <summary>
+    /// Only a name is registered, since the class holds constants alone and there is nothing to
+    /// write or read.
+    /// </summary>
+    internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry)
+    {
+        if (!__registry.Begin(typeof(CeresRevealActorLayoutFormat)))
+        {
+            return;
+        }
+
+        __registry.Name(typeof(CeresRevealActorLayoutFormat), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork.CeresRevealActorLayoutFormat"));
+    }
+}

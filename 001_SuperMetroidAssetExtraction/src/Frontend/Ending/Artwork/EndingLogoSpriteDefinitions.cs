@@ -1,0 +1,25 @@
+using SuperMetroid.AssetExtraction.Frontend.Intro;
+using SuperMetroid.Core.Frontend.Intro;
+
+namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
+
+/// <summary>Bank 8E logo frame selectors and original poses</summary>
+public static class EndingLogoSpriteDefinitions
+{
+    /// <summary>
+    /// Eight frames: the S split into upper and lower halves, then three circle stages for each
+    /// side, right before left.
+    /// </summary>
+    public static IReadOnlyList<CinematicSpriteFrameDefinition> Frames { get; }
+        =
+    [
+        new("s-upper", CinematicSpritePose.EndingLogoSUpper, 14),
+        new("s-lower", CinematicSpritePose.EndingLogoSLower, 14),
+        new("circle-right-1", CinematicSpritePose.EndingLogoCircleRight1, 12),
+        new("circle-right-2", CinematicSpritePose.EndingLogoCircleRight2, 18),
+        new("circle-right-3", CinematicSpritePose.EndingLogoCircleRight3, 25),
+        new("circle-left-1", CinematicSpritePose.EndingLogoCircleLeft1, 12),
+        new("circle-left-2", CinematicSpritePose.EndingLogoCircleLeft2, 18),
+        new("circle-left-3", CinematicSpritePose.EndingLogoCircleLeft3, 25)
+    ];
+}

@@ -1,0 +1,17 @@
+namespace SuperMetroid.AssetExtraction.Frontend.Ending;
+
+using Artwork = SuperMetroid.Core.Frontend.Ending.Artwork;
+
+/// <summary>Identities for installed ending presentation dependencies.</summary>
+public static class EndingPresentationIdentity
+{
+    /// <summary>Create the exact installed-content-to-model identity set.</summary>
+#pragma warning disable CA1859
+    public static IReadOnlyDictionary<string, string> Create(
+        Artwork.EndingBackdrops backdrops) => new Dictionary<string, string>(
+        StringComparer.Ordinal)
+    {
+        ["ending-backdrops"] = backdrops.ContentIdentity
+    };
+#pragma warning restore CA1859
+}

@@ -1,0 +1,29 @@
+using SuperMetroid.AssetExtraction.Assets;
+using SuperMetroid.Core;
+using SuperMetroid.Core.Assets;
+
+namespace SuperMetroid.AssetExtraction.Frontend.Ending;
+
+/// Which object selection one ending sheet is chosen through.
+internal static class EndingSheetObjectSelectionDefinitions
+{
+    private const byte EscapeObjectSelection = 2;
+    private const byte CloudObjectSelection = 0xA3;
+    private const byte RewardObjectSelection = 0;
+    private const byte FallingRewardObjectSelection = 3;
+
+    /// <summary>
+    /// The two reward sheets RewardHead and RewardTurning share one selection. Only these five
+    /// sheets are listed here.
+    /// </summary>
+    private static readonly IReadOnlyDictionary<SpriteSheetId, byte> BySheet = new Dictionary<SpriteSheetId, byte>
+    {
+        [EndingSpriteSheets.Clouds] = CloudObjectSelection,
+        [EndingSpriteSheets.Samus] = EscapeObjectSelection,
+        [EndingSpriteSheets.RewardHead] = RewardObjectSelection,
+        [EndingSpriteSheets.RewardTurning] = RewardObjectSelection,
+        [EndingSpriteSheets.RewardFalling] = FallingRewardObjectSelection
+    };
+
+    internal static byte Of(SpriteSheetId sheet) => Ensure.Listed(BySheet, sheet, "sheet");
+}

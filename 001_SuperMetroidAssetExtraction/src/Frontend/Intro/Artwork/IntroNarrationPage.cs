@@ -1,0 +1,15 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Frontend.Intro;
+using SuperMetroid.Core.Frontend.Intro.Artwork;
+using System.Diagnostics.CodeAnalysis;
+
+namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
+
+[StateGraph]
+public sealed record IntroNarrationPage
+{
+    /// <summary>
+    /// Lines are held in array order, and nothing here rejects an empty array.
+    /// </summary>
+    public required IntroNarrationLine[] Lines { get; init; }
+}

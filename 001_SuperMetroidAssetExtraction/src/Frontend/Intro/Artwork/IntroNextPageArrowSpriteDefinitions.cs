@@ -1,0 +1,28 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Frontend.Intro;
+
+namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
+
+[StateGraph]
+internal static class IntroNextPageArrowSpriteDefinitions
+{
+    /// <summary>
+    /// Each of the three arrow poses lasts 2 frames, so one pass through bright, fading and faint
+    /// takes 2 + 2 + 2 = 6 frames.
+    /// </summary>
+    internal static IReadOnlyList<CinematicSpriteFrameDefinition> Frames { get; } =
+    [
+        new CinematicSpriteFrameDefinition(
+            FileBaseName: "next-page-arrow-bright",
+            Pose: CinematicSpritePose.NextPageArrowBright,
+            DurationFrames: 2),
+        new CinematicSpriteFrameDefinition(
+            FileBaseName: "next-page-arrow-fading",
+            Pose: CinematicSpritePose.NextPageArrowFading,
+            DurationFrames: 2),
+        new CinematicSpriteFrameDefinition(
+            FileBaseName: "next-page-arrow-faint",
+            Pose: CinematicSpritePose.NextPageArrowFaint,
+            DurationFrames: 2),
+    ];
+}

@@ -1,0 +1,36 @@
+using SuperMetroid.AssetExtraction.Artwork;
+using SuperMetroid.Core.Frontend.Intro;
+using System.Collections.Generic;
+using System.Text.Json;
+using SpriteComposition = SuperMetroid.AssetExtraction.Artwork.SpriteComposition;
+
+namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
+
+/// <summary>Extracted visual artwork for Rinka's named sprite frames.</summary>
+public sealed record IntroRinkaSpriteDocument
+{
+    public required int Version { get; init; }
+    public required Dictionary<string, SpriteVisualPart[]> Frames { get; init; }
+}
+
+/// <summary>Filename and schema contract for the extracted Rinka sprites.</summary>
+public static class IntroRinkaSpriteFormat
+{
+    public const int Version = 1;
+    public const string FileName = "intro-rinka-sprites.json";
+}
+
+/// <summary>
+/// Each name is a key in IntroRinkaSpriteDocument.Frames, and each pose keys one compiled frame.
+/// Frames is a dictionary, so it holds each name at most once, and definitions that share a name
+/// would resolve to the same parts.
+/// </summary>
+internal static class IntroRinkaSpriteDefinitions
+{
+    internal static IReadOnlyList<CinematicSpriteFrameDefinition> Frames { get; } =
+    [
+        new CinematicSpriteFrameDefinition("rinka-dim", CinematicSpritePose.IntroRinkaDim, 4),
+        new CinematicSpriteFrameDefinition("rinka-glowing", CinematicSpritePose.IntroRinkaGlowing, 4),
+        new CinematicSpriteFrameDefinition("rinka-bright", CinematicSpritePose.IntroRinkaBright, 4),
+    ];
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using SuperMetroid.Core;
+using SuperMetroid.Core.Frontend.Intro;
+
+namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
+internal static class IntroScientistSpriteDefinitions
+{
+    /// <summary>
+    /// Listing order is the frame sequence. Each entry pairs a frame name with its pose and the
+    /// per-frame value set alongside it.
+    /// </summary>
+    internal static IReadOnlyList<CinematicSpriteFrameDefinition> Frames { get; } =
+    [
+        new("delivered-baby-pulse-low", CinematicSpritePose.BabyPulseLow, 6),
+        new("delivered-baby-pulse-middle", CinematicSpritePose.BabyPulseMiddle, 6),
+        new("delivered-baby-pulse-high", CinematicSpritePose.BabyPulseHigh, 6),
+        new("examined-baby-wide", CinematicSpritePose.BabyWide, 1),
+        new("examined-baby-narrowing", CinematicSpritePose.BabyNarrowing, 1),
+        new("examined-baby-narrow", CinematicSpritePose.BabyNarrow, 1),
+    ];
+}

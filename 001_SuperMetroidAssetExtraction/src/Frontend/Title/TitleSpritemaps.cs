@@ -1,0 +1,22 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Frontend.Title;
+
+namespace SuperMetroid.AssetExtraction.Frontend.Title;
+
+[StateGraphNode]
+[StateGraphEnum(typeof(TitleSprite))]
+[StateGraphMap(typeof(TitleSprite), typeof(int))]
+[StateGraphMap(typeof(TitleCardTyping), typeof(int))]
+internal sealed partial record TitleSpritemaps(
+    IReadOnlyDictionary<TitleSprite, int> Sprites,
+    IReadOnlyDictionary<TitleCardTyping, int> Cards)
+{
+    /// <summary>
+    /// True only if no index repeats: 3 sprites and 2 cards sharing one index yield 4, not 5.
+    /// </summary>
+    internal bool AllDistinct =>
+        Spritemaps.Count == (Sprites.Count + Cards.Count);
+
+    internal HashSet<int> Spritemaps =>
+        [.. Sprites.Values.Concat(Cards.Values)];
+}

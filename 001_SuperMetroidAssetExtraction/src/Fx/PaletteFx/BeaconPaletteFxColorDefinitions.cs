@@ -1,0 +1,16 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Fx.ColourEffects;
+
+namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
+
+[StateGraphNode]
+public static partial class BeaconPaletteFxColorDefinitions
+{
+    /// <summary>
+    /// Each Mother Brain bottom beacon frame carries four colours.
+    /// </summary>
+    internal const int ColorsPerFrame = 4;
+
+    public static PaletteFxColorFrames ColorFrames { get; } =
+        PaletteFxColorFrames.Of(ColourEffectId.MotherBrainBottomBeacon, ColorsPerFrame);
+}

@@ -1,0 +1,43 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Fx.ColourEffects;
+
+namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
+
+[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.MaridiaEnvironmentalPaletteFxColorDefinition")]
+[StateReference(typeof(ColourEffectId), "SuperMetroid.Core.Fx.ColourEffects.ColourEffectId", Reference = false)]
+public sealed partial class MaridiaEnvironmentalPaletteFxColorDefinition
+{
+    /// <summary>
+    /// Frames are built once here from the effect and count; both properties are get-only, so a
+    /// definition never changes afterwards.
+    /// </summary>
+    internal MaridiaEnvironmentalPaletteFxColorDefinition(ColourEffectId effect, int colorsPerFrame)
+    {
+        Effect = effect;
+        ColorFrames = PaletteFxColorFrames.Of(effect, colorsPerFrame);
+    }
+
+    [State(Order = 0)]
+    public ColourEffectId Effect { get; }
+
+    [State(Order = 1)]
+    public PaletteFxColorFrames ColorFrames { get; }
+}
+
+[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.MaridiaEnvironmentalPaletteFxColorDefinitions")]
+public static partial class MaridiaEnvironmentalPaletteFxColorDefinitions
+{
+    /// <summary>
+    /// The per-frame counts here are literals, not the constants below, so changing those constants
+    /// leaves these three definitions as they are.
+    /// </summary>
+    internal static MaridiaEnvironmentalPaletteFxColorDefinition MaridiaSandPits { get; } =
+        new((ColourEffectId)ColoursBank.TemporaryColours.BlueAnimatedSandPit, 8);
+    internal static MaridiaEnvironmentalPaletteFxColorDefinition MaridiaSandFalls { get; } =
+        new((ColourEffectId)ColoursBank.TemporaryColours.SandfallAnimatedColours, 4);
+    internal static MaridiaEnvironmentalPaletteFxColorDefinition MaridiaBackgroundWaterfalls { get; } =
+        new((ColourEffectId)ColoursBank.TemporaryColours.HazeWaterfallEffect, 8);
+    internal const int SandRotationColors = 4;
+    internal const int SandPitBandCount = 2;
+    internal const int WaterfallRotationColors = 8;
+}

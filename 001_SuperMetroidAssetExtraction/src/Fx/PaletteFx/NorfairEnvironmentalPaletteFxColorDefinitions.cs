@@ -1,0 +1,47 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Fx.ColourEffects;
+
+namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
+
+[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.NorfairEnvironmentalPaletteFxColorDefinition")]
+[StateReference(typeof(ColourEffectId), "SuperMetroid.Core.Fx.ColourEffects.ColourEffectId", Reference = false)]
+public sealed partial class NorfairEnvironmentalPaletteFxColorDefinition
+{
+    internal NorfairEnvironmentalPaletteFxColorDefinition(ColourEffectId effect, int colorsPerFrame)
+    {
+        Effect = effect;
+        ColorFrames = PaletteFxColorFrames.Of(effect, colorsPerFrame);
+    }
+
+    /// <summary>
+    /// Order fixes where each property sits in saved state, with Effect first.
+    /// </summary>
+    [State(Order = 0)]
+    public ColourEffectId Effect { get; }
+
+    [State(Order = 1)]
+    public PaletteFxColorFrames ColorFrames { get; }
+}
+
+[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.NorfairEnvironmentalPaletteFxColorDefinitions")]
+public static partial class NorfairEnvironmentalPaletteFxColorDefinitions
+{
+    /// <summary>
+    /// Each TemporaryColours value is cast straight to ColourEffectId, and an enum cast does no
+    /// range check, so a value with no matching member passes through unchanged.
+    /// </summary>
+    internal static NorfairEnvironmentalPaletteFxColorDefinition NorfairForegroundAndHeatPhase { get; } =
+        new((ColourEffectId)ColoursBank.TemporaryColours.ForgroundAndHeatPhaseAndWalkingTurnSand, ColorsPerFrame);
+    internal static NorfairEnvironmentalPaletteFxColorDefinition NorfairGreenForegroundHeatGlow { get; } =
+        new((ColourEffectId)ColoursBank.TemporaryColours.GreenForgroundHueHeatGlowColoursRGB, ColorsPerFrame);
+    internal static NorfairEnvironmentalPaletteFxColorDefinition NorfairPurpleForegroundHeatGlow { get; } =
+        new((ColourEffectId)ColoursBank.TemporaryColours.PurpleForgroundHeatGlowColoursRGB, ColorsPerFrame);
+    internal static NorfairEnvironmentalPaletteFxColorDefinition NorfairDarkForegroundHeatGlow { get; } =
+        new((ColourEffectId)ColoursBank.TemporaryColours.DarkForgroundHeatGlowColoursRGB, ColorsPerFrame);
+
+    /// <summary>
+    /// All four definitions above share this, so changing it alters the per-frame colour count of
+    /// every one.
+    /// </summary>
+    private const int ColorsPerFrame = 5;
+}

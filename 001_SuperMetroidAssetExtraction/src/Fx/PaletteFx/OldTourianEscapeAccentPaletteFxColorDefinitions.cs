@@ -1,0 +1,42 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Fx.ColourEffects;
+
+namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
+
+[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.OldTourianEscapeAccentPaletteFxColorDefinition")]
+[StateReference(typeof(ColourEffectId), "SuperMetroid.Core.Fx.ColourEffects.ColourEffectId", Reference = false)]
+public sealed partial class OldTourianEscapeAccentPaletteFxColorDefinition
+{
+    /// <summary>
+    /// Internal, so only this assembly creates definitions. The frames are built from the
+    /// parameter, not the property, so the assignment order does not matter.
+    /// </summary>
+    internal OldTourianEscapeAccentPaletteFxColorDefinition(ColourEffectId effect, int colorsPerFrame)
+    {
+        Effect = effect;
+        ColorFrames = PaletteFxColorFrames.Of(effect, colorsPerFrame);
+    }
+
+    /// <summary>
+    /// Effect is saved before ColorFrames.
+    /// </summary>
+    [State(Order = 0)]
+    public ColourEffectId Effect { get; }
+
+    [State(Order = 1)]
+    public PaletteFxColorFrames ColorFrames { get; }
+}
+
+[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.OldTourianEscapeAccentPaletteFxColorDefinitions")]
+public static partial class OldTourianEscapeAccentPaletteFxColorDefinitions
+{
+    internal static OldTourianEscapeAccentPaletteFxColorDefinition OldTourianBackgroundRailingsFlashYellow { get; } =
+        new((ColourEffectId)ColoursBank.TemporaryColours.BackgroundRailingsFlashYellow, ColorsPerFrame);
+    internal static OldTourianEscapeAccentPaletteFxColorDefinition OldTourianBackgroundPanelsFlashYellow { get; } =
+        new((ColourEffectId)ColoursBank.TemporaryColours.BackgroundPanelsFlashYellow, ColorsPerFrame);
+
+    /// <summary>
+    /// Both yellow flashes take three colours per frame from this one constant.
+    /// </summary>
+    internal const int ColorsPerFrame = 3;
+}

@@ -1,0 +1,15 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Fx.ColourEffects;
+
+namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
+
+public static class TitleLogoFadePaletteFxColorDefinitions
+{
+    /// <summary>
+    /// Fifteen colours per frame for the effect named as logo phases 1 and 4.
+    /// </summary>
+    internal const int ColorsPerFrame = 15;
+
+    public static PaletteFxColorFrames ColorFrames { get; } =
+        PaletteFxColorFrames.Of(ColourEffectId.TitleLogoPhase1And4, ColorsPerFrame);
+}

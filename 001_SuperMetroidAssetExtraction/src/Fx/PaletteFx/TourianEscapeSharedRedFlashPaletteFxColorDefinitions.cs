@@ -1,0 +1,15 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Fx.ColourEffects;
+
+namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
+
+public static class TourianEscapeSharedRedFlashPaletteFxColorDefinitions
+{
+    /// <summary>
+    /// Seven colours per frame, the same count the Upper Crateria escape flash uses.
+    /// </summary>
+    internal const int ColorsPerFrame = 7;
+
+    public static PaletteFxColorFrames ColorFrames { get; } =
+        PaletteFxColorFrames.Of(ColourEffectId.TourianGoldenStatueSpriteRedFlashing, ColorsPerFrame);
+}

@@ -1,0 +1,21 @@
+namespace SuperMetroid.AssetExtraction.Fx;
+
+/// <summary>The room-effect tints, by the keys a diagram's frame names them with.</summary>
+internal static class RoomEffectTintKeys
+{
+    /// <summary>Each tint's key.</summary>
+    internal static Core.InstalledKeys<Core.Fx.Artwork.RoomEffectTint> Installed { get; } = new(
+        new Dictionary<Core.Fx.Artwork.RoomEffectTint, string>
+        {
+            [Core.Fx.Artwork.RoomEffectTint.None] = "none",
+            [Core.Fx.Artwork.RoomEffectTint.Lava] = "lava",
+            [Core.Fx.Artwork.RoomEffectTint.FogRain] = "landing-site-rain",
+            [Core.Fx.Artwork.RoomEffectTint.IndigoWater] = "indigo-maridia-water",
+            [Core.Fx.Artwork.RoomEffectTint.WaterAcid] = "water-and-acid",
+            [Core.Fx.Artwork.RoomEffectTint.Fog] = "fog",
+            [Core.Fx.Artwork.RoomEffectTint.TealWater] = "teal-maridia-water",
+            [Core.Fx.Artwork.RoomEffectTint.GreenWater] = "green-maridia-water",
+            [Core.Fx.Artwork.RoomEffectTint.PurpleWater] = "purple-maridia-water",
+        }
+    );
+}

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using SuperMetroid.Core.Fx.Artwork;
+
+namespace SuperMetroid.AssetExtraction.Fx;
+
+public static class RoomFxPaletteBlendDocumentRules
+{
+    /// <summary>
+    /// These eight tints, in this order, make up the blend document. Read requires exactly this
+    /// many entries, so adding a tint changes the file format.
+    /// </summary>
+    public static IEnumerable<RoomEffectTint> Ids
+    {
+        get
+        {
+            yield return RoomEffectTint.StandardRedBlue;
+            yield return RoomEffectTint.StandardRedGreen;
+            yield return RoomEffectTint.StandardGreen;
+            yield return RoomEffectTint.StandardBlue;
+            yield return RoomEffectTint.ChargeRedBlue;
+            yield return RoomEffectTint.ChargeRedGreen;
+            yield return RoomEffectTint.ChargeGreen;
+            yield return RoomEffectTint.ChargeBlue;
+        }
+    }
+
+    public static string Key(RoomEffectTint id)
+    {
+        // An uncatalogued tint fails here rather than getting a key.
+        if (!Ids.Contains(id))
+            throw new InvalidDataException($"Room-FX palette blend {id} is not catalogued.");
+        return RoomEffectTintKeys.Installed.Of(id);
+    }
+}

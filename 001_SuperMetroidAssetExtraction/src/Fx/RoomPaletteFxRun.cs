@@ -1,0 +1,7 @@
+using SuperMetroid.Core;
+using SuperMetroid.AssetExtraction.Fx.PaletteFx;
+
+namespace SuperMetroid.AssetExtraction.Fx;
+
+[StateGraphNode]
+internal sealed partial record RoomPaletteFxRun(string Owner, PaletteFxColorFrames Frames);

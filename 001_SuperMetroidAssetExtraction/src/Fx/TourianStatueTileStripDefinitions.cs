@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using SuperMetroid.Core;
+using SuperMetroid.Core.Fx;
+using SuperMetroid.Core.Areas.Tourian;
+
+namespace SuperMetroid.AssetExtraction.Fx;
+
+[StateGraphNode]
+internal static partial class TourianStatueTileStripDefinitions
+{
+    /// <summary>
+    /// Size in bytes of one character.
+    /// </summary>
+    internal const int CharacterByteCount = 16;
+
+    /// <summary>
+    /// Indexer initialisers overwrite a repeated key silently, so a duplicated statue keeps only
+    /// its last window. Tile ranges (First to First+Tiles-1) do not overlap.
+    /// </summary>
+    internal static readonly IReadOnlyDictionary<TourianStatue, TourianStatueTileWindow> Windows =
+        new Dictionary<TourianStatue, TourianStatueTileWindow>
+        {
+            [TourianStatue.Phantoon] = new(BlockAnimation.PhantoonStatue, First: 0, Tiles: 8, Released: 72),
+            [TourianStatue.Ridley]   = new(BlockAnimation.RidleyStatue,  First: 24, Tiles: 4, Released: 80),
+            [TourianStatue.Draygon]  = new(BlockAnimation.DraygonStatue, First: 60, Tiles: 4, Released: 84),
+            [TourianStatue.Kraid]    = new(BlockAnimation.KraidStatue,   First: 36, Tiles: 8, Released: 88),
+        };
+}

@@ -1,0 +1,8 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Areas.Tourian;
+using SuperMetroid.Core.Fx;
+
+namespace SuperMetroid.AssetExtraction.Fx;
+
+[StateGraphNode]
+internal readonly partial record struct TourianStatueTileWindow(BlockAnimation Object, int First, int Tiles, int Released);

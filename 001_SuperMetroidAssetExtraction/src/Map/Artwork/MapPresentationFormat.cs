@@ -1,0 +1,10 @@
+using SuperMetroid.Core;
+
+namespace SuperMetroid.AssetExtraction.Map.Artwork;
+
+/// <summary>Generated map-presentation binary format version.</summary>
+public static class MapPresentationFormat
+{
+    /// <summary>Current format version.</summary>
+    public const int Version = 2;
+}

@@ -1,0 +1,416 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Progression;
+using SuperMetroid.Core.Rooms.LevelData;
+
+namespace SuperMetroid.AssetExtraction;
+
+/// <summary>
+/// Decodes one byte of the tileset-behavior table into the behavior it stands for.
+/// </summary>
+/// <remarks>
+/// A byte whose bit 7 is set is read through the tables of its room's area. <see cref="ReadingsOf(int)"/> marks a
+/// byte whose readings differ between areas with <see cref="RoomBlockReadings.ResolvedByArea"/>.
+/// </remarks>
+public static partial class RoomBlockBehaviorCodec
+{
+    /// <summary>Distinct values in a tileset-behavior table.</summary>
+    public const int ByteCount = 256;
+
+    /// <summary>
+    /// Bit 7 (128).
+    /// </summary>
+    private const int HighBit = 0b10_0000_00;
+    /// <summary>
+    /// Bit 6 (64) sets horizontal mirroring. It also stays inside the seven-bit entry, so it
+    /// changes which table row is read as well.
+    /// </summary>
+    private const int SlopeHorizontalBit = 0b01_0000_00;
+    /// <summary>
+    /// The low seven bits (0..127) index the reaction tables.
+    /// </summary>
+    private const int EntryMask = 0b0111_1111;
+    /// <summary>
+    /// The low five bits (0..31), one per element of SlopeShapes.
+    /// </summary>
+    private const int SlopeShapeMask = 0b1_1111;
+
+    /// <summary>Entries an area's shootable table holds.</summary>
+    private const int AreaShootableEntries = 8;
+
+    /// <summary>The slope shape each value of a byte's low five bits selects.</summary>
+    private static readonly IReadOnlyList<SlopeShape> SlopeShapes =
+    [
+        SlopeShapeDefinitions.SquareBottomHalf,
+        SlopeShapeDefinitions.SquareRightHalf,
+        SlopeShapeDefinitions.SquareBottomRightQuarter,
+        SlopeShapeDefinitions.SquareAllButTopLeft,
+        SlopeShapeDefinitions.SquareFull,
+        SlopeShapeDefinitions.LowPeak,
+        SlopeShapeDefinitions.HighPeak,
+        SlopeShapeDefinitions.HalfHeight,
+        SlopeShapeDefinitions.UnusedSolid,
+        SlopeShapeDefinitions.UnusedSolid,
+        SlopeShapeDefinitions.UnusedSolid,
+        SlopeShapeDefinitions.UnusedSolid,
+        SlopeShapeDefinitions.UnusedSolid,
+        SlopeShapeDefinitions.UnusedSolid,
+        SlopeShapeDefinitions.FourPixelStairs,
+        SlopeShapeDefinitions.TwoPixelStairs,
+        SlopeShapeDefinitions.Open,
+        SlopeShapeDefinitions.Overhang,
+        SlopeShapeDefinitions.UnitRise,
+        SlopeShapeDefinitions.Solid,
+        SlopeShapeDefinitions.UnitRiseLower,
+        SlopeShapeDefinitions.UnitRiseUpper,
+        SlopeShapeDefinitions.HalfRiseLower,
+        SlopeShapeDefinitions.HalfRiseUpper,
+        SlopeShapeDefinitions.ThirdRiseLower,
+        SlopeShapeDefinitions.ThirdRiseMiddle,
+        SlopeShapeDefinitions.ThirdRiseUpper,
+        SlopeShapeDefinitions.DoubleRiseLower,
+        SlopeShapeDefinitions.DoubleRiseUpper,
+        SlopeShapeDefinitions.TripleRiseLower,
+        SlopeShapeDefinitions.TripleRiseMiddle,
+        SlopeShapeDefinitions.TripleRiseUpper,
+    ];
+
+    /// <summary>
+    /// The behavior each byte decodes as when the area of its room is not known — see <see cref="ReadingsOf(int)"/>.
+    /// </summary>
+    private static readonly Lazy<RoomBlockBehavior[]> AnyArea =
+        new(() => Enumerable.Range(0, ByteCount)
+            .Select(value => RoomBlockBehavior.Holding(ReadingsOf(value)))
+            .ToArray());
+
+    /// <summary>One table per area, for a caller that does know which room it is decoding (<see cref="Decode(AreaId, int)"/>).</summary>
+    private static readonly Lazy<Dictionary<AreaId, RoomBlockBehavior[]>> InAreas =
+        new(() => AreaIds.All.ToDictionary(area => area, area => Enumerable.Range(0, ByteCount)
+            .Select(value => RoomBlockBehavior.Holding(ReadingsOf(area, value)))
+            .ToArray()));
+
+    /// <summary>
+    /// The byte each behavior was decoded from, so encoding is a lookup rather than a comparison over values.
+    /// </summary>
+    private static readonly Lazy<Dictionary<RoomBlockBehavior, int>> Bytes =
+        new(() =>
+        {
+            // The map holds both any-area and per-area behaviors, so Encode accepts what either
+            // Decode overload returned.
+            var bytes = new Dictionary<RoomBlockBehavior, int>();
+
+            for (var value = 0; value < ByteCount; value++)
+            {
+                // Add, unlike the TryAdd below, throws on a repeated key. The any-area behaviors
+                // of all 256 bytes must therefore be distinct from each other.
+                bytes.Add(Decode(value), value);
+                foreach (var area in AreaIds.All)
+                {
+                    // An area's behavior often equals the any-area one added above, so repeats are
+                    // skipped rather than thrown. Because bytes are visited in ascending order,
+                    // the lowest byte keeps a shared behavior.
+                    bytes.TryAdd(Decode(area, value), value);
+                }
+            }
+
+            return bytes;
+        });
+
+    /// <summary>
+    /// A byte's low seven bits together with the area whose tables read them.
+    /// </summary>
+    private readonly partial record struct AreaEntry(AreaId Area, int Index) : IStateGraphNode;
+
+    /// <summary>
+    /// A byte's low seven bits together with whether its high bit is set.
+    /// </summary>
+    private readonly partial record struct TableEntry(bool Area, int Index) : IStateGraphNode;
+
+    /// <summary>The behavior a byte decodes as, whatever the area of its room.</summary>
+    public static RoomBlockBehavior Decode(int value)
+    {
+        // Rejects values outside 0..255 before they index the 256-entry table.
+        Ensure.BetweenInclusive(0, ByteCount - 1, value, nameof(value));
+
+        return AnyArea.Value[value];
+    }
+
+    /// <summary>The behavior a byte of a room <i>in</i> <paramref name="area"/> decodes as.</summary>
+    public static RoomBlockBehavior Decode(AreaId area, int value)
+    {
+        Ensure.BetweenInclusive(0, ByteCount - 1, value, nameof(value));
+
+        // An area missing from AreaIds.All has no table, and the dictionary indexer throws
+        // KeyNotFoundException.
+        return InAreas.Value[area][value];
+    }
+
+    /// <summary>The slope shape a byte's low five bits select.</summary>
+    internal static SlopeShape SlopeShapeOf(int number)
+    {
+        // Limits the index to 0..31, the 32 entries of SlopeShapes.
+        Ensure.BetweenInclusive(0, SlopeShapeMask, number, nameof(number));
+
+        return SlopeShapes[number];
+    }
+
+    /// <summary>
+    /// The tileset byte a behavior was decoded from.
+    /// </summary>
+    /// <remarks>The inverse of <see cref="Decode(int)"/>, read from the memoized table rather than rescanning all 256 values per call.</remarks>
+    public static int Encode(RoomBlockBehavior behavior) => Bytes.Value[behavior];
+
+    /// <summary>
+    /// The readings of a byte in a room of unknown area. Where the areas disagree, the special reactions are dropped
+    /// and <see cref="RoomBlockReadings.ResolvedByArea"/> is set.
+    /// </summary>
+    public static RoomBlockReadings ReadingsOf(int value)
+    {
+        // Only the special and special-air readings depend on the area, so readings from different
+        // areas can differ only there. An empty AreaIds.All leaves the list empty, and readings[0]
+        // below then throws.
+        var readings = AreaIds.All.Select(area => ReadingsOf(area, value)).Distinct().ToList();
+
+        // A single distinct reading means every area agrees. Otherwise the first area's reading is
+        // kept, with only the area-dependent fields cleared and the mark set.
+        return readings.Count is 1
+            ? readings[0]
+            : readings[0] with
+            {
+                Special = null,
+                SpecialAir = null,
+                ResolvedByArea = true,
+            };
+    }
+
+    /// <summary>
+    /// The readings of a byte read under <paramref name="area"/>'s tables, bit 7 choosing that area's own tables.
+    /// </summary>
+    public static RoomBlockReadings ReadingsOf(AreaId area, int value)
+    {
+        Ensure.BetweenInclusive(0, ByteCount - 1, value, nameof(value));
+
+        // Bit 7 does two jobs: it switches to the area's tables and it sets vertical mirroring.
+        // For example, 0xC5 (197) gives entry 69, Horizontal|Vertical mirroring, slope shape 5
+        // (LowPeak) and raw sbyte -59.
+        var highBit = (value & HighBit) is not 0;
+        var entry = value & EntryMask;
+        var mirroring = ((value & SlopeHorizontalBit) is not 0 ? BlockMirroring.Horizontal : BlockMirroring.None)
+            | (highBit ? BlockMirroring.Vertical : BlockMirroring.None);
+
+        // The last argument is ResolvedByArea. A single area's reading never sets it; only
+        // ReadingsOf(int) does.
+        return new RoomBlockReadings(
+            ShootableOf(highBit, entry),
+            BombableOf(highBit, entry),
+            highBit ? AreaSpecialOf(area, entry) : SpecialOf(entry),
+            highBit ? AreaSpecialAirOf(area, entry) : SpecialAirOf(entry),
+            SpikeOf(highBit, entry),
+            GrappleOf(highBit, entry),
+            new SlopeGeometry(SlopeShapeOf(unchecked(value & SlopeShapeMask)), mirroring),
+            unchecked((sbyte)value),
+            false);
+    }
+
+    /// <summary>The low seven bits of a byte, without its high bit.</summary>
+    public static int DoorLinkOf(int value) => Ensure.BetweenInclusive(0, ByteCount - 1, value, nameof(value)) & EntryMask;
+
+    /// <summary>
+    /// True only for bytes 136 through 255: the high bit is set and the entry is 8 or more. For
+    /// example, 0x88 gives entry 8 and returns true, while 0x87 gives entry 7 and returns false.
+    /// </summary>
+    public static bool ReadsPastAreaShootableTable(int value)
+    {
+        Ensure.BetweenInclusive(0, ByteCount - 1, value, nameof(value));
+        // The eight-entry area shootable table covers entries 0..7.
+        return (value & HighBit) is not 0 && (value & EntryMask) >= AreaShootableEntries;
+    }
+
+    /// <summary>
+    /// With the high bit set, every entry reads as the fallback. Entries 16 and above give null.
+    /// </summary>
+    private static BombableReaction? BombableOf(bool area, int entry)
+    {
+        switch (new TableEntry(area, entry))
+        {
+            case (true, _): return BombableReaction.FallbackBombable;
+            case (false, 0): return BombableReaction.MustBeClear;
+            case (false, 1): return BombableReaction.ClaimsBlocksAndBeamsCategory64;
+            case (false, 2): return BombableReaction.CollisionReactionRoutine;
+            case (false, 3): return BombableReaction.YorihimesCategory004;
+            case (false, 4): return BombableReaction.BreakablePipeTopSpikeCategory008;
+            case (false, 5): return BombableReaction.CategoryFollowUpFlag080;
+            case (false, 6): return BombableReaction.CollisionOnlyCategory010;
+            case (false, 7): return BombableReaction.CategoryBreakawayFlag010;
+            // Only entries 8 through 15 reach here, since 0..7 matched above.
+            case (false, < 16): return BombableReaction.CollisionBreakRoutineWithGate;
+            default: return null;
+        }
+    }
+
+    /// <summary>
+    /// With the high bit set, every entry reads as AreaOwned. Unlisted entries read as
+    /// TableOverflow: 17 through 63, 78, and 80 through 127. This reaction is never null.
+    /// </summary>
+    private static ShootableReaction ShootableOf(bool area, int entry)
+    {
+        switch (new TableEntry(area, entry))
+        {
+            case (true, _): return ShootableReaction.AreaOwned;
+            case (false, 0): return ShootableReaction.Shootable;
+            case (false, 1): return ShootableReaction.SettingBit4;
+            case (false, 2): return ShootableReaction.ClaimsBlocks;
+            case (false, 3): return ShootableReaction.ClaimsBlocksButNotCrystalBeams;
+            case (false, 4): return ShootableReaction.WrongPlayerOrBlocksEverywhere;
+            case (false, 5): return ShootableReaction.ClaimsBlocksAndBeams;
+            case (false, 6): return ShootableReaction.ClaimsBlocksOnce;
+            case (false, 7): return ShootableReaction.ClaimsBlocksButNotCrystalWorkaround;
+            case (false, 8): return ShootableReaction.ShootableOnce;
+            case (false, 9): return ShootableReaction.ShootableDoor;
+            case (false, 10): return ShootableReaction.ClaimsBlocksWithFollowUp;
+            case (false, 11): return ShootableReaction.ShootableRepeat;
+            // Arms are tried in order, so this one only catches entries 12 through 15.
+            case (false, < 16): return ShootableReaction.SettingPair;
+            case (false, 16): return ShootableReaction.ShootableByWrongPlayer;
+            case (false, 64): return ShootableReaction.BeamInteraction;
+            case (false, 65): return ShootableReaction.WrongPlayerWithoutBomb2ClearCheck;
+            case (false, 66): return ShootableReaction.BeamWithoutBlockSideEffects;
+            case (false, 67): return ShootableReaction.WrongPlayerWithoutWorkaround;
+            case (false, 68): return ShootableReaction.RepeatableBeamInteraction;
+            case (false, 69): return ShootableReaction.GateOrWorkaroundAndPair;
+            case (false, 70): return ShootableReaction.BombsAndClaimsBlocks;
+            case (false, 71): return ShootableReaction.FirstBeamShot;
+            case (false, 72): return ShootableReaction.FirstBeamShotWithPair;
+            case (false, 73): return ShootableReaction.ShootableWithPairGate;
+            case (false, 74): return ShootableReaction.ShootableToClear;
+            case (false, 75): return ShootableReaction.ShootableWithAirWorkaround;
+            case (false, 76): return ShootableReaction.ShootableToClearWithoutBomb2Gate;
+            case (false, 77): return ShootableReaction.ShootableWithGate;
+            case (false, 79): return ShootableReaction.FirstBeamShotToClear;
+            default: return ShootableReaction.TableOverflow;
+        }
+    }
+
+    /// <summary>
+    /// Entries 8 through 13 share the spore reaction. Entries 80 and above give null. Other
+    /// unlisted entries below 80 (16..25, 30..68, 70, 78, 79) read as NoReaction.
+    /// </summary>
+    private static SpecialBlockReaction? SpecialOf(int entry)
+    {
+        return entry switch
+        {
+            0 => SpecialBlockReaction.StaticBehaviorOnTouch,
+            1 => SpecialBlockReaction.StaticBehaviorOnTouchWide,
+            2 => SpecialBlockReaction.StaticBehaviorOnTouchTall,
+            3 => SpecialBlockReaction.StaticBehaviorOnTouchLarge,
+            4 => SpecialBlockReaction.StaticBehaviorOnTouchOnce,
+            5 => SpecialBlockReaction.AccessorySpawnOnTouch,
+            6 => SpecialBlockReaction.AccessorySpawnOnTouchOnce,
+            7 => SpecialBlockReaction.StaticBehaviorOnTouchLargeOnce,
+            <= 13 => SpecialBlockReaction.SporeOnTouch,
+            14 => SpecialBlockReaction.BloodOnTouch,
+            15 => SpecialBlockReaction.BloodOnTouchOnce,
+            >= 26 and <= 29 => SpecialBlockReaction.HorizontalTeleportOnTouch,
+            69 => SpecialBlockReaction.ElevatorOnTouch,
+            71 => SpecialBlockReaction.VerticalTeleportOnTouch,
+            72 => SpecialBlockReaction.ItemBlockOnTouch,
+            73 => SpecialBlockReaction.RobotTalkOnTouch,
+            74 => SpecialBlockReaction.CrumbleOnTouch,
+            75 => SpecialBlockReaction.ShootabilityOnTouch,
+            76 => SpecialBlockReaction.ContinueOnTouch,
+            77 => SpecialBlockReaction.ContinueOnTouchOnce,
+            >= 80 => null,
+            _ => SpecialBlockReaction.NoReaction,
+        };
+    }
+
+    /// <summary>
+    /// The area special table covers entries 0..7. Unlisted entries in that range read as
+    /// NoReaction, and entries 8 and above give null.
+    /// </summary>
+    private static SpecialBlockReaction? AreaSpecialOf(AreaId area, int entry) => new AreaEntry(area, entry) switch
+    {
+        (AreaId.WreckedShip, 0) => SpecialBlockReaction.AreaStaticBehaviorOnTouch,
+        (AreaId.Brinstar, 2) => SpecialBlockReaction.AreaCrumbleOnTouch,
+        (AreaId.Brinstar, 3) => SpecialBlockReaction.AreaRobotTalkOnTouch,
+        (AreaId.Brinstar, 4) => SpecialBlockReaction.AreaHorizontalTeleportOnTouch,
+        (AreaId.Brinstar, 5) => SpecialBlockReaction.AreaShootabilityOnTouch,
+        (AreaId.Norfair, 3) => SpecialBlockReaction.AreaBloodOnTouch,
+        (_, < 8) => SpecialBlockReaction.NoReaction,
+        _ => null,
+    };
+
+    /// <summary>
+    /// This area table spans sixteen entries, not eight. Unlisted entries below 16 read as Empty,
+    /// and entries 16 and above give null.
+    /// </summary>
+    private static SpecialAirReaction? AreaSpecialAirOf(AreaId area, int entry) => new AreaEntry(area, entry) switch
+    {
+        (AreaId.Brinstar, 0) => SpecialAirReaction.AreaEnergyModifierWhenFacingAwayOrAtAngle,
+        (AreaId.Brinstar, 1) => SpecialAirReaction.AreaEnergyModifierOnTouchOnly,
+        (AreaId.Brinstar, 2) => SpecialAirReaction.AreaBloodSample,
+        (AreaId.Brinstar, 3) => SpecialAirReaction.AreaRecoveredVersion,
+        (AreaId.Brinstar, 4) => SpecialAirReaction.AreaChozoGhostSample,
+        (AreaId.Brinstar, 5) => SpecialAirReaction.ItemBlockSample,
+        (AreaId.Norfair, 3) => SpecialAirReaction.HeatSample,
+        (AreaId.WreckedShip, 0) => SpecialAirReaction.AreaOwnedSample,
+        (AreaId.Maridia, 0) or (AreaId.Maridia, 1) or (AreaId.Maridia, 2) => SpecialAirReaction.RobotTalkSample,
+        (AreaId.Maridia, 3) => SpecialAirReaction.RoomProcess,
+        (AreaId.Maridia, 4) => SpecialAirReaction.ProgressionTileRule,
+        (AreaId.Maridia, 5) => SpecialAirReaction.PlmBlockOrGotoRule,
+        (_, < 16) => SpecialAirReaction.Empty,
+        _ => null,
+    };
+
+    /// <summary>
+    /// Unlike the area version, this never returns null. Every unlisted entry reads as Empty.
+    /// </summary>
+    private static SpecialAirReaction SpecialAirOf(int entry) => entry switch
+    {
+        8 => SpecialAirReaction.EnergyModifierWhenFacingAwayOrAtAngle,
+        9 => SpecialAirReaction.EnergyModifierOnTouchOnly,
+        10 => SpecialAirReaction.BloodSample,
+        11 => SpecialAirReaction.RecoveredVersion,
+        70 => SpecialAirReaction.ChozoGhostSample,
+        _ => SpecialAirReaction.Empty,
+    };
+
+    /// <summary>
+    /// With the high bit set, entries 0..14 read as AreaOwned, 15 as AreaOwnedLast, and 16 and
+    /// above as null. The guarded arms must precede the catch-all (true, _).
+    /// </summary>
+    private static SpikeReaction? SpikeOf(bool area, int entry)
+    {
+        switch (new TableEntry(area, entry))
+        {
+            case (true, < 15): return SpikeReaction.AreaOwned;
+            case (true, 15): return SpikeReaction.AreaOwnedLast;
+            case (true, _): return null;
+            case (false, 0): return SpikeReaction.Damaging;
+            case (false, 1): return SpikeReaction.DamagingStrong;
+            case (false, 2): return SpikeReaction.Harmless;
+            case (false, 3): return SpikeReaction.DamagingWeak;
+            case (false, 14): return SpikeReaction.EnemyOnly;
+            case (false, 15): return SpikeReaction.Draining;
+            // Covers entries 4 through 13 only.
+            case (false, < 16): return SpikeReaction.Inert;
+            default: return null;
+        }
+    }
+
+    /// <summary>
+    /// With the high bit set, every entry reads as UnusedPassable. Without it, only entries 0..3
+    /// have a reaction, and the rest give null.
+    /// </summary>
+    private static GrappleReaction? GrappleOf(bool area, int entry)
+    {
+        return new TableEntry(area, entry) switch
+        {
+            (true, _) => GrappleReaction.UnusedPassable,
+            (false, 0) => GrappleReaction.SpeedBoosterSolid,
+            (false, 1) => GrappleReaction.Launch,
+            (false, 2) => GrappleReaction.BreakableShot,
+            (false, 3) => GrappleReaction.BreakableShotBgFlags,
+            _ => null,
+        };
+    }
+}

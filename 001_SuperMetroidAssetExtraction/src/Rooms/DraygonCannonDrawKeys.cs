@@ -1,0 +1,53 @@
+using SuperMetroid.Core.Bosses.Draygon;
+using SuperMetroid.Core;
+
+namespace SuperMetroid.AssetExtraction.Rooms;
+
+/// <summary>The staged key table for Draygon's cannon draws, shields and sparks on either side.</summary>
+internal static class DraygonCannonDrawKeys
+{
+	/// <summary>
+	/// Registers the name, the cannon-draw enum and its key table type, and returns early when
+	/// Begin declines the type.
+	/// </summary>
+	internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry)
+	{
+		if (!__registry.Begin(typeof(DraygonCannonDrawKeys)))
+		{
+			return;
+		}
+
+		__registry.Name(
+			typeof(DraygonCannonDrawKeys),
+			new global::SuperMetroid.Core.StateGraphName(
+				"SuperMetroid.AssetExtraction.Rooms.DraygonCannonDrawKeys",
+				global::System.Array.Empty<global::System.Type>()));
+		__registry.Enum<global::SuperMetroid.Core.Bosses.Draygon.DraygonCannonDraw>(
+			new global::SuperMetroid.Core.StateGraphName(
+				"SuperMetroid.Core.Bosses.Draygon.DraygonCannonDraw",
+				global::System.Array.Empty<global::System.Type>()),
+			isFlags: false);
+		global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Bosses.Draygon.DraygonCannonDraw>.__StateRegister(__registry);
+	}
+
+	/// <summary>
+	/// Maps twelve draws, right side first and then left. Each side has a shield, a shield flash
+	/// and four spark stages named with the same suffixes, so the left and right keys differ only
+	/// in the prefix. Renaming one key changes the key emitted for that draw.
+	/// </summary>
+	internal static InstalledKeys<DraygonCannonDraw> Installed { get; } = new(new Dictionary<DraygonCannonDraw, string>
+	{
+		[DraygonCannonDraw.RightShield] = "right-shield",
+		[DraygonCannonDraw.RightShieldFlash] = "right-shield-flash",
+		[DraygonCannonDraw.RightSparksFlaring] = "right-sparks-flaring",
+		[DraygonCannonDraw.RightSparksSpreading] = "right-sparks-spreading",
+		[DraygonCannonDraw.RightSparksReceding] = "right-sparks-receding",
+		[DraygonCannonDraw.RightSparksFlat] = "right-sparks-flat",
+		[DraygonCannonDraw.LeftShield] = "left-shield",
+		[DraygonCannonDraw.LeftShieldFlash] = "left-shield-flash",
+		[DraygonCannonDraw.LeftSparksFlaring] = "left-sparks-flaring",
+		[DraygonCannonDraw.LeftSparksSpreading] = "left-sparks-spreading",
+		[DraygonCannonDraw.LeftSparksReceding] = "left-sparks-receding",
+		[DraygonCannonDraw.LeftSparksFlat] = "left-sparks-flat",
+	});
+}

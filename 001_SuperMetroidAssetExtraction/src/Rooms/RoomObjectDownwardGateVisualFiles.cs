@@ -1,0 +1,130 @@
+using Cartridge = SuperMetroid.AssetExtraction.Cartridge;
+using InvalidDataException = System.IO.InvalidDataException;
+using InvalidOperationException = System.InvalidOperationException;
+using RoomObjects = SuperMetroid.Core.Rooms.RoomObjects;
+using RoomObjectDrawLists = SuperMetroid.Core.Rooms.RoomObjects.RoomObjectDrawLists;
+
+namespace SuperMetroid.AssetExtraction.Rooms;
+
+/// <summary>
+/// Writes and reloads the downward gate's column states and colored trigger lines.
+/// </summary>
+public static class RoomObjectDownwardGateVisualFiles
+{
+    internal const string VisualFileName = "downward-gates.json";
+    /// <summary>
+    /// This order is the catalog order: the six column states from open to closed, then a left and
+    /// right trigger for each color.
+    /// </summary>
+    private static readonly IReadOnlyList<RoomObjects.DownwardGateDraw> FrameOrder = Core.Ensure.EveryMemberOnce([
+        RoomObjects.DownwardGateDraw.ColumnOpen,
+        RoomObjects.DownwardGateDraw.ColumnQuarterLowered,
+        RoomObjects.DownwardGateDraw.ColumnHalfLowered,
+        RoomObjects.DownwardGateDraw.ColumnThreeQuartersLowered,
+        RoomObjects.DownwardGateDraw.ColumnFullyLowered,
+        RoomObjects.DownwardGateDraw.ColumnClosed,
+        RoomObjects.DownwardGateDraw.BlueLeftTrigger,
+        RoomObjects.DownwardGateDraw.BlueRightTrigger,
+        RoomObjects.DownwardGateDraw.RedLeftTrigger,
+        RoomObjects.DownwardGateDraw.RedRightTrigger,
+        RoomObjects.DownwardGateDraw.GreenLeftTrigger,
+        RoomObjects.DownwardGateDraw.GreenRightTrigger,
+        RoomObjects.DownwardGateDraw.YellowLeftTrigger,
+        RoomObjects.DownwardGateDraw.YellowRightTrigger]);
+
+    internal static RoomObjectFrameFamily<RoomObjects.RoomObjectDraw> Family { get; } =
+        RoomObjectFrameImageFiles.DrawFamily(VisualFileName, "Downward-gate", All, VisualId);
+
+    public static void Extract(Cartridge.ISnesAddressSpace bus, string directory) =>
+        RoomObjectFrameImageFiles.Extract(bus, directory, Family);
+
+    public static RoomObjects.InstalledRoomObjectPictures Load(string directory) =>
+        new(RoomObjectFrameImageFiles.Load(directory, Family));
+
+    /// <summary>
+    /// Maps each frame in FrameOrder to its draw in the gate family, keeping that order.
+    /// </summary>
+    private static IEnumerable<RoomObjects.RoomObjectDraw> Draws()
+    {
+        foreach (var draw in FrameOrder)
+        {
+            yield return RoomObjects.DownwardGateObjectDraws.Family.Of(draw);
+        }
+    }
+
+    internal static RoomObjectDrawLists.DrawList DrawListOf(RoomObjects.RoomObjectDraw draw) =>
+        TryGet(draw, out var list)
+            ? list
+            : throw new InvalidDataException($"{draw} is not a downward gate draw.");
+
+    /// <summary>
+    /// The description is used only when isGate is true. For any other draw, the list is default
+    /// and the method returns false.
+    /// </summary>
+    internal static bool TryGet(RoomObjects.RoomObjectDraw request, out RoomObjectDrawLists.DrawList list)
+    {
+        var isGate = RoomObjectDrawIdentity.TryFrame(request, out RoomObjects.DownwardGateDraw draw);
+        var description = RoomObjects.DownwardGateObjectDraws.Describe(draw);
+        // The column spans five blocks downward. The top trigger line spans two blocks rightward.
+        // The bottom trigger line places one block at the origin and one at x = −1, so it reaches
+        // left.
+        list = isGate
+            ? RoomObjectShapeRun.DrawList(
+                request,
+                description.Blocks,
+                description.Part switch
+                {
+                    RoomObjects.DownwardGatePart.FiveBlockColumn =>
+                        [RoomObjectShapeRun.Column(new(0, 0), 5)],
+                    RoomObjects.DownwardGatePart.TopTriggerLine =>
+                        [RoomObjectShapeRun.Row(new(0, 0), 2)],
+                    RoomObjects.DownwardGatePart.BottomTriggerLine =>
+                        [RoomObjectShapeRun.Row(new(0, 0), 1),
+                         RoomObjectShapeRun.Row(new(-1, 0), 1)],
+                    _ => throw new InvalidOperationException($"Undefined {nameof(RoomObjects.DownwardGatePart)} {description.Part}.")
+                })
+            : default;
+        return isGate;
+    }
+
+    /// <summary>
+    /// A draw that is not a gate throws, and so does a gate value that is missing from the switch.
+    /// Each ID is spelled out here, so renaming an enum member does not change the file names.
+    /// </summary>
+    internal static string VisualId(RoomObjects.RoomObjectDraw request)
+    {
+        if (!RoomObjectDrawIdentity.TryFrame(request, out RoomObjects.DownwardGateDraw draw))
+        {
+            throw new InvalidDataException($"Downward gate draw list {request} has no visual ID.");
+        }
+        return draw switch
+        {
+            RoomObjects.DownwardGateDraw.ColumnOpen => "column-open",
+            RoomObjects.DownwardGateDraw.ColumnQuarterLowered => "column-quarter-lowered",
+            RoomObjects.DownwardGateDraw.ColumnHalfLowered => "column-half-lowered",
+            RoomObjects.DownwardGateDraw.ColumnThreeQuartersLowered => "column-three-quarters-lowered",
+            RoomObjects.DownwardGateDraw.ColumnFullyLowered => "column-fully-lowered",
+            RoomObjects.DownwardGateDraw.ColumnClosed => "column-closed",
+            RoomObjects.DownwardGateDraw.BlueLeftTrigger => "blue-left-trigger",
+            RoomObjects.DownwardGateDraw.BlueRightTrigger => "blue-right-trigger",
+            RoomObjects.DownwardGateDraw.RedLeftTrigger => "red-left-trigger",
+            RoomObjects.DownwardGateDraw.RedRightTrigger => "red-right-trigger",
+            RoomObjects.DownwardGateDraw.GreenLeftTrigger => "green-left-trigger",
+            RoomObjects.DownwardGateDraw.GreenRightTrigger => "green-right-trigger",
+            RoomObjects.DownwardGateDraw.YellowLeftTrigger => "yellow-left-trigger",
+            RoomObjects.DownwardGateDraw.YellowRightTrigger => "yellow-right-trigger",
+            _ => throw new InvalidDataException($"Downward gate draw {request} has no visual ID.")
+        };
+    }
+
+    internal static IEnumerable<RoomObjectDrawLists.DrawList> All
+    {
+        get
+        {
+            foreach (var draw in Draws())
+            {
+                yield return DrawListOf(draw);
+            }
+        }
+    }
+}

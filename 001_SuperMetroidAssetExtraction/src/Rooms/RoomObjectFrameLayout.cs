@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using SuperMetroid.Core;
+using SuperMetroid.Core.Rooms.RoomObjects;
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.AssetExtraction.Rooms;
+
+/// <summary>
+/// One manifest entry — object identity plus its shared ordered runs. The only cells an entry
+/// carries are its runs'; nothing restates them.
+/// </summary>
+[StateGraph("SuperMetroid.AssetExtraction.Rooms.RoomObjectFrameLayout")]
+internal readonly partial record struct RoomObjectFrameLayout(RoomObjectDraw Draw, ReadOnlyMemory<RoomObjectDrawLists.Run> Runs)
+{
+    /// <summary>
+    /// Converts the shape's runs into shared draw-list runs, so an entry keeps no cells beyond its
+    /// runs.
+    /// </summary>
+    internal static RoomObjectFrameLayout Of(RoomObjectDraw draw, RoomBlockShape shape, IReadOnlyList<RoomObjectShapeRun> runs) =>
+        Of(RoomObjectDrawListExport.Runs(draw, shape, runs));
+
+    /// <summary>Every cell any run keeps.</summary>
+    internal HashSet<Offset16<RoomBlocks>> Cells()
+    {
+        // A set, so a cell covered by several runs or steps appears once; an entry with no runs
+        // gives an empty set.
+        HashSet<Offset16<RoomBlocks>> cells = [];
+        foreach (RoomObjectDrawLists.Run run in Runs.Span)
+        {
+            for (int step = 0; step < run.Count; step++)
+            {
+                cells.Add(RoomObjectRuns.CellAt(run, step));
+            }
+        }
+
+        return cells;
+    }
+}

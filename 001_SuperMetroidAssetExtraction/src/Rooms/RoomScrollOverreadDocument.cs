@@ -1,0 +1,13 @@
+using static global::SuperMetroid.Core.Ensure;
+using static global::SuperMetroid.Core.StateGraphHere;
+
+using System.Collections.Generic;
+using SuperMetroid.Core.Rooms.Scrolling;
+
+namespace SuperMetroid.AssetExtraction.Rooms;
+
+/// <summary>
+/// The JSON document of the room scroll overread file: its version and the overread cells keyed by
+/// layout name.
+/// </summary>
+internal sealed record RoomScrollOverreadDocument(int Version, IReadOnlyDictionary<string, IReadOnlyList<RoomScrollState>> CellsPastScreens);

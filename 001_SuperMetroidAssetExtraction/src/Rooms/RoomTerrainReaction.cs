@@ -1,0 +1,9 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Rooms.LevelData;
+
+namespace SuperMetroid.AssetExtraction.Rooms;
+
+/// <summary>Live block terrain [ADR 0003: typed level models, not black-box blobs].</summary>
+readonly record struct RoomTerrainReaction(
+    RoomCollisionType Collision,
+    RoomBlockBehavior Behavior) : IStateGraphNode;

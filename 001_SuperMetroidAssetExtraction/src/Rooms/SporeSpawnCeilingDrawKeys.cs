@@ -1,0 +1,19 @@
+namespace SuperMetroid.AssetExtraction.Rooms;
+
+using SuperMetroid.Core;
+using SuperMetroid.Core.Bosses.SporeSpawn;
+
+/// <summary>
+/// One asset key for each of the four ceiling stages, from clear through crumbled.
+/// </summary>
+internal static class SporeSpawnCeilingDrawKeys
+{
+    internal static InstalledKeys<SporeSpawnCeilingDraw> Installed { get; } =
+        new(new Dictionary<SporeSpawnCeilingDraw, string>
+        {
+            [SporeSpawnCeilingDraw.Clear] = "clear-ceiling",
+            [SporeSpawnCeilingDraw.Cracked] = "ceiling-cracked",
+            [SporeSpawnCeilingDraw.Crumbling] = "ceiling-crumbling",
+            [SporeSpawnCeilingDraw.Crumbled] = "ceiling-crumbled",
+        });
+}

@@ -1,0 +1,5 @@
+namespace SuperMetroid.AssetExtraction.Samus;
+/// <summary>
+/// FootstepSplash is zero, the default picture set.
+/// </summary>
+internal enum SamusAtmosphericPictures { FootstepSplash, LavaAndDust }

@@ -1,0 +1,302 @@
+using System.Collections.Generic;
+using SuperMetroid.Core;
+using SuperMetroid.Core.Samus.Poses;
+
+namespace SuperMetroid.AssetExtraction.Samus;
+
+/// <summary>
+/// Maps the player character's numbered pose records to the program's SamusPoseId values. The two
+/// members are meant to be read together: ByNumber is tried first, and
+/// AnimationsOfRecordsWithoutPose answers for the records whose slot there is null.
+/// </summary>
+internal static class SamusPoseNumberDefinitions
+{
+    internal static readonly SamusPoseId?[] ByNumber =
+    [
+        // 0-9
+        SamusPoseId.FacingForwardPowerSuit,
+        SamusPoseId.FacingRightNormal,
+        SamusPoseId.FacingLeftNormal,
+        SamusPoseId.FacingRightAimingUp,
+        SamusPoseId.FacingLeftAimingUp,
+        SamusPoseId.FacingRightAimingUpRight,
+        SamusPoseId.FacingLeftAimingUpLeft,
+        SamusPoseId.FacingRightAimingDownRight,
+        SamusPoseId.FacingLeftAimingDownLeft,
+        SamusPoseId.MovingRightNotAiming,
+        // 10-19
+        SamusPoseId.MovingLeftNotAiming,
+        SamusPoseId.MovingRightGunExtended,
+        SamusPoseId.MovingLeftGunExtended,
+        null,
+        null,
+        SamusPoseId.MovingRightAimingUpRight,
+        SamusPoseId.MovingLeftAimingUpLeft,
+        SamusPoseId.MovingRightAimingDownRight,
+        SamusPoseId.MovingLeftAimingDownLeft,
+        SamusPoseId.FacingRightNormalJumpGunExtended,
+        // 20-29
+        SamusPoseId.FacingLeftNormalJumpGunExtended,
+        SamusPoseId.FacingRightNormalJumpAimingUp,
+        SamusPoseId.FacingLeftNormalJumpAimingUp,
+        SamusPoseId.FacingRightNormalJumpAimingDown,
+        SamusPoseId.FacingLeftNormalJumpAimingDown,
+        SamusPoseId.FacingRightSpinJump,
+        SamusPoseId.FacingLeftSpinJump,
+        SamusPoseId.FacingRightSpaceJump,
+        SamusPoseId.FacingLeftSpaceJump,
+        SamusPoseId.FacingRightMorphBallOnGround,
+        // 30-39
+        SamusPoseId.MovingRightMorphBallOnGround,
+        SamusPoseId.MovingLeftMorphBallOnGround,
+        SamusPoseId.UnusedSpinJump,
+        .. DefinitionRun.Repeated<SamusPoseId?>(null, 4),
+        SamusPoseId.FacingRightTurningStanding,
+        SamusPoseId.FacingLeftTurningStanding,
+        SamusPoseId.FacingRightCrouching,
+        // 40-49
+        SamusPoseId.FacingLeftCrouching,
+        SamusPoseId.FacingRightFalling,
+        SamusPoseId.FacingLeftFalling,
+        SamusPoseId.FacingRightFallingAimingUp,
+        SamusPoseId.FacingLeftFallingAimingUp,
+        SamusPoseId.FacingRightFallingAimingDown,
+        SamusPoseId.FacingLeftFallingAimingDown,
+        SamusPoseId.FacingRightTurningJumping,
+        SamusPoseId.FacingLeftTurningJumping,
+        SamusPoseId.FacingRightMorphBallInAir,
+        // 50-59
+        SamusPoseId.FacingLeftMorphBallInAir,
+        SamusPoseId.FacingRightMorphBallUnused,
+        SamusPoseId.FacingLeftMorphBallUnused,
+        SamusPoseId.FacingRightCrouchingTransition,
+        SamusPoseId.FacingLeftCrouchingTransition,
+        SamusPoseId.FacingRightMorphingTransition,
+        SamusPoseId.FacingLeftMorphingTransition,
+        null,
+        null,
+        SamusPoseId.FacingRightStandingTransition,
+        // 60-68
+        SamusPoseId.FacingLeftStandingTransition,
+        SamusPoseId.FacingRightUnmorphingTransition,
+        SamusPoseId.FacingLeftUnmorphingTransition,
+        null,
+        null,
+        SamusPoseId.FacingLeftMorphBallOnGround,
+        SamusPoseId.FacingLeftUnused,
+        SamusPoseId.FacingRightTurningCrouching,
+        SamusPoseId.FacingLeftTurningCrouching,
+        // 69-79
+        .. DefinitionRun.Repeated<SamusPoseId?>(null, 4),
+        SamusPoseId.FacingLeftMoonwalk,
+        SamusPoseId.FacingRightMoonwalk,
+        SamusPoseId.FacingRightNormalJumpTransition,
+        SamusPoseId.FacingLeftNormalJumpTransition,
+        SamusPoseId.FacingRightNormalJumpGunNotExtended,
+        SamusPoseId.FacingLeftNormalJumpGunNotExtended,
+        SamusPoseId.FacingLeftDamageBoost,
+        // 80-90
+        SamusPoseId.FacingRightDamageBoost,
+        SamusPoseId.FacingRightNormalJumpMovingForward,
+        SamusPoseId.FacingLeftNormalJumpMovingForward,
+        SamusPoseId.FacingRightKnockback,
+        SamusPoseId.FacingLeftKnockback,
+        SamusPoseId.FacingRightNormalJumpTransitionAimingUp,
+        SamusPoseId.FacingLeftNormalJumpTransitionAimingUp,
+        SamusPoseId.FacingRightNormalJumpTransitionAimingUpRight,
+        SamusPoseId.FacingLeftNormalJumpTransitionAimingUpLeft,
+        SamusPoseId.FacingRightNormalJumpTransitionAimingDownRight,
+        SamusPoseId.FacingLeftNormalJumpTransitionAimingDownLeft,
+        // 91-102
+        .. DefinitionRun.Repeated<SamusPoseId?>(null, 12),
+        // 103-109
+        SamusPoseId.FacingRightFallingGunExtended,
+        SamusPoseId.FacingLeftFallingGunExtended,
+        SamusPoseId.FacingRightNormalJumpAimingUpRight,
+        SamusPoseId.FacingLeftNormalJumpAimingUpLeft,
+        SamusPoseId.FacingRightNormalJumpAimingDownRight,
+        SamusPoseId.FacingLeftNormalJumpAimingDownLeft,
+        SamusPoseId.FacingRightFallingAimingUpRight,
+        // 110-119
+        SamusPoseId.FacingLeftFallingAimingUpLeft,
+        SamusPoseId.FacingRightFallingAimingDownRight,
+        SamusPoseId.FacingLeftFallingAimingDownLeft,
+        SamusPoseId.FacingRightCrouchingAimingUpRight,
+        SamusPoseId.FacingLeftCrouchingAimingUpLeft,
+        SamusPoseId.FacingRightCrouchingAimingDownRight,
+        SamusPoseId.FacingLeftCrouchingAimingDownLeft,
+        SamusPoseId.FacingLeftMoonwalkAimingUpLeft,
+        SamusPoseId.FacingRightMoonwalkAimingUpRight,
+        SamusPoseId.FacingLeftMoonwalkAimingDownLeft,
+        // 120-129
+        SamusPoseId.FacingRightMoonwalkAimingDownRight,
+        SamusPoseId.FacingRightSpringBallOnGround,
+        SamusPoseId.FacingLeftSpringBallOnGround,
+        SamusPoseId.MovingRightSpringBallOnGround,
+        SamusPoseId.MovingLeftSpringBallOnGround,
+        SamusPoseId.FacingRightSpringBallFalling,
+        SamusPoseId.FacingLeftSpringBallFalling,
+        SamusPoseId.FacingRightSpringBallInAir,
+        SamusPoseId.FacingLeftSpringBallInAir,
+        SamusPoseId.FacingRightScrewAttack,
+        // 130-139
+        SamusPoseId.FacingLeftScrewAttack,
+        SamusPoseId.FacingRightWallJump,
+        SamusPoseId.FacingLeftWallJump,
+        SamusPoseId.FacingRightCrouchingAimingUp,
+        SamusPoseId.FacingLeftCrouchingAimingUp,
+        SamusPoseId.FacingRightTurningFalling,
+        SamusPoseId.FacingLeftTurningFalling,
+        SamusPoseId.FacingRightRanIntoWall,
+        SamusPoseId.FacingLeftRanIntoWall,
+        SamusPoseId.FacingRightTurningStandingAimingUp,
+        // 140-149
+        SamusPoseId.FacingLeftTurningStandingAimingUp,
+        SamusPoseId.FacingRightTurningStandingAimingDownRight,
+        SamusPoseId.FacingLeftTurningStandingAimingDownLeft,
+        SamusPoseId.FacingRightTurningInAirAimingUp,
+        SamusPoseId.FacingLeftTurningInAirAimingUp,
+        SamusPoseId.FacingRightTurningInAirAimingDownRight,
+        SamusPoseId.FacingLeftTurningInAirAimingDownLeft,
+        SamusPoseId.FacingRightTurningFallingAimingUp,
+        SamusPoseId.FacingLeftTurningFallingAimingUp,
+        SamusPoseId.FacingRightTurningFallingAimingDownRight,
+        // 150-159
+        SamusPoseId.FacingLeftTurningFallingAimingDownLeft,
+        SamusPoseId.FacingRightTurningCrouchingAimingUp,
+        SamusPoseId.FacingLeftTurningCrouchingAimingUp,
+        SamusPoseId.FacingRightTurningCrouchingAimingDownRight,
+        SamusPoseId.FacingLeftTurningCrouchingAimingDownLeft,
+        SamusPoseId.FacingForwardVariaGravitySuit,
+        SamusPoseId.FacingRightTurningStandingAimingUpRight,
+        SamusPoseId.FacingLeftTurningStandingAimingUpLeft,
+        SamusPoseId.FacingRightTurningInAirAimingUpRight,
+        SamusPoseId.FacingLeftTurningInAirAimingUpLeft,
+        // 160-169
+        SamusPoseId.FacingRightTurningFallingAimingUpRight,
+        SamusPoseId.FacingLeftTurningFallingAimingUpLeft,
+        SamusPoseId.FacingRightTurningCrouchingAimingUpRight,
+        SamusPoseId.FacingLeftTurningCrouchingAimingUpLeft,
+        SamusPoseId.FacingRightLandingFromNormalJump,
+        SamusPoseId.FacingLeftLandingFromNormalJump,
+        SamusPoseId.FacingRightLandingFromSpinJump,
+        SamusPoseId.FacingLeftLandingFromSpinJump,
+        SamusPoseId.FacingRightGrappling,
+        SamusPoseId.FacingLeftGrappling,
+        // 170-179
+        SamusPoseId.FacingRightGrapplingAimingDownRight,
+        SamusPoseId.FacingLeftGrapplingAimingDownLeft,
+        .. DefinitionRun.Repeated<SamusPoseId?>(null, 6),
+        SamusPoseId.GrappleSwingingClockwise,
+        SamusPoseId.GrappleSwingingCounterclockwise,
+        // 180-189
+        SamusPoseId.FacingRightGrapplingCrouching,
+        SamusPoseId.FacingLeftGrapplingCrouching,
+        SamusPoseId.FacingRightGrapplingCrouchingAimingDownRight,
+        SamusPoseId.FacingLeftGrapplingCrouchingAimingDownLeft,
+        SamusPoseId.FacingLeftGrappleWallJump,
+        SamusPoseId.FacingRightGrappleWallJump,
+        SamusPoseId.FacingLeftGrabbedByDraygonNotAiming,
+        SamusPoseId.FacingLeftGrabbedByDraygonAimingUpLeft,
+        SamusPoseId.FacingLeftGrabbedByDraygonFiring,
+        SamusPoseId.FacingLeftGrabbedByDraygonAimingDownLeft,
+        // 190-199
+        SamusPoseId.FacingLeftGrabbedByDraygonMoving,
+        SamusPoseId.FacingRightMoonwalkTurningLeft,
+        SamusPoseId.FacingLeftMoonwalkTurningRight,
+        SamusPoseId.FacingRightMoonwalkTurningLeftAimingUpRight,
+        SamusPoseId.FacingLeftMoonwalkTurningRightAimingUpLeft,
+        SamusPoseId.FacingRightMoonwalkTurningLeftAimingDownRight,
+        SamusPoseId.FacingLeftMoonwalkTurningRightAimingDownLeft,
+        null,
+        null,
+        SamusPoseId.FacingRightVerticalShinesparkWindup,
+        // 200-209
+        SamusPoseId.FacingLeftVerticalShinesparkWindup,
+        SamusPoseId.FacingRightShinesparkHorizontal,
+        SamusPoseId.FacingLeftShinesparkHorizontal,
+        SamusPoseId.FacingRightShinesparkVertical,
+        SamusPoseId.FacingLeftShinesparkVertical,
+        SamusPoseId.FacingRightShinesparkDiagonal,
+        SamusPoseId.FacingLeftShinesparkDiagonal,
+        SamusPoseId.FacingRightRanIntoWallAimingUpRight,
+        SamusPoseId.FacingLeftRanIntoWallAimingUpLeft,
+        SamusPoseId.FacingRightRanIntoWallAimingDownRight,
+        // 210-221
+        SamusPoseId.FacingLeftRanIntoWallAimingDownLeft,
+        SamusPoseId.FacingRightCrystalFlash,
+        SamusPoseId.FacingLeftCrystalFlash,
+        SamusPoseId.FacingRightXRayStanding,
+        SamusPoseId.FacingLeftXRayStanding,
+        SamusPoseId.FacingRightCrystalFlashEnding,
+        SamusPoseId.FacingLeftCrystalFlashEnding,
+        SamusPoseId.FacingRightXRayCrouching,
+        SamusPoseId.FacingLeftXRayCrouching,
+        .. DefinitionRun.Repeated<SamusPoseId?>(null, 3),
+        // 222-229
+        SamusPoseId.FacingRightSpecialUnused,
+        SamusPoseId.FacingLeftSpecialUnused,
+        SamusPoseId.FacingRightLandingAimingUp,
+        SamusPoseId.FacingLeftLandingAimingUp,
+        SamusPoseId.FacingRightLandingAimingUpRight,
+        SamusPoseId.FacingLeftLandingAimingUpLeft,
+        SamusPoseId.FacingRightLandingAimingDownRight,
+        SamusPoseId.FacingLeftLandingAimingDownLeft,
+        // 230-239
+        SamusPoseId.FacingRightLandingFiring,
+        SamusPoseId.FacingLeftLandingFiring,
+        SamusPoseId.FacingRightDrainedCrouching,
+        SamusPoseId.FacingLeftDrainedCrouching,
+        SamusPoseId.FacingRightDrainedStanding,
+        SamusPoseId.FacingLeftDrainedStanding,
+        SamusPoseId.FacingRightGrabbedByDraygonNotAiming,
+        SamusPoseId.FacingRightGrabbedByDraygonAimingUpRight,
+        SamusPoseId.FacingRightGrabbedByDraygonFiring,
+        SamusPoseId.FacingRightGrabbedByDraygonAimingDownRight,
+        // 240-249
+        SamusPoseId.FacingRightGrabbedByDraygonMoving,
+        SamusPoseId.FacingRightCrouchingTransitionAimingUp,
+        SamusPoseId.FacingLeftCrouchingTransitionAimingUp,
+        SamusPoseId.FacingRightCrouchingTransitionAimingUpRight,
+        SamusPoseId.FacingLeftCrouchingTransitionAimingUpLeft,
+        SamusPoseId.FacingRightCrouchingTransitionAimingDownRight,
+        SamusPoseId.FacingLeftCrouchingTransitionAimingDownLeft,
+        SamusPoseId.FacingRightStandingTransitionAimingUp,
+        SamusPoseId.FacingLeftStandingTransitionAimingUp,
+        SamusPoseId.FacingRightStandingTransitionAimingUpRight,
+        // 250-252
+        SamusPoseId.FacingLeftStandingTransitionAimingUpLeft,
+        SamusPoseId.FacingRightStandingTransitionAimingDownRight,
+        SamusPoseId.FacingLeftStandingTransitionAimingDownLeft,
+    ];
+
+    /// <summary>
+    /// Keyed by record number. Every key here is a slot that holds null in ByNumber, so a record
+    /// resolves either to a pose or to one of these animations, never to both. Keeping that split
+    /// means a key added here must point at a null slot in ByNumber, and filling a slot in ByNumber
+    /// means removing its key here. The keys cover only part of the null slots. Records 172, 174
+    /// and 176 are listed, but 173, 175 and 177 are not, so a missing key is a normal outcome.
+    /// Callers should use TryGetValue instead of the indexer, which throws KeyNotFoundException for
+    /// a number that is not listed. Example: record 63 has no pose in ByNumber and maps to
+    /// Tb11SittingDown here. Record 64 maps to Tb12SittingDown.
+    /// </summary>
+    internal static readonly IReadOnlyDictionary<int, SamusAnimationName> AnimationsOfRecordsWithoutPose =
+        new Dictionary<int, SamusAnimationName>
+        {
+            [57]  = SamusAnimationName.Tb05DemoCutsceneSpinJump,
+            [58]  = SamusAnimationName.Tb06DemoCutsceneSpinJump,
+            [63]  = SamusAnimationName.Tb11SittingDown,
+            [64]  = SamusAnimationName.Tb12SittingDown,
+            [99]  = SamusAnimationName.Tb07NotUpdatingDuringWallJump,
+            [100] = SamusAnimationName.Tb08NotUpdatingDuringWallJump,
+            [101] = SamusAnimationName.Tb09NotUpdatingDuringWallJump,
+            [102] = SamusAnimationName.Tb09NotUpdatingDuringWallJump,
+            [172] = SamusAnimationName.Ta03Dead,
+            [174] = SamusAnimationName.Ta05Dead,
+            [176] = SamusAnimationName.Ta07Dead,
+            [198] = SamusAnimationName.Tb03NotUpdatingDuringWallJump,
+            [219] = SamusAnimationName.Tbxx01Exiting,
+            [220] = SamusAnimationName.Tbxx02Exiting,
+            [221] = SamusAnimationName.Tbxx03Exiting
+        };
+}

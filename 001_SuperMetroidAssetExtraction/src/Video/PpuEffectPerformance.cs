@@ -1,0 +1,13 @@
+using SuperMetroid.Core.Assets;
+
+namespace SuperMetroid.AssetExtraction.Video;
+
+public enum PpuLayoutRegion { Vram, Cgram, OamLow, OamHigh }
+public interface IPaletteColors
+{
+    /// <summary>
+    /// A read-only span, so colour changes go through SetColor.
+    /// </summary>
+    ReadOnlySpan<RgbColor> Colors { get; }
+    void SetColor(int index, RgbColor color);
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Reflection;
+using static System.Reflection.BindingFlags;
+
+namespace SuperMetroid.Diagnostics.SaveStates;
+
+/// <summary>
+/// One-byte tag. Inserting a member renumbers every member after it.
+/// </summary>
+internal enum PayloadKind : byte
+{
+    Primitive,
+    String,
+    PrimitiveArray,
+    Array,
+    Delegate,
+    Fields,
+    EnumName,
+    HashEntries,
+    PackedArray,
+    TypeIdentity,
+    Sequence,
+    Lazy
+}

@@ -1,0 +1,7 @@
+using System.Security;
+using SuperMetroid.AssetExtraction.Audio;
+using SuperMetroid.AssetExtraction.Shared;
+using SuperMetroid.Core;
+using SuperMetroid.Core.World;
+using SuperMetroid.Diagnostics.SaveStates;
+using static SuperMetroid.Core.RoomStateCondition.Kind;

@@ -1,0 +1,15 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Audio;
+using SuperMetroid.Core.Frontend;
+
+namespace SuperMetroid.Diagnostics.Sessions;
+
+/// <summary>
+/// Fully installed shell content: local artwork and audio assets.
+/// </summary>
+[StateGraph]
+public sealed partial record InstalledSessionContent(
+	[property: StateMember]
+	GameArtwork Artwork,
+	[property: StateMember]
+	ClipAudioLibrary AudioClips) : IInstalledSessionContent;

@@ -1,0 +1,11 @@
+namespace SuperMetroid.Core.Areas.Ceres;
+
+enum CeresElevatorDoorPhase
+{
+	/// <summary>
+	/// Zero member, so a default phase is Intact.
+	/// </summary>
+	Intact,
+	Exploding,
+	Destroyed,
+}

@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Enemies;
+
+namespace SuperMetroid.Core.Areas.Ceres;
+
+internal static class CeresSteamReactions
+{
+    /// <summary>
+    /// This is read on every access, so it always follows the species' own reaction.
+    /// </summary>
+    internal static EnemyReaction Touch => SpeciesOwnReactions.CeresSteamTouch;
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Areas.Tourian;
+
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Spatial;
+
+// An eye of the statue: its place and the shade it glows in.
+public sealed record TourianStatueEye(
+	Position16<RoomPixels> Position,
+	PictureShade Glow);

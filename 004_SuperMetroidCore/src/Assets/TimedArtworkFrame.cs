@@ -1,0 +1,3 @@
+namespace SuperMetroid.Core.Assets;
+
+public readonly partial record struct TimedArtworkFrame(ArtworkFrame Frame) : IStateGraphNode;

@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Audio;
+
+/// <summary>
+/// An audio clip file and its length in frames.
+/// </summary>
+public sealed record class AudioClipFile(string Path, long Frames);

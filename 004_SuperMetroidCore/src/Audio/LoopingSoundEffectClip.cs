@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Audio;
+
+/// <summary>
+/// A sound effect shape built from layers; nothing here rejects an empty layer list.
+/// </summary>
+public sealed record LoopingSoundEffectClip(IReadOnlyList<LoopingSoundEffectLayer> Layers)
+    : SoundEffectClipShape;

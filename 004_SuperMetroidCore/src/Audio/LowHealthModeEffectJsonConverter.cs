@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Audio;
+
+/// <summary>
+/// All conversion comes from the base class, keyed by LowHealthModeEffectKeys.Installed.
+/// </summary>
+internal sealed class LowHealthModeEffectJsonConverter()
+    : InstalledKeyJsonConverter<LowHealthModeEffect>(LowHealthModeEffectKeys.Installed);

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using StateMod.GraphMetadata;
+
+namespace SuperMetroid.Core.Audio;
+
+[StateRoot]
+static class LowHealthModeEffectKeys
+{
+    /// <summary>
+    /// The indexer initializer overwrites a repeated key instead of throwing.
+    /// </summary>
+    internal static InstalledKeys<LowHealthModeEffect> Installed { get; } = new(
+        new Dictionary<LowHealthModeEffect, string>
+    {
+        [LowHealthModeEffect.Unchanged] = "Unchanged",
+        [LowHealthModeEffect.Clear] = "Clear",
+        [LowHealthModeEffect.Enter] = "Enter",
+    }
+    );
+}

@@ -1,0 +1,12 @@
+using StateMod.GraphMetadata;
+
+namespace SuperMetroid.Core.Audio;
+
+[StateRoot]
+sealed partial class MusicDataSetJsonConverter : InstalledKeyJsonConverter<MusicDataSet>
+{
+    /// <summary>
+    /// Supplies the MusicDataSetKeys table as this converter's key-to-name map.
+    /// </summary>
+    public MusicDataSetJsonConverter() : base(MusicDataSetKeys.Installed) { }
+}

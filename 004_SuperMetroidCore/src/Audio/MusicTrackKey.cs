@@ -1,0 +1,7 @@
+using SuperMetroid.Core.Audio;
+
+namespace SuperMetroid.Core.Audio;
+
+/// <summary>Key combining a data set and a track.</summary>
+[StateGraphNode]
+public readonly partial record struct MusicTrackKey(MusicDataSet AudioSet, MusicTrack Track);

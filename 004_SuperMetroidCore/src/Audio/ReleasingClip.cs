@@ -1,0 +1,12 @@
+using SuperMetroid.Core;
+
+namespace SuperMetroid.Core.Audio;
+
+/// <summary>
+/// A clip playing out its release phase: the clip, its optional loop start, its start and what remains.
+/// </summary>
+internal sealed record ReleasingClip(
+    AudioClipFile Clip,
+    long? LoopStart,
+    long Start,
+    int Remaining);

@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Audio;
+
+public sealed partial record SoundEffectClipPolicy(
+    SoundEffectPriorityEffect Priority,
+    LowHealthModeEffect LowHealthMode,
+    bool IgnoresPriority,
+    bool IgnoresLowHealthMode);

@@ -1,0 +1,5 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace SuperMetroid.Core.Audio;
+
+public abstract partial record SoundEffectClipShape;

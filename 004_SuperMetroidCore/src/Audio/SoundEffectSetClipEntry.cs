@@ -1,0 +1,13 @@
+using SuperMetroid.Core;
+using System.Text.Json.Serialization;
+
+namespace SuperMetroid.Core.Audio;
+
+/// <summary>
+/// Pairs a clip entry with a music data set; only Entry is marked StateOwned.
+/// </summary>
+public sealed record SoundEffectSetClipEntry(
+    [property: StateArgument]
+    MusicDataSet DataSet,
+    [property: StateArgument, StateOwned]
+    SoundEffectClipEntry Entry);

@@ -1,0 +1,15 @@
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.StateGraph;
+
+namespace SuperMetroid.Core.Bosses.Botwoon.Artwork;
+
+/// <summary>Tints for Botwoon by health band.</summary>
+[StateGraph]
+public static class BotwoonShades
+{
+    /// <summary>
+    /// Bands with the same Key share one shade name.
+    /// </summary>
+    public static PictureShade Health(BotwoonHealthBand band)
+        => new("botwoon-health-" + Ensure.NotNull(band).Key);
+}

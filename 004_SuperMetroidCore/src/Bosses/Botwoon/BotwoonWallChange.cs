@@ -1,0 +1,10 @@
+using SuperMetroid.Core.Enemies;
+
+namespace SuperMetroid.Core.Bosses.Botwoon;
+
+/// <summary>The reshape a Botwoon's own walk made to the shared wall.</summary>
+[GenerateStateGraph]
+public sealed partial record BotwoonWallChange(
+    BotwoonWallMutation Mutation) : EnemyPassEvent
+{
+}

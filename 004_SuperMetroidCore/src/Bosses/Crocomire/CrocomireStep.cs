@@ -1,0 +1,13 @@
+namespace SuperMetroid.Core.Bosses.Crocomire;
+
+internal sealed record CrocomireStep
+{
+	/// <summary>
+	/// Signed: negative values advance, positive values step back.
+	/// </summary>
+	public required int HorizontalPixels { get; init; }
+
+	public required CrocomireStepCondition Condition { get; init; }
+
+	public required bool RaisesFootDust { get; init; }
+}

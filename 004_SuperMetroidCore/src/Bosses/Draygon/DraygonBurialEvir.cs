@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Bosses.Draygon;
+
+/// <summary>
+/// Pairs a burial effect sprite with its definition.
+/// </summary>
+internal sealed record DraygonBurialEvir(
+    RoomEffectActor Sprite,
+    DraygonBurialEvirDefinition Definition
+);

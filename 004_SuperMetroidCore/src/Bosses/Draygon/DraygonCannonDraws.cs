@@ -1,0 +1,13 @@
+using SuperMetroid.Core.Rooms.RoomObjects;
+
+namespace SuperMetroid.Core.Bosses.Draygon;
+
+internal static class DraygonCannonDraws
+{
+    /// <summary>
+    /// Every frame is looked up in the cannon's defined shape table.
+    /// </summary>
+    internal static RoomObjectDrawFamily<DraygonCannonDraw> Family { get; } = new(
+        "Draygon cannon",
+        frame => RoomObjectDrawFamily<DraygonCannonDraw>.Defined(DraygonCannonObjectDrawDefinitions.Shapes, frame));
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Bosses.MotherBrain.Artwork;
+
+public static class MotherBrainCorpseArtworkDefinitions
+{
+    /// <summary>
+    /// Fixed height of the corpse artwork, in pixel rows.
+    /// </summary>
+    public const int PixelRowCount = 48;
+}

@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Animation;
+using SuperMetroid.Core.Enemies.Artwork;
+
+namespace SuperMetroid.Core.Bosses.MotherBrain;
+
+/// <summary>
+/// Mother Brain's brain: the animation of its head segments and the frame it shows.
+/// </summary>
+internal sealed record MotherBrainBrainPlayback(
+    AnimationPlayback<MotherBrainHeadSegment> Animation,
+    EnemyFrameId Shown);

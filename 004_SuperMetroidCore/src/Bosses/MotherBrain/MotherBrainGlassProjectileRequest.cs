@@ -1,0 +1,16 @@
+namespace SuperMetroid.Core.Bosses.MotherBrain;
+
+internal sealed record MotherBrainGlassProjectileRequest(
+    MotherBrainGlassShard Shard,
+    Position16<RoomBlocks> RoomObjectBlock,
+    IMotherBrainGlassShardSpawner Spawner)
+    : RoomObjectProjectileRequest(RoomObjectBlock)
+{
+    /// <summary>
+    /// Hands itself to the spawner, which gets both the shard and its room block.
+    /// </summary>
+    internal override void Spawn()
+    {
+        Spawner.SpawnMotherBrainGlassProjectile(this);
+    }
+}

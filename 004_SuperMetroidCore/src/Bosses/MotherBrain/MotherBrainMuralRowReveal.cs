@@ -1,0 +1,18 @@
+using SuperMetroid.Core.Rooms;
+using SuperMetroid.Core.Rooms.RoomObjects;
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Bosses.MotherBrain;
+
+/// <summary>
+/// Reveals one mural row through that row's terrain draw.
+/// </summary>
+public sealed record MotherBrainMuralRowReveal : MotherBrainRoomChangeRequest
+{
+    public required MotherBrainMuralRow Row { get; init; }
+
+    /// <summary>
+    /// The change is the row's own reveal draw, fixed when the row was built.
+    /// </summary>
+    internal override TerrainChange Change => Row.Reveal;
+}

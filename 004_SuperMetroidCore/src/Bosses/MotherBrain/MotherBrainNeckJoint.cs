@@ -1,0 +1,33 @@
+namespace SuperMetroid.Core.Bosses.MotherBrain;
+
+using SuperMetroid.Core.Spatial;
+
+/// <summary>How much of a neck joint shows.</summary>
+internal enum MotherBrainNeckJointExposure
+{
+    InsideBody,
+    Exposed,
+    UnderBrain,
+}
+
+/// <summary>One neck joint's placed position.</summary>
+public sealed class MotherBrainNeckJoint
+{
+    internal MotherBrainNeckJoint(MotherBrainNeckJointDefinition definition)
+    {
+        // Distance is the radius along the segment's angle and must not be negative.
+        Distance = Ensure.AtLeastZero(definition.Distance, "definition.Distance");
+        Exposure = definition.Exposure;
+    }
+
+    /// <summary>Pixels from the neck root along the segment's angle.</summary>
+    public int Distance { get; }
+
+    internal MotherBrainNeckJointExposure Exposure { get; }
+
+    /// <summary>
+    /// Set by MotherBrainNeckKinematics.PlaceJoints on each update. It is never worked out from
+    /// Distance here.
+    /// </summary>
+    public Position16<RoomPixels> Position { get; internal set; }
+}

@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Assets;
+
+namespace SuperMetroid.Core.Bosses.MotherBrain;
+
+/// <summary>
+/// Holds the stable, derived inputs for one visible Mother Brain rainbow beam.
+/// </summary>
+public readonly record struct MotherBrainRainbowBeamRenderSnapshot(
+    RgbColor Color,
+    MotherBrainRainbowBeamGeometry Cone
+);

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Bosses.MotherBrain;
+
+public static class MotherBrainRoomColorDefinitions
+{
+    /// <summary>
+    /// Length of the recovery lights step, counted in frames.
+    /// </summary>
+    public const int RecoveryLightsFrames = 7;
+}

@@ -1,0 +1,23 @@
+namespace SuperMetroid.Core.Bosses.MotherBrain;
+
+public enum ZebetiteAction
+{
+    SpawnLinkedHalf,
+    WaitForDoorTransition,
+    Active,
+}
+
+/// <summary>
+/// Single is zero, so an unset barrier form reads as Single.
+/// </summary>
+public enum ZebetiteBarrierForm
+{
+    Single,
+    SplitPair,
+}
+
+internal enum ZebetiteHalf
+{
+    Primary,
+    Linked,
+}

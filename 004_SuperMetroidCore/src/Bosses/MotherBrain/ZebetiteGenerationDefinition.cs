@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Bosses.MotherBrain;
+
+/// <summary>
+/// The vertical extent is given as a centre and a half height.
+/// </summary>
+internal readonly record struct ZebetiteGenerationDefinition(
+    ZebetiteBarrierForm Form,
+    int X,
+    int CentreY,
+    int HalfHeight);

@@ -1,0 +1,9 @@
+using SuperMetroid.Core.Samus;
+
+namespace SuperMetroid.Core.Bosses.Phantoon;
+
+/// <summary>
+/// The context of one Phantoon phase turn: the boss, its state and Samus.
+/// </summary>
+internal readonly record struct PhantoonPhaseTurn(
+    PhantoonBehavior Phantoon, PhantoonEnemyState State, SamusState Samus);

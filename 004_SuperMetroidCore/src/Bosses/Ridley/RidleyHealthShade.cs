@@ -1,0 +1,14 @@
+namespace SuperMetroid.Core.Bosses.Ridley;
+
+/// <summary>
+/// Identified only by its key, which ToString returns unchanged.
+/// </summary>
+public sealed class RidleyHealthShade : IStateGraphNode
+{
+    internal RidleyHealthShade(string key)
+    {
+        Key = key;
+    }
+    public string Key { get; }
+    public override string ToString() => Key;
+}

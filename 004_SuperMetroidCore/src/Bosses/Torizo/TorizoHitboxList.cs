@@ -1,0 +1,13 @@
+namespace SuperMetroid.Core.Bosses.Torizo;
+
+using SuperMetroid.Core.Enemies;
+
+/// <summary>The hitboxes of one pose.</summary>
+internal sealed class TorizoHitboxList : IStateGraphNode
+{
+    /// <summary>Creates a hitbox list.</summary>
+    internal TorizoHitboxList(EnemyCollisionHitbox[] rectangles) => Rectangles = Ensure.NotNull(rectangles);
+
+    /// <summary>The rectangles.</summary>
+    internal IReadOnlyList<EnemyCollisionHitbox> Rectangles { get; }
+}

@@ -1,0 +1,47 @@
+using System.Diagnostics.CodeAnalysis;
+using SuperMetroid.Core.Audio;
+using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Enemies.Projectiles;
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Bosses.Torizo;
+
+[StateGraphNode]
+internal abstract partial record TorizoProjectileCue
+{
+    /// <summary>
+    /// Private so that only records nested inside this type can derive from it. Outside code cannot
+    /// add its own kinds of cue, so code that switches over a cue has only the nested kinds to
+    /// handle.
+    /// </summary>
+    private TorizoProjectileCue()
+    {
+    }
+
+    /// <summary>
+    /// Plays <paramref name="Sound"/> at the given request priority when the
+    /// cue is processed.
+    /// </summary>
+    [StateGraphNode]
+    internal sealed partial record PlaySound(SoundEffectId Sound, SoundRequestPriority Priority) : TorizoProjectileCue;
+
+    /// <summary>
+    /// Sets the projectile's radius to <paramref name="Radius"/>.
+    /// </summary>
+    [StateGraphNode]
+    internal sealed partial record SetRadius(Extent16<RoomPixels> Radius) : TorizoProjectileCue;
+
+    /// <summary>
+    /// Per-projectile scatter setup, applying <paramref name="Spread"/> to the
+    /// projectile after it is placed.
+    /// </summary>
+    [StateGraphNode]
+    internal sealed partial record Scatter(EnemyProjectileScatter Spread) : TorizoProjectileCue;
+
+    /// <summary>
+    /// Final point of a projectile cue: raises the signal of the given
+    /// <paramref name="Kind"/>.
+    /// </summary>
+    [StateGraphNode]
+    internal sealed partial record Signal(TorizoProjectileCueKind Kind) : TorizoProjectileCue;
+}

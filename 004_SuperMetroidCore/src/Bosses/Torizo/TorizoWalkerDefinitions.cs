@@ -1,0 +1,16 @@
+namespace SuperMetroid.Core.Bosses.Torizo;
+
+[StateGraphModel(Identity = "SuperMetroid.Core.Bosses.Torizo.TorizoWalkerDefinitions", Registry = "__StateRegister", Catalog = [
+    "BombTorizo",
+    "FacelessBombTorizo",
+    "GoldenTorizo"])]
+internal static class TorizoWalkerDefinitions
+{
+    /// <summary>
+    /// The turning-left animation fills the facing-right slot and turning-right the facing-left
+    /// one. Golden's turn delay is 16, against 72 for both Bomb walkers.
+    /// </summary>
+    internal static TorizoWalker BombTorizo { get; } = new(TorizoAnimation.TurningLeft, TorizoAnimation.TurningRight, 72);
+    internal static TorizoWalker FacelessBombTorizo { get; } = new(TorizoAnimation.FacelessTurningLeft, TorizoAnimation.FacelessTurningRight, 72);
+    internal static TorizoWalker GoldenTorizo { get; } = new(TorizoAnimation.GoldenTurningLeft, TorizoAnimation.GoldenTurningRight, 16);
+}

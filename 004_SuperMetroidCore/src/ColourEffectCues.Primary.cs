@@ -1,0 +1,1 @@
+// codegen-only: state graph support for ColourEffectCue source types; no primary code.

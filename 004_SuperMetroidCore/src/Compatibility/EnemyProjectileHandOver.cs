@@ -1,0 +1,7 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Compatibility;
+
+/// <summary>One enemy projectile's position and velocity going into the next room.</summary>
+public readonly record struct EnemyProjectileHandOver
+    (Position16<RoomPixels> Position, PixelVelocity<RoomPixels> Velocity);

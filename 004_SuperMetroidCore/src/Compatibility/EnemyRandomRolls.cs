@@ -1,0 +1,31 @@
+using SuperMetroid.Core.Rng;
+
+namespace SuperMetroid.Core.Compatibility;
+
+/// <summary>Every random sample an enemy can take, each as its own field.</summary>
+internal static class EnemyRandomRolls
+{
+    /// <summary>The residue enemies' initial dust spread.</summary>
+    internal static RandomSampleField CorpseDustFineSpread { get; } = new(index: 1, order: 1);
+
+    /// <summary>The residue enemies' later dust spread.</summary>
+    internal static RandomSampleField CorpseDustCoarseSpread { get; } = new(index: 3, order: 2);
+
+    /// <summary>The falling spark's per-frame launch roll.</summary>
+    internal static RandomSampleField FallingSparkLaunch { get; } = new(index: 2, order: 3);
+
+    /// <summary>The lava jump's given-off projectile roll.</summary>
+    internal static RandomSampleField NorfairLavaJumpLaunch { get; } = new(index: 9, order: 2);
+
+    /// <summary>The polyp's launch point.</summary>
+    internal static RandomSampleField PolypLaunchPlace { get; } = new(index: 1, order: 4);
+
+    /// <summary>The polyp's cooldown between launches.</summary>
+    internal static RandomSampleField PolypCooldown { get; } = new(index: 1, order: 3);
+
+    /// <summary>The scattered particle's side of the room it starts on.</summary>
+    internal static RandomSampleField ScatterYSide { get; } = new(index: 14, order: 1);
+
+    /// <summary>The rio-side slow-dive roll.</summary>
+    internal static RandomSampleField RioSlowDive { get; } = new(index: 2, order: 1);
+}

@@ -1,0 +1,17 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Compatibility;
+
+[StateGraphNode]
+public sealed partial class FallingSparkUnauthoredLaunch
+{
+    /// <summary>
+    /// Carries the drift as given. Nothing here checks or changes it.
+    /// </summary>
+    public FallingSparkUnauthoredLaunch(SignedSixteenSixteen drift)
+    {
+        Drift = drift;
+    }
+
+    public SignedSixteenSixteen Drift { get; }
+}

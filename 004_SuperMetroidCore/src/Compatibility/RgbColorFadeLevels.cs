@@ -1,0 +1,14 @@
+namespace SuperMetroid.Core.Compatibility;
+
+using SuperMetroid.Core.Assets;
+
+public static class RgbColorFadeLevels
+{
+    /// <summary>
+    /// Lets any RgbColor read its fade levels as a property.
+    /// </summary>
+    extension(RgbColor colour)
+    {
+        public FadeLevelColour FadeLevels => FadeLevelColour.Of(colour);
+    }
+}

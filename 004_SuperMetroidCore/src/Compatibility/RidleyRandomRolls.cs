@@ -1,0 +1,11 @@
+namespace SuperMetroid.Core.Compatibility;
+
+using SuperMetroid.Core.Randomness;
+
+internal static class RidleyRandomRolls
+{
+    /// <summary>
+    /// Created once and shared by every caller.
+    /// </summary>
+    internal static RandomSampleField FragmentSpeedSixteenths { get; } = new(4, 2);
+}

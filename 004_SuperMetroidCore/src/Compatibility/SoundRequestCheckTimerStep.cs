@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Compatibility;
+
+/// <summary>
+/// Result of advancing a request-check timer by whole periods.
+/// </summary>
+public readonly record struct SoundRequestCheckTimerStep(
+    SoundRequestCheckTimer Next,
+    bool ChecksRequests) : IStateGraphNode;

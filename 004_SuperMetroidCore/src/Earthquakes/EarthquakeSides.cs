@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Earthquakes;
+
+/// <summary>
+/// Holds no members; the shake tables are in EarthquakeShakeDefinitions.
+/// </summary>
+public static class EarthquakeSides
+{
+}

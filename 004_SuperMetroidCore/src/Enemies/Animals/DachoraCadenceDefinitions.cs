@@ -1,0 +1,10 @@
+using SuperMetroid.Core.Enemies.Scheduling;
+
+namespace SuperMetroid.Core.Enemies.Animals;
+
+/// Dachora update-cadence definitions.
+internal static class DachoraCadenceDefinitions
+{
+    /// Echoes update on alternating ticks.
+    internal static readonly UpdateAlternation EchoOddUpdate = new UpdateAlternation(1);
+}

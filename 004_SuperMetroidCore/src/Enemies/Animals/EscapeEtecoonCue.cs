@@ -1,0 +1,50 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime;
+using SuperMetroid.Core.Spatial;
+namespace SuperMetroid.Core.Enemies.Animals;
+
+/// <summary>The closed set of cases of this cue type. Each case is its own record that carries its own typed
+/// payload, and each is resolved through exactly one branch of <see cref="EscapeEtecoonCueCases{TContext, TResult}"/>.</summary>
+internal abstract record EscapeEtecoonCue : IStateGraphNode
+{
+    /// <summary>
+    /// Private so that only the nested case records can derive from this type. That keeps the set
+    /// of cases closed, which is what lets EscapeEtecoonCueCases list a branch for every case.
+    /// </summary>
+    private EscapeEtecoonCue()
+    {
+    }
+
+    /// <summary>
+    /// Each case overrides this to call only its own delegate. A new case therefore needs both a
+    /// new delegate field on EscapeEtecoonCueCases and an override here.
+    /// </summary>
+    internal abstract TResult Match<TContext, TResult>(EscapeEtecoonCueCases<TContext, TResult> cases, TContext context);
+
+    internal sealed record Move(
+        int Offset) : EscapeEtecoonCue
+    {
+        internal override TResult Match<TContext, TResult>(EscapeEtecoonCueCases<TContext, TResult> cases, TContext context) =>
+            Ensure.NotNull(cases, nameof(cases)).Move(this, context);
+    }
+
+    internal sealed record Signal(
+        EscapeEtecoonCueKind Kind) : EscapeEtecoonCue
+    {
+        internal override TResult Match<TContext, TResult>(EscapeEtecoonCueCases<TContext, TResult> cases, TContext context) =>
+            Ensure.NotNull(cases, nameof(cases)).Signal(this, context);
+    }
+
+    internal sealed record LowTideRunStarts(
+        HorizontalDirection Running) : EscapeEtecoonCue
+    {
+        internal override TResult Match<TContext, TResult>(EscapeEtecoonCueCases<TContext, TResult> cases, TContext context) =>
+            Ensure.NotNull(cases, nameof(cases)).LowTideRunStarts(this, context);
+    }
+}
+/// <summary>The exhaustive per-case match of <see cref="EscapeEtecoonCue.Move"/>/<see cref="EscapeEtecoonCue.Signal"/>/<see cref="EscapeEtecoonCue.LowTideRunStarts"/>, each branch resolving its own <see cref="EscapeEtecoonCue"/> case (context in,
+/// result out).</summary>
+internal sealed record EscapeEtecoonCueCases<TContext, TResult>(
+    Func<EscapeEtecoonCue.Move, TContext, TResult> Move,
+    Func<EscapeEtecoonCue.Signal, TContext, TResult> Signal,
+    Func<EscapeEtecoonCue.LowTideRunStarts, TContext, TResult> LowTideRunStarts);

@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.Animals;
+
+/// <summary>
+/// Spawn settings for an Etecoon.
+/// </summary>
+/// <param name="Role">The role of the Etecoon.</param>
+internal sealed record EscapeEtecoonSpawnSettings(EscapeEtecoonRole Role) : EnemySpawnSettings;

@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.Artwork
+{
+    /// <summary>
+    /// Carries only a vertical position; no horizontal placement is held.
+    /// </summary>
+    public sealed record CorpsePicturePlacement(int Top);
+}

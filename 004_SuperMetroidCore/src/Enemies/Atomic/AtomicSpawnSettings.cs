@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.Atomic
+{
+    /// <summary>
+    /// Speed is added on each axis every AI frame, toward Samus.
+    /// </summary>
+    internal sealed record AtomicSpawnSettings(
+        AtomicSegment Spin,
+        SignedSixteenSixteen Speed) : EnemySpawnSettings;
+}

@@ -1,0 +1,8 @@
+using System.Collections.Immutable;
+
+namespace SuperMetroid.Core.Enemies.BossBodies;
+
+/// <summary>
+/// Record equality compares the ImmutableArray by array reference, not by contents.
+/// </summary>
+public sealed record ShownBossBody(ImmutableArray<ShownBossBodyPart> Parts);

@@ -1,0 +1,3 @@
+namespace SuperMetroid.Core.Enemies.Boyon;
+
+internal readonly partial record struct BoyonCue(BoyonCueKind Kind);

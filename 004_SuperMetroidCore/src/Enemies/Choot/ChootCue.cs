@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.Choot;
+
+/// <summary>
+/// One typed choot animation cue, identified by its
+/// <see cref="ChootCueKind"/>.
+/// </summary>
+internal readonly record struct ChootCue(ChootCueKind Kind);

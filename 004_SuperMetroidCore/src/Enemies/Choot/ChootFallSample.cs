@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Enemies.Choot;
+
+using SuperMetroid.Core.Spatial;
+
+/// <summary>
+/// One path step: Offset holds for Updates consecutive updates before the next sample starts.
+/// </summary>
+internal readonly record struct ChootFallSample(
+    Offset16<RoomPixels> Offset,
+    int Updates);

@@ -1,0 +1,13 @@
+namespace SuperMetroid.Core.Enemies.Choot;
+
+internal static class ChootFalls
+{
+    internal static int LoopYDistance(ChootFallingPath fallingPath) =>
+        Path(fallingPath).LoopYDistance;
+
+    /// <summary>
+    /// Every per-path value is read from this one definitions table.
+    /// </summary>
+    private static ChootFallingPathDefinition Path(ChootFallingPath fallingPath) =>
+        ChootFallingPathDefinitions.Paths[fallingPath];
+}

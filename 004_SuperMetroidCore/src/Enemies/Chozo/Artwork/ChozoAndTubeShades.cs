@@ -1,0 +1,14 @@
+using SuperMetroid.Core.Assets;
+
+namespace SuperMetroid.Core.Enemies.Chozo.Artwork;
+
+/// <summary>Supplemental Chozo and Blue Brinstar art drawn through the shade layer.</summary>
+internal static class ChozoAndTubeShades
+{
+    /// <summary>
+    /// Each shade is created once and shared, so every read returns the same instance.
+    /// </summary>
+    internal static PictureShade WreckedShipStatue { get; } = new PictureShade("chozo-statue-wrecked-ship");
+    internal static PictureShade LowerNorfairStatue { get; } = new PictureShade("chozo-statue-lower-norfair");
+    internal static PictureShade TubeCracks { get; } = new PictureShade("noob-tube-cracks");
+}

@@ -1,0 +1,30 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.Chozo;
+
+public static class ChozoCarry
+{
+    /// <summary>
+    /// Speed and hold X are mirrored to the facing; hold Y is copied unchanged, because mirroring
+    /// is horizontal only.
+    /// </summary>
+    public static ChozoCarryStepDefinition Read(ChozoCarryStep step)
+    {
+        var definition = ChozoCarryPoseDefinitions.Poses[step.Pose];
+
+        return new ChozoCarryStepDefinition(
+            TowardDirection.Toward(
+                definition.Speed,
+                step.Facing
+            ),
+            new Offset16<RoomPixels>(
+                X: TowardDirection.Toward(
+                    definition.Hold.X,
+                    step.Facing
+                ),
+                Y: definition.Hold.Y
+            )
+        );
+    }
+}

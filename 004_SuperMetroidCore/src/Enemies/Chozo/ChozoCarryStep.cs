@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.Chozo;
+
+/// <summary>
+/// Input for one animation step: which way the statue faces and which pose it shows.
+/// </summary>
+public readonly record struct ChozoCarryStep(
+    HorizontalDirection Facing,
+    ChozoCarryPose Pose
+);

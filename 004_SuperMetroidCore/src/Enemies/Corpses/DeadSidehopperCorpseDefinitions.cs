@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Assets;
+
+namespace SuperMetroid.Core.Enemies.Corpses;
+
+internal static class DeadSidehopperCorpseDefinitions
+{
+    /// <summary>
+    /// The state sizes its rotting rows from the rot schedule, not from this constant.
+    /// </summary>
+    internal const int RowCount = 40;
+}

@@ -1,0 +1,26 @@
+using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Enemies.EffectActors;
+
+namespace SuperMetroid.Core.Enemies.Deaths;
+
+internal abstract record EnemyDeathAndDropCue
+{
+    /// <summary>
+    /// The private constructor closes the hierarchy, so only the two nested records below can
+    /// derive from this cue.
+    /// </summary>
+    private EnemyDeathAndDropCue()
+    {
+    }
+
+    internal sealed record SpawnEffectActor(
+        RoomEffectActorKind EffectActor,
+        EnemyDeathSpriteSpread Spread) : EnemyDeathAndDropCue;
+
+    internal sealed record Signal(EnemyDeathAndDropCueKind Kind) : EnemyDeathAndDropCue;
+}
+
+internal readonly record struct EnemyDeathSpriteSpread(
+    RandomSampleField HorizontalScatter,
+    RandomSampleField VerticalScatter,
+    int Radius);

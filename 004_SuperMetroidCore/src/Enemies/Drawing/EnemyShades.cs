@@ -1,0 +1,18 @@
+using SuperMetroid.Core.Assets;
+
+namespace SuperMetroid.Core.Enemies.Drawing;
+
+/// Why each shade differs: gameplay state decides recoloring, not frame shape.
+internal static class EnemyShades
+{
+    internal static PictureShade HurtFlash { get; } = new("enemy-hit-flash");
+    internal static PictureShade Frozen { get; } = new("enemy-frozen");
+    internal static PictureShade ProjectileLook { get; } = new("enemy-projectile-colours");
+    /// <summary>
+    /// These are declared after the shades they wrap. Static initializers run in order, so moving
+    /// them above would pass null shades.
+    /// </summary>
+    internal static PictureShading HurtFlashLook { get; } = PictureShading.Shaded(HurtFlash);
+    internal static PictureShading FrozenLook { get; } = PictureShading.Shaded(Frozen);
+    internal static PictureShading InProjectileLook { get; } = PictureShading.Shaded(ProjectileLook);
+}

@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Animation;
+
+namespace SuperMetroid.Core.Enemies.Elevator;
+
+public sealed class ElevatorEnemyState {
+    internal AnimationPlayback<ElevatorSegment> Playback { get; set; }
+    /// <summary>
+    /// Whole-pixel height at spawn; the arrival return ends snapped to this value.
+    /// </summary>
+    public int RestingY { get; internal set; }
+}

@@ -1,0 +1,8 @@
+using SuperMetroid.Core.Movement;
+
+namespace SuperMetroid.Core.Enemies;
+
+/// <summary>
+/// Records an enemy setting the horizontal camera position to CameraX.
+/// </summary>
+public sealed record EnemyCameraXWrite(int CameraX) : EnemyPassEvent;

@@ -1,0 +1,16 @@
+using SuperMetroid.Core.NewCode.State;
+
+namespace SuperMetroid.Core.Enemies;
+
+/// <summary>Enemy leader/follower listings.</summary>
+internal static class EnemyFollowerListingDefinitions
+{
+    /// <summary>
+    /// Fixed two-role listing, Leader first and then Follower, in that order.
+    /// </summary>
+    internal static EnemyComposite<EnemyFollowerRole> Listing { get; } = new(
+    [
+        EnemyFollowerRole.Leader,
+        EnemyFollowerRole.Follower,
+    ]);
+}

@@ -1,0 +1,17 @@
+using System.Collections.Immutable;
+using SuperMetroid.Core.AreaData.SharedData;
+using SuperMetroid.Core.Rooms.LevelData;
+
+namespace SuperMetroid.Core.Enemies;
+
+using SuperMetroid.Core.Samus;
+using SuperMetroid.Core.Input;
+using SuperMetroid.Core.Spatial;
+
+/// <summary>Room surroundings for enemy population execution.</summary>
+internal sealed record EnemyPopulationSurroundings(
+    RoomLevelData Level,
+    SamusState Samus,
+    GameplayAction ControllerInput,
+    Position16<RoomPixels> Camera) :
+    IStateGraphNode;

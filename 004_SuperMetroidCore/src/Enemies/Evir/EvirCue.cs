@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.Evir;
+
+using SuperMetroid.Core;
+using SuperMetroid.Core.Enemies;
+
+/// <summary>A typed evir animation cue.</summary>
+internal readonly record struct EvirCue(EvirCueKind Kind);

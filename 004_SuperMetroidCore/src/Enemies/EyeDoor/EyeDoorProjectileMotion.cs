@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Enemies.EyeDoor;
+
+internal enum EyeDoorProjectileMotion
+{
+	/// <summary>
+	/// ShotFlying is value 0, the default motion.
+	/// </summary>
+	ShotFlying,
+	SweatFalling
+}

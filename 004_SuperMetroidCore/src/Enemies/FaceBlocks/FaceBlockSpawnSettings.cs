@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.FaceBlocks;
+
+/// <summary>
+/// Per-placement data. The entity passes it unchanged to the main AI each frame.
+/// </summary>
+internal sealed record FaceBlockSpawnSettings(
+    int TriggerDistance,
+    HorizontalDirection Facing)
+    : EnemySpawnSettings;

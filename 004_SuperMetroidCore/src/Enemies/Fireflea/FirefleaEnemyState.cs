@@ -1,0 +1,23 @@
+using SuperMetroid.Core.Animation;
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.Fireflea;
+
+/// <summary>
+/// Live flight and animation state of a fireflea.
+/// </summary>
+public sealed class FirefleaEnemyState
+{
+    internal FirefleaEnemyState(FirefleaFlightState flight)
+    {
+        // A fireflea always has a flight; null is rejected here.
+        Flight = Ensure.NotNull(flight, nameof(flight));
+    }
+
+    /// <summary>
+    /// Set right after construction when the fireflea spawns; it must not be read before that.
+    /// </summary>
+    internal AnimationPlayback<FirefleaSegment> Playback { get; set; } = null!;
+
+    public FirefleaFlightState Flight { get; }
+}

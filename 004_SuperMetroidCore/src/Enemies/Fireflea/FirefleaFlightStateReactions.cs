@@ -1,0 +1,5 @@
+namespace SuperMetroid.Core.Enemies.Fireflea;
+
+public sealed partial record FirefleaFlightStateReactions<TContext>(
+    Action<BobbingFirefleaState, TContext> BobbingFirefleaState,
+    Action<CirclingFirefleaState, TContext> CirclingFirefleaState);

@@ -1,0 +1,12 @@
+namespace SuperMetroid.Core.Enemies.Gunship;
+
+using SuperMetroid.Core.Fx.ColourEffects;
+using SuperMetroid.Core.Spatial;
+
+internal static class GunshipLightDefinitions
+{
+    /// <summary>
+    /// Colour effect id for the ship's glow.
+    /// </summary>
+    internal const ColourEffectId Glow = ColourEffectId.GunshipGlow;
+}

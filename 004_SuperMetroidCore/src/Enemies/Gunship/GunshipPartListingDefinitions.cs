@@ -1,0 +1,14 @@
+namespace SuperMetroid.Core.Enemies.Gunship;
+
+internal static class GunshipPartListingDefinitions
+{
+    /// <summary>
+    /// Same order as GunshipPieces.All: top hull, bottom hull, pad.
+    /// </summary>
+    internal static EnemyComposite<GunshipMember> Listing { get; } = new(
+    [
+        GunshipMember.TopHull,
+        GunshipMember.BottomHull,
+        GunshipMember.EntrancePad,
+    ]);
+}

@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Animation;
+
+namespace SuperMetroid.Core.Enemies.Hibashi;
+
+public sealed class HibashiCollisionPartState
+{
+	/// <summary>
+	/// Has a setter, so the playback can be replaced rather than only mutated.
+	/// </summary>
+	internal AnimationPlayback<HibashiSegment> Playback { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.Hibashi;
+
+using SuperMetroid.Core;
+
+/// <summary>
+/// Width defaults to Kept when omitted; equality compares all three fields.
+/// </summary>
+[GraphStateCaptured]
+internal readonly record struct HibashiEruptionStep(int YOffset, int YRadius, HibashiStepWidth Width = HibashiStepWidth.Kept) : IStateGraphNode;

@@ -1,0 +1,13 @@
+namespace SuperMetroid.Core.Enemies.Hibashi;
+
+using SuperMetroid.Core;
+
+[GraphStateCatalogRoot]
+internal static class HibashiPartListingDefinitions
+{
+    /// <summary>
+    /// Getter-only and initialised once, so every caller shares this composite.
+    /// </summary>
+    internal static EnemyComposite<HibashiMember> Listing { get; } =
+        new([HibashiMember.Flame, HibashiMember.Hitbox]);
+}

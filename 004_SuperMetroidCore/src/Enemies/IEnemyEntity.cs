@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies;
+
+/// <summary>
+/// Base for the entity contracts. Capabilities are read-only here.
+/// </summary>
+internal interface IEnemyEntity
+{
+    EnemyCapabilities Capabilities { get; }
+}

@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Enemies.Projectiles;
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.KiHunters;
+
+[StateGraphType(Name = "SuperMetroid.Core.Enemies.KiHunters.KiHunterAcidState", Enums = new[] { typeof(HorizontalDirection) })]
+internal sealed class KiHunterAcidState(HorizontalDirection spat) : EnemyProjectileState
+{
+    // Direction the acid was spat in, fixed at construction since there is no setter.
+    internal HorizontalDirection Spat { get; } = spat;
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.KiHunters;
+
+internal static class KiHunterReactions
+{
+    /// <summary>
+    /// Reaction for the KiHunter species, registered under the key "KiHunter.Shot".
+    /// </summary>
+    internal static EnemyReaction Shot { get; } = EnemyReaction.OfSpecies("KiHunter.Shot");
+}

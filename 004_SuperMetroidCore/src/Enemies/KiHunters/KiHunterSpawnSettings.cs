@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.KiHunters;
+
+/// <summary>
+/// Spawn settings for a whole KiHunter, carrying its Wings value.
+/// </summary>
+internal sealed record KiHunterSpawnSettings(
+    KiHunterWings Wings) : EnemySpawnSettings;

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.KiHunters;
+
+/// <summary>
+/// The body a wings part is tied to, with its room place and spawn settings.
+/// </summary>
+internal sealed record KiHunterWingsBody(
+    RoomEnemyPlace Place,
+    KiHunterSpawnSettings Settings);

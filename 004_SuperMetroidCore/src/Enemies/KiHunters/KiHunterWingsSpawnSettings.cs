@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.KiHunters;
+
+/// <summary>
+/// Spawn settings for the wings part, which hold only DetachHealth.
+/// </summary>
+internal sealed record KiHunterWingsSpawnSettings(
+    int DetachHealth) : EnemySpawnSettings;

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies;
+
+/// <summary>
+/// A liquid's surface ceased roiling.
+/// </summary>
+public sealed record LiquidSurfaceStilled : EnemyPassEvent
+{
+}

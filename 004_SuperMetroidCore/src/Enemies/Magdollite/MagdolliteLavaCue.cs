@@ -1,0 +1,4 @@
+namespace SuperMetroid.Core.Enemies.Magdollite;
+
+[StateRoot]
+internal readonly partial record struct MagdolliteLavaCue(MagdolliteLavaCueKind Kind);

@@ -1,0 +1,8 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.MamaTurtles;
+
+/// <summary>
+/// Spawn parameters for <see cref="BabyTurtle"/>.
+/// </summary>
+internal sealed record BabyTurtleSpawnSettings(HorizontalDirection Heading) : EnemySpawnSettings;

@@ -1,0 +1,32 @@
+using SuperMetroid.Core.Spatial;
+using SuperMetroid.Core.State.Core;
+
+namespace SuperMetroid.Core.Enemies.MaridiaSnails;
+
+[StateGraph(restorePublic: false)]
+internal static class OumAnimationChoices
+{
+    /// <summary>
+    /// Only FacingRight picks a right-facing segment; every other direction value falls through to
+    /// the left-facing one, in all four choices.
+    /// </summary>
+    internal static OumSegment Idle(HorizontalDirection facing)
+        => facing == HorizontalDirection.FacingRight
+            ? OumSegment.FacingRightIdle
+            : OumSegment.FacingLeftIdle;
+
+    internal static OumSegment Attacking(HorizontalDirection facing)
+        => facing == HorizontalDirection.FacingRight
+            ? OumSegment.FacingRightAttacking
+            : OumSegment.FacingLeftAttacking;
+
+    internal static OumSegment RollingForwards(HorizontalDirection facing)
+        => facing == HorizontalDirection.FacingRight
+            ? OumSegment.FacingRightRollingForwards
+            : OumSegment.FacingLeftRollingForwards;
+
+    internal static OumSegment RollingBackwards(HorizontalDirection facing)
+        => facing == HorizontalDirection.FacingRight
+            ? OumSegment.FacingRightRollingBackwards
+            : OumSegment.FacingLeftRollingBackwards;
+}

@@ -1,0 +1,7 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.MorphBallEye;
+/// <summary>Projector eye lens body.</summary>
+[StateArguments(nameof(Facing))]
+internal sealed partial record MorphBallEyeBodySpawnSettings(HorizontalDirection Facing) : MorphBallEyeSpawnSettings;

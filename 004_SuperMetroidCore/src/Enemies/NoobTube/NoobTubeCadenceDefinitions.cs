@@ -1,0 +1,11 @@
+namespace SuperMetroid.Core.Enemies.NoobTube;
+
+[StateShapeRoot]
+internal static class NoobTubeCadenceDefinitions
+{
+    /// <summary>
+    /// Shared static instances, so every crack and every debris piece uses the same alternation.
+    /// </summary>
+    internal static readonly UpdateAlternation CrackHidden = new(1);
+    internal static readonly UpdateAlternation DebrisAtOwnColumn = new(1);
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.Nuclear;
+
+/// <summary>
+/// The angle the waffle points, and whether its sweep has finished.
+/// </summary>
+[StateDescribed]
+internal readonly partial record struct NuclearWaffleAngleClamp(
+    NuclearWaffleSweepAngle Angle,
+    bool Finished) : IStateGraphNode;

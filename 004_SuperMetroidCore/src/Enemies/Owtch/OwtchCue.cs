@@ -1,0 +1,8 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.Owtch;
+
+/// <summary>
+/// Direction an animation cue sets the Owtch moving in.
+/// </summary>
+internal readonly record struct OwtchCue(HorizontalDirection Direction);

@@ -1,0 +1,31 @@
+namespace SuperMetroid.Core.Enemies.PipeBugs;
+
+/// <summary>Runtime state for crawling Norfair pipe bugs.</summary>
+internal abstract class NorfairPipeBugEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+{
+    protected NorfairPipeBugEntity(
+        PipeBugsBehavior species,
+        RoomEnemyOccupant occupant,
+        RoomEnemyPlace place,
+        EnemyCommonParticipation common,
+        NorfairPipeBugState state)
+        : base(occupant, place, common)
+    {
+        // Held for the entity's whole life, so per-frame routines update this same state object.
+        State = state;
+    }
+
+    /// <summary>Mutable Norfair pipe-bug state.</summary>
+    internal NorfairPipeBugState State { get; }
+
+    /// <inheritdoc/>
+    public abstract void RunMainAi(IEnemyAiFrame frame);
+
+    /// <inheritdoc/>
+    public void AdvanceTypedAnimation(EnemyAnimationCueContext context)
+    {
+        // A shared static routine, so every Norfair pipe-bug subtype animates the same way from
+        // place and state.
+        PipeBugsBehavior.AdvanceNorfairPipeBugTypedAnimation(Place, State);
+    }
+}

@@ -1,0 +1,8 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.PipeBugs;
+
+/// <summary>
+/// Abstract base; every concrete pipe bug spawn setting carries this Speed.
+/// </summary>
+internal abstract record NorfairPipeBugSpawnSettings(SignedSixteenSixteen Speed) : EnemySpawnSettings, IStateGraphNode;

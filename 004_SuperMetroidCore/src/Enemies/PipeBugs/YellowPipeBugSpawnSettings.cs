@@ -1,0 +1,7 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.PipeBugs;
+
+internal sealed partial record YellowPipeBugSpawnSettings(
+    HorizontalDirection Facing,
+    SignedSixteenSixteen Speed) : EnemySpawnSettings;

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using SuperMetroid.Core.RoomData;
+
+namespace SuperMetroid.Core.Enemies.Platforms;
+
+internal static class PlatformKindDefinitions
+{
+    /// <summary>
+    /// Only these two definitions have an entry. Any other definition finds no kind here.
+    /// </summary>
+    internal static readonly IReadOnlyDictionary<EnemyDefinitionId, PlatformKind> Kinds =
+        new Dictionary<EnemyDefinitionId, PlatformKind>
+        {
+            [EnemyDefinitionId.SuspensorPlatform] = PlatformKind.SuspensorPlatform,
+            [EnemyDefinitionId.Tripper] = PlatformKind.Tripper,
+        };
+}

@@ -1,0 +1,15 @@
+using SuperMetroid.Core.Collision;
+using SuperMetroid.Core.CommonValues;
+using SuperMetroid.Core.Moving;
+using SuperMetroid.Core.RoomData;
+using SuperMetroid.Core.Sprites;
+
+namespace SuperMetroid.Core.Enemies.Platforms;
+
+internal static class PlatformMotionDefinitions
+{
+    /// <summary>
+    /// One shared value for how far a platform rests below its placement.
+    /// </summary>
+    internal const int RestingDepthBelowPlacement = 1;
+}

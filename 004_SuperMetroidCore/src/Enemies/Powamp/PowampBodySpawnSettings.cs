@@ -1,0 +1,5 @@
+namespace SuperMetroid.Core.Enemies.Powamp;
+
+[GenerateStateGraph]
+internal sealed partial record PowampBodySpawnSettings(PowampContact Contact) :
+    PowampSpawnSettings(Contact);

@@ -1,0 +1,10 @@
+using SuperMetroid.Core.Compatibility;
+
+namespace SuperMetroid.Core.Enemies.Projectiles;
+
+internal static class EnemyProjectileRandomBranchDefinitions
+{
+    internal static readonly RandomChance RandomAnimationChange = RandomChance.Highest(
+        basisProbability: 1,
+        RandomSampleField.RangePart(4));
+}

@@ -1,0 +1,11 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.Projectiles;
+
+/// <summary>
+/// A draw request with the enemy-projectile frame already decoded.
+/// </summary>
+internal readonly record struct EnemyProjectileShownPicture(
+    Position16<RoomPixels> At,
+    EnemyProjectileFrameId Frame);

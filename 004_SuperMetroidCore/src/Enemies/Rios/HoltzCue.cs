@@ -1,0 +1,7 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+
+namespace SuperMetroid.Core.Enemies.Rios;
+
+[StateGraphNode]
+internal readonly partial record struct HoltzCue(HoltzCueKind Kind);

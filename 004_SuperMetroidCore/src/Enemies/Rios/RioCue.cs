@@ -1,0 +1,3 @@
+namespace SuperMetroid.Core.Enemies.Rios;
+
+internal readonly partial record struct RioCue(RioCueKind Kind) : IStateGraphNode;

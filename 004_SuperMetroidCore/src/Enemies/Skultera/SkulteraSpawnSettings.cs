@@ -1,0 +1,13 @@
+using SuperMetroid.Core.Spatial;
+using static SuperMetroid.Core.Spatial.SignedEightEightConstants;
+
+namespace SuperMetroid.Core.Enemies.Skultera;
+
+/// <summary>
+/// Speed uses a fixed-point type, while Radius is a plain int.
+/// </summary>
+internal sealed record SkulteraSpawnSettings(
+	SignedSixteenSixteen Speed,
+	HorizontalDirection StartDirection,
+	int Radius,
+	RotationAngle AngleStep) : EnemySpawnSettings;

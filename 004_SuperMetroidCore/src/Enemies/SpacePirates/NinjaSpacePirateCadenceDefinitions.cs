@@ -1,0 +1,13 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Compatibility;
+
+namespace SuperMetroid.Core.Enemies.SpacePirates;
+
+[StateGraphSetup(Order = StateGraphSetupPhase.Early)]
+internal static partial class NinjaSpacePirateCadenceDefinitions
+{
+    /// <summary>
+    /// Offset 0 puts claw attack updates at the start of each 64-long interval.
+    /// </summary>
+    internal static readonly UpdateCadence ClawAttack = new(CadenceInterval: 64, CadenceOffset: 0);
+}

@@ -1,0 +1,10 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.SpacePirates;
+
+/// <summary>Common occupant library settings for a wall-mounted Space Pirate enemy.</summary>
+internal sealed record WallSpacePirateSpawnSettings(
+    HorizontalDirection Wall,
+    PirateLaserSpeed LaserSpeed,
+    WallSpacePirateJumpSpeed JumpSpeed,
+    int JumpSpan) : EnemySpawnSettings;

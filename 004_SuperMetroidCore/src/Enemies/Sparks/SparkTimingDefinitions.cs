@@ -1,0 +1,12 @@
+namespace SuperMetroid.Core.Enemies.Sparks;
+
+/// <summary>
+/// Shared cadence constants.
+/// </summary>
+internal static class SparkTimingDefinitions
+{
+    /// <summary>
+    /// One constant shared by every spark, so changing it retimes all of them.
+    /// </summary>
+    internal const int ExtraTimeOut = 8;
+}

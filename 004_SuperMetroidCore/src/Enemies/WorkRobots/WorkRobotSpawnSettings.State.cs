@@ -1,0 +1,3 @@
+namespace SuperMetroid.Core.Enemies.WorkRobots;
+
+internal sealed partial record WorkRobotSpawnSettings : EnemySpawnSettings, IStateGraphNode;

@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.WreckedShip;
+
+/// <summary>
+/// Movement is split per axis. Value equality lets it serve as the lookup key for ghost spawn
+/// offsets.
+/// </summary>
+public readonly record struct SamusMotion(SamusAxisMotion Horizontal, SamusAxisMotion Vertical);

@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.YappingMaws;
+
+/// <summary>
+/// Aim is held as a distance along a bearing angle, not as x/y offsets.
+/// </summary>
+internal readonly record struct YappingMawTarget(
+    int Distance,
+    TrigonometryAngle Bearing
+);

@@ -1,0 +1,10 @@
+using SuperMetroid.Core.Analysis;
+
+namespace SuperMetroid.Core.Enemies.Yard;
+
+/// <summary>
+/// Pairs the segment shown while visible with the one played while hiding.
+/// </summary>
+internal readonly record struct YardAirborneAnimationDefinition(
+    YardSegment VisibleAnimation,
+    YardSegment HidingAnimation);

@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Enemies.Yard;
+
+/// <summary>
+/// Each axis takes the same speed, signed by its own direction.
+/// </summary>
+internal readonly record struct YardCrawlHeading(
+    HorizontalDirection Horizontal,
+    VerticalDirection Vertical
+) : IStateGraphNode;

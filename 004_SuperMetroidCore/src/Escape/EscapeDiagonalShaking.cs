@@ -1,0 +1,7 @@
+using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Earthquakes;
+
+namespace SuperMetroid.Core.Escape;
+
+// The escape's horizontal and diagonal shakes, with the chance of turning diagonal.
+public sealed record EscapeDiagonalShaking(EarthquakeShake Horizontal, EarthquakeShake Diagonal, RandomChance TurnsDiagonal);

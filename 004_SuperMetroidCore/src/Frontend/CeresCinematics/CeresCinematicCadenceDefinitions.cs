@@ -1,0 +1,12 @@
+#nullable enable
+using SuperMetroid.Core.Compatibility;
+
+namespace SuperMetroid.Core.Frontend.CeresCinematics;
+
+internal static class CeresCinematicCadenceDefinitions
+{
+    /// <summary>
+    /// Pixelation advances once in each group of four updates, on the group's first update.
+    /// </summary>
+    internal static readonly UpdateCadence RevealPixelationStep = new(groupLength: 4, activeUpdate: 0);
+}

@@ -1,0 +1,22 @@
+#nullable enable
+using System.Diagnostics.CodeAnalysis;
+using SuperMetroid.Core.Frontend.Intro;
+using SuperMetroid.Core.State;
+
+namespace SuperMetroid.Core.Frontend.CeresCinematics;
+
+internal sealed class CeresDestructionActor(
+    CeresDestructionActorDefinition definition,
+    CinematicActor<CeresAnimation, CinematicSpritePose, CeresCue> sprite) : CeresSceneActor(sprite),
+    IStateGraphNode
+{
+    internal CeresDestructionActorDefinition Definition { get; } = definition;
+    internal override bool DrawnLast => Definition.DrawnLast;
+
+    internal override void Move()
+    {
+        // Only actors defined to drift move, by their horizontal delta each update. The rest stay
+        // where they were placed.
+        if (Definition.DriftsRoundLoop) Sprite.Drift(Definition.HorizontalDelta);
+    }
+}

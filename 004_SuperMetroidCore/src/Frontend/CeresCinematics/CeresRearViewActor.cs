@@ -1,0 +1,8 @@
+using SuperMetroid.Core.Frontend.Intro;
+
+namespace SuperMetroid.Core.Frontend.CeresCinematics;
+
+// A rear-view actor's static role paired with its live sprite.
+sealed record CeresRearViewActor(
+    CeresRearViewActorRole Role, CinematicActor<CeresAnimation,
+    CinematicSpritePose, CeresCue> Sprite);

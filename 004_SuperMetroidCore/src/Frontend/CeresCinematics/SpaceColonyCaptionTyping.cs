@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Frontend.CeresCinematics;
+
+/// <summary>
+/// Letters typed so far, 1 to LetterCount; Shows picks which caption is drawn.
+/// </summary>
+internal readonly record struct SpaceColonyCaptionTyping(int Letters, SpaceColonyCaptionText Shows) : IStateGraphNode;

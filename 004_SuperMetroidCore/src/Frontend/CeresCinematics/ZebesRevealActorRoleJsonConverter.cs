@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Frontend.CeresCinematics;
+
+/// <summary>
+/// Serialises roles through the fixed keys in ZebesRevealActorRoleKeys.Installed.
+/// </summary>
+internal sealed class ZebesRevealActorRoleJsonConverter() : InstalledKeyJsonConverter<ZebesRevealActorRole>(ZebesRevealActorRoleKeys.Installed);

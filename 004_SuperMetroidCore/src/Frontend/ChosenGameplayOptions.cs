@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Frontend;
+
+/// <summary>
+/// The game starts with exactly the options the player chose, unchanged.
+/// </summary>
+internal sealed record ChosenGameplayOptions(SelectedGameplayOptions Options) : GameplayOptionsChoice
+{
+    internal override SelectedGameplayOptions StartingOptions => Options;
+}

@@ -1,0 +1,14 @@
+namespace SuperMetroid.Core.Frontend.Ending;
+
+/// <summary>
+/// Floor phase with no step delegate; it holds only its name and floor shot.
+/// </summary>
+internal sealed class EndingFloorScenePhase : EndingCreditsPhase, IEndingFloorPhase
+{
+  internal EndingFloorScenePhase(string name, EndingFloorShot floorShot) : base(name)
+  {
+    this.FloorShot = floorShot;
+  }
+
+  public EndingFloorShot FloorShot { get; }
+}

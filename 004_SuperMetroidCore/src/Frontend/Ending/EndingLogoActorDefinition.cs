@@ -1,0 +1,10 @@
+using SuperMetroid.Core;
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Frontend.Ending;
+
+/// <summary>One animation attached to one top-level logo piece at its screen origin.</summary>
+[StateReadable(Order = StateReadOrder.Arguments)]
+internal sealed record EndingLogoActorDefinition(
+    EndingLogoAnimation Animation,
+    Offset16<ScreenPixels> Origin) : IStateGraphNode;

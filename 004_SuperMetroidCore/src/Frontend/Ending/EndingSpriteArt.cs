@@ -1,0 +1,14 @@
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Frontend.Intro.Artwork;
+
+namespace SuperMetroid.Core.Frontend.Ending;
+
+/// <summary>
+/// Stores the ending title-letter and sprite-art projections.
+/// </summary>
+[StateGraphNode]
+[StateGraphEnum]
+internal sealed record EndingSpriteArt(
+        Func<EndingSpriteFamily, IIntroCinematicSpritePresentation> Pictures,
+        SpriteSheet TextSheet,
+        Func<PictureShade, PictureShading> Shading);

@@ -1,0 +1,13 @@
+using SuperMetroid.Core.Frontend.Intro;
+
+namespace SuperMetroid.Core.Frontend.Ending;
+
+[StateGraphNode]
+internal sealed class EndingStillMotion() : EndingActorMotion
+{
+    /// <summary>
+    /// Leaves the actor where it is and only checks that it is not null.
+    /// </summary>
+    internal override void Step(ICinematicActor<EndingSceneCue> actor, IEndingActorScene scene) =>
+        Ensure.NotNull(actor);
+}

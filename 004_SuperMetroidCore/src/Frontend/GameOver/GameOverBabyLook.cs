@@ -1,0 +1,14 @@
+using SuperMetroid.Core;
+
+namespace SuperMetroid.Core.Frontend.GameOver;
+
+using SuperMetroid.Core.Animation;
+
+/// <summary>One beat's frame and colouring.</summary>
+internal readonly partial record struct GameOverBabyLook(
+    [StateArgument]
+    GameOverBabyFrame Frame,
+    [StateArgument]
+    GameOverBabyColouring Colours) : IStateGraphNode
+{
+}

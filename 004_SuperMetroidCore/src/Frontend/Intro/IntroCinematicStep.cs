@@ -1,0 +1,201 @@
+namespace SuperMetroid.Core.Frontend.Intro;
+
+/// <summary>
+/// One step of the opening cinematic. Each step is an immutable record compared by value, and each
+/// one reports the phase it belongs to.
+/// </summary>
+internal abstract record IntroCinematicStep
+{
+    /// <summary>
+    /// The private constructor means only the records nested here can derive from this type. The
+    /// set of steps is closed, so a switch over these nested types covers every step.
+    /// </summary>
+    private IntroCinematicStep()
+    {
+    }
+
+    /// <summary>
+    /// Each sealed step returns the phase of the same name. No two steps shown share a phase.
+    /// </summary>
+    internal abstract IntroCinematicPhase Phase { get; }
+
+    /// <summary>
+    /// Shared base for the steps that carry narration actors. The pages, crossfades and flashbacks
+    /// derive from it; the steps before the first page and the Ceres flight do not.
+    /// </summary>
+    internal abstract record Narrated(IntroNarrationActors Narration)
+        : IntroCinematicStep
+    {
+        /// <summary>
+        /// This redeclares the positional property so that Ensure.NotNull checks the value when the
+        /// step is built. Because the property is get-only, a with-expression cannot replace it, so
+        /// the check covers every instance.
+        /// </summary>
+        internal IntroNarrationActors Narration { get; } = Ensure.NotNull(Narration);
+    }
+
+    internal sealed record Initial
+        : IntroCinematicStep
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.Initial;
+    }
+
+    internal sealed record WaitForInitialMusicQueue
+        : IntroCinematicStep
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.WaitForInitialMusicQueue;
+    }
+
+    internal sealed record FadeInFirstNarration
+        : IntroCinematicStep
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.FadeInFirstNarration;
+    }
+
+    internal sealed record LastMetroidIsInCaptivity
+        : IntroCinematicStep
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.LastMetroidIsInCaptivity;
+    }
+
+    internal sealed record GalaxyIsAtPeace
+        : IntroCinematicStep
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.GalaxyIsAtPeace;
+    }
+
+    internal sealed record WaitForSecondMusicQueue
+        : IntroCinematicStep
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.WaitForSecondMusicQueue;
+    }
+
+    internal sealed record HoldFirstNarration
+        : IntroCinematicStep
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.HoldFirstNarration;
+    }
+
+    internal sealed record FadeOutFirstNarration
+        : IntroCinematicStep
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.FadeOutFirstNarration;
+    }
+
+    internal sealed record SetupFirstPage
+        : IntroCinematicStep
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.SetupFirstPage;
+    }
+
+    internal sealed record WaitForFirstPageMusicQueue(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.WaitForFirstPageMusicQueue;
+    }
+
+    internal sealed record FadeInFirstPage(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.FadeInFirstPage;
+    }
+
+    internal sealed record PageText(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.PageText;
+    }
+
+    internal sealed record PageAwaitingInput(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.PageAwaitingInput;
+    }
+
+    internal sealed record MotherBrainCrossfade(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.MotherBrainCrossfade;
+    }
+
+    internal sealed record MotherBrainFlashback(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.MotherBrainFlashback;
+    }
+
+    internal sealed record PageCrossfade(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.PageCrossfade;
+    }
+
+    internal sealed record BabyDiscovery(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.BabyDiscovery;
+    }
+
+    internal sealed record BabyMetroidDeliveryCrossfade(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.BabyMetroidDeliveryCrossfade;
+    }
+
+    internal sealed record BabyMetroidDelivery(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.BabyMetroidDelivery;
+    }
+
+    internal sealed record BabyMetroidExaminationCrossfade(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.BabyMetroidExaminationCrossfade;
+    }
+
+    internal sealed record BabyMetroidExamination(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.BabyMetroidExamination;
+    }
+
+    internal sealed record StartFinalPage(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.StartFinalPage;
+    }
+
+    internal sealed record IntroFadeOut(IntroNarrationActors Narration)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.IntroFadeOut;
+    }
+
+    /// <summary>
+    /// This is the only step that carries scene state as well as narration.
+    /// </summary>
+    internal sealed record BabyDiscoveryCrossfade(IntroNarrationActors Narration, IntroBabyDiscoveryState Discovery)
+        : IntroCinematicStep.Narrated(Narration)
+    {
+        /// <summary>
+        /// Discovery is checked at construction and cannot be replaced, in the same way as
+        /// Narration.
+        /// </summary>
+        internal IntroBabyDiscoveryState Discovery { get; } = Ensure.NotNull(Discovery);
+
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.BabyDiscoveryCrossfade;
+    }
+
+    internal sealed record CeresFlight(IntroCeresFlightState Flight)
+        : IntroCinematicStep
+    {
+        /// <summary>
+        /// Flight is checked at construction and cannot be replaced, in the same way as Narration.
+        /// This step carries no narration actors.
+        /// </summary>
+        internal IntroCeresFlightState Flight { get; } = Ensure.NotNull(Flight);
+
+        internal override IntroCinematicPhase Phase => IntroCinematicPhase.CeresFlight;
+    }
+}

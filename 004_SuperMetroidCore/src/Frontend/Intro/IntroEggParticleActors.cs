@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Frontend.Intro;
+
+internal static class IntroEggParticleActors
+{
+    /// <summary>
+    /// The definition is keyed only by the fragment, one per piece.
+    /// </summary>
+    public static CinematicActorDefinition<IntroEggShellFragment> Particle(
+        IntroEggShellFragment fragment) => new(fragment);
+}

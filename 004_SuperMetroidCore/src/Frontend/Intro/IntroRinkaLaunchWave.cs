@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Frontend.Intro;
+
+/// <summary>
+/// Launches one two-Rinka flight line after a declared wait.
+/// </summary>
+internal sealed record IntroRinkaLaunchWave(
+    int Wait,
+    IReadOnlyList<IntroRinkaLaunch> Pair);

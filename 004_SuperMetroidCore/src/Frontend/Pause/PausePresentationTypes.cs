@@ -1,0 +1,61 @@
+namespace SuperMetroid.Core.Frontend.Pause;
+
+public enum PauseAnimationPhase
+{
+    Stable,
+    FadingIn,
+    FadingOut,
+}
+
+enum PauseButtonHighlight
+{
+    MapPage,
+    Unpausing,
+    EquipmentPage,
+}
+
+enum PauseButtonLabel
+{
+    Map,
+    Exit,
+    Samus,
+}
+
+enum PauseButtonLabelShade
+{
+    Lit,
+    Dim,
+}
+
+/// <summary>
+/// This enum shares Dim with ReserveArrowState but not its value, 2 here and 0 there, so convert by
+/// name.
+/// </summary>
+enum ShownReserveArrow
+{
+    NoReserves,
+    Lit,
+    Dim,
+}
+
+enum ReserveArrowState
+{
+    Dim,
+    Solid,
+    Animated,
+}
+
+enum PausePageTransitionStage
+{
+    FadeOut,
+    Load,
+    FadeIn,
+}
+
+public enum PauseEquipmentCategory
+{
+    Reserves,
+    Beams,
+    Suits,
+    Boots,
+}

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Frontend.Title.Artwork;
+
+public enum TitleSpriteColouring
+{
+    Text,
+    Logo,
+    Copyright
+}

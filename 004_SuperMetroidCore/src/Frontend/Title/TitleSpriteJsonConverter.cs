@@ -1,0 +1,14 @@
+using SuperMetroid.Core.Extensions.System.Text.Json;
+
+namespace SuperMetroid.Core.Frontend.Title;
+
+/// <summary>
+/// Converts title sprites to and from JSON through their installed keys.
+/// </summary>
+internal sealed class TitleSpriteJsonConverter : InstalledKeyJsonConverter<TitleSprite>
+{
+    public TitleSpriteJsonConverter()
+        : base(TitleSpriteKeys.Installed)
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using SuperMetroid.Core.Extensions.System.Text.Json;
+
+namespace SuperMetroid.Core.Frontend.Title;
+
+internal static class TitleSpriteKeys
+{
+    /// <summary>
+    /// Each key is the member's own name, so renaming a member changes JSON keys and sheet frame
+    /// names.
+    /// </summary>
+    internal static InstalledKeys<TitleSprite> Installed { get; } = new(
+        new Dictionary<TitleSprite, string>
+        {
+            [TitleSprite.SuperMetroidLogo] = nameof(TitleSprite.SuperMetroidLogo),
+            [TitleSprite.NintendoCopyright] = nameof(TitleSprite.NintendoCopyright)
+        });
+}

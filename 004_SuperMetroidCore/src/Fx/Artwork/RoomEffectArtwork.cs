@@ -1,0 +1,10 @@
+using SuperMetroid.Core.Assets;
+
+namespace SuperMetroid.Core.Fx.Artwork;
+
+/// <summary>
+/// A room effect's graphics, carried by one of its derived kinds.
+/// </summary>
+public abstract record RoomEffectArtwork
+{
+}

@@ -1,0 +1,59 @@
+using System.Collections.Frozen;
+using SuperMetroid.Core.Animation;
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Rooms;
+
+namespace SuperMetroid.Core.Fx;
+
+/// <summary>
+/// The timing data for every looping block animation: the frames each loop holds, which loops wait on the
+/// area boss, and which loop an animating block uses.
+/// </summary>
+[StateGraph]
+public static class BlockAnimationLoopDefinitions
+{
+    /// <summary>
+    /// Each entry is one loop's beats in play order. An animation has a loop only if it is a key
+    /// here, and BlockAnimationLoops checks every entry when that class first loads.
+    /// </summary>
+    internal static readonly FrozenDictionary<BlockAnimation, AnimationBeat<ArtworkFrame, NoAnimationCue>[]> IdleLoops;
+
+    /// <summary>The loops that wait for the area boss to be won.</summary>
+    internal static readonly FrozenSet<BlockAnimation> AwaitingAreaBoss = FrozenSet.Create(
+        BlockAnimation.ChozodiaSpeedControlWallBeamDoorOpening,
+        BlockAnimation.ChozodiaPiratesBlindingEnded,
+        BlockAnimation.ChozodiaPiratesBlindingEnding,
+        BlockAnimation.TourianMotherBrainBeamDoorOpening);
+
+    /// <summary>
+    /// Builds frames named "idle 0" up to "idle {frames - 1}", each held for the given number of
+    /// updates. For example, 3 frames at 4 updates give a 12-update cycle. A loop built with zero
+    /// frames or zero updates fails the checks in BlockAnimationLoops.
+    /// </summary>
+    private static AnimationBeat<ArtworkFrame, NoAnimationCue>[] IdleLoop(BlockAnimation animation, int frames, int updates) =>
+        Enumerable.Range(0, frames).Select(frame => new AnimationBeat<ArtworkFrame, NoAnimationCue>.Frame(
+            BlockAnimationFrames.Frame(animation, $"idle {frame}"), updates)).ToArray<AnimationBeat<ArtworkFrame, NoAnimationCue>>();
+
+    /// <summary>
+    /// The loop a block animating on a room's effect overlay plays, per the room's effect type.
+    /// </summary>
+    internal static readonly IReadOnlyDictionary<RoomFxType, BlockAnimation> EffectOverlayAnimations =
+        new Dictionary<RoomFxType, BlockAnimation>
+        {
+            { RoomFxType.RefineryExplosionBlockRed, BlockAnimation.RefineryPipeRedBlinkingAlarm },
+            { RoomFxType.HeatedVentilationDuctRed, BlockAnimation.HeatedVentilationDuctRedBlinkingAlarm },
+
+            { RoomFxType.DrawKraidFrogPipeOut, BlockAnimation.KraidFrogPipeDrawingOut },
+            { RoomFxType.DrawKraidFrogPipeIn, BlockAnimation.KraidFrogPipePulledIn }
+        };
+
+    /// <summary>
+    /// The rolling-block animation a directed treadmill uses, per direction.
+    /// </summary>
+    internal static readonly IdentityTable<WreckedShipTreadmillDirection, BlockAnimation> TreadmillAnimations =
+        IdentityTable.Create<WreckedShipTreadmillDirection, BlockAnimation>(
+        [
+            (WreckedShipTreadmillDirection.TowardsTheBack, BlockAnimation.FactoryFloorMovingTowardsTheBack),
+            (WreckedShipTreadmillDirection.TowardsTheFront, BlockAnimation.FactoryFloorMovingTowardsTheFront)
+        ]);
+}

@@ -1,0 +1,5 @@
+namespace SuperMetroid.Core.Fx;
+
+/// <summary>How thick the haze stands, in steps of the fade.</summary>
+[StateGraph]
+public readonly record struct CeresHazeStrength(int FadeSteps);

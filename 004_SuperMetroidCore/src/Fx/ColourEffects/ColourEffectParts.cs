@@ -1,0 +1,174 @@
+using System.Runtime.CompilerServices;
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Compatibility;
+
+namespace SuperMetroid.Core.Fx.ColourEffects;
+
+[StateGraph]
+public enum ColourEffectId { SpazerBeam, PlasmaBeam }
+
+[StateGraph]
+public enum ColourEffectColours
+    : sbyte
+{
+    /// <becomes>Logic reads the <see cref="ColourEffectFrame.Effect"/>.</becomes>
+    EffectSpecific,
+    /// <becomes>BG palette will lighten up</becomes>
+    Brighten,
+    /// <becomes>BG palette will darken</becomes>
+    Fade,
+    /// <becomes>BG palette will transition from colours to grayscale</becomes>
+    Desaturate,
+    /// <becomes>BG palette will transition from grayscale to colours</becomes>
+    Saturate,
+    /// <becomes>BG palette will revert back to its template</becomes>
+    Normalize,
+    /// <becomes>
+    /// Colours will fade for Fusion: <see cref="ColourFade.Toward"/> then <see cref="ColourFade.From"/>
+    /// </becomes>
+    FusionColours,
+    /// <summary>
+    /// <c>Load_schwarzeneggar_palette:</c>
+    /// <c>=> Fade.From</c> <see cref="ShadePalette.White"/> to <see cref="ShadePalette.Black"/>
+    /// </summary>
+    UrugSigmaFlash
+}
+
+/// <summary>
+/// 56 &lt;&lt; 4 gives 896.
+/// </summary>
+[StateGraph]
+internal static class CrateriaLightningDefinitions
+{
+    /// <summary>
+    /// <see cref="WorldMap.Tilemap.CrateriaLightning.Update"/>:
+    /// This height is needed for the flash.
+    /// </summary>
+    public const int SamusHighOnSurfaceHeight = 56 << 4;
+}
+
+[StateGraph]
+public sealed partial record EnemyGlowStart(ColourEffectId Glow, IGlowingEnemy Enemy);
+
+/// <summary>
+/// With phases of the same length.
+/// Only used for <see cref="ColourEffectColours.Brighten"/>
+/// </summary>
+[StateGraph]
+internal sealed partial class GradualFadeSteps
+{
+    private readonly SharedFadeStepCount counter;
+    private StepCountedFadeProgress? progress;
+
+    internal GradualFadeSteps(int lastStep,
+        SharedFadeStepCount counter)
+    {
+        this.counter = Ensure.NotNull(counter);
+        // A fade needs at least one step.
+        ArgumentOutOfRangeException.ThrowIfLessThan(lastStep, 1);
+
+        LastStep = lastStep;
+    }
+
+    internal int LastStep { get; }
+
+    /// <summary>
+    /// Before any Step, the level reads as a just-started fade, so Toward, From and Between always
+    /// have a valid level.
+    /// </summary>
+    private StepCountedFadeProgress Shown => progress ??
+        StepCountedFadeProgress.Started(LastStep);
+
+    /// <returns>Is complete?</returns>
+    internal bool Step()
+    {
+        // The counter is shared, so it is reset on completion to let the next fade start from its
+        // beginning. Completion is reported only on the call after the count has passed LastStep.
+        if (counter.Step > LastStep)
+        {
+            counter.Reset();
+
+            progress =
+                StepCountedFadeProgress.Complete(LastStep);
+
+            return true;
+        }
+
+        // Before the first step progress is null, so it starts here. After that, each call moves
+        // it on by one.
+        progress = progress?.Then() ??
+            StepCountedFadeProgress.Started(LastStep);
+
+        counter.Advance();
+        return false;
+    }
+
+    private FadeLevel Level => new FadeLevel(Shown.Moved, Shown.Length)
+    { Arithmetic = FadeArithmetic.GradualColourChange };
+
+    internal ColourFade Toward(RgbColor goal) =>
+        new(goal, GradualFadeDirection.Toward, Level);
+
+    internal ColourFade From(RgbColor start) =>
+        new(start, GradualFadeDirection.From, Level);
+
+    internal PictureShadeFade Between(PictureShading from,
+        PictureShading to) => new(from, to, Level);
+}
+
+/// <summary>
+/// Only used for <see cref="ColourEffectColours.EffectSpecific"/>
+/// </summary>
+public readonly record struct
+    ColourEffectFrame(ColourEffectId Effect, int Frame);
+
+[StateGraph]
+[StateGraphCatalog(nameof(InOrder))]
+public readonly partial record struct HeatPhase
+{
+    /// <summary>
+    /// This must match the number of entries in InOrder.
+    /// </summary>
+    public const int Count = 16;
+
+    /// <summary>
+    /// Each entry's look equals its index. The update counts mirror around the middle and sum to
+    /// 116 over one pass.
+    /// </summary>
+    [StateGraphSequence]
+    internal static IReadOnlyList<HeatPhase> InOrder { get; } =
+        [
+            new(0, 16),
+        new(1, 4),  new(2, 4),
+        new(3, 5),  new(4, 6),
+        new(5, 7),  new(6, 8),
+        new(7, 8),  new(8, 8),
+        new(9, 8),
+        new(10, 7), new(11, 6),
+        new(12, 5), new(13, 4),
+        new(14, 4),
+        new(15, 16)
+        ];
+
+    public static HeatPhase First => InOrder[0];
+
+    private readonly int look;
+    private readonly int lookUpdates;
+
+    private HeatPhase(int look,
+        int lookUpdates)
+    {
+        this.look = look;
+        this.lookUpdates = lookUpdates;
+    }
+
+    internal int Look => look;
+    internal int LookUpdates => lookUpdates;
+
+    public override string ToString() => $"heat phase {look}";
+}
+
+[StateGraph]
+internal readonly partial record struct
+    ShownColourEffectFrame(ColourEffectColours Colours,
+    ColourEffectFrame Frame);

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Immutable;
+
+namespace SuperMetroid.Core.Fx.ColourEffects;
+
+/// <summary>
+/// Room colour groups as a set. As an ImmutableHashSet it holds each colour at most once and keeps
+/// no order, unlike the written orders.
+/// </summary>
+internal static class ColourEffectRoomColourDefinitions
+{
+    private static readonly bool __StateCatalogInitialized;
+
+    #region State Graph Registration
+    internal static void __StateRegister(IStateGraphRegistry __registry)
+    {
+        // A false result from Begin stops here, before the name or catalog entry is added.
+        if (!__registry.Begin(typeof(ColourEffectRoomColourDefinitions))) return;
+        __registry.Name(typeof(ColourEffectRoomColourDefinitions), new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectRoomColourDefinitions"));
+        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
+        __registry.ImmutableHashSet<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>();
+        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
+        __registry.ImmutableHashSet<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>();
+        // RoomColours is read through a lambda, so the catalog takes its value when read.
+        __registry.Catalog(typeof(ColourEffectRoomColourDefinitions), new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectRoomColourDefinitions"),
+            new global::SuperMetroid.StateGraphs.StateGraphCatalogMember("RoomColours", () => global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectRoomColourDefinitions.RoomColours));
+    }
+    #endregion
+
+    internal static ImmutableHashSet<ColourEffectColours> RoomColours { get; }
+}

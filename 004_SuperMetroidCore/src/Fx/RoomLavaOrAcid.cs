@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Fx;
+
+/// <summary>
+/// Tide is passed to the RoomLiquid base; Haze is added here.
+/// </summary>
+public sealed record RoomLavaOrAcid(LiquidTide Tide, HeatHazeDirection Haze) : RoomLiquid(Tide);

@@ -1,0 +1,16 @@
+namespace SuperMetroid.Core.Gameplay;
+
+public sealed record NoRoomBackground : ShownRoomBackground
+{
+    /// <summary>
+    /// Internal constructor: only this assembly can create the empty background.
+    /// </summary>
+    internal NoRoomBackground()
+    {
+    }
+
+    public override TResult Map<TResult>(IShownRoomBackgroundMapping<TResult> mapping)
+    {
+        return Ensure.NotNull(mapping, nameof(mapping)).Nothing();
+    }
+}

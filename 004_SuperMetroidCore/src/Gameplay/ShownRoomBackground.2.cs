@@ -1,0 +1,18 @@
+namespace SuperMetroid.Core.Gameplay;
+
+[StateGraphNode]
+[StateGraphCatalog(NamedField = nameof(Nothing))]
+public abstract partial record ShownRoomBackground
+{
+    public static ShownRoomBackground Nothing { get; } = new NoRoomBackground();
+
+    /// <summary>
+    /// The private protected constructor limits subclasses to this assembly, such as
+    /// NoRoomBackground.
+    /// </summary>
+    private protected ShownRoomBackground()
+    {
+    }
+
+    public abstract TResult Map<TResult>(IShownRoomBackgroundMapping<TResult> mapping);
+}

@@ -1,0 +1,33 @@
+using SuperMetroid.Core.Rooms.Backgrounds;
+
+namespace SuperMetroid.Core.Gameplay;
+
+/// <summary>
+/// The shown frame’s room background.
+/// </summary>
+public abstract record ShownRoomBackground : IStateGraphNode
+{
+	public abstract TResult Map<TResult>(IShownRoomBackgroundMapping<TResult> mapping);
+}
+
+/// <summary>
+/// A new background kind needs a method here, which every mapping must then implement.
+/// </summary>
+public interface IShownRoomBackgroundMapping<TResult>
+{
+	TResult RoomPlane(RoomBackgroundLayer plane);
+}
+
+public sealed record RoomPlaneBackground : ShownRoomBackground
+{
+	public RoomPlaneBackground(RoomBackgroundLayer plane) =>
+		Plane = Ensure.NotNull(plane, nameof(plane));
+
+	/// <summary>
+	/// Being internal, outside code reaches the plane only through Map.
+	/// </summary>
+	internal RoomBackgroundLayer Plane { get; }
+
+	public override TResult Map<TResult>(IShownRoomBackgroundMapping<TResult> mapping) =>
+		Ensure.NotNull(mapping, nameof(mapping)).RoomPlane(Plane);
+}

@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Hud;
+
+/// <summary>
+/// A single gameplay message: its minimum display duration, its confirmation model,
+/// and what the Map/Equipment panel does to it while it is on screen.
+/// </summary>
+public sealed record GameplayMessageDefinition(
+    int? MinimumDisplayFrames,
+    GameplayMessageConfirmation Confirmation,
+    GameplayMessagePanelButtonBinding? PanelBinding);

@@ -1,0 +1,12 @@
+namespace SuperMetroid.Core;
+
+/// <summary>
+/// A hold stays set until it is released. Holding twice still needs only one release.
+/// </summary>
+public sealed class NextUpdateHold : IStateGraphNode
+{
+    public bool IsHeld { get; private set; }
+
+    internal void HoldNextUpdate() => IsHeld = true;
+    internal void Release() => IsHeld = false;
+}

@@ -1,0 +1,20 @@
+namespace SuperMetroid.Core.Progression;
+
+public sealed class LockedDoor
+    : IStateGraphNode
+{
+    /// <summary>
+    /// Internal, so only this assembly can create door nodes.
+    /// </summary>
+    internal LockedDoor(string name)
+    {
+        Name = Ensure.NotNull(name);
+    }
+
+    public string Name { get; }
+
+    public override string ToString()
+    {
+        return Name;
+    }
+}

@@ -1,0 +1,16 @@
+using SuperMetroid.Core.Fx;
+using SuperMetroid.Core.Organism;
+
+namespace SuperMetroid.Core.Rendering;
+
+/// <summary>
+/// Drawing constants for the eye window.
+/// </summary>
+[AutoStateGraph]
+internal static partial class EyeWindowRenderDefinitions
+{
+	/// <summary>
+	/// The apex's landing above the solid: the eye's settled world Y is this far above each block's top.
+	/// </summary>
+	internal const int ApexYOffset = 1;
+}

@@ -1,0 +1,24 @@
+using System.Collections.Immutable;
+using SuperMetroid.Core.Assets;
+
+namespace SuperMetroid.Core.Rendering;
+
+/// <summary>
+/// The ascent's three screen bands, named so that the frames describing it do
+/// not repeat the same two boundaries.
+/// </summary>
+internal static class MotherBrainAscentDisplay
+{
+	internal static ImmutableArray<ShownBand> Bands { get; } = new[]
+	{
+		new ShownBand(
+			new ScreenLineBand(32, MotherBrainAscentDisplayDefinitions.UpperBandEnd),
+			ScreenLayers.Foreground | ScreenLayers.Background | ScreenLayers.Sprites),
+		new ShownBand(
+			new ScreenLineBand(MotherBrainAscentDisplayDefinitions.UpperBandEnd, MotherBrainAscentDisplayDefinitions.FloorBandStart),
+			ScreenLayers.Foreground | ScreenLayers.Background | ScreenLayers.Sprites | ScreenLayers.BossBody),
+		new ShownBand(
+			new ScreenLineBand(MotherBrainAscentDisplayDefinitions.FloorBandStart, Screen.Height),
+			ScreenLayers.Foreground | ScreenLayers.Background)
+	}.ToImmutableArray();
+}

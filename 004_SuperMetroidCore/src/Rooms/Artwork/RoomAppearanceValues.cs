@@ -1,0 +1,13 @@
+namespace SuperMetroid.Core.Rooms.Artwork;
+
+/// <summary>
+/// Values a room-appearance input can have.
+/// </summary>
+public static class RoomAppearanceValues
+{
+    /// <summary>
+    /// What an input reports until the room shows it.
+    /// </summary>
+    public const string Loaded = "-";
+    public const string Shown = "shown";
+}

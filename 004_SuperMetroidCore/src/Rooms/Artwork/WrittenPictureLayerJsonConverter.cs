@@ -1,0 +1,19 @@
+using System.Text.Json.Serialization;
+using SuperMetroid.Core.Json;
+
+namespace SuperMetroid.Core.Rooms.Artwork;
+
+/// <summary>
+/// Reads and writes <see cref="WrittenPictureLayer"/> using its installed
+/// constant key names.
+/// </summary>
+internal sealed class WrittenPictureLayerJsonConverter : InstalledKeyJsonConverter<WrittenPictureLayer>
+{
+    /// <summary>
+    /// The JSON names are the strings listed in WrittenPictureLayerKeys.Installed.
+    /// </summary>
+    public WrittenPictureLayerJsonConverter()
+        : base(WrittenPictureLayerKeys.Installed)
+    {
+    }
+}

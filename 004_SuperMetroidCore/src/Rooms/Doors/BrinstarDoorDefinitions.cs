@@ -1,0 +1,1315 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Rooms.Doors;
+
+public static class BrinstarDoorDefinitions
+{
+    /// <summary>
+    /// One of four entries with no block position, SamusSpeed.None and ExchangesExploredMaps set.
+    /// The others are MorphBallToElevatorToBlueBrinstar, CaterpillarToRedBrinstarElevator and
+    /// WarehouseEntranceToBusinessCenter. Every null block in this file goes with
+    /// DoorClosingBehavior.None.
+    /// </summary>
+    public static DoorDefinition GreenBrinstarMainShaftToGreenBrinstarElevator { get; } = new(
+        Name: nameof(GreenBrinstarMainShaftToGreenBrinstarElevator),
+        Destination: RoomDefinitions.GreenBrinstarElevator,
+        Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
+        DestinationRoomBlockPosition: null,
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.None,
+        Setups: DoorSetupDefinitions.GreenBrinstarElevatorOpensScreen0x2BelowTheRoom)
+    {
+        ExchangesExploredMaps = true
+    };
+
+    /// <summary>
+    /// Way back is BrinstarPreMapToGreenBrinstarMainShaft. (46,6) is column 14 of screen (2,0).
+    /// </summary>
+    public static DoorDefinition GreenBrinstarMainShaftToBrinstarPreMap { get; } = new(
+        Name: nameof(GreenBrinstarMainShaftToBrinstarPreMap),
+        Destination: RoomDefinitions.BrinstarPreMap,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (14,6) already lies in screen (0,0), so no screen multiple is added.
+    /// </summary>
+    public static DoorDefinition GreenBrinstarMainShaftToGreenBrinstarBeetoms { get; } = new(
+        Name: nameof(GreenBrinstarMainShaftToGreenBrinstarBeetoms),
+        Destination: RoomDefinitions.GreenBrinstarBeetoms,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// Same block and screen as GreenBrinstarMainShaftToBrinstarPreMap. Positions count within the
+    /// destination room, so equal numbers in different rooms do not clash.
+    /// </summary>
+    public static DoorDefinition GreenBrinstarMainShaftToGreenBrinstarFirefleas { get; } = new(
+        Name: nameof(GreenBrinstarMainShaftToGreenBrinstarFirefleas),
+        Destination: RoomDefinitions.GreenBrinstarFirefleas,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (1,22) is column 1 of screen 0 and row 22 − 16 = 6 of screen 1. Its way back lands at
+    /// (14,70).
+    /// </summary>
+    public static DoorDefinition GreenBrinstarMainShaftToEarlySupers { get; } = new(
+        Name: nameof(GreenBrinstarMainShaftToEarlySupers),
+        Destination: RoomDefinitions.EarlySupers,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// This setup is attached only to this entry. DachoraEnergyRefillToDachora uses
+    /// DachoraOpensScreen4x1, and BigPinkToDachora uses none.
+    /// </summary>
+    public static DoorDefinition GreenBrinstarMainShaftToDachora { get; } = new(
+        Name: nameof(GreenBrinstarMainShaftToDachora),
+        Destination: RoomDefinitions.Dachora,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.DachoraClosesScreen4x0);
+
+    /// <summary>
+    /// Destination is the room this door leaves, so the transition stays inside
+    /// GreenBrinstarMainShaft. Its setup is shared with EtecoonEnergyTankToGreenBrinstarMainShaft,
+    /// so editing that setup changes both arrivals.
+    /// </summary>
+    public static DoorDefinition GreenBrinstarMainShaftToItsRightSide { get; } = new(
+        Name: nameof(GreenBrinstarMainShaftToItsRightSide),
+        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 118),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 7),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreen1x7TopAligned);
+
+    /// <summary>
+    /// (78,22) is 4 × 16 + 14 and 16 + 6, giving screen (4,1). The setup is shared with
+    /// EtecoonSaveToEtecoonEnergyTank.
+    /// </summary>
+    public static DoorDefinition GreenBrinstarMainShaftToEtecoonEnergyTank { get; } = new(
+        Name: nameof(GreenBrinstarMainShaftToEtecoonEnergyTank),
+        Destination: RoomDefinitions.EtecoonEnergyTank,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(78, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(4, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.EtecoonEnergyTankOpensScreens0x1And1x1TopAligned);
+
+    /// <summary>
+    /// Also lands back in GreenBrinstarMainShaft, paired with GreenBrinstarMainShaftToItsRightSide.
+    /// Its setup is shared with GreenBrinstarBeetomsToGreenBrinstarMainShaft. (14,118) is column 14
+    /// and row 118 − 7 × 16 = 6 of screen (0,7).
+    /// </summary>
+    public static DoorDefinition GreenBrinstarMainShaftToItsLeftSide { get; } = new(
+        Name: nameof(GreenBrinstarMainShaftToItsLeftSide),
+        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 118),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 7),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreens0x6And0x7);
+
+    /// <summary>
+    /// Way back is GreenBrinstarSaveToGreenBrinstarMainShaft, at (1,86) = row 86 − 5 × 16 = 6 of
+    /// screen (0,5).
+    /// </summary>
+    public static DoorDefinition GreenBrinstarMainShaftToGreenBrinstarSave { get; } = new(
+        Name: nameof(GreenBrinstarMainShaftToGreenBrinstarSave),
+        Destination: RoomDefinitions.GreenBrinstarSave,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition SporeSpawnSuperToSporeSpawnFarming { get; } = new(
+        Name: nameof(SporeSpawnSuperToSporeSpawnFarming),
+        Destination: RoomDefinitions.SporeSpawnFarming,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// Its way back, SporeSpawnToSporeSpawnSuper, carries a setup, while this direction carries
+    /// none.
+    /// </summary>
+    public static DoorDefinition SporeSpawnSuperToSporeSpawn { get; } = new(
+        Name: nameof(SporeSpawnSuperToSporeSpawn),
+        Destination: RoomDefinitions.SporeSpawn,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition BrinstarPreMapToGreenBrinstarMap { get; } = new(
+        Name: nameof(BrinstarPreMapToGreenBrinstarMap),
+        Destination: RoomDefinitions.GreenBrinstarMap,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (1,70) is row 70 − 4 × 16 = 6 of screen (0,4).
+    /// </summary>
+    public static DoorDefinition BrinstarPreMapToGreenBrinstarMainShaft { get; } = new(
+        Name: nameof(BrinstarPreMapToGreenBrinstarMainShaft),
+        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 70),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 4),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// Same height as BrinstarPreMapToGreenBrinstarMainShaft, (14,70) against (1,70) in screen
+    /// (0,4), but on the opposite column.
+    /// </summary>
+    public static DoorDefinition EarlySupersToGreenBrinstarMainShaft { get; } = new(
+        Name: nameof(EarlySupersToGreenBrinstarMainShaft),
+        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 70),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 4),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition EarlySupersToBrinstarReserveTank { get; } = new(
+        Name: nameof(EarlySupersToBrinstarReserveTank),
+        Destination: RoomDefinitions.BrinstarReserveTank,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (46,22) is 2 × 16 + 14 and 16 + 6, giving screen (2,1).
+    /// </summary>
+    public static DoorDefinition BrinstarReserveTankToEarlySupers { get; } = new(
+        Name: nameof(BrinstarReserveTankToEarlySupers),
+        Destination: RoomDefinitions.EarlySupers,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition GreenBrinstarMapToBrinstarPreMap { get; } = new(
+        Name: nameof(GreenBrinstarMapToBrinstarPreMap),
+        Destination: RoomDefinitions.BrinstarPreMap,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition GreenBrinstarFirefleasToGreenBrinstarMissileRefill { get; } = new(
+        Name: nameof(GreenBrinstarFirefleasToGreenBrinstarMissileRefill),
+        Destination: RoomDefinitions.GreenBrinstarMissileRefill,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (1,102) is row 102 − 6 × 16 = 6. DachoraToGreenBrinstarMainShaft lands on the same row at
+    /// column 14.
+    /// </summary>
+    public static DoorDefinition GreenBrinstarFirefleasToGreenBrinstarMainShaft { get; } = new(
+        Name: nameof(GreenBrinstarFirefleasToGreenBrinstarMainShaft),
+        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 102),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 6),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition GreenBrinstarMissileRefillToGreenBrinstarFirefleas { get; } = new(
+        Name: nameof(GreenBrinstarMissileRefillToGreenBrinstarFirefleas),
+        Destination: RoomDefinitions.GreenBrinstarFirefleas,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition DachoraToGreenBrinstarMainShaft { get; } = new(
+        Name: nameof(DachoraToGreenBrinstarMainShaft),
+        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 102),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 6),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (33,38) is 2 × 16 + 1 and 2 × 16 + 6, giving screen (2,2).
+    /// </summary>
+    public static DoorDefinition DachoraToBigPink { get; } = new(
+        Name: nameof(DachoraToBigPink),
+        Destination: RoomDefinitions.BigPink,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(33, 38),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 2),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition DachoraToDachoraEnergyRefill { get; } = new(
+        Name: nameof(DachoraToDachoraEnergyRefill),
+        Destination: RoomDefinitions.DachoraEnergyRefill,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition BigPinkToSporeSpawnKihunters { get; } = new(
+        Name: nameof(BigPinkToSporeSpawnKihunters),
+        Destination: RoomDefinitions.SporeSpawnKihunters,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (110,6) is 6 × 16 + 14, giving screen (6,0).
+    /// </summary>
+    public static DoorDefinition BigPinkToDachora { get; } = new(
+        Name: nameof(BigPinkToDachora),
+        Destination: RoomDefinitions.Dachora,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(110, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(6, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (30,22) is 16 + 14 and 16 + 6, giving screen (1,1). Its way back is
+    /// PinkBrinstarPowerBombsToBigPinkLower.
+    /// </summary>
+    public static DoorDefinition BigPinkToPinkBrinstarPowerBombsLower { get; } = new(
+        Name: nameof(BigPinkToPinkBrinstarPowerBombsLower),
+        Destination: RoomDefinitions.PinkBrinstarPowerBombs,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.PinkBrinstarPowerBombsOpensScreens0x1And1x1);
+
+    public static DoorDefinition BigPinkToGreenHillZone { get; } = new(
+        Name: nameof(BigPinkToGreenHillZone),
+        Destination: RoomDefinitions.GreenHillZone,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition BigPinkToBigPinkSaveRoom { get; } = new(
+        Name: nameof(BigPinkToBigPinkSaveRoom),
+        Destination: RoomDefinitions.BigPinkSaveRoom,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// The only entry that has a block position yet uses DoorClosingBehavior.None. The Lower door
+    /// into the same room, one screen row down at (30,22) in (1,1), has BlueDoorCloses.
+    /// </summary>
+    public static DoorDefinition BigPinkToPinkBrinstarPowerBombsUpper { get; } = new(
+        Name: nameof(BigPinkToPinkBrinstarPowerBombsUpper),
+        Destination: RoomDefinitions.PinkBrinstarPowerBombs,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.None),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// Same block and screen as BigPinkToDachora, but in a different room.
+    /// </summary>
+    public static DoorDefinition BigPinkToWaterwayEnergyTank { get; } = new(
+        Name: nameof(BigPinkToWaterwayEnergyTank),
+        Destination: RoomDefinitions.WaterwayEnergyTank,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(110, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(6, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition BigPinkToPinkBrinstarHoppers { get; } = new(
+        Name: nameof(BigPinkToPinkBrinstarHoppers),
+        Destination: RoomDefinitions.PinkBrinstarHoppers,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition BigPinkToSporeSpawnFarming { get; } = new(
+        Name: nameof(BigPinkToSporeSpawnFarming),
+        Destination: RoomDefinitions.SporeSpawnFarming,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (62,6) is 3 × 16 + 14, giving screen (3,0).
+    /// </summary>
+    public static DoorDefinition SporeSpawnKihuntersToBigPink { get; } = new(
+        Name: nameof(SporeSpawnKihuntersToBigPink),
+        Destination: RoomDefinitions.BigPink,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(62, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(3, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// Up door. (6,46) is column 6 and row 46 − 2 × 16 = 14 of screen (0,2). Its way back,
+    /// SporeSpawnToSporeSpawnKihunters, is a Down door.
+    /// </summary>
+    public static DoorDefinition SporeSpawnKihuntersToSporeSpawn { get; } = new(
+        Name: nameof(SporeSpawnKihuntersToSporeSpawn),
+        Destination: RoomDefinitions.SporeSpawn,
+        Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(6, 46),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 2),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition SporeSpawnToSporeSpawnSuper { get; } = new(
+        Name: nameof(SporeSpawnToSporeSpawnSuper),
+        Destination: RoomDefinitions.SporeSpawnSuper,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.SporeSpawnSuperClosesScreen1x1OpensScreen1x0TopAligned);
+
+    /// <summary>
+    /// Down door. (54,3) is 3 × 16 + 6 across and row 3 down, so it sits in screen (3,0).
+    /// </summary>
+    public static DoorDefinition SporeSpawnToSporeSpawnKihunters { get; } = new(
+        Name: nameof(SporeSpawnToSporeSpawnKihunters),
+        Destination: RoomDefinitions.SporeSpawnKihunters,
+        Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(54, 3),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(3, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// The one entry with a null block that keeps AxisDefault speed rather than SamusSpeed.None.
+    /// Only the screen, (2,3), is given. Its counterpart BigPinkToPinkBrinstarPowerBombsUpper also
+    /// uses DoorClosingBehavior.None but does give a block.
+    /// </summary>
+    public static DoorDefinition PinkBrinstarPowerBombsToBigPinkUpper { get; } = new(
+        Name: nameof(PinkBrinstarPowerBombsToBigPinkUpper),
+        Destination: RoomDefinitions.BigPink,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.None),
+        DestinationRoomBlockPosition: null,
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 3),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (33,70) is 2 × 16 + 1 and 4 × 16 + 6, giving screen (2,4).
+    /// </summary>
+    public static DoorDefinition PinkBrinstarPowerBombsToBigPinkLower { get; } = new(
+        Name: nameof(PinkBrinstarPowerBombsToBigPinkLower),
+        Destination: RoomDefinitions.BigPink,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(33, 70),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 4),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (62,102) is 3 × 16 + 14 and 6 × 16 + 6, giving screen (3,6).
+    /// </summary>
+    public static DoorDefinition GreenHillZoneToBigPink { get; } = new(
+        Name: nameof(GreenHillZoneToBigPink),
+        Destination: RoomDefinitions.BigPink,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(62, 102),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(3, 6),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition GreenHillZoneToMorphBall { get; } = new(
+        Name: nameof(GreenHillZoneToMorphBall),
+        Destination: RoomDefinitions.MorphBall,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 38),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 2),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition GreenHillZoneToNoobBridge { get; } = new(
+        Name: nameof(GreenHillZoneToNoobBridge),
+        Destination: RoomDefinitions.NoobBridge,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition MorphBallToGreenHillZone { get; } = new(
+        Name: nameof(MorphBallToGreenHillZone),
+        Destination: RoomDefinitions.GreenHillZone,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition MorphBallToConstructionZone { get; } = new(
+        Name: nameof(MorphBallToConstructionZone),
+        Destination: RoomDefinitions.ConstructionZone,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// Same shape as the other elevator-style entries: Up, no block, SamusSpeed.None, no closing
+    /// door, and ExchangesExploredMaps set.
+    /// </summary>
+    public static DoorDefinition MorphBallToElevatorToBlueBrinstar { get; } = new(
+        Name: nameof(MorphBallToElevatorToBlueBrinstar),
+        Destination: RoomDefinitions.ElevatorToBlueBrinstar,
+        Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
+        DestinationRoomBlockPosition: null,
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.None,
+        Setups: DoorSetupDefinitions.None)
+    {
+        ExchangesExploredMaps = true
+    };
+
+    /// <summary>
+    /// (126,38) is 7 × 16 + 14 and 2 × 16 + 6, giving screen (7,2).
+    /// </summary>
+    public static DoorDefinition ConstructionZoneToMorphBall { get; } = new(
+        Name: nameof(ConstructionZoneToMorphBall),
+        Destination: RoomDefinitions.MorphBall,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(126, 38),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(7, 2),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition ConstructionZoneToBlueBrinstarEnergyTank { get; } = new(
+        Name: nameof(ConstructionZoneToBlueBrinstarEnergyTank),
+        Destination: RoomDefinitions.BlueBrinstarEnergyTank,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 38),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 2),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition ConstructionZoneToFirstMissile { get; } = new(
+        Name: nameof(ConstructionZoneToFirstMissile),
+        Destination: RoomDefinitions.FirstMissile,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition BlueBrinstarEnergyTankToConstructionZone { get; } = new(
+        Name: nameof(BlueBrinstarEnergyTankToConstructionZone),
+        Destination: RoomDefinitions.ConstructionZone,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition BlueBrinstarEnergyTankToBlueBrinstarBoulders { get; } = new(
+        Name: nameof(BlueBrinstarEnergyTankToBlueBrinstarBoulders),
+        Destination: RoomDefinitions.BlueBrinstarBoulders,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (126,54) is 7 × 16 + 14 and 3 × 16 + 6, giving screen (7,3).
+    /// </summary>
+    public static DoorDefinition NoobBridgeToGreenHillZone { get; } = new(
+        Name: nameof(NoobBridgeToGreenHillZone),
+        Destination: RoomDefinitions.GreenHillZone,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(126, 54),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(7, 3),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition NoobBridgeToRedTower { get; } = new(
+        Name: nameof(NoobBridgeToRedTower),
+        Destination: RoomDefinitions.RedTower,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 70),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 4),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// Shares its setup with GreenBrinstarMainShaftToItsLeftSide. (1,166) is row 166 − 10 × 16 = 6
+    /// of screen (0,10).
+    /// </summary>
+    public static DoorDefinition GreenBrinstarBeetomsToGreenBrinstarMainShaft { get; } = new(
+        Name: nameof(GreenBrinstarBeetomsToGreenBrinstarMainShaft),
+        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 166),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 10),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreens0x6And0x7);
+
+    public static DoorDefinition GreenBrinstarBeetomsToEtecoonEnergyTank { get; } = new(
+        Name: nameof(GreenBrinstarBeetomsToEtecoonEnergyTank),
+        Destination: RoomDefinitions.EtecoonEnergyTank,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition EtecoonEnergyTankToGreenBrinstarBeetoms { get; } = new(
+        Name: nameof(EtecoonEnergyTankToGreenBrinstarBeetoms),
+        Destination: RoomDefinitions.GreenBrinstarBeetoms,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition EtecoonEnergyTankToEtecoonSuper { get; } = new(
+        Name: nameof(EtecoonEnergyTankToEtecoonSuper),
+        Destination: RoomDefinitions.EtecoonSuper,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (33,182) is 2 × 16 + 1 and 11 × 16 + 6, giving screen (2,11). The setup is shared with
+    /// GreenBrinstarMainShaftToItsRightSide.
+    /// </summary>
+    public static DoorDefinition EtecoonEnergyTankToGreenBrinstarMainShaft { get; } = new(
+        Name: nameof(EtecoonEnergyTankToGreenBrinstarMainShaft),
+        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(33, 182),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 11),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreen1x7TopAligned);
+
+    public static DoorDefinition EtecoonEnergyTankToEtecoonSave { get; } = new(
+        Name: nameof(EtecoonEnergyTankToEtecoonSave),
+        Destination: RoomDefinitions.EtecoonSave,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition EtecoonSuperToEtecoonEnergyTank { get; } = new(
+        Name: nameof(EtecoonSuperToEtecoonEnergyTank),
+        Destination: RoomDefinitions.EtecoonEnergyTank,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (1,102) is row 6 of screen (0,6).
+    /// </summary>
+    public static DoorDefinition DachoraEnergyRefillToDachora { get; } = new(
+        Name: nameof(DachoraEnergyRefillToDachora),
+        Destination: RoomDefinitions.Dachora,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 102),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 6),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.DachoraOpensScreen4x1);
+
+    /// <summary>
+    /// (1,134) is 8 × 16 + 6, giving screen (0,8).
+    /// </summary>
+    public static DoorDefinition SporeSpawnFarmingToSporeSpawnSuper { get; } = new(
+        Name: nameof(SporeSpawnFarmingToSporeSpawnSuper),
+        Destination: RoomDefinitions.SporeSpawnSuper,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 134),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 8),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (78,86) is 4 × 16 + 14 and 5 × 16 + 6, giving screen (4,5).
+    /// </summary>
+    public static DoorDefinition SporeSpawnFarmingToBigPink { get; } = new(
+        Name: nameof(SporeSpawnFarmingToBigPink),
+        Destination: RoomDefinitions.BigPink,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(78, 86),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(4, 5),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.BigPinkClosesScreen3x5OpensScreen4x5TopAligned);
+
+    /// <summary>
+    /// (1,150) is 9 × 16 + 6, giving screen (0,9).
+    /// </summary>
+    public static DoorDefinition WaterwayEnergyTankToBigPink { get; } = new(
+        Name: nameof(WaterwayEnergyTankToBigPink),
+        Destination: RoomDefinitions.BigPink,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 150),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 9),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.BigPinkOpensScreens2x6And1x7And2x7);
+
+    /// <summary>
+    /// Down door. (22,3) is column 6 of screen 1, row 3 of screen 0. KraidRefill is also entered
+    /// from KraidEyeDoorToKraidRefill, at (1,6).
+    /// </summary>
+    public static DoorDefinition WaterwayEnergyTankToKraidRefill { get; } = new(
+        Name: nameof(WaterwayEnergyTankToKraidRefill),
+        Destination: RoomDefinitions.KraidRefill,
+        Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(22, 3),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition FirstMissileToConstructionZone { get; } = new(
+        Name: nameof(FirstMissileToConstructionZone),
+        Destination: RoomDefinitions.ConstructionZone,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.ConstructionZoneOpensScreen0x0OpensScreen0x1TopAligned);
+
+    public static DoorDefinition PinkBrinstarHoppersToBigPink { get; } = new(
+        Name: nameof(PinkBrinstarHoppersToBigPink),
+        Destination: RoomDefinitions.BigPink,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(62, 70),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(3, 4),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition PinkBrinstarHoppersToHopperEnergyTank { get; } = new(
+        Name: nameof(PinkBrinstarHoppersToHopperEnergyTank),
+        Destination: RoomDefinitions.HopperEnergyTank,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition HopperEnergyTankToPinkBrinstarHoppers { get; } = new(
+        Name: nameof(HopperEnergyTankToPinkBrinstarHoppers),
+        Destination: RoomDefinitions.PinkBrinstarHoppers,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (17,6) is 16 + 1, so column 1 of screen 1.
+    /// </summary>
+    public static DoorDefinition BigPinkSaveRoomToBigPink { get; } = new(
+        Name: nameof(BigPinkSaveRoomToBigPink),
+        Destination: RoomDefinitions.BigPink,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(17, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.BigPinkOpensScreen1x0);
+
+    /// <summary>
+    /// (33,6) is 2 × 16 + 1, giving screen (2,0).
+    /// </summary>
+    public static DoorDefinition BlueBrinstarBouldersToBlueBrinstarEnergyTank { get; } = new(
+        Name: nameof(BlueBrinstarBouldersToBlueBrinstarEnergyTank),
+        Destination: RoomDefinitions.BlueBrinstarEnergyTank,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(33, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.BlueBrinstarEnergyTankOpensScreen2x0TopAligned);
+
+    public static DoorDefinition BlueBrinstarBouldersToBillyMays { get; } = new(
+        Name: nameof(BlueBrinstarBouldersToBillyMays),
+        Destination: RoomDefinitions.BillyMays,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition BillyMaysToBlueBrinstarBoulders { get; } = new(
+        Name: nameof(BillyMaysToBlueBrinstarBoulders),
+        Destination: RoomDefinitions.BlueBrinstarBoulders,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition GreenBrinstarSaveToGreenBrinstarMainShaft { get; } = new(
+        Name: nameof(GreenBrinstarSaveToGreenBrinstarMainShaft),
+        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 86),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 5),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// Shares its setup with GreenBrinstarMainShaftToEtecoonEnergyTank, though it arrives at screen
+    /// (0,1) rather than (4,1).
+    /// </summary>
+    public static DoorDefinition EtecoonSaveToEtecoonEnergyTank { get; } = new(
+        Name: nameof(EtecoonSaveToEtecoonEnergyTank),
+        Destination: RoomDefinitions.EtecoonEnergyTank,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.EtecoonEnergyTankOpensScreens0x1And1x1TopAligned);
+
+    public static DoorDefinition RedTowerToHellway { get; } = new(
+        Name: nameof(RedTowerToHellway),
+        Destination: RoomDefinitions.Hellway,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (94,6) is 5 × 16 + 14, giving screen (5,0).
+    /// </summary>
+    public static DoorDefinition RedTowerToNoobBridge { get; } = new(
+        Name: nameof(RedTowerToNoobBridge),
+        Destination: RoomDefinitions.NoobBridge,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(94, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(5, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (126,6) is 7 × 16 + 14, giving screen (7,0).
+    /// </summary>
+    public static DoorDefinition RedTowerToRedBrinstarFirefleas { get; } = new(
+        Name: nameof(RedTowerToRedBrinstarFirefleas),
+        Destination: RoomDefinitions.RedBrinstarFirefleas,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(126, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(7, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition RedTowerToSkreeBoost { get; } = new(
+        Name: nameof(RedTowerToSkreeBoost),
+        Destination: RoomDefinitions.SkreeBoost,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition RedTowerToRedTowerRefill { get; } = new(
+        Name: nameof(RedTowerToRedTowerRefill),
+        Destination: RoomDefinitions.RedTowerRefill,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition RedBrinstarFirefleasToXrayScope { get; } = new(
+        Name: nameof(RedBrinstarFirefleasToXrayScope),
+        Destination: RoomDefinitions.XrayScope,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition RedBrinstarFirefleasToRedTower { get; } = new(
+        Name: nameof(RedBrinstarFirefleasToRedTower),
+        Destination: RoomDefinitions.RedTower,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 102),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 6),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition XrayScopeToRedBrinstarFirefleas { get; } = new(
+        Name: nameof(XrayScopeToRedBrinstarFirefleas),
+        Destination: RoomDefinitions.RedBrinstarFirefleas,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition HellwayToRedTower { get; } = new(
+        Name: nameof(HellwayToRedTower),
+        Destination: RoomDefinitions.RedTower,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (1,86) is 5 × 16 + 6, giving screen (0,5).
+    /// </summary>
+    public static DoorDefinition HellwayToCaterpillar { get; } = new(
+        Name: nameof(HellwayToCaterpillar),
+        Destination: RoomDefinitions.Caterpillar,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 86),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 5),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.CaterpillarOpensScreen0x2);
+
+    public static DoorDefinition CaterpillarToAlphaPowerBomb { get; } = new(
+        Name: nameof(CaterpillarToAlphaPowerBomb),
+        Destination: RoomDefinitions.AlphaPowerBomb,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition CaterpillarToBetaPowerBomb { get; } = new(
+        Name: nameof(CaterpillarToBetaPowerBomb),
+        Destination: RoomDefinitions.BetaPowerBomb,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition CaterpillarToHellway { get; } = new(
+        Name: nameof(CaterpillarToHellway),
+        Destination: RoomDefinitions.Hellway,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// Same shape as GreenBrinstarMainShaftToGreenBrinstarElevator, but with no setup.
+    /// </summary>
+    public static DoorDefinition CaterpillarToRedBrinstarElevator { get; } = new(
+        Name: nameof(CaterpillarToRedBrinstarElevator),
+        Destination: RoomDefinitions.RedBrinstarElevator,
+        Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
+        DestinationRoomBlockPosition: null,
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.None,
+        Setups: DoorSetupDefinitions.None)
+    {
+        ExchangesExploredMaps = true
+    };
+
+    /// <summary>
+    /// One of three horizontal doors that set ExchangesExploredMaps, with BelowSpazerToWestTunnel
+    /// and WarehouseEntranceToEastTunnel. Unlike the elevator-style entries, it keeps a block
+    /// position and AxisDefault speed.
+    /// </summary>
+    public static DoorDefinition CaterpillarToRedFish { get; } = new(
+        Name: nameof(CaterpillarToRedFish),
+        Destination: RoomDefinitions.RedFish,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.RedFishClosesScreen2x0OpensScreen1x0TopAligned)
+    {
+        ExchangesExploredMaps = true
+    };
+
+    public static DoorDefinition CaterpillarToRedBrinstarSave { get; } = new(
+        Name: nameof(CaterpillarToRedBrinstarSave),
+        Destination: RoomDefinitions.RedBrinstarSave,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (1,54) is 3 × 16 + 6, giving screen (0,3).
+    /// </summary>
+    public static DoorDefinition BetaPowerBombToCaterpillar { get; } = new(
+        Name: nameof(BetaPowerBombToCaterpillar),
+        Destination: RoomDefinitions.Caterpillar,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 54),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 3),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (1,118) is 7 × 16 + 6, giving screen (0,7).
+    /// </summary>
+    public static DoorDefinition AlphaPowerBombToCaterpillar { get; } = new(
+        Name: nameof(AlphaPowerBombToCaterpillar),
+        Destination: RoomDefinitions.Caterpillar,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 118),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 7),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.CaterpillarOpensScreens0x5And0x6);
+
+    /// <summary>
+    /// Shares its setup with RedTowerRefillToRedTower, which lands on the same screen (0,9) at
+    /// column 1 instead of 14. (14,150) is row 150 − 9 × 16 = 6.
+    /// </summary>
+    public static DoorDefinition SkreeBoostToRedTower { get; } = new(
+        Name: nameof(SkreeBoostToRedTower),
+        Destination: RoomDefinitions.RedTower,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 150),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 9),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.RedTowerOpensScreens0x6And0x7);
+
+    public static DoorDefinition SkreeBoostToBelowSpazer { get; } = new(
+        Name: nameof(SkreeBoostToBelowSpazer),
+        Destination: RoomDefinitions.BelowSpazer,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition BelowSpazerToSkreeBoost { get; } = new(
+        Name: nameof(BelowSpazerToSkreeBoost),
+        Destination: RoomDefinitions.SkreeBoost,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// Sets ExchangesExploredMaps while keeping a block position and AxisDefault speed, like
+    /// CaterpillarToRedFish.
+    /// </summary>
+    public static DoorDefinition BelowSpazerToWestTunnel { get; } = new(
+        Name: nameof(BelowSpazerToWestTunnel),
+        Destination: RoomDefinitions.WestTunnel,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None)
+    {
+        ExchangesExploredMaps = true
+    };
+
+    public static DoorDefinition BelowSpazerToSpazer { get; } = new(
+        Name: nameof(BelowSpazerToSpazer),
+        Destination: RoomDefinitions.Spazer,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition SpazerToBelowSpazer { get; } = new(
+        Name: nameof(SpazerToBelowSpazer),
+        Destination: RoomDefinitions.BelowSpazer,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.BelowSpazerOpensScreens0x0And1x0);
+
+    /// <summary>
+    /// (46,6) is 2 × 16 + 14, giving screen (2,0).
+    /// </summary>
+    public static DoorDefinition WarehouseZeelaToWarehouseEntrance { get; } = new(
+        Name: nameof(WarehouseZeelaToWarehouseEntrance),
+        Destination: RoomDefinitions.WarehouseEntrance,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.WarehouseEntranceClosesScreen0x0OpensScreen1x0);
+
+    public static DoorDefinition WarehouseZeelaToWarehouseEnergyTank { get; } = new(
+        Name: nameof(WarehouseZeelaToWarehouseEnergyTank),
+        Destination: RoomDefinitions.WarehouseEnergyTank,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// One of only two entries with a PixelsPerStep speed. Both sit on the doors between
+    /// WarehouseZeela and WarehouseKihunter, and every other entry with a block uses AxisDefault.
+    /// (6,12) is column 6, row 12 of screen (0,0). The other Up entry,
+    /// SporeSpawnKihuntersToSporeSpawn, lands at row 14 of its screen.
+    /// </summary>
+    public static DoorDefinition WarehouseZeelaToWarehouseKihunter { get; } = new(
+        Name: nameof(WarehouseZeelaToWarehouseKihunter),
+        Destination: RoomDefinitions.WarehouseKihunter,
+        Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(6, 12),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(horizontal: 2, frames: 1, steps: 4),
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition WarehouseEnergyTankToWarehouseZeela { get; } = new(
+        Name: nameof(WarehouseEnergyTankToWarehouseZeela),
+        Destination: RoomDefinitions.WarehouseZeela,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// Way back from WarehouseZeelaToWarehouseKihunter, with its own PixelsPerStep values. (22,19)
+    /// is 16 + 6 and 16 + 3, which is offset (6,3) in screen (1,1). All three Down entries here use
+    /// that same offset.
+    /// </summary>
+    public static DoorDefinition WarehouseKihunterToWarehouseZeela { get; } = new(
+        Name: nameof(WarehouseKihunterToWarehouseZeela),
+        Destination: RoomDefinitions.WarehouseZeela,
+        Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(22, 19),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 1),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(horizontal: 1, frames: 3, steps: 4),
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition WarehouseKihunterToMiniKraid { get; } = new(
+        Name: nameof(WarehouseKihunterToMiniKraid),
+        Destination: RoomDefinitions.MiniKraid,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition WarehouseKihunterToWarehouseSave { get; } = new(
+        Name: nameof(WarehouseKihunterToWarehouseSave),
+        Destination: RoomDefinitions.WarehouseSave,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition MiniKraidToWarehouseKihunter { get; } = new(
+        Name: nameof(MiniKraidToWarehouseKihunter),
+        Destination: RoomDefinitions.WarehouseKihunter,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition MiniKraidToKraidEyeDoor { get; } = new(
+        Name: nameof(MiniKraidToKraidEyeDoor),
+        Destination: RoomDefinitions.KraidEyeDoor,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (94,6) is 5 × 16 + 14, giving screen (5,0).
+    /// </summary>
+    public static DoorDefinition KraidEyeDoorToMiniKraid { get; } = new(
+        Name: nameof(KraidEyeDoorToMiniKraid),
+        Destination: RoomDefinitions.MiniKraid,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(94, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(5, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition KraidEyeDoorToKraid { get; } = new(
+        Name: nameof(KraidEyeDoorToKraid),
+        Destination: RoomDefinitions.Kraid,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition KraidEyeDoorToKraidRefill { get; } = new(
+        Name: nameof(KraidEyeDoorToKraidRefill),
+        Destination: RoomDefinitions.KraidRefill,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition KraidToKraidEyeDoor { get; } = new(
+        Name: nameof(KraidToKraidEyeDoor),
+        Destination: RoomDefinitions.KraidEyeDoor,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    public static DoorDefinition KraidToVariaSuit { get; } = new(
+        Name: nameof(KraidToVariaSuit),
+        Destination: RoomDefinitions.VariaSuit,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// Shares its setup with SkreeBoostToRedTower, so editing that setup changes both arrivals in
+    /// RedTower.
+    /// </summary>
+    public static DoorDefinition RedTowerRefillToRedTower { get; } = new(
+        Name: nameof(RedTowerRefillToRedTower),
+        Destination: RoomDefinitions.RedTower,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 150),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 9),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.RedTowerOpensScreens0x6And0x7);
+
+    public static DoorDefinition KraidRefillToKraidEyeDoor { get; } = new(
+        Name: nameof(KraidRefillToKraidEyeDoor),
+        Destination: RoomDefinitions.KraidEyeDoor,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.KraidEyeDoorOpensScreen0x0);
+
+    /// <summary>
+    /// Sets ExchangesExploredMaps and carries a setup. (14,22) is column 14 of screen 0 and row 6
+    /// of screen 1.
+    /// </summary>
+    public static DoorDefinition WarehouseEntranceToEastTunnel { get; } = new(
+        Name: nameof(WarehouseEntranceToEastTunnel),
+        Destination: RoomDefinitions.EastTunnel,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.EastTunnelClosesScreen0x0OpensScreen0x1TopAligned)
+    {
+        ExchangesExploredMaps = true
+    };
+
+    public static DoorDefinition WarehouseEntranceToWarehouseZeela { get; } = new(
+        Name: nameof(WarehouseEntranceToWarehouseZeela),
+        Destination: RoomDefinitions.WarehouseZeela,
+        Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// The only Down entry among the four with SamusSpeed.None and no block. The other three are Up
+    /// doors.
+    /// </summary>
+    public static DoorDefinition WarehouseEntranceToBusinessCenter { get; } = new(
+        Name: nameof(WarehouseEntranceToBusinessCenter),
+        Destination: RoomDefinitions.BusinessCenter,
+        Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        DestinationRoomBlockPosition: null,
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.None,
+        Setups: DoorSetupDefinitions.None)
+    {
+        ExchangesExploredMaps = true
+    };
+
+    public static DoorDefinition VariaSuitToKraid { get; } = new(
+        Name: nameof(VariaSuitToKraid),
+        Destination: RoomDefinitions.Kraid,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 22),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 1),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+
+    /// <summary>
+    /// (62,6) is 3 × 16 + 14, giving screen (3,0).
+    /// </summary>
+    public static DoorDefinition WarehouseSaveToWarehouseKihunter { get; } = new(
+        Name: nameof(WarehouseSaveToWarehouseKihunter),
+        Destination: RoomDefinitions.WarehouseKihunter,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(62, 6),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(3, 0),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.WarehouseKihunterOpensScreens2x0And3x0TopAligned);
+
+    /// <summary>
+    /// (14,70) is 4 × 16 + 6 down, giving screen (0,4).
+    /// </summary>
+    public static DoorDefinition RedBrinstarSaveToCaterpillar { get; } = new(
+        Name: nameof(RedBrinstarSaveToCaterpillar),
+        Destination: RoomDefinitions.Caterpillar,
+        Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 70),
+        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 4),
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
+        Setups: DoorSetupDefinitions.None);
+}

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Rooms.Doors;
+
+/// <summary>
+/// For SetupEyeDoorPart, BodyPart must be Middle or Bottom.
+/// </summary>
+internal readonly record struct EyeDoorPart(
+    EyeDoorBodyPart BodyPart,
+    EyeDoorOrientation Orientation);

@@ -1,0 +1,12 @@
+using SuperMetroid.Core.Data;
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Rooms.Doors;
+
+/// <summary>
+/// One projectile to spawn, with its facing and room block.
+/// </summary>
+public readonly record struct EyeDoorProjectileRequest(
+    EyeDoorProjectileDefinition Definition,
+    EyeDoorOrientation Facing,
+    Position16<RoomBlocks> RoomObjectBlock);

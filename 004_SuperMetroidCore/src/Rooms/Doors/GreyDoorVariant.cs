@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Rooms.Doors;
+
+/// <summary>
+/// Record struct: equal orientation and closing means equal variants.
+/// </summary>
+internal readonly record struct GreyDoorVariant(
+    ColoredDoorOrientation Orientation,
+    GreyDoorClosing Closing);

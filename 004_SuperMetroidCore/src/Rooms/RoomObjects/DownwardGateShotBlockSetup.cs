@@ -1,0 +1,16 @@
+using System.Collections.Immutable;
+using SuperMetroid.Core.RoomLayout;
+
+namespace SuperMetroid.Core.Rooms.RoomObjects;
+
+internal sealed partial record DownwardGateShotBlockSetup(GateShotTrigger Trigger)
+    : RoomObjectPlacementSetup
+{
+    internal override RoomObjectKind Kind => RoomObjectKind.DownwardGateShotBlock;
+
+    /// <summary>
+    /// Passes the trigger's colour and side unchanged to the family's shot-block setup.
+    /// </summary>
+    internal override void SetUp(IRoomObjectFamilySetups setups)
+        => setups.SetUpDownwardGateShotBlock(Trigger);
+}

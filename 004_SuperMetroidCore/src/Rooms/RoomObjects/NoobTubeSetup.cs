@@ -1,0 +1,17 @@
+using SuperMetroid.Core.Serialization;
+using System.Diagnostics.CodeAnalysis;
+
+namespace SuperMetroid.Core.Rooms.RoomObjects;
+
+[StateGraphIdentity(typeof(global::SuperMetroid.Core.Rooms.RoomObjects.NoobTubeSetup), "SuperMetroid.Core.Rooms.RoomObjects.NoobTubeSetup")]
+[GeneratedStateGraph]
+internal sealed record NoobTubeSetup : RoomObjectPlacementSetup
+{
+    /// <summary>
+    /// Equality holds only between instances whose contract is this type, so other placement setups
+    /// never compare equal.
+    /// </summary>
+    protected override Type EqualityContract => typeof(NoobTubeSetup);
+    internal override RoomObjectKind Kind => RoomObjectKind.NoobTube;
+    internal override void SetUp(IRoomObjectFamilySetups setups) => setups.SetUpNoobTube();
+}

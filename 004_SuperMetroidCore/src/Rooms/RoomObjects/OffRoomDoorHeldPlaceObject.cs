@@ -1,0 +1,15 @@
+using SuperMetroid.Core.Serialization;
+using System.Diagnostics.CodeAnalysis;
+
+namespace SuperMetroid.Core.Rooms.RoomObjects;
+
+[StateGraphIdentity(typeof(global::SuperMetroid.Core.Rooms.RoomObjects.OffRoomDoorHeldPlaceObject), "SuperMetroid.Core.Rooms.RoomObjects.OffRoomDoorHeldPlaceObject")]
+[GeneratedStateGraph]
+[StateGraphConstructor(typeof(RoomObjectBehaviourSetupContext))]
+internal sealed class OffRoomDoorHeldPlaceObject : RoomObjectBehaviour
+{
+    /// <summary>
+    /// Update does nothing beyond rejecting a null place, so the object stays idle every step.
+    /// </summary>
+    internal override void Update(RoomObjectPlace place, RoomObjectStepContext context) => Ensure.NotNull(place, nameof(place));
+}

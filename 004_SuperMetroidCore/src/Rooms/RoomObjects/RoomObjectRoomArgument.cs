@@ -1,0 +1,3 @@
+namespace SuperMetroid.Core.Rooms.RoomObjects;
+
+public abstract partial record RoomObjectRoomArgument;

@@ -1,0 +1,90 @@
+using System.Diagnostics.CodeAnalysis;
+using SuperMetroid.Core.Spatial;
+namespace SuperMetroid.Core.Rooms.RoomObjects;
+
+/// Room-side data needed by the polymorphic station access components.
+[GenerateReducerState]
+internal sealed record StationAccessRule([property: StateGraphField("Kind",
+    ArgumentName = nameof(Kind)
+)] StationKind Kind,
+    /// Horizontal blocks from the station edge to body content on the right.
+    [property: StateGraphField("RightOffset",
+        ArgumentName = nameof(RightOffset)
+    )] int RightOffset,
+    [property: StateGraphField("LeftOffset",
+        ArgumentName = nameof(LeftOffset)
+    )] int LeftOffset,
+    [property: StateGraphField("Animation",
+        ArgumentName = nameof(Animation)
+    )] StationAnimation Animation,
+    [property: StateGraphField("AcquiredAnimation",
+        ArgumentName = nameof(AcquiredAnimation)
+    )] StationAnimation? AcquiredAnimation,
+    [property: StateGraphField("CompletedMessage",
+        ArgumentName = nameof(CompletedMessage)
+    )] GameplayMessageId CompletedMessage,
+    [property: StateGraphField("Reward",
+        ArgumentName = nameof(Reward)
+    )] StationReward Reward
+) : IStateGraphNode {
+    /// <summary>
+    /// Only Left and Right yield an offset; any other value, such as an out-of-range cast, throws.
+    /// </summary>
+    internal int ColumnsToAccessOn(HorizontalDirection side) => side switch {
+        HorizontalDirection.Left => LeftOffset,
+        HorizontalDirection.Right => RightOffset,
+        _ => throw new InvalidOperationException($"Undefined {nameof(HorizontalDirection)} {side}.")
+    };
+}
+
+[StateGraphCatalog]
+internal static class StationAccessRuleDefinitions {
+    /// <summary>
+    /// Map alone has an acquired animation, and its left offset of -2 reaches one column further
+    /// than the refill stations' -1.
+    /// </summary>
+    internal static StationAccessRule Map { get; } = new(
+        StationKind.Map,
+        RightOffset: 1,
+        LeftOffset: -2,
+        StationAnimation.MapIdle,
+        StationAnimation.MapAcquired,
+        GameplayMessageId.MapDataAccessCompleted,
+        StationReward.AreaMap
+    );
+    /// <summary>
+    /// Refill stations have no acquired animation and reward a refill rather than map data.
+    /// </summary>
+    internal static StationAccessRule Energy { get; } = new(
+        StationKind.Energy,
+        RightOffset: 1,
+        LeftOffset: -1,
+        StationAnimation.Energy,
+        AcquiredAnimation: null,
+        GameplayMessageId.EnergyRechargeCompleted,
+        new StationReward.Refills(StationRefill.Energy)
+    );
+    /// <summary>
+    /// Same as Energy apart from kind, animation, message and refill.
+    /// </summary>
+    internal static StationAccessRule Missile { get; } = new(
+        StationKind.Missile,
+        RightOffset: 1,
+        LeftOffset: -1,
+        StationAnimation.Missile,
+        AcquiredAnimation: null,
+        GameplayMessageId.MissileRechargeCompleted,
+        new StationReward.Refills(StationRefill.Missiles)
+    );
+
+    /// <summary>
+    /// Indexer initialisation overwrites a repeated key instead of throwing, so each key must match
+    /// its rule's own Kind.
+    /// </summary>
+    internal static IReadOnlyDictionary<StationKind, StationAccessRule> Rules { get; } =
+        new Dictionary<StationKind, StationAccessRule> {
+            [StationKind.Map] = Map,
+            [StationKind.Energy] = Energy,
+            [StationKind.Missile] = Missile,
+        };
+}

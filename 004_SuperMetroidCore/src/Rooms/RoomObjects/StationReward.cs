@@ -1,0 +1,20 @@
+using SuperMetroid.Core;
+
+namespace SuperMetroid.Core.Rooms.RoomObjects;
+
+internal abstract record StationReward
+{
+    /// <summary>
+    /// The private constructor means only the nested records can derive, so the set of rewards is
+    /// closed.
+    /// </summary>
+    private StationReward() { }
+
+    internal static StationReward AreaMap { get; } = new AreaMapReward();
+
+    internal sealed record Refills(StationRefill Refill) : StationReward;
+
+    private sealed record AreaMapReward() : StationReward;
+
+    internal bool ReleasesAtActivation => this is Refills;
+}

@@ -1,0 +1,17 @@
+namespace SuperMetroid.Core.Rooms.Scrolling;
+
+/// <summary>
+/// The active camera distance preset.
+/// </summary>
+public sealed class RoomCameraDistance : IStateGraphNode
+{
+    public CameraDistanceMode Mode { get; private set; }
+
+    /// <summary>
+    /// Takes effect at once; the previous mode is not kept.
+    /// </summary>
+    internal void Request(CameraDistanceMode mode)
+    {
+        Mode = mode;
+    }
+}

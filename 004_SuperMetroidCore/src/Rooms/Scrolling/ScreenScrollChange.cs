@@ -1,0 +1,9 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Rooms.Scrolling;
+
+/// <summary>
+/// One screen's entry in a room's scroll change: the screen to set and its new state.
+/// </summary>
+public readonly record struct ScreenScrollChange(Position16<RoomScreens> Screen,
+    RoomScrollState State) : IStateGraphNode;

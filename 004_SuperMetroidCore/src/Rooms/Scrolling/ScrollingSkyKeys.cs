@@ -1,0 +1,13 @@
+using SuperMetroid.Core.States;
+
+namespace SuperMetroid.Core.Rooms.Scrolling;
+/// <summary>Installed scrolling sky keys.</summary>
+internal static class ScrollingSkyKeys
+{
+  /// <summary>Installed scrolling sky keys.</summary>
+  internal static InstalledKeys<ScrollingSky> Installed { get; } = new(new Dictionary<ScrollingSky, string>
+  {
+    [ScrollingSky.Land] = "Land",
+    [ScrollingSky.Ocean] = "Ocean",
+  });
+}

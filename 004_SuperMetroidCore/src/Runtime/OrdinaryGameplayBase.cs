@@ -1,0 +1,9 @@
+using SuperMetroid.Core.Rendering;
+
+namespace SuperMetroid.Core.Runtime;
+
+/// <summary>
+/// As a record, bases with equal Room and Hud compare equal.
+/// </summary>
+[TransitionGraphNode]
+public sealed record OrdinaryGameplayBase(GameplaySceneLayer Room, HudLayer Hud) : IStateGraphNode;

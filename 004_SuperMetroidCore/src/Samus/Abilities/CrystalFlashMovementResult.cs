@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Samus.Abilities;
+
+/// <summary>
+/// Reports only whether this movement step started the bubble.
+/// </summary>
+public readonly record struct CrystalFlashMovementResult(bool BubbleStarted);

@@ -1,0 +1,11 @@
+using SuperMetroid.Core.Samus.Colours;
+
+namespace SuperMetroid.Core.Samus.Artwork;
+
+/// <summary>
+/// One selected colour in a full Samus-body artwork colour cycle.
+/// </summary>
+public readonly record struct SamusFullBodyCycleShade(
+    SamusFullBodyCycleFamily Family,
+    SamusSuit Suit,
+    int Shade);

@@ -1,0 +1,10 @@
+#pragma warning disable CS0105
+using SuperMetroid.Core;
+
+
+namespace SuperMetroid.Core.Samus.Movement;
+
+/// <summary>
+/// Body landing from knocked-back movement.
+/// </summary>
+public readonly record struct KnockbackMovementResult(bool Landed = false);

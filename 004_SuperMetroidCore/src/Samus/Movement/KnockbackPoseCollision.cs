@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Samus.Movement;
+
+/// <summary>
+/// Collision along the knockback pose plus this collision tick.
+/// </summary>
+internal readonly record struct KnockbackPoseCollision(SamusTerrain Terrain, int FrameCounter);

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Samus.Movement;
+
+/// <summary>
+/// Running cadence delays and boost stage timing.
+/// </summary>
+internal sealed record SamusRunningCadenceTiming(
+    IReadOnlyList<int> Delays,
+    SamusBoostStageTiming Boost);

@@ -1,0 +1,12 @@
+namespace SuperMetroid.Core.Samus.Poses;
+
+/// <summary>
+/// Ticks counts frames to wait before advancing.
+/// </summary>
+internal sealed record SamusAnimationDelay(int Ticks) : SamusPoseAnimationStep
+{
+    /// <summary>
+    /// Upper limit for Ticks: 0x7F is 127 frames.
+    /// </summary>
+    internal const int LongestTicks = 0x7F;
+}

@@ -1,0 +1,15 @@
+namespace SuperMetroid.Core.Samus.Poses;
+
+[StateNode]
+internal sealed partial record SamusAnimationHold : SamusAnimationCue
+{
+    /// <summary>
+    /// A hold still lets playback continue into the next segment.
+    /// </summary>
+    internal override TResult Match<TContext, TResult>(
+        SamusAnimationCueCases<TContext, TResult> cases,
+        TContext context
+    ) => Ensure.NotNull(cases).Hold(this, context);
+
+    internal override bool ContinuesToNextSegment => true;
+}

@@ -1,0 +1,5 @@
+namespace SuperMetroid.Core.Samus.Poses;
+internal readonly partial record struct SamusAnimationPlace(
+    SamusAnimationPlaceName Name,
+    SamusPoseAnimation Animation,
+    SamusAnimationFrame Frame);

@@ -1,0 +1,11 @@
+namespace SuperMetroid.Core.Samus.Poses;
+
+public record SamusPoseAnimationStep : IStateGraphNode
+{
+    /// <summary>
+    /// A step that sets no duration lasts a single frame.
+    /// </summary>
+    public int DurationFrames { get; init; } = 1;
+    public bool ShotAnimationPaused { get; init; }
+    public bool ShotCooldownPaused { get; init; }
+}

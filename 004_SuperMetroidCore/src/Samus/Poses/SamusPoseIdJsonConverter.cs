@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Samus.Poses;
+
+/// <summary>
+/// JSON uses only the keys in SamusPoseIdKeys.Installed.
+/// </summary>
+internal sealed class SamusPoseIdJsonConverter()
+    : InstalledKeyJsonConverter<SamusPoseId>(SamusPoseIdKeys.Installed);

@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Samus.Poses;
+
+/// <summary>
+/// Nothing in the pair marks which side faces right; the order of First and Second has no effect on
+/// lookups.
+/// </summary>
+internal readonly record struct SamusPoseMirrorPair(SamusPoseId First, SamusPoseId Second);

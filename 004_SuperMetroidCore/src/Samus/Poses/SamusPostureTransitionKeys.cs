@@ -1,0 +1,25 @@
+namespace SuperMetroid.Core.Samus.Poses;
+
+using System.Collections.Generic;
+
+public enum SamusTurningAim
+{
+    Up,
+    Neutral,
+    Down
+}
+
+/// <summary>
+/// Keep one entry per SamusTurningAim value. Each string matches its member name.
+/// </summary>
+internal static class SamusTurningAimKeys
+{
+    internal static InstalledKeys<SamusTurningAim> Installed { get; } =
+        new InstalledKeys<SamusTurningAim>(
+            (IReadOnlyDictionary<SamusTurningAim, string>)new Dictionary<SamusTurningAim, string>
+            {
+                [SamusTurningAim.Up] = "Up",
+                [SamusTurningAim.Neutral] = "Neutral",
+                [SamusTurningAim.Down] = "Down"
+            });
+}

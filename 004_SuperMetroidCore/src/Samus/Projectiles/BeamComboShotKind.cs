@@ -1,0 +1,21 @@
+using SuperMetroid.Core.Progression;
+
+namespace SuperMetroid.Core.Samus.Projectiles;
+
+internal abstract record BeamComboShotKind
+{
+	/// <summary>
+	/// Private constructor keeps the variant set closed to these nested records.
+	/// </summary>
+	private BeamComboShotKind()
+	{
+	}
+
+	internal static BeamComboShotKind Charged { get; } = new ChargedShot();
+
+	internal sealed record ChargedShot : BeamComboShotKind;
+
+	internal sealed record EchoShot(SamusBeamEcho Echo) : BeamComboShotKind;
+
+	internal sealed record ComboShot(SamusProjectileKind Particles) : BeamComboShotKind;
+}

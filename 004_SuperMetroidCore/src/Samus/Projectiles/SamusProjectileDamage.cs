@@ -1,0 +1,12 @@
+namespace SuperMetroid.Core.Samus.Projectiles;
+
+[State("SuperMetroid.Core.Samus.Projectiles.SamusProjectileDamage")]
+internal static class SamusProjectileDamage
+{
+    /// <summary>
+    /// Returns the starting damage that the kind's table entry gives.
+    /// </summary>
+    internal static int Read(
+        SamusProjectileKind kind
+    ) => SamusProjectileDamageDefinitions.StartingDamage[kind].Damage;
+}

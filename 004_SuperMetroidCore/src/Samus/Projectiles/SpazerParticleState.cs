@@ -1,0 +1,28 @@
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Core.Samus.Projectiles;
+
+[StateGraphRoot, StateGraphState]
+[StateGraphArgument("part")]
+[StateGraphArgument("turnPerUpdate")]
+[StateGraphArgument("partner")]
+[StateGraphRestoreOrder("(part)")]
+[StateGraphRestoreOrder("(turnPerUpdate)")]
+[StateGraphRestoreOrder("(partner)")]
+[StateGraphRestoreOrder(nameof(Phase))]
+[StateGraphRestoreOrder(nameof(Partner))]
+internal sealed class SpazerParticleState : OrbitingParticleState
+{
+    /// <summary>
+    /// Every particle begins in Orbit.
+    /// </summary>
+    internal SpazerComboPhase Phase { get; set; } = SpazerComboPhase.Orbit;
+
+    /// <summary>
+    /// Particles with SpazerTrail always leave trails; the others leave them only while Falling.
+    /// </summary>
+    internal bool LeavesTrails => Part.SpazerTrail || Phase == SpazerComboPhase.Falling;
+
+    [StateGraphReference]
+    internal SamusProjectile Partner { get; }
+}

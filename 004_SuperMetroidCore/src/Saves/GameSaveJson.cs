@@ -1,0 +1,22 @@
+using System.Text.Json;
+
+namespace SuperMetroid.Core.Saves;
+
+/// <summary>
+/// JSON document for the <c>gameSave</c> clean-room save slot.
+/// </summary>
+public sealed record GameSaveSlotJsonDocument(
+    SaveGameTimeJsonDocument? GameTimeFrames,
+    int LastSaveIndex,
+    SaveProgressionJsonDocument? Progression,
+    SaveInventoryJsonDocument? Inventory,
+    SaveResourcesJsonDocument? Resources,
+    SaveControllerJsonDocument? Controller);
+
+/// <summary>
+/// JSON document for the <c>gameSaveFile</c> clean-room save container.
+/// </summary>
+public sealed record GameSaveJsonDocument(
+    SaveFileHistory History,
+    int Version,
+    IReadOnlyDictionary<string, GameSaveSlotJsonDocument> GameSave);

@@ -1,0 +1,26 @@
+using System.Collections.Immutable;
+using SuperMetroid.Core.Input;
+using SuperMetroid.Core.Progression;
+
+namespace SuperMetroid.Core.Saves;
+
+public sealed record SaveAreaBossesJsonDocument(
+    AreaId Area,
+    DefeatedBosses Bosses);
+
+/// <summary>
+/// Parameter names become the JSON property names, so renaming one changes how saves are written
+/// and read.
+/// </summary>
+public sealed record SaveControllerJsonDocument(
+    ControllerButton Shoot,
+    ControllerButton Jump,
+    ControllerButton Dash,
+    ControllerButton ItemSelect,
+    ControllerButton ItemCancel,
+    ControllerButton AimUp,
+    ControllerButton AimDown);
+
+internal readonly record struct SaveFieldCheck(
+    int Value,
+    string Property);

@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Spatial;
+
+/// <summary>
+/// Marker type that tags screen-space values so they cannot be mixed with background space.
+/// </summary>
+public sealed class DisplayPixels : ISpatialSpace;

@@ -1,0 +1,10 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace SuperMetroid.Core.Spatial;
+
+/// <summary>
+/// The pixels of an asset to render (see <see cref="Position16{TSpace}"/>).
+/// </summary>
+public sealed class ImagePixels : ISpatialSpace
+{
+}

@@ -1,0 +1,5 @@
+namespace SuperMetroid.Core.Spatial;
+
+/// <summary>The room's block grid, whose natural unit is <see cref="RoomGridConversions.BlockPixels"/>
+/// pixels.</summary>
+public sealed class RoomBlocks : ISpatialSpace;

@@ -1,0 +1,3 @@
+namespace SuperMetroid.Core.Spatial;
+
+public static class TowardDirection {}

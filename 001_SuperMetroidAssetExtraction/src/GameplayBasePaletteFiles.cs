@@ -14,7 +14,7 @@ namespace SuperMetroid.AssetExtraction;
 /// Saves and reloads the starting palettes as versioned JSON: 256 initial colours and 16 common
 /// sprite colours, each a 15-bit colour with channels 0 to 31.
 /// </summary>
-public static class GameplayBasePaletteFiles
+public static partial class GameplayBasePaletteFiles
 {
     /// <summary>
     /// Sprite colours are the upper half of the 256-colour set, indices 128 to 255.
@@ -137,7 +137,7 @@ public static class GameplayBasePaletteFiles
 /// <summary>
 /// Holds the arrays it is given without copying them, after checking each length.
 /// </summary>
-public sealed class GameplayStartingColours
+public sealed partial class GameplayStartingColours
 {
     private readonly RgbColor[] spriteColours;
     private readonly RgbColor[] samusSuit;

@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction;
 
-internal static class ImportSpanQueries
+internal static partial class ImportSpanQueries
 {
     /// <summary>
     /// Works on spans, which LINQ cannot take; throws if nothing matches and returns the first

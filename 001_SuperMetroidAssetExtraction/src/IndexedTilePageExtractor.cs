@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction;
 
-internal static class IndexedTilePageExtractor
+internal static partial class IndexedTilePageExtractor
 {
     internal static byte[] Extract(
         ISnesAddressSpace bus, int sourceAddress, int byteCount, string identity)

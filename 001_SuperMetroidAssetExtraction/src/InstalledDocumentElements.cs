@@ -15,7 +15,7 @@ namespace SuperMetroid.AssetExtraction;
 /// The check attaches to every object contract the resolver hands out, so it needs no
 /// per-property (or per-dictionary-value) guard.
 /// </summary>
-internal static class InstalledDocumentElements
+internal static partial class InstalledDocumentElements
 {
     internal static IJsonTypeInfoResolver Resolver { get; } = Over(InstalledDocumentJsonContext.Default);
 

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction;
 /// plus the two mirroring bits — and the collision type nibble, which lives
 /// in bits 12-15 of that same word.
 /// </summary>
-public static class RoomLevelWordCodec
+public static partial class RoomLevelWordCodec
 {
     // The block number proper.
     private const int BlockMask = 0x3FF;

@@ -17,7 +17,7 @@ using SuperMetroid.Core.Areas.Tourian.Artwork;
 /// Builds content identity strings for installed room object pictures. It feeds named values, in a
 /// fixed order, into SelectedPresentationHash under a domain name.
 /// </summary>
-internal static class RoomObjectContentIdentity
+internal static partial class RoomObjectContentIdentity
 {
     extension(InstalledRoomObjectSetupBlocks blocks)
     {

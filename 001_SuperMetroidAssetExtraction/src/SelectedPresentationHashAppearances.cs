@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction;
 using System;
 using SuperMetroid.Core.Rooms.LevelData;
 
-internal static class SelectedPresentationHashAppearances
+internal static partial class SelectedPresentationHashAppearances
 {
     public static void AppendAppearances(this SelectedPresentationHash hash, string label, ReadOnlySpan<RoomBlockAppearance> appearances)
     {

@@ -9,7 +9,7 @@ using SuperMetroid.AssetExtraction.Rooms.Artwork;
 using SuperMetroid.AssetExtraction.Installation;
 using SuperMetroid.Core;
 
-public static class StandardObjectArtworkFiles
+public static partial class StandardObjectArtworkFiles
 {
     /// <summary>
     /// $2E00 bytes. At 4 bits per pixel an 8x8 tile is 32 bytes, so the sheet holds 368 tiles.
@@ -50,7 +50,7 @@ public static class StandardObjectArtworkFiles
     }
 }
 
-static class StandardObjectArtworkSourceDefinitions
+static partial class StandardObjectArtworkSourceDefinitions
 {
     // The standard object character sheet's address in the cartridge.
     internal static readonly SnesAddress Sheet = new(0x9A, 0xD200);

@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using SuperMetroid.Core.Graphics;
 using SuperMetroid.Core.Runtime;
 using SuperMetroid.Core.Runtime.Attract;
 using SuperMetroid.Core.Samus.Abilities;

@@ -4,10 +4,8 @@
 #pragma warning disable CS1591
 
 using System;
-using SuperMetroid.Core.Catalogs;
 using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Hud.Artwork;
-using SuperMetroid.Core.Samus.Mechanics.Geometry;
 using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Samus.Poses;
 

@@ -1,5 +1,3 @@
-using SuperMetroid.Core.RandomState;
-
 namespace SuperMetroid.Core
 {
     public static partial class GeneratedStateGraph

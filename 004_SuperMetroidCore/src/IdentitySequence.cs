@@ -4,7 +4,7 @@ using System.Collections.Frozen;
 using System.Linq;
 
 // The members of an enumeration in a fixed order, each with its position in that order.
-internal sealed class IdentitySequence<T> : IStateGraphNode where T : struct, Enum
+internal sealed partial class IdentitySequence<T> : IStateGraphNode where T : struct, Enum
 {
     readonly T[] _members;
     readonly FrozenDictionary<T, int> _positions;

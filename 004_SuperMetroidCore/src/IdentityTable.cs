@@ -5,7 +5,7 @@ using System.Linq;
 
 // Total over its enumeration by construction: a value is either supplied for every member or derived from
 // every member, so a lookup cannot miss and an absence is an argument error. The values are frozen.
-public sealed class IdentityTable<TIdentity, TValue> : IEnumerable<KeyValuePair<TIdentity, TValue>>, IStateGraphNode where TIdentity : struct, Enum
+public sealed partial class IdentityTable<TIdentity, TValue> : IEnumerable<KeyValuePair<TIdentity, TValue>>, IStateGraphNode where TIdentity : struct, Enum
 {
     readonly FrozenDictionary<TIdentity, TValue> values;
 

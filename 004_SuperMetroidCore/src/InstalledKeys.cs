@@ -4,7 +4,7 @@ using System.Collections.Frozen;
 using System.Linq;
 
 // Each member's key in the installed files, exactly one per member and all distinct.
-public sealed class InstalledKeys<TIdentity> : IStateGraphNode where TIdentity : struct, Enum
+public sealed partial class InstalledKeys<TIdentity> : IStateGraphNode where TIdentity : struct, Enum
 {
     readonly FrozenDictionary<TIdentity, string> keys;
     readonly FrozenDictionary<string, TIdentity> identities;

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core;
 
 
 // A place in a list, with the places around it, either along the list or around it as a cycle.
-public readonly record struct ListStep<T> : IStateGraphNode
+public readonly partial record struct ListStep<T> : IStateGraphNode
 {
     readonly IReadOnlyList<T> _list;
 

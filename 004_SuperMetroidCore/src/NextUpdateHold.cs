@@ -3,7 +3,7 @@ namespace SuperMetroid.Core;
 /// <summary>
 /// A hold stays set until it is released. Holding twice still needs only one release.
 /// </summary>
-public sealed class NextUpdateHold : IStateGraphNode
+public sealed partial class NextUpdateHold : IStateGraphNode
 {
     public bool IsHeld { get; private set; }
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core;
 /// <summary>
 /// A countdown written in ticks. Core has no notion of game frames, so the same ticker can count at any pace.
 /// </summary>
-public sealed class PacedCountdown : IStateGraphNode
+public sealed partial class PacedCountdown : IStateGraphNode
 {
     internal int Left { get; set; }
 

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core;
 
-public static class ReadOnlySpanQueries
+public static partial class ReadOnlySpanQueries
 {
     /// <summary>
     /// An empty span returns false, and the scan stops at the first match.

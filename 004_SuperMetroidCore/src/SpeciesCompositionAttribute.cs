@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core;
 
 [AttributeUsage(AttributeTargets.Class, Inherited = false)]
-internal sealed class SpeciesCompositionAttribute : Attribute
+internal sealed partial class SpeciesCompositionAttribute : Attribute
 {
     /// <summary>
     /// Only the type name is registered. The attribute has no state to write.

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core;
 
 [AttributeUsage(AttributeTargets.Assembly)]
-public sealed class StateGraphAssemblyAttribute : Attribute
+public sealed partial class StateGraphAssemblyAttribute : Attribute
 {
     public bool PartialTypesOnly { get; init; }
 

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core;
 
-public static class StateGraphCatalogInitializations
+public static partial class StateGraphCatalogInitializations
 {
     private static Type[] initialized = [];
 

@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core;
 
-public sealed class StateGraphName : IStateGraphNode
+public sealed partial class StateGraphName : IStateGraphNode
 {
     public StateGraphName(string declared, params Type[] arguments)
     {

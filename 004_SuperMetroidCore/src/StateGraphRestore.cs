@@ -5,7 +5,7 @@ namespace SuperMetroid.Core;
 /// <summary>
 /// The state graph's own restore context. It writes no fields of its own.
 /// </summary>
-public readonly struct StateGraphRestore : IStateGraphNode
+public readonly partial struct StateGraphRestore : IStateGraphNode
 {
     private void __StateWriteRestoreOrder_SuperMetroid_Core_StateGraphRestore(IStateGraphWriter __writer)
     {

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core;
 
-public sealed class UnsupportedGameStateException : InvalidOperationException
+public sealed partial class UnsupportedGameStateException : InvalidOperationException
 {
     public string BehaviorIdentity { get; }
 

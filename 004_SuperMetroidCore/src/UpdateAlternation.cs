@@ -5,7 +5,7 @@ namespace SuperMetroid.Core;
 /// <summary>
 /// Two update-paths that trade off, <see cref="CountsEachWay"/> counts each way.
 /// </summary>
-public readonly record struct UpdateAlternation : IStateGraphNode
+public readonly partial record struct UpdateAlternation : IStateGraphNode
 {
     public UpdateAlternation(int countsEachWay)
     {

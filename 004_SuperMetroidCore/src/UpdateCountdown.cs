@@ -4,7 +4,7 @@ namespace SuperMetroid.Core;
 /// Counts down one update at a time toward running out. A run lasts
 /// some whole number of updates.
 /// </summary>
-public sealed class UpdateCountdown : IStateGraphNode {
+public sealed partial class UpdateCountdown : IStateGraphNode {
 
     private UpdateCountdown(int updates) {
         Length = updates;

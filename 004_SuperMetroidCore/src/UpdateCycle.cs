@@ -5,7 +5,7 @@ namespace SuperMetroid.Core;
 /// <see cref="CountsPerStep"/> counts each, starting over after the
 /// last.
 /// </summary>
-public readonly record struct UpdateCycle : IStateGraphNode {
+public readonly partial record struct UpdateCycle : IStateGraphNode {
 
     public UpdateCycle(int steps, int countsPerStep) {
         ArgumentOutOfRangeException.ThrowIfLessThan(steps, 2, nameof(steps));

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core;
 /// Each member's place is kept as a number, so reading it needs no
 /// search through the list.
 /// </remarks>
-public sealed class WrittenOrder<T> : IReadOnlyList<T>, IStateGraphNode where T : notnull {
+public sealed partial class WrittenOrder<T> : IReadOnlyList<T>, IStateGraphNode where T : notnull {
 
     private readonly T[] members;
     private readonly Dictionary<T, int> places;

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>
 /// Bounding box of occupied image content, grown row by row.
 /// </summary>
-internal readonly record struct ImageContentBox(
+internal readonly partial record struct ImageContentBox(
     int Left,
     int Right,
     int Top,
@@ -29,7 +29,7 @@ internal readonly record struct ImageContentBox(
 /// <summary>
 /// Run of columns occupied on one scanned image row.
 /// </summary>
-internal readonly record struct ImageRowRun(int First, int Last)
+internal readonly partial record struct ImageRowRun(int First, int Last)
 {
     /// <summary>
     /// The result also covers any gap between the two runs, e.g. 2..4 with 8..9 gives 2..9.

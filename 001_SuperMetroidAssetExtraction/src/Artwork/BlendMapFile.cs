@@ -15,7 +15,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// as pairs of (index, length), so a row is a handful of pairs rather than <c>Size.X</c> booleans.
 /// Decoding restores the dense booleans.
 /// </remarks>
-internal static class BlendMapFile
+internal static partial class BlendMapFile
 {
     // Increase Version whenever the body's field types, names, or nesting change, so an archive written by an
     // older program fails with an IOException rather than a mis-typed read.

@@ -6,18 +6,18 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// A measure and an offset in character cells — 8×8-pixel units, the natural step of tilemap-backed
 /// artwork (see <see cref="CharacterCellConversions"/>).
 /// </summary>
-public sealed class CharacterCells : ISpatialSpace;
+public sealed partial class CharacterCells : ISpatialSpace;
 
 /// <summary>
 /// A measure and an offset in character pixels, the pixels of character-cell artwork (see <see cref="CharacterCells"/>).
 /// </summary>
-public sealed class CharacterPixels : ISpatialSpace;
+public sealed partial class CharacterPixels : ISpatialSpace;
 
 /// <summary>
 /// Conversions from <see cref="CharacterCells"/> to a pixel space, eight pixels to a cell edge: a cell's
 /// corner pixel and the pixels a cell offset spans.
 /// </summary>
-public static class CharacterCellConversions
+public static partial class CharacterCellConversions
 {
     /// <summary>The pixels along one edge of a cell.</summary>
     public const int CellPixels = 8;

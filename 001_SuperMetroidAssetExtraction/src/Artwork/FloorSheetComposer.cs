@@ -14,7 +14,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// of the tileset's tiles of eight by eight pixels. A picture says where it stands,
 /// how wide it is and which of its cells never gets a tile.
 /// </summary>
-internal static class FloorSheetComposer
+internal static partial class FloorSheetComposer
 {
     internal const int Side = 128;
     internal const int SidePixels = Side * 8;

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// A rectangle of an image which a frame asks to be cut out - supposed, not promised,
 /// to lie inside the image it asks of.
 /// </summary>
-internal readonly record struct FrameRectangle(
+internal readonly partial record struct FrameRectangle(
    Position16<ImagePixels> Corner,
    Extent16<ImagePixels> Size)
 {

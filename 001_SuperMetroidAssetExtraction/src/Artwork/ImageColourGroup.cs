@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>
 /// One of an image's eight colour groups.
 /// </summary>
-public readonly record struct ImageColourGroup
+public readonly partial record struct ImageColourGroup
 {
    /// <summary>
    /// How many groups an image has.
@@ -45,7 +45,7 @@ public readonly record struct ImageColourGroup
 /// <summary>
 /// Lookups of colour groups, and operations on sets of them.
 /// </summary>
-internal static class ImageColourGroupPainting
+internal static partial class ImageColourGroupPainting
 {
    /// <summary>
    /// Every group, in order.
@@ -97,7 +97,7 @@ internal static class ImageColourGroupPainting
 /// <summary>
 /// A set of colour groups.
 /// </summary>
-public readonly record struct ImageColourGroups
+public readonly partial record struct ImageColourGroups
 {
    /// <summary>
    /// All eight group bits are set: (1 &lt;&lt; 8) - 1 = 255, the largest valid set.

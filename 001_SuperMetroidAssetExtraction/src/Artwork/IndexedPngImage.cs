@@ -8,4 +8,4 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <param name="Size">Pixel extent.</param>
 /// <param name="Pixels">Row-major color indices.</param>
 /// <param name="Colours">RGBA colours.</param>
-[GraphNode] public sealed partial record IndexedPngImage(Extent16<ImagePixels> Size, byte[] Pixels, RgbaPixel[] Colours);
+[StateGraph] public sealed partial record IndexedPngImage(Extent16<ImagePixels> Size, byte[] Pixels, RgbaPixel[] Colours);

@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>A half-open ink range consumed by one logical Graphics Arranger block.</summary>
-internal readonly record struct InkRange
+internal readonly partial record struct InkRange
 {
     /// <summary>Creates a range from an explicit first ink and one-past-last ink.</summary>
     public InkRange(int First, int End)

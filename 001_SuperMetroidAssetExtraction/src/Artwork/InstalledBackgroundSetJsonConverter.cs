@@ -5,7 +5,7 @@ using System.Text.Json.Serialization;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>JSON converter for installed background sets, using building keys for bundle storage.</summary>
-internal sealed class InstalledBackgroundSetJsonConverter : InstalledKeyJsonConverter<InstalledBackgroundSet>
+internal sealed partial class InstalledBackgroundSetJsonConverter : InstalledKeyJsonConverter<InstalledBackgroundSet>
 {
     /// <summary>Creates the converter.</summary>
     public InstalledBackgroundSetJsonConverter() : base(InstalledBackgroundSetKeys.Installed)

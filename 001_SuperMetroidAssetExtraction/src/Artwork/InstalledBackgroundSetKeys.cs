@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>Canonical bundle names for installed-only background sets.</summary>
-internal static class InstalledBackgroundSetKeys
+internal static partial class InstalledBackgroundSetKeys
 {
     /// <summary>Bundle names for the loaded background sets.</summary>
     internal static InstalledKeys<InstalledBackgroundSet> Installed { get; } = new(

@@ -4,7 +4,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 
 #pragma warning disable SYSLIB1224
 /// <summary>The loaded background sets, in the order they sit in the Cartridge.</summary>
-internal static class InstalledBackgroundSetPositionDefinitions
+internal static partial class InstalledBackgroundSetPositionDefinitions
 {
     /// <summary>The background sets in Cartridge order.</summary>
     internal static readonly InstalledBackgroundSet[] InCartridgeOrder =

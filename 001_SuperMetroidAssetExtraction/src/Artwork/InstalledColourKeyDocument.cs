@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 
 #pragma warning disable SYSLIB1224
 /// <summary>Stored form of one colour-key entry.</summary>
-public sealed record class InstalledColourKeyDocument
+public sealed partial record class InstalledColourKeyDocument
 {
     /// <summary>Colour in its installed text form.</summary>
     public required string Colour { get; init; }
@@ -39,7 +39,7 @@ public sealed record class InstalledColourKeyDocument
 }
 
 /// <summary>A checked grid of installed colours, grouped in rows of equal length.</summary>
-internal sealed class InstalledColourRows
+internal sealed partial class InstalledColourRows
 {
     private readonly RgbColor[][] rows;
 

@@ -13,7 +13,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 ///     The region is only written when it is nonzero, so a document that never uses a region other than zero leaves it out
 ///     of every entry.
 /// </remarks>
-public sealed record InstalledColourSubstitutionDocument
+public sealed partial record InstalledColourSubstitutionDocument
 {
     public required string Colour { get; init; }
 

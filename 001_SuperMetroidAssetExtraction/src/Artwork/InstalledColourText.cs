@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>
 ///     A colour as the installed artwork documents write one: <c>#rrggbb</c>.
 /// </summary>
-public static class InstalledColourText
+public static partial class InstalledColourText
 {
     private const int Length = 7;
 

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 // Identical rectangles are one visible frame, so they must keep one owner when a graph is imported.
-internal static class InstalledFrameSharing
+internal static partial class InstalledFrameSharing
 {
     internal static void Share(
         Dictionary<string, InstalledSheetFrameDocument> frames, Extent16<ImagePixels> size,
@@ -122,7 +122,7 @@ internal static class InstalledFrameSharing
         }
     }
 
-    private readonly record struct Rectangle(
+    private readonly partial record struct Rectangle(
         Position16<ImagePixels> Corner, Extent16<ImagePixels> Size) : IStateGraphNode
     {
         public bool Covers(Position16<ImagePixels> pixel)

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>The content of a <see cref="FrameRectangle"/> of an <see cref="InstalledImagePlanes"/> sheet.</summary>
-internal sealed class InstalledPictureContent : IEquatable<InstalledPictureContent>, IStateGraphNode
+internal sealed partial class InstalledPictureContent : IEquatable<InstalledPictureContent>, IStateGraphNode
 {
 	private readonly InstalledImagePlanes image;
 	private readonly int hash;

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>One reference an installed picture makes to an art page.</summary>
-public sealed record InstalledPictureReferenceDocument
+public sealed partial record InstalledPictureReferenceDocument
 {
 	/// <summary>Which picture makes the reference.</summary>
 	public required string Tag { get; init; }

@@ -13,7 +13,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// first time a picture needs them, and every frame a sheet names is checked against what the
 /// store lists before the sheet's image is assembled from it.
 /// </summary>
-internal sealed class InstalledPictureStore : IStateGraphNode
+internal sealed partial class InstalledPictureStore : IStateGraphNode
 {
     /// <summary>
     /// Guards opened; every lookup and replacement in the dictionary happens under it.
@@ -211,7 +211,7 @@ internal sealed class InstalledPictureStore : IStateGraphNode
     /// One page of the store, with its PNG header read and the image decoded only when a picture
     /// is first assembled off it.
     /// </summary>
-    private sealed class InstalledPage : IStateGraphNode
+    private sealed partial class InstalledPage : IStateGraphNode
     {
         private static readonly StateGraphField __StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledPage_0 =
             new("SuperMetroid.AssetExtraction.Artwork.InstalledPictureStore+InstalledPage", "path");
@@ -345,7 +345,7 @@ internal sealed class InstalledPictureStore : IStateGraphNode
     /// the file must then agree: a listed map the file lacks, a map the listing lacks or a size
     /// the two disagree on marks a damaged store rather than a rectangle with no map.
     /// </summary>
-    private sealed class InstalledMaps<T> : IStateGraphNode
+    private sealed partial class InstalledMaps<T> : IStateGraphNode
         where T : unmanaged, IEquatable<T>
     {
         private static readonly StateGraphField __StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_0 =

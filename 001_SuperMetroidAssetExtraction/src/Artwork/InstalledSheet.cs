@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// The 16-group block converted into the format the game installs: two pixel planes instead of one,
 /// blending keyed where it is earned, and the file reduced to the colours the game still reads.
 /// </summary>
-internal sealed record InstalledSheet(InstalledSheetDocument Manifest, SpriteImagePixels Pixels)
+internal sealed partial record InstalledSheet(InstalledSheetDocument Manifest, SpriteImagePixels Pixels)
 {
     /// <summary>Whether the whole table is shown rather than just the first sixteen colours.</summary>
     internal bool ShownWhole { get; init; }
@@ -19,7 +19,7 @@ internal sealed record InstalledSheet(InstalledSheetDocument Manifest, SpriteIma
 }
 
 /// <summary>Builds the installed form from a converted block.</summary>
-internal static class InstalledSheetConversion
+internal static partial class InstalledSheetConversion
 {
     private const int TwoBppGroupColours = 4;
 

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// must list the same six fields in the same order, or a restore assigns values to the wrong
 /// properties.
 /// </summary>
-public sealed record InstalledSheetDocument : IStateGraphNode
+public sealed partial record InstalledSheetDocument : IStateGraphNode
 {
     /// <summary>
     /// Version, Size and Frames are required, so System.Text.Json rejects a document that lacks any

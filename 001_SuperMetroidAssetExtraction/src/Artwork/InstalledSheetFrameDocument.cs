@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// Frame record used for both JSON and saved state. The state writer and the restoring constructor
 /// must keep the same six fields in the same order.
 /// </summary>
-public sealed record InstalledSheetFrameDocument : IStateGraphNode
+public sealed partial record InstalledSheetFrameDocument : IStateGraphNode
 {
     public required Position16<ImagePixels> Corner { get; init; }
     public required Extent16<ImagePixels> Size { get; init; }

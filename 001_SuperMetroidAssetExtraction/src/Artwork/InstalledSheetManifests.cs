@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Text.Json;
 using SuperMetroid.Core;
 
-internal static class InstalledSheetManifests
+internal static partial class InstalledSheetManifests
 {
 	internal static readonly ImmutableArray<string> Families =
 		ImmutableCollectionsMarshal.AsImmutableArray(

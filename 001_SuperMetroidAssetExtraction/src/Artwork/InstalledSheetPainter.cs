@@ -2,7 +2,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 
 using SuperMetroid.Core;
 
-internal sealed class InstalledSheetPainter
+internal sealed partial class InstalledSheetPainter
 {
 	/// <summary>
 	/// One canvas serves every install, and each call clears it to the layout's size before

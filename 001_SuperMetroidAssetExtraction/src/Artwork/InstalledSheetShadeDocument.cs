@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 using System.Text.Json.Serialization;
 using SuperMetroid.Core;
 
-public sealed record InstalledSheetShadeDocument
+public sealed partial record InstalledSheetShadeDocument
 {
 	public required InstalledColourSubstitutionDocument[] Substitutions { get; init; }
 

@@ -3,4 +3,4 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>
 /// Pairs a composed sheet with the name it is kept under.
 /// </summary>
-internal readonly record struct NamedComposedSheet(string Name, ComposedSpriteSheet Sheet);
+internal readonly partial record struct NamedComposedSheet(string Name, ComposedSpriteSheet Sheet);

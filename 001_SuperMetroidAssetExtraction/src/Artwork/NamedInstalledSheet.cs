@@ -7,10 +7,10 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>An installed base sheet under the name the renderer records for it.</summary>
-internal sealed record NamedInstalledSheet(string Name, InstalledSheet Sheet) : IStateGraphNode;
+internal sealed partial record NamedInstalledSheet(string Name, InstalledSheet Sheet) : IStateGraphNode;
 
 /// <summary>An on-screen sheet under its source.</summary>
-internal sealed record NamedScreenPicture<TSource>(string Name, Func<TSource, ScreenPictureSubject> Picture) : IStateGraphNode;
+internal sealed partial record NamedScreenPicture<TSource>(string Name, Func<TSource, ScreenPictureSubject> Picture) : IStateGraphNode;
 
 /// <summary>An on-screen sheet as it was reached: its picture, and every name it went under.</summary>
-internal sealed record NamedSheetPicture(SheetPicture Picture, List<string> Names) : IStateGraphNode;
+internal sealed partial record NamedSheetPicture(SheetPicture Picture, List<string> Names) : IStateGraphNode;

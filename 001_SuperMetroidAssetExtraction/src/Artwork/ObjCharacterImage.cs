@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// The 16 KiB of OBJ character memory an object page extracts into: both tables, from $0000. The character
 /// number reaches into the second table through the name select bit.
 /// </summary>
-internal static class ObjCharacterImage
+internal static partial class ObjCharacterImage
 {
     internal const int NameSelectBit = 0x100;
 

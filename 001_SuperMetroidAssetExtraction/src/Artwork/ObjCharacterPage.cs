@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>
 /// An OBJ page: its 512 characters at their OBJ addresses, in the shape the sprite walks.
 /// </summary>
-public static class ObjCharacterPage
+public static partial class ObjCharacterPage
 {
     /// <summary>OBJ characters per page: 512.</summary>
     public const int Characters = 512;

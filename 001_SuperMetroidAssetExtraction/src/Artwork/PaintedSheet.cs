@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 /// A sprite sheet whose layout has been painted onto a cleared canvas, with
 /// the picture of each of its frames cut from the painted planes.
 /// </summary>
-internal sealed class PaintedSheet: IStateGraphNode {
+internal sealed partial class PaintedSheet: IStateGraphNode {
     PaintedSheet(SpriteSheetDocument document, Dictionary<string, SheetPicture> frames) {
         this.Document = document;
         this.Frames   = frames;

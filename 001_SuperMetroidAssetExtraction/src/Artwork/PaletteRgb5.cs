@@ -10,7 +10,7 @@ using SuperMetroid.Core.Assets;
 /// three 5-bit components, the *fade levels* — and the single place where one
 /// bridges to the <see cref="RgbColor"/> the rest of extraction uses.
 /// </summary>
-public sealed record PaletteRgb5: IStateGraphNode {
+public sealed partial record PaletteRgb5: IStateGraphNode {
     /// <summary>The red fade level (0–31).</summary>
     public required int Red { get; init; }
 

@@ -12,7 +12,7 @@ using SuperMetroid.Core.Spatial;
 /// (<see cref="Within"/>), so a frame's atlas ships only its own map rather
 /// than the sheet's.
 /// </summary>
-internal sealed class PictureMap<T>(Extent16<ImagePixels> size, T[] values)
+internal sealed partial class PictureMap<T>(Extent16<ImagePixels> size, T[] values)
     : IEquatable<PictureMap<T>>, IStateGraphNode where T : unmanaged, IEquatable<T> {
     /// <summary>
     /// The buffer must hold exactly one entry per position, row by row. A 16x8 map needs 128

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 /// <summary>
 /// The page rows one picture store's pages form while the repacking shelf-packs them.
 /// </summary>
-internal sealed class PicturePageShelves : IStateGraphNode
+internal sealed partial class PicturePageShelves : IStateGraphNode
 {
     /// <summary>
     /// A picture store's pages are 1,024 pixels wide at least; a page is as wide as the widest

@@ -6,7 +6,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
 
 /// <summary>Shade keys, as spritemaps and artwork name their shades.</summary>
-internal static class PictureShadeKeys
+internal static partial class PictureShadeKeys
 {
     /// <summary>Parses a generated shade key: its effect's name, a slash and the step.</summary>
     /// <param name="key">An emitted shade key.</param>

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 /// <summary>
 /// A sprite sheet's own spritemap, packed so pictures with the same pixels are stored once.
 /// </summary>
-internal sealed class PictureSheetLayout : IStateGraphNode
+internal sealed partial class PictureSheetLayout : IStateGraphNode
 {
     /// <summary>The sheet's pictures, the frame names each is shown under, in their order.</summary>
     private readonly LaidSheetPicture[] pictures;

@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// installation. The store is ONE set of files for the whole installation rather than one
 /// per sheet; the manifests only point into it, so the store is complete before any
 /// manifest is written.</summary>
-internal static class PictureStoreWriter
+internal static partial class PictureStoreWriter
 {
     private const string RecolourRegionMapTag = "R";
     private const string BlendMapTag = "B";

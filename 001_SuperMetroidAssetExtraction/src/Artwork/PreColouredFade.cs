@@ -5,7 +5,7 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>Colour that has already been dimmed a number of fade steps.</summary>
-internal static class PreColouredFade {
+internal static partial class PreColouredFade {
     /// <summary>Recolour a retail pre-coloured pixel to a whole fade step.</summary>
     internal static RgbColor AtLevel(RgbColor colour, FadeLevel level) {
         FadeLevelColour scaled = FadeLevelColour.Of(colour);

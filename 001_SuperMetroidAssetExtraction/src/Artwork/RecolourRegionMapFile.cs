@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// Each map assigns every pixel of a picture the index of the colour region that repaints it, stored as run lengths along its
 /// rows.
 /// </remarks>
-internal static class RecolourRegionMapFile
+internal static partial class RecolourRegionMapFile
 {
     /// <summary>The maps' revision.</summary>
     internal const int Version = 2;

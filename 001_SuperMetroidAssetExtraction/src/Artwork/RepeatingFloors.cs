@@ -10,7 +10,7 @@ using SuperMetroid.AssetExtraction.World.RoomStates;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>Repeated frontend floors.</summary>
-internal static class RepeatingFloors
+internal static partial class RepeatingFloors
 {
     /// <summary>
     /// These frontend floors repeat their last tile after processing; any other floor does not.

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// boundary. Identity rows are looked up by the identity they declare, never assumed to follow the
 /// file's own order.
 /// </summary>
-internal static class Rgb5Rows
+internal static partial class Rgb5Rows
 {
     /// <summary>Compiles a single palette row, naming it if it is not exactly <paramref name="count"/> runtime colours.</summary>
     internal static RgbColor[] Compile(PaletteRgb5[] source, int count, string label)

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>Reads PNG files written by Artwork into size metadata.</summary>
-public static class RgbaPng
+public static partial class RgbaPng
 {
     private const byte RgbaColourType = 6;
     private const int PixelBytes = 4;

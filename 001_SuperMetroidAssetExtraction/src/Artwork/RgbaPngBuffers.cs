@@ -4,7 +4,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// Buffers one PNG decode reuses instead of allocating per image, so these buffers do not churn the
 /// heap on every call.
 /// </summary>
-internal sealed class RgbaPngBuffers : IDisposable
+internal sealed partial class RgbaPngBuffers : IDisposable
 {
     private byte[] scanlines = [];
     private readonly MemoryStream compressed = new();

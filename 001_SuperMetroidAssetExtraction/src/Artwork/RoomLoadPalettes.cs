@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// Assembles the sprite colour set a level load settles on: the starting band, with the common sprite
 /// group and the enemy-projectile group folded in.
 /// </summary>
-internal static class RoomLoadPalettes
+internal static partial class RoomLoadPalettes
 {
     private const int GroupColours = 16;
 

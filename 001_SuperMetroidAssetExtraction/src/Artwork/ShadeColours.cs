@@ -6,4 +6,4 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>
 /// A picture shade together with the colours it is checked against.
 /// </summary>
-internal sealed record ShadeColours(PictureShade Shade, RgbColor[] Colours);
+internal sealed partial record ShadeColours(PictureShade Shade, RgbColor[] Colours);

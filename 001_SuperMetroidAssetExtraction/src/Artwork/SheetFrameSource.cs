@@ -6,8 +6,8 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>
 /// One sheet entry's frame, plus whether anything in it is visible.
 /// </summary>
-[GraphType]
-internal sealed record SheetFrameSource(string Name, SpriteFrame Frame, SpriteArtwork Characters, int? Palette = null, int DrawRow = 0)
+[StateGraph]
+internal sealed partial record SheetFrameSource(string Name, SpriteFrame Frame, SpriteArtwork Characters, int? Palette = null, int DrawRow = 0)
 {
 	/// <summary>
 	/// Whether any pixel of this entry's frame has a nonzero colour index.

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Artwork;
 
-internal static class SheetPacking
+internal static partial class SheetPacking
 {
 	private const int MaximumWidth = 1024;
 

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// The colouring of a sprite sheet's pictures: the standard colours of the colour groups it covers, the
 /// rest left black, and the sheet's named shades, each recolouring some of those inks.
 /// </summary>
-[GenerateStateGraph]
+[StateGraph]
 internal sealed partial class SheetPictureColouring
 {
     /// <summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// One look of a sprite sheet's pictures: the inks it shows, in the order they are shown in, and the
 /// key it is kept under.
 /// </summary>
-[GenerateStateGraph]
+[StateGraph]
 internal sealed partial class SheetPictureLook
 {
     /// <param name="key">The look's key.</param>

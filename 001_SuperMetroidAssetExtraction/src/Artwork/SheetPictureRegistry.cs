@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// There is one registry per installation. It holds each picture together with the sheet and the frames it
 /// was written for. Equality is by pixels (#1635).
 /// </remarks>
-internal sealed class SheetPictureRegistry : IStateGraphNode
+internal sealed partial class SheetPictureRegistry : IStateGraphNode
 {
 	/// <summary>
 	/// Keyed by picture content; the first writer's entry is never replaced.
@@ -46,5 +46,5 @@ internal sealed class SheetPictureRegistry : IStateGraphNode
 	}
 
 	/// <summary>What one written copy was, and what it was written for.</summary>
-	private sealed record WrittenPicture(string Sheet, string Frames, FrameRectangle Rectangle) : IStateGraphNode;
+	private sealed partial record WrittenPicture(string Sheet, string Frames, FrameRectangle Rectangle) : IStateGraphNode;
 }

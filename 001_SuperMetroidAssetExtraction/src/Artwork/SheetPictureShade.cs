@@ -7,4 +7,4 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// The shade that one instance of a sheet's picture takes on a frame. It says whether the picture blends
 /// and which colours the shading uses, by index.
 /// </summary>
-internal sealed record SheetPictureShade(bool Blends, SortedDictionary<int, RgbColor> Colours) : IStateGraphNode;
+internal sealed partial record SheetPictureShade(bool Blends, SortedDictionary<int, RgbColor> Colours) : IStateGraphNode;

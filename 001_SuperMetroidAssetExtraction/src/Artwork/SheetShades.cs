@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 ///   A shade for the sprite group handler: one frame, and each ink with the colour it is drawn in. The ink colours are the
 ///   whole of what the handler varies between its other palette changes.
 /// </summary>
-internal sealed record SheetShade(PictureShade Shade, ImmutableSortedDictionary<int, RgbColor> InkColours)
+internal sealed partial record SheetShade(PictureShade Shade, ImmutableSortedDictionary<int, RgbColor> InkColours)
 {
 	/// <summary>
 	///   Whether this shade stands on its own, and so takes part in its sheet’s colour-math pass. A shade that only touches one
@@ -116,4 +116,4 @@ internal sealed record SheetShade(PictureShade Shade, ImmutableSortedDictionary<
 ///   One row of a sheet: its colours behind the shade the row reads, first or last half in the greyscale runs and one of the
 ///   coloured eights the drawing data uses.
 /// </summary>
-internal sealed record SheetRowShade(PictureShade Shade, int Row, RgbColor[] SpriteColours);
+internal sealed partial record SheetRowShade(PictureShade Shade, int Row, RgbColor[] SpriteColours);

@@ -10,12 +10,12 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>
 /// The screen extents of a placed object at its small and its large size.
 /// </summary>
-public readonly record struct ScreenObjectSizes(Extent16<ScreenPixels> Small, Extent16<ScreenPixels> Large);
+public readonly partial record struct ScreenObjectSizes(Extent16<ScreenPixels> Small, Extent16<ScreenPixels> Large);
 
 /// <summary>
 /// Adds shade documents to a composed sprite sheet's manifest.
 /// </summary>
-internal static class ShadedSheets
+internal static partial class ShadedSheets
 {
     /// <summary>
     /// The sheet with the documents of the given shades added to its manifest's shades.

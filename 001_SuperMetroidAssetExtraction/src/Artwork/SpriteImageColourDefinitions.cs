@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 #nullable enable
 
 /// <summary>The colour-mode table the game's code holds.</summary>
-internal static class SpriteImageColourDefinitions
+internal static partial class SpriteImageColourDefinitions
 {
     /// <summary>
     /// Only TwoBppBackground has two-bit characters, so 2^2 = 4 colours per set; every other mode

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// A single part, in format-free terms: a screen position, a size, a character number, a flip, a palette and
 /// a depth.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public readonly partial record struct SpritePart(Offset16<ScreenPixels> Offset, bool Large, int Character, PictureFlip Flip, int Palette, ActorDepth Depth)
 {
 	/// <summary>

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// Fixed catalogue of sprite sheets: the order they are produced in and the base file name each is
 /// written under. Each sheet needs an entry in both members; there are 66 of each.
 /// </summary>
-public static class SpriteSheetDefinitions
+public static partial class SpriteSheetDefinitions
 {
     /// <summary>
     /// Sheets exposes this order, so it decides output order. The list passes through

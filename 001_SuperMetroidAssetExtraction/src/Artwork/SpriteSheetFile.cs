@@ -10,7 +10,7 @@ using System.Text.Json.Serialization;
 /// <summary>
 /// Turns the decompressed, decoded atlas the checked files hold into its named frames.
 /// </summary>
-[GenerateStateGraph]
+[StateGraph]
 public static partial class SpriteSheetFile
 {
     /// <summary>

@@ -15,27 +15,27 @@ public sealed partial record SpriteSheetFrameDocument : IStateGraphNode
 	/// Each member has its own number, 1 to 5, and Depth as the only optional member takes the last
 	/// one.
 	/// </summary>
-	[StateGraphMember(1)]
+	[StateGraph(1)]
 	public required Position16<ImagePixels> Corner { get; init; }
 
-	[StateGraphMember(2)]
+	[StateGraph(2)]
 	public required Extent16<ImagePixels> Size { get; init; }
 
 	/// <summary>
 	/// Origin is an offset rather than a position, so its type differs from Corner's even though
 	/// both are in image pixels.
 	/// </summary>
-	[StateGraphMember(3)]
+	[StateGraph(3)]
 	public required Offset16<ImagePixels> Origin { get; init; }
 
-	[StateGraphMember(4)]
+	[StateGraph(4)]
 	public required ImageColourGroups ColourGroups { get; init; }
 
 	/// <summary>
 	/// The depth layer the frame is drawn on.
 	/// Optional: left out of the JSON when absent.
 	/// </summary>
-	[StateGraphMember(5)]
+	[StateGraph(5)]
 	[JsonConverter(typeof(ActorDepthJsonConverter))]
 	[JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
 	public ActorDepth? Depth { get; init; }

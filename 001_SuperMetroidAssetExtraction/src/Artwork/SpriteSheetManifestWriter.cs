@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Artwork;
 
-public static class SpriteSheetManifestWriter
+public static partial class SpriteSheetManifestWriter
 {
     /// <summary>
     /// Rejects a null document, then returns UTF-8 JSON using the sprite-sheet file options.

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>
 /// A ref struct because it holds spans, so it can only live on the stack.
 /// </summary>
-readonly ref struct SpriteSheetPlanes(
+readonly ref partial struct SpriteSheetPlanes(
     Extent16<ImagePixels> size,
     Span<RgbaPixel> pixels,
     Span<ComposedInk> inks)

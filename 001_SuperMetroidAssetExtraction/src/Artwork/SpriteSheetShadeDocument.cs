@@ -3,7 +3,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Artwork;
 
-public sealed record SpriteSheetShadeDocument
+public sealed partial record SpriteSheetShadeDocument
 {
     public required SortedDictionary<int, RgbColor> InkColours { get; init; }
 

@@ -20,7 +20,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>Loads decoded source files for a requested sheet only.</summary>
-internal sealed class SpriteSheetSourceCatalog : IStateGraphNode
+internal sealed partial class SpriteSheetSourceCatalog : IStateGraphNode
 {
     private static readonly SpriteSheetId[] EndingSpriteSheets =
     [

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>One sheet's manifest sources, in the order their colours are numbered (see
 /// <see cref="SpriteSheetFile.Write"/> for the argument contract and the note there on every pad
 /// being carried).</summary>
-internal sealed record SpriteSheetSources(
+internal sealed partial record SpriteSheetSources(
     IReadOnlyList<SheetFrameSource> Frames,
     RgbColor[] SpriteColours,
     ScreenObjectSizes ObjectSizes,

@@ -6,7 +6,7 @@ using static SuperMetroid.Core.Ensure;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>The installation's sprite-sheet assets: each sheet's manifest and its pictures.</summary>
-internal sealed class SpriteSheetStore
+internal sealed partial class SpriteSheetStore
 {
     readonly string directory;
 

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>
 /// A sprite part in the authoring form: its tile named by column and row within the tiles document, its palette as an index rather than an address.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public sealed partial record SpriteVisualPiece
 {
 	public required int OffsetX { get; init; }

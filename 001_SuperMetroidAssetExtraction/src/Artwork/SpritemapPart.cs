@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>
 /// A single part in its packed sprite-map form.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public readonly partial record struct SpritemapPart(SnesSpritemapXWord X, SnesSpritemapYByte Y, SnesObjAttributeWord Attributes)
 {
 	/// <summary>

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// Holds one pair of pixel and ink buffers that is reused from sheet to sheet. The two buffers are
 /// always replaced together, so their lengths match, and they grow but never shrink.
 /// </summary>
-internal sealed class SpriteSheetCanvas : IStateGraphNode
+internal sealed partial class SpriteSheetCanvas : IStateGraphNode
 {
     private RgbaPixel[] pixels = [];
     private ComposedInk[] inks = [];
@@ -33,7 +33,7 @@ internal sealed class SpriteSheetCanvas : IStateGraphNode
     }
 }
 
-internal static class SpriteSheetComposer
+internal static partial class SpriteSheetComposer
 {
     internal static ComposedSpriteSheet Compose(
         SpriteSheetSources sources,

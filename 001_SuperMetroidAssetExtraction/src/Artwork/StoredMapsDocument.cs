@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.AssetExtraction.Artwork;
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial record StoredMapsDocument
 {
 	/// <summary>

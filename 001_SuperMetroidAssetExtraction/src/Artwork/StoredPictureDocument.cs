@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// <summary>
 /// Where a stored picture sits: its page, its corner there, and its size in image pixels.
 /// </summary>
-public sealed record StoredPictureDocument
+public sealed partial record StoredPictureDocument
 {
    public required Int32 Page { get; init; }
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Artwork;
 
-internal static class TypedTextGlyphs
+internal static partial class TypedTextGlyphs
 {
    /// <summary>
    /// The typewriter text's glyphs, grouped by the step whose sprite draws each as it appears.

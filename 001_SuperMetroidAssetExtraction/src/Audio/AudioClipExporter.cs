@@ -17,7 +17,7 @@ namespace SuperMetroid.AssetExtraction.Audio;
 ///     Keying clips by digest rather than by track writes each distinct waveform once, so a clip shared
 ///     by several tracks or effects costs its bytes once.
 /// </remarks>
-static class AudioClipExporter {
+static partial class AudioClipExporter {
     /// <summary>The root-relative directory holding all rendered clips.</summary>
     internal const string ClipDirectory = "clips";
 

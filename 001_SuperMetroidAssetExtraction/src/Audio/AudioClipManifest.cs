@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Audio;
 /// JsonPropertyOrder pins the serialized field order, so FormatVersion is always written first,
 /// before sample rate and clips.
 /// </summary>
-public sealed record AudioClipManifest(
+public sealed partial record AudioClipManifest(
     [property: JsonPropertyOrder(0)]
     int FormatVersion,
     [property: JsonPropertyOrder(1)]

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Audio;
 
 namespace SuperMetroid.AssetExtraction.Audio;
 
-public sealed record AudioUploadAssetDefinition(
+public sealed partial record AudioUploadAssetDefinition(
     AudioBank AudioSet,
     MusicDataSet? DataSet,
     int SnesAddress,

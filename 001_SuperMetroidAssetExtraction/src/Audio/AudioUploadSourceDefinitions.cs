@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Audio;
 
 /// <summary>Canonical physical SNES addresses used to upload one loaded audio image.</summary>
-public static class AudioUploadSourceDefinitions
+public static partial class AudioUploadSourceDefinitions
 {
     /// <summary>Canonical SPC engine image.</summary>
     public static readonly SnesAddress SpcEngine = new(0xCF, 0x8000);

@@ -4,10 +4,10 @@ using SuperMetroid.Core.Audio;
 namespace SuperMetroid.AssetExtraction.Audio;
 
 /// <summary>Two reconstructed sixteen-bit BRR samples carried from a loop body into its replay.</summary>
-internal readonly record struct BrrHistory(int Old, int Older);
+internal readonly partial record struct BrrHistory(int Old, int Older);
 
 /// <summary>Musical rhythm encoded by one SNES-driver tempo value.</summary>
-internal static class DriverTempoBeats
+internal static partial class DriverTempoBeats
 {
     private const int TempoCounterPeriod = 256;
 

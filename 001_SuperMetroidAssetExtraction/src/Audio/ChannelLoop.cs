@@ -1,4 +1,4 @@
 namespace SuperMetroid.AssetExtraction.Audio;
 
 /// <summary>Physical sample range of one hardware voice while a channel generates two full loop cycles.</summary>
-internal readonly record struct ChannelLoop(long First, long Second, int Voice);
+internal readonly partial record struct ChannelLoop(long First, long Second, int Voice);

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Audio;
 /// <summary>Loads the explicit clip tables, bytes, and optional notation installed with local audio.</summary>
 /// <remarks>This catalog is the game shell's only source of retail music semantics; it can describe
 /// every track reported by the ROM without presuming that every track identifier is playable.</remarks>
-public static class InstalledAudioClips
+public static partial class InstalledAudioClips
 {
     /// <summary>Fixed manifest filename written at the root of a portable game installation's Audio tree.</summary>
     public const string ManifestFileName = "audio-clips.json";

@@ -11,4 +11,4 @@ namespace SuperMetroid.AssetExtraction.Audio;
 /// </summary>
 /// <param name="DataSet">The SPC audio data set the set's bytes were installed into.</param>
 /// <param name="Shape">The installed shape as the engine enacts it.</param>
-public sealed record InstalledSoundEffectSetShape(MusicDataSet DataSet, InstalledSoundEffectShape Shape);
+public sealed partial record InstalledSoundEffectSetShape(MusicDataSet DataSet, InstalledSoundEffectShape Shape);

@@ -5,4 +5,4 @@ namespace SuperMetroid.AssetExtraction.Audio;
 /// </summary>
 /// <param name="Normal">The priority the speaker uses under ordinary conditions.</param>
 /// <param name="LowHealth">The priority the speaker uses while Samus is at low health.</param>
-internal readonly record struct LowHealthPriorityPair(int Normal, int LowHealth);
+internal readonly partial record struct LowHealthPriorityPair(int Normal, int LowHealth);

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Data;
 namespace SuperMetroid.AssetExtraction.Audio;
 
 /// <summary>The one measured property of a queued track: its exact loop period or finite length.</summary>
-[GenerateStateGraph]
+[StateGraph]
 internal sealed partial record MusicTrackAnalysis(
     AudioBank Bank, int Track, MusicTrackPeriod Period, long StartSample, IReadOnlyList<TempoChange> TempoChanges)
     : IStateGraphNode
@@ -54,7 +54,7 @@ internal sealed partial record MusicTrackAnalysis(
         (renderer.Frame - 1L) * 534L + tick.SampleOffset;
 
     /// <summary>Reports the first audible SPC tick and tempo writes after that same boundary.</summary>
-    [GenerateStateGraph]
+    [StateGraph]
     private sealed partial class LoopObserver(SpcAudioClipRenderer renderer) : ISpcDriverObserver
     {
         internal MusicTrackPeriod? Outcome { get; private set; }
@@ -121,7 +121,7 @@ internal sealed partial record MusicTrackAnalysis(
 }
 
 /// <summary>The one authority from the original track index to its decoded track.</summary>
-[GenerateStateGraph]
+[StateGraph]
 internal static partial class MusicTrackNumbers
 {
     internal const byte Silence = 0;

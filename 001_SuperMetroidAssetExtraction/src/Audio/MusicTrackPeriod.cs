@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.Audio;
 
 /// <summary>How a rendered track's playback runs on: a loop, an ending, or no period found.</summary>
-internal abstract record MusicTrackPeriod : IEquatable<MusicTrackPeriod>
+internal abstract partial record MusicTrackPeriod : IEquatable<MusicTrackPeriod>
 {
     /// <summary>How the rendered stream ends.</summary>
     internal abstract MusicTrackShape Shape { get; }

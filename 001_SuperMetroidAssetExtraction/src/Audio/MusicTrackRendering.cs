@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Audio.Synthesis;
 namespace SuperMetroid.AssetExtraction.Audio;
 
 /// <summary>Renders one extracted sound bank alone into stereo, from the start of playback.</summary>
-internal static class MusicTrackRendering
+internal static partial class MusicTrackRendering
 {
     /// <summary>Renders the clip window of <paramref name="track"/>.</summary>
     /// <param name="catalog">The extracted audio assets the renderer reads.</param>

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Audio;
 /// takes the last byte. A key with no entry throws KeyNotFoundException from the indexer, while
 /// TryGetValue returns false.
 /// </summary>
-internal static class SoundEffectCommandDefinitions
+internal static partial class SoundEffectCommandDefinitions
 {
     /// <summary>
     /// Registration names types only and never reads the six tables below.

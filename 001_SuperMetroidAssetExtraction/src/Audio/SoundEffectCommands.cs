@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Audio;
 /// The 65816's request number for each sound and each stop, filed by sound library.
 /// A request zero names nothing and stops nothing.
 /// </summary>
-[GenerateState]
+[StateGraph]
 internal static partial class SoundEffectCommands
 {
     /// <summary>
@@ -105,7 +105,7 @@ internal static partial class SoundEffectCommands
 /// Reads a sound as the audio index names it: as its string key, resolved against the
 /// complete set of sounds.
 /// </summary>
-[GenerateState]
+[StateGraph]
 internal sealed partial class SoundEffectIdJsonConverter : JsonConverter<SoundEffectId>
 {
     /// <summary>

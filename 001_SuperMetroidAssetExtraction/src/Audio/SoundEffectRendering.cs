@@ -5,7 +5,7 @@ using SuperMetroid.Core.Audio;
 namespace SuperMetroid.AssetExtraction.Audio;
 
 // A sound effect rendered out on its own: one command, isolated, measured, played once.
-internal static class SoundEffectRendering
+internal static partial class SoundEffectRendering
 {
     /// <summary>
     /// Samples per channel in one rendered frame; frame buffers hold twice this as interleaved L/R,

@@ -5,7 +5,7 @@ using SuperMetroid.Core.World.RoomStates;
 namespace SuperMetroid.AssetExtraction.Audio;
 
 // The room state each listed effect is rendered in.
-internal static class SoundEffectRoomStateDefinitions
+internal static partial class SoundEffectRoomStateDefinitions
 {
     /// <summary>
     /// Entries are set through the indexer, so a repeated key would keep the later value rather

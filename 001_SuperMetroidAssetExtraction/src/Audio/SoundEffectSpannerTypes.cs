@@ -3,7 +3,7 @@ using SuperMetroid.Core.Audio;
 
 namespace SuperMetroid.AssetExtraction.Audio;
 
-internal static class SoundLibraryNumbers
+internal static partial class SoundLibraryNumbers
 {
     private static readonly FrozenDictionary<SoundEffectLibrary, int> Numbers =
         new Dictionary<SoundEffectLibrary, int>
@@ -45,4 +45,4 @@ internal static class SoundLibraryNumbers
     }
 }
 
-internal sealed record SoundEffectSpan(long StartSample, long EndSample);
+internal sealed partial record SoundEffectSpan(long StartSample, long EndSample);

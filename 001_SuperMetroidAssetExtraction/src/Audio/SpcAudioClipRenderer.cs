@@ -6,7 +6,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.AssetExtraction.Audio;
 
-internal sealed class SpcAudioClipRenderer : IStateGraphNode
+internal sealed partial class SpcAudioClipRenderer : IStateGraphNode
 {
     /// <summary>
     /// 32040 / 1068 = 30, so one rendered frame covers one thirtieth of a second at the native

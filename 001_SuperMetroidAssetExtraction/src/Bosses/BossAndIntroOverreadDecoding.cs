@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 /// <summary>Decodes Kraid's four-ledge contour overread plus Ridley's shell-fragment falls.</summary>
-internal static class BossAndIntroOverreadDecoding
+internal static partial class BossAndIntroOverreadDecoding
 {
     /// <summary>
     /// Collects values read from just past the ends of boss and intro tables.

@@ -13,7 +13,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// Boss and intro overreads: decodes the three tables from the cartridge and writes or loads the
 /// file holding them.
 /// </summary>
-public static class BossAndIntroOverreadFiles
+public static partial class BossAndIntroOverreadFiles
 {
 	/// <summary>
 	/// Decodes all three overreads from the cartridge and writes them to the one boss file.

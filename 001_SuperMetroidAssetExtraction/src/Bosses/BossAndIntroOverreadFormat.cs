@@ -4,7 +4,7 @@ using System.Text.Json.Serialization;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 /// <summary>Text file shape for the boss and intro overreads.</summary>
-internal static class BossAndIntroOverreadFormat
+internal static partial class BossAndIntroOverreadFormat
 {
 	internal const int Version = 3;
 	internal const string FileName = "boss-intro-overreads.json";

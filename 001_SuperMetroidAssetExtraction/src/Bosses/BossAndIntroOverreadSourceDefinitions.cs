@@ -4,7 +4,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// Where the overreads live in ROM - kept apart from <see cref="BossAndIntroOverreadDecoding"/>
 /// so an address or a count changes in one place.
 /// </summary>
-internal static class BossAndIntroOverreadSourceDefinitions
+internal static partial class BossAndIntroOverreadSourceDefinitions
 {
 	/// <summary>Where the left-ledge contour records begin.</summary>
 	internal const int KraidNailContour = 0xA7BF1D;

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 /// <summary>One frame's source: its cells, the frames it selected, and how it dissolves.</summary>
-internal sealed record BossBodyFrameSource(string Name, SortedDictionary<int, BackgroundTile> Cells)
+internal sealed partial record BossBodyFrameSource(string Name, SortedDictionary<int, BackgroundTile> Cells)
 {
 	/// <summary>
 	/// Empty by default, so a frame that selected nothing needs no init.

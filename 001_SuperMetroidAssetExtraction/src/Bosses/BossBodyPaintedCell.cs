@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 // Value cell plus its CHR bytes.
-internal sealed record BossBodyPaintedCell(
+internal sealed partial record BossBodyPaintedCell(
     int Column,
     int Row,
     BackgroundTile Tile,

@@ -16,7 +16,7 @@ using SuperMetroid.Core.World.RoomStates;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 // Composes the boss body components' pictures into owner sheets.
-internal static class BossBodySheetComposer
+internal static partial class BossBodySheetComposer
 {
     internal const int LowerPageTopRow = 64;
 

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 // The graphic properties of the boss bodies the source provides no table for, stated here.
-internal static class BossBodySourceDefinitions
+internal static partial class BossBodySourceDefinitions
 {
 	internal const int CrocomireMeltFirstCell = 32;
 	internal const int LayerColumns = 32;

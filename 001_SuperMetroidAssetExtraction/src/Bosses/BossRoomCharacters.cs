@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// A boss room's background characters: its tileset, its background graphics bindings, the
 /// character uploads it loads and rebinds, and where its animated characters are placed.
 /// </summary>
-internal sealed record BossRoomCharacters(
+internal sealed partial record BossRoomCharacters(
 	TilesetDefinition Tileset,
 	BgArtworkBindings Content,
 	IReadOnlyList<BgCharacterUpload> Loaded,

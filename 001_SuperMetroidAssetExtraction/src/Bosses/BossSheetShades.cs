@@ -20,7 +20,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// <summary>
 /// The sheet shades a boss's body and its own sprites carry, laid over what the standard sheets say.
 /// </summary>
-internal static class BossSheetShades
+internal static partial class BossSheetShades
 {
     const int KraidBodyFirstInk = 112;
     const int KraidRocksRow = 3;

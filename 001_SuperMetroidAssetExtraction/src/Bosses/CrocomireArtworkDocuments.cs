@@ -7,7 +7,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 /// <summary>Serialized <see cref="CrocomireColorCatalog"/> contract.</summary>
-public sealed record CrocomireColorDocument
+public sealed partial record CrocomireColorDocument
 {
     public required int Version { get; init; }
     public required PaletteRgb5[] FightBody { get; init; }
@@ -17,7 +17,7 @@ public sealed record CrocomireColorDocument
     public required PaletteRgb5[] WallSpikes { get; init; }
 }
 
-public static class CrocomireColorFile
+public static partial class CrocomireColorFile
 {
     /// <summary>Reads authored Crocomire colors and rejects an unsupported version or malformed rows.</summary>
     public static CrocomireColorCatalog Read(Stream json)

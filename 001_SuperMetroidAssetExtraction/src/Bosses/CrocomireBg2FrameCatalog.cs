@@ -4,7 +4,7 @@ using SuperMetroid.AssetExtraction.Enemies;
 using SuperMetroid.Core;
 
 /// <summary>Crocomire's layer-2 spritemap frames.</summary>
-public sealed class CrocomireBg2FrameCatalog : IStateGraphNode
+public sealed partial class CrocomireBg2FrameCatalog : IStateGraphNode
 {
     private CrocomireBg2FrameCatalog(EnemyBg2FrameCatalog frames) => this.Writes = frames;
 

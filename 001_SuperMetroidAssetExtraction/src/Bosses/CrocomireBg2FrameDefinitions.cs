@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// <summary>
 /// Supplies the Crocomire's numbered BG2 native frames.
 /// </summary>
-internal static class CrocomireBg2FrameDefinitions
+internal static partial class CrocomireBg2FrameDefinitions
 {
     /// <summary>
     /// Passed with Frames to the BG2 frame extractor. It is separate from the version number the

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// The frame list and version come from CrocomireBg2FrameDefinitions, so new frames need no change
 /// here.
 /// </summary>
-internal static class CrocomireBg2FrameFiles
+internal static partial class CrocomireBg2FrameFiles
 {
     /// <summary>Extracts every named Crocomire BG2 frame from the cartridge.</summary>
     internal static byte[] Extract(ISnesAddressSpace bus)

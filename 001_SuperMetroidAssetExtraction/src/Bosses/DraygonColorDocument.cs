@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// Record equality compares these arrays and the dictionary by reference, not by their contents.
 /// Their contents can still change after init.
 /// </summary>
-public sealed record DraygonColorDocument : IStateGraphNode
+public sealed partial record DraygonColorDocument : IStateGraphNode
 {
     public required int Version { get; init; }
 

@@ -9,7 +9,7 @@ using System.Text.Json;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 /// <summary>The accepted Draygon colour document.</summary>
-public static class DraygonColorFile
+public static partial class DraygonColorFile
 {
     /// <summary>Reads exact colours for all four reviewed Draygon palette rows.</summary>
     public static DraygonColorCatalog Read(Stream json)

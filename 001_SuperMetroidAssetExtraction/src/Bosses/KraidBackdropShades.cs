@@ -10,7 +10,7 @@ using System.Linq;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 /// <summary>The shades Kraid's sprite tiles take from the room's shared backdrop band.</summary>
-internal static class KraidBackdropShades
+internal static partial class KraidBackdropShades
 {
     private const int FirstInk = 96;
 

@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 /// <summary>Builds Kraid's authored BG2-only 64x32 working map from original PC artwork.</summary>
-internal static class KraidWorkingMap
+internal static partial class KraidWorkingMap
 {
     /// <summary>Composes the two original source halves in native BG2 order.</summary>
     internal static BackgroundTile[] Compose(KraidBackgroundArtwork art)

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 /// <summary>Native Kraid BG2 composition constants.</summary>
-internal static class KraidWorkingMapDefinitions
+internal static partial class KraidWorkingMapDefinitions
 {
     internal const int SourceTilemapBytes = 0x1000;
     /// <summary>

@@ -17,7 +17,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// revival, the death and corpse fades, the room's flashes and lights, the baby Metroid's colours and the Zebetite
 /// pulses, for the sprite sheet and the background layer.
 /// </summary>
-internal static class MotherBrainSheetShades
+internal static partial class MotherBrainSheetShades
 {
     /// <summary>A sixteen-colour palette line.</summary>
     private const int Group = 16;

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// The five LZ5 overlays from which the artwork pipeline assembles Phantoon's damage-state views.
 /// A wrapper, not an alias.
 /// </summary>
-public sealed class PhantoonBg2FrameCatalog
+public sealed partial class PhantoonBg2FrameCatalog
 {
     /// <summary>
     /// The five LZ5 overlays from which the artwork pipeline assembles Phantoon's damage-state

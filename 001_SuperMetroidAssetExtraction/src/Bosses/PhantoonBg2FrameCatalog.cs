@@ -14,7 +14,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// Holds the catalog that Load reads from JSON. The constructor is private, so Load is the only way
 /// to create one.
 /// </summary>
-public sealed class DraygonBg2FrameCatalog : IStateGraphNode
+public sealed partial class DraygonBg2FrameCatalog : IStateGraphNode
 {
     internal EnemyBg2FrameCatalog Writes { get; }
 
@@ -31,7 +31,7 @@ public sealed class DraygonBg2FrameCatalog : IStateGraphNode
         "Draygon"));
 }
 
-internal static class DraygonBg2FrameDefinitions
+internal static partial class DraygonBg2FrameDefinitions
 {
     internal const int Version = 6;
     internal const string FileName = "draygon-bg2-frames.json";
@@ -80,7 +80,7 @@ internal static class DraygonBg2FrameDefinitions
     ]);
 }
 
-internal static class DraygonBg2FrameFiles
+internal static partial class DraygonBg2FrameFiles
 {
     /// <summary>
     /// Uses the same definitions as DraygonBg2FrameCatalog.Load.

@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Enemies;
 
 namespace SuperMetroid.AssetExtraction.Bosses;
 
-internal static class PhantoonBg2FrameFiles
+internal static partial class PhantoonBg2FrameFiles
 {
     internal static byte[] Extract(ISnesAddressSpace bus)
     {

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// cross-fades between death scenes and the idle breath built on, the fade-out the mini-boss opens
 /// on, and the two power-on colours that take over until the hurt flash ends.
 /// </summary>
-public sealed record PhantoonColorDocument
+public sealed partial record PhantoonColorDocument
 {
     /// <summary>
     /// Read accepts only 2.

@@ -18,7 +18,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// the fade-out the mini-boss opens on, and the two power-on colours that take over until the hurt
 /// flash ends, one per powered part. Decoding every row happens exactly once, here.
 /// </summary>
-public static class PhantoonColorFile
+public static partial class PhantoonColorFile
 {
     public static PhantoonColorCatalog Read(Stream json)
     {

@@ -17,7 +17,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// body colourings and the Wrecked Ship power-on colouring. The placement of each
 /// row is Core's (<see cref="PhantoonShades"/>).
 /// </summary>
-internal static class PhantoonSheetShades
+internal static partial class PhantoonSheetShades
 {
     /// <summary>The first ink the body colour groups are written at.</summary>
     private const int BodyFirstInk = 112;

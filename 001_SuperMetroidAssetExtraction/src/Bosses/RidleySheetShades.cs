@@ -20,7 +20,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// Core's (<see cref="RidleyFadeDefinitions"/>,
 /// <see cref="RidleyHealthShadeDefinitions"/>).
 /// </summary>
-internal static class RidleySheetShades
+internal static partial class RidleySheetShades
 {
     /// <summary>The order the baby's shades are installed in.</summary>
     private static readonly IReadOnlyList<CeresBabyShade> BabyShadeOrder;

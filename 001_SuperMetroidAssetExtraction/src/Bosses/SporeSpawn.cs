@@ -11,7 +11,7 @@ using SuperMetroid.Core.Bosses.SporeSpawn;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 /// <summary>Directly editable Spore Spawn color document.</summary>
-public sealed record SporeSpawnColorDocument
+public sealed partial record SporeSpawnColorDocument
 {
     public required int Version { get; init; }
     public required PaletteRgb5[] Spores { get; init; }
@@ -22,7 +22,7 @@ public sealed record SporeSpawnColorDocument
 }
 
 /// <summary>Reads a directly editable Spore Spawn shade document.</summary>
-public static class SporeSpawnColorFile
+public static partial class SporeSpawnColorFile
 {
     /// <summary>Compiles the authored document.</summary>
     public static SporeSpawnColorCatalog Read(Stream json)

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Bosses.SporeSpawn.Artwork;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 /// <summary>Manifest-owned live row declarations for decomposed Spore Spawn colors.</summary>
-internal static class SporeSpawnSheetShades
+internal static partial class SporeSpawnSheetShades
 {
     private const int BodyRow = 1;
     private const int SporesRow = 7;

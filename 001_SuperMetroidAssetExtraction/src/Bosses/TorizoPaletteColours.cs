@@ -4,7 +4,7 @@ using SuperMetroid.Core.Bosses.Torizo;
 namespace SuperMetroid.AssetExtraction.Bosses;
 
 /// <summary>The game's Torizo colours.</summary>
-internal static class TorizoPaletteColours
+internal static partial class TorizoPaletteColours
 {
     /// <summary>
     /// The first sixteen colours go to the orbs from ink 48 and the other sixteen to the shading

@@ -14,7 +14,7 @@ namespace SuperMetroid.AssetExtraction.Bosses;
 /// The Torizo sheet's shades: the shared orbs and shading, each body colouring, and the
 /// belly glow's frames with the colourings it fades into.
 /// </summary>
-internal static class TorizoSheetShades
+internal static partial class TorizoSheetShades
 {
     // The first ink of each colour run in the sheet.
     private const int BodyFirstInk = 16;

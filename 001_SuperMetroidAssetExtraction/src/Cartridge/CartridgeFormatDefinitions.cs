@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.Cartridge;
 /// <summary>
 /// A fixed marker inside the cartridge format chosen by the program model.
 /// </summary>
-internal static class CartridgeFormatDefinitions
+internal static partial class CartridgeFormatDefinitions
 {
     internal const ushort ListTerminator = 0xFFFF;
     internal const int BankByteCount = 0x10000;

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Cartridge;
 /// <summary>
 /// A cartridge word read after the cartridge has finished crossing its external boundary.
 /// </summary>
-public static class CartridgeWordReads
+public static partial class CartridgeWordReads
 {
     /// <summary>
     /// Reinterprets a source word under the cartridge's signed offset convention.

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Cartridge;
 /// several aliases. Keeping both directions here prevents each reader from replacing any case it knows
 /// with <c>default!</c>.
 /// </summary>
-internal sealed class NativeWordIdentities<TIdentity> : IStateGraphNode
+internal sealed partial class NativeWordIdentities<TIdentity> : IStateGraphNode
 {
     private readonly Dictionary<int, TIdentity> _identities;
 

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Cartridge;
 /// Owns one exact-length buffer rented for a source file or generated artefact. <see cref="OpenRead"/>
 /// returns a read-only stream over that owned memory; disposing this owner is the one ownership boundary.
 /// </summary>
-internal sealed class PooledFileBytes :
+internal sealed partial class PooledFileBytes :
     IDisposable, IStateGraphNode
 {
     private readonly byte[] buffer;

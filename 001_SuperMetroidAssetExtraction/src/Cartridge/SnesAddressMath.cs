@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Cartridge;
 /// a new table, so treating the crossing as a rollover would read an unrelated run of
 /// bytes.
 /// </summary>
-public static class SnesAddressMath
+public static partial class SnesAddressMath
 {
     /// <summary>
     /// Advances an address by a byte count, confined to its current 64 KiB bank.

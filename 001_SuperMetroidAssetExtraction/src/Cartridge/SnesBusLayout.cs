@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Cartridge;
 ///
 /// This layout reports only address ranges; the caller checks the file size.
 /// </summary>
-public static class SnesBusLayout
+public static partial class SnesBusLayout
 {
     /// <summary>
     /// Highest valid 24-bit bus address, bank 0xFF offset 0xFFFF.

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Cartridge;
 /// byte within it. Bank and offset do not add into a linear ROM position, because a bank
 /// step is 65536 bytes rather than the 32768 bytes that one cartridge bank serves.
 /// </summary>
-internal static class SnesCpuAddressLayout
+internal static partial class SnesCpuAddressLayout
 {
     /// <summary>
     /// Largest representable 24-bit bus address.

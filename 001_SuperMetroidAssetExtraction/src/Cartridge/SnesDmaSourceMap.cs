@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Cartridge;
 /// 128 KiB) or the mirror that every system bank carries in its first 8 KiB.
 /// Everything else below $8000 is treated as unmapped.
 /// </summary>
-internal static class SnesDmaSourceMap
+internal static partial class SnesDmaSourceMap
 {
     internal static SnesDmaSourceKind Classify(SnesAddress address)
     {

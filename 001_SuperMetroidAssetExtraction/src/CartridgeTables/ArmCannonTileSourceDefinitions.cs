@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// <summary>
 /// Where the arm cannon cover pictures begin among the tile sources.
 /// </summary>
-internal static class ArmCannonTileSourceDefinitions
+internal static partial class ArmCannonTileSourceDefinitions
 {
     /// <summary>
     /// Source of the first cover picture; later ones follow at 0x200 steps.

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// <c>SamusArmCannonCoverTile.Source</c> says where on the tile page each of these
 /// lies, so that a source of data can be matched with where it is used.
 /// </summary>
-internal static class ArmCannonTileSources
+internal static partial class ArmCannonTileSources
 {
     /// <summary>
     /// Distance between the sources of two consecutive cover pictures.

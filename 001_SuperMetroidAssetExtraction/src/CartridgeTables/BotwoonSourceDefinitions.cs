@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// <summary>
 /// Cartridge locations the Botwoon work references by address.
 /// </summary>
-internal static class BotwoonSourceDefinitions
+internal static partial class BotwoonSourceDefinitions
 {
     /// <summary>
     /// Full 24-bit bus address: bank 0xB3, offset 0x971B, inside the ROM window.

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// The bank is taken from <c>window.Address</c>; the offset is supplied by the caller
 /// rather than taken from that address.
 /// </summary>
-internal static class CartridgeBankWindow
+internal static partial class CartridgeBankWindow
 {
     /// <summary>
     /// The access the code makes for an offset inside this bank.

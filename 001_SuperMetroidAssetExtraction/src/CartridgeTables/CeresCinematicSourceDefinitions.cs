@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// <summary>
 /// Each address packs the bank into the top byte: 0x8CE5E9 is bank 0x8C, offset 0xE5E9.
 /// </summary>
-internal static class CeresCinematicSourceDefinitions
+internal static partial class CeresCinematicSourceDefinitions
 {
     internal const int FlightPalette = 0x8CE5E9;
     internal const int FlightFloorCharacters = 0x95A82F;

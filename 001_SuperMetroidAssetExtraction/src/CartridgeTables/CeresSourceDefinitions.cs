@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.Backgrounds;
 
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
-internal static class CeresSourceDefinitions
+internal static partial class CeresSourceDefinitions
 {
     /// <summary>
     /// Colors are 16-bit words, so the 32 bytes between NormalColors and EscapeColors hold 16

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// Header words for enemy definitions and for artwork that has no enemy definition. Each word is 16
 /// bits wide and carries no bank.
 /// </summary>
-internal static class EnemyHeaderWords
+internal static partial class EnemyHeaderWords
 {
     /// <summary>
     /// Registers this class and the types its tables use. Each enum is registered before the

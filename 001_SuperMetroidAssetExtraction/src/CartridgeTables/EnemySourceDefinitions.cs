@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// Bus addresses and layout values for enemy artwork and colour tables. Each int address carries
 /// the bank in its top byte, so 0xA6E2AA is bank 0xA6, offset 0xE2AA.
 /// </summary>
-internal static class EnemySourceDefinitions
+internal static partial class EnemySourceDefinitions
 {
     internal static readonly CpuBusCell ProjectileInstructionBank = new(161, 0);
 

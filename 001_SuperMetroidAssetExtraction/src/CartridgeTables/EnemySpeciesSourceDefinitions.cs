@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// <summary>
 /// Colour table addresses for individual enemy species, grouped by species.
 /// </summary>
-internal static class EnemySpeciesSourceDefinitions
+internal static partial class EnemySpeciesSourceDefinitions
 {
     /// <summary>
     /// Each colour is one two-byte word, so a 16-colour row spans 0x20 bytes.
@@ -20,7 +20,7 @@ internal static class EnemySpeciesSourceDefinitions
         EnemySpeciesSourceDefinitions.ChozoAndTube.__StateRegister(__registry);
         EnemySpeciesSourceDefinitions.Magdollite.__StateRegister(__registry);
     }
-    internal static class Dachora
+    internal static partial class Dachora
     {
         /// <summary>
         /// Default to Speed is 0x20 bytes, or 16 colours. Speed to Shine is 0x80 bytes.
@@ -37,7 +37,7 @@ internal static class EnemySpeciesSourceDefinitions
             __registry.Name(typeof(EnemySpeciesSourceDefinitions.Dachora), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.CartridgeTables.EnemySpeciesSourceDefinitions+Dachora", global::System.Array.Empty<global::System.Type>()));
         }
     }
-    internal static class ChozoAndTube
+    internal static partial class ChozoAndTube
     {
         /// <summary>
         /// These three tables are 0x40 bytes apart, which at two bytes per colour is 32 colours
@@ -53,7 +53,7 @@ internal static class EnemySpeciesSourceDefinitions
             __registry.Name(typeof(EnemySpeciesSourceDefinitions.ChozoAndTube), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.CartridgeTables.EnemySpeciesSourceDefinitions+ChozoAndTube", global::System.Array.Empty<global::System.Type>()));
         }
     }
-    internal static class Magdollite
+    internal static partial class Magdollite
     {
         internal const int CycleColors = 0xA8AC1C;
         /// <summary>

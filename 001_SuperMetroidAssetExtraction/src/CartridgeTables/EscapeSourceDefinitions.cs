@@ -5,7 +5,7 @@ using SuperMetroid.AssetExtraction.Cartridge;
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
 /// <summary>Source locations for Ceres escape captures.</summary>
-internal static class EscapeSourceDefinitions
+internal static partial class EscapeSourceDefinitions
 {
     /// <summary>
     /// Digit n's spritemap starts at 0x9FE8 + n * 12, so digit 3 is at 0xA00C. Ten 12-byte records

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Frontend.Intro;
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
 /// <summary>Source locations for the title and intro capture.</summary>
-internal static class FrontendSourceDefinitions
+internal static partial class FrontendSourceDefinitions
 {
     /// <summary>
     /// The low 16 bits are zero, so this is bank 0x8C on its own. TitleSpritemapBank names the same

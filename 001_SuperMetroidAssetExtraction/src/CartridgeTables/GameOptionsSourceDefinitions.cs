@@ -5,13 +5,13 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
-internal readonly record struct GameOptionsPageResource(int Address, string Description);
+internal readonly partial record struct GameOptionsPageResource(int Address, string Description);
 
 /// <summary>
 /// Screen-keyed tables for the options menu. Per-page lookups use the indexer, so a page missing
 /// from any of them throws.
 /// </summary>
-internal static class GameOptionsSourceDefinitions
+internal static partial class GameOptionsSourceDefinitions
 {
     internal const int TilemapByteCount = 0x800;
     internal const int MenuBank = 0x820000;

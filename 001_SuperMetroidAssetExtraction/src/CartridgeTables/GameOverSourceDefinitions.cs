@@ -2,7 +2,7 @@ using SuperMetroid.AssetExtraction.Frontend;
 
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
-internal static class GameOverSourceDefinitions
+internal static partial class GameOverSourceDefinitions
 {
     /// <summary>
     /// Bank bases with a zero low word. A 16-bit pointer added to one gives a full address.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms;
 
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
-internal static class GameplayMessageNumbers
+internal static partial class GameplayMessageNumbers
 {
     /// <summary>
     /// Message numbers start at 1, so entries are zero-based. For example, MissileDataRoom 1 gives

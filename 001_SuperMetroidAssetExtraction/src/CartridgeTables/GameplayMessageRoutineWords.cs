@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Hud;
 
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
-internal static class GameplayMessageRoutineWords
+internal static partial class GameplayMessageRoutineWords
 {
     /// <summary>
     /// 16-bit words with no bank byte. Each value must stay distinct so a word identifies one

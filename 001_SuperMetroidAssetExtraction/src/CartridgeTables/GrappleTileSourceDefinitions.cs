@@ -2,7 +2,7 @@ using SuperMetroid.AssetExtraction.Cartridge;
 
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
-internal static class GrappleTileSourceDefinitions
+internal static partial class GrappleTileSourceDefinitions
 {
     /// <summary>
     /// Point tile sets are 0x200 apart, and segment tile sets are 0x800 apart.

@@ -4,7 +4,7 @@ using SuperMetroid.AssetExtraction.Samus;
 
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
-internal static class GrappleTileSources
+internal static partial class GrappleTileSources
 {
     /// <summary>
     /// With base B = FirstPointSource, the points sit at B, B+0x200, B+0x400 and B+0x600. The

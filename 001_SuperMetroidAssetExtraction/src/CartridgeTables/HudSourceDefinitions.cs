@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
-internal static class HudSourceDefinitions
+internal static partial class HudSourceDefinitions
 {
     internal const int TopRow = 0x80988B;
     internal const int Template = 0x8098CB;

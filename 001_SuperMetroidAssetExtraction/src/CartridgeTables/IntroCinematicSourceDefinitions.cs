@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
-internal static class IntroCinematicSourceDefinitions
+internal static partial class IntroCinematicSourceDefinitions
 {
     /// <summary>
     /// A bare bank byte, unlike the full addresses below. It is paired with 16-bit spritemap

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// <remarks>
 /// Wire format: bank-local 16-bit pointers into pause tilemap words.
 /// </remarks>
-internal static class PauseMenuSourceDefinitions
+internal static partial class PauseMenuSourceDefinitions
 {
     internal const ushort PauseSelectorCategoryVariable = 0x755;
     internal const int EquipmentTilemapBase = 0x3800;

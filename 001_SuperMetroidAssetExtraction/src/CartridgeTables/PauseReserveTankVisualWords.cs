@@ -4,7 +4,7 @@ using SuperMetroid.Core.Frontend.Pause;
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
 /// <summary>Domain-to-native presentation identities for pause reserve-tank cells.</summary>
-internal static class PauseReserveTankVisualWords
+internal static partial class PauseReserveTankVisualWords
 {
     /// <summary>
     /// Empty alone sits at 0x1B. The other nine run contiguously from 0x1F to 0x27, so 0x1C to 0x1E

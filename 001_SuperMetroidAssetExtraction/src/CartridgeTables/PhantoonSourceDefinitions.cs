@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
 /// <summary>Phantoon presentation sources.</summary>
 /// <remarks>Ownership: read-only constant tables.</remarks>
-internal static class PhantoonSourceDefinitions
+internal static partial class PhantoonSourceDefinitions
 {
     internal const int HealthBandColors = 0xA7CB41;
     internal const int FadeOutColors = 0xA7CA41;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus.Artwork;
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
 /// <summary>Resolves normal Power Bomb glow colour sources to their cartridge representations.</summary>
-internal static class PowerBombColorSources
+internal static partial class PowerBombColorSources
 {
     /// <summary>
     /// Returns the cartridge address of the matching source definition. Any other value, including

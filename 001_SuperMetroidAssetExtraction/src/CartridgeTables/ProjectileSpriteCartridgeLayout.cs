@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
 /// <summary>The normal beam and spark subranges inside the bounded projectile binding.</summary>
-internal static class ProjectileSpriteCartridgeLayout
+internal static partial class ProjectileSpriteCartridgeLayout
 {
     /// <summary>
     /// These are bank-local 16-bit offsets. In address order they run right spark, left spark, then

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Bosses.Ridley;
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
 /// <summary>Ridley palette source addresses.</summary>
-internal static class RidleySourceDefinitions
+internal static partial class RidleySourceDefinitions
 {
     internal static class Ceres
     {

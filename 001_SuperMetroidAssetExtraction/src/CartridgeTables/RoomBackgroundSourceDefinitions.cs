@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// <summary>
 /// These are material references, not cartridge blobs.
 /// </summary>
-internal static class RoomBackgroundSourceDefinitions
+internal static partial class RoomBackgroundSourceDefinitions
 {
     /// <summary>
     /// Full 24-bit address, with bank 0x87 in the high byte and offset 0xAD64 below it.

@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// <summary>
 /// Inventory for future source/runtime comparison; these tables are not promoted yet.
 /// </summary>
-internal static class RoomFxBankSourceDefinitions
+internal static partial class RoomFxBankSourceDefinitions
 {
     /// <summary>
     /// Offset zero of banks 0x8A and 0x8D, the start of each bank.

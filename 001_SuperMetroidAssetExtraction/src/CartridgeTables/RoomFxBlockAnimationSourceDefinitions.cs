@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// <summary>
 /// SNES addresses of the room-effect block animation sources; this remains extractor evidence.
 /// </summary>
-internal static class RoomFxBlockAnimationSourceDefinitions
+internal static partial class RoomFxBlockAnimationSourceDefinitions
 {
     /// <summary>
     /// All block animation sources share bank 0x87, the same bank as TourianStatueGhostCharacters.

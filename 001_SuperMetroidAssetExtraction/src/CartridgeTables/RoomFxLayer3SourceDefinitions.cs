@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// <summary>
 /// SNES addresses of the room-effect layer-3 tilemaps and palette blend colors.
 /// </summary>
-internal static class RoomFxLayer3SourceDefinitions
+internal static partial class RoomFxLayer3SourceDefinitions
 {
     /// <summary>
     /// Each source sits in a different bank: 0x83, 0x8A and 0x89.

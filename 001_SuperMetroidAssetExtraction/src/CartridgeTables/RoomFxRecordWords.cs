@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// <summary>
 /// Room-effect selectors are byte offsets into the cartridge's offset tables.
 /// </summary>
-internal static class RoomFxRecordWords
+internal static partial class RoomFxRecordWords
 {
     /// <summary>
     /// Values are even byte offsets, so halving one gives an entry index, for example Water 0x06 is

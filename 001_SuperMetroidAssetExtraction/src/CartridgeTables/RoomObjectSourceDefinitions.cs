@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Cartridge;
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
 /// <summary>Inventory for future source/runtime room-object comparison. Nothing is promoted yet.</summary>
-internal static class RoomObjectSourceDefinitions
+internal static partial class RoomObjectSourceDefinitions
 {
     /// <summary>
     /// Covers 0x848000 through 0x84FFFF. A bank-local u16 pointer p found here resolves to 0x840000

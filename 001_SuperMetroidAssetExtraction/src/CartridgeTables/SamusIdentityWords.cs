@@ -4,7 +4,7 @@ using SuperMetroid.Core.Samus.Abilities;
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
 // X-ray's seven reveal-shape constants.
-internal static class SamusIdentityWords
+internal static partial class SamusIdentityWords
 {
     /// <summary>
     /// Seven distinct words rising from 0xCE79 to 0xCF6F. Each word must stay unique so it

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
 // The word immediately before each list is read with it; each list counts its timed records
 // up to an end instruction or the start of the next list.
-internal static class SamusProjectileListEntries
+internal static partial class SamusProjectileListEntries
 {
     /// <summary>
     /// Each list keeps its key and records its start, the word at start - 2, and its timed-record

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// <summary>
 /// Definitions of the projectile-list entries in the Super Metroid ROM.
 /// </summary>
-internal static class SamusProjectileListEntryDefinitions
+internal static partial class SamusProjectileListEntryDefinitions
 {
     /// <summary>
     /// Instructions that end a projectile list.

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// Cartridge locations for Samus data. Entries with Offset 0 name a whole bank, and the tables
 /// inside it are addressed separately.
 /// </summary>
-internal static class SamusSourceDefinitions
+internal static partial class SamusSourceDefinitions
 {
     internal static readonly SnesAddress PoseBank = new(Bank: 0x91, Offset: 0);
     internal static readonly SnesAddress ProjectileDataBank = new(Bank: 0x93, Offset: 0);

@@ -92,7 +92,7 @@ internal readonly partial record struct CinematicPlacementSourceDefinition<TRole
 	}
 }
 
-internal static class CrocomireSourceDefinitions
+internal static partial class CrocomireSourceDefinitions
 {
 	/// <summary>
 	/// These five colour blocks sit 0x20 (32) bytes apart: 0xA4B89D, 0xA4B8BD, 0xA4B8DD, 0xA4B8FD,
@@ -121,7 +121,7 @@ internal static class CrocomireSourceDefinitions
 	}
 }
 
-internal static class DraygonSourceDefinitions
+internal static partial class DraygonSourceDefinitions
 {
 	/// <summary>
 	/// These addresses are not in address order. SpriteColors (0xA5A1F7) comes first, and
@@ -149,7 +149,7 @@ internal static class DraygonSourceDefinitions
 	}
 }
 
-internal static class EndingSourceDefinitions
+internal static partial class EndingSourceDefinitions
 {
 	/// <summary>
 	/// The ushort addresses below are 16-bit offsets in this bank. For example, EndingResultPanel
@@ -198,7 +198,7 @@ internal static class EndingSourceDefinitions
 		global::SuperMetroid.AssetExtraction.CartridgeTables.EndingSourceDefinitions.Palettes.__StateRegister(__registry);
 	}
 
-	internal static class Artwork
+	internal static partial class Artwork
 	{
 		/// <summary>
 		/// 0x8000 is 32768 bytes.
@@ -238,7 +238,7 @@ internal static class EndingSourceDefinitions
 		}
 	}
 
-	internal static class Credits
+	internal static partial class Credits
 	{
 		internal const int Tilemap = 0x97EEFF;
 		/// <summary>
@@ -267,7 +267,7 @@ internal static class EndingSourceDefinitions
 		}
 	}
 
-	internal static class Palettes
+	internal static partial class Palettes
 	{
 		/// <summary>
 		/// The five bank 0x8C palettes are 0x200 (512) bytes apart, from 0x8CE7E9 to 0x8CEFE9. At

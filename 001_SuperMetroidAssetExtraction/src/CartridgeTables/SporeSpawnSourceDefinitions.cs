@@ -3,7 +3,7 @@ using SuperMetroid.Core.Bosses.SporeSpawn;
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
 /// <summary>Addresses and sizes for the Spore Spawn color streams consumed by the boss-room scene.</summary>
-internal static class SporeSpawnSourceDefinitions
+internal static partial class SporeSpawnSourceDefinitions
 {
     internal const int SporeColors = 0xA5_E359;
     internal const int HealthColors = 0xA5_E379;

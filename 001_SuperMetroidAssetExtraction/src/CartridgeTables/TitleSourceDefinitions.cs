@@ -4,7 +4,7 @@ using SuperMetroid.Core.Frontend.Title;
 namespace SuperMetroid.AssetExtraction.CartridgeTables;
 
 /// <summary>Title playback streams, tiles, maps, and palette.</summary>
-internal static class TitleSourceDefinitions
+internal static partial class TitleSourceDefinitions
 {
     /// <summary>
     /// Each address keeps the bank in its high byte; for example, 0x8B_A03D means bank 0x8B, offset

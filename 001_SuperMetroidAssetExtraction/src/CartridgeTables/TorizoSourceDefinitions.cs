@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// Maps each tile page to the 24-bit address of its tiles. A page missing from the dictionary
 /// throws when looked up with the indexer.
 /// </summary>
-internal static class TorizoSourceDefinitions
+internal static partial class TorizoSourceDefinitions
 {
     private const int SharedDeath = 0xAA_B0A5;
     private const int StatueCrumble = 0xAA_B279;

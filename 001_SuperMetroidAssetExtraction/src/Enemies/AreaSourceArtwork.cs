@@ -6,7 +6,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>The rendered area artwork the state machine references.</summary>
-public sealed record AreaSourceArtwork : IStateGraphNode
+public sealed partial record AreaSourceArtwork : IStateGraphNode
 {
     /// <summary>Ceres' closing door source artwork.</summary>
     public required CeresDoorSourceArtwork CeresDoor { get; init; }

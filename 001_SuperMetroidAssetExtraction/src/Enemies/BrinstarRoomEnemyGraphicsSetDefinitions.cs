@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// Authenticated enemy graphics-set membership for Brinstar 1st room roots.
 /// </summary>
-internal static class BrinstarRoomEnemyGraphicsSetDefinitions
+internal static partial class BrinstarRoomEnemyGraphicsSetDefinitions
 {
     /// <summary>Materialized graphics-set membership for Brinstar / room 1.</summary>
     internal static RoomEnemyGraphicsSetMembers[] Build()

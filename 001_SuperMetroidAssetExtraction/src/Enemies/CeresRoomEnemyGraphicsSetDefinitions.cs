@@ -8,7 +8,7 @@ using EDef = SuperMetroid.Core.Enemies.EnemyDefinitionId;
 /// <summary>
 /// Authenticated enemy graphics-set membership for Ceres 17th room roots.
 /// </summary>
-internal static class CeresRoomEnemyGraphicsSetDefinitions
+internal static partial class CeresRoomEnemyGraphicsSetDefinitions
 {
     /// <summary>Materialized graphics-set membership for Ceres / room 17.</summary>
     internal static RoomEnemyGraphicsSetMembers[] Build()

@@ -5,7 +5,7 @@ using SuperMetroid.AssetExtraction.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial record ChozoAndTubeColorDocument
 {
     public required int Version { get; init; }

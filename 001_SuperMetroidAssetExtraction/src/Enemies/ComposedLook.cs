@@ -3,7 +3,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-[StateGraphNode]
+[StateGraph]
 readonly partial record struct ComposedLook(ComposedEncounter Encounter, string Name)
 {
     /// <summary>

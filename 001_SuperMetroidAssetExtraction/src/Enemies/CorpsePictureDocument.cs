@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-[StateGraphNode]
+[StateGraph]
 sealed partial record CorpsePictureDocument
 {
     public required int Top { get; init; }

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// ClimbWhenZebesAwake and ClimbWhenZebesTimebombSet list their artwork separately and can differ
 /// completely.
 /// </summary>
-internal static class CrateriaRoomEnemyGraphicsSetDefinitions
+internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
 {
     /// <summary>
     /// The shared sets below are static arrays, and each instance is reused by two entries, so

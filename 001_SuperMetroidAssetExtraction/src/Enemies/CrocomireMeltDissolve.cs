@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal static class CrocomireMeltDissolve
+internal static partial class CrocomireMeltDissolve
 {
     // Each erased band starts a row of 16 characters (32 bytes each),
     // stored at offset band * 16 * 32, and spans 352 bytes.

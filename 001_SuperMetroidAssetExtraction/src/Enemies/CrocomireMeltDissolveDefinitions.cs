@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal static class CrocomireMeltDissolveDefinitions
+internal static partial class CrocomireMeltDissolveDefinitions
 {
     internal const int GroupColumns = 8;
     internal const int ErasedBands = 6;

@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Bosses.Crocomire.Artwork;
 using SuperMetroid.Core;
 
-public static class CrocomireMeltingArtworkFormat
+public static partial class CrocomireMeltingArtworkFormat
 {
     public const string FleshFileName = "crocomire-melt-flesh.png";
     public const string BareSkullFileName = "crocomire-melt-bare-skull.png";

@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Bosses.Crocomire.Artwork;
 
-internal static class CrocomireMeltingSourceDefinitions
+internal static partial class CrocomireMeltingSourceDefinitions
 {
     internal const int GraphicsBank = 0xA4;
     internal const int FirstPassFirstChunk = 0xA07D;
@@ -20,7 +20,7 @@ internal static class CrocomireMeltingSourceDefinitions
     internal const int CopyByteCount = 0x402;
 }
 
-internal static class CrocomireMeltingSources
+internal static partial class CrocomireMeltingSources
 {
     /// <summary>
     /// Enum values outside the two defined illustrations throw rather than fall back to either
@@ -71,7 +71,7 @@ internal static class CrocomireMeltingSources
         band * CrocomireMeltingSourceDefinitions.ChunkStride;
 }
 
-public sealed record CrocomireMeltingTilemapCell
+public sealed partial record CrocomireMeltingTilemapCell
 {
     public required int TileIndex { get; init; }
     public required int Palette { get; init; }

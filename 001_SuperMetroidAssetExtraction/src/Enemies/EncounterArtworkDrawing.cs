@@ -9,24 +9,24 @@ using SuperMetroid.Core.Bosses.Torizo;
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>An encounter's looks and the frames, projectiles and effect actors drawn with them.</summary>
-[StateNode]
+[StateGraph]
 internal sealed partial record EncounterArtworkDrawing(
-    [property: State(0)] ComposedEncounter Encounter,
-    [property: State(1)] IReadOnlyList<ComposedLook> Looks)
+    [property: StateGraph(0)] ComposedEncounter Encounter,
+    [property: StateGraph(1)] IReadOnlyList<ComposedLook> Looks)
 {
     /// <summary>
     /// Each list defaults to empty, so a drawing sets only the kinds it draws; GunshipDust, for
     /// one, draws effect actors alone.
     /// </summary>
-    [State(2)] internal IReadOnlyList<EnemyFrameId> Frames { get; init; } = [];
-    [State(3)] internal IReadOnlyList<EnemyProjectileFrameId> Projectiles { get; init; } = [];
-    [State(4)] internal IReadOnlyList<RoomEffectActorKind> EffectActors { get; init; } = [];
-    [State(5)] internal bool ArtworkOfLook { get; init; }
+    [StateGraph(2)] internal IReadOnlyList<EnemyFrameId> Frames { get; init; } = [];
+    [StateGraph(3)] internal IReadOnlyList<EnemyProjectileFrameId> Projectiles { get; init; } = [];
+    [StateGraph(4)] internal IReadOnlyList<RoomEffectActorKind> EffectActors { get; init; } = [];
+    [StateGraph(5)] internal bool ArtworkOfLook { get; init; }
 }
 
 /// <summary>The fixed artwork drawings of each encounter.</summary>
-[StateRegistry]
-internal static class EncounterArtworkDrawingDefinitions
+[StateGraph]
+internal static partial class EncounterArtworkDrawingDefinitions
 {
     /// <summary>
     /// Static field initializers run in textual order, so this array must stay above BabyMetroid,

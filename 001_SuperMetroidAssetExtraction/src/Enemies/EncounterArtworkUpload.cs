@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// Overwrites a contiguous run of an encounter's whole 16 KB artwork
 /// character table, 32 bytes per overwritten 4bpp character.
 /// </summary>
-[StateNode]
+[StateGraph]
 internal sealed partial record EncounterArtworkUpload(
     int FirstCharacter,
     ReadOnlyMemory<byte> Characters)
@@ -15,9 +15,9 @@ internal sealed partial record EncounterArtworkUpload(
     /// <summary>
     /// 512 characters of 32 bytes fill the 16,384-byte table, so FirstByte is at most 16,352.
     /// </summary>
-    [State(0)] internal int FirstCharacter { get; } = Ensure.BetweenInclusive(0, 511, FirstCharacter);
+    [StateGraph(0)] internal int FirstCharacter { get; } = Ensure.BetweenInclusive(0, 511, FirstCharacter);
 
-    [State(1)] internal ReadOnlyMemory<byte> Characters { get; } = Characters.Length > 0
+    [StateGraph(1)] internal ReadOnlyMemory<byte> Characters { get; } = Characters.Length > 0
         ? Characters
         : throw new InvalidDataException("An encounter's artwork copy copies no bytes.");
 

@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>The source-defined VRAM offsets applied to encounter-reserved graphics regions.</summary>
-internal static class EncounterCharacterPlacementDefinitions
+internal static partial class EncounterCharacterPlacementDefinitions
 {
     internal const int EnemyTileAreaFirstCharacter = 0xC0;
     internal const int GunshipFirstCharacter = 0x160;

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// The looks are kept in the order given. The wrapped array is immutable, and
 /// equality/hash-code are computed over its contents in that order.
 /// </remarks>
-internal sealed class EncounterLookCombination : IEquatable<EncounterLookCombination>
+internal sealed partial class EncounterLookCombination : IEquatable<EncounterLookCombination>
 {
     private readonly ImmutableArray<ComposedLook> looks;
 

@@ -3,14 +3,14 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// A selected look and the artwork copies assigned to it.
 /// </summary>
-internal sealed record EncounterLookStep(
+internal sealed partial record EncounterLookStep(
     ComposedLook Look,
     IReadOnlyList<EncounterArtworkUpload> Copies);
 
 /// <summary>
 /// An encounter's look steps in order.
 /// </summary>
-internal sealed record EncounterLookSteps(
+internal sealed partial record EncounterLookSteps(
     ComposedEncounter Encounter,
     IReadOnlyList<EncounterLookStep> InOrder)
 {

@@ -24,7 +24,7 @@ using SuperMetroid.AssetExtraction.Escape.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal static class EncounterLookUploads
+internal static partial class EncounterLookUploads
 {
     /// <summary>
     /// Lists each encounter the graphics set shows, once each. Records with no definition id, or

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Drawing;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal static class EnemyExtendedFrames
+internal static partial class EnemyExtendedFrames
 {
     internal static ReadOnlyMemory<EnemyExtendedDrawComponent>? ComponentsOf(
         EnemyExtendedFrameCatalog catalog,

@@ -11,10 +11,10 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// One extended-spritemap tile inside an independently assembled frame.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 internal readonly partial record struct EnemyExtendedDrawComponent(Offset16<ScreenPixels> Offset, EnemySpritemapParts Parts);
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial class EnemyExtendedFrameCatalog
 {
 	internal readonly EnemyExtendedFrameSelection selection;
@@ -31,7 +31,7 @@ public sealed partial class EnemyExtendedFrameCatalog
 	}
 }
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial record EnemyExtendedFrameDocument
 {
 	public required int Version { get; init; }

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// Every member is required and init-only, so all values are set at creation.
 /// </summary>
-public sealed record EnemyExtendedVisualComponent
+public sealed partial record EnemyExtendedVisualComponent
 {
     public required int OffsetX { get; init; }
     public required int OffsetY { get; init; }

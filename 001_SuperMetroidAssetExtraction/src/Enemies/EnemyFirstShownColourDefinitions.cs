@@ -17,7 +17,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal static class EnemyFirstShownColourDefinitions
+internal static partial class EnemyFirstShownColourDefinitions
 {
     /// <summary>
     /// Each Ridley gets four shades in this order: start, hidden, then the ends of the eye fade and

@@ -24,6 +24,6 @@ using System.Diagnostics.CodeAnalysis;
 /// modern extraction path and full fidelity to the preserved legacy source.
 /// </para>
 /// </remarks>
-[StateGraphGenerate]
+[StateGraph]
 internal static partial class EnemyFrameCartridgeLocationDefinitions {
 }

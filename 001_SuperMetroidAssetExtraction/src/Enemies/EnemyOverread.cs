@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>Current enemy overread cache document.</summary>
-internal static class EnemyOverreadFormat
+internal static partial class EnemyOverreadFormat
 {
     /// <summary>Document version.</summary>
     internal const int Version = 3;
@@ -29,7 +29,7 @@ internal static class EnemyOverreadFormat
     };
 }
 /// <summary>Stored enemy overread behavior.</summary>
-internal sealed record EnemyOverreadDocument(
+internal sealed partial record EnemyOverreadDocument(
     int Version,
     IReadOnlyList<bool> MagdolliteApexGrowthByPlace,
     EnemyOverreadDocument.Drift FallingSparkUnauthoredLaunch)
@@ -38,7 +38,7 @@ internal sealed record EnemyOverreadDocument(
     internal sealed record Drift(decimal Pixels);
 }
 /// <summary>Enemy overread commands.</summary>
-public static class EnemyOverreadFiles
+public static partial class EnemyOverreadFiles
 {
     /// <summary>Extract overread cache.</summary>
     public static void Extract(ISnesAddressSpace bus, string directory)

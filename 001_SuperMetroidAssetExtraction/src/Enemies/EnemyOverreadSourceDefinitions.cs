@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Layout;
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>Named source literals for enemy overread capability rows.</summary>
-internal static class EnemyOverreadSourceDefinitions
+internal static partial class EnemyOverreadSourceDefinitions
 {
     /// <summary>Magdollite Arm height-threshold table.</summary>
     internal const int MagdolliteArmHeightThresholds = 0xa8af55;

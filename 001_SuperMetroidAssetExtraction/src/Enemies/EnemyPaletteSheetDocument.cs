@@ -12,7 +12,7 @@ using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>Enemy palette sheet document.</summary>
-public sealed record EnemyPaletteSheetDocument
+public sealed partial record EnemyPaletteSheetDocument
 {
     /// <summary>Schema version.</summary>
     public required int Version { get; init; }

@@ -8,7 +8,7 @@ using System.IO;
 using System.Text.Json;
 
 /// <summary>Strict artwork-only enemy palette source file.</summary>
-public static class EnemyPaletteSheetFile
+public static partial class EnemyPaletteSheetFile
 {
     /// <summary>A palette sheet has exactly sixteen colors.</summary>
     public const int ColorCount = 16;

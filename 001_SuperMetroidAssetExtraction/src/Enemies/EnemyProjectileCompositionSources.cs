@@ -10,7 +10,7 @@ using System.Collections.Frozen;
 /// These are address tables keyed by projectile frame and by Ceres arrival pose. Both are frozen,
 /// so their keys and addresses are fixed once the type initializes.
 /// </summary>
-internal static class EnemyProjectileCompositionDefinitions
+internal static partial class EnemyProjectileCompositionDefinitions
 {
     internal const ushort BlankSpritemap = 0x8000;
 
@@ -47,7 +47,7 @@ internal static class EnemyProjectileCompositionDefinitions
 }
 
 /// <summary>Resolves composition spritemaps from source constants.</summary>
-internal static class EnemyProjectileCompositionSources
+internal static partial class EnemyProjectileCompositionSources
 {
     internal static ushort Spritemap(EnemyProjectileFrameId frame)
     {

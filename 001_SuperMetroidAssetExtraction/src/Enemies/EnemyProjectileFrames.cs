@@ -6,7 +6,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 using System.Linq;
 
 /// <summary>Resolves compositions missing from the recovered <c>BgData</c> spritemap partition.</summary>
-static class EnemyProjectileFrames
+static partial class EnemyProjectileFrames
 {
     /// <summary>Names whose parts are absent from the decompressed program partition.</summary>
     internal static HashSet<EnemyProjectileFrameId> Compositions { get; } =

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 using System.Collections.Frozen;
 
 /// <summary>One spritemap part of a projectile composition document.</summary>
-public sealed record class EnemyProjectilePartDocument : IStateGraphNode
+public sealed partial record class EnemyProjectilePartDocument : IStateGraphNode
 {
     public required int OffsetX { get; init; }
 

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// One projectile visual: a typed frame ID at a local placement in room pixels.
 /// </summary>
-internal sealed record EnemyProjectilePlacedFrame(
+internal sealed partial record EnemyProjectilePlacedFrame(
     EnemyProjectileFrameId Frame,
     Offset16<RoomPixels> Placement
 ) {

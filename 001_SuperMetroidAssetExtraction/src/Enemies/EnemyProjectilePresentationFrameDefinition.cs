@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// One projectile art frame identified by name; <see cref="Frame"/> resolves the typed frame identity.
 /// </summary>
-internal readonly record struct EnemyProjectilePresentationFrameDefinition(string Name) {
+internal readonly partial record struct EnemyProjectilePresentationFrameDefinition(string Name) {
     /// <summary>
     /// Resolved from Name on every access; the struct stores only the name.
     /// </summary>

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// by polyp_rock, and PreKagoBugWaitingAdditions by kago_bug_curled_up. This class never joins the
 /// batches itself.
 /// </summary>
-internal static class EnemyProjectilePresentationFrameDefinitions
+internal static partial class EnemyProjectilePresentationFrameDefinitions
 {
     /// <summary>
     /// The first 54 entries are mother_brain frames: 12 blue ring, 9 bomb glow, 6 rainbow charge,

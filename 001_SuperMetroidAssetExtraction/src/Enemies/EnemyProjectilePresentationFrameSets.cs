@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal static class EnemyProjectilePresentationFrameSets
+internal static partial class EnemyProjectilePresentationFrameSets
 {
     /// <summary>
     /// The order of these batches sets each frame's position in the list, so reordering moves every

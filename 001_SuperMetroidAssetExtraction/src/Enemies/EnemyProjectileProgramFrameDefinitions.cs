@@ -13,7 +13,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// a value in Operands, or as a key in AlsoStoredAt, PlacedAt or DrawNothing. No code in this class
 /// compares the tables, and an address in two of them gets two answers.
 /// </summary>
-internal static class EnemyProjectileProgramFrameDefinitions
+internal static partial class EnemyProjectileProgramFrameDefinitions
 {
     /// <summary>
     /// Primary address of each frame, keyed by frame id. Values are 16-bit, so a literal above

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal static class EnemyProjectileProgramFrameSources
+internal static partial class EnemyProjectileProgramFrameSources
 {
     /// <summary>
     /// Throws rather than returning a default when a frame has no installed operand, so every frame

@@ -6,12 +6,12 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal sealed record EnemyProjectileSpritemapSelection(
+internal sealed partial record EnemyProjectileSpritemapSelection(
     Dictionary<EnemyProjectileFrameId, SpritePart[]> Frames,
     Dictionary<EnemyProjectileFrameId, SpritePart[]> ProgramFrames,
     Dictionary<CeresElevatorArrivalPose, SpritePart[]> ElevatorArrival);
 
-internal static class EnemyProjectileSpritemaps
+internal static partial class EnemyProjectileSpritemaps
 {
     internal static ReadOnlyMemory<SpritePart> Get(
         EnemyProjectileSpritemapCatalog catalog,

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// Read-only lookup of compiled sprite parts, built by Load. The state-graph members below write
 /// and restore its single selection field.
 /// </summary>
-public sealed class EnemyProjectileSpritemapCatalog : IStateGraphNode
+public sealed partial class EnemyProjectileSpritemapCatalog : IStateGraphNode
 {
     internal readonly EnemyProjectileSpritemapSelection selection;
 
@@ -141,7 +141,7 @@ public sealed class EnemyProjectileSpritemapCatalog : IStateGraphNode
         );
 }
 
-public static class EnemyProjectileSpritemapDefinitions
+public static partial class EnemyProjectileSpritemapDefinitions
 {
     public const string FileName = "enemy-projectile-compositions.json";
     /// <summary>
@@ -216,7 +216,7 @@ public static class EnemyProjectileSpritemapDefinitions
 /// Serialized form of the compositions. Frames holds both the plain and the elevator compositions
 /// by name, and ProgramFrames holds the presentation frames by name.
 /// </summary>
-public sealed record class EnemyProjectileSpritemapDocument
+public sealed partial record class EnemyProjectileSpritemapDocument
     : IStateGraphNode,
         IEquatable<EnemyProjectileSpritemapDocument>
 {
@@ -451,7 +451,7 @@ public sealed record class EnemyProjectileSpritemapDocument
         );
 }
 
-public static class EnemyProjectileSpritemapDocuments
+public static partial class EnemyProjectileSpritemapDocuments
 {
     /// <summary>
     /// Extract stamps this value and Load rejects any other, so a document written under a
@@ -658,7 +658,7 @@ public static class EnemyProjectileSpritemapDocuments
     }
 }
 
-public static class EnemyProjectileSpritemapFiles
+public static partial class EnemyProjectileSpritemapFiles
 {
     /// <summary>
     /// Reads every composition from the cartridge through bus and returns the serialized document.

@@ -17,7 +17,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// The installed artwork, palettes and enemy graphics set lists an enemy
 /// sheet is built from.
 /// </summary>
-internal sealed record EnemySheetInputs(
+internal sealed partial record EnemySheetInputs(
     EnemyTileSourceArtwork Enemies,
     BossSourceArtwork Bosses,
     AreaSourceArtwork Areas,

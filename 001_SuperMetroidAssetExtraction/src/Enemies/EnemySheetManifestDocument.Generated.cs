@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// The serialized form has five fields, always written and read in this order: Version, Variants,
 /// SpawnedVariants, Standard, Populations.
 /// </summary>
-internal sealed record EnemySheetManifestDocument : IStateGraphNode
+internal sealed partial record EnemySheetManifestDocument : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_0 = new("SuperMetroid.AssetExtraction.Enemies.EnemySheetManifestDocument", "Version");
     private static readonly StateGraphField __StateField_1 = new("SuperMetroid.AssetExtraction.Enemies.EnemySheetManifestDocument", "Variants");

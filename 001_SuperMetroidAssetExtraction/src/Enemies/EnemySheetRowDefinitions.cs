@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal static class EnemySheetRowDefinitions
+internal static partial class EnemySheetRowDefinitions
 {
     /// <summary>
     /// These are row numbers, and several names share one value. Ridley, Draygon, Gunship,

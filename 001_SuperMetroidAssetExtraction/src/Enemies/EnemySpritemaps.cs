@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// </summary>
 /// <param name="frames">The frame collections keyed by enemy frame identifier.</param>
 /// <param name="displayFrames">The display-to-displayed frame identifier mapping.</param>
-public sealed class EnemySpritemapCatalog : IStateGraphNode
+public sealed partial class EnemySpritemapCatalog : IStateGraphNode
 {
 	/// <summary>
 	/// Attempts to get the display collection for a frame.
@@ -237,7 +237,7 @@ public abstract partial class EnemySpritemapParts : IReadOnlyList<SpritePart>, I
 /// <summary>
 /// Provides spritemap display lookups.
 /// </summary>
-internal static class EnemySpritemaps
+internal static partial class EnemySpritemaps
 {
 	/// <summary>
 	/// Attempts to get the display collection for a frame.

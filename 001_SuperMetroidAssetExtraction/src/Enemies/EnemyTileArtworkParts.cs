@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 ///   <see cref="EnemyDefinitionId"/>-keyed tile-state inputs for deterministically assembling a full
 ///   <see cref="EnemyComponentArtwork"/>.
 /// </summary>
-public sealed record EnemyTileArtworkParts
+public sealed partial record EnemyTileArtworkParts
 {
     /// <summary>Gets tile atlases for the artwork variants selected by each monolithic behavior.</summary>
     public required IReadOnlyDictionary<EnemyDefinitionId, RoomCharacterAtlas> Sheets { get; init; }

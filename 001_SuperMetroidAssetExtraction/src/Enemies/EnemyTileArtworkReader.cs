@@ -36,7 +36,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// it is given. Malformed content is reported as InvalidDataException. Missing files and other IO
 /// errors keep the exception type that File.ReadAllBytes throws.
 /// </summary>
-internal sealed class EnemyTileArtworkReader
+internal sealed partial class EnemyTileArtworkReader
 {
     /// <summary>
     /// Both fields are set only through the private constructor, which only Open calls. Every

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// dictionary is built once, when the type is initialized, and every read returns that same
 /// instance.
 /// </summary>
-internal static class EnemyTileSetDefinitions
+internal static partial class EnemyTileSetDefinitions
 {
     /// <summary>
     /// Byte count of tile graphics per enemy type. Every value here is a multiple of 512; for

@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 [StateGraph()]
-internal sealed record EnemyVariantDocument
+internal sealed partial record EnemyVariantDocument
 {
     public required string Enemy { get; init; }
 

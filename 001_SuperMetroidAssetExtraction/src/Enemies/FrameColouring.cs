@@ -18,7 +18,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// it colours.
 /// </summary>
 [StateGraph()]
-internal sealed record FrameColouring
+internal sealed partial record FrameColouring
 (
     EnemyDefinitionId Owner,
     PictureShade[] Shades

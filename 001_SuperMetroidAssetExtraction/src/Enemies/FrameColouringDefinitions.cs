@@ -16,7 +16,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 [StateGraph()]
-internal static class FrameColouringDefinitions
+internal static partial class FrameColouringDefinitions
 {
     /// <summary>
     /// These are declared before the maps below because static initializers run in textual order.

@@ -5,4 +5,4 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// Looks composed for a frame, with the ArtworkOfLook flag alongside.
 /// </summary>
-internal sealed record FrameDrawnLooks(IReadOnlyList<ComposedLook> Looks, bool ArtworkOfLook);
+internal sealed partial record FrameDrawnLooks(IReadOnlyList<ComposedLook> Looks, bool ArtworkOfLook);

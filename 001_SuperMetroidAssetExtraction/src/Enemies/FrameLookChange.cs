@@ -6,4 +6,4 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// An encounter with its possible looks; empty Looks yields no combinations.
 /// </summary>
-internal sealed record FrameLookChange(EncounterArtwork Encounter, IReadOnlyList<string> Looks);
+internal sealed partial record FrameLookChange(EncounterArtwork Encounter, IReadOnlyList<string> Looks);

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal static class FrameLookPictures
+internal static partial class FrameLookPictures
 {
     internal static IEnumerable<IReadOnlyList<EncounterLook>> Combinations(IReadOnlyList<FrameLookChange> changes)
     {

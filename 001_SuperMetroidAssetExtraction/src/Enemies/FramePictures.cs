@@ -13,7 +13,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <param name="Sources">The named sources, indexed by position.</param>
 /// <param name="Changes">The look change each named picture carries.</param>
 /// <param name="Blank">The blank-sheet slots a routine can still refer to.</param>
-internal sealed record FramePictures(
+internal sealed partial record FramePictures(
     string Name,
     IReadOnlyList<SheetFrameSource> Sources,
     IReadOnlyList<FrameLookChange> Changes,

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// Where each member of one room enemy graphics set sits in the enemy tile area, and the
 /// character index each member's tiles start at.
 /// </summary>
-internal sealed class GraphicsSetCharacterLayout
+internal sealed partial class GraphicsSetCharacterLayout
 {
     /// <summary>
     /// The most members a room's enemy graphics can hold.

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// One enemy in a room enemy graphics set as the set is read.
 /// </summary>
-internal sealed record GraphicsSetEnemy(EnemyDefinitionId DefinitionId) : RoomEnemyGraphicsSetSource
+internal sealed partial record GraphicsSetEnemy(EnemyDefinitionId DefinitionId) : RoomEnemyGraphicsSetSource
 {
     /// <summary>
     /// This name appears in the layout's error messages.

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// A member's character tiles, with their share of one shared buffer:
 /// the buffer's index base, the staging offset, and the tile byte count.
 /// </summary>
-internal readonly record struct GraphicsSetMemberCharacters(
+internal readonly partial record struct GraphicsSetMemberCharacters(
     RoomEnemyGraphicsSetMember Member,
     int TileIndexBase,
     int StagingOffset,

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// A graphics set's read side - its member rows, reduced to the enemies it
 /// loads and the palette row each enemy's instances render with.
 /// </summary>
-internal sealed class GraphicsSetRows
+internal sealed partial class GraphicsSetRows
 {
     private readonly Dictionary<EnemyDefinitionId, int> memberRows = [];
 

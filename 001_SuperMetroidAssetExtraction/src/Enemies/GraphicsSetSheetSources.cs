@@ -4,6 +4,6 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// Both sheets' sources for one graphics set - enemy sprites and spawned
 /// objects.
 /// </summary>
-internal sealed record GraphicsSetSheetSources(
+internal sealed partial record GraphicsSetSheetSources(
     IReadOnlyList<EnemySheetSource> Enemies,
     IReadOnlyList<SpawnedObjectSheetSource> Spawned);

@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Rooms.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal static class GunshipLiftoffArtwork
+internal static partial class GunshipLiftoffArtwork
 {
     internal static Dictionary<InstalledArtworkId, RoomCharacterAtlas> Validated(
         IReadOnlyDictionary<InstalledArtworkId, RoomCharacterAtlas> frames)

@@ -1,5 +1,7 @@
 using SuperMetroid.AssetExtraction.Artwork;
 
+using SuperMetroid.Core;
+
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 [StateGraph]

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// Positional record: equality and hashing cover all three sources, member by member.
 /// </summary>
-public sealed record ImportEnemyArtwork(
+public sealed partial record ImportEnemyArtwork(
     EnemyTileSourceArtwork Enemies,
     BossSourceArtwork Bosses,
     AreaSourceArtwork Areas) : IStateGraphNode;

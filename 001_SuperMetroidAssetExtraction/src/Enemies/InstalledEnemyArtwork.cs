@@ -5,7 +5,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-public sealed class InstalledEnemyArtwork : IStateGraphNode
+public sealed partial class InstalledEnemyArtwork : IStateGraphNode
 {
     /// <summary>
     /// Internal, so only this assembly can create instances.

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// The completed enemy display catalogue: spritemaps for the ordinary frames, the extended frames convolution assembled for the
 /// rest.
 /// </summary>
-internal sealed class InstalledEnemyFrameDisplays
+internal sealed partial class InstalledEnemyFrameDisplays
 {
 	private readonly Dictionary<EnemyFrameId, EnemyFrameId> ordinary;
 	private readonly Dictionary<EnemyFrameId, EnemyFrameId> extended;

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// The sprite palette as a whole room's enemy loads leave it: the analysed set's rows and every row a load reassigned on top.
 /// </summary>
-internal sealed class LoadedSetColours
+internal sealed partial class LoadedSetColours
 {
 	/// <summary>Colours in a sprite palette row.</summary>
 	internal const int RowColours = 16;

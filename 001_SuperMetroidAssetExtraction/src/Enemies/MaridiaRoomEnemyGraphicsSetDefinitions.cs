@@ -4,7 +4,7 @@ using static SuperMetroid.AssetExtraction.Enemies.RoomEnemyGraphicsSetDefinition
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>Per-room Maridia enemy graphics sets.</summary>
-internal static class MaridiaRoomEnemyGraphicsSetDefinitions
+internal static partial class MaridiaRoomEnemyGraphicsSetDefinitions
 {
     /// <summary>
     /// One array holds the set for both PseudoPlasmaSpark and PlasmaSpark, so editing it changes

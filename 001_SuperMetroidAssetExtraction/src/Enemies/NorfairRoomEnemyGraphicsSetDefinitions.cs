@@ -7,7 +7,7 @@ using SuperMetroid.Core.Enemies;
 /// Static and without fields, so the class holds no state between calls. Everything it supplies is
 /// either the literal table rebuilt by Build or the fixed name given to the registry.
 /// </summary>
-internal static class NorfairRoomEnemyGraphicsSetDefinitions
+internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
 {
     /// <summary>
     /// Each call evaluates every array initializer again, so the outer array and each non-empty

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-public static class RoomEnemyDefinitionImporter
+public static partial class RoomEnemyDefinitionImporter
 {
     private const int TileDataOffset = 54;
     internal const int BankOffset = 12;
@@ -42,7 +42,7 @@ public static class RoomEnemyDefinitionImporter
     internal static byte ReadByte(IImportCartridgeSource cartridge, int header, int offset) => cartridge.ReadCartridgeByte(HeaderAddress(header, offset));
 }
 
-internal sealed class RoomEnemyGraphicsSetDefinition
+internal sealed partial class RoomEnemyGraphicsSetDefinition
 {
     public RoomEnemyGraphicsSetDefinition(string name) => Name = Ensure.NotNull(name, nameof(name));
 

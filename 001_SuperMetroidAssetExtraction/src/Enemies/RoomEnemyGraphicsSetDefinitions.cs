@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>Structured picks of <see cref="RoomEnemyGraphicsSetDefinition"/> per room (source order).</summary>
-internal static class RoomEnemyGraphicsSetDefinitions
+internal static partial class RoomEnemyGraphicsSetDefinitions
 {
     /// <summary>
     /// Each property is a get-only auto-property with an initializer, so its instance is built once

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>The 301 enemy graphics-set lists compiled into the retail game, 423 records in all,
 /// together with each set's members and the sets the room states draw under.</summary>
-internal static class RoomEnemyGraphicsSetLists
+internal static partial class RoomEnemyGraphicsSetLists
 {
 	/// <summary>The retail game's count of graphics-set lists.</summary>
 	internal const int ListCount = 301;

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>One record of an enemy graphics-set list: the enemy or unplaced artwork it loads,
 /// and the palette row it takes.</summary>
-internal sealed record RoomEnemyGraphicsSetMember
+internal sealed partial record RoomEnemyGraphicsSetMember
 {
 	/// <summary>
 	/// Palette rows run from 0 to 7, eight in all. Both constructors refuse a row outside that

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>An enemy graphics set together with its list's records.</summary>
-internal sealed class RoomEnemyGraphicsSetMembers
+internal sealed partial class RoomEnemyGraphicsSetMembers
 {
 	private readonly RoomEnemyGraphicsSetMember[] members;
 

@@ -6,7 +6,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>Checks on the compiled enemy graphics-set lists.</summary>
-internal static class RoomEnemyGraphicsSets
+internal static partial class RoomEnemyGraphicsSets
 {
 	/// <summary>The lists, once their counts match and no set or name repeats or is the session
 	/// start's.</summary>

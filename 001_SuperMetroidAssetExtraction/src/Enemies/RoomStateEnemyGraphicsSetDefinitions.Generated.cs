@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// Coverage is exactly the entries listed below. A state not listed has no entry here, and lookup
 /// depends on reference identity of the state objects rather than on their values.
 /// </summary>
-internal static class RoomStateEnemyGraphicsSetDefinitions
+internal static partial class RoomStateEnemyGraphicsSetDefinitions
 {
     /// <summary>
     /// Registers this class with the state graph registry in a fixed order: Begin, then its name,

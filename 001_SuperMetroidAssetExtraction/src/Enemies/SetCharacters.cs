@@ -8,7 +8,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal sealed class SetCharacters
+internal sealed partial class SetCharacters
 {
     private readonly byte[] table;
     private readonly IReadOnlyList<RottingCorpseCells> corpses;

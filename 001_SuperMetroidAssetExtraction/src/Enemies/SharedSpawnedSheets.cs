@@ -6,17 +6,17 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// The enemy-wide spawned sheets, materialised once and shared by every spawner.
 /// </summary>
-[StateGraphNode]
-[StateRestoreOrder(nameof(Shares))]
-internal sealed record SharedSpawnedSheets(SpawnedSheetShare[] Shares);
+[StateGraph]
+[StateGraphRestoreOrder(nameof(Shares))]
+internal sealed partial record SharedSpawnedSheets(SpawnedSheetShare[] Shares);
 
 /// <summary>
 /// Owner-source facts for frames claimed by more than one spawner, shared by-value
 /// across the whole run. Frame identifiers remain asset-local text; claiming
 /// spawners are typed identities.
 /// </summary>
-[StateGraphNode]
-internal sealed class SharedSpawnerFrames
+[StateGraph]
+internal sealed partial class SharedSpawnerFrames
 {
     /// <summary>The identity when the run has no shared-frame world.</summary>
     internal static SharedSpawnerFrames None { get; } = new(
@@ -51,7 +51,7 @@ internal sealed class SharedSpawnerFrames
 /// <c>"Shared"</c>; the tank-glass owner round-trips under its own
 /// identifying name.
 /// </summary>
-internal static class SpawnedObjectOwnerNames
+internal static partial class SpawnedObjectOwnerNames
 {
     private const string SharedName = "Shared";
     private const string TankGlassName = "MotherBrainTankGlass";

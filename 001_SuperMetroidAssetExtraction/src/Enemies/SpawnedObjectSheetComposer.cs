@@ -18,7 +18,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>The sprite sheets the shared combined sprite-tile set is composed
 /// from: the draw-only spawned objects, on their own pages and rows of the
 /// same tiles the enemies' and bosses' patterns use.</summary>
-internal static class SpawnedObjectSheetComposer
+internal static partial class SpawnedObjectSheetComposer
 {
     /// <summary>What every page of the shared objects' tiles holds.</summary>
     private const int ProjectilePageCharacters = 256;

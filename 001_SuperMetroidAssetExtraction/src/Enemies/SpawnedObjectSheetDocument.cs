@@ -8,7 +8,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-internal sealed record SpawnedObjectSheetDocument : IStateGraphNode
+internal sealed partial record SpawnedObjectSheetDocument : IStateGraphNode
 {
 	/// <summary>
 	/// The node and all nine field keys are recorded under this string, not the CLR type name.

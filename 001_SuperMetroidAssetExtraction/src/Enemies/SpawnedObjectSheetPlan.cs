@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// Record equality compares these lists by reference, so plans with equal list contents still
 /// differ.
 /// </summary>
-internal sealed record SpawnedObjectSheetPlan(
+internal sealed partial record SpawnedObjectSheetPlan(
     SpawnedObjectOwner Owner,
     int ProjectileCharacters,
     int ObjectCharacters,

@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-public static class SpriteCharacterTableLayout
+public static partial class SpriteCharacterTableLayout
 {
     // 32 bytes -- one 4bpp 8x8 tile.
     public const int CharacterByteCount = 32;

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// `metroids_1_default` duplicate basename, so this source-owned definition
 /// table is the only safe semantic input to the review catalog.
 /// </summary>
-internal static class TourianRoomEnemyGraphicsSetDefinitions
+internal static partial class TourianRoomEnemyGraphicsSetDefinitions
 {
     /// <summary>
     /// One instance is shared by all four Metroids default rows. Editing it changes every one of
@@ -147,7 +147,7 @@ internal static class TourianRoomEnemyGraphicsSetDefinitions
 /// Stable tracked keys for unplaced enemy artwork. Palette rows and 16x16
 /// metatile indices never become product identity.
 /// </summary>
-internal static class UnplacedEnemyArtworkKeys
+internal static partial class UnplacedEnemyArtworkKeys
 {
     /// <summary>
     /// The strings, not the enum values, are the stored identity. Keep each string unchanged if a

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// Tracked review/editing JSON for the original Work Robot palette cycle.
 /// </summary>
-public sealed record WorkRobotPaletteCycleDocument : IStateGraphNode
+public sealed partial record WorkRobotPaletteCycleDocument : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_AssetExtraction_Enemies_WorkRobotPaletteCycleDocument_0 =
         new("SuperMetroid.AssetExtraction.Enemies.WorkRobotPaletteCycleDocument", "Version");

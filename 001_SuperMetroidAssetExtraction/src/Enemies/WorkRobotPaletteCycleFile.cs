@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 /// <summary>
 /// Reads the tracked Work Robot palette-cycle review/editing artifact.
 /// </summary>
-public static class WorkRobotPaletteCycleFile
+public static partial class WorkRobotPaletteCycleFile
 {
     public static WorkRobotPaletteCycle Read(Stream json)
     {

@@ -4,7 +4,7 @@ using static SuperMetroid.Core.Enemies.EnemyDefinitionId;
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>The graphics sets the Wrecked Ship's rooms raise.</summary>
-internal static class WreckedShipRoomEnemyGraphicsSetDefinitions
+internal static partial class WreckedShipRoomEnemyGraphicsSetDefinitions
 {
     /// <summary>The vanilla members of every set the Wrecked Ship's rooms raise, each tagged with its
     /// <see cref="RoomEnemyGraphicsSetDefinitions"/> entry.</summary>

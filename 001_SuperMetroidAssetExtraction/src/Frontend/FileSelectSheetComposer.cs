@@ -10,7 +10,7 @@ using SuperMetroid.Core.Frontend.Menus;
 
 namespace SuperMetroid.AssetExtraction.Frontend;
 
-internal static class FileSelectSheetComposer
+internal static partial class FileSelectSheetComposer
 {
     /// <summary>
     /// The copy-arrow colours start at entry 1 of the second 16-colour group of the sprite colours.

@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Frontend;
 
-internal static class FileSelectTextControls
+internal static partial class FileSelectTextControls
 {
     private static readonly Dictionary<int, FileSelectTextControl> Controls = new()
     {

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Saves;
 
 namespace SuperMetroid.AssetExtraction.Frontend;
 
-internal static class FileSelectTilemapFormat
+internal static partial class FileSelectTilemapFormat
 {
     public const int Bank = 0x81_0000;
     public const ushort End = 0xFFFF;

@@ -7,6 +7,6 @@ namespace SuperMetroid.AssetExtraction.Frontend;
 /// Record equality compares Compose as a delegate, so floors built with separate lambdas are
 /// unequal.
 /// </summary>
-internal sealed record FrontendFloor(
+internal sealed partial record FrontendFloor(
     SpriteSheetId Sheet,
     Func<ScreenTileSources, ComposedSpriteSheet> Compose);

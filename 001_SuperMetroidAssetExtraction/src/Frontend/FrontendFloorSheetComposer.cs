@@ -22,7 +22,7 @@ namespace SuperMetroid.AssetExtraction.Frontend;
 /// Composes the sprite sheet each frontend floor is, from the decompressed maps and
 /// characters, through the composer every room burns its floor down with.
 /// </summary>
-static class FrontendFloorSheetComposer
+static partial class FrontendFloorSheetComposer
 {
     /// <summary>
     /// The floors: the title screen, the Ceres cinematic, the ending's three escape

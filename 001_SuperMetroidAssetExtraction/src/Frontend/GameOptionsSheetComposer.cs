@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Frontend;
 
 // Builds the sprite sheet sources for the game-options heading sprites and the menu missile
 // cursor frames, drawn against the file-select sprite palette.
-internal static class GameOptionsSheetComposer
+internal static partial class GameOptionsSheetComposer
 {
     // Offset of the sprite colours within the file-select palette.
     private const int SpriteColours = 128;

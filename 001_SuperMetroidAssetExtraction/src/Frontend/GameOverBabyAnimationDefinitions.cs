@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Frontend;
 
 // Native pointer words of the game-over baby animation: its first script pointer, the spritemaps
 // of its frames, the palettes of its colourings and the callbacks of its cries.
-internal static class GameOverBabyAnimationDefinitions
+internal static partial class GameOverBabyAnimationDefinitions
 {
     public const ushort FirstPointer = 0xBC27;
 

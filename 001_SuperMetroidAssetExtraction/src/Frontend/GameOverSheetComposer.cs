@@ -13,7 +13,7 @@ namespace SuperMetroid.AssetExtraction.Frontend;
 /// The game-over animations in their sprite sheet: the three baby frames, the egg and the
 /// cursor's roll. The baby's colourings run over the file-select sprite palette.
 /// </summary>
-static class GameOverSheetComposer
+static partial class GameOverSheetComposer
 {
     internal static readonly IReadOnlyList<GameOverBabyFrame> BabyFrames = Ensure.EveryMemberOnce<GameOverBabyFrame>(
     [

@@ -2,7 +2,7 @@ using SuperMetroid.AssetExtraction.Frontend.GameOver;
 
 namespace SuperMetroid.AssetExtraction.Frontend;
 
-static class GameOverTextSourceDefinitions
+static partial class GameOverTextSourceDefinitions
 {
     /// <summary>
     /// Every element needs an entry here, or Pointer throws for it.
@@ -21,7 +21,7 @@ static class GameOverTextSourceDefinitions
 /// <summary>
 /// The game-over screen's message pointers, by element.
 /// </summary>
-public static class GameOverTextSources
+public static partial class GameOverTextSources
 {
     /// The pointer table's value for an element.
     public static ushort Pointer(GameOverTextElement element)

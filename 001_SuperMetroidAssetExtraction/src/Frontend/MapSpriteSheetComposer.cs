@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Frontend;
 /// The map sprites in their sprite sheet: one frame per sprite, a shade for each colouring
 /// over the file-select and pause sprite palettes, and the highlight's palette cycle.
 /// </summary>
-static class MapSpriteSheetComposer
+static partial class MapSpriteSheetComposer
 {
     static readonly IReadOnlyList<MapSpriteColouring> Colourings = Ensure.EveryMemberOnce<MapSpriteColouring>(
     [

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Frontend;
 
 // A hold time is the one menu-animation fact a build has to read, because every hold
 // is measured with the same yardstick: video blanks for whole 16-bit words.
-internal static class MenuAnimationTimings
+internal static partial class MenuAnimationTimings
 {
 	// An object reloads its timer with the ROM's table word for its frame, on the
 	// game's own 60 Hz clock.

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend;
 
 // The Game Over page, the Game Options screens and the File Select screens, as one
 // sheet drawn from one set of characters over the File Select palette.
-internal static class MenuPictureSheet
+internal static partial class MenuPictureSheet
 {
 	// The page first, then the Options screens, then the File Select screens; the
 	// order is the one FrameNames gives.

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend;
 
 // The Pause screen's selectors and reserve-tank pieces, as one sprite sheet, read
 // from the sprite page's artwork over the sprite half of the Pause palette.
-internal static class PauseSheetComposer
+internal static partial class PauseSheetComposer
 {
 	/// <summary>
 	/// The Pause palette's colours from index 128 on are its sprite half.
@@ -76,7 +76,7 @@ internal static class PauseSheetComposer
 }
 
 // Which object-size selection a Pause sheet's codec reads with.
-internal static class PauseSheetDefinitions
+internal static partial class PauseSheetDefinitions
 {
 	internal const byte ObjectSelection = 1;
 }

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Frontend;
 
 // One screen's characters, placed in runs from a tile number on. Where runs
 // overlap, the one placed later wins.
-internal sealed class ScreenCharacters
+internal sealed partial class ScreenCharacters
 {
 	internal ScreenCharacters(TileInkDepth depth) => Depth = depth;
 
@@ -80,7 +80,7 @@ internal readonly partial record struct ScreenCharacterRun(
 
 // A screen's colours out of its own palettes: the Title screen, the Ending screens
 // and the intro's flight screen.
-internal static class ScreenPaletteColours
+internal static partial class ScreenPaletteColours
 {
 	// The Title screen's background palette, all of it.
 	internal static ReadOnlySpan<RgbColor> TitleColours(TitlePalettePresentation palette)

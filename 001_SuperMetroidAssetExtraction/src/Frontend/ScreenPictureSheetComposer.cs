@@ -8,7 +8,7 @@ using ImagePixels = SuperMetroid.Core.Spatial.ImagePixels;
 
 namespace SuperMetroid.AssetExtraction.Frontend;
 
-internal static class ScreenPictureSheetComposer
+internal static partial class ScreenPictureSheetComposer
 {
     private const int TilePixels = EightByEightTile.WidthInPixels;
     // Widest and tallest a packed sheet may be, in character cells.

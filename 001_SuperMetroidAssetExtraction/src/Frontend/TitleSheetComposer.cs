@@ -24,7 +24,7 @@ namespace SuperMetroid.AssetExtraction.Frontend;
 /// The gradient does not live on this sheet. It is decoded by
 /// `TitleGradientDecoder`. The sheet is the objects and the text.
 /// </remarks>
-internal static class TitleSheetComposer
+internal static partial class TitleSheetComposer
 {
 	/// <summary>
 	/// The sheet for a map presentation's title graphics, title palette and

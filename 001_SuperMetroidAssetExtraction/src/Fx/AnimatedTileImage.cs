@@ -7,4 +7,4 @@ namespace SuperMetroid.AssetExtraction.Fx;
 /// </summary>
 /// <param name="Object">The animated object.</param>
 /// <param name="Index">The frame's index.</param>
-public readonly record struct AnimatedTileImage(BlockAnimation Object, int Index);
+public readonly partial record struct AnimatedTileImage(BlockAnimation Object, int Index);

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Fx;
 /// <summary>
 /// Where each of <see cref="AnimatedTileVramDestinations"/>'s objects copies its pictures in VRAM.
 /// </summary>
-internal static class AnimatedTileVramDestinationDefinitions
+internal static partial class AnimatedTileVramDestinationDefinitions
 {
     /// <summary>
     /// Values need not be unique: the four pipe-chamber objects share 0x4280 and both lava-vertical

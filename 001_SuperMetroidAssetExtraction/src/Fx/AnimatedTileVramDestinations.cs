@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Fx;
 /// <summary>
 /// Where each animated object's pictures sit in VRAM while it animates.
 /// </summary>
-internal static class AnimatedTileVramDestinations
+internal static partial class AnimatedTileVramDestinations
 {
     /// <param name="animatedObject">One of the objects the port pictures.</param>
     /// <exception cref="InvalidOperationException">

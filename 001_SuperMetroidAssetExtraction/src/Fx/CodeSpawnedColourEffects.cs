@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Fx;
 /// <summary>
 /// The colour effects a piece of room code switches on as that code runs.
 /// </summary>
-internal sealed record CodeSpawnedColourEffects(
+internal sealed partial record CodeSpawnedColourEffects(
     RoomSetupBehavior Setup,
     EnemyDefinitionId? Enemy,
     ImmutableArray<ColourEffectId> Effects)

@@ -11,8 +11,8 @@ namespace SuperMetroid.AssetExtraction.Fx;
 /// The palette-fx colour tables, read from bank $8D of the cartridge: each frame's colour
 /// words in ascending index order, each word's top bit ignored by Video's colour word codec.
 /// </summary>
-[StateRoot]
-internal static class PaletteFxColorExtraction
+[StateGraph]
+internal static partial class PaletteFxColorExtraction
 {
     /// <summary>Each frame's colours, in ascending index order.</summary>
     internal static PaletteRgb5[][] ReadFrames(ISnesAddressSpace bus, PaletteFxColorFrames colorFrames)

@@ -8,8 +8,8 @@ namespace SuperMetroid.AssetExtraction.Fx;
 /// "Writes15" writes 15 colours, "Writes3Skips9Writes1" writes three,
 /// skips nine and writes one more.
 /// </summary>
-[StateRoot]
-internal static class PaletteFxRecordDefinitions
+[StateGraph]
+internal static partial class PaletteFxRecordDefinitions
 {
     /// <summary>
     /// A layout is read left to right. Skip parts move past inks without using a colour, so a

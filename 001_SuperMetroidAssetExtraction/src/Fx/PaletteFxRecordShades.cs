@@ -14,8 +14,8 @@ namespace SuperMetroid.AssetExtraction.Fx;
 /// Palette-fx frames shown as sheet shades: the source's layout and colours,
 /// laid over the sheet's inks.
 /// </summary>
-[StateRoot]
-internal static class PaletteFxRecordShades
+[StateGraph]
+internal static partial class PaletteFxRecordShades
 {
     /// <summary>The effect objects' frames, shown on the sheet in object order.</summary>
     internal static ShownColourEffectFrame[] ShownBy(IEnumerable<ColourEffectId> objects) => ColourEffectShownFrames.ShownBy(objects);

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Fx;
 /// Holds the address-to-index table for palette effect records and describes that table to the
 /// state graph registry.
 /// </summary>
-internal static class PaletteFxRecordSourceDefinitions
+internal static partial class PaletteFxRecordSourceDefinitions
 {
     /// <summary>
     /// Registers this type's name and the key and value types of ByAddress with the given registry.

@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.Fx;
 using static System.Linq.Enumerable;
 
 /// <summary>The address of each palette-FX record, and of each colour word it writes.</summary>
-internal static class PaletteFxRecordSources
+internal static partial class PaletteFxRecordSources
 {
     /// <summary>The bytes before a record's first colour word.</summary>
     private const int HeaderBytes = 2;

@@ -5,7 +5,7 @@ using static System.Linq.Enumerable;
 
 /// <summary>Every shade of the colours the given rooms draw under: by each effect the rooms run, and by each the game's
 /// code runs in them.</summary>
-internal static class PaletteFxRoomShades
+internal static partial class PaletteFxRoomShades
 {
     /// <summary>The inks in one 16-colour palette row.</summary>
     private const int GroupInks = 16;

@@ -5,7 +5,7 @@ using static System.Linq.Enumerable;
 
 /// <summary>Samus's own recolours: each heat suit's pulse, her base suit's animations and her shell's sparkle, over her
 /// power suit's palette row.</summary>
-internal static class PaletteFxSamusShades
+internal static partial class PaletteFxSamusShades
 {
     /// <summary>The first ink of the power suit's palette row.</summary>
     private const int PowerSuitFirstInk = 64;

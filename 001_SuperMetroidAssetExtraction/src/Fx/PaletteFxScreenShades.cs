@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.Fx;
 using static System.Linq.Enumerable;
 
 /// <summary>A screen's own recolours: one group's tints over a given ink range.</summary>
-internal static class PaletteFxScreenShades
+internal static partial class PaletteFxScreenShades
 {
     /// <summary>One group's shades, each over the given ink range.</summary>
     /// <param name="objects">Every object drawing.</param>

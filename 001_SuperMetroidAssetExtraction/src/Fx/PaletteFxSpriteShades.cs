@@ -4,7 +4,7 @@ using System.Collections.Immutable;
 using static System.Linq.Enumerable;
 
 /// <summary>A sprite's own recolours: every tint one effect shows, along the row it is drawn with.</summary>
-internal static class PaletteFxSpriteShades
+internal static partial class PaletteFxSpriteShades
 {
     /// <summary>The colours in one sprite palette row.</summary>
     private const int RowColours = 16;

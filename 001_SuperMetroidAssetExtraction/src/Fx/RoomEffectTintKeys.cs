@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.Fx;
 
 /// <summary>The room-effect tints, by the keys a diagram's frame names them with.</summary>
-internal static class RoomEffectTintKeys
+internal static partial class RoomEffectTintKeys
 {
     /// <summary>Each tint's key.</summary>
     internal static Core.InstalledKeys<Core.Fx.Artwork.RoomEffectTint> Installed { get; } = new(

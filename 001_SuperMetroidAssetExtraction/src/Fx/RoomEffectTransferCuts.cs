@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Fx;
 internal readonly record struct LiquidTransferRows(int SurfaceRows, int BodyRows);
 
 /// <summary>Where each room-effect transfer's repetition begins: the rows that repeat down to the transfer's end.</summary>
-internal static class RoomEffectTransferCuts
+internal static partial class RoomEffectTransferCuts
 {
     /// <summary>A transfer row's words.</summary>
     private const int RowWords = 32;

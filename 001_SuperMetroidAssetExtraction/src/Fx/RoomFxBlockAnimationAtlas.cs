@@ -7,7 +7,7 @@ using SuperMetroid.Core.Psx;
 
 namespace SuperMetroid.AssetExtraction.Fx
 {
-	public sealed class RoomFxBlockAnimationAtlas
+	public sealed partial class RoomFxBlockAnimationAtlas
 	{
 		internal readonly byte[] characters;
 		internal RoomFxBlockAnimationAtlas(byte[] characters)
@@ -20,7 +20,7 @@ namespace SuperMetroid.AssetExtraction.Fx
 		}
 	}
 
-	public abstract record RoomFxAtlasSegment
+	public abstract partial record RoomFxAtlasSegment
 	{
 		public sealed record Image(AnimatedTileImage Picture, int Bytes) : RoomFxAtlasSegment
 		{

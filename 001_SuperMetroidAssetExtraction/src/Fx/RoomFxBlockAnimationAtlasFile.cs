@@ -7,7 +7,7 @@ using SuperMetroid.Core.Psx;
 
 namespace SuperMetroid.AssetExtraction.Fx
 {
-	public static class RoomFxBlockAnimationAtlasFile
+	public static partial class RoomFxBlockAnimationAtlasFile
 	{
 		public const string FileName = "room-fx-block-animations.png";
 		public const int BitsPerPixel = 2;

@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Fx
 {
-	public static class RoomFxBlockAnimationAtlasFormat
+	public static partial class RoomFxBlockAnimationAtlasFormat
 	{
 		public const int SimpleEffectTileCount = 89;
 		public const int TreadmillFrameCount = 4;

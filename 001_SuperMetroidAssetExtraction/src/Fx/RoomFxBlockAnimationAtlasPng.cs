@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Fx;
 
 /// <summary>External PNG bytes and canonical room-FX atlas coordinates.</summary>
-public static class RoomFxBlockAnimationAtlasPng
+public static partial class RoomFxBlockAnimationAtlasPng
 {
     /// <summary>Read the proper atlas and convert its 2bpp indices to canonical SNES CHR.</summary>
     public static RoomFxBlockAnimationAtlas Read(Stream png)

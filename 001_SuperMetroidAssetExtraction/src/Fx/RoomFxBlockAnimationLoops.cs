@@ -6,7 +6,7 @@ using SuperMetroid.Core.Fx;
 namespace SuperMetroid.AssetExtraction.Fx;
 
 /// <summary>Maps room-FX block animation frames to the pictures held in the imported atlas.</summary>
-public static class RoomFxBlockAnimationLoops
+public static partial class RoomFxBlockAnimationLoops
 {
     public const int TreadmillFrameByteCount = 32;
     /// <summary>

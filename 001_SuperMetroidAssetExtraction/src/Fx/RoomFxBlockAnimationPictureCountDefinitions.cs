@@ -4,7 +4,7 @@ using SuperMetroid.Core.Fx;
 namespace SuperMetroid.AssetExtraction.Fx;
 
 /// <summary>Production-owned picture counts; the generic timed-artwork primitive does not implicitly invent such data.</summary>
-internal static class RoomFxBlockAnimationPictureCountDefinitions
+internal static partial class RoomFxBlockAnimationPictureCountDefinitions
 {
     /// <summary>
     /// Number of distinct stored pictures per animation. Animations not listed here, such as the

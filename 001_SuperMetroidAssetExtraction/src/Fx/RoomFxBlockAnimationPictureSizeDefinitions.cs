@@ -4,7 +4,7 @@ using SuperMetroid.Core.Fx;
 namespace SuperMetroid.AssetExtraction.Fx;
 
 /// <summary>Store-owned source byte lengths; hardware sizes are not placed on the shared primitive.</summary>
-internal static class RoomFxBlockAnimationPictureSizeDefinitions
+internal static partial class RoomFxBlockAnimationPictureSizeDefinitions
 {
     /// <summary>
     /// Bytes per picture in the cartridge. Picture i of an animation starts i times this count

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Fx.Artwork;
 namespace SuperMetroid.AssetExtraction.Fx;
 
 /// <summary>SNES-native CHR/VRAM mapping from room-FX pictures into the imported proper-resolution atlas.</summary>
-internal static class RoomFxBlockAnimationPictures
+internal static partial class RoomFxBlockAnimationPictures
 {
     /// <summary>
     /// Sorted by Ordinal() rather than by the order the enum values are declared.

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Fx.Artwork;
 namespace SuperMetroid.AssetExtraction.Fx;
 
 /// <summary>LoROM SNES ROM-A addresses for hardware DMA source pictures.</summary>
-internal static class RoomFxBlockAnimationSources
+internal static partial class RoomFxBlockAnimationSources
 {
     /// <summary>
     /// Start of an animation's first picture and the size of each picture.

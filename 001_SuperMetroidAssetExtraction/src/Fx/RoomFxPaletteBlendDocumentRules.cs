@@ -5,7 +5,7 @@ using SuperMetroid.Core.Fx.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Fx;
 
-public static class RoomFxPaletteBlendDocumentRules
+public static partial class RoomFxPaletteBlendDocumentRules
 {
     /// <summary>
     /// These eight tints, in this order, make up the blend document. Read requires exactly this

@@ -11,7 +11,7 @@ using SuperMetroid.Core.Fx.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Fx;
 
-public static class RoomFxPaletteBlendExtractor
+public static partial class RoomFxPaletteBlendExtractor
 {
     public static byte[] Extract(ISnesAddressSpace bus)
     {

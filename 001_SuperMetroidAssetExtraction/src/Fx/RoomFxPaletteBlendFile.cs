@@ -11,13 +11,13 @@ using SuperMetroid.Core.Fx.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Fx;
 
-public sealed record RoomFxPaletteBlendDocument
+public sealed partial record RoomFxPaletteBlendDocument
 {
     public required int Version { get; init; }
     public required Dictionary<string, PaletteRgb5[]> Blends { get; init; }
 }
 
-public static class RoomFxPaletteBlendFile
+public static partial class RoomFxPaletteBlendFile
 {
     public static Artwork.RoomFxBlendInks Read(Stream json)
     {

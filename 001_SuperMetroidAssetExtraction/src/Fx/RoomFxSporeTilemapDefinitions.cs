@@ -2,7 +2,7 @@ using System;
 
 namespace SuperMetroid.AssetExtraction.Fx;
 
-public static class RoomFxSporeTilemapDefinitions
+public static partial class RoomFxSporeTilemapDefinitions
 {
     public static ushort Attributes(int index)
     {

@@ -13,13 +13,13 @@ using SuperMetroid.Core.Fx.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Fx;
 
-public sealed record RoomPaletteFxPresentationDocument
+public sealed partial record RoomPaletteFxPresentationDocument
 {
     public required int Version { get; init; }
     public required Dictionary<string, PaletteRgb5[][]> Programs { get; init; }
 }
 
-internal static class RoomPaletteFxPresentationExtractor
+internal static partial class RoomPaletteFxPresentationExtractor
 {
     public static byte[] Extract(ISnesAddressSpace bus)
     {

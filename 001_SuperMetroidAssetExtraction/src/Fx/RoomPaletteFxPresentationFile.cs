@@ -10,7 +10,7 @@ using SuperMetroid.Core.Fx.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Fx;
 
-public static class RoomPaletteFxPresentationFile
+public static partial class RoomPaletteFxPresentationFile
 {
     public static Artwork.RoomPaletteFxPresentation Read(Stream json)
     {

@@ -15,7 +15,7 @@ namespace SuperMetroid.AssetExtraction.Fx;
 /// Tourian escape flashes. Each of those entries picks exactly one member, so a new member on such
 /// a class appears here only once an entry is added for it.
 /// </summary>
-internal static class RoomPaletteFxPrograms
+internal static partial class RoomPaletteFxPrograms
 {
     internal static IReadOnlyList<RoomPaletteFxProgram> All { get; } =
     [

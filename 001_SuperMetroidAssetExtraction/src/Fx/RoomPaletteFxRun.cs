@@ -3,5 +3,5 @@ using SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
 namespace SuperMetroid.AssetExtraction.Fx;
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial record RoomPaletteFxRun(string Owner, PaletteFxColorFrames Frames);

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Areas.Tourian;
 
 namespace SuperMetroid.AssetExtraction.Fx;
 
-[StateGraphNode]
+[StateGraph]
 internal static partial class TourianStatueTileStripDefinitions
 {
     /// <summary>

@@ -4,5 +4,5 @@ using SuperMetroid.Core.Fx;
 
 namespace SuperMetroid.AssetExtraction.Fx;
 
-[StateGraphNode]
+[StateGraph]
 internal readonly partial record struct TourianStatueTileWindow(BlockAnimation Object, int First, int Tiles, int Released);

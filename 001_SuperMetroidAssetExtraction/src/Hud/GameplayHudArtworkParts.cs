@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// This record holds the HUD artwork taken from the game image as a state graph node. It carries 23
 /// fields that are written, read back and partly visited in a fixed order.
 /// </summary>
-internal sealed record GameplayHudArtworkParts : IStateGraphNode
+internal sealed partial record GameplayHudArtworkParts : IStateGraphNode
 {
     public required ImmutableArray<BackgroundTile> TopRow { get; init; }
     public required ImmutableArray<BackgroundTile> Template { get; init; }

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Hud;
 
 /// <summary>The recovered digit font and its global VARIA-overlap reservations.</summary>
-public sealed record GameplayHudDigitDocument : IStateGraphNode
+public sealed partial record GameplayHudDigitDocument : IStateGraphNode
 {
 	/// <summary>The health digit cells destructively overlaid by the VARIA suit's texture.</summary>
 	public required GameplayHudCell[] Health { get; init; }

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Hud;
 
 /// <summary>The names and dimensions of the recovered in-game playfield document.</summary>
-public static class GameplayHudDocumentDefinitions
+public static partial class GameplayHudDocumentDefinitions
 {
 	/// <summary>The product path, below the shared <c>metroid/</c> output domain.</summary>
 	public const string FileName = "gameplay-hud.json";

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Hud;
 
 /// <summary>The recovered energy-reserve pip and its global VARIA-overlap reservations.</summary>
-public sealed record GameplayHudEnergyTankDocument : IStateGraphNode
+public sealed partial record GameplayHudEnergyTankDocument : IStateGraphNode
 {
 	/// <summary>The authoritative anchor of each reserve, ordered tenth through first.</summary>
 	public required Position16<CharacterCells>[] Anchors { get; init; }

@@ -16,7 +16,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// Every serialized <see cref="BackgroundTile"/> of the strip, in strip order (row by row), one
 /// per character cell.
 /// </param>
-internal sealed record GameplayHudIcon(
+internal sealed partial record GameplayHudIcon(
     Position16<CharacterCells> Anchor,
     int Width,
     ImmutableArray<BackgroundTile> Cells) {

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// File-carried gameplay HUD icon model: a run's anchor cell and its
 /// <see cref="GameplayHudCell"/> cells.
 /// </summary>
-public sealed record GameplayHudIconDocument {
+public sealed partial record GameplayHudIconDocument {
     /// <summary><see cref="GameplayHudIcon.Anchor"/>.</summary>
     public required Position16<CharacterCells> Anchor { get; init; }
 

@@ -4,7 +4,7 @@ using SuperMetroid.Core;                                        // SuperMetroid.
 using SuperMetroid.Core.Spatial;                                // Position16<ScreenPixels> anchors
 namespace SuperMetroid.AssetExtraction.Hud;                     // hud asset namespace
 #nullable enable                                                // nullable — annotated reference types in this file
-public sealed record GameplayHudLayoutDocument : IStateGraphNode { // record — IStateGraphNode
+public sealed partial record GameplayHudLayoutDocument : IStateGraphNode { // record — IStateGraphNode
     /// <summary>
     /// Each field identity pairs a literal type name with the property name. Renaming a property
     /// through nameof changes its identity, and state already written under the old name would then

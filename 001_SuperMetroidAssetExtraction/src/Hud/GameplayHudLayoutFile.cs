@@ -19,7 +19,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Hud;
 
 /// <summary>Reads and writes the JSON layout of the gameplay HUD: the anchors of the energy tanks, digits, AUTO indicator, item icons and minimap, each of which must lie inside the HUD band.</summary>
-public static class GameplayHudLayoutFile
+public static partial class GameplayHudLayoutFile
 {
     /// <summary>
     /// Writes every part as a version 2 document, using the same icon keys that Read looks up, so

@@ -21,7 +21,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// Because every member is required, System.Text.Json rejects a document that omits any of them.
 /// Icons are keyed by name as strings, not by enum value.
 /// </summary>
-public sealed record GameplayHudPresentationDocument : IStateGraphNode
+public sealed partial record GameplayHudPresentationDocument : IStateGraphNode
 {
     public required int Version { get; init; }
     public required GameplayHudCell[] TopRow { get; init; }

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Hud;
 
 namespace SuperMetroid.AssetExtraction.Hud;
 
-public static class GameplayHudPresentationExtractor
+public static partial class GameplayHudPresentationExtractor
 {
     public static byte[] Extract(ISnesAddressSpace bus)
     {

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Hud;
 
-internal static class GameplayHudStockCells
+internal static partial class GameplayHudStockCells
 {
     /// <summary>
     /// Tanks 0–6 land on row 1 (cells 33–39) and tanks 7–13 on row 0 (cells 1–7).
@@ -38,7 +38,7 @@ internal static class GameplayHudStockCells
     }
 }
 
-internal static class GameplayHudStockDefinitions
+internal static partial class GameplayHudStockDefinitions
 {
     internal const int Version = 2;
     internal const int SelectedPalette = 4;

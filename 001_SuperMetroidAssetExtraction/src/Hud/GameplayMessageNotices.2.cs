@@ -9,7 +9,7 @@ using SuperMetroid.Core.Rooms;
 namespace SuperMetroid.AssetExtraction.Hud;
 
 [StateGraph]
-public static class GameplayMessageNotices
+public static partial class GameplayMessageNotices
 {
     public static bool IsSaveConfirmation(GameplayMessageId messageId)
     {

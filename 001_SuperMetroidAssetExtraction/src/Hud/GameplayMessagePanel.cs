@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// <summary>One authored title strip.</summary>
 /// <completeness>All supported panel layout configuration.</completeness>
 [StateGraph]
-public sealed record GameplayMessagePanel
+public sealed partial record GameplayMessagePanel
 {
     public required string Title { get; init; }
     public required int Palette { get; init; }
@@ -21,7 +21,7 @@ public sealed record GameplayMessagePanel
 /// </summary>
 /// <completeness>All supported message panel configuration.</completeness>
 [StateGraph]
-public sealed record GameplayMessagePanelDocument
+public sealed partial record GameplayMessagePanelDocument
 {
     public required int Version { get; init; }
     /// <summary>

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// Placed message text: tilemap row and column, width, alignment, palette and the string itself. It
 /// is persisted as a state-graph node with six named fields.
 /// </summary>
-public sealed record GameplayMessageTextRegion : IStateGraphNode
+public sealed partial record GameplayMessageTextRegion : IStateGraphNode
 {
     /// <summary>
     /// These field names are part of the saved graph. Renaming a string here stops earlier graphs

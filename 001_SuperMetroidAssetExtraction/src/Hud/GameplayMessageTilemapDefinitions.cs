@@ -13,7 +13,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// Fixed layout values and glyph tables for gameplay message tilemaps. All members are static and
 /// are set once when the type initializes.
 /// </summary>
-public static class GameplayMessageTilemapDefinitions
+public static partial class GameplayMessageTilemapDefinitions
 {
     public const int TilemapWidth = 32;
     public const int BorderRows = 2;

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// A HUD image laid out on its own grid, before it is given a place in the
 /// shared atlas.
 /// </summary>
-internal sealed record HudImageTiles(
+internal sealed partial record HudImageTiles(
     HudImage Image,
     Extent16<CharacterCells> Size,
     ImmutableArray<BackgroundTile> Tiles);

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// <summary>
 /// The shelves of the HUD's tile atlas, packed one beneath the other.
 /// </summary>
-internal sealed record HudSheetLayout(
+internal sealed partial record HudSheetLayout(
     ImmutableArray<int> ShelfRows,
     ImmutableArray<HudSheetPlacement> Placements)
 {
@@ -21,7 +21,7 @@ internal sealed record HudSheetLayout(
 }
 
 /// <summary>One HUD image placed in the shared tile atlas.</summary>
-internal sealed record HudSheetPlacement(
+internal sealed partial record HudSheetPlacement(
     HudImageTiles Image,
     int Shelf,
     Position16<CharacterCells> Cell);

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// <summary>
 /// The HUD tile atlas read from a 256x64 <c>hud-tiles.png</c>, held as SNES planar 2bpp tile data.
 /// </summary>
-public sealed class HudTileAtlas : IStateGraphNode
+public sealed partial class HudTileAtlas : IStateGraphNode
 {
     private readonly byte[] bytes;
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// <summary>
 /// The HUD tile atlas's file name and byte counts.
 /// </summary>
-public static class HudTileAtlasFormat
+public static partial class HudTileAtlasFormat
 {
     /// <summary>
     /// The file name.

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// <summary>
 /// Converts a <c>hud-tiles.png</c> into the SNES planar 2bpp bytes <see cref="HudTileAtlas"/> holds.
 /// </summary>
-public static class HudTileAtlasPng
+public static partial class HudTileAtlasPng
 {
     /// <summary>
     /// Reads one <c>hud-tiles.png</c>.

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Installation;
 /// <summary>
 /// The erasing order of each installed boss body: when each of its pixels leaves the picture.
 /// </summary>
-internal static class BossBodyDissolveMapFile
+internal static partial class BossBodyDissolveMapFile
 {
 	/// <summary>The revision of the document this file holds.</summary>
 	internal const int Version = 2;

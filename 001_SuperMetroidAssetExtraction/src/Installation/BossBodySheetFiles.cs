@@ -12,7 +12,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Installation;
 
 /// <summary>The boss body sheets on disk: each boss's composed picture beside a manifest of their frames.</summary>
-public static class BossBodySheetFiles
+public static partial class BossBodySheetFiles
 {
 	/// <summary>The manifest's file name.</summary>
 	internal const string ManifestFileName = "boss-bodies.json";

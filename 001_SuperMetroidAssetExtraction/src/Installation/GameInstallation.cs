@@ -22,12 +22,12 @@ using static Core.Ensure;
 /// <summary>
 /// One installed Super Metroid game the editor can read original content from.
 /// </summary>
-[GenerateState]
-[StateRole(StateGraphRole.Artifact)]
-[StateSignificance(StateObjectSignificance.Artifact)]
-[StateArtifact("Original Super Metroid content installed for the editor")]
+[StateGraph]
+[StateGraph(StateGraphRole.Artifact)]
+[StateGraph(StateObjectSignificance.Artifact)]
+[StateGraph("Original Super Metroid content installed for the editor")]
 public sealed partial record GameInstallation(
-    [StateMeaning("The installation root directory")] string Root) : IStateGraphNode
+    [StateGraph("The installation root directory")] string Root) : IStateGraphNode
 {
     /// <summary>The directory holding the extracted game content.</summary>
     public string ContentDirectory => Path.Combine(Root, "game");

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Installation;
 /// x-ray visual's identity, keyed by its artwork role. The entries compose into the artwork set's whole
 /// in <see cref="InstalledArtworkIdentity"/>.
 /// </summary>
-public static class GameplayPresentationIdentity
+public static partial class GameplayPresentationIdentity
 {
 	/// <summary>
 	/// Identifies every gameplay presentation asset an installation's artwork set carries, one installed

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Installation;
 /// <summary>
 /// Where a component's import data lives beside its content directory. One name, one holder.
 /// </summary>
-public static class ImportDataDirectory
+public static partial class ImportDataDirectory
 {
 	/// <summary>
 	/// The import data directory of the given component directory: an "import-data" directory in the

@@ -16,7 +16,7 @@ namespace SuperMetroid.AssetExtraction.Installation;
 /// The content identity of an installed artwork set's whole: one entry per artwork role, worded by the
 /// role, mapped to the installed file its artwork came from.
 /// </summary>
-public static class InstalledArtworkIdentity
+public static partial class InstalledArtworkIdentity
 {
 	/// <summary>
 	/// Joins the installed identity of every artwork role in place of its runtime handle, lazily per

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Installation;
 /// picture store is the one legitimate holder of pictures; anything the root holds by that name outside
 /// it is an accident.
 /// </summary>
-internal static class InstalledPictureFiles
+internal static partial class InstalledPictureFiles
 {
 	/// <summary>
 	/// What file extension an installed picture carries, so that the files written beside the store by

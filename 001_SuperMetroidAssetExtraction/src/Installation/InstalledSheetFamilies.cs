@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Installation;
 /// The sheet families one installation composes from its components, gathered through the installation
 /// before the picture store is written, each under its family's directory name.
 /// </summary>
-internal sealed class InstalledSheetFamilies : IStateGraphNode
+internal sealed partial class InstalledSheetFamilies : IStateGraphNode
 {
 	/// <summary>
 	/// The families the picture store is written for, in their role order.

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Installation;
 /// The file layout of the picture store - names are public filenames, so they are fixed strings,
 /// not parameters.
 /// </summary>
-public static class PictureStoreFiles
+public static partial class PictureStoreFiles
 {
     /// <summary>The picture store folder's name.</summary>
     public const string DirectoryName = "pictures";

@@ -16,7 +16,7 @@ namespace SuperMetroid.AssetExtraction.Installation;
 /// Background cells and written pictures are recorded in JSON manifests beside the sheets, each
 /// with the appearance inputs that must hold for it to show.
 /// </summary>
-public static class RoomBlockSheetFiles
+public static partial class RoomBlockSheetFiles
 {
     /// <summary>The background manifest's file name, in the artwork directory.</summary>
     public const string BackgroundManifestFileName = "room-backgrounds.json";

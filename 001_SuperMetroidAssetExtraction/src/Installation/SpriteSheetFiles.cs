@@ -27,7 +27,7 @@ namespace SuperMetroid.AssetExtraction.Installation;
 ///     The immutable sprite-sheet store: every sheet the runtime can load back,
 ///     composed atomically as one generation. Sheet zero is the escape timer.
 /// </summary>
-public static class SpriteSheetFiles
+public static partial class SpriteSheetFiles
 {
     /// <summary>
     /// This is the Ceres cinematic floor sheet's roster. FrameNames derives the frame names from

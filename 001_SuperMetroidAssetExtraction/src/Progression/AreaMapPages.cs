@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Progression;
 /// The mini-map page resident on the VRAM tilemap writeback screen is page-major (PRE1): two 32-tile
 /// tilemap pages and 128 bitplane bytes per page; a full tilemap fill clears only the Tilemap half.
 /// </summary>
-public static class AreaMapPages
+public static partial class AreaMapPages
 {
     public const int PageWidthInTiles = 32;
 

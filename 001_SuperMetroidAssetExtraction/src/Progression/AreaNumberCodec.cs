@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Progression;
 /// the region views, and the station catalogue all keep areas in this order. The numbering is an
 /// extraction concern; <see cref="AreaId"/> itself is value-only and never numbered.
 /// </summary>
-public static class AreaNumberCodec
+public static partial class AreaNumberCodec
 {
     /// <summary>The areas in the order of their numbers.</summary>
     private static readonly AreaId[] Numbered =

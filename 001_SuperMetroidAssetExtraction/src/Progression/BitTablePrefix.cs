@@ -7,6 +7,6 @@ namespace SuperMetroid.AssetExtraction.Progression;
 /// it are unwritten, which no save extracted so far distinguishes from clear. A table with no
 /// bit set carries no bit order to decide by, so this respells as <c>null</c> on the values.
 /// </summary>
-public sealed record BitTablePrefix(
-    [StateOrder(0)] int Decided,
-    [StateOrder(1)] IReadOnlyList<int> Set);
+public sealed partial record BitTablePrefix(
+    [StateGraph(0)] int Decided,
+    [StateGraph(1)] IReadOnlyList<int> Set);

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Progression;
 /// under (the X-ray tables and the region views). Station names are the catalogue's; the
 /// numbering is a region-group index, an extraction concern the values never carry.
 /// </summary>
-public static class LoadStationNumberCodec
+public static partial class LoadStationNumberCodec
 {
     /// <summary>Load i in source number space, per station.</summary>
     private static readonly Dictionary<LoadStation, int> Numbers = new()

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Progression;
 /// The emulator's combined-progress tables, symmetric over their decoded forms.
 /// Decides on these — not on a WRAM name's length.
 /// </summary>
-public static class ProgressionTableCodec
+public static partial class ProgressionTableCodec
 {
     public const int EventByteCount = 8;
     public const int AreaBossByteCount = 8;

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Progression;
 /// <summary>
 /// Stable C# coordinates for every retail door and item, independent of upstream asset text.
 /// </summary>
-public static class RoomPlacementNumbers
+public static partial class RoomPlacementNumbers
 {
     /// <summary>
     /// Upper bound of the number space shared by doors and items. TryDoor and TryItem accept only 0

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Progression;
 /// <summary>
 /// Startup-route values exactly as $0009D6 stores them.
 /// </summary>
-public static class SaveStartupRouteCodec
+public static partial class SaveStartupRouteCodec
 {
     /// <summary>Returns the save-buffer word for a route.</summary>
     public static int Word(SaveStartupRoute route) =>

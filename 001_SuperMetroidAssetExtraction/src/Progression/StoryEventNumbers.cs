@@ -4,7 +4,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.AssetExtraction.Progression;
 
 /// <summary>Maps story flags to the cartridge titles' event numbers.</summary>
-public static class StoryEventNumbers
+public static partial class StoryEventNumbers
 {
     /// <summary>Number of event numbers in the cartridge titles.</summary>
     public const int NumberCount = 64;

@@ -7,7 +7,7 @@ using SuperMetroid.AssetExtraction.Video;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>An animation frame paired with the BG character upload that places its tiles.</summary>
-internal sealed record AnimatedCharacterPlacement(ArtworkFrame Frame,
+internal sealed partial record AnimatedCharacterPlacement(ArtworkFrame Frame,
     BgCharacterUpload Placement)
 {
     /// <summary>The frame's character set, named by the placement.</summary>

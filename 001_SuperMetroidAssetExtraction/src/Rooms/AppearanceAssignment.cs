@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 ///   An assignment of a value to every input an appearance is conditioned upon: one cell of
 ///   the space of values the inputs of a room can take.
 /// </summary>
-internal sealed class AppearanceAssignment : IStateGraphNode
+internal sealed partial class AppearanceAssignment : IStateGraphNode
 {
   /// <summary>
   ///   An appearance nothing is conditioned upon: no input and no value.

@@ -17,4 +17,4 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <param name="Upload">
 ///   The upload the machine ran while the input held the selected value
 /// </param>
-internal sealed record AppearanceOption( AppearanceInput Input, string Value, BgCharacterUpload Upload ) : IStateGraphNode;
+internal sealed partial record AppearanceOption( AppearanceInput Input, string Value, BgCharacterUpload Upload ) : IStateGraphNode;

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 ///   The options a computation offers, indexed by input, by the values each input was run at,
 ///   and by the characters their uploads cover.
 /// </summary>
-internal sealed class AppearanceOptions : IStateGraphNode
+internal sealed partial class AppearanceOptions : IStateGraphNode
 {
   /// <param name="options">
   ///   Every option the computation offers

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-internal static class BlockArrangementKeys
+internal static partial class BlockArrangementKeys
 {
   /// <summary>
   /// Each arrangement has exactly one fixed text key. Renaming a string changes the key that every

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-internal static class BlockBreakupStageKeys
+internal static partial class BlockBreakupStageKeys
 {
   /// <summary>
   /// Each breakup stage has exactly one text key. Keep the strings unchanged so that stored keys

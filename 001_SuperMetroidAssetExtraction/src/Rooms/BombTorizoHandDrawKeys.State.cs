@@ -5,7 +5,7 @@ using SuperMetroid.Core.Bosses.Torizo;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-internal static class BombTorizoHandDrawKeys
+internal static partial class BombTorizoHandDrawKeys
 {
   /// <summary>
   /// Only the two hand draws have keys here. A value added to the enum gets no key until it is

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-internal static class ChozoStatueDrawKeys
+internal static partial class ChozoStatueDrawKeys
 {
   /// <summary>
   /// The keys spell out the area and the drawn state, so the two Wrecked Ship entries differ only

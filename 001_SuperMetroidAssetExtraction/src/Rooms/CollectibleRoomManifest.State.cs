@@ -12,7 +12,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-internal static class CollectiblePairBlockNumbers
+internal static partial class CollectiblePairBlockNumbers
 {
   // Each collectible block pair takes two block numbers from 0x8E on:
   // its static look first, then its animated look.

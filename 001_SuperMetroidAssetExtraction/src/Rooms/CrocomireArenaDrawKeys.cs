@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The staged key table for Crocomire's arena mutations: one key for each of the five
 /// arena-state transitions the emitted draw data can select.</summary>
-internal static class CrocomireArenaDrawKeys
+internal static partial class CrocomireArenaDrawKeys
 {
 	/// <summary>
 	/// Registers the name, the mutation enum and the key table type, and returns early when Begin

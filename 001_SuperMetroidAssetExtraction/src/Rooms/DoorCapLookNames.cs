@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Kebab-case identities and table indices for closed and sliding door caps. Regular and solid
 /// overlay caps are named by their own family's identity.
 /// </summary>
-internal static class DoorCapLookNames
+internal static partial class DoorCapLookNames
 {
 	/// <summary>
 	/// Only closed and sliding caps have names here. Regular and SolidOverlay throw because their

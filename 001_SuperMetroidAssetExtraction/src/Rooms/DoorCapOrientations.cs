@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Lower-case cap facings in the ordinal order the package's orientation enum carries.
 /// </summary>
-internal static class DoorCapOrientations
+internal static partial class DoorCapOrientations
 {
 	/// <summary>
 	/// Gives the facings in table order, so a facing's position is its table index, e.g. Up is 2.

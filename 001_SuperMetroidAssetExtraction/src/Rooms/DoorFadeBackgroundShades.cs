@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The dark background shades a door fade passes through: every background ink except
 /// the kept ones is painted black, and between common rooms a few further inks are kept too.</summary>
-internal static class DoorFadeBackgroundShades
+internal static partial class DoorFadeBackgroundShades
 {
 	/// <summary>
 	/// Covers background inks 0 to 127. Kept entries outside this range change nothing.

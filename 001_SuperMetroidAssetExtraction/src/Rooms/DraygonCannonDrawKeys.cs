@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The staged key table for Draygon's cannon draws, shields and sparks on either side.</summary>
-internal static class DraygonCannonDrawKeys
+internal static partial class DraygonCannonDrawKeys
 {
 	/// <summary>
 	/// Registers the name, the cannon-draw enum and its key table type, and returns early when

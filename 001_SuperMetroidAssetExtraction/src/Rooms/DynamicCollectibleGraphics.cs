@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Every method here rejects kinds missing from the definitions' Kinds list, so results exist only
 /// for kinds that upload their own tiles.
 /// </summary>
-internal static class DynamicCollectibleGraphics
+internal static partial class DynamicCollectibleGraphics
 {
     internal static bool HasUpload(InWorldCollectibleKind kind) =>
         RoomObjectDynamicCollectibleGraphicsDefinitions.Kinds.Contains(kind);

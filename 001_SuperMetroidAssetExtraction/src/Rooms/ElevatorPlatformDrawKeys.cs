@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Each lighting state maps to the lowercase text key used as its stable name.
 /// </summary>
-internal static class ElevatorPlatformDrawKeys
+internal static partial class ElevatorPlatformDrawKeys
 {
     internal static InstalledKeys<ElevatorPlatformDraw> Installed { get; } = new(new Dictionary<ElevatorPlatformDraw, string>
     {

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.Doors;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-internal static class EyeDoorLookNames
+internal static partial class EyeDoorLookNames
 {
     /// <summary>
     /// Lists every look except Cleared, which VisualName refuses to name.

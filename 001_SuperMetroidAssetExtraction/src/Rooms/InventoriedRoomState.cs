@@ -19,7 +19,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// One room state with every block, terrain reaction, object, enemy and entrance it places.
 /// </summary>
-internal sealed record InventoriedRoomState(
+internal sealed partial record InventoriedRoomState(
     TilesetDefinition Tileset,
     AreaId Area,
     IReadOnlySet<int> Placed,

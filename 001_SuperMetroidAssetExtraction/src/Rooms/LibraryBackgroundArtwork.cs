@@ -6,14 +6,14 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Required members mean no artwork record exists with a part left unset.
 /// </summary>
-internal sealed record LibraryBackgroundArtwork
+internal sealed partial record LibraryBackgroundArtwork
 {
-    [StateMembers]
+    [StateGraph]
     public required RoomBackgroundTilemaps TilemapArt { get; init; }
-    [StateMembers]
+    [StateGraph]
     public required RoomSkyTilemaps SkyArt { get; init; }
-    [StateMembers]
+    [StateGraph]
     public required HudTileAtlas HudArt { get; init; }
-    [StateMembers]
+    [StateGraph]
     public required RoomCharacterAtlases CharacterArt { get; init; }
 }

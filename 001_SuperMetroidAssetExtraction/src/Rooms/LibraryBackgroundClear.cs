@@ -7,9 +7,9 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Two clears compare equal only when all five saved arguments match.
 /// </summary>
-internal readonly record struct LibraryBackgroundClear(
-    [StateArgument] int WorkRamSourceAddress,
-    [StateArgument] int WorkRamDestination,
-    [StateArgument] int ByteCount,
-    [StateArgument] SnesBgTilemapWord FillValue,
-    [StateArgument] VramDmaDestination VramDestination);
+internal readonly partial record struct LibraryBackgroundClear(
+    [StateGraphArgument] int WorkRamSourceAddress,
+    [StateGraphArgument] int WorkRamDestination,
+    [StateGraphArgument] int ByteCount,
+    [StateGraphArgument] SnesBgTilemapWord FillValue,
+    [StateGraphArgument] VramDmaDestination VramDestination);

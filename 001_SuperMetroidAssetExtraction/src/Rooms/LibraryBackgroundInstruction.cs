@@ -8,14 +8,14 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// of library rooms.
 /// </summary>
 [StateGraph]
-[StateGraphNodeDerived(typeof(Copy))]
-[StateGraphNodeDerived(typeof(Transfer))]
-[StateGraphNodeDerived(typeof(TransferForKraid))]
-[StateGraphNodeDerived(typeof(TransferForDoor))]
-[StateGraphNodeDerived(typeof(Decompress))]
-[StateGraphNodeDerived(typeof(ClearFxTilemap))]
-[StateGraphNodeDerived(typeof(ClearBg2))]
-[StateGraphNodeDerived(typeof(ClearBg2ForKraid))]
+[StateGraph(typeof(Copy))]
+[StateGraph(typeof(Transfer))]
+[StateGraph(typeof(TransferForKraid))]
+[StateGraph(typeof(TransferForDoor))]
+[StateGraph(typeof(Decompress))]
+[StateGraph(typeof(ClearFxTilemap))]
+[StateGraph(typeof(ClearBg2))]
+[StateGraph(typeof(ClearBg2ForKraid))]
 public abstract partial record LibraryBackgroundInstruction {
 
 	/// <summary>

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Rooms.Doors;
 /// LibraryBackgroundDefinitions entry with its steps. That entry is not always unique: BossBody and
 /// Cleared are each shared by several scripts.
 /// </summary>
-public static class LibraryBackgroundProgramDefinitions
+public static partial class LibraryBackgroundProgramDefinitions
 {
     /// <summary>
     /// Records this class with the state graph registry. When Begin returns false, the method

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.Backgrounds;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>Looks a library background's program up by the background it builds.</summary>
-public static class LibraryBackgroundPrograms
+public static partial class LibraryBackgroundPrograms
 {
     /// <summary>Every color-math program's definition, by what it picks.</summary>
     private static readonly Dictionary<LibraryBackground, LibraryBackgroundProgram> ByBackground = LibraryBackgroundProgramDefinitions.All.Where(program => program.Background.View == LibraryBackgroundView.ColorMath).ToDictionary(program => program.Background);

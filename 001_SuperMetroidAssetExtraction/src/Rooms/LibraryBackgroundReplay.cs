@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Replays a library background's compiled upload list into the VRAM model.
 /// </summary>
-internal static class LibraryBackgroundReplay
+internal static partial class LibraryBackgroundReplay
 {
     /// <summary>Runs <paramref name="program"/>'s instructions in order against <paramref name="vram"/>.</summary>
     /// <param name="enemyBg2Staging">The game's enemy BG2 staging, at most 4 KiB; it is copied into the replay's own staging.</param>

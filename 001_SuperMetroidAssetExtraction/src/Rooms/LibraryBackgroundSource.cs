@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 /// <summary>
 /// Identifies where a room background's graphics or tilemap data is taken from.
 /// </summary>
-public abstract record LibraryBackgroundSource : IStateGraphNode
+public abstract partial record LibraryBackgroundSource : IStateGraphNode
 {
     /// <summary>
     /// Gets the readable source name used in diagnostics.

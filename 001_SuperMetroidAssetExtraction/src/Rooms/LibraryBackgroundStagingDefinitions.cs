@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// The WRAM workspace where library backgrounds are staged, and the two clears of it.
 /// </summary>
-internal static class LibraryBackgroundStagingDefinitions
+internal static partial class LibraryBackgroundStagingDefinitions
 {
     /// <summary>
     /// 16384 is 0x4000, the offset of TilemapStagingAddress within bank $7E, so the two must be

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The light and dark ink of the message boxes, written over colours 25 and 26 of the room's palette.</summary>
-internal static class MessageBoxColourDefinitions
+internal static partial class MessageBoxColourDefinitions
 {
     /// <summary>The ink written to palette entry 25.</summary>
     internal static RgbColor Light => new(140, 239, 16);

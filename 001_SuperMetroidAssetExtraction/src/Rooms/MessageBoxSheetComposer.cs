@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>One sheet carrying every shown message's box, thirty-two tiles wide, drawn on the room tileset's palette.</summary>
-internal static class MessageBoxSheetComposer
+internal static partial class MessageBoxSheetComposer
 {
     /// <summary>
     /// Each message form becomes a band of whole 32-tile rows, stacked in the order Forms() yields

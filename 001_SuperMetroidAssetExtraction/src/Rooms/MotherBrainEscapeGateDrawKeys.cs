@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The keys of the escape gate's draws.</summary>
-internal static class MotherBrainEscapeGateDrawKeys
+internal static partial class MotherBrainEscapeGateDrawKeys
 {
     /// <summary>
     /// The indexer initializer replaces a repeated enum key without error, so each draw must be

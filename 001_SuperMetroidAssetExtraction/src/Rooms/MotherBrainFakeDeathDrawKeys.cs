@@ -4,7 +4,7 @@ using SuperMetroid.Core.Bosses.MotherBrain;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 ///<summary>The keys of the fake death's draws.</summary>
-internal static class MotherBrainFakeDeathDrawKeys
+internal static partial class MotherBrainFakeDeathDrawKeys
 {
     /// <summary>
     /// Eight draws map to eight distinct strings. A repeated enum key in this indexer initializer

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Bosses.MotherBrain;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The keys of the glass's phases.</summary>
-internal static class MotherBrainGlassDrawKeys
+internal static partial class MotherBrainGlassDrawKeys
 {
     /// <summary>
     /// Eleven glass phases, each with its own string. A repeated enum key here overwrites the

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Bosses.Phantoon;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The keys of the door's draws.</summary>
-internal static class PhantoonDoorDrawKeys
+internal static partial class PhantoonDoorDrawKeys
 {
     /// <summary>
     /// Two door draws. A repeated enum key would silently replace the first.

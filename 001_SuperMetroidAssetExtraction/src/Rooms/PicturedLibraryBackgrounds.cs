@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>Whether the library background puts on a picture, and the program that does it. Some library backgrounds stage nothing:
 /// a boss's own body sheet carries them, or the sky's bands draw their rows.</summary>
-internal static class PicturedLibraryBackgrounds
+internal static partial class PicturedLibraryBackgrounds
 {
     /// <summary>The program that puts the background's picture onstage, or <see langword="false"/> where nothing is staged —
     /// a boss body view is checked against the room's placements, so it cannot slip onto a room without the pictured boss.</summary>

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The retail game's rooms (RoomDefinitions.All).</summary>
-internal static class RetailRooms
+internal static partial class RetailRooms
 {
     /// <summary>
     /// Reads RoomDefinitions.All on every access. Nothing is cached here.

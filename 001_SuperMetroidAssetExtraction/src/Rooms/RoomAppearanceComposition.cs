@@ -22,7 +22,7 @@ internal enum AppearancePrecedence : int
 /// <summary>
 /// Combines the appearances a room can take into the artworks of every screen of it.
 /// </summary>
-internal static class RoomAppearanceComposition
+internal static partial class RoomAppearanceComposition
 {
     /// <summary>The appearances that can reach the given characters of the set, ordered by token and then by their first option.</summary>
     internal static ImmutableArray<AppearanceInput> InputsOver(BgCharacterSet set, IEnumerable<int> characters, AppearanceOptions options)

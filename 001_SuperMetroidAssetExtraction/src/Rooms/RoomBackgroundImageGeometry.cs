@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The representative room-background image geometry for the ROM's room headers.</summary>
-internal static class RoomBackgroundImageGeometry
+internal static partial class RoomBackgroundImageGeometry
 {
     /// <summary>The number of 32x32-tile screen pages in a room background.</summary>
     internal const int Pages = 2;
@@ -144,4 +144,4 @@ internal static class RoomBackgroundImageGeometry
 }
 
 /// <summary>One copy of the artwork a room background is built of, with the width of one row of it in background tiles.</summary>
-internal sealed record RoomBackgroundPeriod(ushort[] Words, int WidthTiles);
+internal sealed partial record RoomBackgroundPeriod(ushort[] Words, int WidthTiles);

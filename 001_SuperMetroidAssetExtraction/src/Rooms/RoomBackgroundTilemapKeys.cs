@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Provenance authority for the installed room background tilemaps. Distinct tiles, arrangements, and sets remain distinct; this type
 /// deliberately does not imply color or adjacency semantics.
 /// </summary>
-internal static class RoomBackgroundTilemapKeys
+internal static partial class RoomBackgroundTilemapKeys
 {
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>One 16x16 background page in a room-background tilemap sequence.</summary>
-public sealed record RoomBackgroundTilemapPage : IStateGraphNode
+public sealed partial record RoomBackgroundTilemapPage : IStateGraphNode
 {
     public required RoomBackgroundTilemapCell[] Cells { get; init; }
 

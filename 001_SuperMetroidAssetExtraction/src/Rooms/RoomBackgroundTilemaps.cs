@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The installed background tilemap sequences keyed by provenance-preserving tilemap identity.</summary>
-public sealed class RoomBackgroundTilemaps : IStateGraphNode
+public sealed partial class RoomBackgroundTilemaps : IStateGraphNode
 {
     internal readonly Dictionary<RoomBackgroundTilemap,RoomBackgroundTilemapAtlas> byTilemap;
 

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>Room-domain provenance for character graphics distinct from room background tile graphics.</summary>
-public static class RoomBgArtwork
+public static partial class RoomBgArtwork
 {
     public static BgArtworkIdentity CommonRoomElements { get; } = new("common room element characters");
     public static BgArtworkIdentity KraidBackdrop { get; } = new("Kraid room background characters");

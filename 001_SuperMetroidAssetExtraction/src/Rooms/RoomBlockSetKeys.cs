@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Installed key for each room block set; every key is the member's own name.
 /// </summary>
-internal static class RoomBlockSetKeys {
+internal static partial class RoomBlockSetKeys {
     /// <summary>
     /// Keys come from nameof, so renaming a member changes its installed key; a set left out of
     /// this map has no key.

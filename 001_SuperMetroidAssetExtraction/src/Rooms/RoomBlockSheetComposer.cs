@@ -13,7 +13,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Composes every per-tileset room sheet: block and collectible pictures, backgrounds,
 /// and the written, room-effect, HUD, message box and floor sheets.
 /// </summary>
-internal static class RoomBlockSheetComposer
+internal static partial class RoomBlockSheetComposer
 {
     /// <summary>
     /// Sheets are 32 pictures wide, so 512 pixels at 16 pixels a picture.
@@ -509,7 +509,7 @@ internal static class RoomBlockSheetComposer
     }
 
     /// <summary>One block or tile graphic: its tiles, and the bytes each one shows.</summary>
-    private sealed record Picture(BackgroundTile[] Tiles, BgArtworkShown[] Shown);
+    private sealed partial record Picture(BackgroundTile[] Tiles, BgArtworkShown[] Shown);
 
     /// <summary>One tileset's block sheet, its blocks' appearances and its backgrounds' cells.</summary>
     private sealed record ComposedBlocks(

@@ -28,7 +28,7 @@ using AssetExtraction.Fx;
 /// <summary>
 /// Which tilesets a room loads, and which characters each tileset's blocks draw from.
 /// </summary>
-internal static class RoomBlockUploads
+internal static partial class RoomBlockUploads
 {
     /// <summary>
     /// This order drives CrocomireMeltBandFrames, so Flesh's bands come before BareSkull's. The

@@ -18,7 +18,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// The kinds of art a room's set carries, and the states under which each one
 /// is written.
 /// </summary>
-internal static class RoomBlockWriters
+internal static partial class RoomBlockWriters
 {
     /// <summary>
     /// The states under which a shot block's breakup or restoration frame is

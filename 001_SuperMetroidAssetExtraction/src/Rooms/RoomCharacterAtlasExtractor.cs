@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>Reads the per-room backgrounds' <i>own</i> character tilesets out of a cartridge and renders each
 /// one as a diagnostic-palette PNG.</summary>
-public static class RoomCharacterAtlasExtractor {
+public static partial class RoomCharacterAtlasExtractor {
     public static IReadOnlyDictionary<string, byte[]> Extract(ISnesAddressSpace bus) {
         Ensure.NotNull(bus, nameof(bus));
         Dictionary<string, byte[]> files = [];

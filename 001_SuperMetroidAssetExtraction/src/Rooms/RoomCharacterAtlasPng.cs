@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>Decodes a room character-graphics PNG back to its native 4bpp 8x8 byte image.</summary>
-public static class RoomCharacterAtlasPng {
+public static partial class RoomCharacterAtlasPng {
     public static RoomCharacterAtlas Read(Stream png, int nativeByteCount) {
         int tileCount = RoomCharacterAtlasFormat.ValidateTileCount(nativeByteCount);
         // This mirrors the extractor's layout. For example, 100 tiles give 32 columns and 4 rows,

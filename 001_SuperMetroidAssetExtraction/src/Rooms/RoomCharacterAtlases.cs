@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The complete per-room character-graphics library: the Ceres sheet <see cref="Cre"/> plus one atlas for every
 /// tileset's own character set.</summary>
-public sealed class RoomCharacterAtlases : IStateGraphNode {
+public sealed partial class RoomCharacterAtlases : IStateGraphNode {
     internal readonly Dictionary<RoomCharacterSet, RoomCharacterAtlas> byRoomCharacterSet;
 
     /// <summary>

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>See <see cref="RoomCharacterSheetFiles"/>.</summary>
-internal static class RoomCharacterSetKeys {
+internal static partial class RoomCharacterSetKeys {
     /// <summary>
     /// Each string becomes part of a set's PNG file name, so changing one renames that file and
     /// stops existing artwork being found.

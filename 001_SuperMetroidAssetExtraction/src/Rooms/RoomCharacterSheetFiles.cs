@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Assets;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>Source-asset naming for the room character-graphics artwork files.</summary>
-public static class RoomCharacterSheetFiles {
+public static partial class RoomCharacterSheetFiles {
     public const string CreFileName = "room-characters-cre.png";
 
     /// <summary>

@@ -14,7 +14,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// A floor is one memory image, depicted by the uploads of the tileset it lies within, with
 /// the sprite palette placed after the tileset's own colours.
 /// </summary>
-internal static class RoomFloorSheetComposer
+internal static partial class RoomFloorSheetComposer
 {
     internal static ComposedSpriteSheet Compose(RoomBlockSheetInputs inputs, TilesetDefinition tileset)
     {

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Where each fx blend's run of shades stands in <see cref="RoomFxBlendSheet"/>, told to the sheet
 /// reader as shades.
 /// </summary>
-internal static class RoomFxBlendSheetShades
+internal static partial class RoomFxBlendSheetShades
 {
     /// <summary>Each blend once, in sheet order.</summary>
     private static readonly IReadOnlyList<RoomEffectTint> TintOrder =

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The room graphics sets a state header can number.</summary>
-internal static class RoomGraphicsSetCodec
+internal static partial class RoomGraphicsSetCodec
 {
     /// <summary>The sets in number order.</summary>
     internal static readonly RoomGraphicsSet[] Numbered = Enum.GetValues<RoomGraphicsSet>();

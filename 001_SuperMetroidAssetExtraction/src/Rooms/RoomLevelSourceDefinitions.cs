@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// touching the sign bit. The high byte runs from 0xC2 to 0xCE across the table. Converting a value
 /// to a position in the image file is left to the caller.
 /// </summary>
-internal static class RoomLevelSourceDefinitions
+internal static partial class RoomLevelSourceDefinitions
 {
     internal static IReadOnlyDictionary<RoomLevelId, int> Addresses { get; } =
         new Dictionary<RoomLevelId, int>

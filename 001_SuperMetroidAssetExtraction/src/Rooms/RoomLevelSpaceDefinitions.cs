@@ -2,7 +2,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-internal static class RoomLevelSpaceDefinitions
+internal static partial class RoomLevelSpaceDefinitions
 {
     internal const ushort PrefillWord = 0x8000;
     /// <summary>

@@ -14,7 +14,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Decodes the layers of a room's level data: the 16-bit block words, the single-byte
 /// behaviours beside them, and then the separate 16-bit appearance words. The size word
 /// counts only the bytes of the block-word layer.
-internal static class RoomLevelStreamDecoder
+internal static partial class RoomLevelStreamDecoder
 {
         /// <summary>
         /// Also the width of every block and appearance word, so the size word halves to a block

@@ -26,7 +26,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// collision-kind document; reading checks the document names exactly the defined ones.
 /// </para>
 /// </remarks>
-public static class RoomLevelStreamFiles
+public static partial class RoomLevelStreamFiles
 {
     /// <summary>The level files' collision-kind and behaviour-name document.</summary>
     internal const string CollisionKindsFileName = "room-level-streams.json";

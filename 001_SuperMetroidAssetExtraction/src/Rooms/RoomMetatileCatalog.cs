@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>Room graphics atlases for every installed CRE/level-data block-set pair.</summary>
-public sealed class RoomMetatileCatalog
+public sealed partial class RoomMetatileCatalog
 {
     internal readonly Dictionary<RoomBlockSet, RoomMetatileAtlas> byRoomBlockSet;
 
@@ -33,7 +33,7 @@ public sealed class RoomMetatileCatalog
             : throw new InvalidDataException($"No RoomMetatileAtlas is installed for {set}.");
 }
 
-public sealed record RoomMetatileCell
+public sealed partial record RoomMetatileCell
 {
     public required int TileColumn { get; init; }
     public required int TileRow { get; init; }

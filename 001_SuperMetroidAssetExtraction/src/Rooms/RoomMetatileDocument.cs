@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// One room tileset block: the four background cells covering a 16×16-pixel
 /// surface, listed top-left, top-right, bottom-left, bottom-right.
 /// </summary>
-public sealed record RoomMetatileDefinition
+public sealed partial record RoomMetatileDefinition
 {
     /// <summary>The top-left 8×8-pixel surface cell.</summary>
     public required RoomMetatileCell TopLeft { get; init; }
@@ -36,7 +36,7 @@ public sealed record RoomMetatileDefinition
 /// The cells keep the source map word's tile index, palette, priority, and
 /// horizontal / vertical flips.
 /// </summary>
-public sealed record RoomMetatileDocument
+public sealed partial record RoomMetatileDocument
 {
     /// <summary>The version, currently <c>1</c>.</summary>
     public required int Version { get; init; }

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>Reads the post-asm-mods room tileset metatile sources.</summary>
-public static class RoomMetatileExtractor
+public static partial class RoomMetatileExtractor
 {
     /// <summary>
     /// Extracts every room tileset's metatile blocks as portable metatile

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>Extracts and installs asm-mod blue-door cap pictures.</summary>
-public static class RoomObjectBlueDoorVisualFiles
+public static partial class RoomObjectBlueDoorVisualFiles
 {
     internal const string VisualFileName = "blue-doors.json";
 

@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 using BombTorizoHandDraw = SuperMetroid.Core.Bosses.Torizo.BombTorizoHandDraw;
 using RoomBlockShape = SuperMetroid.Core.Rooms.RoomObjects.RoomBlockShape;
 
-public static class RoomObjectBombTorizoHandVisualFiles
+public static partial class RoomObjectBombTorizoHandVisualFiles
 {
   internal const string VisualFileName = "bomb-torizo-hand.json";
 

@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
 
-public static class RoomObjectBotwoonWallVisualFiles
+public static partial class RoomObjectBotwoonWallVisualFiles
 {
   internal const string VisualFileName = "botwoon-wall.json";
   internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; } =

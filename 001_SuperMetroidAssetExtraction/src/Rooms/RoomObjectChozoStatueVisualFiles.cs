@@ -8,7 +8,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
 
-public static class RoomObjectChozoStatueVisualFiles
+public static partial class RoomObjectChozoStatueVisualFiles
 {
   internal const string VisualFileName = "chozo-statues.json";
 

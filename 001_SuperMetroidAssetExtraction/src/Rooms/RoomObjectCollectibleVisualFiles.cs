@@ -15,7 +15,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Writes and reloads the collectible item pictures.
 /// </summary>
-public static class RoomObjectCollectibleVisualFiles
+public static partial class RoomObjectCollectibleVisualFiles
 {
     internal const string VisualFileName = "collectibles.json";
 

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Writes and reloads the colored door cap pictures for every color, orientation and opening look.
 /// </summary>
-public static class RoomObjectColoredDoorVisualFiles
+public static partial class RoomObjectColoredDoorVisualFiles
 {
     internal const string VisualFileName = "colored-doors.json";
 

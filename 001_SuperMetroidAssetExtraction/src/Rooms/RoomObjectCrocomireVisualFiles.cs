@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Writes and reloads the Crocomire arena pictures: the whole section and each of its three floor columns.
 /// </summary>
-public static class RoomObjectCrocomireVisualFiles
+public static partial class RoomObjectCrocomireVisualFiles
 {
     internal const string VisualFileName = "crocomire-arena.json";
 

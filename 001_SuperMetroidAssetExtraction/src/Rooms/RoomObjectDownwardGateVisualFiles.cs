@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Writes and reloads the downward gate's column states and colored trigger lines.
 /// </summary>
-public static class RoomObjectDownwardGateVisualFiles
+public static partial class RoomObjectDownwardGateVisualFiles
 {
     internal const string VisualFileName = "downward-gates.json";
     /// <summary>

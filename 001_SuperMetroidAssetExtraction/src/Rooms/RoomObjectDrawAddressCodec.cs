@@ -20,7 +20,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// The state and draw tree remain cartridge-free; only this extraction boundary
 /// converts an already identified frame into its verified ROM address.
 /// </summary>
-internal static class RoomObjectDrawAddressCodec
+internal static partial class RoomObjectDrawAddressCodec
 {
     /// <summary>
     /// These are the byte distances between consecutive entries of a ROM table. A single block is 6

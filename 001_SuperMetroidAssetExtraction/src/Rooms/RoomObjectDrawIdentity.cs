@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 using System.IO;
 namespace SuperMetroid.AssetExtraction.Rooms;
-internal static class RoomObjectDrawIdentity {
+internal static partial class RoomObjectDrawIdentity {
     /// <summary>
     /// The tuple sets the out frame, then yields the success flag.
     /// </summary>

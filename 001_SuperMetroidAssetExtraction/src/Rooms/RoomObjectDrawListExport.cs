@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 using System.IO;
 namespace SuperMetroid.AssetExtraction.Rooms;
-internal static class RoomObjectDrawListExport {
+internal static partial class RoomObjectDrawListExport {
     internal static RoomObjectDrawLists.DrawList Runs(RoomObjectDraw draw, RoomBlockShape shape, IReadOnlyList<RoomObjectShapeRun> runs) {
         Ensure.NotNull(shape);
         Ensure.NotNull(runs);

@@ -20,7 +20,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// keeps the last value instead of throwing. Reading a key that has no entry throws
 /// KeyNotFoundException.
 /// </summary>
-internal static class RoomObjectDrawSourceDefinitions
+internal static partial class RoomObjectDrawSourceDefinitions
 {
     /// <summary>
     /// Bank is a const and so is inlined. The static initializers below therefore do not depend on

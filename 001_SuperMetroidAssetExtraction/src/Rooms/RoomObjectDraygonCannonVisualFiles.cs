@@ -16,7 +16,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Materializes Draygon's disintegrating-cannon frames from their room-object tile rows, laid out
 /// by the direction each frame faces.
 /// </summary>
-public static class RoomObjectDraygonCannonVisualFiles
+public static partial class RoomObjectDraygonCannonVisualFiles
 {
     /// <summary>
     /// Every frame in FrameOrder is looked up here when Layouts runs, so each DraygonCannonDraw

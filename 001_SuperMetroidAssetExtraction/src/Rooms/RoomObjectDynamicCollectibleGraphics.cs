@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// The in-world collectible kinds and the item graphics whose tiles are kept by item.
 /// </summary>
-internal static class RoomObjectDynamicCollectibleGraphicsDefinitions
+internal static partial class RoomObjectDynamicCollectibleGraphicsDefinitions
 {
     /// <summary>
     /// These are the item graphics whose tiles are kept per item. They are used as keys of Tiles.
@@ -41,7 +41,7 @@ internal static class RoomObjectDynamicCollectibleGraphicsDefinitions
 /// <param name="Kind">The collectible kind.</param>
 /// <param name="PaletteOffsets">Its palette offsets.</param>
 /// <param name="Tiles">Its tile bytes.</param>
-public sealed record RoomObjectDynamicCollectibleGraphic(
+public sealed partial record RoomObjectDynamicCollectibleGraphic(
     InWorldCollectibleKind Kind,
     ReadOnlyMemory<byte> PaletteOffsets,
     ReadOnlyMemory<byte> Tiles);

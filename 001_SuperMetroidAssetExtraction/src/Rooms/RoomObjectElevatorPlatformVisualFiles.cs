@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Models elevator platform visual frames and their drawing data thereof.
 /// </summary>
-public static class RoomObjectElevatorPlatformVisualFiles
+public static partial class RoomObjectElevatorPlatformVisualFiles
 {
     /// <summary>
     /// The name of the file the elevator-platform frames are saved to and loaded from.

@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Models escape gate visual frames and their drawing data thereof.
 /// </summary>
-public static class RoomObjectEscapeGateVisualFiles
+public static partial class RoomObjectEscapeGateVisualFiles
 {
     /// <summary>
     /// The name of the file the escape-gate frames are saved to and loaded from.

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-public static class RoomObjectEyeDoorVisualFiles
+public static partial class RoomObjectEyeDoorVisualFiles
 {
     internal const string VisualFileName = "eye-doors.json";
 

@@ -18,15 +18,15 @@ internal sealed partial record RoomObjectFrameFamily<TFrame>(
     IReadOnlyList<RoomObjectFamilyFrame<TFrame>> Frames) : IStateGraphNode
 {
     /// <inheritdoc cref="RoomObjectFrameFamily{TFrame}" path="/param[@name='FileName']" />
-    [StateGraphPreserveOrder]
+    [StateGraph]
     public string FileName { get; init; } = FileName;
 
     /// <inheritdoc cref="RoomObjectFrameFamily{TFrame}" path="/param[@name='Name']" />
-    [StateGraphPreserveOrder]
+    [StateGraph]
     public string Name { get; init; } = Name;
 
     /// <inheritdoc cref="RoomObjectFrameFamily{TFrame}" path="/param[@name='Frames']" />
-    [StateGraphPreserveOrder]
+    [StateGraph]
     public IReadOnlyList<RoomObjectFamilyFrame<TFrame>> Frames { get; init; } = Frames;
 
     /// <summary>

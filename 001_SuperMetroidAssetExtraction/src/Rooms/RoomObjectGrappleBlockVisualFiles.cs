@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// reads, and the manifest that names those frames, cells, and layers. One visible layout per
 /// distinct frame.
 /// </summary>
-public static class RoomObjectGrappleBlockVisualFiles
+public static partial class RoomObjectGrappleBlockVisualFiles
 {
     internal const string VisualFileName = "grapple-blocks.json";
 

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// One grey door cap's entire schemaed identity: a frame file listing the cleared faces for each
 /// orientation and the grey faces for each opening look, each drawn as a single line of blocks.
 /// </summary>
-public static class RoomObjectGreyDoorVisualFiles
+public static partial class RoomObjectGreyDoorVisualFiles
 {
     internal const string VisualFileName = "grey-doors.json";
 

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text.Json;
 using static SuperMetroid.Core.Rooms.RoomObjects.KraidRoomObjectDraws;
 namespace SuperMetroid.AssetExtraction.Rooms;
-public static class RoomObjectKraidVisualFiles
+public static partial class RoomObjectKraidVisualFiles
 {
     internal const string VisualFileName = "kraid-room.json";
     /// <summary>

@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Text.Json;
 namespace SuperMetroid.AssetExtraction.Rooms;
-public static class RoomObjectLinkedRestoreVisualFiles
+public static partial class RoomObjectLinkedRestoreVisualFiles
 {
     internal const string VisualFileName = "linked-restores.json";
     /// <summary>

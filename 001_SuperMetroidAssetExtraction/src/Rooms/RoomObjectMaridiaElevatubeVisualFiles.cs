@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
 namespace SuperMetroid.AssetExtraction.Rooms;
-public static class RoomObjectMaridiaElevatubeVisualFiles
+public static partial class RoomObjectMaridiaElevatubeVisualFiles
 {
     internal const string VisualFileName = "maridia-elevatube.json";
     /// <summary>

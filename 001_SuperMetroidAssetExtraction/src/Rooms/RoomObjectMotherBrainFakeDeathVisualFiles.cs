@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-public static class RoomObjectMotherBrainFakeDeathVisualFiles
+public static partial class RoomObjectMotherBrainFakeDeathVisualFiles
 {
     internal const string VisualFileName = "mother-brain-fake-death.json";
 
@@ -124,7 +124,7 @@ public static class RoomObjectMotherBrainFakeDeathVisualFiles
     }
 }
 
-public static class RoomObjectMotherBrainGlassVisualFiles
+public static partial class RoomObjectMotherBrainGlassVisualFiles
 {
     internal const string VisualFileName = "mother-brain-glass.json";
     /// <summary>

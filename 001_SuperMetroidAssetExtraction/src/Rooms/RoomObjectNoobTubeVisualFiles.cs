@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-public static class RoomObjectNoobTubeVisualFiles
+public static partial class RoomObjectNoobTubeVisualFiles
 {
     internal const string VisualFileName = "noob-tube.json";
 

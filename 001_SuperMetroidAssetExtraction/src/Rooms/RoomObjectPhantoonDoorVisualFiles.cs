@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-public static class RoomObjectPhantoonDoorVisualFiles
+public static partial class RoomObjectPhantoonDoorVisualFiles
 {
     public const string VisualFileName = "phantoon-door.json";
 

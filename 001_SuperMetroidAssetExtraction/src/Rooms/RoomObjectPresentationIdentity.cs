@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Builds one content identity per room-object group so a cached presentation can be checked
 /// against the extracted artwork.
 /// </summary>
-public static class RoomObjectPresentationIdentity
+public static partial class RoomObjectPresentationIdentity
 {
     /// <summary>
     /// Most groups derive their identity from the group key and their frame family. Entries written

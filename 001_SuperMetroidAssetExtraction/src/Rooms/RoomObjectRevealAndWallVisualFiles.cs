@@ -7,7 +7,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-public static class RoomObjectRevealAndWallVisualFiles
+public static partial class RoomObjectRevealAndWallVisualFiles
 {
  public const string VisualFileName = "reveals-and-walls.json";
  /// <summary>

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-internal static class RoomObjectRunHeaderCodec
+internal static partial class RoomObjectRunHeaderCodec
 {
     /// <summary>
     /// The top bit marks a vertical run, and the low 15 bits hold the cell count, so a count can be
@@ -31,7 +31,7 @@ internal static class RoomObjectRunHeaderCodec
     }
 }
 
-internal static class RoomObjectRunContinuationCodec
+internal static partial class RoomObjectRunContinuationCodec
 {
     /// <summary>
     /// The X step goes first and the Y step second. Each must fit a signed byte (-128..127), and a
@@ -46,7 +46,7 @@ internal static class RoomObjectRunContinuationCodec
     }
 }
 
-internal static class RoomObjectRuns
+internal static partial class RoomObjectRuns
 {
     internal static Offset16<RoomBlocks> CellAt(
         this RoomObjectDrawLists.Run run,

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-public static class RoomObjectSamusEaterVisualFiles
+public static partial class RoomObjectSamusEaterVisualFiles
 {
     internal const string VisualFileName = "samus-eater.json";
 

@@ -4,9 +4,9 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-internal sealed record RoomObjectSetupBlockDefinition(RoomCollisionType WordCollision, bool KeepsStruckMirroring);
+internal sealed partial record RoomObjectSetupBlockDefinition(RoomCollisionType WordCollision, bool KeepsStruckMirroring);
 
-internal static class RoomObjectSetupBlockDefinitions
+internal static partial class RoomObjectSetupBlockDefinitions
 {
     private static readonly RoomObjectSetupBlockDefinition Substitute = new(RoomCollisionType.Air, false);
     private static readonly RoomObjectSetupBlockDefinition StruckMirroring = new(RoomCollisionType.Air, true);

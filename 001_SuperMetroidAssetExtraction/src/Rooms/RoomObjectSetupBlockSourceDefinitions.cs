@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 
-internal static class RoomObjectSetupBlockSourceDefinitions
+internal static partial class RoomObjectSetupBlockSourceDefinitions
 {
     private const byte Bank = 0x84;
 

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>A straight run of cells.</summary>
-internal readonly record struct RoomObjectShapeRun(
+internal readonly partial record struct RoomObjectShapeRun(
         Offset16<RoomBlocks> Start,
         RoomObjectRunDirection Direction,
         int Count)

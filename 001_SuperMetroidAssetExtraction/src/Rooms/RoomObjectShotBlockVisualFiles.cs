@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 
 
 /// <summary>The shot-block visual files.</summary>
-public static class RoomObjectShotBlockVisualFiles
+public static partial class RoomObjectShotBlockVisualFiles
 {
     internal const string VisualFileName = "shot-blocks.json";
 

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// The installed rendering of Speed Booster room objects, keyed by
 /// draw.
 /// </summary>
-public static class RoomObjectSpeedBoosterVisualFiles
+public static partial class RoomObjectSpeedBoosterVisualFiles
 {
     internal const string VisualFileName = "speed-booster.json";
     internal const string BombRevealVisualId = "bomb-reveal";

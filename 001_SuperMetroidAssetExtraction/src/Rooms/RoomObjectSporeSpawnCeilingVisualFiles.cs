@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// The installed rendering of the Spore Spawn ceiling group, keyed
 /// by draw.
 /// </summary>
-public static class RoomObjectSporeSpawnCeilingVisualFiles
+public static partial class RoomObjectSporeSpawnCeilingVisualFiles
 {
     internal const string VisualFileName = "spore-spawn-ceiling.json";
 

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// The installed rendering of station room objects, keyed by draw.
 /// </summary>
-public static class RoomObjectStationVisualFiles
+public static partial class RoomObjectStationVisualFiles
 {
     internal const string VisualFileName = "stations.json";
 

@@ -14,7 +14,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// draw: the sealed row, its crumble — one draw per breakup stage —
 /// and the Metroid door.
 /// </summary>
-public static class RoomObjectTourianAccessVisualFiles
+public static partial class RoomObjectTourianAccessVisualFiles
 {
     internal const string VisualFileName = "tourian-access.json";
 

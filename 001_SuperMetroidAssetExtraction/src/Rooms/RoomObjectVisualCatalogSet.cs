@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// one out does not compile. A property added here therefore needs a matching load in Load before
 /// the build succeeds.
 /// </summary>
-public sealed record RoomObjectVisualCatalogSet
+public sealed partial record RoomObjectVisualCatalogSet
 {
     public required InstalledRoomObjectPictures ShotBlock { get; init; }
     public required InstalledRoomObjectPictures GrappleBlock { get; init; }

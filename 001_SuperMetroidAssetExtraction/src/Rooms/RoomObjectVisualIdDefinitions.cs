@@ -1,5 +1,4 @@
 using static global::SuperMetroid.Core.Ensure;
-using static global::SuperMetroid.Core.StateGraphHere;
 
 using SuperMetroid.Core.Rooms.RoomObjects;
 
@@ -8,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Installed ROM room-defined object definitions: the published order of the station draws.
 /// </summary>
-internal static class RoomObjectVisualIdDefinitions
+internal static partial class RoomObjectVisualIdDefinitions
 {
     /// <summary>
     /// Each draw's index here is its place in the published order. Inserting, removing or moving an

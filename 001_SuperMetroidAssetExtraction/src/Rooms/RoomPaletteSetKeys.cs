@@ -1,5 +1,4 @@
 using static global::SuperMetroid.Core.Ensure;
-using static global::SuperMetroid.Core.StateGraphHere;
 
 using System.Collections.Generic;
 using SuperMetroid.Core;
@@ -9,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Installed ROM room-defined palette sets, keyed to describe the installed content.
 /// </summary>
-internal static class RoomPaletteSetKeys
+internal static partial class RoomPaletteSetKeys
 {
     /// <summary>
     /// Each string is the key recorded for its palette set, not the member name read at run time.

@@ -1,5 +1,4 @@
 using static global::SuperMetroid.Core.Ensure;
-using static global::SuperMetroid.Core.StateGraphHere;
 
 using System.Collections.Generic;
 using SuperMetroid.Core;
@@ -10,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Builds the identity keys of the installed room presentation content.
 /// </summary>
-public static class RoomPresentationIdentity
+public static partial class RoomPresentationIdentity
 {
     /// <summary>
     /// Ordinal comparison makes key lookups exact and culture-independent, so "room-layouts"

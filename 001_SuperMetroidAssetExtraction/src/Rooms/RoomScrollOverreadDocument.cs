@@ -1,5 +1,4 @@
 using static global::SuperMetroid.Core.Ensure;
-using static global::SuperMetroid.Core.StateGraphHere;
 
 using System.Collections.Generic;
 using SuperMetroid.Core.Rooms.Scrolling;
@@ -10,4 +9,4 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// The JSON document of the room scroll overread file: its version and the overread cells keyed by
 /// layout name.
 /// </summary>
-internal sealed record RoomScrollOverreadDocument(int Version, IReadOnlyDictionary<string, IReadOnlyList<RoomScrollState>> CellsPastScreens);
+internal sealed partial record RoomScrollOverreadDocument(int Version, IReadOnlyDictionary<string, IReadOnlyList<RoomScrollState>> CellsPastScreens);

@@ -1,5 +1,4 @@
 using static global::SuperMetroid.Core.Ensure;
-using static global::SuperMetroid.Core.StateGraphHere;
 
 using System;
 using System.Collections.Generic;
@@ -18,7 +17,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// explicit layout, the bytes that follow its table's cells (<see cref="RoomScrollTableSourceDefinitions"/>)
 /// up to 50 cells, as scroll states (see <see cref="ScrollCellsPastRoomScreens{TState}"/>).
 /// </summary>
-public static class RoomScrollOverreadFiles
+public static partial class RoomScrollOverreadFiles
 {
     /// <summary>
     /// Writes one file per call and overwrites any earlier file of the same name. The directory is

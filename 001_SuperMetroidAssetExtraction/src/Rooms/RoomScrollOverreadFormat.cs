@@ -1,5 +1,4 @@
 using static global::SuperMetroid.Core.Ensure;
-using static global::SuperMetroid.Core.StateGraphHere;
 
 using System.Text.Json;
 using System.Text.Json.Serialization;
@@ -15,7 +14,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 ///
 /// Version 1: every explicit layout must be present, each with exactly its remaining cells.
 /// </summary>
-internal static class RoomScrollOverreadFormat
+internal static partial class RoomScrollOverreadFormat
 {
     /// <summary>
     /// Load rejects every other version, so changing the file's shape needs a new number here.

@@ -17,7 +17,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Maps each room's scroll definition to the offset in the game image where that room's scrolling
 /// table starts. Only the start is stored here, so the table's length has to come from the reader.
 /// </summary>
-internal static class RoomScrollTableSourceDefinitions
+internal static partial class RoomScrollTableSourceDefinitions
 {
     /// <summary>
     /// Registers this class with the state graph: first a name, then the shape of the Tables map.

@@ -37,34 +37,34 @@ internal sealed partial record RoomSheetComposition
         this.Floors = Floors;
     }
 
-    [State]
+    [StateGraph]
     public IReadOnlyDictionary<TilesetDefinition, ComposedSpriteSheet> BlockSheets { get; init; }
     /// <summary>
     /// Exact RoomGfx3E8C sheet-element bytes used by room variable blocks.
     /// </summary>
-    [State]
+    [StateGraph]
     public IReadOnlyDictionary<TilesetDefinition, RoomBlockAppearances> BlockAppearances { get; init; }
     /// <summary>
     /// Keyed by string rather than by tileset, so background lookups cannot share keys with the
     /// other sheet maps.
     /// </summary>
-    [State]
+    [StateGraph]
     public IReadOnlyDictionary<string, ComposedRoomBackground> Backgrounds { get; init; }
-    [State]
+    [StateGraph]
     public IReadOnlyDictionary<TilesetDefinition, ComposedWrittenPictureSheet> Written { get; init; }
     /// <summary>
     /// Build-time transparent sheets for decoded RoomGfxD40D picture ownership.
     /// </summary>
-    [State]
+    [StateGraph]
     public IReadOnlyDictionary<TilesetDefinition, ComposedWrittenPictureSheet> RoomEffects { get; init; }
-    [State]
+    [StateGraph]
     public IReadOnlyDictionary<TilesetDefinition, ComposedSpriteSheet> Hud { get; init; }
-    [State]
+    [StateGraph]
     public IReadOnlyDictionary<TilesetDefinition, ComposedSpriteSheet> MessageBoxes { get; init; }
     /// <summary>
     /// Clean parametric floor/lava panel pixels retained for later vocabularies.
     /// </summary>
-    [State]
+    [StateGraph]
     public IReadOnlyDictionary<TilesetDefinition, ComposedSpriteSheet> Floors { get; init; }
 
     /// <summary>

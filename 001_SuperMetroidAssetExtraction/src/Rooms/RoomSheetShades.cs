@@ -19,7 +19,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 ///   background, and the colour runs of the enemies placed in those rooms — Kraid, Spore Spawn,
 ///   Phantoon, the Ceres elevator room's glow, the Tourian statues, Mother Brain and Ridley.
 /// </summary>
-internal static class RoomSheetShades
+internal static partial class RoomSheetShades
 {
   /// <summary>Gets a room sheet's shades from the palette fades this chapter's tileset carries.</summary>
   /// <exception cref="InvalidDataException">The tileset carries a fade without the installed colours that time it.</exception>

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// dialect family and a range chosen independently by the room state; FX types
 /// 5/28/29 rewrite entries after that [D-048]. Immutable ROM pixels, not authored
 /// artwork: no licence column [D-004, D-014] and outside artwork versioning [D-051].</summary>
-public sealed class RoomStaticPalette : IStateGraphNode
+public sealed partial class RoomStaticPalette : IStateGraphNode
 {
     public RoomStaticPalette(ImmutableArray<RgbColor> colours) => Colours = Ensure.Count(ref colours, 128, nameof(colours));
     public ImmutableArray<RgbColor> Colours { get; }
@@ -19,7 +19,7 @@ public sealed class RoomStaticPalette : IStateGraphNode
 /// <summary>
 /// ToArray hands each caller a fresh array, so writing to it cannot alter the immutable palette.
 /// </summary>
-static class RoomStaticPaletteImage
+static partial class RoomStaticPaletteImage
 {
     /// <summary>A room's colours in ROM order; <see cref="RoomTileCache"/> composes a
     /// tile's renderers over a caller-supplied row's entries 0..63.</summary>
@@ -31,7 +31,7 @@ static class RoomStaticPaletteImage
 /// set. It follows the per-subPalette-set render format's rhythm — the 69 levels, the
 /// IPS patch, the file names, the audit; it differs in carrying no tile identifiers [C-4],
 /// because a palette is level-scope and rooms share them.</summary>
-public static class RoomStaticPaletteFormat
+public static partial class RoomStaticPaletteFormat
 {
     /// <summary>The floor format's container version, ready for its first stamp.
     /// ADR 0019: from zero, +1 per incompatible change, and every document type versions
@@ -59,7 +59,7 @@ public static class RoomStaticPaletteFormat
 /// shared [D-036]: <see cref="RoomTileCache"/> reads a palette's colours from here rather
 /// than copying them out of the canonical 256-byte record a second time, exactly as its
 /// tiles read foreground and background pixels from <see cref="RoomTileGraphicsSets"/>.</summary>
-public sealed class RoomStaticPalettes : IStateGraphNode
+public sealed partial class RoomStaticPalettes : IStateGraphNode
 {
     internal readonly Dictionary<RoomPaletteSet, RoomStaticPalette> byRoomPaletteSet;
 

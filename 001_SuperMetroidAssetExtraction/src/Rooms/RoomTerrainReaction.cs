@@ -4,6 +4,6 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>Live block terrain [ADR 0003: typed level models, not black-box blobs].</summary>
-readonly record struct RoomTerrainReaction(
+readonly partial record struct RoomTerrainReaction(
     RoomCollisionType Collision,
     RoomBlockBehavior Behavior) : IStateGraphNode;

@@ -648,7 +648,7 @@ internal sealed partial class RoomTileCanvas : IStateGraphNode
 			new("SuperMetroid.AssetExtraction.Rooms.RoomTileCanvas+FramePart", "(Installation)");
 	}
 
-	private abstract record FrameInstallation : IStateGraphNode
+	private abstract partial record FrameInstallation : IStateGraphNode
 	{
 		protected FrameInstallation()
 		{
@@ -693,7 +693,7 @@ internal sealed partial class RoomTileCanvas : IStateGraphNode
 		}
 	}
 
-	private sealed record WholeFrame : FrameInstallation, IStateGraphNode
+	private sealed partial record WholeFrame : FrameInstallation, IStateGraphNode
 	{
 		/// <summary>
 		/// One instance is shared. The record has no fields, so every WholeFrame is equal anyway.

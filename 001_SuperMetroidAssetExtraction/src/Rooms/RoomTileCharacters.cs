@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Names the first character tile of each room art region.
 /// </summary>
-public static class RoomTileCharacters
+public static partial class RoomTileCharacters
 {
     /// <summary>The first tileset character tile.</summary>
     public const int TilesetFirst = 0x000;

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Names the one primary character table loaded by each room graphics set.
 /// </summary>
-internal static class RoomTilesetCharacterDefinitions
+internal static partial class RoomTilesetCharacterDefinitions
 {
     /// <summary>
     /// Gets a primary character table for every graphics set loaded by a room.

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Projects room graphics sets into extracted room art identities.
 /// </summary>
-internal static class RoomTilesetSets
+internal static partial class RoomTilesetSets
 {
     /// <summary>
     /// Each property indexes a dictionary by graphics set, so a set missing from any of the three

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Names the room tileset pointer table and the byte layout of each room graphics set entry.
 /// </summary>
-internal static class RoomTilesetSourceDefinitions
+internal static partial class RoomTilesetSourceDefinitions
 {
     /// <summary>The relative offset of the first bank-prefixed block table pointer.</summary>
     internal const int BlocksPointerOffset = 0;

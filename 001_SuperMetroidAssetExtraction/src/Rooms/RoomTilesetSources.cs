@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Records where a cartridge stores each room character, block, and palette table.
 /// </summary>
-internal sealed record RoomTilesetSourceMap(
+internal sealed partial record RoomTilesetSourceMap(
     FrozenDictionary<RoomCharacterSet, SnesAddress> Characters,
     FrozenDictionary<RoomBlockSet, SnesAddress> Blocks,
     FrozenDictionary<RoomPaletteSet, SnesAddress> Palettes);
@@ -16,7 +16,7 @@ internal sealed record RoomTilesetSourceMap(
 /// <summary>
 /// Reads room tile sources from room tileset entries.
 /// </summary>
-internal static class RoomTilesetSources
+internal static partial class RoomTilesetSources
 {
     /// <summary>Reads character, block, and palette pointers for every loadable room graphics set.</summary>
     internal static RoomTilesetSourceMap Read(IImportCartridgeSource cartridge)

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Both tables hold the same 29 graphics sets, so a set added to one must also go into the other,
 /// or indexing the table that lacks it throws KeyNotFoundException.
 /// </summary>
-internal static class RoomTilesetTableDefinitions
+internal static partial class RoomTilesetTableDefinitions
 {
     /// <summary>
     /// Several graphics sets share one block set; all six Ceres sets, for example, use Ceres

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Rooms.Scrolling;
 /// <remarks>
 /// The land sky cycles through five pages; the ocean sky cycles through six, skipping page 4.
 /// </remarks>
-internal static class ScrollingSkyChunks
+internal static partial class ScrollingSkyChunks
 {
     /// <summary>Chunks in each sky's span.</summary>
     internal const int ChunkCount = 8;

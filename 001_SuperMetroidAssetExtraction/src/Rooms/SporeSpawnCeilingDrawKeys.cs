@@ -6,7 +6,7 @@ using SuperMetroid.Core.Bosses.SporeSpawn;
 /// <summary>
 /// One asset key for each of the four ceiling stages, from clear through crumbled.
 /// </summary>
-internal static class SporeSpawnCeilingDrawKeys
+internal static partial class SporeSpawnCeilingDrawKeys
 {
     internal static InstalledKeys<SporeSpawnCeilingDraw> Installed { get; } =
         new(new Dictionary<SporeSpawnCeilingDraw, string>

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>One asset key per stage the station displays draw.</summary>
-internal static class StationDrawKeys
+internal static partial class StationDrawKeys
 {
     /// <summary>
     /// Covers the same twenty stages as StationFrameDefinitions.Frames. Retracted, Extended and

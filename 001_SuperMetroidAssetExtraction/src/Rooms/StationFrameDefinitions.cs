@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 /// Map, energy and missile displays cover the station block and one block beside or above it; save pods
 /// cover six rows, two blocks wide, going up from the station block.
 /// </remarks>
-internal static class StationFrameDefinitions
+internal static partial class StationFrameDefinitions
 {
     /// <summary>
     /// A one-block run at offset (0, 0), the station block itself.

@@ -23,7 +23,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// If the level is large enough for a Wave shot's scan from inside it to reach the end of its
 /// cycle, or a straddled read runs past the level's last block.
 /// </exception>
-internal static class StraddledShotReactions
+internal static partial class StraddledShotReactions
 {
     /// <summary>The largest shot radius scanned.</summary>
     private const int LargestRadius = 255;

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>Reads and writes the straddled terrain the game makes, as "straddled-terrain.json".</summary>
-public static class StraddledTerrainFiles
+public static partial class StraddledTerrainFiles
 {
     /// <summary>Every block set holds this many blocks.</summary>
     private const int BlockCount = 1024;

@@ -16,7 +16,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// member is stale or corrupt, and deserialization fails on it instead of
 /// producing a silently-defaulted shape.</para>
 /// </summary>
-internal static class StraddledTerrainFormat
+internal static partial class StraddledTerrainFormat
 {
     internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry)
     {

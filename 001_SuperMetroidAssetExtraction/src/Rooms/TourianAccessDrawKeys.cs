@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <see cref="TourianAccessDraw.CrumbleEmptyRow"/>, <c>clear-six-rows</c> for
 /// <see cref="TourianAccessDraw.ClearSixRows"/>).
 /// </summary>
-internal static class TourianAccessDrawKeys
+internal static partial class TourianAccessDrawKeys
 {
     internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry)
     {

@@ -27,7 +27,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// Composes the sheets of pictures that room code writes as tile words: escape text, room effects and the HUD.
 /// </summary>
-internal static class WrittenPictureSheetComposer
+internal static partial class WrittenPictureSheetComposer
 {
     /// <summary>
     /// This gives effect types a fixed order, so the effect sheets always pack the same way.

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Core retail catalogue does not publish. Keyed by that pointer; the catalogue's own pointers
 /// never reach this catalogue.
 /// </summary>
-internal static class XrayRoomOverlaySourceDefinitions
+internal static partial class XrayRoomOverlaySourceDefinitions
 {
     /// <summary>
     /// The key is the source pointer and must be unique. PointerOf returns the key of the first
@@ -24,7 +24,7 @@ internal static class XrayRoomOverlaySourceDefinitions
 }
 
 /// <summary>The pointer a definition is spelled under; the identity the writer keys by.</summary>
-public static class XrayRoomOverlaySources
+public static partial class XrayRoomOverlaySources
 {
     public static ushort PointerOf(XrayRoomOverlayDefinition overlay)
     {

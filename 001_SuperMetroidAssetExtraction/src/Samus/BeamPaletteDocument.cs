@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// <summary>The complete artwork-file contract for the playable beam colours.
 /// Each key identifies a beam combination, and every palette holds its
 /// sixteen colours in palette-file order.</summary>
-public sealed record BeamPaletteDocument : IStateGraphNode
+public sealed partial record BeamPaletteDocument : IStateGraphNode
 {
     /// <summary>The artwork document version.</summary>
     public required int Version { get; init; }

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Reads every equippable beam combination's palette record to
 /// produce the complete named-palette file.</summary>
-public static class BeamPaletteExtractor
+public static partial class BeamPaletteExtractor
 {
     /// <summary>Serializes the palette of every equippable beam combination as the
     /// complete deterministic authored colour file.</summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Loads an authored indexed 64x8 beam artwork file as the 8x8,
 /// four-bit planar characters of one beam combination.</summary>
-public sealed class BeamTileAtlas : IStateGraphNode
+public sealed partial class BeamTileAtlas : IStateGraphNode
 {
     private readonly byte[] pixels;
     private BeamTileAtlas(byte[] pixels) { this.pixels = pixels; }

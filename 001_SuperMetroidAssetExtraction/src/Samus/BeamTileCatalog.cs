@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Samus;
 
     /// <summary>Compiled sheets, one per pictured beam selection. Palettes ride along as catalogue identity, never as an ambiguous bitmap palette.</summary>
-    public sealed class BeamTileCatalog : IStateGraphNode
+    public sealed partial class BeamTileCatalog : IStateGraphNode
     {
         private readonly IReadOnlyDictionary<SamusBeamCombination, BeamTileAtlas> sheets;
 
@@ -55,7 +55,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
     }
 
     /// <summary>Compiled from cartridge bytes.</summary>
-    public static class BeamTileExtractor
+    public static partial class BeamTileExtractor
     {
         public static Dictionary<string, byte[]> Extract(ISnesAddressSpace bus)
         {
@@ -85,7 +85,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
     }
 
 /// <summary>Charge flare offset in room pixels, each axis within the signed 16-bit range.</summary>
-public sealed record ChargeFlareOffset : IStateGraphNode
+public sealed partial record ChargeFlareOffset : IStateGraphNode
 {
     /// <summary>
     /// Derived from X and Y, so it is left out of JSON.
@@ -108,7 +108,7 @@ public sealed record ChargeFlareOffset : IStateGraphNode
 }
 
 /// <summary>Explicit checked-in placement document.</summary>
-public sealed record ChargeFlarePlacementDocument : IStateGraphNode
+public sealed partial record ChargeFlarePlacementDocument : IStateGraphNode
 {
     public required int Version { get; init; }
 

@@ -8,7 +8,7 @@ using SuperMetroid.AssetExtraction.Cartridge;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Extracts charge-flare tile offsets from the named SM source label.</summary>
-public static class ChargeFlarePlacementExtractor
+public static partial class ChargeFlarePlacementExtractor
 {
     public const string FileName = "charge-flare-placement.json";
 

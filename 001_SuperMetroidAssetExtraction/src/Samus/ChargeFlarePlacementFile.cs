@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Reads and writes named charge-flare pixel offsets, never copied tile or pixel bytes.</summary>
-public static class ChargeFlarePlacementFile
+public static partial class ChargeFlarePlacementFile
 {
     public const int Version = 3;
     private static readonly JsonSerializerOptions Options = new()

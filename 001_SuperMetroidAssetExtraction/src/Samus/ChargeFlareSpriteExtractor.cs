@@ -4,7 +4,7 @@ using SuperMetroid.Core.Samus.Artwork;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Extracts the separate Charged-beam flare-ball graphics into their own schema.</summary>
-public static class ChargeFlareSpriteExtractor
+public static partial class ChargeFlareSpriteExtractor
 {
     public const string FileName = "charge-flare-compositions.json";
     /// <summary>

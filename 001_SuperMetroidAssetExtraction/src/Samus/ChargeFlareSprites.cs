@@ -5,7 +5,7 @@ using SuperMetroid.Core.Samus.Artwork;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Charged-beam flare-ball compositions from their separate manifest.</summary>
-[StateGraphObject]
+[StateGraph]
 public sealed partial class ChargeFlareSprites
 {
     internal readonly InstalledProjectileSprites sprites;

@@ -4,8 +4,8 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Stored source: RGB5 body and bubble fade-stage palettes.</summary>
-[StateGraphNode(Name = "SuperMetroid.AssetExtraction.Samus.CrystalFlashColorDocument")]
-[StateGraphArray(Mode = StateArrayMode.ChildElements)]
+[StateGraph(Name = "SuperMetroid.AssetExtraction.Samus.CrystalFlashColorDocument")]
+[StateGraph(Mode = StateArrayMode.ChildElements)]
 public sealed partial record CrystalFlashColorDocument
 {
     /// <summary>

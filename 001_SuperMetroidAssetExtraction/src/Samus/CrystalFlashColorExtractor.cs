@@ -7,7 +7,7 @@ using SuperMetroid.AssetExtraction.Cartridge;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Extracts the disassembly's ten body and six bubble fade stages.</summary>
-public static class CrystalFlashColorExtractor
+public static partial class CrystalFlashColorExtractor
 {
     /// <summary>
     /// Body records sit four bytes apart, but only their first word, the palette pointer, is read.

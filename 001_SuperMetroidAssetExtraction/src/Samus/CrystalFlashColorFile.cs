@@ -8,7 +8,7 @@ using SuperMetroid.AssetExtraction.Samus.Artwork;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Reads and writes source palettes, not any pixel spritesheet.</summary>
-public static class CrystalFlashColorFile
+public static partial class CrystalFlashColorFile
 {
     public const int Version = 1;
     public const string FileName = "crystal-flash-colors.json";

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Durable names of <see cref="SamusOverreadDocument.CueValueStepKind"/>.</summary>
-internal static class CueValueStepKindKeys
+internal static partial class CueValueStepKindKeys
 {
     /// <summary>Every member's name.</summary>
     internal static InstalledKeys<SamusOverreadDocument.CueValueStepKind> Installed { get; } = new(

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Every projectile graph an equipped beam combination can produce.</summary>
-internal static class EquippedBeamProjectilePrograms
+internal static partial class EquippedBeamProjectilePrograms
 {
     /// <summary>
     /// Equipping the hyper beam also reaches the charged shot programs of Spazer with Wave, which

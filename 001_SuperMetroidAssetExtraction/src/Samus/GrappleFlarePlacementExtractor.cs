@@ -5,7 +5,7 @@ using SuperMetroid.AssetExtraction.CartridgeTables;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Transcribes both grapple beam-bloom placement tables from the banks the game reads.</summary>
-public static class GrappleFlarePlacementExtractor
+public static partial class GrappleFlarePlacementExtractor
 {
     /// <summary>
     /// Reads both grapple bloom placement tables out of the cartridge and renders them as a

@@ -6,7 +6,7 @@ using SuperMetroid.AssetExtraction.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-internal static class GrappleSheetComposer
+internal static partial class GrappleSheetComposer
 {
     private static readonly IReadOnlyList<GrappleRopeOrientation> RopeOrientations = GrappleReferenceSelections.RopeOrientations;
 

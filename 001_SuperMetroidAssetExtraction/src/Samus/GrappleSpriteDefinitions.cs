@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// <summary>
 /// The grapple beam's endpoint and rope sprite inputs, named in source terms.
 /// </summary>
-public static class GrappleSpriteDefinitions
+public static partial class GrappleSpriteDefinitions
 {
     public const string FileName = "grapple-sprites.json";
     public const int Version = 2;

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Samus
     /// Source-backed Samus grapple sprites: the tile style of the endpoint and of each rope segment picture.
     /// The tile indices stay reviewable intermediate source.
     /// </summary>
-    public sealed record GrappleSpriteDocument : IStateGraphNode
+    public sealed partial record GrappleSpriteDocument : IStateGraphNode
     {
         public required int Version { get; init; }
         public required GrappleSpriteStyle Endpoint { get; init; }
@@ -20,7 +20,7 @@ namespace SuperMetroid.AssetExtraction.Samus
         public required Dictionary<string, GrappleSpriteStyle> Segments { get; init; }
     }
 
-    public sealed record GrappleSpriteStyle : IStateGraphNode
+    public sealed partial record GrappleSpriteStyle : IStateGraphNode
     {
         /// <summary>
         /// Column and row locate the tile on a sheet sixteen tiles wide.

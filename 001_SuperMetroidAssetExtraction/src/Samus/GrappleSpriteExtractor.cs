@@ -9,7 +9,7 @@ using SuperMetroid.Core.Samus.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public static class GrappleSpriteExtractor
+public static partial class GrappleSpriteExtractor
 {
     /// <summary>
     /// A picture's position in RopePattern is its frame, so four pictures at most; duplicate keys

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Samus.Grapple;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public static class GrappleSwingFrameExtractor
+public static partial class GrappleSwingFrameExtractor
 {
     public const string FileName = "grapple-swing-frames.json";
     const int CartridgeAngleCount = 256;

@@ -4,13 +4,13 @@ using System.Text.Json;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public sealed record GrappleSwingFrameDocument
+public sealed partial record GrappleSwingFrameDocument
 {
     public required int Version { get; init; }
     public required int[] Frames { get; init; }
 }
 
-public static class GrappleSwingFrameFile
+public static partial class GrappleSwingFrameFile
 {
     public const int Version = 2;
     /// <summary>

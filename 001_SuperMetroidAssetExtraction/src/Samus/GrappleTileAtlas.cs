@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// Caches each grapple tile set and its overlay onto the standard object pages. The overlay cache
 /// only holds pages built on the last standard page set passed in.
 /// </summary>
-public sealed class GrappleTileAtlas
+public sealed partial class GrappleTileAtlas
 {
     private readonly byte[] tiles;
     private readonly ConcurrentDictionary<SpriteArtworkId, SpriteArtwork> pages = new();

@@ -2,7 +2,7 @@ using SuperMetroid.AssetExtraction.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public static class GrappleTileDefinitions
+public static partial class GrappleTileDefinitions
 {
     public const string FileName = "grapple-tiles.png";
     public const int Width = 128, Height = 8, FirstCharacter = 32;

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public static class GrappleTileExtractor
+public static partial class GrappleTileExtractor
 {
     public static byte[] Extract(ISnesAddressSpace bus)
     {

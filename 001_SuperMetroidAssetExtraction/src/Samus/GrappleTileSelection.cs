@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public static class GrappleTileSelection
+public static partial class GrappleTileSelection
 {
     /// <summary>
     /// Indices are positions in GrappleTileDefinitions.Transfers: 4 to 6 are the segment transfers

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// <summary>
 /// Extracts the HIT burst animations (contact-flash artwork) as one JSON document.
 /// </summary>
-public static class HitBurstSpriteExtractor
+public static partial class HitBurstSpriteExtractor
 {
     /// <summary>
     /// The name of the JSON document whose bytes Extract returns.

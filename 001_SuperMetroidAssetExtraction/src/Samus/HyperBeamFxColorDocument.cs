@@ -6,7 +6,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Decoded Hyper Beam palette-FX colors.</summary>
-public sealed record HyperBeamFxColorDocument : IStateGraphNode
+public sealed partial record HyperBeamFxColorDocument : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_AssetExtraction_Samus_HyperBeamFxColorDocument_0 =
         new StateGraphField("SuperMetroid.AssetExtraction.Samus.HyperBeamFxColorDocument", "Version");

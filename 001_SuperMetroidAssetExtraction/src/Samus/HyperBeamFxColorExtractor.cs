@@ -6,7 +6,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Copies the ROM color payloads only.</summary>
-public static class HyperBeamFxColorExtractor
+public static partial class HyperBeamFxColorExtractor
 {
     /// <summary>
     /// Returns the serialized document. Frames come back in the order that ColorFrames defines.

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Reads and writes committed Hyper Beam FX color animations as JSON.</summary>
-public static class HyperBeamFxColorFile
+public static partial class HyperBeamFxColorFile
 {
     /// <summary>
     /// Names are camel-cased and unknown JSON fields fail deserialization instead of being dropped.

@@ -7,6 +7,6 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// the shared flare head, and <see cref="InstalledGrappleSwingFrames"/> is the swing-arm
 /// tile frames Samus cycles while the beam is out.
 /// </summary>
-public sealed record InstalledGrapplePresentation(
+public sealed partial record InstalledGrapplePresentation(
     ChargeFlarePlacements FlarePlacement,
     InstalledGrappleSwingFrames SwingFrames);

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// The extracted ROM <see cref="Artwork.HyperBeamFxColours"/>: ten recoloured CGRAM frames,
 /// eight colours each.
 /// </summary>
-public sealed class InstalledHyperBeamFxColors {
+public sealed partial class InstalledHyperBeamFxColors {
     private readonly ImmutableArray<ImmutableArray<RgbColor>> frames;
 
     internal InstalledHyperBeamFxColors(RgbColor[][] frames) {

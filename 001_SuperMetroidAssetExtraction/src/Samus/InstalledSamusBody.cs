@@ -22,21 +22,21 @@ public sealed partial class InstalledSamusBody : IStateGraphNode
     /// frame order.</summary>
     private readonly Dictionary<SamusPoseId, SortedDictionary<SamusAnimationFrame, int>> frames;
 
-    [StateOwned]
+    [StateGraph]
     public InstalledSamusBodyArtwork Gameplay { get; }
 
-    [StateOwned]
+    [StateGraph]
     public SamusShownFrames ShownFrames { get; }
 
     /// <summary>Every frame of every recorded pose, in listed pose order, each named by the pose together with
     /// the identifier it is read under.</summary>
-    [StateOwned]
+    [StateGraph]
     public IReadOnlyList<SamusBodyFrame> Frames { get; }
 
-    [StateOwned]
+    [StateGraph]
     public SamusDeathSteps DeathSteps { get; }
 
-    [StateOwned]
+    [StateGraph]
     public SamusArmCannonLayout ArmCannon { get; }
 
     internal InstalledSamusBody(IReadOnlyDictionary<SamusPoseId, int> artOrigins,

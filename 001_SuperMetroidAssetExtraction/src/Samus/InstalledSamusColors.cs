@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// The full-body cycle palettes of an installed ROM, one for each cycle
 /// family, Samus suit and phase.
 /// </summary>
-public sealed class InstalledSamusFullBodyCycleColors
+public sealed partial class InstalledSamusFullBodyCycleColors
     : IStateGraphNode
 {
     internal readonly Dictionary<SamusFullBodyCycleShade, RgbColor[]> palettes;
@@ -73,7 +73,7 @@ public sealed class InstalledSamusFullBodyCycleColors
 /// The charged-beam and pseudo-Screw colors, one six-phase bank per Samus suit,
 /// together with the Hyper Beam colors.
 /// </summary>
-public sealed class InstalledSamusChargeColors : IStateGraphNode
+public sealed partial class InstalledSamusChargeColors : IStateGraphNode
 {
     private readonly Dictionary<SamusSuit, RgbColor[][]> chargedBeam;
     private readonly Dictionary<SamusSuit, RgbColor[][]> pseudoScrew;
@@ -156,7 +156,7 @@ public sealed class InstalledSamusChargeColors : IStateGraphNode
 /// <summary>
 /// The ten frames of one ROM's Samus Hyper Beam colors.
 /// </summary>
-public sealed class InstalledSamusHyperBeamColors : IStateGraphNode
+public sealed partial class InstalledSamusHyperBeamColors : IStateGraphNode
 {
     internal readonly RgbColor[][] frames;
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// <summary>
 /// Groups the installed projectile artwork sets; hit bursts reuse the projectile sprite set type.
 /// </summary>
-public sealed record ProjectileCompositions(
+public sealed partial record ProjectileCompositions(
     InstalledProjectileSprites Sprites,
     ChargeFlareSprites Flares,
     InstalledProjectileTrails Trails,

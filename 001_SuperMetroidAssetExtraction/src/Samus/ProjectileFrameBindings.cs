@@ -9,7 +9,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>The UTF-8 file consumed by the main game.</summary>
-public sealed record ProjectileFrameBindingDocument
+public sealed partial record ProjectileFrameBindingDocument
 {
     public required int Version { get; init; }
     public required Dictionary<string, string> Frames { get; init; }
@@ -19,7 +19,7 @@ public sealed record ProjectileFrameBindingDocument
 /// <summary>
 /// Converts the cartridge sprite layout into stable projectile-frame bindings.
 /// </summary>
-public static class ProjectileFrameBindingExtractor
+public static partial class ProjectileFrameBindingExtractor
 {
     public static byte[] Extract(ISnesAddressSpace bus)
     {
@@ -51,7 +51,7 @@ public static class ProjectileFrameBindingExtractor
 }
 
 /// <summary>Reads and writes the installed projectile binding name table.</summary>
-public static class ProjectileFrameBindingFile
+public static partial class ProjectileFrameBindingFile
 {
     private static readonly System.Text.Json.JsonSerializerOptions Options = new()
     {
@@ -104,7 +104,7 @@ public static class ProjectileFrameBindingFile
 }
 
 /// <summary>Frame names and file constants shared by producer and consuming game.</summary>
-public static class ProjectileFrameBindingFormat
+public static partial class ProjectileFrameBindingFormat
 {
     public const string FileName = "projectile-frame-bindings.json";
     /// <summary>
@@ -121,7 +121,7 @@ public static class ProjectileFrameBindingFormat
 /// <summary>
 /// First character numbers of the projectile object pages.
 /// </summary>
-internal static class ProjectileObjectPageDefinitions
+internal static partial class ProjectileObjectPageDefinitions
 {
     public const int BeamFirstCharacter = 48;
     public const int IceWaveTrailFirstCharacter = 56;

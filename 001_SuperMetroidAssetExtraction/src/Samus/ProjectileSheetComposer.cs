@@ -13,7 +13,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// Composes the projectile sprite sheets: one for each equippable beam
 /// combination and one for the intro flashback shot.
 /// </summary>
-internal static class ProjectileSheetComposer
+internal static partial class ProjectileSheetComposer
 {
     /// <summary>
     /// Fourteen combinations in all. Spazer and Plasma appear together only with exactly one of

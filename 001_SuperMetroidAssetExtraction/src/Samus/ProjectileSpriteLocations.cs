@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// The cartridge addresses of every projectile spritemap: each shot's, explosion's and flare's
 /// record in bank $93, and each hit burst's at its cartridge address.
 /// </summary>
-internal static class ProjectileSpriteLocations
+internal static partial class ProjectileSpriteLocations
 {
     /// <summary>
     /// The selection that is the empty record a timed projectile record may point at.

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// <typeparam name="TAddress">The ROM address representation.</typeparam>
 /// <param name="Compositions">The composition each record yields, in record order.</param>
 /// <param name="RecordAt">The address of the record a place in <paramref name="Compositions"/> reads from.</param>
-[StateGraphed(GenerateValueRecord = false)]
+[StateGraph(GenerateValueRecord = false)]
 internal sealed record ProjectileSpriteRecordGroup<TAddress>(
     IReadOnlyList<ProjectileSpriteId> Compositions,
     Func<int, TAddress> RecordAt)

@@ -6,8 +6,8 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>The appearance of a projectile's trail tile.</summary>
-[StateGraphed]
-public sealed record ProjectileTrailAppearance
+[StateGraph]
+public sealed partial record ProjectileTrailAppearance
 {
     /// <summary>The column of the trail tile in its tile sheet.</summary>
     public required int TileColumn { get; init; }

@@ -4,7 +4,7 @@ using SuperMetroid.AssetExtraction.CartridgeTables;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public static class ProjectileTrailAtlasExtractor
+public static partial class ProjectileTrailAtlasExtractor
 {
 	public static byte[] Extract(ISnesAddressSpace bus)
 	{

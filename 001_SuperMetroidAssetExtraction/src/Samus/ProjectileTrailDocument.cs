@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public sealed record ProjectileTrailDocument
+public sealed partial record ProjectileTrailDocument
 {
 	public required int Version { get; init; }
 

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public static class ProjectileTrailExtractor
+public static partial class ProjectileTrailExtractor
 {
 	public static byte[] Extract(ISnesAddressSpace bus)
 	{

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-internal static class ProjectileTrailSourceDefinitions
+internal static partial class ProjectileTrailSourceDefinitions
 {
 	/// <summary>
 	/// Bank-relative start of each trail program. Address adds beat sizes from here, and the

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-internal static class ProjectileTrailSources
+internal static partial class ProjectileTrailSources
 {
 	private static readonly IReadOnlyList<ProjectileTrailSegment> TrailSegmentOrder =
 	[

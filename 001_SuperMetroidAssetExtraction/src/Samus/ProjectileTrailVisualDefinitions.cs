@@ -2,7 +2,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public static class ProjectileTrailVisualDefinitions
+public static partial class ProjectileTrailVisualDefinitions
 {
 	public const string FileName = "projectile-trails.json";
 	public const int Version = 2;

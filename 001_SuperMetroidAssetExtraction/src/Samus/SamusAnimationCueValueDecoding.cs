@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// speed, and equipment transitions are decoded from the bytes each
 /// instruction reads, and a wall jump or repeat names the frames it goes to.
 /// </summary>
-internal static class SamusAnimationCueValueDecoding
+internal static partial class SamusAnimationCueValueDecoding
 {
     /// <summary>
     /// Ticks is set only for delays, Frames only for wall jumps and repeats, and Items and Poses

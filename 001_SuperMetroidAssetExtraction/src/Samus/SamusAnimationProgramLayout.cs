@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// layout fills the set of animations without a collision. It does not read a single
 /// delay: those are the ones <see cref="SamusAnimationDelays"/> reads.
 /// </summary>
-internal static class SamusAnimationProgramLayout
+internal static partial class SamusAnimationProgramLayout
 {
 	/// <summary>The animation behind one start address, with that start address.</summary>
 	/// <param name="Program">The animation whose program starts there.</param>

@@ -23,7 +23,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 ///              ❌  SamusProjectileDirection                           Path: "Samus_State_Root"."SamusArmCannonArtworkDocument"."SamusArmCannonArtworkDocument:CoverOrientations"."Keys"."0"<br/>
 ///              ✅  SamusArmCannonCoverOrientation                     Path: "Samus_State_Root"."SamusArmCannonArtworkDocument"."SamusArmCannonArtworkDocument:CoverOrientations"."Values"."0"
 /// </remarks>
-public sealed record SamusArmCannonArtworkDocument
+public sealed partial record SamusArmCannonArtworkDocument
     : IStateGraphNode
 {
     public required int Version { get; init; }

@@ -15,7 +15,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// Exports the arm-cannon artwork from the cartridge into the import-data directory and loads it
 /// back for import and for serving cover tiles.
 /// </summary>
-public static class SamusArmCannonArtworkFiles
+public static partial class SamusArmCannonArtworkFiles
 {
     public static void Extract(ISnesAddressSpace bus, string importData)
     {

@@ -4,7 +4,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// File names are shared by extraction and loading, and Version is stamped into the artwork
 /// document.
 /// </summary>
-public static class SamusArmCannonArtworkFormat
+public static partial class SamusArmCannonArtworkFormat
 {
     public const int Version = 10;
     public const string JsonFileName = "samus-arm-cannon.json";

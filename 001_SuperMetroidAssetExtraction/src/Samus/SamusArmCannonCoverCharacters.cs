@@ -13,8 +13,8 @@ namespace SuperMetroid.AssetExtraction.Samus;
 // The arm cannon's cover tile pictures, split from the extracted atlas page,
 // served as sprite artwork per direction and cover frame.
 [StateGraph("SuperMetroid.AssetExtraction.Samus.SamusArmCannonCoverCharacters")]
-[StateGraphReachable(typeof(SpriteArtworkVariant))]
-public sealed class SamusArmCannonCoverCharacters : IStateGraphNode
+[StateGraph(typeof(SpriteArtworkVariant))]
+public sealed partial class SamusArmCannonCoverCharacters : IStateGraphNode
 {
     // The cover tiles' characters, each keyed by its cover tile.
     private readonly FrozenDictionary<SamusArmCannonCoverTile, ReadOnlyMemory<byte>> tiles;

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Samus.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-internal static class SamusArmCannonCoverFrameCodec 
+internal static partial class SamusArmCannonCoverFrameCodec 
 {
     internal const int ClosedFrame = 0;
 

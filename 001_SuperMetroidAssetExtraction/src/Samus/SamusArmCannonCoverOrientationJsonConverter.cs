@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-internal sealed class SamusArmCannonCoverOrientationJsonConverter
+internal sealed partial class SamusArmCannonCoverOrientationJsonConverter
     : InstalledKeyJsonConverter<SamusArmCannonCoverOrientation> 
 {
     /// <summary>

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-internal static class SamusArmCannonCoverOrientationKeys 
+internal static partial class SamusArmCannonCoverOrientationKeys 
 {
     /// <summary>
     /// Literal strings, so renaming an enum member keeps saved text unchanged; editing one here

@@ -115,7 +115,7 @@ public sealed partial class SamusArmCannonDescriptors : IStateGraphNode {
 	private readonly partial record struct DescriptorReading(int Descriptor, SamusPoseAnimation Animation) : IStateGraphNode;
 }
 /// <summary>Decodes the arm-cannon draw-order byte by its low nibble.</summary>
-internal static class SamusArmCannonDrawOrderCodec {
+internal static partial class SamusArmCannonDrawOrderCodec {
 	/// <summary>
 	/// Only the low nibble matters. Any value other than 0 or 2 draws in front of Samus.
 	/// </summary>

@@ -14,7 +14,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public sealed class SamusArmCannonLayout : IStateGraphNode
+public sealed partial class SamusArmCannonLayout : IStateGraphNode
 {
 	/// <summary>
 	/// Unknown JSON members are rejected rather than silently dropped.

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public sealed record SamusArmCannonLayoutDocument : IStateGraphNode
+public sealed partial record SamusArmCannonLayoutDocument : IStateGraphNode
 {
 	/// <summary>
 	/// Read accepts only 10, and Write always emits 10.

@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Samus.Artwork;
 namespace SuperMetroid.AssetExtraction.Samus;
 /// <summary>Atmosphere and bubble frames.</summary>
-internal static class SamusAtmosphereSheetComposer
+internal static partial class SamusAtmosphereSheetComposer
 {
     /// <summary>All atmosphere and bubble frame names in export order.</summary>
     internal static IEnumerable<string> Frames => SamusAtmosphereSheetDefinitions.FootstepSplash.Concat(SamusAtmosphereSheetDefinitions.LavaAndDust).Concat(SamusAtmosphereSheetDefinitions.DivingSplash).Concat(SamusAtmosphereSheetDefinitions.Bubbles).Select(SamusAtmosphereSheetDefinitions.FrameName);

@@ -1,5 +1,5 @@
 namespace SuperMetroid.AssetExtraction.Samus;
-internal static class SamusAtmosphericArtworkDefinitions
+internal static partial class SamusAtmosphericArtworkDefinitions
 {
     internal const int DirectAtmosphericFrameCount = 4;
 }

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Samus.Colours;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-internal static class SamusBeamColours
+internal static partial class SamusBeamColours
 {
     private static readonly RgbColor SpacetimeColour = RgbColor.Black;
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-internal static class SamusBeamCombinationTableOrder
+internal static partial class SamusBeamCombinationTableOrder
 {
     /// <summary>
     /// A combination's position here is its table index, so entries must not be reordered.

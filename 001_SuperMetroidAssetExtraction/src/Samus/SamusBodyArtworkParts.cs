@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// Aggregates all decoded player-character artwork into one node of the state graph. It is written,
 /// restored and visited as six named fields.
 /// </summary>
-public sealed record SamusBodyArtworkParts : IStateGraphNode
+public sealed partial record SamusBodyArtworkParts : IStateGraphNode
 {
     public required IReadOnlyDictionary<SamusPoseId, int>                                          ArtOrigins  { get; init; }
     public required IReadOnlyDictionary<SamusPoseId, IReadOnlyDictionary<int, SamusBodyDecodedFrame>> Frames  { get; init; }

@@ -13,7 +13,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// VRAM-native body artwork after ROM palette pointers and tileset windows are resolved.
 /// Downstream renderers write these complete planar characters directly.
 /// </summary>
-public sealed class SamusBodyCharacterArtwork
+public sealed partial class SamusBodyCharacterArtwork
 {
     public const int TilesPerDefinition = 16;
     public const int BytesPerDefinitionSlot = 0x0200;
@@ -129,7 +129,7 @@ public sealed class SamusBodyCharacterArtwork
     ) : SpriteArtworkVariant;
 }
 
-internal static class SamusBodyColouringDefinitions
+internal static partial class SamusBodyColouringDefinitions
 {
     /// <summary>
     /// Documented body plan shades for the two shine-spark frames that omit BODYCOLs.

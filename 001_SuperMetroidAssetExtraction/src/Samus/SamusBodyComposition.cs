@@ -6,13 +6,13 @@ using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Samus.Poses;
 using SuperMetroid.Core.Spatial;
 
-[GraphNode("SuperMetroid.AssetExtraction.Samus.SamusBodyComposition")]
-internal readonly record struct SamusBodyComposition(
+[StateGraph("SuperMetroid.AssetExtraction.Samus.SamusBodyComposition")]
+internal readonly partial record struct SamusBodyComposition(
     SamusBodyHalfFrame Top,
     SamusBodyHalfFrame? Bottom,
     Offset16<ScreenPixels>? ChestCover);
 
-internal static class SamusBodyCompositions
+internal static partial class SamusBodyCompositions
 {
     internal static SamusBodyComposition Of(
         SamusPoseId pose,

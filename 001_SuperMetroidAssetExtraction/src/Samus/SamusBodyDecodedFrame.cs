@@ -4,7 +4,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// OriginRise is the vertical origin offset; a null composition means that half has no sprite
 /// layout.
 /// </summary>
-public sealed record SamusBodyDecodedFrame(
+public sealed partial record SamusBodyDecodedFrame(
     SamusBodyFramePictures Pictures,
     int OriginRise,
     SamusSpritemapId? TopComposition,

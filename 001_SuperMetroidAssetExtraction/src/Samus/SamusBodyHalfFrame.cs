@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// <summary>
 /// Names one half of one pose's animation frame; value equality lets it serve as a dictionary key.
 /// </summary>
-public readonly record struct SamusBodyHalfFrame(
+public readonly partial record struct SamusBodyHalfFrame(
     SamusPoseId Pose,
     SamusBodyHalf Half,
     int AnimationFrame);

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// <summary>
 /// ROM placement facts read from original SMILE code.
 /// </summary>
-public static class SamusBodyPlacementDecoding {
+public static partial class SamusBodyPlacementDecoding {
 	/// <summary>
 	/// Maps <c>LayeringPose_B1DC</c> and <c>_B209</c> and <c>_B1DE</c> into pose-keyed placement facts.
 	/// </summary>

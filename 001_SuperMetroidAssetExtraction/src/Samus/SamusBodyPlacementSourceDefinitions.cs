@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// <summary>
 /// Named source structures for vanilla Samus body placement decoding.
 /// </summary>
-internal static class SamusBodyPlacementSourceDefinitions {
+internal static partial class SamusBodyPlacementSourceDefinitions {
 	/// <summary>One landing row covers right and left landing for four movement contexts.</summary>
 	internal const int LandingByteCount = 16;
 

@@ -18,7 +18,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// is correct.
 /// </para>
 /// </summary>
-public sealed record SamusBodyPosePlacement(
+public sealed partial record SamusBodyPosePlacement(
     int ArtOrigin,
     [property: JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
     int[]? FrameRises = null)

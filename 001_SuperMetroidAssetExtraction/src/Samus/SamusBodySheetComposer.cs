@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// Composes Samus's body into her spritemaps' sheets: each shown body frame's picture from her top-half and bottom-half spritemap
 /// frames, the colourings her poses are drawn in, and the frames that show nothing.
 /// </summary>
-internal static class SamusBodySheetComposer
+internal static partial class SamusBodySheetComposer
 {
     private static readonly SpritePart ChestCoverAppearance =
         SpritePart.Single(0x21, 4, ActorDepth.Lower, PictureFlip.None);

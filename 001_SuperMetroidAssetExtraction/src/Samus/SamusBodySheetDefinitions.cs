@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// <summary>
 /// Fixed counts used when laying out the body art sheet.
 /// </summary>
-internal static class SamusBodySheetDefinitions
+internal static partial class SamusBodySheetDefinitions
 {
     internal const int BodyCharacterCount = 32;
     internal const int TopHalfColumns = 8;

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Samus.Poses;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Attached Samus body artwork prepared as installed gameplay values, atmospheric overlays, and art-sheet sources.</summary>
-public sealed class SamusBodySources : IStateGraphNode
+public sealed partial class SamusBodySources : IStateGraphNode
 {
     private readonly Dictionary<SamusPoseId, int> artOrigins;
     private readonly Dictionary<SamusPoseId, IReadOnlyDictionary<int, SamusBodyDecodedFrame>> frames;

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Samus.Poses;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Decodes Samus's verified body, frame, spritemap and placement tables.</summary>
-internal static class SamusBodyTableDecoding{
+internal static partial class SamusBodyTableDecoding{
   /// <summary>Continuous supported pose table; not every index is currently labelled.</summary>
   internal const int PoseCount=253;
   private const int FrameCount=1143;

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>ROM bytes shared by one Samus generation's body sprite VRAM.</summary>
-public sealed class SamusBodyTileTransfer:IStateGraphNode{
+public sealed partial class SamusBodyTileTransfer:IStateGraphNode{
   /// <summary>
   /// Exposed only read-only through Planar.
   /// </summary>

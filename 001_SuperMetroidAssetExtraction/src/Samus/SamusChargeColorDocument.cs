@@ -5,7 +5,7 @@ using SuperMetroid.AssetExtraction.Artwork;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Raw disposable charge-colour rows and gel tables from ROM.</summary>
-public sealed record SamusChargeColorDocument{
+public sealed partial record SamusChargeColorDocument{
   /// <summary>Disposable build format.</summary>
   public required int Version{get;init;}
   /// <summary>Raw charging frames grouped by held weapon and Samus generation.</summary>

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// <summary>
 /// Reads the charged-beam, pseudo-Screw, and Hyper charge colors from the cartridge.
 /// </summary>
-public static class SamusChargeColorExtractor
+public static partial class SamusChargeColorExtractor
 {
     public static byte[] Extract(ISnesAddressSpace bus)
     {

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public static class SamusChargeColorFile
+public static partial class SamusChargeColorFile
 {
     public static InstalledSamusChargeColors Read(Stream json)
     {

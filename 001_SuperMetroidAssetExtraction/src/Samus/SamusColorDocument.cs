@@ -10,7 +10,7 @@ using SuperMetroid.Core.Samus.Colours;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// One palette per suit, roster order.
-[GeneratedStateGraph]
+[StateGraph]
 public sealed partial record SamusSuitColorDocument
 {
     public required int Version { get; init; }
@@ -20,7 +20,7 @@ public sealed partial record SamusSuitColorDocument
 }
 
 /// The sixteen colours of each suit palette, read from the cartridge.
-[GeneratedStateGraph]
+[StateGraph]
 public static partial class SamusSuitColorExtractor
 {
     public static byte[] Extract(ISnesAddressSpace bus)
@@ -55,7 +55,7 @@ public static partial class SamusSuitColorExtractor
 }
 
 /// The suit roster in order, and per-suit entries keyed by installed-suit key.
-[GeneratedStateGraph]
+[StateGraph]
 public static partial class SamusSuitListLayout
 {
     /// <summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// <summary>
 /// Converts between signed static-count table words and constructor values.
 /// </summary>
-public static class SamusCountWords
+public static partial class SamusCountWords
 {
     /// <summary>
     /// Words 0..65535 are read as signed 16-bit, so 0xFFFF gives -1 and 0x8000 gives -32768.

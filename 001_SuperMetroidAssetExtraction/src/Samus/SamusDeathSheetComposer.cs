@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// into one sprite sheet: every explosion frame in both facings,
 /// with one palette row given the explosion hues.
 /// </summary>
-internal static class SamusDeathSheetComposer
+internal static partial class SamusDeathSheetComposer
 {
     // The explosion frame names, for each facing.
     internal static IEnumerable<string> Frames =>

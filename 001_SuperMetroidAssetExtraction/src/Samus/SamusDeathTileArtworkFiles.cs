@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 
 // Writes the explosion tile bank as an indexed PNG
 // and reads it back for import.
-public static class SamusDeathTileArtworkFiles
+public static partial class SamusDeathTileArtworkFiles
 {
     public static void Extract(ISnesAddressSpace bus, string importData)
     {
@@ -42,7 +42,7 @@ public static class SamusDeathTileArtworkFiles
     }
 }
 
-public sealed class SamusDeathTileAtlas
+public sealed partial class SamusDeathTileAtlas
 {
     private SpriteArtwork? explosion;
 

@@ -9,7 +9,7 @@ using System.Linq;
 /// <summary>
 /// Converts item records between the typed progression model and the equipment words ROM code reads back.
 /// </summary>
-public static class SamusEquipmentWordCodec
+public static partial class SamusEquipmentWordCodec
 {
     private const ushort UnusedItemBit = 0x0010;
 

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Stores all full-body cycling color tables.</summary>
-public sealed record SamusFullBodyCycleColorDocument : IStateGraphNode
+public sealed partial record SamusFullBodyCycleColorDocument : IStateGraphNode
 {
     /// <summary>Gets the schema version.</summary>
     public required int Version { get; init; }

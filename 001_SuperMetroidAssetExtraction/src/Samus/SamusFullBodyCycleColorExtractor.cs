@@ -8,7 +8,7 @@ using SuperMetroid.Core.Samus.Artwork;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Extracts all full-body cycling palettes for every native suit.</summary>
-public static class SamusFullBodyCycleColorExtractor
+public static partial class SamusFullBodyCycleColorExtractor
 {
     /// <summary>Extracts and serializes all twelve source palette sets.</summary>
     public static byte[] Extract(ISnesAddressSpace bus)

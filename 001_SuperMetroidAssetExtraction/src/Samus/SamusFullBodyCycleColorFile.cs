@@ -8,7 +8,7 @@ using CoreSamus = SuperMetroid.Core.Samus;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Represents the managed all-suit full-body cycling color JSON file.</summary>
-public static class SamusFullBodyCycleColorFile
+public static partial class SamusFullBodyCycleColorFile
 {
     /// <summary>Reads complete suit- and family-addressed cycle tables.</summary>
     public static InstalledSamusFullBodyCycleColors Read(Stream json)

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Describes an installed all-suit full-body cycling palette package.</summary>
-public static class SamusFullBodyCycleColorFormat
+public static partial class SamusFullBodyCycleColorFormat
 {
     /// <summary>Gets the installed managed color file name.</summary>
     public const string FileName = "samus-full-body-cycle-colors.json";

@@ -11,13 +11,13 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public sealed record SamusHurtColorDocument {
+public sealed partial record SamusHurtColorDocument {
     public required int Version { get; init; }
     public required PaletteRgb5[] Hurt { get; init; }
     public required PaletteRgb5[] Intro { get; init; }
 }
 
-public static class SamusHurtColorExtractor {
+public static partial class SamusHurtColorExtractor {
     public static byte[] Extract(ISnesAddressSpace bus) {
         NotNull(bus, nameof(bus));
         // Must equal SamusHurtColorFile.Version, or Read rejects the files written here.
@@ -42,7 +42,7 @@ public static class SamusHurtColorExtractor {
     }
 }
 
-public static class SamusHurtColorFile {
+public static partial class SamusHurtColorFile {
     public const int Version = 1;
     public const string FileName = "samus-hurt-colors.json";
 

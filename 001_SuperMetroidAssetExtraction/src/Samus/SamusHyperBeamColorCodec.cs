@@ -10,12 +10,12 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-public sealed record SamusHyperBeamColorDocument {
+public sealed partial record SamusHyperBeamColorDocument {
     public required int Version { get; init; }
     public required PaletteRgb5[][] Frames { get; init; }
 }
 
-public static class SamusHyperBeamColorExtractor {
+public static partial class SamusHyperBeamColorExtractor {
     public static byte[] Extract(ISnesAddressSpace bus) {
         NotNull(bus, nameof(bus));
         // Frames run backwards in memory: frame 0 is at HyperBeamPalettes and frame 9 is 288 bytes
@@ -39,7 +39,7 @@ public static class SamusHyperBeamColorExtractor {
     }
 }
 
-public static class SamusHyperBeamColorFile {
+public static partial class SamusHyperBeamColorFile {
     public static InstalledSamusHyperBeamColors Read(Stream json) {
         NotNull(json, nameof(json));
         var document = JsonAssetDocument.Read<SamusHyperBeamColorDocument>(

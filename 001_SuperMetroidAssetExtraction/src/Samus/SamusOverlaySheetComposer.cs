@@ -7,7 +7,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Overlay pieces and their placements, arranged by aim direction and cover opening order.</summary>
-internal static class SamusOverlaySheetComposer
+internal static partial class SamusOverlaySheetComposer
 {
     /// <summary>The overlay frame names, one per aim direction and cover frame.</summary>
     internal static IEnumerable<string> Frames =>

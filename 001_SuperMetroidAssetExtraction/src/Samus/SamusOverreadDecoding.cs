@@ -16,7 +16,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-internal static class SamusOverreadDecoding
+internal static partial class SamusOverreadDecoding
 {
     internal static readonly SamusPoseId[] DrainedCrashPoses = { SamusPoseId.JumpingOrSpinning, SamusPoseId.CrystalFlashing };
 

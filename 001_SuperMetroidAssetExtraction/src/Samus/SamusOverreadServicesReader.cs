@@ -25,7 +25,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// Every list must be present with the counts the render built; a name the reader does not know, a
 /// duplicate, or a value out of range rejects the file with an <see cref="InvalidDataException"/>.
 /// </remarks>
-internal static class SamusOverreadServicesReader
+internal static partial class SamusOverreadServicesReader
 {
     private const int SupportedVersion = 29;
 

@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Samus;
 
-internal static class SamusOverreadSourceDefinitions
+internal static partial class SamusOverreadSourceDefinitions
 {
     /// <summary>
     /// Equals 0x800000.

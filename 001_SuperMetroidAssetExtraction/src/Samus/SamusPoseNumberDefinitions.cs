@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// members are meant to be read together: ByNumber is tried first, and
 /// AnimationsOfRecordsWithoutPose answers for the records whose slot there is null.
 /// </summary>
-internal static class SamusPoseNumberDefinitions
+internal static partial class SamusPoseNumberDefinitions
 {
     internal static readonly SamusPoseId?[] ByNumber =
     [

@@ -6,7 +6,7 @@ using SuperMetroid.Utilities.CIL;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>The pose table by which animation records are numbered.</summary>
-internal static class SamusPoseNumbers
+internal static partial class SamusPoseNumbers
 {
 	/// <summary>
 	/// This inverts ByNumber, keying each pose to the number that names it. ToFrozenDictionary

@@ -6,7 +6,7 @@ using SuperMetroid.Utilities.CIL;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Names projectile directions by the aim index, and flare aims by the row of the flare table they are placed at.</summary>
-internal static class SamusProjectileDirectionCodec
+internal static partial class SamusProjectileDirectionCodec
 {
 	/// <summary>How many directions the aim index names.</summary>
 	internal const Int32 Count = 10;

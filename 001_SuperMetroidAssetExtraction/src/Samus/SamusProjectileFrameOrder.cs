@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// show in that order. Both lists are built once, on first use of the class. An exception thrown
 /// while building them reaches callers as a TypeInitializationException.
 /// </summary>
-internal static class SamusProjectileFrameOrder
+internal static partial class SamusProjectileFrameOrder
 {
     /// <summary>
     /// This order fixes the order of Frames. Moving an entry moves its frames too, unless an

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
-internal static class SamusSheetSources
+internal static partial class SamusSheetSources
 {
     /// <summary>
     /// Throws KeyNotFoundException for any sheet that Bind never registered.

@@ -19,7 +19,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// A palette group is sixteen colours, and every placement addresses its colours as <c>palette × 16 + index</c>, with
 /// index 0 the transparent sentinel — so a group's first ink is its number × 16.
 /// </remarks>
-internal static class SamusSheetInks
+internal static partial class SamusSheetInks
 {
     /// <summary>Every palette group's shape on the sheet: sixteen colours wide, one group's depth per row.</summary>
     internal const int GroupColours = 16;
@@ -63,7 +63,7 @@ internal static class SamusSheetInks
 /// <param name="ShownFrames">
 /// The body tile table's shown set, as <see cref="SamusBodyArtworkFiles.Load"/> derives it.
 /// </param>
-internal sealed record SamusSheetInputs(
+internal sealed partial record SamusSheetInputs(
     ImportProjectileArtwork Projectiles,
     SpriteArtwork StandardObjects,
     GameplayBasePalette Palettes,

@@ -28,7 +28,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// </list>
 /// <see cref="Installed"/> maps every shown frame onto the nearest picture at or before it.
 /// </remarks>
-internal sealed class SamusShownFrameAnalysis
+internal sealed partial class SamusShownFrameAnalysis
 {
     /// <summary>
     /// Every <see cref="SamusMovementType"/>, each once, in numeric order.

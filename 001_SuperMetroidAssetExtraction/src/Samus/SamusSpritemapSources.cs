@@ -9,7 +9,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Caches Samus's installed spritemap compositions.</summary>
-public sealed class SamusSpritemapSources : IStateGraphNode {
+public sealed partial class SamusSpritemapSources : IStateGraphNode {
   private const int MaxParts = 128;
 
   internal readonly Dictionary<SamusSpritemapId, SamusSpritemapDefinition> definitions;

@@ -140,7 +140,7 @@ internal static void __StateRegister(IStateGraphRegistry __registry)
 ///              ✅  int                        Path: "Samus_State_Root"."SamusAnimationUnnamedRunDefinitions"."1"."SamusAnimationUnnamedRun:Delays"<br/>
 ///              ✅  SamusAnimationCue          Path: "Samus_State_Root"."SamusAnimationUnnamedRunDefinitions"."1"."SamusAnimationUnnamedRun:End"
 /// </remarks>
-internal static class SamusAnimationUnnamedRunDefinitions
+internal static partial class SamusAnimationUnnamedRunDefinitions
 {
     //-------
     internal static IReadOnlyList<SamusAnimationUnnamedRun> All { get; } = [

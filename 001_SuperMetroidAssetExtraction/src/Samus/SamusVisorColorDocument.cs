@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 
 /// Two 3-colour halves of the visor colours -- widening, then cycle -- in the order
 /// the reader reads them back.
-[GeneratedStateGraph]
+[StateGraph]
 public sealed partial record SamusVisorColorDocument
 {
     public required int Version { get; init; }
@@ -37,7 +37,7 @@ public sealed partial record SamusVisorColorDocument
 }
 
 /// Six visor colours read from the cartridge, split into widening and cycle halves.
-[GeneratedStateGraph]
+[StateGraph]
 public static partial class SamusVisorColorExtractor
 {
     public static byte[] Extract(ISnesAddressSpace bus)

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.AssetExtraction.Samus;
 
 /// <summary>Reads and writes the derived-assets Samus visor color document.</summary>
-public static class SamusVisorColorFile
+public static partial class SamusVisorColorFile
 {
     /// <summary>The supported Samus visor color document version.</summary>
     public const int Version = 1;

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// <param name="Type">The decoded collision type selected by the live room variant.</param>
 /// <param name="Definition">The raw X-ray reveal definition.</param>
 /// <param name="Copy">The copy shape used for the reveal.</param>
-public readonly record struct XrayRevealGroupKey(
+public readonly partial record struct XrayRevealGroupKey(
     RoomCollisionType Type,
     XrayRevealDefinition Definition,
     XrayRevealCopyShape Copy);

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Video;
 /// <summary>
 /// SNES 32x32 tilemap screen geometry.
 /// </summary>
-public static class TilemapScreenGeometry
+public static partial class TilemapScreenGeometry
 {
     /// <summary>One SNES screen is 32 tiles wide.</summary>
     public const int WidthInTiles = 0x20;
@@ -17,7 +17,7 @@ public static class TilemapScreenGeometry
 /// <summary>
 /// The colour count of a whole screen's palette.
 /// </summary>
-public static class ScreenColourImage
+public static partial class ScreenColourImage
 {
     /// <summary>Colours in SNES CGRAM.</summary>
     public const int ColorCount = 0x100;
@@ -28,7 +28,7 @@ public static class ScreenColourImage
 /// It contains no per-area information and no metadata: only the byte values
 /// loaded into each VRAM address.
 /// </summary>
-public sealed class SnesVram
+public sealed partial class SnesVram
 {
     /// <summary>VRAM size in 16-bit words.</summary>
     public const int WordCount = 0x8000;

@@ -1,4 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
+using JetBrains.Annotations;
 
 using SuperMetroid.Core;
 
@@ -6,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Video;
 
 /// <summary>Background character set that artwork is placed in.</summary>
 [PublicAPI]
-[GenerateStateGraph( NodesOnly = true )]
+[StateGraph( NodesOnly = true )]
 public enum BgCharacterSet
 {
 	Tiles, Layer3
@@ -14,7 +15,7 @@ public enum BgCharacterSet
 
 /// <summary>Range of background characters that holds one artwork.</summary>
 [PublicAPI]
-[GenerateStateGraph( NodesOnly = true )]
+[StateGraph( NodesOnly = true )]
 public sealed partial record BgCharacterPlacement
 {
 	public BgCharacterPlacement( BgArtworkIdentity Identity, BgCharacterSet Set, int FirstCharacter,
@@ -65,10 +66,10 @@ public sealed partial record BgCharacterPlacement
 
 /// <summary>Artwork shown by one character, with the word offset into that artwork.</summary>
 [PublicAPI]
-[GenerateStateGraph( NodesOnly = true )]
+[StateGraph( NodesOnly = true )]
 public readonly partial record struct BgArtworkShown( BgArtworkIdentity Artwork, int WordOffset );
 
-public static class BgCharacterSets
+public static partial class BgCharacterSets
 {
 	/// <summary>
 	/// Gives the bytes per character; an enum value not listed here throws.

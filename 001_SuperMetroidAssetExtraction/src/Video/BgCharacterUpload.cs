@@ -6,7 +6,7 @@ using System;
 /// One DMA that filled part of a tile area with background art, together with the
 /// characters it filled.
 /// </summary>
-internal sealed record BgCharacterUpload(
+internal sealed partial record BgCharacterUpload(
     BgArtworkIdentity Identity,
     BgCharacterSet Set,
     int FirstCharacter,

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Assets;
 /// <summary>
 /// The room area's character numbers and the word the game uploads them at.
 /// </summary>
-internal static class BgCharacterWords
+internal static partial class BgCharacterWords
 {
     /// <summary>Whether a VRAM word holds room-area graphics.</summary>
     internal static bool AmongTiles(int firstWord) =>

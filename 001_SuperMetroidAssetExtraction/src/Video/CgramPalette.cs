@@ -8,7 +8,7 @@ using SuperMetroid.Core.Assets;
 /// the frame keeps writing separately. Reading and writing identify colours by index within
 /// the range rather than by anonymous subranges at each use.
 /// </summary>
-public readonly struct CgramPalette
+public readonly partial struct CgramPalette
 {
     /// <summary>
     /// Copies of this struct share one CGRAM, so a Write through any copy is seen by all of them.

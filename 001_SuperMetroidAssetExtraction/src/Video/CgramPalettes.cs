@@ -7,7 +7,7 @@ using SuperMetroid.Core.Assets;
 /// An extraction frame's colour memory: the 256-colour CGRAM the PPU reads the image's
 /// colours from. All backgrounds in one extraction share it.
 /// </summary>
-public readonly struct CgramPalettes
+public readonly partial struct CgramPalettes
 {
     /// <summary>
     /// All colour reads and writes go through this shared store; the struct holds no colours

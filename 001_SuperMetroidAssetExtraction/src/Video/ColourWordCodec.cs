@@ -8,7 +8,7 @@ using SuperMetroid.Core.Compatibility;
 /// The two bytes one CGRAM slot takes, named as the bits the hardware reads, so the reading
 /// of its top bit is visible rather than a run of shifts that happen to drop it.
 /// </summary>
-internal static class ColourWordCodec
+internal static partial class ColourWordCodec
 {
     /// <summary>The bytes a colour word occupies.</summary>
     internal const int ByteCount = 2;

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Assets;
 /// Reads the sixteen-by-sixteen colour image of the live screen's colours: sixteen
 /// palettes of sixteen colours, in CGRAM order.
 /// </summary>
-public static class GameplayColourImage
+public static partial class GameplayColourImage
 {
     /// <summary>
     /// The gameplay screen's colours, read back out of its colour image: the sprite sets',

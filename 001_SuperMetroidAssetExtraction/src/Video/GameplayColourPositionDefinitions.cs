@@ -4,7 +4,7 @@ namespace SuperMetroid.AssetExtraction.Video;
 /// Names the positions at which gameplay's starting colours are read back out of its
 /// colour image.
 /// </summary>
-internal static class GameplayColourPositionDefinitions
+internal static partial class GameplayColourPositionDefinitions
 {
     internal const int RoomBackdrop = 0;
 

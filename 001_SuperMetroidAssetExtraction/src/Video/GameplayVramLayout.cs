@@ -6,7 +6,7 @@ using SuperMetroid.Core.Assets;
 /// The VRAM bases the nametable words in this extraction's captures name positions against
 /// — Super Metroid's own VRAM layout.
 /// </summary>
-internal static class GameplayVramLayout
+internal static partial class GameplayVramLayout
 {
     /// <summary>
     /// The word where background 1's tilemaps begin, in word addresses.

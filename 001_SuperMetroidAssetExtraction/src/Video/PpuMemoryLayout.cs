@@ -23,7 +23,7 @@ public enum PpuLayoutRegion
 /// Addresses are unit indices. VRAM is measured in 16-bit words, CGRAM in
 /// colours, and OAM in objects.
 /// </remarks>
-public sealed record PpuLayoutCell(
+public sealed partial record PpuLayoutCell(
     string Name,
     PpuLayoutRegion Region,
     int Offset,
@@ -82,7 +82,7 @@ public sealed record PpuLayoutCell(
 /// <summary>
 /// Named cells of the SNES PPU memory map.
 /// </summary>
-public static class PpuMemoryLayout
+public static partial class PpuMemoryLayout
 {
     /// <summary>CGRAM colours in each background palette row.</summary>
     public const int ColorsPerRow = 16;
@@ -109,7 +109,7 @@ public static class PpuMemoryLayout
 }
 
 /// <summary>VRAM cells that every area's room graphics share.</summary>
-internal static class RoomGraphicsLayout
+internal static partial class RoomGraphicsLayout
 {
     /// <summary>Every extracted area's 8x8 4bpp background-character area.</summary>
     public static readonly PpuLayoutCell AreaCharacters = new(

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Video;
 /// Colour palette RAM: all 256 colours a screen may use, one RgbColor
 /// per colour index.
 /// </summary>
-public sealed class SnesCgram : IPaletteColors
+public sealed partial class SnesCgram : IPaletteColors
 {
     /// <summary>CGRAM entries: each colour index 0..255.</summary>
     public const int ColorCount = ScreenColourImage.ColorCount;

@@ -2,7 +2,7 @@ using SuperMetroid.AssetExtraction.Cartridge;
 
 namespace SuperMetroid.AssetExtraction.Video;
 
-internal static class SnesVramPortWrites
+internal static partial class SnesVramPortWrites
 {
     /// <summary>
     /// Stores a tile-data write through the one-byte VMADD/VMDATA port.

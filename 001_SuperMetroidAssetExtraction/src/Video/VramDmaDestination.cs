@@ -4,7 +4,7 @@ namespace SuperMetroid.AssetExtraction.Video;
 
 /// <summary>The SNES VRAM word address carried by a DMA request, before the
 /// VMAIN translation that produces the address used for tile fetching.</summary>
-public readonly record struct VramDmaDestination : IStateGraphNode
+public readonly partial record struct VramDmaDestination : IStateGraphNode
 {
     // Matches the ROM's VMADD payload directly: bit 15 selects the column-remap
     // increment (+32 words) and bits 0-14 hold the base word address.

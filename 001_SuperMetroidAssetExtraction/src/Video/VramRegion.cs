@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Video;
 
 /// <summary>A checked request to load bytes into a disjoint VRAM word run.</summary>
-internal readonly struct VramRegion : IStateGraphNode
+internal readonly partial struct VramRegion : IStateGraphNode
 {
     internal readonly SnesVram vram;
     internal readonly int first;

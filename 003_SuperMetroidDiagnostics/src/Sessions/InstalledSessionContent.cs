@@ -9,7 +9,7 @@ namespace SuperMetroid.Diagnostics.Sessions;
 /// </summary>
 [StateGraph]
 public sealed partial record InstalledSessionContent(
-	[property: StateMember]
+	[property: StateGraph]
 	GameArtwork Artwork,
-	[property: StateMember]
+	[property: StateGraph]
 	ClipAudioLibrary AudioClips) : IInstalledSessionContent;

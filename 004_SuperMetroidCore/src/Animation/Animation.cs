@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Animation;
 /// Timed segments played in order; what the animation does when stepped past its last beat - play again from a phase, or end - is <see cref="End" />.
 /// </summary>
 /// <typeparam name="TSegment">What each beat plays - a tile map's layout, or a frame of a strip of them.</typeparam>
-internal sealed record Animation<TSegment> where TSegment : struct
+internal sealed partial record Animation<TSegment> where TSegment : struct
 {
     /// <param name="phases">The segments in the order they play, each with its beats and how many times it plays.</param>
     /// <param name="end">What the animation does once it steps past its last beat.</param>

@@ -17,8 +17,8 @@ namespace SuperMetroid.Core.Animation;
 // `ShownFrame` is the frame a beat has on the display: `Frame` and `HeldFrame` show theirs, `Pause`, `Event` and
 // `Marker` (none of which advances the displayed frame) show `null`. It is a derived read-only member rather than a
 // declared field, so it does not appear in the generated record signature.
-[StateGraphFamily()]
-[StateGraphMembers()]
+[StateGraph()]
+[StateGraph()]
 [EventLog(Order = EventLogOrder.Preserve)]
 internal abstract partial record AnimationBeat<TFrame, TEvent>
     : IHidingAnimationBeat<TFrame, TEvent>, IAnimationBeat<TFrame, TEvent>

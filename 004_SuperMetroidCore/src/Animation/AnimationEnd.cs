@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Animation;
 
 // What happens before a clip with the same name is played again: `Stop` restarts it from the first frame, `Loop`
 // continues from a given frame, and `Hold` leaves the clip untouched.
-internal abstract record AnimationEnd
+internal abstract partial record AnimationEnd
 {
     /// <summary>
     /// Only the nested records can derive, so Stop, Loop and Hold are the only cases and Match

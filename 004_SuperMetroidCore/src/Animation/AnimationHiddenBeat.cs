@@ -6,7 +6,7 @@ using SuperMetroid.Core.Primitives;
 /// <typeparam name="TFrame">The frame type.</typeparam>
 /// <typeparam name="TEvent">The event type.</typeparam>
 /// <param name="Duration">The number of ticks the beat lasts.</param>
-internal sealed record AnimationHiddenBeat<TFrame, TEvent>(int Duration)
+internal sealed partial record AnimationHiddenBeat<TFrame, TEvent>(int Duration)
     : IHidingAnimationBeat<TFrame, TEvent>, IUnpausedHidingAnimationBeat<TFrame, TEvent>
     where TFrame : struct
 {

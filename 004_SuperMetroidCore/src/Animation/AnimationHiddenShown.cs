@@ -6,7 +6,7 @@ using SuperMetroid.Core.Primitives;
 /// <typeparam name="TSegment">The segment type.</typeparam>
 /// <typeparam name="TFrame">The frame type.</typeparam>
 /// <param name="Duration">The number of ticks the hidden subphase lasts.</param>
-internal sealed record AnimationHiddenShown<TSegment, TFrame>(int Duration)
+internal sealed partial record AnimationHiddenShown<TSegment, TFrame>(int Duration)
     : IHidingAnimationShown<TSegment, TFrame>, IUnpausedHidingAnimationShown<TSegment, TFrame>
     where TSegment : struct
     where TFrame : struct

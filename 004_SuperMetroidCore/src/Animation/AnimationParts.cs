@@ -25,7 +25,7 @@ namespace SuperMetroid.Core.Animation
 			/// <summary>
         /// The <see cref="AnimationShown{TSegment, TFrame}"/> cases in which the animation is not paused.
         /// </summary>
-				internal abstract record Unpaused
+				internal abstract partial record Unpaused
           : AnimationShown<TSegment, TFrame>,
               IUnpausedHidingAnimationShown<TSegment, TFrame>,
               global::SuperMetroid.Core.IStateGraphNode
@@ -831,7 +831,7 @@ namespace SuperMetroid.Core.Animation
 		/// <summary>
         /// An <see cref="Unpaused"/> case in which the animation is held.
         /// </summary>
-        internal sealed record Held
+        internal sealed partial record Held
             : AnimationShown<TSegment, TFrame>.Unpaused,
               global::SuperMetroid.Core.IStateGraphNode,
               IEquatable<AnimationShown<TSegment, TFrame>.Held>
@@ -984,7 +984,7 @@ namespace SuperMetroid.Core.Animation
 		/// <summary>
         /// An <see cref="Unpaused"/> case in which the animation has ended.
         /// </summary>
-        internal sealed record Ended
+        internal sealed partial record Ended
             : AnimationShown<TSegment, TFrame>.Unpaused,
               global::SuperMetroid.Core.IStateGraphNode,
               IEquatable<AnimationShown<TSegment, TFrame>.Ended>

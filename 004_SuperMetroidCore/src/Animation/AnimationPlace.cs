@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Animation;
 /// Equality and hashing are member-wise and value-based, so two equal places — from the same animation or from two
 /// animations that agree on their phases and ends — compare equal.
 /// </remarks>
-[StateGraphSubject]
+[StateGraph]
 internal readonly partial record struct AnimationPlace
 {
     /// <summary>

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Animation;
 /// <typeparam name="TSegment">
 /// The type of the segments the animation is described with.
 /// </typeparam>
-[StateGraphSubject]
+[StateGraph]
 internal readonly partial record struct AnimationPlayback<TSegment> where TSegment : struct
 {
     /// <summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Animation;
 /// One animation playing: where it is, what it last showed, and how many more updates it holds the frame for.
 /// The same player runs the body's cartoon and a weapon's burst alike, over its own animation data.
 /// </summary>
-internal sealed class AnimationPlayer<TSegment, TFrame, TEvent> : IStateGraphNode
+internal sealed partial class AnimationPlayer<TSegment, TFrame, TEvent> : IStateGraphNode
     where TSegment : struct
     where TFrame : struct
 {

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Animation;
 /// A subclass names <see cref="TSegment"/> and <see cref="TBeat"/> to give its animation and supplies the two steps that
 /// differ between beats: reading an unpaused beat's outcome, and deciding what a pause entails.
 /// </remarks>
-internal abstract class AnimationSegmentPlay<TSegment, TFrame, TEvent, TBeat, TShown>
+internal abstract partial class AnimationSegmentPlay<TSegment, TFrame, TEvent, TBeat, TShown>
     where TSegment : struct
     where TFrame : struct
     where TBeat : class, IAnimationBeat<TFrame, TEvent>
@@ -329,7 +329,7 @@ internal abstract class AnimationSegmentPlay<TSegment, TFrame, TEvent, TBeat, TS
             });
 
     /// <summary>A play of an animation one beat at a time.</summary>
-    private protected struct Play(
+    private protected partial struct Play(
         Animation<TSegment> animation,
         AnimationPlace place,
         AnimationPhase<TSegment> phase,

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Animation;
 /// <summary>
 /// One case per beat kind, both sharing the same play state and result type.
 /// </summary>
-internal sealed record HidingAnimationBeatCases<TFrame, TEvent, TPlay, TResult>(
+internal sealed partial record HidingAnimationBeatCases<TFrame, TEvent, TPlay, TResult>(
     PlayCase<AnimationBeat<TFrame, TEvent>, TPlay, TResult> Beat,
     PlayCase<AnimationHiddenBeat<TFrame, TEvent>, TPlay, TResult> Hidden)
     : IStateGraphNode where TFrame : struct;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Animation;
 /// <summary>
 /// One handler per result kind, each also given the caller's context.
 /// </summary>
-internal sealed record HidingAnimationShownReactions<TSegment, TFrame, TContext>(
+internal sealed partial record HidingAnimationShownReactions<TSegment, TFrame, TContext>(
         Action<AnimationShown<TSegment, TFrame>, TContext> Shown,
         Action<AnimationHiddenShown<TSegment, TFrame>, TContext> Hidden)
         : IStateGraphNode

@@ -103,7 +103,7 @@ internal sealed partial record UnpausedAnimationBeatCases<TFrame, TEvent, TPlay,
 /// Segment playback for the unpaused shape: each beat is matched against <c>UnpausedBeatPlays</c> and its outcome is
 /// shown unchanged.
 /// </summary>
-internal sealed class UnpausedAnimationSegments<TSegment, TFrame, TEvent>
+internal sealed partial class UnpausedAnimationSegments<TSegment, TFrame, TEvent>
 	: AnimationSegmentPlay<TSegment, TFrame, TEvent, AnimationBeat<TFrame, TEvent>.Unpaused, AnimationShown<TSegment, TFrame>.Unpaused>, IUnpausedAnimationPlay<TSegment, TFrame, TEvent>, IStateGraphNode
 	where TSegment : struct where TFrame : struct
 {

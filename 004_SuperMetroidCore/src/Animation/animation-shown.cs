@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Animation;
 
-[StateSchema(Version = 9)]
+[StateGraph(Version = 9)]
 internal sealed partial record AnimationShownCases<TSegment, TFrame, TContext, TResult>(
     Func<AnimationShown<TSegment, TFrame>.Frame, TContext, TResult> Frame,
     Func<AnimationShown<TSegment, TFrame>.HeldFrame, TContext, TResult> HeldFrame,
@@ -12,7 +12,7 @@ internal sealed partial record AnimationShownCases<TSegment, TFrame, TContext, T
     where TSegment : struct
     where TFrame : struct;
 
-[StateSchema(Version = 9)]
+[StateGraph(Version = 9)]
 internal sealed partial record AnimationShownReactions<TSegment, TFrame, TContext>(
     Action<AnimationShown<TSegment, TFrame>.Frame, TContext> Frame,
     Action<AnimationShown<TSegment, TFrame>.HeldFrame, TContext> HeldFrame,

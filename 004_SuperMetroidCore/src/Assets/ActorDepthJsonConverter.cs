@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Assets;
 /// byte-identical to its persisted form wherever the artwork is
 /// transcribed.
 /// </summary>
-internal sealed class ActorDepthJsonConverter()
+internal sealed partial class ActorDepthJsonConverter()
     : InstalledKeyJsonConverter<ActorDepth>(ActorDepthKeys.Installed)
 {
 }

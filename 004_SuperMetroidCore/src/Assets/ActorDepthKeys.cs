@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Assets;
 /// <summary>
 /// Section 14.17's "Depth hooks".
 /// </summary>
-[StateGraphKeys]
+[StateGraph]
 [JsonConverter(typeof(ActorDepthJsonConverter))]
 public enum ActorDepth
 {
@@ -41,7 +41,7 @@ public enum ActorDepth
 /// Section 14.17's "Depth hooks", the installed spellings of
 /// <see cref="ActorDepth"/>.
 /// </summary>
-internal static class ActorDepthKeys
+internal static partial class ActorDepthKeys
 {
     /// <summary>
     /// An artwork record's Depth is persisted as one of these strings through

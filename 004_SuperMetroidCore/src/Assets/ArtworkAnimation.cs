@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Assets;
 /// <param name="Name">
 /// The installed name of the frame list (out of scope to transcribe).
 /// </param>
-public readonly record struct ArtworkAnimation([property: StateArgument] string Name)
+public readonly partial record struct ArtworkAnimation([property: StateGraphArgument] string Name)
 {
     /// <summary>
     /// Replaces the record's generated text, so interpolation and logging show the bare frame list

@@ -1,12 +1,12 @@
 namespace SuperMetroid.Core.Assets;
 
-public readonly record struct RgbaPixel(
+public readonly partial record struct RgbaPixel(
     byte R,
     byte G,
     byte B,
     byte A = 255);
 
-public readonly record struct RgbColor
+public readonly partial record struct RgbColor
 {
     public const int FullChannel = 255;
 

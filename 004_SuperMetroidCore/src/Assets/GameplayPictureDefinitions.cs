@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Assets;
 
-internal static class GameplayPictureDefinitions
+internal static partial class GameplayPictureDefinitions
 {
     internal static readonly GameplayPictures[] Backgrounds =
     [

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Assets;
 
 /// <summary>The shades, display fade, and backdrop of one gameplay frame.</summary>
-public sealed record GameplayShading : IStateGraphNode
+public sealed partial record GameplayShading : IStateGraphNode
 {
 	private readonly IdentityTable<GameplayPictures, PictureShading> shadings;
 

@@ -3,7 +3,7 @@ using System.Collections.Immutable;
 namespace SuperMetroid.Core.Assets;
 
 /// <summary>Records one gameplay frame's shading calls in call order, with the backdrop and fade given as data.</summary>
-public sealed class GameplayShadingBuilder : IStateGraphNode
+public sealed partial class GameplayShadingBuilder : IStateGraphNode
 {
 	/// <summary>
 	/// Every group starts at the standard shading, so Shade and Affect can always read an existing

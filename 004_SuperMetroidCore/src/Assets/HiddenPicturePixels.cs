@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Assets;
 
 /// <summary>Which pixels of a picture rectangle hide what lies beneath them.</summary>
-public sealed class HiddenPicturePixels : IStateGraphNode
+public sealed partial class HiddenPicturePixels : IStateGraphNode
 {
 	private readonly ImmutableArray<bool> hidden;
 

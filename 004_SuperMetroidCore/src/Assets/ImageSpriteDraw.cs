@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Assets;
 /// <summary>
 /// A sprite photographed as an independent image, laid down where animation put it and mirrored into place.
 /// </summary>
-public sealed record ImageSpriteDraw : SpriteDraw, IStateGraphNode
+public sealed partial record ImageSpriteDraw : SpriteDraw, IStateGraphNode
 {
     private readonly PictureShading globalShading;
 

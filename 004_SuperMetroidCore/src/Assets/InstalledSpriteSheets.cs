@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Assets;
 /// Every sprite sheet resource installed, keyed by its stable identity rather than by any one architecture's load key,
 /// so game code and a selected architecture each reach the same object even though their key spaces numericalise differently.
 /// </summary>
-public sealed class InstalledSpriteSheets : IStateGraphNode
+public sealed partial class InstalledSpriteSheets : IStateGraphNode
 {
     /// <summary>
     /// Filled by copying the caller's entries, so later changes to that dictionary don't reach the

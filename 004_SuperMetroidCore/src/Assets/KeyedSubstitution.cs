@@ -3,6 +3,6 @@ namespace SuperMetroid.Core.Assets;
 /// <summary>
 /// Repoints one authored colour to another: where a source pixel matches <see cref="Replaced"/>, the <see cref="Shown"/> colour is used instead.
 /// </summary>
-public readonly record struct KeyedSubstitution(ColourKey Replaced, RgbColor Shown) : IStateGraphNode
+public readonly partial record struct KeyedSubstitution(ColourKey Replaced, RgbColor Shown) : IStateGraphNode
 {
 }

@@ -6,7 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 /// <summary>
 /// Backdrop left null means no backdrop key. Shades starts empty rather than null.
 /// </summary>
-public sealed record PictureColours : IStateGraphNode {
+public sealed partial record PictureColours : IStateGraphNode {
    public ImmutableDictionary<PictureShade, PictureRecolouring> Shades { get; init; } = ImmutableDictionary<PictureShade, PictureRecolouring>.Empty;
    public ColourKey? Backdrop { get; init; }
 

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Assets;
 
-public static class PictureParts {
+public static partial class PictureParts {
    const string InFrontMark = "^front";
    /// <summary>
    /// Appends the mark to a non-empty name: "door" becomes "door^front". A null or empty name

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Assets;
 using System.Collections.Immutable;
 using System.Diagnostics.CodeAnalysis;
 
-public sealed record PictureRecolouring : IStateGraphNode {
+public sealed partial record PictureRecolouring : IStateGraphNode {
    public PictureRecolouring(ImmutableArray<KeyedSubstitution> substitutions) {
       // A default ImmutableArray throws when enumerated, so it is replaced with an empty one
       // before the loop below.

@@ -12,7 +12,7 @@ using SuperMetroid.Core;
 /// A stack of recolourings applied in a fixed order; equal instances compare by content, and each
 /// instance keeps its own colour cache.
 /// </summary>
-public sealed record PictureShading : IStateGraphNode
+public sealed partial record PictureShading : IStateGraphNode
 {
 	public static PictureShading Standard { get; } =
 		new([], []);

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Assets;
 /// between your own <c>BeginFrame</c>/<c>FinishFrame</c>, then read <see cref="Draws"/> for the
 /// backend to draw.
 /// </summary>
-public sealed class ScreenSprites
+public sealed partial class ScreenSprites
 {
     readonly List<PlacedPicture> placed = new();
     PlacedPicture[] finished = Array.Empty<PlacedPicture>();

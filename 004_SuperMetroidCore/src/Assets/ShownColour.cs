@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Serialization;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Assets;
 
@@ -9,7 +8,7 @@ namespace SuperMetroid.Core.Assets;
 ///   (<see cref="OfPicture"/>), or one faded to a level
 ///   (<see cref="Faded"/>).
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public abstract partial record ShownColour
 {
   /// <summary>
@@ -40,7 +39,7 @@ public abstract partial record ShownColour
 
   /// <summary>A colour shown the same under every blend.</summary>
   /// <param name="Colour">The colour shown.</param>
-  [StateGraphNode]
+  [StateGraph]
   public sealed partial record Plain (RgbColor Colour) : ShownColour
   {
     /// <inheritdoc/>
@@ -52,7 +51,7 @@ public abstract partial record ShownColour
   /// <param name="Picture">The picture the colour is read from.</param>
   /// <param name="Key">Which of the picture's colours is meant.</param>
   /// <param name="Shading">How the picture's colours are blended.</param>
-  [StateGraphNode]
+  [StateGraph]
   public sealed partial record OfPicture (
     SpriteImage Picture,
     ColourKey Key,
@@ -68,7 +67,7 @@ public abstract partial record ShownColour
   /// through.</summary>
   /// <param name="Colour">The colour before fading.</param>
   /// <param name="Level">The level it is faded to.</param>
-  [StateGraphNode]
+  [StateGraph]
   public sealed partial record Faded (
     RgbColor Colour,
     FadeLevel Level

@@ -1,7 +1,6 @@
 using System.Text.Json;
 using SuperMetroid.Core.Serialization;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Assets;
 
@@ -9,7 +8,7 @@ namespace SuperMetroid.Core.Assets;
 ///   One sprite's whole part in a composed picture — where it is drawn
 ///   from and where it lands, not yet shaded.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public abstract partial record SpriteDraw
 {
   /// <summary>

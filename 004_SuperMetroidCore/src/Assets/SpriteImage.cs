@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Assets;
 /// RecolourRegions, Blending, ColourKeys, KeyAt or TryGetPlace. Name, Size, Backdrop and Shades are
 /// set in the constructor and never trigger decoding.
 /// </summary>
-public sealed class SpriteImage : IStateGraphNode {
+public sealed partial class SpriteImage : IStateGraphNode {
     private readonly Lazy<DecodedImage> content;
 
     public SpriteImage(

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Assets;
 /// combined.  Every name the code looks up has to be one the sheet
 /// carries or names as showing nothing; any other name fails the lookup.
 /// </summary>
-public sealed class SpriteSheet : IStateGraphNode
+public sealed partial class SpriteSheet : IStateGraphNode
 {
     internal readonly Dictionary<string, SpriteSheetFrame> frames;
     internal readonly HashSet<string> blanks;
@@ -98,7 +98,7 @@ public sealed class SpriteSheet : IStateGraphNode
 /// anchor it on its mapped spot, whether it draws behind or in front of
 /// samus, and whether it blends all of its appearance's colours.
 /// </summary>
-public sealed record SpriteSheetFrame : IStateGraphNode
+public sealed partial record SpriteSheetFrame : IStateGraphNode
 {
     public SpriteSheetFrame(
         SpriteImage sheet,

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Assets;
 /// How the named sources group: the picture group each shaded source
 /// belongs to.
 /// </summary>
-public static class SpriteSourceKindDefinitions
+public static partial class SpriteSourceKindDefinitions
 {
     /// <summary>
     /// Kinds without an entry here belong to no shaded picture group.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// Static data: the music-data-set to track mapping table.
 /// </summary>
-public static class AreaThemeDefinitions {
+public static partial class AreaThemeDefinitions {
     /// <summary>
     /// One track per listed <see cref="MusicDataSet"/>.
     /// </summary>

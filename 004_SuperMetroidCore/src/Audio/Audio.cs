@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// Stable playback keys proven from SPC700 notices.
 /// </summary>
-internal static class SamusSoundKeys
+internal static partial class SamusSoundKeys
 {
     /// <summary>Every policy-gated sound key supported by the verified routine policy.</summary>
     internal static InstalledKeys<SamusSound> Installed { get; } = new(new Dictionary<SamusSound, string>
@@ -57,7 +57,7 @@ internal static class SamusSoundKeys
 }
 
 /// <summary>SPC sound-effect stop handling keys.</summary>
-internal static class SamusSoundStopKeys
+internal static partial class SamusSoundStopKeys
 {
     /// <summary>Installed sound stop arguments.</summary>
     internal static InstalledKeys<SamusSoundStop> Installed { get; } = new(new Dictionary<SamusSoundStop, string>
@@ -74,7 +74,7 @@ internal static class SamusSoundStopKeys
 /// Describes a music change as data. A request either starts a specific track or silences music, so
 /// it is a closed choice rather than a nullable track.
 /// </summary>
-internal abstract record SongChange
+internal abstract partial record SongChange
 {
     /// <summary>
     /// The constructor is private, so only records nested in SongChange can derive from it. That
@@ -88,7 +88,7 @@ internal abstract record SongChange
     /// <summary>
     /// Two Play values are equal exactly when their Track values are equal.
     /// </summary>
-    internal sealed record Play(MusicTrack Track) : SongChange;
+    internal sealed partial record Play(MusicTrack Track) : SongChange;
 
     /// <summary>
     /// Stop carries no fields, so under record value equality every Stop instance equals every
@@ -102,7 +102,7 @@ internal abstract record SongChange
 /// </summary>
 /// <param name="Frame">Frame at which the tempo changed.</param>
 /// <param name="Beat">Number of frames per beat.</param>
-public sealed record SongTempo(long Frame, BeatLength Beat)
+public sealed partial record SongTempo(long Frame, BeatLength Beat)
 {
     /// <summary>
     /// Redeclaring Beat replaces the generated positional property, so the constructor argument

@@ -3,4 +3,4 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// An audio clip file and its length in frames.
 /// </summary>
-public sealed record class AudioClipFile(string Path, long Frames);
+public sealed partial record class AudioClipFile(string Path, long Frames);

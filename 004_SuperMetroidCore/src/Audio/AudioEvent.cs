@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Audio
 {
 [StateGraph(
     StateGraphCaptureKind.TypeName)]
-public abstract record AudioEvent : IStateGraphNode
+public abstract partial record AudioEvent : IStateGraphNode
 
     
 {

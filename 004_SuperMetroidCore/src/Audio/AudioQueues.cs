@@ -3,7 +3,7 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.Core.Audio;
 
 /// <summary>Queued music, sound effects, and the resulting audio requests.</summary>
-public sealed class AudioQueues : IStateGraphNode
+public sealed partial class AudioQueues : IStateGraphNode
 {
     internal readonly SoundRequestHandshakes<SoundEffectLibrary, SoundEffectId> SoundHandshakes;
     private readonly IGameplaySoundState _gameplay;

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Audio;
 
-internal abstract record AudioRequest
+internal abstract partial record AudioRequest
 {
     /// <summary>
     /// The private constructor means only the nested records can derive from this type, so the set

@@ -2,7 +2,7 @@ using System.IO;
 
 namespace SuperMetroid.Core.Audio;
 
-public sealed class ClipAudioBackend
+public sealed partial class ClipAudioBackend
 {
     private const int frames_per_update = 534;
     private const int frames_per_step = 64;

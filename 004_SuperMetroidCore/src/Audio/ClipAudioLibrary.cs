@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Audio;
 
 /// <summary>The exported music and sound effect clips, keyed by track and by effect,
 /// with per-data-set variants of effect clips. It is the single gateway to the clips.</summary>
-public sealed class ClipAudioLibrary : IStateGraphNode
+public sealed partial class ClipAudioLibrary : IStateGraphNode
 {
     private readonly IAudioClipSource source;
     private readonly Dictionary<MusicTrackKey, MusicClipEntry> music;

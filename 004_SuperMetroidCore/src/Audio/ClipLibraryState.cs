@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Audio;
 
-internal sealed class ClipLibraryState : IStateGraphNode
+internal sealed partial class ClipLibraryState : IStateGraphNode
 {
     private static IdentityTable<SoundEffectPriorityEffect, bool?>? prioritySetBy;
     private static IdentityTable<LowHealthModeEffect, bool?>? lowHealthModeSetBy;

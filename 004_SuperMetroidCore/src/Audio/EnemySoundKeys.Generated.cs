@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Audio;
 /// nameof, so renaming an enum member changes its stored key, and deleting a listed member stops
 /// this file compiling.
 /// </summary>
-internal static class EnemySoundKeys
+internal static partial class EnemySoundKeys
 {
     /// <summary>
     /// Indexer-style initializers overwrite instead of throwing: listing a cue twice silently keeps

@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Audio;
 
-internal static class EnemySoundStopKeys
+internal static partial class EnemySoundStopKeys
 {
     /// <summary>
     /// Same scheme as EnemySoundKeys: names come from the identifiers, so renaming Any or Elevatube

@@ -3,4 +3,4 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// Pairs a fetched request with the wait still left before it plays.
 /// </summary>
-internal sealed record FetchedMusicRequest(MusicRequest Request, UpdateCountdown Wait);
+internal sealed partial record FetchedMusicRequest(MusicRequest Request, UpdateCountdown Wait);

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Audio;
 
-internal sealed class GameplayAudioRequests : GameplaySoundRequests
+internal sealed partial class GameplayAudioRequests : GameplaySoundRequests
 {
     internal readonly IGameplayMusicQueue music;
 

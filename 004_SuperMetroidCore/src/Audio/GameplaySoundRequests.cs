@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Audio;
 
-internal class GameplaySoundRequests
+internal partial class GameplaySoundRequests
 {
     internal readonly IGameplaySoundQueue sounds;
 

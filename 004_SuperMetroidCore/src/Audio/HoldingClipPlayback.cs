@@ -3,5 +3,5 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// Adds no members, so only its type sets it apart from other library playbacks.
 /// </summary>
-internal sealed record HoldingClipPlayback(SoundEffectClipEntry Sound, long Start)
+internal sealed partial record HoldingClipPlayback(SoundEffectClipEntry Sound, long Start)
     : ClipLibraryPlayback(Sound, Start);

@@ -3,5 +3,5 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// A sound effect shape built from layers; nothing here rejects an empty layer list.
 /// </summary>
-public sealed record LoopingSoundEffectClip(IReadOnlyList<LoopingSoundEffectLayer> Layers)
+public sealed partial record LoopingSoundEffectClip(IReadOnlyList<LoopingSoundEffectLayer> Layers)
     : SoundEffectClipShape;

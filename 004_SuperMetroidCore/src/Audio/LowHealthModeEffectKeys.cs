@@ -1,10 +1,9 @@
 using System.Collections.Generic;
-using StateMod.GraphMetadata;
 
 namespace SuperMetroid.Core.Audio;
 
-[StateRoot]
-static class LowHealthModeEffectKeys
+[StateGraph]
+static partial class LowHealthModeEffectKeys
 {
     /// <summary>
     /// The indexer initializer overwrites a repeated key instead of throwing.

@@ -1,8 +1,6 @@
-using StateMod.GraphMetadata;
-
 namespace SuperMetroid.Core.Audio;
 
-[StateNode]
+[StateGraph]
 sealed partial class MusicBeat
 {
     /// <summary>

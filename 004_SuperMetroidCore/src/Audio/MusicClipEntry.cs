@@ -1,9 +1,8 @@
 using System.Collections.Generic;
-using StateMod.GraphMetadata;
 
 namespace SuperMetroid.Core.Audio;
 
-[StateNode]
+[StateGraph]
 public sealed partial record MusicClipEntry(
     MusicDataSet AudioSet,
     MusicTrack Track,

@@ -1,8 +1,6 @@
-using StateMod.GraphMetadata;
-
 namespace SuperMetroid.Core.Audio;
 
-[StateRoot]
+[StateGraph]
 sealed partial class MusicDataSetJsonConverter : InstalledKeyJsonConverter<MusicDataSet>
 {
     /// <summary>

@@ -1,10 +1,9 @@
 using System.Collections.Generic;
-using StateMod.GraphMetadata;
 
 namespace SuperMetroid.Core.Audio;
 
-[StateRoot]
-static class MusicDataSetKeys
+[StateGraph]
+static partial class MusicDataSetKeys
 {
     /// <summary>
     /// Each string repeats its member name, so renaming a member here changes the name mapped to

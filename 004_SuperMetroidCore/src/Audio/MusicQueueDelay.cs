@@ -1,10 +1,9 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using StateMod.GraphMetadata;
 
 namespace SuperMetroid.Core.Audio;
 
-[StateNode]
+[StateGraph]
 public readonly partial record struct MusicQueueDelay
     : IEquatable<MusicQueueDelay>
 {

@@ -3,7 +3,7 @@ using System.Collections.Immutable;
 namespace SuperMetroid.Core.Audio;
 
 /// <summary>A request for music playback.</summary>
-[StateGraphNode]
+[StateGraph]
 public abstract partial record MusicRequest
 {
 	/// <summary>

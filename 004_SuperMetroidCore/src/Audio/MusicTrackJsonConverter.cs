@@ -2,7 +2,7 @@ using SuperMetroid.Core.Audio;
 
 namespace SuperMetroid.Core.Audio;
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class MusicTrackJsonConverter : InstalledKeyJsonConverter<MusicTrack>
 {
 	/// <summary>

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// Canonical keys for the music tracks the engine describes as <see cref="MusicTrack" /> members.
 /// </summary>
-internal static class MusicTrackKeys
+internal static partial class MusicTrackKeys
 {
     /// <summary>
     /// Each key is spelled exactly like its MusicTrack member name, so a renamed or new member

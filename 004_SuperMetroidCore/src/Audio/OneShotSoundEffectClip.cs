@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// A one-shot sound effect: plays <see cref="Clip" /> and stays active for <see cref="ActiveFrames" /> frames.
 /// </summary>
-public sealed record OneShotSoundEffectClip(long ActiveFrames, AudioClipFile Clip) : SoundEffectClipShape;
+public sealed partial record OneShotSoundEffectClip(long ActiveFrames, AudioClipFile Clip) : SoundEffectClipShape;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// The fixed PCM mix format.
 /// </summary>
-public static class PcmSampleFormat
+public static partial class PcmSampleFormat
 {
     /// <summary>Stereo: two channels.</summary>
     public const int StereoChannelCount = 2;

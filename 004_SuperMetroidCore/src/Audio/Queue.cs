@@ -4,7 +4,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Audio
 {
-    internal sealed class AudioEventSource : IStateGraphNode
+    internal sealed partial class AudioEventSource : IStateGraphNode
     {
         private static AudioRequestReactions<RequestApplying> RequestReactions { get; } = new(
             (play, applying) => applying.Events.Add(new AudioEvent.SelectMusicTrack(play.Track)),
@@ -62,9 +62,9 @@ namespace SuperMetroid.Core.Audio
         private readonly record struct RequestApplying(SoundAcceptanceClock<SoundEffectLibrary, SoundEffectId> Clock, List<AudioEvent> Events);
     }
 
-    public readonly record struct AudioFrameEvents(IReadOnlyList<AudioEvent> Events);
+    public readonly partial record struct AudioFrameEvents(IReadOnlyList<AudioEvent> Events);
 
-    public static class AudioQueueDefinitions
+    public static partial class AudioQueueDefinitions
     {
         public static MusicQueueDelay PermanentItemFanfareDelay { get; } = new(360);
         public const MusicDataSet PowerOnDataSet = MusicDataSet.TitleSequence;

@@ -5,6 +5,6 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// A music request held until its queue delay elapses.
 /// </summary>
-internal sealed record QueuedMusic(
+internal sealed partial record QueuedMusic(
     MusicRequest Request,
     MusicQueueDelay Delay);

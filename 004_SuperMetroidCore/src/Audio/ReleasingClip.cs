@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// A clip playing out its release phase: the clip, its optional loop start, its start and what remains.
 /// </summary>
-internal sealed record ReleasingClip(
+internal sealed partial record ReleasingClip(
     AudioClipFile Clip,
     long? LoopStart,
     long Start,

@@ -170,7 +170,7 @@ public abstract partial record RoomMusicTrack
     private static readonly bool __StateCatalogInitialized = StateGraphCatalogInitializations.Mark(typeof(RoomMusicTrack));
 
     /// <summary>Leave the music as it stands.</summary>
-    public sealed record Inherit : RoomMusicTrack
+    public sealed partial record Inherit : RoomMusicTrack
         , IStateGraphNode
     {
         /// <summary>
@@ -448,7 +448,7 @@ public abstract partial record RoomMusicTrack
     }
 
     /// <summary>Play the room's own area theme.</summary>
-    public sealed record PlayAreaTheme : RoomMusicTrack
+    public sealed partial record PlayAreaTheme : RoomMusicTrack
         , IStateGraphNode
     {
         /// <summary>
@@ -564,7 +564,7 @@ public abstract partial record RoomMusicTrack
     }
 
     /// <summary>Silence the music.</summary>
-    public sealed record Silence : RoomMusicTrack
+    public sealed partial record Silence : RoomMusicTrack
         , IStateGraphNode
     {
         /// <summary>

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// The installed spellings of the room sound keys.
 /// </summary>
-internal static class RoomSoundKeys
+internal static partial class RoomSoundKeys
 {
     /// <summary>Registers this type, its key kind and its catalog members.</summary>
     internal static void __StateRegister(IStateGraphRegistry __registry)

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// The installed spellings of the room sound stop keys.
 /// </summary>
-internal static class RoomSoundStopKeys
+internal static partial class RoomSoundStopKeys
 {
     /// <summary>Registers this type, its key kind and its catalog members.</summary>
     internal static void __StateRegister(IStateGraphRegistry __registry)

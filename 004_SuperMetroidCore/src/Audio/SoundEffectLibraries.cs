@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Audio;
 /// library containing an id supplies the sound effect's
 /// <see cref="SoundEffectLibrary" />.
 /// </summary>
-public static class SoundEffectLibraries
+public static partial class SoundEffectLibraries
 {
     /// <summary>Section 7.2.0a, "SPC library queue priority order".</summary>
     public static ImmutableArray<SoundEffectLibrary> InQueueOrder { get; } = ImmutableArray.Create(

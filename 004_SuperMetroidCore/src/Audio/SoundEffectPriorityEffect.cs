@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// Section 13.2.355 sound-effect priority transformation.
 /// </summary>
-[StateGraphKeys]
+[StateGraph]
 [JsonConverter(typeof(SoundEffectPriorityEffectJsonConverter))]
 public enum SoundEffectPriorityEffect
 {
@@ -28,7 +28,7 @@ public enum SoundEffectPriorityEffect
 }
 
 /// <summary>The installed spellings of <see cref="SoundEffectPriorityEffect"/>.</summary>
-internal static class SoundEffectPriorityEffectKeys
+internal static partial class SoundEffectPriorityEffectKeys
 {
     /// <summary>
     /// These strings, not the member names or numeric values, are what the JSON converter writes.
@@ -47,7 +47,7 @@ internal static class SoundEffectPriorityEffectKeys
 /// <summary>
 /// Serializes <see cref="SoundEffectPriorityEffect"/>'s installed spelling at the JSON boundary.
 /// </summary>
-internal sealed class SoundEffectPriorityEffectJsonConverter()
+internal sealed partial class SoundEffectPriorityEffectJsonConverter()
     : InstalledKeyJsonConverter<SoundEffectPriorityEffect>(SoundEffectPriorityEffectKeys.Installed)
 {
 }

@@ -6,8 +6,8 @@ namespace SuperMetroid.Core.Audio;
 /// <summary>
 /// Pairs a clip entry with a music data set; only Entry is marked StateOwned.
 /// </summary>
-public sealed record SoundEffectSetClipEntry(
-    [property: StateArgument]
+public sealed partial record SoundEffectSetClipEntry(
+    [property: StateGraphArgument]
     MusicDataSet DataSet,
-    [property: StateArgument, StateOwned]
+    [property: StateGraphArgument, StateGraph]
     SoundEffectClipEntry Entry);

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Audio;
 /// Section 7.2.0: the fixed four-entry effect-only queue, measured
 /// through the bytes at $0630-$0635 and $0640-$0645.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class SoundQueue
 {
     internal readonly List<SoundEffectId> Waiting = [];

@@ -4,8 +4,8 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Audio;
 
 /// <summary>Section 7.2.0a live-engineering sound request.</summary>
-public readonly record struct SoundRequest(
-    [property: StateArgument]
+public readonly partial record struct SoundRequest(
+    [property: StateGraphArgument]
     SoundEffectId SoundEffect,
-    [property: StateArgument]
+    [property: StateGraphArgument]
     SoundRequestPriority Priority);

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses;
 /// <summary>
 /// The stepping countdown a boss keeps: the game steps it once an update until its count runs out.
 /// </summary>
-public sealed class BossCountdown : IStateGraphNode
+public sealed partial class BossCountdown : IStateGraphNode
 {
     /// <summary>
     /// The wait: a new one is always started with a full count, and it counts down until it runs out.

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses;
 /// <summary>
 /// Every boss's full health.
 /// </summary>
-internal static class BossHealthDefinitions
+internal static partial class BossHealthDefinitions
 {
     /// <summary>
     /// Each boss's full health when its fight begins and when a refill succeeds.

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses;
 /// </summary>
 ///
 /// <typeparam name="TStage">The boss's stage enum.</typeparam>
-internal abstract record BossStagePhase<[StateGraphArgument]TStage>([StateGraphArgument, StateGraphField] TStage Stage)
+internal abstract record BossStagePhase<[StateGraphArgument]TStage>([StateGraphArgument, StateGraph] TStage Stage)
     where TStage : struct, Enum
 {
     /// <summary>
@@ -30,7 +30,7 @@ internal abstract record BossStagePhase<[StateGraphArgument]TStage>([StateGraphA
     /// <param name="Phase">The phase the boss is in at that stage.</param>
     internal sealed record Of<[StateGraphArgument] TPhase>(
         TStage Stage,
-        [StateGraphArgument, StateGraphField] TPhase Phase) :
+        [StateGraphArgument, StateGraph] TPhase Phase) :
         BossStagePhase<TStage>(Stage)
         where TPhase : struct, Enum;
 }

@@ -10,12 +10,12 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses;
 
-[TracksState]
+[StateGraph]
 internal sealed partial record BossPresentation(
     EnemyPresentation Surfaces,
     BossArtworkBinding Artwork);
 
-[TracksState]
+[StateGraph]
 internal sealed partial class BossRoomMutationObjects
 {
     /// <summary>

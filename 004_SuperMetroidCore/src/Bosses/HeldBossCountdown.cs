@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses;
 /// <see cref="UpdateCountdown"/>, saved and restored with the boss
 /// state that owns it.
 /// </summary>
-public sealed class HeldBossCountdown
+public sealed partial class HeldBossCountdown
 {
     /// <summary>
     /// Updates left before the countdown runs out. <c>0</c> once it

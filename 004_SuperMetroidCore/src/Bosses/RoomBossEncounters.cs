@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses;
 /// <summary>
 /// A room's boss encounters, one slot for each boss fight.
 /// </summary>
-internal sealed class RoomBossEncounters
+internal sealed partial class RoomBossEncounters
 {
     /// <summary>
     /// Null until a Crocomire fight is attached. Only Attach sets it, so a second Attach replaces

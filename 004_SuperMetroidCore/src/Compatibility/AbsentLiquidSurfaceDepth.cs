@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The deepest surface line any liquid can raise to when none is present.
 /// </summary>
-public static class AbsentLiquidSurfaceDepth
+public static partial class AbsentLiquidSurfaceDepth
 {
     /// <summary>
     /// This is the largest unsigned 16-bit value. A null line maps here, and any given line passes

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The surface line standing in for a room with no water, one above every liquid this engine draws.
 /// </summary>
-public static class AbsentWaterSurfaceLine
+public static partial class AbsentWaterSurfaceLine
 {
     /// <summary>
     /// This sits one row above row zero, so MouthIsUnder holds for every mouth at -1 or below.

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// An aiming angle's slope, in the fixed point the original kept its angle tables in: 128
 /// represents a slope of 0.5.
 /// </summary>
-public static class AimAngleSlope
+public static partial class AimAngleSlope
 {
     private const int RisePerPixel = 256;
 

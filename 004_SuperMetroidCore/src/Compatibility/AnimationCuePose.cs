@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// the command ends: readable while the command is detached, forgotten once it has been resolved
 /// or once a newer command outranks it.
 /// </summary>
-public sealed class AnimationCuePose<TPose>
+public sealed partial class AnimationCuePose<TPose>
     where TPose : struct
 {
     /// <summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// jump is imminent, replaced by the next install, and taken back if the ledge's step leads the
 /// corridor's floor place instead.
 /// </summary>
-public sealed class AutoJumpInput
+public sealed partial class AutoJumpInput
 {
     public bool IsInstalled { get; private set; }
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The home's own graph spells the projection by hand; this is the same sum as a method, since a
 /// lambda cannot appear in the graph.
 /// </summary>
-public static class BabyMetroidArrivalFractions
+public static partial class BabyMetroidArrivalFractions
 {
     /// <summary>
     /// The hatchling's position before its first frame: the whole pixels where the shell was left,

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// as placing it past the feeder does. Asked once each, by the ending and by the resource screen:
 /// the ending's trophy is computed when its script is authored.
 /// </summary>
-public static class BabyMetroidVictim
+public static partial class BabyMetroidVictim
 {
     /// <param name="places">The room's enemies, not including the absence the engine records for a Super Metroid.</param>
     /// <param name="babyMetroid">The stuck Baby Metroid, which must not be the last of them.</param>

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// its own time-out clock — so those rules live here, named once, for
 /// the new beam and the new missile alike.
 /// </summary>
-public static class BeamFiredOverLastShot
+public static partial class BeamFiredOverLastShot
 {
     public abstract record ReplacedShot
     {

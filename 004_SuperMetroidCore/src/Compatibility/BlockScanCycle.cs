@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// How a block that repeats in a column or along the rows is found again at a given position, wrapping as it goes.
 /// </summary>
-public static class BlockScanCycle
+public static partial class BlockScanCycle
 {
     /// <summary>
     /// The end pixel must lie in 0..65535. The pixel difference is wrapped into that range, so an

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The block reactions a bomb explosion reveals as Speed Booster blocks, together with the change that reveal gives.
 /// </summary>
-public sealed class BombRevealedSpeedBlockLookalikes<TReaction, TChange>
+public sealed partial class BombRevealedSpeedBlockLookalikes<TReaction, TChange>
     where TChange : class
 {
     private readonly HashSet<TReaction> shownAsSpeedBlocks;

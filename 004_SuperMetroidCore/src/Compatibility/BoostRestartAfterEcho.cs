@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// What a boost-restart instruction does after its echo's sound request: which cadence stage it finds, and how a boost's run
 /// countdown steps down through the authored stages.
 /// </summary>
-public sealed class BoostRestartAfterEcho
+public sealed partial class BoostRestartAfterEcho
 {
     /// <summary>The value the run countdown is set to when a boost goes down a stage.</summary>
     public const int CountdownAfterBorrow = 255;

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Compatibility
 {
-    public sealed class BossAndIntroOverreadServices : IStateGraphNode
+    public sealed partial class BossAndIntroOverreadServices : IStateGraphNode
     {
         /// <summary>
         /// Groups three services under one node.

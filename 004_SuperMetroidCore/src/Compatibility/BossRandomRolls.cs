@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility
     /// <summary>
     /// The original routines draw one raw 16-bit value and test one bit.
     /// </summary>
-    public static class BossRandomRolls
+    public static partial class BossRandomRolls
     {
         /// <summary>A raw draw has 65536 equally likely outcomes.</summary>
         private const int HalfRange = 65536 / 2;

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility
     /// Shared instances: changing a place or fraction here changes every roll read through that
     /// field.
     /// </summary>
-    internal static class BotwoonRandomRolls
+    internal static partial class BotwoonRandomRolls
     {
         internal static RandomSampleField WalkDestination { get; } = new(place: 3, fraction: 2);
 

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility
 {
     /// <summary>How long a segment waits before falling, by its place in the trail.</summary>
-    public static class BotwoonSegmentFallDelay
+    public static partial class BotwoonSegmentFallDelay
     {
         private const int FirstPlaceWaitUpdates = 160;
 

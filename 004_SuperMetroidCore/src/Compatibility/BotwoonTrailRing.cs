@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility
 {
     /// <summary>The trail's places wrap around a ring.</summary>
-    public static class BotwoonTrailRing
+    public static partial class BotwoonTrailRing
     {
         public const int Places = 256;
 

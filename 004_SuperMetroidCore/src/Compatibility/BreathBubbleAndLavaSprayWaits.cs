@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility
     /// <summary>
     /// Waits, counted in updates, that hold back breath bubbles and lava spray.
     /// </summary>
-    public sealed class BreathBubbleAndLavaSprayWaits : IStateGraphNode
+    public sealed partial class BreathBubbleAndLavaSprayWaits : IStateGraphNode
     {
         /// <summary>How long bubbles are withheld, from <see cref="HoldBubbles"/>.</summary>
         internal readonly UpdateCountdown bubbleWait = UpdateCountdown.Ended();

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Compatibility
 {
     /// <summary>The fractional-borrow quirk of negating a 15.16 step.</summary>
-    public static class BullBackwardStep
+    public static partial class BullBackwardStep
     {
         /// <summary>The smallest nonzero 15.16 value.</summary>
         private static readonly SignedSixteenSixteen FinestDistance = SignedSixteenSixteen.FromPixelFraction(1, 65536);

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility
     /// <summary>
     /// Folds the difference between two orientations into a small relative turn.
     /// </summary>
-    public static class BullOffTargetTurn
+    public static partial class BullOffTargetTurn
     {
         /// <param name="heading">The 8-bit orientation the enemy faces.</param>
         /// <param name="bearing">The 8-bit orientation from enemy to the target.</param>

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility
     /// <summary>
     /// Keeps only the fraction parts of a camera position, so they can be restored later.
     /// </summary>
-    public sealed class CameraFractionsKeptAcrossGames : IStateGraphNode
+    public sealed partial class CameraFractionsKeptAcrossGames : IStateGraphNode
     {
         public FixedPosition<RoomPixels> Fractions { get; private set; }
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility
     /// Wrapped coordinate arithmetic around the room edge, where a coordinate before the edge
     /// reads as a large unsigned value.
     /// </summary>
-    public static class CameraPastRoomEdge
+    public static partial class CameraPastRoomEdge
     {
         public static int At(int coordinate) => CoordinateAxis.Wrap(coordinate);
 

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Compatibility
 {
-    internal static class CeresRidleyFireballTarget
+    internal static partial class CeresRidleyFireballTarget
     {
         /// <summary>The widest jitter added either way.</summary>
         internal const int LargestJitter = 7;

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>After the chainsaw lifts the fuse, the pose drops back a step in the run-fall handoff stretch. A move with nowhere to go is reported rather than read as an empty animation.</summary>
-[StateNode]
+[StateGraph]
 public sealed partial class ChainsawFuseAnimationShift<TCursor> : IStateGraphNode where TCursor : notnull
 {
 	/// <summary>

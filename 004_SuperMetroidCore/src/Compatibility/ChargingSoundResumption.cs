@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>A beam's charging sound waits out the update in which the trigger was let go, then follows silence to be pressed again. Cancelling abandons the resumption without retracting anyone's acknowledgement.</summary>
-[StateNode]
+[StateGraph]
 public sealed partial class ChargingSoundResumption : IStateGraphNode
 {
 	internal bool IsArmed { get; set; }

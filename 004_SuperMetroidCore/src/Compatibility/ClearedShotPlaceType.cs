@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The place a cleared shot's impact belongs to. A shot leaves its upgrades behind: a lethal artwork FX bursts with an uncharged Power Beam, and its frost forms with the frost type.</summary>
-public static class ClearedShotPlaceType
+public static partial class ClearedShotPlaceType
 {
 	/// <summary>
 	/// When holder is null, typeOf is never called and may itself be null; otherwise a null typeOf

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The sounds this library was clocked to: reacknowledged each update, but never retracting what the other library already accepted this update.</summary>
-[StateNode]
+[StateGraph]
 public sealed partial class ClockedSoundAcceptance<TLibrary, TSound> : ISoundAcceptanceTiming<TLibrary, TSound>, IStateGraphNode
 	where TLibrary : struct, Enum
 	where TSound : IEquatable<TSound>

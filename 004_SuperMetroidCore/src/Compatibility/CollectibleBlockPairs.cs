@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The Collectible Block rotates its placement around the four variant pairs it can hold at once, one turn per stand.</summary>
-[StateNode]
+[StateGraph]
 public sealed partial class CollectibleBlockPairs : IStateGraphNode
 {
 	public enum Pair
@@ -13,13 +13,13 @@ public sealed partial class CollectibleBlockPairs : IStateGraphNode
 	}
 
 	/// <summary>The pairs named free for COLLECTIBLE_BLOCK_PAIR in placement order; every one but the Solid pair is a door.</summary>
-	[StateCatalog, StateForm(StateGraphForm.Sequence)]
+	[StateGraphCatalog, StateGraph(StateGraphForm.Sequence)]
 	public static IReadOnlyList<Pair> InTurn { get; } = [Pair.Solid, Pair.FirstDoor, Pair.SecondDoor, Pair.ThirdDoor];
 
 	/// <summary>
 	/// A restored value must lie from 0 to 3, or the InTurn lookup in Take throws.
 	/// </summary>
-	[StateField]
+	[StateGraph]
 	private int _turn;
 
 	public Pair Take()

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The ring follows the aim along the table's forward axis, wrapping onto the run when it closes but stopping as the ray closes in on the cannon.</summary>
-public static class ComboRingCollapse
+public static partial class ComboRingCollapse
 {
 	/// <summary>The span the coordinate wraps over, up to just short of the largest radius.</summary>
 	internal const int RadiusSpan = 256;

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>A shot hitting blocks that continue one another damages the whole of them at once: the first block stands for the rest, each linked past the last, and it strikes once the scan reaches it again.</summary>
-public static class ContinuedBlocks
+public static partial class ContinuedBlocks
 {
 	/// <summary>Reads what stands for the block at <paramref name="cell"/>: asked of every cell along the chain of those that continue the first, at most the room's blocks in number. The cell continues nothing when the first asking already stands for something.</summary>
 	public static TWhole? StoodFor<TCell, TWhole>(TCell cell, int roomBlocks, Func<TCell, TWhole?> whole, Func<TCell, bool> standsForNothing, Func<TCell, TCell> linked)

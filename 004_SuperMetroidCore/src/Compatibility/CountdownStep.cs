@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The countdown remaining after one frame's step.</summary>
-[StateNode]
+[StateGraph]
 public readonly partial record struct CountdownStep(WrappingCountdown Remaining) : IStateGraphNode
 {
 	/// <summary>

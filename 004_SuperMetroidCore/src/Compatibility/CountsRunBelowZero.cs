@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The display reads a count below zero wrapped round. The counts read here are raw 16-bit values, so an ordinary decrement at zero runs below zero.</summary>
-public static class CountsRunBelowZero
+public static partial class CountsRunBelowZero
 {
 	/// <summary>
 	/// Counts are signed 16-bit values, from -32768 to 32767.

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The Crash orb holds how far its echoes have travelled; a 16-bit travel folds back on itself.</summary>
-[StateNode]
+[StateGraph]
 public sealed partial class CrashOrbitTravelCarryover : IStateGraphNode
 {
 	/// <summary>The largest travel a carried 16-bit clock holds.</summary>
@@ -16,7 +16,7 @@ public sealed partial class CrashOrbitTravelCarryover : IStateGraphNode
 	/// <summary>
 	/// Advance relies on this staying from 0 to 65535, which both setters keep.
 	/// </summary>
-	[StateField]
+	[StateGraph]
 	internal int Travel { get; set; }
 
 	/// <returns>Whether the travel's difference to the orbit's end is not negative.</returns>

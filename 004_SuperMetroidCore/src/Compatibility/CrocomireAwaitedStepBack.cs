@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Compatibility
 	/// step is not a step back the command is discarded; and until it is taken,
 	/// no other setup stores a command.
 	/// </remarks>
-	public sealed class CrocomireAwaitedStepBack : IStateGraphNode
+	public sealed partial class CrocomireAwaitedStepBack : IStateGraphNode
 	{
 		/// <summary>
 		/// The "IsAwaited" key is written and read by name, so renaming the property leaves this

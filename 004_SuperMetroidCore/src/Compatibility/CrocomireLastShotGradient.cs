@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility
 	/// <summary>
 	/// The gradient of the beam that last hit crocomire.
 	/// </summary>
-	public sealed class CrocomireLastShotGradient : IStateGraphNode
+	public sealed partial class CrocomireLastShotGradient : IStateGraphNode
 	{
 		/// <summary>
 		/// This key names the saved field, so it must stay "Gradient" for old states to restore.

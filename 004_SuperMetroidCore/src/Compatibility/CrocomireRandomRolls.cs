@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Compatibility
 	/// its bottom end, and <c>9BBF1</c> one to pick whether the dust under a rising
 	/// spike is mirrored. Both then keep the creation they picked.
 	/// </remarks>
-	internal static class CrocomireRandomRolls
+	internal static partial class CrocomireRandomRolls
 	{
 		/// <summary>
 		/// These are the thresholds handed to BossRandomRolls.InHalfFrom. Each decision splits the

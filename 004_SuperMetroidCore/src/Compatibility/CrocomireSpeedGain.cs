@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Compatibility
 	/// a full 5 px is needed: the 8x8 speed to at most 4 px, the lift above the 5th frame
 	/// to at most what that bottom holds.
 	/// </remarks>
-	internal static class CrocomireSpeedGain
+	internal static partial class CrocomireSpeedGain
 	{
 		/// <summary>
 		/// The X speed after one spider-forced rising with it at this speed: grown

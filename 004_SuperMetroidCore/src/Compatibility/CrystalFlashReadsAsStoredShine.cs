@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Compatibility
 	/// later. It never tests the spark trigger stored beside it, so a flash
 	/// decided in those six takes its timing from runs that have not yet begun.
 	/// </remarks>
-	public static class CrystalFlashReadsAsStoredShine
+	public static partial class CrystalFlashReadsAsStoredShine
 	{
 		/// <summary>
 		/// Whether the next flash should decide that Samus is sparking.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility
 	/// <summary>
 	/// Where one glow cycle stood, in frames and the 256ths of a frame left.
 	/// </summary>
-	public readonly record struct DachoraGlowCycle : IStateGraphNode
+	public readonly partial record struct DachoraGlowCycle : IStateGraphNode
 	{
 		/// <summary>
 		/// The count packs frame times 256 plus updates. For example, frame 3 with 10 updates left

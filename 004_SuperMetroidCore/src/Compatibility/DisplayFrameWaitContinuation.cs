@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Compatibility
 	/// which the frame counter runs, anyway — the wait included — counts the
 	/// slow-motion and arm pump-forward timers down.
 	/// </remarks>
-	public static class DisplayFrameWaitContinuation
+	public static partial class DisplayFrameWaitContinuation
 	{
 		/// <summary>
 		/// Whether the frame draws the random number: normally, not on a turned display frame.

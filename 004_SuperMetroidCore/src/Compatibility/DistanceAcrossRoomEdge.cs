@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Compatibility
 	/// The block rewrite's extent test (7FAC6) and its step onward (7F98C)
 	/// both measure this way.
 	/// </remarks>
-	public static class DistanceAcrossRoomEdge
+	public static partial class DistanceAcrossRoomEdge
 	{
 		/// <summary>
 		/// How far <paramref name="to"/> lies before <paramref name="from"/>,

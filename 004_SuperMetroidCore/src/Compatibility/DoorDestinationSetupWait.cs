@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility
 	/// <summary>
 	/// The two updates spent blacked out loading the room either side of a door.
 	/// </summary>
-	public static class DoorDestinationSetupWait
+	public static partial class DoorDestinationSetupWait
 	{
 		/// <summary>
 		/// The updates.

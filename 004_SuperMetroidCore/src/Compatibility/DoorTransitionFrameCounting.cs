@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility
 	/// <summary>
 	/// What a room transition does to the short frame counter.
 	/// </summary>
-	public sealed class DoorTransitionFrameCounting : IStateGraphNode
+	public sealed partial class DoorTransitionFrameCounting : IStateGraphNode
 	{
 		/// <summary>
 		/// This key names the one saved field, so it must stay "RestartsShortCounter" for old

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// turning at +$9CE2 per step. A pose with no table cannot crash; reading one past that table is a Shinespark at an
 /// angle the table does not carry, and answering zero would arm a step that turns by nothing.
 /// </summary>
-public sealed class DrainedCrashEchoDepartures<TPose, TAngles> : IStateGraphNode where TAngles : struct
+public sealed partial class DrainedCrashEchoDepartures<TPose, TAngles> : IStateGraphNode where TAngles : struct
 {
     private readonly IReadOnlyDictionary<TPose, TAngles> _departures;
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The Baby Metroid $0F60 behaviour call in $A5:8819 compares Samus's 16-bit vertical speed against
 /// the negative fall threshold $FFFC; these vertical speeds are unsigned whole-pixel views.
 /// </summary>
-internal static class DrainingBabyMetroidFallShift
+internal static partial class DrainingBabyMetroidFallShift
 {
     private const int ShiftingSpeed = 0x0004;
 

@@ -27,7 +27,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// steps are the charge tables' centre-Y wave and B01B coordinate pairs, which never enter the spiral
 /// value.
 /// </summary>
-public readonly record struct DraygonRegrabSpiralLift : IStateGraphNode
+public readonly partial record struct DraygonRegrabSpiralLift : IStateGraphNode
 {
     /// <summary>
     /// Private, so values come only from StartSpiral and Lifted, each built from the current

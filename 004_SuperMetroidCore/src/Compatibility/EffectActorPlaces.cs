@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// after which that spawn point's next attachment re-runs its archetype and allocates afresh from the same slot; the waterline
 /// samples flood progress from its own position and radius and never reads another object's state.
 /// </summary>
-public sealed class EffectActorPlaces : IStateGraphNode
+public sealed partial class EffectActorPlaces : IStateGraphNode
 {
     internal const int PlaceCount = 32;
 
@@ -42,7 +42,7 @@ public sealed class EffectActorPlaces : IStateGraphNode
         _taken[number] = false;
     }
 
-    public sealed class TakenPlace : IStateGraphNode
+    public sealed partial class TakenPlace : IStateGraphNode
     {
         internal TakenPlace(int number)
         {

@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// Its FX precondition $A0:E9E4 requires a memory flag; the interior $0022 it copies from is this state,
 /// and the capture-bullet-gun FX of the same type shares the capturing room but allocates no FX slot.
 /// </summary>
-public sealed class ElevatorStandAtDoor : IStateGraphNode
+public sealed partial class ElevatorStandAtDoor : IStateGraphNode
 {
     /// <summary>True once the door has opened with Samus off the floor in Draygon's room; nothing enters the room's FX under this state.</summary>
     public bool IsWaiting { get; private set; }

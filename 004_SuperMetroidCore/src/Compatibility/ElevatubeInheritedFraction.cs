@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// only behind a gate the lifted block's condition raise fails under, so the word survives that scan and the demand pressure reads and drains it. Carries across room
 /// loads exactly as the capture arrival does -- the Glass Tunnel leave transfer, whose scratch the preparation clears before it is assigned.
 /// </summary>
-public sealed class ElevatubeInheritedFraction : IStateGraphNode
+public sealed partial class ElevatubeInheritedFraction : IStateGraphNode
 {
     /// <summary>
     /// Fraction reads the carryover's Value, and Leave writes through the same carryover, so this

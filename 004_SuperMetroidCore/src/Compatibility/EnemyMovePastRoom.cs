@@ -18,7 +18,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// $07C3 of -1 and $07BF below 8 reading as zero -- negatives ride blocks $7E:21CA 255
 /// and $07C1 257 and 512 alike.
 /// </summary>
-public static class EnemyMovePastRoom
+public static partial class EnemyMovePastRoom
 {
     public static TBlock Meets<TBlock>(
         Position16<RoomBlocks> block,

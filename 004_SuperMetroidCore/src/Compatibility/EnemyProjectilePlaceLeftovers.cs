@@ -5,7 +5,7 @@ using System.Linq;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The mutable snapshot that starts one frame, plus how to apply former-frame leftovers to it.</summary>
-public sealed class EnemyProjectilePlaceLeftovers
+public sealed partial class EnemyProjectilePlaceLeftovers
 {
     /// <summary>The dynamic state at the start of the frame.</summary>
     internal EnemyProjectileHandOver[] FromRoomBefore { get; }

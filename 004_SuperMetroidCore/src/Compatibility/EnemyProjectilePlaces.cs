@@ -5,7 +5,7 @@ using System.Linq;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The place-index bookkeeping of enemy projectiles.</summary>
-public sealed class EnemyProjectilePlaces
+public sealed partial class EnemyProjectilePlaces
 {
     /// <summary>The most projectiles a room can hold at once.</summary>
     public const int Capacity = 18;

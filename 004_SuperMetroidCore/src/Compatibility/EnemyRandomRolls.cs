@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rng;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>Every random sample an enemy can take, each as its own field.</summary>
-internal static class EnemyRandomRolls
+internal static partial class EnemyRandomRolls
 {
     /// <summary>The residue enemies' initial dust spread.</summary>
     internal static RandomSampleField CorpseDustFineSpread { get; } = new(index: 1, order: 1);

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// An energy total kept as whole energy plus a fraction of an energy unit.
 /// </summary>
-public readonly record struct EnergyAmount
+public readonly partial record struct EnergyAmount
 {
     /// <summary>
     /// Energy reuses the pixel fixed-point type. Whole energy maps to whole pixels, and the energy

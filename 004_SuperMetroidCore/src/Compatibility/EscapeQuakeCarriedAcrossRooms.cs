@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The escape quake's countdown, carried across rooms as a frame count.</summary>
 /// <param name="carryover">The carryover that holds the frame count.</param>
-public sealed class EscapeQuakeCarriedAcrossRooms (RoomMainCarryover carryover)
+public sealed partial class EscapeQuakeCarriedAcrossRooms (RoomMainCarryover carryover)
 {
     private readonly RoomMainCarryover _carryover = Ensure.NotNull(carryover, nameof(carryover));
 

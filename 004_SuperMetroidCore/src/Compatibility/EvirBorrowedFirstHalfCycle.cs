@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// Picks the first half-cycle of an Evir's bobbing from the enemies at fixed places in the room
 /// list, keyed only by its bobbing speed.
 /// </summary>
-public static class EvirBorrowedFirstHalfCycle
+public static partial class EvirBorrowedFirstHalfCycle
 {
     private const int SlowerLenderPlace = 1;
 

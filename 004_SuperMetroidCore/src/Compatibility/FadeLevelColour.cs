@@ -4,7 +4,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.Core.Compatibility;
 
-[StateGraphNode]
+[StateGraph]
 public readonly partial record struct FadeLevelColour : IEquatable<FadeLevelColour>
 {
     /// <summary>

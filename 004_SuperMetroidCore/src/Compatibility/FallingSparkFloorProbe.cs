@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Compatibility;
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial class FallingSparkFloorProbe
 {
     private readonly SignedEightEight _creepPerWholePixel = SignedEightEight.FinestStep;

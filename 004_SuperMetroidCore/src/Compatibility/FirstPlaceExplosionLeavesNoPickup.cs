@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Compatibility;
 
-public static class FirstPlaceExplosionLeavesNoPickup
+public static partial class FirstPlaceExplosionLeavesNoPickup
 {
     /// <summary>
     /// Only place 0 gives false, and negative places are rejected.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Compatibility;
 
-public static class FirstPlaceFallAcceleration
+public static partial class FirstPlaceFallAcceleration
 {
     /// <summary>
     /// A free first place adds no acceleration. A statue piece lends its own acceleration. Any

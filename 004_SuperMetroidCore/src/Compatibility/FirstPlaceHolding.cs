@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// What first holds a spot: nothing, a statue piece with its acceleration, or another projectile.
 /// </summary>
-public abstract record FirstPlaceHolding : IStateGraphNode
+public abstract partial record FirstPlaceHolding : IStateGraphNode
 {
     /// <summary>Nothing holds the spot.</summary>
     public sealed record Free : FirstPlaceHolding;

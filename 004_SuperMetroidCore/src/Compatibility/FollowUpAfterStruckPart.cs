@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The parts that follow a struck part, so a struck part can name its neighbours.
 /// </summary>
-public static class FollowUpAfterStruckPart
+public static partial class FollowUpAfterStruckPart
 {
     /// <summary>The recipients listed after the struck part, in slot order, from the first up to <paramref name="reach"/>.</summary>
     /// <param name="listedAfterPart">Names the index-th listed part after the current one.</param>

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The part of an energy drain that has not reached a whole counted unit yet.
 /// </summary>
-public readonly record struct FractionalEnergyDrain : IStateGraphNode
+public readonly partial record struct FractionalEnergyDrain : IStateGraphNode
 {
     private const int PartsPerEnergy = 0x10000;
 

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The frame counters, advanced by accepted frames and door music loads.</summary>
-internal sealed class FrameClock : IStateGraphNode
+internal sealed partial class FrameClock : IStateGraphNode
 {
     internal const int CounterPeriod = 65536;
     public ShortFrameCount ShortCounter { get; private set; }

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 [StateGraph]
-public static class GradualColourChange
+public static partial class GradualColourChange
 {
     public static int Channel(int from, int to, int step, int parts)
     {

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Compatibility;
 
 [StateGraph]
-public static class GrappleExtensionStepCarryover
+public static partial class GrappleExtensionStepCarryover
 {
     public const int Substeps = 4;
 

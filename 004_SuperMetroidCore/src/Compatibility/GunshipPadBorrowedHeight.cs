@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 [StateGraph]
-public static class GunshipPadBorrowedHeight
+public static partial class GunshipPadBorrowedHeight
 {
     private const int LenderDistance = 2;
     private const int RiseAboveLender = 1;

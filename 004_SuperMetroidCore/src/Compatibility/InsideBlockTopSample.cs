@@ -6,7 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 /// Decides whether a pixel row is sampled inside a block whose water top makes a surface,
 /// judged from the block rows of the top, the bottom and the centre between them.
 /// </summary>
-public static class InsideBlockTopSample
+public static partial class InsideBlockTopSample
 {
     /// <summary>
     /// The side of a block in pixels.

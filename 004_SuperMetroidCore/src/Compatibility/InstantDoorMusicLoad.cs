@@ -6,7 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 /// A game that loads a door's new room's data and music within the transition: no frames are
 /// counted while a door's music loads.
 /// </summary>
-public sealed class InstantDoorMusicLoad : IDoorMusicLoadFrames
+public sealed partial class InstantDoorMusicLoad : IDoorMusicLoadFrames
 {
     private InstantDoorMusicLoad()
     {

@@ -6,7 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 /// A room whose enemies are all initialised within the room's loading, so every enemy place
 /// reads as initialised at once.
 /// </summary>
-public sealed class InstantRoomLoad : IRoomLoadProgress
+public sealed partial class InstantRoomLoad : IRoomLoadProgress
 {
     private InstantRoomLoad()
     {

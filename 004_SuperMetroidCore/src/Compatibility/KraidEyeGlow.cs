@@ -8,7 +8,7 @@ using SuperMetroid.Core.Assets;
 /// Kraid's three eyes, each shown at a fade level of its red and green, stepped one level per
 /// frame as the glow rises and falls.
 /// </summary>
-public readonly struct KraidEyeGlow
+public readonly partial struct KraidEyeGlow
 {
     /// <summary>
     /// Kraid's eyes.

@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 /// <summary>
 /// The row at which each kind of damaging hit on Kraid's mouth is reckoned to reach it.
 /// </summary>
-public static class KraidMouthHitReach
+public static partial class KraidMouthHitReach
 {
     private const int ChargedBeamRow = 4113;
     private const int MissileRow = 257;

@@ -55,7 +55,7 @@ internal static partial class KraidMouthTrailsHead
     /// <summary>
     /// One step of the head: either held in a pose, or crying.
     /// </summary>
-    [StateGraphNode]
+    [StateGraph]
     internal abstract partial record HeadStep<TPose>
         where TPose : struct
     {
@@ -71,25 +71,25 @@ internal static partial class KraidMouthTrailsHead
         internal static HeadStep<TPose> Cry { get; } = new Crying();
 
         /// <summary>A step held in <paramref name="Pose"/>.</summary>
-        [StateGraphNode]
+        [StateGraph]
         internal sealed partial record Posed(TPose Pose) : HeadStep<TPose>;
 
         /// <summary>A step in which the head cries.</summary>
-        [StateGraphNode]
+        [StateGraph]
         private sealed partial record Crying : HeadStep<TPose>;
     }
 
     /// <summary>
     /// The outer and inner mouth shapes at a step.
     /// </summary>
-    [StateGraphNode]
+    [StateGraph]
     internal readonly partial record struct MouthShapes<TPose>(MouthShape<TPose> Outer, MouthShape<TPose> Inner)
         where TPose : struct;
 
     /// <summary>
     /// A mouth shape: a pose in one of its shapes, or none.
     /// </summary>
-    [StateGraphNode]
+    [StateGraph]
     internal abstract partial record MouthShape<TPose>
         where TPose : struct
     {
@@ -108,11 +108,11 @@ internal static partial class KraidMouthTrailsHead
         internal static MouthShape<TPose> InnerOf(TPose pose) => new OfPose(pose, PoseShape.Inner);
 
         /// <summary><paramref name="Pose"/> in <paramref name="Shape"/>.</summary>
-        [StateGraphNode]
+        [StateGraph]
         internal sealed partial record OfPose(TPose Pose, PoseShape Shape) : MouthShape<TPose>;
 
         /// <summary>No pose to take a shape from.</summary>
-        [StateGraphNode]
+        [StateGraph]
         private sealed partial record NoPoseFound : MouthShape<TPose>;
     }
 

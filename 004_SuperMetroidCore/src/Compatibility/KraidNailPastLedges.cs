@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The left offset of the contour record after Kraid's ledges. The record's bound must lie at least
 /// <see cref="NailReachAboveBody"/> pixels above his body.
 /// </summary>
-public sealed class KraidNailPastLedges : IStateGraphNode
+public sealed partial class KraidNailPastLedges : IStateGraphNode
 {
     /// <summary>
     /// Pixels a nail reaches above Kraid's body. The bound given to the constructor must lie past

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The bounds the mouth's passes test shot hitboxes against: a top and a left edge a hitbox must reach, and a bottom
 /// edge its top must lie above.
 /// </summary>
-public struct KraidPassBounds : IStateGraphNode
+public partial struct KraidPassBounds : IStateGraphNode
 {
     /// <summary>
     /// A dud flash's place number is doubled to give the bottom edge: place 3 gives a bottom of 6.

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The rolls the fight takes from the shared random sequence: Kraid's second phase walk, the rising rocks' flight
 /// and side speed, and his spit launches.
 /// </summary>
-internal static class KraidRandomRolls
+internal static partial class KraidRandomRolls
 {
     /// <summary>
     /// This class holds no state, so registration records only its name.

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The places the mouth tests against, in the order it tests them.
 /// </summary>
-public static class KraidShotPassReach
+public static partial class KraidShotPassReach
 {
     /// <summary>
     /// Lists the shot places from <paramref name="shotCount"/> down to the first, with

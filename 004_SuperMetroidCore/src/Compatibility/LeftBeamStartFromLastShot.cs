@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The horizontal fractions of Samus's shot places, kept across a room hand-over.
 /// </summary>
-public sealed class LeftBeamStartFromLastShot : IStateGraphNode
+public sealed partial class LeftBeamStartFromLastShot : IStateGraphNode
 {
     public LeftBeamStartFromLastShot(int placeCount)
     {

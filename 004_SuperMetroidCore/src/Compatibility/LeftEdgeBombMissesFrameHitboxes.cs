@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// Whether a bomb stands in the column past the frame hitboxes' left bound, where it misses them.
 /// </summary>
-public static class LeftEdgeBombMissesFrameHitboxes
+public static partial class LeftEdgeBombMissesFrameHitboxes
 {
     /// <summary>
     /// The column past the hitboxes' left bound.

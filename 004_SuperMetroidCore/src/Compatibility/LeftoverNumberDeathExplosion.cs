@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The death explosion Kraid's fight ends on, chosen by the leftover number.
 /// </summary>
-public sealed class LeftoverNumberDeathExplosion<TExplosion> : IStateGraphNode
+public sealed partial class LeftoverNumberDeathExplosion<TExplosion> : IStateGraphNode
 {
     // One explosion per leftover number; no number, or one past the end, falls back to the first.
     private readonly TExplosion[] _numbered;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The blocks of level data a room holds past its grid, and the space they must fit in.
 /// </summary>
-public sealed record LevelDataPastGrid<TTerrain> : IStateGraphNode
+public sealed partial record LevelDataPastGrid<TTerrain> : IStateGraphNode
 {
     public LevelDataPastGrid(ImmutableArray<TTerrain> blocks, int spaceBlocks)
     {

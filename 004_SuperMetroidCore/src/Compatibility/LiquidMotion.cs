@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Compatibility
 {
 #nullable enable
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("StateGraphGenerator", "1.0.0")]public readonly struct LiquidMotion : global::SuperMetroid.Core.IStateGraphNode, IEquatable<LiquidMotion>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("StateGraphGenerator", "1.0.0")]public readonly partial struct LiquidMotion : global::SuperMetroid.Core.IStateGraphNode, IEquatable<LiquidMotion>
         {
             readonly LiquidMotionStage stage;
 

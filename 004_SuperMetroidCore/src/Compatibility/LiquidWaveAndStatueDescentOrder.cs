@@ -4,7 +4,7 @@ using System;
 namespace SuperMetroid.Core.Compatibility
 {
 #nullable enable
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("StateGraphGenerator", "1.0.0")]public sealed class LiquidWaveAndStatueDescentOrder : global::SuperMetroid.Core.IStateGraphNode
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("StateGraphGenerator", "1.0.0")]public sealed partial class LiquidWaveAndStatueDescentOrder : global::SuperMetroid.Core.IStateGraphNode
         {
             public void StopForDoorLoading() => RunsLiquidWaveAndStatueDescent = false;
             public void ResumeAfterRoomLoad() => RunsLiquidWaveAndStatueDescent = true;

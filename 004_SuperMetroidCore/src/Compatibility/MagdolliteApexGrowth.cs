@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Compatibility
     /// <summary>
     /// Whether an arm attached to each enemy-list place grows its final segment.
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("StateGraphGenerator", "1.0.0")]public sealed class MagdolliteApexGrowth : global::SuperMetroid.Core.IStateGraphNode
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("StateGraphGenerator", "1.0.0")]public sealed partial class MagdolliteApexGrowth : global::SuperMetroid.Core.IStateGraphNode
         {
             readonly IReadOnlyList<bool> _growsByPlace;
 

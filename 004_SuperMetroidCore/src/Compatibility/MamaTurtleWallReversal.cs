@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility
 {
 
 #nullable enable
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("StateGraphGenerator", "1.0.0")]static class MamaTurtleWallReversal
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("StateGraphGenerator", "1.0.0")]static partial class MamaTurtleWallReversal
         {
             const int UnderAPixelLeftward = -1;
         

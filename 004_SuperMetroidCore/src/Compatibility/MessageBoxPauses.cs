@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Compatibility
     /// The frames a message-box transition plays out, beginning before the first unit is added and ending
     /// on the last frame of the closing.
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("StateGraphGenerator", "1.0.0")]public sealed class MessageBoxPauses : global::SuperMetroid.Core.IStateGraphNode
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("StateGraphGenerator", "1.0.0")]public sealed partial class MessageBoxPauses : global::SuperMetroid.Core.IStateGraphNode
         {
             /// <summary>
             /// The update that begins waiting for the mouth's end before saving, and its saving handler,

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// of speed is worth one unit per twenty-four pixels of that distance
 /// above a floor of four.
 /// </summary>
-public static class MetareeDiveSpeed
+public static partial class MetareeDiveSpeed
 {
     private const int PixelsPerSpeedStep = 24;
 

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// A signed closing distance, computed across a wrap of 256: the distance
 /// reads forward below half the span and backward from half the span on.
 /// </summary>
-public static class MetroidClosingDistance
+public static partial class MetroidClosingDistance
 {
     private const int Span = 256;
 

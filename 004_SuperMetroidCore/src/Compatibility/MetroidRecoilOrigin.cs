@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// hands over the room's ordinary projectiles in slot order, and what comes
 /// back is the one that earns the angle.
 /// </summary>
-public static class MetroidRecoilOrigin
+public static partial class MetroidRecoilOrigin
 {
     public static TProjectile Of<TProjectile>(
         IReadOnlyList<TProjectile> ordinaryProjectiles)

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// Between rounds the loop steps the next picture as its draw phase begins,
 /// unless time is frozen.
 /// </summary>
-public static class MotherBrainBrainCadence
+public static partial class MotherBrainBrainCadence
 {
     public static bool ShowsOpeningPictureAtStart(bool opensWithPicture) =>
         opensWithPicture;

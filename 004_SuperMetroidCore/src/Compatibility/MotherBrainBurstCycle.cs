@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The fight's burst machinery: a place among the shown pictures that steps
 /// one picture per burst, wrapping round, and the wait between bursts.
 /// </summary>
-public sealed class MotherBrainBurstCycle : IStateGraphNode
+public sealed partial class MotherBrainBurstCycle : IStateGraphNode
 {
     private const int DueUpdate = 1;
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// clears one random bit in each of two words and then sparkles only when
 /// <i>both</i> words are zero.
 /// </summary>
-internal static class MotherBrainRandomRolls
+internal static partial class MotherBrainRandomRolls
 {
     /// <summary>
     /// A sparkle needs both fields to come up clear on the same roll.

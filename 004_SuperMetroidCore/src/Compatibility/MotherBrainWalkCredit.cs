@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// one pixel and for hyper beam shots. A shot the credit does not cover
 /// empties it.
 /// </summary>
-public readonly record struct MotherBrainWalkCredit : IStateGraphNode, IEquatable<MotherBrainWalkCredit>
+public readonly partial record struct MotherBrainWalkCredit : IStateGraphNode, IEquatable<MotherBrainWalkCredit>
 {
     public const int StepCredit = 256;
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// Leftward or upward the upper byte is stored complemented.
 /// </summary>
-internal static class MultiviolaLeftOrUpSpeed
+internal static partial class MultiviolaLeftOrUpSpeed
 {
     /// <summary>
     /// X comes from the heading turned a quarter, and Y from it turned a half.

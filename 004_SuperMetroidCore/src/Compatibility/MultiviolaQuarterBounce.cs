@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The quarter a solid neighbour sends a warped Multiviola off, reading only its own heading.
 /// </summary>
-public static class MultiviolaQuarterBounce
+public static partial class MultiviolaQuarterBounce
 {
     private const int QuartersPerTurn = 4;
 

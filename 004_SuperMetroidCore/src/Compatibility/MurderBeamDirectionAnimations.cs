@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The animation a room shows for one fired direction of a Murder Beam,
 /// found by the direction itself; a direction without an entry is bad data.
 /// </summary>
-public sealed class MurderBeamDirectionAnimations<TDirection, TAnimation> : IStateGraphNode
+public sealed partial class MurderBeamDirectionAnimations<TDirection, TAnimation> : IStateGraphNode
     where TAnimation : struct
 {
     private readonly IReadOnlyDictionary<TDirection, TAnimation?> _animations;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The downward step of a falling Ninja from its own pace, never the diving animation's:
 /// the speed's unsigned whole pixels and its fraction, widened to a 16.16 step.
 /// </summary>
-public static class NinjaPirateDiveFallStep
+public static partial class NinjaPirateDiveFallStep
 {
     /// <summary>
     /// The whole is read unsigned, so no sign from the speed carries into the step.

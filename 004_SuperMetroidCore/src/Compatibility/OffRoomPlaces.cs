@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// offset is measured from is the realizer's business, since it needs the
 /// room's own bounds.
 /// </summary>
-public static class OffRoomPlaces
+public static partial class OffRoomPlaces
 {
     /// <summary>
     /// A negative offset is stored wrapped, like the coordinates of Placed.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// between its two parts: each part is written back by itself, and neither
 /// form is an arithmetic negation of the whole value.
 /// </summary>
-internal static class PartwiseReversal
+internal static partial class PartwiseReversal
 {
     /// <summary>
     /// Negates each part <i>by itself</i>: a zero fraction stays zero, and

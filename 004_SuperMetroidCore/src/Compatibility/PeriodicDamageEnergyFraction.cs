@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The energy fraction already lost to periodic damage on a frame, so the next damaging frame resumes that sum rather than restarting it.</summary>
-public readonly record struct PeriodicDamageEnergyFraction:IStateGraphNode
+public readonly partial record struct PeriodicDamageEnergyFraction:IStateGraphNode
 {
   /// <summary>
   /// The carried part of an energy unit; every value of this type is built around one of these.

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>Phantoon's door block keeps its solid tiles for one logical update after his dying-centre mark.</summary>
-public static class PhantoonDoorBlockHeldSolid
+public static partial class PhantoonDoorBlockHeldSolid
 {
   /// <summary>Logical updates after the dying-centre handler records the centre while the block stays solid.</summary>
   public const int HeldUpdates = 1;

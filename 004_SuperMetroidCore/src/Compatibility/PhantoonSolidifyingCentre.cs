@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The door-block centre Phantoon reads at his centre marker.</summary>
-public static class PhantoonSolidifyingCentre
+public static partial class PhantoonSolidifyingCentre
 {
   /// <summary>
   /// Always the zero offset, because nothing here ever assigns it again.

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>Pipe bugs carry a floor-relative height as a whole coordinate with a fraction. Their respawn path keeps the initialised
 /// data, so turning the screen while an old one is still dying restarts it at its spawn height rather than resuming a rise from there.</summary>
-public static class PipeBugEmergenceRise
+public static partial class PipeBugEmergenceRise
 {
   /// <summary>
   /// The fraction has 16 bits, so it stays in 0 to 0xFFFF.

@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>A pirate flinches from the highest-index shot that reacts to it.</summary>
-public static class PirateFlinchFromHighestShot
+public static partial class PirateFlinchFromHighestShot
 {
   /// <summary>The occupant of the highest-index place that reacts, or none when no place does.</summary>
   public static TShot? Shot<TShot>(IReadOnlyList<TShot?> shotPlaces, Func<TShot?, bool> reactsTo) where TShot : class

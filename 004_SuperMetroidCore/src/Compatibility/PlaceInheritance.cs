@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>Places carry their prior occupant over unless the final inheritance rule replaces that occupant.</summary>
-public sealed class PlaceInheritance<TOccupant>:IStateGraphNode where TOccupant:class
+public sealed partial class PlaceInheritance<TOccupant>:IStateGraphNode where TOccupant:class
 {
   /// <summary>
   /// One slot per place, and null means the place is empty.

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>A latch set when a pose transition is cancelled and taken once by the next reader.</summary>
-public sealed class PoseTransitionCancellation:IStateGraphNode
+public sealed partial class PoseTransitionCancellation:IStateGraphNode
 {
   /// <summary>
   /// False at creation, and restoring state sets it to the saved flag.

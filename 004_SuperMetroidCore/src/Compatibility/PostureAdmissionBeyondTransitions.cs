@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>Whether each pose admits weapons, read from a fixed table.</summary>
-public sealed class PostureAdmissionBeyondTransitions<TPose>:IStateGraphNode
+public sealed partial class PostureAdmissionBeyondTransitions<TPose>:IStateGraphNode
 {
   /// <summary>
   /// Poses absent from this table have no answer, and asking about one throws.

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Compatibility;
 
-internal static class PowerBombGrowthHold
+internal static partial class PowerBombGrowthHold
 {
   internal const int HoldingPixels = 256;
   /// <summary>

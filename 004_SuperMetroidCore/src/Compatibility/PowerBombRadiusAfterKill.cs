@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The horizontal radius a bomb sweep uses after a kill: a recorded kill overrides the sweep's own radius once.</summary>
-public sealed class PowerBombRadiusAfterKill:IStateGraphNode
+public sealed partial class PowerBombRadiusAfterKill:IStateGraphNode
 {
   /// <summary>The radius left after a kill whose enemy respawns.</summary>
   private const int AfterRespawningKill = 0x4000;

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The extra frames an earthquake sound waits at power-on.</summary>
-public sealed class PowerOnEarthquakeSoundDelay:IStateGraphNode
+public sealed partial class PowerOnEarthquakeSoundDelay:IStateGraphNode
 {
   /// <summary>
   /// Only a valid save with history not kept gets no deferral; the other three combinations add one

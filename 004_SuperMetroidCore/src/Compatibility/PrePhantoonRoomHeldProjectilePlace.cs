@@ -10,7 +10,7 @@ public sealed partial class PrePhantoonRoomHeldProjectilePlace : IStateGraphNode
 {
     public const int HeldUpdates = 32;
 
-    [StateBacked]
+    [StateGraph]
     private UpdateCountdown hold = UpdateCountdown.Ended();
 
     /// <summary>

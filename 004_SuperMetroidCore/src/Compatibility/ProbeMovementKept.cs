@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// lookahead probe keeps the moved position but steps back by the room's own
 /// lookahead.</para>
 /// </remarks>
-public static class ProbeMovementKept
+public static partial class ProbeMovementKept
 {
     /// <summary>The ledge probe's result, over the standing position's whole pixel.</summary>
     public static FixedPosition<RoomPixels> AfterLedgeProbe(

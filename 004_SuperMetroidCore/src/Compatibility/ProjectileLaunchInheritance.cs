@@ -14,10 +14,10 @@ public sealed partial class ProjectileLaunchInheritance : IStateGraphNode
     /// The slots are ordered left, right, up, down. Each slot's fraction byte is read from the slot
     /// before it, so this order must not change.
     /// </summary>
-    [StateBacked]
+    [StateGraph]
     internal readonly SignedSixteenSixteen[] distances = new SignedSixteenSixteen[4];
 
-    [StateBacked]
+    [StateGraph]
     public SignedSixteenSixteen CameraVerticalSpeed { internal get; set; }
 
     private const int FractionSteps = 65536;

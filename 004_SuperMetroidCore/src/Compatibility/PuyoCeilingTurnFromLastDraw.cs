@@ -19,10 +19,10 @@ public sealed partial class PuyoCeilingTurnFromLastDraw : IStateGraphNode
     /// <summary>
     /// Both flags start true, so the enemy turns back before anything has drawn.
     /// </summary>
-    [StateBacked]
+    [StateGraph]
     private bool _lastDrawnWasHudOrRoomLoad = true;
 
-    [StateBacked]
+    [StateGraph]
     private bool _chargeFlareDrawnSinceHudRedraw = true;
 
     /// <summary>

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// Puyo falling under room gravity: once enough whole marks have been stepped,
 /// the fall starts over.
 /// </summary>
-internal static class PuyoFallRestart
+internal static partial class PuyoFallRestart
 {
     /// <summary>Stepped whole marks from which the fall starts over.</summary>
     private const int RestartMarks = 128;

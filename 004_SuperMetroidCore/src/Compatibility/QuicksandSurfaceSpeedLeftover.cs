@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// Quicksand's surface clamp writes the leftover of the base x speed's fraction above
 /// half a pixel as the new fraction, with a whole part of 0.
 /// </summary>
-internal static class QuicksandSurfaceSpeedLeftover
+internal static partial class QuicksandSurfaceSpeedLeftover
 {
     private const int HalfPixelFraction = 1 << 15;
 

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Compatibility;
 
-internal static class RainWindRandomRoll
+internal static partial class RainWindRandomRoll
 {
     internal static RandomSampleField Wind { get; } = new(Shift: 2, Width: 2);
 }
@@ -10,7 +10,7 @@ internal static class RainWindRandomRoll
 /// <summary>
 /// A restorable sample source and the angle derived from it.
 /// </summary>
-public readonly record struct RandomAngle(
+public readonly partial record struct RandomAngle(
     RandomSampleField Field,
     RotationAngle Least,
     RotationAngle Step) : IStateGraphNode

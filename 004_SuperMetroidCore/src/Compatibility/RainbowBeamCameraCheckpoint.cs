@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// checkpoint remains the total hidden motion for its own drawable coordinates; combining it
 /// with an earlier Coarse checkpoint would double count the coarse component.
 /// </summary>
-public sealed class RainbowBeamCameraCheckpoint : IStateGraphNode
+public sealed partial class RainbowBeamCameraCheckpoint : IStateGraphNode
 {
     private HiddenFraction _horizontal;
     private HiddenFraction _vertical;
@@ -37,7 +37,7 @@ public sealed class RainbowBeamCameraCheckpoint : IStateGraphNode
         return at;
     }
 
-    private readonly record struct HiddenFraction(HiddenExtent Extent, int Fraction) : IStateGraphNode
+    private readonly partial record struct HiddenFraction(HiddenExtent Extent, int Fraction) : IStateGraphNode
     {
         private const int FineStepsPerCoarseStep = 256;
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// A choice made by reading part of a random number: the highest or lowest few of the <see cref="Field"/>'s
 /// outcomes.
 /// </summary>
-public readonly record struct RandomChance : IStateGraphNode
+public readonly partial record struct RandomChance : IStateGraphNode
 {
     internal RandomSampleField Field { get; }
 

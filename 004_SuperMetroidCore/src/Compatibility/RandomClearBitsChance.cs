@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// A choice taken when every one of a run of single bits of the random number is clear; a single bit is a
 /// <see cref="RandomChance"/> instead.
 /// </summary>
-public sealed class RandomClearBitsChance : IStateGraphNode
+public sealed partial class RandomClearBitsChance : IStateGraphNode
 {
     readonly ImmutableArray<RandomChance> _bitsClear;
 

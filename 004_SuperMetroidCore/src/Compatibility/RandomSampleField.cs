@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// A run of bits in the game's shared 16-bit random number, read as the value it takes among the
 /// 2<sup><see cref="Width"/></sup> outcomes it may.
 /// </summary>
-public readonly record struct RandomSampleField(
+public readonly partial record struct RandomSampleField(
     // The shift the number is shifted right to expose this field's bits.
     int Shift,
     // The number of bits the field reads.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// An enemy speed picked by the random number: the <see cref="Slowest"/> speed plus the <see cref="Step"/> times the
 /// value the <see cref="Field"/> reads.
 /// </summary>
-public readonly record struct RandomSpeed(
+public readonly partial record struct RandomSpeed(
     RandomSampleField Field,
     SignedEightEight Slowest,
     SignedEightEight Step)

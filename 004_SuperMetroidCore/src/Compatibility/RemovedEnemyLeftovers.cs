@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 // What a removed enemy leaves behind once it has stopped being part of the room: the enemy itself, and whether it left
 // by being killed rather than deleted.
-public sealed class RemovedEnemyLeftovers<TEnemy> : IStateGraphNode
+public sealed partial class RemovedEnemyLeftovers<TEnemy> : IStateGraphNode
     where TEnemy : class
 {
     // The removed enemy itself, when it was deleted.

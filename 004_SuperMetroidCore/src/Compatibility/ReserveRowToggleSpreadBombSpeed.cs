@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// Example: 0x2510 keeps its 0x2000 base, gains 0xC00 and its 0x110 remainder, giving 0x2D10.
 /// </summary>
-public static class ReserveRowToggleSpreadBombSpeed
+public static partial class ReserveRowToggleSpreadBombSpeed
 {
     private const int KeptBelow = 0x400;
     private const int SetWithin = 0x2000;

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility;
 using System;
 
 // A claw's speed in 256ths of a pixel an update, slowed while flying out and sped up while coming back.
-public readonly record struct ReturningClawSpeed
+public readonly partial record struct ReturningClawSpeed
 {
     // One update either way changes the speed by 32/256 of a pixel.
     private const int ChangePerUpdate = 0x20;

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 using SuperMetroid.Core.Assets;
 
-public static class RgbColorFadeLevels
+public static partial class RgbColorFadeLevels
 {
     /// <summary>
     /// Lets any RgbColor read its fade levels as a property.

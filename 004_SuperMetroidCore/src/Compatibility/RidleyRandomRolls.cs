@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 using SuperMetroid.Core.Randomness;
 
-internal static class RidleyRandomRolls
+internal static partial class RidleyRandomRolls
 {
     /// <summary>
     /// Created once and shared by every caller.

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace SuperMetroid.Core.Compatibility;
 
-public static class RidleyTailMissileTarget
+public static partial class RidleyTailMissileTarget
 {
     public static TShot? Target<TShot>(int shotCount, IReadOnlyList<TShot> shotPlaces, Func<TShot, bool> isMissileInReach)
         where TShot : class

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 // A whip order given to Ridley's tail, kept waiting until it is taken.
-public sealed class RidleyTailWhipOrder : IStateGraphNode
+public sealed partial class RidleyTailWhipOrder : IStateGraphNode
 {
     internal bool IsWaiting { get; set; }
 

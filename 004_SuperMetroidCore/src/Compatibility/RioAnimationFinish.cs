@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Compatibility;
 
 // Rio's animation running out is recorded for it to act on rather than acted on where the animation ran out.
-public sealed class RioAnimationFinish : IStateGraphNode
+public sealed partial class RioAnimationFinish : IStateGraphNode
 {
     internal bool IsRaised { get; set; }
 

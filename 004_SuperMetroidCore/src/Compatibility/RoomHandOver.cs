@@ -1,7 +1,6 @@
 namespace SuperMetroid.Core.Compatibility;
 
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 using System.Collections.Immutable;
 using System.Runtime.InteropServices;
@@ -16,7 +15,7 @@ using System.Runtime.InteropServices;
 /// </para><para>
 /// <see cref="RoomMainHandOvers"/>' fourth hand-over is the random tower's pair of <c>$ED21</c> flags (see <c>ED10</c>). The surviving enemy projectile's rule – which case decided whether it carries over – is unconverged, <c>unverified 0e10</c>: this leaves what it is told.
 /// </para></remarks>
-public sealed class RoomHandOver : IStateGraphNode
+public sealed partial class RoomHandOver : IStateGraphNode
 	{
 	/// <summary>
 	/// Both start empty, and the accessors read empty as "nothing held" for every place.

@@ -1,6 +1,5 @@
 namespace SuperMetroid.Core.Compatibility;
 
-using SuperMetroid.Core.State;
 
 /// <summary>
 /// The one Samus carryover the real-door room main routines write and re-read where they run.
@@ -8,7 +7,7 @@ using SuperMetroid.Core.State;
 /// <remarks>
 /// The game's cells (<c>89AC</c> shaft-turn debris, <c>89B7</c> the escape quake, <c>890C</c> the elevatube fraction) belong to routines of effectively unlimited pending places; the converted routines have one each and no place for the value of their cell. So they leave one place here, the routine's re-read becomes the same carrier's re-read after whatever layer it runs inside (only the once-per-clock state), and the cold-boot restore (<c>E1C9</c>) clears it (<see cref="Compatibility.SamusCarryovers"/>). The escape quake's re-read is the <c>D8B7</c>-kind pair (see <c>8F84/8F8E</c> rows 4/5): excess positive zeroes the routine (it NOPs the jump), excess negative zeroes the shift (negate, clamp, clear-and-restore). <c>89B7</c>'s only ordinary writer is the shaft turn's <c>EE10</c> (this routine again); the escape wake (<c>F602</c> JSL <c>895B</c>) can still find the old value – it inherited it unchanged from its predecessor.
 /// </remarks>
-public sealed class RoomMainCarryover : IStateGraphNode
+public sealed partial class RoomMainCarryover : IStateGraphNode
 	{
 	/// <summary>Whatever was left and not taken, <c>0</c> after a restore.</summary>
 	public int Value { get; private set; }

@@ -1,13 +1,12 @@
 namespace SuperMetroid.Core.Compatibility;
 
-using SuperMetroid.Core.State;
 
 using System.Diagnostics.CodeAnalysis;
 
 /// <summary>
 /// The room main routines' four hand-overs: the one shared value, and the three statements made on it.
 /// </summary>
-public sealed class RoomMainHandOvers : IStateGraphNode
+public sealed partial class RoomMainHandOvers : IStateGraphNode
 	{
 	/// <summary>Leaves its seat over the one shared value.</summary>
 	public RoomMainHandOvers() {

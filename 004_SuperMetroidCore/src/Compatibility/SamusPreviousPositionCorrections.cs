@@ -1,7 +1,6 @@
 namespace SuperMetroid.Core.Compatibility;
 
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 /// <summary>
 /// The visual manager's saving cells, overwritten where the room main leaves Samus over her own carryover and taken back at the main's convergence (<c>8C3D</c>).
@@ -9,7 +8,7 @@ using SuperMetroid.Core.State;
 /// <remarks>
 /// Two ordinary writers, everything else the envelope's: the grapple line's corrections (64 height, <c>$73A6</c>-kind: dropping or jumping off, <see cref="GrappleBeam"/>; they combine, a drop-jump simply sums two which the game's single conditional subtract would not), and the rainbow's push (64 left only, <see cref="RainbowBeamCameraCheckpoint"/>: leaving the lift settles into the room structure; the right push writes nothing back). <see cref="Peek"/> reads the same statuses without the clearing – the scroll's own use of them is where the game clears.
 /// </remarks>
-public sealed class SamusPreviousPositionCorrections : IStateGraphNode
+public sealed partial class SamusPreviousPositionCorrections : IStateGraphNode
 	{
 	/// <summary>
 	/// Null means no correction is held for that axis, and the record's own whole part is used.

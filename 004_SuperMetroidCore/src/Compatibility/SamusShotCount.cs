@@ -1,12 +1,11 @@
 namespace SuperMetroid.Core.Compatibility;
 
-using SuperMetroid.Core.State;
 
 /// <summary>
 /// The game's per-frame count of Samus's own shots (<c>0A04,Y</c>).
 /// </summary>
 /// <remarks>The <c>8C3D</c> main clears it at the top of the clock and its beams add theirs (<c>84F6</c>); the check routine at <c>84A0</c> also adds one per frame until Samus refuses (missile <c>84FD</c>, charge <c>856F</c>), so the count reads <c>1</c> on the refusing frame (<c>unverified tools</c>); the special attack routines (Samus dead in her room) replace it with the particle count outright (<c>85F0</c>/<c>860D</c>/<c>86AA</c>).</remarks>
-public sealed class SamusShotCount : IStateGraphNode
+public sealed partial class SamusShotCount : IStateGraphNode
 	{
 	/// <summary>The count, never negative.</summary>
 	public int Count {

@@ -1,13 +1,12 @@
 namespace SuperMetroid.Core.Compatibility;
 
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 /// <summary>
 /// Signed sixteen bit parts read as magnitudes: the high bit of a <c>16</c>-bit part is the direction, values as lengths plus or minus <c>65536</c> (the return DEC of the speed shifters, see <c>bendableBrinstarPart5Accounting.md</c>).
 /// </summary>
 /// <remarks>Two helpers, the game's own conditions: <see cref="HasPassedZero"/> the <c>CPX #$8000</c> high bit test (<c>89F2</c>, <c>D56D</c>); <see cref="IsAtLeast"/> the <c>SBC</c>/<c>BVS</c>/<c>EOR #$8000</c>/<c>BPL</c> signed comparison (<c>8F9D</c>, <c>89A5</c>, <c>D568</c>, <c>D585</c>, <c>D588</c>), with the difference's overflow counted as the sign (<c>unverified tools</c>: where the software leaves it open the define holds), taking the thresholds past the sixteen bits the same way.</remarks>
-internal static class SamusSpeedMagnitude
+internal static partial class SamusSpeedMagnitude
 {
 	/// <summary>
 	/// One sixteen-bit part spans 65536 values, and 32768 is the first value with the high bit set.

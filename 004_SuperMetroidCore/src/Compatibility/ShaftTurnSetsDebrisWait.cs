@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The shaft carries the turn step across to the debris wait; a backward turn
 /// sets the carried step's high bit.
 /// </summary>
-public sealed class ShaftTurnSetsDebrisWait : IStateGraphNode
+public sealed partial class ShaftTurnSetsDebrisWait : IStateGraphNode
 {
     /// <summary>
     /// The sixteen-bit high bit. Steps are held to 0 through 0x7FFF, so setting this mark never

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// Shaktool's death deletes a count of listed enemies.
 /// </summary>
-public static class ShaktoolDeathDeletesFirstListed
+public static partial class ShaktoolDeathDeletesFirstListed
 {
     /// <summary>
     /// The first <paramref name="segmentCount"/> listed enemies, which delete together.

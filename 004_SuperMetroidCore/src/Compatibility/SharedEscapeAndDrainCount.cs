@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// One count shared by the escape presses, the ammo countdown and the suit
 /// pickup stage.
 /// </summary>
-public sealed class SharedEscapeAndDrainCount<TStage> : IStateGraphNode
+public sealed partial class SharedEscapeAndDrainCount<TStage> : IStateGraphNode
 {
     private readonly SuitPickupStageOrder<TStage> _stages;
 

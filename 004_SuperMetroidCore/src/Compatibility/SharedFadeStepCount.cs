@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The brightness-table step the flashes share, counted from zero at fade start.
 /// SuperMetroid/constants/Misc.asm:109-113
 /// </summary>
-public sealed class SharedFadeStepCount : IStateGraphNode
+public sealed partial class SharedFadeStepCount : IStateGraphNode
 {
     /// <summary>
     /// The current brightness-table step.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The frame counter the hurt flash shares. Zero means idle.
 /// SuperMetroid/constants/Misc.asm:100-104
 /// </summary>
-public sealed class SharedHurtFlashCount : IStateGraphNode
+public sealed partial class SharedHurtFlashCount : IStateGraphNode
 {
     /// <summary>
     /// The current flash frame; zero while idle.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// power-on.
 /// SuperMetroid/bank80.asm:8273-8327
 /// </summary>
-public sealed class SharedRandom : IStateGraphNode
+public sealed partial class SharedRandom : IStateGraphNode
 {
     /// <summary>
     /// Starts from the power-on draw state.
@@ -65,7 +65,7 @@ public sealed class SharedRandom : IStateGraphNode
 /// <summary>
 /// Definitions for the shared draw state.
 /// </summary>
-internal static class SharedRandomDefinitions
+internal static partial class SharedRandomDefinitions
 {
     /// <summary>The state every run starts from.</summary>
     internal static SharedRandomState PowerOnState { get; } = new(0x61);

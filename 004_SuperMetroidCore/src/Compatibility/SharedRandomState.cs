@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 ///
 /// SuperMetroid/bank80.asm:8273-8327 (GetRandomNumber, Generate_your_next_random_number)
 /// </summary>
-public readonly record struct SharedRandomState : IStateGraphNode
+public readonly partial record struct SharedRandomState : IStateGraphNode
 {
     private const int HalfBits = 8;
     private const int HalfSpan = 1 << HalfBits;

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The signed per-update step shell fragments fall with once the scuttling
 /// pause's decelerating curve ends. SuperMetroid/constants/BossEO.asm:57
 /// </summary>
-public sealed class ShellFragmentFallPastCurve : IStateGraphNode
+public sealed partial class ShellFragmentFallPastCurve : IStateGraphNode
 {
     private readonly IReadOnlyList<SignedSixteenSixteen> _steps;
 

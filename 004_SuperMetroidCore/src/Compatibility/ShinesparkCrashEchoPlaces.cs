@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The two places a crash shinespark setup always aims at, counted back from the end of the
 /// places: the last place inside the security zone, and the place just past it.
 /// </summary>
-public static class ShinesparkCrashEchoPlaces
+public static partial class ShinesparkCrashEchoPlaces
 {
     /// <summary>The index of the slant, the last place inside the security zone.</summary>
     public static int First(int placeCount)

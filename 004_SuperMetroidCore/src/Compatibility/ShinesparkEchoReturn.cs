@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// Where an echo of a charge stops walking while heading home. The placement routine indexes a
 /// table of 256 radii, so the frames walked wrap round that table.
 /// </summary>
-public static class ShinesparkEchoReturn
+public static partial class ShinesparkEchoReturn
 {
     private const int PlacementRadii = 256;
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// How hard a short projectile turns, taken from inside the circle it moves on: one of 256 radii,
 /// and the table's offsets reversed through their centre.
 /// </summary>
-public static class ShortCircleProduct
+public static partial class ShortCircleProduct
 {
     internal const int RadiusSpan = 256;
 

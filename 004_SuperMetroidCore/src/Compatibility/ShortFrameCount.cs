@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// A count read from a byte the game's 11 bit frame counter truncates onto, so it wraps at 256.
 /// </summary>
-public readonly record struct ShortFrameCount : IStateGraphNode
+public readonly partial record struct ShortFrameCount : IStateGraphNode
 {
     /// <summary>The wrap point.</summary>
     private const int Period = 256;

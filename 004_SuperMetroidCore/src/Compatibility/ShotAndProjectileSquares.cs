@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// Where a shot and a projectile get judged to meet. Both positions are 16-bit and all 16 of their
 /// bits are read, so both are judged per 32 by 32 pixel square of the level.
 /// </summary>
-internal static class ShotAndProjectileSquares
+internal static partial class ShotAndProjectileSquares
 {
     private const int SquarePixels = 32;
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// Whether a cap opened by a shot or a bomb stays open once the event that opened it is read
 /// again. That reads the save's condition for the door the event names.
 /// </summary>
-public sealed class ShotOpenedCapClosing<TDoor> : IStateGraphNode
+public sealed partial class ShotOpenedCapClosing<TDoor> : IStateGraphNode
     where TDoor : class
 {
     public ShotOpenedCapClosing(TDoor consultedDoor)

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// contacts combine by masking the index of each place a contact names, starting from all bits of
 /// the place count set.
 /// </summary>
-public static class SolidContactPlaceCombination
+public static partial class SolidContactPlaceCombination
 {
     /// <summary>The place the contacts combine to, or none of them when there is no contact.</summary>
     /// <param name="contacts">The enemies Samus's limbs are touching, one entry a limb.</param>

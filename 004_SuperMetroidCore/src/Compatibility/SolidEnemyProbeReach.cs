@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The pixel an enemy's probe positions get judged at. Unless the probe lands dead on a pixel, it
 /// is judged one pixel further in the direction it faces.
 /// </summary>
-public static class SolidEnemyProbeReach
+public static partial class SolidEnemyProbeReach
 {
     private const int NextPixelForward = 1;
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// in the meantime takes the place of the one waiting.
 /// </summary>
 /// <typeparam name="TChange">The change of track a pending track change names.</typeparam>
-public sealed class SongChangeAtBeat<TChange> : IStateGraphNode
+public sealed partial class SongChangeAtBeat<TChange> : IStateGraphNode
     where TChange : class
 {
     /// <summary>

@@ -13,7 +13,7 @@ partial class SoundAcceptanceClock<TLibrary, TSound>
     /// absent for equality and hashing, so [A: 0, B: 5] equals [B: 5]. A default instance holds
     /// nothing and equals any instance whose values are all default.
     /// </summary>
-    internal readonly struct ByLibrary<TValue> : IEquatable<ByLibrary<TValue>>, IStateGraphNode
+    internal readonly partial struct ByLibrary<TValue> : IEquatable<ByLibrary<TValue>>, IStateGraphNode
         where TValue : struct, IEquatable<TValue>
     {
         private static readonly StateGraphField __StateField_0 = new StateGraphField("SuperMetroid.Core.Compatibility.SoundAcceptanceClock`2+ByLibrary`1", "held");

@@ -9,7 +9,7 @@ partial class SoundAcceptanceClock<TLibrary, TSound>
     /// per due check. If a request is made before check 1, check 1 takes it, check 2 acts on it and
     /// reports it new, and check 3 acts on it again and reports it not new.
     /// </summary>
-    private sealed class LibraryRequests : IStateGraphNode
+    private sealed partial class LibraryRequests : IStateGraphNode
     {
         private static readonly StateGraphField __StateField_0 = new StateGraphField("SuperMetroid.Core.Compatibility.SoundAcceptanceClock`2+LibraryRequests", "Requested");
         private static readonly StateGraphField __StateField_1 = new StateGraphField("SuperMetroid.Core.Compatibility.SoundAcceptanceClock`2+LibraryRequests", "Acknowledged");

@@ -8,7 +8,7 @@ partial class SoundAcceptanceClock<TLibrary, TSound>
     /// This is the position within the current 64-sample step, from 0 to 64. At 64 a step is due,
     /// and Advance resets the position to 0 after writing that step.
     /// </summary>
-    private readonly record struct SoundStepPhase : IStateGraphNode
+    private readonly partial record struct SoundStepPhase : IStateGraphNode
     {
         private const int StepSamples = 64;
 

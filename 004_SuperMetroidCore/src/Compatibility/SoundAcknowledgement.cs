@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 /// Represents what a library has reported for one musical intention during
 /// the acceptance interval.
-public readonly record struct SoundAcknowledgement<TSound>
+public readonly partial record struct SoundAcknowledgement<TSound>
     where TSound : IEquatable<TSound>
 {
     /// <summary>

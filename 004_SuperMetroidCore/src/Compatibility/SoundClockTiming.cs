@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Compatibility;
 
-public static class SoundClockTiming
+public static partial class SoundClockTiming
 {
     public const int SamplesPerUpdate = 534;
     public const int SamplesPerStep = 64;

@@ -2,7 +2,7 @@ using System.Collections.Immutable;
 
 namespace SuperMetroid.Core.Compatibility;
 
-public readonly record struct SoundQueueAdmission
+public readonly partial record struct SoundQueueAdmission
 {
     public const int MaximumOccupancy = 15;
 

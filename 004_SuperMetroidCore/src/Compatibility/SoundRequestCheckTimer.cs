@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// Pure integer arithmetic, so two timers with equal phase are equal state; a timer never
 /// accumulates length, and probing its future is a pure function.
 /// </summary>
-public readonly record struct SoundRequestCheckTimer : IStateGraphNode
+public readonly partial record struct SoundRequestCheckTimer : IStateGraphNode
 {
     public const int Period = 256;
 

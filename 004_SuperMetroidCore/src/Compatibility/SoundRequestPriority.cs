@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>An event's declared importance, which the game coerces into a request count.</summary>
-public readonly record struct SoundRequestPriority : IStateGraphNode
+public readonly partial record struct SoundRequestPriority : IStateGraphNode
 {
     /// <summary>
     /// Private, so the presets below are the only values; each must lie in 1 to 15 or the type

@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>Why an NPC initiating a conversation would make no sound.</summary>
-public readonly record struct SoundSuppression(
+public readonly partial record struct SoundSuppression(
     bool SoundsDisabled,
     bool AttractDemoPlaying,
     bool PowerBombExploding)

@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The special-overwrite records that a SpaceTime shot animates.</summary>
-public sealed class SpaceTimeProgressionOverwrite<TCursor, TOverwrite> : IStateGraphNode
+public sealed partial class SpaceTimeProgressionOverwrite<TCursor, TOverwrite> : IStateGraphNode
     where TOverwrite : class
 {
     readonly IReadOnlyDictionary<TCursor, IReadOnlyDictionary<int, TOverwrite>> _overwrites;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <remarks>
 /// Each particle must take a shot place of its own; the result is ordered by ascending place.
 /// </remarks>
-internal static class SpecialAttackReplacesFirstShots
+internal static partial class SpecialAttackReplacesFirstShots
 {
     /// <summary>Walks the particles in descending-place order, substituting a shot for each one.</summary>
     internal static IReadOnlyList<ParticleShot<TPart, TShot>> ParticleShots<TPart, TShot>(
@@ -32,5 +32,5 @@ internal static class SpecialAttackReplacesFirstShots
     }
 
     /// <summary>One particle and the shot that replaces it.</summary>
-    internal readonly record struct ParticleShot<TPart, TShot>(TPart Part, TShot Shot) : IStateGraphNode;
+    internal readonly partial record struct ParticleShot<TPart, TShot>(TPart Part, TShot Shot) : IStateGraphNode;
 }

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 // Each kind of creature draws from its own fixed seed at the moment it appears, so the chain of random samples a
 // kind makes never depends on how many creatures of an earlier kind the room used.
-public sealed class SpeciesRandomReseed : IStateGraphNode
+public sealed partial class SpeciesRandomReseed : IStateGraphNode
 {
     /// <summary>
     /// Private, so the only instances are the three kinds declared below and those the state graph

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 // Projects a speed onto an object's travel direction. A negative speed is read as its unsigned sixteen-bit wrap,
 // not as a signed value.
-public static class SpeedAlongAngle
+public static partial class SpeedAlongAngle
 {
     private const int SpeedSteps = 65536;
 

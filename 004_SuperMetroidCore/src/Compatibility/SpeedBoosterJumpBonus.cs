@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 // A Speed Boosted jump's starting vertical speed: the jump speed with the extra run speed added part by part,
 // the run speed's whole pixels halved first.
-internal static class SpeedBoosterJumpBonus
+internal static partial class SpeedBoosterJumpBonus
 {
     /// <summary>
     /// Only the run speed is halved, and only its whole pixels; its fraction and the whole jump

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 // Up to eight stored explored maps, 64 cells by 32 rows each, one per area, kept in the order the game stores
 // them; a camera scroll check reads them as one run of bytes.
-public sealed class StoredExploredMaps<TArea> : IStateGraphNode
+public sealed partial class StoredExploredMaps<TArea> : IStateGraphNode
     where TArea : struct, Enum
 {
     private const int KeptMapCount = 8;

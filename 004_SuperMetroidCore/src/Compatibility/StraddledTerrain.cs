@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 // Which terrain a pair of tiles straddling their seam makes: the first tile's lead gives the outcome for the
 // second tile's tail, and every lead must make terrain with every tail.
-public sealed class StraddledTerrain<TTerrain> : IStateGraphNode
+public sealed partial class StraddledTerrain<TTerrain> : IStateGraphNode
 {
     /// <summary>
     /// Both maps are copied from the arguments, so later changes to the caller's dictionaries do
@@ -104,7 +104,7 @@ public sealed class StraddledTerrain<TTerrain> : IStateGraphNode
 }
 
 // The first tile's half: it makes terrain with a tail or not, and its outcome is what the pair reads as.
-public sealed class StraddledTerrainLead<TTerrain> : IStateGraphNode
+public sealed partial class StraddledTerrainLead<TTerrain> : IStateGraphNode
 {
     private readonly Dictionary<StraddledTerrainTail, TTerrain> outcomes;
 

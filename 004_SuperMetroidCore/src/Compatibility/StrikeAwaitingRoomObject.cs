@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// the pair; this holds it, lands it, and hands the hit back when it is taken, clearing it.
 /// </summary>
 /// <typeparam name="THit">The kept hit.</typeparam>
-public sealed class StrikeAwaitingRoomObject<THit> : IStateGraphNode where THit : struct
+public sealed partial class StrikeAwaitingRoomObject<THit> : IStateGraphNode where THit : struct
 {
     /// <summary>The hit kept to be landed on the object once it can act, or <see langword="null"/> when nothing is kept.</summary>
     public THit? Awaiting { get; private set; }

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The closing-line wrap of the suit pickup's column sweeps: each sweep narrows a column bound by eight pixels, the result wrapping around the
 /// 256-pixel level space.
 /// </summary>
-public static class SuitPickupClosingLineWrap
+public static partial class SuitPickupClosingLineWrap
 {
     /// <summary>The 256-pixel level space.</summary>
     internal const int RowColumns = 256;

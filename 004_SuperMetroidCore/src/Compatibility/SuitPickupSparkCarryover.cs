@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The suit pickup's hidden spark acceleration: the value a spark carries while it runs and the bits the beam steps leave on it, carried to the next
 /// stage.
 /// </summary>
-public sealed class SuitPickupSparkCarryover<TStage> : IStateGraphNode
+public sealed partial class SuitPickupSparkCarryover<TStage> : IStateGraphNode
 {
     /// <summary>The last place a beam step can leave in a byte.</summary>
     private const int LastLightBeamPlace = 255;

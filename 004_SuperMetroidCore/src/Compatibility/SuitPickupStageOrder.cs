@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// A room's stages in their done-count order: a stage's number is how many stages came before it.
 /// </summary>
-public sealed class SuitPickupStageOrder<TStage> : IStateGraphNode
+public sealed partial class SuitPickupStageOrder<TStage> : IStateGraphNode
 {
     private readonly IReadOnlyList<TStage> _stages;
 

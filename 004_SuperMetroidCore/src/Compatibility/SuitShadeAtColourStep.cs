@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The suit pickup's shade timing: <see cref="Show"/> marks the current step as shown, and the fade takes that mark once, clearing it.
 /// </summary>
-public sealed class SuitShadeAtColourStep : IStateGraphNode
+public sealed partial class SuitShadeAtColourStep : IStateGraphNode
 {
     /// <summary>True when the current shade step is shown.</summary>
     internal bool IsDue { get; set; }

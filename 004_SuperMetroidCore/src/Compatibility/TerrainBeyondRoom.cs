@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// </summary>
 /// <typeparam name="TTerrain">The room's block terrain type.</typeparam>
 /// <typeparam name="TBehavior">The room's block behavior type.</typeparam>
-public sealed class TerrainBeyondRoom<TTerrain, TBehavior> : IStateGraphNode
+public sealed partial class TerrainBeyondRoom<TTerrain, TBehavior> : IStateGraphNode
     where TTerrain : struct
     where TBehavior : struct
 {

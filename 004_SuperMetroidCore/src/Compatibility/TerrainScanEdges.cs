@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The scans' edges: a bound past an end of the level space reads the opposite end, as the coordinate axis wraps.
 /// </summary>
-public static class TerrainScanEdges
+public static partial class TerrainScanEdges
 {
     /// <param name="pixel">A column or line number at any integer offset.</param>
     /// <returns>The position wrapped onto the coordinate axis.</returns>

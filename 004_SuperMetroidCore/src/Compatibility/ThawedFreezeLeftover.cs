@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The residue a thaw leaves on an enemy the hold still carries: one bit for the grapple's grip and one for a hurt effect.
 /// </summary>
-public static class ThawedFreezeLeftover
+public static partial class ThawedFreezeLeftover
 {
     /// <summary>What the hold carried while frozen.</summary>
     public enum Hold

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// How far a Torizo ground probe's position falls in a frame: one pixel more than its horizontal velocity's finest steps, capped at the fastest fall.
 /// </summary>
-public static class TorizoGroundProbeFall
+public static partial class TorizoGroundProbeFall
 {
     /// <summary>The fastest fall one frame can take, in pixels.</summary>
     public const int FastestPixels = 15;

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 // The Torizo's random rolls: the chances that pass only when every sampled bit field is clear, and the
 // single sampled fields behind its drool turn, eye beam spread and low-health drool form.
-internal static class TorizoRandomRolls
+internal static partial class TorizoRandomRolls
 {
     /// <summary>
     /// Every listed field must be clear for the roll to pass, so adding a field can only make it

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Compatibility;
 
 // A shot in transit between encounters, carried across the load.
-public sealed class TransitionShot<TShot> : IStateGraphNode where TShot : struct
+public sealed partial class TransitionShot<TShot> : IStateGraphNode where TShot : struct
 {
     // Null while no shot is in transit.
     public TShot? Handed { get; private set; }

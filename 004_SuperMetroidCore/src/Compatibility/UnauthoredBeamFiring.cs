@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Compatibility;
 
 // The launch speeds and cooldowns of every beam combination, as data this type binds.
-public sealed class UnauthoredBeamFiring<TBeams> : IStateGraphNode
+public sealed partial class UnauthoredBeamFiring<TBeams> : IStateGraphNode
 {
     public UnauthoredBeamFiring(
         IReadOnlyDictionary<TBeams, SignedEightEight> cardinal,

@@ -5,7 +5,7 @@ using System.Linq;
 namespace SuperMetroid.Core.Compatibility;
 
 // The uncharged and charged frame behaviours of every beam combination, as data this type binds.
-public sealed class UnauthoredBeamShotBehaviors<TBeams, TBehavior> : IStateGraphNode
+public sealed partial class UnauthoredBeamShotBehaviors<TBeams, TBehavior> : IStateGraphNode
 {
     public UnauthoredBeamShotBehaviors(
         IReadOnlyDictionary<TBeams, TBehavior> uncharged,

@@ -5,7 +5,7 @@ using System.Linq;
 namespace SuperMetroid.Core.Compatibility;
 
 // The uncharged and charged shots of every beam combination, as data this type binds.
-public sealed class UnauthoredBeamShots<TBeams, TProjectile> : IStateGraphNode
+public sealed partial class UnauthoredBeamShots<TBeams, TProjectile> : IStateGraphNode
     where TProjectile : struct
 {
     public UnauthoredBeamShots(

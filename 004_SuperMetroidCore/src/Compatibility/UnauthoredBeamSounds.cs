@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>Sounds behind beam combinations the sound lists do not author (Wiki/Common_enemy_routines#SpawnEnemyProjectileWithGfx).</summary>
 /// <remarks>Games choose sounds by row rather than by contents: reaching a row past either list reads it anyway, into the next game's data where KraidExpulsion (R45) and MotherBrainA (R46) stand. <b>Preserve.</b> A real combination always puts Spazer and Plasma on the same sound; only these four do not, which is how the skip is found.</remarks>
-public sealed class UnauthoredBeamSounds<TBeams, TSound> : IStateGraphNode where TBeams : notnull
+public sealed partial class UnauthoredBeamSounds<TBeams, TSound> : IStateGraphNode where TBeams : notnull
 {
     /// <summary>Uncharged row first, then a shot charged until the index carries onward.</summary>
     public UnauthoredBeamSounds(IReadOnlyDictionary<TBeams, TSound> uncharged, IReadOnlyDictionary<TBeams, TSound> charged)
@@ -38,7 +38,7 @@ public sealed class UnauthoredBeamSounds<TBeams, TSound> : IStateGraphNode where
 
 /// <summary>What a skipped beam combination fires at: the other game's vulnerabilities.</summary>
 /// <remarks>Preserve. Chargedness picks the sound and nothing else, so the skip stops where charging one shot ends, except Spazer Plasma, whose R45 response is firing.</remarks>
-public static class UnauthoredBeamVulnerability
+public static partial class UnauthoredBeamVulnerability
 {
     /// <summary>Spazer against Plasma, in both chargednesses.</summary>
     public const int UnauthoredCombinationCount = 4;

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The ten running delays a skipped Speed Booster combination takes, left by the wings (Wiki/Constants#Running_delay).</summary>
 /// <remarks>Preserve. Building requires a waiting timer with countdown 0xA, so the next combination follows within the tone's ten frames and is adopted before the wings return.</remarks>
-public sealed class UnauthoredBoostCadence : IStateGraphNode
+public sealed partial class UnauthoredBoostCadence : IStateGraphNode
 {
     /// <summary>One per frame the tone ends on.</summary>
     public const int FrameCount = 10;

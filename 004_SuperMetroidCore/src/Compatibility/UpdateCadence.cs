@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>A recurring event that fires on the frames a global counter meets a period and a phase (Wiki/NMI).</summary>
 /// <remarks>Preserve. NMI increments <c>nmi_frame_counter</c>; a cadence runs on those frames. The configurable interrupt divider's period is a power of two, so the timing is checked as <c>nmi_frame_counter &amp; (period - 1) == phase</c>.</remarks>
-public readonly record struct UpdateCadence : IStateGraphNode
+public readonly partial record struct UpdateCadence : IStateGraphNode
 {
     public UpdateCadence(int period, int phase)
     {

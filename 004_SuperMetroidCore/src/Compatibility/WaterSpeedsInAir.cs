@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>The horizontal speeds a movement takes in the air while submerged, from Wiki/Movement#Horizontal_top_speeds.</summary>
 /// <remarks>Preserve as authored. On ground in water the run takes the land's mid-air values, the walk takes the run's pair, and crouching alone halves the air pair.</remarks>
-public sealed class WaterSpeedsInAir<TMovement, TSpeeds> : IStateGraphNode where TMovement : notnull
+public sealed partial class WaterSpeedsInAir<TMovement, TSpeeds> : IStateGraphNode where TMovement : notnull
 {
     public WaterSpeedsInAir(IReadOnlyDictionary<TMovement, TSpeeds> speeds)
     {

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility
 
 	/// <summary>Whether a work robot's laser sound is requested: its box, grown by its radius, must lie within reach of the camera,
 	/// with coordinates wrapping sixteen-bit.</summary>
-	internal static class WorkRobotLaserSoundRange
+	internal static partial class WorkRobotLaserSoundRange
 	{
 		internal static bool RequestsSound(
 			Position16<RoomPixels> robot,

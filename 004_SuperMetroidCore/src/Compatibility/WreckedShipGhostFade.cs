@@ -1,6 +1,5 @@
 using System.Collections.Immutable;
 using SuperMetroid.Core.Assets;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Compatibility;
 

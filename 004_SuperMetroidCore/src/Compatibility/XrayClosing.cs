@@ -1,5 +1,3 @@
-using SuperMetroid.Core.State;
-
 namespace SuperMetroid.Core.Compatibility;
 
 /// <summary>

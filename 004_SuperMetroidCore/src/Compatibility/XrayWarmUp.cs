@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The X-ray screen's reveal of the connected room.
 /// </summary>
 /// <remarks>The countdown runs eight updates; from the second spent update on, the special-room blend shows.</remarks>
-public readonly record struct XrayWarmUp : IStateGraphNode
+public readonly partial record struct XrayWarmUp : IStateGraphNode
 {
     internal const int Updates = 8;
     public const int UpdatesBeforeBlend = 2;

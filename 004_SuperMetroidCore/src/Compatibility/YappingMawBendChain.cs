@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// What each reach-through-worm bend adds.
 /// </summary>
 /// <remarks>A bend whose corrected counter passes the 16-bit counter's end makes the next bend add 1 more, as a carry between 16-bit counters does (see <see cref="YappingMawDistanceReach" /> for how distances are measured).</remarks>
-internal struct YappingMawBendChain : IStateGraphNode
+internal partial struct YappingMawBendChain : IStateGraphNode
 {
     /// <summary>
     /// The 16-bit counter's width.

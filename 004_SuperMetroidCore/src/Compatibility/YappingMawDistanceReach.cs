@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// Whether a bend measures its rooms along one axis alone.
 /// </summary>
 /// <remarks>Short distances are measured through a product; distances from 255 pixels on are measured along the axis alone.</remarks>
-public static class YappingMawDistanceReach
+public static partial class YappingMawDistanceReach
 {
     /// <summary>
     /// The shortest axis distance measured along the axis alone instead of through the product, pixels.

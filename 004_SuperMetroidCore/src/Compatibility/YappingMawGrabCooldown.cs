@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The grabbed Samus's cooldown before she may grab again.
 /// </summary>
-public readonly record struct YappingMawGrabCooldown : IStateGraphNode, IEquatable<YappingMawGrabCooldown>
+public readonly partial record struct YappingMawGrabCooldown : IStateGraphNode, IEquatable<YappingMawGrabCooldown>
 {
     private readonly WrappingCountdown countdown;
 

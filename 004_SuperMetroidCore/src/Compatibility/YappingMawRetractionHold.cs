@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// Whether a retracting worm carries a grabbed Samus away with it this update.
 /// </summary>
-internal static class YappingMawRetractionHold
+internal static partial class YappingMawRetractionHold
 {
     /// <summary>
     /// Whether the retraction carries Samus along.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The reversal Samus's screen shot's own routine gives her streaming leftward airborne.
 /// </summary>
-internal static class YardAirborneReversal
+internal static partial class YardAirborneReversal
 {
     /// <summary>
     /// The speed the shot gives her, both of its parts negated separately.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The slowing Samus's screen shot's own routine gives her streaming leftward airborne.
 /// </summary>
 /// <remarks>A speed whose slowed whole part lands on 0 keeps its own whole part and takes only the slowed fraction.</remarks>
-internal static class YardAirborneSlowing
+internal static partial class YardAirborneSlowing
 {
     /// <summary>
     /// 1/16 pixel.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// The fall acceleration the Yard cheese's counting-down speed repeatedly restores.
 /// </summary>
 /// <remarks>A new speed whose whole part reaches 4 keeps the old whole part and takes only the new fraction.</remarks>
-internal static class YardFallAcceleration
+internal static partial class YardFallAcceleration
 {
     /// <summary>
     /// The gravity Samus gives herself falling, 1/8 pixel each update.

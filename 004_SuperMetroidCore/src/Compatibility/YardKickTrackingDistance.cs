@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The horizontal distance between Samus's position and her eye's last update, the kick's chosen speed.
 /// </summary>
-public sealed class YardKickTrackingDistance : IStateGraphNode
+public sealed partial class YardKickTrackingDistance : IStateGraphNode
 {
     /// <summary>
     /// The distance measured last update, plus 1.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The offscreen point a shot launches from: the held point's own fractions with the launch's whole pixels.
 /// </summary>
-internal static class YardShotLaunchFractions
+internal static partial class YardShotLaunchFractions
 {
     /// <summary>
     /// The launch point.

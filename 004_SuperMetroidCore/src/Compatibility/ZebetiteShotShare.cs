@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Compatibility;
 /// <summary>
 /// The Zebetite shot recipient.
 /// </summary>
-public static class ZebetiteShotShare
+public static partial class ZebetiteShotShare
 {
     /// <summary>
     /// The place whose hitbox must be checked this update: the linked half when there is one, otherwise the first place.

@@ -20,7 +20,7 @@ namespace SuperMetroid.Core.Earthquakes;
 ///   host assigns it to both scripted-shake triggers (KAR1a:AB04) as arriving at
 ///   bank 26.
 /// </summary>
-public readonly record struct EarthquakeShake(
+public readonly partial record struct EarthquakeShake(
     EarthquakeStrength Strength,
     EarthquakeDirection Direction,
     EarthquakeReach Reach)

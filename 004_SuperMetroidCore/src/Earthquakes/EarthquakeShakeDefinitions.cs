@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Earthquakes;
 /// The amplitude in screen pixels and the enemy reaches each direction can take.
 /// </summary>
 [StateGraphCatalog]
-public static class EarthquakeShakeDefinitions
+public static partial class EarthquakeShakeDefinitions
 {
     /// <summary>Each strength's amplitude in screen pixels.</summary>
     public static IReadOnlyDictionary<EarthquakeStrength, int> Pixels { get; } =
@@ -63,7 +63,7 @@ public static class EarthquakeShakeDefinitions
 /// <summary>
 /// A room's shake as whole room pixels and background pixels, signed by direction.
 /// </summary>
-internal readonly record struct RoomShakeDefinition(
+internal readonly partial record struct RoomShakeDefinition(
     Offset16<RoomPixels> Foreground,
     Offset16<BackgroundPixels> Background,
     Offset16<RoomPixels> Projectile

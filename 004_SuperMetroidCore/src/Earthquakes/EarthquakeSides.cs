@@ -3,6 +3,6 @@ namespace SuperMetroid.Core.Earthquakes;
 /// <summary>
 /// Holds no members; the shake tables are in EarthquakeShakeDefinitions.
 /// </summary>
-public static class EarthquakeSides
+public static partial class EarthquakeSides
 {
 }

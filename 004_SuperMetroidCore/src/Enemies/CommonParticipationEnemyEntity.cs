@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies;
 /// reaction, touch reaction and power-bomb reaction come from the occupant's definition, and bombs are left to the
 /// common layer unless a species overrides them.
 /// </summary>
-internal abstract class CommonParticipationEnemyEntity : IEnemyEntity, IEnemyHurtReaction, IEnemyFrozenAi,
+internal abstract partial class CommonParticipationEnemyEntity : IEnemyEntity, IEnemyHurtReaction, IEnemyFrozenAi,
     IEnemyTouchReaction, IEnemyShotReaction, IEnemyBombReaction, IEnemyPowerBombReaction, IStateGraphNode
 {
     /// <summary>

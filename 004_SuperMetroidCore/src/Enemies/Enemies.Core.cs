@@ -83,7 +83,7 @@ internal abstract partial record EnemyDropRoll
 /// <summary>
 /// Stores the exact scatter inputs for each arena size family.
 /// </summary>
-internal static class EnemyDropScatterDefinitions
+internal static partial class EnemyDropScatterDefinitions
 {
     /// <summary>
     /// The common scatter origin subtracted from each scatter draw.
@@ -122,7 +122,7 @@ internal static class EnemyDropScatterDefinitions
 /// <summary>
 /// Stores the exact catalogues and weighted draw records used by arena material drops.
 /// </summary>
-internal static class EnemyDropSelectionDefinitions
+internal static partial class EnemyDropSelectionDefinitions
 {
     /// <summary>The maximum weighted roll value produced by the minor drop catalogue.</summary>
     internal const int FullWeightBudget = 255;

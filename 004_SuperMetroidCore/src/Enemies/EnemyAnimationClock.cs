@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies;
 /// An enemy's animation sequence timer: each shown frame is held for a count of room updates, after which the
 /// instruction list advances.
 /// </summary>
-public sealed class EnemyAnimationClock : IStateGraphNode
+public sealed partial class EnemyAnimationClock : IStateGraphNode
 {
     /// <summary>Room updates the current frame stays displayed.</summary>
     internal int Hold { get; set; }

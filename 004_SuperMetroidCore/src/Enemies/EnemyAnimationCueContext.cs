@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// All four members are required, so creating a context that omits any of them fails to compile.
 /// </summary>
-internal readonly record struct EnemyAnimationCueContext
+internal readonly partial record struct EnemyAnimationCueContext
 {
     public required SamusState Samus { get; init; }
 

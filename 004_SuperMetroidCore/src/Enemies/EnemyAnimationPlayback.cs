@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies;
 /// Drives an enemy's animation on its <see cref="RoomEnemyPlace"/>: starts playbacks, steps them when the
 /// place's animation clock runs out, and shows the frames they reach.
 /// </summary>
-internal static class EnemyAnimationPlayback
+internal static partial class EnemyAnimationPlayback
 {
     /// <summary>
     /// Rewinds the enemy's animation clock and hands back a playback of <paramref name="animation"/>

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>How a <c>BeamHits_NoActionButFrozenResponse</c> arm reacts to a bomb.</summary>
-internal sealed class EnemyBombReaction : IStateGraphNode
+internal sealed partial class EnemyBombReaction : IStateGraphNode
 {
     /// <summary>The always-run first branch. <see langword="null"/> rejects nothing.</summary>
     internal Func<EnemyBombContext, bool>? Rejects { get; init; }

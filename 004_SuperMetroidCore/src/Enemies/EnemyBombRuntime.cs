@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Enemies;
 
 using SuperMetroid.Core.Samus.Projectiles;
 
-internal record EnemyBombContext(
+internal partial record EnemyBombContext(
 	RoomEnemyOccupant Occupant,
 	SamusBombOccupant PlacedBomb,
 	global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSystem OrdinaryProjectiles,
@@ -15,7 +15,7 @@ internal record EnemyBombContext(
 	internal SamusBomb Bomb => PlacedBomb.Bomb;
 }
 
-internal sealed record EnemyBombHitContext : EnemyBombContext
+internal sealed partial record EnemyBombHitContext : EnemyBombContext
 {
 	/// <summary>
 	/// Chains to the record copy constructor, so every value of the given bomb context carries over

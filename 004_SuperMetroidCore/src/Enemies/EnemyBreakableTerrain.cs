@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>Terrain facts needed by enemy destruction scripts.</summary>
-public static class EnemyBreakableTerrain
+public static partial class EnemyBreakableTerrain
 {
     /// <summary>
     /// Whether an enemy can destroy this spike reaction block.

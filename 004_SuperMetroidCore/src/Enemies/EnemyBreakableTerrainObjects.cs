@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// Verbs for changing terrain through enemy-owned room objects.
 /// </summary>
-internal sealed class EnemyBreakableTerrainObjects : IStateGraphNode
+internal sealed partial class EnemyBreakableTerrainObjects : IStateGraphNode
 {
     private readonly RoomObjectPlaceList _places;
 

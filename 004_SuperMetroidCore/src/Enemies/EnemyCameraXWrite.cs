@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// Records an enemy setting the horizontal camera position to CameraX.
 /// </summary>
-public sealed record EnemyCameraXWrite(int CameraX) : EnemyPassEvent;
+public sealed partial record EnemyCameraXWrite(int CameraX) : EnemyPassEvent;

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 /// <summary>
 /// Record equality compares Hitboxes by reference, not by element contents.
 /// </summary>
-internal readonly record struct EnemyCollisionComponent(
+internal readonly partial record struct EnemyCollisionComponent(
     Offset16<RoomPixels> Offset,
     IReadOnlyList<EnemyCollisionHitbox> Hitboxes
 );

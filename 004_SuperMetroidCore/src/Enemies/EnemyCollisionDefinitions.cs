@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Enemies;
 
 using SuperMetroid.Core.Progression;
 
-internal static class EnemyCollisionDefinitions
+internal static partial class EnemyCollisionDefinitions
 {
     internal const int SpeedBoosterContactDamage = 500;
     internal const int ShinesparkContactDamage = 300;

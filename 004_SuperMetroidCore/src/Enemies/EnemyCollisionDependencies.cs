@@ -9,7 +9,7 @@ using SuperMetroid.Core.Fx;
 /// Every service is required, so leaving one out of the initializer fails to compile; a
 /// with-expression shares the same service instances.
 /// </summary>
-internal sealed record EnemyCollisionDependencies
+internal sealed partial record EnemyCollisionDependencies
 {
     public required IEnemyLifecycle Lifecycle { get; init; }
     public required EnemyAudioQueue Audio { get; init; }

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// One enemy collision box, carrying its own touch and shot reactions.
 /// </summary>
-internal readonly record struct EnemyCollisionHitbox(
+internal readonly partial record struct EnemyCollisionHitbox(
     int Left,
     int Top,
     int Right,

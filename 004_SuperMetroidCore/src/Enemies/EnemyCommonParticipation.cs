@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Enemies;
 
-internal sealed class EnemyCommonParticipation
+internal sealed partial class EnemyCommonParticipation
 {
     /// <summary>
     /// Invoked at each ordinary touch, so the collision is looked up then rather than fixed at

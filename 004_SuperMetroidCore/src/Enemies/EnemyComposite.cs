@@ -7,9 +7,9 @@ namespace SuperMetroid.Core.Enemies;
 /// Roles are listed in slot order, so the gap between two roles' indexes is the gap between their
 /// enemies' slots.
 /// </summary>
-internal sealed record EnemyComposite<TRole>(IReadOnlyList<TRole> ListedRoles);
+internal sealed partial record EnemyComposite<TRole>(IReadOnlyList<TRole> ListedRoles);
 
-internal static class EnemyCompositeListing
+internal static partial class EnemyCompositeListing
 {
     /// <summary>The enemy listed in another role of the composite, reached from this
     /// member's own place.</summary>

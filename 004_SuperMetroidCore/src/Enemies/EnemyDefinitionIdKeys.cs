@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// The installed enemy definition id keys and the order they are listed in
 /// </summary>
-internal static class EnemyDefinitionIdKeys
+internal static partial class EnemyDefinitionIdKeys
 {
     /// <summary>The installed enemy definition id keys.</summary>
     internal static InstalledKeys<EnemyDefinitionId> Installed { get; } = new(new Dictionary<EnemyDefinitionId, string>

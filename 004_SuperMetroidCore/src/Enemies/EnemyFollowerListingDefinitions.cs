@@ -1,9 +1,7 @@
-using SuperMetroid.Core.NewCode.State;
-
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>Enemy leader/follower listings.</summary>
-internal static class EnemyFollowerListingDefinitions
+internal static partial class EnemyFollowerListingDefinitions
 {
     /// <summary>
     /// Fixed two-role listing, Leader first and then Follower, in that order.

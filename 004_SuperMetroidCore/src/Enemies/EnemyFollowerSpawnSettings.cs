@@ -1,8 +1,7 @@
 using System.Runtime.CompilerServices;
-using SuperMetroid.Core.NewCode.State;
 
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>Forwards <see cref="EnemyFollowerRole"/>.</summary>
-[StateGraphType]
+[StateGraph]
 internal sealed partial record EnemyFollowerSpawnSettings(EnemyFollowerRole Role) : EnemySpawnSettings();

@@ -1,10 +1,9 @@
 using System.Diagnostics.CodeAnalysis;
-using SuperMetroid.Core.NewCode.State;
 
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>Per room-load, frame, and pass state for the enemy update.</summary>
-[StateGraphType]
+[StateGraph]
 internal sealed partial class EnemyFrameContext
 {
     private readonly EnemySession _session;

@@ -1,8 +1,7 @@
 using SuperMetroid.Core.Fx.ColourEffects;
-using SuperMetroid.Core.NewCode.State;
 
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>Reactive glow flash started this pass.</summary>
-[StateGraphType]
+[StateGraph]
 public sealed partial record EnemyGlowStarted(EnemyGlowStart Glow) : EnemyPassEvent;

@@ -1,11 +1,10 @@
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>What the active hitbox entry names: a miss, or a strike carrying the enemy's reaction.</summary>
-[StateCatalog]
+[StateGraphCatalog]
 internal abstract partial record EnemyHitboxContact : IStateGraphNode
 {
     /// <summary>
@@ -32,7 +31,7 @@ internal abstract partial record EnemyHitboxContact : IStateGraphNode
 }
 
 /// <summary>The Left through Bottom box a contact channel samples at an object's position.</summary>
-[StateGraphNode]
+[StateGraph]
 internal readonly partial record struct EnemyHitboxProbe(int Left, int Top, int Right, int Bottom, HitboxContactKind Contact)
 {
     /// <summary>The probe spanning the radius on each side of the object's position.</summary>

@@ -7,7 +7,7 @@ using System.Linq;
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>One species' hitbox-reaction answers.</summary>
-internal static class EnemyHitboxReactionCheck
+internal static partial class EnemyHitboxReactionCheck
 {
     /// <summary>Answers every hitbox from a checked set, or refuses a reaction the species lacks.</summary>
     internal static TCollision Checked<TCollision>(

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies;
 /// Fills free enemy places, runs each enemy's setup, and forwards main AI calls to the bound
 /// occupant.
 /// </summary>
-internal sealed class EnemyLifecycle : IEnemyLifecycle
+internal sealed partial class EnemyLifecycle : IEnemyLifecycle
 {
     private readonly EnemyRoomBinding _room;
     private readonly EnemyPlaces _places;

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies;
 
-internal static class EnemyMath
+internal static partial class EnemyMath
 {
     private const int HomingPullShare = 1024;
 

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies;
 
 /// <summary>The result of one enemy pass: the events it published. The enemy publishes through
 /// <see cref="Publish" />, which takes a full <see cref="EnemyPassEvent" />.</summary>
-internal sealed class EnemyPassEvents : IStateGraphNode {
+internal sealed partial class EnemyPassEvents : IStateGraphNode {
     /// <summary>
     /// Begin replaces this list instead of clearing it, so a Published reference taken earlier
     /// keeps the events of its own pass.

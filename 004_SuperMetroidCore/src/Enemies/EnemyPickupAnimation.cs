@@ -5,10 +5,10 @@ using SuperMetroid.Core.Sprites;
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>The death-and-drop segment a collectible of one kind plays.</summary>
-internal readonly record struct EnemyPickupAnimationDefinition(EnemyDeathAndDropSegment Animation);
+internal readonly partial record struct EnemyPickupAnimationDefinition(EnemyDeathAndDropSegment Animation);
 
 /// <summary>The balance values and pickup animations.</summary>
-internal static class EnemyPickupDefinitions {
+internal static partial class EnemyPickupDefinitions {
     /// <summary>How long a pickup stays collectible before it disappears.</summary>
     internal const int Lifetime = 400;
 
@@ -48,7 +48,7 @@ internal static class EnemyPickupDefinitions {
         });
 }
 
-internal static class EnemyPickups {
+internal static partial class EnemyPickups {
     /// <summary>
     /// This is the single lookup for the segment a drop plays. For example, Missile gives the
     /// Missiles segment and PowerBomb gives PowerBombs.

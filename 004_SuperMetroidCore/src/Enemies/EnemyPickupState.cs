@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies;
 
 /// <summary>A pickup's state: <see cref="EnemyDeathAndDropState" /> plus the pickup's kind and
 /// the frames it stays before despawning.</summary>
-internal class EnemyPickupState : EnemyDeathAndDropState, IStateGraphNode {
+internal partial class EnemyPickupState : EnemyDeathAndDropState, IStateGraphNode {
     public EnemyPickupState(EnemyPickupKind kind, int lifetime) {
         Kind = kind;
         // The frame count becomes a countdown once, here. Neither Kind nor Lifetime has a setter

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies;
 /// Abstract base with no saved state. The private protected constructor limits subclasses to this
 /// assembly.
 /// </summary>
-public abstract class EnemyPlaceHistory : global::SuperMetroid.Core.IStateGraphNode {
+public abstract partial class EnemyPlaceHistory : global::SuperMetroid.Core.IStateGraphNode {
   private protected EnemyPlaceHistory() { }
 
 protected void __StateWriteRestoreOrder_SuperMetroid_Core_Enemies_EnemyPlaceHistory(global::SuperMetroid.Core.IStateGraphWriter __writer) {

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Enemies;
 /// Abstract base that exposes the last spawn's placement. The private protected constructor keeps
 /// subclasses inside this assembly.
 /// </summary>
-public abstract class EnemyPlaceOccupancy : IStateGraphNode {
+public abstract partial class EnemyPlaceOccupancy : IStateGraphNode {
   public abstract RoomEnemyPlacement LastSpawn { get; }
 
   private protected EnemyPlaceOccupancy() { }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Enemies;
 
-internal static class EnemyPlaceOrder {
+internal static partial class EnemyPlaceOrder {
 	/// <summary>
 	/// The number of enemy slots in a room. EnemyPlaces creates exactly this many, and EnemyCount
 	/// is kept between 0 and this value.

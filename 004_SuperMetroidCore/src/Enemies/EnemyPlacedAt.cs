@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies;
 
 /// <summary>A placement starts from an absolute whole, carrying forward its current
 /// subpixels.</summary>
-public sealed record EnemyPlacedAt(Position16<RoomPixels> Position) : EnemyPlacing {
+public sealed partial record EnemyPlacedAt(Position16<RoomPixels> Position) : EnemyPlacing {
     /// <summary>
     /// Only the whole part is replaced, and current's subpixels are kept as they were.
     /// </summary>

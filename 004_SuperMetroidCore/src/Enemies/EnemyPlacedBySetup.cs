@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// The enemy's X and Y are whatever the room set was last built to. Mostly the default load of a room, but a screen can build the room again and so place them somewhere else.
 /// </summary>
-public sealed record EnemyPlacedBySetup : EnemyPlacing, IStateGraphNode {
+public sealed partial record EnemyPlacedBySetup : EnemyPlacing, IStateGraphNode {
     /// <summary>
     /// Returns the position unchanged, so the enemy stays wherever the last build of the room set
     /// put it.

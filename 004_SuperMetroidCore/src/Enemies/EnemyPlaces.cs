@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies;
 /// The enemies in the room in the exact order the game finds a free slot in. Every spawn claims the first slot
 /// left free, regardless of which slot it would naturally fall into.
 /// </summary>
-internal sealed class EnemyPlaces : IStateGraphNode {
+internal sealed partial class EnemyPlaces : IStateGraphNode {
 	/// <summary>
 	/// All 32 slots exist from construction, each with its ordinal and its own
 	/// RemovedEnemyLeftovers, so an index below Capacity always finds a place.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies;
 /// The X and Y an enemy is placed at when its room set is built: either a given position, or wherever the room set
 /// was last built.
 /// </summary>
-public abstract record EnemyPlacing : IStateGraphNode {
+public abstract partial record EnemyPlacing : IStateGraphNode {
 	/// <summary>
 	/// A fixed position, wrapped in EnemyPlacedAt.
 	/// </summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// Loads one room-set population as a core operation.
 /// </summary>
-internal sealed class EnemyPopulationLoader : IStateGraphNode {
+internal sealed partial class EnemyPopulationLoader : IStateGraphNode {
 	/// <summary>
 	/// Keeps the given objects as they are. Loading changes the places, status and session they
 	/// refer to.

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>Room surroundings for enemy population execution.</summary>
-internal sealed record EnemyPopulationSurroundings(
+internal sealed partial record EnemyPopulationSurroundings(
     RoomLevelData Level,
     SamusState Samus,
     GameplayAction ControllerInput,

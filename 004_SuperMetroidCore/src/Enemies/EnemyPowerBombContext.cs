@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>Inputs present when a power bomb’s blast activates against one enemy part.</summary>
-internal readonly record struct EnemyPowerBombContext(
+internal readonly partial record struct EnemyPowerBombContext(
     RoomEnemyOccupant Occupant,
     SamusState Samus,
     RoomLevelData Level,

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Enemies;
 // What the room's monsters look like, and how their pictures reach a frame. The population is
 // drawn when the room is loaded (DrawPopulation); the backgrounds are bound afterwards
 // (BindBackgrounds). The sheets themselves come from the enemy session.
-internal sealed class EnemyPresentation : IStateGraphNode {
+internal sealed partial class EnemyPresentation : IStateGraphNode {
 	private readonly EnemySession _session;
 
 	/// <summary>

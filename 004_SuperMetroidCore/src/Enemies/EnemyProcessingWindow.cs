@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies;
 // Decides, each frame, which enemies the engine works: those inside a window around the camera,
 // frozen ones, those processed off-screen, or all of them when asked. Deleted enemies are unbound
 // from their place. Separately, the worked enemies that don't ignore Samus are the interactive ones.
-internal sealed class EnemyProcessingWindow : IStateGraphNode {
+internal sealed partial class EnemyProcessingWindow : IStateGraphNode {
 	/// <summary>
 	/// Example, with LiesBefore's ordering: camera at (512, 100) and radius 16 give X from 496 to
 	/// 784 and Y from 92 to 348.

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// The game's room-local enemy projectile data.
 /// </summary>
-public sealed class EnemyProjectile : IStateGraphNode
+public sealed partial class EnemyProjectile : IStateGraphNode
 {
 	/// <summary>
 	/// Creates a projectile and hands the carried state to it.

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies;
 /// An enemy-table reaction label.
 /// Further reactions are created per species.
 /// </summary>
-public sealed class EnemyReaction : IStateGraphNode
+public sealed partial class EnemyReaction : IStateGraphNode
 {
 	/// <summary>
 	/// The kind is private, so callers can only distinguish reactions through IsOrdinary and IsDud.

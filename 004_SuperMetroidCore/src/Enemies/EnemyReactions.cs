@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Enemies;
 
 using SuperMetroid.Core;
 
-internal sealed class EnemyPowerBombReaction
+internal sealed partial class EnemyPowerBombReaction
 {
     internal Func<RoomEnemyPlace, bool>? SkipsEnemy { get; init; }
     internal EnemyPowerBombStage? ReplacesCommon { get; init; }
@@ -14,7 +14,7 @@ internal sealed class EnemyPowerBombReaction
     internal EnemyPowerBombStage? AfterCommon { get; init; }
 }
 
-internal abstract record EnemyPowerBombLethal
+internal abstract partial record EnemyPowerBombLethal
 {
     internal static EnemyPowerBombLethal Generic { get; } =
         new GenericDeath();

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies
     /// values are fixed after construction, whether by the public constructor or by the restore
     /// constructor.
     /// </summary>
-    internal sealed class EnemyRoomBinding : IStateGraphNode
+    internal sealed partial class EnemyRoomBinding : IStateGraphNode
     {
         private static readonly Type __StateType = typeof(EnemyRoomBinding);
         private static readonly StateGraphField __StateField_SuperMetroid_Core_Enemies_EnemyRoomBinding_0 = new ("SuperMetroid.Core.Enemies.EnemyRoomBinding", nameof(Session));

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies
     /// Per-room kill count, boss and firefly darkness. It also offers a language view that reads
     /// and writes the shared session.
     /// </summary>
-    internal sealed class EnemyRoomStatus : IStateGraphNode
+    internal sealed partial class EnemyRoomStatus : IStateGraphNode
     {
         private static readonly Type __StateType = typeof(EnemyRoomStatus);
         /// <summary>

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Enemies
     /// status, language, two counters, and the overread, sheet and frame-display services. Room
     /// bindings and room statuses point back to one instance.
     /// </summary>
-    public sealed class EnemySession : IStateGraphNode
+    public sealed partial class EnemySession : IStateGraphNode
     {
         private static readonly Type __StateType = typeof(EnemySession);
         private static readonly StateGraphField __StateField_SuperMetroid_Core_Enemies_EnemySession_0 = new ("SuperMetroid.Core.Enemies.EnemySession", nameof(AudioRequests));

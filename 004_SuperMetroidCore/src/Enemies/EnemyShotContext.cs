@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies;
 
-internal record EnemyShotContext(
+internal partial record EnemyShotContext(
     RoomEnemyOccupant Occupant,
     SuperMetroid.Core.Samus.Projectiles.SamusProjectileOccupant Shot,
     SuperMetroid.Core.Samus.Projectiles.SamusProjectileSystem Projectiles,

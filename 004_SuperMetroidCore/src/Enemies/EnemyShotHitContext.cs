@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies;
 /// Passed to the <see cref="EnemyShotLethal"/> stages: the shot together with the health
 /// before this hit's damage.
 /// </summary>
-internal sealed record EnemyShotHitContext : EnemyShotContext
+internal sealed partial record EnemyShotHitContext : EnemyShotContext
 {
     /// <summary>
     /// Marks every required member as set here, so callers need no object initializer.

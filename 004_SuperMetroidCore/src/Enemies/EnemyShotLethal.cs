@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <see cref="AfterStage"/> and <see cref="Replaced"/> carry a callback that receives the
 /// <see cref="EnemyShotHitContext"/>.</para>
 /// </summary>
-internal abstract record EnemyShotLethal
+internal abstract partial record EnemyShotLethal
 {
     /// Vanilla death.
     internal static EnemyShotLethal Generic { get; } = new GenericDeath();

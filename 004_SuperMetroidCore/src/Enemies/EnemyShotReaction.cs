@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies;
 /// Describes how shots treat an enemy. Every setting is init-only, so a reaction is fixed once
 /// built. The save system writes and restores all eleven settings.
 /// </summary>
-internal sealed class EnemyShotReaction : IStateGraphNode
+internal sealed partial class EnemyShotReaction : IStateGraphNode
 {
     /// <summary>
     /// Shared reaction whose shots pass every enemy; all other settings keep their defaults. It is

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies;
 /// alias one id: LowThud, SplashOut, HeavyClank, RioCry, Laser and Yell are each used more than
 /// once. Changing one of those ids therefore changes every action that uses it.
 /// </summary>
-internal static class EnemySoundEffectDefinitions
+internal static partial class EnemySoundEffectDefinitions
 {
     internal static readonly SoundEffectId AlcoonEmergeSound = EnemySound.LowThud;
     internal static readonly SoundEffectId AlcoonFireSound = EnemySound.Whoosh;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// An enemy placed in a room, built from its placement and able to name the build that brings it back.
 /// </summary>
-internal abstract class EnemySpawn : IStateGraphNode
+internal abstract partial class EnemySpawn : IStateGraphNode
 {
     /// <summary>
     /// Only subclasses in this assembly can build a spawn, and Placement is never null once one

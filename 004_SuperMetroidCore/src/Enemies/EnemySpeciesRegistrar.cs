@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies;
 /// The writing side of the enemy registry: collects, while a room's registry is built, which factory claims
 /// each enemy definition and how each placed definition is bound.
 /// </summary>
-internal sealed class EnemySpeciesRegistrar : IStateGraphNode
+internal sealed partial class EnemySpeciesRegistrar : IStateGraphNode
 {
     public EnemySpeciesRegistrar() { }
 

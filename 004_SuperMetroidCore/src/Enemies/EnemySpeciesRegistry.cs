@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies;
 /// From an enemy definition to the species that builds each placed instance of it, made once from the
 /// factories, with offers from other parts taking precedence.
 /// </summary>
-internal sealed class EnemySpeciesRegistry : IStateGraphNode
+internal sealed partial class EnemySpeciesRegistry : IStateGraphNode
 {
     private readonly Dictionary<EnemyDefinitionId, IEnemyEntryBinding> _placed;
     private readonly EnemyPartOffers _offers;
@@ -119,7 +119,7 @@ internal enum EnemyStacking
 }
 
 /// <summary>The order of the enemy stacking layers.</summary>
-internal static class EnemyStackingOrder
+internal static partial class EnemyStackingOrder
 {
     /// <summary>Every stacking layer, from front to back.</summary>
     internal static IReadOnlyList<EnemyStacking> FrontToBack { get; } =

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>Tests and changes the flags of an enemy's contact, processing and presence state.</summary>
-public static class EnemyStateFlagExtensions
+public static partial class EnemyStateFlagExtensions
 {
     public static bool HasAny(this EnemyContact contact, EnemyContact flags)
     {

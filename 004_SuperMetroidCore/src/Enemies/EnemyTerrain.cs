@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>Enemy tile and collision-block movement.</summary>
-internal sealed class EnemyTerrain(EnemyBreakableTerrainObjects breakableTerrain)
+internal sealed partial class EnemyTerrain(EnemyBreakableTerrainObjects breakableTerrain)
 {
     private readonly EnemyBreakableTerrainObjects _breakableTerrain =
         Ensure.NotNull(breakableTerrain);

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// Target of a vertical terrain probe and the span block that applies there.
 /// </summary>
-internal readonly record struct EnemyVerticalProbe
+internal readonly partial record struct EnemyVerticalProbe
 {
 	/// <summary>
 	/// Both targets are in room pixels, the same space EnemyView compares against the camera

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies;
 /// The camera's view square, <see cref="Extent"/> pixels on each axis, used to
 /// decide whether enemies and enemy projectiles are on screen.
 /// </summary>
-internal static class EnemyView
+internal static partial class EnemyView
 {
 	internal const int Extent = 256;
 

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies;
 /// plain, wave, ice and ice+wave combinations; Spazer+Plasma combinations
 /// have no entry of their own and take an ordnance response instead.
 /// </summary>
-public sealed record EnemyVulnerabilities(
+public sealed partial record EnemyVulnerabilities(
 	EnemyBeamFamilyVulnerability Power,
 	EnemyBeamFamilyVulnerability Spazer,
 	EnemyBeamFamilyVulnerability Plasma,

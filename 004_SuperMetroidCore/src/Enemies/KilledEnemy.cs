@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// An enemy killed during play. Whether it respawns is fixed when it is recorded.
 /// </summary>
-public sealed record KilledEnemy
+public sealed partial record KilledEnemy
 {
     /// <summary>
     /// Private, so every instance is made through Of. With getters only, whether the enemy respawns

@@ -3,6 +3,6 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// A liquid's surface ceased roiling.
 /// </summary>
-public sealed record LiquidSurfaceStilled : EnemyPassEvent
+public sealed partial record LiquidSurfaceStilled : EnemyPassEvent
 {
 }

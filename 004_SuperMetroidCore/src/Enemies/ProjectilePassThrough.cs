@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies;
 
 /// <summary>Shared reactions that let shots and bombs fly on through an enemy
 /// instead of stopping at it.</summary>
-internal static class ProjectilePassThrough
+internal static partial class ProjectilePassThrough
 {
 	/// <remarks>Flies the shot on and always reports the stage as handled.</remarks>
 	internal static readonly EnemyShotStage Shot = (in EnemyShotContext c) =>

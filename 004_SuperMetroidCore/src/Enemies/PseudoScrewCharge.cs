@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies;
 
 /// <summary>Bundles the projectile system and colours needed to spend a pseudo
 /// screw attack charge.</summary>
-internal readonly record struct PseudoScrewCharge(SamusProjectileSystem Projectiles, SamusColours Colours)
+internal readonly partial record struct PseudoScrewCharge(SamusProjectileSystem Projectiles, SamusColours Colours)
 {
 	/// <summary>
 	/// Holds no charge count itself; it forwards its stored colours with the given Samus state.

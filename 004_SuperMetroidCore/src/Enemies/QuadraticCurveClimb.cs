@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies;
 /// </summary>
 /// <param name="Height">The height the curve must climb. Not negative.</param>
 /// <param name="StepPerPass">How far along the curve each pass is.</param>
-internal readonly record struct QuadraticCurveClimb(SignedSixteenSixteen Height, QuadraticSpeedCurvePlace StepPerPass)
+internal readonly partial record struct QuadraticCurveClimb(SignedSixteenSixteen Height, QuadraticSpeedCurvePlace StepPerPass)
 {
     /// <summary>
     /// The number of finest steps needed to reach the place past the last mark

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies;
 /// The speed an enemy travels at on the quadratic speed curve.
 /// </summary>
 /// <param name="Speed">The speed, without a direction.</param>
-public readonly record struct QuadraticCurveSpeed(SignedSixteenSixteen Speed)
+public readonly partial record struct QuadraticCurveSpeed(SignedSixteenSixteen Speed)
 {
     /// <summary>
     /// The speed travelling upward or rightward.

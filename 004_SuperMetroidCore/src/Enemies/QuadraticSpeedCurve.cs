@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// The authored speeds of the quadratic speed curve, looked up by mark.
 /// </summary>
-public static class QuadraticSpeedCurve
+public static partial class QuadraticSpeedCurve
 {
     /// <summary>
     /// The speed at <paramref name="mark"/>.

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Enemies;
 /// comes only from the table's length, so adding or removing an entry also moves LastMark and
 /// PastLastMark.
 /// </summary>
-public static class QuadraticSpeedCurveDefinitions
+public static partial class QuadraticSpeedCurveDefinitions
 {
     /// <summary>Number of marks on the speed curve.</summary>
     public static int MarkCount => Speeds.Length;

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Enemies;
 
-public static class RandomSampleFieldSelections
+public static partial class RandomSampleFieldSelections
 {
     /// <summary>
     /// Each call draws exactly one value from random, then passes it to field.

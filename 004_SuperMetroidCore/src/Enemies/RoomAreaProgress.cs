@@ -7,7 +7,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>Adapts shared game state to the enemy AI progress protocols for an active room area.</summary>
-internal sealed class RoomAreaProgress(SharedGameState system, AreaId area)
+internal sealed partial class RoomAreaProgress(SharedGameState system, AreaId area)
     : IStoryEvents, IDefeatedBossesRecorder, IDefeatedBossesReader, IZebetiteProgress
 {
     /// <summary>

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>Enemy-like room markers that are not ordinary enemy roster species.</summary>
-internal static class RoomEnemyAuxiliaryDefinitionCatalog
+internal static partial class RoomEnemyAuxiliaryDefinitionCatalog
 {
 	internal static readonly RoomEnemyDefinition BabyMetroidCutscene = new(3200, 40, new(36, 36),
 		4,

@@ -42,7 +42,7 @@ using System.Collections.Frozen;
 /// extents, graphics pose count, ambient sound, boss link, grapple, hurt and death responses,
 /// touch and shot reactions, drops, vulnerabilities and stacking.
 /// </summary>
-public static class RoomEnemyDefinitionCatalog
+public static partial class RoomEnemyDefinitionCatalog
 {
     /// <summary>
     /// Health given to entries that are not meant to be worn down in a fight: Crocomire and its

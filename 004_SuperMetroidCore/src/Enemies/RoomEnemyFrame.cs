@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// Members are init-only, so a snapshot is altered only by making a copy with changed values.
 /// </summary>
-internal sealed record RoomEnemyFrame : IStateGraphNode
+internal sealed partial record RoomEnemyFrame : IStateGraphNode
 {
     public required Position16<RoomPixels> Camera { get; init; }
     public required bool TimeIsFrozen { get; init; }

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Enemies;
 /// As a record, two requests compare equal only when every property matches, including the required
 /// init-only inputs set through object initializers.
 /// </summary>
-public sealed record RoomEnemyLoadRequest
+public sealed partial record RoomEnemyLoadRequest
     : IRoomEnemyLoad,
       IRoomEnemyPopulationSource,
       IRoomEnemyActorContext

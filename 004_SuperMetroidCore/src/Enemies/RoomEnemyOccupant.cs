@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <summary>
 /// One history place may clear and receive another occupant on a later inhabitation.
 /// </summary>
-public sealed class RoomEnemyOccupant
+public sealed partial class RoomEnemyOccupant
 {
     internal RoomEnemyOccupant(
         PopulatedEnemyPlace history,

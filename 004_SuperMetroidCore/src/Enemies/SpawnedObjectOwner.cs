@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies;
 /// <see cref="Shared"/> is the default layout; <see cref="MotherBrainTankGlass"/> is the Mother Brain Body tank glass sheet;
 /// <see cref="Of"/> selects the sheet of the spawning enemy.
 /// </summary>
-public readonly record struct SpawnedObjectOwner : IStateGraphNode, IEquatable<SpawnedObjectOwner>
+public readonly partial record struct SpawnedObjectOwner : IStateGraphNode, IEquatable<SpawnedObjectOwner>
 { private static readonly StateGraphField __StateField_SuperMetroid_Core_Enemies_SpawnedObjectOwner_0 = new StateGraphField("SuperMetroid.Core.Enemies.SpawnedObjectOwner", "Spawner"); private static readonly StateGraphField __StateField_SuperMetroid_Core_Enemies_SpawnedObjectOwner_1 = new StateGraphField("SuperMetroid.Core.Enemies.SpawnedObjectOwner", "Kind");private void __StateWriteRestoreOrder_SuperMetroid_Core_Enemies_SpawnedObjectOwner(IStateGraphWriter __writer)
     {
         // No constructor-argument block is written. The private reader constructor restores both

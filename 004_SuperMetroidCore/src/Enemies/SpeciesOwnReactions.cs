@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies;
 /// 0; Ridley Full; Metroid Full→0 Absorbed, Half→1 Damage; SporeSpawn Half;
 /// pets per rules 45/46, both touch arms Full→0 Absorbed).
 /// </summary>
-internal static class SpeciesOwnReactions
+internal static partial class SpeciesOwnReactions
 {
     /// <summary>
     /// Each property is initialized once per type, so every read returns the same reaction

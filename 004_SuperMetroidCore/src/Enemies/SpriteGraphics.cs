@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies;
 /// per-type sprite attach artifacts (<c>ownerOwnedAttaches</c>,
 /// <c>additionalCommonReferenceIds</c>, <c>additionalCommonUses</c>, D33:6).
 /// </summary>
-public readonly record struct SpriteGraphics
+public readonly partial record struct SpriteGraphics
 {
     public SpriteGraphics(SpawnedObjectOwner owner, SuperMetroid.Core.Assets.PictureShading shading)
     {

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies;
 
-internal sealed class EnemyTerrainProbe : IEnemyTerrainBody, IStateGraphNode
+internal sealed partial class EnemyTerrainProbe : IEnemyTerrainBody, IStateGraphNode
 {
     public EnemyTerrainProbe(IEnemyTerrainBody enemy, Offset16<RoomPixels> offset)
     {

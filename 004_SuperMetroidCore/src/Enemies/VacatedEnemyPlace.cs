@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies;
 /// room-listed position — the respawn primitive, meaningful for sleep/wake
 /// enemies and faithfully impossible for rinkas.
 /// </summary>
-public sealed class VacatedEnemyPlace : EnemyPlaceOccupancy
+public sealed partial class VacatedEnemyPlace : EnemyPlaceOccupancy
 {
     public VacatedEnemyPlace(RoomEnemyPlacement lastSpawn)
     {

@@ -18,7 +18,7 @@ namespace SuperMetroid.Core.Enemies;
 /// representation the single factored path consumes) so equality and serialization have
 /// a single canonical form.  Consumers should never read the raw half-count.
 /// </remarks>
-public readonly record struct WeaponDamageFactor
+public readonly partial record struct WeaponDamageFactor
 {
     /// <summary>
     /// A record struct compares this field, so equal half counts mean equal factors however they

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Escape;
 
 /// <summary>Where escape explosions go off: outdoors only over scenery, indoors anywhere.</summary>
-public abstract class EscapeExplosionSite
+public abstract partial class EscapeExplosionSite
 {
     private readonly IReadOnlyList<RoomEffectActorKind> _kindsLeftOpenByColumnPhase;
 

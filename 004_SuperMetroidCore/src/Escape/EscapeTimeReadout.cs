@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Escape;
 /// Minutes, seconds and hundredths split out of one hundredths total, saved as three integer
 /// fields.
 /// </summary>
-public readonly record struct EscapeTimeReadout : IStateGraphNode
+public readonly partial record struct EscapeTimeReadout : IStateGraphNode
 {
     internal EscapeTimeReadout(int minutes, int seconds, int centiseconds)
     {

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Escape;
 /// Per-frame countdown state machine. Process runs the update for the current Phase, then applies
 /// the one-second hold. Only the five fields written below survive a save and restore.
 /// </summary>
-public sealed class EscapeTimer : IStateGraphNode
+public sealed partial class EscapeTimer : IStateGraphNode
 {
     #region freezing
 

@@ -2,7 +2,7 @@ using System.Collections.Immutable;
 
 namespace SuperMetroid.Core.Escape;
 
-internal static class EscapeTimerCadence
+internal static partial class EscapeTimerCadence
 {
     /// <summary>
     /// The step index from PeriodPlace picks how many hundredths this frame removes. The table

@@ -4,7 +4,7 @@ using System.Collections.Immutable;
 namespace SuperMetroid.Core.Escape;
 using static DefinitionRun;
 
-internal static class EscapeTimerCadenceDefinitions
+internal static partial class EscapeTimerCadenceDefinitions
 {
     internal static readonly UpdateCycle PeriodPlace = new(128, 1);
     internal const int CentisecondsPerSecond = 100;

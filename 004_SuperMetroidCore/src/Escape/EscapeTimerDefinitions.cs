@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Escape;
 
-internal static class EscapeTimerDefinitions
+internal static partial class EscapeTimerDefinitions
 {
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Sprites;
 
 namespace SuperMetroid.Core.Escape;
 
-public static class EscapeTimerDrawing
+public static partial class EscapeTimerDrawing
 {
     /// <summary>
     /// Checks timer, sprites and presentation for null before drawing. The sheet is handed on to

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Escape;
 using static EscapeTimerPhase;
 
-internal static class EscapeTimerPhaseDefinitions
+internal static partial class EscapeTimerPhaseDefinitions
 {
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Escape;
 /// <summary>
 /// A single typed character and the corner of the plane where it is drawn.
 /// </summary>
-public readonly record struct EscapeTypewriterGlyph(
+public readonly partial record struct EscapeTypewriterGlyph(
 	Position16<PlanePixels> Corner,
 	string Picture
 ) : IStateGraphNode

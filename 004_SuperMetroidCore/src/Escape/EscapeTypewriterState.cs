@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Escape;
 /// <summary>
 /// An artwork model which progressively reveals the letters of an escape warning.
 /// </summary>
-public sealed class EscapeTypewriterState(EscapeTypewriterMessage message) : IStateGraphNode
+public sealed partial class EscapeTypewriterState(EscapeTypewriterMessage message) : IStateGraphNode
 {
 	private EscapeTypewriterMessage installedMessage = Ensure.NotNull(message, nameof(message));
 	/// <summary>

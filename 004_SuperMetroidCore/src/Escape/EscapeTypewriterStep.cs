@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Escape;
 
 /// <summary>One typewriter input captured by the escape sequence.</summary>
-[GeneratedStateGraph]
+[StateGraph]
 public abstract partial record EscapeTypewriterStep
 {
     /// <summary>
@@ -22,7 +22,7 @@ public abstract partial record EscapeTypewriterStep
     public sealed partial record TypedWithClick(EscapeTypewriterGlyph Glyph) : Typed(Glyph);
 
     /// <summary>No typing request was consumed during this frame.</summary>
-    [StateGraphInstance(nameof(Instance))]
+    [StateGraph(nameof(Instance))]
     public sealed partial record NothingTyped : EscapeTypewriterStep
     {
         /// <summary>
@@ -36,7 +36,7 @@ public abstract partial record EscapeTypewriterStep
     }
 
     /// <summary>Typing has completed.</summary>
-    [StateGraphInstance(nameof(Instance))]
+    [StateGraph(nameof(Instance))]
     public sealed partial record Complete : EscapeTypewriterStep
     {
         /// <summary>

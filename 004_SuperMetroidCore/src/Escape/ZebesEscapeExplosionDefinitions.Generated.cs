@@ -160,7 +160,7 @@ internal readonly partial struct ZebesEscapeExplosionDefinition : IStateGraphNod
     }
 }
 
-internal static class ZebesEscapeExplosionDefinitions
+internal static partial class ZebesEscapeExplosionDefinitions
 {
     private static readonly SoundEffectId SmallExplosionSound = EnemySound.SmallExplosion;
     /// <summary>

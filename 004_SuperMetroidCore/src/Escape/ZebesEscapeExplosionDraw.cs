@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 /// How an escape explosion's draw resolves: either a named explosion
 /// definition is drawn, or the block is left as it was.
 /// </summary>
-internal abstract record ZebesEscapeExplosionDraw : IStateGraphNode
+internal abstract partial record ZebesEscapeExplosionDraw : IStateGraphNode
 {
     /// <summary>
     /// The private constructor lets only the nested records derive, so Named and LeftOpen are the

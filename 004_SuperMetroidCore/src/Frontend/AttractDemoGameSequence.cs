@@ -9,7 +9,7 @@ using SuperMetroid.Core.Frontend.Title;
 namespace SuperMetroid.Core.Frontend;
 
 /// <summary>The native attract film's own frontend sequence. Input and timing belong to the phases below.</summary>
-internal abstract class AttractDemoGameSequence : IStateGraphNode
+internal abstract partial class AttractDemoGameSequence : IStateGraphNode
 {
 	private protected AttractDemoGameSequence(FrontendSession session) => Session = Ensure.NotNull(session);
 
@@ -110,7 +110,7 @@ internal sealed class Starting : AttractDemoGameSequence, IStepPhase, IGameplayP
 }
 
 /// <summary>The rolling film: controls belong to the film, and any pad or scripted confirm cancels.</summary>
-internal sealed class Playing : AttractDemoGameSequence, IStepPhase, IGameplayPhase
+internal sealed partial class Playing : AttractDemoGameSequence, IStepPhase, IGameplayPhase
 {
 	private UpdateCountdown playback;
 	private readonly FrontendSession session;

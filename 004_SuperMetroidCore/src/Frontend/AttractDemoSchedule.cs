@@ -3,7 +3,7 @@ using SuperMetroid.Core.Runtime.Attract;
 
 namespace SuperMetroid.Core.Frontend;
 /// <summary>Which scene comes next in the attract playlist and where we are. Pure data — no engine handles — so the whole attract cycle rides the serializer, and its placement in the playlist is plain state.</summary>
-internal sealed class AttractDemoSchedule(IReadOnlyList<AttractDemoSet> playlist) : IStateGraphNode
+internal sealed partial class AttractDemoSchedule(IReadOnlyList<AttractDemoSet> playlist) : IStateGraphNode
 {
     /// <summary>The attract playlist, in order.</summary>
     private readonly IReadOnlyList<AttractDemoSet> playlist = Ensure.NotNull(playlist);
@@ -47,7 +47,7 @@ internal sealed class AttractDemoSchedule(IReadOnlyList<AttractDemoSet> playlist
 }
 
 /// <summary>Where the attract cycle goes once the current demo scene has finished.</summary>
-internal abstract record AttractDemoRoute : IStateGraphNode
+internal abstract partial record AttractDemoRoute : IStateGraphNode
 {
     /// <summary>Only the routes nested here.</summary>
     private AttractDemoRoute() { }

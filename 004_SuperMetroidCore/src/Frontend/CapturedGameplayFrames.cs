@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend;
 /// Stateless singleton. Each publish takes the runtime's display frame for the loaded room and tags
 /// its capture with the caller's frame number.
 /// </summary>
-internal sealed class CapturedGameplayFrames : IGameplayFramePublication
+internal sealed partial class CapturedGameplayFrames : IGameplayFramePublication
 {
     private CapturedGameplayFrames()
     {

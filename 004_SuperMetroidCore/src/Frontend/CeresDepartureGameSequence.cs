@@ -6,7 +6,7 @@ using SuperMetroid.Core.Runtime;
 
 namespace SuperMetroid.Core.Frontend;
 
-internal sealed class CeresDepartureGameSequence(FrontendSession session) : IGameplayPhase
+internal sealed partial class CeresDepartureGameSequence(FrontendSession session) : IGameplayPhase
 {
     public SuperMetroidGameState State => SuperMetroidGameState.CeresDeparture;
 

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend;
 /// Plays the station destruction cinematic. Outcome decides the ending: load the Zebes landing, or
 /// close the cinematic and start the black death blackout.
 /// </summary>
-internal sealed class CeresDestructionGameSequence : IRuntimePhase
+internal sealed partial class CeresDestructionGameSequence : IRuntimePhase
 {
     private readonly FrontendSession session;
     private IdentityTable<CeresDestructionOutcome, Action<ControllerButton, SuperMetroidRuntime>>? stepForCeresDestructionOutcome;

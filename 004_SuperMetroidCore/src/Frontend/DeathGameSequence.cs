@@ -18,7 +18,7 @@ namespace SuperMetroid.Core.Frontend;
 /// runs exactly once, before fading; after the surroundings black out and
 /// Samus' own sequence plus its final fade, the game-over menu takes over.
 /// </summary>
-internal sealed class DeathGameSequence : IGameplayPhase
+internal sealed partial class DeathGameSequence : IGameplayPhase
 {
     private readonly FrontendSession session;
 

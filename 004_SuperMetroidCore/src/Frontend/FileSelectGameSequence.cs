@@ -296,7 +296,7 @@ internal sealed partial class FileSelectGameSequence(FrontendSession session, Fi
   /// The set of stages is closed. The private protected constructor allows subclasses only inside
   /// this type, and each Run calls back into a private method of the sequence.
   /// </summary>
-  internal abstract class Stage : IStateGraphNode
+  internal abstract partial class Stage : IStateGraphNode
   {
     internal abstract string Name { get; }
     internal abstract bool IsWaitingOutDisplayFrame { get; }
@@ -436,7 +436,7 @@ __reader => new Stage.Options(__reader, default(StateGraphRestore)),
     /// <summary>
     /// PreparingMap has no fields, so one shared instance serves every use.
     /// </summary>
-    internal sealed class PreparingMap : Stage, IStateGraphNode
+    internal sealed partial class PreparingMap : Stage, IStateGraphNode
     {
       internal static PreparingMap Instance { get; } = new();
 

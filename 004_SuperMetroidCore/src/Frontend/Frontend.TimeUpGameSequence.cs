@@ -274,7 +274,7 @@ internal sealed partial class TimeUpGameSequence : IGameplayPhase, IGamePhase, I
             private static readonly global::SuperMetroid.Core.StateGraphField __StateArgumentField_SuperMetroid_Core_Frontend_TimeUpGameSequence_Stage_WhiteningOut_0 = new global::SuperMetroid.Core.StateGraphField("SuperMetroid.Core.Frontend.TimeUpGameSequence+Stage+WhiteningOut", "(whiteOut)");
         }
 
-        internal sealed class FadingToBlack : Stage, IStateGraphNode
+        internal sealed partial class FadingToBlack : Stage, IStateGraphNode
         {
             private FadingToBlack()
             {

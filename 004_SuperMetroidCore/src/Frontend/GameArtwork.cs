@@ -33,7 +33,7 @@ namespace SuperMetroid.Core.Frontend;
 /// each flow consults only its own subset, and restore never reaches back to disk or reruns
 /// archive decoding.
 /// </summary>
-public sealed record GameArtwork : IStateGraphNode
+public sealed partial record GameArtwork : IStateGraphNode
 {
     /// <summary>
     /// Gameplay gets the whole screen content. The flashback binding takes only its

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Frontend;
 /// Names the update waits around music queueing and enemy setup while a
 /// saved or new game loads.
 /// </summary>
-internal static class GameLoadingDefinitions
+internal static partial class GameLoadingDefinitions
 {
     /// <summary>
     /// Updates waited while the music queue drains.

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend;
 /// and runtime rebuild: it counts its entered update budget, then runs the
 /// completion its origin captured.
 /// </summary>
-internal sealed class GameLoadingWait : IStateGraphNode
+internal sealed partial class GameLoadingWait : IStateGraphNode
 {
     /// <summary>
     /// The work the wait's updates count toward, and thus what ends it.

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend;
 /// The fade-in, main gameplay and reserve-tank refill phases are
 /// <see cref="GamePhase"/> values over <see cref="GameplayGamePhases"/>.
 /// </summary>
-internal sealed class GamePhases : IStateGraphNode
+internal sealed partial class GamePhases : IStateGraphNode
 {
     /// <summary>
     /// Every phase is built once here against the same session, and each phase that takes the

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Saves;
 
 namespace SuperMetroid.Core.Frontend;
 
-public static class GameSessionComposer
+public static partial class GameSessionComposer
 {
     public static SuperMetroidGame Create(SaveSlotStore saves, GameplayAssists assists,
         IInstalledSessionContent content, ISessionSaveStorage? storage)

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Frontend;
 /// Update counts for the whole-frame gameplay fades a loaded room settles
 /// through before main gameplay.
 /// </summary>
-internal static class GameplayFadeDefinitions
+internal static partial class GameplayFadeDefinitions
 {
     /// <summary>
     /// Updates the fade-in waits before each brightness step.

@@ -12,8 +12,8 @@ namespace SuperMetroid.Core.Frontend;
 /// Runs the fade-in, main play and reserve refill phases. Each run steps the runtime one frame,
 /// then publishes the display before any routing.
 /// </summary>
-internal sealed class GameplayGamePhases(FrontendSession session) : IStateGraphNode {
-    [StateGraphReference]
+internal sealed partial class GameplayGamePhases(FrontendSession session) : IStateGraphNode {
+    [StateGraph]
     private FrontendSession session = session;
 
     internal void RunGameplayFadeIn(ControllerButton controllerInput, LoadedGameplay live) {
@@ -137,7 +137,7 @@ internal sealed class GameplayGamePhases(FrontendSession session) : IStateGraphN
     /// Built on first use. A handler returns true only when it has switched phase, which tells the
     /// caller to stop routing this frame.
     /// </summary>
-    [StateGraphReference]
+    [StateGraph]
     private IdentityTable<
         SamusOutOfHealthRoute,
         Func<SamusState, bool>>? _outOfHealthRoutes;
@@ -169,7 +169,7 @@ internal sealed class GameplayGamePhases(FrontendSession session) : IStateGraphN
 
 }
 
-internal abstract record GameplayOptionsChoice : IStateGraphNode {
+internal abstract partial record GameplayOptionsChoice : IStateGraphNode {
     internal abstract SelectedGameplayOptions StartingOptions { get; }
 
     private sealed record UnchosenGameplayOptions : GameplayOptionsChoice {

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Runtime;
 
 namespace SuperMetroid.Core.Frontend;
 
-internal static class GameplayRuntimeFactory {
+internal static partial class GameplayRuntimeFactory {
     internal static SuperMetroidRuntime Create(GameplayRuntimeStart start) {
         Ensure.NotNull(start, nameof(start));
         // Options are required exactly when Purpose is SelectedGame. SelectedGame with null

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Runtime;
 namespace SuperMetroid.Core.Frontend;
 
 /// <summary>Gameplay runtime inputs after a frontend selection or resolved start option.</summary>
-internal sealed record GameplayRuntimeStart
+internal sealed partial record GameplayRuntimeStart
 {
     /// <summary>What this gameplay presentation represents in the run lifecycle.</summary>
     public required GameplayRuntimePurpose Purpose { get; init; }

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Frontend;
 
 /// <summary>Important game state captured at one frame for tracing and diagnostics.</summary>
-public sealed class GameplaySnapshot
+public sealed partial class GameplaySnapshot
 {
     public required int FrameNumber { get; init; }
 

@@ -38,7 +38,7 @@ internal interface IRuntimePhase : IGamePhase
 /// Opening cinematic. Steps the intro each frame, publishes it to the display, and once the
 /// Ceres flight has finished enters loading of the selected game and blanks the display.
 /// </summary>
-internal sealed class IntroCinematicGamePhase : IFrontendPhase
+internal sealed partial class IntroCinematicGamePhase : IFrontendPhase
 {
     private readonly FrontendSession _session;
 

@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace SuperMetroid.Core.Frontend;
 
 /// <summary>Mutable count of paced display fade steps.</summary>
-internal sealed class PacedFadeSteps : IStateGraphNode
+internal sealed partial class PacedFadeSteps : IStateGraphNode
 {
     private readonly int updatesPerStep;
     private readonly UpdateCountdown stepWait;

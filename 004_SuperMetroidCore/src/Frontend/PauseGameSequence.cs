@@ -18,7 +18,7 @@ namespace SuperMetroid.Core.Frontend;
 
 // Stateful: runs one frame at a time. Its stages are state too: the
 // darkening, the pause screen and the brightening back into gameplay.
-internal sealed class PauseGameSequence : IGameplayPhase
+internal sealed partial class PauseGameSequence : IGameplayPhase
 {
     private readonly FrontendSession session;
     private readonly GameplayGamePhases gameplay;

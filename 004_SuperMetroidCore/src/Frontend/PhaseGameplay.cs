@@ -53,7 +53,7 @@ internal abstract partial class PhaseGameplay : IStateGraphNode
     }
 
     /// <summary>Idle — showing the main menu; no runtime instance.</summary>
-    internal sealed class Frontend : PhaseGameplay, IStateGraphNode
+    internal sealed partial class Frontend : PhaseGameplay, IStateGraphNode
     {
         private Frontend() { }
 

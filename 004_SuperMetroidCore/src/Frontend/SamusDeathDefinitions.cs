@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Frontend;
 
 /// <summary>Timing for the Samus death state (<c>Samus.asm</c> <c>$91B5E0</c> + <c>$91B619</c> timer <c>#$93</c> / <c>#$60</c>).</summary>
-internal static class SamusDeathDefinitions
+internal static partial class SamusDeathDefinitions
 {
     /// <summary>Invariant death-fanfare delay (special-command $0E).</summary>
     public static MusicQueueDelay FanfareDelay { get; } = new(14);
@@ -36,7 +36,7 @@ internal static class SamusDeathDefinitions
 /// Invariant subset of samus state restored across a
 /// save → load round-trip.
 /// </summary>
-public sealed class SamusSnapshot : IStateGraphNode
+public sealed partial class SamusSnapshot : IStateGraphNode
 {
     public required SamusPoseId Pose { get; init; }
     public required string AnimationFrame { get; init; }
@@ -126,7 +126,7 @@ public sealed class SamusSnapshot : IStateGraphNode
 }
 
 /// <summary>Invariant timing constants for station mood music (not per-save).</summary>
-internal static class SavedGameAppearanceMusicDefinitions
+internal static partial class SavedGameAppearanceMusicDefinitions
 {
     /// <summary>Invariant room-track delay after rising-mood fanfare (<c>9A:B11D</c>).</summary>
     internal static MusicQueueDelay RoomTrackDelay { get; } =

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Frontend;
 
 using SuperMetroid.Core.Rendering;
 
-public sealed class ScreenFade(DisplayBrightness level) : IStateGraphNode
+public sealed partial class ScreenFade(DisplayBrightness level) : IStateGraphNode
 {
     private int stepDelay;
     /// <summary>

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend;
 /// itself through the state graph. The base adds an empty field group at every step so that each
 /// level's groups line up.
 /// </summary>
-internal abstract record SelectedGameStart : IStateGraphNode
+internal abstract partial record SelectedGameStart : IStateGraphNode
 {
 	protected SelectedGameStart()
 	{
@@ -24,7 +24,7 @@ internal abstract record SelectedGameStart : IStateGraphNode
 		__reader.Created(this);
 		__reader.Fields(0);
 	}
-	internal sealed record NewFile : SelectedGameStart, IStateGraphNode
+	internal sealed partial record NewFile : SelectedGameStart, IStateGraphNode
 	{
 		public NewFile()
 		{
@@ -70,7 +70,7 @@ internal abstract record SelectedGameStart : IStateGraphNode
 			__StateVisitOwn_SuperMetroid_Core_Frontend_SelectedGameStart_NewFile(__visitor);
 		}
 	}
-	internal sealed record SavedGame : SelectedGameStart, IStateGraphNode
+	internal sealed partial record SavedGame : SelectedGameStart, IStateGraphNode
 	{
 		public SavedGame()
 		{

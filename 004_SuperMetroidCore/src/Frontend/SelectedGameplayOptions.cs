@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Frontend;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Progression;
 
-internal sealed record SelectedGameplayOptions(TextLanguage Language, ControllerBindings ControllerBindings, bool MoonwalkEnabled, bool IconCancelEnabled)
+internal sealed partial record SelectedGameplayOptions(TextLanguage Language, ControllerBindings ControllerBindings, bool MoonwalkEnabled, bool IconCancelEnabled)
 {
     /// <summary>
     /// English, default bindings, and both movement toggles off.

@@ -17,7 +17,7 @@ namespace SuperMetroid.Core.Frontend;
 /// The state behind one running frontend: its session and frame count.
 /// The save data is reached through <see cref="SaveSlotStore" />, which works
 /// against the session's state.
-public sealed class SuperMetroidGame : IStateGraphNode {
+public sealed partial class SuperMetroidGame : IStateGraphNode {
     internal FrontendSession Session { get; }
 
     internal void BindArtwork(GameArtwork artwork) {
@@ -291,7 +291,7 @@ public sealed class SuperMetroidGame : IStateGraphNode {
 
 /// The services one <see cref="SuperMetroidGame" /> uses to pass a frame.
 /// <see cref="Default" /> loads instantly and captures gameplay frames.
-internal sealed record SuperMetroidGameHostServices(
+internal sealed partial record SuperMetroidGameHostServices(
     IDoorMusicLoadFrames DoorMusicLoadFrames,
     IRoomLoadProgress RoomLoadProgress,
     ISoundAcceptanceTiming<SoundEffectLibrary, SoundEffectId> SoundAcceptance,

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Frontend;
 
 /// <summary>The title's runtime reset and its public frontend decision.</summary>
-internal sealed class TitleGameSequence(FrontendSession session, TitleGameSequence.Stage stage) : IFrontendPhase
+internal sealed partial class TitleGameSequence(FrontendSession session, TitleGameSequence.Stage stage) : IFrontendPhase
 {
     internal Stage Current { get; private set; } = Ensure.NotNull(stage); public bool IsWaitingOutDisplayFrame => false;
     public SuperMetroidGameState State => SuperMetroidGameState.Title;

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rendering;
 namespace SuperMetroid.Core.Frontend;
 
 /// <summary>A white screen tint that fades away in paced steps.</summary>
-internal sealed class WhiteWash
+internal sealed partial class WhiteWash
 {
     /// <summary>
     /// The tint level is steps left out of 31. Colour(31) is full white, and Colour(15) is 15 of

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Frontend;
 
 /// <summary>Yes/no choice words validated against installed keys.</summary>
-internal static class YesNoChoiceKeys
+internal static partial class YesNoChoiceKeys
 {
     /// <summary>
     /// The words are checked against installed keys, so each choice needs an entry here.

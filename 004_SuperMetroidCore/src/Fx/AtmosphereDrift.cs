@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// Maps a drawn rain wind to the horizontal speed rain moves at.
 /// </summary>
-public static class AtmosphereDrift
+public static partial class AtmosphereDrift
 {
     // Horizontal rain speed per frame for the drawn wind state.
     public static SignedEightEight RainHorizontalVelocity(RainWind wind)

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// Fixed speeds for rain, spores and fog, and the weighted draw that picks the rain wind.
 /// </summary>
-public static class AtmosphereDriftDefinitions
+public static partial class AtmosphereDriftDefinitions
 {
     private static readonly bool __StateCatalogInitialized;
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.Core.Fx;
 
 // Per-room animated block art, one strip per animation code.
-internal static class BlockAnimationFrames
+internal static partial class BlockAnimationFrames
 {
     /// <summary>
     /// Every BlockAnimation passed here needs an entry in Keys.

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Fx;
 /// area boss, and which loop an animating block uses.
 /// </summary>
 [StateGraph]
-public static class BlockAnimationLoopDefinitions
+public static partial class BlockAnimationLoopDefinitions
 {
     /// <summary>
     /// Each entry is one loop's beats in play order. An animation has a loop only if it is a key

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Fx;
 /// including those animating on a room's effect overlay (<see cref="EffectOverlayLoops"/>).
 /// </summary>
 [StateGraph]
-public static class BlockAnimationLoops
+public static partial class BlockAnimationLoops
 {
     /// <summary>
     /// This runs the loop checks, so a bad table throws on first use of this class. Static

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Fx;
 /// Constants of the haze fade.
 /// </summary>
 [StateGraph]
-public static class CeresHazeDefinitions
+public static partial class CeresHazeDefinitions
 {
     /// <summary>The number of steps of the fade.</summary>
     public const int FadeSteps = 16;

@@ -2,4 +2,4 @@ namespace SuperMetroid.Core.Fx;
 
 /// <summary>How thick the haze stands, in steps of the fade.</summary>
 [StateGraph]
-public readonly record struct CeresHazeStrength(int FadeSteps);
+public readonly partial record struct CeresHazeStrength(int FadeSteps);

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Fx;
 /// Describes an effect's fixed starting state, its effect colours, its
 /// termination condition, and its frames.
 /// </summary>
-[StateGraphNode("SuperMetroid.Core.Fx.ColourEffectDefinition")]
+[StateGraph("SuperMetroid.Core.Fx.ColourEffectDefinition")]
 internal sealed partial record ColourEffectDefinition : IStateGraphNode
 {
     public ColourEffectDefinition(SuperMetroid.Core.Fx.ColourEffects.ColourEffectStart Start, SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours Colours, SuperMetroid.Core.Fx.ColourEffects.ColourEffectCondition Condition, ColourEffectFrames Frames)
@@ -26,7 +26,7 @@ internal sealed partial record ColourEffectDefinition : IStateGraphNode
     /// <summary>
     /// The state the effect takes when it is created or begins.
     /// </summary>
-    [StateGraphField("SuperMetroid.Core.Fx.ColourEffectDefinition", "Start")]
+    [StateGraph("SuperMetroid.Core.Fx.ColourEffectDefinition", "Start")]
     public SuperMetroid.Core.Fx.ColourEffects.ColourEffectStart Start
     {
         get;
@@ -36,7 +36,7 @@ internal sealed partial record ColourEffectDefinition : IStateGraphNode
     /// <summary>
     /// The colours the frames are evaluated against.
     /// </summary>
-    [StateGraphField("SuperMetroid.Core.Fx.ColourEffectDefinition", "Colours")]
+    [StateGraph("SuperMetroid.Core.Fx.ColourEffectDefinition", "Colours")]
     public SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours Colours
     {
         get;
@@ -46,7 +46,7 @@ internal sealed partial record ColourEffectDefinition : IStateGraphNode
     /// <summary>
     /// The effect's termination policy.
     /// </summary>
-    [StateGraphField("SuperMetroid.Core.Fx.ColourEffectDefinition", "Condition")]
+    [StateGraph("SuperMetroid.Core.Fx.ColourEffectDefinition", "Condition")]
     public SuperMetroid.Core.Fx.ColourEffects.ColourEffectCondition Condition
     {
         get;
@@ -56,7 +56,7 @@ internal sealed partial record ColourEffectDefinition : IStateGraphNode
     /// <summary>
     /// The effect's frames. A dynamic effect plays a suit's heat pulse.
     /// </summary>
-    [StateGraphField("SuperMetroid.Core.Fx.ColourEffectDefinition", "Frames")]
+    [StateGraph("SuperMetroid.Core.Fx.ColourEffectDefinition", "Frames")]
     public ColourEffectFrames Frames
     {
         get;

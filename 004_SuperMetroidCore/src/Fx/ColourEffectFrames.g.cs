@@ -38,7 +38,7 @@ internal abstract partial record ColourEffectFrames : IStateGraphNode
     /// <summary>
     /// The explicit frames of one animation.
     /// </summary>
-    [StateGraphNode("SuperMetroid.Core.Fx.ColourEffectFrames+OwnAnimation")]
+    [StateGraph("SuperMetroid.Core.Fx.ColourEffectFrames+OwnAnimation")]
     internal sealed partial record OwnAnimation(Animation<ColourEffectSegment> Animation) : ColourEffectFrames, IStateGraphNode
     {
         internal override IEnumerable<ColourEffectSegment> OwnSegments => Animation.Phases.Select(phase => phase.Segment);
@@ -92,7 +92,7 @@ internal abstract partial record ColourEffectFrames : IStateGraphNode
     /// <summary>
     /// The dynamic frames of a suit's heat pulse.
     /// </summary>
-    private sealed record PlaysSuitHeatPulse : ColourEffectFrames, IStateGraphNode
+    private sealed partial record PlaysSuitHeatPulse : ColourEffectFrames, IStateGraphNode
     {
         public PlaysSuitHeatPulse()
         {

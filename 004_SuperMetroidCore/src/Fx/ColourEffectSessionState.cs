@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// Serializable portion of the colour-effect session state.
 /// </summary>
-public sealed class ColourEffectSessionState : IStateGraphNode
+public sealed partial class ColourEffectSessionState : IStateGraphNode
 {
     /// <summary>Colour effect enable flag.</summary>
     public bool ColourEffectsRun { get; private set; } = true;

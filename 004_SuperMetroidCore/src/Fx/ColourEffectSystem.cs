@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Fx;
 
 /// <summary> Runs the room effects (colours.asm): each started effect runs through its animation until the animation
 /// ends or its condition ends it. </summary>
-public sealed class ColourEffectSystem : IGameplayShadingSource
+public sealed partial class ColourEffectSystem : IGameplayShadingSource
 {
     private readonly ColourEffectSessionState _session;
     private readonly GameplaySoundRequests? sounds;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// The numbers the Flashing Firefleas' controlling machine is built from.
 /// </summary>
-internal static class FirefleaFxDefinitions
+internal static partial class FirefleaFxDefinitions
 {
     internal const int FlashDuration = 6;
 

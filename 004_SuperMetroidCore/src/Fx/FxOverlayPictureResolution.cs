@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// Reads a room's effect overlay pictures out of the resolver's picture sheet.
 /// </summary>
-internal static class FxOverlayPictureResolution
+internal static partial class FxOverlayPictureResolution
 {
     /// <summary>
     /// Both lookups go through OverlaySheet, so either throws for a sheet that is not an effect

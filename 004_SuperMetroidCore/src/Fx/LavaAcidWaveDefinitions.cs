@@ -7,7 +7,7 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.Core.Fx;
 
 /// Lava/Acid heat-haze waveforms, phase timings and ambient bubbling sound.
-public static class LavaAcidWaveDefinitions
+public static partial class LavaAcidWaveDefinitions
 {
     public const int VerticalWavePhaseDuration = 4;
     public const int HorizontalWavePhaseDuration = 6;

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Fx;
 
 /// Tide motion for each liquid tide size: peak height in pixels and the phase
 /// step at or below and above the surface.
-public static class LiquidTideDefinitions
+public static partial class LiquidTideDefinitions
 {
     /// <summary>
     /// Small peaks at 8 px and Large at 32 px. Small steps faster in both cases, and each size
@@ -18,5 +18,5 @@ public static class LiquidTideDefinitions
         };
 }
 
-public sealed record LiquidTideMotion(int PeakPixels, RotationAngle AtOrBelowPhaseDelta,
+public sealed partial record LiquidTideMotion(int PeakPixels, RotationAngle AtOrBelowPhaseDelta,
     RotationAngle AbovePhaseDelta);

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// A room with no effect contributes nothing to the overlay.
 /// </summary>
-public sealed record NoRoomEffectOverlay : RoomEffectOverlay, IStateGraphNode
+public sealed partial record NoRoomEffectOverlay : RoomEffectOverlay, IStateGraphNode
 {
     protected override Type EqualityContract => typeof(NoRoomEffectOverlay);
 

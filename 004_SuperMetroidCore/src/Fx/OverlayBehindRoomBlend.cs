@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Fx;
 /// How the background image is combined with the room's own map when the
 /// room's effect is a background image.
 /// </summary>
-public sealed record OverlayBehindRoomBlend : RoomEffectBlend, IStateGraphNode
+public sealed partial record OverlayBehindRoomBlend : RoomEffectBlend, IStateGraphNode
 {
     /// <summary>
     /// These strings are the field names stored in a saved state. Renaming one leaves states saved

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Fx;
 /// How the background image is combined with the room's own map when the
 /// image is drawn over the room.
 /// </summary>
-public sealed record OverlayOverRoomBlend : RoomEffectBlend, IStateGraphNode
+public sealed partial record OverlayOverRoomBlend : RoomEffectBlend, IStateGraphNode
 {
     protected override Type EqualityContract => typeof(OverlayOverRoomBlend);
 

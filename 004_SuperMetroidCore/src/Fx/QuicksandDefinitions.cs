@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Fx;
 /// The rates the quicksand applies while a player stands on its surface. They depend only on
 /// whether the Gravity Suit is worn.
 /// </summary>
-public static class QuicksandDefinitions
+public static partial class QuicksandDefinitions
 {
     /// <summary>
     /// A static class has no instances, so only its name is registered and no node.
@@ -61,7 +61,7 @@ public static class QuicksandDefinitions
 /// <summary>
 /// Places the terrain-change object that a quicksand reaction leaves at a block.
 /// </summary>
-internal sealed class QuicksandObjects : IStateGraphNode
+internal sealed partial class QuicksandObjects : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Fx_QuicksandObjects_0 = new("SuperMetroid.Core.Fx.QuicksandObjects", "_places");
 

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// What happens when a player touches quicksand.
 /// </summary>
-public static class QuicksandReactions
+public static partial class QuicksandReactions
 {
     /// <summary>The rates the quicksand applies with or without the Gravity Suit.</summary>
     public static QuicksandSurfacePhysics SurfacePhysics(bool gravitySuit) => gravitySuit

@@ -19,7 +19,7 @@ namespace SuperMetroid.Core.Fx;
 /// harness resumes it from a validated checkpoint.
 /// </summary>
 /// <remarks>Tile artwork always remains compositable from ROM: a stopped loop already paints its first frame.</remarks>
-public sealed class RoomBlockAnimations
+public sealed partial class RoomBlockAnimations
 {
     /// <summary>
     /// The door's setup's animation, which keeps playing until the room leaves the level.

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Fx;
 /// through: every frame it shows the next one, and runs out once it has shown as
 /// many frames as it was started for.
 /// </summary>
-internal sealed class RoomEarthquake : IStateGraphNode
+internal sealed partial class RoomEarthquake : IStateGraphNode
 {
     /// <summary>
     /// How far along its list of screen positions an earthquake is, and how it ends.

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Fx;
 /// Fixed settings read by RoomEarthquake. Both shakes are horizontal and differ in strength and
 /// reach.
 /// </summary>
-public static class RoomEarthquakeDefinitions
+public static partial class RoomEarthquakeDefinitions
 {
     public const int EnemyShakeDuration = 2;
     public const int SustainedShakeFrames = 32;

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Fx;
 
 using SuperMetroid.Core.Assets;
 
-public abstract record RoomEffectBlend : IStateGraphNode
+public abstract partial record RoomEffectBlend : IStateGraphNode
 {
     public required BlendOperation Operation { get; init; }
 }

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Fx;
 /// ). What it writes is decided by what the blend names — a liquid's pooled colours read as <i>standing</i> liquid, and an atmosphere carries
 /// none and merely tints what is already on the overlay. Two records are that same split.
 /// </summary>
-public abstract record RoomEffectOverlayLook : IStateGraphNode
+public abstract partial record RoomEffectOverlayLook : IStateGraphNode
 {
     /// <summary>
     /// Being private, this constructor can be reached only by the nested records, so a look is

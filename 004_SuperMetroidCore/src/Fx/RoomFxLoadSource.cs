@@ -9,7 +9,7 @@ using SuperMetroid.Core.Rooms.Doors;
 /// Saved inputs for loading a room's effect. Reading, writing and visiting all go through the
 /// registry entry built in __StateRegister.
 /// </summary>
-internal sealed record RoomFxLoadSource : IStateGraphNode
+internal sealed partial record RoomFxLoadSource : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Fx_RoomFxLoadSource_0 = new("SuperMetroid.Core.Fx.RoomFxLoadSource", "Fx");
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Fx_RoomFxLoadSource_1 = new("SuperMetroid.Core.Fx.RoomFxLoadSource", "Door");

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 /// Per-frame overlay state. Camera and TimeIsFrozen must be set by the caller, while
 /// FirefleaDarkness may be left out.
 /// </summary>
-public sealed record RoomFxOverlayFrame : IStateGraphNode
+public sealed partial record RoomFxOverlayFrame : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Fx_RoomFxOverlayFrame_0 = new("SuperMetroid.Core.Fx.RoomFxOverlayFrame", "Camera");
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Fx_RoomFxOverlayFrame_1 = new("SuperMetroid.Core.Fx.RoomFxOverlayFrame", "TimeIsFrozen");

@@ -18,7 +18,7 @@ namespace SuperMetroid.Core.Fx;
 /// with its rise, tide and quake feedback, and the fireflea darkness. All of it
 /// is stepped once per room step.
 /// </summary>
-public sealed class RoomFxOverlayState : IGameplayShadingSource
+public sealed partial class RoomFxOverlayState : IGameplayShadingSource
 {
     private readonly AnimationPlayer<BlockAnimation, ArtworkFrame, NoAnimationCue>? effectOverlayAnimation;
     private TextureDrift drift;

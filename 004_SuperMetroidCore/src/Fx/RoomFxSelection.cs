@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.Doors;
 
 namespace SuperMetroid.Core.Fx;
 
-public sealed class RoomFxSelection : IStateGraphNode
+public sealed partial class RoomFxSelection : IStateGraphNode
 {
     public RoomFxSelection(DoorRoomEffect[] doorEffects, RoomEffectDefinition defaultEffect)
     {

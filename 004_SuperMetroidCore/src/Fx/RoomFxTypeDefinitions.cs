@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Fx;
 
-internal static class RoomFxTypeDefinitions
+internal static partial class RoomFxTypeDefinitions
 {
     /// <summary>
     /// Lava and acid share one overlay motion, but only lava bubbles. TourianEntranceStatue reuses

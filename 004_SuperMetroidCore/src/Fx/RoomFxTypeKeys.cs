@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Fx;
 
-internal static class RoomFxTypeKeys
+internal static partial class RoomFxTypeKeys
 {
     /// <summary>
     /// Each key spells its member name exactly. Keep one entry per RoomFxType, matching the

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Fx;
 
-public static class RoomFxTypes
+public static partial class RoomFxTypes
 {
     /// <summary>
     /// This tests the overlay motion rather than the type, so TourianEntranceStatue also counts.

@@ -3,4 +3,4 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// Tide is passed to the RoomLiquid base; Haze is added here.
 /// </summary>
-public sealed record RoomLavaOrAcid(LiquidTide Tide, HeatHazeDirection Haze) : RoomLiquid(Tide);
+public sealed partial record RoomLavaOrAcid(LiquidTide Tide, HeatHazeDirection Haze) : RoomLiquid(Tide);

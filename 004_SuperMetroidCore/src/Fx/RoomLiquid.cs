@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// Shared state for a physical liquid tide inside one room.
 /// </summary>
-public abstract record RoomLiquid(LiquidTide Tide) : IStateGraphNode;
+public abstract partial record RoomLiquid(LiquidTide Tide) : IStateGraphNode;

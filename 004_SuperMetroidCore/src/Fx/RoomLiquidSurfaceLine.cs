@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// Shared room-local liquid surface line.
 /// </summary>
-public sealed class RoomLiquidSurfaceLine : IStateGraphNode
+public sealed partial class RoomLiquidSurfaceLine : IStateGraphNode
 {
     internal RoomLiquidSurfaceLine(int line)
     {

@@ -14,6 +14,6 @@ namespace SuperMetroid.Core.Fx;
 /// <param name="Background">
 /// Signed background scroll contribution in background pixels.
 /// </param>
-public readonly record struct RoomShakeFrameResult(
+public readonly partial record struct RoomShakeFrameResult(
 	Offset16<RoomPixels> Foreground,
 	Offset16<BackgroundPixels> Background) : IStateGraphNode;

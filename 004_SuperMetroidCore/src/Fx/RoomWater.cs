@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// Standing-water classifier for one room. Carries tide plus surface/background modulation flags.
 /// </summary>
-public sealed record RoomWater(
+public sealed partial record RoomWater(
 	LiquidTide Tide,
 	bool SurfaceDrift,
 	bool BackgroundWave,

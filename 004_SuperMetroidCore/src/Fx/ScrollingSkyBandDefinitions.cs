@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Fx;
 /// <para>This is the maintaining/live-readable family. Add new named drifts additively; do not
 /// encode one drift's special case by replacing the family.</para>
 /// </remarks>
-public static class ScrollingSkyBandDefinitions
+public static partial class ScrollingSkyBandDefinitions
 {
 	/// <summary>
 	/// Every band start below is a multiple of B, so changing B rescales all starts but not EndRow.

@@ -7,10 +7,10 @@ namespace SuperMetroid.Core.Fx;
 /// What the ordered scrolling sky publishes for the current frame: the camera, and one offset per
 /// latched band, topmost first.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public sealed partial record class ScrollingSkyLayer(
 	int CameraRow,
-	[property: StateGraphInternalProperty] ImmutableArray<ShownSkyBand> Bands,
+	[property: StateGraph] ImmutableArray<ShownSkyBand> Bands,
 	bool ShowsDrift) : IStateGraphNode
 {
 	/// <summary>The camera row the layer was shown for.</summary>
@@ -23,7 +23,7 @@ public sealed partial record class ScrollingSkyLayer(
 	public bool ShowsDrift { get; init; } = ShowsDrift;
 
 	/// <summary>The bands, topmost first.</summary>
-	[StateGraphCollectionProperty]
+	[StateGraph]
 	public ImmutableArray<ShownSkyBand> Bands
 	{
 		internal get;

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// The scrolling sky's phases, and what they produce on each frame the game advances.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public sealed partial class ScrollingSkyState
 {
 	private readonly Dictionary<SkyDrift, FixedCoordinate> _phases;

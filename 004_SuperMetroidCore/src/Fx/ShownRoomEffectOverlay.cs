@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// The one shown member shared by room effect overlays.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public abstract partial record class ShownRoomEffectOverlay : RoomEffectOverlay
 {
 	private protected ShownRoomEffectOverlay(RoomEffectBlend blend)
@@ -13,6 +13,6 @@ public abstract partial record class ShownRoomEffectOverlay : RoomEffectOverlay
 	}
 
 	/// <summary>How the overlay combines with what is already tinted beneath it.</summary>
-	[StateGraphInternalProperty]
+	[StateGraph]
 	public RoomEffectBlend Blend { get; }
 }

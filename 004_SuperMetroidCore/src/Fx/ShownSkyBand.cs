@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// One sky band as the frame that just played had it, derived from that frame's own camera.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public readonly partial record struct ShownSkyBand(int FirstRow, int EndRow, int Offset)
 {
 	/// <summary>First row the band covers, inclusive.</summary>

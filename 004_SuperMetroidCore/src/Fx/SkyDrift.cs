@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Fx;
 
 // One room's sky drift: the rate at which its sky band scrolls horizontally
 // against the room camera.
-public sealed class SkyDrift
+public sealed partial class SkyDrift
 {
     /// <summary>
     /// Any signed speed, zero included, is stored unchecked; no range is enforced here.

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Fx;
 
 // The boundary for special-air collision: factories supply the exact
 // upstream reaction.
-public sealed class SpecialAirCollisionReaction
+public sealed partial class SpecialAirCollisionReaction
 {
     /// <summary>
     /// Nothing and PassesThrough carry no effect, so every predicate below is false for both and

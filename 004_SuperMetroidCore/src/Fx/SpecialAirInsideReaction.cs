@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Fx;
 // The boundary for special-air body collision: factories supply the exact
 // upstream reaction consumed when Samus's body overlaps a special-air
 // surface.
-public sealed class SpecialAirInsideReaction
+public sealed partial class SpecialAirInsideReaction
 {
     public static SpecialAirInsideReaction Nothing { get; } = new(nameof(Nothing));
 

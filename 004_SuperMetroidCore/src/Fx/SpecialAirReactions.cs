@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Fx;
 /// <summary>
 /// Pairs both effects so a single lookup yields them together and they cannot drift apart.
 /// </summary>
-internal readonly record struct SpecialAirReactionEffects(
+internal readonly partial record struct SpecialAirReactionEffects(
     SpecialAirInsideReaction Inside,
     SpecialAirCollisionReaction Collision
 );
@@ -14,7 +14,7 @@ internal readonly record struct SpecialAirReactionEffects(
 /// Maps special-air reactions to gameplay classifications shared across rendering,
 /// sound, movement simulation, and diagnostics.
 /// </summary>
-public static class SpecialAirReactions
+public static partial class SpecialAirReactions
 {
     /// <summary>
     /// Every SpecialAirReaction value that can reach InsideOf or CollisionOf needs an entry here,

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Fx;
 
-public static class WaterWaveDefinitions
+public static partial class WaterWaveDefinitions
 {
     public const int OverlayWavePhaseDuration = 10;
     public const int BackgroundWavePhaseDuration = 6;
@@ -18,7 +18,7 @@ public static class WaterWaveDefinitions
     public static ImmutableArray<int> BackgroundWaveform { get; } = [1, 1, 0, 0, -1, -1, 0, 0, 1, 1, 0, 0, -1, -1, 0, 0];
 }
 
-internal readonly record struct WaveCycle(int Phase, int UpdatesShown)
+internal readonly partial record struct WaveCycle(int Phase, int UpdatesShown)
 {
     internal static WaveCycle StartingAt(int phase) => new(phase, 0);
 
@@ -33,7 +33,7 @@ internal readonly record struct WaveCycle(int Phase, int UpdatesShown)
             : this with { UpdatesShown = UpdatesShown + 1 };
 }
 
-internal readonly record struct TextureDrift
+internal readonly partial record struct TextureDrift
 {
     internal const int RepeatPixels = 256;
 

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.Core.Fx;
 
-public static class WaterfallRoomDisplayRules
+public static partial class WaterfallRoomDisplayRules
 {
     /// <summary>
     /// Waterfall rooms show only the foreground and sprites. Any other layer flag is left out.

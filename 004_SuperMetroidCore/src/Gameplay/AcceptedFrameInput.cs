@@ -3,7 +3,7 @@ using SuperMetroid.Core.Input;
 
 namespace SuperMetroid.Core.Gameplay;
 
-internal sealed class AcceptedFrameInput
+internal sealed partial class AcceptedFrameInput
     : IStateGraphNode
 {
     private GameplayActionInput playerActions;

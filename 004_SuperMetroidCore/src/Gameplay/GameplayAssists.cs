@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Map;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Gameplay;
 

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Hud;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Gameplay;
 
@@ -8,4 +7,4 @@ namespace SuperMetroid.Core.Gameplay;
 /// What the gameplay display has latched, carrying the HUD it shows.
 /// </summary>
 [StateGraph(ReferencingAssemblies = [typeof(GameplayDisplayState)])]
-public abstract partial record GameplayDisplayLatch([property: StateArgument] ShownHud Hud);
+public abstract partial record GameplayDisplayLatch([property: StateGraphArgument] ShownHud Hud);

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Samus.Drawing;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Gameplay;
 

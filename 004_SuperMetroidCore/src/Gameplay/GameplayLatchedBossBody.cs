@@ -20,7 +20,7 @@ namespace SuperMetroid.Core.Gameplay;
 /// mid-frame Gameplay state between two of its own draws.
 /// </para>
 /// </summary>
-public sealed record GameplayLatchedBossBody(
+public sealed partial record GameplayLatchedBossBody(
     BossBodyLayer Body,
     Position16<RoomPixels>? Placement,
     ShownBossBody Shown)

@@ -20,7 +20,7 @@ namespace SuperMetroid.Core.Gameplay;
 /// stored as plain values.
 /// </para>
 /// </summary>
-public readonly record struct GameplayLatchedScene(
+public readonly partial record struct GameplayLatchedScene(
     RoomEffectBlend? Blend,
     LatchedScrollingSky? ScrollingSky,
     RoomDefinition Room,

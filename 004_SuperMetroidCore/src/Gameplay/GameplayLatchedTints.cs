@@ -9,6 +9,6 @@ namespace SuperMetroid.Core.Gameplay;
 /// Latching them makes the per-frame sample count provable: exactly one value per tint per rendered frame.
 /// </para>
 /// </summary>
-public readonly record struct GameplayLatchedTints(
+public readonly partial record struct GameplayLatchedTints(
     RgbColor PowerBomb,
     RgbColor SuitPickup);

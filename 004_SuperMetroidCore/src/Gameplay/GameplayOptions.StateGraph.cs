@@ -6,10 +6,10 @@ using SuperMetroid.Core.Input;
 
 namespace SuperMetroid.Core.Gameplay;
 
-[GraphNode]
-[GraphMember(nameof(MoonwalkEnabled), ReadOnly = false)]
-[GraphMember(nameof(IconCancelEnabled), ReadOnly = false)]
-[GraphMember(nameof(ControllerBindings), Required = false, ReadOnly = false)]
+[StateGraph]
+[StateGraph(nameof(MoonwalkEnabled), ReadOnly = false)]
+[StateGraph(nameof(IconCancelEnabled), ReadOnly = false)]
+[StateGraph(nameof(ControllerBindings), Required = false, ReadOnly = false)]
 internal sealed partial class GameplayOptions : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Gameplay_GameplayOptions_0 = new("SuperMetroid.Core.Gameplay.GameplayOptions", "MoonwalkEnabled");

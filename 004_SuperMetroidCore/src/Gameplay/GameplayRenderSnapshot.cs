@@ -8,10 +8,10 @@ namespace SuperMetroid.Core.Gameplay;
 /// Settling aggregate for <see cref="GameplayState.FrameComposition"/>.
 /// </summary>
 [SettlesSlot(nameof(GameplayState.FrameComposition))]
-[GraphMember(nameof(ForegroundPosition), Required = false)]
-[GraphMember(nameof(ForegroundScroll), Required = false)]
-[GraphMember(nameof(BackgroundScroll), Required = false)]
-[GraphMember(nameof(RoomShake), Required = false)]
+[StateGraph(nameof(ForegroundPosition), Required = false)]
+[StateGraph(nameof(ForegroundScroll), Required = false)]
+[StateGraph(nameof(BackgroundScroll), Required = false)]
+[StateGraph(nameof(RoomShake), Required = false)]
 public readonly partial record struct GameplayRenderSnapshot(
     Position16<RoomPixels> ForegroundPosition,
     Offset16<RoomPixels> ForegroundScroll,

@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Gameplay;
 /// <summary>
 /// Darkness shade that stays fixed once the room's light-giving enemies die.
 /// </summary>
-public readonly record struct LatchedFirefleaDarkness(RgbColor Shade);
+public readonly partial record struct LatchedFirefleaDarkness(RgbColor Shade);

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Rooms.Backgrounds;
 
 namespace SuperMetroid.Core.Gameplay;
 
-public sealed record LibraryImageBackground : ShownRoomBackground
+public sealed partial record LibraryImageBackground : ShownRoomBackground
 {
     public LibraryImageBackground(RoomBackgroundImagePlane image)
     {

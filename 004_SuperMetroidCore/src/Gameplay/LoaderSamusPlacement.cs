@@ -6,4 +6,4 @@ namespace SuperMetroid.Core.Gameplay;
 /// <summary>
 /// Start spot on an elevator when a game loads, in room pixels.
 /// </summary>
-internal readonly record struct LoaderSamusPlacement(RoomEnemyPlace Elevator, Position16<RoomPixels> Position);
+internal readonly partial record struct LoaderSamusPlacement(RoomEnemyPlace Elevator, Position16<RoomPixels> Position);

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Gameplay;
 
-public sealed record NoRoomBackground : ShownRoomBackground
+public sealed partial record NoRoomBackground : ShownRoomBackground
 {
     /// <summary>
     /// Internal constructor: only this assembly can create the empty background.

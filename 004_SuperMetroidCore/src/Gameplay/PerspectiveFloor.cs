@@ -10,6 +10,6 @@ using SuperMetroid.Core.Spatial;
 /// list, or a count. <paramref name="Transform"/> is the affine floor mapping
 /// and <paramref name="Scenery"/> the sprite set drawn on it.
 /// </summary>
-public readonly record struct PerspectiveFloor(
+public readonly partial record struct PerspectiveFloor(
     FloorView Transform,
     ImmutableArray<PerspectiveFloorScenery> Scenery = default);

@@ -13,7 +13,7 @@ using SuperMetroid.Core.Rooms.Backgrounds;
 /// sprite on it), its rendered map is <see cref="FloorMap" />, and
 /// <see cref="BackgroundBand" /> is the background layer drawn with it.</para>
 /// </summary>
-public sealed record PerspectiveFloorFrameLatch(
+public sealed partial record PerspectiveFloorFrameLatch(
     ShownHud Hud,
     PicturedHud PicturedHud,
     GameplayRenderSnapshot Scrolls,

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Gameplay;
 /// <summary>
 /// Hud is handed to the base record. The other values are kept here for one frame.
 /// </summary>
-public abstract record RoomFrameLatch(
+public abstract partial record RoomFrameLatch(
 	ShownHud Hud,
 	PicturedHud PicturedHud,
 	GameplayRenderSnapshot Scrolls,

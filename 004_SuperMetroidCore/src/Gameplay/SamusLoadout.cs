@@ -2,34 +2,34 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Gameplay;
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial record SamusLoadout
 {
-    [StateGraphField(0)]
+    [StateGraph(0)]
     public required SamusEquipmentFlags Equipment { get; init; }
     /// <summary>
     /// Collected and equipped beams are kept as two separate flag sets.
     /// </summary>
-    [StateGraphField(1)]
+    [StateGraph(1)]
     public required SamusBeamFlags CollectedBeams { get; init; }
-    [StateGraphField(2)]
+    [StateGraph(2)]
     public required SamusBeamFlags EquippedBeams { get; init; }
     /// <summary>
     /// Energy, reserve energy and the three ammunition counts are checked at init, so a loadout
     /// never holds a negative amount; zero is accepted.
     /// </summary>
-    [StateGraphField(3)]
+    [StateGraph(3)]
     public required int Energy { get; init => field = Ensure.AtLeastZero(value, nameof(value)); }
-    [StateGraphField(4)]
+    [StateGraph(4)]
     public required int ReserveEnergy { get; init => field = Ensure.AtLeastZero(value, nameof(value)); }
-    [StateGraphField(5)]
+    [StateGraph(5)]
     public required ReserveTankMode ReserveTankMode { get; init; }
-    [StateGraphField(6)]
+    [StateGraph(6)]
     public required int Missiles { get; init => field = Ensure.AtLeastZero(value, nameof(value)); }
-    [StateGraphField(7)]
+    [StateGraph(7)]
     public required int SuperMissiles { get; init => field = Ensure.AtLeastZero(value, nameof(value)); }
-    [StateGraphField(8)]
+    [StateGraph(8)]
     public required int PowerBombs { get; init => field = Ensure.AtLeastZero(value, nameof(value)); }
-    [StateGraphField(9)]
+    [StateGraph(9)]
     public required bool CollectsEveryItemLocation { get; init; }
 }

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Gameplay;
 
-[StateGraphNode]
+[StateGraph]
 [StateGraphCatalog(NamedField = nameof(Nothing))]
 public abstract partial record ShownRoomBackground
 {

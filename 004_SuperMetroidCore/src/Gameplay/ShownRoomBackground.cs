@@ -18,7 +18,7 @@ public interface IShownRoomBackgroundMapping<TResult>
 	TResult RoomPlane(RoomBackgroundLayer plane);
 }
 
-public sealed record RoomPlaneBackground : ShownRoomBackground
+public sealed partial record RoomPlaneBackground : ShownRoomBackground
 {
 	public RoomPlaneBackground(RoomBackgroundLayer plane) =>
 		Plane = Ensure.NotNull(plane, nameof(plane));

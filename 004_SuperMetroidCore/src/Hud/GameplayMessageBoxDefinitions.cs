@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms;
 namespace SuperMetroid.Core.Hud;
 
 /// <summary>The gameplay messages with their minimum display frames, confirmation and panel button binding.</summary>
-public static class GameplayMessageBoxDefinitions
+public static partial class GameplayMessageBoxDefinitions
 {
 	public static GameplayMessageDefinition Message(GameplayMessageId messageId)=>Messages[messageId];
 

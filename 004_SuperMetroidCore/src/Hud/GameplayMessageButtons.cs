@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Hud;
 /// <summary>
 /// Turns a controller binding into the single button glyph a message panel shows.
 /// </summary>
-public static class GameplayMessageButtons
+public static partial class GameplayMessageButtons
 {
     /// <summary>
     /// The first GlyphOrder button set in the binding wins; a binding matching none yields None.

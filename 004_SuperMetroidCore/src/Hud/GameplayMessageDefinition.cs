@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Hud;
 /// A single gameplay message: its minimum display duration, its confirmation model,
 /// and what the Map/Equipment panel does to it while it is on screen.
 /// </summary>
-public sealed record GameplayMessageDefinition(
+public sealed partial record GameplayMessageDefinition(
     int? MinimumDisplayFrames,
     GameplayMessageConfirmation Confirmation,
     GameplayMessagePanelButtonBinding? PanelBinding);

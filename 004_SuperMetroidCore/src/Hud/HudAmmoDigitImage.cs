@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Hud;
 
 /// <summary>An ammo-display digit, 0 through 9.</summary>
-public sealed record HudAmmoDigitImage : HudImage
+public sealed partial record HudAmmoDigitImage : HudImage
 {
     public HudAmmoDigitImage(int Numeral)
     {

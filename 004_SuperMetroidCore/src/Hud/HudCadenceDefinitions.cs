@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Hud;
 
 /// <summary>The HUD's update cadences.</summary>
-internal static class HudCadenceDefinitions
+internal static partial class HudCadenceDefinitions
 {
     /// <summary>
     /// Samus's square on the Map panel drawn alternately full and slightly darker.

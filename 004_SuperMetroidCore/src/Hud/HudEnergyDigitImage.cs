@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Hud;
 
 /// <summary>An energy-display digit, 0 through 9.</summary>
-public sealed record HudEnergyDigitImage : HudImage
+public sealed partial record HudEnergyDigitImage : HudImage
 {
     public HudEnergyDigitImage(int Numeral)
     {

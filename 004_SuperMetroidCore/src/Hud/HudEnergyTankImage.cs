@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Hud;
 /// <summary>
 /// The full or empty energy-tank square.
 /// </summary>
-public sealed record HudEnergyTankImage(HudEnergyTank Tank) : HudImage
+public sealed partial record HudEnergyTankImage(HudEnergyTank Tank) : HudImage
 {
     public HudEnergyTank Tank { get; init; } = Tank;
 

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Hud;
 
 /// <summary>Frame-name key vocabulary for the HUD's tank state.</summary>
-internal static class HudEnergyTankKeys
+internal static partial class HudEnergyTankKeys
 {
     /// <summary>
     /// The frame-name vocabulary for the tank state, exhaustive over

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Hud;
 
 /// <summary>Frame-name key vocabulary for the HUD's icon cover.</summary>
-internal static class HudIconCoverKeys
+internal static partial class HudIconCoverKeys
 {
     /// <summary>
     /// The frame-name vocabulary for the icon cover, exhaustive over

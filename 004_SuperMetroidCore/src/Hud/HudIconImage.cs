@@ -19,14 +19,14 @@ public sealed partial record HudIconImage(
     public override string FrameName => $"Hud.{HudIconKeys.Installed.Of(Item)}.{HudIconCoverKeys.Installed.Of(Cover)}.{(Shade is { } shade ? HudIconShadeKeys.Installed.Of(shade) : "Unshaded")}";
 }
 
-[Name("SuperMetroid.Core.Hud.HudIconKeys")]
-[StateCatalogInitialized]
+[StateGraph("SuperMetroid.Core.Hud.HudIconKeys")]
+[StateGraphCatalog]
 internal static partial class HudIconKeys
 {
     /// <summary>
     /// Only these five icons have a segment for frame names, so a new HudIcon needs an entry here.
     /// </summary>
-    [Catalog("Installed")]
+    [StateGraphCatalog("Installed")]
     internal static InstalledKeys<HudIcon> Installed { get; } = new(
         new Dictionary<HudIcon, string>
         {
@@ -38,11 +38,11 @@ internal static partial class HudIconKeys
         });
 }
 
-[Name("SuperMetroid.Core.Hud.HudIconShadeKeys")]
-[StateCatalogInitialized]
+[StateGraph("SuperMetroid.Core.Hud.HudIconShadeKeys")]
+[StateGraphCatalog]
 internal static partial class HudIconShadeKeys
 {
-    [Catalog("Installed")]
+    [StateGraphCatalog("Installed")]
     internal static InstalledKeys<HudIconShade> Installed { get; } = new(
         new Dictionary<HudIconShade, string>
         {

@@ -20,8 +20,8 @@ public sealed partial record HudMinimapCellImage(
 }
 
 [StateGraph]
-[StateConstructor<HudMinimapHiddenImage>]
-[StateResolverCatalogInitialized]
+[StateGraphConstructor<HudMinimapHiddenImage>]
+[StateGraphCatalog]
 public sealed partial record HudMinimapHiddenImage() : HudImage
 {
     /// <summary>

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Hud;
 /// <summary>
 /// Every fixed part of the status line.
 /// </summary>
-public sealed record HudTemplateImage : HudImage, IStateGraphNode
+public sealed partial record HudTemplateImage : HudImage, IStateGraphNode
 {
     /// <summary>The template cell.</summary>
     public static HudTemplateImage Instance { get; } = new();

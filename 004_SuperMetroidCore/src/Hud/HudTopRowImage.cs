@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Hud;
 /// <summary>
 /// The panel behind the status line's top row.
 /// </summary>
-public sealed record HudTopRowImage : HudImage, IStateGraphNode
+public sealed partial record HudTopRowImage : HudImage, IStateGraphNode
 {
     /// <summary>The panel behind the status line's top row.</summary>
     public static HudTopRowImage Instance { get; } = new();

@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Hud;
 
-public abstract record MessageBoxStep : IStateGraphNode
+public abstract partial record MessageBoxStep : IStateGraphNode
 {
     /// <summary>
     /// Private so only the nested records can derive, which keeps the set of steps closed.

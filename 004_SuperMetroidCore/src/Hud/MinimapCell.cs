@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Hud;
 /// <summary>What a minimap grid square holds: a <see cref="MinimapMapCell"/> where a room's map
 /// cell lies on it, or <see cref="MinimapHiddenCell"/> where the grid reaches a square that holds
 /// nothing.</summary>
-public abstract record MinimapCell : IStateGraphNode
+public abstract partial record MinimapCell : IStateGraphNode
 {
     /// <summary>
     /// Prints as "MinimapCell { }" with any members a derived record adds between the braces.

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Hud;
 
 /// <summary>A minimap grid: one <see cref="MinimapCell"/> for each of <see cref="Places"/>, keyed by
 /// its offset from <see cref="SamusCell"/>, X running east and Y south.</summary>
-public sealed class MinimapGrid : IStateGraphNode
+public sealed partial class MinimapGrid : IStateGraphNode
 {
     /// <summary>How far <see cref="Places"/>' square runs to either side of <see cref="SamusCell"/>:
     /// half of <see cref="GameplayHudDefinitions.MinimapSize"/> less one, rounded down.</summary>

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Status;
 namespace SuperMetroid.Core.Hud;
 
 /// <summary>A square of <see cref="MinimapGrid"/>'s reach that holds no room's map cell.</summary>
-public sealed record MinimapHiddenCell : MinimapCell, IStateGraphNode
+public sealed partial record MinimapHiddenCell : MinimapCell, IStateGraphNode
 {
     /// <summary>The one value this type needs — it carries no fields, so every one is the same value.</summary>
     public static MinimapHiddenCell Instance { get; } = new MinimapHiddenCell();

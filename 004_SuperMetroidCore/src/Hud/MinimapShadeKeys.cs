@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Hud;
 
 /// <summary>The names for each <see cref="MinimapShade"/>, kept apart from <see cref="MinimapShade"/>
 /// itself so what a shade means is not tied to the string pinned to it.</summary>
-internal static class MinimapShadeKeys
+internal static partial class MinimapShadeKeys
 {
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Hud;
 
 /// <summary>The pictures of a pictured HUD: which pictures it holds, and where on the HUD's
 /// 256×32 page each lands.</summary>
-public sealed class PicturedHud : IStateGraphNode
+public sealed partial class PicturedHud : IStateGraphNode
 {
     /// <param name="pictures">In draw order, later pictures over earlier. Each must lie within
     /// the HUD's 256×32 page.</param>

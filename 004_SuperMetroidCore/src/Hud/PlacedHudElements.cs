@@ -6,16 +6,16 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Hud;
 
 /// <summary>One image placed on the HUD, with the screen-pixel position of its top-left corner.</summary>
-public readonly record struct PlacedHudImage(HudImage Image, Position16<ScreenPixels> Corner) : IStateGraphNode;
+public readonly partial record struct PlacedHudImage(HudImage Image, Position16<ScreenPixels> Corner) : IStateGraphNode;
 
 /// <summary>A <see cref="PlacedHudImage" /> turned into the sprite sheet frame that draws it, with the
 /// <see cref="PictureShading" /> it is drawn with (<see langword="null" /> for none).</summary>
-public readonly record struct PlacedHudPicture(SpriteSheetFrame Picture, Position16<ScreenPixels> Corner, PictureShading Shading = null) : IStateGraphNode;
+public readonly partial record struct PlacedHudPicture(SpriteSheetFrame Picture, Position16<ScreenPixels> Corner, PictureShading Shading = null) : IStateGraphNode;
 
 /// <summary>The images shown on the HUD — a <see cref="PlacedHudImage" /> list, each corner inside
 /// <see cref="Artwork.GameplayHudDefinitions.WidthPixels" /> × <see cref="Artwork.GameplayHudDefinitions.HeightPixels" />
 /// (<see cref="Pictured" /> turns them into drawable frames).</summary>
-public sealed class ShownHud : IStateGraphNode
+public sealed partial class ShownHud : IStateGraphNode
 {
     /// <summary>The shown-nothing HUD — no images at all.</summary>
     public static ShownHud Nothing { get; } = new(ImmutableArray<PlacedHudImage>.Empty);

@@ -4,13 +4,13 @@ namespace SuperMetroid.Core.Input;
 
 /// <summary>Installed wire names of logical controller actions, frozen with configuration.</summary>
 [StateGraphCatalog(Nodes = [typeof(ControllerAction)])]
-internal static class ControllerActionKeys
+internal static partial class ControllerActionKeys
 {
     /// <summary>
     /// These strings are the saved names of the actions; keep each one fixed even if an enum member
     /// is renamed.
     /// </summary>
-    internal static InstalledKeys<ControllerAction> Installed { [StateGraphCatalogMember(Name = "Installed", Order = 0)] get; } = new(new Dictionary<ControllerAction, string>
+    internal static InstalledKeys<ControllerAction> Installed { [StateGraphCatalog(Name = "Installed", Order = 0)] get; } = new(new Dictionary<ControllerAction, string>
     {
         [ControllerAction.Shoot] = "Shoot",
         [ControllerAction.Jump] = "Jump",

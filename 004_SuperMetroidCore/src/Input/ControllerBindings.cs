@@ -176,7 +176,7 @@ public sealed partial class ControllerBindings : IEquatable<ControllerBindings>,
 }
 
 /// <summary>Per-button names for documents and resource directories, so no enumeration's formatting decides an installed name.</summary>
-internal static class ControllerButtonKeys
+internal static partial class ControllerButtonKeys
 {
    /// <summary>The installed controller keys, one per button.</summary>
    internal static InstalledKeys<ControllerButton> Installed { get; } = new(

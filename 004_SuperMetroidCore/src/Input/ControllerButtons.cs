@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Input;
 
-public static class ControllerButtons
+public static partial class ControllerButtons
 {
    /// <summary>
    /// The twelve real buttons; None is not included.

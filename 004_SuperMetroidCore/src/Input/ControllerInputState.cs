@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Input;
 
-public sealed class ControllerInputState : IStateGraphNode
+public sealed partial class ControllerInputState : IStateGraphNode
 {
    /// <summary>
    /// Starts as None, so on the first latch every held button counts as newly pressed.

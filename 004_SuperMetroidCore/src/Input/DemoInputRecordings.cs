@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Input;
 /// Values may determine playback only. They must not start gameplay, mutate
 /// durable state, decide progression, or change completion or ending tracking.
 /// </summary>
-public static class DemoInputRecordings
+public static partial class DemoInputRecordings
 {
     /// <summary>
     /// This method looks the id up directly in All, with no fallback. An id that has no entry

@@ -21,7 +21,7 @@ namespace SuperMetroid.Core.Input;
 /// </para>
 /// </remarks>
 [StateGraph]
-public sealed class DemoInputState : IStateGraphNode
+public sealed partial class DemoInputState : IStateGraphNode
 {
   /// <summary>
   /// Counts the frames left on the current input, and Step plays the next input when it ends. It

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Input;
 /// which input comes next.
 /// </summary>
 [StateGraph]
-public readonly record struct DemoPlaybackPosition : IStateGraphNode
+public readonly partial record struct DemoPlaybackPosition : IStateGraphNode
 {
   /// <summary>
   /// Internal, because the Start methods are the public way in. Both begin at input 0 and supply an

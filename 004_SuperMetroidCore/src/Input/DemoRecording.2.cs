@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Input;
 /// How a demo input tape ends: it may simply stop and leave every input
 /// released, or keep holding the last input.
 /// </summary>
-public abstract record DemoRecordingEnd : IStateGraphNode
+public abstract partial record DemoRecordingEnd : IStateGraphNode
 {
     public static DemoRecordingEnd Stops { get; } = new Stop();
     public static DemoRecordingEnd HoldsLastInput { get; } = new HoldLastInput();
@@ -19,7 +19,7 @@ public abstract record DemoRecordingEnd : IStateGraphNode
 /// <summary>
 /// A demo input tape that stops at its end, together with the cue it signals.
 /// </summary>
-public sealed record DemoSignallingRecording : IStateGraphNode
+public sealed partial record DemoSignallingRecording : IStateGraphNode
 {
     public DemoSignallingRecording(IReadOnlyList<DemoInput> inputs, DemoInputCue signal)
     {

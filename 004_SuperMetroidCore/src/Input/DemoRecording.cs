@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Input;
 /// A demo input recording to read the inputs of.
 /// </summary>
 [StateGraph]
-public sealed record DemoRecording : IStateGraphNode
+public sealed partial record DemoRecording : IStateGraphNode
 {
   /// <summary>Creates a recording, checking that each input lasts at least one update.</summary>
   /// <param name="inputs">What each input holds and for how long.</param>

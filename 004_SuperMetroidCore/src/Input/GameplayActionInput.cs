@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Input;
 /// <summary>
 /// Latched gameplay actions, which a running demo can temporarily override.
 /// </summary>
-public sealed class GameplayActionInput : IStateGraphNode
+public sealed partial class GameplayActionInput : IStateGraphNode
 {
     private GameplayAction _previous;
 
@@ -32,7 +32,7 @@ public sealed class GameplayActionInput : IStateGraphNode
         _previous = Current;
     }
 
-    private sealed class DemoInputRestore(
+    private sealed partial class DemoInputRestore(
         GameplayActionInput owner,
         GameplayAction held,
         GameplayAction newlyPressed

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Input;
 
-public static class GameplayActions
+public static partial class GameplayActions
 {
     public const GameplayAction Directions = GameplayAction.Up | GameplayAction.Down | GameplayAction.Left | GameplayAction.Right;
     public const GameplayAction HorizontalDirections = GameplayAction.Left | GameplayAction.Right;

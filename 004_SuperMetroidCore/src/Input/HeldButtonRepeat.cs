@@ -3,7 +3,7 @@ using static SuperMetroid.Core.Ensure;
 namespace SuperMetroid.Core.Input;
 
 ///<summary>Instance-owned repeat availability for an exact held button combination.</summary>
-public sealed class HeldButtonRepeat : IStateGraphNode
+public sealed partial class HeldButtonRepeat : IStateGraphNode
 {
 	public void Update(int repeatDelay, ControllerButton buttonsDown, ControllerButton newlyPressed)
 	{

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Map;
 /// Combines an area map's static shape with the explored tiles and the acquired area map to
 /// produce the map that is shown.
 /// </summary>
-public static class AreaMapProjection
+public static partial class AreaMapProjection
 {
     /// <summary>
     /// Projects static map shape with dynamic knowledge to produce shown map.

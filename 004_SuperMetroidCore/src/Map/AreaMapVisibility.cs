@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Map;
 /// reveals it and the area map has been acquired; in any other mode it shows when it is
 /// discoverable.
 /// </summary>
-public static class AreaMapVisibility
+public static partial class AreaMapVisibility
 {
     public static bool IsVisible(
         bool explored,

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Map;
 
 /// <summary>Decides which explored map tiles are kept when progress is stored.</summary>
-public static class ExploredMapStorage
+public static partial class ExploredMapStorage
 {
     /// <summary>
     /// Copies the progress, keeping an explored tile only in Zebes areas and only where the

@@ -30,7 +30,7 @@ public enum MapCellKind
 /// What a single on-screen map cell looks like: the kind of thing it represents, and
 /// which sides it connects out of.
 /// </summary>
-public readonly record struct MapCell(
+public readonly partial record struct MapCell(
     MapCellKind Kind,
     MapCellEdges Edges,
     MapCellSlope Slope = MapCellSlope.None)
@@ -53,8 +53,8 @@ public readonly record struct MapCell(
 
 /// <summary>What kind of thing a cell on the map stands for. See <see cref="MapCellKind"/>.</summary>
 [JsonConverter(typeof(MapCellKindJsonConverter))]
-[StateCatalog]
-internal static class MapCellKindKeys
+[StateGraphCatalog]
+internal static partial class MapCellKindKeys
 {
     /// <summary>
     /// Name looks up every kind here, so each member needs an entry, and changing a key changes
@@ -73,5 +73,5 @@ internal static class MapCellKindKeys
     });
 }
 
-internal sealed class MapCellKindJsonConverter() : InstalledKeyJsonConverter<MapCellKind>(
+internal sealed partial class MapCellKindJsonConverter() : InstalledKeyJsonConverter<MapCellKind>(
     MapCellKindKeys.Installed);

@@ -6,8 +6,8 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Map;
 
 [JsonConverter(typeof(MapCellEdgeJsonConverter))]
-[StateCatalog]
-internal static class MapCellEdgeKeys
+[StateGraphCatalog]
+internal static partial class MapCellEdgeKeys
 {
     /// <summary>
     /// The Open key never appears in an edge Name, because open sides add no segment.
@@ -20,5 +20,5 @@ internal static class MapCellEdgeKeys
     });
 }
 
-internal sealed class MapCellEdgeJsonConverter() : InstalledKeyJsonConverter<MapCellEdge>(
+internal sealed partial class MapCellEdgeJsonConverter() : InstalledKeyJsonConverter<MapCellEdge>(
     MapCellEdgeKeys.Installed);

@@ -15,7 +15,7 @@ public enum MapCellEdge
 }
 
 /// <summary>What each side of a cell looks like. See <see cref="MapCell.Edges"/>.</summary>
-public readonly record struct MapCellEdges(
+public readonly partial record struct MapCellEdges(
     MapCellEdge Top,
     MapCellEdge Bottom,
     MapCellEdge Left,

@@ -8,8 +8,8 @@ namespace SuperMetroid.Core.Map;
 /// <summary>
 /// How a map cell has to be drawn: unexplored, or after it has been reached.
 /// </summary>
-[StateCatalog]
-internal static class MapCellShadeKeys
+[StateGraphCatalog]
+internal static partial class MapCellShadeKeys
 {
     /// <summary>
     /// Each shade maps to a key equal to its member name, so renaming either changes the stored

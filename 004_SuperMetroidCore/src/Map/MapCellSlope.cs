@@ -29,8 +29,8 @@ public enum MapCellSlope
 }
 
 [JsonConverter(typeof(MapCellSlopeJsonConverter))]
-[StateCatalog]
-internal static class MapCellSlopeKeys
+[StateGraphCatalog]
+internal static partial class MapCellSlopeKeys
 {
     /// <summary>
     /// Keys equal the member names and are stored as text, so a change here breaks saved JSON. It
@@ -50,5 +50,5 @@ internal static class MapCellSlopeKeys
     });
 }
 
-internal sealed class MapCellSlopeJsonConverter() : InstalledKeyJsonConverter<MapCellSlope>(
+internal sealed partial class MapCellSlopeJsonConverter() : InstalledKeyJsonConverter<MapCellSlope>(
     MapCellSlopeKeys.Installed);

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Map;
 /// <summary>
 /// Frame-local minimap state. Raw Samus position is RAM-oriented screen-local space; it is not a map coordinate.
 /// </summary>
-public sealed record MinimapFrame
+public sealed partial record MinimapFrame
 {
     public required AreaId Area { get; init; }
     /// <summary>

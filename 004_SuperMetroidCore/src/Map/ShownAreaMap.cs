@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Map;
 // Reason SN-207: unlike RecordingMap's sparse visited storage, a 64x32 shown area has
 // a fixed 2,048-cell layout. Per-cell state keeps revealed unvisited, visited, and boss
 // cells deterministic without inventing a non-visual discovery model of what was seen.
-public sealed class ShownAreaMap
+public sealed partial class ShownAreaMap
 {
     public ShownAreaMap(ImmutableArray<ShownMapCell> cells)
     {

@@ -4,8 +4,8 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Map;
 
 /// <summary>A map cell paired with its display shade.</summary>
-[StateGraphNode(External = false)]
-public readonly record struct ShownMapCell(MapCell Cell, MapCellShade Shade)
+[StateGraph(External = false)]
+public readonly partial record struct ShownMapCell(MapCell Cell, MapCellShade Shade)
 {
     /// <summary>
     /// Shorthands for the two shades; the positional constructor still accepts any MapCellShade

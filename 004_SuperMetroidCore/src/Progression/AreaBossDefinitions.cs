@@ -6,9 +6,9 @@ namespace SuperMetroid.Core.Progression;
 /// Several bosses share a DefeatedBosses value, so that value alone does not tell which boss was
 /// beaten.
 /// </summary>
-internal sealed record AreaBossDefinition(bool XrayKeepsBackground, DefeatedBosses RecordedAs);
+internal sealed partial record AreaBossDefinition(bool XrayKeepsBackground, DefeatedBosses RecordedAs);
 
-internal static class AreaBossDefinitions
+internal static partial class AreaBossDefinitions
 {
     /// <summary>
     /// Indexer initializers overwrite rather than throw, so a repeated boss key would silently

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Progression;
 
 /// <summary>The parameters of each map area.</summary>
-internal static class AreaDefinitions
+internal static partial class AreaDefinitions
 {
     /// <summary>
     /// Every area in AreaIds.All needs an entry here, because AreaIds.Of and HasPower index this

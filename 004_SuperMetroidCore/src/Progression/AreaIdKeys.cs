@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Progression;
 /// <summary>
 /// The installed key of each map area.
 /// </summary>
-internal static class AreaIdKeys
+internal static partial class AreaIdKeys
 {
     /// <summary>
     /// Each key string equals the area's enum member name, with one entry per area in AreaIds.All.

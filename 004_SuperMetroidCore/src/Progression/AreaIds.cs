@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Progression;
 /// <summary>
 /// The map areas of Super Metroid, including Ceres.
 /// </summary>
-public static class AreaIds
+public static partial class AreaIds
 {
     public static IReadOnlyList<AreaId> All { get; } =
     [
@@ -73,7 +73,7 @@ public static class AreaIds
 /// <summary>
 /// The dimensions of every Super Metroid map, in map tiles.
 /// </summary>
-public static class AreaMapSize
+public static partial class AreaMapSize
 {
     public const int WidthInMapTiles = 64;
     public const int HeightInMapTiles = 32;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Progression;
 /// grapple beam.
 /// </summary>
 // Each variant lives in its own nested type.
-public abstract record BlockStrike : IStateGraphNode
+public abstract partial record BlockStrike : IStateGraphNode
 {
     public abstract SamusProjectileFamily Family { get; }
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Progression;
 /// <summary>
 /// Key tables for DefeatedBosses, also registered as a named catalog.
 /// </summary>
-internal static class DefeatedBossesKeys
+internal static partial class DefeatedBossesKeys
 {
 	// The installed set. DefeatedBosses names its bits directly.
 	internal static InstalledKeys<DefeatedBosses> Installed { get; } = new(new Dictionary<DefeatedBosses, string>

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Progression;
 
 // Which cells of one area map a save has explored, indexed by cell. A new table
 // is all false.
-public sealed class ExploredMapCells : IStateGraphNode
+public sealed partial class ExploredMapCells : IStateGraphNode
 {
 	/// <summary>
 	/// Indexed [x, y] as 64 columns by 32 rows, 2,048 cells. Cells loops over the same bounds.

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Progression;
 
 // One instant on the in-game timer: Updates frame updates since 0:00:00, of
 // which UnitsPerNextUnit are one second.
-public readonly record struct GameClockReading : IStateGraphNode
+public readonly partial record struct GameClockReading : IStateGraphNode
 {
 	// Each kept unit ticks the next once, after this many of itself: 60 frame
 	// updates per second, 60 seconds per minute, 60 minutes per hour.

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Progression;
 /// The play clock a save carries: one GameClockReading, stepped one frame update at a time. A new
 /// state reads 0:00:00.00.
 /// </summary>
-public sealed class GameTimeState : IStateGraphNode
+public sealed partial class GameTimeState : IStateGraphNode
 {
 	// 99 hours and 59 minutes.
 	public const int LongestPlayMinutes = 5999;

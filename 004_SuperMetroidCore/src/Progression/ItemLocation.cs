@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Progression;
 
 // A reference, not an enumeration: each location is a distinct instance that
 // carries its own name.
-public sealed class ItemLocation : IStateGraphNode
+public sealed partial class ItemLocation : IStateGraphNode
 {
 	/// <summary>
 	/// Never null when made by the internal constructor.

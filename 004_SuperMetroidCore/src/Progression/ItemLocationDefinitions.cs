@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Progression;
 /// a named location nor the list that gathers them can be reassigned. Adding a location takes two
 /// edits: a property declared above All, and an entry for it inside All's list.
 /// </summary>
-public static class ItemLocationDefinitions
+public static partial class ItemLocationDefinitions
 {
     /// <summary>
     /// Each location is constructed once, during type initialization. The getter returns that same

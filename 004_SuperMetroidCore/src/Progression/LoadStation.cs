@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Progression;
 
-public sealed class LoadStation
+public sealed partial class LoadStation
     : IStateGraphNode
 {
     /// <summary>

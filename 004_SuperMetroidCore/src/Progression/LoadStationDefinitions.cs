@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Progression;
 
-public static class LoadStationDefinitions
+public static partial class LoadStationDefinitions
 {
     /// <summary>
     /// Each station is one shared instance; its name string mirrors the property name and is what

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Progression;
 
-public sealed class LockedDoor
+public sealed partial class LockedDoor
     : IStateGraphNode
 {
     /// <summary>

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Progression;
 /// list. Each property is set once when the class is first used and returns that same LockedDoor
 /// instance on every read, so reference identity holds for the life of the process.
 /// </summary>
-public static class LockedDoorDefinitions
+public static partial class LockedDoorDefinitions
 {
     /// <summary>
     /// The string passed to each constructor is the door's stable identifier and is kept identical

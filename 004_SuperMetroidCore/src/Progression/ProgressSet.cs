@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Progression;
 /// <see cref="Members"/> lists them in, and members the kind does not name
 /// are refused.
 /// </remarks>
-public sealed class ProgressSet<T> : IStateGraphNode
+public sealed partial class ProgressSet<T> : IStateGraphNode
 {
     /// <summary>
     /// The allowed members, each once; its order is the order Members reports.

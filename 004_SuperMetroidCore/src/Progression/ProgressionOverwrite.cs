@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Progression;
 /// events, the zebetites destroyed, the bosses defeated per area, the decided
 /// items, doors and stations, the area maps and the way the game starts up.
 /// </summary>
-public sealed record ProgressionOverwrite(
+public sealed partial record ProgressionOverwrite(
     DecidedFlags<StoryEvent> Events,
     int? ZebetitesDestroyed,
     IReadOnlyDictionary<AreaId, DefeatedBosses> AreaBosses,

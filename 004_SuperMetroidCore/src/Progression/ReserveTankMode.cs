@@ -16,7 +16,7 @@ public enum ReserveTankMode
 }
 
 /// <summary>The names the reserve tank modes are kept under.</summary>
-internal static class ReserveTankModeKeys
+internal static partial class ReserveTankModeKeys
 {
     /// <summary>
     /// Each name matches its member's name.

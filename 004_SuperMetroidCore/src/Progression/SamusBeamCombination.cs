@@ -14,7 +14,7 @@ public enum SamusBeamCombination
 }
 
 /// <summary>The names the beam combinations are kept under, and the order they are listed in.</summary>
-internal static class SamusBeamCombinationKeys
+internal static partial class SamusBeamCombinationKeys
 {
     /// <summary>
     /// Each name matches its member's name.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Progression;
 /// <summary>
 /// Beam combination identities and their exact, non-overlapping primitive component sets.
 /// </summary>
-public static class SamusBeamCombinations
+public static partial class SamusBeamCombinations
 {
     /// <summary>
     /// Charge is left out of this mask, so Of drops it and any other non-beam bit before the

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Progression;
 
 /// <summary>Fixed split-save keys for the independently selectable beam-special flags.</summary>
-internal static class SamusBeamFlagsKeys
+internal static partial class SamusBeamFlagsKeys
 {
     /// <summary>
     /// These strings are the keys written to split saves, so renaming one would stop older saves

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Progression;
 
 /// <summary>Established split-state baseline energy definitions.</summary>
-internal static class SamusEnergyDefinitions
+internal static partial class SamusEnergyDefinitions
 {
     /// <summary>Internal load-start/new-game amount, not a maximum, capacity, or tank quantity.</summary>
     internal const int StartingEnergy = 99;

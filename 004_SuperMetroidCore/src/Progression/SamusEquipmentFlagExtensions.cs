@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Progression;
 
 /// <summary>Small explicit checks and counts for the granted progression and ordinary equipment flag enumerations.</summary>
-public static class SamusEquipmentFlagExtensions
+public static partial class SamusEquipmentFlagExtensions
 {
     /// <summary>Return whether any bit selected by <paramref name="flags"/> is set in <paramref name="items"/>.</summary>
     public static bool HasAny(this SamusEquipmentFlags items, SamusEquipmentFlags flags) => (items & flags) != 0;

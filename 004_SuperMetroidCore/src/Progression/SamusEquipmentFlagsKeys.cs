@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Progression;
 
 /// <summary>Fixed split-save keys for the ordinary progression equipment flags.</summary>
-internal static class SamusEquipmentFlagsKeys
+internal static partial class SamusEquipmentFlagsKeys
 {
     /// <summary>
     /// These strings are the stored split-save keys and must stay unchanged for existing saves to

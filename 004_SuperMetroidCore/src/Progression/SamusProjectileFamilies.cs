@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Progression;
 
 /// <summary>Explicit names over the exhaustive projectile role identity so contact rules read their native meaning.</summary>
-public static class SamusProjectileFamilies
+public static partial class SamusProjectileFamilies
 {
     extension(SamusProjectileFamily family)
     {

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Progression;
 
 /// <summary>Declaration of each projectile family's response role for boss contact rules.</summary>
-internal static class SamusProjectileFamilyDefinitions
+internal static partial class SamusProjectileFamilyDefinitions
 {
     /// <summary>
     /// PowerBomb shares the Bomb role, and both explosion families use Explosion rather than

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Progression;
 
 /// <summary>Native family, beam-override, charge, and beam-echo facts for one collided projectile hazard.</summary>
-public readonly record struct SamusProjectileType
+public readonly partial record struct SamusProjectileType
 {
     /// <summary>
     /// The constructor is private, so values come only from the factories and AsFamily below.

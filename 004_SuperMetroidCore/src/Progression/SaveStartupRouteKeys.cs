@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Progression;
 
 /// <summary>Authoritative split-save keys for the exactly four source-installed startup-route values.</summary>
-internal static class SaveStartupRouteKeys
+internal static partial class SaveStartupRouteKeys
 {
     /// <summary>
     /// These four strings are the stored startup-route keys. Unlike the flag tables, this one has

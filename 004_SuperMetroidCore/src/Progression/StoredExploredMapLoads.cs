@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Progression;
 /// <see cref="StoredExploredMaps{TArea}"/>, and clears those stored maps for a new file,
 /// for the demo, or together with the live map.
 /// </summary>
-internal static class StoredExploredMapLoads
+internal static partial class StoredExploredMapLoads
 {
     /// <summary>
     /// Creates one stored map for each area in AreaIds.All.

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Progression;
 /// The installed key that names each story event, and the order in which story events are saved.
 /// </summary>
 [StateGraphCatalog]
-internal static class StoryEventKeys
+internal static partial class StoryEventKeys
 {
     /// <summary>
     /// These strings name each event in save files. Changing one means saves written with the old

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Progression;
 
 /// <summary>The installed key that names each listed text language.</summary>
 [StateGraphCatalog]
-internal static class TextLanguageKeys
+internal static partial class TextLanguageKeys
 {
     /// <summary>
     /// These strings name each language in save files. Changing one changes what is written and

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rendering;
 
-public sealed record AddedPicturedPlaneLayer(
+public sealed partial record AddedPicturedPlaneLayer(
         PicturedPlane Plane,
         PicturedPlaneLayer? GlowsOver = null,
         SpritesLayer? GlowsOverSprites = null,

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Rendering;
 /// Both scrolls are required at initialisation but may be null. Each is written and visited as a
 /// nullable reference.
 /// </summary>
-public readonly record struct BackgroundLineScrolls : IStateGraphNode
+public readonly partial record struct BackgroundLineScrolls : IStateGraphNode
 {
 	public required LineScroll? Horizontal { get; init; }
 

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Rendering;
 
 // The image-space pixelation a screen applies after composing its backgrounds, in pixels of the
 // composed image.
-public readonly record struct BackgroundPixelation : IStateGraphNode
+public readonly partial record struct BackgroundPixelation : IStateGraphNode
 {
 	/// <summary>
 	/// A size of 1 maps each composed pixel to itself, so nothing is pixelated.

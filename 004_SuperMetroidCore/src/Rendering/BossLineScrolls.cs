@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 // The boss mechanisms' camera-relative line-scroll realisations: arithmetic over the camera and
 // the boss mechanisms' positions rather than drawing.
-public static class BossLineScrolls
+public static partial class BossLineScrolls
 {
 	/// <summary>
 	/// The wave starts where the camera has moved past the placement horizontally. Amplitude, phase

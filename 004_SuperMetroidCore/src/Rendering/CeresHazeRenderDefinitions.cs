@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rendering;
 /// <summary>
 /// This holds constants only, so registration records just a name.
 /// </summary>
-internal static class CeresHazeRenderDefinitions
+internal static partial class CeresHazeRenderDefinitions
 {
 	internal const int RampFirstLine = 0x40;
 

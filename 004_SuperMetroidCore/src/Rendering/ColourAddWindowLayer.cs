@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rendering;
 /// <summary>
 ///     Additive colour maths inside a screen window, optionally stepped per line.
 /// </summary>
-public sealed record ColourAddWindowLayer(
+public sealed partial record ColourAddWindowLayer(
     ScreenWindow Window,
     RgbColor Colour,
     LineColourSteps? Steps = null) : DisplayLayer

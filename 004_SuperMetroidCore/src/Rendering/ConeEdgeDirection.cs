@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rendering;
 ///     Down is the negated cosine because screen rows grow downward while the
 ///     hardware's trigonometry measures height upward.
 /// </summary>
-public readonly record struct ConeEdgeDirection(int Across, int Down)
+public readonly partial record struct ConeEdgeDirection(int Across, int Down)
 {
     public int Across { get; init; } = Across;
     public int Down { get; init; } = Down;

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Rendering;
 
-public readonly record struct DisplayBrightness
+public readonly partial record struct DisplayBrightness
 {
     public static DisplayBrightness Black { get; } = new(0);
     public static DisplayBrightness Full { get; } = new(StepsToFull);

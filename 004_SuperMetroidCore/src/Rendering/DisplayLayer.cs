@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Rendering;
 ///     subtype it was not written for and silently render it as the base layer or
 ///     as another subtype with different semantics.
 /// </summary>
-public abstract record DisplayLayer :
+public abstract partial record DisplayLayer :
     IStateGraphNode
 {
     /// <summary>

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rendering;
 
-public sealed class DisplayPacket
+public sealed partial class DisplayPacket
 {
     public int FrameNumber { get; }
 

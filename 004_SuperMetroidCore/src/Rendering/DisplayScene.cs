@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rendering;
 /// <summary>
 /// A single frame of drawing the engine commands, shown at a <see cref="DisplayBrightness"/>.
 /// </summary>
-[AutoStateGraph]
+[StateGraph]
 public abstract partial class DisplayScene
 {
 	/// <param name="brightness">

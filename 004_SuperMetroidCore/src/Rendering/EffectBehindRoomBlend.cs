@@ -5,5 +5,5 @@ namespace SuperMetroid.Core.Rendering;
 /// <summary>
 /// A gameplay blend that shows an effect's behind-the-room overlay.
 /// </summary>
-[AutoStateGraph]
+[StateGraph]
 public sealed partial record EffectBehindRoomBlend(OverlayBehindRoomBlend Effect) : GameplayBlend;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rendering;
 /// <summary>
 /// Drawing constants for the eye window.
 /// </summary>
-[AutoStateGraph]
+[StateGraph]
 internal static partial class EyeWindowRenderDefinitions
 {
 	/// <summary>

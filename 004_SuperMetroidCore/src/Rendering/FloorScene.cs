@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rendering;
 /// A room's turning floor, drawn as a scene of its own. Everything a frame reads comes by value: the paint the room's pictures were
 /// built against, the placed floor, and the gradient layer.
 /// </summary>
-[AutoStateGraph]
+[StateGraph]
 public sealed partial class FloorScene : DisplayScene
 {
 	/// <summary>

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Rendering;
 /// The colour lighting shared by every picture a frame composes: the backdrop behind the frame plus, when present, the sprite drawlist
 /// under a live <see cref="GameplayShading"/>, whose <see cref="GameplayShading.OfSprite"/> maps each draw's shading.
 /// </summary>
-[AutoStateGraph]
+[StateGraph]
 public sealed partial class FramePaint
 {
 	/// <summary>

@@ -14,7 +14,7 @@ using SuperMetroid.Core.Spatial;
 /// Captures gameplay effects — beams, glows, haze and room overlays — as screen
 /// window and blend layers.
 /// </summary>
-public static class GameplayEffectCapture
+public static partial class GameplayEffectCapture
 {
     private const int Width = 256;
     private const int Height = 224;

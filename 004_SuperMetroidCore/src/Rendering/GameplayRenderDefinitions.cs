@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Rendering;
 
-internal static class GameplayRenderDefinitions
+internal static partial class GameplayRenderDefinitions
 {
     /// <summary>
     /// The Ceres floor starts 16 lines above the 224-line screen's bottom.

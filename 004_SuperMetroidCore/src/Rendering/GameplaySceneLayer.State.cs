@@ -94,7 +94,7 @@ public readonly partial record struct GameplaySceneView : IStateGraphNode
     private static readonly StateGraphField __StateArgumentField_SuperMetroid_Core_Rendering_GameplaySceneView_2 = new StateGraphField("SuperMetroid.Core.Rendering.GameplaySceneView", "(ShownLayers)");
 }
 
-public sealed record GameplaySceneLayer : DisplayLayer, IStateGraphNode
+public sealed partial record GameplaySceneLayer : DisplayLayer, IStateGraphNode
 {
     /// <summary>
     /// The fixed draw order, rearmost to frontmost as the names read. Actors appear at three

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Rendering;
 
-internal static class GradientBlendKeys
+internal static partial class GradientBlendKeys
 {
     /// <summary>
     /// Each key string repeats its member's name as a literal. Renaming a member leaves its key

@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Rendering;
 /// <summary>
 /// One gradient stop: from the given line, use this colour.
 /// </summary>
-public readonly record struct GradientStop(int Line, RgbColor Colour, GradientBlend Blend);
+public readonly partial record struct GradientStop(int Line, RgbColor Colour, GradientBlend Blend);

@@ -6,4 +6,4 @@ namespace SuperMetroid.Core.Rendering;
 /// <summary>
 /// One character drawn inside the grid.
 /// </summary>
-public readonly record struct GridPicture(SpriteSheetFrame Picture, PictureFlip Mirroring, PictureShading Shading);
+public readonly partial record struct GridPicture(SpriteSheetFrame Picture, PictureFlip Mirroring, PictureShading Shading);

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Hud;
 namespace SuperMetroid.Core.Rendering;
 
 /// <summary>The HUD itself, drawn opaque when <paramref name="DrawsOpaque"/> is true.</summary>
-public sealed record HudLayer(PicturedHud Hud, bool DrawsOpaque) : DisplayLayer
+public sealed partial record HudLayer(PicturedHud Hud, bool DrawsOpaque) : DisplayLayer
 {
     /// <summary>
     /// Redeclared so the positional Hud argument passes through Ensure.NotNull during construction.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Rendering;
 /// A rectangular part of the framebuffer that shows the display state of another
 /// scene. The inset scene may not itself hold an inset.
 /// </summary>
-public sealed record InsetSceneLayer : DisplayLayer
+public sealed partial record InsetSceneLayer : DisplayLayer
 {
     public LayeredScene Scene { get; }
 

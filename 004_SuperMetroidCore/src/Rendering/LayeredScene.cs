@@ -6,7 +6,7 @@ using SuperMetroid.Core.Assets;
 /// <summary>
 /// A display scene whose visuals are an ordered stack of composited layers.
 /// </summary>
-public sealed class LayeredScene : DisplayScene
+public sealed partial class LayeredScene : DisplayScene
 {
     // The stack, in the order it was given.
     internal readonly DisplayLayer[] layers;

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 /// bands of <see cref="LinesPerStep"/> lines; the signed <see cref="Shift"/>, no
 /// larger than <see cref="Steps"/> either way, advances the cycle that many steps.
 /// </summary>
-public sealed record LineColourSteps
+public sealed partial record LineColourSteps
 {
     public int FirstLine { get; }
 

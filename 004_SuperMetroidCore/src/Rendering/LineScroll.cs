@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rendering;
 /// <summary>
 /// Per-line horizontal scroll effects.
 /// </summary>
-public abstract record LineScroll
+public abstract partial record LineScroll
 {
     /// <summary>
     /// Private protected keeps every subclass inside this assembly.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx.Artwork;
 namespace SuperMetroid.Core.Rendering;
 
 /// A liquid laid over a room's picture area.
-public sealed record LiquidOverlay(LiquidArtwork Artwork, int SurfaceLine) : OverlayPicture
+public sealed partial record LiquidOverlay(LiquidArtwork Artwork, int SurfaceLine) : OverlayPicture
 {
 	/// Screen line where the surface meets the air, or 0 when fully submerged.
 	public int SurfaceLine

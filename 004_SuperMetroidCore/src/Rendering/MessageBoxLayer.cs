@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Rendering;
 /// to the size the message box currently shows, together with the message's
 /// picture.
 /// </summary>
-public sealed record MessageBoxLayer : DisplayLayer
+public sealed partial record MessageBoxLayer : DisplayLayer
 {
 	internal MessageBoxLayer(SpriteSheetFrame picture, int radiusPixels)
 	{

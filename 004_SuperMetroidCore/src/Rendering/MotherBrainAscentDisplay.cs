@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rendering;
 /// The ascent's three screen bands, named so that the frames describing it do
 /// not repeat the same two boundaries.
 /// </summary>
-internal static class MotherBrainAscentDisplay
+internal static partial class MotherBrainAscentDisplay
 {
 	internal static ImmutableArray<ShownBand> Bands { get; } = new[]
 	{

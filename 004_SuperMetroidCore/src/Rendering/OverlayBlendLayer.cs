@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rendering;
 /// from <see cref="FirstLine"/> to the end of the screen, scrolled line by line by
 /// <see cref="Horizontal"/>.
 /// </summary>
-public sealed record OverlayBlendLayer : DisplayLayer
+public sealed partial record OverlayBlendLayer : DisplayLayer
 {
     public LineScroll Horizontal { get; }
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rendering;
 
-public sealed record PhantoonTranslucenceBlend : GameplayBlend
+public sealed partial record PhantoonTranslucenceBlend : GameplayBlend
 {
     /// <summary>
     /// The private constructor makes Body the only instance, so every use compares equal.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rendering;
 // The plane a picture grid's stitched background is drawn over (RenderingSpecification's preamble):
 // every placed picture at its offset from the plane's origin — so a picture's alpha receives the plane
 // beneath it (document 15, Spec_Bg3_04txOffset_MovesPicture_AndPicturesBehindIt_OnSameLayer).
-public sealed class PicturedPlane : IEquatable<PicturedPlane>
+public sealed partial class PicturedPlane : IEquatable<PicturedPlane>
 {
     public PicturedPlane(ImmutableArray<PlacedPlanePicture> pictures)
     {
@@ -37,7 +37,7 @@ public sealed class PicturedPlane : IEquatable<PicturedPlane>
 
 // A pictured plane drawn as one display layer: every placement at its offset into the plane, the whole
 // plane at the layer's scroll.
-public sealed record PicturedPlaneLayer(
+public sealed partial record PicturedPlaneLayer(
     PicturedPlane Plane, Spatial.Offset16<PlanePixels> Scroll) : DisplayLayer
 {
     /// <summary>
@@ -58,7 +58,7 @@ public sealed record PicturedPlaneLayer(
 // reconstruction room). Eight-pixel cells are the substrate's own square
 // (MapScreenSpecification/LogicalPixels), so the grid reads as that axis's pixel-shape census; the
 // census's production reading and the stitching (cartography) are separate reproductions.
-public sealed class PictureGrid : IEquatable<PictureGrid>
+public sealed partial class PictureGrid : IEquatable<PictureGrid>
 {
     public const int CellPixels = 8;                        // no named owner in the spec (see the playfield's note)
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Rendering;
 /// </summary>
 /// <param name="View">The profile's declared matrix.</param>
 /// <param name="Map">The asset's assigned colors and backdrop.</param>
-public sealed record PlacedFloor(Spatial.FloorView View, Rooms.Backgrounds.AffineFloor Map)
+public sealed partial record PlacedFloor(Spatial.FloorView View, Rooms.Backgrounds.AffineFloor Map)
 {
     /// <summary>The asset's assigned colors and backdrop.</summary>
     public Rooms.Backgrounds.AffineFloor Map { get; } = Ensure.NotNull(Map, nameof(Map));

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Rendering;
 /// collider's position.
 /// </param>
 /// <param name="Shading">How this instance is shaded: one line's ramp, or a line apiece.</param>
-public readonly record struct PlacedPlanePicture(
+public readonly partial record struct PlacedPlanePicture(
     Assets.SpriteSheetFrame Picture, Spatial.Offset16<Spatial.PlanePixels> Corner, Assets.PictureShading Shading)
 {
     /// <summary>

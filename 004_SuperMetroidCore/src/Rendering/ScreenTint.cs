@@ -5,13 +5,13 @@ namespace SuperMetroid.Core.Rendering;
 /// <summary>
 /// A colour added across a whole image.
 /// </summary>
-public sealed record ScreenTintLayer(ShownColour Colour) : DisplayLayer;
+public sealed partial record ScreenTintLayer(ShownColour Colour) : DisplayLayer;
 
 /// <summary>
 /// Where the active blend applies: a stretch of scanlines or the whole screen
 /// (<see cref="Closed"/>), with at most four shapes.
 /// </summary>
-public sealed record ScreenWindow
+public sealed partial record ScreenWindow
 {
     /// <summary>
     /// How many shapes a window register joins.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rendering;
 /// where one stretch of scanlines scrolls from. <paramref name="FirstLine"/> is a scanline on the
 /// screen.
 /// </summary>
-public readonly record struct ScrollBand(int FirstLine, int Scroll)
+public readonly partial record struct ScrollBand(int FirstLine, int Scroll)
 {
     public int Scroll { get; init; } = Scroll;
 
@@ -17,7 +17,7 @@ public readonly record struct ScrollBand(int FirstLine, int Scroll)
 /// Different stretches of the screen scroll by different amounts, with the flat amount as the base.
 /// </summary>
 /// <param name="BaseScroll">the scroll outside every band</param>
-public sealed record ScrollBands(int BaseScroll, ImmutableArray<ScrollBand> Bands) : LineScroll
+public sealed partial record ScrollBands(int BaseScroll, ImmutableArray<ScrollBand> Bands) : LineScroll
 {
     /// <summary>
     /// The init setter checks again, so a with expression cannot bring in bands out of order.

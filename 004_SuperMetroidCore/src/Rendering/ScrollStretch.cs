@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Rendering;
 /// <param name="Slope">The increment per line.</param>
 /// <param name="FirstLine">The first line, inclusive.</param>
 /// <param name="EndLine">One past the last line, exclusive.</param>
-public sealed record ScrollStretch(
+public sealed partial record ScrollStretch(
     int ScrollAbove,
     int BaseScroll,
     int FirstLine,

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Rendering;
 /// <param name="Period">The wavelength in lines.</param>
 /// <param name="FirstLine">The first line, inclusive.</param>
 /// <param name="EndLine">One past the last line, exclusive.</param>
-public sealed record ScrollWave(
+public sealed partial record ScrollWave(
     int BaseScroll,
     UnsignedSixteenSixteen Amplitude,
     TrigonometryAngle Phase,

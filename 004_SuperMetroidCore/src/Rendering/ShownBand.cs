@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Rendering;
 /// </summary>
 /// <param name="Lines">The scanline extent of the band.</param>
 /// <param name="Shows">The layers shown over that extent.</param>
-public readonly record struct ShownBand(
+public readonly partial record struct ShownBand(
     ScreenLineBand Lines,
     ScreenLayers Shows) : IStateGraphNode
 {

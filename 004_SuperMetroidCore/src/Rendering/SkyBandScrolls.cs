@@ -5,7 +5,7 @@ using SuperMetroid.Core.Fx;
 namespace SuperMetroid.Core.Rendering;
 
 /// <summary>The scroll bands a sky asks for, from below its horizon band to the bottom of the display: one band for each sky band or unscrolled gap it passes.</summary>
-public static class SkyBandScrolls
+public static partial class SkyBandScrolls
 {
 	/// <summary>The bands a sky asks for when its source is shifted by <paramref name="shift"/>.</summary>
 	public static ScrollBands Of(ScrollingSkyLayer sky, int shift)

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.Core.Rendering;
 
 /// <summary>The whole display a single <see cref="RgbaPixel"/>.</summary>
-public sealed class SolidColourScene : DisplayScene
+public sealed partial class SolidColourScene : DisplayScene
 {
 	/// <summary>The colour filling the display.</summary>
 	public RgbaPixel Colour { get; }

@@ -22,7 +22,7 @@ public enum SpriteBlend : byte
 ///   <para>A tint is given on top of drawn sprites and so brightens them.</para>
 ///   <para>A <see cref="SpriteBlend.Glows"/> layer has no tint.</para>
 /// </remarks>
-public sealed record SpritesLayer : DisplayLayer
+public sealed partial record SpritesLayer : DisplayLayer
 {
 	/// <inheritdoc/>
 	protected override Type EqualityContract => typeof(SpritesLayer);

@@ -1,7 +1,6 @@
 using System.Collections.Immutable;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Rendering;
-using SuperMetroid.Core.State;
 using SuperMetroid.Core.World;
 
 namespace SuperMetroid.Core.Rendering;

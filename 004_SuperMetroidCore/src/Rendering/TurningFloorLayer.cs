@@ -17,7 +17,7 @@ public enum FloorColorBlend : byte
 /// <param name="Transform">How the floor is turned and placed on the display.</param>
 /// <param name="Floor">What the floor is made of.</param>
 /// <param name="Blend">How its colours combine with what is under them — leaving them as they are is the default.</param>
-public sealed record TurningFloorLayer(
+public sealed partial record TurningFloorLayer(
 	FloorView Transform,
 	AffineFloor Floor,
 	FloorColorBlend Blend = FloorColorBlend.None

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Rendering;
 ///   The cone's angular <em>span</em> is <see cref="SecondEdge"/> minus <see cref="FirstEdge"/>,
 ///   and it must be narrower than half a turn. This type is geometry only.
 /// </remarks>
-public sealed record WindowCone : WindowShape, IStateGraphNode
+public sealed partial record WindowCone : WindowShape, IStateGraphNode
 {
   /// <summary>
   /// Record equality compares these three fields, so two cones with the same span but different

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Rendering;
 ///   horizontally into a stadium by <see cref="CoreWidth"/>. With a
 ///   <see cref="CoreWidth"/> of zero it is a plain ellipse.
 /// </summary>
-public sealed record WindowOval : WindowShape, IStateGraphNode
+public sealed partial record WindowOval : WindowShape, IStateGraphNode
 {
   /// <summary>
   /// Record equality compares these fields, so Ellipse(c, r) and new WindowOval(c, 0, r) compare

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Rendering;
 /// <remarks>
 ///   Both corners are stored, and round trip through the state graph.
 /// </remarks>
-public sealed record WindowRectangle : WindowShape, IStateGraphNode
+public sealed partial record WindowRectangle : WindowShape, IStateGraphNode
 {
   private readonly Offset16<ScreenPixels> topLeft;
   private readonly Offset16<ScreenPixels> bottomRight;

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Rendering;
 ///   The parameterless constructor is private protected, so the set of shapes stays
 ///   closed within this assembly.
 /// </remarks>
-public abstract record WindowShape : IStateGraphNode
+public abstract partial record WindowShape : IStateGraphNode
 {
 #region StateGraph
   /// <summary>

@@ -6,5 +6,5 @@ namespace SuperMetroid.Core.Rendering;
 /// The colour pass an X-ray blend applies to a sampled tile: the room blend mode it uses, whether
 /// the room darkens, and the tint it applies while dimmed.
 /// </summary>
-public sealed record XrayDimmingBlend(XrayRoomBlendMode Mode, bool RoomDarkens, RgbColor Tint)
+public sealed partial record XrayDimmingBlend(XrayRoomBlendMode Mode, bool RoomDarkens, RgbColor Tint)
     : GameplayBlend;

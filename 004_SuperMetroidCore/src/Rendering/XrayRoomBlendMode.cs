@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rendering;
 /// How an X-ray blend changes a room: whether it reveals the blocks, whether it keeps the room's
 /// own backgrounds, whether it keeps the room's darkness, and whether it washes tiles toward grey.
 /// </summary>
-public sealed record XrayRoomBlendMode
+public sealed partial record XrayRoomBlendMode
 {
     /// <summary>
     /// The private constructor and private init setters limit the modes to the three static

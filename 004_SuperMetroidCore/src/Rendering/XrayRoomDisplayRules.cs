@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Rendering;
 /// a room whose blocks are revealed uses <see cref="XrayRoomBlendMode.RevealBlocks"/>, and any
 /// other room keeps its backgrounds.
 /// </summary>
-public static class XrayRoomDisplayRules
+public static partial class XrayRoomDisplayRules
 {
     public static XrayRoomBlendMode Select(RoomDefinition room, LatchedFirefleaDarkness? fireflea,
         AreaBoss? boss)

@@ -64,7 +64,7 @@ public readonly partial record struct RoomCameraLead(int FallingOffset, int Risi
     }
 }
 
-public static class RoomCameraLeads
+public static partial class RoomCameraLeads
 {
     /// <summary>
     /// The presets differ only in FallingOffset: 112 here, then 144 and 160 for the shallower ones.

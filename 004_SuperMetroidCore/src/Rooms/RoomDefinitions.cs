@@ -3,9 +3,8 @@ namespace SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Spatial;
 using System.Runtime.CompilerServices;
-using SuperMetroid.Core.State;
 
-[StateGraph,GenerateStateCatalog]
+[StateGraph,StateGraphCatalog]
 public static partial class RoomDefinitions
 {
 	/// <summary>

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Rooms;
 
-public static class RoomDoorTransitions
+public static partial class RoomDoorTransitions
 {
     extension(RoomDefinition room)
     {

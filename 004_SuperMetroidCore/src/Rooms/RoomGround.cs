@@ -61,7 +61,7 @@ public sealed partial record RoomGround(RoomGroundWetness Wetness, bool DryLandi
 /// Shared ground instances and the default ground for each area. Only Dusty raises dust on dry
 /// landings; the wet grounds never do.
 /// </summary>
-internal static class RoomGroundDefinitions
+internal static partial class RoomGroundDefinitions
 {
     internal static readonly RoomGround Bare = new(RoomGroundWetness.Dry, false);
     internal static readonly RoomGround Dusty = new(RoomGroundWetness.Dry, true);

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Rooms;
 
 /// <summary>Foreground and background block appearances of one room
 /// level, one entry per block in each plane.</summary>
-public sealed class RoomLevelArtwork : IStateGraphNode
+public sealed partial class RoomLevelArtwork : IStateGraphNode
 {
     private readonly RoomBlockAppearance[] foreground;
     private readonly RoomBlockAppearance[] background;

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Rooms;
 
 /// <summary>Finite set of visual layouts from installed sources; absence
 /// means content is unavailable, not fallback art.</summary>
-public sealed class RoomLevelArtworks : IStateGraphNode
+public sealed partial class RoomLevelArtworks : IStateGraphNode
 {
     /// <summary>
     /// This is an owned copy keyed by level. After public construction every value is non-null and

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Rooms;
 /// <summary>
 /// The progress facts a room's state-selection rules are evaluated against.
 /// </summary>
-public sealed record RoomStateSelectionContext(
+public sealed partial record RoomStateSelectionContext(
     ProgressSet<StoryEvent> Events,
     DefeatedBosses          DefeatedBosses,
     bool                    HasMorphBallAndMissiles,

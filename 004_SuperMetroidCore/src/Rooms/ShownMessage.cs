@@ -17,7 +17,7 @@ namespace SuperMetroid.Core.Rooms;
 /// there to say.
 /// </para>
 /// </remarks>
-public readonly record struct ShownMessage(
+public readonly partial record struct ShownMessage(
     GameplayMessageId    Message,
     ControllerButton?    Button,
     SaveChoice?          Choice) : IStateGraphNode

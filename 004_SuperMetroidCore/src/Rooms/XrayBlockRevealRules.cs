@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms;
 /// Decides whether a screen's collision blocks are rendered, from the room itself and the
 /// boss in the room's frame.
 /// </summary>
-public static class XrayBlockRevealRules
+public static partial class XrayBlockRevealRules
 {
     /// <summary>
     /// Whether <paramref name="room"/>'s collision blocks are rendered when

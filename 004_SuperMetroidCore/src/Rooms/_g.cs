@@ -5,8 +5,8 @@ using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Rooms;
 
-internal readonly record struct ActiveRoomGeometry(SuperMetroid.Core.Progression.AreaId Area, SuperMetroid.Core.Spatial.Position16<SuperMetroid.Core.Spatial.MapTiles> MapPosition, int FallingCameraOffset, int RisingCameraOffset);
-internal static class GameplayMessageIdKeys
+internal readonly partial record struct ActiveRoomGeometry(SuperMetroid.Core.Progression.AreaId Area, SuperMetroid.Core.Spatial.Position16<SuperMetroid.Core.Spatial.MapTiles> MapPosition, int FallingCameraOffset, int RisingCameraOffset);
+internal static partial class GameplayMessageIdKeys
 {
 	internal static InstalledKeys<GameplayMessageId> Installed { get; } = new InstalledKeys<GameplayMessageId>(new System.Collections.Generic.Dictionary<GameplayMessageId, string>
 	{
@@ -39,7 +39,7 @@ internal static class GameplayMessageIdKeys
 		{ GameplayMessageId.GunshipSaveConfirmation, "GunshipSaveConfirmation" }
 	});
 }
-public sealed record RoomAssetCatalogs
+public sealed partial record RoomAssetCatalogs
 {
 	public RoomAssetCatalogs(RoomLevelArtworks visualLayouts, InstalledRoomLevelStreams levelStreams, InstalledRoomArtwork blockSheets, SuperMetroid.Core.Compatibility.ScrollCellsPastRoomScreens<SuperMetroid.Core.Rooms.Scrolling.RoomScrollState> scrollCellsPastRoomScreens)
 	{

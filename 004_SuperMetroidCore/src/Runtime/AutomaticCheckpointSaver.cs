@@ -7,7 +7,7 @@ using SuperMetroid.Core.World;
 namespace SuperMetroid.Core.Runtime;
 
 /// <summary>Writes the automatic checkpoints in the order the rooms define them.</summary>
-[StateGraphNode]
+[StateGraph]
 internal static partial class AutomaticCheckpointSaver
 {
     /// <summary>Saves the surface arrival in the route that next restores the Ceres elevator.</summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Runtime;
 /// <summary>
 /// Every member is required, so an object initializer missing any of them does not compile.
 /// </summary>
-internal sealed record GameplaySessionCarryover : IStateGraphNode
+internal sealed partial record GameplaySessionCarryover : IStateGraphNode
 {
     public required FrameClock Clock { get; init; }
 
@@ -17,7 +17,7 @@ internal sealed record GameplaySessionCarryover : IStateGraphNode
     public required AudioQueues Audio { get; init; }
 }
 
-public sealed class GameplayUpdateOwner : IStateGraphNode
+public sealed partial class GameplayUpdateOwner : IStateGraphNode
 {
     /// <summary>
     /// The private constructor and private init accessors mean callers can use only the static

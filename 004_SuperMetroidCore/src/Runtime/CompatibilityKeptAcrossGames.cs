@@ -9,7 +9,7 @@ internal sealed partial record CompatibilityKeptAcrossGames
     /// Restore reads back these four members through the generated constructor, so keep this list
     /// matching the properties below.
     /// </summary>
-    [StateGraphDescription([nameof(UnauthoredBoostCadence), nameof(SaveChoiceInput), nameof(MessageBoxPauses), nameof(CameraFractions)])]
+    [StateGraphConstructor([nameof(UnauthoredBoostCadence), nameof(SaveChoiceInput), nameof(MessageBoxPauses), nameof(CameraFractions)])]
     private partial CompatibilityKeptAcrossGames(IStateGraphReader __reader, StateGraphRestore __restore);
     public required UnauthoredBoostCadence UnauthoredBoostCadence { get; init; }
     public required SaveChoiceInputCadence SaveChoiceInput { get; init; }

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Runtime;
 
 internal sealed partial class DeathSequenceRunner
 {
-    [StateGraphDescription([nameof(_display), nameof(_frameBoundary), nameof(_sprites), nameof(_player)])]
+    [StateGraphConstructor([nameof(_display), nameof(_frameBoundary), nameof(_sprites), nameof(_player)])]
     private partial DeathSequenceRunner(IStateGraphReader __reader, StateGraphRestore __restore);
     private readonly GameplayDisplayState _display;
     private readonly AcceptedFrameBoundary _frameBoundary;

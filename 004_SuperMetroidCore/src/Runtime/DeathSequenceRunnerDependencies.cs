@@ -11,7 +11,7 @@ internal sealed partial record DeathSequenceRunnerDependencies
     /// Holds the four shared states the runner takes at construction. Restore reads back exactly
     /// these members.
     /// </summary>
-    [StateGraphDescription([nameof(Display), nameof(FrameBoundary), nameof(Sprites), nameof(Player)])]
+    [StateGraphConstructor([nameof(Display), nameof(FrameBoundary), nameof(Sprites), nameof(Player)])]
     private partial DeathSequenceRunnerDependencies(IStateGraphReader __reader, StateGraphRestore __restore);
     public required GameplayDisplayState Display { get; init; }
     public required AcceptedFrameBoundary FrameBoundary { get; init; }

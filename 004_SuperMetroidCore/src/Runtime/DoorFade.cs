@@ -5,7 +5,7 @@ using SuperMetroid.Core.World;
 
 namespace SuperMetroid.Core.Runtime;
 
-internal sealed class DoorFade(SamusColours samusColours) : IGameplayShadingSource
+internal sealed partial class DoorFade(SamusColours samusColours) : IGameplayShadingSource
 {
     private readonly SamusColours samusColours = Ensure.NotNull(samusColours);
 

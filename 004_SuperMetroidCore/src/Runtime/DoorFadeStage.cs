@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Runtime;
 ///     effect, shades the world its own way, and names the Samus colours it keeps lit, so a specialised
 ///     draw is one stage's colouring rather than a branch threaded through the fade.
 /// </summary>
-internal abstract record DoorFadeStage
+internal abstract partial record DoorFadeStage
 {
     /// <summary>
     /// The private constructor means only the records nested here can derive, so the set of stages
@@ -34,7 +34,7 @@ internal abstract record DoorFadeStage
     ///     Running its steps, and what its draws contribute: a <b>display effect</b> wrapped around the
     ///     frame and the <b>shading</b> of the world drawn underneath it.
     /// </summary>
-    internal abstract record Running : DoorFadeStage
+    internal abstract partial record Running : DoorFadeStage
     {
         /// <summary>
         /// Running stages can only be the nested ones below, because the outer constructor is

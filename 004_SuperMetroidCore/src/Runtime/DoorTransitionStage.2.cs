@@ -10,8 +10,8 @@ internal abstract class DoorTransitionStage : IStateGraphNode
     internal abstract DoorTransitionPhase Phase { get; }
 }
 
-[TransitionGraphNode]
-internal sealed class OrdinaryDoorTransition : DoorTransitionStage
+[StateGraph]
+internal sealed partial class OrdinaryDoorTransition : DoorTransitionStage
 {
     /// <summary>
     /// A new transition always starts waiting for sound queues, with the destination setup wait
@@ -22,7 +22,7 @@ internal sealed class OrdinaryDoorTransition : DoorTransitionStage
         bool sourceIsolated,
         bool destinationIsolated,
         FixedPosition<RoomPixels> sourceSamus,
-        [StateRestore] GradualFadeSteps fadeOut)
+        [StateGraphRestoreOrder] GradualFadeSteps fadeOut)
     {
         // Door and fade steps must not be null; the other arguments are stored as given.
         Door = Ensure.NotNull(door);
@@ -48,14 +48,14 @@ internal sealed class OrdinaryDoorTransition : DoorTransitionStage
     internal void Enter(DoorTransitionPhase.Running phase) => RunningPhase = phase;
 }
 
-[TransitionGraphNode]
-internal sealed class OpeningDoorTransition : DoorTransitionStage
+[StateGraph]
+internal sealed partial class OpeningDoorTransition : DoorTransitionStage
 {
     /// <summary>
     /// Starts waiting for the door opening scroll; unlike the ordinary transition, its fade steps
     /// cannot be swapped afterwards.
     /// </summary>
-    public OpeningDoorTransition(DoorOpeningScrollState scroll, [StateRestore] GradualFadeSteps fadeIn)
+    public OpeningDoorTransition(DoorOpeningScrollState scroll, [StateGraphRestoreOrder] GradualFadeSteps fadeIn)
     {
         Scroll = Ensure.NotNull(scroll);
         FadeSteps = Ensure.NotNull(fadeIn);

@@ -31,7 +31,7 @@ internal abstract class DoorTransitionStage
     /// Private, so Inactive and Complete are the only resting instances and can be compared by
     /// reference.
     /// </summary>
-    private sealed class Resting : DoorTransitionStage
+    private sealed partial class Resting : DoorTransitionStage
     {
         public Resting(DoorTransitionPhase phase)
         {

@@ -34,7 +34,7 @@ namespace SuperMetroid.Core.Runtime;
 /// record, its equality compares all 21 properties, so any property added here also takes part in
 /// equality.
 /// </summary>
-internal sealed record GameplayArtwork : IStateGraphNode
+internal sealed partial record GameplayArtwork : IStateGraphNode
 {
     /// <summary>
     /// Keys 0 to 20 follow the property order below. Writing, reading and visiting all use that

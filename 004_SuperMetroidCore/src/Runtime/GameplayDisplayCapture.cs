@@ -16,7 +16,7 @@ namespace SuperMetroid.Core.Runtime;
 /// <summary>
 /// What the screen shows in one emulated frame, from a latched display.
 /// </summary>
-public static class GameplayDisplayCapture
+public static partial class GameplayDisplayCapture
 {
     public static LayeredScene Capture(GameplayDisplayFrame frame)
     {

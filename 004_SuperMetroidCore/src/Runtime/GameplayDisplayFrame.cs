@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Runtime;
 /// The observable state of a gameplay frame once it has reached its frame boundary: the display
 /// latched for it and the inputs gathered at the frame's end.
 /// </summary>
-public sealed record GameplayDisplayFrame(
+public sealed partial record GameplayDisplayFrame(
     GameplayDisplayLatch Latched,
     GameplayFrameEndDisplayInputs FrameEnd)
 {

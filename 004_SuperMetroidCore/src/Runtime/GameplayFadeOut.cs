@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Runtime;
 /// The palette mirror's fade-out: at most one running fade, whose shown step shades the gameplay
 /// frame until it is ended.
 /// </summary>
-internal sealed class GameplayFadeOut : IGameplayShadingSource
+internal sealed partial class GameplayFadeOut : IGameplayShadingSource
 {
     private readonly SharedFadeStepCount counter;
 

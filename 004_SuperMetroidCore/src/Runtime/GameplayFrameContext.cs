@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Runtime;
 
-internal sealed class GameplayFrameContext
+internal sealed partial class GameplayFrameContext
 {
     /// <summary>
     /// Each context gets its own control state; the camera point stays fixed at frame start.

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rendering;
 namespace SuperMetroid.Core.Runtime;
 
 /// <summary>Display-only facts at the end of a gameplay frame.</summary>
-public sealed record GameplayFrameEndDisplayInputs(
+public sealed partial record GameplayFrameEndDisplayInputs(
     ScreenLayers? DoorTransitionShownLayers,
     ScrollingSkyLayer ScrollingSky,
     SuperMetroid.Core.Bosses.Crocomire.CrocomireMeltDistortion CrocomireMelt,

@@ -5,5 +5,5 @@ namespace SuperMetroid.Core.Runtime;
 /// <summary>
 /// As a record, bases with equal Room and Hud compare equal.
 /// </summary>
-[TransitionGraphNode]
-public sealed record OrdinaryGameplayBase(GameplaySceneLayer Room, HudLayer Hud) : IStateGraphNode;
+[StateGraph]
+public sealed partial record OrdinaryGameplayBase(GameplaySceneLayer Room, HudLayer Hud) : IStateGraphNode;

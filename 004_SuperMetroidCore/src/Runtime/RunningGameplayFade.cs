@@ -4,8 +4,8 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.Core.Runtime;
 
-[TransitionGraphNode]
-internal sealed class RunningGameplayFade(
+[StateGraph]
+internal sealed partial class RunningGameplayFade(
     GradualFadeSteps steps,
     RgbColor toward,
     GameplayFadeSpares spared) : IStateGraphNode

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Saves;
 namespace SuperMetroid.Core.Samus;
 
 /// <summary>The persistent names of the HUD items.</summary>
-internal static class HudItemKeys
+internal static partial class HudItemKeys
 {
     /// <summary>
     /// These strings are the stored names, so changing one changes what a save holds for that item.
@@ -21,7 +21,7 @@ internal static class HudItemKeys
 }
 
 /// <summary>Selection-time metadata for the HUD item ring.</summary>
-public static class HudItems
+public static partial class HudItems
 {
     /// <summary>
     /// The fixed cycle order; consecutive members are one cursor step apart.

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// A game-owned bomb jump: the direction of the blast that started it and whether it has been armed.
 /// </summary>
-public readonly record struct SamusBombJump : IStateGraphNode
+public readonly partial record struct SamusBombJump : IStateGraphNode
 {
     /// <summary>
     /// Private so that callers create records through FromBlast and its direction check.

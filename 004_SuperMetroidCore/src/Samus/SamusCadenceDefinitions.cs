@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus;
 /// <summary>
 /// Frame cadences for Samus effects. Each Period is a count of frames between occurrences.
 /// </summary>
-internal static class SamusCadenceDefinitions
+internal static partial class SamusCadenceDefinitions
 {
     internal static readonly UpdateCadence BlockScansLeftToRight =
         new(Period: 2, Phase: 0);

@@ -4,7 +4,6 @@ using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Samus.Poses;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Samus;
 
@@ -20,8 +19,8 @@ namespace SuperMetroid.Core.Samus;
 /// lets her fall, up to the shove's falling speed. Hitting a wall ends the shove.
 /// </para>
 /// </remarks>
-[StateCaptureMutableState]
-public sealed class SamusCeresRidleyEjectionState : IStateGraphNode
+[StateGraph]
+public sealed partial class SamusCeresRidleyEjectionState : IStateGraphNode
 {
     ShoveStage stage = ShoveStage.Idle.Instance;
 
@@ -147,7 +146,7 @@ public sealed class SamusCeresRidleyEjectionState : IStateGraphNode
     /// Stages are matched by type, so the shared Idle and Starting instances carry no state of
     /// their own.
     /// </summary>
-    private abstract record ShoveStage : IStateGraphNode
+    private abstract partial record ShoveStage : IStateGraphNode
     {
         /// <summary>No shove behavior is currently active.</summary>
         internal sealed record Idle : ShoveStage

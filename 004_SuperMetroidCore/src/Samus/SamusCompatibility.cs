@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus;
 /// Items whose behavior comes from
 /// carrying between rooms or picking up. Created once per Samus.
 /// </summary>
-[AutoState]
+[StateGraph]
 internal sealed partial class SamusCompatibility
 {
     public required ProjectileLaunchInheritance LaunchInheritance { get; init; }

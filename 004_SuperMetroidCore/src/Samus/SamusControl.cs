@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus;
 /// <summary>
 /// Game-wide Samus control state: the current input and movement mode.
 /// </summary>
-[AutoState]
+[StateGraph]
 internal sealed partial class SamusControl : IRoomSamusControl
 {
     /// <summary>

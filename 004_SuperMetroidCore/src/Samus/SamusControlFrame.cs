@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Samus;
 // phases compose. `Mode` is the controller chosen before the phases; `Sample`/
 // `Set`/`Record` are the moment-capturing hooks StepFrame invokes at the exact
 // spots the capture sites stand in.
-internal sealed class SamusControlFrame : IStateGraphNode
+internal sealed partial class SamusControlFrame : IStateGraphNode
 {
     // Camera boundary position before the frame — read after movement to drive
     // deadzone-push follow and the sloped one-way camera exemption.

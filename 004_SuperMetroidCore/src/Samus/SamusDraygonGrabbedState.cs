@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Samus;
 
 /// <summary>The state retained while another object holds Samus.</summary>
-public sealed class SamusDraygonGrabbedState
+public sealed partial class SamusDraygonGrabbedState
 {
     /// <summary>
     /// This counter may be shared with other users, so Begin clears only its escape presses.

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Samus;
 
-public static class SamusDraygonHoldDefinitions
+public static partial class SamusDraygonHoldDefinitions
 {
     /// <summary>
     /// The number of counted direction changes needed to break free.

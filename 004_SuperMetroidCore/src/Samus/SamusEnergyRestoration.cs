@@ -3,7 +3,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Samus;
 
 /// <summary>Applies restored Samus energy without allowing the counter to wrap.</summary>
-public static class SamusEnergyRestoration
+public static partial class SamusEnergyRestoration
 {
     public static void Restore(SamusState samus, int amount)
     {

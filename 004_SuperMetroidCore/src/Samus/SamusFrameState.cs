@@ -6,7 +6,7 @@ using SuperMetroid.Core.Samus.Poses;
 namespace SuperMetroid.Core.Samus;
 
 /// <summary>Room-specific appearance and collision candidates for one Samus frame.</summary>
-internal sealed class SamusFrameState(SamusState samus) : IRoomSamusAccess
+internal sealed partial class SamusFrameState(SamusState samus) : IRoomSamusAccess
 {
     private SamusState samus = Ensure.NotNull(samus);
     public SamusColours Colours { get; } = new();

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus;
 /// <summary>
 /// Immutable collected/equipped upgrade state, tank totals, and typed ammo pools.
 /// </summary>
-public readonly record struct SamusInventory(
+public readonly partial record struct SamusInventory(
     SamusEquipmentFlags EquippedItems,
     SamusEquipmentFlags CollectedItems,
     SamusBeamFlags EquippedBeams,

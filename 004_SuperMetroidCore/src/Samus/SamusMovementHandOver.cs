@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus;
 /// <summary>
 /// Shared movement hand-off policy between super-jump sources and post-movement consumers.
 /// </summary>
-internal static class SamusMovementHandOver
+internal static partial class SamusMovementHandOver
 {
     internal static void ToShinespark(SamusState samus)
     {

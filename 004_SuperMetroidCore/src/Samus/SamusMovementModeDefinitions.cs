@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Samus;
 
-internal static class SamusMovementModeDefinitions
+internal static partial class SamusMovementModeDefinitions
 {
     /// <summary>
     /// Modes in which Samus's pose is not updated; AdmitsPoseUpdate reads this list.

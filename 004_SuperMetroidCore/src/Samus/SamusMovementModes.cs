@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Samus;
 
-internal static class SamusMovementModes
+internal static partial class SamusMovementModes
 {
     extension(SamusMovementMode mode)
     {

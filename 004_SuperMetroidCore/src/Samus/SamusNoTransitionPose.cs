@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus;
 /// Holds the pose Samus takes when nothing transitions her. A decelerating movement type keeps the
 /// current pose only while base horizontal speed remains; otherwise the fallback applies.
 /// </summary>
-public readonly record struct SamusNoTransitionPose(SamusPoseId ProspectivePose)
+public readonly partial record struct SamusNoTransitionPose(SamusPoseId ProspectivePose)
 {
     /// <summary>
     /// What Samus's pose becomes when nothing would transition it. A movement type whose no-transition response

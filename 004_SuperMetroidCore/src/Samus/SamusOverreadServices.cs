@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus;
 /// Holds the services that reproduce the original game's memory quirks for Samus. The internal
 /// constructor means instances are built from inside this assembly.
 /// </summary>
-public sealed class SamusOverreadServices
+public sealed partial class SamusOverreadServices
 {
     /// <summary>
     /// Each service passes through Ensure.NotNull here, and the properties are get-only, so they

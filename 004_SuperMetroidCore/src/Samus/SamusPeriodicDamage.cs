@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus.Poses;
 
 namespace SuperMetroid.Core.Samus;
 
-public sealed class SamusPeriodicDamage
+public sealed partial class SamusPeriodicDamage
 {
     internal EnergyAmount Pending { get; set; }
 

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Samus.Poses;
 
 namespace SuperMetroid.Core.Samus;
 
-public static class SamusPostDrawAudio
+public static partial class SamusPostDrawAudio
 {
     public static void Step(
         SamusState samus,

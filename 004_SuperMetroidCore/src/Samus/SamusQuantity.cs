@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Samus;
 
-internal static class SamusQuantity
+internal static partial class SamusQuantity
 {
     /// <summary>
     /// Throws rather than letting a count go below zero. Otherwise returns the count minus one.

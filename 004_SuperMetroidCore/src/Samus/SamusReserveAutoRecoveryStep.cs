@@ -8,6 +8,6 @@ namespace SuperMetroid.Core.Samus;
 /// Outcome of one reserve refill step: whether to play the refill sound, and whether refilling has
 /// finished.
 /// </summary>
-public readonly record struct SamusReserveAutoRecoveryStep(
+public readonly partial record struct SamusReserveAutoRecoveryStep(
     bool RefillSoundRequested,
     bool Completed);

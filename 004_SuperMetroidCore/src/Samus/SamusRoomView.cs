@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Samus;
 /// Room-facing view of a SamusState. Every setter writes straight through with no clamping, so
 /// keeping values within their maximums is up to the caller or SamusState.
 /// </summary>
-internal sealed class SamusRoomView(SamusState samus) : IRoomSamus
+internal sealed partial class SamusRoomView(SamusState samus) : IRoomSamus
 {
     public FixedPosition<RoomPixels> Position { get => samus.Position; set => samus.Position = value; }
     public Extent16<RoomPixels> Radius => samus.Kinematics.Radius;

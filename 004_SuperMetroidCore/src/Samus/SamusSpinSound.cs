@@ -4,7 +4,7 @@ using SuperMetroid.Core.Samus.Poses;
 
 namespace SuperMetroid.Core.Samus;
 
-internal static class SamusSpinSound
+internal static partial class SamusSpinSound
 {
     /// <summary>
     /// Returns the spin-jump / screw-attack / space-jump cue for a

@@ -17,7 +17,7 @@ namespace SuperMetroid.Core.Samus;
 
 // The per-room state of Samus Aran — position, equipment, ammunition and health, her current
 // pose and animation frame.
-public sealed class SamusState : IStateGraphNode
+public sealed partial class SamusState : IStateGraphNode
 {
     // The view of the room Samus is in, created on first use.
     private IRoomSamus? roomView;

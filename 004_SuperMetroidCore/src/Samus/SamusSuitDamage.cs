@@ -2,7 +2,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Samus;
 
-public static class SamusSuitDamage
+public static partial class SamusSuitDamage
 {
     /// <summary>
     /// Integer division rounds down, so 7 damage becomes 3 with Varia and 1 with Gravity.
@@ -43,7 +43,7 @@ public static class SamusSuitDamage
     }
 }
 
-internal static class SamusSuitDamageDefinitions
+internal static partial class SamusSuitDamageDefinitions
 {
     internal const int GravityDivisor = 4;
     internal const int VariaDivisor = 2;

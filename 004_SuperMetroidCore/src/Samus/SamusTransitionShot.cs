@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 
 namespace SuperMetroid.Core.Samus;
 
-public readonly record struct SamusTransitionShot : IStateGraphNode
+public readonly partial record struct SamusTransitionShot : IStateGraphNode
 {
     internal SamusTransitionShot(SamusProjectileDirection aim) { Aim = aim; }
     public SamusProjectileDirection Aim { get; }

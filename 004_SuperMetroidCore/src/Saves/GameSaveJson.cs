@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Saves;
 /// <summary>
 /// JSON document for the <c>gameSave</c> clean-room save slot.
 /// </summary>
-public sealed record GameSaveSlotJsonDocument(
+public sealed partial record GameSaveSlotJsonDocument(
     SaveGameTimeJsonDocument? GameTimeFrames,
     int LastSaveIndex,
     SaveProgressionJsonDocument? Progression,

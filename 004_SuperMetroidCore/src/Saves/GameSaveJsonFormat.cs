@@ -3,7 +3,7 @@ using System.IO;
 namespace SuperMetroid.Core.Saves;
 
 /// <summary>The savefile format on disk: a human-readable <c>.save.json</c> holding the slots, the selected one and the history.</summary>
-public static class GameSaveJsonFormat
+public static partial class GameSaveJsonFormat
 {
     /// <summary>The revision this build writes and reads.</summary>
     public const int SchemaVersion = 17;

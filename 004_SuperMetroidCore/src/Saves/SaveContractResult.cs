@@ -21,6 +21,6 @@ public sealed record SaveControllerJsonDocument(
     ControllerButton AimUp,
     ControllerButton AimDown);
 
-internal readonly record struct SaveFieldCheck(
+internal readonly partial record struct SaveFieldCheck(
     int Value,
     string Property);

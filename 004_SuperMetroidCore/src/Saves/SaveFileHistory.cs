@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Saves;
 /// <summary>
 /// The story progress of the profile a save file holds.
 /// </summary>
-[StateKey("SuperMetroid.Core.Saves.SaveFileHistoryKeys")]
+[StateGraph("SuperMetroid.Core.Saves.SaveFileHistoryKeys")]
 public enum SaveFileHistory
 {
     /// <summary>No story progress worth keeping.</summary>
@@ -32,7 +32,7 @@ public enum SaveFileHistory
 /// <summary>
 /// Owns the <see cref="SaveFileHistory" /> spellings: the enum's member names.
 /// </summary>
-internal static class SaveFileHistoryKeys
+internal static partial class SaveFileHistoryKeys
 {
     /// <summary>The <see cref="SaveFileHistory" /> spellings.</summary>
     internal static InstalledKeys<SaveFileHistory> Installed { get; } =

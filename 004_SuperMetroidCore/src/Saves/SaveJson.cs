@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Saves;
 /// <summary>
 /// The save files' <see cref="JsonSerializerOptions" />.
 /// </summary>
-internal static class SaveJson
+internal static partial class SaveJson
 {
     /// <summary>
     /// With no options given, the shared default bound to the save metadata is used.

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Saves;
 
-internal static class SaveSlotKeys
+internal static partial class SaveSlotKeys
 {
     /// <summary>
     /// Each of the three slots maps to its own single-letter key.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Samus;
 
 namespace SuperMetroid.Core.Saves;
 
-internal static class SaveSlotRetention
+internal static partial class SaveSlotRetention
 {
     /// <summary>
     /// Builds a slot from a snapshot after checking the bindings, resource counts, checkpoint and

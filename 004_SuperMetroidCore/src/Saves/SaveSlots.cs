@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Saves;
 
-public static class SaveSlots
+public static partial class SaveSlots
 {
     /// <summary>
     /// Lists the slots in A, B, C order, the same slots that SaveSlotKeys maps.

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Samus;
 /// <summary>
 /// The value object for one game's save.
 /// </summary>
-public sealed record SuperMetroidSaveSnapshot : IStateGraphNode
+public sealed partial record SuperMetroidSaveSnapshot : IStateGraphNode
 {
     public required ControllerBindings ControllerBindings { get; init; }
     public required bool MoonwalkEnabled { get; init; }

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Spatial;
 /// Signed fixed-point speed with 256 fractions per step, stored in the signed 16-bit range
 /// -32768..32767; anything outside it throws.
 /// </summary>
-public readonly record struct AngularSpeed
+public readonly partial record struct AngularSpeed
 	: IComparable<AngularSpeed>,
 	IUnaryNegationOperators<AngularSpeed, AngularSpeed>,
 	IStateGraphNode

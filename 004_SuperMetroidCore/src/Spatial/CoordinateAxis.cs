@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Spatial;
 /// <summary>
 /// Coordinates live in 16 bits and wrap at 65536.
 /// </summary>
-public static class CoordinateAxis
+public static partial class CoordinateAxis
 {
 	public const int LastNonNegative = 32_767;
 

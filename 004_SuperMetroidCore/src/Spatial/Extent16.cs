@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Spatial;
 /// <summary>
 /// Unsigned 16-bit width and height of a grid in one pixel space.
 /// </summary>
-public readonly record struct Extent16<TSpace>
+public readonly partial record struct Extent16<TSpace>
 	: IEquatable<Extent16<TSpace>>,
 	IStateGraphNode
 	where TSpace : ISpatialSpace

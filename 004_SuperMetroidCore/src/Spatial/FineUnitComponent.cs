@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Spatial;
 /// <summary>
 /// The fine per-axis share of a movement direction, scaled by whole pixels into a speed.
 /// </summary>
-internal readonly record struct FineUnitComponent
+internal readonly partial record struct FineUnitComponent
 	: IEquatable<FineUnitComponent>,
 	IStateGraphNode
 {

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Spatial;
 
-public readonly record struct FixedCoordinate : IStateGraphNode, IEquatable<FixedCoordinate>
+public readonly partial record struct FixedCoordinate : IStateGraphNode, IEquatable<FixedCoordinate>
 {
     public const int LastFraction = 0xFFFF;
     /// <summary>

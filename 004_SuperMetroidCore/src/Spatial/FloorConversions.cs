@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Spatial;
 
-public static class FloorConversions
+public static partial class FloorConversions
 {
     /// <summary>
     /// Reuses the room coordinates unchanged as a floor offset: room point (40, 12) becomes floor

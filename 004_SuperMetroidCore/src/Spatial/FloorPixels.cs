@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Spatial;
 /// <summary>
 /// Marker for the floor pixel space. It holds no data, so a snapshot records zero fields for it.
 /// </summary>
-public sealed class FloorPixels : ISpatialSpace, IStateGraphNode
+public sealed partial class FloorPixels : ISpatialSpace, IStateGraphNode
 {
     private void __StateWriteRestoreOrder_SuperMetroid_Core_Spatial_FloorPixels(IStateGraphWriter __writer)
     {

@@ -29,13 +29,13 @@ public readonly partial record struct FloorView : IStateGraphNode
         Outside = outside;
     }
 
-    [StateGraphValue] public double Angle { get; }
+    [StateGraph] public double Angle { get; }
 
-    [StateGraphValue] public double Scale { get; }
+    [StateGraph] public double Scale { get; }
 
-    [StateGraphValue] public Offset16<FloorPixels> Center { get; }
-    [StateGraphValue] public Offset16<FloorPixels> Scroll { get; init; }
-    [StateGraphValue] public FloorOverflowMode Outside { get; internal init; }
+    [StateGraph] public Offset16<FloorPixels> Center { get; }
+    [StateGraph] public Offset16<FloorPixels> Scroll { get; init; }
+    [StateGraph] public FloorOverflowMode Outside { get; internal init; }
 
     /// <summary>
     /// The zoom becomes a double scale here, so a zoom of 384/256 gives a scale of 1.5.

@@ -12,7 +12,7 @@ public readonly partial record struct FloorZoom : IComparable<FloorZoom>
     /// Zoom counted in 1/256 floor pixel per screen pixel. The constructor keeps it at zero or
     /// more.
     /// </summary>
-    [StateGraphValue] private readonly int twoHundredFiftySixths;
+    [StateGraph] private readonly int twoHundredFiftySixths;
 
     internal FloorZoom(int twoHundredFiftySixths)
     {

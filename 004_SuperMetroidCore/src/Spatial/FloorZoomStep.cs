@@ -11,7 +11,7 @@ public readonly partial record struct FloorZoomStep
 
     private const int TwoHundredFiftySixthsPerFloorPixel = 256;
 
-    [StateGraphValue] private readonly int twoHundredFiftySixths;
+    [StateGraph] private readonly int twoHundredFiftySixths;
 
     internal FloorZoomStep(int twoHundredFiftySixths)
     {

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Spatial;
 
-public static class FxOverlayConversions
+public static partial class FxOverlayConversions
 {
     /// <summary>
     /// Only the space changes. X and Y pass through unchanged.

@@ -9,7 +9,7 @@ public enum HorizontalDirection
     Right
 }
 
-public static class HorizontalDirectionTurns
+public static partial class HorizontalDirectionTurns
 {
     /// <summary>
     /// Any value that is not Left reverses to Left, including values outside the enum.

@@ -5,6 +5,6 @@ namespace SuperMetroid.Core.Spatial;
 /// <summary>
 /// The pixels of an asset to render (see <see cref="Position16{TSpace}"/>).
 /// </summary>
-public sealed class ImagePixels : ISpatialSpace
+public sealed partial class ImagePixels : ISpatialSpace
 {
 }

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Spatial;
 
-public static class MapScreenConversions
+public static partial class MapScreenConversions
 {
     public const int PixelsPerMapTile = 8;
 

@@ -1,4 +1,4 @@
 namespace SuperMetroid.Core.Spatial;
 
 /// <summary>The plane's pixel space, in whole pixels.</summary>
-public sealed class PlanePixels : ISpatialSpace;
+public sealed partial class PlanePixels : ISpatialSpace;

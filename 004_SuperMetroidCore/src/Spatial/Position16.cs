@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Spatial;
 /// <summary>An absolute point in a space's own unit, held in sixteen bits per axis.</summary>
 /// <remarks><para>It wraps like sixteen-bit registers: adding or subtracting an offset wraps onto the
 /// sixteen-bit range, and subtracting two points wraps into <see cref="Offset16{TSpace}"/>.</para></remarks>
-public readonly record struct Position16<TSpace> where TSpace : ISpatialSpace
+public readonly partial record struct Position16<TSpace> where TSpace : ISpatialSpace
 {
     /// <summary>From integers the caller knows are within sixteen bits.</summary>
     /// <exception cref="OverflowException">An axis lies outside the sixteen-bit range.</exception>

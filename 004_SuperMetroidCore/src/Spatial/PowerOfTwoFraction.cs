@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Spatial;
 /// <summary>How the unit-bearing types express a power-of-two fraction as an exact whole number.</summary>
 /// <remarks>The denominator must divide the finest units per whole, which is why the values are whole
 /// numbers rather than approximations.</remarks>
-internal static class PowerOfTwoFraction
+internal static partial class PowerOfTwoFraction
 {
     /// <summary>The whole number of finest units a power-of-two fraction amounts to.</summary>
     /// <exception cref="ArgumentOutOfRangeException">The fraction is not an exact whole number of units.</exception>

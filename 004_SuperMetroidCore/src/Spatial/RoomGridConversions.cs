@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Spatial;
 /// <summary>Arithmetic between a pixel and the block grid or screen grid containing it.</summary>
 /// <remarks>The single-coordinate helpers take and give plain numbers rather than
 /// <see cref="RoomBlocks"/> or <see cref="RoomScreens"/> values.</remarks>
-public static class RoomGridConversions
+public static partial class RoomGridConversions
 {
     /// <summary>Blocks along a screen's width and height.</summary>
     public const int BlocksPerScreen = 16;

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Spatial;
 
 /// <summary>How the shown view relates to the camera: its top row lies one row below the
 /// camera's.</summary>
-public static class RoomView
+public static partial class RoomView
 {
     /// <summary>The render's top row when the camera is on <paramref name="cameraRow"/>.</summary>
     public static int ShownRow(int cameraRow) => cameraRow + 1;

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Spatial;
 
 /// <summary>How far around a full circle, carried in 65536ths of a turn: a turn holds 256 steps, and a
 /// step 256 fractions.</summary>
-public readonly record struct RotationAngle : IComparable<RotationAngle>, IUnaryNegationOperators<RotationAngle, RotationAngle>
+public readonly partial record struct RotationAngle : IComparable<RotationAngle>, IUnaryNegationOperators<RotationAngle, RotationAngle>
 {
     /// <summary>How many whole steps a turn is divided into.</summary>
     public const int StepsPerTurn = 256;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Spatial;
 /// Any value besides the two named directions throws, so undefined enum values never come back
 /// reversed.
 /// </summary>
-public static class RotationDirectionTurns
+public static partial class RotationDirectionTurns
 {
     #region Turning around
 

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Spatial;
 
 // Conversions between screen spaces.
-public static class ScreenConversions
+public static partial class ScreenConversions
 {
     #region Positions
 

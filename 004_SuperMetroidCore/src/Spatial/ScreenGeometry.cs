@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Spatial;
 /// <summary>
 /// At 8 pixels a cell, the 256 by 224 screen is 32 by 28 background cells.
 /// </summary>
-public static class ScreenGeometry
+public static partial class ScreenGeometry
 {
     #region Constant sizes
 

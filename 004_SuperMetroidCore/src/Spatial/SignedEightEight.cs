@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Spatial;
 
 // Eight bits of whole pixels, eight bits of 256ths of a pixel.
 // 256 steps to the pixel, so the finest thing it can say is 1/256 of a pixel.
-public readonly record struct SignedEightEight
+public readonly partial record struct SignedEightEight
     : IComparable<SignedEightEight>, IUnaryNegationOperators<SignedEightEight, SignedEightEight>
 {
     // One whole pixel is this many of the thing it measures in.

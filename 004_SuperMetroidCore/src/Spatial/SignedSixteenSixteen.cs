@@ -4,7 +4,7 @@ using System.Numerics;
 namespace SuperMetroid.Core.Spatial;
 
 // A signed quantity of pixels held as sixteen bits of whole pixels and sixteen bits of 65536ths of a pixel.
-public readonly record struct SignedSixteenSixteen
+public readonly partial record struct SignedSixteenSixteen
     : IComparable<SignedSixteenSixteen>, IUnaryNegationOperators<SignedSixteenSixteen, SignedSixteenSixteen>
 {
     // One whole pixel is this many of the thing it measures in.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Spatial;
 /// How much of the whole a share makes up, counted in two hundred and
 /// fifty-sixths.
 /// </summary>
-public readonly record struct SpeedShare
+public readonly partial record struct SpeedShare
 {
   private const int WholeParts = 256;
   public static SpeedShare Whole { get; } = new(WholeParts);

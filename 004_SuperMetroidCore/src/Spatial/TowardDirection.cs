@@ -1,3 +1,3 @@
 namespace SuperMetroid.Core.Spatial;
 
-public static class TowardDirection {}
+public static partial class TowardDirection {}

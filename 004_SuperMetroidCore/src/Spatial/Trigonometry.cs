@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Spatial;
 /// The sine of a <see cref="TrigonometryAngle"/>, at the coarse and fine
 /// precisions velocities and displacements are given in.
 /// </summary>
-public static class Trigonometry
+public static partial class Trigonometry
 {
   private const int FineStepsPerCoarseStep = 256;
   private const decimal Pi = 3.1415926535897932384626433833m;

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Spatial;
 /// clockwise or counterclockwise is what <see cref="TurnedBySteps(int, RotationDirection)"/>
 /// asks. Sine is added at <see cref="Trigonometry"/>.
 /// </summary>
-public readonly record struct TrigonometryAngle : IComparable<TrigonometryAngle>
+public readonly partial record struct TrigonometryAngle : IComparable<TrigonometryAngle>
 {
   private const int StepsPerTurn = 256;
   // The eight compass directions, clockwise from up; each owns an eighth of

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Spatial;
 /// A whole number of values arranged around a turn, each owning an equal
 /// arc of it, answered by the arc an angle falls in, measured from a start.
 /// </summary>
-internal sealed class TurnArcs<T>
+internal sealed partial class TurnArcs<T>
 {
   private readonly T[] _values;
 

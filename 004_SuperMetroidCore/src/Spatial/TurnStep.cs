@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Spatial;
 /// <summary>
 /// The angle one update turns through and the direction it turns in.
 /// </summary>
-public readonly record struct TurnStep(RotationAngle PerUpdate, RotationDirection Direction)
+public readonly partial record struct TurnStep(RotationAngle PerUpdate, RotationDirection Direction)
 {
   /// <summary>
   /// With a zero turn per update, the direction has no effect.

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Spatial;
 /// Motion aims a unit component at a length through <see cref="ReachOf"/>, which multiplies
 /// before it divides so the quotient keeps the eight fraction places instead of rounding early.
 /// </remarks>
-public readonly record struct UnitComponent : System.IEquatable<UnitComponent>, IStateGraphNode
+public readonly partial record struct UnitComponent : System.IEquatable<UnitComponent>, IStateGraphNode
 {
     /// <summary>
     /// The power of two that ends one pixel: the multiplier and then the division the

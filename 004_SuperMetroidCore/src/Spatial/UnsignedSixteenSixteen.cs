@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Spatial;
 /// An unsigned distance or speed in pixels, held as a sixteen-bit whole and a sixteen-bit
 /// fraction — the unsigned counterpart of <see cref="SignedSixteenSixteen"/>.
 /// </summary>
-public readonly record struct UnsignedSixteenSixteen : IEquatable<UnsignedSixteenSixteen>, IStateGraphNode
+public readonly partial record struct UnsignedSixteenSixteen : IEquatable<UnsignedSixteenSixteen>, IStateGraphNode
 {
     /// <summary>
     /// Fractions in one whole: the packed fraction is a proper fraction of a whole in

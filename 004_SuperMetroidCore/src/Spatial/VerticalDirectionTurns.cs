@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Spatial;
 /// <summary>
 /// Turning vertical directions: up becomes down and back.
 /// </summary>
-public static class VerticalDirectionTurns
+public static partial class VerticalDirectionTurns
 {
     /// <summary>This direction reversed: up becomes down and back.</summary>
     public static VerticalDirection Reversed(this VerticalDirection direction) => direction switch

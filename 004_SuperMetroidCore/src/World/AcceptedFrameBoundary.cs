@@ -27,7 +27,7 @@ namespace SuperMetroid.Core.World;
 /// picture of the frame that just ended. The moment the screen shows this
 /// frame is a separate decision, made by which view is handed pixels.
 /// </summary>
-internal sealed class AcceptedFrameBoundary : IStateGraphNode
+internal sealed partial class AcceptedFrameBoundary : IStateGraphNode
 {
     private readonly AcceptedFrameInput _input;
     private readonly BackgroundScrollState _backgroundScroll;

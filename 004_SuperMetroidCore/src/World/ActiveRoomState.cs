@@ -16,7 +16,7 @@ namespace SuperMetroid.Core.World;
 /// scope</see>, first <see cref="ScrollBoundaryCamera">scroll-boundary camera</see>, and
 /// temporary door <see cref="ScreenLayers">shown layers</see>.
 /// </summary>
-internal sealed class ActiveRoomState : IStateGraphNode {
+internal sealed partial class ActiveRoomState : IStateGraphNode {
    internal ScreenLayers? DoorTransitionShownLayers { get; set; }
    internal RoomDoorBackground? DoorSourceBackground { get; set; }
 

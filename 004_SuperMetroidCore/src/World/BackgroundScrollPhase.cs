@@ -4,7 +4,7 @@ using SuperMetroid.Core.Samus.Movement;
 namespace SuperMetroid.Core.World;
 
 /// <summary>Background scrolling after Samus's camera result has settled for the frame.</summary>
-internal sealed class BackgroundScrollPhase : IStateGraphNode {
+internal sealed partial class BackgroundScrollPhase : IStateGraphNode {
    private readonly BackgroundScrollState _backgroundScroll;
 
    internal BackgroundScrollPhase( BackgroundScrollState backgroundScroll ) {

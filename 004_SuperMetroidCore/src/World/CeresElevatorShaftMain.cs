@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.World;
 /// elevator pause; grounded, actor-free, and AI-timer policy is owned by
 /// <see cref="CeresElevatorShaftRoomMainState"/>.
 /// </summary>
-internal sealed class CeresElevatorShaftMain( CeresElevatorShaftRoomMainState shaft ) : IRoomMain, IStateGraphNode {
+internal sealed partial class CeresElevatorShaftMain( CeresElevatorShaftRoomMainState shaft ) : IRoomMain, IStateGraphNode {
    internal readonly CeresElevatorShaftRoomMainState shaft = shaft;
 
    public RoomMainOutcome Run( RoomMainUpdate update ) {

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.World;
 
 /// <summary>CRE Bottom's RoomMain #6 ($860068): two-phase interval-gated falling debris.</summary>
-internal sealed class CeresFallingDebrisMain( CeresFallingDebrisRoomMainState debris ) : IRoomMain, IStateGraphNode {
+internal sealed partial class CeresFallingDebrisMain( CeresFallingDebrisRoomMainState debris ) : IRoomMain, IStateGraphNode {
    public RoomMainOutcome Run( RoomMainUpdate update ) {
       RoomScope room = Ensure.NotNull( update, nameof( update ) ).Room;
       // Short-circuit: while the escape status is None, Step is never called, so the debris

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.World;
 /// motion. The custom Ridley spawned by the escape sequence observes the camera only later in the
 /// same frame, preserving that legacy enemy-list order.
 /// </summary>
-internal sealed class CeresRidleyGetawayMain( RoomFloor floor ) : IRoomMain, IStateGraphNode {
+internal sealed partial class CeresRidleyGetawayMain( RoomFloor floor ) : IRoomMain, IStateGraphNode {
    public RoomMainOutcome Run( RoomMainUpdate update ) {
       // Always yields RoomMainOutcome.None. The getaway works only through the Ceres enemy state
       // and uses the frame counter for timing.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.World;
 
 /// <summary>Resolve compiled source for room actors and spawners.</summary>
-public sealed class CompiledRoomEnemyDefinitions : IRoomEnemyDefinitionSource, IStateGraphNode {
+public sealed partial class CompiledRoomEnemyDefinitions : IRoomEnemyDefinitionSource, IStateGraphNode {
    /// <summary>
    /// A single shared instance with a private constructor; it holds no state and only forwards to
    /// static lookups.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Bosses.Crocomire;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Rooms.Backgrounds;
 
-[StateNode]
+[StateGraph]
 internal sealed partial class CrocomireRoomShakingMain(CrocomireEnemyState crocomire) : IRoomMain
 {
     private readonly CrocomireEnemyState _crocomire = Ensure.NotNull(crocomire, nameof(crocomire));

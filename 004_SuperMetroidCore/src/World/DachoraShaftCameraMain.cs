@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.World;
 using SuperMetroid.Core.Areas.Brinstar;
 using SuperMetroid.Core.Spatial;
 
-[StateNode]
+[StateGraph]
 internal sealed partial class DachoraShaftCameraMain : IRoomMain
 {
     public RoomMainOutcome Run(RoomMainUpdate update)

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.World;
 using SuperMetroid.Core.Rooms.Doors;
 using SuperMetroid.Core.Spatial;
 
-[StateNode]
+[StateGraph]
 internal readonly partial record struct DoorCameraAlignmentState(
     Position16<RoomPixels> CameraPosition,
     bool Completed)

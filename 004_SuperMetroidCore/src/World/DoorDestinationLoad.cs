@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.World;
 
 using SuperMetroid.Core.Rooms.Doors;
 
-[StateNode]
+[StateGraph]
 internal sealed partial record DoorDestinationLoad(
     DoorOpeningSourceView SourceView,
     RoomScope Destination);

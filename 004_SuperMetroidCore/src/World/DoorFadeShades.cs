@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.World;
 
 using SuperMetroid.Core.Assets;
 
-[StateNode]
+[StateGraph]
 public static partial class DoorFadeShades
 {
     /// <summary>

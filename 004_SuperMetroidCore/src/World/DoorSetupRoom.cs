@@ -15,7 +15,7 @@ namespace SuperMetroid.Core.World;
 /// its ride, and Samus's control is released afterwards. It deliberately does not expose
 /// the tiles or FX overlay.
 /// </summary>
-internal sealed class DoorSetupRoom : IDoorEventRoom, IStateGraphNode
+internal sealed partial class DoorSetupRoom : IDoorEventRoom, IStateGraphNode
 {
     internal required RoomLevelData Level { get; init; }
     internal required AreaId Area { get; init; }

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.World;
 /// The per-frame device state the door transition runner reads; see
 /// <see cref="DoorTransitionRunner"/>.
 /// </summary>
-internal sealed record DoorTransitionRunnerDependencies : IStateGraphNode
+internal sealed partial record DoorTransitionRunnerDependencies : IStateGraphNode
 {
     /// <summary>
     /// Each descriptor pairs this type's name with one property name. The reader, writer and

@@ -16,7 +16,7 @@ using SuperMetroid.Core.Presentation.Hud;
 
 namespace SuperMetroid.Core.World;
 
-public static class DoorTransitionColourDefinitions
+public static partial class DoorTransitionColourDefinitions
 {
     public const int FadeLastStep = 13;
 }
@@ -25,7 +25,7 @@ public static class DoorTransitionColourDefinitions
 /// Runs the per-frame work of a door transition's wait phases: the accepted frame, the
 /// room effects and random number, and the drawing of enemies and Samus.
 /// </summary>
-internal sealed class DoorTransitionRunner : IStateGraphNode
+internal sealed partial class DoorTransitionRunner : IStateGraphNode
 {
     /// <summary>
     /// Mutable door passage facts. Its members mutate in place; do not replace the object.

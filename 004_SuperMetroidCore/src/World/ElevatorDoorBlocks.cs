@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.World;
 /// How Samus meets the elevator's door block, depending on whether the car
 /// is <see cref="ElevatorActorStatus.Departing">departing</see>.
 /// </summary>
-internal static class ElevatorDoorBlocks
+internal static partial class ElevatorDoorBlocks
 {
     /// <summary>
     /// While the car is departing Samus contacts it; otherwise she is

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.World;
 /// Bundles the inputs needed to draw enemies. Every member is required, so each must be set at
 /// construction.
 /// </summary>
-internal sealed record EnemyDrawListDependencies
+internal sealed partial record EnemyDrawListDependencies
 {
     /// <summary>The late-drawn actors from the last room update.</summary>
     public required IReadOnlyList<IEnemyLateDraw> LateDraws { get; init; }

@@ -17,7 +17,7 @@ namespace SuperMetroid.Core.World;
 /// Runs the enemy step of a frame and applies what enemies requested to the room, camera, palettes
 /// and player.
 /// </summary>
-internal sealed class EnemyFramePhase
+internal sealed partial class EnemyFramePhase
 {
     private readonly BackgroundScrollState _backgroundScroll;
     private readonly GameplayActionInput _playerActions;

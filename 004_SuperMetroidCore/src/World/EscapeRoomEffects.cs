@@ -27,7 +27,7 @@ namespace SuperMetroid.Core.World;
 /// Runs one escape step per room step. The diagonal quake countdown keeps running while time is
 /// frozen; only the explosions stop.
 /// </summary>
-internal sealed class EscapeRoomEffects : IStateGraphNode
+internal sealed partial class EscapeRoomEffects : IStateGraphNode
 {
 
     internal EscapeRoomEffects
@@ -103,7 +103,7 @@ internal sealed class EscapeRoomEffects : IStateGraphNode
     private readonly FrameClock _clock;
     private readonly SharedGameState _system;    
 }
-internal sealed class EscapeShakingMain : IRoomMain, IStateGraphNode
+internal sealed partial class EscapeShakingMain : IRoomMain, IStateGraphNode
 {
     public EscapeShakingMain
         (EscapeExplosionSite
@@ -127,7 +127,7 @@ internal sealed class EscapeShakingMain : IRoomMain, IStateGraphNode
 /// Draws actors in layer order and advances Samus's colours. Under the death sequence it draws only
 /// the death animation.
 /// </summary>
-internal sealed class GameplayActorDrawing : IStateGraphNode
+internal sealed partial class GameplayActorDrawing : IStateGraphNode
 {
     /// <summary>
     /// Builds a new wrapper on every access.

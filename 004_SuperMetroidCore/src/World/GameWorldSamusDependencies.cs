@@ -14,7 +14,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 /// Every property is required and init-only, so each dependency must be supplied when the bundle is
 /// built and cannot be swapped later. Two bundles compare equal when all ten members are equal.
 /// </summary>
-internal sealed record SamusFramePhasesDependencies : IStateGraphNode
+internal sealed partial record SamusFramePhasesDependencies : IStateGraphNode
 {
     public required IAttractSamusInput AttractDemo { get; init; }
     public required GameplayActionInput PlayerActions { get; init; }
@@ -31,7 +31,7 @@ internal sealed record SamusFramePhasesDependencies : IStateGraphNode
 /// <summary>
 /// Each call builds a new SamusState from services fixed at construction.
 /// </summary>
-internal sealed class SamusInitialization : IStateGraphNode
+internal sealed partial class SamusInitialization : IStateGraphNode
 {
 	public SamusInitialization(GameplayAudioRequests audioRequests, SamusOverreadServices overreads, UnauthoredBoostCadence unauthoredBoostCadence, BeamChargeState beamCharge, SamusArtworkBinding artwork, YardKickTrackingDistance yardKickDistance)
 	{

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.Core.World;
 
 /// <summary>The frame's lowest step: a room's liquid motion and its Tourian statues' descent.</summary>
-internal sealed class LiquidWaveAndStatueDescent : IStateGraphNode
+internal sealed partial class LiquidWaveAndStatueDescent : IStateGraphNode
 {
     private readonly GameplayTimeFreeze _freeze;
     private readonly SharedGameState _system;

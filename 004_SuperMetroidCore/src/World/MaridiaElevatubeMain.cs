@@ -4,7 +4,7 @@ using SuperMetroid.Core.Samus;
 
 namespace SuperMetroid.Core.World;
 
-internal sealed class MaridiaElevatubeMain : IRoomMain, IStateGraphNode
+internal sealed partial class MaridiaElevatubeMain : IRoomMain, IStateGraphNode
 {
     internal readonly MaridiaElevatubeRoomMainState tube;
 

@@ -21,7 +21,7 @@ namespace SuperMetroid.Core.World;
 /// is resolved by <see cref="RoomObjectSystem"/>, whose answer is carried out
 /// as this frame's persistence.
 /// </summary>
-internal sealed class MessageBoxFlow : IStateGraphNode
+internal sealed partial class MessageBoxFlow : IStateGraphNode
 {
     private readonly GameplayTimeFreeze _freeze;
     private readonly HudState _hud;

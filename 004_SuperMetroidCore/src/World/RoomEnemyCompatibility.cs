@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.World;
 /// <summary>
 /// Records evaluated once while rebuilding one room's enemy behavior.
 /// </summary>
-internal sealed class RoomEnemyCompatibility : IStateGraphNode
+internal sealed partial class RoomEnemyCompatibility : IStateGraphNode
 {
     public required PowerBombRadiusAfterKill PowerBombRadius { get; init; }
 

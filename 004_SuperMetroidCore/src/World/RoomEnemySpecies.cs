@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.World;
 /// hooks used during loading, demos, object spawns and display.
 /// </summary>
 [SpeciesComposition]
-internal sealed class RoomEnemySpecies : IStateGraphNode
+internal sealed partial class RoomEnemySpecies : IStateGraphNode
 {
     /// <summary>
     /// Each object is built after the objects it takes, so moving a line above one of its inputs

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.World;
 /// <summary>
 /// Deliverables to live RoomSimulation world enemies (vanilla $A0000A handleEnemiesStandard).
 /// </summary>
-internal sealed record RoomEnemySpeciesDependencies : IStateGraphNode
+internal sealed partial record RoomEnemySpeciesDependencies : IStateGraphNode
 	{
 	/// <summary>
 	/// Every member is required, so an initializer that leaves any of them unset does not compile.

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.World;
 /// <summary>
 /// The typed capability graph handed to <see cref="RoomPlayEnemySystem"/>.
 /// </summary>
-internal sealed record RoomEnemySystemDependencies : IStateGraphNode
+internal sealed partial record RoomEnemySystemDependencies : IStateGraphNode
 {
     /// <summary>
     /// Every member is required, so an initializer that leaves out any of the twelve fails to

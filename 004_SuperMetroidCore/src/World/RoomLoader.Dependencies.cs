@@ -19,7 +19,7 @@ namespace SuperMetroid.Core.World;
 /// <summary>
 /// Construction data for one room load.
 /// </summary>
-internal sealed record RoomLoaderDependencies
+internal sealed partial record RoomLoaderDependencies
 {
     /// <summary>
     /// Every member is required, so an object initializer that leaves one out fails to compile, and

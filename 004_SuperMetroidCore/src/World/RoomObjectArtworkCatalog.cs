@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.World;
 
-[StateSerializable]
+[StateGraph]
 internal sealed partial record RoomObjectArtwork
 {
 	/// <summary>

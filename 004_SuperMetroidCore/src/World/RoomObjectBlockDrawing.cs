@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.World;
 /// <see cref="IRoomObjectDrawing"/> that delegates image-set selection to
 /// <see cref="RoomObjectVisuals"/>.
 /// </summary>
-internal sealed class RoomObjectBlockDrawing : IRoomObjectDrawing
+internal sealed partial class RoomObjectBlockDrawing : IRoomObjectDrawing
 {
     /// <summary>
     /// All image and setup-block requests go straight to these shared visuals; this class keeps no

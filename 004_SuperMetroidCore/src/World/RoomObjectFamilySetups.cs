@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.World;
 /// Runtime family setup surface exposed through
 /// <see cref="RoomObjectSetupContext.Family"/>.
 /// </summary>
-internal sealed class RoomObjectFamilySetups : IRoomObjectFamilySetups
+internal sealed partial class RoomObjectFamilySetups : IRoomObjectFamilySetups
 {
     /// <summary>
     /// Every verb reads Room, Place, Families and the other members from this context when it is

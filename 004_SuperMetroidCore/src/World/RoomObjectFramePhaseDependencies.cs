@@ -6,7 +6,7 @@ using SuperMetroid.Core.Samus;
 namespace SuperMetroid.Core.World;
 
 /// <summary>Supplies the current pause and Samus frame facts consumed before gameplay mutates them.</summary>
-internal sealed record RoomObjectFramePhaseDependencies : IStateGraphNode
+internal sealed partial record RoomObjectFramePhaseDependencies : IStateGraphNode
 {
     /// <summary>
     /// Every member is required, so no instance can be built with a pause, message-box or Samus

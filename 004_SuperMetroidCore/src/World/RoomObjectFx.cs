@@ -6,7 +6,7 @@ using SuperMetroid.Core.Samus;
 namespace SuperMetroid.Core.World;
 
 /// <summary>Adapts room-object liquid behavior onto the room's FX overlay state.</summary>
-internal sealed class RoomObjectFx(RoomFxOverlayState fx, Func<SamusState> samus)
+internal sealed partial class RoomObjectFx(RoomFxOverlayState fx, Func<SamusState> samus)
     : IRoomObjectFx, IRoomLiquid, IRoomWaterPhysics
 {
     /// <summary>Base liquid surface visible through the Fx overlay.</summary>

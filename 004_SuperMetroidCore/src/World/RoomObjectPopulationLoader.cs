@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.World;
 
 /// <summary>Loads a decoded room's typed object placements after door destinations are bound.</summary>
-internal sealed class RoomObjectPopulationLoader(
+internal sealed partial class RoomObjectPopulationLoader(
     RoomObjectPopulationLoaderDependencies dependencies,
     RoomObjectThrownProjectileSpawners thrown) : IStateGraphNode
 {

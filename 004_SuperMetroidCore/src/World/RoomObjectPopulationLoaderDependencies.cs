@@ -2,7 +2,6 @@ using SuperMetroid.Core.Bosses.Torizo;
 using SuperMetroid.Core.Rooms.Doors;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Bosses.MotherBrain;
-using SuperMetroid.Core.State;
 using SuperMetroid.Core.Bosses.Draygon;
 using SuperMetroid.Core.Rooms.Scrolling;
 
@@ -12,7 +11,7 @@ namespace SuperMetroid.Core.World;
 /// Groups the room-object collections the population loader works with. Every member is required,
 /// so an initializer that leaves any of the twelve unset does not compile.
 /// </summary>
-internal sealed record RoomObjectPopulationLoaderDependencies : IStateGraphNode
+internal sealed partial record RoomObjectPopulationLoaderDependencies : IStateGraphNode
 {
     public required BombTorizoHandObjects BombTorizoHand { get; init; }
     public required CollectibleObjects CollectibleObjects { get; init; }

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.State;
 using SuperMetroid.Core.Earthquakes;
 using SuperMetroid.Core.Rooms.Doors;
 using SuperMetroid.Core.Rooms.RoomObjects;
@@ -12,7 +11,7 @@ namespace SuperMetroid.Core.World;
 /// One adapter implements every room-object callback interface, so room objects reach the enemy
 /// system only through these forwarding members.
 /// </summary>
-internal sealed class RoomObjectRuntimeServices : IRoomEarthquakeWriter, 
+internal sealed partial class RoomObjectRuntimeServices : IRoomEarthquakeWriter, 
     IRoomObjectEnemyEffects, INoobTubeProjectileSpawner, IEyeDoorProjectileSpawner, 
     IOldTourianWallExplosion, IDraygonCannonControl, IMotherBrainGlassShardSpawner, 
     IBombTorizoStatueFragmentSpawner, IStateGraphNode

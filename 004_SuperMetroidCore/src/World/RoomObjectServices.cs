@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.World;
 /// Service bundle handed to room objects. As a record it has value equality: two bundles compare
 /// equal when all seven members are equal.
 /// </summary>
-public sealed record RoomObjectServices
+public sealed partial record RoomObjectServices
     : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_Core_World_RoomObjectServices_0 = new StateGraphField("SuperMetroid.Core.World.RoomObjectServices", "Samus");

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.World;
 /// Five-member context handed to room objects during setup. Unlike RoomObjectServices, every member
 /// is required.
 /// </summary>
-internal sealed record RoomObjectSetupContext
+internal sealed partial record RoomObjectSetupContext
     : IStateGraphNode
 {
     /// <summary>

@@ -24,7 +24,7 @@ namespace SuperMetroid.Core.World {
     /// Owns every object system of the current room. Room logic reaches it through IRoomObjects,
     /// and the player side through ISamusRoomObjects, which exposes a different subset.
     /// </summary>
-    public sealed class RoomObjectSystem : IRoomObjects, ISamusRoomObjects {
+    public sealed partial class RoomObjectSystem : IRoomObjects, ISamusRoomObjects {
         /// <summary>
         /// Builds a new wrapper on every read, so callers should not rely on getting the same
         /// instance back.

@@ -20,7 +20,7 @@ namespace SuperMetroid.Core.World;
 /// Loaded room, its artwork, and behaviour initialized for one room-load scene; Samus's state and the session
 /// are passed as parameters.
 /// </summary>
-internal sealed record RoomScope : IStateGraphNode
+internal sealed partial record RoomScope : IStateGraphNode
 {
     public required DoorDefinition Door { get; init; }
     public required SelectedRoom Room { get; init; }

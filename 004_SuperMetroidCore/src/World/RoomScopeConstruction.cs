@@ -24,16 +24,16 @@ namespace SuperMetroid.Core.World;
 // and the tourian statue room one step at a time; Complete hands the result to a new RoomScope.
 internal sealed partial class RoomScopeConstruction : IDoorEventLoad
 {
-    [StateData(StateAs.Constructor)]
+    [StateGraph(StateAs.Constructor)]
     private readonly RoomEntry entry;
 
     /// <summary>
     /// This is captured at construction and only passed on to the finished RoomScope.
     /// </summary>
-    [StateData(StateAs.Field)]
+    [StateGraph(StateAs.Field)]
     private readonly CeresElevatorArrivalState _ceresElevatorArrival;
 
-    [StateData(StateAs.Field)]
+    [StateGraph(StateAs.Field)]
     private readonly RoomMainHandOvers _handOvers;
 
     private bool _setupSpawnedSkyBands;

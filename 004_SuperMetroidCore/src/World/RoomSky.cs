@@ -8,4 +8,4 @@ namespace SuperMetroid.Core.World;
 /// the background artwork resolver ticked alongside it — Brinstar, Tourian Mother Brain, Ceres
 /// Landing, and Wrecked Ship share this <see cref="ScrollingSkyState"/>.
 /// </summary>
-internal sealed record RoomSky(ScrollingSkyState State, RoomBackgroundImageResolver Image);
+internal sealed partial record RoomSky(ScrollingSkyState State, RoomBackgroundImageResolver Image);

@@ -8,4 +8,4 @@ namespace SuperMetroid.Core.World;
 /// keep the player at the visual centre and horizontal ones (Tourian Homing Geemer→Zeb wing) keep
 /// her position along the wall she crossed. Built by <see cref="Scenario.CarryOverFrom"/>.
 /// </summary>
-internal sealed record RoomTransitionCarryOver(ScrollBoundaryCamera PreviousCamera);
+internal sealed partial record RoomTransitionCarryOver(ScrollBoundaryCamera PreviousCamera);

@@ -16,7 +16,7 @@ namespace SuperMetroid.Core.World;
 /// active room. Grapple, body, shown-frame and projectile-frame settings live inside SamusArtwork
 /// and are only forwarded from here.
 /// </summary>
-internal sealed class RuntimeArtwork : IStateGraphNode
+internal sealed partial class RuntimeArtwork : IStateGraphNode
 {
     private readonly BossArtworkBinding _bossArtwork;
     private readonly ActiveRoomState _room;

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.World;
 /// The installed assets and active runtime values that artwork drawing refers to. World owns these explicit dependencies so
 /// drawing does not need to read the engine or another drawing class.
 /// </summary>
-internal sealed record RuntimeArtworkDependencies
+internal sealed partial record RuntimeArtworkDependencies
 {
     /// <summary>
     /// Every member is required, so creating this record without supplying each dependency fails to

@@ -16,7 +16,7 @@ namespace SuperMetroid.Core.World;
 /// collisions, then input or the no-transition response. The first step that applies sets the flag
 /// that stops most later steps.
 /// </summary>
-internal sealed class SamusPoseTransitionPhase
+internal sealed partial class SamusPoseTransitionPhase
 {
     private readonly GameplayActionInput _playerActions;
     private readonly GameplayTimeFreeze _freeze;

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.World;
 /// <summary>
 /// Every member is required, so each dependency must be set when the record is created.
 /// </summary>
-internal sealed record SamusPoseTransitionPhaseDependencies
+internal sealed partial record SamusPoseTransitionPhaseDependencies
 {
     public required GameplayActionInput PlayerActions { get; init; }
 

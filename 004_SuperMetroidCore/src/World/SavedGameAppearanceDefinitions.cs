@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.World;
 /// <summary>
 /// These are compile-time constants, so callers must be rebuilt to see a changed value.
 /// </summary>
-internal static class SavedGameAppearanceDefinitions
+internal static partial class SavedGameAppearanceDefinitions
 {
     public const ColourEffectId PowerSuitGlow = ColourEffectId.SamusLoadingPowerSuit;
 

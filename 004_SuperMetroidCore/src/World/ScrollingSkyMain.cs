@@ -3,7 +3,7 @@ using SuperMetroid.Core.Escape;
 
 namespace SuperMetroid.Core.World;
 
-internal sealed class ScrollingSkyMain : IRoomMain
+internal sealed partial class ScrollingSkyMain : IRoomMain
 {
     private ScrollingSkyState sky;
 

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.World;
 
 // Per-statue-room state: the statue's fade-in animation, its 16:16 descent,
 // and the room's water surface line.
-public sealed class TourianStatueRoom : ITourianStatueRoom, ITourianStatueProgress
+public sealed partial class TourianStatueRoom : ITourianStatueRoom, ITourianStatueProgress
 {
     private readonly RoomLiquidSurfaceLine _water;
 

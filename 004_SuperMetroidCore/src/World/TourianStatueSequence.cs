@@ -13,7 +13,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.World;
 
-public sealed class TourianStatueSequence : IDisplayLatch
+public sealed partial class TourianStatueSequence : IDisplayLatch
 {
     private readonly RoomEarthquake _earthquake;
     private readonly ITourianStatueActors _statue;

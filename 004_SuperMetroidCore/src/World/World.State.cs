@@ -20,7 +20,7 @@ namespace SuperMetroid.Core.World
     /// Snapshot node for the state handed over at a frame boundary. The write, read and visit
     /// members must list the same twelve fields in the same order for a snapshot to restore.
     /// </summary>
-    internal sealed record AcceptedFrameBoundaryDependencies : IStateGraphNode
+    internal sealed partial record AcceptedFrameBoundaryDependencies : IStateGraphNode
     {
         /// <summary>
         /// Each field is identified by these plain strings, not by the property itself. Renaming a

@@ -15,7 +15,7 @@ namespace SuperMetroid.AssetExtraction.Areas.Ceres;
 /// <b>Zebes</b> beneath both.
 /// </summary>
 [StateGraph(Container = StateGraphContainer.Runtime)]
-internal static class CeresCinematicPictureSheetComposer
+internal static partial class CeresCinematicPictureSheetComposer
 {
     /// <summary>The Japanese caption's width, in tiles.</summary>
     internal const int JapaneseWidth = 8;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 namespace SuperMetroid.AssetExtraction.Areas.Ceres;
 
-[IStateGraph]
+[StateGraph]
 internal static partial class CeresEscapeOverlayPages
 {
     internal const string EmergencyText = "EMERGENCY";

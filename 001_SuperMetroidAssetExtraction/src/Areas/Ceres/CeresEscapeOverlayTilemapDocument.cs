@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 using System.Collections.Generic;
 namespace SuperMetroid.AssetExtraction.Areas.Ceres;
 
-[IStateGraph]
+[StateGraph]
 internal sealed partial record CeresEscapeOverlayTilemapDocument
 {
     /// <summary>

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Areas.Ceres;
 
 /// <summary>Extracted flight-map state retained for strict authored-palette regeneration.</summary>
-public sealed record CeresFlightMapDocument : IStateGraphNode
+public sealed partial record CeresFlightMapDocument : IStateGraphNode
 {
     /// <summary>Schema identifier written to the JSON document.</summary>
     public required int Version { get; init; }

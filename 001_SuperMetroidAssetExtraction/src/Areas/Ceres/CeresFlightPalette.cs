@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Areas.Ceres;
 /// <summary>
 /// Fully loaded Ceres flight-map palette: sector-owner tints and the extracted sprite colours.
 /// </summary>
-public sealed class CeresFlightPalette : IStateGraphNode
+public sealed partial class CeresFlightPalette : IStateGraphNode
 {
     internal const int ColourCount = 256;
     /// <summary>

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Areas.Ceres;
 
 /// <summary>State graph for bundled Ceres flight palettes.</summary>
-public sealed record CeresFlightPaletteDocument : IStateGraphNode
+public sealed partial record CeresFlightPaletteDocument : IStateGraphNode
 {
     /// <summary>Gets the schema document version.</summary>
     public required int Version { get; init; }

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.AssetExtraction.Areas.Ceres;
 
 /// <summary>Reads and writes bundled Ceres flight palettes.</summary>
-public static class CeresFlightPaletteFile
+public static partial class CeresFlightPaletteFile
 {
     /// <summary>Reads a bundled Ceres flight palette stream.</summary>
     public static CeresFlightPalette Read(Stream json)

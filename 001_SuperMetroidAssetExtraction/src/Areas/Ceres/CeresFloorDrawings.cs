@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rooms.Backgrounds;
 using SuperMetroid.AssetExtraction.Artwork;
 using System.IO;
 
-internal static class CeresFloorDrawings {
+internal static partial class CeresFloorDrawings {
 	/// <summary>
 	/// Order matters: Resting keeps the first matching frame per actor, and Pictures emits pictures
 	/// in this order.

@@ -7,4 +7,4 @@ using SuperMetroid.Core.Rooms.Backgrounds;
 /// <summary>
 /// Column and Row place the first tile; Tiles runs follow on consecutive cells.
 /// </summary>
-internal readonly record struct CeresFloorRunDefinition(int Column, int Row, IReadOnlyList<CeresFloorAtlasRun> Tiles);
+internal readonly partial record struct CeresFloorRunDefinition(int Column, int Row, IReadOnlyList<CeresFloorAtlasRun> Tiles);

@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Areas.Ceres;
 
-internal static class CeresFloorShotDefinitions {
+internal static partial class CeresFloorShotDefinitions {
 	internal const int BlankTile = 0x8C;
 	/// <summary>
 	/// The sections lie end to end: front 0–767, rear 768–1535, station 1536–3071 and blank

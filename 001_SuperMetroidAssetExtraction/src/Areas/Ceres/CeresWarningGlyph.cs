@@ -6,19 +6,19 @@ using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Assets;
 using SuperMetroid.Core.Spatial;
 
-internal static class CeresWarningGlyphDefinitions {
+internal static partial class CeresWarningGlyphDefinitions {
 	internal const int Version = 3;
 	internal const string FileName = "ceres-escape-overlay-tilemaps.json";
 	internal const int WarningFirstCharacter = 0x182;
 }
 
-internal static class CeresWarningTextPageDefinitions {
+internal static partial class CeresWarningTextPageDefinitions {
 	internal const int PageCount = 5;
 	internal const int PageCharacters = 16;
 	internal const int CharacterBytes = 32;
 }
 
-internal static class CeresWarningTextPages {
+internal static partial class CeresWarningTextPages {
 	/// <summary>
 	/// Each page is 512 bytes, so page 2 starts at byte 1024. The page number is not range checked.
 	/// </summary>
@@ -29,7 +29,7 @@ internal static class CeresWarningTextPages {
 	internal static int ByteCount(int page) => (page == 4 ? 8 : CeresWarningTextPageDefinitions.PageCharacters) * CeresWarningTextPageDefinitions.CharacterBytes;
 }
 
-internal static class SpaceColonyCaptionTileDefinitions {
+internal static partial class SpaceColonyCaptionTileDefinitions {
 	/// <summary>
 	/// Listed in display order; repeated entries reuse the same cell.
 	/// </summary>

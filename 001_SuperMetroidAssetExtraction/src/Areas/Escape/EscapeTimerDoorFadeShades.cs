@@ -10,7 +10,7 @@ using SuperMetroid.Core.World;
 namespace SuperMetroid.AssetExtraction.Areas.Escape;
 
 /// <summary>Builds door-fade shades for an escape-timer palette row, leaving out the colours that are kept.</summary>
-internal static class EscapeTimerDoorFadeShades {
+internal static partial class EscapeTimerDoorFadeShades {
     private const int RowColours = 16;
 
     /// <summary>

@@ -12,14 +12,14 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Areas.Escape;
 
 /// <summary>Versioned escape-timer HUD data shared by asset extraction and runtime gameplay.</summary>
-public sealed record EscapeTimerPresentationDocument {
+public sealed partial record EscapeTimerPresentationDocument {
     public required int Version { get; init; }
     public required int DigitSpacing { get; init; }
     public required Dictionary<string, Offset16<ScreenPixels>> Anchors { get; init; }
 }
 
 /// <summary>Emits project-owned escape-timer HUD data.</summary>
-public static class EscapeTimerPresentationExtractor {
+public static partial class EscapeTimerPresentationExtractor {
     public static byte[] Extract() {
         using MemoryStream json = new();
         // The loader looks up keys by exact name, so these keys must match AnchorName exactly.
@@ -45,7 +45,7 @@ public static class EscapeTimerPresentationExtractor {
 }
 
 /// <summary>Loads versioned escape-timer HUD data for runtime gameplay.</summary>
-public static class EscapeTimerPresentationFile {
+public static partial class EscapeTimerPresentationFile {
     public static EscapeTimerPresentation Load(Stream json) {
         EscapeTimerPresentationDocument document;
         // A JsonException is wrapped so that callers only need to handle InvalidDataException.

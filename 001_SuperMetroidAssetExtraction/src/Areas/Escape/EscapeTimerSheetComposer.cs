@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Areas.Escape;
 
 // Composes Escape timer characters as ordinary sprite frames, using the cartridge
 // spritemaps and the room-load sprite palette.
-internal static class EscapeTimerSheetComposer
+internal static partial class EscapeTimerSheetComposer
 {
     /// <summary>
     /// One palette row drives both the sheet's colours and the door-fade shades, so changing it

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Areas.Escape;
 
 // Decodes the timer's twenty-five 4bpp OBJ tiles from the cartridge into an
 // indexed PNG with a diagnostic palette.
-public static class EscapeTimerTileAtlasExtractor
+public static partial class EscapeTimerTileAtlasExtractor
 {
     public static byte[] Extract(ISnesAddressSpace bus)
     {

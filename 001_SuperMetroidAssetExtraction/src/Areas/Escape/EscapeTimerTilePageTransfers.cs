@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Areas.Escape;
 
 // Byte ranges of the timer atlas that each tile page transfers.
-public static class EscapeTimerTilePageTransfers
+public static partial class EscapeTimerTilePageTransfers
 {
     public static int FirstCharacterOf(EscapeTimerTilePage page) => page switch
     {

@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Artwork;
 namespace SuperMetroid.AssetExtraction.Areas.Escape;
 
 // Maps escape-timer tile pages to their installed artwork.
-public static class EscapeTimerTilePages
+public static partial class EscapeTimerTilePages
 {
     /// <summary>
     /// Built from AssetOf over every enum value. An unmapped page or two pages sharing one asset

@@ -2,7 +2,7 @@ using System.Collections.Frozen;
 
 namespace SuperMetroid.AssetExtraction.Areas.Escape;
 
-internal static class EscapeTypewriterControlWords
+internal static partial class EscapeTypewriterControlWords
 {
     internal const int Delay = 1;
     /// <summary>

@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Areas.Escape;
 
-public sealed record EscapeTypewriterDocument : IStateGraphNode
+public sealed partial record EscapeTypewriterDocument : IStateGraphNode
 {
     /// <summary>
     /// The message format version is stored alongside the messages.

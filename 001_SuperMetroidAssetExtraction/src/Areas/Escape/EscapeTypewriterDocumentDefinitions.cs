@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Areas.Escape;
 
-public static class EscapeTypewriterDocumentDefinitions
+public static partial class EscapeTypewriterDocumentDefinitions
 {
     public const int Version = 4;
     public const string FileName = "escape-typewriter.json";

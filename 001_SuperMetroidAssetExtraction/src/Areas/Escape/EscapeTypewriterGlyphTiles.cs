@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Areas.Escape;
 /// One tile base is stored per program rather than per glyph: each glyph is the base tile
 /// with its tile number moved on and its other bits left as they are.
 /// </summary>
-static class EscapeTypewriterGlyphTiles
+static partial class EscapeTypewriterGlyphTiles
 {
     /// <summary>The tile of 'A'; every other glyph lies its character's distance from it.</summary>
     internal static BackgroundTile TileBaseOf(EscapeTypewriterMessageId program) => program switch

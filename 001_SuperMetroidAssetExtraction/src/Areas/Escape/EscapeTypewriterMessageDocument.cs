@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Areas.Escape;
 /// <summary>
 /// One line of a message and where it starts.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public sealed partial record EscapeTypewriterLineDocument
 {
     /// <summary>
@@ -25,7 +25,7 @@ public sealed partial record EscapeTypewriterLineDocument
 /// <summary>
 /// The lines of one message, in order.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public sealed partial record EscapeTypewriterMessageDocument
 {
     [JsonInclude]

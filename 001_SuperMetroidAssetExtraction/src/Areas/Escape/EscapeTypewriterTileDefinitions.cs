@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Areas.Escape;
 /// Only the tile number changes from glyph to glyph; the palette and priority bits
 /// are those of the tile base.
 /// </summary>
-static class EscapeTypewriterTileDefinitions
+static partial class EscapeTypewriterTileDefinitions
 {
     /// <summary>
     /// Subtracted from a character so that 'A' sits at offset zero from the tile base.

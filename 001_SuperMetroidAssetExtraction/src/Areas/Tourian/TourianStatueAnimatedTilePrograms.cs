@@ -4,7 +4,7 @@ using SuperMetroid.Core.Fx;
 
 namespace SuperMetroid.AssetExtraction.Areas.Tourian;
 
-internal static class TourianStatueAnimatedTilePrograms
+internal static partial class TourianStatueAnimatedTilePrograms
 {
    /// <summary>
    /// Lazy: each definition is looked up only when enumeration reaches it, always in the order

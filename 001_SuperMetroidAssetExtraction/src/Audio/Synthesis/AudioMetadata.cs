@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using SuperMetroid.Core;
-using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
@@ -12,13 +11,13 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// <param name="StreamPointer">The sequence-byte pointer of its entry.</param>
 /// <param name="Policy">The policy naming its eligible voice set.</param>
 /// <param name="ChannelPrograms">The programs it plays, one per channel, by identity.</param>
-[StateGraphValue]
+[StateGraph]
 public sealed partial record AudioSoundEffectMetadata(
-    [property: Order(0)] int Command,
-    [property: Order(1)] string Id,
-    [property: Order(2)] int StreamPointer,
-    [property: Order(3)] string Policy,
-    [property: Child, Order(4)] IReadOnlyList<string> ChannelPrograms)
+    [property: StateGraph(0)] int Command,
+    [property: StateGraph(1)] string Id,
+    [property: StateGraph(2)] int StreamPointer,
+    [property: StateGraph(3)] string Policy,
+    [property: StateGraph, StateGraph(4)] IReadOnlyList<string> ChannelPrograms)
 {
     /// <summary>
     /// Redeclaring the positional property lets its initializer check the constructor argument, so
@@ -43,12 +42,12 @@ public sealed partial record AudioSoundEffectMetadata(
 /// <param name="StartAddress">The chip address the block starts at.</param>
 /// <param name="LoopAddress">The chip address the loop re-reads from.</param>
 /// <param name="SampleId">Its stable id.</param>
-[StateGraphValue]
+[StateGraph]
 public sealed partial record AudioSampleMetadata(
-    [property: Order(0)] int Source,
-    [property: Order(1)] int StartAddress,
-    [property: Order(2)] int LoopAddress,
-    [property: Order(3)] string SampleId)
+    [property: StateGraph(0)] int Source,
+    [property: StateGraph(1)] int StartAddress,
+    [property: StateGraph(2)] int LoopAddress,
+    [property: StateGraph(3)] string SampleId)
 {
     /// <summary>
     /// The source entry must fit one byte, 0 to 255.

@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
-internal static class AudioMusicInstructionKindKeys
+internal static partial class AudioMusicInstructionKindKeys
 {
     /// <summary>
     /// Each instruction kind gets one lowercase text key; a new kind has no key here until it is

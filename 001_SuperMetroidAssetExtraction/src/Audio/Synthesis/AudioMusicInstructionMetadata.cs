@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
-public sealed record AudioMusicInstructionMetadata(
+public sealed partial record AudioMusicInstructionMetadata(
     AudioMusicInstructionKind Kind,
     int Opcode,
     IReadOnlyList<byte> Timing,

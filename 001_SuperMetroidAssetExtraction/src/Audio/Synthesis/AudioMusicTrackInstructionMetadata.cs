@@ -14,4 +14,4 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
      JsonDerivedType(typeof(AudioMusicTrackEnd), "end"),
      JsonPolymorphic(TypeDiscriminatorPropertyName = "operation")
 ]
-public abstract record AudioMusicTrackInstructionMetadata;
+public abstract partial record AudioMusicTrackInstructionMetadata;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Audio;
 
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
-public sealed record AudioMusicTrackMetadata(MusicTrack Song,
+public sealed partial record AudioMusicTrackMetadata(MusicTrack Song,
                                              int Address,
                                              int ByteCapacity,
                                              IReadOnlyList<AudioMusicTrackInstructionMetadata> Instructions)

@@ -7,5 +7,5 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis
     /// <summary>
     /// One synthesis step: the operation and its byte arguments, in the given order.
     /// </summary>
-    public sealed record AudioSoundInstructionMetadata(AudioSoundOperation Operation, IReadOnlyList<byte> Arguments);
+    public sealed partial record AudioSoundInstructionMetadata(AudioSoundOperation Operation, IReadOnlyList<byte> Arguments);
 }

@@ -7,5 +7,5 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis
     /// <summary>
     /// All effects of one library; Library holds that library's number.
     /// </summary>
-    public sealed record AudioSoundLibraryMetadata(int Library, IReadOnlyList<AudioSoundEffectMetadata> Effects);
+    public sealed partial record AudioSoundLibraryMetadata(int Library, IReadOnlyList<AudioSoundEffectMetadata> Effects);
 }

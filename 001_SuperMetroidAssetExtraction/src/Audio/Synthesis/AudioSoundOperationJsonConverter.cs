@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis
     /// <summary>
     /// Takes its names from AudioSoundOperationKeys.Installed, so JSON names change there.
     /// </summary>
-    internal sealed class AudioSoundOperationJsonConverter : InstalledKeyJsonConverter<AudioSoundOperation>
+    internal sealed partial class AudioSoundOperationJsonConverter : InstalledKeyJsonConverter<AudioSoundOperation>
     {
         public AudioSoundOperationJsonConverter() : base(AudioSoundOperationKeys.Installed)
         {

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis
 {
-    internal static class AudioSoundOperationKeys
+    internal static partial class AudioSoundOperationKeys
     {
         /// <summary>
         /// Fixed JSON name per operation; renaming one changes what is written and read. A repeated

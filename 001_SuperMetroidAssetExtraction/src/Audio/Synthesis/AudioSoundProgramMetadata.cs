@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SuperMetroid.Core;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
@@ -11,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// <param name="Address">SPC700 bank-local source address, or zero when unknown.</param>
 /// <param name="ByteCapacity">Source-eligible byte capacity.</param>
 /// <param name="Instructions">Structured Effect-of-Sound driver instructions.</param>
-public sealed record AudioSoundProgramMetadata(
+public sealed partial record AudioSoundProgramMetadata(
     [property: StateGraph(RestorationOrder = 0)] string Id,
     int Address,
     [property: StateGraph(RestorationOrder = 2)] int ByteCapacity,

@@ -1,5 +1,4 @@
 using SuperMetroid.Core;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
@@ -8,6 +7,6 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// </summary>
 /// <param name="SnesAddress">SNES address in the target bank.</param>
 /// <param name="StreamFile">Relative stream/object/source file.</param>
-public sealed record AudioUploadManifestEntry(
+public sealed partial record AudioUploadManifestEntry(
     [property: StateGraph(RestorationOrder = 0)] int SnesAddress,
     [property: StateGraph(RestorationOrder = 1)] string StreamFile) : IStateGraphNode;

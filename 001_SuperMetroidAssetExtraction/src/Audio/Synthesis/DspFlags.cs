@@ -1,5 +1,4 @@
 using SuperMetroid.Core;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
@@ -7,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// Runtime instrument DSP control byte: noise frequency, echo, pitch modulation, and noise output.
 /// </summary>
 /// <param name="Value">Raw DSP FLG value.</param>
-internal readonly record struct DspFlags(int Value) : IStateGraphNode
+internal readonly partial record struct DspFlags(int Value) : IStateGraphNode
 {
     /// <summary>
     /// Raw DSP FLG value.

@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 /// Bit n selects DSP voice n.
 /// </summary>
 /// <param name="Bits">DSP voice selection bits, validated as an eight-bit voice field.</param>
-internal readonly record struct DspVoiceMask(int Bits)
+internal readonly partial record struct DspVoiceMask(int Bits)
 {
     /// <summary>
     /// Constructor value must lie in 0 through 0xFF, one bit per voice; for example, 0x05 selects

@@ -11,78 +11,78 @@ internal sealed partial class ManagedSpcMusicChannel : IStateGraphNode
     /// Any value of 255 or less makes IsPlaying report the channel as stopped. It is the first word
     /// of the snapshot's 16-bit block.
     /// </summary>
-    [StateGraphMember]
+    [StateGraph]
     internal int PatternOrderPointer;
     /// <summary>
     /// Declaration order does not set the snapshot layout. Only the two lists in WriteState do, so
     /// reordering those lists changes the byte stream.
     /// </summary>
-    [StateGraphMember] internal int Index;
-    [StateGraphMember] internal int NoteTicksLeft;
-    [StateGraphMember] internal int NoteKeyOffTicksLeft;
-    [StateGraphMember] internal int SubroutineLoops;
-    [StateGraphMember] internal int VolumeFadeTicks;
-    [StateGraphMember] internal int PanTicks;
-    [StateGraphMember] internal int PitchSlideLength;
-    [StateGraphMember] internal int PitchSlideDelayLeft;
-    [StateGraphMember] internal int VibratoHoldCount;
-    [StateGraphMember] internal int VibratoDepth;
-    [StateGraphMember] internal int TremoloHoldCount;
-    [StateGraphMember] internal int TremoloDepth;
-    [StateGraphMember] internal int VibratoChangeCount;
-    [StateGraphMember] internal int NoteLength;
-    [StateGraphMember] internal int NoteGateOffFixedPoint;
-    [StateGraphMember] internal int ChannelVolumeMaster;
-    [StateGraphMember] internal int InstrumentId;
+    [StateGraph] internal int Index;
+    [StateGraph] internal int NoteTicksLeft;
+    [StateGraph] internal int NoteKeyOffTicksLeft;
+    [StateGraph] internal int SubroutineLoops;
+    [StateGraph] internal int VolumeFadeTicks;
+    [StateGraph] internal int PanTicks;
+    [StateGraph] internal int PitchSlideLength;
+    [StateGraph] internal int PitchSlideDelayLeft;
+    [StateGraph] internal int VibratoHoldCount;
+    [StateGraph] internal int VibratoDepth;
+    [StateGraph] internal int TremoloHoldCount;
+    [StateGraph] internal int TremoloDepth;
+    [StateGraph] internal int VibratoChangeCount;
+    [StateGraph] internal int NoteLength;
+    [StateGraph] internal int NoteGateOffFixedPoint;
+    [StateGraph] internal int ChannelVolumeMaster;
+    [StateGraph] internal int InstrumentId;
     /// <summary>
     /// This is written to the 16-bit word block, unlike the 8-bit fields around it.
     /// </summary>
-    [StateGraphMember] internal int InstrumentPitchBase;
-    [StateGraphMember] internal int SavedPatternPointer;
-    [StateGraphMember] internal int PatternStartPointer;
-    [StateGraphMember] internal int PitchEnvelopeTicks;
-    [StateGraphMember] internal int PitchEnvelopeDelay;
+    [StateGraph] internal int InstrumentPitchBase;
+    [StateGraph] internal int SavedPatternPointer;
+    [StateGraph] internal int PatternStartPointer;
+    [StateGraph] internal int PitchEnvelopeTicks;
+    [StateGraph] internal int PitchEnvelopeDelay;
     /// <summary>
     /// This enum reaches the 8-bit block through SpcDriverSnapshot.Byte, not as an int.
     /// </summary>
-    [StateGraphMember] internal PitchEnvelopeDirection PitchEnvelopeDirection;
-    [StateGraphMember] internal int PitchEnvelopeSlide;
-    [StateGraphMember] internal int VibratoCount;
-    [StateGraphMember] internal int VibratoRate;
-    [StateGraphMember] internal int VibratoDelayTicks;
-    [StateGraphMember] internal int VibratoFadeTicks;
-    [StateGraphMember] internal int VibratoFadeAddPerTick;
-    [StateGraphMember] internal int VibratoDepthTarget;
-    [StateGraphMember] internal int TremoloCount;
-    [StateGraphMember] internal int TremoloRate;
-    [StateGraphMember] internal int TremoloDelayTicks;
-    [StateGraphMember] internal int ChannelTransposition;
+    [StateGraph] internal PitchEnvelopeDirection PitchEnvelopeDirection;
+    [StateGraph] internal int PitchEnvelopeSlide;
+    [StateGraph] internal int VibratoCount;
+    [StateGraph] internal int VibratoRate;
+    [StateGraph] internal int VibratoDelayTicks;
+    [StateGraph] internal int VibratoFadeTicks;
+    [StateGraph] internal int VibratoFadeAddPerTick;
+    [StateGraph] internal int VibratoDepthTarget;
+    [StateGraph] internal int TremoloCount;
+    [StateGraph] internal int TremoloRate;
+    [StateGraph] internal int TremoloDelayTicks;
+    [StateGraph] internal int ChannelTransposition;
     /// <summary>
     /// ChannelVolume and VolumeFadeAddPerTick are written as words, while VolumeFadeTarget is
     /// written as a byte.
     /// </summary>
-    [StateGraphMember] internal int ChannelVolume;
-    [StateGraphMember] internal int VolumeFadeAddPerTick;
-    [StateGraphMember] internal int VolumeFadeTarget;
-    [StateGraphMember] internal int FinalVolume;
+    [StateGraph] internal int ChannelVolume;
+    [StateGraph] internal int VolumeFadeAddPerTick;
+    [StateGraph] internal int VolumeFadeTarget;
+    [StateGraph] internal int FinalVolume;
     /// <summary>
     /// PanValue and PanAddPerTick are written as words, while PanTarget is written as a byte.
     /// </summary>
-    [StateGraphMember] internal int PanValue;
-    [StateGraphMember] internal int PanAddPerTick;
-    [StateGraphMember] internal int PanTarget;
-    [StateGraphMember] internal int PanFlags;
+    [StateGraph] internal int PanValue;
+    [StateGraph] internal int PanAddPerTick;
+    [StateGraph] internal int PanTarget;
+    [StateGraph] internal int PanFlags;
     /// <summary>
     /// Pitch and PitchAddPerTick are written as words, while PitchTarget is written as a byte.
     /// </summary>
-    [StateGraphMember] internal int Pitch;
-    [StateGraphMember] internal int PitchAddPerTick;
-    [StateGraphMember] internal int PitchTarget;
-    [StateGraphMember] internal int FineTune;
+    [StateGraph] internal int Pitch;
+    [StateGraph] internal int PitchAddPerTick;
+    [StateGraph] internal int PitchTarget;
+    [StateGraph] internal int FineTune;
     /// <summary>
     /// Only CutKey.DriverByte is stored, as the last entry of the 8-bit block.
     /// </summary>
-    [StateGraphMember] internal SpcMusicCutKey CutKey;
+    [StateGraph] internal SpcMusicCutKey CutKey;
 
     /// <summary>
     /// Every field starts at zero, so a new channel reports IsPlaying as false until

@@ -4,49 +4,49 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
 internal sealed partial class ManagedSpcSoundChannel
 {
-    [StateField]
+    [StateGraph]
     internal int VoiceBitset;
-    [StateField]
+    [StateGraph]
     internal int FrameHold;
-    [StateField]
+    [StateGraph]
     internal int Subnote;
-    [StateField]
+    [StateGraph]
     internal int RepeatPoint;
-    [StateField]
+    [StateGraph]
     internal int Note;
-    [StateField]
+    [StateGraph]
     internal int PointerIndex;
-    [StateField]
+    [StateGraph]
     internal int VoiceIndex;
-    [StateField]
+    [StateGraph]
     internal int VoiceIndexTimesEight;
-    [StateField]
+    [StateGraph]
     internal int ReleaseTimer;
-    [StateField]
+    [StateGraph]
     internal int Volume;
-    [StateField]
+    [StateGraph]
     internal int TargetNote;
-    [StateField]
+    [StateGraph]
     internal int PhaseInvert;
-    [StateField]
+    [StateGraph]
     internal int Pointer;
-    [StateField]
+    [StateGraph]
     internal int RepeatCounter;
-    [StateField]
+    [StateGraph]
     internal SoundEffectSlide Slide;
-    [StateField]
+    [StateGraph]
     internal bool Releasing;
-    [StateField]
+    [StateGraph]
     internal SoundEffectSlideForm SlideForm;
-    [StateField]
+    [StateGraph]
     internal int AdsrSettings;
-    [StateField]
+    [StateGraph]
     internal int ChannelMask;
-    [StateField]
+    [StateGraph]
     internal bool Disabled;
-    [StateField]
+    [StateGraph]
     internal int SubnoteDelta;
-    [StateField]
+    [StateGraph]
     internal bool UpdateAdsr;
 
     internal void WriteState(List<byte> state)

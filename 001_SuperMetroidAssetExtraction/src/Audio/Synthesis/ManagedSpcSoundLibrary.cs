@@ -6,7 +6,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
-internal sealed class ManagedSpcSoundLibrary : IStateGraphNode
+internal sealed partial class ManagedSpcSoundLibrary : IStateGraphNode
 {
     internal ManagedSpcSoundChannel[] Channels { get; init; } = [];
 

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
-internal static class MusicPortCommands
+internal static partial class MusicPortCommands
 {
     private static readonly Dictionary<int, MusicPortCommand> commands = new()
     {

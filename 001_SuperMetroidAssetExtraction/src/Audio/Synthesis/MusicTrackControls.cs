@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
-internal static class MusicTrackControls
+internal static partial class MusicTrackControls
 {
     private static readonly Dictionary<int, MusicTrackControl> controls = new()
     {

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// Preserves the immutable enum-value-to-register bit layout of the S-DSP. Voice registers
 /// occupy offsets 0x0 through 0x9 of each voice block; global registers sit at their fixed addresses.
 /// </summary>
-internal static class SnesDspRegisterLayout
+internal static partial class SnesDspRegisterLayout
 {
     public const int RegisterFileSize = 128;
     /// <summary>

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// <summary>
 /// Immutable S-DSP counter periods and Gaussian interpolation weights.
 /// </summary>
-internal static class SnesDspTables
+internal static partial class SnesDspTables
 {
     private static readonly GaussianTaps[] GaussianTapsByPhase = BuildGaussianTaps();
 
@@ -62,7 +62,7 @@ internal static class SnesDspTables
 /// <summary>
 /// Typed helpers for the original bit-packed S-DSP voice and ADSR registers.
 /// </summary>
-internal readonly struct SnesDspVoiceControls
+internal readonly partial struct SnesDspVoiceControls
 {
     private readonly ManagedSnesDsp dsp;
     private readonly int block;

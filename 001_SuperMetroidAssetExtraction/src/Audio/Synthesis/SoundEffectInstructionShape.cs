@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// the instruction, and Terminal marks a shape that ends a sequence. Being abstract, it is only
 /// named in the registry and never given a node factory.
 /// </summary>
-internal abstract record SoundEffectInstructionShape(int ArgumentCount, bool Terminal) : IStateGraphNode {
+internal abstract partial record SoundEffectInstructionShape(int ArgumentCount, bool Terminal) : IStateGraphNode {
 	private static readonly StateGraphField __StateField_SuperMetroid_AssetExtraction_Audio_Synthesis_SoundEffectInstructionShape_0 =
 		new StateGraphField("SuperMetroid.AssetExtraction.Audio.Synthesis.SoundEffectInstructionShape", "ArgumentCount");
 	private static readonly StateGraphField __StateField_SuperMetroid_AssetExtraction_Audio_Synthesis_SoundEffectInstructionShape_1 =

@@ -3,4 +3,4 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// <summary>
 /// Immutable value pair; equality compares both Voices and Priority.
 /// </summary>
-readonly record struct SoundLibrarySetup(int Voices, int Priority);
+readonly partial record struct SoundLibrarySetup(int Voices, int Priority);

@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// Applies AssetExtraction's already-decoded definitions after the driver's
 /// own startup uploads.
 /// </summary>
-internal sealed class SpcDefinitionUploads
+internal sealed partial class SpcDefinitionUploads
 {
     private readonly SpcRam ram;
     private readonly SpcMusicSequencer _music;

@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
 /// <summary>Validated driver-protocol predicates and fields.</summary>
-internal static class SpcDriverBytes
+internal static partial class SpcDriverBytes
 {
     /// <summary>
     /// Drops bit 7; for example, $A4 gives $24.

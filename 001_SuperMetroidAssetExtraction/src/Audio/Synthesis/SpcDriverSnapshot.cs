@@ -7,7 +7,7 @@ using SuperMetroid.AssetExtraction.Cartridge;
 namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 
 /// <summary>Byte packers for the bidirectional state schema.</summary>
-internal static class SpcDriverSnapshot
+internal static partial class SpcDriverSnapshot
 {
     /// <summary>
     /// Each value must fit 0..255. A failing value throws after the earlier ones have already been

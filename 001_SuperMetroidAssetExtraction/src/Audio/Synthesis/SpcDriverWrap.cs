@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// C#'s native 8-bit and 16-bit unsigned wrappers for the SPC700
 /// mod-256 and mod-65536 arithmetic being calibrated.
 /// </summary>
-internal static class SpcDriverWrap
+internal static partial class SpcDriverWrap
 {
     private const int ByteRange = 0x100;
     private const int WordRange = 0x10000;

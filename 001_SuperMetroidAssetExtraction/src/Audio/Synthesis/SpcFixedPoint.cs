@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// 1/256 units. These named helpers move across that boundary without
 /// changing either round-tripped byte.
 /// </summary>
-internal static class SpcFixedPoint
+internal static partial class SpcFixedPoint
 {
     private const int FractionBits = 8;
     private const int One = 1 << FractionBits;

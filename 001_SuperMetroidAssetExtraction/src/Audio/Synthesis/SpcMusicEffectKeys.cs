@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// Installed mapping between <see cref="SpcMusicEffect"/>
 /// members and their canonical manifest symbols.
 /// </summary>
-internal static class SpcMusicEffectKeys
+internal static partial class SpcMusicEffectKeys
 {
     /// <summary>
     /// Built once, when the class is first used. Each entry is written with the indexer, so a

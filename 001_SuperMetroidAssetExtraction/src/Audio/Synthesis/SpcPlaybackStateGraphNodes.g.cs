@@ -132,7 +132,7 @@ internal readonly partial struct SpcInstrumentRecord : global::SuperMetroid.Core
 	}
 }
 
-internal readonly struct SpcMusicCutKey : global::SuperMetroid.Core.IStateGraphNode, global::System.IEquatable<SpcMusicCutKey>
+internal readonly partial struct SpcMusicCutKey : global::SuperMetroid.Core.IStateGraphNode, global::System.IEquatable<SpcMusicCutKey>
 {
 	private readonly global::System.Int32 _driverByte;
 	private SpcMusicCutKey(global::System.Int32 stored)

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// so a row cannot be put into another library's table without a compile error. All four fields are
 /// filled during type initialization, and nothing in this class changes them afterwards.
 /// </summary>
-internal static class SpcSoundEffectDefinitions
+internal static partial class SpcSoundEffectDefinitions
 {
     /// <summary>
     /// Library1 rows, in effect order. A row carries no number of its own, so its position in the

@@ -48,8 +48,8 @@ internal sealed partial class SpcSoundEffectImage
     internal IReadOnlyList<SpcSoundEffectImage.EncodedProgram> Programs { get; }
     internal IReadOnlyList<SpcSoundEffectImage.Route> Routes { get; }
 
-    [StateGraphSurface]
+    [StateGraph]
     internal sealed partial record EncodedProgram(AudioSoundProgramMetadata Program, ReadOnlyMemory<byte> Bytes);
-    [StateGraphSurface]
+    [StateGraph]
     internal sealed partial record Route(AudioSoundEffectMetadata Effect, int Channel, AudioSoundProgramMetadata Program);
 }

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// Typed join of each reconstructed library command to its sound-metadata entry, SPC stream, typed
 /// policy, typed policy codec key, and playback voice footprint.
 /// </summary>
-internal static class SpcSoundEffectTables
+internal static partial class SpcSoundEffectTables
 {
 	/// <summary>Returns the number of commands in a reconstructed library.</summary>
 	internal static int CommandCount(SoundEffectLibrary library) =>

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// Runs the sound-effect libraries: it admits requests, borrows music voices for them, and steps
 /// each channel's byte program once per call.
 /// </summary>
-internal sealed class SpcSoundLibraries
+internal sealed partial class SpcSoundLibraries
 {
    private readonly SpcRam ram;
    private readonly ManagedSpcMusicChannel[] channels;

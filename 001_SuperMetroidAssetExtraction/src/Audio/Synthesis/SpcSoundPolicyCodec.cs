@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// Maps the voice and priority rules of the three sound libraries to their names, one table per
 /// library, and turns a name back into a rule.
 /// </summary>
-internal static class SpcSoundPolicyCodec
+internal static partial class SpcSoundPolicyCodec
 {
     /// <summary>
     /// Each entry pairs a value with its own identifier through nameof, so renaming an enum member

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Audio.Synthesis;
 /// strictly in sound order, so no two sounds share a start. The three ranges never overlap:
 /// Library1 spans 11121–12607, Library2 15025–18062 and Library3 20205–21259.
 /// </summary>
-internal static class SpcSoundStreamDefinitions
+internal static partial class SpcSoundStreamDefinitions
 {
     /// <summary>
     /// The two-digit suffix of each name is the sound's number in hexadecimal, running from 01 with

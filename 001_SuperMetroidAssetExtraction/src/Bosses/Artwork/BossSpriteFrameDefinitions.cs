@@ -5,7 +5,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 namespace SuperMetroid.AssetExtraction.Bosses.Artwork;
 
 /////<summary>The exact whole-character frame sets of Ridley's gallery, Draygon's two animations, and Spore Spawn's reveal.</summary>
-internal static class BossSpriteFrameDefinitions
+internal static partial class BossSpriteFrameDefinitions
 {
 	/// <summary>
 	/// Ridley and Spore Spawn each have eleven frames; Draygon's forty-eight cover two animations.

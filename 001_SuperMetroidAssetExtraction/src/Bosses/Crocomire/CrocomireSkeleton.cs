@@ -1,9 +1,11 @@
 using SuperMetroid.AssetExtraction.Rooms.Artwork;
 
+using SuperMetroid.Core;
+
 namespace SuperMetroid.AssetExtraction.Bosses.Crocomire;
 
 /////<summary>Crocomire's Initial skeleton, a fixed three-kilobyte source behind a six-chunk VRAM upload.</summary>
-[StateGraphType]
+[StateGraph]
 public sealed partial class CrocomireSkeletonArtwork
 {
 	private readonly RoomCharacterAtlas atlas;
@@ -41,7 +43,7 @@ public sealed partial class CrocomireSkeletonArtwork
 }
 
 ///<summary>The six chunks Crocomire's Initial skeleton tiles hold, and their image's file name.</summary>
-internal static class CrocomireSkeletonCharacterDefinitions
+internal static partial class CrocomireSkeletonCharacterDefinitions
 {
 	internal const int ChunkCount = 6;
 	internal const int ChunkByteCount = 512;

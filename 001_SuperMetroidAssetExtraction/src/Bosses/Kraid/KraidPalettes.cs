@@ -9,12 +9,12 @@ namespace SuperMetroid.AssetExtraction.Bosses.Kraid;
 /// <summary>
 /// ColourGroup picks a 16-colour block of the Health palette; group 3 starts at colour 48.
 /// </summary>
-public sealed record KraidHealthSequenceBand(PictureShade Shade, int ColourGroup)
+public sealed partial record KraidHealthSequenceBand(PictureShade Shade, int ColourGroup)
 {
     public int FirstColour => ColourGroup * 16;
 }
 
-public static class KraidPalettes
+public static partial class KraidPalettes
 {
     public const int HealthBandCount = 9;
     public const int BandColors = 16;

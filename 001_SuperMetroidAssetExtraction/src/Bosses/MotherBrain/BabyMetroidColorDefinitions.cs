@@ -9,7 +9,7 @@ using SuperMetroid.AssetExtraction.Output;
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
 /// <summary>Baby Metroid colour rules observed in the ROM.</summary>
-public static class BabyMetroidColorDefinitions
+public static partial class BabyMetroidColorDefinitions
 {
     /// <summary>
     /// Eight frames of four colours each give 32 normal colours in all.

@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
 /// <summary>Archives displayed Baby restoration and fade frames.</summary>
-public static class BabyMetroidCutsceneColorFile
+public static partial class BabyMetroidCutsceneColorFile
 {
 	/// <summary>Compiles the supported color file.</summary>
 	/// <param name="json">Archived color bytes.</param>

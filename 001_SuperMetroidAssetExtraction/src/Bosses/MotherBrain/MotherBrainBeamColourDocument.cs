@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
 /// <summary>Serialized form of the Mother Brain beam colour file.</summary>
-public sealed record MotherBrainBeamColourDocument
+public sealed partial record MotherBrainBeamColourDocument
 {
 	/// <summary>File format version.</summary>
 	public required int Version { get; init; }

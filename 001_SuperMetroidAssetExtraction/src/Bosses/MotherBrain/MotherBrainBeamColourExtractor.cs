@@ -8,7 +8,7 @@ using System.IO;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
-internal static class MotherBrainBeamColourExtractor
+internal static partial class MotherBrainBeamColourExtractor
 {
 	/// <summary>Archives the native Mother Brain beam cycle.</summary>
 	public static byte[] Extract(ISnesAddressSpace bus)

@@ -9,7 +9,7 @@ using System.Text.Json;
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
 /// <summary>Archives finite installed Mother Brain beam colors.</summary>
-public static class MotherBrainBeamColourFile
+public static partial class MotherBrainBeamColourFile
 {
 	/// <summary>The bosses archive writes beam colours under this name.</summary>
 	public const string FileName = "mother-brain-beam-colours.json";

@@ -6,7 +6,7 @@ using System.IO;
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
 /// <summary>Compiled Mother Brain body BG2 production writes.</summary>
-public sealed class MotherBrainBodyBg2FrameCatalog
+public sealed partial class MotherBrainBodyBg2FrameCatalog
 {
 	internal EnemyBg2FrameCatalog Writes { get; }
 

@@ -4,7 +4,7 @@ using System.Collections.Immutable;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
-internal static class MotherBrainBodyBg2FrameDefinitions
+internal static partial class MotherBrainBodyBg2FrameDefinitions
 {
 	/// <summary>
 	/// A frame may hold at most 8 + 2 = 10 components.

@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Enemies;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
-internal static class MotherBrainBodyBg2FrameFiles
+internal static partial class MotherBrainBodyBg2FrameFiles
 {
     /// <summary>
     /// Hands this boss's frame table and fixed settings to the shared enemy BG2 extractor.

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
-[StateGraphNode(
+[StateGraph(
     "SuperMetroid.AssetExtraction.Bosses.MotherBrain.MotherBrainDeathColorDocument")]
 public sealed partial record MotherBrainDeathColorDocument
 {
@@ -15,7 +15,7 @@ public sealed partial record MotherBrainDeathColorDocument
     public required PaletteRgb5[][] CorpseFade { get; init; }
 }
 
-[StateGraphNode(
+[StateGraph(
     "SuperMetroid.AssetExtraction.Bosses.MotherBrain.MotherBrainBodyColoursDocument")]
 public sealed partial record MotherBrainBodyColoursDocument
 {

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
-public static class MotherBrainDeathColorFile
+public static partial class MotherBrainDeathColorFile
 {
     public const int BodyFadeFrameCount = 16;
     public const int CorpseFadeFrameCount = 8;

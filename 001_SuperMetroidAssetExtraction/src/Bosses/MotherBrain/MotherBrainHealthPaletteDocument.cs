@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 /// <see cref="Core.Bosses.MotherBrain.MotherBrainHealthBand"/> keyed by
 /// <c>Key</c>, each holding 15-colour body and rear-leg sets.
 /// </summary>
-public sealed record MotherBrainHealthPaletteDocument
+public sealed partial record MotherBrainHealthPaletteDocument
 {
     /// <summary>
     /// Read rejects any value other than MotherBrainHealthPaletteFile.Version.

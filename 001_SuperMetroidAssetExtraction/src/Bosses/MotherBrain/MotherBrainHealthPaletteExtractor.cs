@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 /// into the committed <see cref="MotherBrainHealthPaletteDocument"/> form.
 /// Each part has a 15-colour set per state, reached through a pointer table.
 /// </summary>
-internal static class MotherBrainHealthPaletteExtractor
+internal static partial class MotherBrainHealthPaletteExtractor
 {
     public static byte[] Extract(ISnesAddressSpace bus)
     {

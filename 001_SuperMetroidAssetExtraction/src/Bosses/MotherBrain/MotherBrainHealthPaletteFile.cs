@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 /// record keyed by <c>MotherBrainHealthBand.Key</c>, each holding 15-colour
 /// body and rear-leg sets.
 /// </summary>
-public static class MotherBrainHealthPaletteFile
+public static partial class MotherBrainHealthPaletteFile
 {
     public const int Version = 2;
     public const string FileName = "mother-brain-health-palette.json";

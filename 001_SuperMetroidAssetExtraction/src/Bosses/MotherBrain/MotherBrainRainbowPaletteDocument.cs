@@ -6,7 +6,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
-public sealed record MotherBrainRainbowPaletteDocument : IStateGraphNode
+public sealed partial record MotherBrainRainbowPaletteDocument : IStateGraphNode
 {
     /// <summary>
     /// Every field key and the node name are built from this string, so changing it changes how

@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Bosses.Ridley;
 
 /// <summary>Bit conversions for Ceres Ridley artwork.</summary>
-public static class CeresBabyCartridgeShades
+public static partial class CeresBabyCartridgeShades
 {
     /// <summary>Number of Baby shells on the power cartridge.</summary>
     public const int BabyShadeCount = 4;

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Bosses.Ridley;
 /// <summary>
 /// Indexed colors for every Ceres Baby shade.
 /// </summary>
-public sealed record CeresBabyShadeColorsDocument : IStateGraphNode
+public sealed partial record CeresBabyShadeColorsDocument : IStateGraphNode
 {
     /// <summary>Gets the colors displayed by the Baby while resting.</summary>
     public required PaletteRgb5[] Resting

@@ -1,9 +1,11 @@
+using SuperMetroid.Core;
+
 namespace SuperMetroid.AssetExtraction.Bosses.Ridley;
 
 using SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>The Ceres Ridley colour JSON source document.</summary>
-[GeneratedState]
+[StateGraph]
 public sealed partial record class CeresRidleyColorDocument
 {
     /// <summary>

@@ -1,3 +1,5 @@
+using SuperMetroid.Core;
+
 namespace SuperMetroid.AssetExtraction.Bosses.Ridley;
 
 using SuperMetroid.AssetExtraction.Artwork;
@@ -6,8 +8,8 @@ using SuperMetroid.AssetExtraction.CartridgeTables;
 using SuperMetroid.AssetExtraction.Video;
 
 /// <summary>Extracts the body, eye, health, and Baby Metroid palettes used by Ceres Ridley.</summary>
-[GeneratedState]
-public static class CeresRidleyColorExtractor
+[StateGraph]
+public static partial class CeresRidleyColorExtractor
 {
     /// <summary>
     /// Reads every colour table from fixed cartridge addresses and returns the serialized JSON

@@ -1,3 +1,5 @@
+using SuperMetroid.Core;
+
 namespace SuperMetroid.AssetExtraction.Bosses.Ridley;
 
 using System.IO;
@@ -9,8 +11,8 @@ using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Bosses.Ridley;
 
 /// <summary>Reads and writes the independent Ceres Ridley colour JSON file.</summary>
-[GeneratedState]
-public static class CeresRidleyColorFile
+[StateGraph]
+public static partial class CeresRidleyColorFile
 {
     /// <summary>
     /// Throws InvalidDataException on a wrong version or on any table with the wrong row or colour

@@ -18,14 +18,14 @@ using global::SuperMetroid.Core;
 /// Serialized form of the boost delays: WingFrames maps each wing picture's key name to its ten
 /// per-frame delays.
 /// </summary>
-public sealed record CeresRidleyGetawayBoostDelayDocument : IStateGraphNode
+public sealed partial record CeresRidleyGetawayBoostDelayDocument : IStateGraphNode
 {
     public required int Version { get; init; }
 
     public required Dictionary<string, int[]> WingFrames { get; init; }
 }
 
-public static class CeresRidleyGetawayBoostDelayFiles
+public static partial class CeresRidleyGetawayBoostDelayFiles
 {
     private const int ListEnd = 0x00;
     private const int CurrentVersion = 2;

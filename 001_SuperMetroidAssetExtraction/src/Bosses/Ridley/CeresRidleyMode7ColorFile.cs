@@ -10,14 +10,14 @@ using System.Text.Encodings.Web;
 
 using global::SuperMetroid.Core;
 
-public sealed record CeresRidleyMode7ColorDocument : IStateGraphNode
+public sealed partial record CeresRidleyMode7ColorDocument : IStateGraphNode
 {
     public required int Version { get; init; }
 
     public required PaletteRgb5[][] ZoomRows { get; init; }
 }
 
-public static class CeresRidleyMode7ColorExtractor
+public static partial class CeresRidleyMode7ColorExtractor
 {
     /// <summary>
     /// Rows are 0x20 bytes apart, but only the first 0x1E bytes (fifteen colour words) are read, so

@@ -2,7 +2,7 @@ namespace SuperMetroid.AssetExtraction.Bosses.Ridley;
 
 using SuperMetroid.AssetExtraction.Artwork;
 
-public sealed record NorfairRidleyColorDocument
+public sealed partial record NorfairRidleyColorDocument
 {
     public required int Version { get; init; }
 

@@ -14,7 +14,7 @@ internal readonly partial record struct TorizoLookUpload(
 /// character position equal to its page byte, so (StatueCrumble, 190, 10, 190) takes bytes 190–199
 /// to position 190.
 /// </summary>
-internal static class TorizoLookUploadDefinitions
+internal static partial class TorizoLookUploadDefinitions
 {
     /// <summary>
     /// Static initializers run in text order, so these members must stay above Uploads. If they

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Bosses.Torizo;
 /// Holds exactly one atlas for each sheet in TorizoSwapArtworkDefinitions.All, and each atlas has
 /// that sheet's exact size.
 /// </summary>
-public sealed class TorizoSwapArtwork : IStateGraphNode
+public sealed partial class TorizoSwapArtwork : IStateGraphNode
 {
     internal readonly Dictionary<TorizoTilePage, RoomCharacterAtlas> pages;
     internal TorizoSwapArtwork(IReadOnlyDictionary<TorizoTilePage, RoomCharacterAtlas> pages)
@@ -51,7 +51,7 @@ public sealed class TorizoSwapArtwork : IStateGraphNode
     }
 }
 
-internal static class TorizoSwapArtworkDefinitions
+internal static partial class TorizoSwapArtworkDefinitions
 {
     internal static readonly TorizoTileSheet SharedDeath
         = new(TorizoTilePage.SharedDeath, 0x40, "torizo-shared-death-tiles.png");

@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Bosses.Torizo;
 /// 4096 eight-by-eight tiles need 131,072 bytes.
 /// </param>
 /// <param name="FileName">Stable PNG file name to publish under the asset output root.</param>
-internal readonly record struct TorizoTileSheet(
+internal readonly partial record struct TorizoTileSheet(
     TorizoTilePage Page,
     int ByteCount,
     string FileName);

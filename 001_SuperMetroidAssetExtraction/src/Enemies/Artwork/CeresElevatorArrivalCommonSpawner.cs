@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 /// Common spawn of the Ceres elevator arrival state: no enemy projectiles or effect actors,
 /// with every elevator arrival pose listed once.
 /// </summary>
-internal static class CeresElevatorArrivalCommonSpawner
+internal static partial class CeresElevatorArrivalCommonSpawner
 {
     /// <summary>
     /// No projectile frames and no effect actors are recorded for this state, only poses.

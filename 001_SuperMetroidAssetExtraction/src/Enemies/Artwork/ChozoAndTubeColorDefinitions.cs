@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 /// <summary>
 /// Color definitions for the Chozo and tube artwork.
 /// </summary>
-public static class ChozoAndTubeColorDefinitions
+public static partial class ChozoAndTubeColorDefinitions
 {
     /// <summary>
     /// Fixed number of colors in the saved Chozo and tube color data.

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 /// <summary>
 /// Version and file name of the stored Chozo and tube color data.
 /// </summary>
-public static class ChozoAndTubeColorFormat
+public static partial class ChozoAndTubeColorFormat
 {
     /// <summary>
     /// Stored data changes shape only with a new version number.

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 /// What a common <see cref="CommonSpawner"/> subroutine contributes in enemy projectiles
 /// and room effect actors, with optional elevator arrival poses.
 /// </summary>
-internal sealed record CommonSpawnedObjects(
+internal sealed partial record CommonSpawnedObjects(
     CommonSpawner Spawner,
     SpawnedObjects Objects,
     IReadOnlyList<SuperMetroid.Core.Areas.Ceres.CeresElevatorArrivalPose>? ElevatorArrivalPoses = null)

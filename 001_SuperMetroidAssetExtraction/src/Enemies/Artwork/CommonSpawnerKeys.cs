@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 /// <summary>
 /// Stable string keys for <see cref="CommonSpawner"/>.
 /// </summary>
-internal static class CommonSpawnerKeys
+internal static partial class CommonSpawnerKeys
 {
     /// <summary>
     /// These strings are stored keys, so editing one changes saved output; add new members rather

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 /// <summary>
 /// The presence of every <see cref="CommonSpawner"/> in the game.
 /// </summary>
-[StateGraphSettings(Ownership = StateGraphOwnership.Singleton)]
+[StateGraph(Ownership = StateGraphOwnership.Singleton)]
 internal static partial class CommonSpawnerPresenceDefinitions
 {
     /// <summary>

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 /// <summary>
 /// Every <see cref="CommonSpawnerPresence"/> matched against every <see cref="CommonSpawnedObjects"/>.
 /// </summary>
-[StateGraphSettings(Ownership = StateGraphOwnership.Singleton)]
+[StateGraph(Ownership = StateGraphOwnership.Singleton)]
 internal static partial class CommonSpawners
 {
     /// <summary>

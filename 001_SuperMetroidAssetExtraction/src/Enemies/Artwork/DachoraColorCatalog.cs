@@ -7,7 +7,7 @@ using System.Text.Json.Serialization;
 
 namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 
-public sealed class DachoraColorCatalog : IStateGraphNode
+public sealed partial class DachoraColorCatalog : IStateGraphNode
 {
     private readonly InstalledColourRows normal;
     private readonly InstalledColourRows speed;

@@ -6,7 +6,7 @@ using System.Text.Json.Serialization;
 
 namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 
-public static class DachoraColorFormat
+public static partial class DachoraColorFormat
 {
     public const string FileName = "dachora-colors.json";
     public const int Version = 1;

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Enemies.EffectActors;
 
 namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 
-internal static class EffectActorPaletteRowDefinitions
+internal static partial class EffectActorPaletteRowDefinitions
 {
     private const int DraygonSpriteRow = 7;
 

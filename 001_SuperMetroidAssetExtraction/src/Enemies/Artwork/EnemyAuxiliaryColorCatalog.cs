@@ -6,7 +6,7 @@ using System.Text.Json.Serialization;
 
 namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 
-public sealed class EnemyAuxiliaryColorCatalog : IStateGraphNode
+public sealed partial class EnemyAuxiliaryColorCatalog : IStateGraphNode
 {
     private readonly Dictionary<EnemyAuxiliaryPalette, InstalledColourRows> families;
 

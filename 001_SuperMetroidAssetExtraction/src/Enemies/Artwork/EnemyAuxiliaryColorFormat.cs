@@ -5,7 +5,7 @@ using System.Text.Json.Serialization;
 
 namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 
-public static class EnemyAuxiliaryColorFormat
+public static partial class EnemyAuxiliaryColorFormat
 {
     public const string FileName = "enemy-auxiliary-colors.json";
     /// <summary>

@@ -5,4 +5,4 @@ namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 /// <summary>
 /// Uses the names installed in EnemyAuxiliaryPaletteKeys as the JSON text for each palette.
 /// </summary>
-internal sealed class EnemyAuxiliaryPaletteJsonConverter() : InstalledKeyJsonConverter<EnemyAuxiliaryPalette>(EnemyAuxiliaryPaletteKeys.Installed);
+internal sealed partial class EnemyAuxiliaryPaletteJsonConverter() : InstalledKeyJsonConverter<EnemyAuxiliaryPalette>(EnemyAuxiliaryPaletteKeys.Installed);

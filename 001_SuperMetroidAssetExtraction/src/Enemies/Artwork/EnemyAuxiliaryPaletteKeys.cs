@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 
-internal static class EnemyAuxiliaryPaletteKeys
+internal static partial class EnemyAuxiliaryPaletteKeys
 {
     /// <summary>
     /// These strings are the palette names the converter reads and writes, so renaming one changes

@@ -8,7 +8,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 
-[GeneratedStateGraph]
+[StateGraph]
 internal static partial class EnemyDefinitionFrameDefinitions
 {
     /// <summary>

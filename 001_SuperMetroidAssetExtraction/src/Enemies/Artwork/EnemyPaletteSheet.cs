@@ -6,7 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 
-[GeneratedStateGraph]
+[StateGraph]
 public sealed partial class EnemyPaletteSheet
 {
     internal readonly RgbColor[] colors;

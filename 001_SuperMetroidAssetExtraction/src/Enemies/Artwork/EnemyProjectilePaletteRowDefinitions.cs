@@ -6,7 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 
-[GeneratedStateGraph]
+[StateGraph]
 internal static partial class EnemyProjectilePaletteRowDefinitions
 {
     /// <summary>

@@ -3,7 +3,7 @@ using System;
 
 namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 
-[GeneratedStateGraph]
+[StateGraph]
 public static partial class EnemyTileArtworkFormat
 {
     public const string ManifestFileName = "enemy-tiles.json";

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 
-[GeneratedStateGraph]
+[StateGraph]
 public readonly partial record struct EnemyTileSourceDefinition(
     EnemyDefinitionId DefinitionId,
     int ByteCount);

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 /// definition order so the companion-payload layout is reproducible
 /// from one installation.
 /// </summary>
-public static class EnemyTileSourceDefinitions
+public static partial class EnemyTileSourceDefinitions
 {
     /// <summary>
     /// The compiled artwork source data (<see cref="EnemyTileSourceDefinition" />).

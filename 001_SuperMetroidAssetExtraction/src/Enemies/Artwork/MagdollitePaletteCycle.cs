@@ -69,7 +69,7 @@ public sealed partial class MagdollitePaletteCycle
 /// final colour choice stays with the enemy renderer, which
 /// knows whether a Magdollite is on the map.
 /// </remarks>
-public static class MagdollitePaletteCycleFormat
+public static partial class MagdollitePaletteCycleFormat
 {
     /// <summary>
     /// The file's relative path from the extraction root.

@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 /// list that read it. If an array were moved below them, the tables would capture null when the
 /// type initializes.
 /// </summary>
-internal static class SpawnedObjectFrameDefinitions
+internal static partial class SpawnedObjectFrameDefinitions
 {
     /// <summary>
     /// Same four frames as BotwoonSharedProjectiles, but a separate array instance, so changing one

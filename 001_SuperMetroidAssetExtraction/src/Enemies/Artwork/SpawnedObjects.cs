@@ -9,6 +9,6 @@ using SuperMetroid.Core.Enemies.WorkRobots;
 namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 
 /// <summary>The artwork group one spawning brings in: its projectiles and its effect actors.</summary>
-internal sealed record SpawnedObjects(
+internal sealed partial record SpawnedObjects(
     IReadOnlyList<EnemyProjectileFrameId> Projectiles,
     IReadOnlyList<RoomEffectActorKind> EffectActors) : IStateGraphNode;

@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Enemies.Artwork;
 /// The Work Robot's glowing tubes cycle through colour steps. Every step that shows a place carries the same four colours, so each
 /// place has exactly one colouring.
 /// </summary>
-public sealed class WorkRobotPaletteCycle : IStateGraphNode
+public sealed partial class WorkRobotPaletteCycle : IStateGraphNode
 {
     /// <summary>
     /// Glow inks sit 9 past a group's first ink, so a group starting at ink 16 draws its tubes from
@@ -48,7 +48,7 @@ public sealed class WorkRobotPaletteCycle : IStateGraphNode
 }
 
 /// <summary>The Work Robot palette cycle file's name and format version.</summary>
-public static class WorkRobotPaletteCycleFormat
+public static partial class WorkRobotPaletteCycleFormat
 {
     /// <summary>The cycle file's name in an application's data directory.</summary>
     public const string FileName = "work-robot-palette-cycle.json";
@@ -58,7 +58,7 @@ public static class WorkRobotPaletteCycleFormat
 }
 
 /// <summary>The Work Robot's palette definitions.</summary>
-public static class WorkRobotPaletteDefinitions
+public static partial class WorkRobotPaletteDefinitions
 {
     /// <summary>The colours one palette holds.</summary>
     public const int ColorCount = 4;

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Enemies.Corpses;
 /// <summary>
 /// Reads which row of corpse pictures a sprite frame draws, and where the frame places them.
 /// </summary>
-internal static class CorpseRowPictures
+internal static partial class CorpseRowPictures
 {
     /// <summary>The corpse the frame draws, told by its pictures' colours; <c>null</c> when no
     /// corpse row's colours appear in it.</summary>

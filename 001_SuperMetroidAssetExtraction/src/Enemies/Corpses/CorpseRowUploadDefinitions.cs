@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Enemies.Corpses;
 
 [StateGraph]
-internal readonly record struct CorpseRowUpload(int SizeInBytes, int DestinationWord)
+internal readonly partial record struct CorpseRowUpload(int SizeInBytes, int DestinationWord)
 {
     /// <summary>
     /// Converts a word address to a byte offset in the object character table. For example, 0x7000
@@ -15,13 +15,13 @@ internal readonly record struct CorpseRowUpload(int SizeInBytes, int Destination
 }
 
 [StateGraph]
-internal static class CorpseSheetDefinitions
+internal static partial class CorpseSheetDefinitions
 {
     internal const int ObjCharacterTableWord = 0x6000;
 }
 
 [StateGraph]
-internal static class DeadMonsterRowUploadDefinitions
+internal static partial class DeadMonsterRowUploadDefinitions
 {
     [StateGraph]
     internal readonly record struct NativeList(RottingCorpseSpecies Species, int Variant);
@@ -103,7 +103,7 @@ internal static class DeadMonsterRowUploadDefinitions
 }
 
 [StateGraph]
-internal static class DeadTorizoRowUploadDefinitions
+internal static partial class DeadTorizoRowUploadDefinitions
 {
     [StateGraph]
     internal readonly struct PhaseRows(bool odd) : IReadOnlyList<CorpseRowUpload>

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Enemies.Corpses;
 
 namespace SuperMetroid.AssetExtraction.Enemies.Corpses;
 
-internal static class DeadTourianCorpses
+internal static partial class DeadTourianCorpses
 {
     /// <summary>
     /// The count comes from the appearance table, for example 3 for Zoomer and Skree.

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Enemies.Corpses;
 
 /// <summary>The table characters that a rotting corpse's row uploads cover, each in the band of 16-character table rows it falls in, counted from the first
 ///     band uploaded.</summary>
-internal sealed class RottingCorpseCells
+internal sealed partial class RottingCorpseCells
 {
     internal string Name
     {

@@ -3,7 +3,7 @@ using System;
 namespace SuperMetroid.AssetExtraction.Escape.Artwork;
 
 /// <summary>The escape text pages the text sheet splits into: 2304 bytes in five 512-byte pages, one per transfer.</summary>
-public static class EscapeTextPages
+public static partial class EscapeTextPages
 {
     /// <summary>Where a page's bytes start within the 2304-byte text source.</summary>
     public static int PageOffset(int page)
@@ -44,7 +44,7 @@ public static class EscapeTextPages
 }
 
 /// <summary>The escape text sheet's format: one 4bpp 8x8 tile per character.</summary>
-public static class EscapeTextSheetFormat
+public static partial class EscapeTextSheetFormat
 {
     /// <summary>One uncompressed transfer.</summary>
     public const int PageBytes = 512;

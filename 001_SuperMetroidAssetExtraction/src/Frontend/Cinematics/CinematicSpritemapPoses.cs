@@ -16,9 +16,9 @@ namespace SuperMetroid.AssetExtraction.Frontend.Cinematics;
 /// per-letter spritemap each step shows, bound rather than scanned because Phantoon's text reuses
 /// those very spritemaps.
 /// </summary>
-internal readonly record struct CinematicTypedSpritemapSource(EndingTextTyping Typed, SnesAddress Spritemap);
+internal readonly partial record struct CinematicTypedSpritemapSource(EndingTextTyping Typed, SnesAddress Spritemap);
 
-internal static class CinematicSpritemapSources
+internal static partial class CinematicSpritemapSources
 {
     /// <summary>
     /// Maps each pose to its index in Spritemaps. Dictionary.Add throws on a pose listed twice, so

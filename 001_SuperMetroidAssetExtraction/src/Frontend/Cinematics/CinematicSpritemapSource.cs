@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Cinematics;
 /// <summary>
 /// Spritemap is nullable; users must handle a pose without a cartridge address.
 /// </summary>
-internal readonly record struct CinematicSpritemapSource(
+internal readonly partial record struct CinematicSpritemapSource(
     CinematicSpritePose Pose,
     SnesAddress? Spritemap
 );

@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.Core.Spatial;
 
-internal static class EndingPercentageGlyphDefinitions
+internal static partial class EndingPercentageGlyphDefinitions
 {
     internal const int Digits = 10;
     internal static BackgroundTile DigitTop { get; } = new(96, 6, true, PictureFlip.None);

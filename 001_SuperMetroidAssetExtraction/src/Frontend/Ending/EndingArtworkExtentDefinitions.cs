@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 /// <summary>
 /// FloorBytes works out to 512 * 1024 / 32 = 16384 bytes.
 /// </summary>
-public static class EndingArtworkExtentDefinitions
+public static partial class EndingArtworkExtentDefinitions
 {
     /// <summary>One floor scene's 4bpp tile data, at 32 bytes a tile.</summary>
     public const int FloorBytes = 512 * 1024 / 32;

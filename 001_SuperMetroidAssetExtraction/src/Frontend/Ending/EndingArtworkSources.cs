@@ -6,7 +6,7 @@ using SuperMetroid.Core.Frontend.Ending.Artwork;
 namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
 /// <summary>The assets behind the ending art: where each floor scene's data lies in the ROM.</summary>
-internal static class EndingArtworkSources
+internal static partial class EndingArtworkSources
 {
     /// <summary>
     /// The two assets a floor scene's art is read from.

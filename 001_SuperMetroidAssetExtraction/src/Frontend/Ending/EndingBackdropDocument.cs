@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 /// The document behind <see cref="EndingBackdropFiles.FileName"/>: the ending's four backdrop
 /// colours as text, and the space-background colour behind each frame of the exploding planet.
 /// </summary>
-public sealed record EndingBackdropDocument : IStateGraphNode
+public sealed partial record EndingBackdropDocument : IStateGraphNode
 {
     /// <summary>
     /// Load rejects any file whose Version differs from EndingBackdropFiles.Version.

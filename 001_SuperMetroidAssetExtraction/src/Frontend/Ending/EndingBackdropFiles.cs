@@ -14,7 +14,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 /// ending palettes, and the space colours behind the exploding planet read from the room
 /// palette effects.
 /// </summary>
-public static class EndingBackdropFiles
+public static partial class EndingBackdropFiles
 {
     internal const string FileName = "ending-backdrops.json";
 

@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
 /// <summary>A complete Mode-7 tilemap and its PNG-sourced native 8x8 character set.</summary>
-[StateCodec(GenerateRegistration = true)]
+[StateGraph(GenerateRegistration = true)]
 public sealed partial class EndingFloorSceneCharacters : EndingFloorSceneArtwork
 {
     /// <summary>

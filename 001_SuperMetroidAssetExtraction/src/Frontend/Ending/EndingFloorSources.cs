@@ -2,5 +2,5 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
-[StateCodec(GenerateRegistration = true)]
+[StateGraph(GenerateRegistration = true)]
 internal readonly partial record struct EndingFloorSources(int Characters, int PackedMap);

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
-[StateCodec(GenerateRegistration = true)]
+[StateGraph(GenerateRegistration = true)]
 internal static partial class EndingLogoCrossfadeImage
 {
     /// <summary>

@@ -7,7 +7,7 @@ using SuperMetroid.AssetExtraction.Video;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
 
-internal static class EndingPaletteImport
+internal static partial class EndingPaletteImport
 {
     internal static EndingPaletteSet Read(ISnesAddressSpace bus)
     {

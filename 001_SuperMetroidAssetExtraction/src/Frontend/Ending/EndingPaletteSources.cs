@@ -5,7 +5,7 @@ using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.AssetExtraction.CartridgeTables;
 using SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
-internal static class EndingPaletteSources
+internal static partial class EndingPaletteSources
 {
     private const int PaletteBytes = sizeof(ushort) * 16;
     internal static IReadOnlyList<EndingLogoLayer> CrossfadeLayers { get; } =

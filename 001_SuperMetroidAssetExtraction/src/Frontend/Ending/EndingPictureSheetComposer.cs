@@ -41,7 +41,7 @@ internal static partial class EndingPictureSheetComposer
     /// A set of 8×8 character pictures read as the ending draws them: each is loaded where the ending
     /// loads it, so a tile reads what it holds and a tile no load reaches shows nothing.
     /// </summary>
-    private sealed class Characters(int bytes) : IStateGraphNode
+    private sealed partial class Characters(int bytes) : IStateGraphNode
     {
         private readonly byte[] data = new byte[CharacterNumbers * bytes];
         private readonly bool[] loaded = new bool[CharacterNumbers];

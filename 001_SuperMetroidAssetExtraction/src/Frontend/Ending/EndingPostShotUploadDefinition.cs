@@ -10,7 +10,7 @@ internal readonly partial record struct EndingPostShotUploadDefinition(
     EndingPostShotUploadSource Source);
 
 /// <summary>Identities for the typed ending post-shot VRAM uploads.</summary>
-internal static class EndingPostShotUploadDefinitions
+internal static partial class EndingPostShotUploadDefinitions
 {
     /// <summary>The VRAM byte offset for the subtitle font tile data.</summary>
     public const int SubtitleFontOffset = 0x0800 * 2;
@@ -31,7 +31,7 @@ internal static class EndingPostShotUploadDefinitions
 }
 
 /// <summary>Production ending post-shot upload recipes.</summary>
-internal static class EndingPostShotUploads
+internal static partial class EndingPostShotUploads
 {
     /// <summary>The subtitle font upload.</summary>
     internal static EndingPostShotUploadDefinition Subtitle { get; } = new(

@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 using Artwork = SuperMetroid.Core.Frontend.Ending.Artwork;
 
 /// <summary>Identities for installed ending presentation dependencies.</summary>
-public static class EndingPresentationIdentity
+public static partial class EndingPresentationIdentity
 {
     /// <summary>Create the exact installed-content-to-model identity set.</summary>
 #pragma warning disable CA1859

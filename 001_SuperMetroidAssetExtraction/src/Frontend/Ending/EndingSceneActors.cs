@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 /// The ending scenes' asset composition: names which fixed art each sprite sheet's scene draws
 /// and lets <see cref="EndingSheetDraws"/> resolve its pose and palette.
 /// </summary>
-internal static class EndingSceneActors
+internal static partial class EndingSceneActors
 {
     /// <summary>
     /// Only these five sheets count as ending sheets, and Of rejects any other. Both

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 /// <summary>
 /// Composes the ending's video memory image from its transfers and character artwork.
 /// </summary>
-internal static class EndingScreenImage
+internal static partial class EndingScreenImage
 {
     /// <summary>
     /// Transfers run in list order into one memory image. Some regions, such as the post-credits

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
 /// <summary>Which screen ink each of the ending's colour behaviours touches.</summary>
-internal static class EndingScreenInks
+internal static partial class EndingScreenInks
 {
 	/// <summary>
 	/// Width of one palette group; every group helper relies on it.

@@ -21,7 +21,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 /// each drawn in its own colouring and shaded under every screen colouring
 /// that colours it.
 /// </summary>
-internal static class EndingScreenShades {
+internal static partial class EndingScreenShades {
     /// <summary>
     /// The order fixes the order of the sprite shades. Each colouring appears once, so each gets
     /// one drawn shade and one shade for every screen colouring it shows.

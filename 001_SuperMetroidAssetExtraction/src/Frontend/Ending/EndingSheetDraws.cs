@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
 /// Every sheet picture the ending draws - poses by family, typed texts and the stars -
 /// each with the colourings it is drawn in, kept in the order they were added.
-internal sealed class EndingSheetDraws : IStateGraphNode
+internal sealed partial class EndingSheetDraws : IStateGraphNode
 {
     /// <summary>
     /// Colourings are stored per pose inside each family, with no duplicates, in the order they

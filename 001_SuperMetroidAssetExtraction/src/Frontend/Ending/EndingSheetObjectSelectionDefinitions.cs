@@ -5,7 +5,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
 /// Which object selection one ending sheet is chosen through.
-internal static class EndingSheetObjectSelectionDefinitions
+internal static partial class EndingSheetObjectSelectionDefinitions
 {
     private const byte EscapeObjectSelection = 2;
     private const byte CloudObjectSelection = 0xA3;

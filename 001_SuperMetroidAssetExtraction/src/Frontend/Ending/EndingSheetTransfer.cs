@@ -1,4 +1,4 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
 /// A transfer of ending sheet graphics of one kind.
-internal sealed record EndingSheetTransfer(EndingTransferKind Kind) : EndingTransfer;
+internal sealed partial record EndingSheetTransfer(EndingTransferKind Kind) : EndingTransfer;

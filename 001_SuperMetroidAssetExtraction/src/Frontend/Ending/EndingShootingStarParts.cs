@@ -4,7 +4,7 @@ using SuperMetroid.Core.Frontend.Ending;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
-internal static class EndingShootingStarParts
+internal static partial class EndingShootingStarParts
 {
     internal static SpritePart Appearance(EndingShootingStarLook look)
     {

@@ -15,7 +15,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 /// The extraction boundary's bridge between the Zebes explosion white-out's authored palette-FX colour
 /// palette and the frontend artwork a space backdrop is built from.
 /// </summary>
-internal static class EndingSpaceBackdropColours
+internal static partial class EndingSpaceBackdropColours
 {
     internal static int FrameCount => ZebesExplosionWhiteoutPaletteFxColorDefinitions.ColorFrames.FrameCount;
 

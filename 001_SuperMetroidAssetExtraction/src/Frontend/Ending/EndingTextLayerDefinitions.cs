@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
-internal static class EndingTextLayerDefinitions
+internal static partial class EndingTextLayerDefinitions
 {
     internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry)
     {

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 /// Abstract base with no fields of its own. It writes and reads zero fields, and equality rests
 /// only on the runtime type.
 /// </summary>
-internal abstract record EndingTransfer : IStateGraphNode
+internal abstract partial record EndingTransfer : IStateGraphNode
 {
     void IStateGraphNode.Describe(IStateGraphRegistry registry) => __StateRegister(registry);
 

@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
-internal static class EndingTransferExtentDefinitions
+internal static partial class EndingTransferExtentDefinitions
 {
     internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry)
     {

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
 /// <summary>The fixed VRAM word addresses the post-shot uploads target.</summary>
 [StateGraph]
-internal static class EndingVramDestinationDefinitions
+internal static partial class EndingVramDestinationDefinitions
 {
 
   internal const ushort SubtitleWord = 0x4800;
@@ -27,7 +27,7 @@ internal static class EndingVramDestinationDefinitions
 
 /// <summary>Resolves the VRAM word address of each post-shot upload.</summary>
 [StateGraph]
-internal static class EndingVramDestinations
+internal static partial class EndingVramDestinations
 {
 
   /// <summary>The VRAM word address the given post-shot upload is written to.</summary>

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
 
 [StateGraph]
-internal static class EndingVramLayout
+internal static partial class EndingVramLayout
 {
 
   /// <summary>

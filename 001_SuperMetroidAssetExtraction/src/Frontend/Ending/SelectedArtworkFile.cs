@@ -8,5 +8,5 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
 /// <summary>One ordered path-and-bytes artwork file selected from an already-sorted directory enumeration.</summary>
 [StateGraph]
-[StateGraphCollection<byte>]
+[StateGraph<byte>]
 public readonly partial record struct SelectedArtworkFile(string Path, byte[] Bytes);

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Frontend.FileSelect;
 
-internal static class FileSelectCursorPositions
+internal static partial class FileSelectCursorPositions
 {
     internal const int MainCursorX = 14;
     internal const int DataCursorX = 22;
@@ -53,7 +53,7 @@ internal static class FileSelectCursorPositions
         = [SaveSlot.A, SaveSlot.B, SaveSlot.C];
 }
 
-internal static class FileCopyArrowPartDefinitions
+internal static partial class FileCopyArrowPartDefinitions
 {
     private const int PartHeight = 8;
 
@@ -133,7 +133,7 @@ internal static class FileCopyArrowPartDefinitions
         };
 }
 
-public static class FileSelectHelmetSpritemaps
+public static partial class FileSelectHelmetSpritemaps
 {
     /// <summary>
     /// Frames without a spritemap throw rather than fall back to a default.

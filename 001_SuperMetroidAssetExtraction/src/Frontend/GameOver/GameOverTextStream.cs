@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Frontend.GameOver;
 
 /// <summary>Names one Game Over sentence for output.</summary>
-public readonly record struct GameOverTextStream(
+public readonly partial record struct GameOverTextStream(
     GameOverTextElement Element,
     Position16<CharacterCells> Origin,
     string Description)

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Frontend.GameOver;
 
-public static class GameOverTexts
+public static partial class GameOverTexts
 {
     /// <summary>
     /// Sets the order in which All yields the streams. A new enum member must be listed here and

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Intro;
 
-public sealed record IntroCinematicPaletteDocument
+public sealed partial record IntroCinematicPaletteDocument
 {
     public required int Version { get; init; }
     public required PaletteRgb5[] Colors { get; init; }
@@ -15,7 +15,7 @@ public sealed record IntroCinematicPaletteDocument
 /// Reads and writes the opening's 256-colour RGB5 palette file, converting each colour to an
 /// <see cref="RgbColor"/> on read.
 /// </summary>
-public static class IntroCinematicPaletteFile
+public static partial class IntroCinematicPaletteFile
 {
     public const int Version = 1;
     public const string FileName = "intro-narration-palette.json";

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Intro;
 /// <summary>
 /// The sprite colouring of each family the opening draws; any other family is an error.
 /// </summary>
-internal static class IntroFamilyColourings
+internal static partial class IntroFamilyColourings
 {
     /// <summary>
     /// A failed lookup throws rather than falling back to a default, so a family missing from the

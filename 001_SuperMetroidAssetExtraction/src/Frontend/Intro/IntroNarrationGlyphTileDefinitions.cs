@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Intro;
 
 /// <summary>Names numeric tile references in the opening-narration font tiling.</summary>
-internal static class IntroNarrationGlyphTileDefinitions
+internal static partial class IntroNarrationGlyphTileDefinitions
 {
 	/// <summary>
 	/// Letters fill tiles 0-25 and digits 26-35, so punctuation starts at 36.

@@ -6,7 +6,7 @@ using SuperMetroid.AssetExtraction.Artwork;
 using Core.Spatial;
 
 /// <summary>Maps opening-narration characters onto their font tiles.</summary>
-public static class IntroNarrationGlyphTiles
+public static partial class IntroNarrationGlyphTiles
 {
     /// <summary>Characters, in reference order, that have a font tile.</summary>
     private const string Characters = " ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789.,'!";

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using Core.Frontend.Intro.Artwork;
 
 /// <summary>Names the typewriter commands and vocabulary used to generate the opening narration scripts.</summary>
-internal static class IntroNarrationScriptDefinitions
+internal static partial class IntroNarrationScriptDefinitions
 {
 	/// <summary>The bank holding the narration scripts.</summary>
 	internal const byte ScriptBank = 0x8C;

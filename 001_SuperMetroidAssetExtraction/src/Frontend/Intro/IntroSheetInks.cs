@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Intro;
 /// The background atlas carries the black's star dots from ink 20.
 /// The sprite atlas carries the sheet and the eyes.
 /// </remarks>
-internal static class IntroSheetInks
+internal static partial class IntroSheetInks
 {
     /// <summary>The sixteen colours one two-bank line colours.</summary>
     internal const int SetColours = 16;

@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Intro;
 /// <remarks>
 /// Only the opening scenes carry a crossfade list.
 /// </remarks>
-internal static class IntroSheetShades
+internal static partial class IntroSheetShades
 {
     /// <summary>
     /// Every scene here must be a key in both IntroSheetInks tables, or building its shades throws

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
-public static class AreaMapCatalogFormat
+public static partial class AreaMapCatalogFormat
 {
     public const int Version = 87;
     public const int SharedResourceCount = 72;

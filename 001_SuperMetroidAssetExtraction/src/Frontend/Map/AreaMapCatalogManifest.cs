@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 /// <summary>
 /// Interchange manifest recording the source cartridge hash and a table of SHA-256 hashes.
 /// </summary>
-public sealed record AreaMapCatalogManifest
+public sealed partial record AreaMapCatalogManifest
 {
     /// <summary>
     /// Every member is required, so deserialising JSON that lacks Version, the cartridge hash or

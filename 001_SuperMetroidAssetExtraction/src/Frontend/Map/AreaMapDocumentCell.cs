@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 /// <summary>
 /// One cell in an exported area-map interchange document.
 /// </summary>
-public sealed record AreaMapDocumentCell
+public sealed partial record AreaMapDocumentCell
 {
     /// <summary>Kind of this cell.</summary>
     [JsonConverter(typeof(MapCellKindJsonConverter))]

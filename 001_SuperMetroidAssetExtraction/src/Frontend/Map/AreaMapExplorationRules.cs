@@ -3,7 +3,7 @@ using SuperMetroid.Core.Map;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
-internal static class AreaMapExplorationRules
+internal static partial class AreaMapExplorationRules
 {
     internal static bool IsDiscoverable(MapCell stockCell) =>
         stockCell.Kind is not MapCellKind.Empty;

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
-public static class AreaMapImporter
+public static partial class AreaMapImporter
 {
     public static ImportedAreaMap Load(ISnesAddressSpace bus, AreaId area) {
         Ensure.NotNull(bus);

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
-public static class AreaMapPresentationFile
+public static partial class AreaMapPresentationFile
 {
     public static AreaMapPresentationAsset Read(Stream json, IAreaMapView rules) {
         Ensure.NotNull(json);

@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
-internal static class FileSelectEntryColourDefinitions
+internal static partial class FileSelectEntryColourDefinitions
 {
     public const int BlackColour = 0x0E;
     public const int BlackSets = 2;

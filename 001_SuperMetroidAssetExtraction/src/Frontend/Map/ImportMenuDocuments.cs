@@ -28,7 +28,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 /// one value. Being a record, two instances compare equal when all five members are equal by their
 /// own equality.
 /// </summary>
-internal sealed record ImportMenuDocuments(
+internal sealed partial record ImportMenuDocuments(
     PauseSelectorSourcePresentation PauseSelectors,
     PauseReserveTankSourcePresentation PauseReserveTanks,
     GameOverSourcePresentation GameOver,

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 /// <summary>
 /// Import-phase snapshot of palette-derived colour contracts.
 /// </summary>
-internal sealed record ImportPresentationColours(
+internal sealed partial record ImportPresentationColours(
     SamusMapColourTables? SamusColours,
     TitlePalettePresentation? TitlePalette,
     MapStaticPalettes? Palettes,

@@ -10,7 +10,7 @@ using SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 /// <summary>
 /// Immutable bundle of locally extracted presentation documents.
 /// </summary>
-internal sealed record ImportPresentationDocuments(
+internal sealed partial record ImportPresentationDocuments(
     FileSelectSourcePresentation FileSelect,
     PauseScreenArtwork Pause,
     RoomFxLayer3Pages RoomFxPages,

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
-public sealed class ImportedAreaMap : IAreaMapView, IStateGraphNode
+public sealed partial class ImportedAreaMap : IAreaMapView, IStateGraphNode
 {
     /// <summary>
     /// The two byte arrays are kept as given, not copied, so later writes by the caller show

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Frontend.Artwork;
 /// <summary>
 /// Presentation bridge for the area-map route.
 /// </summary>
-public class InstalledAreaMapPresentation
+public partial class InstalledAreaMapPresentation
 {
     /// <summary>
     /// Initializes a new area-map presentation.

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 /// <summary>
 /// Serializes explicit Left/Right/Up/Down arrow placements.
 /// </summary>
-public static class MapArrowFile
+public static partial class MapArrowFile
 {
     /// <summary>
     /// Parses JSON and orders explicit arrows by shared direction identity.

@@ -5,4 +5,4 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 /// <summary>
 /// Retains both provenance and neutral map fact for one character cell.
 /// </summary>
-internal sealed record MapCellCharacter(MapCellSource Source, MapCell Cell);
+internal sealed partial record MapCellCharacter(MapCellSource Source, MapCell Cell);

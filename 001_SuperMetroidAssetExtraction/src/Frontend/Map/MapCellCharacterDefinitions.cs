@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 /// map square it shows. Entries are plain data, so a wrong edge or flip here only shows up as a
 /// wrong square in the extracted map.
 /// </summary>
-internal static class MapCellCharacterDefinitions
+internal static partial class MapCellCharacterDefinitions
 {
     /// <summary>
     /// One- and two-letter aliases keep each row of Characters short enough that edges and flips

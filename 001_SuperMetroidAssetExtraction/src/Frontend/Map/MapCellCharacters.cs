@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 /// <summary>
 /// Which picture the retail maps draw each of the <see cref="MapCell"/>s with.
 /// </summary>
-internal static class MapCellCharacters
+internal static partial class MapCellCharacters
 {
     /// <summary>The palette row the pictures of a cell are painted in when they are compared.</summary>
     private const int ComparedRow = 0;

@@ -5,4 +5,4 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 /// <summary>
 /// A tile's character number and mirroring: the options a retail map's cell is drawn with.
 /// </summary>
-internal readonly record struct MapCellSource(int Character, PictureFlip Mirroring);
+internal readonly partial record struct MapCellSource(int Character, PictureFlip Mirroring);

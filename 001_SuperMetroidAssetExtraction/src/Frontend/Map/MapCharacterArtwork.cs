@@ -5,4 +5,4 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 /// <summary>
 /// The things the area-map and pause-map picture draw with.
 /// </summary>
-public sealed record MapCharacterArtwork(MapTileCharacters Map, HudTileAtlas Hud, MapTileCharacters Pause);
+public sealed partial record MapCharacterArtwork(MapTileCharacters Map, HudTileAtlas Hud, MapTileCharacters Pause);

@@ -9,14 +9,14 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
-[StateGraphNode]
-public sealed record MapHighlightTimingDocument
+[StateGraph]
+public sealed partial record MapHighlightTimingDocument
 {
     public required int Version { get; init; }
     public required int[] DurationTicks { get; init; }
 }
 
-public static class MapHighlightTimingFile
+public static partial class MapHighlightTimingFile
 {
     public const string FileName = "map-highlight-cycle.json";
     public const int Version = 3;
@@ -67,8 +67,8 @@ public static class MapHighlightTimingFile
     }
 }
 
-[StateGraphNode(false)]
-public static class MapLandmarkFile
+[StateGraph(false)]
+public static partial class MapLandmarkFile
 {
     public static MapLandmarkPositions Read(Stream json)
     {

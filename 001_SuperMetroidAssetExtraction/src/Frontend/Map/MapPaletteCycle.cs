@@ -12,7 +12,7 @@ using System.Text.Json;
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
 /// JSON document for the decompressed map highlight cycle.
-public sealed record MapPaletteCycleDocument {
+public sealed partial record MapPaletteCycleDocument {
     /// Document structure version.
     public required int Version { get; init; }
 
@@ -21,7 +21,7 @@ public sealed record MapPaletteCycleDocument {
 }
 
 /// One decompressed highlight cycle frame.
-public sealed record MapPaletteCycleFrame {
+public sealed partial record MapPaletteCycleFrame {
     /// Ticks before advancing to the next frame.
     public required int DurationTicks { get; init; }
 
@@ -29,7 +29,7 @@ public sealed record MapPaletteCycleFrame {
     public required PaletteRgb5 Highlight { get; init; }
 }
 
-internal static class MapPaletteCycleExtractor {
+internal static partial class MapPaletteCycleExtractor {
     public static byte[] Extract(ISnesAddressSpace bus) {
         List<MapPaletteCycleFrame> frames = [];
         for(int frame = 0; frame <= MapPaletteCycleFile.MaximumFrames; frame++) {
@@ -58,7 +58,7 @@ internal static class MapPaletteCycleExtractor {
 }
 
 /// Reads and writes decompressed map highlight cycles as JSON.
-public static class MapPaletteCycleFile {
+public static partial class MapPaletteCycleFile {
     public const string FileName = "map-highlight-colours.json";
     public const int Version = 2;
     public const int MaximumFrames = 255;

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
-internal static class MapPictureSheets {
+internal static partial class MapPictureSheets {
     private static readonly IReadOnlyList<MapCellShade> CellShades = Ensure.EveryMemberOnce([MapCellShade.Unexplored, MapCellShade.Explored],
         $"[\r\n        {nameof(MapCellShade)}.{nameof(MapCellShade.Unexplored)},\r\n        {nameof(MapCellShade)}.{nameof(MapCellShade.Explored)},\r\n    ]");
 

@@ -3,7 +3,7 @@ using System.IO;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
-public sealed record MapPresentationCell
+public sealed partial record MapPresentationCell
 {
     public required int TileColumn { get; init; }
     public required int TileRow { get; init; }

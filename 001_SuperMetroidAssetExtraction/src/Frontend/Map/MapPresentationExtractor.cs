@@ -28,7 +28,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 /// Exports every map, pause, HUD, title, ending, message and colour asset from one cartridge, then
 /// writes a manifest holding the SHA-256 of each exported file.
 /// </summary>
-public static class MapPresentationExtractor
+public static partial class MapPresentationExtractor
 {
     private static readonly JsonSerializerOptions CamelCaseIndentedJson = new()
     {

@@ -40,7 +40,7 @@ using SuperMetroid.Core.Samus.Artwork;
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
 /// <summary>Reads the installed map presentation and its separate import data from the given directories.</summary>
-public static class MapPresentationFiles
+public static partial class MapPresentationFiles
 {
     /// <summary>Every presentation raster the import data supplies.</summary>
     internal static readonly string[] PageFiles =

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
 /// <summary>The versioned document holding every extracted map-screen page.</summary>
-public sealed record MapScreenDocument
+public sealed partial record MapScreenDocument
 {
 	/// <summary>
 	/// MapScreenExtractor always writes 1 here.

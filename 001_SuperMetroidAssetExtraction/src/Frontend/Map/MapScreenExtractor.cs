@@ -12,7 +12,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
 /// <summary>Extracts the world-map and room-frame pages, plus the two world-map tile sheets.</summary>
-public static class MapScreenExtractor
+public static partial class MapScreenExtractor
 {
 	/// <summary>First word of the twelve-word area-name label on each room frame page.</summary>
 	private const int RoomLabelFirstWord = 170;

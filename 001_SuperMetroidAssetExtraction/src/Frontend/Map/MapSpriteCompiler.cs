@@ -7,7 +7,7 @@ using SuperMetroid.Core.Frontend.Map;
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
 /// <summary>Fixed 26-frame map sprite graphics and decoded native frame CHR.</summary>
-public sealed class MapSpriteArtwork : Artwork.MapSpriteCompositions, IStateGraphNode
+public sealed partial class MapSpriteArtwork : Artwork.MapSpriteCompositions, IStateGraphNode
 {
 	private readonly Dictionary<MapSpriteId, SpriteComposition> frames;
 
@@ -79,7 +79,7 @@ public sealed class MapSpriteArtwork : Artwork.MapSpriteCompositions, IStateGrap
 	public static IEnumerable<string> SheetFrames => FrameNames.Select(frame => frame.Name);
 }
 /// <summary>Versioned named map sprite description.</summary>
-public sealed record MapSpriteDocument
+public sealed partial record MapSpriteDocument
 {
 	/// <summary>Supported document format version.</summary>
 	public required int Version { get; init; }

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Frontend.Map;
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
 /// <summary>Extracts named map sprites and decoded native CHR.</summary>
-public static class MapSpriteExtractor
+public static partial class MapSpriteExtractor
 {
 	static readonly JsonSerializerOptions CamelCaseIndentedJson = new()
 	{

@@ -3,4 +3,4 @@ using SuperMetroid.Core.Frontend.Map;
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
 /// <summary>Importer-chosen stable frame identity and text label.</summary>
-public readonly record struct MapSpriteFrameName(MapSpriteId Id, string Name);
+public readonly partial record struct MapSpriteFrameName(MapSpriteId Id, string Name);

@@ -8,7 +8,7 @@ using SuperMetroid.AssetExtraction.Artwork;
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 // Map-system CGRAM palettes of 256 colours. The colour-zero entries are
 // retained as the menu backdrops.
-public sealed class MapStaticPalettes : IStateGraphNode
+public sealed partial class MapStaticPalettes : IStateGraphNode
 {
     const int BackdropColour = 0;
     readonly RgbColor[] pause, fileSelect;
@@ -37,14 +37,14 @@ public sealed class MapStaticPalettes : IStateGraphNode
     }
 }
 // Versioned palette document written by the extraction; world keys are installed area keys.
-public sealed record MapStaticPalettesDocument : IStateGraphNode
+public sealed partial record MapStaticPalettesDocument : IStateGraphNode
 {
     public required int Version { get; init; }
     public required PaletteRgb5[] Pause { get; init; }
     public required PaletteRgb5[] FileSelect { get; init; }
     public required Dictionary<string, PaletteRgb5[]> World { get; init; }
 }
-public static class MapStaticPalettesFile
+public static partial class MapStaticPalettesFile
 {
     public static MapStaticPalettes Read(Stream json)
     {

@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
-public static class MapStationLayoutFile
+public static partial class MapStationLayoutFile
 {
     /// <summary>
     /// Marker order is every save station across all areas, then map, then power-up; each kind

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 
 /// <summary>Exact tilemap glyph bytes recovered from the retained built-in map artwork.</summary>
-public sealed class MapTileCharacters : IStateGraphNode
+public sealed partial class MapTileCharacters : IStateGraphNode
 {
     private readonly byte[] planar;
     internal MapTileCharacters(byte[] planar) => this.planar = planar;
@@ -22,12 +22,12 @@ public sealed class MapTileCharacters : IStateGraphNode
     }
 }
 
-public static class MapTileWords
+public static partial class MapTileWords
 {
     public static readonly MapTileWord HudBlank = new(0x2C1F);
 }
 
-public static class PauseTileAtlasFormat
+public static partial class PauseTileAtlasFormat
 {
     public const string FileName = "pause-ui-tiles.png";
     public const int ByteCount = 8192;

@@ -15,7 +15,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 /// The on-disk form: every colour is kept as installed colour text and resolved only by
 /// SceneColourFiles.Read.
 /// </summary>
-public sealed record SceneColourDocument : IStateGraphNode
+public sealed partial record SceneColourDocument : IStateGraphNode
 {
     public required int Version { get; init; }
     public required string TitleBackdrop { get; init; }
@@ -26,7 +26,7 @@ public sealed record SceneColourDocument : IStateGraphNode
     public required string CeresHazeAfterRidleyDies { get; init; }
 }
 
-public static class SceneColourFiles
+public static partial class SceneColourFiles
 {
     public const string FileName = "scene-colours.json";
     public const int Version = 3;

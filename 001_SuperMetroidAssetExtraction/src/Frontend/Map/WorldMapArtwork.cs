@@ -12,7 +12,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Frontend.Map
 {
     /// <summary>Foreground and background World Map tiles encoded as planar character data.</summary>
-    public sealed class WorldMapCharacters : IStateGraphNode
+    public sealed partial class WorldMapCharacters : IStateGraphNode
     {
         readonly byte[] foreground;
         readonly byte[] background;
@@ -49,7 +49,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map
     }
 
     /// <summary>Stores and validates editor-saved World Map label coordinates.</summary>
-    public static class WorldMapLabelFile
+    public static partial class WorldMapLabelFile
     {
         public static WorldMapLabelPositions Read(Stream json)
         {
@@ -98,13 +98,13 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map
 namespace SuperMetroid.AssetExtraction.Frontend.Map.Artwork
 {
     /// <summary>Map arrow layout: format version and arrow positions by key.</summary>
-    public sealed record MapArrowDocument : IStateGraphNode
+    public sealed partial record MapArrowDocument : IStateGraphNode
     {
         public required int Version { get; init; }
         public required Dictionary<string, MapArrowEntry> Arrows { get; init; }
     }
 
-    public sealed record MapArrowEntry : IStateGraphNode
+    public sealed partial record MapArrowEntry : IStateGraphNode
     {
         /// <summary>
         /// Only X and Y are serialized. Position is derived from them on each read.
@@ -116,7 +116,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map.Artwork
     }
 
     /// <summary>File name and version of the map arrow layout.</summary>
-    public static class MapArrowFormat
+    public static partial class MapArrowFormat
     {
         public const int Version = 2;
         public const string FileName = "map-arrows.json";

@@ -5,12 +5,12 @@ using SuperMetroid.Core.Frontend.Menus;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Menus;
 
-internal static class MenuMissileSpriteDefinitions
+internal static partial class MenuMissileSpriteDefinitions
 {
     internal const int FirstFrameSpritemap = 55;
 }
 
-public static class MenuMissileSpritemaps
+public static partial class MenuMissileSpritemaps
 {
     internal static ushort SpritemapId(MenuMissileFrame frame)
     {

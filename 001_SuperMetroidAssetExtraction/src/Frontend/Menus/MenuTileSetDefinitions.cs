@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Menus;
 
-internal static class MenuTileSetDefinitions
+internal static partial class MenuTileSetDefinitions
 {
     internal const int WorldForegroundFirstTile = 0x000;
     /// <summary>

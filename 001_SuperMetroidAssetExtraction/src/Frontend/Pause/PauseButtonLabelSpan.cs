@@ -1,6 +1,5 @@
-using StateGraph;
 namespace SuperMetroid.AssetExtraction.Frontend.Pause;
  /// <summary>
  /// Word and Count are stored as given, with no range check.
  /// </summary>
- internal readonly record struct PauseButtonLabelSpan(int Word, int Count);
+ internal readonly partial record struct PauseButtonLabelSpan(int Word, int Count);

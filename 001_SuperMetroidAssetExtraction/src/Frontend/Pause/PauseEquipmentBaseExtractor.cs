@@ -1,7 +1,6 @@
 using System;
 using System.Buffers.Binary;
 using System.IO;
-using StateGraph;
 using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
 using SuperMetroid.Core.Rendering;
@@ -9,7 +8,7 @@ using SuperMetroid.Core.Rendering;
 namespace SuperMetroid.AssetExtraction.Frontend.Pause;
  public   static 
 
-  class PauseEquipmentBaseExtractor
+  partial class PauseEquipmentBaseExtractor
 {
    /// <summary>Decodes the 2048-byte item-screen background into its
    /// presentation document. Every word is kept verbatim.</summary>

@@ -17,7 +17,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Pause;
 /// The pause screen's equipment page: the base backdrop with its silhouettes, the labels for what
 /// Samus carries, the wireframe, the reserve gauge, and the pictures of its changing parts.
 /// </summary>
-internal static class PauseEquipmentPageLayout
+internal static partial class PauseEquipmentPageLayout
 {
     /// <summary>The screen's width in cells.</summary>
     internal const int Columns = 32;

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Pause;
 /// <summary>
 /// Rows and palettes internal to the pause sheet's composition.
 /// </summary>
-internal static class PauseFrameDefinitions
+internal static partial class PauseFrameDefinitions
 
 {
     /// <summary>The first cell row of the button rows page.</summary>

@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Pause;
 
 /// <summary>A column and row on the pause screen's grid.</summary>
-public sealed record PauseGridPoint
+public sealed partial record PauseGridPoint
 {
     /// <summary>
     /// Both are required, so a point always has a column and a row.

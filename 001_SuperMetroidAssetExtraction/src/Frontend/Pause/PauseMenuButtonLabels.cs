@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Pause;
 /// page: a starting cell on either of the two rows and a width of four or
 /// five cells.
 /// </summary>
-internal static class PauseMenuButtonLabels
+internal static partial class PauseMenuButtonLabels
 
 {
     /// <summary>Every word, on either row of its button.</summary>

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Pause;
 /// <summary>
 /// One entry of the arrow's Frames, holding a shade and light colour pair.
 /// </summary>
-public sealed record PauseReserveArrowFrame : IStateGraphNode
+public sealed partial record PauseReserveArrowFrame : IStateGraphNode
 {
 	private const string __StateTypeName = "SuperMetroid.AssetExtraction.Frontend.Pause.PauseReserveArrowFrame";
 	private static readonly StateGraphField __StateField_0 = new(__StateTypeName, "Shade");

@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Frontend.Pause;
 
 /// <summary>Reserve tank attention mark implemented by the original two-mote cascade colour animation.</summary>
-public sealed record PauseReserveArrowVisual : IStateGraphNode
+public sealed partial record PauseReserveArrowVisual : IStateGraphNode
 {
 	/// <summary>
 	/// The type name prefixes every field key and names the node when it is registered. Editing it,

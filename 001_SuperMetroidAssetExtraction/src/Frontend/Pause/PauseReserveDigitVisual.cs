@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Frontend.Pause;
 
 /// <summary>One center-aligned reserve counter digit occupying its original 8x8 tile.</summary>
-public sealed record PauseReserveDigitVisual : IStateGraphNode
+public sealed partial record PauseReserveDigitVisual : IStateGraphNode
 {
 	/// <summary>
 	/// These strings key every written field. Editing them changes the keys that saved graphs hold.

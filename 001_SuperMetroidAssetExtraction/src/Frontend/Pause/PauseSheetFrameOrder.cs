@@ -7,7 +7,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.AssetExtraction.Frontend.Pause;
 
 /// <summary>Fixed frame orderings so variant states do not vary across game, region, or extraction order.</summary>
-static class PauseSheetFrameOrder
+static partial class PauseSheetFrameOrder
 {
     /// <summary>
     /// The position in each list fixes the frame order in the extracted sheet, so the output does

@@ -20,7 +20,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Title;
 /// and two fixed overlay colours. Counts and ranges are not enforced by this type;
 /// TitlePaletteFile.Read checks them.
 /// </summary>
-public sealed record TitlePaletteDocument : IStateGraphNode
+public sealed partial record TitlePaletteDocument : IStateGraphNode
 {
     public required int Version { get; init; }
     public required PaletteRgb5[] Colors { get; init; }
@@ -108,7 +108,7 @@ public sealed record TitlePaletteDocument : IStateGraphNode
 /// <summary>
 /// Builds the title palette document from the cartridge and returns it as UTF-8 JSON bytes.
 /// </summary>
-internal static class TitlePaletteExtractor
+internal static partial class TitlePaletteExtractor
 {
     public static byte[] Extract(ISnesAddressSpace bus)
     {
@@ -154,7 +154,7 @@ internal static class TitlePaletteExtractor
 /// Reads and writes the title palette JSON. Read validates the document completely before building
 /// the palette, so a malformed file yields InvalidDataException rather than a partial palette.
 /// </summary>
-public static class TitlePaletteFile
+public static partial class TitlePaletteFile
 {
     public static TitlePalettePresentation Read(Stream json)
     {
@@ -277,7 +277,7 @@ public static class TitlePaletteFile
     }
 }
 
-public static class TitleScreenAmbientPaletteOwners
+public static partial class TitleScreenAmbientPaletteOwners
 {
     /// <summary>
     /// Lists the same two definitions, in the same order, that Read consumes.
@@ -299,7 +299,7 @@ public static class TitleScreenAmbientPaletteOwners
     }
 }
 
-internal static class TitleSkipCopyrightColours
+internal static partial class TitleSkipCopyrightColours
 {
     internal static RgbColor White => RgbColor.White;
 

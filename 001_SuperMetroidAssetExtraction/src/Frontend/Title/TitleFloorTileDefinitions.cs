@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Title;
 /// Byte counts: the floor map is 4 × 0x400 = 4096 bytes. Three 256-byte baby pages make 768 of the
 /// baby's 1024 character bytes. BabyPages gives each pose its index in BabyPoses.
 /// </summary>
-internal static class TitleFloorTileDefinitions
+internal static partial class TitleFloorTileDefinitions
 {
 	internal const int FloorFirstTile = 0;
 	internal const int BabyFirstTile = 224;

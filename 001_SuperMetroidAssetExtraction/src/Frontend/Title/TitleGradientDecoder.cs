@@ -13,7 +13,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Title;
 /// screen's 224 lines. A new stop begins wherever a line's colour or blend
 /// changes.
 /// </summary>
-public static class TitleGradientDecoder
+public static partial class TitleGradientDecoder
 {
 	/// <summary>
 	/// The gradient for a zoom. The fixed-colour pointer table's entry for

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Frontend.Title.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Title;
 
-internal static class TitleGradientExtractor
+internal static partial class TitleGradientExtractor
 {
 	/// <summary>
 	/// Variant i decodes zoom i × ZoomRangeWidth.TwoHundredFiftySixths. The checked cast throws if

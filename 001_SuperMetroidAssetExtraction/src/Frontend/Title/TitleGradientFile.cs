@@ -15,7 +15,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Title;
 /// The title's backdrop as a supplementary document. It holds the sixteen
 /// zoom variants of its gradient, one list of stops each.
 /// </summary>
-public static class TitleGradientFile
+public static partial class TitleGradientFile
 {
 	/// <summary>The supplementary this file lands in.</summary>
 	public const string FileName = "title-gradient.json";

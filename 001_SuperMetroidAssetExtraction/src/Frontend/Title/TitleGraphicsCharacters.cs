@@ -11,7 +11,7 @@ using System.Text.Json;
 namespace SuperMetroid.AssetExtraction.Frontend.Title;
 
 /// <summary>Three imported artwork pages consumed by the title driver.</summary>
-[StateGraphNode]
+[StateGraph]
 public sealed partial class TitleGraphicsCharacters
 {
     private readonly Dictionary<TitleSprite, SpriteComposition> sprites;
@@ -163,7 +163,7 @@ public sealed partial class TitleGraphicsCharacters
     /// Fields are restored in declaration order under indexes 0 to 5. The count of 6 and the order
     /// must change together with the field list.
     /// </summary>
-    [StateRestore] private TitleGraphicsCharacters(IStateGraphReader __reader, StateGraphRestore __restore) {
+    [StateGraphRestoreOrder] private TitleGraphicsCharacters(IStateGraphReader __reader, StateGraphRestore __restore) {
         __reader.Created(this);
         __reader.Fields(6);
         __reader.Field(__StateField_SuperMetroid_AssetExtraction_Frontend_Title_TitleGraphicsCharacters_0);

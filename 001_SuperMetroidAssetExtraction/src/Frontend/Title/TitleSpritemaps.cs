@@ -3,10 +3,10 @@ using SuperMetroid.Core.Frontend.Title;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Title;
 
-[StateGraphNode]
+[StateGraph]
 [StateGraphEnum(typeof(TitleSprite))]
-[StateGraphMap(typeof(TitleSprite), typeof(int))]
-[StateGraphMap(typeof(TitleCardTyping), typeof(int))]
+[StateGraph(typeof(TitleSprite), typeof(int))]
+[StateGraph(typeof(TitleCardTyping), typeof(int))]
 internal sealed partial record TitleSpritemaps(
     IReadOnlyDictionary<TitleSprite, int> Sprites,
     IReadOnlyDictionary<TitleCardTyping, int> Cards)

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Fx.Artwork;
 namespace SuperMetroid.AssetExtraction.Fx.Artwork;
 
 /// <summary>Blend inks consumed by room-FX presentation after palette extraction has persisted them.</summary>
-public sealed class RoomFxBlendInks : IStateGraphNode
+public sealed partial class RoomFxBlendInks : IStateGraphNode
 {
     private readonly Dictionary<RoomEffectTint, RgbColor[]> inks;
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Fx.Artwork;
 
 /// <summary>Extraction-owned room-FX presentation, loaded from the reviewed JSON projection persisted by retail palette extraction.</summary>
-public static class RoomFxPaletteBlendDefinitions
+public static partial class RoomFxPaletteBlendDefinitions
 {
     /// <summary>
     /// Every authored blend must carry exactly three inks, and RoomFxBlendInks rejects any other

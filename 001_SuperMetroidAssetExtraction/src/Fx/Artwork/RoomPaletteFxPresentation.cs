@@ -6,7 +6,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.AssetExtraction.Fx.Artwork;
 
 /// <summary>Read-only room-FX colour source extracted from the selected region's retail palette.</summary>
-public sealed class RoomPaletteFxPresentation : IPaletteFxColorSource, IStateGraphNode
+public sealed partial class RoomPaletteFxPresentation : IPaletteFxColorSource, IStateGraphNode
 {
     internal readonly Dictionary<PaletteFxColorKey, RgbColor> colors;
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-[StateGraphNode]
+[StateGraph]
 public static partial class BeaconPaletteFxColorDefinitions
 {
     /// <summary>

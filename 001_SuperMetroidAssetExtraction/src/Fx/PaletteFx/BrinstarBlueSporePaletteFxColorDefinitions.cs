@@ -4,7 +4,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-[StateGraphNode]
+[StateGraph]
 public static partial class BrinstarBlueSporePaletteFxColorDefinitions
 {
     /// <summary>
@@ -31,7 +31,7 @@ public static partial class BrinstarBlueSporePaletteFxColorDefinitions
     ];
 }
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial class BrinstarBlueSporePaletteFxColorDefinition
 {
     internal BrinstarBlueSporePaletteFxColorDefinition(

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 /// Owns the two Ceres cinematic colour recipes: the gunship engine's
 /// one-colour pulse and the navigation-room light pair.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public static partial class CeresCinematicLightPaletteFxColorDefinitions
 {
     /// <summary>

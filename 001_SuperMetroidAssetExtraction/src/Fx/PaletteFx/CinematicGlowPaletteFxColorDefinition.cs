@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public sealed class CinematicGlowPaletteFxColorDefinition
+public sealed partial class CinematicGlowPaletteFxColorDefinition
 {
     /// <summary>
     /// Frames are built once here from the effect and its colour count per frame.

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class CinematicGlowPaletteFxColorDefinitions
+public static partial class CinematicGlowPaletteFxColorDefinitions
 {
     /// <summary>
     /// Colours per frame match the write layout of this effect's record run: Writes3 here, Writes1

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 /// Fixed extraction table. It lists each effect's record runs in order, plus the effects that
 /// borrow another effect's records instead of owning runs.
 /// </summary>
-internal static class ColourEffectRecordOrder
+internal static partial class ColourEffectRecordOrder
 {
     /// <summary>
     /// Entries follow table order, not grouping or sorting, so moving or removing one changes which

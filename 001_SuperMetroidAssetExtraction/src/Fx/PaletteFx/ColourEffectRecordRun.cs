@@ -20,7 +20,7 @@ namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 /// Every colour slot supplied before that termination, in writing order.
 /// Duplicate writes are preserved as separate entries.
 /// </param>
-internal readonly record struct ColourEffectRecordRun(
+internal readonly partial record struct ColourEffectRecordRun(
     ColourEffectId Effect,
     int FirstFrame,
     int FrameCount,

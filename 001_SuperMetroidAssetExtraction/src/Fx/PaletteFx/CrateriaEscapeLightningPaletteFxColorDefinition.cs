@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 /// <summary>
 /// Palette colour definitions shared by Crateria's escape lightning flashes.
 /// </summary>
-public sealed class CrateriaEscapeLightningPaletteFxColorDefinition
+public sealed partial class CrateriaEscapeLightningPaletteFxColorDefinition
 {
     internal CrateriaEscapeLightningPaletteFxColorDefinition(ColourEffectId effect, int colorsPerFrame)
     {
@@ -20,7 +20,7 @@ public sealed class CrateriaEscapeLightningPaletteFxColorDefinition
     public PaletteFxColorFrames ColorFrames { get; }
 }
 
-public static class CrateriaEscapeLightningPaletteFxColorDefinitions
+public static partial class CrateriaEscapeLightningPaletteFxColorDefinitions
 {
     /// <summary>
     /// Frame width differs per effect: eleven colours here, five for the sky flicker.

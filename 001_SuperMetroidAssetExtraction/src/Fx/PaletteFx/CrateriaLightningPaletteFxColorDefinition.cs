@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 /// <summary>
 /// Palette colour definitions for the shared Crateria lightning effect records.
 /// </summary>
-public sealed class CrateriaLightningPaletteFxColorDefinition
+public sealed partial class CrateriaLightningPaletteFxColorDefinition
 {
     /// <summary>
     /// Outside this assembly no instance can be created, and ColorFrames must be set at creation.
@@ -15,7 +15,7 @@ public sealed class CrateriaLightningPaletteFxColorDefinition
     public required PaletteFxColorFrames ColorFrames { get; init; }
 }
 
-public static class CrateriaLightningPaletteFxColorDefinitions
+public static partial class CrateriaLightningPaletteFxColorDefinitions
 {
     public static CrateriaLightningPaletteFxColorDefinition Surface { get; } = new()
     {

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 /// <summary>
 /// Palette colour-frame carrier for the eight-colour Exploding Zebes fade rows.
 /// </summary>
-public static class ExplodingZebesFadePaletteFxColorDefinitions
+public static partial class ExplodingZebesFadePaletteFxColorDefinitions
 {
     /// <summary>
     /// Every fade row is eight colours wide; this fade shares its effect id with the Crateria

@@ -3,8 +3,8 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.MaridiaEnvironmentalPaletteFxColorDefinition")]
-[StateReference(typeof(ColourEffectId), "SuperMetroid.Core.Fx.ColourEffects.ColourEffectId", Reference = false)]
+[StateGraph("SuperMetroid.AssetExtraction.Fx.PaletteFx.MaridiaEnvironmentalPaletteFxColorDefinition")]
+[StateGraph(typeof(ColourEffectId), "SuperMetroid.Core.Fx.ColourEffects.ColourEffectId", Reference = false)]
 public sealed partial class MaridiaEnvironmentalPaletteFxColorDefinition
 {
     /// <summary>
@@ -17,14 +17,14 @@ public sealed partial class MaridiaEnvironmentalPaletteFxColorDefinition
         ColorFrames = PaletteFxColorFrames.Of(effect, colorsPerFrame);
     }
 
-    [State(Order = 0)]
+    [StateGraph(Order = 0)]
     public ColourEffectId Effect { get; }
 
-    [State(Order = 1)]
+    [StateGraph(Order = 1)]
     public PaletteFxColorFrames ColorFrames { get; }
 }
 
-[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.MaridiaEnvironmentalPaletteFxColorDefinitions")]
+[StateGraph("SuperMetroid.AssetExtraction.Fx.PaletteFx.MaridiaEnvironmentalPaletteFxColorDefinitions")]
 public static partial class MaridiaEnvironmentalPaletteFxColorDefinitions
 {
     /// <summary>

@@ -3,8 +3,8 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.NorfairEnvironmentalPaletteFxColorDefinition")]
-[StateReference(typeof(ColourEffectId), "SuperMetroid.Core.Fx.ColourEffects.ColourEffectId", Reference = false)]
+[StateGraph("SuperMetroid.AssetExtraction.Fx.PaletteFx.NorfairEnvironmentalPaletteFxColorDefinition")]
+[StateGraph(typeof(ColourEffectId), "SuperMetroid.Core.Fx.ColourEffects.ColourEffectId", Reference = false)]
 public sealed partial class NorfairEnvironmentalPaletteFxColorDefinition
 {
     internal NorfairEnvironmentalPaletteFxColorDefinition(ColourEffectId effect, int colorsPerFrame)
@@ -16,14 +16,14 @@ public sealed partial class NorfairEnvironmentalPaletteFxColorDefinition
     /// <summary>
     /// Order fixes where each property sits in saved state, with Effect first.
     /// </summary>
-    [State(Order = 0)]
+    [StateGraph(Order = 0)]
     public ColourEffectId Effect { get; }
 
-    [State(Order = 1)]
+    [StateGraph(Order = 1)]
     public PaletteFxColorFrames ColorFrames { get; }
 }
 
-[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.NorfairEnvironmentalPaletteFxColorDefinitions")]
+[StateGraph("SuperMetroid.AssetExtraction.Fx.PaletteFx.NorfairEnvironmentalPaletteFxColorDefinitions")]
 public static partial class NorfairEnvironmentalPaletteFxColorDefinitions
 {
     /// <summary>

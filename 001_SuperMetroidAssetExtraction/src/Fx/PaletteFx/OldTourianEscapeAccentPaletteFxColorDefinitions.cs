@@ -3,8 +3,8 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.OldTourianEscapeAccentPaletteFxColorDefinition")]
-[StateReference(typeof(ColourEffectId), "SuperMetroid.Core.Fx.ColourEffects.ColourEffectId", Reference = false)]
+[StateGraph("SuperMetroid.AssetExtraction.Fx.PaletteFx.OldTourianEscapeAccentPaletteFxColorDefinition")]
+[StateGraph(typeof(ColourEffectId), "SuperMetroid.Core.Fx.ColourEffects.ColourEffectId", Reference = false)]
 public sealed partial class OldTourianEscapeAccentPaletteFxColorDefinition
 {
     /// <summary>
@@ -20,14 +20,14 @@ public sealed partial class OldTourianEscapeAccentPaletteFxColorDefinition
     /// <summary>
     /// Effect is saved before ColorFrames.
     /// </summary>
-    [State(Order = 0)]
+    [StateGraph(Order = 0)]
     public ColourEffectId Effect { get; }
 
-    [State(Order = 1)]
+    [StateGraph(Order = 1)]
     public PaletteFxColorFrames ColorFrames { get; }
 }
 
-[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.OldTourianEscapeAccentPaletteFxColorDefinitions")]
+[StateGraph("SuperMetroid.AssetExtraction.Fx.PaletteFx.OldTourianEscapeAccentPaletteFxColorDefinitions")]
 public static partial class OldTourianEscapeAccentPaletteFxColorDefinitions
 {
     internal static OldTourianEscapeAccentPaletteFxColorDefinition OldTourianBackgroundRailingsFlashYellow { get; } =

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-[StateType("SuperMetroid.AssetExtraction.Fx.PaletteFx.OldTourianEscapeRedFlashPaletteFxColorDefinitions")]
+[StateGraph("SuperMetroid.AssetExtraction.Fx.PaletteFx.OldTourianEscapeRedFlashPaletteFxColorDefinitions")]
 public static partial class OldTourianEscapeRedFlashPaletteFxColorDefinitions
 {
     /// <summary>

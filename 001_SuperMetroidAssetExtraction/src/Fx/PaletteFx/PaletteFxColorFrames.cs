@@ -6,7 +6,7 @@
   namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
   /// <summary>An Event's color-FX frames, assuming each shows one mutually sequential palette record.</summary>
-  [StateGraphNode]
+  [StateGraph]
   public readonly partial record struct PaletteFxColorFrames(int FirstRecord, int FrameCount, int ColorsPerFrame)
   {
     /// <summary>The frames of the effect's colour-effect animation's frame-addressed period, checking the records' order.</summary>

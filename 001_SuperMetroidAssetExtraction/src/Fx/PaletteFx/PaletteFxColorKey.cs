@@ -3,5 +3,5 @@
   namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
   /// <summary>A colour slot within one of a color-FX Event's palette records.</summary>
-  [StateGraphNode]
+  [StateGraph]
   public readonly partial record struct PaletteFxColorKey(PaletteFxRecord Record, int Color);

@@ -6,7 +6,7 @@
   namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
   /// <summary>A heat-pulse suit's colour-effect program.</summary>
-  [StateGraphNode]
+  [StateGraph]
   public sealed partial class PaletteFxHeatProgramDefinition
   {
     /// <summary>The program's colours per frame — its pulse's, sixteen frames of fifteen colours apiece.</summary>

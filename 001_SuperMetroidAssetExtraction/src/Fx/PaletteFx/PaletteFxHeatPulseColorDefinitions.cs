@@ -6,7 +6,7 @@
   namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
   /// <summary>The heat-pulse suits' colour-effect programs, resolved from Colour Effect Animations' Heat Pulses.</summary>
-  [StateGraphNode]
+  [StateGraph]
   public static partial class PaletteFxHeatPulseColorDefinitions
   {
     /// <summary>The Power Suit's.</summary>

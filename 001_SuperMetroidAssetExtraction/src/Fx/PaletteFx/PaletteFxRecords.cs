@@ -6,7 +6,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
 /// <summary>The records of every colour effect animation.</summary>
-internal static class PaletteFxRecords
+internal static partial class PaletteFxRecords
 {
     /// <summary>Every record of the channel.</summary>
     private static readonly RunRecord[] Records = Number();

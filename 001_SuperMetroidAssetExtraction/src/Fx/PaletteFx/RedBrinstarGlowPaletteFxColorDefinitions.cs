@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class RedBrinstarGlowPaletteFxColorDefinitions
+public static partial class RedBrinstarGlowPaletteFxColorDefinitions
 {
     /// <summary>
     /// Eight colours per frame, passed with the effect id when the frames are built.

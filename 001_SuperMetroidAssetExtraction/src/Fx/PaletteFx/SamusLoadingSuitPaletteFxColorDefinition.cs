@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 /// <summary>
 /// Holds a loading-suit effect with frames built from that same effect, so the two always match.
 /// </summary>
-public sealed class SamusLoadingSuitPaletteFxColorDefinition
+public sealed partial class SamusLoadingSuitPaletteFxColorDefinition
 {
     internal SamusLoadingSuitPaletteFxColorDefinition(
         ColourEffectId effect,
@@ -20,7 +20,7 @@ public sealed class SamusLoadingSuitPaletteFxColorDefinition
     public PaletteFxColorFrames ColorFrames { get; }
 }
 
-public static class SamusLoadingSuitPaletteFxColorDefinitions
+public static partial class SamusLoadingSuitPaletteFxColorDefinitions
 {
     /// <summary>
     /// All three suits share sixteen colours per frame, so changing this changes every suit at

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class TitleLogoFadePaletteFxColorDefinitions
+public static partial class TitleLogoFadePaletteFxColorDefinitions
 {
     /// <summary>
     /// Fifteen colours per frame for the effect named as logo phases 1 and 4.

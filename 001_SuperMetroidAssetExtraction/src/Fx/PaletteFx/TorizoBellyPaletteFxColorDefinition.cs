@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public sealed class TorizoBellyPaletteFxColorDefinition
+public sealed partial class TorizoBellyPaletteFxColorDefinition
 {
     /// <summary>
     /// Internal, so only the definitions below create instances, and the frames always come from
@@ -21,7 +21,7 @@ public sealed class TorizoBellyPaletteFxColorDefinition
     public PaletteFxColorFrames ColorFrames { get; }
 }
 
-public static class TorizoBellyPaletteFxColorDefinitions
+public static partial class TorizoBellyPaletteFxColorDefinitions
 {
     /// <summary>
     /// The Bomb and Golden Torizo bellies share three colours per frame.

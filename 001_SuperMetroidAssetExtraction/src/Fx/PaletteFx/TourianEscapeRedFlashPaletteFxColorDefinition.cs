@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public sealed class TourianEscapeRedFlashPaletteFxColorDefinition
+public sealed partial class TourianEscapeRedFlashPaletteFxColorDefinition
 {
     /// <summary>
     /// The frames are built from the same effect that is stored in Effect.
@@ -24,7 +24,7 @@ public sealed class TourianEscapeRedFlashPaletteFxColorDefinition
 /// No shared constant here because the counts differ: the shutter flash has six colours per frame
 /// and the background flash has four.
 /// </summary>
-public static class TourianEscapeRedFlashPaletteFxColorDefinitions
+public static partial class TourianEscapeRedFlashPaletteFxColorDefinitions
 {
     internal static TourianEscapeRedFlashPaletteFxColorDefinition TourianShutterRedFlashing { get; } =
         new(

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class TourianEscapeSharedRedFlashPaletteFxColorDefinitions
+public static partial class TourianEscapeSharedRedFlashPaletteFxColorDefinitions
 {
     /// <summary>
     /// Seven colours per frame, the same count the Upper Crateria escape flash uses.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class TourianGlowPaletteFxColorDefinitions
+public static partial class TourianGlowPaletteFxColorDefinitions
 {
     /// <summary>
     /// Eight colours per frame, like the red Brinstar glow and the statue grey.

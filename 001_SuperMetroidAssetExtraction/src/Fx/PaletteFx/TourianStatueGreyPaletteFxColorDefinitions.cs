@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class TourianStatueGreyPaletteFxColorDefinitions
+public static partial class TourianStatueGreyPaletteFxColorDefinitions
 {
     internal const int ColorsPerFrame = 8;
 

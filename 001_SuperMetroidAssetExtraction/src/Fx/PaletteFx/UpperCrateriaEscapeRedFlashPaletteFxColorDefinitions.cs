@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class UpperCrateriaEscapeRedFlashPaletteFxColorDefinitions
+public static partial class UpperCrateriaEscapeRedFlashPaletteFxColorDefinitions
 {
     /// <summary>
     /// Seven colours per frame, matching the shared Tourian escape red flash.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class WreckedShipGreenLightPaletteFxColorDefinitions
+public static partial class WreckedShipGreenLightPaletteFxColorDefinitions
 {
     /// <summary>
     /// Two colours per frame, the smallest count among these effects.

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public sealed class ZebesExplosionAmbientPaletteFxColorDefinition : IStateGraphNode
+public sealed partial class ZebesExplosionAmbientPaletteFxColorDefinition : IStateGraphNode
 {
     internal ZebesExplosionAmbientPaletteFxColorDefinition(ColourEffectId effect, int colorsPerFrame)
     {

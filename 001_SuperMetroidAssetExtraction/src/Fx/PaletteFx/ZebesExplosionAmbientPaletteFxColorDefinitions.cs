@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 /// Afterglow takes eight colours per frame while lava takes one; both counts are fixed at
 /// construction.
 /// </summary>
-public static class ZebesExplosionAmbientPaletteFxColorDefinitions
+public static partial class ZebesExplosionAmbientPaletteFxColorDefinitions
 {
     internal static ZebesExplosionAmbientPaletteFxColorDefinition ZebesExplosionPlanetAfterglow { get; } = new(
         effect: ColourEffectId.ZebesExplosionPlanetAfterglow,

@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class ZebesExplosionFinalePaletteFxColorDefinitions
+public static partial class ZebesExplosionFinalePaletteFxColorDefinitions
 {
     internal const int ColorsPerFrame = 15;
 

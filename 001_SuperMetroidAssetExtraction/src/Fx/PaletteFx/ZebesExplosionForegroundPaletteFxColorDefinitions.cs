@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class ZebesExplosionForegroundPaletteFxColorDefinitions
+public static partial class ZebesExplosionForegroundPaletteFxColorDefinitions
 {
     internal const int ColorsPerFrame = 15;
 

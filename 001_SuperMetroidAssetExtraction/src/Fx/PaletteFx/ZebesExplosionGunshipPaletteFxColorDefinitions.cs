@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class ZebesExplosionGunshipPaletteFxColorDefinitions
+public static partial class ZebesExplosionGunshipPaletteFxColorDefinitions
 {
     internal const int ColorsPerFrame = 16;
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public sealed class ZebesExplosionLayerFadePaletteFxColorDefinition : IStateGraphNode
+public sealed partial class ZebesExplosionLayerFadePaletteFxColorDefinition : IStateGraphNode
 {
     internal ZebesExplosionLayerFadePaletteFxColorDefinition(ColourEffectId effect, int colorsPerFrame)
     {

@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class ZebesExplosionLayerFadePaletteFxColorDefinitions
+public static partial class ZebesExplosionLayerFadePaletteFxColorDefinitions
 {
     /// <summary>
     /// Crust and cloud fades share this fifteen-colour width, so both frame sets stay the same

@@ -3,7 +3,7 @@ using SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
 namespace SuperMetroid.AssetExtraction.Fx.PaletteFx;
 
-public static class ZebesExplosionWhiteoutPaletteFxColorDefinitions
+public static partial class ZebesExplosionWhiteoutPaletteFxColorDefinitions
 {
     internal const int ColorsPerFrame = 1;
 

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Rooms.Artwork;
 /// Parses the appearance-input spellings shared by the preview and manual-check command lines.
 /// Inputs with no spelling (raw planned values) cannot be spelled on the command line.
 /// </summary>
-internal static class AppearanceInputSpellings
+internal static partial class AppearanceInputSpellings
 {
     /// <summary>
     /// Every "kraid-backdrop" token returns this one shared instance.

@@ -10,11 +10,11 @@ namespace SuperMetroid.AssetExtraction.Rooms.Artwork;
 /// the room state entries never read across a screen boundary, so no single screen holds the
 /// characters the border copies need.
 /// </summary>
-public sealed class RoomCharacterAtlas
+public sealed partial class RoomCharacterAtlas
 {
     internal readonly byte[] planar;
 
-    internal RoomCharacterAtlas([StateRestore, StateOrder(1)] byte[] planar)
+    internal RoomCharacterAtlas([StateGraphRestoreOrder, StateGraph(1)] byte[] planar)
     {
         // The caller's array is kept as given. Later writes to it show through Characters.
         this.planar = planar;

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
-public sealed class InstalledBeamPalettes
+public sealed partial class InstalledBeamPalettes
 {
     private readonly IReadOnlyDictionary<SamusBeamCombination, RgbColor[]> palettes;
     internal InstalledBeamPalettes(IReadOnlyDictionary<SamusBeamCombination, RgbColor[]> palettes)
@@ -30,7 +30,7 @@ public sealed class InstalledBeamPalettes
         return palettes.Listed(selection,nameof(selection)).ToArray();
     }
 }
-public static class BeamPaletteDefinitions
+public static partial class BeamPaletteDefinitions
 {
     public const int ColorCount = 16;
 }

@@ -4,7 +4,7 @@ using System.IO;
 
 namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
-public sealed class InstalledCrystalFlashColors
+public sealed partial class InstalledCrystalFlashColors
 {
     private readonly RgbColor[][] body;
     private readonly RgbColor[][] bubble;
@@ -43,7 +43,7 @@ public sealed class InstalledCrystalFlashColors
         return result;
     }
 }
-public static class CrystalFlashColorFormat
+public static partial class CrystalFlashColorFormat
 {
     public const int BodyFrameCount = 10;
     public const int BubbleFrameCount = 6;

@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
-public static class GrappleFlarePlacementDefinitions
+public static partial class GrappleFlarePlacementDefinitions
 {
     /// <summary>
     /// Name of the file holding grapple flare placement data.

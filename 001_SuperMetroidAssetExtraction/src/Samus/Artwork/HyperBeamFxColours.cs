@@ -5,7 +5,7 @@ using System.Collections.Immutable;
 
 namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
-public sealed class HyperBeamFxColours
+public sealed partial class HyperBeamFxColours
 {
     private readonly ImmutableArray<ImmutableArray<RgbColor>> frames;
     internal HyperBeamFxColours(ImmutableArray<ImmutableArray<RgbColor>> frames)
@@ -23,7 +23,7 @@ public sealed class HyperBeamFxColours
         return frames[frame];
     }
 }
-internal static class HyperBeamPaletteFxColorDefinitions
+internal static partial class HyperBeamPaletteFxColorDefinitions
 {
     internal static SuperMetroid.AssetExtraction.Fx.PaletteFx.PaletteFxColorFrames ColorFrames { get; } = SuperMetroid.AssetExtraction.Fx.PaletteFx.PaletteFxColorFrames.Of(ColourEffectId.HyperBeam,8);
 }

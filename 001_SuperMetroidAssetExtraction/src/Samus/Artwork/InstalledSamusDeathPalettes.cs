@@ -11,7 +11,7 @@ using System.Linq;
 namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
 /// <summary>The death artwork's installed palette rows and colors.</summary>
-public sealed class InstalledSamusDeathPalettes : IStateGraphNode
+public sealed partial class InstalledSamusDeathPalettes : IStateGraphNode
 {
     /// <summary>
     /// Ten palette rows per table, sixteen colours per row; the constructor and lookups both use

@@ -7,7 +7,7 @@ using System.IO;
 namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
 /// <summary>Assembled hurt-flash color state for the complete Samus palette.</summary>
-public sealed class InstalledSamusHurtColors : IStateGraphNode
+public sealed partial class InstalledSamusHurtColors : IStateGraphNode
 {
     private readonly RgbColor[] hurt, intro;
 

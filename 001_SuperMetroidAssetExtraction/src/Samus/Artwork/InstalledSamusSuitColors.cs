@@ -7,7 +7,7 @@ using System.IO;
 namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
 /// <summary>Three installed suit rows of sixteen RGB5 colors.</summary>
-public sealed class InstalledSamusSuitColors : IStateGraphNode
+public sealed partial class InstalledSamusSuitColors : IStateGraphNode
 {
     private readonly RgbColor[] power;
     private readonly RgbColor[] varia;

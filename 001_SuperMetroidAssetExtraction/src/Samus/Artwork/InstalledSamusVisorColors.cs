@@ -3,7 +3,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
 /// <summary>Installed visor colours: X-ray widening shades followed by cycle shades.</summary>
-public sealed class InstalledSamusVisorColors
+public sealed partial class InstalledSamusVisorColors
 {
     internal readonly RgbColor[] colors;
 

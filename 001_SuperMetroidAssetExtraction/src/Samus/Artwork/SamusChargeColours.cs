@@ -6,7 +6,7 @@ using SuperMetroid.Core.Samus.Artwork;
 namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
 /// <summary>Installed charge and full-beam colour sets.</summary>
-public sealed class SamusChargeColours
+public sealed partial class SamusChargeColours
 {
     private readonly Dictionary<SamusChargeShade, ImmutableArray<RgbColor>> palettes;
     private readonly SamusHyperBeamColours hyperShot;

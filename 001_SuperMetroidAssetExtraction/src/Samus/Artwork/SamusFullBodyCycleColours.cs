@@ -6,7 +6,7 @@ using SuperMetroid.Core.Samus.Artwork;
 namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
 /// <summary>Installed full-body cycle colour sets.</summary>
-public sealed class SamusFullBodyCycleColours
+public sealed partial class SamusFullBodyCycleColours
 {
     private readonly Dictionary<SamusFullBodyCycleShade, ImmutableArray<RgbColor>> palettes;
 

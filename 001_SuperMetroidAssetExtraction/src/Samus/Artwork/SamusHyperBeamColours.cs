@@ -6,7 +6,7 @@ using SuperMetroid.Core.Samus.Artwork;
 namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
 /// <summary>The ordered installed full-beam body palette frames.</summary>
-public sealed class SamusHyperBeamColours
+public sealed partial class SamusHyperBeamColours
 {
     private readonly ImmutableArray<ImmutableArray<RgbColor>> frames;
 

@@ -2,7 +2,7 @@ namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
 /// <summary>The installed Samus colour tables: visor, hurt, suit, full-body cycle, charge, hyper beam and crystal
 /// flash colours.</summary>
-public sealed record SamusMapColourTables(
+public sealed partial record SamusMapColourTables(
     InstalledSamusVisorColors Visor,
     InstalledSamusHurtColors Hurt,
     InstalledSamusSuitColors Suits,

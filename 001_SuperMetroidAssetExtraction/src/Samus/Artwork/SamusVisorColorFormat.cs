@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.Samus.Artwork;
 
 /// <summary>The six colours a Samus visor palette holds.</summary>
-public static class SamusVisorColorFormat
+public static partial class SamusVisorColorFormat
 {
     /// <summary>
     /// A visor palette holds six colours, not a full sub-palette.

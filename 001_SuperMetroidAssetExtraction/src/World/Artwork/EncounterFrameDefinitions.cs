@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.World.Artwork;
 /// Frames the encounter gallery draws for enemies whose artwork is assembled from several sources,
 /// and frames drawn from another enemy's row.
 /// </summary>
-internal static class EncounterFrameDefinitions
+internal static partial class EncounterFrameDefinitions
 {
     /// <summary>
     /// Filled once by the static constructor. ByEnemy's Ridley entry is this same array, and

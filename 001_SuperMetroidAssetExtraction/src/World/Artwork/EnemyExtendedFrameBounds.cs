@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.World.Artwork;
 /// Bounds of enemy frames whose artwork extends past the eight sprite components most frames hold,
 /// and of frames staged on PPU BG2 only.
 /// </summary>
-internal static class EnemyExtendedFrameBounds
+internal static partial class EnemyExtendedFrameBounds
 {
     /// <summary>Gets whether <paramref name="frame" /> stages its artwork on PPU BG2.</summary>
     internal static bool IsBg2Only(EnemyFrameName frame)

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.World.Artwork;
 /// Declares the extended enemy frame families, their frame counts, their sprite-component bounds and
 /// the document order of their frames.
 /// </summary>
-internal static class EnemyExtendedFrameDefinitions
+internal static partial class EnemyExtendedFrameDefinitions
 {
     internal const int CompleteTorizoAdditionalFrameCount = 27;
 

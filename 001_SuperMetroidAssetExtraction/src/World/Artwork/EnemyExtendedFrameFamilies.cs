@@ -6,7 +6,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 namespace SuperMetroid.AssetExtraction.World.Artwork;
 
 /// <summary>Maps each extended enemy frame to the run that contains it.</summary>
-internal static class EnemyExtendedFrameFamilies
+internal static partial class EnemyExtendedFrameFamilies
 {
     /// <summary>
     /// Built on first use; a duplicate frame's exception is cached, so every lookup then throws.

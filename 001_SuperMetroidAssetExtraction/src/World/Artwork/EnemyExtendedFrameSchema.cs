@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.World.Artwork;
 
 [StateGraph(Name = global::SuperMetroid.AssetExtraction.StateGraphNames.World + ".Artwork.EnemyExtendedFrameSchema")]
-internal static class EnemyExtendedFrameSchema
+internal static partial class EnemyExtendedFrameSchema
 {
     /// <summary>
     /// Single revision number given to this whole data format.

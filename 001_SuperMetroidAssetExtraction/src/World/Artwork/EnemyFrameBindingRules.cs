@@ -6,7 +6,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.AssetExtraction.World.Artwork;
 
-static class EnemyFrameBindingRules {
+static partial class EnemyFrameBindingRules {
   /// <summary>
   /// Each frame maps to every enemy definition that shows it. A frame no enemy shows yields an
   /// empty group. Built once, on first use.

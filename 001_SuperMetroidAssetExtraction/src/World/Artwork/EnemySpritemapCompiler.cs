@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.World.Artwork;
 
-static class EnemySpritemapCompiler {
+static partial class EnemySpritemapCompiler {
   internal const int MaximumParts = 128;
   internal const int TileColumns = 16;
   internal const int TileRows = 32;
@@ -46,7 +46,7 @@ static class EnemySpritemapCompiler {
   }
 }
 
-static class EnemySpritemapComposedFrames {
+static partial class EnemySpritemapComposedFrames {
   internal static IReadOnlyCollection<EnemyFrameId> Frames { get; }
 }
 
@@ -54,7 +54,7 @@ static class EnemySpritemapComposedFrames {
 /// Authored layouts are portability data, not native ROM records: this
 /// file binds no room address, pixel location, compression, or hitbox.
 /// </summary>
-static class EnemySpritemapDefinitions {
+static partial class EnemySpritemapDefinitions {
   internal const string FileName = "enemy-compositions.json";
   internal static EnemySpritemapFrameList Frames { get; } = new();
 }
@@ -63,7 +63,7 @@ static class EnemySpritemapDefinitions {
 /// A composition is authored visual data and nothing else: no native
 /// record, pixel location, hitbox, or damage is written here.
 /// </summary>
-public sealed record EnemySpritemapDocument {
+public sealed partial record EnemySpritemapDocument {
   /// <summary>Matched to the composition catalogue structure.</summary>
   public required int Version { get; init; }
 
@@ -74,7 +74,7 @@ public sealed record EnemySpritemapDocument {
   public Dictionary<string, string> DisplayFrames { get; init; }
 }
 
-public static class EnemySpritemapDocuments {
+public static partial class EnemySpritemapDocuments {
   /// <summary>
   /// Parses and validates composed frames. Every named frame must be
   /// present and every named frame needs a display binding.

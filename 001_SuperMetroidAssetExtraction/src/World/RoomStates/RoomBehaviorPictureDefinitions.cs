@@ -9,7 +9,7 @@ using static SuperMetroid.Core.World.RoomStates.RoomMainBehavior;
 
 namespace SuperMetroid.AssetExtraction.World.RoomStates;
 
-internal static class RoomBehaviorPictureDefinitions
+internal static partial class RoomBehaviorPictureDefinitions
 {
 	internal static void __StateRegister(IStateGraphRegistry __registry)
 	{

@@ -4,7 +4,7 @@ namespace SuperMetroid.AssetExtraction.World.RoomStates;
 /// The set of pre-defined basic room state definitions.
 /// Grouped by canonical area name.
 /// </summary>
-public static class RoomStateDefinitions
+public static partial class RoomStateDefinitions
 {
     /// <summary>
     /// All pre-defined basic room states, ordered by area.

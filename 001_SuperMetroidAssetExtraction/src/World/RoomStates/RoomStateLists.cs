@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.World.RoomStates;
 /// Helpers that expose the state-selection facts carried by <see cref="RoomStateDefinitions"/> in
 /// the shape consumers want.
 /// </summary>
-public static class RoomStateLists
+public static partial class RoomStateLists
 {
     /// <summary>
     /// Returns the states of a room in selection order: the room's default first, followed by its

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.World.RoomStates;
 /// <summary>
 /// Exposes the set of room-level identifiers with visual-layout source information.
 /// </summary>
-public static class RoomVisualLayoutSourceDefinitions
+public static partial class RoomVisualLayoutSourceDefinitions
 {
     /// <summary>Gets the distinct room visual layout source identifiers of all room states.</summary>
     public static IEnumerable<RoomLevelId> All =>

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Areas.Brinstar;
 /// <summary>
 /// The limits and step count pixels, while ShaftTopScreen counts whole room screens.
 /// </summary>
-internal static class DachoraShaftCameraDefinitions
+internal static partial class DachoraShaftCameraDefinitions
 {
     internal const int CameraAboveY = 1280;
 

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal static class CeresBabyAnimations
+internal static partial class CeresBabyAnimations
 {
     /// <summary>
     /// Static initializers run in textual order, so this must stay above StartingAt, which reads

@@ -8,7 +8,7 @@ using static SuperMetroid.Core.Animation.AnimationBeats<SuperMetroid.Core.Enemie
 namespace SuperMetroid.Core.Areas.Ceres;
 
 // Ceres Station's reusable door artworks and behavioral poses.
-internal static class CeresDoorAnimations
+internal static partial class CeresDoorAnimations
 {
     /// <summary>
     /// This is the per-pose duration handed to Steady for the regular door's slide. The boss-room

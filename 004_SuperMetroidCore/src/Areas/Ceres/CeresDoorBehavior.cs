@@ -15,7 +15,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Areas.Ceres;
 
 /// <summary>Owns the runtime of Ceres' doors, including the Ridley room door.</summary>
-internal sealed class CeresDoorBehavior(
+internal sealed partial class CeresDoorBehavior(
     CeresDoorBehaviorDependencies dependencies) : IEnemySpecies, IGameplayShadingSource
 {
     /// <summary>

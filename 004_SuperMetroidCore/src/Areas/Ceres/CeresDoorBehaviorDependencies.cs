@@ -7,7 +7,7 @@ using SuperMetroid.Core.Fx;
 /// <summary>
 /// Every member is required, so an object initializer that leaves out any service does not compile.
 /// </summary>
-internal sealed record CeresDoorBehaviorDependencies
+internal sealed partial record CeresDoorBehaviorDependencies
 {
     public required EnemyRoomBinding Room { get; init; }
 

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal static class CeresDoorCadenceDefinitions
+internal static partial class CeresDoorCadenceDefinitions
 {
     // nonterm.asm advances the platform mechanism every second frame and the fixed-period glow mechanism every eighth frame.
     internal static readonly UpdateCycle PlatformPicture = new(2, 2);

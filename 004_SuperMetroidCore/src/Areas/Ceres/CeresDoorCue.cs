@@ -10,4 +10,4 @@ internal enum CeresDoorCueKind : byte
     PlatformCadence
 }
 
-internal readonly record struct CeresDoorCue(CeresDoorCueKind Kind);
+internal readonly partial record struct CeresDoorCue(CeresDoorCueKind Kind);

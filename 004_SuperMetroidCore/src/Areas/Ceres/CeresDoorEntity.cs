@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Spatial;
 
-internal sealed class CeresDoorEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal sealed partial class CeresDoorEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     private CeresDoorBehavior doors;
     private readonly CeresDoorAnimationState state;

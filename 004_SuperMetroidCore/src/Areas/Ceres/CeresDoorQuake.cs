@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal static class CeresDoorQuake
+internal static partial class CeresDoorQuake
 {
     /// <summary>
     /// earthquakeFrames must not be negative, since a negative remainder would index outside the

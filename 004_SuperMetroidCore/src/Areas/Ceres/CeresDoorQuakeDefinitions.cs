@@ -4,7 +4,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal static class CeresDoorQuakeDefinitions
+internal static partial class CeresDoorQuakeDefinitions
 {
     /// <summary>
     /// The strong and light quakes last these numbers of frames.

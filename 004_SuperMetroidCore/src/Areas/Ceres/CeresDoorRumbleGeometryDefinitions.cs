@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// <summary>
 /// Where explosions burst around a rumbling door, as offsets in room pixels.
 /// </summary>
-internal static class CeresDoorRumbleGeometryDefinitions
+internal static partial class CeresDoorRumbleGeometryDefinitions
 {
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {

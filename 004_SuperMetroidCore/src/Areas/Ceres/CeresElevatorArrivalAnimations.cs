@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// Pad and platform animations for the arrival elevator, with the animation each segment starts
 /// from.
 /// </summary>
-internal static class CeresElevatorArrivalAnimations
+internal static partial class CeresElevatorArrivalAnimations
 {
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {

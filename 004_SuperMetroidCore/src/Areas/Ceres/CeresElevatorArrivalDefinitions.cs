@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// <summary>
 /// Timing, positions and starting graphics for the arrival elevator.
 /// </summary>
-internal static class CeresElevatorArrivalDefinitions
+internal static partial class CeresElevatorArrivalDefinitions
 {
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// <summary>
 /// Durable keys (by the cases' names) naming the arrival poses, and the poses' listed order.
 /// </summary>
-internal static class CeresElevatorArrivalPoseKeys
+internal static partial class CeresElevatorArrivalPoseKeys
 {
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {

@@ -12,7 +12,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Areas.Ceres;
 
 /// <summary>The pad and platform shown while Samus arrives by elevator.</summary>
-public sealed class CeresElevatorArrivalState : IActorInFrontOfSamus
+public sealed partial class CeresElevatorArrivalState : IActorInFrontOfSamus
 {
     internal readonly CeresElevatorPad pad;
     internal readonly CeresElevatorArrivalActor platform;

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// Elevator door enemy moving one way through Intact, Exploding and Destroyed, with one handler per
 /// phase.
 /// </summary>
-internal sealed class CeresElevatorDoorEntity : CommonParticipationEnemyEntity, IEnemyInitialization
+internal sealed partial class CeresElevatorDoorEntity : CommonParticipationEnemyEntity, IEnemyInitialization
 {
     private CeresDoorBehavior doors;
     private RoomFloor floor;

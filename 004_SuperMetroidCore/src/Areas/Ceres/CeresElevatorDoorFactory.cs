@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// <summary>
 /// Builds only the Ceres elevator door, and each door shares the same door behaviour and floor.
 /// </summary>
-internal sealed class CeresElevatorDoorFactory : IEnemySpawnFactory<EnemySpawnSettings>
+internal sealed partial class CeresElevatorDoorFactory : IEnemySpawnFactory<EnemySpawnSettings>
 {
     private readonly CeresDoorBehavior _doors;
     private readonly RoomFloor _floor;

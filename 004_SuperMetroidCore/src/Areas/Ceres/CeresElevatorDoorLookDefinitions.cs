@@ -2,7 +2,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal static class CeresElevatorDoorLookDefinitions
+internal static partial class CeresElevatorDoorLookDefinitions
 {
     /// <summary>
     /// Overlay shown once when the door initializes.

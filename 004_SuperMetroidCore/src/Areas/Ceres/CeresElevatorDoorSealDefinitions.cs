@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal static class CeresElevatorDoorSealDefinitions
+internal static partial class CeresElevatorDoorSealDefinitions
 {
     /// <summary>
     /// The seal is four blocks tall, measured from DoorTop in block units.

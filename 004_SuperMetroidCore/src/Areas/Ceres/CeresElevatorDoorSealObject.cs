@@ -2,7 +2,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal sealed class CeresElevatorDoorSealObject : RoomObjectBehaviour
+internal sealed partial class CeresElevatorDoorSealObject : RoomObjectBehaviour
 {
     internal override void Update(
         RoomObjectPlace place,

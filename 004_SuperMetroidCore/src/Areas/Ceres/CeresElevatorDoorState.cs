@@ -1,10 +1,9 @@
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-[CoreState]
-internal sealed class CeresElevatorDoorState : IStateGraphNode
+[StateGraph]
+internal sealed partial class CeresElevatorDoorState : IStateGraphNode
 {
     public CeresElevatorDoorPhase Phase { get; internal set; }
     /// <summary>

@@ -1,12 +1,11 @@
 using SuperMetroid.Core.Earthquakes;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-[CoreState]
-internal sealed class CeresElevatorRoomWallEntity(CeresDoorBehavior doors, RoomEnemyOccupant occupant, RoomEnemyPlace place, EnemyCommonParticipation common, CeresDoorAnimationState state) : CommonParticipationEnemyEntity(occupant, place, common), IEnemyAi, IEnemyTypedAnimation
+[StateGraph]
+internal sealed partial class CeresElevatorRoomWallEntity(CeresDoorBehavior doors, RoomEnemyOccupant occupant, RoomEnemyPlace place, EnemyCommonParticipation common, CeresDoorAnimationState state) : CommonParticipationEnemyEntity(occupant, place, common), IEnemyAi, IEnemyTypedAnimation
 {
     private readonly CeresDoorAnimationState state = state;
     private CeresDoorBehavior doors = doors;

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// next tilt. With departure allowed, also detects Samus standing still in the shaft entrance to pose
 /// her for the elevator and lock out the player.
 /// </summary>
-public sealed class CeresElevatorShaftRoomMainState : IStateGraphNode
+public sealed partial class CeresElevatorShaftRoomMainState : IStateGraphNode
 {
     /// <summary>
     /// Receives the report of each tilt waiting to be applied, together with its sweep direction.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal sealed class CeresEscapeObjects : IStateGraphNode
+internal sealed partial class CeresEscapeObjects : IStateGraphNode
 {
     private readonly RoomObjectPlaceList _places;
 

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// Keeps the escape shaking: while the escape is under way and no earthquake is running, starts a
 /// strong or a light diagonal earthquake depending on a random draw.
 /// </summary>
-internal sealed class CeresEscapeQuake : IStateGraphNode
+internal sealed partial class CeresEscapeQuake : IStateGraphNode
 {
     private readonly EnemyRoomBinding room;
     private readonly RoomEarthquake earthquake;

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal static class CeresEscapeWarningLookDefinitions
+internal static partial class CeresEscapeWarningLookDefinitions
 {
     /// <summary>
     /// Created once during type initialization, so every caller shares this instance.

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// <summary>
 /// Silent animation of a falling debris projectile; each look is presented as its projectile frame.
 /// </summary>
-internal sealed class CeresFallingDebrisAnimation
+internal sealed partial class CeresFallingDebrisAnimation
     : EnemyProjectileSilentAnimation<CeresFallingDebrisSegment, CeresFallingDebrisLook>, IStateGraphNode
 {
     public CeresFallingDebrisAnimation(CeresFallingDebrisSegment segment)

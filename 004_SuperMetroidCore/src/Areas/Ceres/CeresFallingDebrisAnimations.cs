@@ -30,7 +30,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// Debris looks for the falling pieces: two segments, Light and Dark, each of which shows one fixed
 /// look.
 /// </summary>
-internal static class CeresFallingDebrisAnimations
+internal static partial class CeresFallingDebrisAnimations
 {
     /// <summary>
     /// Each segment is a single held frame with no cue, so a piece keeps the same look for its

@@ -24,7 +24,7 @@ using SuperMetroid.Core.Vfx;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal static class CeresFallingDebrisDefinitions
+internal static partial class CeresFallingDebrisDefinitions
 {
     /// <summary>
     /// Room-pixel y at which every piece spawns. Spawn never uses any other starting height.

@@ -29,7 +29,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// Counts updates between debris falls and copies the remaining wait into ShaftTurnSetsDebrisWait
 /// on every step, so the two stay matched.
 /// </summary>
-public sealed class CeresFallingDebrisRoomMainState : IStateGraphNode
+public sealed partial class CeresFallingDebrisRoomMainState : IStateGraphNode
 {
     /// <summary>
     /// Length the countdown restarts with after each fall.

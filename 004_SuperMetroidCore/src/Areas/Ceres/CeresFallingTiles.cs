@@ -29,7 +29,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// Spawns falling debris projectiles and moves them each update. A piece that lands is removed,
 /// replaced by a small dust cloud, and announced with a sound.
 /// </summary>
-internal sealed class CeresFallingTiles : IStateGraphNode
+internal sealed partial class CeresFallingTiles : IStateGraphNode
 {
     private readonly EnemyProjectileEngine _projectiles;
     private readonly EnemyAudioQueue _audio;

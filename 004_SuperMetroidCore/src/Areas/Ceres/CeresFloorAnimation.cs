@@ -25,7 +25,7 @@ using SuperMetroid.Core.Vfx;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-public static class CeresFloorAnimation
+public static partial class CeresFloorAnimation
 {
     /// <summary>
     /// ElevatorPlatformCycle has two entries, so phase must be 0 or 1.

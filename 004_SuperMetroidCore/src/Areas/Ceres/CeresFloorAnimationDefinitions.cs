@@ -30,7 +30,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// Frame cycles for the floor actors. Callers index them by phase, so the valid phases run from 0
 /// to the cycle length minus one.
 /// </summary>
-public static class CeresFloorAnimationDefinitions
+public static partial class CeresFloorAnimationDefinitions
 {
     /// <summary>
     /// Four steps with BabyRound between the two long shapes: vertical, round, horizontal, round,

@@ -22,7 +22,7 @@ internal sealed partial class CeresGetawayChamberWallEntity : CommonParticipatio
 	/// Rebuilds the entity around an existing animation state without calling Start, so restoring
 	/// an entity does not restart its door animation.
 	/// </summary>
-	[StateConstructor]
+	[StateGraphConstructor]
 	public CeresGetawayChamberWallEntity(CeresDoorBehavior doors, RoomEnemyOccupant occupant, RoomEnemyPlace place, EnemyCommonParticipation common, CeresDoorAnimationState state)
 		: base(occupant, place, common)
 	{

@@ -14,7 +14,7 @@ internal sealed partial class CeresRidleyRoomDoorEntity : CommonParticipationEne
     IEnemyAi,
     IEnemyTypedAnimation
 {
-    [StateGraphMember("doors")]
+    [StateGraph("doors")]
     private CeresDoorBehavior doors;
     public CeresRidleyRoomDoorEntity(CeresDoorBehavior doors, RoomEnemyOccupant occupant,
         RoomEnemyPlace place,
@@ -35,7 +35,7 @@ internal sealed partial class CeresRidleyRoomDoorEntity : CommonParticipationEne
     {
     }
 
-    [StateGraphMember]
+    [StateGraph]
     internal CeresDoorAnimationState State { get; }
 
     public void Initialize()

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// <summary>
 /// The steam busts in the elevator shaft, where its motion is Samus's turning.
 /// </summary>
-internal sealed class CeresShaftSteamVentMotions : CeresSteamVentMotions, IStateGraphNode
+internal sealed partial class CeresShaftSteamVentMotions : CeresSteamVentMotions, IStateGraphNode
 {
     /// <summary>
     /// Every vent that rides the turn gets this one instance back from MotionOf, so those vents

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// Where Samus's rotation has left the elevator: no tilt at all, or one of
 /// the room's thirty-four angles to either side of level.
 /// </summary>
-public readonly struct CeresShaftTilt : IStateGraphNode, IEquatable<CeresShaftTilt>
+public readonly partial struct CeresShaftTilt : IStateGraphNode, IEquatable<CeresShaftTilt>
 {
     /// <summary>
     /// default(CeresShaftTilt) also holds 0 steps, so it equals Level.

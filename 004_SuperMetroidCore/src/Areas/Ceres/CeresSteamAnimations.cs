@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// <summary>
 /// Ceres steam's animations, names in its own terms.
 /// </summary>
-internal static class CeresSteamAnimations
+internal static partial class CeresSteamAnimations
 {
     /// <summary>
     /// How many updates the invisible steam is held between busts.

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// <summary>
 /// Hit boxes and contact reactions for the steam jets, looked up by animation frame.
 /// </summary>
-static class CeresSteamCollisionDefinitions
+static partial class CeresSteamCollisionDefinitions
 {
     // Implements <sec:hitboxes.sprite> and <sec:hitboxes.frame-only>
     internal static readonly EnemyReaction TouchReaction = CeresSteamReactions.Touch;

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-public static class CeresSteamDefinitions
+public static partial class CeresSteamDefinitions
 {
     // Implements <sec:steam-jet.activation>
     internal static readonly RandomSampleField ActivationDelay = RandomSampleField.OneOf(32);

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.Areas.Ceres;
 
 // Implements <sec:persistence>
-sealed class CeresSteamEnemyState : IStateGraphNode
+sealed partial class CeresSteamEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Way and motion are fixed here and must not be null. The activation countdown and playback

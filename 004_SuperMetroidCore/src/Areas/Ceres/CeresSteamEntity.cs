@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Areas.Ceres;
 
 using SuperMetroid.Core.Enemies;
 
-sealed class CeresSteamEntity(
+sealed partial class CeresSteamEntity(
     CeresSteamBehavior species,
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,

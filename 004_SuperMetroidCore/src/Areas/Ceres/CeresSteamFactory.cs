@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.Areas.Ceres;
 
 /// <summary>Spawns Ceres steam columns. Every Ceres steam column spawns through here.</summary>
-internal sealed class CeresSteamFactory : IEnemySpawnFactory<CeresSteamSpawnSettings>, IStateGraphNode
+internal sealed partial class CeresSteamFactory : IEnemySpawnFactory<CeresSteamSpawnSettings>, IStateGraphNode
 {
     private readonly CeresSteamBehavior _vents;
     private readonly CeresSteamVentMotions _motions;

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal static class CeresSteamInitializations
+internal static partial class CeresSteamInitializations
 {
     /// <summary>
     /// Each variant maps to exactly one setup from the shared definitions table.

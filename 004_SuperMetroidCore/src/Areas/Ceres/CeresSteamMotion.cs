@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Areas.Ceres;
 
 /// <summary>How a Ceres steam column moves a frame.</summary>
-internal abstract record CeresSteamMotion
+internal abstract partial record CeresSteamMotion
 {
     /// <summary>
     /// A private constructor lets only the nested records derive, so a motion is always one of

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal static class CeresSteamReactions
+internal static partial class CeresSteamReactions
 {
     /// <summary>
     /// This is read on every access, so it always follows the species' own reaction.

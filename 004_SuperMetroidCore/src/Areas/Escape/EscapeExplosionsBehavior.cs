@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Areas.Escape;
 
-internal sealed class EscapeExplosionsBehavior(
+internal sealed partial class EscapeExplosionsBehavior(
     EnemyAudioQueue audio,
     RoomEffectActors effectActors) : IStateGraphNode
 {

@@ -4,8 +4,8 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Areas.Maridia;
 
-[StateCatalog]
-internal static class MaridiaElevatubeDefinitions
+[StateGraphCatalog]
+internal static partial class MaridiaElevatubeDefinitions
 {
     internal const int SamusCenterX = 128;
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Areas.Maridia;
 
-internal sealed class MaridiaElevatubeObjects
+internal sealed partial class MaridiaElevatubeObjects
 {
     private readonly RoomObjectPlaceList _places;
 

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Areas.Maridia;
 
-[StateRecord]
+[StateGraph]
 internal sealed partial record MaridiaElevatubeRideStart(
     int StartingY,
     SignedEightEight StartingVelocity,

@@ -8,14 +8,14 @@ namespace SuperMetroid.Core.Areas.Maridia;
 
 public sealed partial class MaridiaElevatubeRoomMainState
 {
-    [StateProperty(2)]
+    [StateGraph(2)]
     private readonly ElevatubeInheritedFraction _fraction;
-    [StateProperty(1)]
+    [StateGraph(1)]
     public FixedCoordinate TrackedY { get; private set; }
-    [StateProperty(3)]
+    [StateGraph(3)]
     internal SignedEightEight Velocity { get; set; }
 
-    [StateProperty(4)]
+    [StateGraph(4)]
     public SignedEightEight Acceleration { get; private set; }
 
     public MaridiaElevatubeRoomMainState(ElevatubeInheritedFraction fraction)

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Areas.Tourian;
 
-internal sealed class EscapeAcidRiseObject : RoomObjectBehaviour
+internal sealed partial class EscapeAcidRiseObject : RoomObjectBehaviour
 {
     private readonly IRoomSamusAccess _samus;
     private readonly IRoomLiquid _roomFx;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Areas.Tourian;
 
-internal sealed class MetroidRoomClearanceObject : RoomObjectBehaviour
+internal sealed partial class MetroidRoomClearanceObject : RoomObjectBehaviour
 {
     public MetroidRoomClearanceObject(StoryEvent cleared)
     {

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Areas.Tourian;
 
-internal sealed class OldTourianWallObject : RoomObjectBehaviour
+internal sealed partial class OldTourianWallObject : RoomObjectBehaviour
 {
     private readonly IRoomSamusAccess _samus;
     private readonly IOldTourianWallExplosion _explosion;

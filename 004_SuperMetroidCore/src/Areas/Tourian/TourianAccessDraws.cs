@@ -2,7 +2,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Areas.Tourian;
 
-internal static class TourianAccessDraws
+internal static partial class TourianAccessDraws
 {
     internal static RoomObjectDrawFamily<TourianAccessDraw> Family { get; } =
         new("Tourian access", frame => RoomObjectDrawFamily<TourianAccessDraw>.Defined(TourianAccessObjectDrawDefinitions.Shapes, frame));

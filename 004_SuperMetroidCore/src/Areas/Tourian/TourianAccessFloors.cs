@@ -2,7 +2,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Areas.Tourian;
 
-internal static class TourianAccessFloors
+internal static partial class TourianAccessFloors
 {
     /// <summary>
     /// Each floor state selects its terrain change from the shared definitions table.

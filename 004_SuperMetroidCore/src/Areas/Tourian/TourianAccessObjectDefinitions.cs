@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 /// Terrain changes for Tourian's access-corridor floor: it either crumbles away row by
 /// row, or is cleared in a single draw.
 /// </summary>
-internal static class TourianAccessObjectDefinitions
+internal static partial class TourianAccessObjectDefinitions
 {
     internal static readonly Position16<RoomBlocks> FloorBlock = new(6, 12);
 

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Areas.Tourian;
 /// Block shapes drawn by Tourian's access-floor objects; every crumble stage and the
 /// cleared floor leave open air behind.
 /// </summary>
-internal static class TourianAccessObjectDrawDefinitions
+internal static partial class TourianAccessObjectDrawDefinitions
 {
     /// <summary>
     /// Four blocks wide and one tall. Every crumble stage and the emptied row reuse this one

@@ -11,7 +11,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Areas.Tourian
 {
     /// <summary>The entrance statue sprites, their decorations and the shading shared between them.</summary>
-    internal sealed class TourianEntranceStatueBehavior : IEnemySpecies, IEnemySpawnFactory<TourianEntranceStatueSpawnSettings>, IEnemyEntityFactory, IGameplayShadingSource
+    internal sealed partial class TourianEntranceStatueBehavior : IEnemySpecies, IEnemySpawnFactory<TourianEntranceStatueSpawnSettings>, IEnemyEntityFactory, IGameplayShadingSource
     {
         private readonly EnemyProjectileEngine _projectiles;
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Areas.Tourian;
 /// The statue at the entrance to tourian. Its behaviour initializes it and
 /// handles its leaving; its typed animation marks it deleted.
 /// </summary>
-internal sealed class TourianEntranceStatueEntity : CommonParticipationEnemyEntity, IEnemyInitialization, IEnemyTypedAnimation, IEnemyDeparture
+internal sealed partial class TourianEntranceStatueEntity : CommonParticipationEnemyEntity, IEnemyInitialization, IEnemyTypedAnimation, IEnemyDeparture
 {
 		/// <summary>
 		/// Shared per-species behaviour; the entity holds only per-instance state.

@@ -5,5 +5,5 @@ namespace SuperMetroid.Core.Areas.Tourian;
 /// <summary>
 /// Settings for <see cref="TourianEntranceStatueEntity"/>: the statue's role.
 /// </summary>
-internal sealed record TourianEntranceStatueSpawnSettings
+internal sealed partial record TourianEntranceStatueSpawnSettings
 		(TourianEntranceStatueRole Role) : EnemySpawnSettings;

@@ -13,7 +13,7 @@ using SuperMetroid.Core.Spatial;
 /// Spawns Tourian's room objects: the metroid-clearance check, the old
 /// escape shaft wall, escape's acid rise and the access floor.
 /// </summary>
-internal sealed class TourianObjects
+internal sealed partial class TourianObjects
 {
 		private readonly IRoomSamusAccess _samus;
 

@@ -26,7 +26,7 @@ internal enum TourianSpriteStatue
 /// <summary>
 /// The statues rows: a statue and the colour effect it posts.
 /// </summary>
-internal static class TourianSpriteStatueDefinitions
+internal static partial class TourianSpriteStatueDefinitions
 {
 		/// <summary>Which effect colour each statue posts.</summary>
 		internal static IReadOnlyDictionary<TourianSpriteStatue, ColourEffectColours>
@@ -42,7 +42,7 @@ internal static class TourianSpriteStatueDefinitions
 /// The eye look of each statue in each brightness, composed from the statue's
 /// encounter artwork and the named look.
 /// </summary>
-internal static class TourianSpriteStatueEyeLookDefinitions
+internal static partial class TourianSpriteStatueEyeLookDefinitions
 {
 		/// <summary>Which encounter artwork each statue uses.</summary>
 		internal static IReadOnlyDictionary<TourianSpriteStatue, EncounterArtwork>

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Fx.Artwork;
 /// <summary>
 /// The eye look of a statue in a brightness.
 /// </summary>
-internal static class TourianSpriteStatueEyeLooks
+internal static partial class TourianSpriteStatueEyeLooks
 {
 		/// <summary>
 		/// The statue's eye look at a brightness: the statue's own artwork and the picture's look name.

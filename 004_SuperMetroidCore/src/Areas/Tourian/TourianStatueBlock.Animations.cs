@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Areas.Tourian;
 /// hands over to a looping Oscillate. Release and AlreadyGrey play once and stop on their last
 /// beat.
 /// </summary>
-internal sealed class TourianStatueBlockAnimations : IStateGraphNode
+internal sealed partial class TourianStatueBlockAnimations : IStateGraphNode
 {
     /// <summary>
     /// firstFrameDuration sets only the length of the bright-eyes frame that ends Entry. Every

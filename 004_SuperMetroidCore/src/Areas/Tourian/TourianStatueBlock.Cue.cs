@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Areas.Tourian;
 /// One named step of the statue block animation. Each instance is a shared static, and ToString
 /// reports its name.
 /// </summary>
-internal sealed class TourianStatueBlockCue : IStateGraphNode
+internal sealed partial class TourianStatueBlockCue : IStateGraphNode
 {
     /// <summary>
     /// Cues built through Effect always return null here. Only cues built with the constructor

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 // A decorative projectile item of the statue. It holds the projectile kind, the animation segment it plays and its place
 // in the room.
-internal sealed record TourianStatueDecoration(
+internal sealed partial record TourianStatueDecoration(
 	RoomEnemyProjectileKind Kind,
 	TourianStatueProjectileSegment Segment,
 	Position16<RoomPixels> Place);
@@ -16,7 +16,7 @@ internal sealed record TourianStatueDecoration(
 /// Entries spawn in list order, base first, so reordering changes which decoration appears first.
 /// Each pairs a projectile kind with the segment it plays and a place in room pixels.
 /// </summary>
-internal static class TourianStatueDecorationDefinitions
+internal static partial class TourianStatueDecorationDefinitions
 {
 	// The decorations in the order they are spawned.
 	internal static IReadOnlyList<TourianStatueDecoration> SpawnOrder { get; } = new ReadOnlyArray<TourianStatueDecoration>(new TourianStatueDecoration[]

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Spatial;
 
 // Settings for the particles the statue launches.
-internal static class TourianStatueParticleDefinitions
+internal static partial class TourianStatueParticleDefinitions
 {
 	// The launch angle and its offset in pixels.
 	internal const int LaunchAngleCentring = 32;

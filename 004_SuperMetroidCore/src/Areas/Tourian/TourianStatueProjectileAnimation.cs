@@ -5,7 +5,7 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies.Projectiles;
 
 // The frame animation of a statue projectile segment; its frames come from TourianStatueProjectileAnimations.
-internal sealed class TourianStatueProjectileAnimation : EnemyProjectileFrameAnimation<TourianStatueProjectileSegment, TourianStatueProjectileCue>
+internal sealed partial class TourianStatueProjectileAnimation : EnemyProjectileFrameAnimation<TourianStatueProjectileSegment, TourianStatueProjectileCue>
 {
 	/// <summary>
 	/// Begins at the frame TourianStatueProjectileAnimations.StartingAt gives for this segment, and

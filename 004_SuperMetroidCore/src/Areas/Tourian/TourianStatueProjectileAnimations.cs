@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Areas.Tourian;
 /// <summary>
 /// The animation shared by the Tourian statue light's projectiles.
 /// </summary>
-internal static class TourianStatueProjectileAnimations
+internal static partial class TourianStatueProjectileAnimations
 {
     /// <summary>
     /// The eye glow repeats its SpawnParticle cue this many times, so it releases four particles at

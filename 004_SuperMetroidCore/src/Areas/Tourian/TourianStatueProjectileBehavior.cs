@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Areas.Tourian;
 /// <summary>
 /// A Tourian statue projectile's shared behavior: its cues, and the movement each cue starts.
 /// </summary>
-internal abstract class TourianStatueProjectileBehavior<TMotion> : EnemyProjectileMotionBehavior<TMotion>,
+internal abstract partial class TourianStatueProjectileBehavior<TMotion> : EnemyProjectileMotionBehavior<TMotion>,
     IEnemyProjectileCues<TourianStatueProjectileCue> where TMotion : struct, Enum
 {
     private protected TourianStatueProjectileBehavior(TMotion initial) : base(initial) { }

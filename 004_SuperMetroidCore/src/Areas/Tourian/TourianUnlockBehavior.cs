@@ -22,7 +22,7 @@ internal enum TourianStatueEffectMotion {
 /// table. Eye glows, tails and descent dust get no motion from this class. Release cues it doesn't
 /// handle go to the base class.
 /// </summary>
-internal sealed class TourianUnlockBehavior :
+internal sealed partial class TourianUnlockBehavior :
     TourianStatueProjectileBehavior<TourianStatueEffectMotion>, IStateGraphNode {
     /// <summary>
     /// Lists every projectile kind this class spawns. A null entry means the kind has no motion of

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Artwork;
 /// <summary>
 /// Presentation vocabularies that boss actors resolve once at spawn rather than exposing as gui tweak knobs.
 /// </summary>
-public sealed class BossArtworkBinding(
+public sealed partial class BossArtworkBinding(
     CeresRidleyGetawayBoostDelays ceresRidleyGetawayBoostDelays,
     EscapeTypewriterPresentation escapeTypewriterPresentation,
     MotherBrainRainbowBeamColours motherBrainRainbowColors,

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
-internal static class BotwoonAnimations
+internal static partial class BotwoonAnimations
 {
     /// <summary>
     /// This order sets the key order for both the head and body tables, each as a Moving/Link and

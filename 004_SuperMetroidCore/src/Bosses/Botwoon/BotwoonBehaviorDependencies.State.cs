@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Bosses.Botwoon;
 
 using SuperMetroid.Core;
 
-internal sealed partial record BotwoonBehaviorDependencies
+internal sealed partial record BotwoonBehaviorDependencies : IStateGraphNode
 {
     /// <summary>
     /// Writer and reader tag each of the seven services with these descriptors, so a saved value

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Botwoon;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Spatial;
 
-internal readonly partial record struct BotwoonBodyAnimationSegment
+internal readonly partial record struct BotwoonBodyAnimationSegment : IStateGraphNode
 {
     /// <summary>
     /// Descriptor names must stay equal to the written and read field names, Kind and Facing.

@@ -7,6 +7,6 @@ namespace SuperMetroid.Core.Bosses.Botwoon;
 /// </summary>
 /// <param name="Ripples">The ripple projectile frames.</param>
 /// <param name="Tail">The tail projectile frame.</param>
-internal sealed record BotwoonBodyLook(
+internal sealed partial record BotwoonBodyLook(
     IReadOnlyList<EnemyProjectileFrameId> Ripples,
     EnemyProjectileFrameId Tail);

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Botwoon;
 /// Constants for the Botwoon death sequence: the wall-drop and explosion cadence and the
 /// random sample shapes it uses.
 /// </summary>
-internal static class BotwoonDeathDefinitions
+internal static partial class BotwoonDeathDefinitions
 {
     internal const int PreFallWaitUpdates = 16;
     internal const int WallExplosionDuration = 192;

@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
-public abstract class BotwoonMovement : IStateGraphNode {
+public abstract partial class BotwoonMovement : IStateGraphNode {
   /// <summary>
   /// Private, so the nested classes below are the only kinds. MoveTowardHole and Finished are
   /// separate instances and differ only by reference.

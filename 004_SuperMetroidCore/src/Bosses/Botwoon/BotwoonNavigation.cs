@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
-internal static class BotwoonNavigation {
+internal static partial class BotwoonNavigation {
   internal static BotwoonHoleDefinition Hole(BotwoonHole hole) =>
     BotwoonNavigationDefinitions.Holes.Single(definition => definition.Hole == hole);
 

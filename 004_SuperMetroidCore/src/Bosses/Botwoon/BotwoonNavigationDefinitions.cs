@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
-internal static class BotwoonNavigationDefinitions {
+internal static partial class BotwoonNavigationDefinitions {
   /// <summary>
   /// Backward walks start this many steps before the end of the path.
   /// </summary>

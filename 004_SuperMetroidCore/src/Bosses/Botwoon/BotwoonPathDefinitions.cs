@@ -1,12 +1,10 @@
-using SuperMetroid.Core.State;
-
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
 /// <summary>
 /// Static table of routes through Botwoon. Each entry ties an entrance and an exit side to a step
 /// sequence and a guidance message. It holds only data built once when the type initializes.
 /// </summary>
-internal static class BotwoonPathDefinitions
+internal static partial class BotwoonPathDefinitions
 {
     /// <summary>
     /// Every route opens with the move matching its entrance side: Left, Down, Up or Right.

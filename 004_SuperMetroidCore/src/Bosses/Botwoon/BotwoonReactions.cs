@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Botwoon;
 /// Only the type name is registered here; unlike the sound definitions, no members are listed in a
 /// catalog.
 /// </summary>
-internal static class BotwoonReactions
+internal static partial class BotwoonReactions
 {
     internal static EnemyReaction Touch => SpeciesOwnReactions.BotwoonTouch;
 

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Botwoon;
 /// Body segment animation without sound cues, driven by the BotwoonAnimations.BodySegments frame
 /// table.
 /// </summary>
-internal sealed class BotwoonSegmentAnimation :
+internal sealed partial class BotwoonSegmentAnimation :
     EnemyProjectileSilentFrameAnimation<BotwoonBodyAnimationSegment>,
     IStateGraphNode
 {

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Audio;
 
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
-internal static class BotwoonSoundDefinitions
+internal static partial class BotwoonSoundDefinitions
 {
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {

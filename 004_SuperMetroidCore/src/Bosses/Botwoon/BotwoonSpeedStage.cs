@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
 /// <summary>The head's progressive speed-up drives every timing dimension together.</summary>
-[GenerateStateGraph]
+[StateGraph]
 public sealed partial class BotwoonSpeedStage
 {
     internal BotwoonSpeedStage(
@@ -33,7 +33,7 @@ public sealed partial class BotwoonSpeedStage
 }
 
 /// <summary>The head's three speed-up stages.</summary>
-[GenerateStateGraph]
+[StateGraph]
 public static partial class BotwoonSpeedStageDefinitions
 {
     /// <summary>

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
 /// <summary>Plays a spit glob's flight animation.</summary>
-[GenerateStateGraph]
+[StateGraph]
 internal sealed partial class BotwoonSpitAnimation
     : EnemyProjectileSilentFrameAnimation<BotwoonSpitSegment>
 {

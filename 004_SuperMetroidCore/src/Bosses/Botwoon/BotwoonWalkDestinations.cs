@@ -4,7 +4,7 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
 /// <summary>One weighted destination table per hole, built at construction.</summary>
-[GenerateStateGraph]
+[StateGraph]
 internal static partial class BotwoonWalkDestinations
 {
     /// <summary>In the open, the other holes are offered in turn, then the starting hole.</summary>

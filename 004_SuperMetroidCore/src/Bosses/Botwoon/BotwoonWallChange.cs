@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
 /// <summary>The reshape a Botwoon's own walk made to the shared wall.</summary>
-[GenerateStateGraph]
+[StateGraph]
 public sealed partial record BotwoonWallChange(
     BotwoonWallMutation Mutation) : EnemyPassEvent
 {

@@ -1,12 +1,11 @@
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Rooms.Scrolling;
-using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
 /// <summary>Botwoon's corridor wall: opens the scroll sills, then crumbles away block by block.</summary>
 [StateGraph]
-internal sealed class BotwoonWallCrumbleObject : TerrainChangeObject
+internal sealed partial class BotwoonWallCrumbleObject : TerrainChangeObject
 {
     public BotwoonWallCrumbleObject() : base(BotwoonWallMutationDefinitions.Crumble)
     {

@@ -1,7 +1,6 @@
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
@@ -9,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Botwoon;
 /// Botwoon's corridor wall after the boss: either cleared at once, or crumbled away row by row
 /// from its top block, with the first two scroll screens opened.
 /// </summary>
-internal static class BotwoonWallMutationDefinitions
+internal static partial class BotwoonWallMutationDefinitions
 {
     internal static readonly Position16<RoomBlocks> Block = new(15, 4);
 

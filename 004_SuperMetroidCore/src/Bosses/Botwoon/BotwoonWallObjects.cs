@@ -1,12 +1,11 @@
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
-using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
 /// <summary>Spawns the object that clears or crumbles Botwoon's corridor wall.</summary>
 [StateGraph]
-internal sealed class BotwoonWallObjects(RoomObjectPlaceList places)
+internal sealed partial class BotwoonWallObjects(RoomObjectPlaceList places)
 {
     public void Spawn(RoomLevelData level, BotwoonWallMutation mutation)
     {

@@ -5,7 +5,7 @@ using System.Collections.Immutable;
 using System.Runtime.InteropServices;
 using SuperMetroid.Core.Spatial;
 
-internal static class CrocomireBridgeCollapseDefinitions
+internal static partial class CrocomireBridgeCollapseDefinitions
 {
     /// <summary>
     /// Bridge collapse tuning, in room pixels; hex values match the room coordinates used
@@ -90,7 +90,7 @@ internal static class CrocomireBridgeCollapseDefinitions
     ];
 }
 
-internal static class CrocomireBridgeFragmentDefinitions
+internal static partial class CrocomireBridgeFragmentDefinitions
 {
     /// <summary>
     /// Crumble order, indexed by fragment number. It covers 0x710 to 0x7B0 in 0x10 steps, each

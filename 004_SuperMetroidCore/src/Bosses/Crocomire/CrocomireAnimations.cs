@@ -6,7 +6,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-internal static class CrocomireAnimations
+internal static partial class CrocomireAnimations
 {
     /// <summary>
     /// Read only by the Shot segment. These five frames play in the order listed.

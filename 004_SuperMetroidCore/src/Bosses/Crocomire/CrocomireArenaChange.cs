@@ -10,5 +10,5 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// Asks for one arena mutation; as a record, it compares equal to any other holding an equal spawn
 /// request.
 /// </summary>
-[SemanticStateGraphType]
-public sealed record CrocomireArenaChange(RoomObjectSpawnRequest<CrocomireArenaMutation> Request) : EnemyPassEvent;
+[StateGraph]
+public sealed partial record CrocomireArenaChange(RoomObjectSpawnRequest<CrocomireArenaMutation> Request) : EnemyPassEvent;

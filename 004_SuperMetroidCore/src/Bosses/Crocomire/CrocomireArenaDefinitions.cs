@@ -6,8 +6,8 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-[SemanticStateGraphType]
-internal static class CrocomireArenaDefinitions
+[StateGraph]
+internal static partial class CrocomireArenaDefinitions
 {
 	/// <summary>
 	/// Matches the ten Air cells of ClearedBridge in the draw definitions.

@@ -5,8 +5,8 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-[SemanticStateGraphType]
-internal static class CrocomireArenaDraws
+[StateGraph]
+internal static partial class CrocomireArenaDraws
 {
 	/// <summary>
 	/// Each frame draws the shape that Shapes holds for that mutation.

@@ -7,8 +7,8 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-[SemanticStateGraphType]
-internal static class CrocomireArenaObjectDrawDefinitions
+[StateGraph]
+internal static partial class CrocomireArenaObjectDrawDefinitions
 {
 	/// <summary>
 	/// Ten Air cells along row 0, one per bridge block, matching BridgeBlockCount.

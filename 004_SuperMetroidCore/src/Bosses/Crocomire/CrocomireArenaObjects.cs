@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// Room-object places for the Crocomire arena that spawn terrain-change objects.
 /// </summary>
 /// <param name="places">Spawn points defined by the arena room.</param>
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class CrocomireArenaObjects(RoomObjectPlaceList places) : IStateGraphNode
 {
 	/// <summary>

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// Species behaviour for Crocomire. It spawns the body, offers the tongue, and steers the fight and
 /// then the death sequence through the sub-parts built in the constructor.
 /// </summary>
-internal sealed class CrocomireBehavior :
+internal sealed partial class CrocomireBehavior :
     IEnemySpecies,
     IEnemySpawnFactory<EnemySpawnSettings>,
     IEnemyEntityFactory

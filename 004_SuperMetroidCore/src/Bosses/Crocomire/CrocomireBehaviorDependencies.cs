@@ -10,7 +10,7 @@ using SuperMetroid.Core.Rooms.Scrolling;
 /// The init-only setters fix the bundle at construction, so every service stays the same for the
 /// record's lifetime.
 /// </summary>
-internal sealed record CrocomireBehaviorDependencies
+internal sealed partial record CrocomireBehaviorDependencies
 {
     public required EnemyRoomBinding Room { get; init; }
     public required EnemyTerrain Terrain { get; init; }

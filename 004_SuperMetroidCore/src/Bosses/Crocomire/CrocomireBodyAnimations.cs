@@ -8,7 +8,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 /// into playable animations. The private helpers only build beats and are called while those tables
 /// initialize.
 /// </summary>
-internal static class CrocomireBodyAnimations {
+internal static partial class CrocomireBodyAnimations {
     /// <summary>
     /// Passed as the repeat count of the Gaping segment in Roaring. At 2 updates per Gaping pass,
     /// 13 gives 26 updates of held gape and 13 FightAi cues.

@@ -4,7 +4,7 @@ using static SuperMetroid.Core.Enemies.EnemyReaction;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-internal static class CrocomireBodyCollision
+internal static partial class CrocomireBodyCollision
 {
     internal static bool HasFrame(EnemyFrameId? frame) =>
         Frames.Contains(frame) || CrocomireCorpseCollision.HasFrame(frame);

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// box the first number is below the third and the second is no greater than the fourth; keep that
 /// order when adding boxes.
 /// </summary>
-internal static class CrocomireBodyCollisionDefinitions
+internal static partial class CrocomireBodyCollisionDefinitions
 {
     /// <summary>
     /// The box is 62 wide (-78 to -16) and 11 tall (32 to 43). With the (1, 12) offset of the

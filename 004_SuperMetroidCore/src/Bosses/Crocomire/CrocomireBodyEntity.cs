@@ -8,7 +8,7 @@ using SuperMetroid.Core.Enemies.BossBodies;
 
 // This retains the shared prefab's occupied-map identity after hp reaches zero.
 // The room layer neither owns a Crocomire registry nor knows body artwork.
-internal sealed class CrocomireBodyEntity : CrocomireEntity, IEnemyNormalBombAdmission, IBossBodyFrames, IStateGraphNode
+internal sealed partial class CrocomireBodyEntity : CrocomireEntity, IEnemyNormalBombAdmission, IBossBodyFrames, IStateGraphNode
 {
     private readonly BossArtworkBinding bossArtwork;
     private EnemyPowerBombReaction? ownPowerBombReaction;

@@ -27,7 +27,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// Body-side helpers for Crocomire. The static ones act only on the given state; smoke spawning
 /// also needs the room's effect actors and lava/acid line.
 /// </summary>
-sealed class CrocomireBodyLayer : IStateGraphNode {
+sealed partial class CrocomireBodyLayer : IStateGraphNode {
     private readonly RoomEffectActors _effectActors;
     private readonly EnemyPresentation _presentation;
     private readonly CrocomireEncounterAccess _access;

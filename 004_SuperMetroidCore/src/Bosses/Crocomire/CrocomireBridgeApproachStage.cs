@@ -3,6 +3,6 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// <summary>
 /// One bridge-approach stage: the blocks that crumble and where its dust appears.
 /// </summary>
-sealed record CrocomireBridgeApproachStage(
+sealed partial record CrocomireBridgeApproachStage(
     IReadOnlyList<Position16<RoomBlocks>> CrumblingBlocks,
     Position16<RoomPixels> Dust) : IStateGraphNode;

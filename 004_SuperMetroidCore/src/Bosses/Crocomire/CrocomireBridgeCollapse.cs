@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
 /// <summary>Crocomire's bridge, object-clearing, acid-bath, sinking and emergence.</summary>
-internal sealed class CrocomireBridgeCollapse(
+internal sealed partial class CrocomireBridgeCollapse(
     EnemyRoomBinding room,
     EnemyProjectileEngine projectiles,
     RoomCameraDistance cameraDistance,

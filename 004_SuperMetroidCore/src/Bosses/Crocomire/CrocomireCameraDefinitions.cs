@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 
 using SuperMetroid.Core.Spatial;
 
-internal static class CrocomireCameraDefinitions
+internal static partial class CrocomireCameraDefinitions
 {
     internal const int BridgeVisibleSamusX = 0x520;
 

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Bosses.Crocomire.Artwork;
 
-internal sealed class CrocomireColours : IGameplayShadingSource, IStateGraphNode
+internal sealed partial class CrocomireColours : IGameplayShadingSource, IStateGraphNode
 {
     internal static PictureShading WallShading { get; } =
         PictureShading.Shaded(CrocomireShades.Wall);

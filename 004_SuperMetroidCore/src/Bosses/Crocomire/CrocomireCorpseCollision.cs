@@ -3,8 +3,8 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-[HasStateGraph]
-internal static class CrocomireCorpseCollision
+[StateGraph]
+internal static partial class CrocomireCorpseCollision
 {
     internal static bool HasFrame(EnemyFrameId? frame) => frame is { } id && CrocomireCorpseCollisionDefinitions.Frames.ContainsKey(id);
 

@@ -4,8 +4,8 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-[HasStateGraph]
-internal static class CrocomireCorpseCollisionDefinitions
+[StateGraph]
+internal static partial class CrocomireCorpseCollisionDefinitions
 {
     /// <summary>
     /// Every skeleton frame and CrocomireBodyDead share this one array, so editing it moves the hit

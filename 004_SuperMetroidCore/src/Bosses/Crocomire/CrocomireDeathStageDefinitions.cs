@@ -2,7 +2,7 @@ using SuperMetroid.Core.Bosses.Crocomire.Artwork;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-internal static class CrocomireDeathStageDefinitions
+internal static partial class CrocomireDeathStageDefinitions
 {
     /// <summary>
     /// Stages run in list order, from Fighting first to InertCorpse last. Both melt passes share

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// Crocomire's explosion and the acid bath: the countdowns, melt bands, rumble and
 /// melt distortion of its death sequence.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public sealed partial class CrocomireDeathState : IStateGraphNode
 {
     /// <summary>The bridge fragments spawned so far.</summary>

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class CrocomireEncounterAccess : IStateGraphNode
 {
     internal CrocomireEncounterAccess(

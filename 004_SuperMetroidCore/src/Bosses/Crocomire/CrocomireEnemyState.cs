@@ -7,7 +7,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 using SuperMetroid.Core.Enemies.BossBodies;
 using SuperMetroid.Core.Spatial;
 
-public sealed class CrocomireEnemyState : IBossBodyShowing {
+public sealed partial class CrocomireEnemyState : IBossBodyShowing {
     internal CrocomireEnemyState(
         RoomEnemyOccupant bodyOccupant,
         RoomEnemyPlace body,

@@ -3,8 +3,8 @@ using SuperMetroid.Core.Shared;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-[StateSerializable]
-internal abstract class CrocomireEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes, IEnemyPrivateShotReaction, IStateGraphNode
+[StateGraph]
+internal abstract partial class CrocomireEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes, IEnemyPrivateShotReaction, IStateGraphNode
 {
     private CrocomireBehavior species;
     private EnemyShotReaction ownShotReaction;

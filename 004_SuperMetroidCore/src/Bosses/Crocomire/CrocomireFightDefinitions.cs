@@ -10,7 +10,7 @@ using Metres = SignedEightEight;
 /// <summary>
 /// Pixel measures and one-off pushes used by the Crocomire fight.
 /// </summary>
-internal static class CrocomireFightDefinitions
+internal static partial class CrocomireFightDefinitions
 {
     internal const int WakeDistance = 224;
     internal const int SpikeWallChargeX = 768;

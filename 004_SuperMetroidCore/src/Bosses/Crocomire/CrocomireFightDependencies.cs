@@ -9,8 +9,8 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// Every service is a required init property, so leaving one out fails to compile; as a record, two
 /// bundles are equal only when every reference matches.
 /// </summary>
-[StateGraphRegisterAll]
-internal sealed record CrocomireFightDependencies
+[StateGraph]
+internal sealed partial record CrocomireFightDependencies
 {
     public required EnemyRoomBinding Room { get; init; }
     public required EnemyTerrain Terrain { get; init; }

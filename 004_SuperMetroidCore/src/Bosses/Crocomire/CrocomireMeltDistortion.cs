@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 // A banded melt-distortion entry: the levelled and current tops, the
 // first and end screen lines of the distortion, and its slope.
-public sealed record CrocomireMeltDistortion(
+public sealed partial record CrocomireMeltDistortion(
     int LevelledTop, int Top, int FirstLine, int EndLine,
     UnsignedSixteenSixteen Slope) : IStateGraphNode
 {

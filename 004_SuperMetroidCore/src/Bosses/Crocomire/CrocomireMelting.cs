@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 
 // The three-part death melt: the banded flesh dissolve, the bare-skull
 // dissolve, and the melting with the tongue and the stretching distortion.
-internal sealed class CrocomireMelting(
+internal sealed partial class CrocomireMelting(
     CrocomireBodyLayer bodyLayer,
     BossArtworkBinding bossArtwork) : IStateGraphNode
 {

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 // The three-part death melt: the banded flesh dissolve, the bare-skull
 // dissolve, and the melting with the tongue and distortion.
-internal static class CrocomireMeltingDefinitions
+internal static partial class CrocomireMeltingDefinitions
 {
     // Every dissolve erodes the body over forty-nine columns, recorded in
     // six band slots.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
 /// <summary>Source-authored Crocomire mouth metadata.</summary>
-static class CrocomireMouthDefinitions
+static partial class CrocomireMouthDefinitions
 {
     /// <summary>The authored mouth state of every pose that can become a reaction animation.</summary>
     internal static IReadOnlyDictionary<EnemyFrameId, CrocomireMouth> Mouths { get; } =

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
 /// <summary>Source-authored Crocomire composite membership.</summary>
-static class CrocomirePartListingDefinitions
+static partial class CrocomirePartListingDefinitions
 {
     /// <summary>Body before tongue.</summary>
     internal static EnemyComposite<EnemyDefinitionId> Listing { get; } =

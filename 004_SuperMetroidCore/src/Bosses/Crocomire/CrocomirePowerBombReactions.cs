@@ -5,7 +5,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
 /// <summary>Interprets the reaction published by Crocomire's own tile source.</summary>
-static class CrocomirePowerBombReactions
+static partial class CrocomirePowerBombReactions
 {
     /// <summary>Translates an active mouth state into its reaction timeline.</summary>
     internal static CrocomireBodyAnimation ForFrame(EnemyFrameId frame)

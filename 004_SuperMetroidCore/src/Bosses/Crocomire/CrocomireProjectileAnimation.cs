@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
 /// <summary>The stream rendered between its emission and its edge impact.</summary>
-sealed class CrocomireProjectileAnimation : EnemyProjectileFrameAnimation<
+sealed partial class CrocomireProjectileAnimation : EnemyProjectileFrameAnimation<
     CrocomireProjectileSegment,
     CrocomireProjectileCue>
 {

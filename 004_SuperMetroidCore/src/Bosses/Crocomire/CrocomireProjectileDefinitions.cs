@@ -3,7 +3,7 @@ using System.Collections.Immutable;
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
 /// <summary>Source-authored Crocomire projectile ballistics.</summary>
-public static class CrocomireProjectileDefinitions
+public static partial class CrocomireProjectileDefinitions
 {
     /// <summary>The single acceleration speed and the number of shots in one volley.</summary>
     public const int VolleySpeed = 4, VolleyShotCount = 9;

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
 /// <summary>Authored domains for Crocomire's derived randomness.</summary>
-static class CrocomireRandomDefinitions
+static partial class CrocomireRandomDefinitions
 {
     internal const int AcidSmokeLeftExtraPixels = 1;
 

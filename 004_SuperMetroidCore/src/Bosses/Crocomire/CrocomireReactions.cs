@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
 /// <summary>Crocomire reaction class assignments and reactions it projects elsewhere.</summary>
-static class CrocomireReactions
+static partial class CrocomireReactions
 {
     internal static EnemyReaction ClawTouch { get; } = EnemyReaction.OfSpecies("Crocomire.ClawTouch");
 

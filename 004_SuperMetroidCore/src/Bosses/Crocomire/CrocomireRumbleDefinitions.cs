@@ -3,7 +3,7 @@ using System.Collections.Immutable;
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
 /// <summary>Source-authored Crocomire rumble sequences.</summary>
-static class CrocomireRumbleDefinitions
+static partial class CrocomireRumbleDefinitions
 {
     /// <summary>The seven budgeted one- and two-entry oscillations.</summary>
     internal static ImmutableArray<CrocomireRumbleOscillation> Oscillations { get; } =

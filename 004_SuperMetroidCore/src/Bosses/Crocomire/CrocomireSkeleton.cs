@@ -17,7 +17,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// Runs Crocomire's death sequence: the skeleton's drift behind the wall, the wall rumble, the wall break, the skeleton's fall
 /// and collapse, and the reopening of the arena.
 /// </summary>
-internal sealed class CrocomireSkeleton
+internal sealed partial class CrocomireSkeleton
 {
     private readonly EnemyRoomBinding _room;
     private readonly EnemyProjectileEngine _projectiles;

@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// grouped here rather than duplicated into each of the several scheduled behaviours that use them.
 /// </para>
 /// </summary>
-internal static class CrocomireSkeletonDefinitions
+internal static partial class CrocomireSkeletonDefinitions
 {
 	/// <summary>
 	/// Waiting behind the wall — <c>SCHEDULE</c>'s <c>X=$01e0</c>, <c>Y=$0036</c>.

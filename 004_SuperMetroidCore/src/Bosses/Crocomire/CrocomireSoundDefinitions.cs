@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// <summary>
 /// The sound effects played over Crocomire's final acid round and skeleton finish.
 /// </summary>
-internal static class CrocomireSoundDefinitions
+internal static partial class CrocomireSoundDefinitions
 {
 	/// <summary>
 	/// The skeleton's mouth's projectile spit — the same sound the boss's mouth spits while it is

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// consumed by <see cref="CrocomireSpikeWallPieceState"/>'s movement, belong in this shared table.
 /// </para>
 /// </summary>
-internal static class CrocomireSpikeMotionDefinitions
+internal static partial class CrocomireSpikeMotionDefinitions
 {
 	/// <summary>
 	/// The fall's target floor — the piece's own Y at rest (<c>#$00a8</c>).

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// (the step-2 cage body and the Break-out kill). The <b>per-instance</b> live motion belongs to
 /// <see cref="CrocomireSpikeWallPieceState"/>.
 /// </summary>
-internal sealed record CrocomireSpikeWallPiece(SignedSixteenSixteen AccelerationGrowth, int FastestSpeed, int Depth, SoundEffectId? CrumbleSound)
+internal sealed partial record CrocomireSpikeWallPiece(SignedSixteenSixteen AccelerationGrowth, int FastestSpeed, int Depth, SoundEffectId? CrumbleSound)
 {
 	/// <summary>
 	/// This piece's accelerating sideways rate's cap — its acceleration growth × 16.

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 /// shared schedules (<c>CrocomireSkeletonDefinitions</c>) — only these accelerating pieces' own
 /// per-instance values live here.
 /// </summary>
-internal sealed class CrocomireSpikeWallPieceState : EnemyProjectileState
+internal sealed partial class CrocomireSpikeWallPieceState : EnemyProjectileState
 {
 	private SignedSixteenSixteen acceleration;
 

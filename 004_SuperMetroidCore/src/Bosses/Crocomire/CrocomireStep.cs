@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-internal sealed record CrocomireStep
+internal sealed partial record CrocomireStep
 {
 	/// <summary>
 	/// Signed: negative values advance, positive values step back.

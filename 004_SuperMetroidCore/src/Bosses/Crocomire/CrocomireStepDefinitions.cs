@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-internal static class CrocomireStepDefinitions
+internal static partial class CrocomireStepDefinitions
 {
 	/// <summary>
 	/// Every step moves exactly this many pixels; only the sign and condition vary.

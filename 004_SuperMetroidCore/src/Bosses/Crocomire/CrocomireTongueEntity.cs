@@ -2,7 +2,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-internal sealed class CrocomireTongueEntity
+internal sealed partial class CrocomireTongueEntity
 	: CrocomireEntity
 {
 	private readonly CrocomireTongueState tongue;

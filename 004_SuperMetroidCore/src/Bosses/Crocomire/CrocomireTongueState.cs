@@ -2,7 +2,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-public sealed class CrocomireTongueState
+public sealed partial class CrocomireTongueState
 {
 	/// <summary>
 	/// Ties the tongue to its encounter; a null encounter is rejected.

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-public static class CrocomireVolley
+public static partial class CrocomireVolley
 {
 	/// <summary>
 	/// With three authored slopes, shots 0 to 2 use them, shot 3 repeats the last slope, and shot 4

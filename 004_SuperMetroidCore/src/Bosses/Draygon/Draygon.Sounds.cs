@@ -4,7 +4,7 @@ using System.CodeDom.Compiler;
 using SuperMetroid.Core.Audio;
 
 /// <summary>Named aliases for Draygon's four sound events.</summary>
-static class DraygonSoundDefinitions
+static partial class DraygonSoundDefinitions
 {
    /// <summary>Explosion used for the dying body (<c>$88B7</c>).</summary>
    internal static SoundEffectId Explosion => EnemySound.BigExplosion;

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 /// <summary>PLMs $B52F, $B565, $B584, and $B5C2: one altitude from logged heights.</summary>
-abstract class DraygonSwoopStep(DraygonPhase phase, DraygonSwoopPath path) : DraygonPhaseStep(phase)
+abstract partial class DraygonSwoopStep(DraygonPhase phase, DraygonSwoopPath path) : DraygonPhaseStep(phase)
 {
    /// <summary>
    /// One path serves both descent and climb, read with opposite countdown indexing.

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>Draygon's swoop constants and precomputed Y path.</summary>
-static class DraygonSwoopDefinitions
+static partial class DraygonSwoopDefinitions
 {
    /// <summary>Shot acceleration added per swoop update.</summary>
    internal static readonly SignedEightEight InitialAcceleration = SignedEightEight.FromPixelFraction(3, 32);
@@ -34,7 +34,7 @@ static class DraygonSwoopDefinitions
 }
 
 /// <summary>Precomputed integer height sequence for one side of a swoop.</summary>
-sealed class DraygonSwoopPath : IStateGraphNode
+sealed partial class DraygonSwoopPath : IStateGraphNode
 {
    readonly ImmutableArray<int> _heights;
 
@@ -67,7 +67,7 @@ sealed class DraygonSwoopPath : IStateGraphNode
 }
 
 /// <summary>The four vertical swoop passes.</summary>
-sealed class DraygonSwoops : IStateGraphNode
+sealed partial class DraygonSwoops : IStateGraphNode
 {
    readonly EnemyRoomBinding _room;
    readonly DraygonTurrets _turrets;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// Fixed layout numbers for the boss arena. Values are in room pixels, except names ending in
 /// Updates or Count, which count updates or items.
 /// </summary>
-internal static class DraygonArenaDefinitions
+internal static partial class DraygonArenaDefinitions
 {
     /// <summary>
     /// Shared swim height. The intro entry point below uses the same Y of 384.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// <summary>
 /// The boss's arm part. It exposes a Part but has no behaviour of its own.
 /// </summary>
-internal sealed class DraygonArmsEntity : DraygonEntity
+internal sealed partial class DraygonArmsEntity : DraygonEntity
 {
     public DraygonArmsEntity(
         DraygonBehavior species,

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// and cannot be rewired afterwards; as a record, two bundles are equal only when each member
 /// compares equal.
 /// </summary>
-internal sealed record DraygonBehaviorDependencies
+internal sealed partial record DraygonBehaviorDependencies
 {
     public required EnemyPassEvents PassEvents { get; init; }
     public required EnemyPlaces Places { get; init; }

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal sealed class DraygonBodyEntity(
+internal sealed partial class DraygonBodyEntity(
     DraygonBehavior species,
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// <summary>
 /// Pairs a burial effect sprite with its definition.
 /// </summary>
-internal sealed record DraygonBurialEvir(
+internal sealed partial record DraygonBurialEvir(
     RoomEffectActor Sprite,
     DraygonBurialEvirDefinition Definition
 );

@@ -4,8 +4,8 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 /// <summary>A skeleton Evir in Draygon's burial: where it starts, its heading and which way it faces.</summary>
-[StateGraphNode]
-internal readonly record struct DraygonBurialEvirDefinition(
+[StateGraph]
+internal readonly partial record struct DraygonBurialEvirDefinition(
     Offset16<RoomPixels> Start,
     TrigonometryAngle Heading,
     RoomEffectActorKind Kind);

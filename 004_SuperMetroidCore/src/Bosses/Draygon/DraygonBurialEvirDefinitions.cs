@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// Headings rise by 16 per entry, from 24 to 104. Starts mirror in pairs: each x plus its partner's
 /// x is 511 (678 + -167), rows match, and facing flips after the third.
 /// </summary>
-internal static class DraygonBurialEvirDefinitions
+internal static partial class DraygonBurialEvirDefinitions
 {
     /// <summary>The six Evirs in spawn order, from right to left.</summary>
     internal static IReadOnlyList<DraygonBurialEvirDefinition> InSpawnOrder { get; } =

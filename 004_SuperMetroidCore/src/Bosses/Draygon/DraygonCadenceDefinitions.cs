@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal static class DraygonCadenceDefinitions
+internal static partial class DraygonCadenceDefinitions
 {
     /// <summary>Draygon's grapple shock: every eighth tick.</summary>
     internal static readonly UpdateCadence GrappleShock = new(8);

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal static class DraygonCannonAnimationDefinitions
+internal static partial class DraygonCannonAnimationDefinitions
 {
     /// <summary>
     /// The shield is one 8-update frame, and the Holds end keeps it showing.

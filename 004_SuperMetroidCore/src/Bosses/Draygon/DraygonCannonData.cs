@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 /// <summary>Draygon's wall turrets: which of them fires in turn, and where each one's muzzle sits.</summary>
-public static class DraygonCannonData
+public static partial class DraygonCannonData
 {
     /// <summary>
     /// There are four outcomes, three turrets plus holding fire, drawn in turn with TurretChoice.

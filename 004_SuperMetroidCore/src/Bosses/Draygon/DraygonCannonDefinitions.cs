@@ -2,7 +2,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal static class DraygonCannonDefinitions
+internal static partial class DraygonCannonDefinitions
 {
     internal const int HitsToDestroy = 3;
 

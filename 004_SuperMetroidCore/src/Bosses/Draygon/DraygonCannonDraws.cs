@@ -2,7 +2,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal static class DraygonCannonDraws
+internal static partial class DraygonCannonDraws
 {
     /// <summary>
     /// Every frame is looked up in the cannon's defined shape table.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// <summary>
 /// Groups the shield, hit-flash and spark animations, all over cannon segments.
 /// </summary>
-internal sealed record DraygonCannonLook(
+internal sealed partial record DraygonCannonLook(
     Animation<DraygonCannonSegment> Shield,
     Animation<DraygonCannonSegment> HitFlash,
     Animation<DraygonCannonSegment> Sparks);

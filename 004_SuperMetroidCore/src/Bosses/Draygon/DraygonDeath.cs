@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 /// <summary>
 /// The death of Draygon: the drift to the burial point, the evirs, and the sink below the room.
 /// </summary>
-internal sealed class DraygonDeath(
+internal sealed partial class DraygonDeath(
     EnemyRoomBinding room,
     RoomEffectActors effectActors,
     EnemyDeathsAndDrops deathsAndDrops,

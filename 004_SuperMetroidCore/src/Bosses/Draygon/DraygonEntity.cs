@@ -6,7 +6,7 @@ using SuperMetroid.Core.Bosses.Draygon.Artwork;
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 /// <summary>Shared runtime entity for Draygon's target, eye, and body, owning authored participation plus animation policy.</summary>
-internal abstract class DraygonEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes, IBossBodyFrames
+internal abstract partial class DraygonEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes, IBossBodyFrames
 {
     private DraygonBehavior species;
     private BossArtworkBinding bossArtwork;

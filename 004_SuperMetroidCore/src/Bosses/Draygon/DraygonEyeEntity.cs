@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 /// <summary>Eye runtime object after mouth collision detaches it from Draygon's body.</summary>
-internal sealed class DraygonEyeEntity : DraygonEntity
+internal sealed partial class DraygonEyeEntity : DraygonEntity
 {
     public DraygonEyeEntity(
         DraygonBehavior species, RoomEnemyOccupant occupant, RoomEnemyPlace place,

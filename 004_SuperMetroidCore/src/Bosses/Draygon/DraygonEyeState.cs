@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 /// <summary>One eye's aim and optional shared tracking latch.</summary>
-internal sealed class DraygonEyeState
+internal sealed partial class DraygonEyeState
 {
     /// <summary>Set only inside tracking, preserving ROM's shared facing latch.</summary>
     public HorizontalDirection? TrackingFacing { get; internal set; }

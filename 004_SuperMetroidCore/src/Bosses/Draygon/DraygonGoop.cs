@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// <summary>
 /// Drives Draygon's goop attack passes across the room.
 /// </summary>
-internal sealed class DraygonGoop
+internal sealed partial class DraygonGoop
 {
     private readonly EnemyRoomBinding _room;
     private readonly DraygonTurrets _turrets;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// <summary>
 /// State for a goop ball fired by Draygon.
 /// </summary>
-internal sealed class DraygonGoopAttachedState : EnemyProjectileState
+internal sealed partial class DraygonGoopAttachedState : EnemyProjectileState
 {
     /// <summary>
     /// Creates state for a goop ball at the given stack position.

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// <summary>
 /// The goop attack's main stages. See <see cref="DraygonPhase"/>.
 /// </summary>
-internal abstract class DraygonGoopStep : DraygonPhaseStep
+internal abstract partial class DraygonGoopStep : DraygonPhaseStep
 {
     private readonly DraygonPhase phase;
 

@@ -6,7 +6,7 @@ using global::SuperMetroid.Core.Spatial;
 using RoomPosition = global::SuperMetroid.Core.Spatial.Position16<global::SuperMetroid.Core.Spatial.RoomPixels>;
 
 /// <summary>The Draygon constants used by the grab and spiral motion.</summary>
-internal static class DraygonGrabDefinitions
+internal static partial class DraygonGrabDefinitions
 {
     internal const int TailWhipUpdates = 64;
 

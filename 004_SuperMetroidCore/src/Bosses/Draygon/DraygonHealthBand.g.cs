@@ -8,7 +8,7 @@ using global::System.Diagnostics.CodeAnalysis;
 using global::System.Linq;
 
 /// <summary>One public Draygon health upper bound and motion phase.</summary>
-public sealed class DraygonHealthBand : IStateGraphNode
+public sealed partial class DraygonHealthBand : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Bosses_Draygon_DraygonHealthBand_0 = new StateGraphField("SuperMetroid.Core.Bosses.Draygon.DraygonHealthBand", "MinimumHealth");
 

@@ -7,7 +7,7 @@ using global::System.Collections.Generic;
 using global::System.Linq;
 
 /// <summary>The public Draygon health thresholds in original comparison order.</summary>
-public static class DraygonHealthBandDefinitions
+public static partial class DraygonHealthBandDefinitions
 {
     private static readonly bool __StateCatalogInitialized = StateGraphCatalogInitializations.Mark(typeof(DraygonHealthBandDefinitions));
 

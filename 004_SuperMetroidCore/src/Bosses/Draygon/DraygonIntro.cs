@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal sealed class DraygonIntro(Enemies.EffectActors.RoomEffectActors effectActors,
+internal sealed partial class DraygonIntro(Enemies.EffectActors.RoomEffectActors effectActors,
   DraygonTurrets turrets)
 {
   internal void RunDraygonIntroInitialDelay(DraygonEnemyState state,

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 [StateGraph(StateGraphWrapperEvaluation.NotContainerElement)]
-internal static class DraygonIntroDanceDefinitions
+internal static partial class DraygonIntroDanceDefinitions
 {
 	/// <summary>
 	/// Total length of the intro sequence in frames, measured from the same zero point as

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// <see cref="Step"/> moves the sprite by the next offset and keeps the rest:
 /// <c>untaken</c> is exactly the offsets that remain.
 /// </summary>
-internal sealed class DraygonIntroDancer(RoomEffectActor sprite, int startDelay)
+internal sealed partial class DraygonIntroDancer(RoomEffectActor sprite, int startDelay)
     : IStateGraphNode
 {
     internal RoomEffectActor Sprite => sprite;

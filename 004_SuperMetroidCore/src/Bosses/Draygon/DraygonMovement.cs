@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// velocity, movement along a trig angle, and the periodic breath bubble. The
 /// per-part motion stays in each <see cref="DraygonState"/>.
 /// </summary>
-internal sealed class DraygonMovement : IStateGraphNode
+internal sealed partial class DraygonMovement : IStateGraphNode
 {
     private readonly RoomEffectActors _effectActors;
 

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// One of Draygon's body parts — the body, the eye, the tail, or the arms —
 /// each with its own place and animation playback.
 /// </summary>
-public sealed class DraygonPart : IStateGraphNode
+public sealed partial class DraygonPart : IStateGraphNode
 {
     internal DraygonPart(
         DraygonEnemyState draygon,

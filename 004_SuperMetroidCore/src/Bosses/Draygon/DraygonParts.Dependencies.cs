@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// Bundles the services one boss fight shares so they are saved and restored together as a single
 /// snapshot node. All nine are required, so a normal construction must supply every one.
 /// </summary>
-internal sealed record DraygonPartsDependencies : IStateGraphNode
+internal sealed partial record DraygonPartsDependencies : IStateGraphNode
 {
     public required EnemyRoomBinding Room { get; init; }
     public required EnemyProjectileEngine Projectiles { get; init; }

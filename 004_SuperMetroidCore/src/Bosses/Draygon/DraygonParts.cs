@@ -18,7 +18,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// handler runs after that part's OAM bookkeeping. These methods therefore
 /// respect each part's animation clock and collision slot.
 /// </summary>
-internal sealed class DraygonParts : IStateGraphNode
+internal sealed partial class DraygonParts : IStateGraphNode
 {
 	private readonly SuperMetroid.Core.Enemies.EnemyRoomBinding _room;
 	private readonly SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileEngine _projectiles;

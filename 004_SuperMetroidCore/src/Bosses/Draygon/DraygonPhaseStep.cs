@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 /// <summary>One step of the Draygon phase machine, keyed by its <see cref="DraygonPhase"/>.</summary>
-internal abstract class DraygonPhaseStep : IStateGraphNode
+internal abstract partial class DraygonPhaseStep : IStateGraphNode
 {
     /// <summary>
     /// Private protected, so only derived steps in this assembly can be created with a phase.

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 /// <summary>Factories for the Draygon phase steps.</summary>
-internal static class DraygonPhaseSteps
+internal static partial class DraygonPhaseSteps
 {
     /// <summary>
     /// Each parameterless factory always returns the same shared instance, so these step types must
@@ -66,7 +66,7 @@ internal static class DraygonPhaseSteps
 
     internal static DraygonPhaseStep GoopRecovery(DraygonPhaseStep exit) => new GoopRecoveryStep(exit);
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class IntroInitialDelayStep : DraygonPhaseStep
     {
         internal static IntroInitialDelayStep Instance { get; } = new();
@@ -84,7 +84,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Intro.RunDraygonIntroInitialDelay(update.State, update.Samus, update.FrameCounter);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class IntroDanceStep : DraygonPhaseStep
     {
         internal static IntroDanceStep Instance { get; } = new();
@@ -98,7 +98,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Intro.RunDraygonIntroDance(update.State, update.Samus, update.FrameCounter);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class RightSwoopSetupStep : DraygonPhaseStep
     {
         internal static RightSwoopSetupStep Instance { get; } = new();
@@ -116,7 +116,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Swoops.SetupDraygonRightSwoop(update.State, update.Samus, update.FrameCounter);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class TryGrabSamusStep : DraygonPhaseStep
     {
         internal static TryGrabSamusStep Instance { get; } = new();
@@ -130,7 +130,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Grab.ChaseAndTryToGrabSamus(update.State, update.Samus, update.FrameCounter);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class RepelGrappleStep : DraygonPhaseStep
     {
         internal static RepelGrappleStep Instance { get; } = new();
@@ -149,7 +149,7 @@ internal static class DraygonPhaseSteps
             DraygonGrab.RepelDraygonWithGrapple(update.State, update.Samus);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class CarrySamusStep : DraygonPhaseStep
     {
         internal static CarrySamusStep Instance { get; } = new();
@@ -163,7 +163,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Grab.CarrySamusToDraygonSpiral(update.State, update.Samus);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class FlailWithSamusStep : DraygonPhaseStep
     {
         internal static FlailWithSamusStep Instance { get; } = new();
@@ -177,7 +177,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Grab.CarrySamusInDraygonSpiral(update.State, update.Samus);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class BeginTailWhipWithSamusStep : DraygonPhaseStep
     {
         internal static BeginTailWhipWithSamusStep Instance { get; } = new();
@@ -191,7 +191,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Grab.BeginDraygonTailWhip(update.State, update.Samus);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class TailWhipWithSamusStep : DraygonPhaseStep
     {
         internal static TailWhipWithSamusStep Instance { get; } = new();
@@ -205,7 +205,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Grab.RunDraygonTailWhip(update.State, update.Samus);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class FinalTailWhipsStep : DraygonPhaseStep
     {
         internal static FinalTailWhipsStep Instance { get; } = new();
@@ -219,7 +219,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Grab.BeginDraygonFinalTailWhips(update.State, update.Samus);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class FinalTailWhipsWaitStep : DraygonPhaseStep
     {
         internal static FinalTailWhipsWaitStep Instance { get; } = new();
@@ -233,7 +233,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Grab.WaitForDraygonFinalTailWhips(update.State, update.Samus);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class ReleaseSamusStep : DraygonPhaseStep
     {
         internal static ReleaseSamusStep Instance { get; } = new();
@@ -247,7 +247,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Grab.ReleaseSamusFromDraygon(update.State, update.Samus);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class FlyStraightUpStep : DraygonPhaseStep
     {
         internal static FlyStraightUpStep Instance { get; } = new();
@@ -261,7 +261,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Swoops.FlyDraygonStraightUp(update.State, update.Samus, update.FrameCounter);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class DyingStep : DraygonPhaseStep
     {
         internal static DyingStep Instance { get; } = new();
@@ -279,7 +279,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Death.DriftDyingDraygonToBurialPoint(update.State);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class DyingWaitForEvirsStep : DraygonPhaseStep
     {
         internal static DyingWaitForEvirsStep Instance { get; } = new();
@@ -293,7 +293,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Death.WaitForDraygonBurialEvirs(update.State, update.FrameCounter);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class DyingFinishStep : DraygonPhaseStep
     {
         internal static DyingFinishStep Instance { get; } = new();
@@ -310,7 +310,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Death.SinkDraygonBelowTheRoom(update.State, update.FrameCounter, update.Samus);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class LeftSwoopSetupStep : DraygonSwoopStep
     {
         /// <summary>
@@ -326,7 +326,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Swoops.SetupDraygonLeftSwoop(update.State, update.Samus, update.FrameCounter, Path);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class SwoopDescendingStep : DraygonSwoopStep
     {
         public SwoopDescendingStep(DraygonSwoopPath path)
@@ -347,7 +347,7 @@ internal static class DraygonPhaseSteps
                 Path);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class SwoopApexStep : DraygonSwoopStep
     {
         public SwoopApexStep(DraygonSwoopPath path)
@@ -359,7 +359,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Swoops.CrossDraygonSwoopApex(update.State, update.Samus, update.FrameCounter, Path);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class SwoopAscendingStep : DraygonSwoopStep
     {
         public SwoopAscendingStep(DraygonSwoopPath path)
@@ -380,7 +380,7 @@ internal static class DraygonPhaseSteps
                 Path);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class GoopSetupStep : DraygonGoopStep
     {
         public GoopSetupStep(DraygonPhaseStep exit)
@@ -396,7 +396,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Goop.SetupDraygonGoopPass(update.State, update.State.PassDirection, update.Samus, update.FrameCounter, Exit);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class GoopApproachStep : DraygonGoopStep
     {
         public GoopApproachStep(DraygonPhaseStep exit)
@@ -412,7 +412,7 @@ internal static class DraygonPhaseSteps
             update.Draygon.Goop.ApproachSamusForDraygonGoop(update.State, update.Samus, update.FrameCounter, Exit);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class GoopTailStep : DraygonGoopStep
     {
         public GoopTailStep(DraygonPhaseStep exit)
@@ -429,7 +429,7 @@ internal static class DraygonPhaseSteps
                 Exit);
     }
 
-    [StateGraphModel]
+    [StateGraph]
     private sealed partial class GoopRecoveryStep : DraygonGoopStep
     {
         public GoopRecoveryStep(DraygonPhaseStep exit)

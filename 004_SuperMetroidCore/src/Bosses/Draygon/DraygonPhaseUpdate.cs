@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// Per-frame snapshot handed to state graph nodes: the boss, its enemy state, Samus and the frame
 /// count.
 /// </summary>
-internal sealed class DraygonPhaseUpdate : IStateGraphNode
+internal sealed partial class DraygonPhaseUpdate : IStateGraphNode
 {
 	public DraygonPhaseUpdate(
 		DraygonBehavior draygon,

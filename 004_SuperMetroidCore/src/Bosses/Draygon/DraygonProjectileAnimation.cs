@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal sealed class DraygonProjectileAnimation :
+internal sealed partial class DraygonProjectileAnimation :
 	EnemyProjectileFrameAnimation<DraygonProjectileSegment, DraygonProjectileCue>
 {
 	/// <summary>

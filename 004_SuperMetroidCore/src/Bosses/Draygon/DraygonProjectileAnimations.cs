@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal static class DraygonProjectileAnimations
+internal static partial class DraygonProjectileAnimations
 {
 	/// <summary>
 	/// Frame beats show a sprite for their duration, while cue beats raise an event and carry no
@@ -109,7 +109,7 @@ internal static class DraygonProjectileAnimations
 /// <summary>
 /// Turret orbs move faster than goop, at 3 against 2.
 /// </summary>
-public static class DraygonProjectileSpeeds
+public static partial class DraygonProjectileSpeeds
 {
 	public const int WallTurret = 3;
 	public const int Goop = 2;

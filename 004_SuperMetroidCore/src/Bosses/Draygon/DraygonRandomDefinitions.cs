@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal static class DraygonRandomDefinitions
+internal static partial class DraygonRandomDefinitions
 {
 	// Chooses between Draygon's swoop and its goop spread.
 	internal static readonly RandomChance SwoopsRatherThanSpitsGoop =

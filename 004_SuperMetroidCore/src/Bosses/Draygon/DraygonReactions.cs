@@ -2,7 +2,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal static class DraygonReactions
+internal static partial class DraygonReactions
 {
 	internal static EnemyReaction Touch =>
 		SpeciesOwnReactions.DraygonTouch;

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// <summary>
 /// Maps an animation frame to the hit areas Draygon has while that frame is shown.
 /// </summary>
-internal static class DraygonCollision
+internal static partial class DraygonCollision
 {
     /// <summary>
     /// A null frame gives no hit areas. A frame missing from the table throws, so every Draygon
@@ -55,7 +55,7 @@ internal static class DraygonCollision
 /// Static fields here are set in the order they are written. Each list must stay above whatever
 /// uses it, or the table would pick up unset values.
 /// </summary>
-internal static class DraygonCollisionDefinitions
+internal static partial class DraygonCollisionDefinitions
 {
     /// <summary>
     /// Only the first box takes real shots, and it does nothing on touch. The other three hurt on
@@ -235,7 +235,7 @@ internal static class DraygonCollisionDefinitions
 /// Draygon's colours: the shading of her sprites and of her body picture,
 /// chosen by the hurt colours currently shown and by her health band.
 /// </summary>
-internal sealed class DraygonColours : IGameplayShadingSource
+internal sealed partial class DraygonColours : IGameplayShadingSource
 {
     /// <summary>
     /// Starts at the enum's default value until ShowHurt is first called.

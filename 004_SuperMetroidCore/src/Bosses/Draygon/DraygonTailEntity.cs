@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal sealed class DraygonTailEntity : DraygonEntity
+internal sealed partial class DraygonTailEntity : DraygonEntity
 {
     public DraygonTailEntity(
         DraygonBehavior species,

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Draygon;
 /// from the body and carries the swinging, retracting segments, so there is a single pose per
 /// facing - no separate stoop half.
 /// </summary>
-internal sealed record DraygonTailPoses(HorizontalDirection Facing, EnemyFrameId TipOut, EnemyFrameId Cocking, EnemyFrameId Raising,
+internal sealed partial record DraygonTailPoses(HorizontalDirection Facing, EnemyFrameId TipOut, EnemyFrameId Cocking, EnemyFrameId Raising,
     EnemyFrameId HangingLong, EnemyFrameId Swinging, EnemyFrameId LashedOut, EnemyFrameId Curling, EnemyFrameId Recoiling, EnemyFrameId TipCurledIn,
     EnemyFrameId TipSwingingOut, EnemyFrameId TipFurtherOut, EnemyFrameId TipFarthestOut, EnemyFrameId TipReturning, EnemyFrameId TipBack)
 {

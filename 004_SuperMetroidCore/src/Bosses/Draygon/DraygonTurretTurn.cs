@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus;
 
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal abstract record DraygonTurretTurn
+internal abstract partial record DraygonTurretTurn
 {
 	/// <summary>
 	/// The private constructor limits derived types to the nested records, so a turn is always

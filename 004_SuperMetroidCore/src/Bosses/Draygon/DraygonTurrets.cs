@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 
-internal sealed class DraygonTurrets
+internal sealed partial class DraygonTurrets
 {
 	private readonly EnemyRoomBinding _room;
 	private readonly EnemyProjectileEngine _projectiles;

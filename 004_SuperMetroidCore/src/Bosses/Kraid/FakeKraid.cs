@@ -14,7 +14,7 @@ internal sealed record FakeKraidCueCases<TContext, TResult>(
     Func<FakeKraidCue.Move, TContext, TResult> Move,
     Func<FakeKraidCue.PlayCrySound, TContext, TResult> PlayCrySound);
 
-public sealed class FakeKraidEnemyState : IStateGraphNode
+public sealed partial class FakeKraidEnemyState : IStateGraphNode
 {
     internal AnimationPlayback<FakeKraidSegment> Playback { get; set; }
     public HorizontalDirection Walking { get; internal set; }
@@ -29,7 +29,7 @@ public sealed class FakeKraidEnemyState : IStateGraphNode
 
 }
 
-internal sealed class FakeKraidEntity(
+internal sealed partial class FakeKraidEntity(
     FakeKraidBehavior species,
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// shows, how each metered segment plays, and the animation that opens on a
 /// segment and then returns to choosing the next action.
 /// </summary>
-internal static class FakeKraidAnimations
+internal static partial class FakeKraidAnimations
 {
     // --- the segments ---------------------------------------------------------
 

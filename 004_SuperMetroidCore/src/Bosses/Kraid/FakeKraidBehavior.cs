@@ -9,7 +9,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;
 
-internal sealed class FakeKraidBehavior
+internal sealed partial class FakeKraidBehavior
     : IEnemySpecies,
         IEnemyLoadedFactory<EnemySpawnSettings>,
         IEnemyEntityFactory

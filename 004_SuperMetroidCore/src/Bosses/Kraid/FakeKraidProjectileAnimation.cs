@@ -5,7 +5,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 namespace SuperMetroid.Core.Bosses.Kraid;
 
 /// Each pose of the projectile, held as a single frame.
-internal sealed class FakeKraidProjectileAnimation : EnemyProjectileSilentAnimation<FakeKraidProjectilePose, FakeKraidProjectilePose>
+internal sealed partial class FakeKraidProjectileAnimation : EnemyProjectileSilentAnimation<FakeKraidProjectilePose, FakeKraidProjectilePose>
 {
     /// <summary>
     /// Static initializers run in textual order, so this must stay above PoseAnimations, which

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Kraid;
 
 /// Kraid's projectile numbers.
-internal static class FakeKraidProjectileDefinitions
+internal static partial class FakeKraidProjectileDefinitions
 {
     internal const int StepPixels = 4;
     internal const int SpitAheadPixels = 4;
@@ -60,7 +60,7 @@ internal static class FakeKraidProjectileDefinitions
 }
 
 /// How a launched piece of Kraid's projectile travels.
-internal static class FakeKraidProjectiles
+internal static partial class FakeKraidProjectiles
 {
     /// Travels in the given direction and up.
     internal static PixelVelocity<RoomPixels> SpitLaunch(HorizontalDirection direction, FakeKraidSpit spit) =>

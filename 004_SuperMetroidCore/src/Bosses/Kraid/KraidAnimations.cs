@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// Frame sequences for each Kraid part, and the animations that start from each sequence.
 /// </summary>
-internal static class KraidAnimations
+internal static partial class KraidAnimations
 {
 	/// <summary>
 	/// Beats play in list order, and a Cue or Mark sits between frames, so moving one shifts the

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// Complete room-pixel geometry and timing captured from the shared Kraid AI routines.
 /// These are live room coordinates, attached to the enemy rather than to its artwork.
 /// </summary>
-internal static class KraidArenaDefinitions
+internal static partial class KraidArenaDefinitions
 {
     internal const int SecondScreenX = 256;
 
@@ -164,7 +164,7 @@ internal static class KraidArenaDefinitions
     internal static readonly Position16<RoomPixels> DeathDropOrigin = new(128, 352);
 }
 
-internal static class KraidArmCollision
+internal static partial class KraidArmCollision
 {
     internal static bool TryGetComponents(
         EnemyFrameId? frame,

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// and HitboxListShapes gives each list its rectangles and touch reaction. Each list is defined
 /// once and shared, so editing a shape changes every frame that places it.
 /// </summary>
-internal static class KraidArmCollisionDefinitions
+internal static partial class KraidArmCollisionDefinitions
 {
     /// <summary>
     /// Every multi-part frame follows this five-entry layout: a limb and connector pair, then the

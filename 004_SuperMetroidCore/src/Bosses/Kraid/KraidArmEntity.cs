@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-internal sealed class KraidArmEntity : KraidLimbEntity, IEnemyPrivateShotReaction
+internal sealed partial class KraidArmEntity : KraidLimbEntity, IEnemyPrivateShotReaction
 {
     public KraidArmEntity(
         KraidBehavior species,

@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-public sealed class KraidArmState : KraidAnimatedPartState
+public sealed partial class KraidArmState : KraidAnimatedPartState
 {
     private KraidArmSwing swing;
 
@@ -34,7 +34,7 @@ public sealed class KraidArmState : KraidAnimatedPartState
     }
 }
 
-internal static class KraidArmSwingDefinitions
+internal static partial class KraidArmSwingDefinitions
 {
     internal static readonly KraidPartSegment[] NormalSwing =
     [

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// Frame-stepped transitions for Kraid's background room.
 /// </summary>
-internal sealed class KraidBackdropColours : IGameplayShadingSource
+internal sealed partial class KraidBackdropColours : IGameplayShadingSource
 {
     /// <summary>
     /// Creates a backdrop that starts under the normal room palette.

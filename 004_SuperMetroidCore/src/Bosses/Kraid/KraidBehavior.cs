@@ -22,7 +22,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 // spawns through `Spawns`; his parts are offered through `Joins`. Those offers are
 // the structure — the body and its parts are not independent placements, and no
 // definition spawns one without its siblings.
-internal sealed class KraidBehavior :
+internal sealed partial class KraidBehavior :
 	IEnemySpecies,
 	IEnemySpawnFactory<EnemySpawnSettings>,
 	IEnemyEntityFactory
@@ -331,7 +331,7 @@ internal sealed class KraidBehavior :
 	// member, and the factory needs the encounter this boss behaviour opened. The
 	// instance exists only for its cluster's offer (`BeginKraid`), which compiles
 	// once, so it takes the place of making the factory a method on the behaviour.
-	private sealed class PartJoining : IStateGraphNode
+	private sealed partial class PartJoining : IStateGraphNode
 	{
 		private readonly KraidBehavior species;
 		private readonly KraidEnemyState encounter;

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Rooms.Scrolling;
 /// Disjoint dependency groups for Kraid's present-day agents —
 /// one subsystem behind one property.
 /// </summary>
-internal sealed record KraidBehaviorDependencies
+internal sealed partial record KraidBehaviorDependencies
 {
 	/// <summary>
 	/// Every group is required and init-only, so an initializer that leaves one out fails to

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// Pure Kraid body left-edge function.
 /// </summary>
-public static class KraidBodyContour
+public static partial class KraidBodyContour
 {
     /// <summary>
     /// Body left edge by Y relative to the spawn point:

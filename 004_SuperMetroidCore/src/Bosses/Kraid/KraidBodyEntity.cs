@@ -7,7 +7,7 @@ using SuperMetroid.Core.Enemies;
 /// The Kraid body part as a room enemy whose hitboxes
 /// come from its projectile frames.
 /// </summary>
-internal sealed class KraidBodyEntity(
+internal sealed partial class KraidBodyEntity(
 	KraidBehavior species,
 	RoomEnemyOccupant occupant,
 	RoomEnemyPlace place,

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// Role names of Kraid's body frames.
 /// </summary>
-internal static class KraidBodyFrameNames
+internal static partial class KraidBodyFrameNames
 {
 	/// <summary>
 	/// Each value matches its constant's name. Keep them identical when adding a frame.

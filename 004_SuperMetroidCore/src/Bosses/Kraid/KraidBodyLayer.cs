@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// The display object for Kraid's body: wraps Kraid's presence and draws his sheet with
 /// no knowledge of how he got there.
 /// </summary>
-internal sealed class KraidBodyLayer : IBossBodyDisplay {
+internal sealed partial class KraidBodyLayer : IBossBodyDisplay {
     private readonly Bosses.Artwork.BossArtworkBinding _bossArtwork;
     private KraidShownBody? shown;
     private static IdentityTable<KraidBodyAppearance, BossBodyDepth?>? depthByAppearance;

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 using SuperMetroid.Core.Compatibility;
 
 /// <summary>The measured cadences the owners name by purpose rather than by number. The cadence belongs to the subject's own loop, not to the room: the subject component selects one bundle per room, and any other component's loop runs at a fixed rate of its own.</summary>
-internal static class KraidCadenceDefinitions
+internal static partial class KraidCadenceDefinitions
 {
     /// <summary>Kraid rises every second seventeen-cycle. A swinging body's plateau step is passed on its first seventeen-cadence after an earlier one; otherwise the loop stops and the roar sequence begins with Samus restricted.</summary>
     internal static readonly UpdateAlternation RiseSwayPhase = new(period: 2);

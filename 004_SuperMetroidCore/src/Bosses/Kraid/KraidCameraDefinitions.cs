@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-internal static class KraidCameraDefinitions
+internal static partial class KraidCameraDefinitions
 {
     /// <summary>
     /// Before growth the camera can reach only the lower-left screen, aligned to its top.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-public readonly record struct KraidCeilingRock(RoomObjectSpawnRequest<KraidRoomMutation> Crumble)
+public readonly partial record struct KraidCeilingRock(RoomObjectSpawnRequest<KraidRoomMutation> Crumble)
 {
     /// <summary>
     /// Horizontal pixel centre of the crumbling block.
@@ -12,7 +12,7 @@ public readonly record struct KraidCeilingRock(RoomObjectSpawnRequest<KraidRoomM
     public int X => Crumble.Block.ToRoomPixels().ToBlockCentre().X;
 }
 
-public static class KraidCeilingRockDefinitions
+public static partial class KraidCeilingRockDefinitions
 {
     /// <summary>
     /// Each mutation must match its column's parity, except column 2, which takes the left-edge

@@ -7,6 +7,6 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// One collision part of the boss: hitboxes shifted by Offset.
 /// </summary>
-internal readonly record struct KraidCollisionComponent(
+internal readonly partial record struct KraidCollisionComponent(
     Offset16<RoomPixels> Offset,
     ImmutableArray<EnemyCollisionHitbox> Hitboxes);

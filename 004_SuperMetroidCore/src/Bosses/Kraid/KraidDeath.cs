@@ -16,33 +16,33 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// Plays the boss defeat one step per call: the Dying phases fade the room, sink the body and clear
 /// its parts, then the Sunk phases restore the room and record the defeat.
 /// </summary>
-internal sealed class KraidDeath : IStateGraphNode
+internal sealed partial class KraidDeath : IStateGraphNode
 {
-	[StateGraphChild]
+	[StateGraph]
 	private readonly EnemyPassEvents _passEvents;
 
-	[StateGraphChild]
+	[StateGraph]
 	private readonly EnemyRoomBinding _room;
 
-	[StateGraphChild]
+	[StateGraph]
 	private readonly RoomEarthquake _earthquake;
 
-	[StateGraphChild]
+	[StateGraph]
 	private readonly EnemyPresentation _presentation;
 
-	[StateGraphChild]
+	[StateGraph]
 	private readonly EnemyDeathsAndDrops _deathsAndDrops;
 
-	[StateGraphChild]
+	[StateGraph]
 	private readonly RoomCameraDistance _cameraDistance;
 
-	[StateGraphChild]
+	[StateGraph]
 	private readonly KraidEncounterAccess _access;
 
-	[StateGraphChild]
+	[StateGraph]
 	private readonly KraidBackground _background;
 
-	[StateGraphChild]
+	[StateGraph]
 	private readonly KraidHead _head;
 
 	internal KraidDeath(KraidDeathDependencies dependencies)

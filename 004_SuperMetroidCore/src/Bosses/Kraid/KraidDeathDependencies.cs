@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 // Forward dependency input for the Kraid RoomState::Run32 death transition.
 // The original transition binds cleanup/drop/pass services and active Kraid body
 // parts before asking the room-state generator for the next post-death behaviour.
-internal sealed record KraidDeathDependencies
+internal sealed partial record KraidDeathDependencies
 {
     /// <summary>
     /// Every service is required, so an initializer that omits one does not compile. Being a

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 // Room-bound access used by the Kraid room-state and AI slices. It keeps shared
 // I/O narrow: callers get sound/random/backdrop services but not ownership of
 // Samus, RoomState, pass state, or I/O history.
-internal sealed class KraidEncounterAccess
+internal sealed partial class KraidEncounterAccess
 {
     private readonly EnemyRoomBinding _room;
     private readonly EnemyAudioQueue _audio;

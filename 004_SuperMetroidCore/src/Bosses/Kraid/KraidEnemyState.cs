@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// Runtime bookkeeping for one Kraid fight: the ejection limit, health thresholds, damage flash,
 /// head pose, body reveal and the mouth-reopen counter.
 /// </summary>
-public sealed class KraidEnemyState : IStateGraphNode
+public sealed partial class KraidEnemyState : IStateGraphNode
 {
     internal KraidColours Colours { get; } = new();
 

@@ -4,7 +4,7 @@ using System.Collections.Immutable;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies.Artwork;
 
-internal static class KraidFootCollision
+internal static partial class KraidFootCollision
 {
     /// <summary>
     /// This is built once, pairing every offset of a frame with the shared hitboxes, so there is

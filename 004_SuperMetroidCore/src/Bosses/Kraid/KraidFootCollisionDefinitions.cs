@@ -7,7 +7,7 @@ using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Artwork;
 using SuperMetroid.Core.Spatial;
 
-internal static class KraidFootCollisionDefinitions
+internal static partial class KraidFootCollisionDefinitions
 {
     /// <summary>
     /// These are room-pixel offsets for the two foot components of each frame. Frames not listed

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-internal sealed class KraidFootEntity(
+internal sealed partial class KraidFootEntity(
 	KraidBehavior species,
 	RoomEnemyOccupant occupant,
 	RoomEnemyPlace place,

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-public sealed class KraidFootState : KraidAnimatedPartState
+public sealed partial class KraidFootState : KraidAnimatedPartState
 {
 	public BossCountdown ThinkWait { get; } = new();
 

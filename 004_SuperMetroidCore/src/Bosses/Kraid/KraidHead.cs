@@ -7,7 +7,7 @@ using KraidRngValues = SuperMetroid.Core.Bosses.Kraid.KraidRandomDefinitions;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-internal sealed class KraidHead(
+internal sealed partial class KraidHead(
 	EnemyRoomBinding room,
 	EnemyProjectileEngine projectiles,
 	KraidEncounterAccess access,

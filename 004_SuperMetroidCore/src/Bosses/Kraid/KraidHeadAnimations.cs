@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// The poses, cues, timings, and segment catalogue together with the named ways into the movement.
 /// </summary>
-internal static class KraidHeadAnimations
+internal static partial class KraidHeadAnimations
 {
     /// <summary>
     /// With these values the full roar runs 10*3 + 64 + 10*3 = 124 units, the eye glow runs 5 + 10

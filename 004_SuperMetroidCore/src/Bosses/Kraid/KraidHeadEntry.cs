@@ -6,6 +6,6 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// Pairs a head animation playback with a delay. As a record struct, two entries are equal only
 /// when both the playback and the delay are equal.
 /// </summary>
-internal readonly record struct KraidHeadEntry(AnimationPlayback<KraidHeadSegment> Playback, int Delay)
+internal readonly partial record struct KraidHeadEntry(AnimationPlayback<KraidHeadSegment> Playback, int Delay)
 {
 }

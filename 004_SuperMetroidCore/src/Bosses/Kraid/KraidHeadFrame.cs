@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-internal readonly record struct KraidHeadFrame(string FrameName, KraidMouthHitbox VulnerableShape, KraidMouthHitbox? InvulnerableShape)
+internal readonly partial record struct KraidHeadFrame(string FrameName, KraidMouthHitbox VulnerableShape, KraidMouthHitbox? InvulnerableShape)
 {
 	/// <summary>
 	/// Closed is the only frame without an invulnerable shape, so InvulnerableShape can be null and

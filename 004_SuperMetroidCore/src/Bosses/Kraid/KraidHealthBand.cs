@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// One named health band: the fewest eighths of the initial health that still
 /// count inside it. A null threshold matches any health.
 /// </summary>
-public sealed class KraidHealthBand
+public sealed partial class KraidHealthBand
 {
     internal KraidHealthBand(int? minimumEighths, string key)
     {

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// Where Kraid's hit reactions start. The facts it names are owned by
 /// <see cref="KraidHealthBand"/>; this holder keeps them as one ordered family.
 /// </summary>
-public static class KraidHealthBandDefinitions
+public static partial class KraidHealthBandDefinitions
 {
     public static KraidHealthBand Unhurt { get; } = new(KraidHealthThresholdDefinitions.EighthCount, "unhurt");
 

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// The shared size of Kraid's health ruler: the number of eighths its bands
 /// are named for.
 /// </summary>
-internal static class KraidHealthThresholdDefinitions
+internal static partial class KraidHealthThresholdDefinitions
 {
     /// <summary>
     /// Band minimums must lie from 1 to this, or Eighths throws.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// is <see cref="KraidHealthThresholdDefinitions.EighthCount"/> eighths of the
 /// one shared scale.
 /// </summary>
-internal static class KraidHealthThresholds
+internal static partial class KraidHealthThresholds
 {
     /// <summary>The given number of eighths of the initial health, rounding down (7322 -> 7320 at 8).</summary>
     public static int Eighths(int initialHealth, int eighths)

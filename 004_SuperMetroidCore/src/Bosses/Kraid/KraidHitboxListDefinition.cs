@@ -7,6 +7,6 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// One Kraid rectangle-list fact: the reaction every rectangle in it makes when
 /// the player touches it, and the rectangles.
 /// </summary>
-internal readonly record struct KraidHitboxListDefinition(
+internal readonly partial record struct KraidHitboxListDefinition(
     EnemyReaction Touch,
     ImmutableArray<EnemyHitboxRectangle> Rectangles);

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// colours and then holds on the band colours; the settled segment only holds the band
 /// colours. One spec serves every limb and cycle.
 /// </summary>
-internal static class KraidHurtFlashAnimations
+internal static partial class KraidHurtFlashAnimations
 {
     /// <summary>
     /// The named segments. <see cref="KraidHurtFlashSegment.Flashing"/> is three short ticks

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// Base for the Kraid limbs that run their own per-part animation script as an enemy of
 /// their own; placement and depth come from the part's current pose.
 /// </summary>
-internal abstract class KraidLimbEntity : KraidEntity, IEnemyTypedAnimation, IPlacedEnemyPicture, IStateGraphNode
+internal abstract partial class KraidLimbEntity : KraidEntity, IEnemyTypedAnimation, IPlacedEnemyPicture, IStateGraphNode
 {
     /// <summary>
     /// Single source for this limb: its Pose drives placement and depth, and AdvanceTypedAnimation

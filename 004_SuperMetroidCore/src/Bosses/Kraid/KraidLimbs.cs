@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-internal sealed class KraidLimbs
+internal sealed partial class KraidLimbs
 {
     private readonly EnemyRoomBinding _room;
     private readonly RoomEarthquake _earthquake;

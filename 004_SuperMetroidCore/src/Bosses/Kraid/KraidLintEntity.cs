@@ -1,7 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.Bosses.Kraid;
-internal sealed class KraidLintEntity : KraidEntity, IEnemyTypedAnimation
+internal sealed partial class KraidLintEntity : KraidEntity, IEnemyTypedAnimation
 {
     KraidLintPart lint;
     public KraidLintEntity(KraidBehavior species, RoomEnemyOccupant occupant, RoomEnemyPlace place, EnemyCommonParticipation common, KraidLintPart lint, KraidEnemyState encounter)

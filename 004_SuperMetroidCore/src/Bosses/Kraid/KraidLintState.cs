@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Graphics;
 namespace SuperMetroid.Core.Bosses.Kraid;
-public sealed class KraidLintState : KraidAnimatedPartState
+public sealed partial class KraidLintState : KraidAnimatedPartState
 {
     int lintTravel;
 

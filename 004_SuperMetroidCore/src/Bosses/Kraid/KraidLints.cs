@@ -4,12 +4,12 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// Constants of Kraid's lint: the initial spawn delay of each of the three bands (top,
 /// middle, bottom).
 /// </summary>
-internal static class KraidLints
+internal static partial class KraidLints
 {
     internal static int InitialDelay(KraidLintPart part) =>
         KraidLintInitializationDefinitions.InitialDelays[part];
 }
-internal static class KraidLintInitializationDefinitions
+internal static partial class KraidLintInitializationDefinitions
 {
     /// <summary>
     /// The bottom band has the shortest delay (64) and starts first, then the middle (160), then

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// Kraid's mouth collision rectangles.
 /// </summary>
-internal static class KraidMouthHitboxes
+internal static partial class KraidMouthHitboxes
 {
     internal static EnemyHitboxRectangle Resolve(KraidMouthHitbox shape) =>
         KraidMouthHitboxDefinitions.Rectangles[shape];
@@ -18,8 +18,8 @@ internal static class KraidMouthHitboxes
     }
 }
 
-public readonly record struct KraidMouthCollisionEdges(int Left, int Top, int Bottom);
-internal static class KraidMouthHitboxDefinitions
+public readonly partial record struct KraidMouthCollisionEdges(int Left, int Top, int Bottom);
+internal static partial class KraidMouthHitboxDefinitions
 {
     /// <summary>
     /// Among the vulnerable shapes only the second and fourth values change, getting more negative

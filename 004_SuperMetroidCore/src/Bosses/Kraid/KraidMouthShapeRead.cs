@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// Classifies mouth shape resolution outcomes without conflating a missing shape with an exclusion itself.
 /// </summary>
-internal abstract record KraidMouthShapeRead(KraidMouthShapeReadKind Kind) : IStateGraphNode
+internal abstract partial record KraidMouthShapeRead(KraidMouthShapeReadKind Kind) : IStateGraphNode
 {
     /// <summary>
     /// Gets a read shared when facing has not selected a mouth pose.

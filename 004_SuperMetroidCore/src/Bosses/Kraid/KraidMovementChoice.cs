@@ -5,12 +5,12 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// </summary>
 /// <param name="TargetX">Destination X position in raw screen coordinates.</param>
 /// <param name="ThinkUpdates">Updates to advance before returning to another wait.</param>
-public readonly record struct KraidMovementChoice(int TargetX, int ThinkUpdates);
+public readonly partial record struct KraidMovementChoice(int TargetX, int ThinkUpdates);
 
 /// <summary>
 /// Selects walks from the rows Kraid can stand at.
 /// </summary>
-public static class KraidMovementChoices
+public static partial class KraidMovementChoices
 {
     /// <summary>
     /// Gets the starting X position.

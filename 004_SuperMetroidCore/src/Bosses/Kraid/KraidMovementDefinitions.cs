@@ -4,8 +4,8 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.Core.Bosses.Kraid;
 
 /// <summary>Kraid's movement random draws and walk outcomes.</summary>
-[StateGraphLeaf]
-internal static class KraidMovementDefinitions
+[StateGraph]
+internal static partial class KraidMovementDefinitions
 {
 	/// <summary>
 	/// Each X here is the position of one row in Rows and also appears as a walk target in other
@@ -107,5 +107,5 @@ internal static class KraidMovementDefinitions
 }
 
 /// <summary>A movement position bucket and its possible next walks.</summary>
-[StateGraphNode]
+[StateGraph]
 internal sealed partial record KraidMovementRow(int X, WeightedRandomChoice<KraidMovementChoice> Walks);

@@ -1,8 +1,8 @@
 namespace SuperMetroid.Core.Bosses.Kraid;
 
 /// <summary>Runtime access to Kraid's nail-contour ledge rows.</summary>
-[StateGraphLeaf]
-internal static class KraidNailContour
+[StateGraph]
+internal static partial class KraidNailContour
 {
 	public static int? LedgeLeftOffset(int relativeY)
 	{
@@ -17,8 +17,8 @@ internal static class KraidNailContour
 }
 
 /// <summary>Kraid's authored nail-contour ledge rows.</summary>
-[StateGraphLeaf]
-internal static class KraidNailContourDefinitions
+[StateGraph]
+internal static partial class KraidNailContourDefinitions
 {
 	internal static IReadOnlyList<KraidNailLedge> Ledges { get; } =
 	[

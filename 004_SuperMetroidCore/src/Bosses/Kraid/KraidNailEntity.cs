@@ -2,7 +2,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-internal sealed class KraidNailEntity : KraidEntity, IEnemyTypedAnimation
+internal sealed partial class KraidNailEntity : KraidEntity, IEnemyTypedAnimation
 {
     private KraidNailPart nail;
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// Nail `$A8BA` launch is velocity-only; spawn rebound reads the sibling gate's Y sign at spawn.
 /// </summary>
-public static class KraidNailLaunch
+public static partial class KraidNailLaunch
 {
     /// <summary>
     /// X is always one pixel leftward. Y takes the opposite sign to the sibling's Y. A sibling Y of
@@ -22,7 +22,7 @@ public static class KraidNailLaunch
 }
 
 /// <summary>Instruction force pair from <c>$A8BA</c>.</summary>
-public static class KraidNailLaunchDefinitions
+public static partial class KraidNailLaunchDefinitions
 {
     /// <summary>Leftward Kraid nail launch X velocity.</summary>
     public static SignedSixteenSixteen Leftward { get; } = SignedSixteenSixteen.FromWholePixels(-1);

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// Nail live state.
 /// </summary>
-public sealed class KraidNailState : KraidAnimatedPartState
+public sealed partial class KraidNailState : KraidAnimatedPartState
 {
     internal KraidNailState(KraidEnemyState kraid, RoomEnemyPlace place, RoomEnemyPlace sibling)
         : base(kraid, place, KraidPartSegment.NailLoop)
@@ -25,4 +25,4 @@ public sealed class KraidNailState : KraidAnimatedPartState
     public FixedVector<RoomPixels> NailVelocity { get; internal set; }
 }
 
-internal readonly record struct KraidNailLedge(int Top, int Left);
+internal readonly partial record struct KraidNailLedge(int Top, int Left);

@@ -3,13 +3,13 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-public static class KraidObjects
+public static partial class KraidObjects
 {
     public static RoomObjectSpawnRequest<KraidRoomMutation> ForSinkStep(KraidSinkStep step) =>
         KraidObjectDefinitions.SinkMutations[step];
 }
 
-public static class KraidObjectDefinitions
+public static partial class KraidObjectDefinitions
 {
     /// <summary>
     /// This shares block (5, 27) with ClearSpikes. It crumbles the spikes during the fight, while

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <see cref="EnemyCompositeListing.Member"/> uses to hand back the
 /// matching part's place.
 /// </summary>
-internal static class KraidPartListingDefinitions
+internal static partial class KraidPartListingDefinitions
 {
     /// <summary>
     /// Kraid's eight-part listing in its fixed roster order — body, arm,

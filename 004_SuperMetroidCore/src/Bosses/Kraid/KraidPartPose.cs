@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// actor depth.
 /// </summary>
 /// <param name="Picture">The part's artwork frame.</param>
-internal readonly record struct KraidPartPose(EnemyFrameId Picture) : IStateGraphNode
+internal readonly partial record struct KraidPartPose(EnemyFrameId Picture) : IStateGraphNode
 {
     /// <summary>
     /// The part's placement relative to Kraid's authored bias as whole

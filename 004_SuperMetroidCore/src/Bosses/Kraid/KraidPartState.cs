@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// State shared by every displayed Kraid part: its owning boss, its room placement,
 /// its current pose and its phase wait.
 /// </summary>
-public abstract class KraidPartState
+public abstract partial class KraidPartState
 {
     /// <summary>
     /// Countdown for the part's current phase.

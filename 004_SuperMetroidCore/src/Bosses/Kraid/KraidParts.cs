@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <see cref="EnemyCompositeListing.Member"/> over
 /// <see cref="KraidPartListingDefinitions.Listing"/>.
 /// </summary>
-internal sealed class KraidParts : IStateGraphNode
+internal sealed partial class KraidParts : IStateGraphNode
 {
     internal KraidParts(EnemyPlaces places, RoomEnemyPlace body)
     {

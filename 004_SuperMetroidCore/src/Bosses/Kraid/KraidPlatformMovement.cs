@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// Fixed values for how Kraid moves the platform Samus stands on.
 /// </summary>
-internal static class KraidPlatformMovement
+internal static partial class KraidPlatformMovement
 {
     public const int MinimumCarryWholePixels = -16;
 

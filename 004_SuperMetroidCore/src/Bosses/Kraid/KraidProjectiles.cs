@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-internal sealed class KraidProjectiles(
+internal sealed partial class KraidProjectiles(
     EnemyRoomBinding room,
     EnemyTerrain terrain,
     EnemyCollision collision,

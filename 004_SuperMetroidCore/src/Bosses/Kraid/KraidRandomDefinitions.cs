@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Kraid;
 
 /// <summary>The random rolls Kraid and the Fake Kraid use.</summary>
-internal static class KraidRandomDefinitions
+internal static partial class KraidRandomDefinitions
 {
     /// <summary>The shared Fake Kraid start roll's starting value.</summary>
     internal const int FakeKraidStartDelayBase = 2;

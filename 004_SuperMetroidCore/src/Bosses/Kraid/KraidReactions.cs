@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.Bosses.Kraid;
 
 /// <summary>Kraid's own reaction bindings.</summary>
-internal static class KraidReactions
+internal static partial class KraidReactions
 {
     /// <summary>Kraid's body contact reaction.</summary>
     internal static EnemyReaction BodyTouch => SpeciesOwnReactions.KraidBodyTouch;

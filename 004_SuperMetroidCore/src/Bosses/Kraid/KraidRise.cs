@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Kraid;
 
 /// <summary>Kraid's body setup, rise and growth stages.</summary>
-internal sealed class KraidRise
+internal sealed partial class KraidRise
 {
     private readonly EnemyPassEvents _passEvents;
     private readonly EnemyRoomBinding _room;

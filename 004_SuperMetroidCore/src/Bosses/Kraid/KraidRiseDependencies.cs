@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rooms.Scrolling;
 namespace SuperMetroid.Core.Bosses.Kraid;
 
 /// <summary>The engines and presentation parts Kraid's rise works with.</summary>
-internal sealed record KraidRiseDependencies
+internal sealed partial record KraidRiseDependencies
 {
     /// <summary>
     /// Every member is required, so an initializer that leaves any of these eleven unset fails to

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 using SuperMetroid.Core.Animation;
 
 /// <summary>The head animation playback of the risen Kraid.</summary>
-public sealed class KraidRisenHead
+public sealed partial class KraidRisenHead
 {
     private KraidRisenHead(AnimationPlayback<KraidHeadSegment> playback) =>
         Playback = playback;

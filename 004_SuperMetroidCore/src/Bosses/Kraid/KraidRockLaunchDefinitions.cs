@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-public static class KraidRockLaunchDefinitions
+public static partial class KraidRockLaunchDefinitions
 {
     private static SignedEightEight SlowLeft { get; } = SignedEightEight.FromPixelFraction(-15, 4);
     private static SignedEightEight NormalLeft { get; } = SignedEightEight.FromPixels(-4);

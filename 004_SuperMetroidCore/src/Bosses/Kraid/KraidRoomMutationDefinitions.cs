@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
-internal static class KraidRoomMutationDefinitions
+internal static partial class KraidRoomMutationDefinitions
 {
     private static readonly Offset16<RoomBlocks> NextColumn = new(1, 0);
 

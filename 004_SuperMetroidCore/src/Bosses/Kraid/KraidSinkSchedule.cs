@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// The tiles Kraid carries down with him as he sinks, keyed by the Y of the block
 /// (<see cref="KraidArenaDefinitions.SinkCrumbles"/>).
 /// </summary>
-internal static class KraidSinkSchedule
+internal static partial class KraidSinkSchedule
 {
     /// <summary>
     /// The schedule entry for this block's Y, or null outside the descent.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// The sound effects the Kraid fight plays. Ids are set here so a resolver change cannot quietly
 /// rewire every Kraid caller.
 /// </summary>
-internal static class KraidSoundDefinitions
+internal static partial class KraidSoundDefinitions
 {
 	/// <summary>The fake Kraid's cry.</summary>
 	internal static SoundEffectId FakeKraidCry { get; } = EnemySound.FakeKraidCry;

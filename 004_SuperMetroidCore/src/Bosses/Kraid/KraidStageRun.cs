@@ -175,7 +175,7 @@ public abstract partial class KraidStageRun : IStateGraphNode
 
     // The base of every kind whose head is loose: Fighting, Growing, and Dying
     // each carry the head and subdivide with their own phase.
-    public abstract class Risen : KraidStageRun, IStateGraphNode
+    public abstract partial class Risen : KraidStageRun, IStateGraphNode
     {
         /// <summary>
         /// This is asked only of kinds with a head. Rising and Sunk have no hitbox, so they carry

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// The baby metroid's frame timing, by animation segment.
 /// </summary>
-internal static class BabyMetroidAnimations
+internal static partial class BabyMetroidAnimations
 {
     /// <summary>
     /// Used for all four durations of the Remorse pulse, giving Pulse(10, 10, 10, 10).

@@ -23,7 +23,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// The Baby Metroid: its entrance, flight to the Sidehopper and feeding,
 /// the horizontal lock, draining and releasing Samus, and its exit.
 /// </summary>
-internal sealed class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedFactory<EnemySpawnSettings>
+internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedFactory<EnemySpawnSettings>
 {
     public EnemyOccupant CreateLoaded(RoomEnemyOccupant occupant,
         EnemySpawnSettings settings, RoomEnemyPlace place, EnemyCommonParticipation common,

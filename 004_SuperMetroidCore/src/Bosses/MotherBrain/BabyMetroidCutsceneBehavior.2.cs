@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>Holds the Baby Metroid cutscene timings, health thresholds and release dust offsets.</summary>
-internal static class BabyMetroidCutsceneDefinitions
+internal static partial class BabyMetroidCutsceneDefinitions
 {
     /// <summary>
     /// Durations named ...Updates count AI updates. Health thresholds run from ArrivalHealth 3200
@@ -43,7 +43,7 @@ internal static class BabyMetroidCutsceneDefinitions
 }
 
 /// <summary>Bundles the services the Baby Metroid cutscene behavior depends on.</summary>
-internal sealed record BabyMetroidCutsceneBehaviorDependencies
+internal sealed partial record BabyMetroidCutsceneBehaviorDependencies
 {
     /// <summary>
     /// Every member is required, so the record cannot be created without all seven services.

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal sealed class BabyMetroidCutsceneBehavior: IEnemyEntityFactory, IEnemyJoiningFactory<BabyMetroidCutsceneState, EnemySpawnSettings>
+internal sealed partial class BabyMetroidCutsceneBehavior: IEnemyEntityFactory, IEnemyJoiningFactory<BabyMetroidCutsceneState, EnemySpawnSettings>
 {
     /// <summary>
     /// Show clears only the Hidden flag and Hide sets only it. Unchanged leaves presence untouched,

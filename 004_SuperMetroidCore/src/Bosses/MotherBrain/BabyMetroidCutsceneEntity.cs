@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>Room enemy entity that runs and animates the Baby Metroid cutscene state.</summary>
-internal sealed class BabyMetroidCutsceneEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal sealed partial class BabyMetroidCutsceneEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     private BabyMetroidCutsceneBehavior species;
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Struct-typed values are static readonly because C# allows const only for built-in numeric types,
 /// bool, char, enums and strings.
 /// </summary>
-internal static class BabyMetroidCutsceneFlightDefinitions
+internal static partial class BabyMetroidCutsceneFlightDefinitions
 {
     internal const int GentleAccelerationDivisor = 16;
     internal const int StareDownOffsetX = -4;

@@ -3,12 +3,12 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidCutscenePhase : a phase of the baby metroid's cutscene in the Mother Brain fight.
 /// </summary>
-public abstract record BabyMetroidCutscenePhase
+public abstract partial record BabyMetroidCutscenePhase
 {
     /// <summary>
     /// SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidCutscenePhase.Flying : the phases in which the baby flies around the room.
     /// </summary>
-    public abstract record Flying : BabyMetroidCutscenePhase
+    public abstract partial record Flying : BabyMetroidCutscenePhase
     {
         /// <summary>
         /// SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidCutscenePhase.Flying.DashOntoScreen : the baby dashes onto the screen.

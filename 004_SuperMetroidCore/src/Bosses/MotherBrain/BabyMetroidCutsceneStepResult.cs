@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// One sampled result from advancing the Mother Brain baby Metroid cutscene.
 /// </summary>
-[StateGraphNode(typeof(BabyMetroidCutsceneStep))]
+[StateGraph(typeof(BabyMetroidCutsceneStep))]
 public readonly partial record struct BabyMetroidCutsceneStepResult(
     BabyMetroidCutscenePhase.Flying PhaseBefore,
     BabyMetroidCutscenePhase.Flying PhaseAfter,

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Mutable Baby Metroid state: action, animation,
 /// periodic deadlines, horizontal lock, mood, and velocity.
 /// </summary>
-public sealed class BabyMetroidEnemyState : IStateGraphNode
+public sealed partial class BabyMetroidEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Replaced as a whole rather than mutated. The constructor starts it from the segment it is

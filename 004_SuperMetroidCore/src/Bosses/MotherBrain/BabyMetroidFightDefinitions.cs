@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 //
 // Kept apart from BabyMetroid itself so its Update can read as the
 // sequence it carries out rather than drowned in those numbers.
-internal static class BabyMetroidFightDefinitions
+internal static partial class BabyMetroidFightDefinitions
 {
     internal const int ArenaLeftX = 512;
 

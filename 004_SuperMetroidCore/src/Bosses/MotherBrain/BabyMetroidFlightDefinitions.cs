@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class BabyMetroidFlightDefinitions
+internal static partial class BabyMetroidFlightDefinitions
 {
     internal static readonly SignedEightEight OffScreenReversalKick = SignedEightEight.FromPixels(4);
 

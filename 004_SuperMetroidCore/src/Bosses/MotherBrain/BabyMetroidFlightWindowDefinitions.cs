@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 // The box Baby flies within, placed around Samus: its margins from her and
 // its full size.
 
-internal static class BabyMetroidFlightWindowDefinitions
+internal static partial class BabyMetroidFlightWindowDefinitions
 {
     internal const int VerticalMargin = 96;
 

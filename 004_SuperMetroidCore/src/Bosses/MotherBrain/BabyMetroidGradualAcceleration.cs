@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 // The gradual approach along one axis: a step toward the target scaled
 // down by a divisor, restarting from a small reversal step whenever the
 // velocity points the wrong way, and capped at the axis's maximum speed.
-internal static class BabyMetroidGradualAcceleration
+internal static partial class BabyMetroidGradualAcceleration
 {
     private static readonly SignedEightEight ReversalStep = SignedEightEight.FromPixelFraction(1, 32);
     private static readonly SignedEightEight OffScreenRaiseExtra = SignedEightEight.FromPixelFraction(1, 256);

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 // One lock's built-up closeness toward its target: rising while within
 // reach, decaying back a step at a time otherwise, never below zero.
-public sealed class BabyMetroidHorizontalLock
+public sealed partial class BabyMetroidHorizontalLock
 {
     public int Built { get; internal set; }
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 // A hit's flash: Baby's look alternating between flashing and its own
 // colours for a few blinks, then stopping.
 
-internal static class BabyMetroidHurtFlashAnimations
+internal static partial class BabyMetroidHurtFlashAnimations
 {
     private const int Blinks = 4;
     private const int LookUpdates = 2;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class BabyMetroidMembraneAnimations
+internal static partial class BabyMetroidMembraneAnimations
 {
     internal static AnimationSegments<BabyMetroidMembranePace, BabyMetroidMembranePulse, BabyMetroidMembraneCue> Segments { get; } =
         new(new Dictionary<BabyMetroidMembranePace, AnimationBeat<BabyMetroidMembranePulse, BabyMetroidMembraneCue>[]>

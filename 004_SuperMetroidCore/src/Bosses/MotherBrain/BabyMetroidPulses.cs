@@ -2,7 +2,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class BabyMetroidPulses
+internal static partial class BabyMetroidPulses
 {
     internal static AnimationBeat<BabyMetroidFrame, TEvent>[] Calm<TEvent>() => Pulse<TEvent>(16, 16, 16, 16);
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Gives the species' own touch and shot reactions boss-local names.
 /// </summary>
-internal static class BabyMetroidReactions
+internal static partial class BabyMetroidReactions
 {
     internal static EnemyReaction Touch => SpeciesOwnReactions.BabyMetroidTouch;
 

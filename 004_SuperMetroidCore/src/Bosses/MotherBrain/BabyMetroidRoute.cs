@@ -3,12 +3,12 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>The baby Metroid's waypoint route, starting from its first leg.</summary>
-internal static class BabyMetroidRoute
+internal static partial class BabyMetroidRoute
 {
     internal static ListStep<BabyMetroidRouteLeg> FirstLeg => ListStep<BabyMetroidRouteLeg>.FirstOf(BabyMetroidRouteDefinitions.Legs);
 }
 
-internal static class BabyMetroidRouteDefinitions
+internal static partial class BabyMetroidRouteDefinitions
 {
     /// <summary>
     /// Each leg's acceleration is 1/16 pixel per update, or half that where the divisor is doubled.

@@ -6,6 +6,6 @@ using SuperMetroid.Core.Spatial;
 /// One leg of the Baby Metroid's flight route: the room position it flies toward and the
 /// horizontal speed it uses when it leaves the screen the wrong way.
 /// </summary>
-internal readonly record struct BabyMetroidRouteLeg(
+internal readonly partial record struct BabyMetroidRouteLeg(
     Position16<RoomPixels> Target,
     SignedEightEight WrongWayOffScreenXSpeed) : IStateGraphNode;

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Audio;
 /// <summary>
 /// Canonical catalogue of Baby Metroid cry sound effects.
 /// </summary>
-internal static class BabyMetroidSoundDefinitions
+internal static partial class BabyMetroidSoundDefinitions
 {
     /// <summary>The remorse cry.</summary>
     internal static SoundEffectId RemorseCry { get; } = (SoundEffectId)EnemySound.BabyMetroidRemorse;

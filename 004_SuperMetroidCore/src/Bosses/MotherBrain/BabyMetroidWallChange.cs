@@ -8,7 +8,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 /// The event carries only the spawn request; the shape is looked up from the mutation
 /// identity when the wall object is spawned.
 /// </summary>
-public sealed record BabyMetroidWallChange(
+public sealed partial record BabyMetroidWallChange(
     RoomObjectSpawnRequest<BabyMetroidWallMutation> Request) : EnemyPassEvent;
 
 /// <summary>

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 /// The Baby Metroid wall's tile shapes: a column that is either opened (all Air) or
 /// raised (all SolidBlock), keyed by mutation identity.
 /// </summary>
-internal static class BabyMetroidWallMutationDefinitions
+internal static partial class BabyMetroidWallMutationDefinitions
 {
     /// <summary>
     /// Both shapes use this height, so clearing and raising cover the same cells; the wall only

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 /// to level collision at a world block and records one place object per spawn. Tile writes
 /// go through <see cref="RoomLevelData.SetCollision"/>.
 /// </summary>
-internal sealed class BabyMetroidWallObjects : IStateGraphNode
+internal sealed partial class BabyMetroidWallObjects : IStateGraphNode
 {
     private RoomObjectPlaceList places;
 

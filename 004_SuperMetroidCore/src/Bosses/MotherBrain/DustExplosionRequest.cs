@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Immutable value type; requests with equal position, animation and sound compare equal.
 /// </summary>
-public readonly record struct DustExplosionRequest(
+public readonly partial record struct DustExplosionRequest(
     Position16<RoomPixels> Position,
     DustExplosionAnimation Animation,
     SoundRequest Sound);

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Head part of the boss. It takes over touch, shot and bomb handling only when its definition uses
 /// the head reactions; otherwise the base class handles them.
 /// </summary>
-internal sealed class MotherBrainHeadEntity : MotherBrainEntity, IEnemyPrivateShotReaction
+internal sealed partial class MotherBrainHeadEntity : MotherBrainEntity, IEnemyPrivateShotReaction
 {
     private EnemyShotReaction _shotReaction;
 

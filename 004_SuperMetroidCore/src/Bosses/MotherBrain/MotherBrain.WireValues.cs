@@ -2,7 +2,7 @@ using System.Collections.Immutable;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-public sealed class MotherBrainHealthBand
+public sealed partial class MotherBrainHealthBand
 {
     internal MotherBrainHealthBand(int minimumHealth, string key)
     {
@@ -24,7 +24,7 @@ public sealed class MotherBrainHealthBand
     public override string ToString() => Key;
 }
 
-public static class MotherBrainHealthBandDefinitions
+public static partial class MotherBrainHealthBandDefinitions
 {
     public static MotherBrainHealthBand Unhurt { get; } = new(9000, "unhurt");
     public static MotherBrainHealthBand Wounded { get; } = new(5400, "wounded");

@@ -4,5 +4,5 @@ using SuperMetroid.Core.Fx;
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>Room-effect mutation requested by Mother Brain.</summary>
-public sealed record MotherBrainAcidChange(
+public sealed partial record MotherBrainAcidChange(
     RoomEffectDefinition Change) : EnemyPassEvent;

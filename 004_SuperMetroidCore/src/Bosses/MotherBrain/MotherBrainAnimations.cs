@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// timings. Mouth transitions are concrete segments; the playing animation is whatever
 /// sequence of them is active.
 /// </summary>
-internal static class MotherBrainAnimations
+internal static partial class MotherBrainAnimations
 {
     /// <summary>
     /// Number of HandBeamCharge repeats; each repeat adds 2 updates and two dust spawns.

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// that picks the next step. Static steps touch only the passed state, while instance steps also
 /// drive music, earthquake, projectiles and room random numbers.
 /// </summary>
-internal sealed class MotherBrainAscent
+internal sealed partial class MotherBrainAscent
 {
     private readonly EnemyRoomBinding _room;
     private readonly EnemyProjectileEngine _projectiles;

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// List order is spawn order, so successive clouds land apart across the floor. All sit at Y 212,
 /// below the body's final Y 188.
 /// </summary>
-internal static class MotherBrainAscentDustDefinitions
+internal static partial class MotherBrainAscentDustDefinitions
 {
     /// <summary>
     /// Room positions of the dust clouds spawned in turn while Mother Brain rises.

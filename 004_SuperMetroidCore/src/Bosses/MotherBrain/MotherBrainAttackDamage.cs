@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Values are looked up on every read and never cached, so a change to the projectile family table
 /// changes them here too.
 /// </summary>
-internal static class MotherBrainAttackDamage
+internal static partial class MotherBrainAttackDamage
 {
     /// <summary>
     /// Damage comes from the enemy-projectile family table; these references remain as

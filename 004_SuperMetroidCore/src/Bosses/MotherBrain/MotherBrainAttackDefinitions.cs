@@ -2,7 +2,7 @@ using SuperMetroid.Core.Samus.Movement;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainAttackDefinitions
+internal static partial class MotherBrainAttackDefinitions
 {
     /// <summary>
     /// Only these movement types count as airborne. Any type left out, including a newly added one,

@@ -34,7 +34,7 @@ internal enum MotherBrainBodyPose
 /// keyed by the current phase value. All per-fight progress lives in MotherBrainEnemyState. This
 /// object holds only the room binding, whose Random is the shared source every choice draws from.
 /// </summary>
-internal sealed class MotherBrainAttacks : IStateGraphNode
+internal sealed partial class MotherBrainAttacks : IStateGraphNode
 {
     private readonly EnemyRoomBinding _room;
 

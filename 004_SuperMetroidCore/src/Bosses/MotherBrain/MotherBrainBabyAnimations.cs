@@ -3,7 +3,7 @@ using static SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBabySegment;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainBabyAnimations
+internal static partial class MotherBrainBabyAnimations
 {
     /// <summary>
     /// Idle and draining reuse the shared pulse tables; the fatal blow is a single WideOpen frame

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainBabyMetroidDefinitions
+internal static partial class MotherBrainBabyMetroidDefinitions
 {
     internal const MusicTrack SamusThemeMusicTrack = SamusTheme;
 

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-public static class MotherBrainBeamDefinitions
+public static partial class MotherBrainBeamDefinitions
 {
     public static readonly RotationAngle RainbowNarrowestWidth =
         RotationAngle.FromSteps(2);

@@ -44,7 +44,7 @@ public sealed class MotherBrainBehaviorDependencies
 /// owns the species until the room disappears, and keeps the running
 /// encounter state above rooms.
 /// </summary>
-internal sealed class MotherBrainBehavior : IEnemySpecies, IEnemyJoiningFactory<MotherBrainEnemyState, MotherBrainTubeSpawnSettings>, IStateGraphNode
+internal sealed partial class MotherBrainBehavior : IEnemySpecies, IEnemyJoiningFactory<MotherBrainEnemyState, MotherBrainTubeSpawnSettings>, IStateGraphNode
 {
     private readonly EnemyPassEvents _passEvents;
     private readonly EnemyRoomBinding _room;
@@ -67,7 +67,7 @@ internal sealed class MotherBrainBehavior : IEnemySpecies, IEnemyJoiningFactory<
         return EnemyOccupant.Running(new MotherBrainBodyEntity(this, occupant, place, common, _bossArtwork, zebesWarning));
     }
 
-    private sealed class HeadJoining(MotherBrainBehavior species, MotherBrainEnemyState encounter) : IStateGraphNode
+    private sealed partial class HeadJoining(MotherBrainBehavior species, MotherBrainEnemyState encounter) : IStateGraphNode
     {
         internal EnemyOccupant CreateHead(RoomEnemyOccupant occupant, EnemySpawnSettings settings, RoomEnemyPlace place, EnemyCommonParticipation common)
         {

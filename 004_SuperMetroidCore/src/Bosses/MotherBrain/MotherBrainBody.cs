@@ -16,7 +16,6 @@ using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Samus.Movement;
-using SuperMetroid.Core.State;
 using SuperMetroid.Core.Sequencing;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;

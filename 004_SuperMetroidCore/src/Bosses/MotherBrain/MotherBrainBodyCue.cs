@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// signal. Cue state is immutable and independent of the mutable body; consumers
 /// dispatch the closed union through <see cref="React{TContext}"/> handlers.
 /// </summary>
-internal abstract record MotherBrainBodyCue
+internal abstract partial record MotherBrainBodyCue
 {
     /// <summary>
     /// The private constructor closes the union: only the records nested here can derive from it,
@@ -39,7 +39,7 @@ internal abstract record MotherBrainBodyCue
     }
 
     /// <summary>Add a signed room-pixel offset to the body origin.</summary>
-    internal sealed record Move(
+    internal sealed partial record Move(
         Offset16<RoomPixels> Offset) : MotherBrainBodyCue
     {
         internal override void React<TContext>(
@@ -79,7 +79,7 @@ internal abstract record MotherBrainBodyCue
     }
 
     /// <summary>Outgoing body signal.</summary>
-    internal sealed record Signal(
+    internal sealed partial record Signal(
         MotherBrainBodyCueKind Kind) : MotherBrainBodyCue
     {
         internal override void React<TContext>(

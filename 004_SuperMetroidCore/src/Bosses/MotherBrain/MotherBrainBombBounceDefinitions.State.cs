@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
-internal static class MotherBrainBombBounceDefinitions
+internal static partial class MotherBrainBombBounceDefinitions
 {
     internal const int RightWallX = 240;
     internal const int FloorY = 208;

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>A bomb dropped by Mother Brain. Its bounce speed and afterburn count are fixed
 /// when it is created; <see cref="Bounces"/> tracks which fall it is on, starting with the
 /// first one.</summary>
-internal sealed class MotherBrainBombState : MotherBrainProjectileState
+internal sealed partial class MotherBrainBombState : MotherBrainProjectileState
 {
 	public MotherBrainBombState(
 		MotherBrainEnemyState motherBrain,

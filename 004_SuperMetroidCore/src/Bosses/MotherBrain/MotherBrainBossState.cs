@@ -8,10 +8,10 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Carries one rainbow beam attack step result as a pass event.
 /// </summary>
-public sealed record MotherBrainDeathStepTaken(MotherBrainRainbowBeamAttackStepResult Step)
+public sealed partial record MotherBrainDeathStepTaken(MotherBrainRainbowBeamAttackStepResult Step)
     : EnemyPassEvent;
 
-internal static class MotherBrainDoorFragmentDefinitions
+internal static partial class MotherBrainDoorFragmentDefinitions
 {
     /// <summary>
     /// Every fragment starts in the same column and moves right at 5 pixels; only the vertical
@@ -40,11 +40,11 @@ internal static class MotherBrainDoorFragmentDefinitions
     ];
 }
 
-public readonly record struct MotherBrainDoorFragmentDefinition(
+public readonly partial record struct MotherBrainDoorFragmentDefinition(
     Offset16<RoomPixels> Offset,
     PixelVelocity<RoomPixels> Velocity);
 
-internal sealed class MotherBrainDoorFragmentState : EnemyProjectileState
+internal sealed partial class MotherBrainDoorFragmentState : EnemyProjectileState
 {
     internal BossCountdown Lifetime { get; } = new();
 

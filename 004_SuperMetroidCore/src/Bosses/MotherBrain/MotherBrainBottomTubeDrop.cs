@@ -3,13 +3,12 @@ using SuperMetroid.Core.Collision;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Movement;
 using SuperMetroid.Core.Rooms.RoomObjects;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>A bottom tube piece's drop: the piece being lowered, the room clears it
 /// carries and the wait that follows it. Reactions route it to their bottom handler.</summary>
-internal sealed record MotherBrainBottomTubeDrop(
+internal sealed partial record MotherBrainBottomTubeDrop(
 	MotherBrainTubePiece Piece,
 	RoomObjectSpawnRequest<MotherBrainRoomMutation> Clears,
 	int WaitAfterUpdates)

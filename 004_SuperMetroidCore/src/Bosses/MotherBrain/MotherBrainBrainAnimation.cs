@@ -2,7 +2,6 @@ using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Artwork;
-using SuperMetroid.Core.State;
 using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
@@ -10,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>Mother Brain's head display: the playback of its segment animation with the
 /// frame it shows, and the clock that times that frame. The animations' script lives in
 /// <c>MotherBrainAnimations</c>.</summary>
-public sealed class MotherBrainBrainAnimation
+public sealed partial class MotherBrainBrainAnimation
 {
 	internal MotherBrainBrainPlayback Playback { get; set; }
 

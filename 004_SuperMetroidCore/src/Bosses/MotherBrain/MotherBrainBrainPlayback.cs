@@ -6,6 +6,6 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Mother Brain's brain: the animation of its head segments and the frame it shows.
 /// </summary>
-internal sealed record MotherBrainBrainPlayback(
+internal sealed partial record MotherBrainBrainPlayback(
     AnimationPlayback<MotherBrainHeadSegment> Animation,
     EnemyFrameId Shown);

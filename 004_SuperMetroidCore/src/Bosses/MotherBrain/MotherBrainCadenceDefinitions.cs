@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Mother Brain's recurring works, per update.
 /// </summary>
-internal static class MotherBrainCadenceDefinitions
+internal static partial class MotherBrainCadenceDefinitions
 {
     /// <summary>
     /// The baby, hit, neck, brain and baby Metroid shakes share one cycle's values but are separate

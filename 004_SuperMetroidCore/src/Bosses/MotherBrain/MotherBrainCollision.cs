@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// The collision every frame of Mother Brain has, component by component.
 /// </summary>
-internal static class MotherBrainCollision
+internal static partial class MotherBrainCollision
 {
     /// <summary>Every frame's collision, keyed by the frame. Every frame has some.</summary>
     private static Dictionary<EnemyFrameId, EnemyCollisionComponent[]> Components { get; } =

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Coordinates are offsets, not room positions. Body and Brain each need two rectangles to cover
 /// their shape; Neck needs only one.
 /// </summary>
-internal static class MotherBrainContactHitboxDefinitions
+internal static partial class MotherBrainContactHitboxDefinitions
 {
     internal static readonly IdentityTable<MotherBrainContactPart, IReadOnlyList<EnemyHitboxRectangle>> Parts = new(
         new Dictionary<MotherBrainContactPart, IReadOnlyList<EnemyHitboxRectangle>>
@@ -26,7 +26,7 @@ internal static class MotherBrainContactHitboxDefinitions
         });
 }
 
-internal static class MotherBrainContacts
+internal static partial class MotherBrainContacts
 {
     /// <summary>
     /// This is only a lookup. The table is built once, when the static field is initialised.

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>Mother Brain's corpse row move and periodic liquid-dust emission.</summary>
-public sealed class MotherBrainCorpseRottingState : IStateGraphNode
+public sealed partial class MotherBrainCorpseRottingState : IStateGraphNode
 {
     private readonly RottingCorpseRows rows = new(RowCount);
 
@@ -35,11 +35,11 @@ public sealed class MotherBrainCorpseRottingState : IStateGraphNode
 }
 
 /// <summary>Outcome of one active row-move and spawn tick.</summary>
-public readonly record struct MotherBrainCorpseRottingStepResult(
+public readonly partial record struct MotherBrainCorpseRottingStepResult(
     bool StillRotting,
     IReadOnlyList<MotherBrainCorpseDustRequest> DustRequests) : IStateGraphNode;
 
-public readonly record struct MotherBrainCorpseDustRequest(
+public readonly partial record struct MotherBrainCorpseDustRequest(
     Position16<RoomPixels> Position,
     DustExplosionAnimation Animation,
     SoundEffectId? Sound) : IStateGraphNode;

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>One explosion burst: four spawn points relative to Mother Brain's body; the smoky
 /// list uses the first two.</summary>
-internal sealed record MotherBrainDeathExplosionGroup(
+internal sealed partial record MotherBrainDeathExplosionGroup(
     Offset16<RoomPixels> First,
     Offset16<RoomPixels> Second,
     Offset16<RoomPixels> Third,

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-public readonly record struct MotherBrainDeathExplosionRequest(
+public readonly partial record struct MotherBrainDeathExplosionRequest(
     Offset16<RoomPixels> Offset,
     DustExplosionAnimation Animation,
     SoundRequest Sound);
@@ -13,12 +13,12 @@ public readonly record struct MotherBrainDeathExplosionRequest(
 /// <summary>
 /// Anchors selects which of the group's offset lists this style places explosions at.
 /// </summary>
-internal sealed record MotherBrainDeathExplosionStyleDefinition(
+internal sealed partial record MotherBrainDeathExplosionStyleDefinition(
     int IntervalUpdates,
     System.Func<MotherBrainDeathExplosionGroup, IReadOnlyList<Offset16<RoomPixels>>> Anchors,
     System.Func<int, DustExplosionAnimation> Animation);
 
-internal static class MotherBrainDeathExplosionStyles
+internal static partial class MotherBrainDeathExplosionStyles
 {
   /// <summary>
   /// Smoky fires every 16 updates and always shows smoke, ignoring its int argument; mixed fires

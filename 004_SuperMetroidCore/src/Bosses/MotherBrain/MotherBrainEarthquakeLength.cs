@@ -3,7 +3,7 @@ using SuperMetroid.Core.Fx;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-public abstract record MotherBrainEarthquakeLength {
+public abstract partial record MotherBrainEarthquakeLength {
 	/// <summary>
 	/// Private constructor: only the nested records can derive, so Lasting, Indefinite and Stopped
 	/// are the only possible lengths.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Fx;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-public readonly record struct MotherBrainEarthquakeRequest(EarthquakeShake? Shake, MotherBrainEarthquakeLength Length) {
+public readonly partial record struct MotherBrainEarthquakeRequest(EarthquakeShake? Shake, MotherBrainEarthquakeLength Length) {
 	internal void ApplyTo(RoomEarthquake earthquake) {
 		switch (Length) {
 			case MotherBrainEarthquakeLength.Lasting { Frames: var frames }:

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Looks up the segment in StartingAt, which throws KeyNotFoundException for a segment not listed
 /// there; the owner receives the cues.
 /// </summary>
-internal sealed class MotherBrainEffectAnimation(IEnemyProjectileCues<MotherBrainEffectCue> owner, MotherBrainEffectSegment segment)
+internal sealed partial class MotherBrainEffectAnimation(IEnemyProjectileCues<MotherBrainEffectCue> owner, MotherBrainEffectSegment segment)
     : EnemyProjectileFrameAnimation<MotherBrainEffectSegment, MotherBrainEffectCue>(
         segment,
         MotherBrainEffectAnimations.StartingAt[segment],

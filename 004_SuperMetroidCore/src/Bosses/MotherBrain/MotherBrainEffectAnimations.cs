@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Beat tables for each effect segment and whether each segment holds its last frame or loops.
 /// </summary>
-internal static class MotherBrainEffectAnimations {
+internal static partial class MotherBrainEffectAnimations {
     /// <summary>
     /// Beats run in list order, and a Cue falls between the frames around it. Each segment here
     /// also needs an entry in StartingAt.

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal sealed class MotherBrainEncounter : IStateGraphNode
+internal sealed partial class MotherBrainEncounter : IStateGraphNode
 {
   /// <summary>
   /// Persisted type name kept as a literal, so renaming the class does not change saved data.

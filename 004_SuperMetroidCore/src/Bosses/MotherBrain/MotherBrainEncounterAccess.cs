@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal sealed class MotherBrainEncounterAccess : IStateGraphNode
+internal sealed partial class MotherBrainEncounterAccess : IStateGraphNode
 {
   /// <summary>
   /// Persisted type name kept as a literal, so renaming the class does not change saved data.

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-public sealed class MotherBrainEnemyState : Enemies.BossBodies.IBossBodyShowing, IStateGraphNode
+public sealed partial class MotherBrainEnemyState : Enemies.BossBodies.IBossBodyShowing, IStateGraphNode
 {
     /// <summary>
     /// Built on first use and shared by every instance. Each entry is a function of the state

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 using SuperMetroid.Core;
 
-internal abstract class MotherBrainEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes
+internal abstract partial class MotherBrainEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes
 {
     private MotherBrainBehavior species;
     internal abstract MotherBrainEnemyState Encounter { get; }
@@ -36,4 +36,4 @@ internal abstract class MotherBrainEntity : CommonParticipationEnemyEntity, IEne
         => throw EnemyCollision.UncoveredFrame(Place);
 }
 
-public readonly record struct MotherBrainEscapeDoorParticleSpawnRequest(MotherBrainDoorFragmentDefinition Fragment);
+public readonly partial record struct MotherBrainEscapeDoorParticleSpawnRequest(MotherBrainDoorFragmentDefinition Fragment);

@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-public static class MotherBrainFadeDefinitions
+public static partial class MotherBrainFadeDefinitions
 {
     public static MotherBrainFade FakeDeathToGrey { get; } = new("mother-brain-fake-death-to-grey", 8, 9, MotherBrainFadeLayer.Brain);
     public static MotherBrainFade FakeDeathFromGrey { get; } = new("mother-brain-fake-death-from-grey", 8, 5, MotherBrainFadeLayer.Brain);
@@ -20,7 +20,7 @@ public static class MotherBrainFadeDefinitions
     public static MotherBrainFade BabyFade { get; } = new("mother-brain-baby-fade", 6, 9, MotherBrainFadeLayer.Baby);
 }
 
-[StateGraphRecord]
+[StateGraph]
 public sealed partial class MotherBrainFade
 {
     internal MotherBrainFade(string key, int imageCount, int imageUpdates, MotherBrainFadeLayer layer)

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// As a record struct, two images are equal only when both fade and step match.
 /// </summary>
-public readonly record struct MotherBrainFadeImage
+public readonly partial record struct MotherBrainFadeImage
 {
     internal MotherBrainFadeImage(MotherBrainFade fade, int step)
     {

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-public sealed class MotherBrainFadeProgress
+public sealed partial class MotherBrainFadeProgress
 {
     internal MotherBrainFadeProgress(MotherBrainFade fade)
     {

@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal sealed class MotherBrainFakeDeath(MotherBrainFakeDeathDependencies dependencies) : IStateGraphNode
+internal sealed partial class MotherBrainFakeDeath(MotherBrainFakeDeathDependencies dependencies) : IStateGraphNode
 {
     private readonly EnemyPassEvents _passEvents = dependencies.PassEvents;
     private readonly IEnemyLifecycle _lifecycle = dependencies.Lifecycle;

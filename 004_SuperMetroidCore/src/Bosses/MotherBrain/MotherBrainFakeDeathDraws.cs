@@ -2,7 +2,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainFakeDeathDraws
+internal static partial class MotherBrainFakeDeathDraws
 {
     internal static RoomObjectDrawFamily<MotherBrainFakeDeathDraw> Family { get; } =
         new("Mother Brain fake-death room",

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-public static class MotherBrainFakeDeathFadeDefinitions
+public static partial class MotherBrainFakeDeathFadeDefinitions
 {
     /// <summary>
     /// The fade sequence of the fake-death room runs for eight frames.

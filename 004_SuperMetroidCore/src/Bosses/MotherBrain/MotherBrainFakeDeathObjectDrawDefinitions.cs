@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainFakeDeathObjectDrawDefinitions
+internal static partial class MotherBrainFakeDeathObjectDrawDefinitions
 {
     /// <summary>
     /// Three blocks centred on the anchor, from one above it to one below it, so the caller aims at

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Only Main sets FallWaitUpdates and KeepsUpdatingOffScreen; the other pieces use the defaults.
 /// </summary>
-internal readonly record struct MotherBrainFallingTubeDefinition(
+internal readonly partial record struct MotherBrainFallingTubeDefinition(
     Extent16<RoomPixels> Radius,
     int Floor,
     int? FallWaitUpdates = null,

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainFallingTubePopulationDefinitions
+internal static partial class MotherBrainFallingTubePopulationDefinitions
 {
     /// <summary>
     /// Keys must match Bodies because Get reads both. Pairs mirror around Main's x of 128: 96 and

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal sealed class MotherBrainFallingTubeState
+internal sealed partial class MotherBrainFallingTubeState
 {
     /// <summary>
     /// FloorY and FallSpeed stay zero here until set later.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainFallingTubes
+internal static partial class MotherBrainFallingTubes
 {
     /// <summary>
     /// Both tables must contain the piece, or the lookup throws KeyNotFoundException. Only flagged

@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 /// stands, its rise, its recovery and its finishing off. Nothing here moves anything; it
 /// names the values so the behaviours read as the game's own description of itself.
 /// </summary>
-internal static class MotherBrainFightDefinitions
+internal static partial class MotherBrainFightDefinitions
 {
     /// <summary>
     /// The Mother Brain's hit points in her first phase.

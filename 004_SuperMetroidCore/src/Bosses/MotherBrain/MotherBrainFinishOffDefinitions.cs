@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// The numbers that say how hard the Mother Brain makes Samus's energy when she is finishing her off.
 /// </summary>
-internal static class MotherBrainFinishOffDefinitions
+internal static partial class MotherBrainFinishOffDefinitions
 {
     /// <summary>
     /// The onion ring is dealt this many times when she stands up.

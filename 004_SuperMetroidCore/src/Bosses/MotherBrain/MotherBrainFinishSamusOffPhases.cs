@@ -9,7 +9,7 @@ using SuperMetroid.Core.Samus;
 /// What the Mother Brain does once she has made up her mind to finish Samus off: attacks
 /// until Samus is low, then stands up, brings in the baby and fires the rainbow beam.
 /// </summary>
-internal sealed class MotherBrainFinishSamusOffPhases
+internal sealed partial class MotherBrainFinishSamusOffPhases
 {
     private readonly MotherBrainLateFightState _state;
 

@@ -5,18 +5,18 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-public readonly record struct MotherBrainForcedSamusMovementResult(FixedPosition<RoomPixels> Before,
+public readonly partial record struct MotherBrainForcedSamusMovementResult(FixedPosition<RoomPixels> Before,
 	bool ReachedVerticalBoundary);
 
 /// <summary>
 /// Adds a wait, counted in updates, to the base drop; Clears passes straight through.
 /// </summary>
-abstract record MotherBrainFollowedTubeDrop(RoomObjectSpawnRequest<MotherBrainRoomMutation> Clears,
+abstract partial record MotherBrainFollowedTubeDrop(RoomObjectSpawnRequest<MotherBrainRoomMutation> Clears,
 	int WaitAfterUpdates) : MotherBrainTubeDrop(Clears);
 
 /// <summary>
 /// Offset is set once at construction and never changes afterwards.
 /// </summary>
-sealed class MotherBrainFollowingExplosionState(Offset16<RoomPixels> offset) : EnemyProjectileState {
+sealed partial class MotherBrainFollowingExplosionState(Offset16<RoomPixels> offset) : EnemyProjectileState {
 	internal Offset16<RoomPixels> Offset { get; } = offset;
 }

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-public static class MotherBrainForwardWalkDefinitions {
+public static partial class MotherBrainForwardWalkDefinitions {
 	/// <summary>
 	/// The top 64 of 4096 sample values pass: 64/4096 = 1 in 64.
 	/// </summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Each segment starts at its own StartingAt frame, and cues it raises go back to the owner.
 /// </summary>
-sealed class MotherBrainGlassAnimation(
+sealed partial class MotherBrainGlassAnimation(
 	IEnemyProjectileCues<MotherBrainGlassCue> owner,
 	MotherBrainGlassSegment segment) :
 	EnemyProjectileFrameAnimation<MotherBrainGlassSegment, MotherBrainGlassCue>(segment,

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// direction (<see cref="ShardAnimations"/> picks the direction from the travel angle).
 /// Sparkles play once, hold, and raise <see cref="MotherBrainGlassCue.Delete"/>.
 /// </summary>
-internal static class MotherBrainGlassAnimations
+internal static partial class MotherBrainGlassAnimations
 {
     /// <summary>
     /// Each shard entry is two half-spins, so it cycles through all eight turn frames (0 to 315 in

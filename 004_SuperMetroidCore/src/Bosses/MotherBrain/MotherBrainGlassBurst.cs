@@ -7,6 +7,6 @@ using SuperMetroid.Core;
 /// </summary>
 /// <param name="First">first throw.</param>
 /// <param name="Second">second throw.</param>
-internal sealed record MotherBrainGlassBurst(
+internal sealed partial record MotherBrainGlassBurst(
     IReadOnlyList<MotherBrainGlassShard> First,
     IReadOnlyList<MotherBrainGlassShard> Second);

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// Draw family for the glass frames.
 /// </summary>
-internal static class MotherBrainGlassDraws
+internal static partial class MotherBrainGlassDraws
 {
     /// <summary>Family that translates glass frames into room blocks.</summary>
     internal static RoomObjectDrawFamily<MotherBrainGlassDraw> Family { get; } =

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 /// </summary>
 /// <param name="owner">the object set the glass is placed by.</param>
 /// <param name="shards">spawner for the thrown shards.</param>
-internal sealed class MotherBrainGlassObject(MotherBrainGlassObjects owner, IMotherBrainGlassShardSpawner shards)
+internal sealed partial class MotherBrainGlassObject(MotherBrainGlassObjects owner, IMotherBrainGlassShardSpawner shards)
     : RoomObjectBehaviour, IShootableRoomObject
 {
     private readonly MotherBrainGlassObjects _owner = Ensure.NotNull(owner, nameof(owner));

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Each shape lists cells as (column, row) offsets from the glass origin. All of them stay within
 /// columns -3..0 and rows 0..3.
 /// </summary>
-internal static class MotherBrainGlassObjectDrawDefinitions
+internal static partial class MotherBrainGlassObjectDrawDefinitions
 {
     /// <summary>
     /// Every shape except Gone keeps a ShootableBlock at (0, 0), so the glass can still be shot

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>Owns Mother Brain's glass within her room, together with the story state it reads and sets.</summary>
-internal sealed class MotherBrainGlassObjects : IStateGraphNode
+internal sealed partial class MotherBrainGlassObjects : IStateGraphNode
 {
     /// <summary>The priority of the sound the glass requests as it shatters.</summary>
     private static readonly SoundRequestPriority ShatterSoundPriority = SoundRequestPriority.Essential;

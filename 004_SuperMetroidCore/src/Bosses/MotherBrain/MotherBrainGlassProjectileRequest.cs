@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal sealed record MotherBrainGlassProjectileRequest(
+internal sealed partial record MotherBrainGlassProjectileRequest(
     MotherBrainGlassShard Shard,
     Position16<RoomBlocks> RoomObjectBlock,
     IMotherBrainGlassShardSpawner Spawner)

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainGlassShardDefinitions
+internal static partial class MotherBrainGlassShardDefinitions
 {
     internal static readonly RandomSampleField LaunchAngle = RandomSampleField.OneOf(256);
     internal static readonly RandomSampleField ShardJitter = RandomSampleField.OneOf(16);

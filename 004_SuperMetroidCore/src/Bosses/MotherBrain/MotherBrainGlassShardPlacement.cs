@@ -3,4 +3,4 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Pixel offset of a shard's start point, built by MotherBrainGlassShards.Placement.
 /// </summary>
-internal readonly record struct MotherBrainGlassShardPlacement(Offset16<RoomPixels> Offset);
+internal readonly partial record struct MotherBrainGlassShardPlacement(Offset16<RoomPixels> Offset);

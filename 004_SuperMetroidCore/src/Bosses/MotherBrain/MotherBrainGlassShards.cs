@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainGlassShards
+internal static partial class MotherBrainGlassShards
 {
     /// <summary>
     /// All shards share y 32 and differ only in x, so Left starts at (-40, 32).

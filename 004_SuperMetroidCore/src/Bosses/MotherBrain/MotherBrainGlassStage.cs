@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// One stage in the glass's chain: the picture to draw and the hit count at which this stage
 /// breaks. Cracks and Bursts.Into point to the next stage, and only Bursts.Last ends the chain.
 /// </summary>
-internal abstract record MotherBrainGlassStage : IStateGraphNode
+internal abstract partial record MotherBrainGlassStage : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainGlassStage_0 = new StateGraphField(@"SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassStage", @"Image");
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainGlassStage_1 = new StateGraphField(@"SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassStage", @"BreaksAtHits");
@@ -120,7 +120,7 @@ internal abstract record MotherBrainGlassStage : IStateGraphNode
     /// A cracked stage that always leads on to another stage. Built through these constructors, a
     /// chain cannot loop back on itself, since each stage needs its successor to exist first.
     /// </summary>
-    internal sealed record Cracks : MotherBrainGlassStage, IStateGraphNode
+    internal sealed partial record Cracks : MotherBrainGlassStage, IStateGraphNode
     {
         private static readonly StateGraphField __StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainGlassStage_Cracks_0 = new StateGraphField(@"SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassStage+Cracks", @"Next");
 
@@ -208,7 +208,7 @@ internal abstract record MotherBrainGlassStage : IStateGraphNode
     /// A stage that shows a burst. Its only subtypes are Into, which continues the chain, and Last,
     /// which ends it.
     /// </summary>
-    internal abstract record Bursts : MotherBrainGlassStage, IStateGraphNode
+    internal abstract partial record Bursts : MotherBrainGlassStage, IStateGraphNode
     {
         private static readonly StateGraphField __StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainGlassStage_Bursts_0 = new StateGraphField(@"SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassStage+Bursts", @"Burst");
 
@@ -290,7 +290,7 @@ internal abstract record MotherBrainGlassStage : IStateGraphNode
         /// <summary>
         /// A burst that continues to another stage. Its sections are base, Burst, then Next.
         /// </summary>
-        internal sealed record Into : Bursts, IStateGraphNode
+        internal sealed partial record Into : Bursts, IStateGraphNode
         {
             private static readonly StateGraphField __StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainGlassStage_Bursts_Into_0 = new StateGraphField(@"SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassStage+Bursts+Into", @"Next");
 
@@ -364,7 +364,7 @@ internal abstract record MotherBrainGlassStage : IStateGraphNode
         /// <summary>
         /// The final stage. It adds no fields, so nothing follows it in the chain.
         /// </summary>
-        internal sealed record Last : Bursts, IStateGraphNode
+        internal sealed partial record Last : Bursts, IStateGraphNode
         {
             internal Last(MotherBrainGlassDraw image, int breaksAtHits, MotherBrainGlassBurst burst) : base(image, breaksAtHits, burst)
             {

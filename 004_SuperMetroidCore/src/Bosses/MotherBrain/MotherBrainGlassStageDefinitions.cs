@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// The glass stages as cracked frames and timed hits.
 /// </summary>
-internal static class MotherBrainGlassStageDefinitions
+internal static partial class MotherBrainGlassStageDefinitions
 {
     /// <summary>
     /// Frames each burst is held.

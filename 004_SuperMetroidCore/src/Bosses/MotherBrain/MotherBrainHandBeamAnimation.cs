@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// The hand beam projectile's frame animation.
 /// </summary>
-internal sealed class MotherBrainHandBeamAnimation
+internal sealed partial class MotherBrainHandBeamAnimation
     : EnemyProjectileFrameAnimation<MotherBrainHandBeamSegment, MotherBrainHandBeamCue>, IStateGraphNode
 {
     /// <summary>

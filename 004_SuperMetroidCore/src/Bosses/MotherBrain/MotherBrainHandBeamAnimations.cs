@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// The hand beam's frame cycle, repeated and then ended by
 /// <see cref="MotherBrainHandBeamCue.Delete"/>.
 /// </summary>
-internal static class MotherBrainHandBeamAnimations
+internal static partial class MotherBrainHandBeamAnimations
 {
     // Cycles played before the projectile is deleted; each cycle's
     // spawn cue opens the next beam.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// The hand beam's speed and arena bounds.
 /// </summary>
-internal static class MotherBrainHandBeamDefinitions
+internal static partial class MotherBrainHandBeamDefinitions
 {
     /// <summary>
     /// Twelve pixels, in 8.8 fixed point.

@@ -52,7 +52,7 @@ internal sealed partial class MotherBrainHead : IStateGraphNode
         place.AnimationClock.ShowForGood();
     }
 
-    [StateDispatchTable]
+    [StateGraphCatalog]
     private static IdentityTable<MotherBrainBrainAction, Action<RoomEnemyPlace, MotherBrainEnemyState, SamusState>> RunMotherBrainHeadMainForMotherBrainBrainAction =>
         field ??= new(new Dictionary<MotherBrainBrainAction, Action<RoomEnemyPlace, MotherBrainEnemyState, SamusState>>
     {
@@ -249,8 +249,8 @@ internal sealed partial class MotherBrainHead : IStateGraphNode
         return cue.Match(ApplyMotherBrainHeadCueCases, new ApplyMotherBrainHeadCueContext(state, samus, this));
     }
 
-    [StateDispatchTable]
-    [StateCatalogMember("ApplyMotherBrainHeadCueCases", typeof(object))]
+    [StateGraphCatalog]
+    [StateGraphCatalog("ApplyMotherBrainHeadCueCases", typeof(object))]
     private static MotherBrainHeadCueCases<ApplyMotherBrainHeadCueContext, MotherBrainHeadSegment?> ApplyMotherBrainHeadCueCases { get; } = new(
         playSound: (playSound, context) =>
         {
@@ -269,7 +269,7 @@ internal sealed partial class MotherBrainHead : IStateGraphNode
     /// the only ones that return a segment, restarting the head animation there when the random
     /// roll is taken.
     /// </summary>
-    [StateDispatchTable]
+    [StateGraphCatalog]
     private IdentityTable<MotherBrainHeadCueKind, Func<MotherBrainEnemyState, SamusState, MotherBrainHeadSegment?>> HeadSignals =>
         field ??= new(new Dictionary<MotherBrainHeadCueKind, Func<MotherBrainEnemyState, SamusState, MotherBrainHeadSegment?>>
     {

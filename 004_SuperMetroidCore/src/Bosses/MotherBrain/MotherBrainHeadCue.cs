@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>One imperative side effect emitted by the Mother Brain head behavior: signal the body, play a sound,
 /// or spawn a late bomb. Each cue carries its parameters directly.</summary>
-[Machine(From = typeof(MotherBrainHead), Description = "Mother Brain head behavior cues (state graph)")]
+[StateGraph(From = typeof(MotherBrainHead), Description = "Mother Brain head behavior cues (state graph)")]
 internal abstract partial record MotherBrainHeadCue
 {
     /// <summary>

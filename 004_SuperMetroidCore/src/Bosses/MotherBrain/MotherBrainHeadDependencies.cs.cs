@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Cohesive Mother Brain Head dependencies.
 /// </summary>
-internal sealed record MotherBrainHeadDependencies
+internal sealed partial record MotherBrainHeadDependencies
 {
     /// <summary>
     /// Room instance identity.

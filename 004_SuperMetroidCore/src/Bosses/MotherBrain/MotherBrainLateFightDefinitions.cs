@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Counts are in AI updates. Most are written as a base plus one, e.g. 0x100 + 1 is 257 updates.
 /// </summary>
-internal static class MotherBrainLateFightDefinitions
+internal static partial class MotherBrainLateFightDefinitions
 {
     internal const int SamusStandsInBeamHealth = 700;
     internal const int NeckExtendUpdates = 0x100 + 1;

@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Mother Brain bytes the wide displacement span reaches, the 32 rainbow bytes
 /// it reaches, then beam segment, colour-beam speed and Super-Metroid-2 row.
 /// </summary>
-internal sealed class MotherBrainLateFightState : IStateGraphNode
+internal sealed partial class MotherBrainLateFightState : IStateGraphNode
 {
    /// <summary>
    /// The encounter is required, so an instance built here always has one. Stage keeps the enum's

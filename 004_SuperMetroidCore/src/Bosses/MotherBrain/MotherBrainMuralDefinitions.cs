@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// interior pattern as KraidPhase2Definitions.MouthShapes, walked from the
 /// opposite row so the mural shrinks toward the door.
 /// </summary>
-internal static class MotherBrainMuralDefinitions
+internal static partial class MotherBrainMuralDefinitions
 {
    /// <summary>Carving rows: one limit below the top so the row at the limit still runs (metroid1-rainbow-beam.asm — 22C05-22C59, "cpx #12h").</summary>
    internal const int RowCount = 12;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// One of the boss room's twelve mural rows, top to bottom.
 /// </summary>
-public readonly record struct MotherBrainMuralRow : IStateGraphNode
+public readonly partial record struct MotherBrainMuralRow : IStateGraphNode
 {
     private readonly int place;
 

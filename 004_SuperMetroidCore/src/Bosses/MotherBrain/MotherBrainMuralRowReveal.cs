@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Reveals one mural row through that row's terrain draw.
 /// </summary>
-public sealed record MotherBrainMuralRowReveal : MotherBrainRoomChangeRequest
+public sealed partial record MotherBrainMuralRowReveal : MotherBrainRoomChangeRequest
 {
     public required MotherBrainMuralRow Row { get; init; }
 

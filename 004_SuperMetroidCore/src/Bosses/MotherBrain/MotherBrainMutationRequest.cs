@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Applies one of the room mutations at a block.
 /// </summary>
-public sealed record MotherBrainMutationRequest
+public sealed partial record MotherBrainMutationRequest
     (Position16<RoomBlocks> Block, MotherBrainRoomMutation Mutation) : MotherBrainRoomChangeRequest (Block)
 {
     /// <summary>The terrain change defined for <see cref="Mutation"/>.</summary>

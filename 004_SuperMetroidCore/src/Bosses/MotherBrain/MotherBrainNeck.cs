@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>The owned neck joint graph, lower joints first.</summary>
-public sealed class MotherBrainNeck : IStateGraphNode
+public sealed partial class MotherBrainNeck : IStateGraphNode
 {
     internal MotherBrainNeck ()
     {

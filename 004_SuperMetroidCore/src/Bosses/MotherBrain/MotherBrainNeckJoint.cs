@@ -11,7 +11,7 @@ internal enum MotherBrainNeckJointExposure
 }
 
 /// <summary>One neck joint's placed position.</summary>
-public sealed class MotherBrainNeckJoint
+public sealed partial class MotherBrainNeckJoint
 {
     internal MotherBrainNeckJoint(MotherBrainNeckJointDefinition definition)
     {

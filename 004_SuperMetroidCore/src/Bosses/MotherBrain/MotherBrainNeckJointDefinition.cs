@@ -1,4 +1,4 @@
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>A neck joint's distance from its root and its exposure.</summary>
-internal readonly record struct MotherBrainNeckJointDefinition(int Distance, MotherBrainNeckJointExposure Exposure);
+internal readonly partial record struct MotherBrainNeckJointDefinition(int Distance, MotherBrainNeckJointExposure Exposure);

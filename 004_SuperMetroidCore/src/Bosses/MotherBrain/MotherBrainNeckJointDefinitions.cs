@@ -4,7 +4,7 @@ using System.Collections.Immutable;
 using System.Runtime.InteropServices;
 using SuperMetroid.Core.Spatial;
 
-internal static class MotherBrainNeckJointDefinitions
+internal static partial class MotherBrainNeckJointDefinitions
 {
     /// <summary>
     /// While the lower segment bobs up, a brain Y below this makes it turn back down. It does not

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 using SuperMetroid.Core.Spatial;
 
-internal static class MotherBrainNeckKinematics
+internal static partial class MotherBrainNeckKinematics
 {
     private static readonly RotationAngle LowerBobFloor = RotationAngle.FromSteps(40);
     private static readonly RotationAngle LowerCeiling = RotationAngle.FromSteps(144);

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>The neck's turning rates per update.</summary>
-internal static class MotherBrainNeckTurnDefinitions
+internal static partial class MotherBrainNeckTurnDefinitions
 {
     /// <summary>
     /// These are amounts per update. Fractions build up, so Slow needs 4 updates to move one whole

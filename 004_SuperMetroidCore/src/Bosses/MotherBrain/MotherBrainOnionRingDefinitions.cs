@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>The Onion Ring's timing, speed, aim range and the room edges that retire it.</summary>
-internal static class MotherBrainOnionRingDefinitions
+internal static partial class MotherBrainOnionRingDefinitions
 {
     internal const int MouthWaitUpdates = 9;
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain
 {
-    internal static class MotherBrainPainfulWalkingDefinitions
+    internal static partial class MotherBrainPainfulWalkingDefinitions
     {
         /// <summary>
         /// Each speed has a forward and a back stage that share its speed, turn and length and

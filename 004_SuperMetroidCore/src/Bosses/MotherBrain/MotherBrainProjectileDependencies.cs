@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain
     /// enemy-projectile engine, the room's earthquake, the room's enemy deaths & drops board,
     /// the encounter, and the room-actor host.
     /// </summary>
-    internal sealed record MotherBrainProjectileDependencies : IStateGraphNode
+    internal sealed partial record MotherBrainProjectileDependencies : IStateGraphNode
     {
         /// <summary>
         /// All six members are required, so no instance can be built without setting each one. As a

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Live state of a Mother Brain projectile, holding the Mother Brain that owns it.
 /// </summary>
-internal class MotherBrainProjectileState : EnemyProjectileState
+internal partial class MotherBrainProjectileState : EnemyProjectileState
 {
     public MotherBrainProjectileState(MotherBrainEnemyState motherBrain)
     {

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// Owns the late Mother Brain rainbow-beam branch. The normal walking combat lives in
 /// MotherBrainThirdPhaseFight; death/rebirth remain inside this specialized encounter.
-public sealed class MotherBrainRainbowBeamAttackSequence : IStateGraphNode
+public sealed partial class MotherBrainRainbowBeamAttackSequence : IStateGraphNode
 {
     /// <summary>
     /// This string is the saved type name of the node, so changing it changes how existing save

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Mother Brain's rainbow beam. Each frame it advances the beam's colour cycle and aims the beam's cone
 /// from her head along the given angle. Her Draw handler reads the snapshot to render it.
 /// </summary>
-public sealed class MotherBrainRainbowBeamEffect : IStateGraphNode
+public sealed partial class MotherBrainRainbowBeamEffect : IStateGraphNode
 {
     /// <summary>The rainbow colour cycle while the beam is shown; null while it is hidden.</summary>
     private AnimationPlayer<MotherBrainRainbowBeamSegment, RgbColor, NoAnimationCue>? colours;
@@ -114,7 +114,7 @@ public sealed class MotherBrainRainbowBeamEffect : IStateGraphNode
 /// The rainbow beam's geometry for one frame: the point it is cast from and the two rays that bound
 /// its cone.
 /// </summary>
-public readonly record struct MotherBrainRainbowBeamGeometry(
+public readonly partial record struct MotherBrainRainbowBeamGeometry(
     Position16<RoomPixels> Mouth, TrigonometryAngle LowerEdge, TrigonometryAngle UpperEdge) : IStateGraphNode
 {
     /// <summary>The point the beam is cast from, offset (14, 5) from her head.</summary>

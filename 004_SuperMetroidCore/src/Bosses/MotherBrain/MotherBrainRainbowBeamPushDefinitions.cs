@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// The bounds and speeds with which the rainbow beam pushes the player around the arena. These are
 /// gameplay tunings, not artwork.
 /// </summary>
-internal static class MotherBrainRainbowBeamPushDefinitions
+internal static partial class MotherBrainRainbowBeamPushDefinitions
 {
     /// <summary>The wall's x coordinate the push drives the player against.</summary>
     internal const int WallX = 235;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Holds the stable, derived inputs for one visible Mother Brain rainbow beam.
 /// </summary>
-public readonly record struct MotherBrainRainbowBeamRenderSnapshot(
+public readonly partial record struct MotherBrainRainbowBeamRenderSnapshot(
     RgbColor Color,
     MotherBrainRainbowBeamGeometry Cone
 );

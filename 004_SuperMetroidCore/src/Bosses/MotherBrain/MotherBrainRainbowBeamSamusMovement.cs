@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Owns the custom Samus movement used by the object before and after rainbow beam impact.
 /// </summary>
-public sealed class MotherBrainRainbowBeamSamusMovement
+public sealed partial class MotherBrainRainbowBeamSamusMovement
 {
     internal PixelVelocity<RoomPixels> CustomVelocity { get; set; }
 

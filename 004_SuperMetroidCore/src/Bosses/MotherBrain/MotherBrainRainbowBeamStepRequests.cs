@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// immutable <see cref="MotherBrainRainbowBeamAttackStepResult"/>.
 /// </summary>
 [StateGraph]
-internal sealed class MotherBrainRainbowBeamStepRequests : IStateGraphNode
+internal sealed partial class MotherBrainRainbowBeamStepRequests : IStateGraphNode
 {
     /// <summary>
     /// Instruction effects the step produced, in the order the caller applies them.

@@ -9,4 +9,4 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Room-absolute pixel coordinates where the explosion appears.
 /// </param>
 [StateGraph]
-public readonly record struct MotherBrainRainbowExplosionRequest(Offset16<RoomPixels> Offset);
+public readonly partial record struct MotherBrainRainbowExplosionRequest(Offset16<RoomPixels> Offset);

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Exposes the species-owned reactions under boss-local names.
 /// </summary>
-internal static class MotherBrainReactions
+internal static partial class MotherBrainReactions
 {
     internal static EnemyReaction BodyShot => SpeciesOwnReactions.MotherBrainBodyShot;
 

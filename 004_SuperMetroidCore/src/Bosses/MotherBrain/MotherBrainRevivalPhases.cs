@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Revival state machine; Run calls exactly one phase step per update.
 /// </summary>
-internal sealed class MotherBrainRevivalPhases : IStateGraphNode
+internal sealed partial class MotherBrainRevivalPhases : IStateGraphNode
 {
     private readonly MotherBrainLateFightState _state;
 

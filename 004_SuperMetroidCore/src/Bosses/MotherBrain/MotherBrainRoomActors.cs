@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Routes the boss's requests for room actors to the behaviour objects supplied at construction.
 /// </summary>
-internal sealed class MotherBrainRoomActors : IMotherBrainRoomActors
+internal sealed partial class MotherBrainRoomActors : IMotherBrainRoomActors
 {
     private BabyMetroidCutsceneBehavior _babyMetroid;
 

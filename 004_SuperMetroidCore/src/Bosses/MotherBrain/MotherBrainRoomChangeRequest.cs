@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Block is in room block units; each subtype supplies its own terrain change.
 /// </summary>
-public abstract record MotherBrainRoomChangeRequest(
+public abstract partial record MotherBrainRoomChangeRequest(
     Position16<RoomBlocks> Block)
     : EnemyPassEvent
 {

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-public static class MotherBrainRoomColorDefinitions
+public static partial class MotherBrainRoomColorDefinitions
 {
     /// <summary>
     /// Length of the recovery lights step, counted in frames.

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainRoomFlashAnimations {
+internal static partial class MotherBrainRoomFlashAnimations {
     /// <summary>
     /// Builds one frame per image in All, in Step order, each held for FlashImageTicks.
     /// </summary>

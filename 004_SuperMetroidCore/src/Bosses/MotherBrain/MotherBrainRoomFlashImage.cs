@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// The constructor is private, so only the FlashFrameCount instances in All exist. Their Step runs
 /// from 0 to 13, and equality compares Step.
 /// </summary>
-public readonly record struct MotherBrainRoomFlashImage {
+public readonly partial record struct MotherBrainRoomFlashImage {
     static MotherBrainRoomFlashImage() {
         var images = new List<MotherBrainRoomFlashImage>();
         images.AddRange(Enumerable.Range(0, MotherBrainRoomFlashDefinitions.FlashFrameCount).Select(step => new MotherBrainRoomFlashImage(step)));

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainRoomMutationDefinitions {
+internal static partial class MotherBrainRoomMutationDefinitions {
     /// <summary>
     /// Each mutation draws the fake-death layout of the same name, once.
     /// </summary>

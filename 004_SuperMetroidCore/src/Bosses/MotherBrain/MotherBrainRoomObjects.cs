@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Spawns terrain-change objects into free places. For mutations listed in BlockSetups, it also
 /// writes collision for the escape door cells.
 /// </summary>
-internal sealed class MotherBrainRoomObjects(RoomObjectPlaceList places) {
+internal sealed partial class MotherBrainRoomObjects(RoomObjectPlaceList places) {
     private static readonly Dictionary<MotherBrainRoomMutation, RoomBlockShape> BlockSetups = new() {
         [MotherBrainRoomMutation.EscapeDoor] = MotherBrainRoomMutationDefinitions.EscapeDoorSetup
     };

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// runs, the body is displaced by a table offset picked by an
 /// <see cref="UpdateCycle"/>.
 /// </summary>
-internal sealed class MotherBrainShake : IStateGraphNode
+internal sealed partial class MotherBrainShake : IStateGraphNode
 {
     private readonly UpdateCountdown left;
     private UpdateCycle cadence;
@@ -69,7 +69,7 @@ internal sealed class MotherBrainShake : IStateGraphNode
 /// <summary>
 /// Entry 0 leaves the body in place; the other three move it at most one pixel on each axis.
 /// </summary>
-internal static class MotherBrainShakeDefinitions
+internal static partial class MotherBrainShakeDefinitions
 {
     /// <summary>
     /// The displacement per cadence step.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// How Mother Brain's body reacts to a Samus projectile contact.
 /// </summary>
-internal static class MotherBrainShotReaction
+internal static partial class MotherBrainShotReaction
 {
     /// <summary>
     /// Plain beams and missile explosions react as beams.

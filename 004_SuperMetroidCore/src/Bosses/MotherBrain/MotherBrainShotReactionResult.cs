@@ -10,5 +10,5 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <param name="HyperBeamRecoil">
 /// The third-phase beam ran out of credit and recoils.
 /// </param>
-internal readonly record struct MotherBrainShotReactionResult(
+internal readonly partial record struct MotherBrainShotReactionResult(
     MotherBrainWalkCredit WalkCredit, bool HyperBeamRecoil);

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// each name tied to the set it is drawn from. Only Explosion is a full request, carrying Low
 /// priority. StopRainbowDrain pairs with StartRainbowDrain through the Samus stop set's Any member.
 /// </summary>
-internal static class MotherBrainSoundDefinitions
+internal static partial class MotherBrainSoundDefinitions
 {
     /// <summary>
     /// The roar.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// One stage of Mother Brain's stagger: the walk speed it posts, the neck
 /// turn, the updates it pauses before advancing and the facing it holds.
 /// </summary>
-internal sealed class MotherBrainStaggerStage : IStateGraphNode
+internal sealed partial class MotherBrainStaggerStage : IStateGraphNode
 {
     /// <summary>
     /// beamRunsOut defaults to false, so only stages that pass true end the beam. Every argument is

@@ -14,7 +14,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal sealed class MotherBrainThirdPhaseDeath : IStateGraphNode
+internal sealed partial class MotherBrainThirdPhaseDeath : IStateGraphNode
 {
     private readonly MotherBrainLateFightState _state;
     private readonly MotherBrainBurstCycle _bursts;

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Compatibility;
 /// Third-phase fight, driven one update at a time by Run. Walking and neck each keep their own
 /// phase machine, while the fight phase itself lives in the late-fight state.
 /// </summary>
-internal sealed class MotherBrainThirdPhaseFight : IStateGraphNode
+internal sealed partial class MotherBrainThirdPhaseFight : IStateGraphNode
 {
     private readonly MotherBrainLateFightState _state;
     private readonly MotherBrainWalkCounter _walk;

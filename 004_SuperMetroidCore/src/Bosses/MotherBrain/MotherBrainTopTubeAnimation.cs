@@ -6,7 +6,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 /// <summary>
 /// Single-frame animation for one top tube segment.
 /// </summary>
-internal sealed class MotherBrainTopTubeAnimation : EnemyProjectileSilentFrameAnimation<MotherBrainTopTubeSegment>
+internal sealed partial class MotherBrainTopTubeAnimation : EnemyProjectileSilentFrameAnimation<MotherBrainTopTubeSegment>
 {
     /// <summary>
     /// The start animation comes from StartingAt, which holds an entry for every defined segment

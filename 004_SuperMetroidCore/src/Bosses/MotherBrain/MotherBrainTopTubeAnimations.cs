@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies.Projectiles;
 
-internal static class MotherBrainTopTubeAnimations
+internal static partial class MotherBrainTopTubeAnimations
 {
     /// <summary>
     /// Each tube shows one held frame; there is no frame sequence.

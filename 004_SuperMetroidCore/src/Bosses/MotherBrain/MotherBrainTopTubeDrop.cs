@@ -19,7 +19,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Persists: the crawler kind (`0x06`, `0x09`, `0x07`), the painted segment, and the wait.
 /// Preconditions: the fuse initialized its shared block and timer.
 /// </remarks>
-internal sealed record MotherBrainTopTubeDrop(
+internal sealed partial record MotherBrainTopTubeDrop(
     RoomEnemyProjectileKind Kind,
     MotherBrainTopTubeSegment Segment,
     Position16<RoomPixels> Start,
@@ -41,7 +41,7 @@ internal sealed record MotherBrainTopTubeDrop(
 /// Per-slot state for a top tube projectile; it adds only the dust flag to the shared projectile
 /// state.
 /// </summary>
-internal sealed class MotherBrainTopTubeState : EnemyProjectileState
+internal sealed partial class MotherBrainTopTubeState : EnemyProjectileState
 {
     public MotherBrainTopTubeState()
     {

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Body pieces drawn by the moving tube wave.
 /// </summary>
 /// <remarks>ROM topics: `Tube_Handler`; Mother Brain tube and tail art routines.</remarks>
-internal static class MotherBrainTubeAnimations
+internal static partial class MotherBrainTubeAnimations
 {
     /// <summary>
     /// Each piece is a single held frame, so it never advances. The bends cross over: BottomLeft

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Vanilla `RTA_MotherBrainDamage`/`EventMB_TubesFall`/`EventMB_FakeDeath` source in
 /// `references/sm_asm_translate/bank_A9.asm`; values are modeled as typed state-carrying drops.
 /// </summary>
-internal static class MotherBrainTubeCollapseDefinitions
+internal static partial class MotherBrainTubeCollapseDefinitions
 {
     /// <summary>Enemy projectile slots the collapse waits for before spawning.</summary>
     /// <source>bank_A9.asm `RTA_MotherBrainDamage_WaitForProjectileSpace`, four always-spawn projectile slots.</source>

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal readonly record struct MotherBrainTubeCollapseProgress(
+internal readonly partial record struct MotherBrainTubeCollapseProgress(
     ListStep<MotherBrainTubeDrop>? Tube,
     MotherBrainTubeDropStage Stage)
 {

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// One collapse step; Clears names the room block this piece removes. React lets each drop kind
 /// choose its handler.
 /// </summary>
-internal abstract record MotherBrainTubeDrop(RoomObjectSpawnRequest<MotherBrainRoomMutation> Clears)
+internal abstract partial record MotherBrainTubeDrop(RoomObjectSpawnRequest<MotherBrainRoomMutation> Clears)
     : IStateGraphNode, IEquatable<MotherBrainTubeDrop>
 {
     /// <summary>The drop only starts once four enemy-projectile slots are free.</summary>

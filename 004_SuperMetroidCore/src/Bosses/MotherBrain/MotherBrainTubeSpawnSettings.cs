@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Spawn settings naming which Mother Brain tube piece a room enemy is.
 /// </summary>
-internal sealed record MotherBrainTubeSpawnSettings(MotherBrainTubePiece Piece) : EnemySpawnSettings
+internal sealed partial record MotherBrainTubeSpawnSettings(MotherBrainTubePiece Piece) : EnemySpawnSettings
 {
     protected override bool PrintMembers(StringBuilder builder)
     {

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// A falling glass tube piece in Mother Brain's room, driven by the fake-death phase.
 /// </summary>
-internal sealed class MotherBrainTubesEntity : MotherBrainEntity
+internal sealed partial class MotherBrainTubesEntity : MotherBrainEntity
 {
     public MotherBrainTubesEntity(MotherBrainBehavior species, Enemies.RoomEnemyOccupant occupant,
         Enemies.RoomEnemyPlace place, Enemies.EnemyCommonParticipation common,

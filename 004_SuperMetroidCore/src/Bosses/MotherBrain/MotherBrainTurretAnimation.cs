@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// The unpaused frame animation of a Mother Brain turret projectile, with cues run by its owner.
 /// </summary>
-internal sealed class MotherBrainTurretAnimation : Enemies.Projectiles.EnemyProjectileFrameAnimation<
+internal sealed partial class MotherBrainTurretAnimation : Enemies.Projectiles.EnemyProjectileFrameAnimation<
     MotherBrainTurretPose, MotherBrainTurretCue>
 {
     /// <summary>

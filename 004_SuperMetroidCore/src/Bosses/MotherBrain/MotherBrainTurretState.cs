@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Mutable per-turret state. It starts at the definition's initial direction and turns
 /// counterclockwise.
 /// </summary>
-internal sealed class MotherBrainTurretState : MotherBrainProjectileState
+internal sealed partial class MotherBrainTurretState : MotherBrainProjectileState
 {
     public MotherBrainTurretState(
         MotherBrainEnemyState motherBrain,

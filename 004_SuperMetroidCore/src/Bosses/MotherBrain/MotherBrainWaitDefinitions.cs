@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Phase durations are counted in engine updates, not time, so phase lengths scale with the update
 /// rate.
 /// </summary>
-internal static class MotherBrainWaitDefinitions
+internal static partial class MotherBrainWaitDefinitions
 {
     internal const int BeforeLockUpdates = 65;
     internal const int BeforeMusicUpdates = 33;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Callers outside the core assembly can read Credit but never set it.
 /// </summary>
-public sealed class MotherBrainWalkCounter
+public sealed partial class MotherBrainWalkCounter
 {
     public MotherBrainWalkCredit Credit { get; internal set; }
 }

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainWalkDefinitions
+internal static partial class MotherBrainWalkDefinitions
 {
     /// <summary>
     /// Built once and shared by every encounter. Each entry pairs the forward and backward segment

@@ -5,6 +5,6 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Forwards serves walks toward larger X, Backwards toward smaller X.
 /// </summary>
-internal readonly record struct MotherBrainWalkGait(
+internal readonly partial record struct MotherBrainWalkGait(
     MotherBrainBodySegment Forwards,
     MotherBrainBodySegment Backwards);

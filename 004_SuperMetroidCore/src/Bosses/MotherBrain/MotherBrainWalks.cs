@@ -4,7 +4,7 @@ using SuperMetroid.Core.Game;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainWalks
+internal static partial class MotherBrainWalks
 {
     /// <summary>
     /// True means finished: X is past targetX, or X is 128 or more. X equal to targetX keeps

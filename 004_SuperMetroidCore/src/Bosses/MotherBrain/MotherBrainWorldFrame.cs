@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// A Mother-Brain artwork submission whose room-space position may have been displaced.
 /// </summary>
-internal readonly record struct MotherBrainWorldFrame(
+internal readonly partial record struct MotherBrainWorldFrame(
     EnemyFrameId Frame,
     Position16<RoomPixels> World,
     PictureShading Shading);

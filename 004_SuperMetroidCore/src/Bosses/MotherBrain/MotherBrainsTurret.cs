@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>Pure turret facing and bullet-launch mathematics.</summary>
-internal static class MotherBrainTurrets
+internal static partial class MotherBrainTurrets
 {
 	/// <summary>Advances one step through the turret direction ring.</summary>
 	internal static MotherBrainTurretDirection Turned(MotherBrainTurretDirection direction, RotationDirection turning)
@@ -37,10 +37,10 @@ internal static class MotherBrainTurrets
 /// <summary>Authored shot geometry for one mechanically distinct direction sprite.</summary>
 /// <param name="BulletOffset">World-room offset from turret to bullet spawn point.</param>
 /// <param name="BulletVelocity">Signed eight-eight bullet pixel velocity; diagonals have equal axis components.</param>
-internal readonly record struct MotherBrainTurretDirectionDefinition(Offset16<RoomPixels> BulletOffset, PixelVelocity<RoomPixels> BulletVelocity);
+internal readonly partial record struct MotherBrainTurretDirectionDefinition(Offset16<RoomPixels> BulletOffset, PixelVelocity<RoomPixels> BulletVelocity);
 
 /// <summary>Static turret stations, direction ring and bullet launch data.</summary>
-internal static class MotherBrainTurretDefinitions
+internal static partial class MotherBrainTurretDefinitions
 {
 	/// <summary>Shared graphics capacity for the eight-direction turret gun and its bullets.</summary>
 	internal static SpriteGraphics Graphics { get; } = SpriteGraphics.SharedIn(PictureShading.Standard);
@@ -106,7 +106,7 @@ internal static class MotherBrainTurretDefinitions
 }
 
 /// <summary>Frame identity for the shared turret family: a turret or bullet direction, or the bullet impact pose.</summary>
-internal readonly record struct MotherBrainTurretPose
+internal readonly partial record struct MotherBrainTurretPose
 {
 	/// <summary>
 	/// The constructor is private so every pose comes from the three factories below. They keep

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Inputs for one update of the beam attack. NextRandomNumber is a callback that may yield a new
 /// value per call, unlike the fixed RandomNumberSeed sample.
 /// </summary>
-public sealed record RainbowBeamAttackFrame
+public sealed partial record RainbowBeamAttackFrame
 {
     public required int EnemyFrameCounter { get; init; }
     public required int EnemyPassCount { get; init; }

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// A rational number of animation parts, where 256 parts equal one output frame.
 /// </summary>
-public readonly record struct RainbowFramePart
+public readonly partial record struct RainbowFramePart
 {
     private const int PartsPerFrame = 256;
     private const int PartsPerUpdate = 3;

@@ -6,7 +6,7 @@ using Animation;
 //
 // Animations are described in terms of frame ids.
 //
-internal static class RinkaAnimations
+internal static partial class RinkaAnimations
 {
   /// <summary>
   /// Both entry segments use this wait, so ordinary and off-screen rings stay hidden equally long

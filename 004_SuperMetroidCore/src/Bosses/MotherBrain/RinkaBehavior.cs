@@ -12,7 +12,7 @@ using DistanceAcrossRoomEdge = SuperMetroid.Core.Compatibility.DistanceAcrossRoo
 /// shared near the camera, stays hidden until its animation fires, and is ended by the termination
 /// flag. An ordinary Rinka returns to its own placement and respawns if killed.
 /// </summary>
-internal sealed class RinkaBehavior : IEnemySpecies, IEnemySpawnFactory<RinkaSpawnSettings>, IEnemyEntityFactory
+internal sealed partial class RinkaBehavior : IEnemySpecies, IEnemySpawnFactory<RinkaSpawnSettings>, IEnemyEntityFactory
 {
     readonly EnemyCollision _collision;
     readonly EnemyFrameContext _frameContext;

@@ -122,7 +122,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain
         private static readonly global::SuperMetroid.Core.StateGraphField __StateArgumentField_SuperMetroid_Core_Bosses_MotherBrain_RinkaCue_0 = new global::SuperMetroid.Core.StateGraphField("SuperMetroid.Core.Bosses.MotherBrain.RinkaCue", "(Kind)");
     }
     /// <summary>Represents Rinka's private decoded state.</summary>
-    public sealed class RinkaEnemyState : global::SuperMetroid.Core.IStateGraphNode
+    public sealed partial class RinkaEnemyState : global::SuperMetroid.Core.IStateGraphNode
     {
         /// <summary>Gets the private animation playback owned by this Rinka.</summary>
         internal SuperMetroid.Core.Animation.AnimationPlayback<RinkaSegment> Playback { get; set; }

@@ -2,7 +2,7 @@
 namespace SuperMetroid.Core.Bosses.MotherBrain
 {
     /// <summary>Defines Rinka life constants.</summary>
-    internal static class RinkaLifeDefinitions
+    internal static partial class RinkaLifeDefinitions
     {
         internal const int AimDelayUpdates = 27;
         internal const int RespawnDelayUpdates = 2;

@@ -2,7 +2,7 @@
 namespace SuperMetroid.Core.Bosses.MotherBrain
 {
     /// <summary>Exposes Rinka-specific reactions.</summary>
-    internal static class RinkaReactions
+    internal static partial class RinkaReactions
     {
         internal static SuperMetroid.Core.Enemies.EnemyReaction Touch => SuperMetroid.Core.Enemies.SpeciesOwnReactions.RinkaTouch;
         internal static SuperMetroid.Core.Enemies.EnemyReaction Shot => SuperMetroid.Core.Enemies.SpeciesOwnReactions.RinkaShot;

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// A Rinka's own spawn point and the spawn point it holds at the moment, if any.
 /// </summary>
-public sealed class RinkaSharedSpawn : IStateGraphNode
+public sealed partial class RinkaSharedSpawn : IStateGraphNode
 {
     internal RinkaSharedSpawn(RinkaSpawnPoint start)
     {

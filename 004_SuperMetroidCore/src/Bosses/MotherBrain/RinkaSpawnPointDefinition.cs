@@ -5,6 +5,6 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// One spawn point and the point in the room it is centred on.
 /// </summary>
-internal readonly record struct RinkaSpawnPointDefinition(
+internal readonly partial record struct RinkaSpawnPointDefinition(
     RinkaSpawnPoint Point,
     Position16<RoomPixels> Centre);

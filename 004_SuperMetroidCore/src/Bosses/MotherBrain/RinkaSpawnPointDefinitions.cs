@@ -12,7 +12,7 @@ using static RinkaSpawnPoint;
 /// The eleven spawn points, in the order the spawn setup looks for a free one: from the far right to the far left,
 /// the upper before the lower on each side, then the leftmost.
 /// </summary>
-internal static class RinkaSpawnPointDefinitions
+internal static partial class RinkaSpawnPointDefinitions
 {
     /// <summary>
     /// Order matters: Reserve takes the first free match in this order, so reordering changes which

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Which spawn points have been taken by Rinkas already, so that each one of them can find a free one that is
 /// in view of the camera.
 /// </summary>
-internal sealed class RinkaSpawnReservations : IStateGraphNode
+internal sealed partial class RinkaSpawnReservations : IStateGraphNode
 {
     readonly HashSet<RinkaSpawnPoint> _reserved = [];
 

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal abstract record RinkaSpawnSettings : EnemySpawnSettings
+internal abstract partial record RinkaSpawnSettings : EnemySpawnSettings
 {
     /// <summary>
     /// Private so only the nested records can derive; these two cases are the whole set.

@@ -187,7 +187,7 @@ internal abstract partial record Flying : MotherBrainBombBounces, IStateGraphNod
         : base(original)
     {
     }
-    internal sealed record Falling : Flying, IStateGraphNode
+    internal sealed partial record Falling : Flying, IStateGraphNode
     {
         /// <summary>
         /// Ancestor blocks go first, then this type's one-field block. This matches the restoring
@@ -432,7 +432,7 @@ internal abstract partial record Flying : MotherBrainBombBounces, IStateGraphNod
           "(Gravity)");
     }
 }
-internal sealed record Landed : MotherBrainBombBounces, IStateGraphNode
+internal sealed partial record Landed : MotherBrainBombBounces, IStateGraphNode
 {
     private void __StateWriteRestoreOrder_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainBombBounces_Landed(IStateGraphWriter __writer)
     {

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Facts that cross the wounded-brain sequence boundaries.
 /// </summary>
-internal readonly record struct WoundedBrainTransit(int NextOuterIndex, WoundedBrainTubePhase NextTubePhase)
+internal readonly partial record struct WoundedBrainTransit(int NextOuterIndex, WoundedBrainTubePhase NextTubePhase)
     : IStateGraphNode
 ;
 
@@ -45,7 +45,7 @@ internal readonly record struct MotherBrainFightState(
 /// <summary>
 /// Tokenized P3's dormant/rising/frozen progression group.
 /// </summary>
-internal readonly struct TokenizedP3State : IStateGraphNode
+internal readonly partial struct TokenizedP3State : IStateGraphNode
 {
     /// <summary>
     /// The values are stored as given. Node indices and the step are not range-checked here.
@@ -87,7 +87,7 @@ internal readonly struct TokenizedP3State : IStateGraphNode
 /// <summary>
 /// One Baby-axis object primed but not yet stepped.
 /// </summary>
-internal readonly record struct BabyMetroidAxisApproach(BabyMetroidAxisProgress Progress, SignedEightEight Speed) : IStateGraphNode
+internal readonly partial record struct BabyMetroidAxisApproach(BabyMetroidAxisProgress Progress, SignedEightEight Speed) : IStateGraphNode
 {
     /// <summary>
     /// Arrival depends only on Progress. Speed is ignored, even when it is nonzero.
@@ -98,7 +98,7 @@ internal readonly record struct BabyMetroidAxisApproach(BabyMetroidAxisProgress 
 /// <summary>
 /// Result of one Baby-axis object step.
 /// </summary>
-internal readonly record struct BabyMetroidAxisStep(bool Arrived, SignedEightEight Velocity) : IStateGraphNode;
+internal readonly partial record struct BabyMetroidAxisStep(bool Arrived, SignedEightEight Velocity) : IStateGraphNode;
 
 /// <summary>
 /// Published observables for one wounded-brain handler pass.
@@ -108,7 +108,7 @@ internal readonly record struct BabyMetroidAxisStep(bool Arrived, SignedEightEig
 /// <param name="HudPatch">Optional <c>$07F3..$07F4</c> fixed-countdown byte.</param>
 /// <param name="QueuedSoundSlots">Resulting queued-slot array snapshot.</param>
 /// <param name="HealthStep">Selected object step observables.</param>
-internal readonly record struct WoundedBrainPass(
+internal readonly partial record struct WoundedBrainPass(
     ushort StunTimer,
     ushort SpawnCountdown,
     byte? HudPatch,

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal sealed class ZebetiteEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
+internal sealed partial class ZebetiteEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
 {
     private ZebetiteBehavior species;
     private EnemyShotReaction? shotReaction;

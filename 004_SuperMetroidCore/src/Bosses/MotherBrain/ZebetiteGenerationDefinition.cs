@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// The vertical extent is given as a centre and a half height.
 /// </summary>
-internal readonly record struct ZebetiteGenerationDefinition(
+internal readonly partial record struct ZebetiteGenerationDefinition(
     ZebetiteBarrierForm Form,
     int X,
     int CentreY,

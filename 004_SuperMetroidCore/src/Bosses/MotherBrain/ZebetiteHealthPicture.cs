@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Each entry pairs a health threshold with the picture shown for it.
 /// </summary>
-internal readonly record struct ZebetiteHealthPicture(int MinimumHealth, EnemyFrameId Picture);
+internal readonly partial record struct ZebetiteHealthPicture(int MinimumHealth, EnemyFrameId Picture);

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class ZebetiteHealthPictureDefinitions
+internal static partial class ZebetiteHealthPictureDefinitions
 {
     /// <summary>
     /// Each constant is the lowest health of its band, and the bands are 200 apart. Health 650, for

@@ -5,7 +5,7 @@ using System.Linq;
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>The eight-frame cycle through which a zebetite pulses.</summary>
-public readonly record struct ZebetitePulse : IStateGraphNode
+public readonly partial record struct ZebetitePulse : IStateGraphNode
 {
     /// <summary>
     /// This sets both the step range, 0 to 7, and the number of entries in All.

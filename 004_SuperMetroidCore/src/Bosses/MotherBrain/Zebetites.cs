@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class Zebetites
+internal static partial class Zebetites
 {
     /// <summary>
     /// destroyed indexes the generation that is standing next and must not be negative. Once it
@@ -48,4 +48,4 @@ internal static class Zebetites
     };
 }
 
-internal sealed record ZebetiteSpawnSettings(ZebetiteHalf Half) : EnemySpawnSettings;
+internal sealed partial record ZebetiteSpawnSettings(ZebetiteHalf Half) : EnemySpawnSettings;

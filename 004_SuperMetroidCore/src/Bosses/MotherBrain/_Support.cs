@@ -11,7 +11,7 @@ using SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// What the Zebetite's behaviour draws on from the rest of the room.
 /// </summary>
-internal sealed record ZebetiteBehaviorDependencies : IStateGraphNode
+internal sealed partial record ZebetiteBehaviorDependencies : IStateGraphNode
 {
     public required IEnemyLifecycle Lifecycle { get; init; }
 
@@ -37,7 +37,7 @@ internal sealed record ZebetiteBehaviorDependencies : IStateGraphNode
 /// <summary>
 /// The whole wave, as bank data. Four generations.
 /// </summary>
-internal static class ZebetiteDefinitions
+internal static partial class ZebetiteDefinitions
 {
     /// <summary>Rows, from where the spawn places a barricade to where it stands once set.</summary>
     internal const int SplitHalfOffset = 40;
@@ -64,7 +64,7 @@ internal static class ZebetiteDefinitions
 /// <summary>
 /// What each instance of Zebetite carries, beyond what its machinery already keeps elsewhere.
 /// </summary>
-public sealed class ZebetiteEnemyState : IStateGraphNode
+public sealed partial class ZebetiteEnemyState : IStateGraphNode
 {
     /// <summary>
     /// The constructor never sets this, so each new instance starts at generation 0.

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// Shared base for Phantoon's parts. Animation, hit areas and body frames all resolve through the
 /// part's encounter state, not through state kept on the entity.
 /// </summary>
-internal abstract class PhantoonEntity
+internal abstract partial class PhantoonEntity
     : CommonParticipationEnemyEntity,
     IEnemyAi,
     IEnemyTypedAnimation,
@@ -72,7 +72,7 @@ internal abstract class PhantoonEntity
     }
 }
 
-internal sealed class PhantoonEyeEntity
+internal sealed partial class PhantoonEyeEntity
     : PhantoonEntity {
     public PhantoonEyeEntity(
         PhantoonBehavior species,

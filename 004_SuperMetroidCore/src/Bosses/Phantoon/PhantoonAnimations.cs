@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// <summary>
 /// The artwork timing catalogue for Phantoon's parts.
 /// </summary>
-internal static class PhantoonAnimations
+internal static partial class PhantoonAnimations
 {
     /// <summary>
     /// Durations apply per shown frame. The eyelid reaches EyelidOpened after 3 × 10 = 30, the

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// <summary>
 /// Pixel and timing constants used by Phantoon and its arena.
 /// </summary>
-internal static class PhantoonArenaDefinitions
+internal static partial class PhantoonArenaDefinitions
 {
     internal const int RoomSize = 256;
     /// <summary>

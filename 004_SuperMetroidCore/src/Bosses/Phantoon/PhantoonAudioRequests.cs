@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// <summary>
 /// Sound and music requests made by Phantoon through the enemy audio queue.
 /// </summary>
-internal static class PhantoonAudioRequests
+internal static partial class PhantoonAudioRequests
 {
     /// <summary>
     /// Materialization and combat sounds both queue at Normal priority. Each has its own entry

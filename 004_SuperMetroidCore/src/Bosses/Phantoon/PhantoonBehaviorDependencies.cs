@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// single dependency rather than an argument list the length of the engine
 /// itself.
 /// </summary>
-[Saveable]
+[StateGraph]
 internal sealed partial record PhantoonBehaviorDependencies
 {
 	/// <summary>

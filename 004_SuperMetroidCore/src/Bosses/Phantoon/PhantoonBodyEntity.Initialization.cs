@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Phantoon;
 
 /// <summary>The mouth part of Phantoon.</summary>
-internal sealed class PhantoonMouthEntity : PhantoonEntity, IStateGraphNode
+internal sealed partial class PhantoonMouthEntity : PhantoonEntity, IStateGraphNode
 {
     /// <summary>Creates the mouth part over the given part state.</summary>
     public PhantoonMouthEntity(

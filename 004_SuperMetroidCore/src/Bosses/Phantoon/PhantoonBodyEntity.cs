@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.Phantoon;
 
-internal sealed class PhantoonBodyEntity :
+internal sealed partial class PhantoonBodyEntity :
     PhantoonEntity, IEnemyContactHooks, IEnemyPrivateShotReaction
 {
     public PhantoonBodyEntity(

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// Key is "black", "white", "fadedout" or "health-" plus the band key, e.g. band key "3" gives
 /// "health-3". Band is set only for the Health kind.
 /// </summary>
-public readonly record struct PhantoonBodyLook
+public readonly partial record struct PhantoonBodyLook
 {
     private readonly PhantoonBodyLookKind _kind;
     private readonly PhantoonHealthBand? _band;

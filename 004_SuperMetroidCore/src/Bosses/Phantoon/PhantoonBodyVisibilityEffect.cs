@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Phantoon;
 
-public sealed class PhantoonBodyVisibilityEffect : IStateGraphNode
+public sealed partial class PhantoonBodyVisibilityEffect : IStateGraphNode
 {
     private bool _ended;
     private const int MaximumPixelationBlockSize = 16;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// Update-rate timings shared by the boss's visual effects. Each field is one shared instance, so
 /// changing a value retimes every effect that reads it.
 /// </summary>
-internal static class PhantoonCadenceDefinitions
+internal static partial class PhantoonCadenceDefinitions
 {
     internal static readonly UpdateAlternation HurtFlashShown = new(2);
 

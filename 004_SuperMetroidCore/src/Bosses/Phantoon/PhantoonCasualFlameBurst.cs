@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Bosses.Phantoon;
 
 /// <summary>Ticks out a burst of casual flames, then waits out a cooldown before the burst completes.</summary>
-public sealed class PhantoonCasualFlameBurst : IStateGraphNode
+public sealed partial class PhantoonCasualFlameBurst : IStateGraphNode
 {
     /// <summary>
     /// Starts as SteadyFive and the setter rejects null, so Schedule is never null.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.Core.Bosses.Phantoon;
 
 /// <summary>Catalog of Phantoon idle casual-flame schedules.</summary>
-public static class PhantoonCasualFlameDefinitions
+public static partial class PhantoonCasualFlameDefinitions
 {
     /// <summary>
     /// All four schedules share this lockout. With waits added, SteadyFive spans 5 × 32 + 180 = 340

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Bosses.Phantoon;
 
 /// <summary>Holds waits between casual flame spawns and a lockout once the burst ends.</summary>
-public sealed record PhantoonCasualFlameSchedule : IStateGraphNode
+public sealed partial record PhantoonCasualFlameSchedule : IStateGraphNode
 {
     /// <summary>Gets the lockout, in updates, once the burst ends.</summary>
     public required int Cooldown { get; init; }

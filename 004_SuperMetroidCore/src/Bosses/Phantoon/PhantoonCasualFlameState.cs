@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 namespace SuperMetroid.Core.Bosses.Phantoon;
 
 /// <summary>Animates a harmless idle casual flame.</summary>
-internal sealed class PhantoonCasualFlameState : EnemyProjectileState
+internal sealed partial class PhantoonCasualFlameState : EnemyProjectileState
 {
     private const int LandingPauseUpdates = 8;
 

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Bosses.Phantoon;
 
-internal static class PhantoonCollision
+internal static partial class PhantoonCollision
 {
     /// <summary>
     /// Only PhantoonBody has boxes, chosen by bodyHitArea. A null frame gives none. Any other frame

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// including each one's fixed bleed toward the unused high side. Disasm:
 /// bank_A7.asm:4905-5058.
 /// </summary>
-internal static class PhantoonCollisionDefinitions
+internal static partial class PhantoonCollisionDefinitions
 {
     internal const int BodyHalfWidth = 33;
     internal const int EyeHalfWidth = 9;

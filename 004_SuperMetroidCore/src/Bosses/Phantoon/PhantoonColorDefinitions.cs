@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// <summary>
 /// Fixed counts for the boss's health colour bands and its colour fades.
 /// </summary>
-public static class PhantoonColorDefinitions
+public static partial class PhantoonColorDefinitions
 {
     public const int HealthBandCount = 8;
     public const int BodyFadeSteps = 12;

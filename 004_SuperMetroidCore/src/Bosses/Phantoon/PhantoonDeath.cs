@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// swoop, the fade cycles, explosion parade, wavy pixelated fade-out,
 /// final vanish, and the Wrecked Ship power-on.
 /// </summary>
-internal sealed class PhantoonDeath
+internal sealed partial class PhantoonDeath
 {
     private readonly EnemyRoomBinding _room;
     private readonly EnemyProjectileEngine _projectiles;
@@ -290,7 +290,7 @@ internal sealed class PhantoonDeath
 }
 
 /// <summary>Pixelation sizes used by Phantoon's death.</summary>
-internal static class PhantoonDeathDefinitions
+internal static partial class PhantoonDeathDefinitions
 {
     internal const int InitialPixelationSize = 1;
     internal const int FinalPixelationSize = 16;

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// Every service is required, so an object initializer that leaves any of the nine unset fails to
 /// compile.
 /// </summary>
-internal sealed record PhantoonDeathDependencies : IStateGraphNode
+internal sealed partial record PhantoonDeathDependencies : IStateGraphNode
 {
     public required EnemyRoomBinding Room { get; init; }
     public required EnemyProjectileEngine Projectiles { get; init; }
@@ -28,7 +28,7 @@ internal sealed record PhantoonDeathDependencies : IStateGraphNode
 /// <summary>
 /// As a record struct, two explosions with the same offset, type and delay compare equal.
 /// </summary>
-public readonly record struct PhantoonDeathExplosionDefinition(
+public readonly partial record struct PhantoonDeathExplosionDefinition(
     Offset16<RoomPixels> Offset,
     DustExplosionAnimation Type,
     int Delay) : IStateGraphNode;

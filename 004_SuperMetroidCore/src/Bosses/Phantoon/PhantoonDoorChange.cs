@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 /// <summary>
 /// Carries which of the two door shapes was just put in place.
 /// </summary>
-public sealed record PhantoonDoorChanged(PhantoonDoorChange Change) : EnemyPassEvent;
+public sealed partial record PhantoonDoorChanged(PhantoonDoorChange Change) : EnemyPassEvent;
 
 public enum PhantoonDoorChange
 {
@@ -17,7 +17,7 @@ public enum PhantoonDoorChange
     FightDoor
 }
 
-internal static class PhantoonDoorChangeDefinitions
+internal static partial class PhantoonDoorChangeDefinitions
 {
     /// <summary>
     /// Both changes target this single block, so the fight door and the restored door are drawn

@@ -8,7 +8,7 @@ internal enum PhantoonDoorDraw
     FightDoor
 }
 
-internal static class PhantoonDoorDraws
+internal static partial class PhantoonDoorDraws
 {
     /// <summary>
     /// Every PhantoonDoorDraw value is looked up in Shapes, so a new value needs a shape there too.

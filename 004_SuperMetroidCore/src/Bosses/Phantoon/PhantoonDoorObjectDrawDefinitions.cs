@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
 
-internal static class PhantoonDoorObjectDrawDefinitions
+internal static partial class PhantoonDoorObjectDrawDefinitions
 {
     private static readonly RoomBlockShape RestoredDoor =
         RoomBlockShapes.Column(4, RoomCollisionType.DoorBlock);

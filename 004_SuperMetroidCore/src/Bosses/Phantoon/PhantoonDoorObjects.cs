@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
 
-internal sealed class PhantoonDoorObjects
+internal sealed partial class PhantoonDoorObjects
 {
     private RoomObjectPlaceList places;
 

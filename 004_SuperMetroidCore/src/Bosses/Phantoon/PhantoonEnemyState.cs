@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Phantoon;
 
-public sealed class PhantoonEnemyState : IBossBodyShowing
+public sealed partial class PhantoonEnemyState : IBossBodyShowing
 {
 	internal BossBodyParts BodyParts { get; }
 

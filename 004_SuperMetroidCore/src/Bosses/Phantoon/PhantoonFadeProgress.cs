@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Bosses.Phantoon;
 
 /// <summary>Phantoon's palette fade stride bookkeeping.</summary>
-public sealed class PhantoonFadeProgress {
+public sealed partial class PhantoonFadeProgress {
     /// <summary>The steps taken so far.
     /// The state resets to zero when a step runs past the length of the table.</summary>
     internal int Steps {

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 ///     Phantoon's figure-eight approach state — in which direction and at which speed the eight-shaped flight
 ///     turns, which stage it has reached, and its current position entry along the path.
 /// </summary>
-public sealed class PhantoonFigureEightState {
+public sealed partial class PhantoonFigureEightState {
     /// <summary>Which path direction the eight-shaped flight heads out in.</summary>
     public PhantoonPathDirection Direction { get; internal set; }
 

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// One band of Phantoon's health table (<c>$A26245</c>), whose floors run 0, 313,
 /// 625, 937, 1249, 1561, 1873, 2185; the band owns its own floor.
 /// </summary>
-public sealed class PhantoonHealthBand : IStateGraphNode
+public sealed partial class PhantoonHealthBand : IStateGraphNode
 {
     /// <summary>Creates a health band as a shared immutable constant.</summary>
     internal PhantoonHealthBand(int minimumHealth, string key)
@@ -28,7 +28,7 @@ public sealed class PhantoonHealthBand : IStateGraphNode
 }
 
 /// <summary>The exact Phantoon health-band table in recorded descending order.</summary>
-public static class PhantoonHealthBandDefinitions
+public static partial class PhantoonHealthBandDefinitions
 {
     // Each rising band starts one step (312) above the last, counted from health 1;
     // Below-Eighth reaches down to zero health.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Phantoon;
 
 /// <summary>Recorded path-pull values.</summary>
-public static class PhantoonMotionDefinitions
+public static partial class PhantoonMotionDefinitions
 {
     /// <summary>The figure-eight turning point in recorded X.</summary>
     public const int SwoopTargetTurnX = 256;

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// <c>RunPhantoonStartingFlamePause</c>, <c>RunPhantoonStartingFlameOrbitWait</c>,
 /// <c>RunPhantoonWavyFadeIn</c> and <c>SpawnPhantoonStartingFlame</c>.
 /// </summary>
-internal sealed class PhantoonOpening : IStateGraphNode
+internal sealed partial class PhantoonOpening : IStateGraphNode
 {
     private readonly EnemyProjectileEngine _projectiles;
     private readonly EnemyAudioQueue _audio;

@@ -3,15 +3,14 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 using System.Text.Json.Serialization;
 using SuperMetroid.Core.Bosses;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.StateGraph;
 using SuperMetroid.Core.Spatial;
 
 
 /// <summary>An attack position in Phantoon's fixed path: its place on the path and the body position there.</summary>
 [StateGraph("SuperMetroid.Core.Bosses.Phantoon.PhantoonRainPattern")]
 public sealed partial record PhantoonRainPattern(
-    [property: RestoreOrder(0)] int PathPlace,
-    [property: RestoreOrder(1)] Position16<RoomPixels> BodyPosition)
+    [property: StateGraphRestoreOrder(0)] int PathPlace,
+    [property: StateGraphRestoreOrder(1)] Position16<RoomPixels> BodyPosition)
     : IStateGraphNode
 {
     /// <summary>The rain's first column, derived from the body's X position.</summary>

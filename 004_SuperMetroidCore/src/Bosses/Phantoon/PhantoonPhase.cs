@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 // Phantoon's named turn phases: the opening flames, the figure-eight rounds, swoops,
 // flame rains, rage and the death sequence. Each phase runs its step for the turn and
 // decides how a hit on Phantoon is handled.
-public sealed class PhantoonPhase : IStateGraphNode
+public sealed partial class PhantoonPhase : IStateGraphNode
 {
     /// <summary>
     /// The class is sealed, its constructor is private and its fields are readonly. That makes the

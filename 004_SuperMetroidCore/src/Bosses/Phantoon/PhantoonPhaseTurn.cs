@@ -5,5 +5,5 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// <summary>
 /// The context of one Phantoon phase turn: the boss, its state and Samus.
 /// </summary>
-internal readonly record struct PhantoonPhaseTurn(
+internal readonly partial record struct PhantoonPhaseTurn(
     PhantoonBehavior Phantoon, PhantoonEnemyState State, SamusState Samus);

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// <summary>
 /// Phantoon's frequency-gated body presentation over one current frame context.
 /// </summary>
-internal sealed class PhantoonPresentation
+internal sealed partial class PhantoonPresentation
 {
     private readonly EnemyFrameContext _frameContext;
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// <summary>
 /// Definitions of Phantoon's Rage phase: its flame waves and their sound.
 /// </summary>
-internal static class PhantoonRageDefinitions
+internal static partial class PhantoonRageDefinitions
 {
     /// <summary>Number of flame waves.</summary>
     internal const int WaveCount = 8;

@@ -6,5 +6,5 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// <summary>
 /// The start of one flame of Phantoon's Rage burst: its angle and turn.
 /// </summary>
-internal readonly record struct PhantoonRageFlameStart(
+internal readonly partial record struct PhantoonRageFlameStart(
     TrigonometryAngle Angle, RotationDirection Turn);

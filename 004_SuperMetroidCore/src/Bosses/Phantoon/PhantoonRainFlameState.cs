@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// <summary>
 /// One Phantoon flame that hangs until its wait counts down.
 /// </summary>
-internal sealed class PhantoonRainFlameState : EnemyProjectileState
+internal sealed partial class PhantoonRainFlameState : EnemyProjectileState
 {
     /// <summary>The countdown until the flame wakes.</summary>
     internal BossCountdown HangWait { get; }

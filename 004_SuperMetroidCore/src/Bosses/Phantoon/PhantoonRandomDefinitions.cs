@@ -2,7 +2,6 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 
 using SuperMetroid.Core.Bosses;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.StateGraph;
 
 
 [StateGraph("SuperMetroid.Core.Bosses.Phantoon.PhantoonRandomDefinitions")]

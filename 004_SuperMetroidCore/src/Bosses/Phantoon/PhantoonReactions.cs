@@ -4,7 +4,6 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Geometry;
-using SuperMetroid.Core.StateGraph;
 using SuperMetroid.Core.Timekeeping;
 
 

@@ -3,7 +3,6 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Bosses;
-using SuperMetroid.Core.StateGraph;
 
 
 /// <summary>The per-round fields: the eye-closed wait, the damage taken and whether the hurt flash was shown.
@@ -14,11 +13,11 @@ public sealed partial class PhantoonRoundState : IStateGraphNode
     /// <summary>
     /// This is get-only, so the same countdown instance lives as long as the round state.
     /// </summary>
-    [RestoreOrder(0)]
+    [StateGraphRestoreOrder(0)]
     public BossCountdown EyeClosedWait { get; } = new();
 
     /// <summary>The damage taken; never negative.</summary>
-    [RestoreOrder(1)]
+    [StateGraphRestoreOrder(1)]
     public int Damage
     {
         get;
@@ -27,7 +26,7 @@ public sealed partial class PhantoonRoundState : IStateGraphNode
         internal set { field = Ensure.AtLeastZero(value); }
     }
 
-    [RestoreOrder(2)]
+    [StateGraphRestoreOrder(2)]
     public bool HurtFlashShown { get; internal set; }
 
     /// <summary>Re-arms the flash so that a later round's flash shows again.</summary>

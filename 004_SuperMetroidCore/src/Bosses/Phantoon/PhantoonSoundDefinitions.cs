@@ -10,7 +10,6 @@ using SuperMetroid.Core.Geometry;
 using SuperMetroid.Core.Rgb;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.States;
-using SuperMetroid.Core.StateGraph;
 using SuperMetroid.Core.Timekeeping;
 using SuperMetroid.Core.Interfaces;
 using System.Diagnostics.CodeAnalysis;

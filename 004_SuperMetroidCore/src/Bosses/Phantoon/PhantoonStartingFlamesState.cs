@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// <summary>
 /// Spawn-time line angles for Phantoon's starting flame sequence.
 /// </summary>
-public sealed class PhantoonStartingFlamesState : IStateGraphNode
+public sealed partial class PhantoonStartingFlamesState : IStateGraphNode
 {
 	/// <remarks>Initial value of <see cref="NextFlame"/>.</remarks>
 	internal static ListStep<TrigonometryAngle> First =>

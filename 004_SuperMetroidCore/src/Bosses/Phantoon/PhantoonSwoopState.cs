@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// <summary>
 /// Per-frame swoop inputs and targets for Phantoon.
 /// </summary>
-public sealed class PhantoonSwoopState : IStateGraphNode
+public sealed partial class PhantoonSwoopState : IStateGraphNode
 {
 	/// <summary>
 	/// Starts at zero, which already meets the at-least-zero rule on TargetX.

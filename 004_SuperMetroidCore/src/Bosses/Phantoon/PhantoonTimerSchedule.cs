@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// among them. A pick is chosen either from a frame counter or through the RNG, against the same
 /// durations and the same eight picks.
 /// </summary>
-public sealed class PhantoonTimerSchedule : IStateGraphNode
+public sealed partial class PhantoonTimerSchedule : IStateGraphNode
 {
     internal const int PickCount = 8;
 

@@ -6,20 +6,20 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// One piece of Phantoon's wander‑sine: its <see cref="Amplitude"/>, its <see cref="Phase"/> and its
 /// <see cref="Period"/>.
 /// </summary>
-public sealed record PhantoonWave(UnsignedSixteenSixteen Amplitude, TrigonometryAngle Phase, int Period)
+public sealed partial record PhantoonWave(UnsignedSixteenSixteen Amplitude, TrigonometryAngle Phase, int Period)
     : IStateGraphNode;
 
 /// <summary>
 /// The shape of Phantoon's wander‑sine: a phase and an amplitude.
 /// </summary>
-internal readonly record struct PhantoonWaveShape(RotationAngle Phase, UnsignedSixteenSixteen Amplitude)
+internal readonly partial record struct PhantoonWaveShape(RotationAngle Phase, UnsignedSixteenSixteen Amplitude)
     : IStateGraphNode;
 
 /// <summary>
 /// Phantoon's wander‑sine numbers from ROM: the initial phase, the phase step, and the amplitudes and
 /// amplitude changes of the intro and the death descent.
 /// </summary>
-public static class PhantoonWaveDefinitions
+public static partial class PhantoonWaveDefinitions
 {
     /// <summary>The wave length of the death descent.</summary>
     public const PhantoonWaveLength DeathLength = PhantoonWaveLength.Long;

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// Keeps the wave amplitude, whether the amplitude is shrinking, and the
 /// column phase step as separate values.
 /// </summary>
-public sealed class PhantoonWaveState : IStateGraphNode
+public sealed partial class PhantoonWaveState : IStateGraphNode
 {
     /// <summary>
     /// Whether the Phantoon wave effect has ended.

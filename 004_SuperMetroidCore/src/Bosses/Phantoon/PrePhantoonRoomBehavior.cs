@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 /// Holds an enemy projectile place for the room through the world's
 /// projectile engine.
 /// </summary>
-internal sealed class PrePhantoonRoomBehavior : IStateGraphNode
+internal sealed partial class PrePhantoonRoomBehavior : IStateGraphNode
 {
     private readonly EnemyProjectileEngine _projectiles;
     /// <summary>

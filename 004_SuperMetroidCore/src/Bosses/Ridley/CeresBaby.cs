@@ -14,7 +14,7 @@ using SuperMetroid.Core.Spatial;
 /// The action hooks are state graph nodes so a save taken while the
 /// baby is falling resumes falling.
 /// </remarks>
-public sealed class CeresBaby : IStateGraphNode
+public sealed partial class CeresBaby : IStateGraphNode
 {
     public CeresBabyAction Action { get; internal set; } = CeresBabyAction.CarriedInArms;
 
@@ -61,7 +61,7 @@ public sealed class CeresBaby : IStateGraphNode
 /// <remarks>
 /// The troop script switches the behavior after the placement setup.
 /// </remarks>
-public sealed class CeresBabyAction : IStateGraphNode
+public sealed partial class CeresBabyAction : IStateGraphNode
 {
     readonly string _name;
     readonly Action<RoomEnemyPlace, CeresBaby> _move;

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// Every component is declared here rather than entering through
 /// <see cref="Dependency{T}"/>.
 /// </summary>
-internal sealed record CeresEscapeDependencies : IStateGraphNode
+internal sealed partial record CeresEscapeDependencies : IStateGraphNode
 {
     /// <summary>
     /// All eight members are required and init-only, so an instance cannot be constructed without

@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// Public combat event published when Ridley begins the Ceres escape.
 /// </summary>
-public sealed record CeresEscapeStarted : EnemyPassEvent;
+public sealed partial record CeresEscapeStarted : EnemyPassEvent;

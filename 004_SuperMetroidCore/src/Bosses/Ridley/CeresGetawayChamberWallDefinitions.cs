@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// Room-local definitive no-PLM walls in the Ceres Getaway Chamber.
 /// </summary>
-internal static class CeresGetawayChamberWallDefinitions
+internal static partial class CeresGetawayChamberWallDefinitions
 {
     /// <summary>
     /// Both walls share y 127 and stand 240 room pixels apart.

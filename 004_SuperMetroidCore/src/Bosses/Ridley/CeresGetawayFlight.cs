@@ -113,7 +113,7 @@ public abstract partial record CeresGetawayFlight : IStateGraphNode
     }
 
     /// <summary>The getaway before it begins — the catalog's <see cref="NotBegun"/> value.</summary>
-    public sealed record Waiting : CeresGetawayFlight, IStateGraphNode
+    public sealed partial record Waiting : CeresGetawayFlight, IStateGraphNode
     {
         public Waiting() : base()
         {
@@ -257,7 +257,7 @@ public abstract partial record CeresGetawayFlight : IStateGraphNode
     }
 
     /// <summary>The arc has ended — the getaway flight is over.</summary>
-    public sealed record Flown : CeresGetawayFlight, IStateGraphNode
+    public sealed partial record Flown : CeresGetawayFlight, IStateGraphNode
     {
         public Flown() : base()
         {

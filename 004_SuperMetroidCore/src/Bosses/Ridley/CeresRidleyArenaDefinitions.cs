@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// These are arena constants. The hexadecimal values are room pixels, so 0x70 is y112 and 0x50 is
 /// y80.
 /// </summary>
-internal static class CeresRidleyArenaDefinitions
+internal static partial class CeresRidleyArenaDefinitions
 {
     /// <summary>The $7E841F floor threshold and the $7E843F ceiling for the floating-movement targets.</summary>
     internal const int RetreatMovementTop = -0xC0;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.RoomScripting;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class CeresRidleyAttackDefinitions
+internal static partial class CeresRidleyAttackDefinitions
 {
     /// <summary>
     /// Weights sum to the roll's 16 outcomes: fireball 4+1+1 = 6/16, lunge 5/16, swoop 5/16.

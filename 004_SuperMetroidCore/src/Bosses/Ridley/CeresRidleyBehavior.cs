@@ -11,7 +11,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 /// timing; afterwards his current phase runs. It composes the flight, the baby scene and the hits,
 /// and holds the escape that follows.
 /// </summary>
-internal sealed class CeresRidleyBehavior(CeresRidleyBehaviorDependencies dependencies) : IRidleyRevealEncounter<CeresRidleyState>
+internal sealed partial class CeresRidleyBehavior(CeresRidleyBehaviorDependencies dependencies) : IRidleyRevealEncounter<CeresRidleyState>
 {
     private readonly RidleyEncounter _ridleyEncounter = dependencies.RidleyEncounter;
 

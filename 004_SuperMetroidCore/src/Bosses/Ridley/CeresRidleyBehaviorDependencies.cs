@@ -8,7 +8,7 @@ using SuperMetroid.Core.Fx;
 /// What Ceres Ridley's behavior needs: the enemy services it forwards to its flight and baby scene,
 /// the getaway walls, the encounter's standing, the body, and the escape.
 /// </summary>
-internal sealed record CeresRidleyBehaviorDependencies
+internal sealed partial record CeresRidleyBehaviorDependencies
 {
     public required IEnemyLifecycle Lifecycle { get; init; }
 

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.Backgrounds;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal sealed class CeresRidleyEntityFactory : IEnemyEntityFactory
+internal sealed partial class CeresRidleyEntityFactory : IEnemyEntityFactory
 {
 	private CeresRidleyBehavior ceres;
 

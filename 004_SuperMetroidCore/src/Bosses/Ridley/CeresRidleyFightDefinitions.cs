@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class CeresRidleyFightDefinitions
+internal static partial class CeresRidleyFightDefinitions
 {
 	internal const int HitsToDriveOff = 100;
 

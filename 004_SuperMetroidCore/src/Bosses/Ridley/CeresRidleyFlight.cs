@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class CeresRidleyFlightDefinitions
+internal static partial class CeresRidleyFlightDefinitions
 {
     /// <summary>
     /// Divisors for AccelerateRidleyToward. A smaller value gives larger steps for the same
@@ -73,7 +73,7 @@ internal static class CeresRidleyFlightDefinitions
         SignedEightEight.FromPixels(-2);
 }
 
-internal sealed class CeresRidleyFlight : IStateGraphNode
+internal sealed partial class CeresRidleyFlight : IStateGraphNode
 {
     private readonly IEnemyLifecycle _lifecycle;
     private readonly EnemyRoomBinding _room;

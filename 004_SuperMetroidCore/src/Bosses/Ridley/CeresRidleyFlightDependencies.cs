@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// The collaborators the Ridley intro attack flight acts on.
 /// </summary>
-internal sealed record CeresRidleyFlightDependencies
+internal sealed partial record CeresRidleyFlightDependencies
 {
     /// <summary>
     /// Every member is required, so creating these dependencies without setting any one of the

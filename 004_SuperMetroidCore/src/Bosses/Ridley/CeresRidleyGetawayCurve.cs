@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// The assembled getaway: one step per update, built from the definitions' curves. Each step carries
 /// the zoom of its zoom stretch at that update and the drift of the drift stretch it falls in.
 /// </summary>
-public static class CeresRidleyGetawayCurve
+public static partial class CeresRidleyGetawayCurve
 {
     /// <summary>
     /// Every step, the first update first.

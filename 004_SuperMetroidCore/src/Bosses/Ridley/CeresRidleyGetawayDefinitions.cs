@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// the framing it starts from. <see cref="CeresRidleyGetawayCurve" /> assembles them into the steps
 /// the getaway plays.
 /// </summary>
-public static class CeresRidleyGetawayDefinitions
+public static partial class CeresRidleyGetawayDefinitions
 {
     /// <summary>
     /// The opening hold lasts SamusShoveUpdate − 72 = 32 updates, so changing this value changes

@@ -5,7 +5,7 @@ using global::SuperMetroid.Core.Spatial;
 /// <summary>One stage of Ceres Ridley's planned collapse answer: a span of in-level updates
 /// over which the screen magnification is held still (<see cref="Holding"/>) or
 /// tightened step by step (<see cref="NarrowingStretch"/>).</summary>
-[StateGraphAware]
+[StateGraph]
 internal abstract partial record CeresRidleyGetawayZoomStretch(
     FloorZoom From,
     int Updates)

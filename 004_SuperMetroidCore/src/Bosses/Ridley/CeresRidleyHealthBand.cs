@@ -5,7 +5,7 @@ using System.Linq;
 /// <summary>One row of Ceres Ridley's section-based health table: once he has lost
 /// at least <see cref="MinimumHits"/> hits, he shows the matching
 /// <see cref="HealthShade"/>.</summary>
-[StateGraphAware]
+[StateGraph]
 public sealed partial class CeresRidleyHealthBand
 {
     internal CeresRidleyHealthBand(int minimumHits, RidleyHealthShade healthShade)

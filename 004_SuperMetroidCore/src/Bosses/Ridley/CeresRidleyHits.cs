@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal sealed class CeresRidleyHits
+internal sealed partial class CeresRidleyHits
 {
     private readonly RidleyEncounter _ridleyEncounter;
 

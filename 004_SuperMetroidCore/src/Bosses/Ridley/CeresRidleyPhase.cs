@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// Each phase is a single named instance holding a per-frame step. Phases are compared by
 /// reference, so the constructor stays private and the set is fixed.
 /// </summary>
-public sealed class CeresRidleyPhase
+public sealed partial class CeresRidleyPhase
 {
     private readonly string _name;
     private readonly Action<CeresRidleyPhaseTurn> _run;

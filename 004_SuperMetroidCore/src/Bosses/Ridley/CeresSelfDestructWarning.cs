@@ -3,7 +3,7 @@ using SuperMetroid.Core.Escape;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-public sealed class CeresSelfDestructWarning : IStateGraphNode
+public sealed partial class CeresSelfDestructWarning : IStateGraphNode
 {
     internal CeresSelfDestructPhase Phase { get; set; } = CeresSelfDestructPhase.Start;
 
@@ -14,7 +14,7 @@ public sealed class CeresSelfDestructWarning : IStateGraphNode
     internal AnimationPlayer<RidleyFadeSegment, RidleyFadeImage, NoAnimationCue> Alarm { get; } =
         RidleyFadeAnimations.AlarmCycling();
 
-    [StateGraphSpecialMember]
+    [StateGraphRegistrar]
     static void __StateRegister(IStateGraphRegistry __registry)
     {
         // Registering the alarm's closed player type lets saving and restoring this node include

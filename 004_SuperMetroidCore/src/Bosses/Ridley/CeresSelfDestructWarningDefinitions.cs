@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class CeresSelfDestructWarningDefinitions
+internal static partial class CeresSelfDestructWarningDefinitions
 {
     /// <summary>
     /// Counts are updates; 128 ≈ 2.13 s means about 60 per second, so 7 updates ≈ 117 ms.
@@ -11,7 +11,7 @@ internal static class CeresSelfDestructWarningDefinitions
     internal const int TitleHoldUpdates       = 128;
     internal const int JapaneseSubtitleWaitUpdates = 32;
 
-    [StateGraphSpecialMember]
+    [StateGraphRegistrar]
     static void __StateRegister(IStateGraphRegistry __registry)
     {
     }

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-public sealed class CeresTurningFloor : IStateGraphNode
+public sealed partial class CeresTurningFloor : IStateGraphNode
 {
     public CeresGetawayFlight Flight { get; internal set; } = CeresGetawayFlight.NotBegun;
 
@@ -29,7 +29,7 @@ public sealed class CeresTurningFloor : IStateGraphNode
     internal static ListStep<CeresGetawayWingBeat> FirstWingPicture
         => ListStep<CeresGetawayWingBeat>.FirstOf(CeresFloorAnimationDefinitions.WingCycle);
 
-    [StateGraphSpecialMember]
+    [StateGraphRegistrar]
     static void __StateRegister(IStateGraphRegistry __registry)
     {
         // Offset and Center share this closed type, so one registration serves both; each ListStep

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class NorfairRidleyArenaDefinitions
+internal static partial class NorfairRidleyArenaDefinitions
 {
     internal const int CentreX = 128;
     internal const int PogoZoneTopY = 352;
@@ -47,7 +47,7 @@ internal static class NorfairRidleyArenaDefinitions
     internal static readonly Extent16<RoomPixels> DeathSpotReach = new(4, 4);
     internal static readonly Position16<RoomPixels> DeathDropCorner = new(64, 320);
 
-    [StateGraphSpecialMember]
+    [StateGraphRegistrar]
     static void __StateRegister(IStateGraphRegistry __registry)
     {
         // Each closed coordinate type is registered once here, covering every field that uses it.

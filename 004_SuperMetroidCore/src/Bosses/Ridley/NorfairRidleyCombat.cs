@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 
 using SuperMetroid.Core.Audio;
 
-internal sealed class NorfairRidleyCombat : IStateGraphNode
+internal sealed partial class NorfairRidleyCombat : IStateGraphNode
 {
     private readonly EnemyRoomBinding _room;
     private readonly RoomEarthquake _earthquake;

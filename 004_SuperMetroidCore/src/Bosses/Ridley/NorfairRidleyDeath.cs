@@ -15,7 +15,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// Runs the Norfair Ridley death phases in order (roar, explosions, breakup, wait, finish), and
 /// creates the breakup fragments as joining enemies.
 /// </summary>
-internal sealed class NorfairRidleyDeath : IEnemyJoiningFactory<RidleyBreakupSource, RidleyExplosionSpawnSettings>
+internal sealed partial class NorfairRidleyDeath : IEnemyJoiningFactory<RidleyBreakupSource, RidleyExplosionSpawnSettings>
 {
     private readonly IEnemyLifecycle _lifecycle;
     private readonly EnemyRoomBinding _room;

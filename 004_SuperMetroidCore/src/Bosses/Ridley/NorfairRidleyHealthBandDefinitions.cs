@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// Each band lists four launches whose rightward and upward speeds rise together. Within a band,
 /// the last two values are shared by all four launches.
 /// </summary>
-internal static class NorfairRidleyHealthBandDefinitions
+internal static partial class NorfairRidleyHealthBandDefinitions
 {
     /// <summary>
     /// A null shade means no tint at full health. The two divisors shrink as health drops: 12/15,

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class NorfairRidleyMotionDefinitions
+internal static partial class NorfairRidleyMotionDefinitions
 {
     internal const int ArenaEntryDivisor = 2;
     internal const int SwoopStartDivisor = 15;

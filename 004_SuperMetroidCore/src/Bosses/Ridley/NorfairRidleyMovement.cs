@@ -5,7 +5,7 @@ using System;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class NorfairRidleyMovement
+internal static partial class NorfairRidleyMovement
 {
     /// <summary>
     /// distance is here minus target, so a positive axis distance lowers that axis's velocity and a

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// 15 steps of 3 updates span 45 updates.
 /// </summary>
-public static class NorfairRidleyRevealDefinitions
+public static partial class NorfairRidleyRevealDefinitions
 {
     public const int RevealStepCount = 15;
     public const int RevealStepUpdates = 3;

@@ -14,7 +14,7 @@ using SuperMetroid.Core;
 /// of this one. Held by the entity being updated (the rules core-value ladder); starts
 /// at <see cref="RidleyLifecycle.IdleFacingRight"/>'s floor pose.
 /// </summary>
-public sealed class NorfairRidleyState : RidleyEncounterState
+public sealed partial class NorfairRidleyState : RidleyEncounterState
 {
 /// <summary>
 /// The arena's pre-fight curtain (<see cref="RidleyFadeAnimations.ArenaRevealing"/>):

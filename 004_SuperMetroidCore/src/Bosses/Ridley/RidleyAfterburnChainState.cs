@@ -10,7 +10,7 @@ using SuperMetroid.Core;
 /// before its wave finished, the afterburn was never the elder's to carry, and
 /// <see cref="EnemyProjectileCatalog"/>'s leaving interface is where the damage falls.
 /// </summary>
-internal sealed class RidleyAfterburnChainState(int remaining) : EnemyProjectileState
+internal sealed partial class RidleyAfterburnChainState(int remaining) : EnemyProjectileState
 {
     /// <summary>
     /// The constructor argument goes through the same check as the setter, so neither path skips

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// (Oblaria.asm; <see cref="SharedWaveCadence"/>'s gate reads this without the rest of
 /// <c>EnemyProjectileDefinitions</c>'s seed and burnout choice).
 /// </summary>
-internal static class RidleyAfterburnDefinitions
+internal static partial class RidleyAfterburnDefinitions
 {
     /// <summary>The flight's right motion (one axis at a time, the ROM's travel).</summary>
     internal static PixelVelocity<RoomPixels> Right => new(Speed, SignedEightEight.Zero);

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class RidleyAnimations {
+internal static partial class RidleyAnimations {
     private const int StandingDuration = 12;
     private const int LungeExtendedDuration = 80;
     private const int OpeningRoarDuration = 96;

@@ -2,7 +2,7 @@ using System;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-public static class RidleyAttackChoices
+public static partial class RidleyAttackChoices
 {
     /// <summary>
     /// Maps the fight situation to the boss's next phase. Only the sample decides between two

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class RidleyAudioRequests
+internal static partial class RidleyAudioRequests
 {
     /// <summary>
     /// The death explosion is queued at low sound priority.

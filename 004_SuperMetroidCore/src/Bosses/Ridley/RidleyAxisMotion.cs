@@ -5,6 +5,6 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// Position and velocity along one axis. Being readonly, it changes only through copies.
 /// </summary>
-internal readonly record struct RidleyAxisMotion(
+internal readonly partial record struct RidleyAxisMotion(
     FixedCoordinate Position,
     SignedEightEight Velocity);

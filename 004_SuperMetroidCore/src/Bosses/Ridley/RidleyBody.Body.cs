@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// Groups the six body parts. Record equality compares all of them, and updates are copies made
 /// with `with`.
 /// </summary>
-internal sealed record RidleyBody(
+internal sealed partial record RidleyBody(
     RidleyFlight Flight,
     RidleyReveal Reveal,
     RidleyBodyAnimation Animation,

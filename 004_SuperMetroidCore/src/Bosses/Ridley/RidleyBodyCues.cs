@@ -14,7 +14,7 @@ internal sealed record RidleyBodyCueCases<TContext, TResult>(
     Func<RidleyBodyCue.Flip, TContext, TResult> Flip,
     Func<RidleyBodyCue.Signal, TContext, TResult> Signal);
 
-internal static class RidleyBreakup
+internal static partial class RidleyBreakup
 {
     internal static void SpawnInBreakupOrder(Action<RidleyExplosionPart> spawn)
     {
@@ -88,7 +88,7 @@ internal static class RidleyBreakup
     }
 }
 
-internal sealed class RidleyBreakupPieceEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes
+internal sealed partial class RidleyBreakupPieceEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes
 {
     private NorfairRidleyDeath death;
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class RidleyCadenceDefinitions
+internal static partial class RidleyCadenceDefinitions
 {
   /// <summary>
   /// This static class holds no instance state, so registering it only gives the type its graph

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 namespace SuperMetroid.Core.Bosses.Ridley;
 
 /// <remarks>Named/selected horizontal offset vocabulary. Values remain parity structure where noted.</remarks>
-internal static class RidleyClawOffsets
+internal static partial class RidleyClawOffsets
 {
   internal static void __StateRegister(IStateGraphRegistry __registry)
   {

@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Bosses.Ridley;
 
 /// <summary>Auxiliary shapes around Ridley's existing movement and life gates.</summary>
-internal static class RidleyCollision
+internal static partial class RidleyCollision
 {
   /// <summary>
   /// True means Ridley takes no part in interaction this frame.

@@ -10,11 +10,11 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// Record equality compares Hitboxes by array reference, not contents. The shared arrays stay
 /// writable despite readonly.
 /// </summary>
-internal readonly record struct RidleyCollisionComponent(
+internal readonly partial record struct RidleyCollisionComponent(
     Offset16<RoomPixels> Offset,
     EnemyHitboxRectangle[] Hitboxes);
 
-internal static class RidleyCollisionDefinitions
+internal static partial class RidleyCollisionDefinitions
 {
     internal static readonly Offset16<RoomPixels> InteractionWindowMargin = new(32, 32);
     /// <summary>

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// Collects Ridley's colour state and turns it into shading for the boss sprite and the room. Each
 /// Show call only sets its own layer and leaves the others alone.
 /// </summary>
-internal sealed class RidleyColours : IGameplayShadingSource
+internal sealed partial class RidleyColours : IGameplayShadingSource
 	{
 	private PictureShade? arrival;
 	private CeresBabyShade? baby;

@@ -2,7 +2,7 @@ using System;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal readonly record struct RidleyFacedX(int FacingLeft, int Turning, int FacingRight)
+internal readonly partial record struct RidleyFacedX(int FacingLeft, int Turning, int FacingRight)
 {
     /// <summary>
     /// Any value outside the three named facings throws instead of falling back to a side, so an

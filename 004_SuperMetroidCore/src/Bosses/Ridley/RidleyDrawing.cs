@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal sealed class RidleyDrawing
+internal sealed partial class RidleyDrawing
 	{
 	private readonly EnemyPresentation _presentation;
 

@@ -5,6 +5,6 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// Pairs a tail link definition with the frame drawn for it.
 /// </summary>
-internal readonly record struct RidleyDrawnTailLinkDefinition(
+internal readonly partial record struct RidleyDrawnTailLinkDefinition(
 	RidleyTailLinkDefinition Link,
 	EnemyFrameId Frame);

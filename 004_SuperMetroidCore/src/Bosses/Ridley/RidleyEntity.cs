@@ -17,7 +17,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// without either side naming the other.
 /// </para>
 /// </summary>
-internal abstract class RidleyEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes, IEnemyContactHooks, IEnemyAfterSamusContact,
+internal abstract partial class RidleyEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes, IEnemyContactHooks, IEnemyAfterSamusContact,
     IEnemyDrawHooks, IEnemyPrivateShotReaction, IRidleyBodyOwner
 {
     /// <summary>Created and published by the authoring entity before the species joins; never absent past construction.</summary>

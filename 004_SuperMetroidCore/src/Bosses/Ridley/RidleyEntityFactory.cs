@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// room. The normal room ordering instantiates the species, including off-screen quiescent footholds, which
 /// then stages until its own room gate wakes it; a room-placed Ridley never spawns.
 /// </summary>
-internal sealed class RidleyEntityFactory : IEnemyEntityFactory
+internal sealed partial class RidleyEntityFactory : IEnemyEntityFactory
 {
     public RidleyEntityFactory(NorfairRidleyBehavior norfair)
     {
@@ -45,7 +45,7 @@ internal sealed class RidleyEntityFactory : IEnemyEntityFactory
 /// explosion's Norfair and Crateria variants stay one renderer. A break-up door blast assigns these by its
 /// explosion's wire role.
 /// </summary>
-internal readonly record struct RidleyExplosionBodyPartDefinition(
+internal readonly partial record struct RidleyExplosionBodyPartDefinition(
     Offset16<RoomPixels> FacingLeftOffset,
     EnemyFrameId FacingLeftFrame,
     EnemyFrameId FacingRightFrame);

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// Defines every local part piece of Ridley's defeat explosion.
 /// </summary>
-internal static class RidleyExplosionDefinitions
+internal static partial class RidleyExplosionDefinitions
 {
     // 80667c
     internal static readonly SuperMetroid.Core.Spatial.SignedEightEight BreakupFragmentDrag =

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// Picture is fixed at creation, while Velocity and ShowsPicture may change afterward.
 /// </summary>
-internal sealed class RidleyExplosionFragmentState : SuperMetroid.Core.IStateGraphNode
+internal sealed partial class RidleyExplosionFragmentState : SuperMetroid.Core.IStateGraphNode
 {
     public SuperMetroid.Core.Spatial.PixelVelocity<SuperMetroid.Core.Spatial.RoomPixels> Velocity { get; internal set; }
 

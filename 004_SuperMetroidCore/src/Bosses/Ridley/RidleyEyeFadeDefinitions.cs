@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// A full fade spans ShadeCount × ShadeUpdates = 16 updates.
 /// </summary>
-internal static class RidleyEyeFadeDefinitions
+internal static partial class RidleyEyeFadeDefinitions
 {
     // 8092d4: Ch. 20 §.6, §pal, upper object palette: sixteen one-update shade steps.
     public const int ShadeCount = 16;

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal readonly record struct RidleyFacedAnimation(RidleyBodySegment FacingLeft, RidleyBodySegment FacingRight)
+internal readonly partial record struct RidleyFacedAnimation(RidleyBodySegment FacingLeft, RidleyBodySegment FacingRight)
 {
     /// <summary>
     /// Any facing other than FacingLeft selects FacingRight, including undefined values.

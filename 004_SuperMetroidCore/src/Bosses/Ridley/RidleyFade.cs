@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-public sealed class RidleyFade
+public sealed partial class RidleyFade
 {
     internal RidleyFade(string key, int imageCount)
     {
@@ -21,7 +21,7 @@ public sealed class RidleyFade
     public override string ToString() => Key;
 }
 
-public static class RidleyFadeDefinitions
+public static partial class RidleyFadeDefinitions
 {
     public static RidleyFade EyeFade { get; } = new("ridley-eye-fade", imageCount: 16);
     public static RidleyFade BodyFade { get; } = new("ridley-body-fade", imageCount: 16);

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class RidleyFadeAnimations
+internal static partial class RidleyFadeAnimations
 {
     internal static AnimationSegments<RidleyFadeSegment, RidleyFadeImage, NoAnimationCue> Segments { get; } = new(
         new Dictionary<RidleyFadeSegment, AnimationBeat<RidleyFadeImage, NoAnimationCue>[]>

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-public readonly record struct RidleyFadeImage
+public readonly partial record struct RidleyFadeImage
 {
     internal RidleyFadeImage(RidleyFade fade, int step)
     {

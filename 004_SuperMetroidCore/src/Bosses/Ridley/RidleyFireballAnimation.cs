@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal sealed class RidleyFireballAnimation :
+internal sealed partial class RidleyFireballAnimation :
     EnemyProjectileFrameAnimation<RidleyFireballSegment, RidleyFireballCue>
 {
     /// <summary>

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class RidleyFireballAnimations
+internal static partial class RidleyFireballAnimations
 {
     internal static UnpausedAnimationSegments<
         RidleyFireballSegment,

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class RidleyFireballDefinitions
+internal static partial class RidleyFireballDefinitions
 {
     internal const int AfterburnStages = 3;
     internal static readonly Offset16<RoomPixels> MuzzleFacingLeft =

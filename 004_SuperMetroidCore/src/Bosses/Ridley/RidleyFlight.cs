@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// Moves the boss within its room limits and steers its swoops and wing beats.
 /// </summary>
-internal sealed class RidleyFlight : IStateGraphNode
+internal sealed partial class RidleyFlight : IStateGraphNode
 {
     readonly RoomEarthquake _earthquake;
     internal RidleyFlight(RoomEarthquake earthquake)

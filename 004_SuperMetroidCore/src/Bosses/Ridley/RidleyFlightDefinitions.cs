@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class RidleyFlightDefinitions
+internal static partial class RidleyFlightDefinitions
 {
     /// <summary>
     /// Swoop speed changes by at most 1/8 pixel per update.

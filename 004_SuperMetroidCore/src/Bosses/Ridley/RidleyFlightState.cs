@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// Mutable flight state of one boss. Only this assembly changes it.
 /// </summary>
-public sealed class RidleyFlightState : IStateGraphNode
+public sealed partial class RidleyFlightState : IStateGraphNode
 {
     internal RidleyFlightState(RidleyFacing facing, Offset16<RoomPixels> minimum, Offset16<RoomPixels> maximum,
         RidleyWingPose firstWingPose)

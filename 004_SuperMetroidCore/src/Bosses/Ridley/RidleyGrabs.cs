@@ -2,7 +2,7 @@ using SuperMetroid.Core.Samus.Movement;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class RidleyGrabs
+internal static partial class RidleyGrabs
 {
     /// <summary>
     /// Every movement type not marked Passes can be grabbed.

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// Identified only by its key, which ToString returns unchanged.
 /// </summary>
-public sealed class RidleyHealthShade : IStateGraphNode
+public sealed partial class RidleyHealthShade : IStateGraphNode
 {
     internal RidleyHealthShade(string key)
     {

@@ -1,30 +1,29 @@
 using System.Collections.Generic;
 using System.Linq;
-using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 ///<summary>Development names used before Shine Spark recording supplies canonical names.</summary>
-public static class RidleyHealthShadeDefinitions
+public static partial class RidleyHealthShadeDefinitions
 {
 	///<summary>Natural palette animation between 2000 and 146F HP.</summary>
-	[StateGraphCatalogMember]
+	[StateGraphCatalog]
 	public static RidleyHealthShade Wounded { get; } =
 		new RidleyHealthShade("wounded");
 
 	///<summary>Palette colours supplied directly at 146E HP or less.</summary>
-	[StateGraphCatalogMember]
+	[StateGraphCatalog]
 	public static RidleyHealthShade BadlyWounded { get; } =
 		new RidleyHealthShade("badly-wounded");
 
 	///<summary>Palette colours supplied directly at 3F5 HP or less.</summary>
-	[StateGraphCatalogMember]
+	[StateGraphCatalog]
 	public static RidleyHealthShade NearlyDead { get; } =
 		new RidleyHealthShade("nearly-dead");
 
 	///<summary>
 	///The hurt-cycle restriction list, from least physically hurt to most.
 	///</summary>
-	[StateGraphCatalogMember]
+	[StateGraphCatalog]
 	public static IReadOnlyList<RidleyHealthShade> LeastHurtFirst { get; } =
 		[ Wounded, BadlyWounded, NearlyDead];
 }

@@ -1,12 +1,10 @@
-using SuperMetroid.Core.StateGraph;
-
 namespace SuperMetroid.Core.Bosses.Ridley;
 ///<summary>
 ///The two-cycle body/tail carry at 8C85 and 8C95.  Nonzero hurt code builds four
 ///frames; hurt-zero updates remove four until body visibility expires at zero.
 ///</summary>
-[StateGraphNode]
-public sealed class RidleyHurtCarryLag
+[StateGraph]
+public sealed partial class RidleyHurtCarryLag
 {
 	///<summary>Simple-four tail lag currently held by §23's authority.</summary>
 	public int Built { get; private set; }

@@ -1,10 +1,9 @@
 using SuperMetroid.Core.Enemies.Drawing;
-using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 ///<summary>RidleyDraw 8C99's hurt flash pattern.</summary>
-[StateGraphNode]
-public readonly record struct RidleyHurtFlashShowing(
+[StateGraph]
+public readonly partial record struct RidleyHurtFlashShowing(
 	bool Body,
 	bool TailAndWings)
 {

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 ///<summary>Named values and fractions from Ridley's INERTIA_TABLE and velocity bounds.</summary>
-public static class RidleyInertiaDefinitions
+public static partial class RidleyInertiaDefinitions
 {
 	///<summary>Smallest of Ridley's sixteen inertia divisors.</summary>
 	public const int SmallestDivisor = 1;

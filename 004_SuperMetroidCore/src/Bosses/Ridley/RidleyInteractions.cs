@@ -3,11 +3,10 @@ using SuperMetroid.Core.Bosses.Tourian.Robots;
 using SuperMetroid.Core.Combat;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Resources;
-using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 ///<summary>Per-record Ridley damage, intangibility, and cross-room hit resolution.</summary>
-internal static class RidleyInteractions
+internal static partial class RidleyInteractions
 {
 	internal static void UpdateNorfairRidleyHealthBand(
 		RoomEnemyPlace place,
@@ -83,7 +82,7 @@ internal static class RidleyInteractions
 	}
 
 	///<summary>Ridley's ordinary shot-kind reaction (B9EB/BA95/BB07 common ends).</summary>
-	[StateGraphCatalogMember]
+	[StateGraphCatalog]
 	internal static EnemyShotReaction RidleyShotReaction { get; } = new()
 	{
 		Lethal = EnemyShotLethal.SpeciesOwned,
@@ -91,7 +90,7 @@ internal static class RidleyInteractions
 	};
 
 	///<summary>Ridley may record a bomb, but its routine never enters C2D1.</summary>
-	[StateGraphCatalogMember]
+	[StateGraphCatalog]
 	internal static EnemyBombReaction RidleyBombReaction { get; } = new()
 	{
 		RunsGenericDeath = false,
@@ -99,7 +98,7 @@ internal static class RidleyInteractions
 	};
 
 	///<summary>Power Bombs use Ridley's species routine and shared damage result.</summary>
-	[StateGraphCatalogMember]
+	[StateGraphCatalog]
 	internal static EnemyPowerBombReaction RidleyPowerBombReaction { get; } = new()
 	{
 		Lethal = EnemyPowerBombLethal.SpeciesOwned,

@@ -1,9 +1,8 @@
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 ///<summary>Ridley's one-step 12-pixel fights against its room's $0398 liquid state.</summary>
-internal static class RidleyLiquidDefinitions
+internal static partial class RidleyLiquidDefinitions
 {
 	///<summary>Silent battle target expressed as flood level 6, in room pixels.</summary>
 	public const int BattleHeight = 440;

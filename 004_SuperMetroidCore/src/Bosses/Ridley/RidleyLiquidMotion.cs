@@ -1,9 +1,8 @@
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 ///<summary>Publishes one complete liquid motion before ClearRoom derives level values.</summary>
-internal static class RidleyLiquidMotion
+internal static partial class RidleyLiquidMotion
 {
 	/// <summary>
 	/// Target, velocity and delay are passed on unchanged as one motion.

@@ -1,8 +1,6 @@
-using SuperMetroid.Core.StateGraph;
-
 namespace SuperMetroid.Core.Bosses.Ridley;
 ///<summary>Map facts for Ridley's arena.</summary>
-internal static class RidleyMapDefinitions
+internal static partial class RidleyMapDefinitions
 {
 	/// <summary>
 	///Ridley's arena is two screen rows tall.

@@ -1,8 +1,6 @@
-using SuperMetroid.Core.StateGraph;
-
 namespace SuperMetroid.Core.Bosses.Ridley;
 ///<summary>Directional splice constants from Ridley's seven $14-indexed moves.</summary>
-internal static class RidleyMovementTargets
+internal static partial class RidleyMovementTargets
 {
 	///<summary>$14=0, $14<$60 into wall-wait E8DD: $40/moving-left, $80/straight, $C0/moving-right.</summary>
 	internal static RidleyFacedX WallAhead { get; } = new(64, 128, 192);

@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Projectiles;
-using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.Core.Bosses.Ridley
 {
@@ -13,8 +12,8 @@ namespace SuperMetroid.Core.Bosses.Ridley
 	///- release attacks at update 90, above 60-update lockouts;
 	///- attack 150-pixel Samus until distance 40, then return at update 300.
 	///</summary>
-	[StateGraphNode]
-	internal sealed class RidleyNeutralTailAction : RidleySteeredTailAction
+	[StateGraph]
+	internal sealed partial class RidleyNeutralTailAction : RidleySteeredTailAction
 	{
 		/// <summary>
 		/// Passes the name "Neutral" to the base, and Steer hands all work to the tail's

@@ -6,8 +6,8 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// The vertical motion of Ridley's pogo: a starting velocity and the
 /// accelerations applied while moving up and while moving down.
 /// </summary>
-[SuperMetroidState]
-public readonly record struct RidleyPogoDefinition(
+[StateGraph]
+public readonly partial record struct RidleyPogoDefinition(
     PixelVelocity<RoomPixels> Velocity,
     SignedEightEight UpwardAcceleration,
     SignedEightEight DownwardAcceleration);

@@ -10,8 +10,8 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// the bounce loop that readies the stab, and the stab itself. Each action
 /// names the action that follows it once the tail has settled.
 /// </summary>
-[SuperMetroidState]
-public sealed class RidleyPogoTailAction : RidleySteeredTailAction
+[StateGraph]
+public sealed partial class RidleyPogoTailAction : RidleySteeredTailAction
 {
     /// <summary>
     /// Receives the action itself so a rule can stay put without naming its own static, which is

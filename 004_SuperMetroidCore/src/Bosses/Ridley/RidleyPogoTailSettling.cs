@@ -5,8 +5,8 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <see cref="LinkMoves"/> keeps the tail pointing down, and
 /// <see cref="RestsWhileFalling"/> advances the bounce toward the stab.
 /// </summary>
-[SuperMetroidState]
-internal readonly record struct RidleyPogoTailSettling(
+[StateGraph]
+internal readonly partial record struct RidleyPogoTailSettling(
     bool LinkMoves,
     bool RestsWhileFalling)
 {

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// The damage of Ridley's projectiles in a given area, read from
 /// <see cref="RidleyProjectileDamageDefinitions"/>.
 /// </summary>
-internal static class RidleyProjectileDamage
+internal static partial class RidleyProjectileDamage
 {
     /// <summary>
     /// Damage depends only on the area, not on encounter state.

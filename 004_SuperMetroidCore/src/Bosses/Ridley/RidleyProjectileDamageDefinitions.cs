@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// The damage of Ridley's projectiles for each <see cref="AreaId"/>.
 /// </summary>
-internal static class RidleyProjectileDamageDefinitions
+internal static partial class RidleyProjectileDamageDefinitions
 {
     /// <summary>
     /// Norfair (60) and Tourian (80) are the only areas above the base of 3.

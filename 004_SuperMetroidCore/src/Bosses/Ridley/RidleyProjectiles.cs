@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Ridley;
 
 /// <summary>Owns Ridley's fireballs and afterburn chains without knowing the parent boss's brain.</summary>
-internal sealed class RidleyProjectiles : EnemyProjectileMotionBehavior<RidleyFireballMotion>,
+internal sealed partial class RidleyProjectiles : EnemyProjectileMotionBehavior<RidleyFireballMotion>,
 	IEnemyProjectileCues<RidleyFireballCue>
 {
 	private readonly EnemyRoomBinding _room;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// Each RandomChance pairs a threshold with the field it samples, so the odds depend on both
 /// numbers.
 /// </summary>
-internal static class RidleyRandomDefinitions
+internal static partial class RidleyRandomDefinitions
 {
 	internal static readonly RandomChance CeresBabySilentJump =
 		RandomChance.Highest(1, RandomSampleField.OneOf(2));

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.Bosses.Ridley;
 
 /// <summary>Reaction identities used by Ridley.</summary>
-internal static class RidleyReactions
+internal static partial class RidleyReactions
 {
 	/// <summary>
 	/// This value is created once and cached, while Shot forwards to SpeciesOwnReactions on each

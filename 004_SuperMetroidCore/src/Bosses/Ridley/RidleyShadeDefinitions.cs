@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// Ridley's fade timings: the body fade's shade count and updates per shade,
 /// and the hold before the roar.
 /// </summary>
-public static class RidleyShadeDefinitions
+public static partial class RidleyShadeDefinitions
 {
     /// <summary>
     /// Sixteen shades at two updates each give a 32-update body fade.

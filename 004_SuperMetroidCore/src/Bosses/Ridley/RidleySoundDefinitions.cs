@@ -3,7 +3,7 @@ using SuperMetroid.Core.Audio;
 namespace SuperMetroid.Core.Bosses.Ridley;
 
 /// <summary>Ridley's SFX roster (stock ids from <see cref="EnemySound"/>).</summary>
-internal static class RidleySoundDefinitions
+internal static partial class RidleySoundDefinitions
 {
     /// <summary>
     /// Both are cast from stock EnemySound values; the death explosion reuses the small explosion.

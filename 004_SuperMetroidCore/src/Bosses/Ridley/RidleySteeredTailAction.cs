@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-public abstract class RidleySteeredTailAction : RidleyTailAction
+public abstract partial class RidleySteeredTailAction : RidleyTailAction
 {
     /// <summary>
     /// Runs before the tail is laid out, so its changes show in that same tick.

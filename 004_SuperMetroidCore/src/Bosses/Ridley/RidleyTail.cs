@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal sealed class RidleyTail
+internal sealed partial class RidleyTail
 {
     private readonly EnemyProjectileEngine _projectiles;
     private readonly EnemyRoomBinding _room;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// <summary>
 /// None and Neutral are built once and shared; Pogo forwards to the pogo type's Bouncing instance.
 /// </summary>
-public abstract class RidleyTailAction : IStateGraphNode
+public abstract partial class RidleyTailAction : IStateGraphNode
 {
     public static RidleyTailAction None { get; } = new RidleyRestingTailAction();
     public static RidleyTailAction Neutral { get; } = new RidleyNeutralTailAction();

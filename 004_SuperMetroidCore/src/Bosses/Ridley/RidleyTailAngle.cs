@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// Angle in 256ths of a turn from straight down, counterclockwise positive, kept unwrapped so
 /// swings past a full turn still order correctly.
 /// </summary>
-public readonly record struct RidleyTailAngle : IComparable<RidleyTailAngle>, IStateGraphNode
+public readonly partial record struct RidleyTailAngle : IComparable<RidleyTailAngle>, IStateGraphNode
 {
     private readonly int _stepsFromStraightDown;
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-internal static class RidleyTailDefinitions
+internal static partial class RidleyTailDefinitions
 {
     internal const int FastNeutralSwingFromX = 112;
 

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
-public sealed class RidleyTailLink : IStateGraphNode
+public sealed partial class RidleyTailLink : IStateGraphNode
 {
 	internal RidleyTailLink(RidleyTailLinkDefinition definition, RidleyTailLink? previous)
 	{

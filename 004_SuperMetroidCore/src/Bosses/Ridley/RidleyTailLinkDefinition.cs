@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Ridley;
 
 // The immutable blueprint a RidleyTailLink is seeded from.
-internal readonly record struct RidleyTailLinkDefinition(
+internal readonly partial record struct RidleyTailLinkDefinition(
 	SignedEightEight RestDistance,
 	SignedEightEight LongestDistance,
 	RidleyTailAngle InitialAngle

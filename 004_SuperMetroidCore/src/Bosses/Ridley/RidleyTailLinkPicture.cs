@@ -7,4 +7,4 @@ using SuperMetroid.Core.Enemies.Artwork;
 namespace SuperMetroid.Core.Bosses.Ridley;
 
 // A tail link paired with the enemy frame it is drawn with.
-internal readonly record struct RidleyTailLinkPicture(RidleyTailLink Link, EnemyFrameId Frame) : IStateGraphNode;
+internal readonly partial record struct RidleyTailLinkPicture(RidleyTailLink Link, EnemyFrameId Frame) : IStateGraphNode;

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>The shaft's turning limits, which face the direction Ridley is turned toward.</summary>
-internal static class RidleyTailReach
+internal static partial class RidleyTailReach
 {
     /// <summary>
     /// Read from the table on each call; the tail state keeps its own copy, starting at the

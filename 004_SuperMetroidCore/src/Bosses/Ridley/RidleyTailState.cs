@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 /// from. The nub and the tip are single angled links; the links between them are the jointed shaft, so one snake
 /// move carries its speed all the way along. They are all described from the same side as the body's.
 /// </summary>
-public sealed class RidleyTailState : IStateGraphNode
+public sealed partial class RidleyTailState : IStateGraphNode
 {
     /// <summary>
     /// The chain is built in order (base, then shaft links in definition order, then tip) because

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Bosses.Ridley;
 
 /// <summary>How far a tail link turns between two frames, in the game's 256th-of-a-turn steps.</summary>
-public readonly record struct RidleyTailTurn : IComparable<RidleyTailTurn>, IStateGraphNode
+public readonly partial record struct RidleyTailTurn : IComparable<RidleyTailTurn>, IStateGraphNode
 {
     private RidleyTailTurn(int steps)
     {

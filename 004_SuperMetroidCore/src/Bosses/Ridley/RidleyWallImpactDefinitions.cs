@@ -4,7 +4,7 @@ using SuperMetroid.Core.Earthquakes;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>How long the room shakes when he hits a wall, how fast he must be going for it to count, and the shake itself.</summary>
-internal static class RidleyWallImpactDefinitions
+internal static partial class RidleyWallImpactDefinitions
 {
     /// <summary>The countdown the shudder is timed by.</summary>
     public const int Duration = 12;

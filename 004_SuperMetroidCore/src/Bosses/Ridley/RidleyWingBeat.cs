@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 using SuperMetroid.Core.Bosses.Ridley.Artwork;
 
 /// <summary>Ridley's wing beat: the pose he shows and what to show next, with the pace looked up for that beat.</summary>
-public sealed class RidleyWingBeat : IStateGraphNode
+public sealed partial class RidleyWingBeat : IStateGraphNode
 {
     internal RidleyWingBeat(RidleyWingPose firstPose) => Pose = PlaceOf(firstPose);
 

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 using SuperMetroid.Core.Bosses.Ridley.Artwork;
 
 /// <summary>The paces his wing moves count off with, and where a beat begins in each fight.</summary>
-internal static class RidleyWingDefinitions
+internal static partial class RidleyWingDefinitions
 {
     /// <summary>The countdown each beat of the pose cycle is timed by.</summary>
     internal const int BeatCountdown = 32;

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.SporeSpawn;
 /// The flower's animation scripts: the wait and descent, the fight's open, pulse and close
 /// cycle, and the death sequence.
 /// </summary>
-internal static class SporeSpawnAnimations
+internal static partial class SporeSpawnAnimations
 {
     private const int DescentWait = 256;
     private const int FirstSway = 768;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.SporeSpawn;
 /// <summary>
 /// Where the fight happens and how the flower is held against the wall.
 /// </summary>
-internal static class SporeSpawnArenaDefinitions
+internal static partial class SporeSpawnArenaDefinitions
 {
     /// <summary>
     /// Horizontal centre of the flower's home in room pixels.

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Bosses.SporeSpawn;
 /// Services the boss behaviour uses. Every property is required, so an initializer that leaves one
 /// out fails to compile. Init-only, so the set is fixed once built.
 /// </summary>
-sealed record SporeSpawnBehaviorDependencies : IStateGraphNode
+sealed partial record SporeSpawnBehaviorDependencies : IStateGraphNode
 {
     public required EnemyRoomBinding Room { get; init; }
     public required EnemyPresentation Presentation { get; init; }

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-static class SporeSpawnCadenceDefinitions
+static partial class SporeSpawnCadenceDefinitions
 {
     /// <summary>
     /// Slow update rhythm for the idle dust. Static readonly, so every use shares one cadence.

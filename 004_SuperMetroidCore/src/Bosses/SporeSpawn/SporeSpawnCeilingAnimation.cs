@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-sealed class SporeSpawnCeilingAnimation : EnemyProjectileFrameAnimation<SporeSpawnCeilingSegment, SporeSpawnCeilingCue>,
+sealed partial class SporeSpawnCeilingAnimation : EnemyProjectileFrameAnimation<SporeSpawnCeilingSegment, SporeSpawnCeilingCue>,
     IStateGraphNode
 {
     /// <summary>

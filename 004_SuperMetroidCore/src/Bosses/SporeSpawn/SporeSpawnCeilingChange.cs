@@ -2,5 +2,5 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-[State]
+[StateGraph]
 public sealed partial record SporeSpawnCeilingChange(SporeSpawnCeilingMutation Mutation) : EnemyPassEvent;

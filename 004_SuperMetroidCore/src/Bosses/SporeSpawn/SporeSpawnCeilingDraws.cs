@@ -2,8 +2,8 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-[Catalog("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingDraws")]
-internal static class SporeSpawnCeilingDraws
+[StateGraphCatalog("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingDraws")]
+internal static partial class SporeSpawnCeilingDraws
 {
     /// <summary>
     /// Each draw takes its shape from SporeSpawnCeilingObjectDrawDefinitions.Shapes, so every draw

@@ -4,8 +4,8 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-[Catalog("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingMutationDefinitions")]
-internal static class SporeSpawnCeilingMutationDefinitions
+[StateGraphCatalog("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingMutationDefinitions")]
+internal static partial class SporeSpawnCeilingMutationDefinitions
 {
     internal static readonly Position16<RoomBlocks> Block = new(7, 30);
     internal static readonly SoundEffectId CrumbleSoundId = EnemySound.BlockCrumble;

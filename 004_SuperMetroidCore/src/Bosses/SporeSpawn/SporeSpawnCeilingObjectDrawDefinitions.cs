@@ -4,9 +4,9 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-[Catalog("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingObjectDrawDefinitions")]
-[StateDictionary(typeof(SporeSpawnCeilingDraw), typeof(RoomBlockShape))]
-internal static class SporeSpawnCeilingObjectDrawDefinitions
+[StateGraphCatalog("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingObjectDrawDefinitions")]
+[StateGraph(typeof(SporeSpawnCeilingDraw), typeof(RoomBlockShape))]
+internal static partial class SporeSpawnCeilingObjectDrawDefinitions
 {
     private static readonly RoomBlockShape OpenedCeiling = RoomBlockShapes.Rectangle(
         new Extent16<RoomBlocks>(2, 2),

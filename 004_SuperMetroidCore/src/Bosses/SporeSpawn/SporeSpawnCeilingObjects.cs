@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-[State]
+[StateGraph]
 internal sealed partial class SporeSpawnCeilingObjects : IStateGraphNode
 {
     private RoomObjectPlaceList places;

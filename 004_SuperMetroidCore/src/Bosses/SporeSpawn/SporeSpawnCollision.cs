@@ -4,8 +4,8 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-[Catalog("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCollision")]
-internal static class SporeSpawnCollision
+[StateGraphCatalog("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCollision")]
+internal static partial class SporeSpawnCollision
 {
     /// <summary>
     /// A null frame never counts as a Spore Spawn frame.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-[GenerateStateGraph]
+[StateGraph]
 internal abstract partial record SporeSpawnCue
 {
     /// <summary>

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.SporeSpawn;
 /// <summary>
 /// Holds one callback per cue kind, each given the cue and the caller's context.
 /// </summary>
-internal sealed record SporeSpawnCueReactions<TContext>(
+internal sealed partial record SporeSpawnCueReactions<TContext>(
     System.Action<SporeSpawnCue.ShowDeathShade, TContext> ShowDeathShade,
     System.Action<SporeSpawnCue.QueueSound, TContext> QueueSound,
     System.Action<SporeSpawnCue.SetMovement, TContext> SetMovement,
@@ -18,7 +18,7 @@ internal sealed record SporeSpawnCueReactions<TContext>(
 /// <summary>
 /// default(SporeSpawnDeathFadeStep) has Step 0 and compares equal to Unhardened.
 /// </summary>
-public readonly record struct SporeSpawnDeathFadeStep : IStateGraphNode
+public readonly partial record struct SporeSpawnDeathFadeStep : IStateGraphNode
 {
     public static SporeSpawnDeathFadeStep Unhardened { get; } = new(0);
     public static SporeSpawnDeathFadeStep SixthHardened { get; } = new(1);

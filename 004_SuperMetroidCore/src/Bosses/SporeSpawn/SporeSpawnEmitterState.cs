@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-internal sealed class SporeSpawnEmitterState : EnemyProjectileState
+internal sealed partial class SporeSpawnEmitterState : EnemyProjectileState
 {
     /// <summary>
     /// Drift and the owning boss are set once here; ReleaseWait is the only settable member of this

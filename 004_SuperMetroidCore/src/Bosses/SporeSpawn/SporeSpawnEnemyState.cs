@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-public sealed class SporeSpawnEnemyState
+public sealed partial class SporeSpawnEnemyState
 {
     internal SporeSpawnColours Colours { get; } = new();
 

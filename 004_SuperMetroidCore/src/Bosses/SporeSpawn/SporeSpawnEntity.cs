@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.SporeSpawn;
 /// Every AI, animation, touch, shot and bomb hook passes through to the shared SporeSpawnBehavior,
 /// together with this boss's Place and Encounter state.
 /// </summary>
-internal sealed class SporeSpawnEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes, IEnemyPrivateShotReaction
+internal sealed partial class SporeSpawnEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes, IEnemyPrivateShotReaction
 {
     private SporeSpawnBehavior species;
 

@@ -1,7 +1,7 @@
 using System.Linq;
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-public sealed class SporeSpawnHealthBand
+public sealed partial class SporeSpawnHealthBand
 {
     internal SporeSpawnHealthBand(int minimumHealth, string key)
     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-public static class SporeSpawnHealthBandDefinitions
+public static partial class SporeSpawnHealthBandDefinitions
 {
     /// <summary>
     /// This does not line up with a band edge. Health 400–409 is badly-wounded but still swings
@@ -27,7 +27,7 @@ public static class SporeSpawnHealthBandDefinitions
     ];
 }
 
-internal static class SporeSpawnHealthBands
+internal static partial class SporeSpawnHealthBands
 {
     internal static bool SwingsFast(int health) => health < SporeSpawnHealthBandDefinitions.FastSwingBelow;
 }

@@ -29,7 +29,7 @@ internal enum SporeSpawnSporeCue
     Delete
 }
 
-internal static class SporeSpawnProjectileAnimations
+internal static partial class SporeSpawnProjectileAnimations
 {
     /// <summary>
     /// SpawnerRelease spawns its spore after 7 units (1 closed + 6 opening), just before the open

@@ -1,10 +1,9 @@
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-using LF.States;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Spatial;
 
-internal static class SporeSpawnProjectileDefinitions
+internal static partial class SporeSpawnProjectileDefinitions
 {
     /// <summary>
     /// Y offsets climb from -0x40 to -0x28 in 8-pixel steps, each tied to a stalk place.

@@ -1,6 +1,5 @@
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-using LF.States;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 
@@ -8,7 +7,7 @@ using SuperMetroid.Core.Enemies;
 /// Every X/Y pair samples X with OneOf and Y with SecondOf. Idle dust takes the smallest arguments
 /// (0x40, 0x10); hardening dust takes 0x80 on both axes.
 /// </summary>
-internal static class SporeSpawnRandomDefinitions
+internal static partial class SporeSpawnRandomDefinitions
 {
     internal static readonly RandomSampleField IdleDustX = RandomSampleField.OneOf(0x40);
     internal static readonly RandomSampleField IdleDustY = RandomSampleField.SecondOf(0x10);

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
 using SuperMetroid.Core.Enemies;
 
-internal static class SporeSpawnReactions
+internal static partial class SporeSpawnReactions
 {
     /// <summary>
     /// These are expression-bodied, so every read goes back to SpeciesOwnReactions.

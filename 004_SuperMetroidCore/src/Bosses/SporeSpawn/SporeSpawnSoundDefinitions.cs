@@ -1,10 +1,9 @@
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-using LF.States;
 using SuperMetroid.Core.Audio;
 using AudioInput = SuperMetroid.Core.Audio.EnemySound;
 
-internal static class SporeSpawnSoundDefinitions
+internal static partial class SporeSpawnSoundDefinitions
 {
     /// <summary>
     /// Each cast keeps the EnemySound numeric value unchanged as a SoundEffectId.

@@ -7,9 +7,9 @@ namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
 [StateGraph]
 internal sealed partial class SporeSpawnSpawnerBehavior(
-    [StateArgument] EnemyRoomBinding room,
-    [StateArgument] EnemyProjectileEngine projectiles,
-    [StateArgument] SporeSpawnSporeBehavior spores)
+    [StateGraphArgument] EnemyRoomBinding room,
+    [StateGraphArgument] EnemyProjectileEngine projectiles,
+    [StateGraphArgument] SporeSpawnSporeBehavior spores)
     : EnemyProjectileMotionBehavior<SporeSpawnSpawnerMotion>
     , IEnemyProjectileCues<SporeSpawnCeilingCue>
 {

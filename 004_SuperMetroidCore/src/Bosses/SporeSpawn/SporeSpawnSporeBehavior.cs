@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
 [StateGraph]
 internal sealed partial class SporeSpawnSporeBehavior(
-    [StateArgument] EnemyDeathsAndDrops deathsAndDrops)
+    [StateGraphArgument] EnemyDeathsAndDrops deathsAndDrops)
     : EnemyProjectileMotionBehavior<SingleMotion>
     , IEnemyProjectileCues<SporeSpawnSporeCue>
 {

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-internal sealed class SporeSpawnSporeState(HorizontalDirection drift) : EnemyProjectileState
+internal sealed partial class SporeSpawnSporeState(HorizontalDirection drift) : EnemyProjectileState
 {
     internal HorizontalDirection Drift { get; } = drift;
 

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-internal sealed class SporeSpawnStalkBehavior(SporeSpawnSpawnerBehavior spawners) : EnemyProjectileBehavior
+internal sealed partial class SporeSpawnStalkBehavior(SporeSpawnSpawnerBehavior spawners) : EnemyProjectileBehavior
 {
     private SporeSpawnSpawnerBehavior spawners = spawners;
 

@@ -5,6 +5,6 @@ namespace SuperMetroid.Core.Bosses.SporeSpawn;
 /// <summary>
 /// Pairs a stalk place with the projectile spawned for it.
 /// </summary>
-internal sealed record SporeSpawnStalkLink(
+internal sealed partial record SporeSpawnStalkLink(
     SporeSpawnStalkPlace Place,
     EnemyProjectile Projectile);

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 /// The body's oversized hitbox around the underlying 16×16 sprite,
 /// stepped out 8 px at a time up to sway radius 40.
 /// </summary>
-internal readonly record struct SporeSpawnSwayRadius(int Pixels) : IStateGraphNode
+internal readonly partial record struct SporeSpawnSwayRadius(int Pixels) : IStateGraphNode
 {
     /// <summary>
     /// The body's sprite extent around its anchor: reach

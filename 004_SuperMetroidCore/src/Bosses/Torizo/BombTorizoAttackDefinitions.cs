@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// Bomb Torizo's low-health explosion positions, added to the body's position: the gut position
 /// (12, -8) and the face position (16, -20).
 /// </summary>
-internal static class BombTorizoAttackDefinitions
+internal static partial class BombTorizoAttackDefinitions
 {
     /// <summary>
     /// The gut explosion's added position, playfield pixels, mirrored horizontally unless the

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// <summary>
 /// Bomb Torizo's attack positions.
 /// </summary>
-internal static class BombTorizoAttacks
+internal static partial class BombTorizoAttacks
 {
     /// <summary>
     /// Bomb Torizo's low-health explosion position, playfield pixels: the gut or the face, by the

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// The Bomb Torizo enemy. Its main AI, hurt handling and shot and bomb reactions
 /// are delegated to the Torizo species and its combat rules.
 /// </summary>
-internal sealed class BombTorizoEntity(
+internal sealed partial class BombTorizoEntity(
     TorizoBehavior species,
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// centre, middle-right, bottom-left, bottom-middle and finally bottom-right,
 /// when the hand image is cleared.
 /// </summary>
-internal static class BombTorizoHandCrumbleDefinitions
+internal static partial class BombTorizoHandCrumbleDefinitions
 {
     /// <summary>The hand image shown while resting.</summary>
     internal const BombTorizoHandDraw RestingImage = BombTorizoHandDraw.Intact;
@@ -47,5 +47,5 @@ internal static class BombTorizoHandCrumbleDefinitions
 /// </summary>
 /// <param name="FragmentBefore">The fragment that disappears at this step;
 /// absent for the two shake cues.</param>
-internal sealed record BombTorizoHandCrumbleStep(
+internal sealed partial record BombTorizoHandCrumbleStep(
     BombTorizoHandDraw Image, int Updates, BombTorizoStatueFragment? FragmentBefore);

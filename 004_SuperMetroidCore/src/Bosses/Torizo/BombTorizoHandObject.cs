@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 
 // Hand rests until Samus has bombs, then crumbles and throws statue fragments.
 
-internal sealed class BombTorizoHandObject : RoomObjectBehaviour, IStateGraphNode
+internal sealed partial class BombTorizoHandObject : RoomObjectBehaviour, IStateGraphNode
 {
     private readonly BombTorizoHandObjects _owner;
     private readonly IBombTorizoStatueFragmentSpawner _fragments;

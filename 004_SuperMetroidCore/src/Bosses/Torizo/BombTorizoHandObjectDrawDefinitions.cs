@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// <summary>
 /// Collision shapes for the hand, as offsets in blocks from the hand's place.
 /// </summary>
-internal static class BombTorizoHandObjectDrawDefinitions
+internal static partial class BombTorizoHandObjectDrawDefinitions
 {
     static BombTorizoHandObjectDrawDefinitions()
     {

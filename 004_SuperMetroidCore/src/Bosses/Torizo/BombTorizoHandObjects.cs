@@ -7,7 +7,7 @@ using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Chozo hand object guarding the bomb statue.</summary>
-internal sealed class BombTorizoHandObjects : IStateGraphNode
+internal sealed partial class BombTorizoHandObjects : IStateGraphNode
 {
     private readonly IRoomSamusAccess _samus;
     private BombTorizoHandObject? _hand;

@@ -6,12 +6,12 @@ using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>Animation segment and spawn offset for one statue fragment.</summary>
-internal readonly record struct BombTorizoStatueFragmentDefinition(
+internal readonly partial record struct BombTorizoStatueFragmentDefinition(
     TorizoProjectileSegment Animation,
     Offset16<RoomPixels> Offset) : IStateGraphNode;
 
 /// <summary>Statue fragment definitions and their shared fall motion.</summary>
-internal static class BombTorizoStatueFragmentDefinitions
+internal static partial class BombTorizoStatueFragmentDefinitions
 {
     internal const int FallUpdates = 112;
     internal static readonly SignedEightEight InitialFallSpeed = SignedEightEight.FromPixels(1);
@@ -40,7 +40,7 @@ internal static class BombTorizoStatueFragmentDefinitions
 }
 
 /// <summary>Enemy projectile state carrying a statue fragment's fall acceleration.</summary>
-internal sealed class BombTorizoStatueFragmentState : EnemyProjectileState, IStateGraphNode
+internal sealed partial class BombTorizoStatueFragmentState : EnemyProjectileState, IStateGraphNode
 {
     /// <summary>
     /// Each projectile keeps its own acceleration, which is fixed when it is constructed.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 ///<summary>
 ///Defines behavior for the bomb variant of the boss.
 ///</summary>
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class BombTorizoVariant():TorizoVariant(TorizoInitializationDefinitions.Bomb, TorizoWalkerDefinitions.BombTorizo, TorizoDeathDefinitions.BombTorizoArena, EncounterArtwork.BombTorizo, TorizoLookKind.BombStatue, null, 5){
 	/// <summary>
 	/// The bomb variant has no walk-on continuation after landing.

@@ -11,7 +11,7 @@ using TorizoAnimationDefinitionSegments = Dictionary<TorizoBodySegment, Animatio
 /// <summary>
 /// Behaviour tables keyed by Golden Torizo body segment.
 /// </summary>
-internal static class GoldenTorizoAnimations
+internal static partial class GoldenTorizoAnimations
 {
     /// <summary>
     /// Segment-keyed animation behavior definitions.

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 /// The egg remembers the direction it was laid in, while Facing starts equal to it and may change
 /// afterwards.
 /// </summary>
-internal sealed class GoldenTorizoEggState : EnemyProjectileState {
+internal sealed partial class GoldenTorizoEggState : EnemyProjectileState {
   public GoldenTorizoEggState(HorizontalDirection laidFacing) {
     this.LaidFacing = laidFacing;
     this.Facing = laidFacing;

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 
 using SuperMetroid.Core.Enemies;
 
-internal sealed class GoldenTorizoEntity : TorizoEntity {
+internal sealed partial class GoldenTorizoEntity : TorizoEntity {
   private EnemyShotReaction? ownShotReaction;
 
   public GoldenTorizoEntity(

@@ -9,7 +9,7 @@ using System.Linq;
 /// threshold to its key; a health value belongs to the
 /// first (highest) band it reaches, so 0 is nearly-dead.
 /// </summary>
-public sealed class GoldenTorizoHealthBand {
+public sealed partial class GoldenTorizoHealthBand {
   internal GoldenTorizoHealthBand(int minimumHealth, string key) {
     this.MinimumHealth = minimumHealth;
     this.Key = key;
@@ -32,7 +32,7 @@ public sealed class GoldenTorizoHealthBand {
 /// Catalog members are named types, so these singletons live on the named
 /// definitions type the catalog persists.
 /// </summary>
-public static class GoldenTorizoHealthBandDefinitions {
+public static partial class GoldenTorizoHealthBandDefinitions {
   /// <summary>
   /// Thresholds step down by 2048. Health of 12288 or more is unhurt. HighestFirst must stay in
   /// descending order, or First returns a lower band too early.

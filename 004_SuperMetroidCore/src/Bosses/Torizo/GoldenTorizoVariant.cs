@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Assets;
 
-internal sealed class GoldenTorizoVariant : TorizoVariant {
+internal sealed partial class GoldenTorizoVariant : TorizoVariant {
   public GoldenTorizoVariant()
     : base(
         initialization: TorizoInitializationDefinitions.Golden,

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 // TorizoAnimationSteps.cs -- the small typed animation beats that
 // TorizoAnimations.cs composes into named sequences.
 
-internal static class TorizoAnimationSteps
+internal static partial class TorizoAnimationSteps
 {
     /// <summary>
     /// Holds one frame for the given number of updates. The eye-glow run uses 48, 32, 16, 8 and 32,

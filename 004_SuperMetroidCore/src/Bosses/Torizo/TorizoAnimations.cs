@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// <summary>
 /// The Torizo's animations, played out over its body segments: windups, repeated bursts and throws, walks that loop, and finishes that hold or stop, for both the Bomb Torizo and the Golden Torizo.
 /// </summary>
-internal static class TorizoAnimations
+internal static partial class TorizoAnimations
 {
     /// <summary>
     /// Each Bomb Torizo orb spew plays the orb burst this many times between its windup and its

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 // TorizoArmPoses.cs -- the five arm positions a sonic boom throw passes
 // through: one rest pose, three raising poses, one overhead hold.
-internal sealed record TorizoArmPoses(
+internal sealed partial record TorizoArmPoses(
     EnemyFrameId Down,
     EnemyFrameId Lifting,
     EnemyFrameId Level,

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Assets;
 /// <summary>
 /// The installed key for each Torizo look, naming its looks document.
 /// </summary>
-internal static class TorizoArtworkLookKeys
+internal static partial class TorizoArtworkLookKeys
 {
     /// <summary>
     /// Each string names a looks document, so changing a string changes which document loads, while

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Assets;
 // TorizoArtworkLooks.cs -- binds Torizo's appearance changes to their
 // encounter looks.
 
-internal static class TorizoArtworkLooks
+internal static partial class TorizoArtworkLooks
 {
     /// <summary>The (artwork, look) key the bundle is loaded under.</summary>
     internal static EncounterLook Of(this TorizoArtworkLook look, EncounterArtwork torizo) =>

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// come from the room generator in a fixed order, so adding, removing or reordering a draw shifts
 /// every later roll.
 /// </summary>
-internal sealed class TorizoAttacks
+internal sealed partial class TorizoAttacks
 {
     readonly EnemyRoomBinding _room;
     readonly EnemyProjectileEngine _projectiles;

@@ -21,7 +21,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// animation-script cues. The dispatch uses lookup tables that are built on first use and then
 /// reused.
 /// </summary>
-internal sealed class TorizoBehavior :
+internal sealed partial class TorizoBehavior :
     IEnemySpecies,
     IEnemyEntityFactory
 {

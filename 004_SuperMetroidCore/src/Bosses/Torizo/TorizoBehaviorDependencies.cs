@@ -5,7 +5,7 @@ using SuperMetroid.Core.Fx;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary>Bundled handles for Torizo ports.</summary>
-internal sealed record TorizoBehaviorDependencies
+internal sealed partial record TorizoBehaviorDependencies
 {
     /// <summary>The room binding the Torizo code reaches.</summary>
     public required EnemyRoomBinding Room { get; init; }

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Input;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary>Body helpers for the Torizo: its look, body animation start and low-health drool.</summary>
-internal sealed class TorizoBody : IStateGraphNode
+internal sealed partial class TorizoBody : IStateGraphNode
 {
     /// <summary>Below 350 health, a pseudorandom test may spawn the drool attack.</summary>
     internal void MaybeSpawnLowHealthDrool(

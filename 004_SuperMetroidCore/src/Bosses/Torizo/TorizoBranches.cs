@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary>Maps Torizo branch kinds to the animations that start them.</summary>
-internal static class TorizoBranches
+internal static partial class TorizoBranches
 {
 
     /// <summary>

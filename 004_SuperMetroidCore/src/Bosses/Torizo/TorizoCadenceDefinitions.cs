@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary>Update cadences used by the Torizo.</summary>
-internal static class TorizoCadenceDefinitions
+internal static partial class TorizoCadenceDefinitions
 {
     /// <summary>
     /// InFirstAttackPhase tests this cadence against the frame counter offset by Samus' position.

@@ -12,7 +12,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary>The Torizo's movement and attack choices.</summary>
-internal sealed class TorizoChoices : IStateGraphNode
+internal sealed partial class TorizoChoices : IStateGraphNode
 {
     private readonly EnemyRoomBinding _room;
     private readonly EnemyTerrain _terrain;

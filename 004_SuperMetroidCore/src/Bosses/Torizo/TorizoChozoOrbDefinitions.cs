@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary>Drop chances and burst size of the Torizo's Chozo orbs.</summary>
-internal static class TorizoChozoOrbDefinitions
+internal static partial class TorizoChozoOrbDefinitions
 {
     /// <summary>Drop chances of the golden Torizo's Chozo orbs.</summary>
     internal static readonly EnemyDropChances GoldenTorizoOrbDropChances = new(

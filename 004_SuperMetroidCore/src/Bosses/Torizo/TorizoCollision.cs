@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary>Looks up the Torizo's hitboxes by animation frame.</summary>
-internal static class TorizoCollision
+internal static partial class TorizoCollision
 {
     /// <summary>Returns the hitboxes of one Torizo frame; a frame without hitboxes is invalid data.</summary>
     internal static TorizoHitboxList HitboxesAt(EnemyFrameId frame)

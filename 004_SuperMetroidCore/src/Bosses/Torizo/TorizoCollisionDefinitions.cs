@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// Holds the hit areas for every Torizo animation frame, split by facing. Each list pairs a contact
 /// reaction with a shot reaction.
 /// </summary>
-internal static class TorizoCollisionDefinitions
+internal static partial class TorizoCollisionDefinitions
 {
     /// <summary>
     /// A shared list with no hit areas, built over the shared zero-length array. The dormant and

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 /// Blends the body from the settled look toward the target over 13 fade steps, and blends the belly
 /// glow from its colour effect toward the target's glowing-belly shade.
 /// </summary>
-internal sealed class TorizoColours : IStateGraphNode
+internal sealed partial class TorizoColours : IStateGraphNode
 {
     private TorizoLook settled = new(TorizoLookKind.BombStatue);
     private TorizoLook target = new(TorizoLookKind.BombStatue);

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Projectiles;
 using SuperMetroid.Core.Spatial;
 
-internal sealed class TorizoCombat(EnemyCollision collision, TorizoBody body) : IStateGraphNode
+internal sealed partial class TorizoCombat(EnemyCollision collision, TorizoBody body) : IStateGraphNode
 {
     private readonly EnemyCollision _collision = collision;
     private readonly TorizoBody _body = body;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// These are positional records, so cues with equal fields compare equal and hash alike. Two cues
 /// built separately from the same values are interchangeable.
 /// </summary>
-internal abstract record TorizoCue : IStateGraphNode
+internal abstract partial record TorizoCue : IStateGraphNode
 {
     internal sealed record Branch(TorizoBranchKind Kind) : TorizoCue
     {
@@ -101,7 +101,7 @@ internal abstract record TorizoCue : IStateGraphNode
             => Ensure.NotNull(cases, nameof(cases)).Stepped(this, context);
     }
 
-    internal sealed record Signal(TorizoCueKind Kind) : TorizoCue
+    internal sealed partial record Signal(TorizoCueKind Kind) : TorizoCue
     {
         internal override TResult Match<TContext, TResult>(TorizoCueCases<TContext, TResult> cases, TContext context)
             => Ensure.NotNull(cases, nameof(cases)).Signal(this, context);

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// The inputs the Torizo's animation cues read: its own live state, Samus's
 /// state, the room level data, the controller input, and the frame counter.
 /// </summary>
-internal readonly record struct TorizoCueInputs : IStateGraphNode
+internal readonly partial record struct TorizoCueInputs : IStateGraphNode
 {
     /// <summary>The Torizo.</summary>
     public required ILitTorizo Torizo { get; init; }

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// <summary>
 /// The Torizos' incidental death defaults.
 /// </summary>
-internal static class TorizoDeathDefinitions
+internal static partial class TorizoDeathDefinitions
 {
     internal const int GutDroolPieces = 6;
     internal const int LowHealthExplosions = 6;
@@ -42,7 +42,7 @@ internal static class TorizoDeathDefinitions
 /// <param name="Corner">The corner both draws offset their ranges from.</param>
 /// <param name="HorizontalScatter">The horizontal scatter draw.</param>
 /// <param name="VerticalScatter">The vertical scatter draw.</param>
-internal readonly record struct TorizoDropArena(
+internal readonly partial record struct TorizoDropArena(
     Position16<RoomPixels> Corner,
     RandomSampleField HorizontalScatter,
     RandomSampleField VerticalScatter) : IStateGraphNode;

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Torizo;
 
-internal static class TorizoDecisionDefinitions
+internal static partial class TorizoDecisionDefinitions
 {
     internal const int GutBlowUpHealth = 350;
     internal const int FaceBlowUpHealth = 100;

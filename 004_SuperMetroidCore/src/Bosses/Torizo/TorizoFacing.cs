@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Samus;
 
-internal static class TorizoFacing
+internal static partial class TorizoFacing
 {
     internal static TorizoPosture Posture(TorizoEnemyState torizoEnemyState) => torizoEnemyState.Posture;
 

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 using SuperMetroid.Core.Enemies;
 
 /// <summary>The hitboxes of one pose.</summary>
-internal sealed class TorizoHitboxList : IStateGraphNode
+internal sealed partial class TorizoHitboxList : IStateGraphNode
 {
     /// <summary>Creates a hitbox list.</summary>
     internal TorizoHitboxList(EnemyCollisionHitbox[] rectangles) => Rectangles = Ensure.NotNull(rectangles);

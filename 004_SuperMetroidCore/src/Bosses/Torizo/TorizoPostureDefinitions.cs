@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// Fixed body offsets in room pixels, given as x then y, between consecutive poses. Summed from
 /// SeatedToRising through SteppingToWideStance they come to (40, -19).
 /// </summary>
-internal static class TorizoPostureDefinitions
+internal static partial class TorizoPostureDefinitions
 {
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {

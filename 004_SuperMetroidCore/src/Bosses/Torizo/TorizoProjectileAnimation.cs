@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Bosses.Torizo;
 
-internal sealed class TorizoProjectileAnimation
+internal sealed partial class TorizoProjectileAnimation
     : EnemyProjectileFrameAnimation<TorizoProjectileSegment, TorizoProjectileCue>, IStateGraphNode
 {
     private readonly IEnemyProjectileBranchingCues<TorizoProjectileSegment, TorizoProjectileCue> owner;

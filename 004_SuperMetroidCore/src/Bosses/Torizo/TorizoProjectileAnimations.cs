@@ -6,7 +6,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Bosses.Torizo;
 
-internal static class TorizoProjectileAnimations
+internal static partial class TorizoProjectileAnimations
 {
     private static FlareBurst ExplosionBurst { get; } = FlareBurst.CreateHorizontalBurst(
         EnemyProjectileFrameId.TorizoProjectileExpanding,

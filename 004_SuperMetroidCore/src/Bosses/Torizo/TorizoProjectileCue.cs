@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Torizo;
 
-[StateGraphNode]
+[StateGraph]
 internal abstract partial record TorizoProjectileCue
 {
     /// <summary>
@@ -22,26 +22,26 @@ internal abstract partial record TorizoProjectileCue
     /// Plays <paramref name="Sound"/> at the given request priority when the
     /// cue is processed.
     /// </summary>
-    [StateGraphNode]
+    [StateGraph]
     internal sealed partial record PlaySound(SoundEffectId Sound, SoundRequestPriority Priority) : TorizoProjectileCue;
 
     /// <summary>
     /// Sets the projectile's radius to <paramref name="Radius"/>.
     /// </summary>
-    [StateGraphNode]
+    [StateGraph]
     internal sealed partial record SetRadius(Extent16<RoomPixels> Radius) : TorizoProjectileCue;
 
     /// <summary>
     /// Per-projectile scatter setup, applying <paramref name="Spread"/> to the
     /// projectile after it is placed.
     /// </summary>
-    [StateGraphNode]
+    [StateGraph]
     internal sealed partial record Scatter(EnemyProjectileScatter Spread) : TorizoProjectileCue;
 
     /// <summary>
     /// Final point of a projectile cue: raises the signal of the given
     /// <paramref name="Kind"/>.
     /// </summary>
-    [StateGraphNode]
+    [StateGraph]
     internal sealed partial record Signal(TorizoProjectileCueKind Kind) : TorizoProjectileCue;
 }

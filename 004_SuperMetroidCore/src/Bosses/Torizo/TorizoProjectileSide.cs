@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// <summary>
 /// Mirrored Torizo VFX tables, one instance per facing side.
 /// </summary>
-internal sealed record TorizoProjectileSide(
+internal sealed partial record TorizoProjectileSide(
     EnemyProjectileFrameId SonicBoomSmall,
     EnemyProjectileFrameId SonicBoomMedium,
     EnemyProjectileFrameId SonicBoomLarge,

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
-internal static class TorizoRandomDefinitions {
+internal static partial class TorizoRandomDefinitions {
     /// <summary>
     /// A forward leap happens only when both sampled fields come up clear.
     /// </summary>

@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// <param name="BaseVelocity">
 /// Per-axis pixel velocity before any random jitter.
 /// </param>
-internal readonly record struct TorizoRandomizedProjectileDefinition(
+internal readonly partial record struct TorizoRandomizedProjectileDefinition(
     TorizoProjectileSegment Animation,
     Offset16<RoomPixels> Offset,
     PixelVelocity<RoomPixels> BaseVelocity);

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// right-moving animations, the body-origin <see cref="Offset16{TCoordinateSpace}"/>
 /// the projectile spawns at, and its base velocity.
 /// </summary>
-internal static class TorizoRandomizedProjectileDefinitions {
+internal static partial class TorizoRandomizedProjectileDefinitions {
     /// <summary>
     /// In eight-eight raw units, 25/16 is 400 and -13/8 is -416, so 1.5625 and -1.625 pixels.
     /// </summary>

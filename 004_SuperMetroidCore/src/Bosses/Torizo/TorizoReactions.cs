@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// reactions defer to <see cref="SpeciesOwnReactions"/>; the stand-up sit-down
 /// shot is a species reaction of its own.
 /// </summary>
-internal static class TorizoReactions {
+internal static partial class TorizoReactions {
     /// <summary>
     /// Touch reaction, deferring to <see cref="SpeciesOwnReactions.TorizoTouch"/>.
     /// </summary>

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Samus;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary>Loadout granted by a Chozo secret code.</summary>
-[StateGraphNode]
+[StateGraph]
 internal sealed partial record TorizoSecretCode(
     GameplayAction Chord,
     int Energy,

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// record keeps one behavior language while the current enemy gets the
 /// baked-left or baked-right poses.
 /// </summary>
-internal sealed record TorizoSide(
+internal sealed partial record TorizoSide(
     HorizontalDirection Facing,
     EnemyFrameId Seated,
     EnemyFrameId RisingFromSeat,

@@ -7,7 +7,7 @@ using NumericHelpers;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary> Describes a single striding step: a foot, the frame poses, and the wait paces. </summary>
-[StateGraphNode]
+[StateGraph]
 [StateGraphCatalog]
 	internal sealed partial record TorizoStride
 	{

@@ -4,7 +4,7 @@ using NumericHelpers;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary> Describes the wait paces a stride takes at each of its milestones. </summary>
-[StateGraphNode]
+[StateGraph]
 	internal sealed partial record TorizoStridePaces
 	{
 		/// <summary>

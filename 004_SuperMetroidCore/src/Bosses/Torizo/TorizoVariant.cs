@@ -3,10 +3,10 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// <summary>
 /// Catalog names mirror the two static instances, Bomb and Golden, declared below.
 /// </summary>
-[StateGraphModel(Identity = "SuperMetroid.Core.Bosses.Torizo.TorizoVariant", Registry = "__StateRegister", Catalog = [
+[StateGraph(Identity = "SuperMetroid.Core.Bosses.Torizo.TorizoVariant", Registry = "__StateRegister", Catalog = [
     "Bomb",
     "Golden"])]
-internal abstract class TorizoVariant : IStateGraphNode
+internal abstract partial class TorizoVariant : IStateGraphNode
 {
     /// <summary>
     /// Private protected limits construction to derived types in this assembly, keeping the

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Bosses.Torizo;
 
-[StateGraphModel(Identity = "SuperMetroid.Core.Bosses.Torizo.TorizoWalker", Registry = "__StateRegister", WriteOrder = StateGraphWriteOrder.RestoreOrder)]
-internal sealed record TorizoWalker(TorizoAnimation TurnFacingRight, TorizoAnimation TurnFacingLeft, int TurnDelay) : IStateGraphNode
+[StateGraph(Identity = "SuperMetroid.Core.Bosses.Torizo.TorizoWalker", Registry = "__StateRegister", WriteOrder = StateGraphWriteOrder.RestoreOrder)]
+internal sealed partial record TorizoWalker(TorizoAnimation TurnFacingRight, TorizoAnimation TurnFacingLeft, int TurnDelay) : IStateGraphNode
 {
     /// <summary>
     /// Any facing other than right selects TurnFacingLeft; the definitions decide which animation

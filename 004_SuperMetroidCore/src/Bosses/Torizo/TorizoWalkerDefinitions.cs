@@ -1,10 +1,10 @@
 namespace SuperMetroid.Core.Bosses.Torizo;
 
-[StateGraphModel(Identity = "SuperMetroid.Core.Bosses.Torizo.TorizoWalkerDefinitions", Registry = "__StateRegister", Catalog = [
+[StateGraph(Identity = "SuperMetroid.Core.Bosses.Torizo.TorizoWalkerDefinitions", Registry = "__StateRegister", Catalog = [
     "BombTorizo",
     "FacelessBombTorizo",
     "GoldenTorizo"])]
-internal static class TorizoWalkerDefinitions
+internal static partial class TorizoWalkerDefinitions
 {
     /// <summary>
     /// The turning-left animation fills the facing-right slot and turning-right the facing-left

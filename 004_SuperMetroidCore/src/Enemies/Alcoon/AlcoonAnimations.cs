@@ -7,7 +7,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 /// Static property initializers run in declaration order, so Segments must stay above StartingAt,
 /// and StartingAt above the two continuations; moving one up would make it read null.
 /// </summary>
-internal static class AlcoonAnimations
+internal static partial class AlcoonAnimations
 {
     internal static AnimationSegments<AlcoonSegment, EnemyFrameId, AlcoonCue> Segments { get; } = new(
         new Dictionary<AlcoonSegment, AnimationBeat<EnemyFrameId, AlcoonCue>[]>

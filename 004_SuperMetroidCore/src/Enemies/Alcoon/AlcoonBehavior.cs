@@ -14,7 +14,7 @@ using SuperMetroid.Core.Samus;
 
 namespace SuperMetroid.Core.Enemies.Alcoon;
 
-internal sealed class AlcoonBehavior : IEnemySpecies, IEnemyLoadedFactory<EnemySpawnSettings>
+internal sealed partial class AlcoonBehavior : IEnemySpecies, IEnemyLoadedFactory<EnemySpawnSettings>
 {
     /// <summary>
     /// Upper bound on simulated rise and fall steps before a placement is treated as having no

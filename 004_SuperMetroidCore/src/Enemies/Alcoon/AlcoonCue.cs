@@ -3,13 +3,13 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Enemies.Alcoon;
 
 // An Alcoon's single animation event kind; the controller matches the event's kind.
-[global::SuperMetroid.Core.StateGraphNode]
+[global::SuperMetroid.Core.StateGraph]
 internal enum AlcoonCueKind
 {
     Strike,
 }
 
-[global::SuperMetroid.Core.StateGraphNode]
+[global::SuperMetroid.Core.StateGraph]
 internal abstract partial record AlcoonCue
 {
     /// <summary>
@@ -39,6 +39,6 @@ internal abstract partial record AlcoonCue
     internal abstract TResult Match<TContext, TResult>(AlcoonCueCases<TContext, TResult> cases, TContext context);
 }
 
-[global::SuperMetroid.Core.StateGraphNode]
+[global::SuperMetroid.Core.StateGraph]
 internal sealed partial record AlcoonCueCases<TContext, TResult>(
     Func<AlcoonCue.Fire, TContext, TResult> Fire, Func<AlcoonCue.Signal, TContext, TResult> Signal);

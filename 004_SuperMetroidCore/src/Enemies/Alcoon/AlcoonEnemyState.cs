@@ -35,14 +35,14 @@ public enum AlcoonSegment : byte
     Losing,
 }
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial class AlcoonEnemyState
 {
     /// <summary>
     /// Only Action is set here. The other members keep their defaults until assigned: Playback is
     /// null, WalkingDirection is North and the countdown starts ended.
     /// </summary>
-    [StateRestore(1)]
+    [StateGraphRestoreOrder(1)]
     internal AlcoonEnemyState(AlcoonAction                    action)                       => Action = action;
     internal AnimationPlayback<AlcoonSegment>? Playback                { get; set; }
     public   AlcoonAction                      Action                  { get; internal set; }
@@ -56,7 +56,7 @@ public sealed partial class AlcoonEnemyState
     public   int                               LandingY                { get; internal set; }
 }
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class AlcoonEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     private AlcoonBehavior species;
@@ -73,9 +73,9 @@ internal sealed partial class AlcoonEntity : CommonParticipationEnemyEntity, IEn
     /// Restoring takes no saved state object: InitializeAlcoon builds a fresh one from the place
     /// and the surroundings' level and hands it to the main constructor.
     /// </summary>
-    [StateRestore(4)]
-    internal AlcoonEntity(AlcoonBehavior species, [StateRestore(1)] RoomEnemyOccupant occupant, [StateRestore(2)] RoomEnemyPlace place,
-                          [StateRestore(3)] EnemyCommonParticipation common, [StateRestore(4)] EnemyPopulationSurroundings surroundings) : this(species, occupant, place,
+    [StateGraphRestoreOrder(4)]
+    internal AlcoonEntity(AlcoonBehavior species, [StateGraphRestoreOrder(1)] RoomEnemyOccupant occupant, [StateGraphRestoreOrder(2)] RoomEnemyPlace place,
+                          [StateGraphRestoreOrder(3)] EnemyCommonParticipation common, [StateGraphRestoreOrder(4)] EnemyPopulationSurroundings surroundings) : this(species, occupant, place,
                                   common, species.InitializeAlcoon(place, surroundings.Level))
     {
     }
@@ -107,7 +107,7 @@ internal enum AlcoonFireballSegment : byte
     Spinning,
 }
 
-[StateGraphCatalogRoot]
+[StateGraphCatalog]
 internal static partial class AlcoonFireballAnimations
 {
     /// <summary>
@@ -146,10 +146,10 @@ internal static partial class AlcoonFireballAnimations
     private static readonly bool __StateCatalogInitialized = StateGraphCatalogInitializations.Mark(typeof(AlcoonFireballAnimations));
 }
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class AlcoonFireballLaunch
 {
-    [StateRestore(1)]
+    [StateGraphRestoreOrder(1)]
     internal AlcoonFireballLaunch(SignedEightEight yVelocity) => YVelocity = yVelocity;
 
     internal SignedEightEight YVelocity { get; }

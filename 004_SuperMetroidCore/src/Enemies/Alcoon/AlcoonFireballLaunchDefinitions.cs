@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Enemies.Alcoon;
 ///   2-pixel-per-frame speed its flight comes to rest at, from KAR605.083, and the
 ///   0.25-pixel-per-frame deceleration between.
 /// </summary>
-internal static class AlcoonFireballLaunchDefinitions
+internal static partial class AlcoonFireballLaunchDefinitions
 {
     /// <summary>The launch that rises one pixel per frame.</summary>
     internal static AlcoonFireballLaunch Upward { get; } = new(-SignedEightEight.FromPixels(1));

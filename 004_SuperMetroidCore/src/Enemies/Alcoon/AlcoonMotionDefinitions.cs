@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Alcoon;
 ///   floor emergence, the short hop of a climb's cut, the toward-away jump of a wall
 ///   emergence, and the floor press that settles each climb section).
 /// </summary>
-internal static class AlcoonMotionDefinitions
+internal static partial class AlcoonMotionDefinitions
 {
     /// <summary>The pixels a floor emergence's jump reaches.</summary>
     internal const int EmergeYDistance = 32;

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Alcoon;
 ///   pose, and the wide-open pose it holds while the tongue launches. The left-
 ///   and right-facing owners each carry their own.
 /// </summary>
-internal sealed record AlcoonSpitPoses(
+internal sealed partial record AlcoonSpitPoses(
     EnemyFrameId MouthClosed,
     EnemyFrameId MouthOpening,
     EnemyFrameId ThroatGlowing,

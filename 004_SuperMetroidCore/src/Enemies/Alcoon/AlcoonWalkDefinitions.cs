@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Enemies.Alcoon;
 ///   wall walks' separate strides stay with their own holders, from KAR605.099 and
 ///   KAR605.106.
 /// </summary>
-internal static class AlcoonWalkDefinitions
+internal static partial class AlcoonWalkDefinitions
 {
     /// <summary>The cycles a walk plays, roll after roll from the start, from KAR605.101 and KAR605.107 — 2, 1, 2, then 3, and back to 2.</summary>
     internal static readonly WeightedRandomChoice<int> WalkCycles = WeightedRandomChoice<int>.InTurn(

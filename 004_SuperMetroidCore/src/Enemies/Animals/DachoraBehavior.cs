@@ -24,7 +24,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// placements join that body's own <see cref="DachoraEchoTrail"/>, and the
 /// body places them behind itself while it shinesparks.
 /// </remarks>
-internal sealed class DachoraBehavior : IEnemySpecies, IEnemySpawnFactory<DachoraSpawnSettings>
+internal sealed partial class DachoraBehavior : IEnemySpecies, IEnemySpawnFactory<DachoraSpawnSettings>
 {
     private readonly EnemyTerrain _terrain;
     private readonly EnemyPartOffers _partOffers;

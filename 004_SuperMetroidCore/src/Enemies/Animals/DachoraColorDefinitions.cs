@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Enemies.Animals;
 
-public static class DachoraColorDefinitions
+public static partial class DachoraColorDefinitions
 {
     public const int AnimatedFrameCount = 4;
 

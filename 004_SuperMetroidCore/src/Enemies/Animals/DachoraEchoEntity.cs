@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Animals;
 
-internal sealed class DachoraEchoEntity(
+internal sealed partial class DachoraEchoEntity(
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,
     EnemyCommonParticipation common,

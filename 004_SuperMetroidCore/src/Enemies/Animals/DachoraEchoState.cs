@@ -2,7 +2,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Enemies.Animals;
 
-public sealed class DachoraEchoState()
+public sealed partial class DachoraEchoState()
 {
     internal AnimationPlayback<DachoraSegment> Playback { get; set; }
     /// <summary>

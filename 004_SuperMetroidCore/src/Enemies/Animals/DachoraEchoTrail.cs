@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Enemies.Animals;
 
 /// DachoraEnemyState node owning retained echoes.
-internal sealed class DachoraEchoTrail
+internal sealed partial class DachoraEchoTrail
 {
     private readonly List<DachoraTrailEcho> _joined = [];
     internal IReadOnlyList<DachoraTrailEcho> Joined => _joined;

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Animals;
 
-public sealed class DachoraEnemyState
+public sealed partial class DachoraEnemyState
 {
     internal DachoraEnemyState(DachoraAction action) => Action = action;
     internal AnimationPlayback<DachoraSegment> Playback { get; set; }

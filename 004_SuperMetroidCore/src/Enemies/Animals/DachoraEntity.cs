@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Animals;
 
 /// <summary>One Dachora value participating in one owner Room.</summary>
-internal sealed class DachoraEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal sealed partial class DachoraEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     private DachoraBehavior species;
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// <summary>
 /// Immutable owner definitions for the adjacent Dachora glow frame cycles.
 /// </summary>
-internal static class DachoraGlowCycleDefinitions
+internal static partial class DachoraGlowCycleDefinitions
 {
     /// <summary>The four-tick one-step speed glow cycle used by the second and third species.</summary>
     internal static DachoraGlowCycle SpeedStep { get; } = DachoraGlowCycle.At(1, 16);

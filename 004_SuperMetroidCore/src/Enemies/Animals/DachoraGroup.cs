@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Animals;
 
-internal static class DachoraTimingDefinitions
+internal static partial class DachoraTimingDefinitions
 {
     internal const int BlinkDuration = 120;
     internal const int ChargeDuration = 60;
@@ -10,7 +10,7 @@ internal static class DachoraTimingDefinitions
     internal const int EchoLifetime = 8;
 }
 
-internal static class DachoraTrail
+internal static partial class DachoraTrail
 {
     internal const int EchoCount = 4;
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// <summary>
 /// Immutable motion parameter owner for every exact Dachora species and mode.
 /// </summary>
-internal static class DachoraMotionDefinitions
+internal static partial class DachoraMotionDefinitions
 {
     /// <summary>The downward probe used only by waiting species.</summary>
     internal static readonly SignedSixteenSixteen WaitingFloorProbe =

@@ -12,7 +12,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 /// <param name="HeadRaising">The head on its way back up.</param>
 /// <param name="EyeHalfShut">The eye half shut.</param>
 /// <param name="EyeShut">The eye shut.</param>
-internal sealed record DachoraStance(
+internal sealed partial record DachoraStance(
     EnemyFrameId HeadUp,
     EnemyFrameId NeckStretched,
     EnemyFrameId HeadLowered,

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// <see cref="Poses"/> order. There are three poses for the far leg and three
 /// for the near leg: back, passing and reaching.
 /// </summary>
-internal sealed record DachoraStride(
+internal sealed partial record DachoraStride(
     EnemyFrameId FarLegBack,
     EnemyFrameId FarLegPassing,
     EnemyFrameId FarLegReaching,

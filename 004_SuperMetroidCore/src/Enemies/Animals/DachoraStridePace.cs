@@ -4,6 +4,6 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// One Dachora stride expressed as a pace value per pose, in
 /// <see cref="DachoraStride.Poses"/> order.
 /// </summary>
-internal sealed record DachoraStridePace(
+internal sealed partial record DachoraStridePace(
     int FarLegBack, int FarLegPassing, int FarLegReaching,
     int NearLegBack, int NearLegPassing, int NearLegReaching);

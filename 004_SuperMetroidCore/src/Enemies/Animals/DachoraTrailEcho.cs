@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// <summary>
 /// Pairs one trailing echo's room place with its current echo state.
 /// </summary>
-internal sealed record DachoraTrailEcho(RoomEnemyPlace Place, DachoraEchoState State);
+internal sealed partial record DachoraTrailEcho(RoomEnemyPlace Place, DachoraEchoState State);

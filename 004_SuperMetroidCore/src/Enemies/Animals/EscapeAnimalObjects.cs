@@ -5,14 +5,14 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Animals;
 
-internal static class EscapeAnimalMotionDefinitions
+internal static partial class EscapeAnimalMotionDefinitions
 {
     internal static readonly SignedSixteenSixteen EtecoonGravity = SignedSixteenSixteen.FromWholePixels(1);
     internal static readonly SignedSixteenSixteen EtecoonExitSpeed = SignedSixteenSixteen.FromPixelFraction(7, 2);
     internal const int LowAcidSurfaceY = 206;
 }
 
-internal sealed class EscapeAnimalObjects : ICrittersEscapeReaction
+internal sealed partial class EscapeAnimalObjects : ICrittersEscapeReaction
 {
     private readonly IStoryEvents _events;
     private readonly RoomObjectPlaceList _places;

@@ -1,4 +1,3 @@
-using StateGraph;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies.Artwork;
 using SuperMetroid.Core.Spatial;
@@ -6,7 +5,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Enemies.Animals
 {
-    [StateMachine]
+    [StateGraph]
     internal static partial class EscapeDachoraAnimations
     {
         /// <summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 
 // The `EscapeEtecoon` animation table. `Segments` is everything playable directly;
 // `StartingAt` hoists the combinations a pose sequencer asks to start at a named moment.
-internal static class EscapeEtecoonAnimations
+internal static partial class EscapeEtecoonAnimations
 {
     // The thanking sequence is eight runs of the leftward stride, each pose moving
     // the ETECOON by three image pixels.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 
 /// <summary>The closed set of cases of this cue type. Each case is its own record that carries its own typed
 /// payload, and each is resolved through exactly one branch of <see cref="EscapeEtecoonCueCases{TContext, TResult}"/>.</summary>
-internal abstract record EscapeEtecoonCue : IStateGraphNode
+internal abstract partial record EscapeEtecoonCue : IStateGraphNode
 {
     /// <summary>
     /// Private so that only the nested case records can derive from this type. That keeps the set
@@ -21,14 +21,14 @@ internal abstract record EscapeEtecoonCue : IStateGraphNode
     /// </summary>
     internal abstract TResult Match<TContext, TResult>(EscapeEtecoonCueCases<TContext, TResult> cases, TContext context);
 
-    internal sealed record Move(
+    internal sealed partial record Move(
         int Offset) : EscapeEtecoonCue
     {
         internal override TResult Match<TContext, TResult>(EscapeEtecoonCueCases<TContext, TResult> cases, TContext context) =>
             Ensure.NotNull(cases, nameof(cases)).Move(this, context);
     }
 
-    internal sealed record Signal(
+    internal sealed partial record Signal(
         EscapeEtecoonCueKind Kind) : EscapeEtecoonCue
     {
         internal override TResult Match<TContext, TResult>(EscapeEtecoonCueCases<TContext, TResult> cases, TContext context) =>

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// <param name="Animation">The initial animation segment.</param>
 /// <param name="Direction">The initial direction.</param>
 /// <param name="Speed">The initial speed.</param>
-internal readonly record struct EscapeEtecoonInitialization(
+internal readonly partial record struct EscapeEtecoonInitialization(
     Position16<RoomPixels> Position,
     EscapeEtecoonAction Action,
     EscapeEtecoonSegment Animation,

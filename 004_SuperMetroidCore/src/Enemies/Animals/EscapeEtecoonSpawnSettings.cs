@@ -4,4 +4,4 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// Spawn settings for an Etecoon.
 /// </summary>
 /// <param name="Role">The role of the Etecoon.</param>
-internal sealed record EscapeEtecoonSpawnSettings(EscapeEtecoonRole Role) : EnemySpawnSettings;
+internal sealed partial record EscapeEtecoonSpawnSettings(EscapeEtecoonRole Role) : EnemySpawnSettings;

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// <summary>
 /// Initializations for Escape Etecoons.
 /// </summary>
-internal static class EscapeEtecoons
+internal static partial class EscapeEtecoons
 {
     /// <summary>
     /// Gets the initialization of the specified Escape Etecoon.

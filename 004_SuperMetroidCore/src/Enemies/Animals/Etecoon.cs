@@ -7,13 +7,13 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// <summary>
 /// One Etecoon's spawn request: just which route it runs.
 /// </summary>
-internal sealed record EtecoonSpawnSettings(
+internal sealed partial record EtecoonSpawnSettings(
     EtecoonRoute Route) : EnemySpawnSettings;
 
 /// <summary>
 /// A step of running, named by poses: stretched, bunched and pushing off.
 /// </summary>
-internal sealed record EtecoonStride(
+internal sealed partial record EtecoonStride(
     EnemyFrameId Stretched,
     EnemyFrameId Bunched,
     EnemyFrameId PushingOff)
@@ -42,7 +42,7 @@ internal sealed record EtecoonStride(
 /// <summary>
 /// The Etecoon's timing values, in ticks, and its falling speed cap.
 /// </summary>
-internal static class EtecoonTimingDefinitions
+internal static partial class EtecoonTimingDefinitions
 {
     internal const int FlexDuration = 256;
 

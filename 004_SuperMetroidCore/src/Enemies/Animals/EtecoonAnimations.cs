@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// Segments are edited here; <see cref="Flexing"/> repeats <see cref="EtecoonSegment.Flexing"/> four
 /// times.
 /// </summary>
-internal static class EtecoonAnimations
+internal static partial class EtecoonAnimations
 {
     /// <summary>
     /// Static initializers run in textual order, so this must stay above Segments. Otherwise the
@@ -33,7 +33,7 @@ internal static class EtecoonAnimations
     /// HeldFrame beats carry no duration, so they are paired below with animations that end in
     /// AnimationEnd.Holds.
     /// </summary>
-    [StateAuthority(StateAuthorityVariant.Catalog, StateAuthorityChange.ContractReviewRequired)] internal static AnimationSegments<EtecoonSegment, EnemyFrameId, NoAnimationCue> Segments { get; } = new(new Dictionary<EtecoonSegment, AnimationBeat<EnemyFrameId, NoAnimationCue>[]>
+    [StateGraph(StateAuthorityVariant.Catalog, StateAuthorityChange.ContractReviewRequired)] internal static AnimationSegments<EtecoonSegment, EnemyFrameId, NoAnimationCue> Segments { get; } = new(new Dictionary<EtecoonSegment, AnimationBeat<EnemyFrameId, NoAnimationCue>[]>
     {
         [EtecoonSegment.LookRightAtSamusAndRunLeft] = [Show(EnemyFrameId.EtecoonLookingRight, 5)],
         [EtecoonSegment.BeginRunningLeft] = [Show(EnemyFrameId.EtecoonTurningLeft, 1)],

@@ -15,7 +15,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// <summary>
 /// Etecoon species state machine entry.
 /// </summary>
-internal sealed class EtecoonBehavior
+internal sealed partial class EtecoonBehavior
     : IEnemySpecies, IEnemySpawnFactory<EtecoonSpawnSettings>, IEnemyEntityFactory
 {
     public IReadOnlyList<EnemyDefinitionId> Definitions { get; } = [EnemyDefinitionId.Etecoon];

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// Membership in <see cref="EtecoonRoute"/> is immutable. The number of audible hops owned by a
 /// spawned enemy instance is the only route-count state Etecoon advances.
 /// </summary>
-public sealed class EtecoonEnemyState
+public sealed partial class EtecoonEnemyState
 {
     /// <summary>
     /// Route is fixed here and has no setter; the caller chooses the starting Action.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// <summary>
 /// Live complete Etecoon entity.
 /// </summary>
-internal sealed class EtecoonEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal sealed partial class EtecoonEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     private EtecoonBehavior species;
     /// <summary>

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Animals;
 /// <summary>
 /// Etecoon speeds.
 /// </summary>
-internal static class EtecoonMotionDefinitions
+internal static partial class EtecoonMotionDefinitions
 {
     /// <summary>
     /// Whole pixels become 16.16 fixed point, so 2 is stored as 2 × 65536. The sign gives the

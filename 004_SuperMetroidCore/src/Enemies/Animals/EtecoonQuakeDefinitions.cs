@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.Animals;
 
 /// <summary>Quake pause timing.</summary>
-internal static class EtecoonQuakeDefinitions
+internal static partial class EtecoonQuakeDefinitions
 {
     /// <summary>
     /// A quake pause lasts 128 frames and is loaded into the QuakePauseFrames countdown.

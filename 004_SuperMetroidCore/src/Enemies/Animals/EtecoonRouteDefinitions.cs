@@ -4,12 +4,12 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Animals;
 
 /// <summary>Catalog-owned route membership and route-specific numbers verified for Etecoon.</summary>
-internal sealed record EtecoonRouteDefinition(
+internal sealed partial record EtecoonRouteDefinition(
     bool CriesOnWaking,
     bool TakesLongRun,
     bool RepeatsLessons);
 
-internal static class EtecoonRouteDefinitions
+internal static partial class EtecoonRouteDefinitions
 {
     /// <summary>
     /// This is the upper bound the state enforces on TeachingHops. Raising it also widens the range

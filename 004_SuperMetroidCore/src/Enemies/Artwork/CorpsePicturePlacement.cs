@@ -3,5 +3,5 @@ namespace SuperMetroid.Core.Enemies.Artwork
     /// <summary>
     /// Carries only a vertical position; no horizontal placement is held.
     /// </summary>
-    public sealed record CorpsePicturePlacement(int Top);
+    public sealed partial record CorpsePicturePlacement(int Top);
 }

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Artwork
 {
-    internal static class DeadTorizoArtworkDefinitions
+    internal static partial class DeadTorizoArtworkDefinitions
     {
         internal const EnemyFrameId SandHeapFrame = EnemyFrameId.DeadTorizoRubbleMound;
         /// <summary>

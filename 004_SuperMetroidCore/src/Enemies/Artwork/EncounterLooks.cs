@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Artwork;
 
 /// <summary>Which look each encounter's artwork currently shows. An encounter that has not been
 /// given a look shows its artwork as loaded.</summary>
-public sealed class EncounterLooks : IEncounterLookView, IStateGraphNode
+public sealed partial class EncounterLooks : IEncounterLookView, IStateGraphNode
 {
     /// <summary>
     /// Holds only encounters that were given a look. An encounter missing here shows its artwork as

@@ -2,7 +2,6 @@ namespace SuperMetroid.Core.Enemies.Artwork;
 
 using System.Collections.Frozen;
 using System.Collections.Generic;
-using StateGraph;
 
 [StateGraph]
 internal static partial class EnemyFrameNameDefinitions

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Artwork;
 /// Each frame's sheet key: a frame's canonical name pascal-cased, and
 /// <see cref="EnemyFrameId.PointAtOrigin"/>, which has no canonical name, under its own member name.
 /// </summary>
-internal static class EnemyFrameSheetKeys
+internal static partial class EnemyFrameSheetKeys
 {
     private static readonly FrozenDictionary<EnemyFrameId, string> Keys = Build();
 

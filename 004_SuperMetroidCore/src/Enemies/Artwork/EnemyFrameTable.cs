@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Artwork;
 /// <summary>
 /// One installed table of a visual's frames, each naming its own shown frame.
 /// </summary>
-internal sealed class EnemyFrameTable<TFrame> : IEnumerable<KeyValuePair<TFrame, EnemyFrameId>>, IStateGraphNode
+internal sealed partial class EnemyFrameTable<TFrame> : IEnumerable<KeyValuePair<TFrame, EnemyFrameId>>, IStateGraphNode
     where TFrame : notnull
 {
     private readonly Dictionary<TFrame, EnemyFrameId> _shown = new();

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Artwork;
 /// Every enemy sheet's Visual name: an enemy's body frame under its own, a projectile's
 /// under its own, an effect actor's, and an encounter's.
 /// </summary>
-public static class EnemySheetDefinitions
+public static partial class EnemySheetDefinitions
 {
     /// <summary>
     /// The encounter art's Visual name: the encounter files sit under an "Encounter."

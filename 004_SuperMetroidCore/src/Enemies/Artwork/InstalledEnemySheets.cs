@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Enemies.Artwork;
 /// under its own name, and every variant any population draws — and <see cref="Standard"/> —
 /// is the installed variant of that name.
 /// </summary>
-public sealed class InstalledEnemySheets : IEnemySheetSource, IStateGraphNode
+public sealed partial class InstalledEnemySheets : IEnemySheetSource, IStateGraphNode
 {
     internal readonly Dictionary<string, EnemyArtworkVariant<SpriteSheet>> variants;
     internal readonly Dictionary<string, EnemyArtworkVariant<SpawnedObjectSheet>> spawnedVariants;
@@ -83,7 +83,7 @@ public sealed class InstalledEnemySheets : IEnemySheetSource, IStateGraphNode
 /// One roster's drawn variants: a populated enemy's body artwork, and a spawned
 /// object's, each kind's own roster.
 /// </summary>
-public sealed class PopulationArtwork : IStateGraphNode
+public sealed partial class PopulationArtwork : IStateGraphNode
 {
     internal readonly Dictionary<EnemyDefinitionId, EnemyArtworkVariant<SpriteSheet>> enemies;
     internal readonly Dictionary<SpawnedObjectOwner, EnemyArtworkVariant<SpawnedObjectSheet>> spawned;

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Atomic;
 /// Each turn frame holds for eight updates. <see cref="Segments"/> maps each turn segment to its
 /// steps: tail-end then body-front for the UP-LEFT state, body-front then tail-end for UP-RIGHT.
 /// </summary>
-internal static class AtomicAnimations
+internal static partial class AtomicAnimations
 {
   /// <summary>Cell-byte duration lsb: eight updates before the backward walker advances.</summary>
   private const int TurnUpdates = 8;

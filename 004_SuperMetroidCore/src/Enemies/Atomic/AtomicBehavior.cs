@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Atomic
     /// One instance serves as the species, spawn factory and entity factory for the single Atomic
     /// definition.
     /// </summary>
-    internal sealed class AtomicBehavior : IEnemySpecies, IEnemySpawnFactory<AtomicSpawnSettings>, IEnemyEntityFactory
+    internal sealed partial class AtomicBehavior : IEnemySpecies, IEnemySpawnFactory<AtomicSpawnSettings>, IEnemyEntityFactory
     {
         public IReadOnlyList<EnemyDefinitionId> Definitions { get; } = [EnemyDefinitionId.Atomic];
 

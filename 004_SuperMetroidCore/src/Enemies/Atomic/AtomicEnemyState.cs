@@ -2,7 +2,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Enemies.Atomic
 {
-    public sealed class AtomicEnemyState
+    public sealed partial class AtomicEnemyState
     {
         /// <summary>
         /// Replaced through the setter each time the animation advances.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Atomic
     /// Holds per-spawn settings and mutable state; the movement and animation logic lives in
     /// AtomicBehavior's static methods.
     /// </summary>
-    internal sealed class AtomicEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+    internal sealed partial class AtomicEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
     {
         private readonly AtomicEnemyState state;
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Atomic
     /// <summary>
     /// Speed is added on each axis every AI frame, toward Samus.
     /// </summary>
-    internal sealed record AtomicSpawnSettings(
+    internal sealed partial record AtomicSpawnSettings(
         AtomicSegment Spin,
         SignedSixteenSixteen Speed) : EnemySpawnSettings;
 }

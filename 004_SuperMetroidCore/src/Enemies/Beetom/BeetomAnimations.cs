@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Beetom;
 /// <summary>
 /// The beetom's pose tables. Each crawl opens with a cue that stops processing off screen and then strides through three leg poses (tucked, mid, out, mid) at ten frames apiece. Each hop opens with a cue that keeps processing off screen, pushes for four frames, stretches for eight, pushes for four more and then holds the tucked crawl pose. While latched, the gem flashes bright, plain and dim for five frames each, rests on the plain green face for 48 frames, and then moves on to the red flashes.
 /// </summary>
-internal static class BeetomAnimations
+internal static partial class BeetomAnimations
 {
     /// <summary>
     /// Left and right tables mirror each other beat for beat, so an edit to one side needs the same

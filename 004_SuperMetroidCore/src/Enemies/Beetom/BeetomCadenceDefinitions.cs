@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Enemies.Beetom;
 
-internal static class BeetomCadenceDefinitions
+internal static partial class BeetomCadenceDefinitions
 {
     internal const int DrainSoundLeastHealth = 30;
     /// <summary>

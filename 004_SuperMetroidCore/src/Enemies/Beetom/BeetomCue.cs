@@ -3,4 +3,4 @@ namespace SuperMetroid.Core.Enemies.Beetom;
 /// <summary>
 /// Holds only the kind, so record-struct equality treats any two cues of one kind as equal.
 /// </summary>
-internal readonly record struct BeetomCue(BeetomCueKind Kind);
+internal readonly partial record struct BeetomCue(BeetomCueKind Kind);

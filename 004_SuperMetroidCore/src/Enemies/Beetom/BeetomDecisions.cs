@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Enemies.Beetom;
 
-internal static class BeetomDecisions
+internal static partial class BeetomDecisions
 {
     /// <summary>
     /// Weights total 8 (idle 2, six hop entries 1 each), the same as the OneOf(8) sample field.

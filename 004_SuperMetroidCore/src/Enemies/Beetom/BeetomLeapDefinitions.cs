@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Beetom;
 /// <summary>
 /// The class's quadratic jump legs: each pairs a distance with a first speed mark.
 /// </summary>
-internal static class BeetomLeapDefinitions
+internal static partial class BeetomLeapDefinitions
 {
 
   /// <summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Beetom;
 /// Reverse-engineered beetom motion constants and tuning. Constant initializers stay here instead
 /// of in the behavior type.
 /// </summary>
-internal static class BeetomMotionDefinitions
+internal static partial class BeetomMotionDefinitions
 {
   /// <summary>Proximity radius (<c>$12</c>) in each axis: 96 units.</summary>
   internal const int ProximityDistance = 96;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Beetom;
 /// ball retain their asset reactions in base occupant construction, while this module supplies the
 /// carried beetom reaction definitions.
 /// </summary>
-internal static class BeetomReactions
+internal static partial class BeetomReactions
 {
   /// <summary>Touch reaction <c>E645</c> (Vi): ObjContactSamus = 5.</summary>
   internal static EnemyReaction Touch { get; } = EnemyReaction.OfSpecies("Beetom.Touch");

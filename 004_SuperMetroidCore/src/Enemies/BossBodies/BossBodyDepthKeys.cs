@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Enemies.BossBodies;
 
-internal static class BossBodyDepthKeys
+internal static partial class BossBodyDepthKeys
 {
     /// <summary>
     /// These strings are the JSON form; renaming one stops existing JSON reading back.

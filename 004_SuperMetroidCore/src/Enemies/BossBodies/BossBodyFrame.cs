@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.BossBodies;
 /// <summary>
 /// One shown, hidden, or fading body step.
 /// </summary>
-public sealed class BossBodyFrame : IStateGraphNode
+public sealed partial class BossBodyFrame : IStateGraphNode
 {
     /// <summary>Creates a frame.</summary>
     /// <param name="name">The frame's display name.</param>

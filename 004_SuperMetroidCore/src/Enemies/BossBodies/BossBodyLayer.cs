@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.BossBodies;
 /// The drawn boss body: its frames bottom-up in draw order. <see cref="ShownAbove"/>, when set, cuts
 /// every part off at that row, so only what lies above it is drawn.
 /// </summary>
-public sealed record BossBodyLayer(ImmutableArray<BossBodyFrame> Frames, int? ShownAbove = null) : IStateGraphNode
+public sealed partial record BossBodyLayer(ImmutableArray<BossBodyFrame> Frames, int? ShownAbove = null) : IStateGraphNode
 {
     public ShownBossBody Show()
     {

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.BossBodies;
 
 /// <summary>The installed keys of the boss body owners.</summary>
-internal static class BossBodyOwnerKeys
+internal static partial class BossBodyOwnerKeys
 {
     /// <summary>
     /// Kraid has a key here but no draw order, so it cannot build BossBodyParts.

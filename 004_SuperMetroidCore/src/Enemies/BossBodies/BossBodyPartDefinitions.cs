@@ -3,7 +3,7 @@ using System.Collections.Immutable;
 namespace SuperMetroid.Core.Enemies.BossBodies;
 
 /// <summary>Which sheets a multi-part boss body draws, back to front.</summary>
-internal static class BossBodyPartDefinitions
+internal static partial class BossBodyPartDefinitions
 {
     /// <summary>
     /// The sheets each owner's body draws, back to front. An owner without an entry draws its own

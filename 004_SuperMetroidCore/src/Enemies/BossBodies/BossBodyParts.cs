@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.BossBodies;
 /// A multi-part boss body's sheets, drawn back to front in the owner's draw order. Nothing is shown
 /// until the owner shows a part's frame.
 /// </summary>
-internal sealed class BossBodyParts : IStateGraphNode
+internal sealed partial class BossBodyParts : IStateGraphNode
 {
     private readonly BossBodyOwner owner;
     private readonly ImmutableArray<EnemyDefinitionId> parts;

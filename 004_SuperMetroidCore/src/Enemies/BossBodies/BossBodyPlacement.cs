@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.BossBodies;
 /// <summary>
 /// Where a boss body's far layer draws: its parallax, the same camera the terrain behind it uses.
 /// </summary>
-public static class BossBodyPlacement
+public static partial class BossBodyPlacement
 {
     /// <summary>
     /// Where a body the bank placed at room position <paramref name="placement"/> draws with the

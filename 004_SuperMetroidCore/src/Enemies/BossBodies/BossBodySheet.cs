@@ -7,7 +7,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 /// <summary>
 /// One boss body's sheet and its frames.
 /// </summary>
-public sealed class BossBodySheet : IStateGraphNode
+public sealed partial class BossBodySheet : IStateGraphNode
 {
     /// <summary>Builds a module's sheet from the frames the reference cut out.</summary>
     /// <param name="owner">The module that draws it.</param>

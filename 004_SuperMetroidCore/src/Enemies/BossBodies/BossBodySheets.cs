@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.BossBodies;
 /// <summary>
 /// Every module's body sheet, one per module.
 /// </summary>
-public sealed class BossBodySheets : IStateGraphNode
+public sealed partial class BossBodySheets : IStateGraphNode
 {
     /// <summary>Builds the lookup from every module's sheet; a sheet is missing none.</summary>
     /// <param name="sheets">One body sheet per module.</param>

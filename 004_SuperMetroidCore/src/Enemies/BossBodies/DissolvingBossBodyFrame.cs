@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.BossBodies;
 /// <summary>
 /// Pairs a frame with its dissolve; Whole is never changed, each call builds a new hidden copy.
 /// </summary>
-public sealed class DissolvingBossBodyFrame
+public sealed partial class DissolvingBossBodyFrame
 {
     private readonly PictureDissolve _dissolve;
 

@@ -3,4 +3,4 @@ namespace SuperMetroid.Core.Enemies.BossBodies;
 /// <summary>
 /// Band counts from zero and ErasedAfterSteps from one; PictureDissolve rejects other values.
 /// </summary>
-public readonly record struct DissolvingPixel(int Band, int ErasedAfterSteps);
+public readonly partial record struct DissolvingPixel(int Band, int ErasedAfterSteps);

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.BossBodies;
 /// <summary>
 /// Each pixel disappears once its band's step count reaches its ErasedAfterSteps.
 /// </summary>
-public sealed class PictureDissolve
+public sealed partial class PictureDissolve
 {
     public PictureDissolve(
         Extent16<ImagePixels> size,

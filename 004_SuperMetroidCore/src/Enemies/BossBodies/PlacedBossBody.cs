@@ -3,7 +3,7 @@ using SuperMetroid.Core.Drawing;
 
 namespace SuperMetroid.Core.Enemies.BossBodies;
 
-internal sealed class PlacedBossBody : IBossBodyDisplay
+internal sealed partial class PlacedBossBody : IBossBodyDisplay
 {
     private readonly IBossBodyShowing _showing;
 

@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Enemies.BossBodies;
 /// <summary>
 /// Record equality compares the ImmutableArray by array reference, not by contents.
 /// </summary>
-public sealed record ShownBossBody(ImmutableArray<ShownBossBodyPart> Parts);
+public sealed partial record ShownBossBody(ImmutableArray<ShownBossBodyPart> Parts);

@@ -11,24 +11,24 @@ namespace SuperMetroid.Core.Enemies.BossBodies;
 /// </remarks>
 public sealed partial record ShownBossBodyPart(SpriteSheetFrame Picture, Offset16<RoomPixels> Anchor, Extent16<ImagePixels> Size, BossBodyDepth Depth, HiddenPicturePixels? Hidden = null) : IStateGraphNode
 {
-    [StateMember]
+    [StateGraph]
     public SpriteSheetFrame Picture { get; init; } = Picture;
 
-    [StateMember]
+    [StateGraph]
     public Offset16<RoomPixels> Anchor { get; init; } = Anchor;
 
     /// <summary>
     /// Size is counted in the picture's own pixels, unlike Anchor, which is counted in room pixels.
     /// </summary>
-    [StateMember]
+    [StateGraph]
     public Extent16<ImagePixels> Size { get; init; } = Size;
 
-    [StateMember]
+    [StateGraph]
     public BossBodyDepth Depth { get; init; } = Depth;
 
     /// <summary>
     /// This is null by default, so parts built without the last argument hide nothing.
     /// </summary>
-    [StateMember]
+    [StateGraph]
     public HiddenPicturePixels? Hidden { get; init; } = Hidden;
 }

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Boulder
 {
-    internal static class BoulderAnimations
+    internal static partial class BoulderAnimations
     {
         private static readonly bool __StateCatalogInitialized;
         private const int TurnUpdates = 8;

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Enemies.Boulder;
 /// The single boulder state machine covering the wait, initial fall, rebounds, free fall,
 /// horizontal roll, inert wreck, and break effects.
 /// </summary>
-internal sealed class BoulderBehavior : IEnemySpecies, IEnemySpawnFactory<BoulderSpawnSettings>, IEnemyEntityFactory
+internal sealed partial class BoulderBehavior : IEnemySpecies, IEnemySpawnFactory<BoulderSpawnSettings>, IEnemyEntityFactory
 {
     private readonly EnemyTerrain _terrain;
     private readonly EnemyProjectileEngine _projectiles;

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Enemies.Boulder;
 
 /// <summary>Initial bounce speed restarts after each impact.</summary>
-public static class BoulderBounceDefinitions
+public static partial class BoulderBounceDefinitions
 {
     /// <summary>
     /// Bounce speeds restored after each successive impact. The array length sets ImpactCount.

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.Boulder;
 
 /// <summary>How many impacts precede the roll.</summary>
-public static class BoulderBounces
+public static partial class BoulderBounces
 {
     /// <summary>Three impacts before roll.</summary>
     public static int ImpactCount =>

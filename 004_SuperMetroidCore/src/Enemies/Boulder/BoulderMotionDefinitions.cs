@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Boulder;
 /// <summary>
 /// Recorded constants for the boxed Boulder's dust and motion.
 /// </summary>
-internal static class BoulderMotionDefinitions
+internal static partial class BoulderMotionDefinitions
 {
     internal static readonly QuadraticSpeedCurvePlace LargestBounceSpeed = QuadraticSpeedCurvePlace.PastLastMark;
 

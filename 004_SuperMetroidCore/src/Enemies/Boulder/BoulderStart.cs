@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Boulder;
 /// <summary>
 /// How a boulder starts: falling a given number of tiles, or rolling at once.
 /// </summary>
-internal abstract record BoulderStart : IStateGraphNode
+internal abstract partial record BoulderStart : IStateGraphNode
 {
     /// <summary>
     /// The private constructor means only the nested records can derive, so these two starts are

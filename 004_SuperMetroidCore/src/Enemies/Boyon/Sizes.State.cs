@@ -203,7 +203,7 @@ namespace SuperMetroid.Core.Enemies.Boyon
 }
 namespace SuperMetroid.Core.Enemies.Boyon
 {
-    public static class BoyonSpeedDefinitions
+    public static partial class BoyonSpeedDefinitions
     {
         private const int RisingSampleCount = 23;
         /// <summary>

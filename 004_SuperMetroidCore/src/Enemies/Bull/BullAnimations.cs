@@ -17,7 +17,7 @@ internal enum BullSegment
 /// <summary>
 /// A Bull's two appearances.
 /// </summary>
-internal static class BullAnimations
+internal static partial class BullAnimations
 {
     /// <summary>How many times the hit sway repeats before the idle sway resumes.</summary>
     private const int ShotCycles = 5;

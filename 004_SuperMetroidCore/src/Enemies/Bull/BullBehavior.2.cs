@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Bull;
 /// <summary>
 /// Shared Bull motion constants.
 /// </summary>
-public static class BullMovementDefinitions
+public static partial class BullMovementDefinitions
 {
     internal const int StepHalvings = 1;
 
@@ -48,7 +48,7 @@ public static class BullMovementDefinitions
         ShotAngles.UpFacingRight;
 }
 
-internal sealed record BullSpawnSettings(
+internal sealed partial record BullSpawnSettings(
     BullSpeedIntervals Intervals,
     SignedEightEight MaximumSpeed
 ) : EnemySpawnSettings;
@@ -56,7 +56,7 @@ internal sealed record BullSpawnSettings(
 /// <summary>
 /// Stores the Bull's timers, motion values and animation playback.
 /// </summary>
-public sealed class BullEnemyState : IStateGraphNode
+public sealed partial class BullEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Timers start ended, so nothing waits until a timer is started.
@@ -154,7 +154,7 @@ public sealed class BullEnemyState : IStateGraphNode
     public UpdateCountdown ShotReactionDisableTimer { get; internal set; }
 }
 
-internal sealed class BullEntity :
+internal sealed partial class BullEntity :
     CommonParticipationEnemyEntity,
     IEnemyAi,
     IEnemyTypedAnimation,
@@ -233,7 +233,7 @@ internal sealed class BullEntity :
         reaction == BullReactions.Shot;
 }
 
-internal static class BullReactions
+internal static partial class BullReactions
 {
     internal static EnemyReaction Shot { get; } =
         EnemyReaction.OfSpecies("Bull.Shot");

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Bull;
 /// A Bull: an immune enemy that waits, takes its angle toward Samus's center, accelerates along that
 /// angle and decelerates once Samus is too far off target. Undamaging hits kick it away.
 /// </summary>
-internal sealed class BullBehavior : IEnemySpecies, IEnemySpawnFactory<BullSpawnSettings>, IEnemyEntityFactory
+internal sealed partial class BullBehavior : IEnemySpecies, IEnemySpawnFactory<BullSpawnSettings>, IEnemyEntityFactory
 {
     public IReadOnlyList<EnemyDefinitionId> Definitions { get; } = [EnemyDefinitionId.Bull];
 

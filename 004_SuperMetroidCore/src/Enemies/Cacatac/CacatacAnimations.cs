@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Cacatac;
 /// <summary>
 /// Behavior-owned timing over AI-owned cactus planes.
 /// </summary>
-internal static class CacatacAnimations
+internal static partial class CacatacAnimations
 {
     /// <summary>
     /// This is the first Startup beat, so changing it moves every later Startup cue.

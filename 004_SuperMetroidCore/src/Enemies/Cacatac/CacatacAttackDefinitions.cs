@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Cacatac;
 /// <summary>
 /// Names Cacatac's vanilla attack accounting without adding independent RNG rolls.
 /// </summary>
-internal static class CacatacAttackDefinitions
+internal static partial class CacatacAttackDefinitions
 {
     internal static readonly RandomSampleField AttackRoll = RandomSampleField.OneOf(256);
     /// <summary>

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Cacatac;
 
-[StateGraphNode]
+[StateGraph]
 internal abstract partial record CacatacCue
 {
     /// <summary>
@@ -14,7 +14,7 @@ internal abstract partial record CacatacCue
     /// </summary>
     internal abstract void React<TContext>(CacatacCueReactions<TContext> reactions, TContext context);
 
-    [StateGraphNode]
+    [StateGraph]
     internal sealed partial record SpawnSpike(CacatacSpikeDirection Direction) : CacatacCue
     {
         internal override void React<TContext>(
@@ -22,7 +22,7 @@ internal abstract partial record CacatacCue
             => Ensure.NotNull(reactions, nameof(reactions)).SpawnSpike(this, context);
     }
 
-    [StateGraphNode]
+    [StateGraph]
     internal sealed partial record Signal(CacatacCueKind Kind) : CacatacCue
     {
         internal override void React<TContext>(
@@ -31,7 +31,7 @@ internal abstract partial record CacatacCue
     }
 }
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial record CacatacCueReactions<TContext>(
     Action<CacatacCue.SpawnSpike, TContext> SpawnSpike,
     Action<CacatacCue.Signal, TContext> Signal);

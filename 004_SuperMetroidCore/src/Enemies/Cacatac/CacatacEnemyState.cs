@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Cacatac;
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial class CacatacEnemyState
 {
     internal CacatacEnemyState(CacatacAction action)

@@ -25,7 +25,7 @@ internal enum CacatacSpikeDirection
 }
 
 /// <summary>The per-tick movement of a spike, by facing.</summary>
-internal static class CacatacSpikes
+internal static partial class CacatacSpikes
 {
     /// <summary>A spike's velocity in a direction: a horizontal or vertical facing moves one axis at the
     /// cardinal speed; a diagonal facing moves both axes at the diagonal speed.</summary>

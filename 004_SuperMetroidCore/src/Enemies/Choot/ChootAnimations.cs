@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 namespace SuperMetroid.Core.Enemies.Choot;
 
 /// <summary>Lifted-floor Choot animation catalog.</summary>
-internal static class ChootAnimations
+internal static partial class ChootAnimations
 {
     /// <summary>Beats for lifted-floor Choot segments.</summary>
     internal static AnimationSegments<ChootSegment, EnemyFrameId, ChootCue> Segments { get; } =

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Enemies.Choot;
 
-internal sealed class ChootBehavior :
+internal sealed partial class ChootBehavior :
     IEnemySpecies,
     IEnemySpawnFactory<ChootSpawnSettings>,
     IEnemyEntityFactory

@@ -4,4 +4,4 @@ namespace SuperMetroid.Core.Enemies.Choot;
 /// One typed choot animation cue, identified by its
 /// <see cref="ChootCueKind"/>.
 /// </summary>
-internal readonly record struct ChootCue(ChootCueKind Kind);
+internal readonly partial record struct ChootCue(ChootCueKind Kind);

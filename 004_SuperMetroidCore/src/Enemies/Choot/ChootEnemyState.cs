@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Choot;
 /// <summary>
 /// Mutable per-choot state that is saved and restored.
 /// </summary>
-public sealed class ChootEnemyState : IStateGraphNode
+public sealed partial class ChootEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Stays Over until a finished jump starts a fresh loop.

@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Enemies.Choot;
 
-internal sealed class ChootEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal sealed partial class ChootEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     private readonly ChootEnemyState state;
     public ChootEntity(RoomEnemyOccupant occupant, RoomEnemyPlace place, EnemyCommonParticipation common, ChootSpawnSettings settings, ChootEnemyState state) : base(occupant, place, common)

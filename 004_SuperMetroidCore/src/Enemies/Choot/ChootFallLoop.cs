@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 /// Closed set of fall states: the private constructor lets only the nested AtSample and Over
 /// derive.
 /// </summary>
-internal abstract class ChootFallLoop : IStateGraphNode
+internal abstract partial class ChootFallLoop : IStateGraphNode
 {
     private ChootFallLoop()
     {

@@ -5,6 +5,6 @@ using SuperMetroid.Core.Spatial;
 /// <summary>
 /// One path step: Offset holds for Updates consecutive updates before the next sample starts.
 /// </summary>
-internal readonly record struct ChootFallSample(
+internal readonly partial record struct ChootFallSample(
     Offset16<RoomPixels> Offset,
     int Updates);

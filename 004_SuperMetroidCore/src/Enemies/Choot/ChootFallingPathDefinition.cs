@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Enemies.Choot;
 /// <summary>
 /// Record equality compares Samples by array reference, not element contents.
 /// </summary>
-internal sealed record ChootFallingPathDefinition(ChootFallSample[] Samples, int LoopYDistance);
+internal sealed partial record ChootFallingPathDefinition(ChootFallSample[] Samples, int LoopYDistance);

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Choot;
 
-internal static class ChootFalls
+internal static partial class ChootFalls
 {
     internal static int LoopYDistance(ChootFallingPath fallingPath) =>
         Path(fallingPath).LoopYDistance;

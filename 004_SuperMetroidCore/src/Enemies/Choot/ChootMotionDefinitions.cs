@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Choot;
 
-internal static class ChootMotionDefinitions
+internal static partial class ChootMotionDefinitions
 {
     internal static readonly QuadraticSpeedCurvePlace AscentStep =
         QuadraticSpeedCurvePlace.FromMarks(2);

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Choot;
 
-internal static class ChootPatternDefinitions
+internal static partial class ChootPatternDefinitions
 {
     /// <summary>
     /// The names do not follow value order: Wide is 28, below Normal's 30.

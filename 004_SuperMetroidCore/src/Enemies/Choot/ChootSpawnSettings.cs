@@ -18,7 +18,7 @@ namespace SuperMetroid.Core.Enemies.Choot;
 ///     The authored jump delay retained for the original level-data format. Its value
 ///     round-trips through serialization without affecting path behavior.
 /// </param>
-internal sealed record ChootSpawnSettings(
+internal sealed partial record ChootSpawnSettings(
     ChootFallingPath FallingPath,
     int PatternLoops,
     int JumpDelay) : EnemySpawnSettings;

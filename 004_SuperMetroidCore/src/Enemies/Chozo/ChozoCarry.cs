@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Chozo;
 
-public static class ChozoCarry
+public static partial class ChozoCarry
 {
     /// <summary>
     /// Speed and hold X are mirrored to the facing; hold Y is copied unchanged, because mirroring

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Chozo;
 /// <summary>
 /// Unmirrored data for one pose; Read applies the facing to Speed and Hold.X.
 /// </summary>
-internal readonly record struct ChozoCarryPoseDefinition(
+internal readonly partial record struct ChozoCarryPoseDefinition(
     SignedEightEight Speed,
     Offset16<RoomPixels> Hold
 );

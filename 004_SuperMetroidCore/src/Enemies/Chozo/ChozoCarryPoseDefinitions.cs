@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Chozo;
 /// orientation. Read indexes this table with no fallback, so every pose it can receive needs an
 /// entry.
 /// </summary>
-internal static class ChozoCarryPoseDefinitions
+internal static partial class ChozoCarryPoseDefinitions
 {
     /// <summary>
     /// The hold moves over Reaching, Closing and Gripping, from (28, -32) to (32, -23). Holding and

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Chozo;
 /// <summary>
 /// Input for one animation step: which way the statue faces and which pose it shows.
 /// </summary>
-public readonly record struct ChozoCarryStep(
+public readonly partial record struct ChozoCarryStep(
     HorizontalDirection Facing,
     ChozoCarryPose Pose
 );

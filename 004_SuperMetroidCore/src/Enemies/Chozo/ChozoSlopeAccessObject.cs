@@ -7,7 +7,7 @@ using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.Enemies.Chozo;
 
 // Chozo slope access - switches the statue area between slopes and spikes
-internal sealed class ChozoSlopeAccessObject : TerrainChangeObject
+internal sealed partial class ChozoSlopeAccessObject : TerrainChangeObject
 {
 	private readonly Action<RoomLevelData> _slopeChange;  
 
@@ -35,4 +35,4 @@ internal sealed class ChozoSlopeAccessObject : TerrainChangeObject
 		=> _slopeChange(context.Level);
 }
 
-internal readonly record struct ChozoSlopeAccessRun(Offset16<RoomBlocks> From, int Length, RoomCollisionType Opened, RoomCollisionType Closed);
+internal readonly partial record struct ChozoSlopeAccessRun(Offset16<RoomBlocks> From, int Length, RoomCollisionType Opened, RoomCollisionType Closed);

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Chozo;
 
-internal static class ChozoStatueAnimations
+internal static partial class ChozoStatueAnimations
 {
     private const int LowerNorfairFlexes = 5;
     private const int WreckedShipFlexes = 4;

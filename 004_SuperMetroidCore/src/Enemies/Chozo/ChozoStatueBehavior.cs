@@ -19,7 +19,7 @@ namespace SuperMetroid.Core.Enemies.Chozo;
 /// trigger and room objects; Lower Norfair and Wrecked Ship statues wake when the
 /// hand is triggered. The class also runs the Wrecked Ship carry sequence.
 /// </summary>
-internal sealed class ChozoStatueBehavior : IEnemySpecies, IEnemySpawnFactory<ChozoStatueSpawnSettings>
+internal sealed partial class ChozoStatueBehavior : IEnemySpecies, IEnemySpawnFactory<ChozoStatueSpawnSettings>
 {
     private readonly EnemyRoomBinding _room;
     private readonly EnemyTerrain _terrain;

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Chozo;
 /// <see cref="RoomObjectSpawnRequest{T}"/> for the hand to reveal and the
 /// <see cref="Hand"/> trigger that raised it.
 /// </summary>
-internal sealed record ChozoStatueHandAsked(
+internal sealed partial record ChozoStatueHandAsked(
 	RoomObjectSpawnRequest<ChozoStatueHandObject> Request,
 	ChozoStatueHandTrigger Hand) : EnemyPassEvent;
 
@@ -17,7 +17,7 @@ internal sealed record ChozoStatueHandAsked(
 /// One authored hand a Chozo statue can reveal.  A hand decides what it spawns and
 /// which block, if any, it writes into the room.
 /// </summary>
-public sealed class ChozoStatueHandObject : IStateGraphNode
+public sealed partial class ChozoStatueHandObject : IStateGraphNode
 {
 	/// <summary>
 	/// Human-readable identifier, returned by <see cref="object.ToString"/>.
@@ -97,7 +97,7 @@ public sealed class ChozoStatueHandObject : IStateGraphNode
 /// <summary>
 /// A Chozo statue hand trigger, bound to its statue and the statue's room state.
 /// </summary>
-internal sealed class ChozoStatueHandTrigger(ChozoStatueBehavior statue, ChozoStatueState state)
+internal sealed partial class ChozoStatueHandTrigger(ChozoStatueBehavior statue, ChozoStatueState state)
 {
 	/// <summary>The attached statue.</summary>
 	private readonly ChozoStatueBehavior _statue = Ensure.NotNull(statue);

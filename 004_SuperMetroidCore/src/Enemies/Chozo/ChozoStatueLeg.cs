@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Chozo;
 /// <summary>
 /// One leg set of a walking statue, passing through lift, stride and plant.
 /// </summary>
-internal sealed record ChozoStatueLeg(
+internal sealed partial record ChozoStatueLeg(
     EnemyFrameId Lifting,
     EnemyFrameId Striding,
     EnemyFrameId Planting,

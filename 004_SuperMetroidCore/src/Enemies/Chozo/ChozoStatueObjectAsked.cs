@@ -7,5 +7,5 @@ namespace SuperMetroid.Core.Enemies.Chozo;
 /// A statue object asked for. Creating one changes the room, so it is an event
 /// the room must answer.
 /// </summary>
-public sealed record ChozoStatueObjectAsked(
+public sealed partial record ChozoStatueObjectAsked(
     RoomObjectSpawnRequest<ChozoStatueRoomObject> Request) : EnemyPassEvent;

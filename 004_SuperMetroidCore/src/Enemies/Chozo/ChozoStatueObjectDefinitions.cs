@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Chozo;
 /// <summary>
 /// The room objects and terrain changes a chozo statue can make.
 /// </summary>
-internal static class ChozoStatueObjectDefinitions
+internal static partial class ChozoStatueObjectDefinitions
 {
     /// <summary>The statue's hand lowered in the cleared Lower Norfair room.</summary>
     internal static RoomObjectDraw LoweredHand =>

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Chozo;
 
 /// <summary>ROM draw lists for calcined Chozo statue objects.</summary>
-internal static class ChozoStatueObjectDrawDefinitions
+internal static partial class ChozoStatueObjectDrawDefinitions
 {
     /// <summary>
     /// A single air cell at the origin, so drawing it clears only the block it is placed on.

@@ -9,14 +9,14 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Chozo;
 
 /// <summary>Owns Chozo statues and their two-way scripted slope-access doorway.</summary>
-[StateGraphOwner]
+[StateGraph]
 internal sealed partial class ChozoStatueObjects : IChozoStatueHand
 {
-    [State] private readonly SharedGameState _system;
-    [State] private readonly AreaId _area;
-    [State] private readonly RoomObjectPlaceList _places;
-    [State] private readonly Dictionary<ChozoStatueSite, ChozoStatueHandTrigger> _hands = [];
-    [State] private readonly IRoomLiquid _roomFx;
+    [StateGraph] private readonly SharedGameState _system;
+    [StateGraph] private readonly AreaId _area;
+    [StateGraph] private readonly RoomObjectPlaceList _places;
+    [StateGraph] private readonly Dictionary<ChozoStatueSite, ChozoStatueHandTrigger> _hands = [];
+    [StateGraph] private readonly IRoomLiquid _roomFx;
 
     internal ChozoStatueObjects(SharedGameState system, AreaId area, IRoomLiquid roomFx,
         RoomObjectPlaceList places)

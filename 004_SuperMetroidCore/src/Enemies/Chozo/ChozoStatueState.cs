@@ -3,7 +3,7 @@ using SuperMetroid.Core.Animation;
 namespace SuperMetroid.Core.Enemies.Chozo;
 
 /// <summary>Per-enemy state of a Chozo statue: where it is in its arm-lowering animation and which figure it shows.</summary>
-public sealed class ChozoStatueState : IStateGraphNode
+public sealed partial class ChozoStatueState : IStateGraphNode
 {
     /// <summary>The statue's current point in its lowering. Starts <see cref="ChozoStatuePhase.Placed"/>.</summary>
     public ChozoStatuePhase Phase { get; internal set; } = ChozoStatuePhase.Placed;

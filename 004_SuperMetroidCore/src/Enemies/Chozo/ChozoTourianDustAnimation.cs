@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Chozo;
 /// The Tourian-descent cloud-runner's animation — a projectile-frame cloud. The sequences are in
 /// <see cref="ChozoTourianDustAnimations.TourianDescentDust"/> and <see cref="ChozoTourianDustAnimations.StartingAt"/>.
 /// </summary>
-internal sealed class ChozoTourianDustAnimation : EnemyProjectileFrameAnimation<ChozoTourianDustSegment, EnemyProjectileCommonCue>
+internal sealed partial class ChozoTourianDustAnimation : EnemyProjectileFrameAnimation<ChozoTourianDustSegment, EnemyProjectileCommonCue>
 {
     /// <summary>
     /// Starts on the first phase's segment, so the animation must have at least one phase.

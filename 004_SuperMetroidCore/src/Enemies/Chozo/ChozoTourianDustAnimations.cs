@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Chozo;
 
 /// <summary>The Tourian-descent projectile-cloud runner's animation (<see cref="ChozoTourianDustAnimation"/>).</summary>
-internal static class ChozoTourianDustAnimations
+internal static partial class ChozoTourianDustAnimations
 {
     /// <summary>
     /// Used as both the scatter argument and the descent repeat count: 64 passes × 8 frame duration

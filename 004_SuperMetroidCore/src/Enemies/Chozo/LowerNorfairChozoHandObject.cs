@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Chozo;
 /// it waits for the trigger block to break open and turns it into the
 /// hand's special block. Either way it then deletes itself.
 /// </summary>
-internal sealed class LowerNorfairChozoHandObject : RoomObjectBehaviour
+internal sealed partial class LowerNorfairChozoHandObject : RoomObjectBehaviour
 {
     private readonly ChozoStatueObjects _statue;
     /// <summary>

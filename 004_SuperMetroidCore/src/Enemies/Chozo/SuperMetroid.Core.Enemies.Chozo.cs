@@ -201,7 +201,7 @@ internal sealed partial record ChozoStatueSiteDefinition(
 /// <summary>
 /// Fixed per-site data, looked up by ChozoStatueSite.
 /// </summary>
-internal static class ChozoStatueSiteDefinitions
+internal static partial class ChozoStatueSiteDefinitions
 {
     /// <summary>
     /// Holds exactly two entries. A site missing from the dictionary has no definition to look up.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Corpses;
 /// <summary>
 /// How often a corpse's dust sound comes due: every eighth enemy pass.
 /// </summary>
-internal static class CorpseCadenceDefinitions
+internal static partial class CorpseCadenceDefinitions
 {
     /// <summary>
     /// Due on one enemy pass in eight; CorpseRowDust.Spawn checks it against the pass count it is

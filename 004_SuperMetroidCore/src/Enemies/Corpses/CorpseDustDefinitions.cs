@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Corpses;
 /// <summary>
 /// The fixed figures a spreading corpse's dust follows.
 /// </summary>
-internal static class CorpseDustDefinitions
+internal static partial class CorpseDustDefinitions
 {
     /// <summary>
     /// The one spot a spreading corpse's dust rises from, relative to the corpse.

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.Corpses;
 /// The destroyed-corpse reactions. A descriptor names these to leave its touch and shot to
 /// the corpse's own reactions rather than the common behavior.
 /// </summary>
-internal static class CorpseReactions
+internal static partial class CorpseReactions
 {
     /// <summary>See the corpse's touch.</summary>
     internal static EnemyReaction Touch { get; } = EnemyReaction.OfSpecies("Corpse.Touch");

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Corpses;
 /// <summary>
 /// Builds the figure a rotting corpse is shown with.
 /// </summary>
-internal static class CorpseRotDrawing
+internal static partial class CorpseRotDrawing
 {
     /// <summary>
     /// Builds the figure a body lying at <paramref name="placement"/> is shown with as it

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Corpses;
 /// <summary>
 /// The updates and rows a corpse's decay is measured in.
 /// </summary>
-internal static class CorpseRotScheduleDefinitions
+internal static partial class CorpseRotScheduleDefinitions
 {
     /// <summary>
     /// The updates between Samus first touching a corpse and its rot beginning.

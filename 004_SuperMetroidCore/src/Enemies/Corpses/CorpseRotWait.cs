@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Corpses;
 /// <summary>
 /// Whether a waiting corpse has been reached yet, and when a touched one is freed of Samus.
 /// </summary>
-internal static class CorpseRotWait
+internal static partial class CorpseRotWait
 {
     /// <summary>
     /// One update of <see cref="CorpsePhase.Waiting"/> or

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Corpses;
 /// Runs both a Baby Metroid victim that hops in and is drained, and a corpse placed already dead.
 /// Both end in the same wait, touch and rot cycle.
 /// </summary>
-internal sealed class DeadSidehopperBehavior(DeadSidehopperBehaviorDependencies dependencies)
+internal sealed partial class DeadSidehopperBehavior(DeadSidehopperBehaviorDependencies dependencies)
     : IEnemySpecies, IEnemySpawnFactory<DeadSidehopperSpawnSettings>
 {
     public EnemyOccupant Create(RoomEnemyOccupant occupant, DeadSidehopperSpawnSettings settings, RoomEnemyPlace place, EnemyCommonParticipation common)

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Corpses;
 /// All seven services are required and init-only, so none can be left unset and none changes after
 /// construction.
 /// </summary>
-internal sealed record DeadSidehopperBehaviorDependencies
+internal sealed partial record DeadSidehopperBehaviorDependencies
 {
     public required EnemyRoomBinding Room { get; init; }
     public required EnemyTerrain Terrain { get; init; }

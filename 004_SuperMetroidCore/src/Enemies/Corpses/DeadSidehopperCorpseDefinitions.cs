@@ -2,7 +2,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.Core.Enemies.Corpses;
 
-internal static class DeadSidehopperCorpseDefinitions
+internal static partial class DeadSidehopperCorpseDefinitions
 {
     /// <summary>
     /// The state sizes its rotting rows from the rot schedule, not from this constant.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Corpses;
 
-public sealed class DeadSidehopperEnemyState
+public sealed partial class DeadSidehopperEnemyState
 {
     private SidehopperCorpseLayout layout;
 

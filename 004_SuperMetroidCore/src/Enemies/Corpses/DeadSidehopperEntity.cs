@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Enemies.Corpses;

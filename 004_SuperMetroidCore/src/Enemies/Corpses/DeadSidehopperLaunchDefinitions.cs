@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Enemies.Corpses;
 
 /// <summary>
 /// Pixels/frame launch values and gravity used by dead Sidehoppers.
 /// </summary>
-public static class DeadSidehopperLaunchDefinitions
+public static partial class DeadSidehopperLaunchDefinitions
 {
     /// <summary>
     /// The four launches a corpse may be given.

@@ -1,5 +1,3 @@
-using SuperMetroid.Core.State;
-
 namespace SuperMetroid.Core.Enemies.Corpses;
 
 /// <summary>Authored spawn settings that select a dead Sidehopper's layout.</summary>

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.State;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Corpses;
@@ -6,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Corpses;
 /// <summary>
 /// Fixed room coordinates, sizes and timings for the dead Sidehopper victim.
 /// </summary>
-internal static class DeadSidehopperVictimDefinitions
+internal static partial class DeadSidehopperVictimDefinitions
 {
     /// <summary>
     /// All values are in hex. FloorY 0xb8 is 184, LivingHalfHeight 0x15 is 21 and DrainedHalfHeight

@@ -1,14 +1,13 @@
 using System.Collections.Generic;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies.Artwork;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Enemies.Corpses;
 
 /// <summary>
 /// Dead-Torizo animation: a single segment that holds the standing frame.
 /// </summary>
-internal static class DeadTorizoAnimations
+internal static partial class DeadTorizoAnimations
 {
     /// <summary>
     /// There is one segment, and it has a single held beat showing the standing frame.

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Corpses;
 
-internal static class DeadTorizoCorpseDefinitions
+internal static partial class DeadTorizoCorpseDefinitions
 {
     /// <summary>
     /// InitializeDeadTorizo passes a literal 96 to the rot schedule, so change both together.

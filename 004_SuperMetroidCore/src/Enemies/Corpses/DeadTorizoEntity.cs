@@ -5,7 +5,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Corpses;
 
-internal sealed class DeadTorizoEntity : CorpseEntity, IEnemyAi, IEnemyTypedAnimation,
+internal sealed partial class DeadTorizoEntity : CorpseEntity, IEnemyAi, IEnemyTypedAnimation,
                                          IShowsCorpseRotRows, IStateGraphNode
 {
     private DeadTorizoBehavior species;

@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Enemies.Corpses;
 
-internal static class DeadTorizoTouchDefinitions
+internal static partial class DeadTorizoTouchDefinitions
 {
     internal const int LeastSidewaysPush = 4;
     internal const int DownwardPush = 4;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Corpses;
 
-internal static class DeadTourianAnimations
+internal static partial class DeadTourianAnimations
 {
     /// <summary>
     /// The held first frame stays until another segment is started. After it come 79 ticks of the

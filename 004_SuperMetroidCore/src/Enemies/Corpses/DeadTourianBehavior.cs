@@ -15,7 +15,7 @@ namespace SuperMetroid.Core.Enemies.Corpses;
 /// One instance serves every tourian corpse definition. Each corpse's phase, rot schedule and
 /// playback live in its DeadTourianCorpseEnemyState, and the instance holds only shared services.
 /// </summary>
-internal sealed class DeadTourianBehavior : IEnemySpecies, IEnemySpawnFactory<CorpseSpawnSettings>, IEnemyEntityFactory
+internal sealed partial class DeadTourianBehavior : IEnemySpecies, IEnemySpawnFactory<CorpseSpawnSettings>, IEnemyEntityFactory
 {
     /// <summary>
     /// Taken from the species table's keys, so it lists exactly the definitions that SpeciesOf

@@ -8,14 +8,14 @@ namespace SuperMetroid.Core.Enemies.Corpses;
 /// One tourian corpse: its species, the pose it lies in, and how many rows a
 /// full rot moves off.
 /// </summary>
-internal readonly record struct DeadTourianCorpseDefinition(
+internal readonly partial record struct DeadTourianCorpseDefinition(
     DeadTourianCorpseSpecies Species, DeadTourianSegment InitialAnimation, int RowCount);
 
 /// <summary>
 /// Poses of one species share a row count. A Skree corpse rots 32 rows and so spawns 32 dusts,
 /// while a Zoomer or Ripper corpse rots 16 rows and spawns 16.
 /// </summary>
-internal static class DeadTourianCorpseDefinitions
+internal static partial class DeadTourianCorpseDefinitions
 {
     internal static readonly DeadTourianCorpseDefinition ZoomerOnItsBack = new(DeadTourianCorpseSpecies.Zoomer, DeadTourianSegment.ZoomerCorpseOnItsBack, 16);
 

@@ -2,14 +2,14 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Enemies.Corpses;
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial class DeadTourianCorpseEnemyState : IStateGraphNode
 {
-    [StateGraphWrite(4)] public UpdateCountdown PreRotDelay { get; } = UpdateCountdown.Lasting(16);
-    [StateGraphWrite(1)] public CorpsePhase Phase { get; internal set; }
-    [StateGraphWrite(2)] internal CorpseRotSchedule Rot { get; }
-    [StateGraphWrite(3)] internal RottingCorpseRows Rows { get; }
-    [StateGraphChild(0)] internal AnimationPlayback<DeadTourianSegment>? Playback { get; set; }
+    [StateGraph(4)] public UpdateCountdown PreRotDelay { get; } = UpdateCountdown.Lasting(16);
+    [StateGraph(1)] public CorpsePhase Phase { get; internal set; }
+    [StateGraph(2)] internal CorpseRotSchedule Rot { get; }
+    [StateGraph(3)] internal RottingCorpseRows Rows { get; }
+    [StateGraph(0)] internal AnimationPlayback<DeadTourianSegment>? Playback { get; set; }
 
     internal DeadTourianCorpseEnemyState(CorpseRotSchedule rot, CorpsePhase phase)
     {

@@ -6,7 +6,7 @@ internal static partial class DeadTourianCorpseSpeciesDefinitions
     /// <summary>
     /// Only these three enemy definitions map to a corpse species; any other id has no entry.
     /// </summary>
-    [StateGraphCatalogMember(0)]
+    [StateGraphCatalog(0)]
     internal static IReadOnlyDictionary<EnemyDefinitionId, DeadTourianCorpseSpecies> Species { get; } = new Dictionary<EnemyDefinitionId, DeadTourianCorpseSpecies>
     {
         [EnemyDefinitionId.CorpseRipper] = DeadTourianCorpseSpecies.Ripper,

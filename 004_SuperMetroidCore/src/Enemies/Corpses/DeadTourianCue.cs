@@ -1,4 +1,4 @@
 namespace SuperMetroid.Core.Enemies.Corpses;
 
-[StateGraphNode]
-internal readonly partial record struct DeadTourianCue([StateGraphWrite(0)] DeadTourianCueKind Kind);
+[StateGraph]
+internal readonly partial record struct DeadTourianCue([StateGraph(0)] DeadTourianCueKind Kind);

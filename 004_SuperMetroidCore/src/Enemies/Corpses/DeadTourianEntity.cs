@@ -1,13 +1,13 @@
 namespace SuperMetroid.Core.Enemies.Corpses;
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class DeadTourianEntity : CorpseEntity, IEnemyAi, IEnemyTypedAnimation, IShowsCorpseRotRows
 {
     /// <summary>
     /// One readonly state instance is shared by every handler below.
     /// </summary>
-    [StateGraphChild(0)] private readonly DeadTourianCorpseEnemyState state;
-    [StateGraphConstructorArgument(0)] private DeadTourianBehavior species;
+    [StateGraph(0)] private readonly DeadTourianCorpseEnemyState state;
+    [StateGraphArgument(0)] private DeadTourianBehavior species;
     private EnemyShotReaction? ownDeadTourianShotReaction;
     private EnemyPowerBombReaction? ownDeadTourianPowerBombReaction;
 

@@ -12,7 +12,7 @@ public abstract partial record SidehopperCorpseLayout
 
     internal abstract SidehopperCorpseLayout DrainedOneStep();
 
-    [StateGraphData]
+    [StateGraph]
     private sealed partial record PlacedDeadSidehopper : SidehopperCorpseLayout
     {
         /// <summary>

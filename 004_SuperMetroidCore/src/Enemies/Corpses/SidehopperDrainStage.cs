@@ -32,7 +32,7 @@ public readonly partial record struct SidehopperDrainStage
     internal static IReadOnlyList<SidehopperDrainStage> Shaded { get; } = [.. Enumerable.Range(LatchedOn.Stage + 1, Drained.Stage - LatchedOn.Stage).Select(stage => new SidehopperDrainStage(stage))];
 }
 
-[StateGraphData]
+[StateGraph]
 public sealed partial record SidehopperVictim(SidehopperDrainStage Stage) : SidehopperCorpseLayout
 {
     internal override bool IsDrained => Stage.IsDrained;

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Crawlers;
 
-[StateSurface(NodeKind.Record)]
+[StateGraph(NodeKind.Record)]
 internal readonly partial record struct CrawlerAnimationDefinition(
     CrawlerSegment OnLeftWall,
     CrawlerSegment OnRightWall,

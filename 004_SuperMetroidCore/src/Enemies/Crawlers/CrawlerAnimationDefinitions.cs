@@ -5,8 +5,8 @@ namespace SuperMetroid.Core.Enemies.Crawlers;
 /// <summary>
 /// Provides <see cref="CrawlerAnimationDefinition"/> values.
 /// </summary>
-[StateSurface(NodeKind.Catalog)]
-internal static class CrawlerAnimationDefinitions
+[StateGraph(NodeKind.Catalog)]
+internal static partial class CrawlerAnimationDefinitions
 {
     /// <summary>
     /// Each family maps to the segment it plays on each of the four surfaces. Viola uses ViolaIdle

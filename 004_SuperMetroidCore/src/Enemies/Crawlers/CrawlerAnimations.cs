@@ -4,8 +4,8 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Crawlers;
 
-[StateSurface(NodeKind.Catalog)]
-internal static class CrawlerAnimations
+[StateGraph(NodeKind.Catalog)]
+internal static partial class CrawlerAnimations
 {
     internal static AnimationSegments<CrawlerSegment, EnemyFrameId, NoAnimationCue> Segments { get; }
     internal static Dictionary<CrawlerSegment, Animation<CrawlerSegment>> StartingAt { get; }

@@ -6,8 +6,8 @@ namespace SuperMetroid.Core.Enemies.Crawlers;
 /// <summary>
 /// Per-instance data for a crawler that has been placed in a room.
 /// </summary>
-[StateSurface(NodeKind.Record)]
-public sealed class CrawlerEnemyState
+[StateGraph(NodeKind.Record)]
+public sealed partial class CrawlerEnemyState
 {
     private int consecutiveMissedProbes;
 

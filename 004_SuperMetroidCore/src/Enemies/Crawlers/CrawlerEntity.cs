@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Crawlers;
 /// Shared base for crawlers: subclasses supply the per-frame AI, while typed animation always goes
 /// through the common crawler routine.
 /// </summary>
-internal abstract class CrawlerEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal abstract partial class CrawlerEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     protected CrawlerEntity(
         RoomEnemyOccupant occupant,

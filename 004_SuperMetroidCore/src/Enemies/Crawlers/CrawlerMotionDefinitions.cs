@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Crawlers;
 
-internal static class CrawlerMotionDefinitions
+internal static partial class CrawlerMotionDefinitions
 {
     internal const int MissedProbesBeforeFalling = 4;
 

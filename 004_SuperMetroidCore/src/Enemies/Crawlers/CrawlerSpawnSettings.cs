@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Crawlers;
 
 /// <summary>Typed configuration record available to the room enemy-list reader and construction.</summary>
-internal sealed record CrawlerSpawnSettings(
+internal sealed partial record CrawlerSpawnSettings(
 	CrawlerSurfaceOrientation Orientation,
 	CrawlerSurfaceOrientation BlockSide,
 	SignedEightEight? CrawlSpeed) : CrawlerStartSettings

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Crawlers;
 
 /// <summary>Base type for all settings that specialize the physical crawler family.</summary>
-internal abstract record CrawlerStartSettings : EnemySpawnSettings
+internal abstract partial record CrawlerStartSettings : EnemySpawnSettings
 {
 	/// <summary>Surface the crawler starts on.</summary>
 	internal abstract CrawlerSurfaceOrientation StartingSurface { get; }

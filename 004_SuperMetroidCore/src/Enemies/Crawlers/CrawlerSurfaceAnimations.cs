@@ -6,7 +6,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 namespace SuperMetroid.Core.Enemies.Crawlers;
 
 /// <summary>Picks a crawler family's animation segment for the surface it is on.</summary>
-internal static class CrawlerSurfaceAnimations
+internal static partial class CrawlerSurfaceAnimations
 {
 	/// <summary>The family's segment for one surface orientation.</summary>
 	internal static CrawlerSegment AnimationFor(CrawlerAnimationFamily family, CrawlerSurfaceOrientation orientation) =>

@@ -73,10 +73,10 @@ internal sealed partial class CrawlersBehavior : IEnemySpecies, IEnemyEntityFact
     private static CrawlerSpawnSettings OnBlockSide(ViolaSpawnSettings viola) =>
         new(Ensure.NotNull(viola, nameof(viola)).BlockSide, viola.BlockSide, viola.CrawlSpeed);
 
-    [Nested]
+    [StateGraph]
     private readonly EnemyTerrain _terrain;
 
-    [Nested]
+    [StateGraph]
     private readonly RoomEarthquake _earthquake;
 
     internal CrawlersBehavior(EnemyTerrain terrain, RoomEarthquake earthquake)

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 namespace SuperMetroid.Core.Enemies.Crawlers;
 
 /// <summary>The Multiviola's single looping animation: ten ticks on each of 14 frames.</summary>
-internal static class MultiviolaAnimations
+internal static partial class MultiviolaAnimations
 {
 	/// <summary>The phase sequence and its artwork.</summary>
 	internal static AnimationSegments<MultiviolaSegment, EnemyFrameId, NoAnimationCue> Segments { get; } = new(

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Enemies.Crawlers
     /// One instance serves every Multiviola, so per-enemy data stays in the state and settings, not
     /// here.
     /// </summary>
-    internal sealed class MultiviolaBehavior
+    internal sealed partial class MultiviolaBehavior
         : IEnemySpecies, IEnemySpawnFactory<MultiviolaSpawnSettings>, IEnemyEntityFactory
     {
         public IReadOnlyList<EnemyDefinitionId> Definitions { get; } =

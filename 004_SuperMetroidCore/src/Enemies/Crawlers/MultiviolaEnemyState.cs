@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Crawlers
 {
-    public sealed class MultiviolaEnemyState
+    public sealed partial class MultiviolaEnemyState
     {
         internal AnimationPlayback<MultiviolaSegment> Playback { get; set; } = default!;
         /// <summary>

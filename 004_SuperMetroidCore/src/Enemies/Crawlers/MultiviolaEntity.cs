@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Crawlers
 {
-    internal sealed class MultiviolaEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+    internal sealed partial class MultiviolaEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
     {
         private readonly MultiviolaBehavior species;
         private readonly MultiviolaEnemyState state;

@@ -5,5 +5,5 @@ namespace SuperMetroid.Core.Enemies.Crawlers
     /// <summary>
     /// Speed is applied every frame. Heading only seeds the state's heading.
     /// </summary>
-    internal sealed record MultiviolaSpawnSettings(TrigonometryAngle Heading, int Speed) : EnemySpawnSettings;
+    internal sealed partial record MultiviolaSpawnSettings(TrigonometryAngle Heading, int Speed) : EnemySpawnSettings;
 }

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Crawlers;
 /// <summary>
 /// Concrete crawler entity whose AI home is the crawler shared AI module.
 /// </summary>
-internal sealed class OrangeZoomerEntity : CrawlerEntity, IStateGraphNode
+internal sealed partial class OrangeZoomerEntity : CrawlerEntity, IStateGraphNode
 {
     /// <summary>
     /// Shared crawler behaviour that does all movement for this entity. RunMainAi hands it the

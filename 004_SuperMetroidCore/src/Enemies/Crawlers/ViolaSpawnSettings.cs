@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Crawlers;
 /// <summary>
 /// Viola factory-settings overlay of the crawler start-settings family.
 /// </summary>
-internal sealed record ViolaSpawnSettings(
+internal sealed partial record ViolaSpawnSettings(
     CrawlerSurfaceOrientation BlockSide,
     SignedEightEight? CrawlSpeed)
     : CrawlerStartSettings

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Deaths;
 /// <summary>
 ///     The driver for a single segment of the enemy-death-and-drop animation.
 /// </summary>
-internal sealed class EnemyDeathAndDropAnimation :
+internal sealed partial class EnemyDeathAndDropAnimation :
     EnemyProjectileFrameAnimation<EnemyDeathAndDropSegment, EnemyDeathAndDropCue>, IStateGraphNode {
     /// <summary>
     /// Kept so it can be saved and restored; the cue runner built in the constructor is given the

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Deaths;
 /// <summary>
 ///     The enemy-death explosion and drop sequences.
 /// </summary>
-internal static class EnemyDeathAndDropAnimations {
+internal static partial class EnemyDeathAndDropAnimations {
     /// <summary>
     /// Show, Hide and Cue keep the tables below short. Show pairs a frame with a duration, Hide
     /// gives a duration with no frame, and Cue places an event among the beats in play order.

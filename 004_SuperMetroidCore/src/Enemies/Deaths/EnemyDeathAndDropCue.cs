@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.EffectActors;
 
 namespace SuperMetroid.Core.Enemies.Deaths;
 
-internal abstract record EnemyDeathAndDropCue
+internal abstract partial record EnemyDeathAndDropCue
 {
     /// <summary>
     /// The private constructor closes the hierarchy, so only the two nested records below can
@@ -17,10 +17,10 @@ internal abstract record EnemyDeathAndDropCue
         RoomEffectActorKind EffectActor,
         EnemyDeathSpriteSpread Spread) : EnemyDeathAndDropCue;
 
-    internal sealed record Signal(EnemyDeathAndDropCueKind Kind) : EnemyDeathAndDropCue;
+    internal sealed partial record Signal(EnemyDeathAndDropCueKind Kind) : EnemyDeathAndDropCue;
 }
 
-internal readonly record struct EnemyDeathSpriteSpread(
+internal readonly partial record struct EnemyDeathSpriteSpread(
     RandomSampleField HorizontalScatter,
     RandomSampleField VerticalScatter,
     int Radius);

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Dragon;
 public enum DragonCue { Start, Fire, End }
 public enum DragonSegment { Start, Fire, End, EndFire }
 
-internal static class DragonAnimations
+internal static partial class DragonAnimations
 {
     /// <summary>
     /// Start shows the hold frame for four 4-tick beats (16 ticks) before the Fire cue. Fire plays

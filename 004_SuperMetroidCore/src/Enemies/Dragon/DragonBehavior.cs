@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Enemies.Dragon;
 /// detached wing, which moves with the body and keeps its own animation. Both parts take
 /// the body's facing toward Samus.
 /// </summary>
-internal sealed class DragonBehavior(
+internal sealed partial class DragonBehavior(
     EnemyProjectileEngine projectiles,
     EnemyPlaces places,
     EnemyCollision collision,
@@ -412,7 +412,7 @@ internal sealed class DragonBehavior(
     /// Joins a body's wing state to the wing announced after it; any other part is
     /// created normally.
     /// </summary>
-    private sealed class WingJoining(DragonBehavior species, DragonWingState wing) : IStateGraphNode
+    private sealed partial class WingJoining(DragonBehavior species, DragonWingState wing) : IStateGraphNode
     {
         internal EnemyOccupant CreateLater(
             RoomEnemyOccupant occupant,

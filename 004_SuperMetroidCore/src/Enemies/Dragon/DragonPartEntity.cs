@@ -1,3 +1,4 @@
+using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Rooms;
 
 namespace SuperMetroid.Core.Enemies.Dragon;
@@ -8,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Dragon;
 /// whose occupant declares the Dragon's touch contract spends its contact
 /// through the species instead of answering it locally.
 /// </summary>
-internal abstract class DragonPartEntity : CommonParticipationEnemyEntity,
+internal abstract partial class DragonPartEntity : CommonParticipationEnemyEntity,
     IEnemyPrivateShotReaction, IStateGraphNode
 {
     /// <summary>

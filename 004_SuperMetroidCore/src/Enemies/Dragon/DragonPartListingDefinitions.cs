@@ -1,9 +1,11 @@
+using System.Diagnostics.CodeAnalysis;
+
 namespace SuperMetroid.Core.Enemies.Dragon;
 
 /// <summary>
 /// The Dragon composite's authored listing: its body and wing parts.
 /// </summary>
-internal static class DragonPartListingDefinitions
+internal static partial class DragonPartListingDefinitions
 {
     /// <summary>
     /// Listing order is body first, then wing.

@@ -1,3 +1,4 @@
+using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Enemies.Dragon;
@@ -6,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Dragon;
 /// A Dragon part's own state: the animation playback of its segments. The
 /// playback is mutable so the part can advance it.
 /// </summary>
-public abstract class DragonPartState : IStateGraphNode
+public abstract partial class DragonPartState : IStateGraphNode
 {
     /// <summary>
     /// Private protected confines subclasses to this assembly even though the class is public.

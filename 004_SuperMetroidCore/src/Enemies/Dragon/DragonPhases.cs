@@ -1,3 +1,4 @@
+using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Dragon;
@@ -5,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Dragon;
 /// <summary>
 /// The Dragon's facing-dependent animation segments.
 /// </summary>
-internal static class DragonPhases
+internal static partial class DragonPhases
 {
     /// <summary>
     /// The idle segment for a Dragon facing the given direction:

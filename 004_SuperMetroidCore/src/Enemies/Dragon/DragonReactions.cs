@@ -1,3 +1,5 @@
+using System.Diagnostics.CodeAnalysis;
+
 namespace SuperMetroid.Core.Enemies.Dragon;
 
 /// <summary>
@@ -5,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Dragon;
 /// is the boss's beam-damageable contract; the part entities declare it too,
 /// carrying a hit on to their follow-up place.
 /// </summary>
-internal static class DragonReactions
+internal static partial class DragonReactions
 {
     /// <summary>
     /// Part entities match this exact instance by reference, so the contract must remain this

@@ -1,9 +1,11 @@
+using System.Diagnostics.CodeAnalysis;
+
 namespace SuperMetroid.Core.Enemies.Dragon;
 
 /// <summary>
 /// Shared frame and count knobs of the Dragon encounter.
 /// </summary>
-internal static class DragonTimingDefinitions
+internal static partial class DragonTimingDefinitions
 {
     /// <summary>
     /// Frames of one rise or sink transition.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Dragon;
 /// <summary>
 ///     One of the two vertical bars on a dragon head
 /// </summary>
-public sealed class DragonWingState : DragonPartState, IStateGraphNode {
+public sealed partial class DragonWingState : DragonPartState, IStateGraphNode {
     /// <summary>
     /// The base part's fields are written before this class's own, and the restore constructor
     /// reads them in the same order because the base constructor runs first.

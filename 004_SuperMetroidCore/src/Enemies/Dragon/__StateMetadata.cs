@@ -74,7 +74,7 @@ namespace SuperMetroid.Core.Enemies.Dragon {
 #endregion
 #region SuperMetroid.Core.Enemies.Dragon.DragonEnemyState
 namespace SuperMetroid.Core.Enemies.Dragon {
-    public sealed class DragonEnemyState : DragonPartState, IStateGraphNode {
+    public sealed partial class DragonEnemyState : DragonPartState, IStateGraphNode {
         /// <summary>
         /// Objects built through the internal constructor start with an ended countdown. Restored
         /// objects take the saved timer instead.
@@ -315,7 +315,7 @@ namespace SuperMetroid.Core.Enemies.Dragon {
 #endregion
 #region SuperMetroid.Core.Enemies.Dragon.DragonFireballAnimation
 namespace SuperMetroid.Core.Enemies.Dragon {
-    internal sealed class DragonFireballAnimation : global::SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileFrameAnimation<global::SuperMetroid.Core.Enemies.Dragon.DragonFireballSegment, global::SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileCommonCue>, IStateGraphNode {
+    internal sealed partial class DragonFireballAnimation : global::SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileFrameAnimation<global::SuperMetroid.Core.Enemies.Dragon.DragonFireballSegment, global::SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileCommonCue>, IStateGraphNode {
         /// <summary>
         /// The starting animation is looked up in StartingAt. A segment with no entry makes the
         /// read-only dictionary indexer throw KeyNotFoundException.
@@ -380,7 +380,7 @@ namespace SuperMetroid.Core.Enemies.Dragon {
     /// Static animation tables for the fireball. They are exposed to the state graph through the
     /// catalog below rather than saved with each projectile.
     /// </summary>
-    internal static class DragonFireballAnimations {
+    internal static partial class DragonFireballAnimations {
         internal static global::SuperMetroid.Core.Animation.UnpausedAnimationSegments<global::SuperMetroid.Core.Enemies.Dragon.DragonFireballSegment, global::SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileFrameId, global::SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileCommonCue> Segments { get; }
 
         /// <summary>
@@ -423,7 +423,7 @@ namespace SuperMetroid.Core.Enemies.Dragon {
     /// <summary>
     /// Fixed launch constants for the fireball. None of them is instance state.
     /// </summary>
-    internal static class DragonFireballDefinitions {
+    internal static partial class DragonFireballDefinitions {
         /// <summary>
         /// The offset for a right-facing dragon is 12 room pixels on x and -28 on y.
         /// </summary>

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Drawing;
 /// <summary>
 /// Enemy frames that draw nothing.
 /// </summary>
-internal static class CommonEnemyEmptyFrameDefinitions
+internal static partial class CommonEnemyEmptyFrameDefinitions
 {
     /// <summary>
     /// The frames that draw no sprites.

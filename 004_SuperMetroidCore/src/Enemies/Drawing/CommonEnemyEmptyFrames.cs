@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Drawing;
 /// <summary>
 /// Tests for enemy frames that draw nothing.
 /// </summary>
-internal static class CommonEnemyEmptyFrames
+internal static partial class CommonEnemyEmptyFrames
 {
     /// <summary>Whether the frame, or an absent one, draws nothing.</summary>
     internal static bool DrawsNothing(EnemyFrameId? frame) => frame is not { } steppable || IsEmpty(steppable);

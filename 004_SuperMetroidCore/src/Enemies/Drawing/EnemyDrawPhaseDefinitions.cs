@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Drawing;
 /// <summary>
 /// Timings of the enemy drawing phases.
 /// </summary>
-internal static class EnemyDrawPhaseDefinitions
+internal static partial class EnemyDrawPhaseDefinitions
 {
     /// <summary>
     /// How many draws a wall-jump launch shakes for.

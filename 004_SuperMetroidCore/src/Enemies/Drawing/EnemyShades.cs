@@ -3,7 +3,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.Core.Enemies.Drawing;
 
 /// Why each shade differs: gameplay state decides recoloring, not frame shape.
-internal static class EnemyShades
+internal static partial class EnemyShades
 {
     internal static PictureShade HurtFlash { get; } = new("enemy-hit-flash");
     internal static PictureShade Frozen { get; } = new("enemy-frozen");

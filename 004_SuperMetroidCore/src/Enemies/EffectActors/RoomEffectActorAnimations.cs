@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.EffectActors;
 /// Animation segments for the room effect actors (foam, explosions, dust, smoke, bubbles,
 /// electricity, shells and hit bursts), and the animation each kind of actor starts with.
 /// </summary>
-internal static class RoomEffectActorAnimations {
+internal static partial class RoomEffectActorAnimations {
     internal static UnpausedAnimationSegments<RoomEffectActorSegment, RoomEffectActorPicture, NoAnimationCue> Segments { get; } = new(
         new Dictionary<RoomEffectActorSegment, AnimationBeat<RoomEffectActorPicture, NoAnimationCue>.Unpaused[]> {
             [RoomEffectActorSegment.Of(RoomEffectActorKind.DraygonFoam)] = new AnimationBeat<RoomEffectActorPicture, NoAnimationCue>.Unpaused[] {

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.EffectActors;
 /// What a room effect piece is drawn as: either a frame from the enemy sheet or a hit burst from
 /// the Samus sheet.
 /// </summary>
-internal readonly record struct RoomEffectActorPicture : IStateGraphNode
+internal readonly partial record struct RoomEffectActorPicture : IStateGraphNode
 {
     // Held as one of the two picture kinds below.
     readonly Picture picture;
@@ -30,7 +30,7 @@ internal readonly record struct RoomEffectActorPicture : IStateGraphNode
     /// Records compare by value, so pictures of the same kind and id are equal, and the struct's
     /// generated equality follows from that.
     /// </summary>
-    private abstract record Picture;
+    private abstract partial record Picture;
 
     private sealed record EnemySheetPicture(EnemyFrameId Frame) : Picture;
 

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.EffectActors;
 /// The effect-actor kinds that draw translucent: they show the last frame
 /// they pictured.
 /// </summary>
-internal static class RoomEffectActorTranslucencyDefinitions
+internal static partial class RoomEffectActorTranslucencyDefinitions
 {
     /// <summary>
     /// Holds only the shell kind; every other kind draws its current frame.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Elevator;
 
-public static class ElevatorActorDefinitions
+public static partial class ElevatorActorDefinitions
 {
     /// <summary>
     /// 0x001A is 26 decimal.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Elevator;
 
-internal static class ElevatorAnimations
+internal static partial class ElevatorAnimations
 {
     internal static AnimationSegments<ElevatorSegment,EnemyFrameId,NoAnimationCue> Segments { get; }
 

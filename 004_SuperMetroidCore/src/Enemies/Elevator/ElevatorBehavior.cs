@@ -17,7 +17,7 @@ namespace SuperMetroid.Core.Enemies.Elevator;
 /// One instance serves every elevator spawn; status, arming and travel live in the session's
 /// elevator record, so they carry across rooms, while the arrival place is held here.
 /// </summary>
-internal sealed class ElevatorBehavior(
+internal sealed partial class ElevatorBehavior(
         EnemyRoomBinding room,
         EnemyAudioQueue audio,
         EnemyPassEvents passEvents,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Elevator;
 
-public static class ElevatorDoorDefinitions {
+public static partial class ElevatorDoorDefinitions {
     /// <summary>
     /// Delay length in game frames for downward-travelling elevators.
     /// </summary>

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Enemies.Elevator;
 
-public sealed class ElevatorEnemyState {
+public sealed partial class ElevatorEnemyState {
     internal AnimationPlayback<ElevatorSegment> Playback { get; set; }
     /// <summary>
     /// Whole-pixel height at spawn; the arrival return ends snapped to this value.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Elevator;
 
-internal sealed class ElevatorEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal sealed partial class ElevatorEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     private ElevatorBehavior species;
     private readonly ElevatorEnemyState state;
@@ -57,4 +57,4 @@ internal sealed class ElevatorEntity : CommonParticipationEnemyEntity, IEnemyAi,
     public void AdvanceTypedAnimation(EnemyAnimationCueContext context) => ElevatorBehavior.AdvanceElevatorTypedAnimation(Place, state);
 }
 
-public sealed record ElevatorEvent(ElevatorFrameEvent Kind) : EnemyPassEvent;
+public sealed partial record ElevatorEvent(ElevatorFrameEvent Kind) : EnemyPassEvent;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Elevator;
 /// <summary>
 /// Mutable travel record: door arming, actor status and travel direction.
 /// </summary>
-internal sealed class ElevatorJourneyState
+internal sealed partial class ElevatorJourneyState
 {
     internal ElevatorArming DoorArming { get; set; }
 

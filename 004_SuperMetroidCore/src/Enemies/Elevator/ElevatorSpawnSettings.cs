@@ -6,4 +6,4 @@ namespace SuperMetroid.Core.Enemies.Elevator;
 /// <summary>
 /// Fixed at spawn; read at initialization and on every main AI frame.
 /// </summary>
-internal sealed record ElevatorSpawnSettings(VerticalDirection Direction, int ArrivalY) : EnemySpawnSettings;
+internal sealed partial record ElevatorSpawnSettings(VerticalDirection Direction, int ArrivalY) : EnemySpawnSettings;

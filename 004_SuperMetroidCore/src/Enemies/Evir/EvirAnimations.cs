@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Evir;
 /// Evir artwork segments and animations: the two faces, the arms,
 /// and the regenerating spine ball, as engine data.
 /// </summary>
-internal static class EvirAnimations
+internal static partial class EvirAnimations
 {
     /// <summary>
     /// Each arms loop waves four times and then folds: 4 × (4 frames × 10) = 160 ticks of waving

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.Evir;
 /// The arms part of an Evir. Bomb and power bomb hits on it are passed on together with the
 /// follow-up recipients of its place.
 /// </summary>
-internal sealed class EvirArmsEntity(
+internal sealed partial class EvirArmsEntity(
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,
     EnemyCommonParticipation common,
@@ -80,7 +80,7 @@ internal sealed class EvirArmsEntity(
 /// The arms part's own selected-part state:
 /// it names its body partner; the two resolve each other by place.
 /// </summary>
-public sealed class EvirArmsState : EvirPartState, IStateGraphNode
+public sealed partial class EvirArmsState : EvirPartState, IStateGraphNode
 {
     internal EvirArmsState(RoomEnemyPlace body)
     {

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Enemies.Evir;
 /// The Evir body creates its arms and spit: once a body is created, the Evir entries listed after it
 /// become its arms and the following projectile entry becomes its spit.
 /// </summary>
-internal sealed class EvirBehavior : IEnemySpecies, IEnemyEntityFactory
+internal sealed partial class EvirBehavior : IEnemySpecies, IEnemyEntityFactory
 {
     private readonly EnemyPartOffers _partOffers;
     private readonly EnemyPlaces _places;

@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 /// only when the definition holds the evir reaction objects; otherwise they fall back to the common
 /// base behaviour.
 /// </summary>
-internal sealed class EvirBodyEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
+internal sealed partial class EvirBodyEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
 {
     private EvirBehavior species;
     private EnemyBombReaction? bombReaction;

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>Per-slot evir body state: spit, movement timer, bobbing direction.</summary>
-public sealed class EvirBodyState : EvirPartState, IStateGraphNode
+public sealed partial class EvirBodyState : EvirPartState, IStateGraphNode
 {
     /// <remarks>Initialized to the expired timer.</remarks>
     public UpdateCountdown MovementTimer { get; internal set; } = UpdateCountdown.Ended();

@@ -4,4 +4,4 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies;
 
 /// <summary>A typed evir animation cue.</summary>
-internal readonly record struct EvirCue(EvirCueKind Kind);
+internal readonly partial record struct EvirCue(EvirCueKind Kind);

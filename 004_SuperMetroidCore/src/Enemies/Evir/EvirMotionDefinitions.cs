@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Evir;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>Geometry constants shared by the evir's arms and spit.</summary>
-internal static class EvirMotionDefinitions
+internal static partial class EvirMotionDefinitions
 {
     internal const int SpitActivationDistance = 128;
     internal const int SpitSpeed = 4;

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.Evir;
 
 /// <summary>The evir's part listing and follow-up reach.</summary>
-internal static class EvirPartListingDefinitions
+internal static partial class EvirPartListingDefinitions
 {
     internal const int FollowUpReach = 2;
 

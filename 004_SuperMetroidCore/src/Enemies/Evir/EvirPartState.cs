@@ -17,20 +17,20 @@ public abstract partial class EvirPartState : IStateGraphNode
   /// </summary>
   private protected EvirPartState() { }
 
-  [StateGraphValue]
-  [StateGraphOwnRestore]
+  [StateGraph]
+  [StateGraphRestoreOrder]
   public HorizontalDirection Facing { get; internal set; }
 
-  [StateGraphReference]
-  [StateGraphOwnRestore]
+  [StateGraph]
+  [StateGraphRestoreOrder]
   internal AnimationPlayback<EvirSegment> Playback { get; set; } = null!;
 
-  [StateGraphScalar]
-  [StateGraphOwnRestore]
+  [StateGraph]
+  [StateGraphRestoreOrder]
   internal bool ShowsSpawnAnimation { get; set; }
 }
 
-internal static class EvirReactions
+internal static partial class EvirReactions
 {
   [StateGraphCatalog]
   internal static EnemyReaction Touch { get; } = EnemyReaction.OfSpecies("Evir.Touch");

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Evir;
 /// Settings shared by every enemy, notably apparition registration and respawn records, belong to
 /// <see cref="EnemySpawnSettings"/>. These members are the original SAX channel 1/2 values.
 /// </remarks>
-[StateGraphNode(TypeArgumentsMatchBaseType = true)]
+[StateGraph(TypeArgumentsMatchBaseType = true)]
 [StateGraphEnum(AssetNamespace = "SuperMetroid.Core.Enemies.Evir")]
 internal sealed partial record EvirSpawnSettings(
   EvirBodyPart Part,

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Evir;
 /// 0001:8D6C/8C60, regenerate timer setter at 0001:8E75/8D69, body/smoke mains at
 /// 0001:8A3F-8D18/0001:8909-8A3E, and closing transition at 0001:8D75/8C69.
 /// </remarks>
-[StateGraphNode(TypeArgumentsMatchBaseType = true)]
+[StateGraph(TypeArgumentsMatchBaseType = true)]
 [StateGraphEnum(AssetNamespace = "SuperMetroid.Core.Spatial")]
 [StateGraphEnum(AssetNamespace = "SuperMetroid.Core.Enemies.Evir")]
 public sealed partial class EvirSpitState : EvirPartState, IStateGraphNode
@@ -27,18 +27,18 @@ public sealed partial class EvirSpitState : EvirPartState, IStateGraphNode
     Body = Ensure.NotNull(body);
   }
 
-  [StateGraphValue]
-  [StateGraphOwnRestore]
+  [StateGraph]
+  [StateGraphRestoreOrder]
   public EvirSpitAction Action { get; internal set; }
 
   /// <summary>
   /// Keeps its default value until the behavior assigns it.
   /// </summary>
-  [StateGraphValue]
-  [StateGraphOwnRestore]
+  [StateGraph]
+  [StateGraphRestoreOrder]
   public Offset16<RoomPixels> RegenerationOffset { get; internal set; }
 
-  [StateGraphValue]
-  [StateGraphOwnRestore]
+  [StateGraph]
+  [StateGraphRestoreOrder]
   public FixedVector<RoomPixels> ProjectileVelocity { get; internal set; }
 }

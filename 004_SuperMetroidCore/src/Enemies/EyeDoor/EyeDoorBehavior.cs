@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.EyeDoor;
 /// Spawns and drives the eye door's shots, sweat drops and smoke puffs, and handles their motion,
 /// impacts and animation cues.
 /// </summary>
-sealed class EyeDoorBehavior : IStateGraphNode
+sealed partial class EyeDoorBehavior : IStateGraphNode
 {
     readonly EnemyRoomBinding _room;
     readonly Projectiles.EnemyProjectileEngine _projectiles;
@@ -353,7 +353,7 @@ sealed class EyeDoorBehavior : IStateGraphNode
     /// Motion and cue handler shared by every projectile of one kind, with per-shot state held in
     /// Shots.
     /// </summary>
-    internal sealed class EyeDoorProjectileBehavior :
+    internal sealed partial class EyeDoorProjectileBehavior :
         Projectiles.EnemyProjectileMotionBehavior<EyeDoorProjectileMotion>,
         Projectiles.IEnemyProjectileCues<EyeDoorProjectileCue>,
         IStateGraphNode

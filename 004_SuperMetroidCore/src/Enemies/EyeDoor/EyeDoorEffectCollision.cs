@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.EyeDoor;
 /// How an Eye Door effect answers the terrain it crosses: it passes every
 /// block of the air group and stops at the face of any other block.
 /// </summary>
-internal sealed class EyeDoorEffectCollision : EnemyProjectileBlockCollision
+internal sealed partial class EyeDoorEffectCollision : EnemyProjectileBlockCollision
 {
     /// <summary>The single shared instance.</summary>
     internal static EyeDoorEffectCollision Rule { get; } = new();

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.EyeDoor;
 /// rather than repeated: origins, launches, smoke placement, animations
 /// and the smoke's centre.
 /// </summary>
-internal static class EyeDoorEffectDefinitions
+internal static partial class EyeDoorEffectDefinitions
 {
     /// <summary>How many pixels above its origin the sweat is spawned.</summary>
     internal const int SweatSplashRise = 4;

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.EyeDoor;
 /// The animation of one Eye Door projectile, started at a given segment,
 /// whose cues are run by its owner.
 /// </summary>
-internal sealed class EyeDoorProjectileAnimation
+internal sealed partial class EyeDoorProjectileAnimation
     : EnemyProjectileFrameAnimation<EyeDoorProjectileSegment, EyeDoorProjectileCue>
 {
     /// <param name="segment">The segment the animation starts at.</param>

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.EyeDoor;
 /// The animations an Eye Door projectile runs: gathering and flight,
 /// impact, and being shot.
 /// </summary>
-internal static class EyeDoorProjectileAnimations
+internal static partial class EyeDoorProjectileAnimations
 {
     /// <summary>The three segments' beats, in one builder.</summary>
     internal static UnpausedAnimationSegments<

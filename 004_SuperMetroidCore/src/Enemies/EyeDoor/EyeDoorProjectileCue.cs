@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Enemies.EyeDoor;
 /// <summary>
 /// Cue raised by a sweat animation beat for the owning projectile to handle.
 /// </summary>
-internal readonly record struct EyeDoorProjectileCue(EyeDoorProjectileCueKind Kind) : IStateGraphNode;
+internal readonly partial record struct EyeDoorProjectileCue(EyeDoorProjectileCueKind Kind) : IStateGraphNode;

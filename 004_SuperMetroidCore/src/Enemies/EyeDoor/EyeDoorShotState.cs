@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.EyeDoor;
 /// <summary>
 /// Door and shared state are fixed at construction; only Heading changes afterwards.
 /// </summary>
-internal sealed class EyeDoorShotState : EnemyProjectileState, IStateGraphNode
+internal sealed partial class EyeDoorShotState : EnemyProjectileState, IStateGraphNode
 {
     public EyeDoorShotState(LockedDoor door, SharedGameState doors)
     {

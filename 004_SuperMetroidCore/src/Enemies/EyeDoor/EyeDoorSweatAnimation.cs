@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.Doors;
 
 namespace SuperMetroid.Core.Enemies.EyeDoor;
 
-internal sealed class EyeDoorSweatAnimation : EnemyProjectileFrameAnimation<EyeDoorSweatSegment, EyeDoorProjectileCue>, IStateGraphNode
+internal sealed partial class EyeDoorSweatAnimation : EnemyProjectileFrameAnimation<EyeDoorSweatSegment, EyeDoorProjectileCue>, IStateGraphNode
 {
     /// <summary>
     /// The starting segment is looked up in StartingAt, so a segment missing there throws

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.Doors;
 
 namespace SuperMetroid.Core.Enemies.EyeDoor;
 
-internal static class EyeDoorSweatAnimations
+internal static partial class EyeDoorSweatAnimations
 {
     /// <summary>
     /// Falling holds the drop frame with no duration, so it lasts until HitFloor is started.

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.FaceBlocks
     /// Animation table for the face block: each segment maps to its beats, and StartingAt turns
     /// each segment into a playable animation.
     /// </summary>
-    internal static class BlueBrinstarFaceBlockAnimations
+    internal static partial class BlueBrinstarFaceBlockAnimations
     {
         internal static SuperMetroid.Core.Animation.AnimationSegments<BlueBrinstarFaceBlockSegment, global::SuperMetroid.Core.Enemies.Artwork.EnemyFrameId, global::SuperMetroid.Core.Animation.NoAnimationCue> Segments { get; } = new(new global::System.Collections.Generic.Dictionary<global::SuperMetroid.Core.Enemies.FaceBlocks.BlueBrinstarFaceBlockSegment, global::SuperMetroid.Core.Animation.AnimationBeat<global::SuperMetroid.Core.Enemies.Artwork.EnemyFrameId, global::SuperMetroid.Core.Animation.NoAnimationCue>[]>
         {

@@ -15,7 +15,7 @@ namespace SuperMetroid.Core.Enemies.FaceBlocks
     /// One behaviour serves every face block it creates. It keeps their places and a single glow
     /// player, so all blocks show the same colour at the same time.
     /// </summary>
-    internal sealed class BlueBrinstarFaceBlockBehavior : IEnemySpecies, IEnemyLoadedFactory<FaceBlockSpawnSettings>, IEnemyEntityFactory, IRoomGlow, ISharedColourGlow, global::SuperMetroid.Core.IStateGraphNode
+    internal sealed partial class BlueBrinstarFaceBlockBehavior : IEnemySpecies, IEnemyLoadedFactory<FaceBlockSpawnSettings>, IEnemyEntityFactory, IRoomGlow, ISharedColourGlow, global::SuperMetroid.Core.IStateGraphNode
     {
         private readonly DoorPassage _doorPassage;
         /// <summary>

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.FaceBlocks
     /// Per-block state, one instance for each block the behaviour initialises. The glow lives on
     /// the behaviour, not here.
     /// </summary>
-    public sealed class BlueBrinstarFaceBlockEnemyState : global::SuperMetroid.Core.IStateGraphNode
+    public sealed partial class BlueBrinstarFaceBlockEnemyState : global::SuperMetroid.Core.IStateGraphNode
     {
         /// <summary>
         /// Replaced whole when the block starts or wakes. Advancing copies it out and writes it

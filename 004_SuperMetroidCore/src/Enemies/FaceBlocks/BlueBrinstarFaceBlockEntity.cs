@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.FaceBlocks;
 /// Stationary face block that hands its AI and glow animation to the shared species behaviour.
 /// Shots and bombs carrying the face-block reaction pass through it.
 /// </summary>
-internal sealed class BlueBrinstarFaceBlockEntity :
+internal sealed partial class BlueBrinstarFaceBlockEntity :
     CommonParticipationEnemyEntity,
     IEnemyAi,
     IEnemyTypedAnimation,

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Enemies.FaceBlocks;
 
-internal static class FaceBlockGlowAnimations
+internal static partial class FaceBlockGlowAnimations
 {
     /// <summary>
     /// Glowing rises from Dimmest to Brightest and falls back again, showing Brightest twice. That

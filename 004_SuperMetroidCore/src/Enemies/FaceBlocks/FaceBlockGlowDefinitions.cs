@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.FaceBlocks;
 
-internal static class FaceBlockGlowDefinitions
+internal static partial class FaceBlockGlowDefinitions
 {
     /// <summary>
     /// Length of every glow beat. Changing it stretches the whole cycle, for example 8 × 16 = 128.

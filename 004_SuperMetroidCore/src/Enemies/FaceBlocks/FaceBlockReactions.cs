@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.FaceBlocks;
 
-internal static class FaceBlockReactions
+internal static partial class FaceBlockReactions
 {
     /// <summary>
     /// This is a single shared instance that callers compare by reference.

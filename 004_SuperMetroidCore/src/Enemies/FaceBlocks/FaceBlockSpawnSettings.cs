@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.FaceBlocks;
 /// <summary>
 /// Per-placement data. The entity passes it unchanged to the main AI each frame.
 /// </summary>
-internal sealed record FaceBlockSpawnSettings(
+internal sealed partial record FaceBlockSpawnSettings(
     int TriggerDistance,
     HorizontalDirection Facing)
     : EnemySpawnSettings;

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.FallingSparks;
 /// the flicker from restating itself as explicit alternations — see
 /// <see cref="HidingUnpausedAnimationSegments{TSegment,TFrame,TCue}"/>.
 /// </summary>
-internal static class FallingSparkAnimations
+internal static partial class FallingSparkAnimations
 {
     /// <summary>
     /// Falling shows three frames for 3 each, a loop 9 long. HitFloor runs 4 + 4 + 2 + 1 = 11

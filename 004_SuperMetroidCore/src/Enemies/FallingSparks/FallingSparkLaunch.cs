@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.FallingSparks;
 /// How a falling spark is launched: with the drift its spawner authored, or with the drift
 /// a past authored launch produced, supplied by the caller.
 /// </summary>
-internal abstract record FallingSparkLaunch : IStateGraphNode
+internal abstract partial record FallingSparkLaunch : IStateGraphNode
 {
     /// <summary>
     /// The private constructor keeps Authored and PastAuthored the only kinds of launch.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.FallingSparks;
 /// Sideways drift for each new spark, in pixels per frame. The launch roll picks the entries in
 /// turn.
 /// </summary>
-public static class FallingSparkLaunchDefinitions
+public static partial class FallingSparkLaunchDefinitions
 {
     /// <summary>
     /// The eighth slot has no authored drift. DriftWith takes its value from the session's

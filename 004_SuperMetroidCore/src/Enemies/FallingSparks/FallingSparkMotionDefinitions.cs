@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.FallingSparks;
 
-internal static class FallingSparkMotionDefinitions
+internal static partial class FallingSparkMotionDefinitions
 {
     internal const int SpawnBelowSource = 8;
     internal const int TerminalWholeSpeed = 4;

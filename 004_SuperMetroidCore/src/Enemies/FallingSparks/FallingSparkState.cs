@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.FallingSparks;
 /// Per-spark motion in pixels per frame. VerticalSpeed grows downward under gravity, and a negative
 /// value means rising.
 /// </summary>
-internal sealed class FallingSparkState : EnemyProjectileState
+internal sealed partial class FallingSparkState : EnemyProjectileState
 {
     public FallingSparkState(SignedSixteenSixteen horizontalStep)
     {

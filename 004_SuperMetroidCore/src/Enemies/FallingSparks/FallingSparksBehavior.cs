@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.FallingSparks;
 
-internal sealed class FallingSparksBehavior
+internal sealed partial class FallingSparksBehavior
 {
     private readonly EnemyRoomBinding _room;
     private readonly EnemyProjectileEngine _projectiles;

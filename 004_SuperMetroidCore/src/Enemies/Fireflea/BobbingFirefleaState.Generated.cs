@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Fireflea;
 /// Flight state for a fireflea moving up and down. Its snapshot holds the base flight state first,
 /// then its own four fields.
 /// </summary>
-public sealed class BobbingFirefleaState : FirefleaFlightState, IStateGraphNode
+public sealed partial class BobbingFirefleaState : FirefleaFlightState, IStateGraphNode
 {
     /// <summary>
     /// Double dispatch: calls the handler for this exact state type, so callers need no type test.

@@ -1,11 +1,10 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Enemies.Fireflea;
 
 /// <summary>The fixed circular path derived from authored bounds.</summary>
-public sealed class CirclingFirefleaState : FirefleaFlightState
+public sealed partial class CirclingFirefleaState : FirefleaFlightState
 {
     /// <summary>
     /// Definition is set only here and has no setter; Angle and Center are the values that change

@@ -1,10 +1,9 @@
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies.Artwork;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Enemies.Fireflea;
 
-internal static class FirefleaAnimations
+internal static partial class FirefleaAnimations
 {
     internal static AnimationSegments<FirefleaSegment, EnemyFrameId, NoAnimationCue> Segments { get; } =
         new(new Dictionary<FirefleaSegment, AnimationBeat<EnemyFrameId, NoAnimationCue>[]>

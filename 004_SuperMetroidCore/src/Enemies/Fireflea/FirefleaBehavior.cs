@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Fireflea;
 /// Fireflea behavior: spawns the enemy with a bobbing or circling flight,
 /// moves and animates it, and advances the room's darkness on each death.
 /// </summary>
-internal sealed class FirefleaBehavior : IEnemySpecies, IEnemySpawnFactory<FirefleaSpawnSettings>, IEnemyEntityFactory
+internal sealed partial class FirefleaBehavior : IEnemySpecies, IEnemySpawnFactory<FirefleaSpawnSettings>, IEnemyEntityFactory
 {
     private readonly EnemyCollision _collision;
     private readonly EnemyDeathsAndDrops _deathsAndDrops;

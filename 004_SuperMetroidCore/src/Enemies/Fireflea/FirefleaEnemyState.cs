@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Fireflea;
 /// <summary>
 /// Live flight and animation state of a fireflea.
 /// </summary>
-public sealed class FirefleaEnemyState
+public sealed partial class FirefleaEnemyState
 {
     internal FirefleaEnemyState(FirefleaFlightState flight)
     {

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Fireflea;
 
-internal sealed class FirefleaEntity :
+internal sealed partial class FirefleaEntity :
     CommonParticipationEnemyEntity,
     IEnemyAi,
     IEnemyTypedAnimation,

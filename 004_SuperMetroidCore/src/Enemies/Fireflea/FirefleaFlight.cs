@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Fireflea;
 
-internal abstract record FirefleaFlight
+internal abstract partial record FirefleaFlight
 {
     /// <summary>
     /// A private constructor limits subclasses to the nested cases, so Match covers every flight.

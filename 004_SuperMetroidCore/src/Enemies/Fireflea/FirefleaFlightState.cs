@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Fireflea;
 
-public abstract class FirefleaFlightState
+public abstract partial class FirefleaFlightState
 {
     /// <summary>
     /// Private protected means only subclasses in this assembly can exist.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Flies;
 /// Holds the fly's single looping wing animation. It is built once, in the static constructor,
 /// before the type is first used.
 /// </summary>
-static internal class FlyAnimations
+static internal partial class FlyAnimations
 {
     private static readonly bool __StateCatalogInitialized;
 

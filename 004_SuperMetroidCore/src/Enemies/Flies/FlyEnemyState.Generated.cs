@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Flies;
 /// velocity, target height and circling angle. All nine members go into the snapshot in one fixed
 /// order.
 /// </summary>
-public sealed class FlyEnemyState : IStateGraphNode
+public sealed partial class FlyEnemyState : IStateGraphNode
 {
     /// <summary>
     /// The property has no setter, but the reader constructor still replaces the instance. Outside

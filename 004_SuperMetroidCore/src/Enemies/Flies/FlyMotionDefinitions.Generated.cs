@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Flies;
 /// Tuning constants for fly movement. Only the type name is registered, so these values are not
 /// stored in snapshots.
 /// </summary>
-static internal class FlyMotionDefinitions
+static internal partial class FlyMotionDefinitions
 {
     internal const int AttackHorizontalRange = 112;
     /// <summary>

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.FuneNamihe;
 /// <summary>
 /// State for the Fune variant; only Action decides whether it counts as spitting.
 /// </summary>
-public sealed class FuneEnemyState : FuneNamiheEnemyState
+public sealed partial class FuneEnemyState : FuneNamiheEnemyState
 {
     internal FuneEnemyState(FuneAction action) => Action = action;
 

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.FuneNamihe;
 
-internal sealed class FuneEntity : CommonParticipationEnemyEntity, IEnemyAi,
+internal sealed partial class FuneEntity : CommonParticipationEnemyEntity, IEnemyAi,
     IEnemyTypedAnimation
 {
     private FuneNamiheBehavior species;

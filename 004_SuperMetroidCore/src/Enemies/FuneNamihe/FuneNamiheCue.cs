@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.FuneNamihe;
 /// (wind-up, close, reopen, firing handoff, and return); the animation owns only which mouth frames are shown and when
 /// its explicit signals fire.
 /// </summary>
-internal abstract record FuneNamiheCue : IStateGraphNode
+internal abstract partial record FuneNamiheCue : IStateGraphNode
 {
     /// <summary>
     /// The private constructor means only the nested Fire and Signal records can derive from this
@@ -25,5 +25,5 @@ internal abstract record FuneNamiheCue : IStateGraphNode
     /// Loop-point notifications preserved for component-local consumers. The owning attack must not use these
     /// points to replace its independent close, wind, or reopen durations.
     /// </summary>
-    internal sealed record Signal(FuneNamiheCueKind Kind) : FuneNamiheCue;
+    internal sealed partial record Signal(FuneNamiheCueKind Kind) : FuneNamiheCue;
 }

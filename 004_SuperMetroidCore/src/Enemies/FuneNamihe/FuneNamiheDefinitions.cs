@@ -4,7 +4,7 @@ using SuperMetroid.Core.Audio;
 namespace SuperMetroid.Core.Enemies.FuneNamihe;
 
 /// <summary>Type-keyed catalog for Funefish Nami'he sound policy.</summary>
-internal static class FuneNamiheDefinitions
+internal static partial class FuneNamiheDefinitions
 {
     /// <summary>
     /// The enemy-specific sound value is cast once into the general sound-effect id type.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.FuneNamihe;
 /// Non-generic anchor carrying the standing attack's shared <see cref="AnimationPlayback{TSegment}"/> state; the
 /// per-segment attack types differ only in their segment/cue types, spit rule, cadence policy, and loop constructor.
 /// </summary>
-public abstract class FuneNamiheEnemyState
+public abstract partial class FuneNamiheEnemyState
 {
     /// <summary>
     /// Private protected means only derived types in this assembly can subclass.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.FuneNamihe;
 /// One distance/direction authored fireball clip. Projectile frames are fast enough that the common cue lane exposes
 /// the vanilla Draw Gfx For Fireball Frame AI hook; individual clips remain paced by their authored frame durations.
 /// </summary>
-internal sealed class FuneNamiheFireballAnimation(FuneNamiheFireballSegment segment) : EnemyProjectileFrameAnimation<FuneNamiheFireballSegment, EnemyProjectileCommonCue>(
+internal sealed partial class FuneNamiheFireballAnimation(FuneNamiheFireballSegment segment) : EnemyProjectileFrameAnimation<FuneNamiheFireballSegment, EnemyProjectileCommonCue>(
     segment,
     FuneNamiheFireballAnimations.StartingAt[segment],
     EnemyProjectileCueRunners.Common<FuneNamiheFireballSegment>())

@@ -11,7 +11,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Spatial;
 using System.Collections.Generic;
 
-internal static class FuneNamiheFireballAnimations
+internal static partial class FuneNamiheFireballAnimations
 {
     /// <summary>
     /// Each direction cycles its trailing, round and dissolving frames at 5 each, so one pass lasts

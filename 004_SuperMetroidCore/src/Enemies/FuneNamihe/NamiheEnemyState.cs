@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.FuneNamihe;
 using System;
 using SuperMetroid.Core.Spatial;
 
-public sealed class NamiheEnemyState : FuneNamiheEnemyState
+public sealed partial class NamiheEnemyState : FuneNamiheEnemyState
 {
     internal NamiheEnemyState(NamiheAction action) => Action = action;
 

@@ -1,11 +1,11 @@
 namespace SuperMetroid.Core.Enemies.FuneNamihe;
 
-internal sealed class NamiheEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal sealed partial class NamiheEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
-    [StateMember]
+    [StateGraph]
     internal NamiheSpawnSettings Settings { get; }
 
-    [StateMember]
+    [StateGraph]
     internal NamiheEnemyState State { get; }
     
     private FuneNamiheBehavior species;

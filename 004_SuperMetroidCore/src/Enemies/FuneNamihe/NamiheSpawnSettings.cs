@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.FuneNamihe;
 /// <summary>
 /// Extends the shared facing and launch speed with a vertical proximity value.
 /// </summary>
-internal sealed record NamiheSpawnSettings(
+internal sealed partial record NamiheSpawnSettings(
     HorizontalDirection Facing,
     SignedEightEight LaunchSpeed,
     int YProximity) : FuneNamiheSpawnSettings(Facing, LaunchSpeed);

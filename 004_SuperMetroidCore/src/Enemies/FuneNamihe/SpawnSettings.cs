@@ -12,10 +12,10 @@ using SuperMetroid.Core.Spatial;
 /// Abstract, so only subclasses are spawned. Facing and launch speed are the values fireball
 /// launching reads.
 /// </summary>
-internal abstract record FuneNamiheSpawnSettings(HorizontalDirection Facing, SignedEightEight LaunchSpeed) : EnemySpawnSettings;
+internal abstract partial record FuneNamiheSpawnSettings(HorizontalDirection Facing, SignedEightEight LaunchSpeed) : EnemySpawnSettings;
 
 /// <summary>
 /// CooldownTime sits between Facing and LaunchSpeed, so the positional argument order differs from
 /// the base record's.
 /// </summary>
-internal sealed record FuneSpawnSettings(HorizontalDirection Facing, Int32 CooldownTime, SignedEightEight LaunchSpeed) : FuneNamiheSpawnSettings(Facing, LaunchSpeed);
+internal sealed partial record FuneSpawnSettings(HorizontalDirection Facing, Int32 CooldownTime, SignedEightEight LaunchSpeed) : FuneNamiheSpawnSettings(Facing, LaunchSpeed);

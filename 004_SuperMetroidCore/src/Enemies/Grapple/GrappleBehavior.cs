@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Grapple;
 
 // Observable grapple-beam target detection and the cross-species response to a
 // grapple attach result.
-internal sealed class GrappleBehavior : IGrappleTargets
+internal sealed partial class GrappleBehavior : IGrappleTargets
 {
     readonly IEnemyLifecycle _lifecycle;
     readonly EnemyDeathsAndDrops _deathsAndDrops;

@@ -9,12 +9,12 @@ using static SuperMetroid.Core.Enemies.Artwork.EnemyFrameId;
 
 namespace SuperMetroid.Core.Enemies.Gunship;
 
-internal static class GunshipAnimations
+internal static partial class GunshipAnimations
 {
     /// <summary>
     /// Opening runs 40+8+8+8+54 = 118 ticks before holding the open frame.
     /// </summary>
-    [StateInitOrder(1)] internal static AnimationSegments<GunshipSegment, EnemyFrameId, NoAnimationCue> Segments { get; } =
+    [StateGraph(1)] internal static AnimationSegments<GunshipSegment, EnemyFrameId, NoAnimationCue> Segments { get; } =
         new(new Dictionary<GunshipSegment, AnimationBeat<EnemyFrameId, NoAnimationCue>[]>
         {
             [GunshipSegment.EntrancePadOpening] =

@@ -19,7 +19,7 @@ namespace SuperMetroid.Core.Enemies.Gunship;
 /// Drives the landing ship as one state machine held by the top piece. Each update picks a handler
 /// by phase and moves the top, bottom hull and entrance pad, and often Samus too, together.
 /// </summary>
-internal sealed class GunshipBehavior : IEnemyEntityFactory, IStateGraphNode
+internal sealed partial class GunshipBehavior : IEnemyEntityFactory, IStateGraphNode
 {
 	private readonly EnemyPassEvents _passEvents;
 	private readonly EnemyPartOffers _partOffers;
@@ -746,7 +746,7 @@ internal sealed class GunshipBehavior : IEnemyEntityFactory, IStateGraphNode
 
 	private static GunshipPieces Pieces(GunshipPieces gunshipPieces) => gunshipPieces;
 
-	private sealed class PadJoining(GunshipBehavior species, GunshipPieces pieces) : IStateGraphNode
+	private sealed partial class PadJoining(GunshipBehavior species, GunshipPieces pieces) : IStateGraphNode
 	{
 		internal EnemyOccupant CreateBottom(
 			RoomEnemyOccupant occupant,

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Gunship;
 /// <summary>
 /// Gunship-exclusive boarding and takeoff timing constants.
 /// </summary>
-internal static class GunshipBoardingDefinitions
+internal static partial class GunshipBoardingDefinitions
 {
     /// <summary>Horizontal half-entrance checked for Samus's berth.</summary>
     internal const int EntranceHalfWidth = 8;

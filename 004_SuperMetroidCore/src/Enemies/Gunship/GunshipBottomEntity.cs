@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Gunship;
 /// <summary>
 /// The lower piece of the Gunship.
 /// </summary>
-internal sealed class GunshipBottomEntity : CommonParticipationEnemyEntity, IEnemyTypedAnimation
+internal sealed partial class GunshipBottomEntity : CommonParticipationEnemyEntity, IEnemyTypedAnimation
 {
     /// <summary>
     /// Per-room state that the parent owns and hands in. This piece never replaces it and passes it

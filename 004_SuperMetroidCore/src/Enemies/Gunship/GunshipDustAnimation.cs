@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Gunship;
 /// <summary>
 /// One cloud production and its natural effect deletion.
 /// </summary>
-internal sealed class GunshipDustAnimation : EnemyProjectileFrameAnimation<GunshipDustSegment, GunshipDustCue>
+internal sealed partial class GunshipDustAnimation : EnemyProjectileFrameAnimation<GunshipDustSegment, GunshipDustCue>
 {
     /// <summary>
     /// Starts one authored production.

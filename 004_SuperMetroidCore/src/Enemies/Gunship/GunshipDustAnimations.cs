@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Gunship;
 /// <summary>
 /// The cloud productions and their two ways of reaching deletion.
 /// </summary>
-internal static class GunshipDustAnimations
+internal static partial class GunshipDustAnimations
 {
     /// <summary>
     /// The authored cloud segments.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Gunship;
 /// <summary>
 /// Gunship's liftoff cloud placements below the ship.
 /// </summary>
-public static class GunshipDustDefinitions
+public static partial class GunshipDustDefinitions
 {
     /// <summary>Every liftoff cloud is placed this far below the graphical origin.</summary>
     public const int YOffset = 80;
@@ -32,4 +32,4 @@ public static class GunshipDustDefinitions
 /// </summary>
 /// <param name="XOffset">The horizontal offset of the cloud.</param>
 /// <param name="Animation">The cloud segment to play.</param>
-internal readonly record struct GunshipDustPlacement(int XOffset, GunshipDustSegment Animation);
+internal readonly partial record struct GunshipDustPlacement(int XOffset, GunshipDustSegment Animation);

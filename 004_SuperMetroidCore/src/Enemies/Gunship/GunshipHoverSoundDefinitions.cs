@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Gunship;
 
-internal static class GunshipHoverSoundDefinitions
+internal static partial class GunshipHoverSoundDefinitions
 {
     internal const int FirstDelay = 71;
 

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;
 
-internal static class GunshipLiftoffDust
+internal static partial class GunshipLiftoffDust
 {
     /// <summary>
     /// Spawns the liftoff dust cloud next to Samus and holds it still. If no projectile can be

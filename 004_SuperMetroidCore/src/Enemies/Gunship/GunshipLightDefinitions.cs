@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Gunship;
 using SuperMetroid.Core.Fx.ColourEffects;
 using SuperMetroid.Core.Spatial;
 
-internal static class GunshipLightDefinitions
+internal static partial class GunshipLightDefinitions
 {
     /// <summary>
     /// Colour effect id for the ship's glow.

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Enemies.Gunship;
 
 using SuperMetroid.Core.Spatial;
 
-internal static class GunshipMotionDefinitions
+internal static partial class GunshipMotionDefinitions
 {
     /// <summary>
     /// Seventeen Y steps: six of +1, five of 0, six of -1. They sum to zero, so braking ends at the

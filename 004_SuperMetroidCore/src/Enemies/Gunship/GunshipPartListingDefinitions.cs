@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Gunship;
 
-internal static class GunshipPartListingDefinitions
+internal static partial class GunshipPartListingDefinitions
 {
     /// <summary>
     /// Same order as GunshipPieces.All: top hull, bottom hull, pad.

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Gunship;
 
-internal static class GunshipPhaseDefinitions
+internal static partial class GunshipPhaseDefinitions
 {
     /// <summary>
     /// Phases in which the landed ship bobs: landing, boarding, saving and exiting, through waiting

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 /// <summary>
 /// The three placed parts plus the pad's animation state.
 /// </summary>
-internal sealed record GunshipPieces : IGlowingEnemy
+internal sealed partial record GunshipPieces : IGlowingEnemy
 {
     internal GunshipPieces(
         RoomEnemyPlace top,
@@ -56,7 +56,7 @@ internal sealed record GunshipPieces : IGlowingEnemy
 /// <summary>
 /// The record's members are get-only, so the pad's playback changes through this holder instead.
 /// </summary>
-internal sealed class GunshipPieceState(
+internal sealed partial class GunshipPieceState(
     AnimationPlayback<GunshipSegment> playback)
 {
     internal AnimationPlayback<GunshipSegment> Playback { get; set; } = playback;

@@ -4,9 +4,9 @@ namespace SuperMetroid.Core.Enemies.Gunship;
 
 // Owned by GunshipTopEntity; this record just groups the species' own piece,
 // hull and ship state.
-internal sealed record GunshipTop(GunshipPieces Pieces, GunshipPieceState Hull, GunshipState Ship);
+internal sealed partial record GunshipTop(GunshipPieces Pieces, GunshipPieceState Hull, GunshipState Ship);
 
-internal sealed class GunshipTopEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal sealed partial class GunshipTopEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     /// <summary>
     /// Set once at construction, so the AI and animation always work on the same state object.

@@ -3,7 +3,6 @@ using System.Linq;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Artwork;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Enemies.Hibashi;
 
@@ -13,7 +12,7 @@ namespace SuperMetroid.Core.Enemies.Hibashi;
 /// animation fresh with no state to carry over.
 /// </summary>
 [StateGraphCatalog(ThawOrder = Order.References)]
-internal static class HibashiAnimations
+internal static partial class HibashiAnimations
 {
     /// <summary>
     /// Rise per eruption step, multiplied by the step's ordinal: the first step reports 5, the

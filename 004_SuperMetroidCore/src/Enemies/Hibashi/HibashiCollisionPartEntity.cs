@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms;
 
 namespace SuperMetroid.Core.Enemies.Hibashi;
 
-internal sealed class HibashiCollisionPartEntity : CommonParticipationEnemyEntity,
+internal sealed partial class HibashiCollisionPartEntity : CommonParticipationEnemyEntity,
 	IEnemyTypedAnimation
 {
 	private readonly HibashiCollisionPartState state;

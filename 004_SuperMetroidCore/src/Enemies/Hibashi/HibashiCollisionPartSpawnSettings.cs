@@ -7,5 +7,5 @@ namespace SuperMetroid.Core.Enemies.Hibashi;
 /// Adds no members, but as its own record type it never compares equal to other
 /// HibashiSpawnSettings records.
 /// </summary>
-internal sealed record HibashiCollisionPartSpawnSettings : HibashiSpawnSettings {
+internal sealed partial record HibashiCollisionPartSpawnSettings : HibashiSpawnSettings {
 }

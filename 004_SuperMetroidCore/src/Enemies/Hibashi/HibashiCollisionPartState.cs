@@ -2,7 +2,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Enemies.Hibashi;
 
-public sealed class HibashiCollisionPartState
+public sealed partial class HibashiCollisionPartState
 {
 	/// <summary>
 	/// Has a setter, so the playback can be replaced rather than only mutated.

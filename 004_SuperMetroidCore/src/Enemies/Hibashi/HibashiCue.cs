@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Hibashi;
 
-internal abstract record HibashiCue {
+internal abstract partial record HibashiCue {
 	/// <summary>
 	/// The private constructor allows only nested records to derive, so EruptionStep and Signal are
 	/// the only cue kinds.
@@ -15,7 +15,7 @@ internal abstract record HibashiCue {
 			=> Ensure.NotNull(reactions, nameof(reactions)).EruptionStep(this, context);
 	}
 
-	internal sealed record Signal(HibashiCueKind Kind) : HibashiCue {
+	internal sealed partial record Signal(HibashiCueKind Kind) : HibashiCue {
 		internal override void React<TContext>(
 			HibashiCueReactions<TContext> reactions,
 			TContext context)

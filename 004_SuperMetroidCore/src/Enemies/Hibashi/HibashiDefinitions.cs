@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Hibashi;
 
 #nullable enable
 
-internal static class HibashiDefinitions
+internal static partial class HibashiDefinitions
 {
     internal const int RestoredHalfWidth = 8;
     internal const int FirstWait = 1;
@@ -31,7 +31,7 @@ internal static class HibashiDefinitions
 /// Per-enemy data that is saved and restored: hitbox, animation playback, current action, inactive
 /// countdown and spawn height.
 /// </summary>
-public sealed class HibashiEnemyState : IStateGraphNode
+public sealed partial class HibashiEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Hitbox must not be null. SpawnY starts at 0 and Playback at null until they are set.

@@ -5,5 +5,5 @@ using SuperMetroid.Core;
 /// <summary>
 /// Width defaults to Kept when omitted; equality compares all three fields.
 /// </summary>
-[GraphStateCaptured]
-internal readonly record struct HibashiEruptionStep(int YOffset, int YRadius, HibashiStepWidth Width = HibashiStepWidth.Kept) : IStateGraphNode;
+[StateGraph]
+internal readonly partial record struct HibashiEruptionStep(int YOffset, int YRadius, HibashiStepWidth Width = HibashiStepWidth.Kept) : IStateGraphNode;

@@ -3,5 +3,5 @@ namespace SuperMetroid.Core.Enemies.Hibashi;
 /// <summary>
 /// Sealed record: equality covers InactiveTime plus the inherited base members.
 /// </summary>
-[GraphStateCaptured]
-internal sealed record HibashiFlameSpawnSettings(int InactiveTime) : HibashiSpawnSettings;
+[StateGraph]
+internal sealed partial record HibashiFlameSpawnSettings(int InactiveTime) : HibashiSpawnSettings;

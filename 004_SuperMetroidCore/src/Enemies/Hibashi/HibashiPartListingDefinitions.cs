@@ -2,8 +2,8 @@ namespace SuperMetroid.Core.Enemies.Hibashi;
 
 using SuperMetroid.Core;
 
-[GraphStateCatalogRoot]
-internal static class HibashiPartListingDefinitions
+[StateGraphCatalog]
+internal static partial class HibashiPartListingDefinitions
 {
     /// <summary>
     /// Getter-only and initialised once, so every caller shares this composite.

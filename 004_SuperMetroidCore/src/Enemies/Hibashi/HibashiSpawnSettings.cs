@@ -5,5 +5,5 @@ using SuperMetroid.Core;
 /// <summary>
 /// Abstract, so instances are always a concrete subtype like HibashiFlameSpawnSettings.
 /// </summary>
-[GraphStateCaptured]
-internal abstract record HibashiSpawnSettings : EnemySpawnSettings;
+[StateGraph]
+internal abstract partial record HibashiSpawnSettings : EnemySpawnSettings;

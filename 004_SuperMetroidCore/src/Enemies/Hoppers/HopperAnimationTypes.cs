@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Enemies.Hoppers;
 
-internal static class HopperAnimationDefinitions
+internal static partial class HopperAnimationDefinitions
 {
     /// <summary>
     /// Needs all 16 entries, one per kind, surface and phase (4 × 2 × 2). A missing combination
@@ -30,7 +30,7 @@ internal static class HopperAnimationDefinitions
     };
 }
 
-internal static class HopperAnimationChoices
+internal static partial class HopperAnimationChoices
 {
     // Outer branch: species variant.
     // Middle branch: mounting surface.

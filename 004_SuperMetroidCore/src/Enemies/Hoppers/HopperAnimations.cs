@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Hoppers;
 /// Animation timelines for Sidehopper and Dessgeega hoppers, in large and small forms, on floor and
 /// ceiling.
 /// </summary>
-internal static class HopperAnimations
+internal static partial class HopperAnimations
 {
     internal static AnimationSegments<HopperSegment, EnemyFrameId, HopperCue> Segments { get; }
     /// <summary>

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Enemies.Hoppers;
 /// method set in the order they appeared on the cue list, so reactions fire
 /// at the exact frame the source state intended.
 /// </summary>
-[GenerateStateGraph]
+[StateGraph]
 internal abstract partial record HopperCue
 {
     /// <summary>

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Hoppers;
 /// <see cref="HopperStateGraphExecutor"/> step emits frame-pinned cues.
 /// Each cue invokes the matching handler with the caller's context.
 /// </summary>
-[GenerateStateGraph]
+[StateGraph]
 internal sealed partial record HopperCueReactions<TContext>(
     Action<HopperCue.PlaySound, TContext> PlaySound,
     Action<HopperCue.Signal, TContext> Signal

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Hoppers;
 /// <see cref="HopsBig"/> encodes the 1/2 chance that decides whether the
 /// creature makes big hops.
 /// </summary>
-[GenerateStateGraph]
+[StateGraph]
 internal static partial class HopperDecisions
 {
     /// <summary>

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Hoppers;
 
-public sealed class HopperEnemyState
+public sealed partial class HopperEnemyState
 {
     internal HopperEnemyState(HopperAction action)
     {

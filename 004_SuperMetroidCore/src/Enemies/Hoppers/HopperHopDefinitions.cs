@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Hoppers;
 
-internal static class HopperHopDefinitions
+internal static partial class HopperHopDefinitions
 {
     internal const int HorizontalSpeed = 3;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Enemies.Hoppers;
 
-internal static class HopperKindDefinitions
+internal static partial class HopperKindDefinitions
 {
     /// <summary>
     /// The Tourian sidehopper shares the large variant. The indexer throws for any id not listed,

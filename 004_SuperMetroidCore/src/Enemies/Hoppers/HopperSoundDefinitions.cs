@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Enemies.Hoppers;
 
@@ -8,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Hoppers;
 /// as they launch (the Sidehopper's signature sound) and thud on landing.
 /// </summary>
 [StateGraphCatalog(ThawOrder = Order.References)]
-internal static class HopperSoundDefinitions
+internal static partial class HopperSoundDefinitions
 {
     /// <summary>
     /// Both ids are read once, when this class first initializes. Hop plays at launch and Land on

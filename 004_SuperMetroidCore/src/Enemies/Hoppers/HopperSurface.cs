@@ -1,16 +1,15 @@
 using System.Collections.Generic;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Enemies.Hoppers;
 
 /// <summary>Which surface a hopper travels along.</summary>
-[StateGraphValue(ThawOrder = Order.Symbols)]
+[StateGraph(ThawOrder = Order.Symbols)]
 internal enum HopperSurface { Floor, Ceiling }
 
 /// <summary>How each behaves on its surface (this is what differs between the two species).</summary>
 [StateGraphCatalog(ThawOrder = Order.References)]
-internal static class HopperSurfaces
+internal static partial class HopperSurfaces
 {
     /// <summary>The direction away from each surface, toward the open air above or below it.</summary>
     private static IdentityTable<HopperSurface, VerticalDirection> AwayFromBySurface

@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Enemies.Hoppers;
 /// All five definitions share the same action states; per-kind distinctions (animation frame
 /// tables) are data read at run time.
 /// </summary>
-internal sealed class HoppersBehavior : IEnemySpecies, IEnemyEntityFactory
+internal sealed partial class HoppersBehavior : IEnemySpecies, IEnemyEntityFactory
 {
     private readonly EnemyRoomBinding _room;
     private readonly EnemyTerrain _terrain;

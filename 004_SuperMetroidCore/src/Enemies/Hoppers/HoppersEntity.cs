@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Enemies.Hoppers;
 /// <param name="occupant">
 /// Room ownership.
 /// </param>
-internal sealed class HoppersEntity : CommonParticipationEnemyEntity,
+internal sealed partial class HoppersEntity : CommonParticipationEnemyEntity,
     IEnemyAi, IEnemyTypedAnimation
 {
     private readonly HoppersBehavior species;

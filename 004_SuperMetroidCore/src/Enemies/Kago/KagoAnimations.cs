@@ -6,7 +6,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Enemies.Kago
 {
-    internal static class KagoAnimations
+    internal static partial class KagoAnimations
     {
         internal static AnimationSegments<KagoSegment, EnemyFrameId, NoAnimationCue> Segments { get; } = new((
             new Dictionary<KagoSegment, AnimationBeat<EnemyFrameId, NoAnimationCue>[]>

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Enemies.Kago;
 
-internal sealed class KagoBugProjectileAnimation
+internal sealed partial class KagoBugProjectileAnimation
     : EnemyProjectileFrameAnimation<KagoBugProjectileSegment, KagoBugProjectileCue>
 {
 /// <summary>

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Enemies.Kago;
 
-internal static class KagoBugProjectileAnimations
+internal static partial class KagoBugProjectileAnimations
 {
     /// <summary>
     /// Longest duration a beat can take. Because Landed loops, the crouch and StartIdle cue replay

@@ -3,4 +3,4 @@ namespace SuperMetroid.Core.Enemies.Kago;
 /// <summary>
 /// Value equality on Kind, so two cues of the same kind compare equal.
 /// </summary>
-internal readonly record struct KagoBugProjectileCue(KagoBugProjectileCueKind Kind);
+internal readonly partial record struct KagoBugProjectileCue(KagoBugProjectileCueKind Kind);

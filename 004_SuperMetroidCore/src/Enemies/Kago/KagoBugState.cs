@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Enemies.Kago;
 
-internal sealed class KagoBugState : EnemyProjectileState
+internal sealed partial class KagoBugState : EnemyProjectileState
 {
     /// <summary>
     /// Both countdowns begin ended, so no sound delay or ground wait is pending at spawn.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Kago;
 
-internal static class KagoDefinitions
+internal static partial class KagoDefinitions
 {
     internal const int BaseJumpSpeedPixels = 8;
     internal const int JumpHeightStepPixels = 1;

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Kago;
 
-internal static class KagoReactions
+internal static partial class KagoReactions
 {
     /// <summary>
     /// Built once and compared by reference throughout this entity, so every use must share this
@@ -9,16 +9,16 @@ internal static class KagoReactions
     internal static EnemyReaction Shot { get; } = EnemyReaction.OfSpecies("Kago.Shot");
 }
 
-internal sealed record KagoSpawnSettings(int HitCount) : EnemySpawnSettings, IStateGraphNode;
+internal sealed partial record KagoSpawnSettings(int HitCount) : EnemySpawnSettings, IStateGraphNode;
 
-public sealed class KagoEnemyState : IStateGraphNode
+public sealed partial class KagoEnemyState : IStateGraphNode
 {
     internal AnimationPlayback<KagoSegment> Playback { get; set; } = null!;
 
     public int HitsTaken { get; internal set; }
 }
 
-internal sealed class KagoEntity : CommonParticipationEnemyEntity, IEnemyTypedAnimation, IEnemyPrivateShotReaction, IStateGraphNode
+internal sealed partial class KagoEntity : CommonParticipationEnemyEntity, IEnemyTypedAnimation, IEnemyPrivateShotReaction, IStateGraphNode
 {
     private KagoBehavior species;
     private KagoSpawnSettings settings;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.KiHunters;
 /// <summary>
 /// Acid-spit subanimation with <see cref="KiHunterAcidSpitAnimations"/> timings.
 /// </summary>
-internal sealed class KiHunterAcidSpitAnimation
+internal sealed partial class KiHunterAcidSpitAnimation
     : EnemyProjectileFrameAnimation<KiHunterAcidSpitSegment, KiHunterAcidSpitCue>
 {
     /// <summary>

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Enemies.KiHunters;
 
-internal static class KiHunterAcidSpitAnimations
+internal static partial class KiHunterAcidSpitAnimations
 {
     /// <summary>
     /// Left and Right share this timing, so only the frames differ. The launch cue sits inside the

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.KiHunters;
 
-internal abstract record KiHunterAcidSpitCue
+internal abstract partial record KiHunterAcidSpitCue
 {
     /// <summary>
     /// The private constructor limits cues to the nested Launch and Signal records.
@@ -20,7 +20,7 @@ internal abstract record KiHunterAcidSpitCue
             Ensure.NotNull(reactions, nameof(reactions)).Launch(this, context);
     }
 
-    internal sealed record Signal(KiHunterAcidSpitCueKind Kind) : KiHunterAcidSpitCue
+    internal sealed partial record Signal(KiHunterAcidSpitCueKind Kind) : KiHunterAcidSpitCue
     {
         internal override void React<TContext>(KiHunterAcidSpitCueReactions<TContext> reactions, TContext context) =>
             Ensure.NotNull(reactions, nameof(reactions)).Signal(this, context);

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.KiHunters;
 /// <summary>
 /// One callback per cue kind; each receives the cue and the caller's context.
 /// </summary>
-[StateGraphType(Name = "SuperMetroid.Core.Enemies.KiHunters.KiHunterAcidSpitCueReactions`1")]
-internal sealed record KiHunterAcidSpitCueReactions<TContext>(
+[StateGraph(Name = "SuperMetroid.Core.Enemies.KiHunters.KiHunterAcidSpitCueReactions`1")]
+internal sealed partial record KiHunterAcidSpitCueReactions<TContext>(
     Action<KiHunterAcidSpitCue.Launch, TContext> Launch,
     Action<KiHunterAcidSpitCue.Signal, TContext> Signal);

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.KiHunters;
 
-[StateGraphType(Name = "SuperMetroid.Core.Enemies.KiHunters.KiHunterActionDefinitions", Enums = new[]
+[StateGraph(Name = "SuperMetroid.Core.Enemies.KiHunters.KiHunterActionDefinitions", Enums = new[]
 {
     typeof(KiHunterAction)
 }, Arrays = new[]
@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Enemies.KiHunters;
 {
     nameof(Flying)
 })]
-internal static class KiHunterActionDefinitions
+internal static partial class KiHunterActionDefinitions
 {
     // The flying actions. Readonly fixes only the reference; element writes reach every reader of
     // this array.

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 // Kihunter's animation grammar. The patterns (Hover, Swoop, Flap, Hop, Landing, Spit) are
 // file-private helpers here, not a shared type.
-internal static class KiHunterAnimations
+internal static partial class KiHunterAnimations
 {
     /// <summary>
     /// Lasts 2+2+1 = 5 before ReturnToFlying. There is no held frame, so the resting state comes

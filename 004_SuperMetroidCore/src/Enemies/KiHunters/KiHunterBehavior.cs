@@ -15,7 +15,7 @@ namespace SuperMetroid.Core.Enemies.KiHunters;
 /// Species behaviour for the Ki-Hunter body and its separate wings part: spawning, per-update AI
 /// for both, animation cues, shot reactions and the acid projectile.
 /// </summary>
-internal sealed class KiHunterBehavior : IEnemySpecies, IEnemyEntityFactory, IStateGraphNode {
+internal sealed partial class KiHunterBehavior : IEnemySpecies, IEnemyEntityFactory, IStateGraphNode {
     /// <summary>
     /// Used both to join the registrar and to offer wings creation for every body spawned.
     /// </summary>
@@ -916,7 +916,7 @@ internal sealed class KiHunterBehavior : IEnemySpecies, IEnemyEntityFactory, ISt
     /// One shared instance drives every acid projectile this behaviour spawns. Per-projectile data
     /// lives in Spits.
     /// </summary>
-    internal sealed class AcidBehavior : EnemyProjectileMotionBehavior<KiHunterAcidMotion>, IEnemyProjectileCues<KiHunterAcidSpitCue>, IStateGraphNode {
+    internal sealed partial class AcidBehavior : EnemyProjectileMotionBehavior<KiHunterAcidMotion>, IEnemyProjectileCues<KiHunterAcidSpitCue>, IStateGraphNode {
         private static IdentityTable<KiHunterAcidSpitCueKind, Action<EnemyProjectile>>? __Backing_RunCueForKiHunterAcidSpitCueKind;
         private static IdentityTable<KiHunterAcidSpitCueKind, Action<EnemyProjectile>> RunCueForKiHunterAcidSpitCueKind => __Backing_RunCueForKiHunterAcidSpitCueKind ??= new(
             new Dictionary<KiHunterAcidSpitCueKind, Action<EnemyProjectile>> {
@@ -1070,7 +1070,7 @@ internal sealed class KiHunterBehavior : IEnemySpecies, IEnemyEntityFactory, ISt
     /// Binds wings creation to one body, and is saved, so a pending offer keeps its partner across
     /// save and restore.
     /// </summary>
-    private sealed class WingsFollowing : IStateGraphNode {
+    private sealed partial class WingsFollowing : IStateGraphNode {
         private readonly KiHunterBehavior _species;
         private readonly KiHunterWingsBody _partner;
 

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.KiHunters;
 
-internal sealed class KiHunterBodyEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
+internal sealed partial class KiHunterBodyEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
 {
 	private KiHunterBehavior species;
 	private EnemyShotReaction? m_OwnKiHunterShotReaction;
@@ -75,7 +75,7 @@ internal sealed class KiHunterBodyEntity : CommonParticipationEnemyEntity, IEnem
 	}
 }
 
-public sealed class KiHunterBodyState
+public sealed partial class KiHunterBodyState
 {
 	/// <summary>
 	/// Starts ended, so a fresh body has no wait pending.

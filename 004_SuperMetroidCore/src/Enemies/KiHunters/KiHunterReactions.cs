@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.KiHunters;
 
-internal static class KiHunterReactions
+internal static partial class KiHunterReactions
 {
     /// <summary>
     /// Reaction for the KiHunter species, registered under the key "KiHunter.Shot".

@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Enemies.KiHunters
 {
-    public sealed class KiHunterWingState : global::SuperMetroid.Core.IStateGraphNode
+    public sealed partial class KiHunterWingState : global::SuperMetroid.Core.IStateGraphNode
     {
         internal KiHunterWingState(
             KiHunterWingAction action)

@@ -3,6 +3,6 @@ namespace SuperMetroid.Core.Enemies.KiHunters;
 /// <summary>
 /// The body a wings part is tied to, with its room place and spawn settings.
 /// </summary>
-internal sealed record KiHunterWingsBody(
+internal sealed partial record KiHunterWingsBody(
     RoomEnemyPlace Place,
     KiHunterSpawnSettings Settings);

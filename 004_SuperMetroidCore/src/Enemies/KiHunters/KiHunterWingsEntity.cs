@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.KiHunters;
 /// <summary>
 /// Wings part of a KiHunter, bound to one partner body that never changes after construction.
 /// </summary>
-internal sealed class KiHunterWingsEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal sealed partial class KiHunterWingsEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     private KiHunterBehavior species;
 

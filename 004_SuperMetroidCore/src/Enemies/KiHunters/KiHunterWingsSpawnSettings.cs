@@ -3,5 +3,5 @@ namespace SuperMetroid.Core.Enemies.KiHunters;
 /// <summary>
 /// Spawn settings for the wings part, which hold only DetachHealth.
 /// </summary>
-internal sealed record KiHunterWingsSpawnSettings(
+internal sealed partial record KiHunterWingsSpawnSettings(
     int DetachHealth) : EnemySpawnSettings;

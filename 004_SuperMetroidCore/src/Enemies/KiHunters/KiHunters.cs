@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.KiHunters;
 
-[KnownGraphNodeTypes(typeof(KiHunterCue.Spit), typeof(KiHunterCue.Signal))]
+[StateGraph(typeof(KiHunterCue.Spit), typeof(KiHunterCue.Signal))]
 internal abstract partial record KiHunterCue
 {
     /// <summary>
@@ -41,7 +41,7 @@ internal sealed partial record KiHunterCueCases<TContext, TResult>(
     Func<KiHunterCue.Spit, TContext, TResult> Spit,
     Func<KiHunterCue.Signal, TContext, TResult> Signal);
 
-public static class KiHunterMotionDefinitions
+public static partial class KiHunterMotionDefinitions
 {
     public static SignedSixteenSixteen Gravity { get; } = SignedSixteenSixteen.FromPixelFraction(7, 8);
 

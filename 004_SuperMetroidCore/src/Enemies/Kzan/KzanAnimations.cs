@@ -5,7 +5,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Kzan;
 
-internal static class KzanAnimations {
+internal static partial class KzanAnimations {
     /// <summary>
     /// Idle is the only segment: one held frame, so the block's picture never changes.
     /// </summary>

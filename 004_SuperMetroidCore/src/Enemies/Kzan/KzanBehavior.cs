@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Kzan;
 /// Drives a two-part enemy. The top cycles through waiting, falling, waiting and rising, and the
 /// bottom only copies the top's position.
 /// </summary>
-internal sealed class KzanBehavior(
+internal sealed partial class KzanBehavior(
     EnemyPlaces places,
     EnemyAudioQueue audio
 ) : IEnemySpecies

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Enemies.Kzan;
 
-internal sealed class KzanBottomEntity(
+internal sealed partial class KzanBottomEntity(
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,
     EnemyCommonParticipation common,

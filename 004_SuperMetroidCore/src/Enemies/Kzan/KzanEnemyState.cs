@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Kzan;
 
-public sealed class KzanEnemyState
+public sealed partial class KzanEnemyState
 {
     internal KzanEnemyState(KzanAction action)
     {

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Kzan;
 
-internal static class KzanMotionDefinitions
+internal static partial class KzanMotionDefinitions
 {
     /// <summary>
     /// Pixels from the top's Y down to the bottom's Y.

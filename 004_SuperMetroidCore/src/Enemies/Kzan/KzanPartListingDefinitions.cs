@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Kzan;
 /// <summary>
 /// Part listings for the two-part Kzan pair.
 /// </summary>
-internal static class KzanPartListingDefinitions
+internal static partial class KzanPartListingDefinitions
 {
     /// <summary>
     /// Order sets each part's index: KzanTop is 0, KzanBottom is 1.

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Kzan;
 /// <param name="FallSpeed">Fall speed.</param>
 /// <param name="FallWait">Wait before falling.</param>
 /// <param name="FallDistance">Fall distance.</param>
-internal sealed record KzanSpawnSettings(
+internal sealed partial record KzanSpawnSettings(
     SignedSixteenSixteen FallSpeed,
     int FallWait,
     int FallDistance

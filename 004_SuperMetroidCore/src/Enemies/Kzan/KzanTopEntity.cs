@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Kzan;
 /// <summary>
 /// Top half of the two-part Kzan pair (listing index 0).
 /// </summary>
-internal sealed class KzanTopEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal sealed partial class KzanTopEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     private readonly KzanBehavior _species;
     private readonly KzanEnemyState _state;

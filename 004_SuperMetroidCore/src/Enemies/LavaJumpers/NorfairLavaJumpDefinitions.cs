@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.LavaJumpers;
 
-internal static class NorfairLavaJumpDefinitions
+internal static partial class NorfairLavaJumpDefinitions
 {
     internal static SignedEightEight Gravity { get; } = SignedEightEight.FromPixelFraction(7, 32);
 

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.LavaJumpers {
     /// Animation data for the normal Norfair lava jumper: the hidden hold, the claw jump, and the
     /// flickering flame shown by its follower.
     /// </summary>
-    internal static class NorfairLavaJumperAnimations {
+    internal static partial class NorfairLavaJumperAnimations {
         /// <summary>
         /// Durations count frames. The jump runs 1+5+9+7+3+10+1 = 36 frames, then raises
         /// FinishAnimation once after the folded frame. The follower shows each flame frame for one
@@ -46,5 +46,5 @@ namespace SuperMetroid.Core.Enemies.LavaJumpers {
     /// <summary>
     /// Cue emitted by the claw jump script after its final folded frame.
     /// </summary>
-    internal readonly record struct NorfairLavaJumperCue(NorfairLavaJumperCueKind Kind) : IStateGraphNode;
+    internal readonly partial record struct NorfairLavaJumperCue(NorfairLavaJumperCueKind Kind) : IStateGraphNode;
 }

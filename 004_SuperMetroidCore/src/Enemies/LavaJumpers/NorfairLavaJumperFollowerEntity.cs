@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.LavaJumpers {
     /// State of a visual follower owned by a lava jumper: its animation playback and the parent
     /// it follows.
     /// </summary>
-    public sealed class NorfairLavaJumperFollowerState : IStateGraphNode {
+    public sealed partial class NorfairLavaJumperFollowerState : IStateGraphNode {
         /// <summary>
         /// Only parentPlace is null-checked; parent is stored as passed.
         /// </summary>
@@ -26,7 +26,7 @@ namespace SuperMetroid.Core.Enemies.LavaJumpers {
         internal RoomEnemyPlace ParentPlace { get; }
     }
 
-    internal sealed class NorfairLavaJumperFollowerEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IStateGraphNode {
+    internal sealed partial class NorfairLavaJumperFollowerEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IStateGraphNode {
         private SqueeptBehavior species;
         private readonly NorfairLavaJumperFollowerState state;
 

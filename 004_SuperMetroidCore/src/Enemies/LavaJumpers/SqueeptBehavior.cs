@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.StateGraph;
 using SuperMetroid.Core.World.Enemies.Rooms;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies.DormantChildren;
@@ -10,7 +9,7 @@ using SuperMetroid.Core.Support;
 namespace SuperMetroid.Core.Enemies.LavaJumpers;
 
 /// <summary>Species behavior for the lava-jumping Squeept and its follower part.</summary>
-internal sealed class SqueeptBehavior : IEnemySpecies, IEnemySpawnFactory<EnemyFollowerSpawnSettings>
+internal sealed partial class SqueeptBehavior : IEnemySpecies, IEnemySpawnFactory<EnemyFollowerSpawnSettings>
 {
     private readonly EnemyPartOffers _partOffers;
 

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.LavaJumpers;
 
-internal sealed class SqueeptEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation {
+internal sealed partial class SqueeptEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation {
     private SqueeptBehavior species;
 
     /// <summary>

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.LavaJumpers;
 
-public sealed class SqueeptState {
+public sealed partial class SqueeptState {
     internal SqueeptState(SqueeptAction action) {
         Action = action;
     }

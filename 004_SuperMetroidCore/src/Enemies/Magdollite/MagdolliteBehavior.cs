@@ -6,7 +6,7 @@ using SuperMetroid.Core;
 /// Drives all three parts of a Magdollite: head, body column and overlay cap. It also owns the
 /// shared glow and the lava shots the overlay throws.
 /// </summary>
-internal sealed class MagdolliteBehavior(EnemyRoomBinding room, SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileEngine projectiles, EnemyPlaces places, EnemyCollision collision, EnemyDeathsAndDrops deathsAndDrops, EnemyAudioQueue audio, EnemyPartOffers partOffers) : IEnemySpecies, IEnemyLoadedFactory<MagdolliteSpawnSettings>, IRoomGlow {
+internal sealed partial class MagdolliteBehavior(EnemyRoomBinding room, SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileEngine projectiles, EnemyPlaces places, EnemyCollision collision, EnemyDeathsAndDrops deathsAndDrops, EnemyAudioQueue audio, EnemyPartOffers partOffers) : IEnemySpecies, IEnemyLoadedFactory<MagdolliteSpawnSettings>, IRoomGlow {
     private readonly EnemyPartOffers _partOffers = partOffers;
     private readonly EnemyRoomBinding _room = room;
     private readonly SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileEngine _projectiles = projectiles;

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Magdollite;
 
-internal static class MagdolliteBodyAnimations
+internal static partial class MagdolliteBodyAnimations
 {
     /// <summary>
     /// Each pillar height maps to a single held frame with no cues, so its animation never changes

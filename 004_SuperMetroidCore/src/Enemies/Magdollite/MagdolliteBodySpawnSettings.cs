@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Magdollite;
 /// <summary>
 /// Adds no state of its own; everything saved comes from MagdolliteSpawnSettings.
 /// </summary>
-internal sealed record MagdolliteBodySpawnSettings : MagdolliteSpawnSettings, IStateGraphNode
+internal sealed partial record MagdolliteBodySpawnSettings : MagdolliteSpawnSettings, IStateGraphNode
 {
     public MagdolliteBodySpawnSettings()
     {

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Magdollite;
 /// Body layer of a Magdollite: its <see cref="MagdolliteBodyAction"/>, its <see cref="MagdolliteRiseStage"/>
 /// phase, the body animation playback, and <see cref="RiseDisplacementY"/>, the vertical rise displacement.
 /// </summary>
-[GenerateStateGraph(RestoreOrder = nameof(Playback), OwnRestoreOrder = nameof(Playback))]
+[StateGraph(RestoreOrder = nameof(Playback), OwnRestoreOrder = nameof(Playback))]
 public sealed partial class MagdolliteBodyState : MagdollitePartState, IStateGraphNode
 {
     /// <summary>

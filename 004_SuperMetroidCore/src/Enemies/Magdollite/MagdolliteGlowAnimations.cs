@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Magdollite;
 /// <summary>
 /// The eye/tooth glow authored as data: the four glow colours looped, each held for 8 frames.
 /// </summary>
-internal static class MagdolliteGlowAnimations
+internal static partial class MagdolliteGlowAnimations
 {
     /// <summary>The loop order: brightest → darkest → second-darkest → second-brightest.</summary>
     internal static IReadOnlyList<MagdolliteGlow> Cycle { get; } =

@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 /// The segments mirror the original left-to-right and right-to-left dives,
 /// descents, pauses, ascents, and arrivals at the authored coordinates.
 /// </remarks>
-internal static class MagdolliteHeadAnimations
+internal static partial class MagdolliteHeadAnimations
 {
     /// <summary>
     /// Descent and ascent distances for the lowering and raising platform.

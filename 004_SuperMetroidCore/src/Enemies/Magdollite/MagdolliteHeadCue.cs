@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Magdollite;
 /// pillar, or a named signal. Signal name and payload act together as
 /// named-field unions so an illegal truth table is not representable.
 /// </summary>
-internal abstract record MagdolliteHeadCue
+internal abstract partial record MagdolliteHeadCue
 {
     /// <summary>
     /// Private so only the nested records can derive, keeping the cue set closed.
@@ -18,12 +18,12 @@ internal abstract record MagdolliteHeadCue
     {
     }
 
-    internal sealed record Move(Offset16<RoomPixels> Offset) : MagdolliteHeadCue;
+    internal sealed partial record Move(Offset16<RoomPixels> Offset) : MagdolliteHeadCue;
 
     /// <summary>
     /// Same payload as Move, but record equality compares types, so the two never match.
     /// </summary>
     internal sealed record MoveWithPillar(Offset16<RoomPixels> Offset) : MagdolliteHeadCue;
 
-    internal sealed record Signal(MagdolliteHeadCueKind Kind) : MagdolliteHeadCue;
+    internal sealed partial record Signal(MagdolliteHeadCueKind Kind) : MagdolliteHeadCue;
 }

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 /// The lava blob's animation: a held frame for each direction, and when
 /// shot it spawns its drops and deletes itself.
 /// </summary>
-internal static class MagdolliteLavaAnimations
+internal static partial class MagdolliteLavaAnimations
 {
     /// <summary>
     /// The Shot segment fires SpawnDrops before Delete, so the drops are spawned while the blob

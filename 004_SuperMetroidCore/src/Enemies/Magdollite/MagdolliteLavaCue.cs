@@ -1,4 +1,4 @@
 namespace SuperMetroid.Core.Enemies.Magdollite;
 
-[StateRoot]
+[StateGraph]
 internal readonly partial record struct MagdolliteLavaCue(MagdolliteLavaCueKind Kind);

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 /// <summary>
 /// The Magdollite's depths, head reach, lava tuning and attack timing.
 /// </summary>
-[StateRoot]
+[StateGraph]
 internal static partial class MagdolliteMotionDefinitions
 {
     /// <summary>

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 /// The magdollite's overlay timelines, one per throw direction plus the
 /// pillar cap, each with the identity its segment names.
 /// </summary>
-internal static class MagdolliteOverlayAnimations
+internal static partial class MagdolliteOverlayAnimations
 {
     // The number of lava flings in one throw.
     private const int LavaFlings = 3;

@@ -2,13 +2,13 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Enemies.Magdollite;
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class MagdolliteOverlayEntity : MagdollitePartEntity, IStateGraphNode
 {
     /// <summary>
     /// Restore path: takes an existing overlay state instead of building a fresh one.
     /// </summary>
-    [StateRestoreOrder]
+    [StateGraphRestoreOrder]
     public MagdolliteOverlayEntity(MagdolliteBehavior species, RoomEnemyOccupant occupant, RoomEnemyPlace place, EnemyCommonParticipation common, MagdollitePartners partners, MagdolliteOverlayState overlay, IReadOnlyList<RoomEnemyPlace> followUpRecipients) : base(species, occupant, place, common, followUpRecipients)
     {
         this.overlay = overlay;
@@ -23,7 +23,7 @@ internal sealed partial class MagdolliteOverlayEntity : MagdollitePartEntity, IS
     {
     }
 
-    [GraphNode]
+    [StateGraph]
     internal override MagdollitePartners Partners { get; }
 
     private readonly MagdolliteOverlayState overlay;

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Magdollite;
 /// <summary>
 ///     Spawn settings for the room-owned detached overlay crystal part.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 internal sealed partial record MagdolliteOverlaySpawnSettings : MagdolliteSpawnSettings
 {
     /// <summary>

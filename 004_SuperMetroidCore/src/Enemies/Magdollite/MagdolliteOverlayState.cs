@@ -6,14 +6,14 @@ namespace SuperMetroid.Core.Enemies.Magdollite;
 /// <summary>
 ///     Mutable room-owned state for one detached overlay crystal part.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public sealed partial class MagdolliteOverlayState : MagdollitePartState
 {
     /// <summary>
     /// Only the action is set here; the other tracked members keep their defaults, with the
     /// cooldown already ended.
     /// </summary>
-    [StateRestoreOrder]
+    [StateGraphRestoreOrder]
     internal MagdolliteOverlayState(MagdolliteOverlayAction action)
     {
         Action = action;
@@ -27,25 +27,25 @@ public sealed partial class MagdolliteOverlayState : MagdollitePartState
     /// <summary>
     ///     Gets the current overlay action state.
     /// </summary>
-    [GraphNode]
+    [StateGraph]
     public MagdolliteOverlayAction Action { get; internal set; }
 
     /// <summary>
     ///     Gets the remaining settled throw cooldown.
     /// </summary>
-    [GraphNode]
+    [StateGraph]
     public UpdateCountdown AttackCooldown { get; internal set; } = UpdateCountdown.Ended();
 
     /// <summary>
     ///     Gets the horizontal throw direction.
     /// </summary>
-    [GraphNode]
+    [StateGraph]
     public HorizontalDirection ThrowDirection { get; internal set; }
 
     /// <summary>
     ///     Gets the detached throw origin.
     /// </summary>
-    [GraphNode]
+    [StateGraph]
     public Position16<RoomPixels> ThrowOrigin { get; internal set; }
 
     /// <summary>

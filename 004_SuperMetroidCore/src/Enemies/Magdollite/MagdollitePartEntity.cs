@@ -7,9 +7,9 @@ namespace SuperMetroid.Core.Enemies.Magdollite;
 /// part's definition holds the shared Magdollite reaction object; otherwise the common enemy
 /// behavior applies.
 /// </summary>
-internal abstract class MagdollitePartEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
+internal abstract partial class MagdollitePartEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
 {
-	[StateArgument] [HiddenState] private MagdolliteBehavior species;
+	[StateGraphArgument] [StateGraphIgnore] private MagdolliteBehavior species;
 
 	private EnemyShotReaction? shotReaction;
 

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Magdollite;
 
-internal static class MagdollitePartListingDefinitions
+internal static partial class MagdollitePartListingDefinitions
 {
 	internal const int FollowUpReach = 2;
 

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.Magdollite;
 /// Only derived types in this assembly can subclass this, because the constructor is private
 /// protected.
 /// </summary>
-public abstract class MagdollitePartState
+public abstract partial class MagdollitePartState
 {
 	/// <summary>
 	/// Vertical origin of the part; only code inside the assembly can set it.

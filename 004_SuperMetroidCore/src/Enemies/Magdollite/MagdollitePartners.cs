@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Magdollite;
 /// <summary>
 /// Groups the state the parts share, so each part can read its partners.
 /// </summary>
-internal sealed class MagdollitePartners
+internal sealed partial class MagdollitePartners
 {
 	internal MagdolliteComposite Composite { get; }
 	internal RoomEnemyOccupant Head { get; }

@@ -3,7 +3,7 @@ using System.Collections.Frozen;
 namespace SuperMetroid.Core.Enemies.Magdollite;
 
 /// <summary>The definition of one rise stage.</summary>
-internal readonly record struct MagdollitePhaseDefinition(
+internal readonly partial record struct MagdollitePhaseDefinition(
     int DistanceThreshold,
     MagdolliteBodySegment BodyAnimation,
     int OverlayYOffset);
@@ -12,7 +12,7 @@ internal readonly record struct MagdollitePhaseDefinition(
 /// Distance thresholds climb 16 per stage and overlay offsets climb 8 (BodyShiftPerPhase). For
 /// example, TwoSegments gives 32 and 20.
 /// </summary>
-internal static class MagdollitePhaseDefinitions
+internal static partial class MagdollitePhaseDefinitions
 {
     /// <summary>
     /// 108 falls between the SixSegments threshold (96) and the SevenSegments threshold (112).

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Magdollite;
 
-internal static class MagdolliteReactions
+internal static partial class MagdolliteReactions
 {
     /// <summary>
     /// The two reactions differ only by their species-qualified name.

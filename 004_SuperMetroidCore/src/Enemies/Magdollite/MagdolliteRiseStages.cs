@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Magdollite;
 
-public static class MagdolliteRiseStages
+public static partial class MagdolliteRiseStages
 {
     /// <summary>
     /// This array's order, not the enum values, sets which stage Higher and Lower step to.

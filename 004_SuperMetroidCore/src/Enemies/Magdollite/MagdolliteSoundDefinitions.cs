@@ -2,7 +2,7 @@ using SuperMetroid.Core.Audio;
 
 namespace SuperMetroid.Core.Enemies.Magdollite;
 
-internal static class MagdolliteSoundDefinitions
+internal static partial class MagdolliteSoundDefinitions
 {
     /// <summary>
     /// Reuses EnemySound.FireSpit, cast to the general sound-effect id.

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.Magdollite;
 
 /// <summary>A Magdollite body's spawn settings, with no settings of its own.</summary>
-internal abstract record MagdolliteSpawnSettings : EnemySpawnSettings
+internal abstract partial record MagdolliteSpawnSettings : EnemySpawnSettings
 {
     /// <summary>
     /// This record adds no settings. Derived records supply the concrete ones.

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.MamaTurtles;
 /// Baby turtle animation tables. Left and right sets use the same beat layout with mirrored frame
 /// ids.
 /// </summary>
-internal static class BabyTurtleAnimations
+internal static partial class BabyTurtleAnimations
 {
     /// <summary>
     /// Each crawl stride is four frames of 10, so two strides add 80 before the legs-trailing

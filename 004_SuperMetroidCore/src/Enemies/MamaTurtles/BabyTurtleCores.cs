@@ -4,9 +4,9 @@ using static SuperMetroid.Core.Spatial.TowardDirection;
 
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 
-internal readonly record struct BabyTurtleCue(BabyTurtleCueKind Kind) : IStateGraphNode;
+internal readonly partial record struct BabyTurtleCue(BabyTurtleCueKind Kind) : IStateGraphNode;
 
-public sealed class BabyTurtleEnemyState : IStateGraphNode
+public sealed partial class BabyTurtleEnemyState : IStateGraphNode
 {
     internal BabyTurtleEnemyState(BabyTurtleAction action, MamaTurtleFamily family)
     {
@@ -30,7 +30,7 @@ public sealed class BabyTurtleEnemyState : IStateGraphNode
     public UpdateCountdown NotCarryingSamusReactionTimer { get; internal set; } = UpdateCountdown.Ended();
 }
 
-internal sealed class BabyTurtleEntity
+internal sealed partial class BabyTurtleEntity
     : TurtleEntity, IEnemyPrivateShotReaction, IStateGraphNode
 {
     private readonly BabyTurtleEnemyState state;

@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Enemies.MamaTurtles;
 /// <summary>
 /// Spawn parameters for <see cref="BabyTurtle"/>.
 /// </summary>
-internal sealed record BabyTurtleSpawnSettings(HorizontalDirection Heading) : EnemySpawnSettings;
+internal sealed partial record BabyTurtleSpawnSettings(HorizontalDirection Heading) : EnemySpawnSettings;

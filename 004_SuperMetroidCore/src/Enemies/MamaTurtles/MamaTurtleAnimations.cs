@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.MamaTurtles;
 /// <summary>
 /// The mama's authored segments.
 /// </summary>
-internal static class MamaTurtleAnimations
+internal static partial class MamaTurtleAnimations
 {
     /// <summary>
     /// Beat sequences per segment, set once by the static constructor.

@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 
 // Reacts to touch and runs both species' per-frame behavior.
-internal sealed class MamaTurtleBehavior : IEnemySpecies, IEnemyEntityFactory, IStateGraphNode
+internal sealed partial class MamaTurtleBehavior : IEnemySpecies, IEnemyEntityFactory, IStateGraphNode
 {
     private readonly EnemyPartOffers _partOffers;
     private readonly EnemyTerrain _terrain;

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 
-internal static class MamaTurtleCadenceDefinitions
+internal static partial class MamaTurtleCadenceDefinitions
 {
     internal static readonly UpdateCadence LeavingShellStep = new UpdateCadence(2, 0);
 

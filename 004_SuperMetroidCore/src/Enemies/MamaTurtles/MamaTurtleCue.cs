@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 
-internal abstract record MamaTurtleCue
+internal abstract partial record MamaTurtleCue
 {
     /// <summary>
     /// The private constructor means only the nested records can derive, so every cue has a case in
@@ -24,7 +24,7 @@ internal abstract record MamaTurtleCue
             Ensure.NotNull(cases, nameof(cases)).RiseToHover(this, context);
     }
 
-    internal sealed record Signal(MamaTurtleCueKind Kind) : MamaTurtleCue
+    internal sealed partial record Signal(MamaTurtleCueKind Kind) : MamaTurtleCue
     {
         internal override TResult Match<TContext, TResult>(MamaTurtleCueCases<TContext, TResult> cases, TContext context) =>
             Ensure.NotNull(cases, nameof(cases)).Signal(this, context);

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus;
 
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 
-internal static class MamaTurtleDamageBox
+internal static partial class MamaTurtleDamageBox
 {
     internal static bool Touches(RoomEnemyPlace mama, SamusState samus)
     {

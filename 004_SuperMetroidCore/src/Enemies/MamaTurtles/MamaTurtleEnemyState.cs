@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 
 /// <summary>The Mama Turtle's own playback, action, action timer, velocity, and horizontal acceleration state.</summary>
-public sealed class MamaTurtleEnemyState : IStateGraphNode
+public sealed partial class MamaTurtleEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Only the action is supplied; the action timer starts ended, and velocity and acceleration

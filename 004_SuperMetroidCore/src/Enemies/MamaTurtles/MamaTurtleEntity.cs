@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 
 /// <summary>A Mama Turtle occupying its room: the shell the player may stand on, its hover, and its wall quake.</summary>
-internal sealed class MamaTurtleEntity : TurtleEntity, IStateGraphNode
+internal sealed partial class MamaTurtleEntity : TurtleEntity, IStateGraphNode
 {
     /// <summary>Reconstructs this Mama Turtle from state restoration, supplying its own state.</summary>
     public MamaTurtleEntity(MamaTurtleBehavior species, RoomEnemyOccupant occupant, RoomEnemyPlace place,

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 
 /// <summary>The Mama Turtle's motion values and wall quake.</summary>
-internal static class MamaTurtleMotionDefinitions
+internal static partial class MamaTurtleMotionDefinitions
 {
     /// <summary>Her half height once awake.</summary>
     internal const int AwakeHalfHeight = 16;

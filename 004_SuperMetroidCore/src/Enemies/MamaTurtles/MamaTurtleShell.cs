@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 
 /// <summary>The surface of a Mama Turtle's shell.</summary>
-internal static class MamaTurtleShell
+internal static partial class MamaTurtleShell
 {
     /// <summary>Looks up the shell's surface at a horizontal offset, failing beyond the shell's reach.</summary>
     /// <remarks>A negative offset reads the right-of-origin contour, any other the left-of-origin one.</remarks>

@@ -2,7 +2,7 @@ using System.Collections.Immutable;
 
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 
-[GraphActivate]
+[StateGraph]
 internal static partial class MamaTurtleShellContourDefinitions
 {
     internal const int HalfWidth = 24;

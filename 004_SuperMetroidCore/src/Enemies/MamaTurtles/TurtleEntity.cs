@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 
-[GraphActivate]
-[GraphTypes(Notes =
+[StateGraph]
+[StateGraph(Notes =
     """
     Ordinary turtles and both mama-turtle phases share the same common-participation body.  The damage
     phases are TurtleEntityState overrides inside RoomEnemyOccupant, not three different room occupants,
@@ -19,7 +19,7 @@ internal abstract partial class TurtleEntity : CommonParticipationEnemyEntity,
         RoomEnemyPlace place,
         EnemyCommonParticipation common) : base(occupant, place, common) => _species = species;
 
-    [GraphActivate]
+    [StateGraph]
     protected MamaTurtleBehavior Species => _species;
 
     /// <summary>

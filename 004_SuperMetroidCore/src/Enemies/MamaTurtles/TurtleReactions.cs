@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 
-[GraphActivate]
-[GraphTypes(Notes = "Turtle-specific touch and projectile interactions.")]
+[StateGraph]
+[StateGraph(Notes = "Turtle-specific touch and projectile interactions.")]
 internal static partial class TurtleReactions
 {
     /// <summary>

@@ -1,10 +1,9 @@
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State.Core;
 
 namespace SuperMetroid.Core.Enemies.MaridiaSnails;
 
 [StateGraph(restorePublic: false)]
-internal static class OumAnimationChoices
+internal static partial class OumAnimationChoices
 {
     /// <summary>
     /// Only FacingRight picks a right-facing segment; every other direction value falls through to

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies.Artwork;
 namespace SuperMetroid.Core.Enemies.MaridiaSnails;
 
-internal static class OumAnimations
+internal static partial class OumAnimations
 {
     static readonly EnemyFrameId[] LeftTurns;
     static readonly EnemyFrameId[] RightTurns;

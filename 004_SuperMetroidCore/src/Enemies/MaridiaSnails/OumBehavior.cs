@@ -14,7 +14,7 @@ using System.IO;
 
 namespace SuperMetroid.Core.Enemies.MaridiaSnails;
 
-internal sealed class OumBehavior : IEnemySpecies, IEnemySpawnFactory<EnemySpawnSettings>, IEnemyEntityFactory
+internal sealed partial class OumBehavior : IEnemySpecies, IEnemySpawnFactory<EnemySpawnSettings>, IEnemyEntityFactory
 {
     public IReadOnlyList<EnemyDefinitionId> Definitions { get; } = [ EnemyDefinitionId.Oum ];
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.MaridiaSnails;
 /// Oum enemy entity. AI, typed animation and hitbox lookups are forwarded to OumBehavior, which is
 /// given this entity's Place and its own state.
 /// </summary>
-internal sealed class OumEntity :
+internal sealed partial class OumEntity :
     CommonParticipationEnemyEntity,
     IEnemyAi,
     IEnemyTypedAnimation,

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.MaridiaSnails;
 /// <summary>
 /// Motion and reaction tuning for the snail enemy.
 /// </summary>
-internal static class OumMotionDefinitions
+internal static partial class OumMotionDefinitions
 {
     internal const int ShoveDistance = 4;
     internal const int PushingReachX = 24;

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.MaridiaSnails;
 /// Shared reaction instances. OumEntity compares them by reference, so a new reaction with the same
 /// name string would never match.
 /// </summary>
-internal static class OumReactions
+internal static partial class OumReactions
 {
     internal static EnemyReaction DamagingTouch { get; } = EnemyReaction.OfSpecies("Oum.DamagingTouch");
     internal static EnemyReaction NonDamagingTouch { get; } = EnemyReaction.OfSpecies("Oum.NonDamagingTouch");

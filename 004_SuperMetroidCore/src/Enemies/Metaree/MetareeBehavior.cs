@@ -12,8 +12,8 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Metaree;
 
 /// <summary>Owns Metaree activation, attachment-directed pursuit, and destruction.</summary>
-[StateGraphNode]
-internal sealed class MetareeBehavior : IEnemySpecies, IEnemySpawnFactory<EnemySpawnSettings>
+[StateGraph]
+internal sealed partial class MetareeBehavior : IEnemySpecies, IEnemySpawnFactory<EnemySpawnSettings>
 {
     private readonly EnemyProjectileEngine _projectiles;
     private readonly EnemyAudioQueue _audio;

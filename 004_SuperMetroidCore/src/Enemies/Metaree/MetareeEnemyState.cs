@@ -1,7 +1,6 @@
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Dynamics;
 using SuperMetroid.Core.Enemies.Skree;
-using SuperMetroid.Core.State.Core;
 
 namespace SuperMetroid.Core.Enemies.Metaree;
 
@@ -9,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Metaree;
 /// Saved with the enemy; Action and YVelocity carry explicit orders 2 and 3.
 /// </summary>
 [StateGraph]
-public sealed class MetareeEnemyState : IStateGraphNode
+public sealed partial class MetareeEnemyState : IStateGraphNode
 {
     [StateGraph]
     internal AnimationPlayback<SkreeMetareeSegment>? Playback { get; set; }

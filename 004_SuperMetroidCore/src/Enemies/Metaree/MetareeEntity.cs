@@ -1,9 +1,7 @@
-using SuperMetroid.Core.State.Core;
-
 namespace SuperMetroid.Core.Enemies.Metaree;
 
 [StateGraph(restorePublicConstructor: false)]
-internal sealed class MetareeEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation,
+internal sealed partial class MetareeEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation,
     IEnemyPrivateShotReaction
 {
     [StateGraph(Order: 1)] private MetareeBehavior species;

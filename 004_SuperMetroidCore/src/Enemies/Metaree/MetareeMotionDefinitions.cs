@@ -1,9 +1,7 @@
-using SuperMetroid.Core.State.Core;
-
 namespace SuperMetroid.Core.Enemies.Metaree;
 
 [StateGraph(restorePublic: false)]
-internal static class MetareeMotionDefinitions
+internal static partial class MetareeMotionDefinitions
 {
     /// <summary>
     /// Hex values: 0x48 is 72 and 0x15 is 21.

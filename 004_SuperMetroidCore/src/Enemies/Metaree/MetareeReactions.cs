@@ -1,10 +1,8 @@
-using SuperMetroid.Core.State.Core;
-
 namespace SuperMetroid.Core.Enemies.Metaree;
 
-[StateMethodCatalog]
+[StateGraphCatalog]
 [StateGraph(restorePublic: false)]
-internal static class MetareeReactions
+internal static partial class MetareeReactions
 {
     /// <summary>
     /// Compared by reference elsewhere, so this instance must stay the single identity.

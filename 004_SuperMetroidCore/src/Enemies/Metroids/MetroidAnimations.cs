@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Enemies.Metroids;
 /// The Metroid's authored animations. The nuclei pulse timing belongs to this species:
 /// its transitional frames exist to make that timing read on screen.
 /// </summary>
-internal static class MetroidAnimations
+internal static partial class MetroidAnimations
 {
     /// <summary>Nuclei pulses between cries (not counting the cry itself).</summary>
     private const int PulsesBetweenCries = 4;

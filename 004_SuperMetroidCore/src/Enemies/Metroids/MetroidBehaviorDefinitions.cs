@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Metroids;
 
 /// <summary>Constants and weighted rolls shared by the Metroid enemy family.</summary>
-internal static class MetroidBehaviorDefinitions
+internal static partial class MetroidBehaviorDefinitions
 {
 	/// <summary>Four two-pixel steps cycling right, down, left and up.</summary>
 	internal static readonly Offset16<RoomPixels>[] EscapeMoves =

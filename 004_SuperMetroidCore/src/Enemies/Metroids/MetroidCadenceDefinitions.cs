@@ -3,7 +3,7 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.Core.Enemies.Metroids;
 
 /// <summary>Cadences belonging to Metroid, named after the shared parts that use them.</summary>
-internal static class MetroidCadenceDefinitions
+internal static partial class MetroidCadenceDefinitions
 {
 	internal static readonly UpdateCadence DrainSound = new(8, 7);
 

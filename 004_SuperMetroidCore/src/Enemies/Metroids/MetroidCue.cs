@@ -1,4 +1,4 @@
 namespace SuperMetroid.Core.Enemies.Metroids;
 
 /// <summary>An immediate message from the Metroid behavior to its host-owned peripheral actors.</summary>
-internal readonly record struct MetroidCue(MetroidCueKind Kind) : IStateGraphNode;
+internal readonly partial record struct MetroidCue(MetroidCueKind Kind) : IStateGraphNode;

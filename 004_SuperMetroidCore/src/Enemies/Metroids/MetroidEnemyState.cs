@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Metroids;
 /// <summary>
 /// Behaviour owned by the core for one Metroid. Shell and Electricity remain separate actors.
 /// </summary>
-public sealed class MetroidEnemyState : IStateGraphNode
+public sealed partial class MetroidEnemyState : IStateGraphNode
 {
 	internal MetroidEnemyState(RoomEffectActor electricity, RoomEffectActor shell)
 	{

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Metroids;
 
-[StateGraphRoot]
+[StateGraph]
 internal sealed partial class MetroidEntity : CommonParticipationEnemyEntity, IEnemyAi,
     IEnemyTypedAnimation, IEnemyPrivateShotReaction, IStateGraphNode
 {

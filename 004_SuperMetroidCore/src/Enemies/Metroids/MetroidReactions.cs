@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.Metroids;
 
 /// <summary>Stable reaction tokens shared by every Metroid body species.</summary>
 [StateGraphCatalog]
-internal static class MetroidReactions
+internal static partial class MetroidReactions
 {
     /// <summary>
     /// movesLeft counts down and must lie in 1..Length. With four moves, 4 picks index 0 and 1

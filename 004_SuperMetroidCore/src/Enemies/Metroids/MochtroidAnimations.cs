@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Metroids;
 
 /// <summary>Declared animation patterns for the Mochtroid.</summary>
 [StateGraphCatalog]
-internal static class MochtroidAnimations
+internal static partial class MochtroidAnimations
 {
     /// <summary>
     /// Each loop runs wide, squeezing, squeezed, squeezing, so wrapping back to wide stays smooth.

@@ -16,7 +16,7 @@ namespace SuperMetroid.Core.Enemies.Metroids;
 /// Flying enemy that homes on Samus while free, then tracks her a pixel at a time and drains energy
 /// on a countdown while touching. It is also a node in the saved state graph.
 /// </summary>
-internal sealed class MochtroidBehavior
+internal sealed partial class MochtroidBehavior
     : IEnemySpecies, IEnemySpawnFactory<EnemySpawnSettings>, IEnemyEntityFactory, IStateGraphNode
 {
     private readonly EnemyTerrain _terrain;

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Metroids;
 
-internal static class MochtroidBehaviorDefinitions
+internal static partial class MochtroidBehaviorDefinitions
 {
     /// <summary>
     /// Free-flight speed cap per axis, 3 whole pixels either way.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Metroids;
 /// <summary>
 /// Per-Mochtroid mutable state, persisted through the state graph.
 /// </summary>
-public sealed class MochtroidEnemyState : IStateGraphNode
+public sealed partial class MochtroidEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Kept across frames, because free flight adds its homing pull to this velocity.

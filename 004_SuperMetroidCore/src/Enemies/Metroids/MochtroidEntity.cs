@@ -7,14 +7,14 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Metroids;
 
 /// <summary>One concrete live Mochtroid. Its audience and metroid rules are species-owned.</summary>
-[StateGraphNode]
-internal sealed class MochtroidEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
+[StateGraph]
+internal sealed partial class MochtroidEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
 {
     /// <summary>
     /// Species behavior is shared; this entity holds only per-enemy state and forwards to it.
     /// </summary>
     [StateGraphArgument] private MochtroidBehavior species;
-    [StateGraphChild] private readonly MochtroidEnemyState state;
+    [StateGraph] private readonly MochtroidEnemyState state;
 
     public MochtroidEntity(
         MochtroidBehavior species,
@@ -72,8 +72,8 @@ internal sealed class MochtroidEntity : CommonParticipationEnemyEntity, IEnemyAi
     /// </summary>
     public bool OwnsPrivateShotReaction(EnemyReaction reaction) => ReferenceEquals(reaction, MochtroidReactions.Shot);
 }
-[StateGraphType]
-internal static class MochtroidReactions
+[StateGraph]
+internal static partial class MochtroidReactions
 {
     /// <summary>
     /// Created once per process, which keeps the reference checks in the entity reliable.

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 /// <summary>
 /// Centralized authored animation for the shared Morph Ball Eye body.
 /// </summary>
-internal static class MorphBallEyeAnimations
+internal static partial class MorphBallEyeAnimations
 {
     /// <summary>
     /// Authored eye beats for each segment.

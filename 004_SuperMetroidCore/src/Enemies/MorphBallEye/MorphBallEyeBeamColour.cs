@@ -5,8 +5,8 @@ namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// <summary>
 /// One fade level in a Morph Ball Eye beam's 32-frame colour loop.
 /// </summary>
-[Stateable]
-[StateCatalog(nameof(MorphBallEyeBeamColour.All))]
+[StateGraph]
+[StateGraphCatalog(nameof(MorphBallEyeBeamColour.All))]
 public readonly partial record struct MorphBallEyeBeamColour
 {
     /// <summary>
@@ -23,12 +23,12 @@ public readonly partial record struct MorphBallEyeBeamColour
     /// <summary>
     /// The palette step this colour is sampled from.
     /// </summary>
-    [State] private int Step => this.step;
+    [StateGraph] private int Step => this.step;
 
     /// <summary>
     /// Gets every colour in renderer cycle order.
     /// </summary>
-    [State] internal static IReadOnlyList<MorphBallEyeBeamColour> All { get; } =
+    [StateGraph] internal static IReadOnlyList<MorphBallEyeBeamColour> All { get; } =
         [.. Enumerable.Range(0, MorphBallEyeBeamDefinitions.CycleColors.Count).Select(step => new MorphBallEyeBeamColour(step))];
 
     /// <summary>

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// <remarks>
 /// The Y axis is inverted because Super Metroid room coordinates use screen space, where increasing Y is downward.
 /// </remarks>
-[Stateable]
+[StateGraph]
 public readonly partial record struct MorphBallEyeBeamCone(
     MorphBallEyeBeamPhase Phase,
     Position16<RoomPixels> Origin,

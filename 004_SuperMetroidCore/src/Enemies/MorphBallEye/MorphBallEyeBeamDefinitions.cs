@@ -7,8 +7,8 @@ namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// <summary>
 /// Native Morph Ball Eye beam constants.
 /// </summary>
-[Stateable]
-[StateCatalog(nameof(MorphBallEyeBeamDefinitions.CycleColors))]
+[StateGraph]
+[StateGraphCatalog(nameof(MorphBallEyeBeamDefinitions.CycleColors))]
 internal static partial class MorphBallEyeBeamDefinitions
 {
     /// <summary>

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// <summary>
 /// The native beam state selecting its final initial draw pose.
 /// </summary>
-[Stateable]
+[StateGraph]
 public enum MorphBallEyeBeamPhase
 {
     /// <summary>

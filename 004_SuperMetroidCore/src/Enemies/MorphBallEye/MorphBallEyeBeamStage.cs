@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// One node per beam phase. Each node forwards its per-frame step to the matching species method,
 /// so a stage holds no data of its own.
 /// </summary>
-internal abstract class MorphBallEyeBeamStage : IStateGraphNode
+internal abstract partial class MorphBallEyeBeamStage : IStateGraphNode
 {
     /// <summary>
     /// These are shared single instances. Stages are stateless, so every beam can point at the same

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// <summary>
 /// Advances the beam each frame before enemies are selected.
 /// </summary>
-internal sealed class MorphBallEyeBeamStep : IStepBeforeEnemySelection
+internal sealed partial class MorphBallEyeBeamStep : IStepBeforeEnemySelection
 {
     private MorphBallEyeBehavior species;
     public MorphBallEyeBeamStep(MorphBallEyeBehavior species) =>

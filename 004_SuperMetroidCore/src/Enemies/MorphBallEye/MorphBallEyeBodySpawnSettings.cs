@@ -3,5 +3,5 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// <summary>Projector eye lens body.</summary>
-[StateArguments(nameof(Facing))]
+[StateGraphArgument(nameof(Facing))]
 internal sealed partial record MorphBallEyeBodySpawnSettings(HorizontalDirection Facing) : MorphBallEyeSpawnSettings;

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// Saveable per-eye state. Only Action is set at construction; other members start at defaults,
 /// with the timer already ended.
 /// </summary>
-public sealed class MorphBallEyeEnemyState : IStateGraphNode
+public sealed partial class MorphBallEyeEnemyState : IStateGraphNode
 {
     internal MorphBallEyeEnemyState(MorphBallEyeAction action)
         => Action = action;

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Enemies.MorphBallEye;
 
-internal sealed class MorphBallEyeEntity
+internal sealed partial class MorphBallEyeEntity
     : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     private MorphBallEyeBehavior species;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Enemies.MorphBallEye;
 
-internal static class MorphBallEyeGeometry
+internal static partial class MorphBallEyeGeometry
 {
     private static IdentityTable<MorphBallEyeMountSide, MorphBallEyeMountDefinition>? mountBySide;
 

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.MorphBallEye;
 
-internal static class MorphBallEyeGeometryDefinitions
+internal static partial class MorphBallEyeGeometryDefinitions
 {
     /// <summary>
     /// Each offset is 8 pixels along one axis toward the mount's facing, with y growing downward.

@@ -5,6 +5,6 @@ namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// <summary>
 /// A mount's pixel offset paired with the animation segment that shows its facing.
 /// </summary>
-internal readonly record struct MorphBallEyeMountDefinition(
+internal readonly partial record struct MorphBallEyeMountDefinition(
     Offset16<RoomPixels> Offset,
     MorphBallEyeSegment Animation) : IStateGraphNode;

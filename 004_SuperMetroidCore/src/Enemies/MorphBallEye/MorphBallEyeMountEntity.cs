@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// One mount eye as it lives in a room. Embodiment of <see cref="MorphBallEyeMountState"/>: the
 /// species behavior initializes the state and advances the eye's typed animation.
 /// </summary>
-internal sealed class MorphBallEyeMountEntity : CommonParticipationEnemyEntity, IEnemyTypedAnimation
+internal sealed partial class MorphBallEyeMountEntity : CommonParticipationEnemyEntity, IEnemyTypedAnimation
 {
     private readonly MorphBallEyeMountState state;
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// <summary>
 /// Mutable per-mount animation clock; a null Playback means none has been assigned.
 /// </summary>
-public sealed class MorphBallEyeMountState
+public sealed partial class MorphBallEyeMountState
 {
     /// <summary>
     /// Runtime clock through the mount's ordered animation.

@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// <summary>
 /// Shared base for eye spawn settings, tying them into the common enemy spawn model.
 /// </summary>
-internal abstract record MorphBallEyeSpawnSettings : EnemySpawnSettings;
+internal abstract partial record MorphBallEyeSpawnSettings : EnemySpawnSettings;

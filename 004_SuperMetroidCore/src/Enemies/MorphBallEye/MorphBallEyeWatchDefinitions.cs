@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.MorphBallEye;
 /// Open and closed reaches differ only horizontally: 128 to open, 176 to stay open. This 48-unit
 /// gap keeps the eye from toggling when the ball rests near the edge.
 /// </summary>
-internal static class MorphBallEyeWatchDefinitions
+internal static partial class MorphBallEyeWatchDefinitions
 {
     /// <summary>
     /// Horizontal Morph Ball distance from the eye within which a closed eye opens.

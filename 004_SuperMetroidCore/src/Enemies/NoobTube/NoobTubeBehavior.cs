@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Enemies.NoobTube;
 /// Spawns the tube crack enemy and, through SpawnNoobTubeProjectile, the crack, shard and
 /// air-bubble debris projectiles that its scripts request.
 /// </summary>
-internal sealed class NoobTubeBehavior(
+internal sealed partial class NoobTubeBehavior(
     EnemyRoomBinding room,
     EnemyProjectileEngine projectiles) : IEnemySpawnFactory<EnemySpawnSettings>
 {

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.NoobTube;
 
-[StateShapeRoot]
-internal static class NoobTubeCadenceDefinitions
+[StateGraph]
+internal static partial class NoobTubeCadenceDefinitions
 {
     /// <summary>
     /// Shared static instances, so every crack and every debris piece uses the same alternation.

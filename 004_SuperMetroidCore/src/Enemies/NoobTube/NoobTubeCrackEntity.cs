@@ -3,8 +3,8 @@ namespace SuperMetroid.Core.Enemies.NoobTube;
 /// <summary>
 /// This entity holds no state of its own, so restore rebuilds it from these three arguments.
 /// </summary>
-[StateNode(RestoreArguments = [nameof(_occupant), nameof(_place), nameof(_common)])]
-internal sealed class NoobTubeCrackEntity(
+[StateGraph(RestoreArguments = [nameof(_occupant), nameof(_place), nameof(_common)])]
+internal sealed partial class NoobTubeCrackEntity(
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,
     EnemyCommonParticipation common) : CommonParticipationEnemyEntity(occupant, place, common);

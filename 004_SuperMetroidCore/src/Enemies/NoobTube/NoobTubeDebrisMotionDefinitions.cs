@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.NoobTube;
 
-[StateShapeRoot]
-internal static class NoobTubeDebrisMotionDefinitions
+[StateGraph]
+internal static partial class NoobTubeDebrisMotionDefinitions
 {
     internal const int ShardSwaySteps = 1;
 

@@ -3,8 +3,8 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.NoobTube;
 
-[StateNode]
-internal sealed class NoobTubeDebrisState : EnemyProjectileState
+[StateGraph]
+internal sealed partial class NoobTubeDebrisState : EnemyProjectileState
 {
     public NoobTubeDebrisState(int column) => X = FixedCoordinate.FromWhole(column);
 

@@ -4,8 +4,8 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Enemies.NoobTube;
 
-[StateNode]
-internal sealed class NoobTubeProjectileAnimation : EnemyProjectileTypedAnimation<
+[StateGraph]
+internal sealed partial class NoobTubeProjectileAnimation : EnemyProjectileTypedAnimation<
     NoobTubeProjectileSegment,
     NoobTubeProjectileFrame,
     NoobTubeProjectileCue>
@@ -53,7 +53,7 @@ internal sealed class NoobTubeProjectileAnimation : EnemyProjectileTypedAnimatio
 
     internal bool ShowsMirroredFrame => _mirroring.ShowsMirroredFrame;
 
-    [StateNode(RestoreArguments = ["owner", "mirroring"])]
+    [StateGraph(RestoreArguments = ["owner", "mirroring"])]
     private sealed class PieceCues(
         NoobTubeBehavior.NoobTubeProjectileBehavior owner,
         NoobTubeShardMirroring mirroring)

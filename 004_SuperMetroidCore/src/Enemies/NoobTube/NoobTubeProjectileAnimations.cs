@@ -3,14 +3,13 @@ namespace SuperMetroid.Core.Enemies.NoobTube;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Rooms.RoomObjects;
-using SuperMetroid.Core.State;
 
 /// <summary>
 /// Noob Tube's authored projectile animation tables. These tables record the
 /// crack, shard and bubble presentation, visibility cues, and timing segments;
 /// the room-side projectile owns the live motion that consumes them.
 /// </summary>
-[GeneratedState]
+[StateGraph]
 internal static partial class NoobTubeProjectileAnimations
 {
     /// <summary>Phase 0 assembles authored elementary segments; the fallen segment is the independent repeated crack-panel sequence.</summary>

@@ -6,5 +6,5 @@ namespace SuperMetroid.Core.Enemies.NoobTube;
 /// <summary>
 /// Identifies a vanilla Noobtube projectile cue routine.
 /// </summary>
-internal readonly record struct NoobTubeProjectileCue([property: StateArgument] NoobTubeProjectileCueKind Kind)
+internal readonly partial record struct NoobTubeProjectileCue([property: StateGraphArgument] NoobTubeProjectileCueKind Kind)
     : IStateGraphNode;

@@ -9,6 +9,6 @@ namespace SuperMetroid.Core.Enemies.NoobTube;
 /// <param name="Mirrored">
 /// The frame copied to the separate mirrored frame when vanilla data provides one.
 /// </param>
-internal readonly record struct NoobTubeProjectileFrame(
-    [property: StateArgument] EnemyProjectileFrameId Shown,
-    [property: StateArgument] EnemyProjectileFrameId? Mirrored = null) : IStateGraphNode;
+internal readonly partial record struct NoobTubeProjectileFrame(
+    [property: StateGraphArgument] EnemyProjectileFrameId Shown,
+    [property: StateGraphArgument] EnemyProjectileFrameId? Mirrored = null) : IStateGraphNode;

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.NoobTube;
 /// <summary>
 /// Orientation state for one Noobtube shard.
 /// </summary>
-internal sealed class NoobTubeShardMirroring : IStateGraphNode
+internal sealed partial class NoobTubeShardMirroring : IStateGraphNode
 {
     /// <summary>
     /// Whether the shard shows its mirrored frame.

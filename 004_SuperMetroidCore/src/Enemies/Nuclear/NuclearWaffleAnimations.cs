@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Nuclear;
 /// Its one segment loops twelve beats of three each, so a full turn lasts 36 in the beat duration
 /// unit before it repeats.
 /// </summary>
-internal static class NuclearWaffleAnimations
+internal static partial class NuclearWaffleAnimations
 {
     /// <summary>
     /// Frame runs of the waffle's animation, one list of beats per segment.

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Enemies.Nuclear;
 /// <summary>
 /// Factory and descriptor for <see cref="EnemyDefinitionId.NuclearWaffle"/>.
 /// </summary>
-internal sealed class NuclearWaffleBehavior : IEnemySpecies, IEnemySpawnFactory<NuclearWaffleSpawnSettings>
+internal sealed partial class NuclearWaffleBehavior : IEnemySpecies, IEnemySpawnFactory<NuclearWaffleSpawnSettings>
 {
     private readonly EnemyProjectileEngine _projectiles;
     private readonly RoomEffectActors _effectActors;

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Enemies.Nuclear;
 
 using Audio;
 
-internal static class NuclearWaffleDefinitions
+internal static partial class NuclearWaffleDefinitions
 {
 
     internal const int ProjectileLinks = 4;

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Nuclear;
 /// <summary>
 /// Mutable state one Nuclear Waffle contributes to the level enemy-processing graph.
 /// </summary>
-public sealed class NuclearWaffleEnemyState : IStateGraphNode
+public sealed partial class NuclearWaffleEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Only Action is set here. Callers must also supply ProjectileLinks and SpriteLinks in an

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Nuclear;
 /// <summary>
 /// Association between a Nuclear Waffle and one of its projectile or sprite actors, with that side's turn state.
 /// </summary>
-public sealed class NuclearWaffleLink<TActor> : IStateGraphNode
+public sealed partial class NuclearWaffleLink<TActor> : IStateGraphNode
     where TActor : class
 {
     /// <summary>

@@ -6,4 +6,4 @@ using SuperMetroid.Core.Spatial;
 /// Record struct, so two orientations are equal exactly when both the turn direction and the turn
 /// state match.
 /// </summary>
-public readonly record struct NuclearWaffleOrientation (RotationDirection Turn, NuclearWaffleTurnState State);
+public readonly partial record struct NuclearWaffleOrientation (RotationDirection Turn, NuclearWaffleTurnState State);

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 /// StartingAt is indexed by segment, so any segment missing from that dictionary throws
 /// KeyNotFoundException here; only Churning has an entry.
 /// </summary>
-internal sealed class NuclearWaffleProjectileAnimation (NuclearWaffleProjectileSegment segment) : EnemyProjectileFrameAnimation<NuclearWaffleProjectileSegment, EnemyProjectileCommonCue> (segment, NuclearWaffleProjectileAnimations.StartingAt[segment], EnemyProjectileCueRunners.Common<NuclearWaffleProjectileSegment>())
+internal sealed partial class NuclearWaffleProjectileAnimation (NuclearWaffleProjectileSegment segment) : EnemyProjectileFrameAnimation<NuclearWaffleProjectileSegment, EnemyProjectileCommonCue> (segment, NuclearWaffleProjectileAnimations.StartingAt[segment], EnemyProjectileCueRunners.Common<NuclearWaffleProjectileSegment>())
 {
     private protected override Animation.IUnpausedAnimationPlay<NuclearWaffleProjectileSegment, EnemyProjectileFrameId, EnemyProjectileCommonCue> Segments => NuclearWaffleProjectileAnimations.Segments;
 }

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies.Projectiles;
 
-internal static class NuclearWaffleProjectileAnimations
+internal static partial class NuclearWaffleProjectileAnimations
 {
 	/// <summary>
 	/// One loop is 12 beats of 3 ticks, 36 ticks in all. Some frames recur at several positions, so

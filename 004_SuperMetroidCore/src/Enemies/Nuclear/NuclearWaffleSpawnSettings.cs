@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Nuclear;
 /// <summary>
 /// Spawn settings for the sweeping enemy.
 /// </summary>
-internal sealed record NuclearWaffleSpawnSettings(
+internal sealed partial record NuclearWaffleSpawnSettings(
     Spatial.AngularSpeed AngularSpeed,
     int OrbitRadius,
     NuclearWaffleSweepDirection Direction,

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.Nuclear;
 /// A non-negative count of step fractions since the sweep began; equality and ordering both follow
 /// that count.
 /// </summary>
-public readonly record struct NuclearWaffleSweepAngle : System.IComparable<NuclearWaffleSweepAngle>
+public readonly partial record struct NuclearWaffleSweepAngle : System.IComparable<NuclearWaffleSweepAngle>
 {
     /// <summary>
     /// One whole step is 256 fractions: FromSteps(3) holds 768, and WholeStep turns 700 into 512.

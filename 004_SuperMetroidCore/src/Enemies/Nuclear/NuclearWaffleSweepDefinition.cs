@@ -1,5 +1,3 @@
-using SuperMetroid.Core.State;
-
 namespace SuperMetroid.Core.Enemies.Nuclear;
 
 /// <summary>
@@ -33,7 +31,7 @@ namespace SuperMetroid.Core.Enemies.Nuclear;
 /// The displayed raw angle that later triggers the opposite turning-light phase.
 /// </param>
 [StateGraph]
-internal readonly record struct NuclearWaffleSweepDefinition(
+internal readonly partial record struct NuclearWaffleSweepDefinition(
     NuclearWaffleSweepAngle StartAngle,
     NuclearWaffleSweepAngle EndAngle,
     int SegmentSpacing,

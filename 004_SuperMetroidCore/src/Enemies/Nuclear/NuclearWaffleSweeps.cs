@@ -1,12 +1,10 @@
-using SuperMetroid.Core.State;
-
 namespace SuperMetroid.Core.Enemies.Nuclear;
 
 /// <summary>
 /// Enemy-owned lookup for Waffle sweep motion definitions.
 /// </summary>
 [StateGraph]
-internal static class NuclearWaffleSweeps
+internal static partial class NuclearWaffleSweeps
 {
     /// <summary>
     /// Built on first access and cached in the property's backing field, so every later lookup

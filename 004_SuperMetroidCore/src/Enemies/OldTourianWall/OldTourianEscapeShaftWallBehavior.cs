@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 namespace SuperMetroid.Core.Enemies.OldTourianWall;
 
 /// <summary>Old Tourian Escape Shaft fake-wall burst using the shared explosion timeline.</summary>
-internal sealed class OldTourianEscapeShaftWallBehavior
+internal sealed partial class OldTourianEscapeShaftWallBehavior
 {
     private readonly EnemyProjectileEngine _projectiles;
     private readonly EnemyAudioQueue _audio;

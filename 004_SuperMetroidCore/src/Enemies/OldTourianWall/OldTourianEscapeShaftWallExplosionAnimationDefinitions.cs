@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.OldTourianWall;
 /// Fixed data for the escape-shaft wall explosion: its spawn point, scatter, sound and frame
 /// sequence.
 /// </summary>
-internal static class OldTourianEscapeShaftWallExplosionAnimationDefinitions
+internal static partial class OldTourianEscapeShaftWallExplosionAnimationDefinitions
 {
     /// <summary>X position of the fake Old Tourian wall explosion spawn point.</summary>
     internal const int XPosition = 272;

@@ -18,7 +18,7 @@ namespace SuperMetroid.Core.Enemies.OldTourianWall;
 /// Timed explosion for the wall, played as one animation keyed by Start: Start stops movement,
 /// Burst fires its cues and then runs the debris frames, and Deletion removes the projectile.
 /// </summary>
-internal sealed class OldTourianWallExplosionAnimation : EnemyProjectileTypedAnimation<OldTourianWallExplosionSegment, EnemyProjectileFrameId, OldTourianWallExplosionCue>, IStateGraphNode
+internal sealed partial class OldTourianWallExplosionAnimation : EnemyProjectileTypedAnimation<OldTourianWallExplosionSegment, EnemyProjectileFrameId, OldTourianWallExplosionCue>, IStateGraphNode
 {
     /// <summary>
     /// Only Start has an entry in AllAnimations, so passing any other segment makes the dictionary

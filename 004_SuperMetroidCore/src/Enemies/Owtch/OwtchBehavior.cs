@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Owtch;
 /// Owtch species handler: builds entities from spawn settings, runs the per-update state machine
 /// and supplies shot and bomb reactions.
 /// </summary>
-internal sealed class OwtchBehavior : IEnemySpecies, IEnemySpawnFactory<OwtchSpawnSettings>, IEnemyEntityFactory
+internal sealed partial class OwtchBehavior : IEnemySpecies, IEnemySpawnFactory<OwtchSpawnSettings>, IEnemyEntityFactory
 {
     private readonly EnemyRoomBinding _room;
 

@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Enemies.Owtch;
 /// <summary>
 /// Direction an animation cue sets the Owtch moving in.
 /// </summary>
-internal readonly record struct OwtchCue(HorizontalDirection Direction);
+internal readonly partial record struct OwtchCue(HorizontalDirection Direction);

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Owtch;
 /// <summary>
 /// Mutable per-Owtch state; countdowns start ended until a behaviour sets them.
 /// </summary>
-public sealed class OwtchEnemyState
+public sealed partial class OwtchEnemyState
 {
     internal SuperMetroid.Core.Animation.AnimationPlayback<OwtchSegment> Playback
     {

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Owtch;
 /// <summary>Owtch constants and serialized declarations.</summary>
-internal static class OwtchMovementDefinitions
+internal static partial class OwtchMovementDefinitions
 {
     /// <summary>
     /// At BurrowSpeed 1, reaching full depth takes 16 steps.

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.PipeBugs;
 
-internal sealed class BrinstarPipeBugEntity : CommonParticipationEnemyEntity,
+internal sealed partial class BrinstarPipeBugEntity : CommonParticipationEnemyEntity,
     IEnemyAi, IEnemyTypedAnimation
 {
     public BrinstarPipeBugEntity(

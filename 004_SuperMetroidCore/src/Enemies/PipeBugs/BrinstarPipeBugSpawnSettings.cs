@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.PipeBugs;
 
 /// <summary>Brinstar pipe-bug family setup value.</summary>
-internal sealed record BrinstarPipeBugSpawnSettings(
+internal sealed partial record BrinstarPipeBugSpawnSettings(
     BrinstarPipeBugKind Kind
 ) : EnemySpawnSettings;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.PipeBugs;
 
 /// <summary>Runtime state for Brinstar pipe bugs.</summary>
 /// <remarks>Emergence topology and respawn delay are runtime state fields.</remarks>
-public sealed class BrinstarPipeBugState
+public sealed partial class BrinstarPipeBugState
 {
     internal BrinstarPipeBugState(
         BrinstarPipeBugAction action)

@@ -9,10 +9,10 @@ namespace SuperMetroid.Core.Enemies.PipeBugs;
 /// <see cref="Role"/> carries the group wiring. Geometry comes from <see
 /// cref="Place"/>'s pose.
 /// </remarks>
-internal readonly record struct NorfairPipeBugMember(RoomEnemyPlace Place, NorfairPipeBugRole Role); // NorfairPipeBugMember
+internal readonly partial record struct NorfairPipeBugMember(RoomEnemyPlace Place, NorfairPipeBugRole Role); // NorfairPipeBugMember
 
 /// <summary>A norfair pipe bug's group role, the vanilla-faithful stagger and contact branch it takes.</summary>
-internal abstract record NorfairPipeBugRole(int StaggerTarget) // NorfairPipeBugRole
+internal abstract partial record NorfairPipeBugRole(int StaggerTarget) // NorfairPipeBugRole
 {
     /// <summary>The <see cref="NorfairPipeBugAction"/> this role holds after a rise, before any hurt resolution.</summary>
     internal abstract NorfairPipeBugAction PostRiseAction { get; }

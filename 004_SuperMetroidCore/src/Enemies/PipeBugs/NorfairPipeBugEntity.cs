@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.PipeBugs;
 
 /// <summary>Runtime state for crawling Norfair pipe bugs.</summary>
-internal abstract class NorfairPipeBugEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal abstract partial class NorfairPipeBugEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     protected NorfairPipeBugEntity(
         PipeBugsBehavior species,

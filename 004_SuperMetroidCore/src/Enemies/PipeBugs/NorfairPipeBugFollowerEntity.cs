@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.PipeBugs;
 
 /// <summary>Norfair pipe-bug follower runtime.</summary>
-internal sealed class NorfairPipeBugFollowerEntity(
+internal sealed partial class NorfairPipeBugFollowerEntity(
     PipeBugsBehavior species,
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,

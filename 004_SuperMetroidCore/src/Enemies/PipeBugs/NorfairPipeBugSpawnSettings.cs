@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Enemies.PipeBugs;
 /// <summary>
 /// Abstract base; every concrete pipe bug spawn setting carries this Speed.
 /// </summary>
-internal abstract record NorfairPipeBugSpawnSettings(SignedSixteenSixteen Speed) : EnemySpawnSettings, IStateGraphNode;
+internal abstract partial record NorfairPipeBugSpawnSettings(SignedSixteenSixteen Speed) : EnemySpawnSettings, IStateGraphNode;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.PipeBugs;
 /// <summary>
 /// Distance is stored as given; no sign or range check happens here.
 /// </summary>
-internal sealed record NorfairPipeBugStagger(
+internal sealed partial record NorfairPipeBugStagger(
 	VerticalDirection Direction,
 	int Distance
 ) : IStateGraphNode;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.PipeBugs;
 
-public sealed class NorfairPipeBugState : IStateGraphNode
+public sealed partial class NorfairPipeBugState : IStateGraphNode
 {
 	/// <summary>
 	/// Starts ended; assigning Role re-times it to that role's StaggerTarget.

@@ -33,7 +33,7 @@ internal enum PipeBugSegment
 /// <summary>
 /// Maps a kind and facing to the direction-keyed Rising or Shooting segment.
 /// </summary>
-internal static class PipeBugAnimationChoices
+internal static partial class PipeBugAnimationChoices
 {
 	/// <summary>
 	/// Any kind other than Zeb gets the Zebbo segments, here and in Shooting.
@@ -58,7 +58,7 @@ internal static class PipeBugAnimationChoices
 		=> facing == HorizontalDirection.Left ? left : right;
 }
 
-internal static class PipeBugAnimations
+internal static partial class PipeBugAnimations
 {
 	internal static AnimationSegments<PipeBugSegment, EnemyFrameId, NoAnimationCue> Segments { get; }
 

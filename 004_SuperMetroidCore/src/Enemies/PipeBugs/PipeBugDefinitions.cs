@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.StateGraphing;
 using System.Text.Json.Serialization;
 
 namespace SuperMetroid.Core.Enemies.PipeBugs;
@@ -14,7 +13,7 @@ namespace SuperMetroid.Core.Enemies.PipeBugs;
 /// composite by its role. Some are staggered above the leader and some below, at a near or a far gap.
 /// </para>
 /// </remarks>
-internal static class PipeBugDefinitions
+internal static partial class PipeBugDefinitions
 {
     /// <summary>
     /// At this step, lifting the full 16-pixel emergence height takes 8 steps.

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.PipeBugs;
 // One behaviour for every species that lives inside a Pipe Bug pipe — Brinstar's zeb and zebbo,
 // Norfair's gamet and the yellow geega.  They share movement maths, but they are separate species
 // (EnemyDefinitionId zeb/zebbo/gamet/geega) because each needs its own state.
-internal sealed class PipeBugsBehavior(EnemyPlaces places) : IEnemySpecies, IEnemyEntityFactory
+internal sealed partial class PipeBugsBehavior(EnemyPlaces places) : IEnemySpecies, IEnemyEntityFactory
 {
     private readonly EnemyPlaces _places = places;
     /// <summary>

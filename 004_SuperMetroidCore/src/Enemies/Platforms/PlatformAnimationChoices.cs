@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Platforms;
 
-internal static class PlatformAnimationChoices {
+internal static partial class PlatformAnimationChoices {
     /// <summary>
     /// Throws KeyNotFoundException for any pose missing from Animations. Only SuspensorPlatform and
     /// Tripper poses are listed.

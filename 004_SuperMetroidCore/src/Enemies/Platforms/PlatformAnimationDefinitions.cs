@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Platforms;
 
-internal static class PlatformAnimationDefinitions {
+internal static partial class PlatformAnimationDefinitions {
     /// <summary>
     /// For suspensor platforms, Still and Moving art map to the same heading segment, while
     /// trippers get separate still segments for each direction. Any kind added here needs all four

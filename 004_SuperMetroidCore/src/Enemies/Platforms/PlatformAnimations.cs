@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Platforms;
 /// Animation tables for platform enemies. Every move starts with a segment that holds a direction
 /// cue and no frames, and that segment then leads into a timed frame loop.
 /// </summary>
-internal static class PlatformAnimations
+internal static partial class PlatformAnimations
 {
     /// <summary>
     /// Repeat count for the hover segments, so one hover pass of 7 + 8 = 15 runs twice after a

@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Enemies.Platforms;
 /// <summary>
 /// Direction raised when a platform begins a horizontal move.
 /// </summary>
-internal readonly record struct PlatformCue(HorizontalDirection Movement);
+internal readonly partial record struct PlatformCue(HorizontalDirection Movement);

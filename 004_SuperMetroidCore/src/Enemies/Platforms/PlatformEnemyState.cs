@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Platforms;
 /// <summary>
 /// Motion state for one platform. Only core code can change it; other code can read it.
 /// </summary>
-public sealed class PlatformEnemyState
+public sealed partial class PlatformEnemyState
 {
     internal AnimationPlayback<PlatformSegment> Playback { get; set; }
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core.RoomData;
 
 namespace SuperMetroid.Core.Enemies.Platforms;
 
-internal static class PlatformKindDefinitions
+internal static partial class PlatformKindDefinitions
 {
     /// <summary>
     /// Only these two definitions have an entry. Any other definition finds no kind here.

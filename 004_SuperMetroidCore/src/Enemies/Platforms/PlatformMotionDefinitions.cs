@@ -6,7 +6,7 @@ using SuperMetroid.Core.Sprites;
 
 namespace SuperMetroid.Core.Enemies.Platforms;
 
-internal static class PlatformMotionDefinitions
+internal static partial class PlatformMotionDefinitions
 {
     /// <summary>
     /// One shared value for how far a platform rests below its placement.

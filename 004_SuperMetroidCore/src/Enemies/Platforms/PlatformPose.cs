@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 /// half-updated state read as drawable, while the boundary should emit one structurally complete
 /// replacement value per body change.
 /// </summary>
-internal readonly record struct PlatformPose(
+internal readonly partial record struct PlatformPose(
 	PlatformKind Kind,
 	PlatformVerticalArt Art,
 	HorizontalDirection Direction);

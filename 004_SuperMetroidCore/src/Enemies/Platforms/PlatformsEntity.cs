@@ -3,7 +3,7 @@ using static SuperMetroid.Core.Ensure;
 
 namespace SuperMetroid.Core.Enemies.Platforms;
 
-internal sealed class PlatformsEntity : CommonParticipationEnemyEntity, IEnemyAi,
+internal sealed partial class PlatformsEntity : CommonParticipationEnemyEntity, IEnemyAi,
     IEnemyTypedAnimation, IEnemyPrivateShotReaction
 {
     private PlatformsBehavior species;

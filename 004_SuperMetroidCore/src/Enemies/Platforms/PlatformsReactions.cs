@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Platforms;
 
-internal static class PlatformsReactions {
+internal static partial class PlatformsReactions {
     /// <summary>
     /// Created once; callers compare against this instance by reference.
     /// </summary>

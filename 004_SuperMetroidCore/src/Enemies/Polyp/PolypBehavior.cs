@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Enemies.Polyp;
 /// One instance serves every Polyp in the room; per-enemy data lives in PolypEnemyState, and both
 /// dispatch tables are built on first use.
 /// </summary>
-internal sealed class PolypBehavior : IEnemySpecies, IEnemySpawnFactory<EnemySpawnSettings>, IEnemyEntityFactory
+internal sealed partial class PolypBehavior : IEnemySpecies, IEnemySpawnFactory<EnemySpawnSettings>, IEnemyEntityFactory
 {
     private readonly EnemyRoomBinding _room;
     private readonly EnemyProjectileEngine _projectiles;

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Animation;
 namespace SuperMetroid.Core.Enemies.Polyp;
 
 /// <summary>State and scheduling for the Polyp enemy species; <see cref="PolypBehavior"/> advances this each enemy frame.</summary>
-public sealed class PolypEnemyState
+public sealed partial class PolypEnemyState
 {
     /// <summary>Remaining step time before Polyp is allowed to fire again after a successful launch.</summary>
     public UpdateCountdown CooldownTimer { get; internal set; } = UpdateCountdown.Ended();

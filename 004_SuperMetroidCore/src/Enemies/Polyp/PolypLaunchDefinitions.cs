@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Polyp;
 
-internal static class PolypLaunchDefinitions {
+internal static partial class PolypLaunchDefinitions {
     /// <summary>
     /// Eight cooldowns picked in turn by the PolypCooldown roll, each 8 above the last: 17, 25, up
     /// to 73.

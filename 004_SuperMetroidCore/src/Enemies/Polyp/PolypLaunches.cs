@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Enemies.Polyp;
 
-internal static class PolypLaunches {
+internal static partial class PolypLaunches {
     /// <summary>
     /// The start is 28 marks plus whatever the PolypLaunchPlace roll yields, so a roll of 0 starts
     /// exactly at FirstLaunchPlace.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Polyp;
 /// <summary>
 /// The StartingAt indexer throws for any segment without an entry, and only LavaRock has one.
 /// </summary>
-internal sealed class PolypRockAnimation(PolypRockSegment segment)
+internal sealed partial class PolypRockAnimation(PolypRockSegment segment)
     : EnemyProjectileFrameAnimation<PolypRockSegment, EnemyProjectileCommonCue>(
         segment,
         PolypRockAnimations.StartingAt[segment],

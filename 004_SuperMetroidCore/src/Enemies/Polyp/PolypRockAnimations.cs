@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Enemies.Polyp;
 
-internal static class PolypRockAnimations {
+internal static partial class PolypRockAnimations {
     /// <summary>
     /// LavaRock is a single held frame, so a rock shows one image for its whole flight.
     /// </summary>

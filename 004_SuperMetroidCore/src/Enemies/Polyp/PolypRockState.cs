@@ -2,7 +2,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Enemies.Polyp;
 
-internal sealed class PolypRockState(QuadraticSpeedCurvePlace speedCurvePlace) : EnemyProjectileState {
+internal sealed partial class PolypRockState(QuadraticSpeedCurvePlace speedCurvePlace) : EnemyProjectileState {
     /// <summary>
     /// Holds the enum's default value until it is set.
     /// </summary>

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Powamp;
 /// Each body cycle is looped; the balloon inflates once, holds full, then sinks and holds
 /// deflated for the rest of its life (see <see cref="PowampBalloonState"/>).
 /// </summary>
-internal static class PowampAnimations
+internal static partial class PowampAnimations
 {
     private static readonly bool __StateCatalogInitialized;
     internal static void __StateRegister(IStateGraphRegistry __registry)

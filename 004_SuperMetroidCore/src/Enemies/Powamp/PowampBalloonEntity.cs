@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.Powamp;
 /// Touch, shot and bomb handling switch to the species only when the definition holds the shared
 /// Powamp reaction instances, which are matched by reference.
 /// </summary>
-internal sealed class PowampBalloonEntity
+internal sealed partial class PowampBalloonEntity
     : CommonParticipationEnemyEntity, IEnemyTypedAnimation, IEnemyPrivateShotReaction, IStateGraphNode
 {
     private PowampBehavior species;

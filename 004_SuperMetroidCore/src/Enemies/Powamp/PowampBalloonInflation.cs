@@ -16,6 +16,6 @@ public enum PowampBalloonPose
 /// <summary>
 /// Record equality compares both fields. The default value is OnlyBalloon with Inflated.
 /// </summary>
-public readonly record struct PowampBalloonInflation(
+public readonly partial record struct PowampBalloonInflation(
     PowampBalloonSequence Sequence,
     PowampBalloonPose Pose) : IStateGraphNode;

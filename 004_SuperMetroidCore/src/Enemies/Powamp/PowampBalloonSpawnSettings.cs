@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Powamp;
 /// <summary>
 /// Record equality covers GrappleTravelDistance together with the inherited Contact.
 /// </summary>
-internal sealed record PowampBalloonSpawnSettings : PowampSpawnSettings, IStateGraphNode
+internal sealed partial record PowampBalloonSpawnSettings : PowampSpawnSettings, IStateGraphNode
 {
     public PowampBalloonSpawnSettings(
         int GrappleTravelDistance,

@@ -12,6 +12,6 @@ namespace SuperMetroid.Core.Enemies.Powamp;
 /// </summary>
 /// <param name="Segment">Balloon animation segment.</param>
 /// <param name="Inflation">Balloon inflation amount.</param>
-internal sealed record PowampBalloonStart(
+internal sealed partial record PowampBalloonStart(
     PowampBalloonSegment Segment,
     PowampBalloonInflation Inflation) : IStateGraphNode;

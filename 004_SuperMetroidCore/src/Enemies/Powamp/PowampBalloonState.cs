@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Powamp;
 /// <summary>
 ///     Runtime state for a Powamp balloon capsule.
 /// </summary>
-public sealed class PowampBalloonState : IStateGraphNode
+public sealed partial class PowampBalloonState : IStateGraphNode
 {
     /// <summary>
     ///     Inflation animation playback.

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Enemies.Powamp;
 
 // Retained state graph: replay install order must rebind family behavior,
 // common participation, contact settings, then owned child entity arguments.
-[GenerateStateGraph]
+[StateGraph]
 internal sealed partial class PowampBodyEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation,
     IEnemyPrivateShotReaction
 {

@@ -1,5 +1,5 @@
 namespace SuperMetroid.Core.Enemies.Powamp;
 
-[GenerateStateGraph]
+[StateGraph]
 internal sealed partial record PowampBodySpawnSettings(PowampContact Contact) :
     PowampSpawnSettings(Contact);

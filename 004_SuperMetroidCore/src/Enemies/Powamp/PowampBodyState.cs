@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Powamp;
 
-[GenerateStateGraph]
+[StateGraph]
 public sealed partial class PowampBodyState
 {
     /// <summary>

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Powamp;
 
 // PowampMotion owns compact measured motion facts, not current body phase.
-[GenerateStateGraph]
+[StateGraph]
 internal static partial class PowampMotion
 {
     /// <summary>

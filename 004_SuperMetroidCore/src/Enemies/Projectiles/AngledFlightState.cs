@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// <summary>
 /// A projectile state that travels on a fixed trigonometry heading at a constant speed.
 /// </summary>
-internal sealed class AngledFlightState : EnemyProjectileState, IStateGraphNode
+internal sealed partial class AngledFlightState : EnemyProjectileState, IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Enemies_Projectiles_AngledFlightState_0 = new StateGraphField("SuperMetroid.Core.Enemies.Projectiles.AngledFlightState", "heading");
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Enemies_Projectiles_AngledFlightState_1 = new StateGraphField("SuperMetroid.Core.Enemies.Projectiles.AngledFlightState", "Velocity");

@@ -7,7 +7,7 @@ using static SuperMetroid.Core.Enemies.Projectiles.DownwardGateProjectileAnimati
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-[GenerateStateGraph]
+[StateGraph]
 internal sealed partial class DownwardGateBehavior(EnemyProjectileEngine projectiles) : IStateGraphNode
 {
     private readonly EnemyProjectileEngine _projectiles = projectiles;
@@ -127,7 +127,7 @@ internal sealed partial class DownwardGateBehavior(EnemyProjectileEngine project
         static (DownwardGateProjectileCue.Signal signal, ApplyDownwardGateCueContext context) =>
             ApplyDownwardGateCueForDownwardGateProjectileCueKind[signal.Kind].Invoke(context.Owner, context.Projectile));
 
-    [GenerateStateGraph]
+    [StateGraph]
     internal sealed partial class GateBehavior : EnemyProjectileMotionBehavior<SingleMotion>,
         IEnemyProjectileCues<DownwardGateProjectileCue>
     {

@@ -2,7 +2,6 @@ using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.RecordedSpecies;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.Stateful;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-internal sealed class DownwardGateState(
+internal sealed partial class DownwardGateState(
   Position16<RoomBlocks> roomObjectBlock,
   DownwardGateProjectileSegment stage
 ): EnemyProjectileState, IStateGraphNode {

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// <summary>
 /// A fixed base offset, with separate random fields for X and Y scatter.
 /// </summary>
-internal readonly record struct DustExplosionPlacement(
+internal readonly partial record struct DustExplosionPlacement(
   RandomSampleField XScatter,
   RandomSampleField YScatter,
   Offset16<RoomPixels> Base

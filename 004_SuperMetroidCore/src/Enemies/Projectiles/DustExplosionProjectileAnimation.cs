@@ -3,7 +3,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-internal sealed class DustExplosionProjectileAnimation: EnemyProjectileFrameAnimation<
+internal sealed partial class DustExplosionProjectileAnimation: EnemyProjectileFrameAnimation<
   DustExplosionAnimation,
   EnemyProjectileCommonCue
 >, IStateGraphNode {

@@ -48,7 +48,7 @@ internal static partial class DustExplosionProjectileAnimations
         new AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.Event(cue);
 }
 
-internal sealed class DustExplosionProjectileBehavior : SingleMotionProjectileBehavior
+internal sealed partial class DustExplosionProjectileBehavior : SingleMotionProjectileBehavior
 {
     internal static DustExplosionProjectileBehavior Instance { get; } = new();
 

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-internal abstract class EnemyProjectileAnimation
+internal abstract partial class EnemyProjectileAnimation
 {
     internal void Advance(EnemyProjectileCueContext context)
     {
@@ -63,7 +63,7 @@ internal abstract class EnemyProjectileAnimation
             delete: (_, projectile) => projectile.Delete());
 }
 
-internal class EnemyProjectileBehavior
+internal partial class EnemyProjectileBehavior
 {
     private readonly Func<EnemyProjectileAnimation>? _shot;
     private readonly Func<EnemyProjectileAnimation>? _touch;

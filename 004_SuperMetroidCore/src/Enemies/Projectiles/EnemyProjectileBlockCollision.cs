@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-internal abstract class EnemyProjectileBlockCollision
+internal abstract partial class EnemyProjectileBlockCollision
 {
     internal EnemyProjectileBlockReaction Reaction(
         RoomLevelData level,

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-[GenerateStateGraph]
+[StateGraph]
 readonly partial record struct EnemyProjectileBlockScan
 {
     internal EnemyProjectileBlockScan(Position16<RoomBlocks> first, Axis edge, int extraBlocks)
@@ -42,7 +42,7 @@ readonly partial record struct EnemyProjectileBlockScan
         : BlockScanCycle.BlockDownRows(First, roomWidth, tested);
 }
 
-[GenerateStateGraph]
+[StateGraph]
 internal abstract partial record EnemyProjectileBlockReaction
 {
     /// <summary>

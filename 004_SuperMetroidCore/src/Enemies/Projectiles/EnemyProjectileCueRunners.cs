@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Animation;
 
 /// <summary>Cue adapters for projectile animation streams.</summary>
-internal static class EnemyProjectileCueRunners
+internal static partial class EnemyProjectileCueRunners
 {
     /// <summary>Returns the common projectile cue runner.</summary>
     internal static EnemyProjectileCueRunner<TSegment, EnemyProjectileCommonCue> Common<TSegment>()

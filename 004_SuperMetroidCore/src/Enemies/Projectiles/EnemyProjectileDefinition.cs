@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>Immutable authored projectile behavior.</summary>
-internal readonly record struct EnemyProjectileDefinition(
+internal readonly partial record struct EnemyProjectileDefinition(
     Extent16<RoomPixels> Radius,
     int Damage,
     EnemyProjectilePropertyFlags Properties,

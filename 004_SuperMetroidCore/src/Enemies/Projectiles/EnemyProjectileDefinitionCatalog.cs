@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// life of the process. A bad entry therefore breaks every projectile lookup, not only the one kind
 /// it describes.
 /// </summary>
-internal static class EnemyProjectileDefinitionCatalog
+internal static partial class EnemyProjectileDefinitionCatalog
 {
     /// <summary>
     /// The entries use index-initializer syntax, [key] = value, which calls the dictionary's

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-internal sealed class EnemyProjectileDeleteAnimation : EnemyProjectileAnimation
+internal sealed partial class EnemyProjectileDeleteAnimation : EnemyProjectileAnimation
 {
     internal static EnemyProjectileDeleteAnimation Instance { get; } = new();
 

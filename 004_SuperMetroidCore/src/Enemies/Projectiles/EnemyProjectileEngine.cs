@@ -23,7 +23,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// draw shows them, and handing them across a door, together with
 /// spawning, holding a place, and one projectile's whole life.
 /// </summary>
-[GeneratesStateGraph]
+[StateGraph]
 internal sealed partial class EnemyProjectileEngine : IStateGraphNode
 {
     private readonly EnemyRoomBinding _room;

@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-internal sealed class EnemyProjectileFamilyMotion<TMotion> : EnemyProjectileMotion
+internal sealed partial class EnemyProjectileFamilyMotion<TMotion> : EnemyProjectileMotion
     where TMotion : struct, Enum
 {
     private readonly EnemyProjectileMotionBehavior<TMotion> _owner;

@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-internal abstract class EnemyProjectileFrameAnimation<TSegment, TEvent> :
+internal abstract partial class EnemyProjectileFrameAnimation<TSegment, TEvent> :
     EnemyProjectileTypedAnimation<TSegment, EnemyProjectileFrameId, TEvent>
     where TSegment : struct
 {

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-internal static class EnemyProjectileFrameSheetKeys
+internal static partial class EnemyProjectileFrameSheetKeys
 {
     private static readonly IdentityTable<EnemyProjectileFrameId, string> Keys = new(
         frame => EnemyFrameSheetKeys.PascalCase(EnemyProjectileFrameNameDefinitions.Names[frame]));

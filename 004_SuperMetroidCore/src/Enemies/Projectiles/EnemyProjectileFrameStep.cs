@@ -6,8 +6,8 @@ using SuperMetroid.Core.Spatial;
 #region Enemy projectile frame steps
 
 /// <summary>Represents an enemy projectile frame step.</summary>
-[StateSchema(Match = StateSchemaMatch.Full, Members = StateSchemaMembers.Required)]
-[StateCatalog(nameof(Rests), nameof(Deletes))]
+[StateGraph(Match = StateSchemaMatch.Full, Members = StateSchemaMembers.Required)]
+[StateGraphCatalog(nameof(Rests), nameof(Deletes))]
 internal abstract partial record EnemyProjectileFrameStep : IStateGraphNode
 {
   /// <summary>

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// Everything one motion step reads in a frame, passed by value; record equality compares every
 /// field.
 /// </summary>
-internal readonly record struct EnemyProjectileMotionContext(
+internal readonly partial record struct EnemyProjectileMotionContext(
     EnemyProjectile Projectile,
     RoomLevelData Level,
     SamusState Samus,

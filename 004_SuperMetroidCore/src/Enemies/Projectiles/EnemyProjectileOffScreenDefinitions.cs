@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-internal static class EnemyProjectileOffScreenDefinitions
+internal static partial class EnemyProjectileOffScreenDefinitions
 {
     /// <summary>
     /// Depth below the screen, 0x120 = 288, past which enemy projectiles are removed.

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// <summary>
 /// Pairs a routine with a name: Move only forwards the context, and ToString returns that name.
 /// </summary>
-internal sealed class EnemyProjectileOwnedMotion(
+internal sealed partial class EnemyProjectileOwnedMotion(
     string name,
     Action<EnemyProjectileMotionContext> move) : EnemyProjectileMotion
 {

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-internal static class EnemyProjectileRandomBranchDefinitions
+internal static partial class EnemyProjectileRandomBranchDefinitions
 {
     internal static readonly RandomChance RandomAnimationChange = RandomChance.Highest(
         basisProbability: 1,

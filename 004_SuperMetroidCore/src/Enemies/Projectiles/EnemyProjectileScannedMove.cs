@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// <summary>
 /// A desired motion plus the tile scan that should veto it.
 /// </summary>
-internal readonly record struct EnemyProjectileScannedMove(
+internal readonly partial record struct EnemyProjectileScannedMove(
     EnemyProjectile Projectile,
     EnemyProjectileBlockScan Scan,
     bool MovingNegative,

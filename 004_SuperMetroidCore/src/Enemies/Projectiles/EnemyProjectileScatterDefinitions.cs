@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// <summary>
 /// Random picks deciding which side each scatter fragment's offset falls on.
 /// </summary>
-internal static class EnemyProjectileScatterDefinitions
+internal static partial class EnemyProjectileScatterDefinitions
 {
     internal static readonly RandomChance XOffsetTurnsLeft =
         RandomChance.Highest(1, RandomSampleField.RangePart(2));

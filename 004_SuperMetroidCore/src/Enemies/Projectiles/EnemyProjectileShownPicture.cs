@@ -6,6 +6,6 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// <summary>
 /// A draw request with the enemy-projectile frame already decoded.
 /// </summary>
-internal readonly record struct EnemyProjectileShownPicture(
+internal readonly partial record struct EnemyProjectileShownPicture(
     Position16<RoomPixels> At,
     EnemyProjectileFrameId Frame);

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// machinery the state registry needs; <see cref="PlayToNextFrame"/> continues
 /// past every cue with no continuation.</summary>
 /// <remarks>The cue enum is registered without an exhaustiveness promise.</remarks>
-internal abstract class EnemyProjectileSilentAnimation<TSegment, TFrame>
+internal abstract partial class EnemyProjectileSilentAnimation<TSegment, TFrame>
     : EnemyProjectileTimelineAnimation<TSegment, TFrame, NoAnimationCue>, IStateGraphNode
     where TSegment : struct
     where TFrame : struct

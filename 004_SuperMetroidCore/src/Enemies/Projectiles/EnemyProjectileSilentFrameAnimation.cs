@@ -4,7 +4,7 @@ using SuperMetroid.Core.Animation;
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
 /// <summary>A no-cue projectile animation over the plain frame id.</summary>
-internal abstract class EnemyProjectileSilentFrameAnimation<TSegment>
+internal abstract partial class EnemyProjectileSilentFrameAnimation<TSegment>
     : EnemyProjectileSilentAnimation<TSegment, EnemyProjectileFrameId>, IStateGraphNode
     where TSegment : struct
 {

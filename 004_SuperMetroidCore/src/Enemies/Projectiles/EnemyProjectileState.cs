@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 
 /// <summary>One projectile's state — the data every projectile shares. Kinds
 /// that carry extra per-projectile bookkeeping subclass it.</summary>
-internal abstract class EnemyProjectileState : IStateGraphNode
+internal abstract partial class EnemyProjectileState : IStateGraphNode
 {
     /// <summary>
     /// This is the root of the state chain, so there is no base level to write first.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// <summary>The place-indexed runtime state for a set of projectile behaviours: the live
 /// projectile's <see cref="EnemyProjectile.Place"/> indexes into the slot its behaviour
 /// started.</summary>
-internal sealed class EnemyProjectileStates<TState> : IStateGraphNode where TState : EnemyProjectileState
+internal sealed partial class EnemyProjectileStates<TState> : IStateGraphNode where TState : EnemyProjectileState
 {
     /// <summary>
     /// One slot per place. A Place outside 0 to 17 throws IndexOutOfRangeException. A slot is null

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// projectile's extent; a non-square slope stops a vertical move in the
 /// projectile's own column on the slope's surface; every other wall block stops
 /// it at its face, and anything else passes.</summary>
-internal sealed class EnemyProjectileTerrainCollision : EnemyProjectileBlockCollision, IStateGraphNode
+internal sealed partial class EnemyProjectileTerrainCollision : EnemyProjectileBlockCollision, IStateGraphNode
 {
     /// <summary>The rule every projectile terrain scan uses. A singleton: the
     /// rule carries no per-projectile state, so there is one to share, and the

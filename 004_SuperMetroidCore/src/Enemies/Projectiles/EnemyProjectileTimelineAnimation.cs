@@ -33,10 +33,10 @@ internal abstract partial class EnemyProjectileTimelineAnimation<TSegment, TFram
 	}
 
 	/// <summary>Where this projectile's animation has got to.</summary>
-	[StateGraphField(0)] internal AnimationPlayback<TSegment> Playback { get; set; }
+	[StateGraph(0)] internal AnimationPlayback<TSegment> Playback { get; set; }
 
 	/// <summary>The segment this projectile's animation was snapshotted against when it started.</summary>
-	[StateGraphField(1)] private TSegment StartedAt { get; set; }
+	[StateGraph(1)] private TSegment StartedAt { get; set; }
 
 	/// <summary>
 	/// The segment of the current phase, or the starting segment before the first phase or when the animation has

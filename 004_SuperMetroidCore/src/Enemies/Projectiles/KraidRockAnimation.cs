@@ -3,7 +3,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-internal sealed class KraidRockAnimation : EnemyProjectileFrameAnimation<KraidRockSegment, KraidRockCue>, IStateGraphNode
+internal sealed partial class KraidRockAnimation : EnemyProjectileFrameAnimation<KraidRockSegment, KraidRockCue>, IStateGraphNode
 {
     /// <summary>
     /// The starting animation is looked up by segment in StartingAt, so a segment with no entry

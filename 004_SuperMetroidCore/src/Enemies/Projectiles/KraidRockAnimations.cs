@@ -3,7 +3,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
 
-internal static class KraidRockAnimations
+internal static partial class KraidRockAnimations
 {
     /// <summary>
     /// Fills the five burst slots with this rock's frame ids, in cast order.

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.State;
 using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;
@@ -7,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// Describes the common graph shape for projectile behaviors that have one
 /// active motion and run a caller-specific move callback.
 /// </summary>
-internal class SingleMotionProjectileBehavior(
+internal partial class SingleMotionProjectileBehavior(
 	Action<EnemyProjectileMotionContext> move,
 	SingleMotion? initial = SingleMotion.Moving,
 	Func<EnemyProjectileAnimation>? shot = null) :

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// <summary>
 /// Provides common placements for small vanilla-shaped smoke/dust bursts.
 /// </summary>
-internal static class SmokePuffPlacements
+internal static partial class SmokePuffPlacements
 {
 	/// <summary>
 	/// Creates a puff at the projectile's centre point.

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.State;
 using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Enemies.Projectiles;

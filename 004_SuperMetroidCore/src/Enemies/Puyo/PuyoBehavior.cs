@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Puyo;
 
-internal sealed class PuyoBehavior : IEnemySpecies, IEnemySpawnFactory<PuyoSpawnSettings>, IEnemyEntityFactory
+internal sealed partial class PuyoBehavior : IEnemySpecies, IEnemySpawnFactory<PuyoSpawnSettings>, IEnemyEntityFactory
 {
 	public IReadOnlyList<EnemyDefinitionId> Definitions { get; } = [EnemyDefinitionId.Puyo];
 

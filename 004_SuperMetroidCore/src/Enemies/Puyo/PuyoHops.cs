@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Puyo;
 /// <summary>
 /// Constant used by Choot and Estecoon's hop subroutine that runs after their take-off period.
 /// </summary>
-public readonly record struct PuyoHopDefinition(
+public readonly partial record struct PuyoHopDefinition(
     int JumpHeight,
     int XPixels,
     QuadraticSpeedCurvePlace LaunchSearchStep,
@@ -16,7 +16,7 @@ public readonly record struct PuyoHopDefinition(
 /// <summary>
 /// General-purpose hop table shared by Choot and Estecoon.
 /// </summary>
-internal static class PuyoHopDefinitions
+internal static partial class PuyoHopDefinitions
 {
     /// <summary>
     /// Per-type hop tuning. The Dictionary indexer throws KeyNotFoundException for a PuyoHopType

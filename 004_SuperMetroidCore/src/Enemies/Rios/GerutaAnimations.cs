@@ -8,7 +8,7 @@ using static GerutaSegment;
 using static Artwork.EnemyFrameId;
 
 [StateGraphCatalog]
-internal static class GerutaAnimations
+internal static partial class GerutaAnimations
 {
     /// <summary>
     /// Each wing becomes two beats, a flame cue and then that wing shown for a duration of 1. The

@@ -117,7 +117,7 @@ internal abstract partial record GerutaCue : IStateGraphNode
     /// Carries no data: the signal is the type alone, so every field group it writes or reads is
     /// empty.
     /// </summary>
-    internal sealed record SwoopStartFinished : GerutaCue, global::SuperMetroid.Core.IStateGraphNode
+    internal sealed partial record SwoopStartFinished : GerutaCue, global::SuperMetroid.Core.IStateGraphNode
     {
         public SwoopStartFinished()
         {

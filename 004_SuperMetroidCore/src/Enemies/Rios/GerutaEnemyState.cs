@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Rios;
 /// layout is retained in enemy-local form; <c>GerutaFollowerState.Parent</c> provides the
 /// verbatim <c>GERUTA_GLASS_TUBE</c> state reference.
 /// </summary>
-public sealed class GerutaEnemyState : IStateGraphNode
+public sealed partial class GerutaEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Written and read back as a value, not as a node reference.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Rios;
 /// State for the always-created E50B glass-tube follower. Its canonical SNES parent E4E1
 /// object is <see cref="Parent"/>; the parent object remains untouched on room exit.
 /// </summary>
-public sealed class GerutaFollowerState : IStateGraphNode
+public sealed partial class GerutaFollowerState : IStateGraphNode
 {
     /// <summary>
     /// Not set by the constructor. It keeps its default until it is assigned or restored.

@@ -6,7 +6,7 @@ using global::SuperMetroid.Core.Enemies.Artwork;
 /// <summary>
 /// Frame and cue tables for the Holtz, keyed by segment.
 /// </summary>
-internal static class HoltzAnimations
+internal static partial class HoltzAnimations
 {
     /// <summary>
     /// Every wing segment except IdleWingbeat opens with a flame cue, and only Ascending and

@@ -12,7 +12,7 @@ using SuperMetroid.Core.Rooms;
 namespace SuperMetroid.Core.Enemies.Rios;
 
 /// <summary>Lower Norfair Rio perch follower/parent composition.</summary>
-internal sealed class HoltzBehavior : IEnemySpecies, IEnemySpawnFactory<EnemyFollowerSpawnSettings>, IEnemyEntityFactory
+internal sealed partial class HoltzBehavior : IEnemySpecies, IEnemySpawnFactory<EnemyFollowerSpawnSettings>, IEnemyEntityFactory
 {
   private readonly EnemyPartOffers             _partOffers;
   private readonly EnemyRoomBinding            _room;

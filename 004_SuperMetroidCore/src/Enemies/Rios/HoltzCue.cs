@@ -3,5 +3,5 @@ using System.Runtime.CompilerServices;
 
 namespace SuperMetroid.Core.Enemies.Rios;
 
-[StateGraphNode]
+[StateGraph]
 internal readonly partial record struct HoltzCue(HoltzCueKind Kind);

@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Enemies.Rios;
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class HoltzFollowerEntity
     : CommonParticipationEnemyEntity,
       IEnemyAi,

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Rios;
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial class HoltzEnemyState
     : IStateGraphNode
 {
@@ -50,7 +50,7 @@ public sealed partial class HoltzEnemyState
     }
 }
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial class HoltzFollowerState
     : IStateGraphNode
 {

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Rios;
 /// <summary>
 /// The catalogue of Rio's wing cycles.
 /// </summary>
-internal static class RioAnimations
+internal static partial class RioAnimations
 {
     /// <summary>
     /// Keep this above StartingAt and PostSwoopHover: static initializers run in source order, and

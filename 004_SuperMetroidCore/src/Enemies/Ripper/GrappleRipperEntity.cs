@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Ripper;
 
-internal sealed class GrappleRipperEntity : RipperEntity, IStateGraphNode
+internal sealed partial class GrappleRipperEntity : RipperEntity, IStateGraphNode
 {
 	public GrappleRipperEntity(
 		RipperBehavior species,

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Ripper;
 /// <summary>
 /// Gathers the named Ripper segments and the looping animations that start them.
 /// </summary>
-internal static class RipperAnimations
+internal static partial class RipperAnimations
 {
     /// <summary>
     /// Each flying segment here needs a matching key in StartingAt, because StartingWith looks

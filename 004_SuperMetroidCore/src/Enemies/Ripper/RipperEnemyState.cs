@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Ripper;
 /// <summary>
 /// State shared by all Ripper variants: the animation playback plus heading.
 /// </summary>
-public sealed class RipperEnemyState
+public sealed partial class RipperEnemyState
 {
     /// <summary>
     /// Replaced whole on every heading change, and advanced between changes by

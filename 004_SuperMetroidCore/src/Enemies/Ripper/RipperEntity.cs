@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.Ripper;
 
-[StateCapability(RestoreOwnOrder = new[] { "State" }, RestoreOrder = new[] { "State", "species" })]
-internal abstract class RipperEntity(
+[StateGraph(RestoreOwnOrder = new[] { "State" }, RestoreOrder = new[] { "State", "species" })]
+internal abstract partial class RipperEntity(
     RipperBehavior species,
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,
@@ -38,7 +38,7 @@ internal abstract class RipperEntity(
         => ReferenceEquals(reaction, RipperReactions.Shot) && ReferenceEquals(Occupant.Definition.Shot, RipperReactions.Shot);
 }
 
-internal static class RipperReactions
+internal static partial class RipperReactions
 {
     /// <summary>
     /// Comparisons elsewhere use reference equality, so only this instance selects Ripper

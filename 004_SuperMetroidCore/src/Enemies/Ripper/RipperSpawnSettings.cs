@@ -5,8 +5,8 @@ namespace SuperMetroid.Core.Enemies.Ripper;
 /// <summary>
 /// Restore order follows the parameters: Speed first, then Direction.
 /// </summary>
-[StateCapability(RestoreOrder = new[] { "Speed", "Direction" })]
-internal sealed record RipperSpawnSettings(
+[StateGraph(RestoreOrder = new[] { "Speed", "Direction" })]
+internal sealed partial record RipperSpawnSettings(
     SignedSixteenSixteen Speed,
     HorizontalDirection Direction) : EnemySpawnSettings
 {

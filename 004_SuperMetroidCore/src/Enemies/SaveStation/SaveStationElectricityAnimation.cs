@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.SaveStation;
 /// <summary>
 /// One save station electricity band: a repeated sweep, then deletion.
 /// </summary>
-internal sealed class SaveStationElectricityAnimation
+internal sealed partial class SaveStationElectricityAnimation
 	: EnemyProjectileTypedAnimation<
 		SaveStationElectricitySegment,
 		Offset16<RoomPixels>,

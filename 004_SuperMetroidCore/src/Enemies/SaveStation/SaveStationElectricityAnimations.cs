@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.SaveStation;
 
-internal static class SaveStationElectricityAnimations
+internal static partial class SaveStationElectricityAnimations
 {
 	internal static UnpausedAnimationSegments<
 			SaveStationElectricitySegment,

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.SaveStation;
 
 /// <summary>Save station electricity constants: where the band sits from its trigger and how it sweeps.</summary>
-internal static class SaveStationElectricityDefinitions
+internal static partial class SaveStationElectricityDefinitions
 {
 	/// <summary>
 	/// The band's position from its trigger, counted in room blocks rather than pixels.

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Sbug
     ///     Provides compass-keyed fluttering-wing loops for Sbug gameplay and
     ///     artwork.
     /// </summary>
-    internal static class SbugAnimations
+    internal static partial class SbugAnimations
     {
         /// <summary>Gets the four-beat wing cycle for every starting direction.</summary>
         internal static AnimationSegments<CompassDirection, EnemyFrameId, NoAnimationCue> Segments { get; }

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Sbug
 	/// Species behaviour for the sbug. All state lives in SbugEnemyState, so the static methods
 	/// here keep nothing between updates.
 	/// </summary>
-	internal sealed class SbugBehavior : IEnemySpecies, IEnemySpawnFactory<SbugSpawnSettings>, IEnemyEntityFactory, IStateGraphNode
+	internal sealed partial class SbugBehavior : IEnemySpecies, IEnemySpawnFactory<SbugSpawnSettings>, IEnemyEntityFactory, IStateGraphNode
 	{
 		public IReadOnlyList<EnemyDefinitionId> Definitions { get; } = [ EnemyDefinitionId.Sbug ];
 

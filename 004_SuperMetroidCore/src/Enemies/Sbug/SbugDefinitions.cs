@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Sbug
 {
-	internal static class SbugDefinitions
+	internal static partial class SbugDefinitions
 	{
 		/// <summary>
 		/// Frame-counter alternation that picks the zig-zag leg. Changing 16 changes how long each

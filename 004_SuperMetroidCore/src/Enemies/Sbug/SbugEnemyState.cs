@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Sbug
 	/// <summary>
 	/// Mutable per-sbug state, kept as a graph node so snapshots can store it.
 	/// </summary>
-	public sealed class SbugEnemyState : IStateGraphNode
+	public sealed partial class SbugEnemyState : IStateGraphNode
 	{
 		/// <summary>
 		/// Stays ended until the move-then-wait activation arms it.

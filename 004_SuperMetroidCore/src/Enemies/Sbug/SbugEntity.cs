@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Sbug
 {
-	internal sealed class SbugEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IStateGraphNode
+	internal sealed partial class SbugEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IStateGraphNode
 	{
 		/// <summary>
 		/// Takes an existing state, so an entity can be rebuilt around state that was stored

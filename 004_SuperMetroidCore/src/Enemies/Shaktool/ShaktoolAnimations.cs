@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Shaktool;
 /// Static catalog of the beats for each Shaktool segment and of the animation that starts at each
 /// segment.
 /// </summary>
-internal static class ShaktoolAnimations
+internal static partial class ShaktoolAnimations
 {
     private static readonly bool __StateCatalogInitialized;
 

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Shaktool;
 
-internal sealed class ShaktoolChain(IReadOnlyList<ShaktoolChainSegment> segments, ShaktoolChainMotion motion)
+internal sealed partial class ShaktoolChain(IReadOnlyList<ShaktoolChainSegment> segments, ShaktoolChainMotion motion)
 {
     internal IReadOnlyList<ShaktoolChainSegment> Segments { get; } = segments;
 
@@ -48,7 +48,7 @@ internal sealed class ShaktoolChain(IReadOnlyList<ShaktoolChainSegment> segments
     }
 }
 
-internal readonly record struct ShaktoolChainMotion(
+internal readonly partial record struct ShaktoolChainMotion(
     ShaktoolChainPhase Phase,
     ShaktoolWallResponse NextWall,
     RotationDirection OrbitDirection)
@@ -57,7 +57,7 @@ internal readonly record struct ShaktoolChainMotion(
         ShaktoolChainPhase.Curling, ShaktoolWallResponse.TurnEndForEnd, RotationDirection.Clockwise);
 }
 
-internal readonly record struct ShaktoolChainSegment(
+internal readonly partial record struct ShaktoolChainSegment(
     RoomEnemyPlace Place,
     ShaktoolSegmentDefinition Definition,
     ShaktoolSegmentState State)

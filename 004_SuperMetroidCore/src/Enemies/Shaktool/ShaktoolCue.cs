@@ -6,4 +6,4 @@ namespace SuperMetroid.Core.Enemies.Shaktool;
 /// <summary>
 /// One explicit-state cue for the Shaktool chain.
 /// </summary>
-internal readonly record struct ShaktoolCue(ShaktoolCueKind Kind);
+internal readonly partial record struct ShaktoolCue(ShaktoolCueKind Kind);

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Shaktool;
 
-internal sealed class ShaktoolEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
+internal sealed partial class ShaktoolEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
 {
     private ShaktoolBehavior _species { get; }
 

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Shaktool
     /// <summary>
     /// Defines the fixed metadata for each saw, arm and head in the cyclic chain.
     /// </summary>
-    internal static class ShaktoolSegmentDefinitions
+    internal static partial class ShaktoolSegmentDefinitions
     {
         /// <summary>
         /// Registers this class's name, the enum and composite types its fields use, and a catalog
@@ -147,7 +147,7 @@ namespace SuperMetroid.Core.Enemies.Shaktool
     }
 
     /// <summary>Persists one independent Shaktool segment body.</summary>
-    public sealed class ShaktoolSegmentState : IStateGraphNode
+    public sealed partial class ShaktoolSegmentState : IStateGraphNode
     {
         /// <summary>Selects and advances this segment's current artwork.</summary>
         internal AnimationPlayback<ShaktoolSegment> Playback { get; set; }

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Shaktool;
 /// Each of the eight compass directions maps to exactly one head frame. Adding a direction means
 /// adding an entry here.
 /// </summary>
-internal static class ShaktoolHeadPictureDefinitions
+internal static partial class ShaktoolHeadPictureDefinitions
 {
     // One-write picture constant: every direction keeps its own frame.
     internal static readonly IdentityTable<CompassDirection, EnemyFrameId> AimedPictures =
@@ -28,7 +28,7 @@ internal static class ShaktoolHeadPictureDefinitions
 /// Head-frame lookup. The direction->picture table is owned by
 /// <see cref="ShaktoolHeadPictureDefinitions"/>; this facade only reads it.
 /// </summary>
-internal static class ShaktoolHeadPictures
+internal static partial class ShaktoolHeadPictures
 {
     /// <summary>
     /// Only directions present in AimedPictures have a frame, so the orientation must be one of

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Shaktool;
 /// Shaktool object adapter: spawns one room-controller object and sets the
 /// scroll state of every screen in the room's scroll grid.
 /// </summary>
-internal sealed class ShaktoolObjects
+internal sealed partial class ShaktoolObjects
 {
     private readonly IRoomSamusAccess _samus;
     private readonly SuperMetroid.Core.Progression.IStoryEvents _events;

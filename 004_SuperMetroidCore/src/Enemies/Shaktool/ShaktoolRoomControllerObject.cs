@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Shaktool;
 /// Invisible room controller. Opens every screen while a power bomb explodes,
 /// marks the path as cleared and deletes itself at <c>x &gt; 840</c>.
 /// </summary>
-internal sealed class ShaktoolRoomControllerObject : RoomObjectBehaviour
+internal sealed partial class ShaktoolRoomControllerObject : RoomObjectBehaviour
 {
     private readonly IRoomSamusAccess _samus;
     private readonly IStoryEvents _events;

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.Shaktool;
 /// <summary>
 /// Room-specific constants for the Shaktool chamber.
 /// </summary>
-internal static class ShaktoolRoomDefinitions
+internal static partial class ShaktoolRoomDefinitions
 {
     /// <summary>Whole-pixel X coordinate past which Samus has cleared the path.</summary>
     public const int ClearedPathXBoundary = 840;

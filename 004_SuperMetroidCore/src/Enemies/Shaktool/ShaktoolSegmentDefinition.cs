@@ -16,7 +16,7 @@ namespace SuperMetroid.Core.Enemies.Shaktool;
 /// Whether this segment owns the <c>$BF83 == $FFFF</c> spawn anchor.
 /// </param>
 /// <param name="IsSaw">Whether this is the cosmetic saw segment.</param>
-internal readonly record struct ShaktoolSegmentDefinition(
+internal readonly partial record struct ShaktoolSegmentDefinition(
     EnemyContact Contact,
     EnemyStacking Stacking,
     RotationAngle InitialOrbitAngle,

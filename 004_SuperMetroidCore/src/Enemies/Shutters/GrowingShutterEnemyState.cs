@@ -5,8 +5,8 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Shutters;
 
 /// <summary>EN_<see cref="ShutterSegment"/>: mutable growth state for an authored <see cref="ShutterSpawnForm.Growing"/> slot (GROW_DOWN_SHUTTER / GROW_UP_SHUTTER).</summary>
-[SimpleSaveState]
-public sealed class GrowingShutterEnemyState
+[StateGraph]
+public sealed partial class GrowingShutterEnemyState
 {
     /// <summary>
     /// Distance between successive section origins. A section with GrownBefore 2 is drawn 16 from

@@ -6,8 +6,8 @@ namespace SuperMetroid.Core.Enemies.Shutters;
 /// EN_<see cref="ShutterSegment"/>: EN_<see cref="GrowingShutterAction"/> instance combining
 /// <see cref="GrowingShutterSpawnSettings"/> with <see cref="GrowingShutterEnemyState"/> (<see cref="ShutterSpawnForm.Growing"/>).
 /// </summary>
-[SimpleSaveState]
-internal sealed class GrowingShutterEntity : ShuttersEntity
+[StateGraph]
+internal sealed partial class GrowingShutterEntity : ShuttersEntity
 {
     /// <summary>
     /// The one state instance handed to both the main AI and the typed animation step, so both act

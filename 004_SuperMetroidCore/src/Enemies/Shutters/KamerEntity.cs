@@ -1,6 +1,5 @@
 namespace SuperMetroid.Core.Enemies.Shutters;
 
-using StateGraph;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Equipping;
 

@@ -1,10 +1,9 @@
 namespace SuperMetroid.Core.Enemies.Shutters;
 
-using StateGraph;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Equipping;
 
-[RestoreEntrypoint(typeof(VerticalShutterEntity))]
+[StateGraphConstructor(typeof(VerticalShutterEntity))]
 [StateGraph]
 internal partial class ShootableShutterEntity(
   ShuttersBehavior species,

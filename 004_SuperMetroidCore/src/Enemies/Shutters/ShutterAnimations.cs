@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Shutters;
 /// The segments of a shutter's animation, as sheet frames: its growth stages, each a
 /// held picture, and the light-panel cycle of the Kamer platform.
 /// </summary>
-internal static class ShutterAnimations
+internal static partial class ShutterAnimations
 {
     /// <summary>
     /// Frame pairs a picture with a duration; the platform's four frames at 10 each make one

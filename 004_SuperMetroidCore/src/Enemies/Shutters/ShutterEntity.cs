@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Shutters;
 
-internal abstract class ShuttersEntity :
+internal abstract partial class ShuttersEntity :
 	CommonParticipationEnemyEntity,
 	IEnemyAi,
 	IEnemyTypedAnimation,
@@ -22,7 +22,7 @@ internal abstract class ShuttersEntity :
 	}
 }
 
-internal sealed record ShutterSpawnSettings(
+internal sealed partial record ShutterSpawnSettings(
 	SuperMetroid.Core.Spatial.SignedSixteenSixteen Speed,
 	SuperMetroid.Core.Spatial.VerticalDirection PrimaryDirection,
 	ShutterTrigger Trigger,

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Shutters;
 /// <summary>
 /// The contact identities of a shutter: how it reacts to being touched and to being shot.
 /// </summary>
-internal static class ShutterReactions
+internal static partial class ShutterReactions
 {
     /// <summary>
     /// Built once, so every shutter shares these two reaction instances.

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.Shutters;
 
 /// <summary>The length of a shutter's rest, in updates.</summary>
-public readonly record struct ShutterRest : IStateGraphNode
+public readonly partial record struct ShutterRest : IStateGraphNode
 {
     /// <summary>A rest that never completes.</summary>
     public static ShutterRest Permanent { get; } = new();

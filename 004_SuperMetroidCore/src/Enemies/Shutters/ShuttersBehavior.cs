@@ -20,7 +20,7 @@ namespace SuperMetroid.Core.Enemies.Shutters;
 /// destroyable kinds. It also keeps the destroyable shutters that registered themselves, so the
 /// escape flash can reach them.
 /// </summary>
-internal sealed class ShuttersBehavior : IEnemySpecies, IEnemyEntityFactory, IEscapeShutterFlash
+internal sealed partial class ShuttersBehavior : IEnemySpecies, IEnemyEntityFactory, IEscapeShutterFlash
 {
     private readonly EnemyAudioQueue _audio;
     private readonly EnemyPlaces _places;

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Shutters;
 
 /// <summary>Mutable runtime state for a vertical enemy shutter.</summary>
-public sealed class VerticalShutterEnemyState : IStateGraphNode
+public sealed partial class VerticalShutterEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Starts ended, so a fresh state has no rest pending. The reading constructor overwrites it.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.Shutters;
 /// with the needed context, to the shared Species logic. It also takes part in the state graph, so
 /// it can be saved and restored.
 /// </summary>
-internal abstract class VerticalShutterEntity(
+internal abstract partial class VerticalShutterEntity(
     ShuttersBehavior species,
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,
@@ -88,14 +88,14 @@ internal abstract class VerticalShutterEntity(
         __registry.Method<global::SuperMetroid.Core.Enemies.EnemyShotStage>("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity::ReactToShootableShot(SuperMetroid.Core.Enemies.EnemyShotContext)", __target => __target is VerticalShutterEntity __typed ? (global::SuperMetroid.Core.Enemies.EnemyShotStage)__typed.ReactToShootableShot : null);
         __registry.Method<global::System.Action<global::SuperMetroid.Core.Enemies.EnemyShotHitContext>>("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity::ReactDestroyableAfterCommon(SuperMetroid.Core.Enemies.EnemyShotHitContext)", __target => __target is VerticalShutterEntity __typed ? (global::System.Action<global::SuperMetroid.Core.Enemies.EnemyShotHitContext>)__typed.ReactDestroyableAfterCommon : null);
     }
-    private static readonly global::SuperMetroid.Core.Enemies.StateGraphField __StateField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_0 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", nameof(Settings));
-    private static readonly global::SuperMetroid.Core.Enemies.StateGraphField __StateField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_1 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", nameof(State));
-    private static readonly global::SuperMetroid.Core.Enemies.StateGraphField __StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_0 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", "(species)");
-    private static readonly global::SuperMetroid.Core.Enemies.StateGraphField __StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_1 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", "(occupant)");
-    private static readonly global::SuperMetroid.Core.Enemies.StateGraphField __StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_2 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", "(place)");
-    private static readonly global::SuperMetroid.Core.Enemies.StateGraphField __StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_3 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", "(common)");
-    private static readonly global::SuperMetroid.Core.Enemies.StateGraphField __StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_4 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", "(settings)");
-    private static readonly global::SuperMetroid.Core.Enemies.StateGraphField __StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_5 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", "(state)");
+    private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_0 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", nameof(Settings));
+    private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_1 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", nameof(State));
+    private static readonly global::SuperMetroid.Core.StateGraphField __StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_0 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", "(species)");
+    private static readonly global::SuperMetroid.Core.StateGraphField __StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_1 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", "(occupant)");
+    private static readonly global::SuperMetroid.Core.StateGraphField __StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_2 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", "(place)");
+    private static readonly global::SuperMetroid.Core.StateGraphField __StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_3 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", "(common)");
+    private static readonly global::SuperMetroid.Core.StateGraphField __StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_4 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", "(settings)");
+    private static readonly global::SuperMetroid.Core.StateGraphField __StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_5 = new("SuperMetroid.Core.Enemies.Shutters.VerticalShutterEntity", "(state)");
     protected global::SuperMetroid.Core.Enemies.Shutters.ShuttersBehavior __StateArgument_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_0() => __StateArgument_SuperMetroid_Core_Enemies_Shutters_ShuttersEntity_0();
     protected global::SuperMetroid.Core.Enemies.RoomEnemyOccupant __StateArgument_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_1() => __StateArgument_SuperMetroid_Core_Enemies_Shutters_ShuttersEntity_1();
     protected global::SuperMetroid.Core.Enemies.RoomEnemyPlace __StateArgument_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_2() => __StateArgument_SuperMetroid_Core_Enemies_Shutters_ShuttersEntity_2();
@@ -107,7 +107,7 @@ internal abstract class VerticalShutterEntity(
     /// arguments, in parameter order. After them come this class's own fields, then those of
     /// ShuttersEntity and CommonParticipationEnemyEntity, and restore reads them in this order.
     /// </summary>
-    protected void __StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(global::SuperMetroid.Core.Enemies.IStateGraphWriter __writer)
+    protected void __StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(global::SuperMetroid.Core.IStateGraphWriter __writer)
     {
         __writer.Fields(6);
         __writer.Field(__StateArgumentField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_0); __writer.Write(__StateArgument_SuperMetroid_Core_Enemies_Shutters_ShuttersEntity_0());
@@ -120,31 +120,31 @@ internal abstract class VerticalShutterEntity(
         __StateWriteOwnAll_SuperMetroid_Core_Enemies_Shutters_ShuttersEntity(__writer);
         __StateWriteOwnAll_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity(__writer);
     }
-    protected void __StateWriteOwn_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(global::SuperMetroid.Core.Enemies.IStateGraphWriter __writer)
+    protected void __StateWriteOwn_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(global::SuperMetroid.Core.IStateGraphWriter __writer)
     {
         // Settings and State are already written above as constructor arguments, so this pass adds
         // no fields.
         __writer.Fields(0);
     }
-    protected void __StateWriteOwnAll_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(global::SuperMetroid.Core.Enemies.IStateGraphWriter __writer)
+    protected void __StateWriteOwnAll_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(global::SuperMetroid.Core.IStateGraphWriter __writer)
     {
         // The count of 2 and the order, Settings then State, must match the restore below.
         __writer.Fields(2);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_0); __writer.Write(Settings);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_1); __writer.Write(State);
     }
-    protected void __StateVisitOwn_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(global::SuperMetroid.Core.Enemies.IStateGraphVisitor __visitor)
+    protected void __StateVisitOwn_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(global::SuperMetroid.Core.IStateGraphVisitor __visitor)
     {
         __visitor.Child(__StateField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_0, Settings);
         __visitor.Child(__StateField_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity_1, State);
     }
-    protected void __StateVisit_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(global::SuperMetroid.Core.Enemies.IStateGraphVisitor __visitor)
+    protected void __StateVisit_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(global::SuperMetroid.Core.IStateGraphVisitor __visitor)
     {
         // Base fields are visited before this class's own fields.
         __StateVisit_SuperMetroid_Core_Enemies_Shutters_ShuttersEntity(__visitor);
         __StateVisitOwn_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(__visitor);
     }
-    protected void __StateRestoreOwn_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(global::SuperMetroid.Core.Enemies.IStateGraphReader __reader)
+    protected void __StateRestoreOwn_SuperMetroid_Core_Enemies_Shutters_VerticalShutterEntity(global::SuperMetroid.Core.IStateGraphReader __reader)
     {
         // Both properties are get-only. Fixed restores into the existing Settings and State
         // objects rather than replacing them, and the count and order must match the writer.

@@ -4,7 +4,7 @@ using static SuperMetroid.Core.Spatial.SignedSixteenSixteenConstants;
 
 namespace SuperMetroid.Core.Enemies.Skree;
 
-internal static class MetalParticleBurstDefinitions
+internal static partial class MetalParticleBurstDefinitions
 {
 	internal const int SideOffset = 6;
 

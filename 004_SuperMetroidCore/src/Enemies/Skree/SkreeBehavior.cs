@@ -11,7 +11,7 @@ using SuperMetroid.Core.World;
 /// <summary>
 /// Skree AI: waits above Samus, dives toward her, burrows into the floor, and scatters debris when killed.
 /// </summary>
-internal sealed class SkreeBehavior : IEnemySpecies, Enemies.IEnemySpawnFactory<EnemySpawnSettings>, Enemies.IEnemyEntityFactory, IStateGraphNode
+internal sealed partial class SkreeBehavior : IEnemySpecies, Enemies.IEnemySpawnFactory<EnemySpawnSettings>, Enemies.IEnemyEntityFactory, IStateGraphNode
 {
 	private readonly EnemyAudioQueue _audio;
 	private readonly EnemyProjectileEngine _projectiles;

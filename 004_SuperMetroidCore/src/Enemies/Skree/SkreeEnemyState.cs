@@ -5,7 +5,7 @@ using SuperMetroid.Core.Commands;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Rendering;
 
-public sealed class SkreeEnemyState : IStateGraphNode
+public sealed partial class SkreeEnemyState : IStateGraphNode
 {
 	/// <summary>
 	/// Starts ended, so no burrow is pending until a dive reaches the floor.

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Skree;
 
-internal sealed class SkreeEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
+internal sealed partial class SkreeEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
 {
     private SkreeBehavior species;
     private EnemyShotReaction ownShot;

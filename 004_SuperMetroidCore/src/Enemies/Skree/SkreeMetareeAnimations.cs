@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Skree;
 
-internal static class SkreeMetareeAnimations
+internal static partial class SkreeMetareeAnimations
 {
     /// <summary>
     /// Both species share identical beat shapes and timings and differ only in the frame ids passed
@@ -154,6 +154,6 @@ internal static class SkreeMetareeAnimations
 /// <summary>
 /// Carries only the cue kind; SkreeMetareeCues decides what each kind does.
 /// </summary>
-internal readonly record struct SkreeMetareeCue(SkreeMetareeCueKind Kind)
+internal readonly partial record struct SkreeMetareeCue(SkreeMetareeCueKind Kind)
 {
 }

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Skree;
 
-internal static class SkreeMetareeCues
+internal static partial class SkreeMetareeCues
 {
     private static IdentityTable<SkreeMetareeCueKind, Action<RoomEnemyPlace, Action>>? applyForSkreeMetareeCueKind;
 

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Skultera;
 /// number of ticks. The data is kept as per-segment sequences so a state can
 /// start at any segment.
 /// </summary>
-internal static class SkulteraAnimations
+internal static partial class SkulteraAnimations
 {
     /// <summary>
     /// The animation segments. Swimming holds 14t per tail pose.

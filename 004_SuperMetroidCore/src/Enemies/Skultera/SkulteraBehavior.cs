@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Enemies.Skultera;
 /// Species behavior for the Skultera. Create hands this one instance to every spawned entity, so
 /// per-enemy data lives in SkulteraEnemyState and never in fields here.
 /// </summary>
-internal sealed class SkulteraBehavior : IEnemySpecies, IEnemySpawnFactory<SkulteraSpawnSettings>, IEnemyEntityFactory, IStateGraphNode
+internal sealed partial class SkulteraBehavior : IEnemySpecies, IEnemySpawnFactory<SkulteraSpawnSettings>, IEnemyEntityFactory, IStateGraphNode
    {
       private readonly EnemyTerrain _terrain;
       private static IdentityTable<SkulteraCueKind, Action<SkulteraEnemyState>> _applySkulteraCueForSkulteraCueKind;

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Skultera;
 /// Per-enemy data for one Skultera. PreviousYOffset is in pixels and holds the wave offset applied
 /// on the last swim frame.
 /// </summary>
-public sealed class SkulteraEnemyState : IStateGraphNode
+public sealed partial class SkulteraEnemyState : IStateGraphNode
    {
       private static readonly StateGraphField PlaybackStateField =
          new StateGraphField("SuperMetroid.Core.Enemies.Skultera.SkulteraEnemyState", "Playback");

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Skultera;
 /// <summary>
 /// Speed uses a fixed-point type, while Radius is a plain int.
 /// </summary>
-internal sealed record SkulteraSpawnSettings(
+internal sealed partial record SkulteraSpawnSettings(
 	SignedSixteenSixteen Speed,
 	HorizontalDirection StartDirection,
 	int Radius,

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// Construction reuses the ordinary ninja initialization unchanged, preserving ordinary ninja AI state
 /// while exposing the different inherited ground/body reaction roots.
 /// </summary>
-internal sealed class GoldNinjaSpacePirateEntity(
+internal sealed partial class GoldNinjaSpacePirateEntity(
     NinjaSpacePirateBehavior species,
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,

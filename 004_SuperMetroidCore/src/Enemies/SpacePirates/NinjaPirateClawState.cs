@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// <summary>
 /// One in-flight ninja ranged shot: straight throw until it slows to rest, then return home.
 /// </summary>
-internal sealed class NinjaPirateClawState(ReturningClawSpeed launchSpeed, HorizontalDirection thrown)
+internal sealed partial class NinjaPirateClawState(ReturningClawSpeed launchSpeed, HorizontalDirection thrown)
     : EnemyProjectileState(), IStateGraphNode
 {
     internal HorizontalDirection Thrown { get; } = thrown;

@@ -11,7 +11,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
-internal sealed class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEntityFactory
+internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEntityFactory
 {
     internal WalkingSpacePirateBehavior Walking { get; }
 

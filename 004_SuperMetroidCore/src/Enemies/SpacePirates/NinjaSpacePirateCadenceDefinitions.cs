@@ -3,7 +3,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
-[StateGraphSetup(Order = StateGraphSetupPhase.Early)]
+[StateGraphCatalog(Order = StateGraphSetupPhase.Early)]
 internal static partial class NinjaSpacePirateCadenceDefinitions
 {
     /// <summary>

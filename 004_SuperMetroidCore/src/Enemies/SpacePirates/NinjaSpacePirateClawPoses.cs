@@ -4,9 +4,9 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
-[StateGraphNode(Stable = true)]
+[StateGraph(Stable = true)]
 [StateGraphCatalog(Memberwise = false)]
-[StateGraphSetup(Order = StateGraphSetupPhase.Early)]
+[StateGraphCatalog(Order = StateGraphSetupPhase.Early)]
 internal sealed partial record NinjaSpacePirateClawPoses(
     HorizontalDirection Facing,
     EnemyFrameId Crouch,

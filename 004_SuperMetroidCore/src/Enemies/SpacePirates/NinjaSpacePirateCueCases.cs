@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
-[GenerateState]
+[StateGraph]
 internal sealed partial record NinjaSpacePirateCueCases<TContext, TResult>(
     Func<NinjaSpacePirateCue.PlaySound, TContext, TResult> PlaySound,
     Func<NinjaSpacePirateCue.SetShading, TContext, TResult> SetShading,

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
-[GenerateState]
+[StateGraph]
 public sealed partial class NinjaSpacePirateEnemyState : IStateGraphNode
 {
     /// <summary>

@@ -8,11 +8,11 @@ internal partial class NinjaSpacePirateEntity :
     IEnemyPrivateShotReaction
 {
     public NinjaSpacePirateEntity(
-        [StateArgument] NinjaSpacePirateBehavior species,
-        [StateArgument] RoomEnemyOccupant occupant,
-        [StateArgument] RoomEnemyPlace place,
-        [StateArgument] EnemyCommonParticipation common,
-        [StateArgument] NinjaSpacePirateEnemyState state)
+        [StateGraphArgument] NinjaSpacePirateBehavior species,
+        [StateGraphArgument] RoomEnemyOccupant occupant,
+        [StateGraphArgument] RoomEnemyPlace place,
+        [StateGraphArgument] EnemyCommonParticipation common,
+        [StateGraphArgument] NinjaSpacePirateEnemyState state)
         : base(occupant, place, common)
     {
         this.species = species;
@@ -24,11 +24,11 @@ internal partial class NinjaSpacePirateEntity :
     /// constructor so both paths fill the fields the same way.
     /// </summary>
     internal NinjaSpacePirateEntity(
-        [StateArgument] NinjaSpacePirateBehavior species,
-        [StateArgument] RoomEnemyOccupant occupant,
-        [StateArgument] RoomEnemyPlace place,
-        [StateArgument] EnemyCommonParticipation common,
-        [StateArgument] NinjaSpacePirateSpawnSettings settings)
+        [StateGraphArgument] NinjaSpacePirateBehavior species,
+        [StateGraphArgument] RoomEnemyOccupant occupant,
+        [StateGraphArgument] RoomEnemyPlace place,
+        [StateGraphArgument] EnemyCommonParticipation common,
+        [StateGraphArgument] NinjaSpacePirateSpawnSettings settings)
         : this(
             species,
             occupant,
@@ -38,10 +38,10 @@ internal partial class NinjaSpacePirateEntity :
     {
     }
 
-    [State]
+    [StateGraph]
     private readonly NinjaSpacePirateEnemyState state;
 
-    [State]
+    [StateGraph]
     private NinjaSpacePirateBehavior? species;
 
     protected NinjaSpacePirateBehavior Species => species!;

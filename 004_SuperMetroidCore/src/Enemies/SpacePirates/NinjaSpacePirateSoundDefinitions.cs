@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// <summary>
 /// Stock donor Ninja Space Pirate audio definitions.
 /// </summary>
-internal static class NinjaSpacePirateSoundDefinitions
+internal static partial class NinjaSpacePirateSoundDefinitions
 {
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
-internal static class PirateHitboxShotActions
+internal static partial class PirateHitboxShotActions
 {
 
     /// <summary>

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// use the gold-specific shot reactions, split into vulnerable and invincible
 /// hitboxes.
 /// </summary>
-internal static class SpacePirateCollisionDefinitions
+internal static partial class SpacePirateCollisionDefinitions
 {
     internal const int ReflectInvincibility = 10;
 

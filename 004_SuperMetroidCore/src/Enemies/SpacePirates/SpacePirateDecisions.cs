@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// Source: `RidleyPlusTools/data/randomObjects/space-pirate.bb`,
 /// `CheckToDoLowJump`, `RndCarryOn`, and `ChooseUpOrDown`.
 /// </summary>
-internal static class SpacePirateDecisions
+internal static partial class SpacePirateDecisions
 {
     /// <summary>The documented divekick quirk: only one of four rolls can repeat the drawn direction.</summary>
     internal static readonly RandomChance DivekickDrawnAgain = RandomChance.Lowest(1, RandomSampleField.OneOf(4));

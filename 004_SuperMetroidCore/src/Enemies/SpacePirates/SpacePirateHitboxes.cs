@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// OVERLAY comments, not data; the in-game sprites have no extra hitbox, so they
 /// are not represented (`RidleyPlusTools/source/Enemies/space-pirate.asm:25-31`).
 /// </summary>
-internal static class SpacePirateHitboxes
+internal static partial class SpacePirateHitboxes
 {
     /// <summary>
     /// Built once from every frame's hitboxes, which are checked against the touch reactions and

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// The Space Pirate's subpixel motion constants and walking leads, every figure
 /// read off the disassembly rather than a rounded assumption.
 /// </summary>
-internal static class SpacePirateMotionDefinitions
+internal static partial class SpacePirateMotionDefinitions
 {
     /// <summary>The wall detection band: 32 pixels above the enemy position.</summary>
     internal const int WallDetectionBand = 32;

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// One live projectile's animation: plays the shared segments from the given
 /// segment, handing each event cue to its owner.
 /// </summary>
-internal sealed class SpacePirateProjectileAnimation
+internal sealed partial class SpacePirateProjectileAnimation
     : EnemyProjectileFrameAnimation<SpacePirateProjectileSegment, SpacePirateProjectileCue>
 {
     /// <summary>
@@ -29,4 +29,4 @@ internal sealed class SpacePirateProjectileAnimation
 }
 
 /// <summary>How a projectile's animation tells its owner to act.</summary>
-internal readonly record struct SpacePirateProjectileCue(SpacePirateProjectileCueKind Kind);
+internal readonly partial record struct SpacePirateProjectileCue(SpacePirateProjectileCueKind Kind);

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// The projectile animations' script, each event written as a cue between the
 /// frames it separates.
 /// </summary>
-internal static class SpacePirateProjectileAnimations
+internal static partial class SpacePirateProjectileAnimations
 {
     /// <summary>
     /// Holds every projectile segment's beats, which all SpacePirateProjectileAnimation instances

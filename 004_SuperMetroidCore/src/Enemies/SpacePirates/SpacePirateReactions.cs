@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// The Space Pirate's reactions: his touch and shot, and the Gold Ninja's shots
 /// split over two hitboxes.
 /// </summary>
-internal static class SpacePirateReactions
+internal static partial class SpacePirateReactions
 {
     /// <summary>
     /// Touch is not in Own, so the pirate answers only his shot reactions himself.

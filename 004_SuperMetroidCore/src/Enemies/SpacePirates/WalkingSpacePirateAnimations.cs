@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// <summary>
 /// Presents the walking pirate's segments and faced-pose timing.
 /// </summary>
-internal static class WalkingSpacePirateAnimations
+internal static partial class WalkingSpacePirateAnimations
 {
     /// <summary>
     /// Both facings use this duration for the stride pose.

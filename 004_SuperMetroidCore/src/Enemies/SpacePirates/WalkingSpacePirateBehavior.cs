@@ -17,7 +17,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// Patrol, attack, flinch and death handling shared by all six walking pirate colours. Also serves
 /// as the factory that wraps each spawn in a running WalkingSpacePirateEntity.
 /// </summary>
-internal sealed class WalkingSpacePirateBehavior : IEnemySpecies, IEnemySpawnFactory<WalkingSpacePirateSpawnSettings>, IEnemyEntityFactory
+internal sealed partial class WalkingSpacePirateBehavior : IEnemySpecies, IEnemySpawnFactory<WalkingSpacePirateSpawnSettings>, IEnemyEntityFactory
 {
     private readonly EnemyTerrain _terrain;
     private readonly EnemyProjectileEngine _projectiles;

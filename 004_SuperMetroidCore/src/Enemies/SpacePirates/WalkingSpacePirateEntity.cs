@@ -6,13 +6,13 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// <summary>
 /// Holds one handler per cue kind, so a new cue kind needs a new field here.
 /// </summary>
-internal sealed record WalkingSpacePirateCueCases<TContext, TResult>(
+internal sealed partial record WalkingSpacePirateCueCases<TContext, TResult>(
     Func<WalkingSpacePirateCue.FireLaser, TContext, TResult> FireLaser,
     Func<WalkingSpacePirateCue.Begin, TContext, TResult> Begin,
     Func<WalkingSpacePirateCue.BeginHeading, TContext, TResult> BeginHeading,
     Func<WalkingSpacePirateCue.Signal, TContext, TResult> Signal) : IStateGraphNode;
 
-public sealed class WalkingSpacePirateEnemyState : IStateGraphNode
+public sealed partial class WalkingSpacePirateEnemyState : IStateGraphNode
 {
     internal WalkingSpacePirateEnemyState(WalkingSpacePirateAction action)
     {
@@ -30,7 +30,7 @@ public sealed class WalkingSpacePirateEnemyState : IStateGraphNode
     public int RightPostX { get; internal set; }
 }
 
-internal sealed class WalkingSpacePirateEntity(
+internal sealed partial class WalkingSpacePirateEntity(
     WalkingSpacePirateBehavior species,
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,

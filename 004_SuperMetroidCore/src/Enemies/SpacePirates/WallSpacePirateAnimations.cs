@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
 [StateGraph]
-internal static class WallSpacePirateAnimations
+internal static partial class WallSpacePirateAnimations
 {
     /// <summary>
     /// Each list plays in order. Which segment follows another is set in StartingAt, not here. The

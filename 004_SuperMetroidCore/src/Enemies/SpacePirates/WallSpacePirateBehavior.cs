@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 /// Movement, lasers, jumps and sounds come from animation cues in
 /// AdvanceWallSpacePirateTypedAnimation.
 /// </summary>
-internal sealed class WallSpacePirateBehavior :
+internal sealed partial class WallSpacePirateBehavior :
     IEnemySpecies, IEnemySpawnFactory<WallSpacePirateSpawnSettings>, IEnemyEntityFactory
 {
     /// <summary>

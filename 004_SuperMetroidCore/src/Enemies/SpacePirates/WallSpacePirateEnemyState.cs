@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Spatial;
 
-public sealed class WallSpacePirateEnemyState
+public sealed partial class WallSpacePirateEnemyState
 {
     internal WallSpacePirateEnemyState(WallSpacePirateAction action, HorizontalDirection wall, WallSpacePirateJump jump)
     {

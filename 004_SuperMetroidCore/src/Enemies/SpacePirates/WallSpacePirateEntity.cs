@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
-internal sealed class WallSpacePirateEntity : CommonParticipationEnemyEntity, IEnemyAi,
+internal sealed partial class WallSpacePirateEntity : CommonParticipationEnemyEntity, IEnemyAi,
     IEnemyTypedAnimation, IEnemyFrameHitboxes, IEnemyPrivateShotReaction
 {
     private WallSpacePirateBehavior species;

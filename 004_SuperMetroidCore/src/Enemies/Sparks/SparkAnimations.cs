@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Sparks;
 /// Canonical Spark presentation geometry. Frame holds are in type-local
 /// animation frames and the events occupy zero holding frames.
 /// </summary>
-internal static class SparkAnimations
+internal static partial class SparkAnimations
 {
     /// <summary>
     /// Events hold for zero frames, so a Cue fires as playback reaches it. BecomeTangible comes

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.FallingSparks;
 
 namespace SuperMetroid.Core.Enemies.Sparks;
 
-internal sealed class SparkBehavior : IEnemySpecies,
+internal sealed partial class SparkBehavior : IEnemySpecies,
     IEnemySpawnFactory<SparkSpawnSettings>
 {
     /// <summary>

@@ -3,4 +3,4 @@ namespace SuperMetroid.Core.Enemies.Sparks;
 /// <summary>
 /// Raised by the spark animation. Kind selects the contact change that SparkBehavior applies.
 /// </summary>
-internal readonly record struct SparkCue(SparkCueKind Kind);
+internal readonly partial record struct SparkCue(SparkCueKind Kind);

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Sparks;
 /// Mutable per-spark state. Action picks the main routine, and ActionTimer paces the flicker and
 /// emit phases.
 /// </summary>
-public sealed class SparkEnemyState
+public sealed partial class SparkEnemyState
 {
     /// <summary>
     /// Stays ended until InitializeSpark or a phase change sets it.

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Sparks;
 
-internal sealed class SparkEntity : CommonParticipationEnemyEntity,
+internal sealed partial class SparkEntity : CommonParticipationEnemyEntity,
     IEnemyAi,
     IEnemyTypedAnimation,
     IEnemyPrivateShotReaction

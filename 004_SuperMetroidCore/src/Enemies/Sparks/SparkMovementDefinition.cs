@@ -5,13 +5,13 @@ namespace SuperMetroid.Core.Enemies.Sparks;
 /// <summary>
 /// The elementary closed motion available to sparks: the path segment and its active action.
 /// </summary>
-internal readonly record struct SparkMovementDefinition(
+internal readonly partial record struct SparkMovementDefinition(
     SparkSegment Animation,
     SparkAction Action
 );
 
 /// <summary>Intrinsic facts about each movement definition.</summary>
-internal static class SparkMovementDefinitions
+internal static partial class SparkMovementDefinitions
 {
     /// <summary>
     /// Shares the Active segment with Intermittent. Only the action tells the two apart.

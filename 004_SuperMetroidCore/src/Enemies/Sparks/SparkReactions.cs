@@ -3,7 +3,7 @@ using System.Collections.Immutable;
 namespace SuperMetroid.Core.Enemies.Sparks;
 
 /// <summary>Ordinary species-owned reactions for the sparks.</summary>
-internal static class SparkReactions
+internal static partial class SparkReactions
 {
     /// <summary>
     /// Built once and shared, so every spark reacts through this same instance.

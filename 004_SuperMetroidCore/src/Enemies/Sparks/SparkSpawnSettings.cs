@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Sparks;
 /// <summary>
 /// Common starting driver segment plus the base action time.
 /// </summary>
-internal sealed record SparkSpawnSettings(
+internal sealed partial record SparkSpawnSettings(
     SparkMovementDefinition Start,
     int BaseActionTime
 ) : EnemySpawnSettings;

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Sparks;
 /// <summary>
 /// Shared cadence constants.
 /// </summary>
-internal static class SparkTimingDefinitions
+internal static partial class SparkTimingDefinitions
 {
     /// <summary>
     /// One constant shared by every spark, so changing it retimes all of them.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Waver;
 /// <summary>
 /// Motion constants shared by every Waver.
 /// </summary>
-internal static class WaverMotionDefinitions
+internal static partial class WaverMotionDefinitions
 {
     internal const int WaveHeight = 4;
 
@@ -29,5 +29,5 @@ internal static class WaverMotionDefinitions
 /// Facing is the only per-spawn input. WaverBehavior.InitializeWaver turns it into the starting
 /// state.
 /// </summary>
-internal sealed record WaverSpawnSettings(
+internal sealed partial record WaverSpawnSettings(
     HorizontalDirection Facing) : EnemySpawnSettings;

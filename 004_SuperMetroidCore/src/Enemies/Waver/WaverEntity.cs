@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Waver;
 /// Per-instance Waver state lives here. Movement and animation run in the shared WaverBehavior,
 /// which gets this entity's place and state.
 /// </summary>
-internal sealed class WaverEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IStateGraphNode
+internal sealed partial class WaverEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IStateGraphNode
 {
     WaverBehavior _species;
     readonly WaverEnemyState _state;

@@ -153,7 +153,7 @@ internal sealed partial class PoweredWorkRobotEntity : WorkRobotEntity, IEnemyDe
 /// Animation state of an unpowered work robot. It holds only its playback, which can be replaced
 /// after construction.
 /// </summary>
-public sealed class UnpoweredWorkRobotEnemyState : IStateGraphNode
+public sealed partial class UnpoweredWorkRobotEnemyState : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Enemies_WorkRobots_UnpoweredWorkRobotEnemyState_0 = new("SuperMetroid.Core.Enemies.WorkRobots.UnpoweredWorkRobotEnemyState", "Playback");
     internal UnpoweredWorkRobotEnemyState(AnimationPlayback<WorkRobotSegment> playback)

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.WorkRobots;
 
-internal sealed class UnpoweredWorkRobotEntity : WorkRobotEntity, IStateGraphNode
+internal sealed partial class UnpoweredWorkRobotEntity : WorkRobotEntity, IStateGraphNode
 {
     private readonly UnpoweredWorkRobotEnemyState state;
 

@@ -3,8 +3,8 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.WorkRobots;
 
-[StateCatalog]
-internal static class WorkRobotAnimations
+[StateGraphCatalog]
+internal static partial class WorkRobotAnimations
 {
     /// <summary>
     /// This and AfterLaserTryUpdates must add up to 10 so that each laser-trying pose lasts as long

@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.WorkRobots;
 
 /// <summary>Work Robot behavior. Powered and unpowered robots share the species.</summary>
-[StateNode]
+[StateGraph]
 internal sealed partial class WorkRobotBehavior : IEnemySpecies, IEnemyEntityFactory, IRoomGlow
 {
     private readonly EnemyRoomBinding _room;

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.WorkRobots;
 /// Per-instance state for a work robot, saved and restored as part of the
 /// state graph.
 /// </summary>
-public sealed class WorkRobotEnemyState : IStateGraphNode
+public sealed partial class WorkRobotEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Starts as null; it must be assigned before playback is read, because the initializer only

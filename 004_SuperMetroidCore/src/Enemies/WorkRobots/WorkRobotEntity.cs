@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.WorkRobots;
 /// Uses the robot's own reactions only when the definition holds the shared work-robot reaction
 /// object; otherwise the common ones apply.
 /// </summary>
-internal abstract class WorkRobotEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
+internal abstract partial class WorkRobotEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyPrivateShotReaction
 {
     private WorkRobotBehavior species;
 

@@ -6,7 +6,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies.Artwork;
 
 /// <summary>The walking animation frames of one work robot foot.</summary>
-internal sealed record WorkRobotFoot(
+internal sealed partial record WorkRobotFoot(
     EnemyFrameId LeanBack,
     EnemyFrameId EasingUp,
     EnemyFrameId Upright,

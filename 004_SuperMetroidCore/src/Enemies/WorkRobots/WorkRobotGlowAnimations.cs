@@ -9,7 +9,7 @@ using SuperMetroid.Core.Animation;
 /// The glow holds at either end of the robot's run and passes briefly through the places between them.
 /// A restart shows the place near the first end for a single update before the cycle begins again.
 /// </remarks>
-internal static class WorkRobotGlowAnimations
+internal static partial class WorkRobotGlowAnimations
 {
     /// <summary>The whole of the work robot's light: each segment's beats.</summary>
     internal static AnimationSegments<WorkRobotGlowSegment, WorkRobotGlowPlace, NoAnimationCue> Segments { get; } =

@@ -6,7 +6,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies.Artwork;
 
 /// <summary>The hold lengths of the work robot's glow animation.</summary>
-internal static class WorkRobotGlowDefinitions
+internal static partial class WorkRobotGlowDefinitions
 {
     /// <summary>The updates a pod holds as the robot passes between the ends of its run.</summary>
     internal const int PassingHold = 16;

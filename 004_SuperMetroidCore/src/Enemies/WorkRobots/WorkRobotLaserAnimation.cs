@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.WorkRobots;
 
 // The laser's flare: a single animation strip running the bead frames into the ring frames, registered
 // through the state-graph registry.
-internal sealed class WorkRobotLaserAnimation : EnemyProjectileFrameAnimation<WorkRobotLaserSegment, EnemyProjectileCommonCue>
+internal sealed partial class WorkRobotLaserAnimation : EnemyProjectileFrameAnimation<WorkRobotLaserSegment, EnemyProjectileCommonCue>
 {
     /// <summary>
     /// Only Flare has a StartingAt entry, so constructing with Ring throws KeyNotFoundException

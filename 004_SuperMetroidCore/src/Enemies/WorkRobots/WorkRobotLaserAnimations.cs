@@ -5,7 +5,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 namespace SuperMetroid.Core.Enemies.WorkRobots;
 
 // The segment catalog behind WorkRobotLaserAnimation: the flare and ring frame strips, four ticks per frame.
-internal static class WorkRobotLaserAnimations
+internal static partial class WorkRobotLaserAnimations
 {
     /// <summary>
     /// Keep this above StartingAt. Static initializers run in textual order, and StartingAt reads

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.WorkRobots;
 
 // The work robot laser - the robot's only attack.
-internal static class WorkRobotLaserDefinitions
+internal static partial class WorkRobotLaserDefinitions
 {
     // Cooldown = 16 + random(32) on every attack.
     internal const int CooldownBase = 16;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Enemies.WorkRobots;
 
-internal static class WorkRobotLasers
+internal static partial class WorkRobotLasers
 {
     // The room projectile kind each laser direction spawns as.
     internal static RoomEnemyProjectileKind ProjectileKind(this WorkRobotLaser laser) => ProjectileKinds[laser];

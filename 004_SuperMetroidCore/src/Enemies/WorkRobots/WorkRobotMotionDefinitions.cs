@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.WorkRobots;
 
 // The robot's motion constants: the first-step delay, the 1px ledge probe, the 4px touch push,
 // and the fall's gravity (+0.5px per frame squared).
-internal static class WorkRobotMotionDefinitions
+internal static partial class WorkRobotMotionDefinitions
 {
     internal const int FirstStepDelay = 4;
     internal const int LedgeProbeRadii = 2;

@@ -4,4 +4,4 @@ namespace SuperMetroid.Core.Enemies.WreckedShip;
 /// Movement is split per axis. Value equality lets it serve as the lookup key for ghost spawn
 /// offsets.
 /// </summary>
-public readonly record struct SamusMotion(SamusAxisMotion Horizontal, SamusAxisMotion Vertical);
+public readonly partial record struct SamusMotion(SamusAxisMotion Horizontal, SamusAxisMotion Vertical);

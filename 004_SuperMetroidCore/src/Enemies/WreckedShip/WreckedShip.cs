@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 /// One step of the ghost's flicker schedule, held as an immutable list node: the ghost shows
 /// Visibility for Duration, then moves to Next. The last step has a null Next.
 /// </summary>
-public sealed class WreckedShipGhostFlickerStep : IStateGraphNode
+public sealed partial class WreckedShipGhostFlickerStep : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Enemies_WreckedShip_WreckedShipGhostFlickerStep_0 = new("SuperMetroid.Core.Enemies.WreckedShip.WreckedShipGhostFlickerStep", "Duration");
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Enemies_WreckedShip_WreckedShipGhostFlickerStep_1 = new("SuperMetroid.Core.Enemies.WreckedShip.WreckedShipGhostFlickerStep", "Visibility");
@@ -185,7 +185,7 @@ public readonly partial record struct WreckedShipGhostFlickerTiming(Int32 Durati
 /// Fixed layout of the conveyor floor: where the blocks sit, how many there are, and the collision
 /// and behaviour they take when idle or running.
 /// </summary>
-internal static class WreckedShipTreadmillBlockDefinitions
+internal static partial class WreckedShipTreadmillBlockDefinitions
 {
     public const Int32 BlockX = 4;
 

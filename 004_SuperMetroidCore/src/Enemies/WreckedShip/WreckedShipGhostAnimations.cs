@@ -4,7 +4,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.WreckedShip;
 
-internal static class WreckedShipGhostAnimations
+internal static partial class WreckedShipGhostAnimations
 {
     /// <summary>
     /// The Floating loop shows three frames with a duration of 16 each, so one cycle lasts 48.

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.WreckedShip;
 
-public static class WreckedShipGhostAppearance
+public static partial class WreckedShipGhostAppearance
 {
     /// <summary>
     /// The offset is looked up by exact motion, so each horizontal and vertical combination needs

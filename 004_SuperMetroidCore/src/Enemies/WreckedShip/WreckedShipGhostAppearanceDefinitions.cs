@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.WreckedShip;
 
-public static class WreckedShipGhostAppearanceDefinitions {
+public static partial class WreckedShipGhostAppearanceDefinitions {
     /// <summary>
     /// These are counts of updates. InitialDelay is used only before the first appearance. After
     /// each vanish, the wait is ReappearanceDelay instead.

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.WreckedShip;
 
-public sealed class WreckedShipGhostEnemyState : IStateGraphNode
+public sealed partial class WreckedShipGhostEnemyState : IStateGraphNode
 {
     internal WreckedShipGhostEnemyState(WreckedShipGhostAction action)
         => Action = action;

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Metadata;
 
 namespace SuperMetroid.Core.Enemies.WreckedShip;
 
-internal sealed class WreckedShipGhostEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
+internal sealed partial class WreckedShipGhostEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation
 {
     public WreckedShipGhostEntity(
         RoomEnemyOccupant occupant,

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Enemies.WreckedShip;
 
-internal static class WreckedShipGhostFadeShade
+internal static partial class WreckedShipGhostFadeShade
 {
     /// <summary>
     /// Every Effect value passed to Of needs an entry here.

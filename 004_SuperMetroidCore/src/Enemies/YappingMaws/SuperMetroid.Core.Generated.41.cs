@@ -212,7 +212,7 @@ namespace SuperMetroid.Core.Enemies.YappingMaws {
     /// <summary>
     /// A curl is a fixed-point amount. The default value is zero curl, which is also None.
     /// </summary>
-    public readonly struct YappingMawCurl : IStateGraphNode, IEquatable<YappingMawCurl> {
+    public readonly partial struct YappingMawCurl : IStateGraphNode, IEquatable<YappingMawCurl> {
         private readonly SignedSixteenSixteen units;
         
 
@@ -412,7 +412,7 @@ namespace SuperMetroid.Core.Enemies.YappingMaws {
 
         private static readonly StateGraphField __StateField_SuperMetroid_Core_Enemies_YappingMaws_YappingMawCurl_0 = new StateGraphField("SuperMetroid.Core.Enemies.YappingMaws.YappingMawCurl", "Units");
     }
-    internal static class YappingMawCurlPhases {
+    internal static partial class YappingMawCurlPhases {
         /// <summary>
         /// This turns a speed into a signed change, for example speed 2 gives +2 while extending
         /// and -2 while retracting. Any phase value other than those two throws.

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.YappingMaws;
 /// <summary>
 /// The yapping maw's attack animations, by aim.
 /// </summary>
-internal static class YappingMawAnimationDefinitions
+internal static partial class YappingMawAnimationDefinitions
 {
     /// <summary>
     /// The attack segment played for each aim.

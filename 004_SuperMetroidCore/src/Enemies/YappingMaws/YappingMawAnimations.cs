@@ -41,7 +41,7 @@ internal enum YappingMawSegment
 
 /// <summary>Yapping Maw jaw animations: each attack segment gapes the jaws, bites, then shuts. StartingAt gives each segment an animation.</summary>
 [StateGraph]
-internal static class YappingMawAnimations
+internal static partial class YappingMawAnimations
 {
     /// <summary>
     /// One Bite or Chewing pass totals 5 + 3 + 80 + 3 = 91, and ShutDuration makes up most of it.

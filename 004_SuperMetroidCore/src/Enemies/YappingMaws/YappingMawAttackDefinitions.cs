@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.YappingMaws;
 /// These are static constants, so changing one retunes every Yapping Maw at once.
 /// </summary>
 [StateGraph]
-internal static class YappingMawAttackDefinitions
+internal static partial class YappingMawAttackDefinitions
 {
     /// <summary>The largest tongue curl, 128 whole units.</summary>
     internal static YappingMawCurl LargestCurl { get; } = YappingMawCurl.FromWholeUnits(128);

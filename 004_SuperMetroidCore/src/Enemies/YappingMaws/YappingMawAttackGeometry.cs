@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.YappingMaws;
 
 /// <summary>Where a Yapping Maw reaches for and holds Samus.</summary>
 [StateGraph]
-public static class YappingMawAttackGeometry
+public static partial class YappingMawAttackGeometry
 {
     /// <summary>
     /// This is public, unlike the other Yapping Maw tuning values, so other assemblies can read it.

@@ -18,7 +18,7 @@ namespace SuperMetroid.Core.Enemies.YappingMaws;
 /// This drives one maw: it waits, starts an extension, extends or retracts, then pauses after
 /// retracting. Four body projectiles and a root effect actor are drawn alongside it.
 /// </summary>
-internal sealed class YappingMawBehavior : IEnemySpecies, IEnemySpawnFactory<YappingMawSpawnSettings>
+internal sealed partial class YappingMawBehavior : IEnemySpecies, IEnemySpawnFactory<YappingMawSpawnSettings>
 {
     private readonly EnemyProjectileEngine _projectiles;
     private readonly RoomEffectActors _effectActors;

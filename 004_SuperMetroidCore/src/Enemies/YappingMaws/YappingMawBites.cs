@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.YappingMaws;
 
-internal static class YappingMawBites
+internal static partial class YappingMawBites
 {
 	internal static YappingMawSegment AttackForDirection(YappingMawAim aim)
 	{

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies.YappingMaws;
 /// The maw's projectile body shows one held frame per segment and adds no state of its own, so only
 /// base fields are saved for it.
 /// </summary>
-internal sealed class YappingMawBodyProjectileAnimation
+internal sealed partial class YappingMawBodyProjectileAnimation
 	: EnemyProjectileFrameAnimation<YappingMawBodyProjectileSegment, EnemyProjectileCommonCue>, IStateGraphNode
 {
 	/// <summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.YappingMaws;
 /// <summary>
 /// These are the static frame tables for the maw's projectile body, one facing per segment.
 /// </summary>
-internal static class YappingMawBodyProjectileAnimations
+internal static partial class YappingMawBodyProjectileAnimations
 {
 	private static readonly bool __StateCatalogInitialized;
 

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.YappingMaws;
 /// <summary>
 /// Owns the current visible endpoint while Samus remains behind cover.
 /// </summary>
-public sealed class YappingMawEnemyState : IStateGraphNode
+public sealed partial class YappingMawEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Current authored maw pose and index-driven bounded frame start.

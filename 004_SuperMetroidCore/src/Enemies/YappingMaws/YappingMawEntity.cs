@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.YappingMaws;
 /// <summary>
 /// Attaches Yapping Maw material and AI to the neutral room-enemy shell.
 /// </summary>
-internal sealed class YappingMawEntity : CommonParticipationEnemyEntity,
+internal sealed partial class YappingMawEntity : CommonParticipationEnemyEntity,
     IEnemyAi,
     IEnemyTypedAnimation,
     IEnemyPrivateShotReaction

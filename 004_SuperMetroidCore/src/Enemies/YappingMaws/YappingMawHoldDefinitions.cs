@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.YappingMaws;
 
-internal static class YappingMawHoldDefinitions
+internal static partial class YappingMawHoldDefinitions
 {
     /// <summary>
     /// Cardinal aims hold Samus 16 pixels out along one axis and diagonals 8 on each axis. Negative

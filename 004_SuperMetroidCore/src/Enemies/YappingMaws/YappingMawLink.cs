@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.YappingMaws;
 
-public sealed class YappingMawLink
+public sealed partial class YappingMawLink
 {
     internal YappingMawLink(EnemyProjectile body) =>
         Body = body;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.YappingMaws;
 
-internal sealed record YappingMawReach(
+internal sealed partial record YappingMawReach(
     YappingMawBodyProjectileSegment Body,
     RoomEffectActorKind Root,
     YappingMawSegment Bite,

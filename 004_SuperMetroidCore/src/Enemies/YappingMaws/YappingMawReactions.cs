@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.YappingMaws;
 
-internal static class YappingMawReactions
+internal static partial class YappingMawReactions
 {
     /// <summary>
     /// Both names share the YappingMaw prefix and differ only by suffix.

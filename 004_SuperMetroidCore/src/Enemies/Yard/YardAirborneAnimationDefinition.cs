@@ -5,6 +5,6 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// <summary>
 /// Pairs the segment shown while visible with the one played while hiding.
 /// </summary>
-internal readonly record struct YardAirborneAnimationDefinition(
+internal readonly partial record struct YardAirborneAnimationDefinition(
     YardSegment VisibleAnimation,
     YardSegment HidingAnimation);

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// <param name="Lookahead">How far ahead of the body the surface is probed, in pixels.</param>
 /// <param name="OutsideTurnAnimation">The animation the outside turn plays.</param>
 /// <param name="InsideTurnAnimation">The animation the inside turn plays.</param>
-internal readonly record struct YardTurnDefinition(
+internal readonly partial record struct YardTurnDefinition(
     Offset16<RoomPixels> Lookahead,
     YardSegment OutsideTurnAnimation,
     YardSegment InsideTurnAnimation);
@@ -14,7 +14,7 @@ internal readonly record struct YardTurnDefinition(
 /// <summary>
 /// What Yard does at a corner, and what it does instead while turns are suppressed.
 /// </summary>
-internal static class YardTurnDefinitions
+internal static partial class YardTurnDefinitions
 {
     /// <summary>What each crawl does when it meets a corner, by the direction it is crawling in.</summary>
     internal static readonly IdentityTable<YardDirection, YardTurnDefinition> Turns = new(new Dictionary<YardDirection, YardTurnDefinition>

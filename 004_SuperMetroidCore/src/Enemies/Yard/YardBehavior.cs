@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// <summary>
 /// The per-entity state of a Yard, persisted through the state graph.
 /// </summary>
-public sealed class YardEnemyState : IStateGraphNode
+public sealed partial class YardEnemyState : IStateGraphNode
 {
     /// <summary>Missed probes after which the Yard falls.</summary>
     private const int MissedProbesBeforeFalling = 4;
@@ -379,7 +379,7 @@ internal sealed partial class YardEntity : CommonParticipationEnemyEntity, IEnem
 /// The shell-kick speed menu: sixteen horizontal speeds, indexed by whole speed and capped at
 /// <see cref="FastestKickSpeed"/>.
 /// </summary>
-public static class YardKickDefinitions
+public static partial class YardKickDefinitions
 {
     /// <summary>
     /// This is the last index of Kicks, which has sixteen entries, so it must change together with
@@ -424,7 +424,7 @@ public static class YardKickDefinitions
     private static readonly bool __StateCatalogInitialized = StateGraphCatalogInitializations.Mark(typeof(YardKickDefinitions));
 }
 
-public static class YardKicks
+public static partial class YardKicks
 {
     public static SignedSixteenSixteen ForHorizontalSpeed(int wholeSpeed) =>
         YardKickDefinitions.Kicks[Math.Min(wholeSpeed, YardKickDefinitions.FastestKickSpeed)];

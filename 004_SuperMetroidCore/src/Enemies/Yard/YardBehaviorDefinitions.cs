@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Yard;
 
-internal static class YardBehaviorDefinitions
+internal static partial class YardBehaviorDefinitions
 {
     /// <summary>
     /// Looking up a behaviour absent from this table by indexer throws KeyNotFoundException. Every

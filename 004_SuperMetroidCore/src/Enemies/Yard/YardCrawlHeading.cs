@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// <summary>
 /// Each axis takes the same speed, signed by its own direction.
 /// </summary>
-internal readonly record struct YardCrawlHeading(
+internal readonly partial record struct YardCrawlHeading(
     HorizontalDirection Horizontal,
     VerticalDirection Vertical
 ) : IStateGraphNode;

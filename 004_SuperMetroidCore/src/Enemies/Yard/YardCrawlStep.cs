@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// <summary>
 /// How far ahead to probe, and which segment follows either probe result.
 /// </summary>
-internal readonly record struct YardCrawlStep(
+internal readonly partial record struct YardCrawlStep(
     Offset16<RoomPixels> Lookahead,
     YardSegment WhenSurfaceEnds,
     YardSegment WhenSurfaceMet

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Yard;
 
-public static class YardCrawlVelocity
+public static partial class YardCrawlVelocity
 {
     public static PixelVelocity<RoomPixels> Apply(SignedEightEight speed, YardDirection direction)
     {

@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 /// </summary>
 /// <typeparam name="TContext">Cue execution context.</typeparam>
 /// <typeparam name="TResult">Cue handler result.</typeparam>
-internal sealed record YardCueCases<TContext, TResult>(
+internal sealed partial record YardCueCases<TContext, TResult>(
     Func<YardCue.MoveBy, TContext, TResult> MoveBy,
     Func<YardCue.SetDirection, TContext, TResult> SetDirection,
     Func<YardCue.SetHidingAnimation, TContext, TResult> SetHidingAnimation,

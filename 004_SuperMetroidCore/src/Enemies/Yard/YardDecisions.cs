@@ -6,7 +6,7 @@ using SuperMetroid.Core.Compatibility;
 /// <summary>
 /// Yard RNG consequences.
 /// </summary>
-internal static class YardDecisions
+internal static partial class YardDecisions
 {
     /// <summary>
     /// Official empty-shell reopen rule after the normal closed holding period.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// <summary>
 /// One row per YardDirection; rows compare by value, field by field.
 /// </summary>
-internal readonly record struct YardDirectionDefinition(
+internal readonly partial record struct YardDirectionDefinition(
     YardSegment CrawlingAnimation,
     CrawlerSurfaceOrientation BlockSide,
     YardSegment HidingAnimation,

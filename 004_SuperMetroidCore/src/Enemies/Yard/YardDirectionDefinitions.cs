@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Yard;
 
-internal static class YardDirectionDefinitions
+internal static partial class YardDirectionDefinitions
 {
     /// <summary>
     /// Each row's BlockSide is the surface ahead of its travel: moving up is blocked by a ceiling,

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Yard;
 
-internal static class YardDirections
+internal static partial class YardDirections
 {
     /// <summary>
     /// Returns a copy of the shared row, because the row is a struct.

@@ -10,8 +10,8 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// something it can still do. Airborne carries where it expects to land.
 /// </para>
 /// </remarks>
-[StateRecord]
-[StateCatalog]
+[StateGraph]
+[StateGraphCatalog]
 internal abstract partial class YardMotion
 {
     /// <summary>
@@ -33,11 +33,11 @@ internal abstract partial class YardMotion
     /// <summary>
     /// A Yard on its surface, crawling, hiding or holding still.
     /// </summary>
-    [StateRecord]
+    [StateGraph]
     private sealed partial class Grounded(YardMovement movement)
         : YardMotion(movement);
 
-    [StateRecord]
+    [StateGraph]
     internal sealed partial class Airborne(YardSegment landing)
         : YardMotion(YardMovement.Airborne)
     {

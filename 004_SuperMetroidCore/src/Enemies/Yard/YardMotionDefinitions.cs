@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// The values of the cheap-Yard fragment that are structural rather than
 /// configurable.
 /// </summary>
-[StateCatalog]
+[StateGraphCatalog]
 internal static partial class YardMotionDefinitions
 {
     /// <summary>

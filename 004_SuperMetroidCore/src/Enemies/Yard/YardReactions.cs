@@ -21,7 +21,7 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// that ever ran.
 /// </para>
 /// </remarks>
-[StateCatalog]
+[StateGraphCatalog]
 internal static partial class YardReactions
 {
     /// <summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// All 64 Yards in all 14 maps are <c>$C003</c>: facing right, and crawl one
 /// way. The other direction is in the unimplemented half.
 /// </summary>
-[StateRecord]
+[StateGraph]
 internal sealed partial record YardSpawnSettings(
     YardDirection Direction,
     SignedEightEight CrawlSpeed) : EnemySpawnSettings

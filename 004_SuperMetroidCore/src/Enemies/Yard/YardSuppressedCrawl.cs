@@ -41,8 +41,8 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// <param name="WhenSurfaceMet">
 /// The counter-clockwise facing's northward-probe comparison at 0xD506.
 /// </param>
-[StateRecord]
-[StateKey]
+[StateGraph]
+[StateGraph]
 internal readonly partial record struct YardSuppressedCrawl(
     YardSegment WhenSurfaceEnds,
     YardSegment WhenSurfaceMet);

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// <summary>
 /// What Yard does when a crawl reaches the corner it is heading for.
 /// </summary>
-internal static class YardTurns
+internal static partial class YardTurns
 {
     /// <summary>
     /// Every crawl's turn, as the step the shared reach check consumes. While turns are

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Yard;
 /// <summary>
 /// The fixed velocities of Yard's movements.
 /// </summary>
-public static class YardVelocityDefinitions
+public static partial class YardVelocityDefinitions
 {
     /// <summary>
     /// The crawl speed while aggressive: nine quarters of a pixel.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Enemies.Zoa;
 /// The parent's two looping choice sequences, the direction-keyed decision
 /// the retired presentation subroutine made.
 /// </summary>
-internal static class ZoaAnimationChoices
+internal static partial class ZoaAnimationChoices
 {
     /// <summary>
     /// Any facing other than Right selects the left-facing sequence.

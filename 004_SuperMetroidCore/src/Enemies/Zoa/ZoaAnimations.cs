@@ -7,8 +7,8 @@ namespace SuperMetroid.Core.Enemies.Zoa;
 /// Animation tables for the Zoa. The darting speed comes from cues inside the shooting segments,
 /// not from the behavior code.
 /// </summary>
-[GenerateStateCatalog]
-internal static class ZoaAnimations
+[StateGraphCatalog]
+internal static partial class ZoaAnimations
 {
     /// <summary>
     /// Each segment is listed once per facing. The left and right versions share the same timing

@@ -5,8 +5,8 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Zoa;
 
-[GenerateStateNode]
-internal sealed class ZoaBehavior : IEnemySpecies
+[StateGraph]
+internal sealed partial class ZoaBehavior : IEnemySpecies
 {
     public IReadOnlyList<EnemyDefinitionId> Definitions { get; } = [EnemyDefinitionId.Zoa];
 

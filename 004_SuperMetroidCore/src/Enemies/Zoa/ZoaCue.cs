@@ -2,5 +2,5 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Zoa;
 
-[GenerateStateNode]
-internal readonly record struct ZoaCue(SignedSixteenSixteen LaunchSpeed);
+[StateGraph]
+internal readonly partial record struct ZoaCue(SignedSixteenSixteen LaunchSpeed);

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Zoa;
 /// <summary>
 /// Per-instance Zoa state; only this assembly can construct it or change its properties.
 /// </summary>
-public sealed class ZoaEnemyState : IStateGraphNode
+public sealed partial class ZoaEnemyState : IStateGraphNode
 {
     internal ZoaEnemyState(ZoaAction action)
     {
@@ -25,7 +25,7 @@ public sealed class ZoaEnemyState : IStateGraphNode
     internal AnimationPlayback<ZoaSegment> Playback { get; set; }
 }
 
-internal sealed class ZoaEntity(
+internal sealed partial class ZoaEntity(
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,
     EnemyCommonParticipation common,
@@ -57,7 +57,7 @@ internal sealed class ZoaEntity(
     }
 }
 
-public static class ZoaSpeedDefinitions
+public static partial class ZoaSpeedDefinitions
 {
     internal const int ActivationDistance = 128;
     /// <summary>

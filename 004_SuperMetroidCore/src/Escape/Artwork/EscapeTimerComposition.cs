@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Escape.Artwork;
 /// Maps the escape timer's digits to their glyphs, and its glyphs to the
 /// artwork frames that picture them.
 /// </summary>
-public static class EscapeTimerComposition
+public static partial class EscapeTimerComposition
 {
     /// <summary>The glyph naming a timer digit, zero by zero: each value indexes
     /// its own glyph directly.</summary>

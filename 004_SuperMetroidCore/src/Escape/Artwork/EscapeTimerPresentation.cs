@@ -13,7 +13,7 @@ using SuperMetroid.Core.Spatial;
 /// the timer's screen position, with a readout's two digits a fixed spacing
 /// apart.
 /// </summary>
-public sealed class EscapeTimerPresentation : IStateGraphNode
+public sealed partial class EscapeTimerPresentation : IStateGraphNode
 {
     private const int DigitBase = 10;
 

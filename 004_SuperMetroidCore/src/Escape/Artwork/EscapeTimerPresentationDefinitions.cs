@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 /// The escape timer's glyph tables: the digit glyphs in order and every
 /// glyph's artwork frame name.
 /// </summary>
-public static class EscapeTimerPresentationDefinitions
+public static partial class EscapeTimerPresentationDefinitions
 {
     /// <summary>The frame name of the timer's label glyph.</summary>
     public const string LabelFrame = "Label";

@@ -8,7 +8,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Escape.Artwork;
 
-public sealed record EscapeTypewriterLine(Position16<PlanePixels> Start, string Text);
+public sealed partial record EscapeTypewriterLine(Position16<PlanePixels> Start, string Text);
 
 public enum EscapeTypewriterMessageId
 {
@@ -16,7 +16,7 @@ public enum EscapeTypewriterMessageId
     Zebes
 }
 
-public sealed record EscapeTypewriterMessage(
+public sealed partial record EscapeTypewriterMessage(
     EscapeTypewriterMessageId Id,
     IReadOnlyList<EscapeTypewriterLine> Lines);
 

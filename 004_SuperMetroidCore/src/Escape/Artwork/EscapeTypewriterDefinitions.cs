@@ -9,7 +9,7 @@ using SuperMetroid.Core.Compatibility;
 /// first waits, how far the next glyph advances, and which sound a stepped
 /// character plays.
 /// </summary>
-public static class EscapeTypewriterDefinitions
+public static partial class EscapeTypewriterDefinitions
 {
     /// <summary>An ordinary character appears this many frames after the one
     /// before it.</summary>

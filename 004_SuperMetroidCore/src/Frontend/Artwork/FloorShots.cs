@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Artwork;
 /// <summary>
 /// Turns a floor picture into an <see cref="AffineFloor"/> — once each.
 /// </summary>
-public static class FloorShots
+public static partial class FloorShots
 {
     /// <summary>
     /// With weak keys, a cached floor lives only as long as its frame object. GetValue keeps one

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Artwork;
 /// <summary>
 /// Area-map foreground and background sheets, one per area.
 /// </summary>
-public static class ScreenPictureSheetDefinitions
+public static partial class ScreenPictureSheetDefinitions
 {
     /// <summary>
     /// Only these six areas have a foreground sheet. Indexing with any other area throws

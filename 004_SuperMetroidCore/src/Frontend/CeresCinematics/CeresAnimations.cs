@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 /// director plays. An animation is played still, looping, straight through, or repeated, all as an
 /// <see cref="Animation{TInput}" /> built here.
 /// </summary>
-internal static class CeresAnimations
+internal static partial class CeresAnimations
 {
     private static readonly bool __StateCatalogInitialized;
 

@@ -2,13 +2,12 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Frontend.Intro;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
 // The destruction blast is an ordinary sprite actor. Its bitmap differs,
 // but its motion is identical to the opening Gunship.
-internal sealed class CeresBlast(CinematicActor<CeresAnimation, CinematicSpritePose, CeresCue> sprite) :
+internal sealed partial class CeresBlast(CinematicActor<CeresAnimation, CinematicSpritePose, CeresCue> sprite) :
     CeresSceneActor(sprite),
     IStateGraphNode
 {

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-internal static class CeresCinematicCadenceDefinitions
+internal static partial class CeresCinematicCadenceDefinitions
 {
     /// <summary>
     /// Pixelation advances once in each group of four updates, on the group's first update.

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-public static class CeresCinematicPictures
+public static partial class CeresCinematicPictures
 {
     public const string JapaneseCaption = "caption-japanese";
     public const string ZebesPlanet = "zebes";

@@ -1,10 +1,9 @@
 #nullable enable
 using SuperMetroid.Core.Rendering;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-public sealed class CeresDepartureState : IStateGraphNode
+public sealed partial class CeresDepartureState : IStateGraphNode
 {
     public CeresDeparturePhase Phase { get; private set; }
     public UpdateCountdown Hold { get; } = UpdateCountdown.Lasting(60);

@@ -1,11 +1,10 @@
 #nullable enable
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Frontend.Intro;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-internal sealed class CeresDestructionActor(
+internal sealed partial class CeresDestructionActor(
     CeresDestructionActorDefinition definition,
     CinematicActor<CeresAnimation, CinematicSpritePose, CeresCue> sprite) : CeresSceneActor(sprite),
     IStateGraphNode

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 /// One actor of the destruction or reveal animation: its animation, colouring,
 /// horizontal motion, optional slide acceleration and drawing flags.
 /// </summary>
-internal readonly record struct CeresDestructionActorDefinition(
+internal readonly partial record struct CeresDestructionActorDefinition(
 	CeresAnimation Animation,
 	CeresSpriteColouring Colouring,
 	SignedSixteenSixteen HorizontalDelta,
@@ -22,7 +22,7 @@ internal readonly record struct CeresDestructionActorDefinition(
 /// definitions of the reveal's planet, title and subtitle.
 /// </summary>
 [StateGraph]
-internal static class CeresDestructionActorDefinitions
+internal static partial class CeresDestructionActorDefinitions
 {
 	/// <summary>
 	/// The role whose slide completes the reveal the title waits for.
@@ -108,7 +108,7 @@ internal static class CeresDestructionActorDefinitions
 			CompletesScene: false,
 			DrawnLast: false);
 
-	[StateGraphInstall]
+	[StateGraphRegistrar]
 	internal static void __StateRegister(IStateGraphRegistry __registry)
 	{
 		// When Begin declines the type, nothing else here is registered.

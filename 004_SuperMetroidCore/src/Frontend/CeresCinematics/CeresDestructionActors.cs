@@ -22,7 +22,7 @@ internal enum CeresDestructionActorRole
 /// <summary>
 /// The stable key for each destruction actor role.
 /// </summary>
-internal static class CeresDestructionActorRoleKeys
+internal static partial class CeresDestructionActorRoleKeys
 {
 	/// <summary>
 	/// These strings, not the enum values, are what the JSON converter reads and writes. Keep each
@@ -37,7 +37,7 @@ internal static class CeresDestructionActorRoleKeys
 			[CeresDestructionActorRole.Vortex] = "Vortex"
 		});
 
-	[StateGraphInstall]
+	[StateGraphRegistrar]
 	internal static void __StateRegister(IStateGraphRegistry __registry)
 	{
 		if (!__registry.Begin(typeof(CeresDestructionActorRoleKeys)))
@@ -61,7 +61,7 @@ internal static class CeresDestructionActorRoleKeys
 /// <summary>
 /// Reads and writes destruction actor roles by their installed keys.
 /// </summary>
-internal sealed class CeresDestructionActorRoleJsonConverter()
+internal sealed partial class CeresDestructionActorRoleJsonConverter()
 	: InstalledKeyJsonConverter<CeresDestructionActorRole>(
 		CeresDestructionActorRoleKeys.Installed);
 
@@ -69,7 +69,7 @@ internal sealed class CeresDestructionActorRoleJsonConverter()
 /// Large asteroids swap only the animation. Small asteroids keep all rear-view motion but are drawn
 /// last. The vortex is also drawn last and is held still with no round-loop drift.
 /// </summary>
-internal static class CeresDestructionActors
+internal static partial class CeresDestructionActors
 {
 	/// <summary>
 	/// Each destruction actor's seed state, adapted from the rear-view actor

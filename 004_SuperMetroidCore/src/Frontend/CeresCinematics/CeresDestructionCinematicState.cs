@@ -19,7 +19,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-internal sealed class CeresDestructionCinematicState : IFrontendScreen, IComposedFrontendScene<LayeredScene>
+internal sealed partial class CeresDestructionCinematicState : IFrontendScreen, IComposedFrontendScene<LayeredScene>
 {
     private readonly AudioQueues audio;
     internal readonly ScreenSprites screenSprites = new();

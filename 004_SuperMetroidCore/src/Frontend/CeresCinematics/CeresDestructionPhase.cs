@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 /// Closed set of cutscene phases. The constructor is private, so only the static instances below
 /// exist, and with no Equals override they compare by reference.
 /// </summary>
-internal sealed class CeresDestructionPhase
+internal sealed partial class CeresDestructionPhase
 {
     private readonly string _name;
     private readonly Action<CeresDestructionCinematicState> _run;

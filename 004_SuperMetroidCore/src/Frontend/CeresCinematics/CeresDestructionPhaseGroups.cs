@@ -2,7 +2,7 @@ using System.Collections.Frozen;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-internal static class CeresDestructionPhaseGroups
+internal static partial class CeresDestructionPhaseGroups
 {
     /// <summary>
     /// Membership only: a frozen set keeps no order, and phases match by reference.

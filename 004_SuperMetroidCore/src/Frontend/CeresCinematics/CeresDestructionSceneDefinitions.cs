@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-internal static class CeresDestructionSceneDefinitions
+internal static partial class CeresDestructionSceneDefinitions
 {
     internal const int InitialFrameWaits = 9;
 

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-internal static class CeresDestructionViewDefinitions
+internal static partial class CeresDestructionViewDefinitions
 {
     /// <summary>
     /// Lists the three Zebes views in reveal, approach, close order.

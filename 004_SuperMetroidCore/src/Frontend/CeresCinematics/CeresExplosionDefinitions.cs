@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-internal static class CeresExplosionDefinitions
+internal static partial class CeresExplosionDefinitions
 {
     internal const int RepeatingBlastDelayFrames = 1;
 

@@ -6,4 +6,4 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 /// <summary>
 /// Offset is in screen pixels; every listed DelayFrames is at least 1.
 /// </summary>
-internal readonly record struct CeresExplosionPlacement(Offset16<ScreenPixels> Offset, int DelayFrames);
+internal readonly partial record struct CeresExplosionPlacement(Offset16<ScreenPixels> Offset, int DelayFrames);

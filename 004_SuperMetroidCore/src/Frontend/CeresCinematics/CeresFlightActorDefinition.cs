@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 /// <summary>
 /// Record struct, so definitions with equal fields compare equal.
 /// </summary>
-internal readonly record struct CeresFlightActorDefinition(
+internal readonly partial record struct CeresFlightActorDefinition(
     CeresAnimation Animation,
     CeresSpriteColouring Colouring,
     SignedEightEight InitialVelocity,

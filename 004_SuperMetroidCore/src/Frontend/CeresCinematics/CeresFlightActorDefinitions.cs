@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 // Original actor parameters for the two Ceres flight scenes.
 // Each definition property builds a fresh value, so static configuration
 // stays separate from mutable playback state.
-static class CeresFlightActorDefinitions
+static partial class CeresFlightActorDefinitions
 {
     /// <summary>
     /// Only the front stars have a starting velocity (-4 pixels); every rear-view actor starts at

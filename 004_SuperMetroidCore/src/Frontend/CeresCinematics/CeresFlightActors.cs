@@ -2,7 +2,7 @@ using System;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-static class CeresFlightActors
+static partial class CeresFlightActors
 {
     /// <summary>
     /// Each call returns a fresh definition. A role value with no case here throws

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
 // BG3 remains centred at +56,+24 while the flight actors are translated.
-static class CeresFlightRenderDefinitions
+static partial class CeresFlightRenderDefinitions
 {
     internal static Offset16<FloorPixels> FloorCenter => new(56, 24);
     /// <summary>

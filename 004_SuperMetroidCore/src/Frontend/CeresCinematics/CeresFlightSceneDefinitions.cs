@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
 // Values that differ between the two shared ride/reveal phases live with the
 // shared definitions instead of inside either subscene.
-static class CeresFlightSceneDefinitions
+static partial class CeresFlightSceneDefinitions
 {
     internal static RotationAngle FrontInitialAngle =>
         RotationAngle.FromSteps(224);

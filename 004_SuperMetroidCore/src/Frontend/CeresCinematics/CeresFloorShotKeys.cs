@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-static class CeresFloorShotKeys
+static partial class CeresFloorShotKeys
 {
     /// <summary>
     /// These strings are frame names in the CeresFloor sheet. Renaming one breaks the lookup unless

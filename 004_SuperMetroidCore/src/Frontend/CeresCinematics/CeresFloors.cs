@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.Backgrounds;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-public static class CeresFloors
+public static partial class CeresFloors
 {
     public static string FrameName(CeresFloorShot shot) => CeresFloorShotKeys.Installed.Of(shot);
 

@@ -3,6 +3,6 @@ using SuperMetroid.Core.Frontend.Intro;
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
 // A rear-view actor's static role paired with its live sprite.
-sealed record CeresRearViewActor(
+sealed partial record CeresRearViewActor(
     CeresRearViewActorRole Role, CinematicActor<CeresAnimation,
     CinematicSpritePose, CeresCue> Sprite);

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
 // Writes rear-view actor roles as their stable installed keys.
-sealed class CeresRearViewActorRoleJsonConverter()
+sealed partial class CeresRearViewActorRoleJsonConverter()
     : InstalledKeyJsonConverter<CeresRearViewActorRole>(CeresRearViewActorRoleKeys.Installed)
 {
 }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-static class CeresRearViewActorRoleKeys
+static partial class CeresRearViewActorRoleKeys
 {
     /// <summary>
     /// The JSON converter writes these strings into save files. Renaming one leaves older saves

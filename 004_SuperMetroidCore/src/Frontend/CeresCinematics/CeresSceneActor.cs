@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 /// <summary>
 /// A sprite CERES's sequencer composes: it animates a sprite's pose and carries its own motion.
 /// </summary>
-internal abstract class CeresSceneActor(CinematicActor<CeresAnimation, CinematicSpritePose, CeresCue> sprite) : IStateGraphNode
+internal abstract partial class CeresSceneActor(CinematicActor<CeresAnimation, CinematicSpritePose, CeresCue> sprite) : IStateGraphNode
 {
     internal CinematicActor<CeresAnimation, CinematicSpritePose, CeresCue> Sprite { get; } = Ensure.NotNull(sprite, nameof(sprite));
 

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 /// The Space Colony's power-bomb flash: a power bomb's blast timeline and glow colours, shown through an oval
 /// window around the centre the blast was spawned at.
 /// </summary>
-internal sealed class CeresStationBlast : IStateGraphNode
+internal sealed partial class CeresStationBlast : IStateGraphNode
 {
     private readonly PowerBombBlastTimeline timeline = new PowerBombBlastTimeline();
     private Offset16<ScreenPixels> centre;

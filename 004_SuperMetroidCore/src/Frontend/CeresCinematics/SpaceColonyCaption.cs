@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-public static class SpaceColonyCaption
+public static partial class SpaceColonyCaption
 {
     public static int Left(int index) => SpaceColonyCaptionDefinitions.FirstLetterLeft
         + (TextIndex(index) * SpaceColonyCaptionDefinitions.LetterAdvance);

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-internal static class SpaceColonyCaptionAnimations
+internal static partial class SpaceColonyCaptionAnimations
 {
     /// <summary>
     /// English types 11 letters at 16 frames each (176 frames), pauses 128, then cues the fade at

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-public static class SpaceColonyCaptionDefinitions
+public static partial class SpaceColonyCaptionDefinitions
 {
     public const string Text = "SPACE COLONY";
     /// <summary>

@@ -3,4 +3,4 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 /// <summary>
 /// Serialises roles through the fixed keys in ZebesRevealActorRoleKeys.Installed.
 /// </summary>
-internal sealed class ZebesRevealActorRoleJsonConverter() : InstalledKeyJsonConverter<ZebesRevealActorRole>(ZebesRevealActorRoleKeys.Installed);
+internal sealed partial class ZebesRevealActorRoleJsonConverter() : InstalledKeyJsonConverter<ZebesRevealActorRole>(ZebesRevealActorRoleKeys.Installed);

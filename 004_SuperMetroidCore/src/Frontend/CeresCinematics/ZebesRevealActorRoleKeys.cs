@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.CeresCinematics;
 
-internal static class ZebesRevealActorRoleKeys
+internal static partial class ZebesRevealActorRoleKeys
 {
     /// <summary>
     /// These strings are the serialised form of each role, so renaming one breaks data already

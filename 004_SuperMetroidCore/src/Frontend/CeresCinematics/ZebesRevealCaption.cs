@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 /// <summary>
 ///  The caption actor shown during the reveal
 /// </summary>
-internal sealed class ZebesRevealCaption
+internal sealed partial class ZebesRevealCaption
 {
     /// <summary>
     /// The caption takes a sprite at construction and never replaces it.

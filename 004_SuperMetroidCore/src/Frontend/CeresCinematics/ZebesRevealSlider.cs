@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 /// <summary>
 ///  An actor that slides upward with a constant acceleration during the reveal
 /// </summary>
-internal sealed class ZebesRevealSlider
+internal sealed partial class ZebesRevealSlider
 {
     private SignedEightEight slideAcceleration;
     private SignedEightEight slideSpeed;

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// The Samus Data Disc crawl, scrolled by a fixed sub-pixel velocity until it reaches its finishing distance.
 /// </summary>
-internal sealed class CreditsScroll : IStateGraphNode
+internal sealed partial class CreditsScroll : IStateGraphNode
 {
     /// <summary>The plane distance above the first crawl line.</summary>
     internal const int StartDistance = 256;

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>Every fixed and switched actor position, colouring, and initial animation.</summary>
-internal static class EndingActorDefinitions
+internal static partial class EndingActorDefinitions
 {
     public const int ClearTimeDigitY = 160;
     internal const EndingSpriteColouring ClearTimeDigitColouring = EndingSpriteColouring.ClearTimeDigits;

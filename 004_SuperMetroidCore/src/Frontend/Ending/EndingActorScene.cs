@@ -3,7 +3,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>Common internal scene type for ending scenes that draw their own actors.</summary>
-internal abstract class EndingActorScene : EndingScene
+internal abstract partial class EndingActorScene : EndingScene
 {
     /// <summary>
     /// Private protected keeps subclasses inside this assembly.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>The baby-animal escape actor, animation, first position, deletion boundary, and velocity.</summary>
-internal static class EndingAnimalEscapeDefinitions
+internal static partial class EndingAnimalEscapeDefinitions
 {
     internal const EndingSpriteColouring Colouring = EndingSpriteColouring.AnimalEscape;
     internal const EndingSceneAnimation Animation = EndingSceneAnimation.AnimalEscape;

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>Straight, positive-X translation for the escaping animals' pod, deleted past the right edge.</summary>
-internal sealed class EndingAnimalPodMotion : EndingActorMotion
+internal sealed partial class EndingAnimalPodMotion : EndingActorMotion
 {
     internal override void Step(ICinematicActor<EndingSceneCue> actor, IEndingActorScene scene)
     {

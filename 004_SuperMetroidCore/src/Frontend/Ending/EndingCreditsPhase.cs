@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// private protected, so only derived types in this assembly can add phases. The groups class
 /// compares these instances by reference, because this class does not override Equals.
 /// </summary>
-internal class EndingCreditsPhase : IStateGraphNode
+internal partial class EndingCreditsPhase : IStateGraphNode
 {
     /// <summary>
     /// This explicit interface member forwards to the static registration, so every instance
@@ -191,7 +191,7 @@ internal class EndingCreditsPhase : IStateGraphNode
 /// These are named sets of phases used for sprite, background and text behaviour. A phase may
 /// belong to several sets, and the sets overlap freely.
 /// </summary>
-internal static class EndingCreditsPhaseGroups
+internal static partial class EndingCreditsPhaseGroups
 {
     /// <summary>
     /// Static fields initialize in textual order. Each later group built with Concat reads an

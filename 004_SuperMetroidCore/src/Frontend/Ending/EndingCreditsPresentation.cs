@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// the stage brightness. Layers are passed in the order of the Add calls, so moving a call changes
 /// that order.
 /// </summary>
-internal static class EndingCreditsPresentation
+internal static partial class EndingCreditsPresentation
 {
     /// <summary>
     /// The explosion finale skips the scene's own capture. Every other scene gets Paint as its

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// typewriter text. The sprites list is the one passed to the constructor, so clearing it here
 /// clears it for the caller as well.
 /// </summary>
-internal sealed class EndingCreditsRoll : IStateGraphNode
+internal sealed partial class EndingCreditsRoll : IStateGraphNode
 {
     private readonly EndingInventorySnapshot inventory; private readonly TextLanguage language;
     private readonly EndingScreen screen; private readonly List<EndingSprite> sprites;

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// The two cloud shots of the ending's escape, the explosion and clear-time
 /// cues their sprites raise, and the sprite upkeep both shots share.
 /// </summary>
-internal sealed class EndingEscapeScenes(
+internal sealed partial class EndingEscapeScenes(
     AudioQueues audio,
     int gameTimeHours,
     int gameTimeMinutes,

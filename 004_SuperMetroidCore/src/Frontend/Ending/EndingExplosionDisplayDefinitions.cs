@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// The pictures the frontend draws for the stages of the planet's explosion.
 /// </summary>
-internal static class EndingExplosionDisplayDefinitions
+internal static partial class EndingExplosionDisplayDefinitions
 {
     /// <summary>
     /// The wide explosion.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// The timing of the floor's flattening while the planet's explosion fades.
 /// </summary>
-internal static class EndingExplosionFadeDefinitions
+internal static partial class EndingExplosionFadeDefinitions
 {
     /// <summary>
     /// The step the floor's zoom changes by per update: one floor pixel per

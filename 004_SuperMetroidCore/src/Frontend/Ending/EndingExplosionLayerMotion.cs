@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// Removes its actor once the scene no longer shows the exploding planet.
 /// </summary>
-internal sealed class EndingExplosionLayerMotion : EndingActorMotion, IStateGraphNode
+internal sealed partial class EndingExplosionLayerMotion : EndingActorMotion, IStateGraphNode
 {
     internal override void Step(ICinematicActor<EndingSceneCue> actor, IEndingActorScene scene)
     {

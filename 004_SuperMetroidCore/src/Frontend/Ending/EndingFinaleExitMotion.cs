@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// Removes its actor once the ending reaches a phase of the completion text.
 /// </summary>
-internal sealed class EndingFinaleExitMotion : EndingActorMotion, IStateGraphNode
+internal sealed partial class EndingFinaleExitMotion : EndingActorMotion, IStateGraphNode
 {
     internal override void Step(ICinematicActor<EndingSceneCue> actor, IEndingActorScene scene)
     {

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-public static class EndingFloorDefinitions
+public static partial class EndingFloorDefinitions
 {
   /// <summary>
   /// Frame name looked up in each floor sheet listed below.

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// Floor phase with no step delegate; it holds only its name and floor shot.
 /// </summary>
-internal sealed class EndingFloorScenePhase : EndingCreditsPhase, IEndingFloorPhase
+internal sealed partial class EndingFloorScenePhase : EndingCreditsPhase, IEndingFloorPhase
 {
   internal EndingFloorScenePhase(string name, EndingFloorShot floorShot) : base(name)
   {

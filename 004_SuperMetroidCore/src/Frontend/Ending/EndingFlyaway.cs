@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-internal sealed class EndingFlyaway
+internal sealed partial class EndingFlyaway
 {
   private readonly bool crittersEscaped;
   private readonly EndingScreen screen;

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.Ending;
 
-internal static class EndingFlyawayFadeDefinitions
+internal static partial class EndingFlyawayFadeDefinitions
 {
   /// <summary>
   /// Updates of full white held before the first fade step.

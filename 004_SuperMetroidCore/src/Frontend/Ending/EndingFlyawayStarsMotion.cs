@@ -14,13 +14,13 @@ internal sealed partial class EndingFlyawayStarsMotion : EndingActorMotion
     internal static EndingFlyawayStarsMotion WaitingWhenCued()
         => new(EndingStarsMotion.NotYetWaiting);
 
-    [SaveField]
+    [StateGraph]
     internal EndingStarsMotion Motion { get; private set; }
 
     /// <summary>
     /// Saved so a restore mid-flight resumes at the same speed.
     /// </summary>
-    [SaveField]
+    [StateGraph]
     private SignedSixteenSixteen velocity;
 
     internal override void Step(ICinematicActor<EndingSceneCue> actor, IEndingActorScene scene)

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-internal sealed class EndingLogo
+internal sealed partial class EndingLogo
 {
     private readonly MovingHalf upperS;
     private readonly MovingHalf lowerS;

@@ -11,13 +11,13 @@ internal enum EndingLogoAnimation { UpperS, LowerS, UpperCircle, LowerCircle }
 internal enum EndingLogoCue { GreyOut }
 
 /// <summary>One crossfade step. Underlying step values are zero-based.</summary>
-[StateReadable(
+[StateGraph(
     Order = StateReadOrder.RestoreFirst,
     RestoreMethodAccessibility = StateGraphAccessibility.Internal)]
 public readonly partial record struct EndingLogoCrossfadeStep : IStateGraphNode
 {
     /// <summary>Zero-based index among the sixteen crossfade steps.</summary>
-    [StateField(StateReadOrder.Everything)] public int Step { get; }
+    [StateGraph(StateReadOrder.Everything)] public int Step { get; }
     /// <summary>
     /// Private, so All holds the only constructed steps. A default value still has Step 0 and
     /// equals First.
@@ -38,7 +38,7 @@ public readonly partial record struct EndingLogoCrossfadeStep : IStateGraphNode
 }
 
 /// <summary>The beats and plays of the ending logo pieces.</summary>
-internal static class EndingLogoAnimations
+internal static partial class EndingLogoAnimations
 {
     /// <summary>
     /// UpperCircle raises GreyOut after 96 + 5 + 5 + 64 = 170 beat units. It is the only piece that

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>Static landing geometry, palette selection, and timing for the ending logo.</summary>
-internal static class EndingLogoDefinitions
+internal static partial class EndingLogoDefinitions
 {
     /// <summary>
     /// These are starting origins, not landings. TopLanding and BottomLanding give where the pieces

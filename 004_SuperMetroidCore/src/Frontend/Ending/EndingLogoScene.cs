@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rendering;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>The post-credits logo scene: it steps the logo every frame and draws it on the actor layer.</summary>
-internal sealed class EndingLogoScene(EndingLogo logo) : EndingActorScene
+internal sealed partial class EndingLogoScene(EndingLogo logo) : EndingActorScene
 {
     internal EndingLogo Logo { get; } = Ensure.NotNull(logo);
 

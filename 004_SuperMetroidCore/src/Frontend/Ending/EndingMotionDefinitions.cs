@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>Fixed geometry, zoom, angle and speed values for the ending's cloud, planet and
 /// credits motion.</summary>
-public static class EndingMotionDefinitions
+public static partial class EndingMotionDefinitions
 {
     public static Offset16<FloorPixels> FloorCenter => new(56, 24);
 

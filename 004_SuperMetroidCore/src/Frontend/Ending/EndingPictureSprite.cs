@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rendering;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>A cinematic-backed sprite.</summary>
-internal sealed class EndingPictureSprite : EndingSprite
+internal sealed partial class EndingPictureSprite : EndingSprite
 {
     public EndingPictureSprite(
         CinematicActor<EndingSceneAnimation, CinematicSpritePose, EndingSceneCue> picture, EndingSpriteRole role)

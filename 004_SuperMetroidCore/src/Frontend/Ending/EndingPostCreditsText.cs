@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// Owns the post-credits panel and its drop counter, and hosts the item-percentage and
 /// final-message typewriters.
 /// </summary>
-internal sealed class EndingPostCreditsText
+internal sealed partial class EndingPostCreditsText
 {
     internal EndingPostCreditsPanel Panel { get; private set; }
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class EndingPostShot : IStateGraphNode
 {
     private Stage stage;

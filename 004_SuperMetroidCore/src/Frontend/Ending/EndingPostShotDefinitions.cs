@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-[GeneratedStateCatalog]
+[StateGraphCatalog]
 internal static partial class EndingPostShotDefinitions
 {
     public const int CenterX = 0x68;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rendering;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class EndingPostShotScene : EndingActorScene, IStateGraphNode
 {
     internal EndingRewardJump Jump { get; }

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>Screen placement of the results text grid.</summary>
-[GeneratedStateCatalog]
+[StateGraphCatalog]
 public static partial class EndingResultTextLayout
 {
     /// <summary>Each text cell is one 8×8 tile.</summary>

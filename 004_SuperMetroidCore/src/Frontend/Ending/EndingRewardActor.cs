@@ -1,15 +1,14 @@
 using SuperMetroid.Core.IO;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-[StateGraphNode]
+[StateGraph]
 internal readonly partial record struct EndingRewardActorDefinition(
     EndingRewardStart Start,
     EndingRewardAnimation Animation
 );
 
-[GeneratedStateCatalog]
+[StateGraphCatalog]
 internal static partial class EndingRewardActors
 {
     /// <summary>

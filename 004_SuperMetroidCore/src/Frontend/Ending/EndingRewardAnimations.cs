@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// Pose and cue tables for the ending reward scene, split into a gesture set that ends by raising
 /// StartJump and a jump set that carries through to the shot.
 /// </summary>
-internal static class EndingRewardAnimations
+internal static partial class EndingRewardAnimations
 {
     /// <summary>
     /// Used three times in one timeline: the arm's hidden lead-in, the hold on the turned fist, and

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// Lookups use the Rewards indexer directly, which throws KeyNotFoundException for a reward that
 /// has no entry.
 /// </summary>
-internal static class EndingRewardCast
+internal static partial class EndingRewardCast
 {
     /// <summary>
     /// False only when the fade list is empty, as it is for Armored. Suitless has one fade and

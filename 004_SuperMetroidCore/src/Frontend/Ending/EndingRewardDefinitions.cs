@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// Holds the three ending rewards. EndingRewardCast indexes this table directly, so every reward it
 /// is asked about needs an entry here.
 /// </summary>
-internal static class EndingRewardDefinitions {
+internal static partial class EndingRewardDefinitions {
   internal static void __StateRegister(IStateGraphRegistry __registry) {
     if (!__registry.Begin(typeof(EndingRewardDefinitions))) return;
     __registry.Name(typeof(EndingRewardDefinitions), new( "SuperMetroid.Core.Frontend.Ending.EndingRewardDefinitions" ) );

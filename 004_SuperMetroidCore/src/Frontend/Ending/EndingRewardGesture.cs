@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// The actors that follow the reward jump. They are spawned from the reward's gesture cast
 /// and play the gesture tape. The first step on which any of them raises a cue hands off.
 /// </summary>
-internal sealed class EndingRewardGesture : IStateGraphNode
+internal sealed partial class EndingRewardGesture : IStateGraphNode
 {
     private readonly List<CinematicActor<EndingRewardAnimation, CinematicSpritePose, EndingRewardGestureCue>> actors = [];
     private bool handedOff;

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// The actor stage that the reward jump hands over to. It steps the gesture through the
 /// credits state and draws the gesture's actors on the actor layer.
 /// </summary>
-internal sealed class EndingRewardGestureScene : EndingActorScene
+internal sealed partial class EndingRewardGestureScene : EndingActorScene
 {
     public EndingRewardGestureScene(EndingRewardGesture gesture) => Gesture = Ensure.NotNull(gesture, nameof(gesture));
 

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// lands at the landing row. A suited reward also spawns a head. The body's cues place the
 /// head, and the head flies on its own until it leaves the screen.
 /// </summary>
-internal sealed class EndingRewardJump : IStateGraphNode
+internal sealed partial class EndingRewardJump : IStateGraphNode
 {
     internal const EndingRewardAnimation FallingAnimation = EndingRewardAnimation.Falling;
     internal const EndingRewardAnimation LandingAnimation = EndingRewardAnimation.Landing;

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-internal static class EndingRewardJumpDefinitions
+internal static partial class EndingRewardJumpDefinitions
 {
     /// <summary>
     /// Negative Y starts the fall above the top edge of the screen.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// Drives the post-credits jump; EndingCreditsState advances the jump itself.
 /// </summary>
-internal sealed class EndingRewardJumpScene(EndingRewardJump jump) : EndingActorScene
+internal sealed partial class EndingRewardJumpScene(EndingRewardJump jump) : EndingActorScene
 {
     internal EndingRewardJump Jump { get; } = Ensure.NotNull(jump);
 

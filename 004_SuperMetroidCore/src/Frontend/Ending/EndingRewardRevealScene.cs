@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rendering;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-internal sealed class EndingRewardRevealScene(PacedFadeSteps fade) : EndingActorScene
+internal sealed partial class EndingRewardRevealScene(PacedFadeSteps fade) : EndingActorScene
 {
     internal PacedFadeSteps Fade { get; } = Ensure.NotNull(fade);
 

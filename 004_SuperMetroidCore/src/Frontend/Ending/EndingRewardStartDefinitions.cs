@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// Heroine reward start positions in screen pixels. Each head pose sits a few pixels off the body's
 /// x of 120 and uses the same colouring as its suit state.
 /// </summary>
-internal static class EndingRewardStartDefinitions
+internal static partial class EndingRewardStartDefinitions
 {
     internal static readonly EndingRewardStart Suitless =
         new(new Offset16<ScreenPixels>(120, 136), EndingSpriteColouring.SuitlessSamus);

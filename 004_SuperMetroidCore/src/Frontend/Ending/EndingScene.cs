@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rendering;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-internal abstract class EndingScene : IStateGraphNode
+internal abstract partial class EndingScene : IStateGraphNode
 {
     internal abstract EndingCreditsPhase Phase { get; }
     internal abstract bool Step(EndingCreditsState ending);

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// Sprite animations for the ending scenes, keyed by EndingSceneAnimation.
 /// </summary>
-internal static class EndingSceneAnimations
+internal static partial class EndingSceneAnimations
 {
     internal static CinematicAnimations<EndingSceneAnimation, CinematicSpritePose, EndingSceneCue> Pictures { get; } = new(
         new Dictionary<EndingSceneAnimation, CinematicSpritePose>

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rendering;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-internal sealed class EndingScreen
+internal sealed partial class EndingScreen
 {
     /// <summary>
     /// Each screen keeps one colour set, and the getter-only property never replaces it.

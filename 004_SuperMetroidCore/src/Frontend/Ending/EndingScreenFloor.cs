@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.Backgrounds;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-internal static class EndingScreenFloor
+internal static partial class EndingScreenFloor
 {
     /// <summary>
     /// Every shot needs an entry in EndingFloorDefinitions.Sheets, because it is looked up

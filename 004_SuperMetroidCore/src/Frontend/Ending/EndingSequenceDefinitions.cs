@@ -3,7 +3,7 @@ using SuperMetroid.Core.Audio;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-public static class EndingSequenceDefinitions
+public static partial class EndingSequenceDefinitions
 {
     public const int SetupFrameWaits = 9;
 

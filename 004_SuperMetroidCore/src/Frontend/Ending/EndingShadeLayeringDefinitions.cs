@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// Colour loads, fades and flashes, each list in the order the ending sequence uses them.
 /// </summary>
 [StateGraph]
-internal static class EndingShadeLayeringDefinitions
+internal static partial class EndingShadeLayeringDefinitions
 {
     internal static IReadOnlyList<EndingColourLoad> Loads { get; } =
     [

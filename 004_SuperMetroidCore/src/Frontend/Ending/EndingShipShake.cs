@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 [StateGraph]
-public static class EndingShipShake
+public static partial class EndingShipShake
 {
     /// <summary>
     /// A half-pixel step built from a pixel fraction, so the fast shake moves by less than a whole

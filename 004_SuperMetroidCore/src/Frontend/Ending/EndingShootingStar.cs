@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 [StateGraph]
-internal struct EndingShootingStar : IStateGraphNode
+internal partial struct EndingShootingStar : IStateGraphNode
 {
     internal EndingShootingStarDefinition Definition;
     internal UpdateCountdown? Delay;

@@ -4,7 +4,7 @@ using System.Linq;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 [StateGraph]
-internal static class EndingShootingStarAnimations
+internal static partial class EndingShootingStarAnimations
 {
     internal static AnimationSegments<EndingShootingStarPace, EndingShootingStarLook, NoAnimationCue> Segments { get; } = Create();
 

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 
 // One shooting star of the wake: its acceleration, how its movement paces its sparkle, and the
 // cycle the sweep starts it on.
-internal readonly record struct EndingShootingStarDefinition(
+internal readonly partial record struct EndingShootingStarDefinition(
     PixelVelocity<ScreenPixels> Acceleration,
     EndingShootingStarPace Pace,
     int Delay)

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Frontend.Ending.Artwork;
 using SuperMetroid.Core.Spatial;
 
 // The shooting stars of the wake (ROM $879F, $8829, $878E and $87B2).
-internal static class EndingShootingStarDefinitions
+internal static partial class EndingShootingStarDefinitions
 {
     /// <summary>
     /// Every star shares this one colouring. The definition record has no colouring of its own, so

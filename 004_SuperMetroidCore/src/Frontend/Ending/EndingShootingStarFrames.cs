@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 
 // The sprite frames of the wake's shooting stars: the looks a star is drawn with, and the
 // frame each one is drawn from on the sheet.
-internal static class EndingShootingStarFrames
+internal static partial class EndingShootingStarFrames
 {
     // The frame a look is drawn from on the sheet; a look without a frame is a defect.
     internal static string SheetFrameName(EndingShootingStarLook look) =>

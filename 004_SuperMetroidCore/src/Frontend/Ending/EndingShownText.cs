@@ -7,8 +7,8 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// A credits line shown settled: its picture and its top-left corner.
 /// </summary>
-[StateArgument(Argument = "Corner")]
+[StateGraphArgument(Argument = "Corner")]
 internal readonly partial record struct EndingShownText(
-    [StateArgument(Argument = "Picture", ChildName = "Picture")]
+    [StateGraphArgument(Argument = "Picture", ChildName = "Picture")]
     string Picture,
     Position16<ScreenPixels> Corner);

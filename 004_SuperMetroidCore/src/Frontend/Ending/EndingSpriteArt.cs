@@ -6,9 +6,9 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// Stores the ending title-letter and sprite-art projections.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 [StateGraphEnum]
-internal sealed record EndingSpriteArt(
+internal sealed partial record EndingSpriteArt(
         Func<EndingSpriteFamily, IIntroCinematicSpritePresentation> Pictures,
         SpriteSheet TextSheet,
         Func<PictureShade, PictureShading> Shading);

@@ -6,9 +6,9 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// Describes one ending sprite placement and its styled animation.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 [StateGraphEnum]
-internal readonly record struct EndingSpriteDefinition(
+internal readonly partial record struct EndingSpriteDefinition(
         Offset16<ScreenPixels> Position,
         EndingSpriteColouring Colouring,
         EndingSceneAnimation Animation);

@@ -7,9 +7,9 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// </summary>
 /// <param name="Pictures">Selects the sprite family that holds this role's frames.</param>
 /// <param name="Layer">Routes the spawned sprite to the layer the ROM OAM uses for it.</param>
-[StateGraphNode]
+[StateGraph]
 [StateGraphEnum]
-internal sealed record EndingSpriteRoleDefinition(
+internal sealed partial record EndingSpriteRoleDefinition(
         EndingSpriteFamily Pictures,
         EndingSpriteLayer Layer,
         Func<EndingActorMotion> Motion);

@@ -2,14 +2,13 @@ using SuperMetroid.Core.Content.Spatial;
 using SuperMetroid.Core.DesignData;
 using SuperMetroid.Core.Frontend.Intro.Artwork;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State.Introspection;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>
 /// Binds every ending illustration role to its own art family and actor motion.
 /// </summary>
-internal static class EndingSpriteRoleDefinitions
+internal static partial class EndingSpriteRoleDefinitions
 {
     /// <summary>
     /// Motions are stored as factories, so each invocation builds a new motion object rather than

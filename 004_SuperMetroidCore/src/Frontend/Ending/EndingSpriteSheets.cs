@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// Sprite-family sheets used by the ending illustration roles.
 /// </summary>
-internal static class EndingSpriteSheets
+internal static partial class EndingSpriteSheets
 {
     /// <summary>
     /// These name the same sheets the family table returns, so changing one without the other lets

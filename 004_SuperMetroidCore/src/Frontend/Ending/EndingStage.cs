@@ -10,8 +10,8 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// Play only: fade, world arrangement, and the machines, sprites, typed letters created there.
 /// </summary>
-[StateGraphNode]
-internal sealed class EndingStage(
+[StateGraph]
+internal sealed partial class EndingStage(
     int gameTimeHours,
     EndingScreen screen,
     List<EndingSprite> sprites,

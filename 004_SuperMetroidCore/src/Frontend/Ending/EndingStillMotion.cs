@@ -2,8 +2,8 @@ using SuperMetroid.Core.Frontend.Intro;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-[StateGraphNode]
-internal sealed class EndingStillMotion() : EndingActorMotion
+[StateGraph]
+internal sealed partial class EndingStillMotion() : EndingActorMotion
 {
     /// <summary>
     /// Leaves the actor where it is and only checks that it is not null.

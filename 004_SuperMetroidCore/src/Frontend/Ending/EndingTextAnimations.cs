@@ -4,7 +4,7 @@ using SuperMetroid.Core.Frontend.Intro;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 [StateGraphCatalog]
-internal static class EndingTextAnimations
+internal static partial class EndingTextAnimations
 {
     internal static CinematicAnimations<EndingTypedText, EndingTextTyping, EndingSceneCue> Texts { get; } = Create();
 

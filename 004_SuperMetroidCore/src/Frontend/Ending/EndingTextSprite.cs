@@ -4,7 +4,7 @@ using SuperMetroid.Core.Frontend.Intro;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-internal sealed class EndingTextSprite : EndingSprite
+internal sealed partial class EndingTextSprite : EndingSprite
 {
 	public EndingTextSprite(CinematicActor<EndingTypedText, EndingTextTyping, EndingSceneCue> text, EndingSpriteRole role) : base(role)
 	{

@@ -3,6 +3,6 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// <summary>
 /// The drawing state of a typing actor: the text plus a letter count.
 /// </summary>
-public readonly record struct EndingTextTyping(EndingTypedText Text, int Letters)
+public readonly partial record struct EndingTextTyping(EndingTypedText Text, int Letters)
 {
 }

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-internal sealed class EndingTurningFloor
+internal sealed partial class EndingTurningFloor
 {
 	internal FixedVector<FloorPixels> Position { get; set; }
 	internal FloorZoom Zoom { get; set; } = FloorZoom.OwnSize;

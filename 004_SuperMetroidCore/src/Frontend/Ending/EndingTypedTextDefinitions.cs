@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.Ending;
 
-internal static class EndingTypedTextDefinitions
+internal static partial class EndingTypedTextDefinitions
 {
 	internal const int LetterUpdates = 8;
 	internal const int LastLetterUpdates = 15;

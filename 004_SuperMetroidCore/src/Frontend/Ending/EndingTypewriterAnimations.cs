@@ -4,7 +4,7 @@ using SuperMetroid.Core.Frontend.Ending.Artwork;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>Builds the character reveal and one-shot item-percentage animation for each typewriter screen.</summary>
-internal static class EndingTypewriterAnimations
+internal static partial class EndingTypewriterAnimations
 {
     /// <summary>
     /// One segment, keyed by the sequence, which is also the only entry in the segment order.

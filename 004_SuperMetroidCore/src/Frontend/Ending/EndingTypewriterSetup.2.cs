@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Frontend.Ending.StateGraphCodec;
 using SuperMetroid.Core.Frontend.Ending.Artwork;
 using SuperMetroid.Core.Progression;
 

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Frontend.Ending.StateGraphCodec;
 using SuperMetroid.Core.Rendering;
 
 namespace SuperMetroid.Core.Frontend.Ending;

@@ -4,7 +4,6 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-using SuperMetroid.Core.Frontend.Ending.StateGraphCodec;
 
 /// <summary>Wave and scroll constants for the wavy Samus ending effect.</summary>
 internal static partial class EndingWavySamusDefinitions

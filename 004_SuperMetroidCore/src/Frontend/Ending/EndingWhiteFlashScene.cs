@@ -1,6 +1,5 @@
 using System;
 using SuperMetroid.Core.Assets;
-using SuperMetroid.Core.Frontend.Ending.StateGraphCodec;
 using SuperMetroid.Core.Rendering;
 
 namespace SuperMetroid.Core.Frontend.Ending;

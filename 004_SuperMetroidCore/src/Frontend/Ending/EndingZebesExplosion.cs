@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.Ending;
 /// Plays the planet explosion: call setup once, then call StepExplosionCrossfade each frame until
 /// it returns true.
 /// </summary>
-internal sealed class EndingZebesExplosion
+internal sealed partial class EndingZebesExplosion
 {
     private readonly EndingScreen screen;
     private readonly List<EndingSprite> sprites;

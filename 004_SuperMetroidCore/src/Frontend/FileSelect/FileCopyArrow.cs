@@ -13,7 +13,7 @@ public enum FileCopyArrowShape
     LongUp
 }
 
-internal static class FileCopyArrowShapeKeys
+internal static partial class FileCopyArrowShapeKeys
 {
     internal static InstalledKeys<FileCopyArrowShape> Installed { get; } =
         new InstalledKeys<FileCopyArrowShape>(
@@ -26,9 +26,9 @@ internal static class FileCopyArrowShapeKeys
             });
 }
 
-public readonly record struct FileCopyArrowPlacement(FileCopyArrowShape Shape, int Y);
+public readonly partial record struct FileCopyArrowPlacement(FileCopyArrowShape Shape, int Y);
 
-public readonly record struct FileCopyArrowRotationStep
+public readonly partial record struct FileCopyArrowRotationStep
 {
     private FileCopyArrowRotationStep(int step) => Step = step;
 
@@ -52,7 +52,7 @@ public readonly record struct FileCopyArrowRotationStep
     public FileCopyArrowRotationStep Next => All[(Step + 1) % All.Count];
 }
 
-public static class FileCopyArrowShades
+public static partial class FileCopyArrowShades
 {
     /// <summary>
     /// The step number is the shade index, one tint per step.

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Frontend.FileSelect;
 
-public static class FileCopyArrowDefinitions
+public static partial class FileCopyArrowDefinitions
 {
     public static IReadOnlyList<FileCopyArrowShape> Shapes { get; } = [FileCopyArrowShape.ShortDown, FileCopyArrowShape.ShortUp, FileCopyArrowShape.LongDown, FileCopyArrowShape.LongUp];
     public static string FrameName(FileCopyArrowShape shape) => $"CopyArrow.{FileCopyArrowShapeKeys.Installed.Of(shape)}";

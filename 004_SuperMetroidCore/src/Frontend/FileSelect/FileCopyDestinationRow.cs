@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.FileSelect;
 /// One row of a source slot's copy menu. Each menu lists that slot's routes in order, then one Exit
 /// row, and rows are cached per source.
 /// </summary>
-internal abstract class FileCopyDestinationRow : IStateGraphNode
+internal abstract partial class FileCopyDestinationRow : IStateGraphNode
 {
     private FileCopyDestinationRow(SaveSlot source, int index)
     {
@@ -50,7 +50,7 @@ internal abstract class FileCopyDestinationRow : IStateGraphNode
             .OfType<Destination>()
             .ToDictionary(row => row.Route, row => (FileCopyDestinationRow)row));
 
-    internal sealed class Destination : FileCopyDestinationRow, IStateGraphNode
+    internal sealed partial class Destination : FileCopyDestinationRow, IStateGraphNode
     {
         /// <summary>
         /// Source is taken from the route, so it matches the menu only while RoutesFrom lists each
@@ -66,7 +66,7 @@ internal abstract class FileCopyDestinationRow : IStateGraphNode
         internal override FileSelectItem Item => FileSelectItemRows.ForSaveSlot(FileCopyRoutes.DestinationOf(Route));
     }
 
-    internal sealed class Exit : FileCopyDestinationRow, IStateGraphNode
+    internal sealed partial class Exit : FileCopyDestinationRow, IStateGraphNode
     {
         internal Exit(SaveSlot source, int index) : base(source, index)
         {

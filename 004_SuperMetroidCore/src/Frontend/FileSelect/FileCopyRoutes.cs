@@ -2,7 +2,7 @@ using SuperMetroid.Core.Saves;
 
 namespace SuperMetroid.Core.Frontend.FileSelect;
 
-internal static class FileCopyRoutes
+internal static partial class FileCopyRoutes
 {
     /// <summary>
     /// Sources, Destinations and Arrows must each cover every route that RoutesFrom lists.

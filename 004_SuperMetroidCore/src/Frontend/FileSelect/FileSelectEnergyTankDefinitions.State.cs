@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.FileSelect;
 /// <summary>
 /// Sprite coordinates for a selected file's collected energy tanks.
 /// </summary>
-static class FileSelectEnergyTankDefinitions
+static partial class FileSelectEnergyTankDefinitions
 {
     internal const int TankPixels = 8;
     internal const int ColumnOffset = 4;

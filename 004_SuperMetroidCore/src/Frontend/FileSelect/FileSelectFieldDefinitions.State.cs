@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Frontend.FileSelect;
 /// <summary>
 /// File-select field dimensions used by the decimal field renderer.
 /// </summary>
-static class FileSelectFieldDefinitions
+static partial class FileSelectFieldDefinitions
 {
     internal const int DigitBase = 10;
     /// <summary>

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Frontend.FileSelect;
 
 /// <summary>Policy-free installed-key bindings for high-level SRAM file-select cursor states.</summary>
-internal static class FileSelectItemKeys
+internal static partial class FileSelectItemKeys
 {
 #pragma warning disable SM1003, SM1005
     /// <summary>

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Frontend.FileSelect;
 
 /// <summary>Pure logical order for blank files, populated files, and copy confirmation.</summary>
-internal static class FileSelectItemRows
+internal static partial class FileSelectItemRows
 {
     /// <summary>Rows and wrap for an empty or populated save browser.</summary>
     internal static MenuRowOrder<FileSelectItem> Main(bool hasAnySave) =>

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Frontend.FileSelect;
 
 /// <summary>Named save file-select timing constants.</summary>
-internal static class FileSelectLayout
+internal static partial class FileSelectLayout
 {
     /// <summary>Each visible fade step advances in two NMI updates.</summary>
     public const int FadeUpdatesPerStep = 2;

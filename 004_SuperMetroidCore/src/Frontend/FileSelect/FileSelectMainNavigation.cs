@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 /// Pure logical transitions for the save-row browser. Vertical movement stays in
 /// the contextual table.
 /// </summary>
-internal static class FileSelectMainNavigation
+internal static partial class FileSelectMainNavigation
 {
     /// <summary>
     /// Moves within the authored logical table for the current save-data shape.

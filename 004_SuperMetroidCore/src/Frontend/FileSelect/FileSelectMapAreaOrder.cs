@@ -7,7 +7,7 @@ using SuperMetroid.Core.Progression;
 /// <summary>
 /// Logical identity order of the file-select map area labels.
 /// </summary>
-public static class FileSelectMapAreaOrder
+public static partial class FileSelectMapAreaOrder
 {
 #pragma warning disable IDE0230 // C# 14 SM1006 reads the collection expression as a source-truth identity.
 #pragma warning disable MA0016, SM1006

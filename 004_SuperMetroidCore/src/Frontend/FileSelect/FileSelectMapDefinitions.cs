@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 /// <summary>
 /// File-select map definitions; these constants own no runtime cursor or fade state.
 /// </summary>
-public static class FileSelectMapDefinitions
+public static partial class FileSelectMapDefinitions
 {
     /// <summary>One 8 x 8 pixel tile per map room.</summary>
     public const int MapSquarePixels = 8;

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.FileSelect;
 
-public static class FileSelectMapLoadAnchors
+public static partial class FileSelectMapLoadAnchors
 {
     public static Position16<MapPixels> Get(LoadStation station)
     {

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Frontend.FileSelect;
 
-internal static class FileSelectMapWindowMotions
+internal static partial class FileSelectMapWindowMotions
 {
     private static IdentityTable<ZebesArea, FileSelectMapWindowMotion>? motions;
 

@@ -13,7 +13,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.FileSelect;
 
-public sealed class FileSelectMenuState : IMenuFrontendScreen
+public sealed partial class FileSelectMenuState : IMenuFrontendScreen
 {
 	/// <summary>
 	/// Either Start or A confirms. Tests use `&amp; ConfirmButtons`, so one of them is enough.

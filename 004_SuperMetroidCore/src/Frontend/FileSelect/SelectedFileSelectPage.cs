@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.FileSelect;
 
 /// <summary>The file-select page currently displayed, plus the personalization
 /// it carries — the player names shown in its main-playfield text.</summary>
-internal abstract class SelectedFileSelectPage {
+internal abstract partial class SelectedFileSelectPage {
   /// <summary>The artwork page shown.</summary>
   internal FileSelectPage Page { get; }
 

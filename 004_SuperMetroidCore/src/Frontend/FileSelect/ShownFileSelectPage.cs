@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.FileSelect;
 
-internal sealed record ShownFileSelectPage(SelectedFileSelectPage Selected, ImmutableDictionary<SaveSlot, ShownFileSelectSave> Slots) : IStateGraphNode
+internal sealed partial record ShownFileSelectPage(SelectedFileSelectPage Selected, ImmutableDictionary<SaveSlot, ShownFileSelectSave> Slots) : IStateGraphNode
 {
     private FileSelectPage Page => Selected.Page;
     internal bool Main => Page is FileSelectPage.Main or FileSelectPage.MainEmpty;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Saves;
 
 namespace SuperMetroid.Core.Frontend.FileSelect;
 
-internal sealed record ShownFileSelectSave : IStateGraphNode
+internal sealed partial record ShownFileSelectSave : IStateGraphNode
 {
     internal ShownFileSelectSave(int health, int maxHealth, int hours, int minutes)
     {

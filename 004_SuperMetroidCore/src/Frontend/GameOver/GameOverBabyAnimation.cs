@@ -9,7 +9,7 @@ using SuperMetroid.Core;
 ///     The game-over baby's looping cycle: idle beats broken by three
 ///     crying runs, each carrying its cry's sound event.
 /// </summary>
-internal static class GameOverBabyAnimation
+internal static partial class GameOverBabyAnimation
 {
     /// <summary>
     ///     The resting pose: the closed frame under the idle colours.

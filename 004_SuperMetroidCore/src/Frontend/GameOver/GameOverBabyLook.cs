@@ -6,9 +6,9 @@ using SuperMetroid.Core.Animation;
 
 /// <summary>One beat's frame and colouring.</summary>
 internal readonly partial record struct GameOverBabyLook(
-    [StateArgument]
+    [StateGraphArgument]
     GameOverBabyFrame Frame,
-    [StateArgument]
+    [StateGraphArgument]
     GameOverBabyColouring Colours) : IStateGraphNode
 {
 }

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.Core.Frontend.GameOver;
 
 /// Constants and sound vocabulary for the game-over title menu.
-public static class GameOverMenuDefinitions
+public static partial class GameOverMenuDefinitions
 {
     /// Song selected once the menu's music data set has loaded.
     public const MusicTrack MenuSong = MusicTrack.StatueHall;

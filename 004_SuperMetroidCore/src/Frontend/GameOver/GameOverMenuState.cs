@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Frontend.GameOver;
 
 /// The game-over title screen.  Continue or title is chosen with the cursor
 /// and reported through Outcome once the closing fade has finished.
-public sealed class GameOverMenuState : IMenuFrontendScreen
+public sealed partial class GameOverMenuState : IMenuFrontendScreen
 {
     private InstalledSpriteSheets spriteSheets;
     private readonly AudioQueues audio;

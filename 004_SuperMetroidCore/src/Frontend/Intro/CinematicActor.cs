@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <typeparam name="TAnimation">The animations that the sprite plays.</typeparam>
 /// <typeparam name="TFrame">The frames that the sprite draws.</typeparam>
 /// <typeparam name="TCue">The cues that the owner reads in the sprite's animations.</typeparam>
-internal sealed class CinematicActor<TAnimation, TFrame, TCue> : ICinematicActor<TCue>
+internal sealed partial class CinematicActor<TAnimation, TFrame, TCue> : ICinematicActor<TCue>
 	where TAnimation : struct, Enum
 	where TFrame : struct
 {

@@ -16,7 +16,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// its segments, beside its animations. Every actor's starting phases are built once when
 /// the family is built.
 /// </remarks>
-internal sealed class CinematicAnimations<TAnimation, TFrame, TCue> : IStateGraphNode
+internal sealed partial class CinematicAnimations<TAnimation, TFrame, TCue> : IStateGraphNode
     where TAnimation : struct, System.Enum
     where TFrame : struct
 {

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// picture instances, so the phases are accepted in every actor of the family.
 /// </summary>
 /// <param name="segments">The family's own pictures all the phases are built from.</param>
-internal sealed class CinematicPlays<TAnimation, TFrame, TCue>(
+internal sealed partial class CinematicPlays<TAnimation, TFrame, TCue>(
     HidingAnimationSegments<TAnimation, TFrame, TCue> segments
 ) : IStateGraphNode
     where TAnimation : struct

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Frontend.Intro.Artwork;
 namespace SuperMetroid.Core.Frontend.Intro;
 
 /// <summary>Drawing the current picture of a pose actor of the cinematic playback framework.</summary>
-internal static class CinematicPoseActors
+internal static partial class CinematicPoseActors
 {
     /// <summary>
     /// Draws the actor's current picture: the sprite it shows at its place, with its

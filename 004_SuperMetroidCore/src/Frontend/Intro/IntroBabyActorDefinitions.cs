@@ -3,12 +3,12 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Intro;
 
-internal readonly record struct IntroBabyActorDefinition(
-    [property: StateRestoreOrder(0)] IntroBabyAnimation Animation,
-    [property: StateRestoreOrder(1)] Offset16<ScreenPixels> Position,
-    [property: StateRestoreOrder(2)] IntroSpriteColouring Colouring);
+internal readonly partial record struct IntroBabyActorDefinition(
+    [property: StateGraphRestoreOrder(0)] IntroBabyAnimation Animation,
+    [property: StateGraphRestoreOrder(1)] Offset16<ScreenPixels> Position,
+    [property: StateGraphRestoreOrder(2)] IntroSpriteColouring Colouring);
 
-internal static class IntroBabyActorDefinitions
+internal static partial class IntroBabyActorDefinitions
 {
     public static IntroBabyActorDefinition Egg => new(
         Animation: IntroBabyAnimation.Egg,

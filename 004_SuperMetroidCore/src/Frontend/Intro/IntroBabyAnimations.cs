@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// The animations of the Baby in the intro: the egg's discovery and hatching, and the Baby's
 /// pulses in the research laboratory.
 /// </summary>
-internal static class IntroBabyAnimations
+internal static partial class IntroBabyAnimations
 {
     /// <summary>
     /// The egg, its hatching and the confused Baby. The hatching rests, rocks four times and then

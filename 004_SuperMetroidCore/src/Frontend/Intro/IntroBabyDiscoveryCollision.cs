@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// The collision of the egg page: 512 blocks in rows of 32, all air but for a row of slopes and
 /// a row of solid ground beneath it.
 /// </summary>
-internal static class IntroBabyDiscoveryCollision
+internal static partial class IntroBabyDiscoveryCollision
 {
     internal static PlainTerrainBlock[] CreateCollision()
     {

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Intro;
 
-internal static class IntroBabyDiscoveryCollisionDefinitions
+internal static partial class IntroBabyDiscoveryCollisionDefinitions
 {
     internal const int Columns = 32;
     internal const int RoomRows = 16;

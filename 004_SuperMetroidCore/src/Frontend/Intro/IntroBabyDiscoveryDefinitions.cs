@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Intro;
 
-internal static class IntroBabyDiscoveryDefinitions
+internal static partial class IntroBabyDiscoveryDefinitions
 {
     internal static Position16<RoomPixels> SamusStart => new(376, 147);
     /// <summary>

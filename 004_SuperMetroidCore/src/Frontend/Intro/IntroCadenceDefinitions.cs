@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Frontend.Intro;
 
-internal static class IntroCadenceDefinitions
+internal static partial class IntroCadenceDefinitions
 {
     internal static readonly UpdateCadence BabyCriesInDance = new(period: 64, phase: 0);
 

@@ -16,7 +16,7 @@ using static SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours;
 
 namespace SuperMetroid.Core.Frontend.Intro;
 
-internal sealed class IntroCeresFlightState : IStateGraphNode
+internal sealed partial class IntroCeresFlightState : IStateGraphNode
 {
     internal readonly AudioQueues audio;
     internal RgbColor Backdrop { get; private set; }
@@ -266,7 +266,7 @@ internal sealed class IntroCeresFlightState : IStateGraphNode
         background = new FixedVector<FloorPixels>(background.X + delta, background.Y + delta);
     }
 
-    private abstract class FlightStage : IStateGraphNode
+    private abstract partial class FlightStage : IStateGraphNode
     {
         internal abstract IntroCeresFlightPhase Phase { get; }
 

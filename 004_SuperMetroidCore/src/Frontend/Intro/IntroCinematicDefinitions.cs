@@ -7,7 +7,7 @@ using ColourEffects = SuperMetroid.Core.Fx.ColourEffects;
 
 namespace SuperMetroid.Core.Frontend.Intro;
 
-public static class IntroCinematicDefinitions
+public static partial class IntroCinematicDefinitions
 {
     /// <summary>
     /// Colour effect the intro reuses from the old Mother Brain fight background lights.

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Samus;
 namespace SuperMetroid.Core.Frontend.Intro;
 
-[StateGraphNode]
+[StateGraph]
 public sealed partial record IntroCinematicOverreads
 {
     /// <summary>

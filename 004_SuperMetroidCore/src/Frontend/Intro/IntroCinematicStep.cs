@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// One step of the opening cinematic. Each step is an immutable record compared by value, and each
 /// one reports the phase it belongs to.
 /// </summary>
-internal abstract record IntroCinematicStep
+internal abstract partial record IntroCinematicStep
 {
     /// <summary>
     /// The private constructor means only the records nested here can derive from this type. The

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <em>Mother Brain fade</em> (the two pass groups form one shading entirely at ``8101/8201``), and the
 /// Metroids only follow their scene's shades.
 /// </summary>
-public sealed class IntroCrossfade : IStateGraphNode
+public sealed partial class IntroCrossfade : IStateGraphNode
 {
     /// <summary>The scenes whose shades the crossfade drives.</summary>
     private static readonly IReadOnlyList<IntroCrossfadeScene> ShadedScenes = Ensure.EveryMemberOnce(IntroCinematicDefinitions.Crossfade.ShadedScenes, "IntroCinematicDefinitions.Crossfade.ShadedScenes");

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <param name="UpdatesLeft">
 /// The updates that remain of the crossfade's own count (<c>8211+y</c>).
 /// </param>
-internal readonly record struct IntroCrossfadeTick(
+internal readonly partial record struct IntroCrossfadeTick(
     IntroCrossfadeScene From,
     IntroCrossfadeScene To,
     int UpdatesLeft) : IStateGraphNode

@@ -7,7 +7,7 @@ using Animation;
 /// <c>8165/8265</c>): the <see cref="ShellPieces">broken-egg pieces</see>, and the Metroid's <see cref="Effects">extra
 /// actors</see>.
 /// </summary>
-internal static class IntroEggEffectAnimations
+internal static partial class IntroEggEffectAnimations
 {
     /// <summary>The broken-egg pieces, each shown in its own pose (<c>crossfade_1_1</c>).</summary>
     internal static CinematicAnimations<IntroEggShellFragment, CinematicSpritePose, NoAnimationCue> ShellPieces { get; } = new(

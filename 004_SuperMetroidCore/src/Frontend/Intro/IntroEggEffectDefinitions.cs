@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Frontend.Intro;
 
 /// <summary>The order <see cref="IntroEggShellFragment">the fragments</see> spread into the egg's rolled corners.</summary>
-internal static class IntroEggEffectDefinitions
+internal static partial class IntroEggEffectDefinitions
 {
     /// <summary>The egg's broken-out pieces (<c>piece_array_0..5</c>): stamped into the shell every update in this order.</summary>
     internal static IReadOnlyList<IntroEggShellFragment> ShellFragments { get; } = [

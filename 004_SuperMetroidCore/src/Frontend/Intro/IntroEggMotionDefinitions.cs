@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// Vertical speeds for one launched piece, one per update: the listed rising speeds first, then
 /// gravity building up from zero. Updates bounds the whole curve.
 /// </summary>
-internal sealed record IntroEggFallCurve(
+internal sealed partial record IntroEggFallCurve(
     ImmutableArray<SignedSixteenSixteen> RisingSpeeds,
     int Updates)
 {
@@ -31,7 +31,7 @@ internal sealed record IntroEggFallCurve(
     }
 }
 
-internal static class IntroEggMotion
+internal static partial class IntroEggMotion
 {
     public static SignedSixteenSixteen FragmentFallSpeed(
         int updatesFlown,
@@ -54,7 +54,7 @@ internal static class IntroEggMotion
         IntroEggMotionDefinitions.ShellPiece(fragment).LaunchSpeed;
 }
 
-internal static class IntroEggMotionDefinitions
+internal static partial class IntroEggMotionDefinitions
 {
     /// <summary>
     /// Start spot and constant sideways speed for each shell piece; negative speeds move left.

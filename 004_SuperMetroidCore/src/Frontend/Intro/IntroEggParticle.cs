@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// One shell piece drifts sideways at its launch speed and falls along ShellFall, then the
 /// past-curve steps, until it reaches the floor.
 /// </summary>
-internal sealed class IntroEggParticle
+internal sealed partial class IntroEggParticle
 {
     internal readonly CinematicActor<IntroEggShellFragment,
         CinematicSpritePose, NoAnimationCue> sprite;

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.Intro;
 
-internal static class IntroEggParticleActors
+internal static partial class IntroEggParticleActors
 {
     /// <summary>
     /// The definition is keyed only by the fragment, one per piece.

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// Starts at the baby's position, drifts sideways and falls until its screen Y reaches 168, then
 /// plays the impact animation.
 /// </summary>
-internal sealed class IntroEggSlimeDrop : IStateGraphNode
+internal sealed partial class IntroEggSlimeDrop : IStateGraphNode
 {
     /// <summary>
     /// Launching is the first enum value, so a new drop moves on its first active update.

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Intro;
 
-internal static class IntroEyeAnimationDefinitions
+internal static partial class IntroEyeAnimationDefinitions
 {
     /// <summary>
     /// Builds a new position on each access, at plane X 136, Y 104.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Animation;
 namespace SuperMetroid.Core.Frontend.Intro;
 
 /// <summary>The intro eye's beats: named animation segments and the where-to-enter table.</summary>
-internal static class IntroEyeAnimations
+internal static partial class IntroEyeAnimations
 {
     /// <summary>
     /// The eye's beats, named for the thing that happens on screen.

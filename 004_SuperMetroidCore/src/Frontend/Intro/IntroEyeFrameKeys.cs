@@ -3,7 +3,7 @@ using SuperMetroid.Core.Animation;
 namespace SuperMetroid.Core.Frontend.Intro;
 
 /// <summary>Stable spellings of every eye frame the content installs.</summary>
-internal static class IntroEyeFrameKeys
+internal static partial class IntroEyeFrameKeys
 {
     /// <summary>
     /// Each frame needs its own spelling. Changing a string changes the key that frame is installed

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <summary>
 /// Source-traceable state positions and scroll rates for the Intro's laboratory pages.
 /// </summary>
-internal static class IntroLaboratoryDefinitions
+internal static partial class IntroLaboratoryDefinitions
 {
     /// <summary>
     /// Plane-page scroll during baby delivery: (32, 8).

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <summary>
 /// Source-faithful Mother Brain and explosion animations.
 /// </summary>
-internal static class IntroMotherBrainAnimations
+internal static partial class IntroMotherBrainAnimations
 {
     /// <summary>
     /// Pulsing holds low/middle/high/middle indefinitely; the next-page animation

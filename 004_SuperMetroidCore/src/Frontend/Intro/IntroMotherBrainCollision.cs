@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <summary>
 /// Places the supplemental Mother Brain and Zebes footholds as ordinary room collision.
 /// </summary>
-internal static class IntroMotherBrainCollision
+internal static partial class IntroMotherBrainCollision
 {
     /// <summary>
     /// Arms are tried in order and the first match wins. A row-8 cell inside the left contour stays

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <summary>
 /// Authored, sealed room collision inside the unchanged Intro projection.
 /// </summary>
-internal static class IntroMotherBrainCollisionDefinitions
+internal static partial class IntroMotherBrainCollisionDefinitions
 {
     internal const int Columns = 16;
     internal const int RoomRows = 16;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <summary>
 /// Positions and durations for the freestanding Mother Brain visual presentation.
 /// </summary>
-internal static class IntroMotherBrainDefinitions
+internal static partial class IntroMotherBrainDefinitions
 {
     /// <summary>
     /// Source-defined number of normalized missile impacts that breaks the organism.

@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <summary>
 /// Offset is signed in screen pixels; negative moves left or up.
 /// </summary>
-internal readonly record struct IntroMotherBrainExplosionPlacement(Offset16<ScreenPixels> Offset, int StartDelayFrames);
+internal readonly partial record struct IntroMotherBrainExplosionPlacement(Offset16<ScreenPixels> Offset, int StartDelayFrames);

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// Owns the explosion blasts around Mother Brain. Instances are created only through
 /// SpawnFourthHitExplosions.
 /// </summary>
-internal sealed class IntroMotherBrainExplosionSystem : IStateGraphNode
+internal sealed partial class IntroMotherBrainExplosionSystem : IStateGraphNode
 {
     internal readonly List<ExplosionActor> actors = [];
     IntroMotherBrainExplosionSystem() { }
@@ -56,7 +56,7 @@ internal sealed class IntroMotherBrainExplosionSystem : IStateGraphNode
         }
     }
 
-    internal sealed class ExplosionActor : IStateGraphNode
+    internal sealed partial class ExplosionActor : IStateGraphNode
     {
         readonly CinematicActor<
             IntroMotherBrainExplosionAnimation,

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// Holds the flashback's state. Every member except Explosions must be non-null when the object is
 /// built.
 /// </summary>
-internal sealed class IntroMotherBrainFlashback : IStateGraphNode
+internal sealed partial class IntroMotherBrainFlashback : IStateGraphNode
 {
     public IntroMotherBrainFlashback(
         SamusState samus,

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 /// <summary>
 /// The cursor, eye, subtitle controller, text glow, and pending-narration state.
 /// </summary>
-internal sealed class IntroNarrationActors : IStateGraphNode
+internal sealed partial class IntroNarrationActors : IStateGraphNode
 {
     readonly AudioQueues audio;
     readonly IntroNarrationText text;

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <remarks>
 /// <para>Text is drawn as whole glyphs on an eight-pixel grid, raised by one grid row.</para>
 /// </remarks>
-public static class IntroNarrationPictures
+public static partial class IntroNarrationPictures
 {
     /// <summary>The frame of the first card.</summary>
     public const string FirstCard = "first-card";

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// The story lines being typed into the intro narration page, one eight-pixel cell per place, set when typed and
 /// recoloured only through their glow.
 /// </summary>
-internal sealed class IntroNarrationText : IStateGraphNode
+internal sealed partial class IntroNarrationText : IStateGraphNode
 {
     /// <summary>The first of the twenty text rows; the fifth row and below are the page's to type.</summary>
     internal const int FirstTextRow = 4;

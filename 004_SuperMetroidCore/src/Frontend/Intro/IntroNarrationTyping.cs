@@ -7,10 +7,10 @@ namespace SuperMetroid.Core.Frontend.Intro;
 
 /// <summary>A frame of a page's typing.</summary>
 /// <param name="Letters">How many letters of the page's story are shown.</param>
-internal readonly record struct IntroNarrationTyping(int Letters) : IStateGraphNode;
+internal readonly partial record struct IntroNarrationTyping(int Letters) : IStateGraphNode;
 
 /// <summary>The typing animation of a narration page.</summary>
-internal static class IntroNarrationTypingAnimations
+internal static partial class IntroNarrationTypingAnimations
 {
     /// <summary>
     /// A page's typing as its only segment, one letter more shown on each frame.

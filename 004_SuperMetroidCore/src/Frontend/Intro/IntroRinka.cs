@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <summary>
 /// A Rinka in the intro: her sprite, the direction and drift of her flight, and whether she has started moving.
 /// </summary>
-internal sealed class IntroRinka : IStateGraphNode
+internal sealed partial class IntroRinka : IStateGraphNode
 {
     /// <summary>A Rinka launched at the launch's position, with its flight and drift.</summary>
     public IntroRinka(IntroRinkaLaunch launch)
@@ -42,7 +42,7 @@ internal sealed class IntroRinka : IStateGraphNode
 /// <summary>
 /// Rinka's frame animations: her appearing, which raises the cue to start moving, leading into her own.
 /// </summary>
-internal static class IntroRinkaAnimations
+internal static partial class IntroRinkaAnimations
 {
     /// <summary>
     /// Appearing shows dim, glowing and then bright for 10 frames each. The StartMoving cue is

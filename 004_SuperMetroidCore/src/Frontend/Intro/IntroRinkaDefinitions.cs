@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <summary>
 /// Names the four-Rinka zero-gravity exchange and the two launch pairs.
 /// </summary>
-internal static class IntroRinkaDefinitions
+internal static partial class IntroRinkaDefinitions
 {
     /// <summary>
     /// The property is expression-bodied, so each read builds a new definition.

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <param name="Position">Where the Rinka's origin begins, in visible coordinates.</param>
 /// <param name="Drift">Constant speed under zero gravity.</param>
 /// <param name="Flight">Whether this flight strikes Samus.</param>
-internal readonly record struct IntroRinkaLaunch(
+internal readonly partial record struct IntroRinkaLaunch(
     Offset16<ScreenPixels> Position,
     SignedSixteenSixteen Drift,
     IntroRinkaFlight Flight);

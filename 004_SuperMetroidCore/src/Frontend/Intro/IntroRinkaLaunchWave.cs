@@ -3,6 +3,6 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// <summary>
 /// Launches one two-Rinka flight line after a declared wait.
 /// </summary>
-internal sealed record IntroRinkaLaunchWave(
+internal sealed partial record IntroRinkaLaunchWave(
     int Wait,
     IReadOnlyList<IntroRinkaLaunch> Pair);

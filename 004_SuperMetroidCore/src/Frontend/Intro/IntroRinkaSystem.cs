@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Intro;
 /// <summary>Barrage rinka launched in timed pairs; each either strikes Samus or drifts off screen.</summary>
-internal sealed class IntroRinkaSystem : IStateGraphNode
+internal sealed partial class IntroRinkaSystem : IStateGraphNode
 {
 	internal readonly List<IntroRinka> rinkas = [];
 	/// <summary>

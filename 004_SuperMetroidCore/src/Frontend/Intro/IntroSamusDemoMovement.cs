@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// Steps Samus through the intro demo while she runs or stands facing left: pose transitions,
 /// movement through terrain, animation and the ran-into-wall check.
 /// </summary>
-internal static class IntroSamusDemoMovement
+internal static partial class IntroSamusDemoMovement
 {
 	public static void StepGroundedLeft(
 		PlainTerrain terrain,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.Intro;
 
-internal static class IntroScenePageKeys
+internal static partial class IntroScenePageKeys
 {
 	/// <summary>
 	/// Each value becomes a frame name suffix. Every page looked up needs an entry here.

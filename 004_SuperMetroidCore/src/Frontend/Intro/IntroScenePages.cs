@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.Intro;
 
-internal static class IntroScenePages
+internal static partial class IntroScenePages
 {
 	private static readonly IdentityTable<IntroLaboratoryScene, IntroScenePage> LaboratoryByScene = new(new Dictionary<IntroLaboratoryScene, IntroScenePage>
 	{

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.Intro;
 /// Resolves frames from the installed intro-scene-pictures sprite sheet for
 /// the page-flip and eye-blink sequencers.
 /// </summary>
-public static class IntroScenePictures
+public static partial class IntroScenePictures
 {
 	public const string Portrait = "portrait";
 

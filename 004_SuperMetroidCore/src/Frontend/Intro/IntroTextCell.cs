@@ -1,4 +1,3 @@
-using StateGraph;
 using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Frontend.Intro;

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Frontend.Intro;
 
-internal static class IntroTextGlowAnimations
+internal static partial class IntroTextGlowAnimations
 {
     private const int GlowFrameTicks = 5;
 

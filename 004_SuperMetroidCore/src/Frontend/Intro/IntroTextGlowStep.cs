@@ -1,4 +1,3 @@
-using StateGraph;
 using System;
 using System.Collections.Generic;
 using System.Linq;

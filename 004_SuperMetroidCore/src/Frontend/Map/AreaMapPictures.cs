@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Frontend.Map;
 /// The names the composition mints for one area's generated art. The names are
 /// shared contract with the generator (SuperMetroid.CLI.Generated.MapArt).
 /// </summary>
-internal static class AreaMapPictures
+internal static partial class AreaMapPictures
 {
     internal const string WorldForegroundFrame = "World.Foreground";
     internal const string WorldBackgroundFrame = "World.Background";

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Map;
 /// The screen window for the mini-map frame: the opening's rectangle at this playfield scroll,
 /// over lines 0 to 224 of the screen.
 /// </summary>
-internal static class MapFrameOpening
+internal static partial class MapFrameOpening
 {
     /// <summary>
     /// Edges are inclusive, hence the minus one: scroll (0, 0) gives x 8 to 247, y 48 to 191;

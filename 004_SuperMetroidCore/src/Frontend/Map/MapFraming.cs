@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.Map;
 /// One map screen's viewport geometry, in upper-screen pixel space: its centre line, the four
 /// edges of its window, and the arrow's drop.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public sealed partial record MapFraming(
     int CentreLine,
     int LeftEdge,
@@ -20,7 +20,7 @@ public sealed partial record MapFraming(
 
 /// <summary>Concrete <see cref="MapFraming"/> values — the viewport geometry of each map screen.</summary>
 [StateGraphCatalog(typeof(MapFramingDefinitions))]
-public static class MapFramingDefinitions
+public static partial class MapFramingDefinitions
 {
     public const int UnrevealedLeftColumn = 26;
     public const int UnrevealedRightColumn = 28;
@@ -43,7 +43,7 @@ public static class MapFramingDefinitions
     public const int LowestMapTop = 40;
 
     /// <summary>The file-select screen's map framing — its window extent and arrow band.</summary>
-    [StateGraphMember(typeof(MapFramingDefinitions))]
+    [StateGraph(typeof(MapFramingDefinitions))]
     public static MapFraming FileSelect { get; } = new(
         CentreLine: 112,
         LeftEdge: 24,
@@ -53,7 +53,7 @@ public static class MapFramingDefinitions
         ArrowDrop: 0);
 
     /// <summary>The pause screen's map framing.</summary>
-    [StateGraphMember(typeof(MapFramingDefinitions))]
+    [StateGraph(typeof(MapFramingDefinitions))]
     public static MapFraming Pause { get; } = new(
         CentreLine: 128,
         LeftEdge: 24,

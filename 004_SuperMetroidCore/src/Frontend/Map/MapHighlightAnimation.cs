@@ -19,8 +19,8 @@ public enum MapHighlightSegment { Steps, Wrap }
 /// highlight cycle — stepping advances it, wrapping when the cycle closes, and the shading of the
 /// showing beat appears as <see cref="Shading"/>.
 /// </summary>
-[StateGraphNode]
-public sealed class MapHighlightAnimation
+[StateGraph]
+public sealed partial class MapHighlightAnimation
 {
     /// <summary>
     /// Bind and Reset act on this one player rather than replacing it.

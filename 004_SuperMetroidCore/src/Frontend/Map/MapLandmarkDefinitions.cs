@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.Map;
 /// Concrete map landmark values: the Gunship, each area's boss markers and its elevator labels.
 /// </summary>
 [StateGraphCatalog(typeof(MapLandmarkDefinitions))]
-public static class MapLandmarkDefinitions
+public static partial class MapLandmarkDefinitions
 {
     // ------------------------------------------------------------------
     //  Landmark identifiers and area memberships
@@ -18,41 +18,41 @@ public static class MapLandmarkDefinitions
     public const string Gunship = "Crateria.Gunship";
 
     /// <summary>Areas whose maps may display the Gunship.</summary>
-    [StateGraphMember(typeof(MapLandmarkDefinitions))]
+    [StateGraph(typeof(MapLandmarkDefinitions))]
     internal static readonly AreaId[] GunshipAreas = [AreaId.Crateria];
 
     /// <summary>Brinstar boss overlays, tagged by their owning area.</summary>
-    [StateGraphMember(typeof(MapLandmarkDefinitions))]
+    [StateGraph(typeof(MapLandmarkDefinitions))]
     internal static readonly ImmutableArray<MapBossMarker> BrinstarBosses =
         ImmutableArray.Create(new MapBossMarker(
             "Boss.Kraid", AreaBoss.Kraid));
 
     /// <summary>Norfair boss overlays, tagged by their owning area.</summary>
-    [StateGraphMember(typeof(MapLandmarkDefinitions))]
+    [StateGraph(typeof(MapLandmarkDefinitions))]
     internal static readonly ImmutableArray<MapBossMarker> NorfairBosses =
         ImmutableArray.Create(new MapBossMarker(
             "Boss.Ridley", AreaBoss.Ridley));
 
     /// <summary>Wrecked Ship boss overlays, tagged by their owning area.</summary>
-    [StateGraphMember(typeof(MapLandmarkDefinitions))]
+    [StateGraph(typeof(MapLandmarkDefinitions))]
     internal static readonly ImmutableArray<MapBossMarker> WreckedShipBosses =
         ImmutableArray.Create(new MapBossMarker(
             "Boss.Phantoon", AreaBoss.Phantoon));
 
     /// <summary>Maridia boss overlays, tagged by their owning area.</summary>
-    [StateGraphMember(typeof(MapLandmarkDefinitions))]
+    [StateGraph(typeof(MapLandmarkDefinitions))]
     internal static readonly ImmutableArray<MapBossMarker> MaridiaBosses =
         ImmutableArray.Create(new MapBossMarker(
             "Boss.Draygon", AreaBoss.Draygon));
 
     /// <summary>Ceres boss overlays, tagged by their owning area.</summary>
-    [StateGraphMember(typeof(MapLandmarkDefinitions))]
+    [StateGraph(typeof(MapLandmarkDefinitions))]
     internal static readonly ImmutableArray<MapBossMarker> CeresBosses =
         ImmutableArray.Create(new MapBossMarker(
             "Boss.CeresRidley", AreaBoss.CeresRidley));
 
     /// <summary>Elevator labels in Crateria.</summary>
-    [StateGraphMember(typeof(MapLandmarkDefinitions))]
+    [StateGraph(typeof(MapLandmarkDefinitions))]
     internal static readonly ImmutableArray<MapElevatorLabel> CrateriaElevators =
         ImmutableArray.Create(
             new MapElevatorLabel("Crateria.Elevator.ToBrinstarWest", MapElevatorDestination.Brinstar),
@@ -62,7 +62,7 @@ public static class MapLandmarkDefinitions
             new MapElevatorLabel("Crateria.Elevator.ToMaridia", MapElevatorDestination.Maridia));
 
     /// <summary>Elevator labels in Brinstar.</summary>
-    [StateGraphMember(typeof(MapLandmarkDefinitions))]
+    [StateGraph(typeof(MapLandmarkDefinitions))]
     internal static readonly ImmutableArray<MapElevatorLabel> BrinstarElevators =
         ImmutableArray.Create(
             new MapElevatorLabel("Brinstar.Elevator.ToCrateriaWest", MapElevatorDestination.Crateria),
@@ -72,20 +72,20 @@ public static class MapLandmarkDefinitions
             new MapElevatorLabel("Brinstar.Elevator.ToNorfair", MapElevatorDestination.Norfair));
 
     /// <summary>Elevator labels in Norfair.</summary>
-    [StateGraphMember(typeof(MapLandmarkDefinitions))]
+    [StateGraph(typeof(MapLandmarkDefinitions))]
     internal static readonly ImmutableArray<MapElevatorLabel> NorfairElevators =
         ImmutableArray.Create(
             new MapElevatorLabel("Norfair.Elevator.ToBrinstar", MapElevatorDestination.Brinstar));
 
     /// <summary>Elevator labels in Wrecked Ship.</summary>
-    [StateGraphMember(typeof(MapLandmarkDefinitions))]
+    [StateGraph(typeof(MapLandmarkDefinitions))]
     internal static readonly ImmutableArray<MapElevatorLabel> WreckedShipElevators =
         ImmutableArray.Create(
             new MapElevatorLabel("WreckedShip.Elevator.ToCrateriaWest", MapElevatorDestination.Crateria),
             new MapElevatorLabel("WreckedShip.Elevator.ToCrateriaEast", MapElevatorDestination.Crateria));
 
     /// <summary>Elevator labels in Maridia.</summary>
-    [StateGraphMember(typeof(MapLandmarkDefinitions))]
+    [StateGraph(typeof(MapLandmarkDefinitions))]
     internal static readonly ImmutableArray<MapElevatorLabel> MaridiaElevators =
         ImmutableArray.Create(
             new MapElevatorLabel("Maridia.Elevator.ToCrateria", MapElevatorDestination.Crateria),
@@ -93,7 +93,7 @@ public static class MapLandmarkDefinitions
             new MapElevatorLabel("Maridia.Elevator.ToBrinstarEast", MapElevatorDestination.Brinstar));
 
     /// <summary>Elevator labels in Tourian.</summary>
-    [StateGraphMember(typeof(MapLandmarkDefinitions))]
+    [StateGraph(typeof(MapLandmarkDefinitions))]
     internal static readonly ImmutableArray<MapElevatorLabel> TourianElevators =
         ImmutableArray.Create(
             new MapElevatorLabel("Tourian.Elevator.ToCrateria", MapElevatorDestination.Crateria));

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Map;
 /// The map's fixed landmarks: boss markers per area, elevator labels per
 /// Zebes area and the picture for each elevator destination.
 /// </summary>
-public static class MapLandmarks
+public static partial class MapLandmarks
 {
 	/// <summary>
 	/// True only for areas listed in MapLandmarkDefinitions.GunshipAreas.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.Map;
 /// <summary>
 /// The save-map markers: the usable load stations of the Zebes areas.
 /// </summary>
-public static class MapSaveMarkers
+public static partial class MapSaveMarkers
 {
 	/// <summary>
 	/// The area's usable stations, in

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend.Map;
 /// current scroll offset, moved one step at a time toward a held
 /// direction while that direction can still scroll.
 /// </summary>
-public sealed class MapScroll : IStateGraphNode
+public sealed partial class MapScroll : IStateGraphNode
 {
 	/// <summary>
 	/// Framing must be non-null; limits and scroll are stored as given, with no clamping.

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend.Map;
 /// in, the offset one step scrolls in each direction and the button that
 /// holds each direction.
 /// </summary>
-internal static class MapScrollControls
+internal static partial class MapScrollControls
 {
 	/// <summary>
 	/// This order is the priority Step uses when several directions are held. AsImmutableArray

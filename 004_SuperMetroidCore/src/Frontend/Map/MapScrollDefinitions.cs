@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Frontend.Map;
 /// <summary>
 /// The map scroll's timing and stride.
 /// </summary>
-public static class MapScrollDefinitions
+public static partial class MapScrollDefinitions
 {
 	/// <summary>The step age at which the view moves.</summary>
 	public const int PulseTick = 4;

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Frontend.Map;
 
 /// <summary>The scrollable map's installed direction keys.</summary>
-internal static class MapScrollDirectionKeys
+internal static partial class MapScrollDirectionKeys
 {
 	/// <summary>
 	/// Each key is the member's nameof text, so renaming a MapScrollDirection member changes its

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Frontend.Map;
 
 /// <summary>Each axis's pixel range of revealed cells, at 8 px per map cell.</summary>
-public readonly record struct MapScrollLimits
+public readonly partial record struct MapScrollLimits
 {
     internal MapScrollLimits(int left, int right, int top, int bottom)
     {

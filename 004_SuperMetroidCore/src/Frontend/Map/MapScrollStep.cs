@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Frontend.Map;
 /// <summary>
 ///     A single map scroll step in a direction, lasting 8 updates.
 /// </summary>
-public sealed class MapScrollStep
+public sealed partial class MapScrollStep
 {
     /// <summary>
     /// Each step owns its own countdown, lasting 8 updates from creation.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Frontend.Map.Artwork;
 namespace SuperMetroid.Core.Frontend.Map;
 
 /// <summary>What needs to be drawn with what.</summary>
-internal static class MapSpriteColourings
+internal static partial class MapSpriteColourings
 {
     /// <summary>What needs to be drawn with what.</summary>
     internal static readonly IReadOnlyDictionary<MapSpriteId, MapSpriteDrawnColourings> Drawn =

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.Map
     /// <summary>
     /// Refill and map stations per area, each placed on that area's map grid in map tiles.
     /// </summary>
-    public static class MapStationDiscoveryRules
+    public static partial class MapStationDiscoveryRules
     {
         private static readonly MapStationDiscoveryRule[] missile =
         [

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Animation;
 /// <summary>The turning missile, beside the pause cursor. Each picture is held for the
 /// same number of updates, then the next is shown, in the order the game plays out:
 /// the fins up, up and down again, down, and flat.</summary>
-internal sealed class MenuMissileAnimation
+internal sealed partial class MenuMissileAnimation
 {
     internal readonly ShowingAnimationPlayer<MenuMissileSegment, MenuMissileFrame, NoAnimationCue> player;
 

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Frontend.Menus;
 /// <summary>The missile's picture names and the order the turn plays them, kept with
 /// the menu so the missile's own file is only the animation rule. Each name is a
 /// picture in the menu sprite sheet.</summary>
-public static class MenuMissileAnimationDefinitions
+public static partial class MenuMissileAnimationDefinitions
 {
     /// <summary>
     /// The order here is the order the missile plays its pictures, and MenuMissileFrames.Names

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Frontend.Menus;
 using System.Collections.ObjectModel;
 
 /// <summary>The picture names the missile shows, in the order it plays them.</summary>
-public static class MenuMissileFrames
+public static partial class MenuMissileFrames
 {
     /// Every picture name the missile shows, in the order of its roll.
     public static IReadOnlyList<string> Names { get; } =

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 /// page's plane scrolled vertically, and the screen's spritemaps above them, painted
 /// over the screen's backdrop colour at one display brightness.
 /// </summary>
-internal static class MenuSceneComposer
+internal static partial class MenuSceneComposer
 {
     internal static LayeredScene Capture(
         MenuScreen screen,

@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 /// sheet its pictures come from, and the spritemaps shown above them. It hands back
 /// the pieces a <see cref="LayeredScene" /> is assembled from.
 /// </summary>
-internal sealed class MenuScreen
+internal sealed partial class MenuScreen
 {
     /// Builds the screen with its backdrop colour and the installed sprite sheets it
     /// draws from.

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Frontend.Options;
 
 using Input;
 
-public abstract record GameOptionsControllerRow
+public abstract partial record GameOptionsControllerRow
 {
     /// <summary>
     /// The private constructor closes the hierarchy: only the nested records can derive, so React

@@ -2,7 +2,7 @@ using System;
 
 namespace SuperMetroid.Core.Frontend.Options;
 
-internal static class GameOptionsCursorPolicy
+internal static partial class GameOptionsCursorPolicy
 {
     /// <summary>
     /// Transition phases return null, so no cursor is drawn. Both fades pin Primary whatever the

@@ -3,7 +3,7 @@ using System.Collections.Immutable;
 
 namespace SuperMetroid.Core.Frontend.Options;
 
-public static class GameOptionsDefinitions
+public static partial class GameOptionsDefinitions
 {
     public const int BlackHoldUpdates = 2;
     /// <summary>

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Input;
 namespace SuperMetroid.Core.Frontend.Options;
 
 /// <summary>Order of main options rows. Adjust for new installed texts (e.g. extra language).</summary>
-internal static class GameOptionsPageRows
+internal static partial class GameOptionsPageRows
 {
 	internal static readonly MenuRowOrder<GameOptionsPrimaryRow> Primary =
 		new(
@@ -60,7 +60,7 @@ internal static class GameOptionsPageRows
 }
 
 /// <summary>Stable keys for JSON snapshots of main options rows; extend when new installed texts appear.</summary>
-internal static class GameOptionsPrimaryRowKeys
+internal static partial class GameOptionsPrimaryRowKeys
 {
 	/// <summary>
 	/// Renaming an enum member leaves these saved key strings unchanged, but editing a string
@@ -77,7 +77,7 @@ internal static class GameOptionsPrimaryRowKeys
 		});
 }
 
-public abstract record GameOptionsRow
+public abstract partial record GameOptionsRow
 {
 	/// <summary>
 	/// Only the nested records can call this private constructor, so the three page records are the

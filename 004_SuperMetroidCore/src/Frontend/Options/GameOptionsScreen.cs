@@ -6,14 +6,14 @@ namespace SuperMetroid.Core.Frontend.Options;
 /// <summary>
 /// A whole options screen: its page and, on settings pages, the effective text language.
 /// </summary>
-[Stateful]
+[StateGraph]
 public sealed partial record GameOptionsScreen
 {
-    [StateField] private readonly GameOptionsPage page;
+    [StateGraph] private readonly GameOptionsPage page;
     /// <summary>
     /// Null only on the primary screen; every screen built by Settings carries a language.
     /// </summary>
-    [StateField] private readonly TextLanguage? language;
+    [StateGraph] private readonly TextLanguage? language;
     /// <summary>
     /// Only Settings and Primary call this, so a primary screen never has a language and a settings
     /// screen always has one.

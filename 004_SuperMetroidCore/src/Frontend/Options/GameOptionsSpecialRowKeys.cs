@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.Options;
 
-[Stateful]
+[StateGraph]
 internal static partial class GameOptionsSpecialRowKeys
 {
     /// <summary>

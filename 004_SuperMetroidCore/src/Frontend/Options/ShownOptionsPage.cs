@@ -9,10 +9,10 @@ namespace SuperMetroid.Core.Frontend.Options;
 /// The persistent options state shown for a viewed page and effective text
 /// language.
 /// </summary>
-[Stateful]
+[StateGraph]
 internal sealed partial record ShownOptionsPage(GameOptionsPage Page,
     TextLanguage Language,
-    [StateField] ControllerBindings Bindings,
+    [StateGraph] ControllerBindings Bindings,
     bool IconCancelEnabled,
     bool MoonwalkEnabled)
 {

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.Pause
   /// <summary>
   /// The pulsing marker on the pause screen's map.
   /// </summary>
-  internal sealed class MapIndicatorPulse : IStateGraphNode
+  internal sealed partial class MapIndicatorPulse : IStateGraphNode
   {
     /// <summary>
     /// The marker sprite this pulse shows this frame.

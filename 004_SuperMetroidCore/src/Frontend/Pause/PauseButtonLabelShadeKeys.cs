@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Frontend.Pause
   /// <summary>
   /// The text keys of the pause screen's button label shades, registered with the state graph as a catalog.
   /// </summary>
-  internal static class PauseButtonLabelShadeKeys
+  internal static partial class PauseButtonLabelShadeKeys
   {
     /// <summary>Registers this catalog and its key types with the state graph.</summary>
     internal static void __StateRegister(IStateGraphRegistry __registry)

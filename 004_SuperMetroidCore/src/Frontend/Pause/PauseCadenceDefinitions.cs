@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Frontend.Pause
   /// <summary>
   /// Frame timings of the pause screen.
   /// </summary>
-  internal static class PauseCadenceDefinitions
+  internal static partial class PauseCadenceDefinitions
   {
     /// <summary>Registers this type's name with the state graph.</summary>
     internal static void __StateRegister(IStateGraphRegistry __registry)

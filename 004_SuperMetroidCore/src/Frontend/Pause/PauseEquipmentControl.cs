@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Frontend.Pause
   /// <summary>
   /// A control in the pause screen's equipment view, saved with its category and anchor.
   /// </summary>
-  public abstract class PauseEquipmentControl : IStateGraphNode
+  public abstract partial class PauseEquipmentControl : IStateGraphNode
   {
     /// <summary>
     /// Only subclasses in this assembly can call this constructor. The anchor is stored as given,

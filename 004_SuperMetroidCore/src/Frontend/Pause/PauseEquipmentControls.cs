@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Pause;
 /// collections below must stay after every control they list; moved above it, a collection would
 /// hold nulls.
 /// </summary>
-internal static class PauseEquipmentControls
+internal static partial class PauseEquipmentControls
 {
 	// The reserve tank's two controls: its mode toggle and its energy transfer.
 	internal static readonly PauseReserveControl ReserveMode = new("Reserve.Mode");

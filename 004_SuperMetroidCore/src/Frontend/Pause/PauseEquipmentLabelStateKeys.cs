@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Frontend.Pause;
 
-internal static class PauseEquipmentLabelStateKeys
+internal static partial class PauseEquipmentLabelStateKeys
 {
 	/// <summary>
 	/// These names become the last segment of every label frame key built by

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Frontend.Pause;
 
-internal static class PauseEquipmentPictures
+internal static partial class PauseEquipmentPictures
 {
 	internal const string BaseFrame = "Pause.Equipment.Base";
 	internal const string HyperBeamsFrame = "Pause.Equipment.Beams.Hyper";

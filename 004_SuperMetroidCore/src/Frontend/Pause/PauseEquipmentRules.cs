@@ -3,7 +3,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Frontend.Pause;
 
-internal static class PauseEquipmentRules
+internal static partial class PauseEquipmentRules
 {
 	// The wireframe follows the equipped Varia suit and Hi-Jump boots.
 	public static PauseWireframe Wireframe(SamusEquipmentFlags equippedItems)

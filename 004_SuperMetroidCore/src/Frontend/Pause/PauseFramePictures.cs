@@ -4,7 +4,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Frontend.Pause;
 
-internal static class PauseFramePictures
+internal static partial class PauseFramePictures
 {
 	/// <summary>
 	/// Unpausing maps to null, which equals no label, so only Exit is lit while unpausing.

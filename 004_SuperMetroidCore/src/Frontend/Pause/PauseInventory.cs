@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.Pause;
 /// <summary>
 /// Immutable snapshot of the collected and equipped beams and items that the pause inventory draws.
 /// </summary>
-[StateNode]
+[StateGraph]
 internal readonly partial record struct PauseInventory(
     SamusBeamFlags CollectedBeams,
     SamusBeamFlags EquippedBeams,

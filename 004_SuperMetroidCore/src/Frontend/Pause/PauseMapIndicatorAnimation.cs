@@ -3,7 +3,7 @@ using SuperMetroid.Core.Frontend.Map;
 
 namespace SuperMetroid.Core.Frontend.Pause;
 
-[StateNode]
+[StateGraph]
 internal static partial class PauseMapIndicatorAnimation
 {
     /// <summary>

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Frontend.Pause;
 
 /// <summary>The gameplay state handed to the pause menu by the live game's entry command.</summary>
-internal sealed record PauseMenuEntry
+internal sealed partial record PauseMenuEntry
 {
     /// <summary>The Samus state at the live game's entry boundary.</summary>
     public required SamusState Samus { get; init; }

@@ -27,7 +27,7 @@ namespace SuperMetroid.Core.Frontend.Pause;
 /// The pause menu: the in-world ("area") map, the equipment screen, their fades and the page
 /// transitions between them, and Samus's map scroll.
 /// </summary>
-internal sealed class PauseMenuState : IMenuFrontendScreen
+internal sealed partial class PauseMenuState : IMenuFrontendScreen
 {
     /// <summary>
     /// Starts at full brightness, and each page transition restarts it.

@@ -4,6 +4,6 @@ namespace SuperMetroid.Core.Frontend.Pause;
 /// One step of the pause screen's move between the equipment page and the map:
 /// the page it moves to and the stage the move has reached.
 /// </summary>
-internal readonly record struct PausePageTransition(
+internal readonly partial record struct PausePageTransition(
     PauseScreenMode Destination,
     PausePageTransitionStage Stage);

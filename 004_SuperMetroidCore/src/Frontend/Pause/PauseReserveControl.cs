@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.Pause;
 /// The refill animation's pacing is the
 /// <see cref="PauseReserveEnergyDefinitions"/> standing data.
 /// </summary>
-public sealed class PauseReserveControl : PauseEquipmentControl
+public sealed partial class PauseReserveControl : PauseEquipmentControl
 {
     /// <summary>
     /// Creates a control anchored on one reserve screen.

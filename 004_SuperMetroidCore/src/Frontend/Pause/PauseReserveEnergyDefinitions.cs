@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.Pause;
 /// its ticks, and the <see cref="RefillSound"/> request each tick makes at
 /// <see cref="RefillSoundPriority"/>.
 /// </summary>
-internal static class PauseReserveEnergyDefinitions
+internal static partial class PauseReserveEnergyDefinitions
 {
     /// <summary>Base the fills convert the hundreds value to decimal in.</summary>
     internal const int DecimalBase = 10;

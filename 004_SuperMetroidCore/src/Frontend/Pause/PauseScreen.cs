@@ -18,7 +18,7 @@ namespace SuperMetroid.Core.Frontend.Pause;
 /// <see cref="ShowHud"/> takes the player's gameplay status display for the pause's
 /// pictures. There is no rendering here — the screen reports its layers from its state.
 /// </summary>
-internal sealed class PauseScreen
+internal sealed partial class PauseScreen
 {
     /// <summary>The labels' native vertical order, top to bottom.</summary>
     private static readonly IReadOnlyList<PauseButtonLabel> ButtonLabelOrder =

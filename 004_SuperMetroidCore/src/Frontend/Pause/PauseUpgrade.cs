@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.Pause;
 /// A page's toggleable upgrade — one beam or one item, the bits its page's
 /// selection reads and writes.
 /// </summary>
-public abstract record PauseUpgrade
+public abstract partial record PauseUpgrade
 {
     /// <summary>
     /// Only types in this assembly can derive, so every upgrade kind is declared within it; as

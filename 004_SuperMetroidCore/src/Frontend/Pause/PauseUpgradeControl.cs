@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Pause;
 
 /// <summary>One upgrade box on the equipment page, with the
 /// upgrade it stands for and its label.</summary>
-public sealed class PauseUpgradeControl : PauseEquipmentControl
+public sealed partial class PauseUpgradeControl : PauseEquipmentControl
 {
     /// <summary>
     /// Internal, so boxes are built only inside this assembly.

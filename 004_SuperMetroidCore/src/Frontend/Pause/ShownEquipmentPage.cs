@@ -10,14 +10,14 @@ namespace SuperMetroid.Core.Frontend.Pause;
 
 /// <summary>One label on the equipment page and its
 /// restored colour.</summary>
-internal readonly record struct ShownEquipmentLabel(
+internal readonly partial record struct ShownEquipmentLabel(
     PauseEquipmentLabelId Label,
     PauseEquipmentLabelState State);
 
 /// <summary>The equipment page's frontend presentation: every
 /// label with its restored colour, the Hyper Beam flag,
 /// the wireframe and the reserve HUD.</summary>
-internal sealed record ShownEquipmentPage(
+internal sealed partial record ShownEquipmentPage(
     ImmutableArray<ShownEquipmentLabel> Labels,
     bool HyperBeam,
     PauseWireframe Wireframe,
@@ -46,7 +46,7 @@ internal sealed record ShownEquipmentPage(
 /// Gives each reserve-arrow state a fixed text key, so a key stays the same if its enum member is
 /// renamed.
 /// </summary>
-internal static class ShownReserveArrowKeys
+internal static partial class ShownReserveArrowKeys
 {
     /// <summary>
     /// Built once, when the class is first used. Only these three states have keys; a state added

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.Pause;
 /// <see cref="__StateWriteOwn_SuperMetroid_Core_Frontend_Pause_ShownReserveDisplay(IStateGraphWriter)"/> then names the
 /// enum as a member without repeating its registration.</para>
 /// </remarks>
-internal sealed record ShownReserveDisplay(ReserveTankMode Mode, int Supply) : IStateGraphNode
+internal sealed partial record ShownReserveDisplay(ReserveTankMode Mode, int Supply) : IStateGraphNode
 {
     /// <summary>Returns the three supply digits, most significant first.</summary>
     /// <returns>The hundreds, tens, and units digits.</returns>

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Animation;
 namespace SuperMetroid.Core.Frontend.Title;
 
 /// <summary>Title baby's animation from an ordered art catalogue.</summary>
-internal static class TitleBabyAnimation
+internal static partial class TitleBabyAnimation
 {
     /// <summary>
     /// Each catalogue pose becomes one frame held for 10, in catalogue order. Three poses would

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Frontend.Title;
 
 /// <summary>Baby pose words validated against installed graphics.</summary>
-internal static class TitleBabyPoseKeys
+internal static partial class TitleBabyPoseKeys
 {
     /// <summary>
     /// Each pose needs a word that matches its installed graphic. A pose without an entry here

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Frontend.Title;
 
 /// <summary>One title sequence card: the card, the text the type-writer shows, and the pacing.</summary>
-public sealed record TitleCardDefinition(
+public sealed partial record TitleCardDefinition(
     TitleCard Card,
     string Text,
     int OpeningFrames,

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.Title;
 /// <summary>
 /// The title sequence cards, in order: "1994", "NINTENDO", "PRESENTS" and "METROID 3", with their text, pacing and ending cues.
 /// </summary>
-internal static class TitleCardDefinitions
+internal static partial class TitleCardDefinitions
 {
     /// <summary>The frames each letter of a card's text dwells, while the type-writer is revealing it.</summary>
     internal const int LetterFrames = 8;

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Title;
 /// <summary>
 /// Title sequence card data: the ordered definitions, and their typing segments derived from the display timing.
 /// </summary>
-internal static class TitleCards
+internal static partial class TitleCards
 {
     /// <summary>Gets the cards, in the sequence's order.</summary>
     internal static IReadOnlyList<TitleCardDefinition> All { get; } =

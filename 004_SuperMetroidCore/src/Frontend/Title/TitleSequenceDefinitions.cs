@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Frontend.Title;
 /// <summary>
 /// Semantic title sequence definitions.
 /// </summary>
-public static class TitleSequenceDefinitions
+public static partial class TitleSequenceDefinitions
 {
     /// <summary>
     /// Colour effect assignments for the title screen lights.

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Title;
 
-public sealed class TitleSequenceState : IFrontendScreen, IComposedFrontendScene<FloorScene>
+public sealed partial class TitleSequenceState : IFrontendScreen, IComposedFrontendScene<FloorScene>
 {
     private InstalledSpriteSheets spriteSheets;
     private readonly AudioQueues audio;

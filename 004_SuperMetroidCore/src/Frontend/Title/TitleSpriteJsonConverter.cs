@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.Title;
 /// <summary>
 /// Converts title sprites to and from JSON through their installed keys.
 /// </summary>
-internal sealed class TitleSpriteJsonConverter : InstalledKeyJsonConverter<TitleSprite>
+internal sealed partial class TitleSpriteJsonConverter : InstalledKeyJsonConverter<TitleSprite>
 {
     public TitleSpriteJsonConverter()
         : base(TitleSpriteKeys.Installed)

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Extensions.System.Text.Json;
 
 namespace SuperMetroid.Core.Frontend.Title;
 
-internal static class TitleSpriteKeys
+internal static partial class TitleSpriteKeys
 {
     /// <summary>
     /// Each key is the member's own name, so renaming a member changes JSON keys and sheet frame

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Fx.Artwork;
 /// background, each one layer of its <see cref="Picture"/>. A picture may
 /// install either part or both, but not neither.
 /// </summary>
-[StateGraphNode("SuperMetroid.Core.Fx.Artwork.AtmosphereArtwork")]
+[StateGraph("SuperMetroid.Core.Fx.Artwork.AtmosphereArtwork")]
 public sealed partial record AtmosphereArtwork : RoomEffectArtwork
 {
 	protected override Type EqualityContract => typeof(AtmosphereArtwork);

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Fx.Artwork;
 /// <summary>
 /// Ceres' two haze colours: one while Ridley lives and one after he dies.
 /// </summary>
-[StateGraphNode("SuperMetroid.Core.Fx.Artwork.CeresHazeTints")]
+[StateGraph("SuperMetroid.Core.Fx.Artwork.CeresHazeTints")]
 public sealed partial record CeresHazeTints(
 	[property: StateGraphArgument] RgbColor WhileRidleyLives,
 	[property: StateGraphArgument] RgbColor AfterRidleyDies)

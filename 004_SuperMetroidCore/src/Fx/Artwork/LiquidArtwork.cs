@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Fx.Artwork;
 /// <see cref="LiquidArtwork"/> describes both pictures and leaves the drawing to a presenter.
 /// </para>
 /// </summary>
-public sealed record LiquidArtwork : RoomEffectArtwork
+public sealed partial record LiquidArtwork : RoomEffectArtwork
 {
     /// <summary>
     /// The liquid's surface strip, in the picture named by <see cref="RoomEffectPictures.SurfaceName"/>.

@@ -5,6 +5,6 @@ namespace SuperMetroid.Core.Fx.Artwork;
 /// <summary>
 /// A room effect's graphics, carried by one of its derived kinds.
 /// </summary>
-public abstract record RoomEffectArtwork
+public abstract partial record RoomEffectArtwork
 {
 }

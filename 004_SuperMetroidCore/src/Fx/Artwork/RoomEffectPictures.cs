@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Fx.Artwork;
 /// The names a room's effect is catalogued under: <c>Fx&lt;keyword&gt;</c>, the keyword being the
 /// effect's <see cref="RoomFxTypeKeys.Installed"/> keyword.
 /// </summary>
-public static class RoomEffectPictures
+public static partial class RoomEffectPictures
 {
     /// <summary>
     /// The name of the picture a liquid's surface is cut from.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Fx.Artwork;
 /// <summary>
 /// The shades a room effect's tint maps to through <see cref="RoomEffectTintShading"/>.
 /// </summary>
-public static class RoomEffectTintShades
+public static partial class RoomEffectTintShades
 {
     /// <summary>The shade of <see cref="RoomEffectTint.None"/>.</summary>
     public static PictureShade None { get; } = new("room-fx-blend-none");

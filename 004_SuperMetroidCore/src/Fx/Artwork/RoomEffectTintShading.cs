@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Fx.Artwork;
 /// <summary>
 /// The mapping from every <see cref="RoomEffectTint"/> to its <see cref="RoomEffectTintShades"/> shade.
 /// </summary>
-public static class RoomEffectTintShading
+public static partial class RoomEffectTintShading
 {
     /// <summary>
     /// Defined over every <see cref="RoomEffectTint"/>, including <see cref="RoomEffectTint.None"/>.

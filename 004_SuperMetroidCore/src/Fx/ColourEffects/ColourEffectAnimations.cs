@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Fx.ColourEffects;
 /// suit-to-pulse table, and one definition per effect id. It pairs each id with a start rule, the
 /// colours it cycles, the condition it watches, and an animation built from segments.
 /// </summary>
-internal static class ColourEffectAnimations
+internal static partial class ColourEffectAnimations
 {
     /// <summary>
     /// Only the Power suit uses this. It replaces the last phase's LookUpdates in

@@ -2,7 +2,7 @@ using System.Collections.Immutable;
 
 namespace SuperMetroid.Core.Fx.ColourEffects;
 
-internal static class ColourEffectEnemyColourDefinitions
+internal static partial class ColourEffectEnemyColourDefinitions
 {
     /// <summary>
     /// The escape shutters use the TourianShutters group, which EnemyColours also holds.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Fx.ColourEffects;
 
 // The timeline frames the colour-effect owners -- the suit palette, the shutter-open flash and
 // enemies' glows -- present this update.
-internal sealed class ColourEffectFramesOnOwners
+internal sealed partial class ColourEffectFramesOnOwners
 {
 	internal List<ShownColourEffectFrame> Suit { get; } = new List<ShownColourEffectFrame>();
 

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Fx.ColourEffects;
 
 /// <summary>The suit-dependent heat-shimmer animations of <see cref="ColourEffectAnimations.HeatPulses"/>.</summary>
-public static class ColourEffectHeatAnimations
+public static partial class ColourEffectHeatAnimations
 {
 	/// <summary>The variant's colour-effect sequence.</summary>
 	internal static ColourEffectId Pulse(ColourEffectHeatSuit suit) => ColourEffectAnimations.HeatPulses[suit];

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.Core.Fx.ColourEffects;
 
 /// <summary>Heat damage and its sound in heated rooms.</summary>
-public static class ColourEffectHeatData
+public static partial class ColourEffectHeatData
 {
 	/// <summary>Heat damage per update: a quarter of an energy unit.</summary>
 	public static readonly EnergyAmount DamagePerUpdate = EnergyAmount.FromEnergyFraction(1, 4);

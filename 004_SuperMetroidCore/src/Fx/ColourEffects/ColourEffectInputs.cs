@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Fx.ColourEffects;
 
 // What drives one update of the colour effects: Samus's height, her equipped items, whether the area's
 // mini-boss is defeated, Samus herself and the effects' shared frame counter.
-public sealed record ColourEffectInputs
+public sealed partial record ColourEffectInputs
 {
 	/// <summary>
 	/// Record equality compares these fields, so Samus compares through IRoomSamusAccess's own

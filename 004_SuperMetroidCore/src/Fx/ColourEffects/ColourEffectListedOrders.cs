@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Fx.ColourEffects;
 /// Fixes the sequence of the colour effects and of their colour groups as written below, and
 /// exposes both lists to the state graph.
 /// </summary>
-internal static class ColourEffectListedOrders
+internal static partial class ColourEffectListedOrders
 {
     #region State Graph Registration
     /// <summary>

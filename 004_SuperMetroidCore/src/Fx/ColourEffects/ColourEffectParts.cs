@@ -38,7 +38,7 @@ public enum ColourEffectColours
 /// 56 &lt;&lt; 4 gives 896.
 /// </summary>
 [StateGraph]
-internal static class CrateriaLightningDefinitions
+internal static partial class CrateriaLightningDefinitions
 {
     /// <summary>
     /// <see cref="WorldMap.Tilemap.CrateriaLightning.Update"/>:
@@ -135,7 +135,7 @@ public readonly partial record struct HeatPhase
     /// Each entry's look equals its index. The update counts mirror around the middle and sum to
     /// 116 over one pass.
     /// </summary>
-    [StateGraphSequence]
+    [StateGraph]
     internal static IReadOnlyList<HeatPhase> InOrder { get; } =
         [
             new(0, 16),

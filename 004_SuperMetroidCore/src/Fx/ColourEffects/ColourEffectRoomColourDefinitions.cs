@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Fx.ColourEffects;
 /// Room colour groups as a set. As an ImmutableHashSet it holds each colour at most once and keeps
 /// no order, unlike the written orders.
 /// </summary>
-internal static class ColourEffectRoomColourDefinitions
+internal static partial class ColourEffectRoomColourDefinitions
 {
     private static readonly bool __StateCatalogInitialized;
 

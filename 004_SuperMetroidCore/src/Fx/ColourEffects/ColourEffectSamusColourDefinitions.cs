@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Fx.ColourEffects;
 /// Suit colour groups as a set. An ImmutableHashSet keeps each colour once and has no order, so
 /// only membership counts here.
 /// </summary>
-internal static class ColourEffectSamusColourDefinitions
+internal static partial class ColourEffectSamusColourDefinitions
 {
     private static readonly bool __StateCatalogInitialized;
 

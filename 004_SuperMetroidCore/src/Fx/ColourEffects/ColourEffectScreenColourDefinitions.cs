@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Fx.ColourEffects;
 /// Frontend screen colour groups as a set. Being an ImmutableHashSet, it collapses duplicates and
 /// keeps no order, so position means nothing here.
 /// </summary>
-internal static class ColourEffectScreenColourDefinitions
+internal static partial class ColourEffectScreenColourDefinitions
 {
     private static readonly bool __StateCatalogInitialized;
 

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Fx.ColourEffects;
 /// effect key. Several effects can share one group, such as the three suit loading effects under
 /// SamusLoadingSuit, so a name needs both parts to be unique.
 /// </summary>
-public static class ColourEffectShades
+public static partial class ColourEffectShades
 {
     /// <summary>
     /// Keys are written out as literals rather than taken from the enum names, so renaming an enum

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Animation;
 
 namespace SuperMetroid.Core.Fx.ColourEffects;
 
-internal static class ColourEffectShownFrames
+internal static partial class ColourEffectShownFrames
 {
     internal static ShownColourEffectFrame[] ShownBy(IEnumerable<ColourEffectId> effects)
     {

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Fx.ColourEffects;
 
-public static class ColourEffectSoundPriorities
+public static partial class ColourEffectSoundPriorities
 {
     /// <summary>
     /// One priority shared by every colour effect cue sound; changing it affects all of them.

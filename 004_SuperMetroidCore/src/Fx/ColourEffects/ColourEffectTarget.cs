@@ -6,7 +6,7 @@ using System.Linq;
 namespace SuperMetroid.Core.Fx.ColourEffects;
 
 /// <summary>Where a colour effect's fragment is overlaid.</summary>
-[StateNode]
+[StateGraph]
 internal abstract partial record ColourEffectTarget
 {
 	internal static ColourEffectTarget RoomPictures { get; } = new OnRoomPictures();
@@ -72,21 +72,21 @@ internal abstract partial record ColourEffectTarget
 		}
 	}
 
-	[StateNode]
+	[StateGraph]
 	private sealed partial record OnRoomPictures : ColourEffectTarget
 	{
 		internal override void Accept(ColourEffectId effect, ColourEffectDefinition definition)
 			=> AcceptColours(effect, definition, ColourEffectRoomColourDefinitions.RoomColours);
 	}
 
-	[StateNode]
+	[StateGraph]
 	private sealed partial record OnScreenPictures : ColourEffectTarget
 	{
 		internal override void Accept(ColourEffectId effect, ColourEffectDefinition definition)
 			=> AcceptColours(effect, definition, ColourEffectScreenColourDefinitions.FrontendScreenGroups);
 	}
 
-	[StateNode]
+	[StateGraph]
 	internal abstract partial record OnOwner : ColourEffectTarget
 	{
 		private protected OnOwner()
@@ -96,7 +96,7 @@ internal abstract partial record ColourEffectTarget
 		internal abstract void Show(ShownColourEffectFrame shown, ColourEffectFramesOnOwners owners);
 	}
 
-	[StateNode]
+	[StateGraph]
 	private sealed partial record OnSamusSuit : OnOwner
 	{
 		internal override void Accept(ColourEffectId effect, ColourEffectDefinition definition)
@@ -106,7 +106,7 @@ internal abstract partial record ColourEffectTarget
 			=> Ensure.NotNull(owners, nameof(owners)).Suit.Add(shown);
 	}
 
-	[StateNode]
+	[StateGraph]
 	private sealed partial record OnEscapeShutters : OnOwner
 	{
 		internal override void Accept(ColourEffectId effect, ColourEffectDefinition definition)
@@ -121,7 +121,7 @@ internal abstract partial record ColourEffectTarget
 			=> Ensure.NotNull(owners, nameof(owners)).ShutterFlash.Add(shown.Frame);
 	}
 
-	[StateNode]
+	[StateGraph]
 	internal sealed partial record OnGlowingEnemy(IGlowingEnemy Enemy) : OnOwner
 	{
 		/// <summary>
@@ -146,7 +146,7 @@ internal abstract partial record ColourEffectTarget
 			=> Ensure.NotNull(owners, nameof(owners)).Glows.Add(new ShownEnemyGlow(Enemy, shown.Frame));
 	}
 
-	[StateNode]
+	[StateGraph]
 	internal sealed partial record OnLitTorizo(ILitTorizo Torizo) : OnOwner
 	{
 		/// <summary>

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Fx.ColourEffects;
 /// An enemy's palette displayed right now: its <b>own</b> glow at its
 /// <b>current</b> fade <see cref="Frame"/>.
 /// </summary>
-[StateGraphNode("SuperMetroid.Core.Fx.ColourEffects.ShownEnemyGlow")]
+[StateGraph("SuperMetroid.Core.Fx.ColourEffects.ShownEnemyGlow")]
 internal readonly partial record struct ShownEnemyGlow(
 	[property: StateGraphArgument] IGlowingEnemy Enemy,
 	[property: StateGraphArgument] ColourEffectFrame Frame);

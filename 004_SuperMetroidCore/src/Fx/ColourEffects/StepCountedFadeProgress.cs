@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Fx.ColourEffects;
 /// </summary>
 // Held as two ints, which are what gets saved; IsComplete is Moved == Length,
 // so the complete state is exactly (length, length).
-[StateGraphNode("SuperMetroid.Core.Fx.ColourEffects.StepCountedFadeProgress")]
+[StateGraph("SuperMetroid.Core.Fx.ColourEffects.StepCountedFadeProgress")]
 internal readonly partial record struct StepCountedFadeProgress
 {
 	private StepCountedFadeProgress(int moved, int length)

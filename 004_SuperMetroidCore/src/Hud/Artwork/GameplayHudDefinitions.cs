@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Hud.Artwork;
 
 /// <summary>The sizes of the gameplay HUD picture and the digit counts of its readouts.</summary>
-public static class GameplayHudDefinitions
+public static partial class GameplayHudDefinitions
 {
     /// <summary>A HUD image's width in pixels.</summary>
     public const int WidthPixels = 256;

@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Hud.Artwork;
 /// <summary>
 /// Compared by value, so equal numeral and corner mean one placement.
 /// </summary>
-internal readonly record struct HudDigitPlacement(int Numeral, Position16<ScreenPixels> Corner) : IStateGraphNode;
+internal readonly partial record struct HudDigitPlacement(int Numeral, Position16<ScreenPixels> Corner) : IStateGraphNode;

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Samus;
 
 namespace SuperMetroid.Core.Hud.Artwork;
 
-internal static class HudIconDefinitions
+internal static partial class HudIconDefinitions
 {
     /// <summary>
     /// Built once and shared. Only these five icons map to an item; look others up with

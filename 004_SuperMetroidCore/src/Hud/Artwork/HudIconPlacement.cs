@@ -5,4 +5,4 @@ namespace SuperMetroid.Core.Hud.Artwork;
 /// <summary>
 /// Compared by value: same anchor and flag mean the same placement.
 /// </summary>
-internal readonly record struct HudIconPlacement(Position16<ScreenPixels> Anchor, bool ShowsOverTemplate) : IStateGraphNode;
+internal readonly partial record struct HudIconPlacement(Position16<ScreenPixels> Anchor, bool ShowsOverTemplate) : IStateGraphNode;

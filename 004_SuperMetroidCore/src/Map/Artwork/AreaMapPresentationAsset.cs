@@ -6,17 +6,17 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Map.Artwork;
 
 /// <summary>Authored map artwork mapped back to the presented cells of its area.</summary>
-[StateGraphNode(External = false)]
+[StateGraph(External = false)]
 public sealed partial class AreaMapPresentationAsset : IAreaMapView
 {
     private readonly ExploredMapCell[] cells;
-    public AreaId Area { [StateGraphMember(Instance = true)] get; }
+    public AreaId Area { [StateGraph(Instance = true)] get; }
 
     /// <summary>
     /// Rule answers are copied per cell at construction, so later changes behind the rules view are
     /// not seen here.
     /// </summary>
-    internal AreaMapPresentationAsset([StateGraphParameter(Instance = true)] MapCell[] cells, [StateGraphParameter(Instance = true)] IAreaMapView rules)
+    internal AreaMapPresentationAsset([StateGraphArgument(Instance = true)] MapCell[] cells, [StateGraphArgument(Instance = true)] IAreaMapView rules)
     {
         Ensure.NotNull(cells, nameof(cells));
         Ensure.NotNull(rules, nameof(rules));
@@ -52,7 +52,7 @@ public sealed partial class AreaMapPresentationAsset : IAreaMapView
         return AreaMapSize.Extent.RowMajorIndex(cell);
     }
 
-    [StateGraphNode(External = false)]
+    [StateGraph(External = false)]
     private readonly record struct ExploredMapCell(MapCell Look)
     {
         internal required bool Discoverable { get; init; }

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// state to resolve. <see cref="Token"/> names the axis in the save format;
 /// <see cref="ValueIn"/> resolves its value out of a
 /// <see cref="RoomAppearanceView"/>.</summary>
-public abstract record AppearanceInput
+public abstract partial record AppearanceInput
 {
     /// <summary>This input's stable save-format token, e.g.
     /// <c>"animation kraid-backdrop"</c>.</summary>

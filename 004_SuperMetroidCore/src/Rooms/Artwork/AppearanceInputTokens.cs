@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// <summary>The pieces of each <see cref="AppearanceInput"/>'s save-format token:
 /// <see cref="AnimationAppearance.Token"/> is <see cref="AnimationPrefix"/>
 /// followed by the animation's name.</summary>
-public static class AppearanceInputTokens
+public static partial class AppearanceInputTokens
 {
     /// <summary>The name of the Kraid backdrop animation.</summary>
     internal const string KraidBackdrop = "kraid-backdrop";

@@ -3,7 +3,7 @@ using System.Collections.Immutable;
 namespace SuperMetroid.Core.Rooms.Artwork;
 
 /// <summary>The installed keys and the listed order of <see cref="CollectibleLook"/>.</summary>
-internal static class CollectibleLookKeys
+internal static partial class CollectibleLookKeys
 {
     /// <summary>
     /// Each look's key is its member name via nameof, so renaming a CollectibleLook member also

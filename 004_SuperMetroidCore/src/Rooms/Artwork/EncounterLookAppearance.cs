@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.Scrolling;
 
 namespace SuperMetroid.Core.Rooms.Artwork;
 
-public sealed record EncounterLookAppearance : AppearanceInput, IStateGraphNode
+public sealed partial record EncounterLookAppearance : AppearanceInput, IStateGraphNode
 {
     public EncounterLookAppearance(EncounterLook Look)
     {

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.Core.Rooms.Artwork;
 
 /// <summary>The in-game HUD picture sheet for a tileset.</summary>
-public sealed class HudPictureSheet : IStateGraphNode
+public sealed partial class HudPictureSheet : IStateGraphNode
 {
     public HudPictureSheet(TilesetDefinition tileset, SpriteSheet sheet)
     {

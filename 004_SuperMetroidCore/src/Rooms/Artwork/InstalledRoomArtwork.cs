@@ -7,7 +7,7 @@ using SuperMetroid.Core.Rooms.Scrolling;
 namespace SuperMetroid.Core.Rooms.Artwork;
 
 /// <summary>Everything a Super Metroid room is drawn with: a block sheet per tileset, and the background images.</summary>
-public sealed class InstalledRoomArtwork : IStateGraphNode
+public sealed partial class InstalledRoomArtwork : IStateGraphNode
 {
     /// <summary>
     /// Each sheet must be filed under its own tileset and each background under its own name, or an

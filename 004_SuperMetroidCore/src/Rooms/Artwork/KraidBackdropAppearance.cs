@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// <summary>
 /// Kraid's lair backdrop: loaded until the room shows it.
 /// </summary>
-public sealed record KraidBackdropAppearance : AppearanceInput
+public sealed partial record KraidBackdropAppearance : AppearanceInput
 {
     /// <summary>
     /// Internal so that only this assembly creates the input.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// A tileset's message-box picture sheet: one frame for each shown
 /// message form.
 /// </summary>
-public sealed class MessageBoxSheet
+public sealed partial class MessageBoxSheet
 {
     private readonly Dictionary<ShownMessage, SpriteSheetFrame> pictures = new();
 

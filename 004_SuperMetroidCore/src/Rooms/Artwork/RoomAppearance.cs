@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Rooms.Artwork;
 
-public sealed class RoomAppearance
+public sealed partial class RoomAppearance
 {
     /// <summary>
     /// Starts false and is set only by ShowKraidBackdrop, so it never turns back to false.

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// <summary>
 /// Values a room-appearance input can have.
 /// </summary>
-public static class RoomAppearanceValues
+public static partial class RoomAppearanceValues
 {
     /// <summary>
     /// What an input reports until the room shows it.

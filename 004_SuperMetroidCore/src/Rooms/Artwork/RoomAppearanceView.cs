@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// selections and encounter looks: the view every appearance input
 /// reads its value from.
 /// </summary>
-public readonly record struct RoomAppearanceView(
+public readonly partial record struct RoomAppearanceView(
     RoomAppearance Room,
     ArtworkFrameSelections Frames,
     IEncounterLookView Encounters)

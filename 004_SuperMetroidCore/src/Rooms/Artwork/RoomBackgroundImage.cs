@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 ///     lit or darkened, for example. Where a background has no such cells the editor can show it
 ///     as it is; where it has some, it has to show the cell's own frame when its inputs hold.
 /// </summary>
-public sealed record RoomBackgroundCell
+public sealed partial record RoomBackgroundCell
 {
     /// <summary>
     /// The cell index is not checked here. It is checked against a background's cell count only
@@ -44,7 +44,7 @@ public sealed record RoomBackgroundCell
 ///     A background itself, as a picture to draw - the image every room it is with is meant to
 ///     fill.
 /// </summary>
-public sealed class RoomBackgroundImage
+public sealed partial class RoomBackgroundImage
 {
     /// <summary>
     ///     The frame, within the background's sheet, that holds the background's picture.

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// Every block of one tileset's picture, in block order: the inputs on which each block's
 /// picture depends, and which blocks one of the tileset's rooms shows.
 /// </summary>
-public sealed class RoomBlockAppearances : IStateGraphNode
+public sealed partial class RoomBlockAppearances : IStateGraphNode
 {
     /// <summary>The inputs of each block.</summary>
     internal readonly ImmutableArray<AppearanceInput>[] blocks;

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// appearance, a background's pictures per cell, and a collectible's pictures per kind
 /// and look.
 /// </summary>
-public static class RoomBlockPictureNames
+public static partial class RoomBlockPictureNames
 {
     /// <summary>
     /// The name under which a block's picture is collected for an appearance: the block's

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// <summary>
 /// Resolves the sheet against a level plane's blocks and the "other positions" set.
 /// </summary>
-public sealed class RoomBlockPictureResolver : IStateGraphNode
+public sealed partial class RoomBlockPictureResolver : IStateGraphNode
 {
     /// <summary>
     /// The last planes, positions and table, kept so the next call can decide whether to update the

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// Holds no sheet and no appearance, so a cell's picture is a lookup instead
 /// of a render pass.
 /// </summary>
-public sealed class RoomBlockPictureTable : IStateGraphNode
+public sealed partial class RoomBlockPictureTable : IStateGraphNode
 {
     private readonly LayeredPicture?[] blocks;
     private readonly Dictionary<CollectiblePicture, LayeredPicture> collectibles;

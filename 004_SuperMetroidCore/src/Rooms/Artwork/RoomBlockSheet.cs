@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// set's sheet, its name an installed identifier (<see cref="NameOf"/>). The sheet also names the
 /// backdrop colour key drawn behind the rooms, and the import's typed inputs for every block it holds.
 /// </remarks>
-public sealed class RoomBlockSheet : IStateGraphNode
+public sealed partial class RoomBlockSheet : IStateGraphNode
 {
     /// <summary>The side of one block in pixels.</summary>
     public const int BlockPixels = 16;

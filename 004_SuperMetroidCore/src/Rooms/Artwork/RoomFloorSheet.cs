@@ -18,7 +18,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// own frame from the sheet, named by <see cref="PictureNameOf"/>; the resting actors the sheet
 /// holds a picture for are named by <see cref="RestingNameOf"/>.
 /// </remarks>
-public sealed class RoomFloorSheet : IStateGraphNode
+public sealed partial class RoomFloorSheet : IStateGraphNode
 {
     /// <summary>The name of the floor frame in the sheet.</summary>
     public const string FloorFrameName = "floor";

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// Reads and writes <see cref="WrittenPictureLayer"/> using its installed
 /// constant key names.
 /// </summary>
-internal sealed class WrittenPictureLayerJsonConverter : InstalledKeyJsonConverter<WrittenPictureLayer>
+internal sealed partial class WrittenPictureLayerJsonConverter : InstalledKeyJsonConverter<WrittenPictureLayer>
 {
     /// <summary>
     /// The JSON names are the strings listed in WrittenPictureLayerKeys.Installed.

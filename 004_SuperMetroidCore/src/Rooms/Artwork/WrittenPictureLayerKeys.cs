@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Rooms.Artwork;
 /// <summary>
 /// Installed constant keys for <see cref="WrittenPictureLayer"/>.
 /// </summary>
-internal static class WrittenPictureLayerKeys
+internal static partial class WrittenPictureLayerKeys
 {
     /// <summary>
     /// Each string is the JSON name for its layer, so renaming one changes the names written and

@@ -5,8 +5,8 @@ using SuperMetroid.Core.Rooms.Backgrounds;
 namespace SuperMetroid.Core.Rooms.Artwork;
 
 /// <summary>Paints the room's written pictures</summary>
-[StateGraphRoot]
-public sealed class WrittenPictureResolver(WrittenPictureSheet sheet) :
+[StateGraph]
+public sealed partial class WrittenPictureResolver(WrittenPictureSheet sheet) :
     IStateGraphNode
 {
     /// <summary>Carried across restore</summary>

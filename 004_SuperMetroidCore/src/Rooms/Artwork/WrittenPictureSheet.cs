@@ -5,8 +5,8 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.Core.Rooms.Artwork;
 
 /// <summary>Sketches one layer's written pictures for one tileset</summary>
-[StateGraphRoot]
-public sealed class WrittenPictureSheet : IStateGraphNode
+[StateGraph]
+public sealed partial class WrittenPictureSheet : IStateGraphNode
 {
     /// <summary>Every written picture with the appearance settings it sketches from</summary>
     internal readonly Dictionary<string,ImmutableArray<AppearanceInput>> inputs;

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.Backgrounds;
 
 /// <summary>A background floor: one image, placed at its top-left corner, and the pictures drawn
 /// over it.</summary>
-public sealed class AffineFloor : IEquatable<AffineFloor>, IStateGraphNode
+public sealed partial class AffineFloor : IEquatable<AffineFloor>, IStateGraphNode
 {
     /// <summary>The floor over a <paramref name="image"/> that is exactly it.</summary>
     /// <param name="drawnOver">The pictures drawn over the floor, each lying on it.</param>

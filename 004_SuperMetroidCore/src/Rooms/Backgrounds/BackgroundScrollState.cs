@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.Scrolling;
 namespace SuperMetroid.Core.Rooms.Backgrounds;
 
 /// <summary>The scroll positions one room's backgrounds react to, in logical space.</summary>
-public sealed class BackgroundScrollState : IStateGraphNode
+public sealed partial class BackgroundScrollState : IStateGraphNode
 {
     /// <summary>Where the foreground's camera is, as a position in the room: not a scroll. It
     /// reaches the scroll through its signed view (<see cref="ForegroundScroll" />).</summary>

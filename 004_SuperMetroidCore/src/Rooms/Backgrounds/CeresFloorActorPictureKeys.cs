@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Rooms.Backgrounds;
 
 /// <summary>The Ceres floor's actor pictures.</summary>
 [StateGraph]
-internal static class CeresFloorActorPictureKeys
+internal static partial class CeresFloorActorPictureKeys
 {
     /// <summary>
     /// These seven entries match the pictures CeresFloorActors.Of classifies. A picture added to

@@ -20,7 +20,7 @@ public enum CeresFloorActor
 
 /// <summary>The classification of the floor's picture frames and their drawing order.</summary>
 [StateGraph]
-public static class CeresFloorActors
+public static partial class CeresFloorActors
 {
     /// <summary>Which actor a picture belongs to.</summary>
     /// <exception cref="ArgumentOutOfRangeException"><paramref name="frame" /> is not one of the

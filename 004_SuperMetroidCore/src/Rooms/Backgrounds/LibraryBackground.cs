@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Rooms.Backgrounds;
 /// <summary>
 /// A named background rendered behind a room.
 /// </summary>
-public sealed class LibraryBackground
+public sealed partial class LibraryBackground
     : IStateGraphNode
 {
     /// <summary>

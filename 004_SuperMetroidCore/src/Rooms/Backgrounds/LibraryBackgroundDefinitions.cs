@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.Doors;
 namespace SuperMetroid.Core.Rooms.Backgrounds;
 
 /// <summary>Catalog of all Super Metroid background layer configurations.</summary>
-public static class LibraryBackgroundDefinitions
+public static partial class LibraryBackgroundDefinitions
 {
     /// <summary>
     /// Each entry is a get-only static property, set once when this class is first used, so every

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Rooms.Backgrounds;
 
 /// <summary>What a revealed block draws: a cell picture, and how it is arranged.</summary>
-public readonly record struct RevealedBlock(RoomCellPicture Picture, RevealedBlockArrangement Arrangement);
+public readonly partial record struct RevealedBlock(RoomCellPicture Picture, RevealedBlockArrangement Arrangement);
 
 /// <summary>How a revealed block's picture is arranged.</summary>
 public enum RevealedBlockArrangement : byte

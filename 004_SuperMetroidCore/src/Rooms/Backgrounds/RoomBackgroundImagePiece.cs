@@ -9,5 +9,5 @@ namespace SuperMetroid.Core.Rooms.Backgrounds;
 /// cells, <paramref name="Source"/> where in the picture those pixels lie,
 /// <paramref name="Size"/> how far the block reaches from both.
 /// </remarks>
-public readonly record struct RoomBackgroundImagePiece(
+public readonly partial record struct RoomBackgroundImagePiece(
     Position16<BackgroundPixels> Corner, Position16<ImagePixels> Source, Extent16<BackgroundPixels> Size);

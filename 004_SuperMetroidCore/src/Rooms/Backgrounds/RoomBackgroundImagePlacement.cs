@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Rooms.Backgrounds;
 /// Every rectangle lies inside both the covered area and its picture, and none
 /// of them is empty.
 /// </remarks>
-public sealed class RoomBackgroundImagePlacement
+public sealed partial class RoomBackgroundImagePlacement
 {
     private RoomBackgroundImagePlacement(
         RoomBackgroundImage image, ImmutableArray<RoomBackgroundImagePiece> pieces, Extent16<BackgroundPixels> area)

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.Backgrounds;
 /// <summary>
 /// What a cell of a room shows to a player.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public readonly partial record struct RoomCellPicture
 {
 	/// <summary>The cell shows nothing particular: an empty cell of the room.</summary>

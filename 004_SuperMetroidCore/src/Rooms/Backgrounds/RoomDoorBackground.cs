@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 /// <param name="SourceRoom">The backdrop seen through the window.</param>
 /// <param name="WindowOrigin">The window's top left corner in room-plane pixels.</param>
 /// <param name="SourceOrigin">The source backdrop's top left corner in room-plane pixels.</param>
-public sealed record RoomDoorBackground(
+public sealed partial record RoomDoorBackground(
     RoomBackgroundLayer SourceRoom,
     Position16<PlanePixels> WindowOrigin,
     Position16<PlanePixels> SourceOrigin) : IStateGraphNode

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rooms.Artwork;
 /// The floor behind one room: the frames its floor actors show, composited over the
 /// artwork's floor image in drawing order.
 /// </summary>
-public sealed class RoomFloor : IStateGraphNode
+public sealed partial class RoomFloor : IStateGraphNode
 {
     /// <summary>
     /// Each actor's shown frame; an actor without an entry draws nothing.

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 /// in the cell it rests on. The surface <see cref="RoomBackgroundLayer" /> reaches through
 /// <see cref="Cells" />.
 /// </summary>
-public sealed class RoomLevelPlane : IStateGraphNode
+public sealed partial class RoomLevelPlane : IStateGraphNode
 {
     /// <summary>Pixels per level-data block, the side of every cell this plane hands out.</summary>
     public const int BlockPixels = 16;

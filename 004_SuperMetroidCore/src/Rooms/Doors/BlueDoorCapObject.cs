@@ -4,7 +4,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Rooms.Doors;
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class BlueDoorCapObject : DoorCapObject
 {
     private IdentityTable<BlueDoorCapPhase, Action<RoomObjects.RoomObjectPlace, RoomObjects.RoomObjectStepContext>>? sequenceEndedForBlueDoorCapPhase;
@@ -103,7 +103,7 @@ internal sealed partial class BlueDoorCapObject : DoorCapObject
         Play(DoorCapSequenceDefinitions.BlueClosed, place, context);
     }
 
-    [StateGraphNode]
+    [StateGraph]
     internal abstract partial record CapOrigin
     {
         /// <summary>
@@ -115,13 +115,13 @@ internal sealed partial class BlueDoorCapObject : DoorCapObject
 
         internal abstract bool StaysOpen(Func<LockedDoor, bool> openedForGood);
 
-        [StateGraphNode]
+        [StateGraph]
         internal sealed partial record ShotOpenedCap(Compatibility.ShotOpenedCapClosing<LockedDoor> Rule) : CapOrigin
         {
             internal override bool StaysOpen(Func<LockedDoor, bool> openedForGood) => Rule.StaysOpen(openedForGood);
         }
 
-        [StateGraphNode]
+        [StateGraph]
         internal sealed partial record ClosingCap : CapOrigin
         {
             internal static ClosingCap Instance { get; } = new();
@@ -136,7 +136,7 @@ internal sealed partial class BlueDoorCapObject : DoorCapObject
             internal override bool StaysOpen(Func<LockedDoor, bool> openedForGood) => false;
         }
 
-        [StateGraphNode]
+        [StateGraph]
         internal sealed partial record TakenOverCap(PlacedDoor Door) : CapOrigin
         {
             internal override bool StaysOpen(Func<LockedDoor, bool> openedForGood) => Door.IsOpenedForGood(openedForGood);

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.Doors;
 
-internal static class BlueDoorCaps
+internal static partial class BlueDoorCaps
 {
     internal readonly record struct Draw(
         ColoredDoorOrientation Orientation,

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// Left and Right caps clear their middle once nearly open; Up and Down keep the solid cap through
 /// every opening stage shown.
 /// </summary>
-internal static class BlueDoorObjectDrawDefinitions
+internal static partial class BlueDoorObjectDrawDefinitions
 {
     /// <summary>
     /// Keys compare by orientation and look, so each of the twenty pairs must appear exactly once.

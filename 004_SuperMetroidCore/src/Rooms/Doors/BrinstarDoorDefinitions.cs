@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.Doors;
 
-public static class BrinstarDoorDefinitions
+public static partial class BrinstarDoorDefinitions
 {
     /// <summary>
     /// One of four entries with no block position, SamusSpeed.None and ExchangesExploredMaps set.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 ///     right exit, enter a left. The Falling Tile and Ceres Elevator doors
 ///     carry the turning-floor setups; the rest carry none.
 /// </summary>
-public static class CeresDoorDefinitions
+public static partial class CeresDoorDefinitions
 {
     /// <summary>
     /// Right-facing doors here all land on screen (0, 0) of the next room, and every left-facing

@@ -23,11 +23,11 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// Common animation sequences for a palette-cyclable door.
 /// Flash and Opening play once and end; Waiting is the standing/idle loop.
 /// </summary>
-[Dependencies]
+[StateGraph]
 internal sealed partial record ColoredDoorSequences(
-    [Eval] Animation<DoorCapSegment> Waiting,
-    [Eval] Animation<DoorCapSegment> Flash,
-    [Eval] Animation<DoorCapSegment> Opening);
+    [StateGraph] Animation<DoorCapSegment> Waiting,
+    [StateGraph] Animation<DoorCapSegment> Flash,
+    [StateGraph] Animation<DoorCapSegment> Opening);
 
 /// <summary>
 /// 2-axis closed sum: <c>Color × Orientation</c>.
@@ -36,8 +36,8 @@ internal sealed partial record ColoredDoorSequences(
 /// The catalog is statically enumerated by the cross-product of
 /// <see cref="ColoredDoorColor"/> and <see cref="ColoredDoorOrientation"/>.
 /// </remarks>
-[Dependencies]
-[State(ConstantFields = true)]
+[StateGraph]
+[StateGraph(ConstantFields = true)]
 internal readonly partial record struct ColoredDoorVariant(
-    [Eval] ColoredDoorColor Color,
-    [Eval] ColoredDoorOrientation Orientation);
+    [StateGraph] ColoredDoorColor Color,
+    [StateGraph] ColoredDoorOrientation Orientation);

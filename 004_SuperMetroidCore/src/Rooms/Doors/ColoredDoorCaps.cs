@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 ///     orientation and look. Each cap is a line of blocks along the axis its
 ///     orientation selects, built from that cap's collision types.
 /// </summary>
-internal static class ColoredDoorCaps
+internal static partial class ColoredDoorCaps
 {
     /// <summary>
     /// Value equality over color, orientation and look lets Blocks find this cap's shape by using

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// A coloured door cap that opens after its colour's number of counted hits. A super missile opens
 /// it at once. Hits from a family the colour does not count only queue a dud sound.
 /// </summary>
-internal sealed class ColoredDoorObject : DoorCapObject, IShootableRoomObject, IStateGraphNode
+internal sealed partial class ColoredDoorObject : DoorCapObject, IShootableRoomObject, IStateGraphNode
 {
     private readonly ColoredDoorSequences _sequences;
     /// <summary>

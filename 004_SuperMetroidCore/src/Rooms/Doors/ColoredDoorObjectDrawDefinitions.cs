@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// Descriptive draw-collision definition metadata for exact colored door cap LevelData blocks.
 /// </summary>
-internal static class ColoredDoorObjectDrawDefinitions
+internal static partial class ColoredDoorObjectDrawDefinitions
 {
     /// <summary>
     /// Keyed by colour, orientation and cap look. Only yellow, green and red have entries, giving 3

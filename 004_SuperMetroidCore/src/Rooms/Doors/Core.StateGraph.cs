@@ -89,7 +89,7 @@ file static class __StateGeneratedHelpers_SuperMetroid_Core_Rooms_Doors_DoorOpen
 /// Pairs a door's facing with its closing behaviour. Both members are stored as enums, so there are
 /// no child nodes.
 /// </summary>
-public readonly record struct DoorOrientation : global::SuperMetroid.Core.IStateGraphNode
+public readonly partial record struct DoorOrientation : global::SuperMetroid.Core.IStateGraphNode
 {
     private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Rooms_Doors_DoorOrientation_0 = new("SuperMetroid.Core.Rooms.Doors.DoorOrientation", "Direction");
 

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// 16 and rounded down, so the two positions must change together. Every non-None setup starts with
 /// the name of its destination room.
 /// </summary>
-public static class CrateriaDoorDefinitions
+public static partial class CrateriaDoorDefinitions
 {
     /// <summary>
     /// Unlike every other entry, this one is not named after a pair of rooms. It goes Up with no

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// Phantoon's ordinary door is the axial exception: two <i>horizontal</i> doors stacked in
 /// column 4, whose caps overlap from the start and persist (see MapRoomPixels).
 /// </summary>
-internal static class DoorCapAxes
+internal static partial class DoorCapAxes
 {
     /// <summary>Throws on an undefined orientation.</summary>
     internal static Axis Of(ColoredDoorOrientation orientation) => orientation switch

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// Each list gives one collision type per block, in order; cap patterns are four long to fill the
 /// four-block cap band.
 /// </summary>
-internal static class DoorCapCollisionDefinitions
+internal static partial class DoorCapCollisionDefinitions
 {
     internal static IReadOnlyList<RoomCollisionType> SolidCap { get; } =
         DefinitionRun.Repeated(RoomCollisionType.SolidBlock, 4);

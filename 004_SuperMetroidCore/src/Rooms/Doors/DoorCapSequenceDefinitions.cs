@@ -9,8 +9,8 @@ using static SuperMetroid.Core.Rooms.Doors.DoorCapShownPaint;
 
 using System.Collections.Generic;
 
-[Stateful]
-internal static class DoorCapSequenceDefinitions
+[StateGraph]
+internal static partial class DoorCapSequenceDefinitions
 {
   internal static readonly SoundEffectId OpenSound = RoomSound.DoorOpened;
   internal static readonly SoundEffectId CloseSound = RoomSound.DoorClosed;

@@ -3,5 +3,5 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// Pairs an image with a paint, so a look can show another colour.
 /// </summary>
-[Stateful]
-internal readonly record struct DoorCapShown(DoorCapLook Look, DoorCapShownPaint Paint);
+[StateGraph]
+internal readonly partial record struct DoorCapShown(DoorCapLook Look, DoorCapShownPaint Paint);

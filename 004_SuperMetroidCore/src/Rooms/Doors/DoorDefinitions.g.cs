@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.Doors
 {
-    public static class DoorDefinitions
+    public static partial class DoorDefinitions
     {
         internal static void __StateRegister(IStateGraphRegistry __registry)
         {

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.Doors
 {
-    public static class DoorDirections
+    public static partial class DoorDirections
     {
         public static bool IsVertical(this DoorDirection direction) =>
             direction.TravelAxis() is Axis.Vertical;

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Rooms.Doors
     /// opened doors in the shared game state. Its four references are saved and restored in a fixed
     /// field order.
     /// </summary>
-    internal sealed class DoorObjects : IStateGraphNode
+    internal sealed partial class DoorObjects : IStateGraphNode
     {
         private readonly SharedGameState _system;
         private readonly RoomObjectPlaceList _places;

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.Doors
 {
-    internal static class DoorOpeningScrollDefinitions
+    internal static partial class DoorOpeningScrollDefinitions
     {
         internal const int LayerStepPixels = 4;
         internal const int DoorwayNudgeNearBlock = 1;

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// Whether Samus is travelling through a door right now.
 /// </summary>
-internal sealed class DoorPassage : IStateGraphNode
+internal sealed partial class DoorPassage : IStateGraphNode
 {
 	public bool IsUnderWay { get; private set; }
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// An event a door runs on the room it leads into, and on the load that composes that room.
 /// </summary>
-public abstract class DoorRoomEvent : IStateGraphNode
+public abstract partial class DoorRoomEvent : IStateGraphNode
 {
 	/// <summary>Nothing happens.</summary>
 	public static DoorRoomEvent None { get; } = new NoDoorRoomEvent();

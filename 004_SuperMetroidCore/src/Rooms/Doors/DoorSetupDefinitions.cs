@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// property keeps its name and label equal. A pair such as "Screen4x5" in a name is written in the
 /// same order as the constructor arguments, new(4, 5).
 /// </summary>
-public static class DoorSetupDefinitions
+public static partial class DoorSetupDefinitions
 {
     /// <summary>
     /// Static initialisers run in textual order. These shared arrays must stay above every property

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Rooms.Doors
     /// level declares fields. So two instances of the same phase are always equal: new Inactive()
     /// == new Inactive() is true. Equals between an Inactive and a Complete is false.
     /// </summary>
-    public abstract record DoorTransitionPhase : IStateGraphNode
+    public abstract partial record DoorTransitionPhase : IStateGraphNode
     {
         /// <summary>
         /// Writes only the root's own part. Each subtype's RestoreOrder calls this first and then
@@ -130,7 +130,7 @@ namespace SuperMetroid.Core.Rooms.Doors
         /// <summary>
         /// Field-free phase beside Running. Every Inactive equals every other Inactive.
         /// </summary>
-        public sealed record Inactive : DoorTransitionPhase, IStateGraphNode
+        public sealed partial record Inactive : DoorTransitionPhase, IStateGraphNode
         {
             private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Inactive(IStateGraphWriter __writer)
             {
@@ -218,7 +218,7 @@ namespace SuperMetroid.Core.Rooms.Doors
         /// Field-free phase beside Running. Every Complete equals every other Complete, and it
         /// never matches a type test against Running.
         /// </summary>
-        public sealed record Complete : DoorTransitionPhase, IStateGraphNode
+        public sealed partial record Complete : DoorTransitionPhase, IStateGraphNode
         {
             /// <summary>
             /// The root part is written first and Complete's own part second. The restore
@@ -295,7 +295,7 @@ namespace SuperMetroid.Core.Rooms.Doors
         /// nested here and matches neither Inactive nor Complete, which derive from the root
         /// directly.
         /// </summary>
-        public abstract record Running : DoorTransitionPhase, IStateGraphNode
+        public abstract partial record Running : DoorTransitionPhase, IStateGraphNode
         {
             /// <summary>
             /// Writes the root part first, then Running's own part. Every Running leaf goes through
@@ -410,7 +410,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. It is restored only through the factory in its
             /// own registration.
             /// </summary>
-            public sealed record WaitForSoundQueues : Running, IStateGraphNode
+            public sealed partial record WaitForSoundQueues : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_WaitForSoundQueues(IStateGraphWriter __writer)
                 {
@@ -480,7 +480,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// FadeOutSourceRoom.
             /// </summary>
-            public sealed record FadeOutSourceRoom : Running, IStateGraphNode
+            public sealed partial record FadeOutSourceRoom : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_FadeOutSourceRoom(IStateGraphWriter __writer)
                 {
@@ -543,7 +543,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// BeginDoorDisplay.
             /// </summary>
-            public sealed record BeginDoorDisplay : Running, IStateGraphNode
+            public sealed partial record BeginDoorDisplay : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_BeginDoorDisplay(IStateGraphWriter __writer)
                 {
@@ -606,7 +606,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// AlignSourceCamera.
             /// </summary>
-            public sealed record AlignSourceCamera : Running, IStateGraphNode
+            public sealed partial record AlignSourceCamera : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_AlignSourceCamera(IStateGraphWriter __writer)
                 {
@@ -669,7 +669,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// DestinationSetupWait.
             /// </summary>
-            public sealed record DestinationSetupWait : Running, IStateGraphNode
+            public sealed partial record DestinationSetupWait : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_DestinationSetupWait(IStateGraphWriter __writer)
                 {
@@ -732,7 +732,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// MoveToDoorScrollStart.
             /// </summary>
-            public sealed record MoveToDoorScrollStart : Running, IStateGraphNode
+            public sealed partial record MoveToDoorScrollStart : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_MoveToDoorScrollStart(IStateGraphWriter __writer)
                 {
@@ -795,7 +795,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// PlaceSamusInDestination.
             /// </summary>
-            public sealed record PlaceSamusInDestination : Running, IStateGraphNode
+            public sealed partial record PlaceSamusInDestination : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_PlaceSamusInDestination(IStateGraphWriter __writer)
                 {
@@ -858,7 +858,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// LoadDestinationRoom.
             /// </summary>
-            public sealed record LoadDestinationRoom : Running, IStateGraphNode
+            public sealed partial record LoadDestinationRoom : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_LoadDestinationRoom(IStateGraphWriter __writer)
                 {
@@ -921,7 +921,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// WaitForDoorOpeningScroll.
             /// </summary>
-            public sealed record WaitForDoorOpeningScroll : Running, IStateGraphNode
+            public sealed partial record WaitForDoorOpeningScroll : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_WaitForDoorOpeningScroll(IStateGraphWriter __writer)
                 {
@@ -984,7 +984,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// AlignSamusWithDoorway.
             /// </summary>
-            public sealed record AlignSamusWithDoorway : Running, IStateGraphNode
+            public sealed partial record AlignSamusWithDoorway : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_AlignSamusWithDoorway(IStateGraphWriter __writer)
                 {
@@ -1047,7 +1047,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// StepDestinationBlockAnimations.
             /// </summary>
-            public sealed record StepDestinationBlockAnimations : Running, IStateGraphNode
+            public sealed partial record StepDestinationBlockAnimations : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_StepDestinationBlockAnimations(IStateGraphWriter __writer)
                 {
@@ -1110,7 +1110,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// WaitForMusicQueue.
             /// </summary>
-            public sealed record WaitForMusicQueue : Running, IStateGraphNode
+            public sealed partial record WaitForMusicQueue : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_WaitForMusicQueue(IStateGraphWriter __writer)
                 {
@@ -1173,7 +1173,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// FinishDoorOpeningScroll.
             /// </summary>
-            public sealed record FinishDoorOpeningScroll : Running, IStateGraphNode
+            public sealed partial record FinishDoorOpeningScroll : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_FinishDoorOpeningScroll(IStateGraphWriter __writer)
                 {
@@ -1236,7 +1236,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// DrawFirstDestinationFrame.
             /// </summary>
-            public sealed record DrawFirstDestinationFrame : Running, IStateGraphNode
+            public sealed partial record DrawFirstDestinationFrame : Running, IStateGraphNode
             {
                 private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_Doors_DoorTransitionPhase_Running_DrawFirstDestinationFrame(IStateGraphWriter __writer)
                 {
@@ -1299,7 +1299,7 @@ namespace SuperMetroid.Core.Rooms.Doors
             /// Sealed Running phase with no fields. Every instance equals every other
             /// FadeInDestinationRoom.
             /// </summary>
-            public sealed record FadeInDestinationRoom : Running, IStateGraphNode
+            public sealed partial record FadeInDestinationRoom : Running, IStateGraphNode
             {
                 /// <summary>
                 /// Writes the root part, then Running's, then this phase's own. That is the order

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// Camera and Samus positions use different types: a 16-bit position for the camera, a fixed-point
 /// one for Samus.
 /// </summary>
-internal readonly record struct DoorTransitionPlacement(
+internal readonly partial record struct DoorTransitionPlacement(
     Position16<RoomPixels> CameraPosition,
     FixedPosition<RoomPixels> SamusPosition
 );

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// Facing sets the direction of the shot from the eye door at RoomObjectBlock.
 /// </summary>
-public readonly record struct EyeDoorAttackRequest(
+public readonly partial record struct EyeDoorAttackRequest(
     EyeDoorOrientation Facing,
     Position16<RoomBlocks> RoomObjectBlock,
     LockedDoor Door

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Rooms.Doors;
 
-internal sealed class EyeDoorBodyObject(
+internal sealed partial class EyeDoorBodyObject(
     EyeDoorOrientation orientation,
     PlacedDoor door
 ) : EyeDoorPartObject(new EyeDoorPart(EyeDoorBodyPart.Middle, orientation), door), IDoorBehindSamus

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Rooms.Doors;
 
-internal static class EyeDoorDefinitions
+internal static partial class EyeDoorDefinitions
 {
     // The shared object-block reaction emits the vanilla eye door's residential sequence.
     public const RoomCollisionType EyeCollision = RoomCollisionType.ShootableBlock;

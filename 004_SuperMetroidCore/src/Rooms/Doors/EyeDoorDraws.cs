@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// An eye door's drawn states and the block shape each of them fills.
 /// </summary>
-internal static class EyeDoorDraws
+internal static partial class EyeDoorDraws
 {
     /// <summary>
     /// A drawn state of the eye door: the look shown and the way the door is turned. The block-shape

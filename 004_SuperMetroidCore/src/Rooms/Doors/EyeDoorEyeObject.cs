@@ -46,7 +46,7 @@ internal enum EyeDoorEyePhase
 /// sound. Enough hits record the door opened and hand it over to the blue door
 /// that remains.
 /// </summary>
-internal sealed class EyeDoorEyeObject : SequencedRoomObject<EyeDoorSegment, EyeDoorObjectFrame, EyeDoorAction>, IShootableRoomObject
+internal sealed partial class EyeDoorEyeObject : SequencedRoomObject<EyeDoorSegment, EyeDoorObjectFrame, EyeDoorAction>, IShootableRoomObject
 {
     private readonly StrikeAwaitingRoomObject<ResidentObjectProjectileHit> _strike = new();
     private IdentityTable<EyeDoorAction, Action<RoomObjectPlace, RoomObjectStepContext>> _raiseForEyeDoorAction;

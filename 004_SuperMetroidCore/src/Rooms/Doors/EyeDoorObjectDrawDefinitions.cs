@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Rooms.Doors;
 
-internal static class EyeDoorObjectDrawDefinitions
+internal static partial class EyeDoorObjectDrawDefinitions
 {
     /// <summary>
     /// Of the eye looks, only EyeOpen is shootable. Every other eye look is solid, and every middle

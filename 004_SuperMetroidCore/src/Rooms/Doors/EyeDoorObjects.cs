@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// Places the eye door's eye and body blocks with their collision, and runs its attacks, effects
 /// and sounds. The eye is later turned into a blue door.
 /// </summary>
-internal sealed class EyeDoorObjects(
+internal sealed partial class EyeDoorObjects(
     SharedGameState system,
     IRoomSamusAccess samus,
     IRoomObjectEnemyEffects enemies,

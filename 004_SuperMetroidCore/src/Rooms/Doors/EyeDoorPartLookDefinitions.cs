@@ -2,7 +2,7 @@ using SuperMetroid.Core.Framework;
 
 namespace SuperMetroid.Core.Rooms.Doors;
 
-internal static class EyeDoorPartLookDefinitions
+internal static partial class EyeDoorPartLookDefinitions
 {
     /// <summary>
     /// Only Middle and Bottom have looks, each with all three poses, so looking up any other body

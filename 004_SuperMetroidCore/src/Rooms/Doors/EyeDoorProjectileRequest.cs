@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// One projectile to spawn, with its facing and room block.
 /// </summary>
-public readonly record struct EyeDoorProjectileRequest(
+public readonly partial record struct EyeDoorProjectileRequest(
     EyeDoorProjectileDefinition Definition,
     EyeDoorOrientation Facing,
     Position16<RoomBlocks> RoomObjectBlock);

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// table lists its segment's frame holds and its completion events in
 /// playback order.
 /// </summary>
-internal static class EyeDoorSequenceDefinitions
+internal static partial class EyeDoorSequenceDefinitions
 {
     /// <summary>The wake's reach — <c>6</c> blocks deep, <c>4</c> blocks up and across.</summary>
     internal static Extent16<RoomBlocks> WakeReach { get; } = new Extent16<RoomBlocks>(6, 4);

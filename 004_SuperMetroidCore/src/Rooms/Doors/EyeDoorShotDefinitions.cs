@@ -3,7 +3,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Rooms.Doors;
 
 /// <summary>The shot definitions the eye doors answer: every projectile family, by how it hits one.</summary>
-internal static class EyeDoorShotDefinitions
+internal static partial class EyeDoorShotDefinitions
 {
     /// <summary>
     /// Only missiles and super missiles have entries; the indexer throws KeyNotFoundException for

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// Collision stamps for grey-door caps.
 /// </summary>
-internal static class GreyDoorCaps
+internal static partial class GreyDoorCaps
 {
     /// <summary>
     /// Collision stamp of one grey-door cap on the specified side.

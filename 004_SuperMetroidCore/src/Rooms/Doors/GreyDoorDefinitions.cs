@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// The grey door's sequences.
 /// </summary>
-internal static class GreyDoorDefinitions
+internal static partial class GreyDoorDefinitions
 {
     /// <summary>
     /// A locked grey door. The same segments as

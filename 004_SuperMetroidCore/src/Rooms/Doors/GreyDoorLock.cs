@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Rooms.Doors;
 
-internal abstract class GreyDoorLock
+internal abstract partial class GreyDoorLock
 {
     internal abstract bool IsUnlocked(RoomObjectFrameInputs frame);
 
@@ -49,7 +49,7 @@ internal abstract class GreyDoorLock
         internal override bool IsUnlocked(RoomObjectFrameInputs frame) => _statue.IsFinished;
     }
 
-    internal sealed class EventSet(SharedGameState system, StoryEvent storyEvent) : GreyDoorLock
+    internal sealed partial class EventSet(SharedGameState system, StoryEvent storyEvent) : GreyDoorLock
     {
         internal StoryEvent StoryEvent { get; } = storyEvent;
 

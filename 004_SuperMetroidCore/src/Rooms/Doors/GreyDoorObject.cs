@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// A grey cap door. It stays shut until its lock's condition is met, then flashes and opens on
 /// the next shot. Over a door that is already opened, a blue cap takes its place.
 /// </summary>
-internal sealed class GreyDoorObject : DoorCapObject, IShootableRoomObject
+internal sealed partial class GreyDoorObject : DoorCapObject, IShootableRoomObject
 {
     /// <summary>
     /// The shot that last reached this cap. The current wait takes it.

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// The collision each grey cap draw marks, by orientation and look.
 /// </summary>
-internal static class GreyDoorObjectDrawDefinitions
+internal static partial class GreyDoorObjectDrawDefinitions
 {
     /// <summary>
     /// What each grey cap draw marks collision from: a closed left or right cap is

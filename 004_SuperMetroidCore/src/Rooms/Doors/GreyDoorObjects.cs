@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.Doors;
 
-internal sealed class GreyDoorObjects : IStateGraphNode
+internal sealed partial class GreyDoorObjects : IStateGraphNode
 {
     private readonly SharedGameState _system;
     private readonly AreaId _area;

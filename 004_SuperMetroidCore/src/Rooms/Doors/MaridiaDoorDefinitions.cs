@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// direction. Right lands at x 1, Left at x 14 modulo 16, Down at y 2 and Up at y 13 modulo 16.
 /// Horizontal doors sit at y 6 and vertical doors at x 6 modulo 16.
 /// </summary>
-public static class MaridiaDoorDefinitions
+public static partial class MaridiaDoorDefinitions
 {
     /// <summary>
     /// Block (14, 38) gives screen (14/16, 38/16) = (0, 2). Unlike the two tunnel doors into

@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// its partner unchanged. Every setup name here begins with the name of the target room, so a setup
 /// no longer matches once its door is pointed at a different room.
 /// </summary>
-public static class NorfairDoorDefinitions
+public static partial class NorfairDoorDefinitions
 {
     /// <summary>
     /// The block position splits by 16 into a screen and an offset within it. Here 49 = 3 × 16 + 1

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// standing at an elevator marks the elevator stand, and brushing an elevator does nothing.
 /// Each contact reports to this by name (<see cref="DoorContactReactions{TOwner}"/>).
 /// </summary>
-internal sealed class RoomDoorContacts : IStateGraphNode
+internal sealed partial class RoomDoorContacts : IStateGraphNode
 {
     internal ElevatorStandAtDoor ElevatorStand { get; } = new();
     public DoorDefinition? EnteredDoor { get; private set; }

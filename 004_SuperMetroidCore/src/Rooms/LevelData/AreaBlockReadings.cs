@@ -29,7 +29,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// placement (ROMHACKING.md 4.1.1, 4.1.5). They are not rebuilt per area and
 /// never reflect special-block behaviour or special-air replacement.
 /// </param>
-public sealed record AreaBlockReadings(
+public sealed partial record AreaBlockReadings(
   IReadOnlyList<AreaId> Areas,
   RoomBlockReadings Unresolved,
   SpecialBlockReaction Special,

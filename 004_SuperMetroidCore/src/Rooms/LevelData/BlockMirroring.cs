@@ -47,7 +47,7 @@ public enum BlockMirroring
 /// name so a pinned reference like the generated behaviour table references a token
 /// rather than a magic string (see ROMHACKING.md 3.4.1).
 /// </summary>
-internal static class BlockMirroringKeys
+internal static partial class BlockMirroringKeys
 {
   /// <summary>
   /// Each BlockMirroring member maps to its JSON token, so renaming a string changes what the
@@ -77,9 +77,9 @@ internal static class BlockMirroringKeys
 }
 
 /// <summary>Installed enum JSON converter for <see cref="BlockMirroring"/>; generated formats use tokens.</summary>
-[StateGraphMonitoredMember(typeof(BlockMirroringKeys), nameof(BlockMirroringKeys.Installed), "Installed", AccessibleCode = "BlockMirroringKeys.Installed")]
-[StateGraphMonitoredMember(typeof(BlockMirroringKeys), nameof(BlockMirroringKeys.ListedOrder), "ListedOrder", AccessibleCode = "BlockMirroringKeys.ListedOrder", Loaded = "= new(new BlockMirroring[] { BlockMirroring.None, BlockMirroring.Horizontal, BlockMirroring.Vertical, BlockMirroring.Both })")]
-internal sealed class BlockMirroringJsonConverter : InstalledKeyJsonConverter<BlockMirroring>
+[StateGraph(typeof(BlockMirroringKeys), nameof(BlockMirroringKeys.Installed), "Installed", AccessibleCode = "BlockMirroringKeys.Installed")]
+[StateGraph(typeof(BlockMirroringKeys), nameof(BlockMirroringKeys.ListedOrder), "ListedOrder", AccessibleCode = "BlockMirroringKeys.ListedOrder", Loaded = "= new(new BlockMirroring[] { BlockMirroring.None, BlockMirroring.Horizontal, BlockMirroring.Vertical, BlockMirroring.Both })")]
+internal sealed partial class BlockMirroringJsonConverter : InstalledKeyJsonConverter<BlockMirroring>
 {
   /// <summary>
   /// The converter takes the same Installed map that names the tokens, so serialized tokens and

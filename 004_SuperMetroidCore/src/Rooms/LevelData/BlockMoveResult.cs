@@ -18,7 +18,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// result: a mover can be unobstructed, applied, and still report no downward
 /// progress.
 /// </summary>
-public readonly record struct BlockMoveResult(
+public readonly partial record struct BlockMoveResult(
   SignedSixteenSixteen AcceptedDisplacement,
   bool Collided,
   SolidEnemyCollisionResult? EnemyCollision = null)

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// listed reaction key with one meaning and rejects empty or ambiguous readings
 /// at construction.
 /// </summary>
-public static class BlockReactionDefinitions
+public static partial class BlockReactionDefinitions
 {
     /// <summary>
     /// These tables are built when the class is first touched. An empty table, or two keys sharing

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// <summary>
 /// Looks up a collision kind's reaction family and lists the reactions installed under each family.
 /// </summary>
-public static class BlockReactionFamilies
+public static partial class BlockReactionFamilies
 {
     /// <summary>
     /// Null when the kind's collision type carries no reaction family.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// <summary>
 /// Every structural reaction family mapped to its install spelling.
 /// </summary>
-static class BlockReactionFamilyKeys
+static partial class BlockReactionFamilyKeys
 {
     /// <summary>Installed spelling of every reaction family.</summary>
     internal static InstalledKeys<BlockReactionFamily> Installed { get; } = new(new Dictionary<BlockReactionFamily, string>

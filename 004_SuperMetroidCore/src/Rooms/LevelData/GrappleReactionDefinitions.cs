@@ -5,7 +5,7 @@ using System.Collections.Generic;
 #endregion Using Directives
 
 namespace SuperMetroid.Core.Rooms.LevelData;
-internal static class GrappleReactionDefinitions
+internal static partial class GrappleReactionDefinitions
 {
     /// <summary>
     /// Only the two breakable anchors have entries; indexing any other reaction throws

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// <summary>
 /// <see cref="GrappleReaction"/>'s installed keys and listed order.
 /// </summary>
-internal static class GrappleReactionKeys
+internal static partial class GrappleReactionKeys
 {
     /// <summary>
     /// Each reaction's key is its own member name spelled out, one key per reaction.

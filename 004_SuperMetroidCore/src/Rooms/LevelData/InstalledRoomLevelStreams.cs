@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rooms.Artwork;
 namespace SuperMetroid.Core.Rooms.LevelData;
 
 /// <summary>Installed level streams and the door blocks of each room's use of a level.</summary>
-public sealed class InstalledRoomLevelStreams : IStateGraphNode
+public sealed partial class InstalledRoomLevelStreams : IStateGraphNode
 {
     internal readonly Dictionary<RoomLevelId, InstalledRoomLevel> levels;
     readonly Dictionary<RoomLevelUse, IReadOnlyList<RoomDoorBlock>> doorBlocks;

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// <summary>
 /// The block the game draws over a grid block the level overwrote.
 /// </summary>
-public readonly record struct RoomBlockAppearance : IStateGraphNode
+public readonly partial record struct RoomBlockAppearance : IStateGraphNode
 {
     /// <summary>
     /// Holds a value only when Shows is Block; Nothing and BeyondRoom store 0 here.

@@ -247,7 +247,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
     ///     There will always be full-block behaviour if a valid block is present. <see cref="RoomCollisionType"/> maps 1:1.
     /// </summary>
     /// <remarks>Answer shares parent.</remarks>
-    public abstract record Whole : RoomBlockKind, IStateGraphNode
+    public abstract partial record Whole : RoomBlockKind, IStateGraphNode
     {
         /// <summary>
         ///     Answers uniformly according to the block kind.
@@ -420,7 +420,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
     /// <summary>
     /// Does nothing at all. Single instance.
     /// </summary>
-    public sealed record Air : Whole, IStateGraphNode
+    public sealed partial record Air : Whole, IStateGraphNode
     {
         /// <summary>
         /// A shared instance that TryOf returns for every air tile. Equality compares only the
@@ -561,7 +561,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
     /// <summary>
     /// All slope blocks (non-special) are generic. Single instance.
     /// </summary>
-    public sealed record Slope : Whole, IStateGraphNode
+    public sealed partial record Slope : Whole, IStateGraphNode
     {
         /// <summary>
         /// The single slope instance that TryOf returns for every slope tile, whatever the behavior
@@ -682,7 +682,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
     /// <summary>
     ///     Represents <see cref="RoomCollisionType.HorizontalExtension"/>. Single instance.
     /// </summary>
-    public sealed record HorizontalExtension : RoomBlockKind, IStateGraphNode
+    public sealed partial record HorizontalExtension : RoomBlockKind, IStateGraphNode
     {
         /// <summary>
         /// The shared extension instance. It derives from RoomBlockKind directly, not from Whole.
@@ -806,7 +806,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
     /// <summary>
     ///     Represents <see cref="RoomCollisionType.VerticalExtension"/>. Single instance.
     /// </summary>
-    public sealed record VerticalExtension : RoomBlockKind, IStateGraphNode
+    public sealed partial record VerticalExtension : RoomBlockKind, IStateGraphNode
     {
         /// <summary>
         /// Like HorizontalExtension, it sits outside Whole, and its AsWholeBlock is null.
@@ -922,7 +922,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
     /// <summary>
     ///     Represents <see cref="RoomCollisionType.UnrevealedAir"/>. Single instance.
     /// </summary>
-    public sealed record UnrevealedAir : Whole, IStateGraphNode
+    public sealed partial record UnrevealedAir : Whole, IStateGraphNode
     {
         /// <summary>
         /// The single unrevealed-air instance that TryOf returns, regardless of behavior.
@@ -1036,7 +1036,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
     /// <summary>
     ///     Represents <see cref="RoomCollisionType.SolidBlock"/>. Single instance.
     /// </summary>
-    public sealed record SolidBlock : Whole, IStateGraphNode
+    public sealed partial record SolidBlock : Whole, IStateGraphNode
     {
         /// <summary>
         /// The single solid-block instance. A solid tile never depends on the behavior.
@@ -1148,7 +1148,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
     /// <summary>
     ///     Represents <see cref="RoomCollisionType.DoorBlock"/>. Single instance.
     /// </summary>
-    public sealed record DoorBlock : Whole, IStateGraphNode
+    public sealed partial record DoorBlock : Whole, IStateGraphNode
     {
         /// <summary>
         /// The single door-block instance. TryOf reads no reaction for doors.

@@ -4,14 +4,14 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Rooms.LevelData;
 
 /// <summary>What a type of collision block does.</summary>
-internal sealed record RoomCollisionTypeDefinition(
+internal sealed partial record RoomCollisionTypeDefinition(
     RoomCollisionBehaviorKind Behavior,
     BlockReactionFamily? Reactions,
     bool BombsPass,
     bool BombLeavesAlone);
 
 /// <summary>The game's collision types, with what each does.</summary>
-internal static class RoomCollisionTypeDefinitions
+internal static partial class RoomCollisionTypeDefinitions
 {
     /// <summary>
     /// Only Reaction types name a reaction family; None, Slope and Extension types leave it null.
@@ -73,7 +73,7 @@ internal static class RoomCollisionTypeDefinitions
 }
 
 /// <summary>What a collision type does to a body or projectile meeting it.</summary>
-public static class RoomCollisionTypeExtensions
+public static partial class RoomCollisionTypeExtensions
 {
     /// <summary>
     /// Whether the type is one of the solid kinds: from the solid block through the bombable block.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Json;
 namespace SuperMetroid.Core.Rooms.LevelData;
 
 /// <summary>Reads a collision type from JSON by its installed key.</summary>
-internal sealed class RoomCollisionTypeJsonConverter : InstalledKeyJsonConverter<RoomCollisionType>
+internal sealed partial class RoomCollisionTypeJsonConverter : InstalledKeyJsonConverter<RoomCollisionType>
 {
     /// <summary>
     /// Recognises only the keys in RoomCollisionTypeKeys.Installed.

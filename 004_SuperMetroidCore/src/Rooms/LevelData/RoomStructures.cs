@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// <summary>
 /// Identifies a room's level data by name. The name must not be <see langword="null"/>.
 /// </summary>
-public readonly record struct RoomLevelId(string Name)
+public readonly partial record struct RoomLevelId(string Name)
 {
     /// <summary>
     /// This explicit property replaces the one the record would generate, so the null check runs on
@@ -27,12 +27,12 @@ public readonly record struct RoomLevelId(string Name)
 /// <summary>
 /// A room's level-data usage: the room it is &#8220;level data&#8221; for, and the <see cref="RoomLevelId"/>.
 /// </summary>
-public readonly record struct RoomLevelUse(RoomDefinition Room, RoomLevelId Level);
+public readonly partial record struct RoomLevelUse(RoomDefinition Room, RoomLevelId Level);
 
 /// <summary>
 /// A room's three level-data planes: the foreground terrain, the block behaviour and the background appearance.
 /// </summary>
-public readonly ref struct RoomLevelPlanes(
+public readonly ref partial struct RoomLevelPlanes(
     global::System.ReadOnlySpan<RoomTerrainBlock> foreground,
     global::System.ReadOnlySpan<RoomBlockBehavior> behavior,
     global::System.ReadOnlySpan<RoomBlockAppearance> background)
@@ -52,7 +52,7 @@ public readonly ref struct RoomLevelPlanes(
 /// A block on the foreground plane: how it looks, and its collision type. The behaviour plane is
 /// <see cref="RoomBlockBehavior"/>, a separate parallel grid.
 /// </summary>
-public readonly record struct RoomTerrainBlock(RoomBlockAppearance Appearance, RoomCollisionType Collision)
+public readonly partial record struct RoomTerrainBlock(RoomBlockAppearance Appearance, RoomCollisionType Collision)
 {
     /// <summary>Whether the block's collision type is a solid kind.</summary>
     public bool StopsAttachment => Collision.IsSolidKind();
@@ -80,7 +80,7 @@ public readonly record struct RoomTerrainBlock(RoomBlockAppearance Appearance, R
 /// <summary>
 /// Predefined terrain blocks.
 /// </summary>
-public static class RoomTerrainBlocks
+public static partial class RoomTerrainBlocks
 {
     /// <summary>A solid block whose appearance lies beyond the room.</summary>
     public static readonly RoomTerrainBlock EdgeSolid = new(RoomBlockAppearance.BeyondRoom, RoomCollisionType.SolidBlock);
@@ -89,7 +89,7 @@ public static class RoomTerrainBlocks
 /// <summary>
 /// The room graphics sets in their fixed order, each resolved to its tileset.
 /// </summary>
-public static class RoomTilesets
+public static partial class RoomTilesets
 {
     /// <summary>
     /// The order of this list is the order of All, so moving an entry moves its tileset's index

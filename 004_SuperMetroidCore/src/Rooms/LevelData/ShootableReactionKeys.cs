@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// Stable string names and a fixed listing order for every shootable reaction, including door caps,
 /// gate triggers and other reactions that have no ShotBlock behavior.
 /// </summary>
-internal static class ShootableReactionKeys
+internal static partial class ShootableReactionKeys
 {
     /// <summary>
     /// The names are string literals rather than nameof, so renaming an enum member does not change

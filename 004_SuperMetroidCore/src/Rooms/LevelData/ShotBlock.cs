@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// <summary>
 /// A handled shootable reaction paired with its authoritative behavior model.
 /// </summary>
-public sealed class ShotBlock : IStateGraphNode
+public sealed partial class ShotBlock : IStateGraphNode
 {
     /// <summary>
     /// Initializes a new instance of the <see cref="ShotBlock"/> class.

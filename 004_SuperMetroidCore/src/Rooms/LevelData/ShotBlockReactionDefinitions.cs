@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// <summary>
 /// Provides definitions for shootable Reactions and their ShotBlock behavior.
 /// </summary>
-public static class ShotBlockReactionDefinitions
+public static partial class ShotBlockReactionDefinitions
 {
     /// <summary>
     /// Gets the ShotBlock behavior produced by each currently modeled standard shootable

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// <summary>
 /// Provides access to handled shootable Reactions and their ShotBlock behavior.
 /// </summary>
-public static class ShotBlockReactions
+public static partial class ShotBlockReactions
 {
     /// <summary>
     /// Gets the currently modeled handled shootable Reactions and their ShotBlock

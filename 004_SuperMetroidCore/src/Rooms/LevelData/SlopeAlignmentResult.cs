@@ -7,6 +7,6 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// </summary>
 /// <param name="Position">The aligned absolute room-pixel position.</param>
 /// <param name="Adjusted">Whether slope alignment changed the supplied position.</param>
-public readonly record struct SlopeAlignmentResult(
+public readonly partial record struct SlopeAlignmentResult(
     Position16<RoomPixels> Position,
     bool Adjusted) : IStateGraphNode;

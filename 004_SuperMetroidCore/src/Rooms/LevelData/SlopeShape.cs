@@ -19,7 +19,7 @@ public sealed partial class SlopeShape : IStateGraphNode
     /// <summary>Maximum pixels below true block level, from the shape tables.</summary>
     public const int BelowBlockHeight = 20;
 
-    [StateNode]
+    [StateGraph]
     readonly ImmutableArray<int> heights;
 
     internal SlopeShape(

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// <summary>
 /// Canonical named slope tile data for Super Metroid level-data slope IDs.
 /// </summary>
-public static class SlopeShapeDefinitions
+public static partial class SlopeShapeDefinitions
 {
     /// <summary>Canonical lower-half square slope.</summary>
     public static SlopeShape SquareBottomHalf { get; } = new(

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// <summary>
 /// Fractional horizontal pixel shares for each canonical slope family.
 /// </summary>
-public static class SlopeSpeedDefinitions
+public static partial class SlopeSpeedDefinitions
 {
     /// <summary>
     /// Full pixel-unit speed preserved by square and profile slopes.

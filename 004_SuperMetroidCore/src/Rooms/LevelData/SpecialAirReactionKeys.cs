@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace SuperMetroid.Core.Rooms.LevelData;
 
-internal static class SpecialAirReactionKeys
+internal static partial class SpecialAirReactionKeys
 {
     /// <summary>
     /// Keys are literal strings rather than nameof, so renaming an enum member does not change its

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// Block-side counterpart of SpecialAirReactionKeys. Names such as PermanentSpeedBlock and the two
 /// Chozo hands appear in both enums as separate members with matching keys.
 /// </summary>
-internal static class SpecialBlockReactionKeys
+internal static partial class SpecialBlockReactionKeys
 {
     /// <summary>
     /// Keys are literal strings rather than nameof, so renaming an enum member leaves its key

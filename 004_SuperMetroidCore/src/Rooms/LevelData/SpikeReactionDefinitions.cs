@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace SuperMetroid.Core.Rooms.LevelData;
 
-internal static class SpikeReactionDefinitions
+internal static partial class SpikeReactionDefinitions
 {
     internal static readonly SpikeReaction[] LettingGrappleThrough =
     [

@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace SuperMetroid.Core.Rooms.LevelData;
 
-internal static class SpikeReactionKeys
+internal static partial class SpikeReactionKeys
 {
     internal static InstalledKeys<SpikeReaction> Installed { get; } = new(new Dictionary<SpikeReaction, string>
     {
@@ -40,7 +40,7 @@ internal static class SpikeReactionKeys
     private static readonly bool __StateCatalogInitialized = StateGraphCatalogInitializations.Mark(typeof(SpikeReactionKeys));
 }
 
-public static class SpikeReactions
+public static partial class SpikeReactions
 {
     extension(SpikeReaction reaction)
     {

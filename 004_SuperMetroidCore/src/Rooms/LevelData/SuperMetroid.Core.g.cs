@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Rooms.LevelData
 {
-    internal static class BombableReactionKeys
+    internal static partial class BombableReactionKeys
     {
         internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry)
         {
@@ -55,7 +55,7 @@ namespace SuperMetroid.Core.Rooms.LevelData
         private static readonly bool __StateCatalogInitialized = global::SuperMetroid.Core.StateGraphCatalogInitializations.Mark(typeof(BombableReactionKeys));
     }
 
-    public static class BombableReactions
+    public static partial class BombableReactions
     {
         public static bool IsBreak(global::SuperMetroid.Core.Rooms.LevelData.BombableReaction? reaction)
         {
@@ -129,7 +129,7 @@ namespace SuperMetroid.Core.Rooms.LevelData
         private static readonly global::SuperMetroid.Core.StateGraphField __StateArgumentField_SuperMetroid_Core_Rooms_LevelData_BombBlockRestoreDraw_0 = new global::SuperMetroid.Core.StateGraphField("SuperMetroid.Core.Rooms.LevelData.BombBlockRestoreDraw", "(Layout)");
     }
 
-    public static class BombSpecialBlockReactions
+    public static partial class BombSpecialBlockReactions
     {
         internal static global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange ChangeFor(global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction reaction)
         {
@@ -202,7 +202,7 @@ namespace SuperMetroid.Core.Rooms.LevelData
         private static readonly bool __StateCatalogInitialized = global::SuperMetroid.Core.StateGraphCatalogInitializations.Mark(typeof(BombSpecialBlockReactions));
     }
 
-    internal static class CollectibleBlockPairKeys
+    internal static partial class CollectibleBlockPairKeys
     {
         internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry)
         {

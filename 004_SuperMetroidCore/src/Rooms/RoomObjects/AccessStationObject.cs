@@ -7,7 +7,7 @@ using SuperMetroid.Core.States;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>One generic access station. Rules carry station, arm, and reward data.</summary>
-internal sealed class AccessStationObject : RoomObjectBehaviour, IStateGraphNode
+internal sealed partial class AccessStationObject : RoomObjectBehaviour, IStateGraphNode
 {
   private readonly AnimationPlayer<StationAnimation, StationDraw, NoAnimationCue> _animation;
   private readonly AnimationPlayer<StationAccessSegment, StationAccessPose, StationAccessCue> _arm;

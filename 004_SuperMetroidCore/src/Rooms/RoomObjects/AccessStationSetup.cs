@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Static setup for one access-station template.</summary>
-internal sealed record AccessStationSetup(StationAccessRule Station) : RoomObjectPlacementSetup
+internal sealed partial record AccessStationSetup(StationAccessRule Station) : RoomObjectPlacementSetup
 {
     /// <summary>
     /// The kind and the family setup are both keyed by the same station rule.

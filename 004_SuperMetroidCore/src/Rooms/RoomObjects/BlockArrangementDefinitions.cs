@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Shared breakables layout used by flag and block declarations.</summary>
-internal static class BlockArrangementDefinitions
+internal static partial class BlockArrangementDefinitions
 {
     /// <summary>Contiguous extra rows after the origin block, per orientation.</summary>
     internal static IReadOnlyDictionary<BlockArrangement, Offset16<RoomBlocks>[]> Children { get; } =

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Shared block-reaction choreography over the shot stands' own draws.</summary>
-internal static class BlockBreakups
+internal static partial class BlockBreakups
 {
     /// <summary>A silent, lasting jump to its whole-clear image.</summary>
     internal static LastingBlockReactionChange Reveal(RoomObjectDraw draw) =>

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Tables of reaction changes, each built once; every block of a given type and reaction gets the
 /// same instance.
 /// </summary>
-internal static class BlockReactionChangeDefinitions
+internal static partial class BlockReactionChangeDefinitions
 {
     /// <summary>
     /// Contact crumbles pass 4 as the delay, where shot and bomb breakups pass 1. This one is

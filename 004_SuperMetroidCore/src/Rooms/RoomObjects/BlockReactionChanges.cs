@@ -4,7 +4,7 @@ using System.Text.Json.Serialization;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class BlockReactionChanges
+internal static partial class BlockReactionChanges
 {
     /// <summary>
     /// Unlike the other lookups, a missing reaction here is not an error: it returns false and

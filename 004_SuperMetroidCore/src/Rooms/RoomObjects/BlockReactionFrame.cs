@@ -3,7 +3,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal readonly record struct BlockReactionFrame(
+internal readonly partial record struct BlockReactionFrame(
     BlockReactionImage Image,
     int Updates,
     SoundEffectId? SoundBefore = null)

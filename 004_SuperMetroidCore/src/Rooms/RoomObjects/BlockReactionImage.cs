@@ -4,7 +4,7 @@ using System.Text.Json.Serialization;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal abstract record BlockReactionImage
+internal abstract partial record BlockReactionImage
 {
     internal static BlockReactionImage SavedTerrain { get; } =
         new RestoresSavedTerrain();

@@ -14,7 +14,7 @@ using SuperMetroid.Core.Progression;
 /// <param name="Message">The chozo statue message that explains it.</param>
 /// <param name="Consequence">The kind's pickup consequence.</param>
 /// <param name="Picture">Where the item table finds its picture.</param>
-internal sealed record CollectibleDefinition(
+internal sealed partial record CollectibleDefinition(
     CollectibleGrant Grant,
     GameplayMessageId Message,
     CollectiblePickupConsequence Consequence,
@@ -30,7 +30,7 @@ internal sealed record CollectibleDefinition(
 /// <summary>
 /// The definition of every in-world collectible kind.
 /// </summary>
-internal static class CollectibleDefinitions {
+internal static partial class CollectibleDefinitions {
     internal static IReadOnlyDictionary<InWorldCollectibleKind, CollectibleDefinition> Items { get; } =
         new Dictionary<InWorldCollectibleKind, CollectibleDefinition> {
             [InWorldCollectibleKind.EnergyTank] = new CollectibleDefinition(

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Areas;
 /// (<see cref="SpriteContent" />). The room table installs one
 /// recorded picture per element here.
 /// </summary>
-internal static class CollectibleDrawKeys {
+internal static partial class CollectibleDrawKeys {
     /// <summary>
     /// Each draw element maps to a string equal to its own enum member name, and the room table
     /// installs one recorded picture for each element listed here. Renaming a member therefore

@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 internal readonly partial record struct CollectibleImage(CollectibleImage.Shown What)
 {
     [StateGraph]
-    [StateAbstractShape(
+    [StateGraph(
         [nameof(DrawnImage), nameof(VisibleLook)],
         [],
         "The two ways a collectible shows (see CollectibleImage).")]

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// to its look makes either total at the type — a look naming two drawings, or
 /// none, is not a value of <see cref="CollectibleLookDraws"/>.
 /// </summary>
-internal readonly record struct CollectibleLookDraws(
+internal readonly partial record struct CollectibleLookDraws(
     CollectibleDraw Primary,
     CollectibleDraw Alternate
 )

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// behind and when the world shows it, and its location the save bit that
 /// empties it.
 /// </summary>
-internal sealed class CollectibleObject(
+internal sealed partial class CollectibleObject(
     InWorldCollectibleKind kind,
     CollectiblePresentation presentation,
     CollectibleTerrain terrain,

@@ -38,7 +38,7 @@ enum CollectibleDraw
 
 /// The collectible draw vocabulary as data: the pictures that decide each draw
 /// (RoomObjectCollectibleDrawDefinitions) sit in tables keyed by identity.
-internal static class CollectibleObjectDraws
+internal static partial class CollectibleObjectDraws
 {
     /// <summary>
     /// Search order for BlockPairTerrain: the primary look is tried before the alternate.

@@ -7,5 +7,5 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Pure value describing a collectible that is still present in a room: its block position, its item location and
 /// its in-world kind.
 /// </summary>
-[GenerateStateGraph]
+[StateGraph]
 public readonly partial record struct CollectibleObjectSnapshot(Position16<RoomBlocks> Block, ItemLocation Location, InWorldCollectibleKind Kind);

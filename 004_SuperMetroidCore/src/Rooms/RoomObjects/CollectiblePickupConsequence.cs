@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// The game-defined outcome of collecting one placement -- behaviour, not data. Provides <see cref="Nothing"/>,
 /// <see cref="ShowsEquippedBeams"/> and the runtime <see cref="TransformsSuit"/> factory.
 /// </summary>
-[GenerateStateGraph(Catalog = true)]
+[StateGraphCatalog]
 public abstract partial record CollectiblePickupConsequence
 {
     /// <summary>
@@ -24,11 +24,11 @@ public abstract partial record CollectiblePickupConsequence
     internal abstract void Apply(ICollectiblePickupConsequences consequences);
 
     /// <summary>Collected; no additional game action.</summary>
-    [GenerateStateGraph]
+    [StateGraph]
     public static CollectiblePickupConsequence Nothing { get; } = new NoChange();
 
     /// <summary>Shows the equipped beam colours when collected.</summary>
-    [GenerateStateGraph]
+    [StateGraph]
     public static CollectiblePickupConsequence ShowsEquippedBeams { get; } = new EquippedBeams();
 
     /// <summary>The pickup awaits a suit transformation of the given kind.</summary>
@@ -36,7 +36,7 @@ public abstract partial record CollectiblePickupConsequence
         => new SuitTransformation(suit);
 
     /// <summary>Source-level catalogue member backing <see cref="Nothing"/>.</summary>
-    [GenerateStateGraph]
+    [StateGraph]
     private sealed partial record NoChange : CollectiblePickupConsequence
     {
         protected override Type EqualityContract
@@ -52,7 +52,7 @@ public abstract partial record CollectiblePickupConsequence
     }
 
     /// <summary>Source-level catalogue member backing <see cref="ShowsEquippedBeams"/>.</summary>
-    [GenerateStateGraph]
+    [StateGraph]
     private sealed partial record EquippedBeams : CollectiblePickupConsequence
     {
         protected override Type EqualityContract
@@ -62,8 +62,8 @@ public abstract partial record CollectiblePickupConsequence
             => Ensure.NotNull(consequences, nameof(consequences)).ShowEquippedBeamColours();
     }
 
-    [GenerateStateGraph]
-    private sealed partial record SuitTransformation([StateGraphConstructorArgument] SamusSuitPickupKind Suit) : CollectiblePickupConsequence
+    [StateGraph]
+    private sealed partial record SuitTransformation([StateGraphArgument] SamusSuitPickupKind Suit) : CollectiblePickupConsequence
     {
         /// <summary>
         /// Equality compares this contract and Suit, so two TransformsSuit calls with the same kind

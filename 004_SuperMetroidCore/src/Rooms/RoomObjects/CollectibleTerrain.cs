@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>What a shootable wall plated with a collectible hides behind it. A tank's plate
 /// looks like every destructible wall of the room, so its appearance is the room's; any other
 /// cell renders exactly as another object's artwork, so it names the pair that drew it.</summary>
-internal abstract record CollectibleTerrain : IStateGraphNode
+internal abstract partial record CollectibleTerrain : IStateGraphNode
 {
     /// <summary>
     /// The private constructor closes the hierarchy, so the two nested records are the only shapes;

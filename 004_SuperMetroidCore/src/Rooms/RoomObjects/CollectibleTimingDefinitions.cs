@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Display lengths, in object image updates.</summary>
-internal static class CollectibleTimingDefinitions
+internal static partial class CollectibleTimingDefinitions
 {
     internal const int VisibleImageUpdates = 4;
     internal const int OrbBurstImageUpdates = 3;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.Doors;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal sealed record ColoredDoorSetup(ColoredDoorVariant Door, DoorLock LockedBy) 
+internal sealed partial record ColoredDoorSetup(ColoredDoorVariant Door, DoorLock LockedBy) 
     : RoomObjectPlacementSetup
 {
     /// <summary>

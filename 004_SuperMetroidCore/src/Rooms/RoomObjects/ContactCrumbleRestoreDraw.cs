@@ -2,7 +2,7 @@ using System.Collections.Immutable;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal readonly record struct ContactCrumbleRestoreDraw(BlockArrangement Layout)
+internal readonly partial record struct ContactCrumbleRestoreDraw(BlockArrangement Layout)
 {
     /// <summary>
     /// The shape is looked up in the shared contact-crumble restored table, keyed by this draw's

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-[StateSerializable]
+[StateGraph]
 internal abstract partial record DoorClosingObjectDefinition
 {
     /// <summary>

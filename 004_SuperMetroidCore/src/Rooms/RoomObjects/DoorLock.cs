@@ -2,7 +2,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-[StateSerializable]
+[StateGraph]
 public sealed partial record DoorLock(LockedDoor Door, DoorOpeningPersistence Persistence) : RoomObjectRoomArgument
 {
     /// <summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// Movement segments and fixed phase frames of a downward pink/red gate.
 /// </summary>
-internal static class DownwardGateAnimations
+internal static partial class DownwardGateAnimations
 {
     /// <summary>
     /// Each animation plays its whole segment once and then stops rather than looping.

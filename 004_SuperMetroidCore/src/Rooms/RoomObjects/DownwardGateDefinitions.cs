@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// Common properties of downward pink/red gates shared by every palette/tile-set variant.
 /// </summary>
-internal static class DownwardGateDefinitions
+internal static partial class DownwardGateDefinitions
 {
     public const int GateHeightInBlocks = 5;
     public const RoomCollisionType TriggerCollision = RoomCollisionType.ShootableBlock;

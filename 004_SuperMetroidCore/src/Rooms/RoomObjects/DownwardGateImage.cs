@@ -4,5 +4,5 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <param name="Draw">The drawn images/positions, including any gate lowering that is already complete.</param>
 /// <param name="Updates">Pre-increment update pauses before advancing from this frame.</param>
 /// <param name="Starts">The movement phase started while displaying this frame.</param>
-internal readonly record struct DownwardGateImage(
+internal readonly partial record struct DownwardGateImage(
     RoomObjectDraw Draw, int Updates, DownwardGateMovement Starts = DownwardGateMovement.None);

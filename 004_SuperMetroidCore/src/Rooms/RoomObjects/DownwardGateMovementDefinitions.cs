@@ -4,7 +4,7 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>The frames and timing of a downward gate's lowering and rising movement.</summary>
-internal static class DownwardGateMovementDefinitions
+internal static partial class DownwardGateMovementDefinitions
 {
     /// <summary>
     /// MovementFrameDuration and LastMovementFrameDuration are the only durations the shown

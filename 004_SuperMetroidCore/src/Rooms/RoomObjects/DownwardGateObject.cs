@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>One downward gate room object.</summary>
-internal sealed class DownwardGateObject : SilentSequencedRoomObject<DownwardGateSegment, DownwardGateImage>
+internal sealed partial class DownwardGateObject : SilentSequencedRoomObject<DownwardGateSegment, DownwardGateImage>
 {
     private readonly GateObjects _owner;
     /// <summary>

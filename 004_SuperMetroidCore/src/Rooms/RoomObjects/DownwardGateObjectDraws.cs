@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class DownwardGateObjectDraws
+internal static partial class DownwardGateObjectDraws
 {
     internal readonly record struct Draw(DownwardGatePart Part, DownwardGateDraw Gate, RoomBlockShape Blocks);
 

@@ -1,14 +1,13 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>
 /// The private protected constructor limits subclasses to this assembly.
 /// </summary>
-public abstract record DownwardGateProjectileRequest
+public abstract partial record DownwardGateProjectileRequest
 {
     private readonly Position16<RoomBlocks> roomObjectBlock;
 

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 // Request-shaped spawn: which bullet kind and which block to emit them from.
-public sealed record DownwardGateProjectileSpawn(
+public sealed partial record DownwardGateProjectileSpawn(
     DownwardGateProjectileKind Kind,
     Position16<RoomBlocks> RoomObjectBlock) : DownwardGateProjectileRequest(RoomObjectBlock)
 {

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// Unlike spawn, waking carries no projectile kind, only the room block it applies to.
 /// </summary>
-public sealed record DownwardGateProjectileWake(
+public sealed partial record DownwardGateProjectileWake(
     Position16<RoomBlocks> RoomObjectBlock) : DownwardGateProjectileRequest(RoomObjectBlock)
 {
     internal override void React<TContext>(DownwardGateProjectileRequestReactions<TContext> reactions, TContext context)

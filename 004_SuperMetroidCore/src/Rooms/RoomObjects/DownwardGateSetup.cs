@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal sealed record DownwardGateSetup : RoomObjectPlacementSetup
+internal sealed partial record DownwardGateSetup : RoomObjectPlacementSetup
 {
     internal override RoomObjectKind Kind => RoomObjectKind.DownwardGate;
 

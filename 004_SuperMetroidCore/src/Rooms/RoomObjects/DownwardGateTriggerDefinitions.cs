@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 // Looking a trigger up answers which shots set it off, and which sound a
 // rejected shot makes.
-[StateCatalog]
+[StateGraphCatalog]
 internal static partial class DownwardGateTriggerDefinitions
 {
     /// <summary>
@@ -19,8 +19,8 @@ internal static partial class DownwardGateTriggerDefinitions
     /// any other family. The state name string is the key under which this map is saved, so it
     /// should stay as written even if the class is renamed or moved.
     /// </summary>
-    [StateName("SuperMetroid.Core.Rooms.RoomObjects.DownwardGateTriggerDefinitions")]
-    [StateMap]
+    [StateGraph("SuperMetroid.Core.Rooms.RoomObjects.DownwardGateTriggerDefinitions")]
+    [StateGraph]
     internal static IReadOnlyDictionary<DownwardGateTrigger, DownwardGateTriggerDefinition> Triggers { get; } =
         new Dictionary<DownwardGateTrigger, DownwardGateTriggerDefinition>
         {

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Which Samus projectiles open a downward gate when they hit it.</summary>
-internal sealed class DownwardGateTriggerShots : IStateGraphNode
+internal sealed partial class DownwardGateTriggerShots : IStateGraphNode
 {
 	private readonly HashSet<SamusProjectileFamily> _accepted;
 

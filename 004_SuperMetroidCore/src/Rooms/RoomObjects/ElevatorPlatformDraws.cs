@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Frame shapes come from ElevatorPlatformObjectDefinitions.Shapes, so changing a frame's shape
 /// means editing those definitions.
 /// </summary>
-internal static class ElevatorPlatformDraws
+internal static partial class ElevatorPlatformDraws
 {
 	/// <summary>The elevator platform's draws, each frame's shape taken from the platform's definitions.</summary>
 	internal static RoomObjectDrawFamily<ElevatorPlatformDraw> Family { get; } = new(

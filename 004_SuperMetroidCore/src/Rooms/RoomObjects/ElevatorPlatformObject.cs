@@ -3,13 +3,13 @@ using SuperMetroid.Core.Animation;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>One glow/lighting stage of the elevator platform.</summary>
-internal readonly record struct ElevatorPlatformFrame(RoomObjectDraw Draw, int Updates) {}
+internal readonly partial record struct ElevatorPlatformFrame(RoomObjectDraw Draw, int Updates) {}
 
 /// <summary>
 /// Elevator platform. RTL: <c>NormalElevatorPlatformFunction</c> — the platform glow cycles
 /// through its frames and restarts the cycle whenever it ends.
 /// </summary>
-internal sealed class ElevatorPlatformObject : SilentSequencedRoomObject<RoomObjectFrameRun, ElevatorPlatformFrame>
+internal sealed partial class ElevatorPlatformObject : SilentSequencedRoomObject<RoomObjectFrameRun, ElevatorPlatformFrame>
 {
     public ElevatorPlatformObject() : base(CycleSegments) { }
 

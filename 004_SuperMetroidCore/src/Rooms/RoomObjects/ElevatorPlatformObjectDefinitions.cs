@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Elevator-platform content in leaf form: the cycle timing and the solid block footprint.
 /// RTL: <c>NormalElevatorPlatformFunction</c>.
 /// </summary>
-internal static class ElevatorPlatformObjectDefinitions
+internal static partial class ElevatorPlatformObjectDefinitions
 {
     /// <summary>RTL: each glow stage holds 4 UPDATES; the cycle repeats.</summary>
     internal static IReadOnlyList<ElevatorPlatformFrame> Cycle { get; } =

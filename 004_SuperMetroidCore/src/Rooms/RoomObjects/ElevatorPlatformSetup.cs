@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Content of an elevator-platform placement: an elevator platform with no parameters. RTL:
 /// <c>NormalElevatorPlatformFunction</c>. Runtime: cycles its glow/lighting frames forever.
 /// </summary>
-internal sealed record ElevatorPlatformSetup : RoomObjectPlacementSetup
+internal sealed partial record ElevatorPlatformSetup : RoomObjectPlacementSetup
 {
     internal override RoomObjectKind Kind => RoomObjectKind.ElevatorPlatform;
 

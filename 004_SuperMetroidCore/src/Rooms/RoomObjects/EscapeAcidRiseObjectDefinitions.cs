@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Fixed content of the escape acid rise: risen block footprint, trigger point, rise speed.</summary>
-internal static class EscapeAcidRiseObjectDefinitions
+internal static partial class EscapeAcidRiseObjectDefinitions
 {
     internal const int BlockX = 16;
     internal const int BlockY = 16;

@@ -6,7 +6,7 @@ using System.Linq;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Solid block footprint of the escape animal wall for each of its draw states.</summary>
-internal static class EscapeAnimalObjectDrawDefinitions
+internal static partial class EscapeAnimalObjectDrawDefinitions
 {
     /// <summary>
     /// Rows 0 to 2 form a single solid column three blocks tall.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Wall geometry and block behaviors of escape animal setup 0: block (15,10) plus two vertical extensions.</summary>
-public static class EscapeAnimalWallDefinitions
+public static partial class EscapeAnimalWallDefinitions
 {
     public const int WallX = 15;
     public const int WallY = 10;

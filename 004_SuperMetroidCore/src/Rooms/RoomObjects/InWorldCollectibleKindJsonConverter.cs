@@ -5,7 +5,7 @@ using System;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Reads and writes an <see cref="InWorldCollectibleKind" /> as its installed key.</summary>
-internal sealed class InWorldCollectibleKindJsonConverter : InstalledKeyJsonConverter<InWorldCollectibleKind>
+internal sealed partial class InWorldCollectibleKindJsonConverter : InstalledKeyJsonConverter<InWorldCollectibleKind>
 {
     /// <summary>Creates a converter with the installed-key catalogue.</summary>
     public InWorldCollectibleKindJsonConverter()

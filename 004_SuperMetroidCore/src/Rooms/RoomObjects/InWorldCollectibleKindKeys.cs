@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Installed keys for <see cref="InWorldCollectibleKind" />.</summary>
-internal static class InWorldCollectibleKindKeys
+internal static partial class InWorldCollectibleKindKeys
 {
     /// <summary>The installed key of each collectible kind.</summary>
     internal static InstalledKeys<InWorldCollectibleKind> Installed { get; } = new(

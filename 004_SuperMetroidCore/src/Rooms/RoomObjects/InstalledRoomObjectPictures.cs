@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>The per-frame room-block picture an installed room object's build renders with, fixed ahead of time.</summary>
-public sealed class InstalledRoomObjectPictures : IRoomObjectFamilyPictures, IStateGraphNode
+public sealed partial class InstalledRoomObjectPictures : IRoomObjectFamilyPictures, IStateGraphNode
 {
 	/// <param name="images">The picture of each authored frame within one cel.</param>
 	/// <exception cref="ArgumentNullException">

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>The installed appearance of each room-object setup block.</summary>
-public sealed class InstalledRoomObjectSetupBlocks : IStateGraphNode
+public sealed partial class InstalledRoomObjectSetupBlocks : IStateGraphNode
 {
 	/// <param name="blocks">The appearance of every installed setup block; must not be <see langword="null" />.</param>
 	/// <exception cref="ArgumentNullException">

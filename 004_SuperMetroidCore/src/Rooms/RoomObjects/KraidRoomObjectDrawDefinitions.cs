@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>The collision shapes Kraid's room objects set on the room.</summary>
-internal static class KraidRoomObjectDrawDefinitions
+internal static partial class KraidRoomObjectDrawDefinitions
 {
     /// <summary>One solid room block.</summary>
     private static readonly RoomBlockShape SolidBlock =

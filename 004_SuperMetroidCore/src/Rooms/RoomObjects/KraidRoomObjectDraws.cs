@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>The draws that compose Brinstar Crateria >= escape's "Kraid room" entity_room_processing_sub_C004 on the first frame it is on screen. Every draw that routine issues is an overwrite that repaints its whole footprint, so the backdrop is left out rather than painted over itself. The overwrite-based rooms have no such routine; there the simulation of the frame distinguishes the overwrites from the draws that layer.</summary>
-internal static class KraidRoomObjectDraws
+internal static partial class KraidRoomObjectDraws
 {
     /// <summary>
     /// Each frame is looked up in the defined Kraid room shapes, so the room's draws come from that

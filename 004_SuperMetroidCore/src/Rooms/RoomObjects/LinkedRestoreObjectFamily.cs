@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Static tables that map each non-empty block arrangement to the linked shape restored in its
 /// place, one table per parent collision type.
 /// </summary>
-internal static class LinkedRestoreObjectFamily
+internal static partial class LinkedRestoreObjectFamily
 {
     private const RoomCollisionType BombBlockParent = RoomCollisionType.BombableBlock;
     private const RoomCollisionType ContactCrumbleParent = RoomCollisionType.SpecialBlock;

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// and two room-pixel positions. A station missing from this table has no placement, and
 /// LoadStationPlacements.Placement throws for it.
 /// </summary>
-internal static class LoadStationPlacementDefinitions
+internal static partial class LoadStationPlacementDefinitions
 {
     internal static IReadOnlyDictionary<LoadStation, LoadStationPlacement> ByStation { get; }
         = new Dictionary<LoadStation, LoadStationPlacement>

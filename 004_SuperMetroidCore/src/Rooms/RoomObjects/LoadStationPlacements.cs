@@ -4,7 +4,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-public static class LoadStationPlacements
+public static partial class LoadStationPlacements
 {
     extension(LoadStation station)
     {

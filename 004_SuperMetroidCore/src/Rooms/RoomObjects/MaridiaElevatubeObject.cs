@@ -3,7 +3,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal sealed class MaridiaElevatubeObject : TerrainChangeObject
+internal sealed partial class MaridiaElevatubeObject : TerrainChangeObject
 {
     public MaridiaElevatubeObject()
         : base(ScriptedTerrainChangeDefinitions.MaridiaElevatube)

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class MaridiaElevatubeObjectDefinitions
+internal static partial class MaridiaElevatubeObjectDefinitions
 {
     internal enum Draw
     {

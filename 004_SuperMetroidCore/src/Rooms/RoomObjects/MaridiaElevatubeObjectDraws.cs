@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class MaridiaElevatubeObjectDraws
+internal static partial class MaridiaElevatubeObjectDraws
 {
     /// <summary>
     /// The selector ignores its draw argument and reads Shape only when it is called.

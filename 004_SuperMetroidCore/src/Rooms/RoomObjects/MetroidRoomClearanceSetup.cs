@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// Places the Metroid-room clearance object for the watched Metroid room.
 /// </summary>
-internal sealed record MetroidRoomClearanceSetup(WatchedMetroidRoom Watches) : RoomObjectPlacementSetup
+internal sealed partial record MetroidRoomClearanceSetup(WatchedMetroidRoom Watches) : RoomObjectPlacementSetup
 {
     internal override RoomObjectKind Kind => RoomObjectKind.MetroidRoomClearance;
 

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Rooms.LevelData;
 
 /// <summary>Runtime animation definitions for the Tourian Mother Brain escape gate.</summary>
-internal static class MotherBrainEscapeGateDefinitions
+internal static partial class MotherBrainEscapeGateDefinitions
 {
     /// <summary>Closing behavior, where a half-closed frame appears between the open and closed terrain.</summary>
     internal static TerrainChange Closing { get; } = new(

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// Escape gate in Mother Brain's room. It never stays open behind Samus and closes once she has passed it.
 /// </summary>
-internal sealed class MotherBrainEscapeGateObject : TerrainChangeObject, IDoorBehindSamus
+internal sealed partial class MotherBrainEscapeGateObject : TerrainChangeObject, IDoorBehindSamus
 {
     /// <summary>Creates the gate running the given terrain change.</summary>
     /// <param name="change">Initial terrain animation.</param>

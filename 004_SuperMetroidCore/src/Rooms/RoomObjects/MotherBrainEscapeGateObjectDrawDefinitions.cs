@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Rooms.LevelData;
 
 /// <summary>Four-block Mother Brain escape gate used in all three static animation frames.</summary>
-internal static class MotherBrainEscapeGateObjectDrawDefinitions
+internal static partial class MotherBrainEscapeGateObjectDrawDefinitions
 {
     /// <summary>
     /// One four-block-tall solid column serves every frame, so open, half-closed and closed all

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Places the escape gate into Mother Brain's room.</summary>
-internal sealed record MotherBrainEscapeRoomGateSetup : RoomObjectPlacementSetup
+internal sealed partial record MotherBrainEscapeRoomGateSetup : RoomObjectPlacementSetup
 {
     internal override RoomObjectKind Kind => RoomObjectKind.MotherBrainEscapeRoomGate;
 

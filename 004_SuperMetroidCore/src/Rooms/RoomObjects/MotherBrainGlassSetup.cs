@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Places Mother Brain's glass tank.</summary>
-internal sealed record MotherBrainGlassSetup : RoomObjectPlacementSetup
+internal sealed partial record MotherBrainGlassSetup : RoomObjectPlacementSetup
 {
     internal override RoomObjectKind Kind => RoomObjectKind.MotherBrainGlass;
 

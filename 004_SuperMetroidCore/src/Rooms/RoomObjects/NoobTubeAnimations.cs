@@ -6,7 +6,7 @@ using SuperMetroid.Core.Animation;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 [StateGraphCatalog]
-internal static class NoobTubeAnimations
+internal static partial class NoobTubeAnimations
 {
     /// <summary>
     /// Cracking gets one beat per frame in NoobTubeObjectDefinitions.Cracking, so its length

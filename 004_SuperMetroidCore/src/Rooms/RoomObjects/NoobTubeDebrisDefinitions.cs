@@ -11,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 [StateGraphCatalog]
-public static class NoobTubeDebrisDefinitions
+public static partial class NoobTubeDebrisDefinitions
 {
     /// <summary>
     /// Shard offsets below are relative to this point. For example, the first shard starts at
@@ -122,7 +122,7 @@ public static class NoobTubeDebrisDefinitions
     }
 }
 
-[StateGraphNode]
+[StateGraph]
 internal sealed partial class NoobTubeObject(NoobTubeObjects owner) : SilentSequencedRoomObject<NoobTubeSegment, TerrainChangeFrame>, IShootableRoomObject
 {
     private readonly NoobTubeObjects _owner = owner;

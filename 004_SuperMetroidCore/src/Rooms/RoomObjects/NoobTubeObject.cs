@@ -13,7 +13,7 @@ using SuperMetroid.Core.Spatial;
 /// Maridia's n00b tube room object: its cracking and opened animation frames,
 /// plus the story event, sounds and earthquake used when it shatters.
 /// </summary>
-public static class NoobTubeObjectDefinitions
+public static partial class NoobTubeObjectDefinitions
 {
     public static readonly SoundEffectId IneffectiveShotSound = EnemySound.DudShot;
     public const GameplayAction AcceptedWakeInputMask = GameplayAction.Left | GameplayAction.Right |
@@ -45,7 +45,7 @@ public static class NoobTubeObjectDefinitions
     internal const NoobTubeDraw IntactImage = NoobTubeDraw.Intact;
 }
 
-internal static class NoobTubeObjectDraws
+internal static partial class NoobTubeObjectDraws
 {
     private const int RowWidth = 12, FloorRow = 5;
     /// <summary>
@@ -105,7 +105,7 @@ internal static class NoobTubeObjectDraws
     }
 }
 
-internal sealed class NoobTubeObjects
+internal sealed partial class NoobTubeObjects
 {
     private readonly IRoomSamusAccess _samus;
     private readonly IStoryEvents _events;
@@ -174,7 +174,7 @@ internal sealed class NoobTubeObjects
         _enemies.SpawnNoobTubeProjectile(new NoobTubeProjectileRequest(piece, place.Block));
 }
 
-public sealed class NoobTubePiece
+public sealed partial class NoobTubePiece
 {
     internal NoobTubePiece(NoobTubeProjectileDefinition definition,
         Offset16<RoomPixels> offset, PixelVelocity<RoomPixels> velocity,

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <see cref="NoobTubeProjectileSegment"/>, or at a <see cref="NoobTubeShard"/>
 /// in flight.
 /// </summary>
-internal abstract record NoobTubePieceStart
+internal abstract partial record NoobTubePieceStart
 {
     /// <summary>
     /// The private constructor lets only the nested records derive, so the two handlers in

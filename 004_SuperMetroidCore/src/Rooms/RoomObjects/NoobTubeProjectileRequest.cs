@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// Record struct value equality compares both Piece and RoomObjectBlock.
 /// </summary>
-[StateGraphIdentity(typeof(global::SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileRequest), "SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileRequest")]
-[GeneratedStateGraph]
+[StateGraph(typeof(global::SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileRequest), "SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileRequest")]
+[StateGraph]
 [method: StateGraphConstructor]
-public readonly record struct NoobTubeProjectileRequest(NoobTubePiece Piece, Position16<RoomBlocks> RoomObjectBlock);
+public readonly partial record struct NoobTubeProjectileRequest(NoobTubePiece Piece, Position16<RoomBlocks> RoomObjectBlock);

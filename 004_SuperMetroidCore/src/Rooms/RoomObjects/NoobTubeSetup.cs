@@ -3,9 +3,9 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-[StateGraphIdentity(typeof(global::SuperMetroid.Core.Rooms.RoomObjects.NoobTubeSetup), "SuperMetroid.Core.Rooms.RoomObjects.NoobTubeSetup")]
-[GeneratedStateGraph]
-internal sealed record NoobTubeSetup : RoomObjectPlacementSetup
+[StateGraph(typeof(global::SuperMetroid.Core.Rooms.RoomObjects.NoobTubeSetup), "SuperMetroid.Core.Rooms.RoomObjects.NoobTubeSetup")]
+[StateGraph]
+internal sealed partial record NoobTubeSetup : RoomObjectPlacementSetup
 {
     /// <summary>
     /// Equality holds only between instances whose contract is this type, so other placement setups

@@ -3,10 +3,10 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-[StateGraphIdentity(typeof(global::SuperMetroid.Core.Rooms.RoomObjects.OffRoomDoorHeldPlaceObject), "SuperMetroid.Core.Rooms.RoomObjects.OffRoomDoorHeldPlaceObject")]
-[GeneratedStateGraph]
+[StateGraph(typeof(global::SuperMetroid.Core.Rooms.RoomObjects.OffRoomDoorHeldPlaceObject), "SuperMetroid.Core.Rooms.RoomObjects.OffRoomDoorHeldPlaceObject")]
+[StateGraph]
 [StateGraphConstructor(typeof(RoomObjectBehaviourSetupContext))]
-internal sealed class OffRoomDoorHeldPlaceObject : RoomObjectBehaviour
+internal sealed partial class OffRoomDoorHeldPlaceObject : RoomObjectBehaviour
 {
     /// <summary>
     /// Update does nothing beyond rejecting a null place, so the object stays idle every step.

@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class OldTourianEscapeShaftWallDraws
+internal static partial class OldTourianEscapeShaftWallDraws
 {
     /// <summary>
     /// The draw argument is ignored; every Draw value maps to OpenedWall.

@@ -6,7 +6,7 @@ using static SuperMetroid.Core.Rooms.LevelData.RoomCollisionType;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class OldTourianEscapeShaftWallObjectDefinitions
+internal static partial class OldTourianEscapeShaftWallObjectDefinitions
 {
     internal const int BlockX = 16;
 

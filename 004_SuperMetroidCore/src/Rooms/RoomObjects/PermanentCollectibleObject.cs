@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Missiles, Supers, energy tanks, and reserve tanks use this benign contact body.</summary>
-internal readonly record struct PermanentCollectibleObject(
+internal readonly partial record struct PermanentCollectibleObject(
     InWorldCollectibleKind Kind,
     CollectiblePresentation Presentation) : IStateGraphNode;

@@ -7,4 +7,4 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// weapon family struck it. The stage layer owns bolt tile bodies and contact sweeps; the archetype
 /// never receives bolt identities or runtime geometry.
 /// </summary>
-public readonly record struct ResidentObjectProjectileHit(SamusProjectileFamily Family) : IStateGraphNode;
+public readonly partial record struct ResidentObjectProjectileHit(SamusProjectileFamily Family) : IStateGraphNode;

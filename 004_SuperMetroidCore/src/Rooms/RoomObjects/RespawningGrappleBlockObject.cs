@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>A grapple breakable that exists again three seconds after Room reset.</summary>
-internal sealed class RespawningGrappleBlockObject(RoomTerrainBlock savedTerrain)
+internal sealed partial class RespawningGrappleBlockObject(RoomTerrainBlock savedTerrain)
     : BlockReactionObject(
         BlockReactionChangeDefinitions.RespawningBreakableGrappleBlock,
         savedTerrain

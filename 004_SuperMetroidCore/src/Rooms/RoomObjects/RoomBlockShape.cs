@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Enemies, glass tubes, resident projectiles, and bomb squids cover only their own block. This
 /// geometry touches nothing but the camera's coverage test; objects are never projected into it.
 /// </summary>
-internal sealed class RoomBlockShape : IStateGraphNode
+internal sealed partial class RoomBlockShape : IStateGraphNode
 {
     private readonly Dictionary<Offset16<RoomBlocks>, RoomCollisionType> _collisions = [];
 

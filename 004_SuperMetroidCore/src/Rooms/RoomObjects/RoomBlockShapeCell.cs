@@ -3,6 +3,6 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// One block of a shape: its offset from the shape's origin and the collision it gets.
 /// </summary>
-internal readonly record struct RoomBlockShapeCell(
+internal readonly partial record struct RoomBlockShapeCell(
     Spatial.Offset16<Spatial.RoomBlocks> Cell,
     LevelData.RoomCollisionType Collision);

@@ -7,7 +7,7 @@ using BlocksExtent = SuperMetroid.Core.Spatial.Extent16<SuperMetroid.Core.Spatia
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class RoomBlockShapes
+internal static partial class RoomBlockShapes
 {
     /// <summary>
     /// One single-cell shape for each defined collision value, built once, so Block returns the

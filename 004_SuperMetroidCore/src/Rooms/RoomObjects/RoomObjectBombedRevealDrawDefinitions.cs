@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class RoomObjectBombedRevealDrawDefinitions
+internal static partial class RoomObjectBombedRevealDrawDefinitions
 {
     /// <summary>
     /// The collision a block takes once its reveal look shows. Power bomb and super missile both

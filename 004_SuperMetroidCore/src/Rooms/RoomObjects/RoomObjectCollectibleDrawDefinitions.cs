@@ -4,7 +4,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class RoomObjectCollectibleDrawDefinitions
+internal static partial class RoomObjectCollectibleDrawDefinitions
 {
     internal enum DrawGroup
     {

@@ -8,12 +8,12 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal abstract record RoomObjectDraw
+internal abstract partial record RoomObjectDraw
 {
     internal abstract void Draw(RoomLevelData level, Position16<RoomBlocks> origin, IRoomObjectDrawing drawing);
 }
 
-internal class RoomObjectDrawFamily<TFrame>
+internal partial class RoomObjectDrawFamily<TFrame>
     where TFrame : struct
 {
     internal RoomObjectDrawFamily(string name, Func<TFrame, RoomBlockShape> shape)
@@ -75,7 +75,7 @@ internal class RoomObjectDrawFamily<TFrame>
 /// <summary>
 /// Record equality compares the family by reference and the frame by value.
 /// </summary>
-internal sealed record RoomObjectFrameDraw<TFrame>(RoomObjectDrawFamily<TFrame> Family, TFrame Frame)
+internal sealed partial record RoomObjectFrameDraw<TFrame>(RoomObjectDrawFamily<TFrame> Family, TFrame Frame)
     : RoomObjectDraw
     where TFrame : struct
 {
@@ -86,7 +86,7 @@ internal sealed record RoomObjectFrameDraw<TFrame>(RoomObjectDrawFamily<TFrame> 
         => $"{Family.Name} {Frame}";
 }
 
-public sealed class RoomObjectFrameImage
+public sealed partial class RoomObjectFrameImage
 {
     internal RoomObjectFrameImage(IReadOnlyDictionary<Offset16<RoomBlocks>, RoomBlockAppearance> cells) =>
         Cells = Ensure.NotNull(cells);

@@ -3,7 +3,7 @@ using System.IO;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Frame pictures for a room object.</summary>
-internal sealed class RoomObjectFrameImages<TFrame> : IStateGraphNode
+internal sealed partial class RoomObjectFrameImages<TFrame> : IStateGraphNode
 {
   internal RoomObjectFrameImages(IReadOnlyDictionary<TFrame, RoomObjectFrameImage> images)
   {

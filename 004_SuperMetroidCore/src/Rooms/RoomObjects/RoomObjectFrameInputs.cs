@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.Scrolling;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Scene presentation state used while shaping one room object frame.</summary>
-public readonly record struct RoomObjectFrameInputs : IStateGraphNode
+public readonly partial record struct RoomObjectFrameInputs : IStateGraphNode
 {
   /// <summary>The room's starting camera scrolls.</summary>
   public required RoomScrollGrid Scrolls { get; init; }

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Animation;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>The single looping run of a one-shot room object's picture.</summary>
-internal static class RoomObjectFrameRuns
+internal static partial class RoomObjectFrameRuns
 {
   /// <summary>One looping run holding each frame as long as it asks.</summary>
   internal static AnimationSegments<RoomObjectFrameRun, TFrame, NoAnimationCue> Of<TFrame>(

@@ -37,7 +37,7 @@ public enum GrappleBlockDraw
 /// <summary>
 /// The grapple blocks falling explosion state groups.
 /// </summary>
-internal static class RoomObjectGrappleBlockDrawDefinitions
+internal static partial class RoomObjectGrappleBlockDrawDefinitions
 {
     /// <summary>
     /// Only Intact maps to GrappleBlock, so the grapple can attach only before crumbling starts.

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// lookup with a freshly built variant only finds an entry if the variant type compares by value.
 /// </summary>
 [StateGraphCatalog]
-internal static class RoomObjectKindDefinitions
+internal static partial class RoomObjectKindDefinitions
 {
     /// <summary>
     /// Yellow and green have all four orientations, but red has only Left and Right. A red Up or

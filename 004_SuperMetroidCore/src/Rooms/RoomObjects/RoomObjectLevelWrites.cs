@@ -4,8 +4,8 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-[StateGraphOwner]
-internal static class RoomObjectLevelWrites
+[StateGraph]
+internal static partial class RoomObjectLevelWrites
 {
     public static void DrawTerrain(
         RoomLevelData level,

@@ -32,7 +32,7 @@ internal enum DraygonCannonStart
 }
 
 /// <summary>The orientation and start that pick a Draygon cannon's kind.</summary>
-internal readonly record struct DraygonCannonVariant(
+internal readonly partial record struct DraygonCannonVariant(
 	DraygonCannonOrientation Orientation,
 	DraygonCannonStart Start) : IStateGraphNode;
 
@@ -40,7 +40,7 @@ internal readonly record struct DraygonCannonVariant(
 /// A wall cannon in Draygon's room: which cannon it is, and the orientation and start that pick its
 /// <see cref="Kind"/> among <see cref="RoomObjectKindDefinitions.DraygonCannons"/>.
 /// </summary>
-internal sealed record DraygonWallCannonSetup(
+internal sealed partial record DraygonWallCannonSetup(
 	DraygonWallCannon Cannon,
 	DraygonCannonOrientation Orientation,
 	DraygonCannonStart Start) : RoomObjectPlacementSetup

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// 房间对象群域：RoomObject 级的placement + 拆分块的单字段外观。
 /// </summary>
-public sealed class RoomObjectPopulation : IStateGraphNode
+public sealed partial class RoomObjectPopulation : IStateGraphNode
 {
     private readonly RoomObjectPlacement[] placements;
 

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rooms.Scrolling;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class RoomObjectScrollChangeDefinitions
+internal static partial class RoomObjectScrollChangeDefinitions
 {
     internal static readonly FrozenDictionary<RoomScrollChange, ScreenScrollChange[]> Changes = new Dictionary<RoomScrollChange, ScreenScrollChange[]> {
         { RoomScrollChange.LandingSite, new[] { new ScreenScrollChange(new(1, 2), RoomScrollState.OpenAlignedToTop) } },

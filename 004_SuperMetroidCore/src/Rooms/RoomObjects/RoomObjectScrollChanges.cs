@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class RoomObjectScrollChanges
+internal static partial class RoomObjectScrollChanges
 {
     internal static void Apply(
         RoomScrollChange change,

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Every call is forwarded unchanged to Requests, and this class keeps no queue or state of its
 /// own.
 /// </summary>
-internal sealed class RoomObjectSoundQueue(GameplayAudioRequests requests) : IStateGraphNode
+internal sealed partial class RoomObjectSoundQueue(GameplayAudioRequests requests) : IStateGraphNode
 {
     internal GameplayAudioRequests Requests { get; } = Ensure.NotNull(requests);
 

@@ -5,6 +5,6 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// Block is given in room blocks, not pixels.
 /// </summary>
-public readonly record struct RoomObjectSpawnRequest<TObject>(
+public readonly partial record struct RoomObjectSpawnRequest<TObject>(
     Position16<RoomBlocks> Block,
     TObject RoomObject);

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Gives one object step its level, frame inputs and outcome, and routes drawing and sound through
 /// the shared room objects.
 /// </summary>
-internal readonly record struct RoomObjectStepContext(
+internal readonly partial record struct RoomObjectStepContext(
     IRoomObjects RoomObjects,
     RoomLevelData Level,
     RoomObjectFrameInputs Frame,

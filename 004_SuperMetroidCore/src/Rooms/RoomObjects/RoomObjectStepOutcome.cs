@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 // What one definition's step produced: the collectibles it picked up and the requests it leaves
 // for the engine to carry out. Empty when the step had nothing to report.
-public sealed class RoomObjectStepOutcome : IStateGraphNode
+public sealed partial class RoomObjectStepOutcome : IStateGraphNode
 {
     /// <summary>
     /// Private and filled only through the internal methods below, so code outside this assembly

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Animation;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 // The authored chew cycle: the frames of each segment, and the animations that play them.
-internal sealed class SamusEaterAnimations : IStateGraphNode
+internal sealed partial class SamusEaterAnimations : IStateGraphNode
 {
     internal SamusEaterAnimations(SamusEaterObjectDefinition plant)
     {
@@ -43,7 +43,7 @@ internal sealed class SamusEaterAnimations : IStateGraphNode
 
 // One authored frame of the plant: the pixels it shows, how many updates to hold it,
 // and the bite that comes before it.
-internal readonly record struct SamusEaterChewFrame(
+internal readonly partial record struct SamusEaterChewFrame(
     SamusEaterDraw Image,
     int Updates,
     SamusEaterBite BiteBefore) : IStateGraphNode;

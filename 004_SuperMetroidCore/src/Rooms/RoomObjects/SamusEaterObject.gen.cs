@@ -18,7 +18,7 @@ using SuperMetroid.Core.Spatial;
 /// A floor or ceiling plant that steps through Biting, Chewing, Released and Resting, then deletes
 /// itself once its resting sequence ends.
 /// </summary>
-internal sealed class SamusEaterObject : SilentSequencedRoomObject<SamusEaterSegment, SamusEaterChewFrame>, IStateGraphNode
+internal sealed partial class SamusEaterObject : SilentSequencedRoomObject<SamusEaterSegment, SamusEaterChewFrame>, IStateGraphNode
 {
 	private readonly SamusEaterObjects _owner;
 	private readonly SamusEaterAnimations _animations;

@@ -16,7 +16,7 @@ using SuperMetroid.Core.Spatial;
 /// <summary>
 /// The two shared plant setups and the sound and damage values used by every plant.
 /// </summary>
-internal static class SamusEaterObjectDefinitions
+internal static partial class SamusEaterObjectDefinitions
 {
 	internal const Int32 FloorChews = 4;
 	internal const Int32 CeilingChews = 8;

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Collision shapes for each eater draw frame. Floor and ceiling variants share the same mouth row
 /// and differ only in where the foliage row sits.
 /// </summary>
-internal static class SamusEaterObjectDrawDefinitions
+internal static partial class SamusEaterObjectDrawDefinitions
 {
     static SamusEaterObjectDrawDefinitions()
     {

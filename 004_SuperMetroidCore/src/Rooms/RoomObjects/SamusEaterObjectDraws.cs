@@ -6,7 +6,7 @@ using Actor = SuperMetroid.Core.Rooms.RoomObjects.RoomObject;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class SamusEaterObjectDraws
+internal static partial class SamusEaterObjectDraws
 {
     /// <summary>
     /// Each frame's collision is looked up in the shared Shapes table, so a new draw frame also

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// Shared behavior for eaters.
 /// </summary>
-internal sealed class SamusEaterObjects : IStateGraphNode
+internal sealed partial class SamusEaterObjects : IStateGraphNode
 {
     private readonly IRoomSamusAccess _samus;
     private readonly RoomObjectPlaceList _places;

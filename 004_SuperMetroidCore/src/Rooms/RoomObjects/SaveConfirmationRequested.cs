@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Confirmation request emitted by one touched save station.</summary>
 /// <param name="Save">Confirmed station activation.</param>
-internal sealed record SaveConfirmationRequested(SaveStationActivation Save) : StationActivationEvent
+internal sealed partial record SaveConfirmationRequested(SaveStationActivation Save) : StationActivationEvent
 {
     /// <inheritdoc />
     public override GameplayMessageId Message => GameplayMessageId.SaveConfirmation;

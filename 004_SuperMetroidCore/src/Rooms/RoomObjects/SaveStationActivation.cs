@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <param name="Station">Station object asking for confirmation.</param>
 /// <param name="SavesAt">Station metadata written into progression.</param>
 /// <param name="Block">Touched object block for completion audio.</param>
-internal readonly record struct SaveStationActivation(
+internal readonly partial record struct SaveStationActivation(
     SaveStationObject Station,
     LoadStation SavesAt,
     Position16<RoomBlocks> Block);

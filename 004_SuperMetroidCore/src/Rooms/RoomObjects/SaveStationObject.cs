@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Save station. Turns red when touched, asks before saving, then flashes while progress saves.</summary>
-internal sealed class SaveStationObject : RoomObjectBehaviour, IStateGraphNode
+internal sealed partial class SaveStationObject : RoomObjectBehaviour, IStateGraphNode
 {
     private readonly AnimationPlayer<StationAnimation, StationDraw, NoAnimationCue> _pod;
     private readonly AnimationPlayer<StationAnimation, StationDraw, NoAnimationCue> _flash;

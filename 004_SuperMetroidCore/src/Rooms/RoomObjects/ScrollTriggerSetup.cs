@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// Setting up passes only the scroll change to the family setups.
 /// </summary>
-internal sealed record ScrollTriggerSetup(RoomScrollChange Change) : RoomObjectPlacementSetup 
+internal sealed partial record ScrollTriggerSetup(RoomScrollChange Change) : RoomObjectPlacementSetup 
 {
     internal override RoomObjectKind Kind => RoomObjectKind.ScrollTrigger;
 

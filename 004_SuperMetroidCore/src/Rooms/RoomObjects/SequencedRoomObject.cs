@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// Steps an animation each update, showing each new frame and resting on the last one when done.
 /// </summary>
-internal abstract class SequencedRoomObject<TSegment, TFrame, TEvent>
+internal abstract partial class SequencedRoomObject<TSegment, TFrame, TEvent>
     : RoomObjectBehaviour
     where TSegment : struct
     where TFrame : struct

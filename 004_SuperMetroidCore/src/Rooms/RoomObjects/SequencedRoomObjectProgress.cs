@@ -12,7 +12,7 @@ internal abstract partial class SequencedRoomObjectProgress<TSegment, TFrame, TE
     /// </summary>
     SequencedRoomObjectProgress() { }
 
-    internal sealed class Deciding : SequencedRoomObjectProgress<TSegment, TFrame, TEvent>, IStateGraphNode
+    internal sealed partial class Deciding : SequencedRoomObjectProgress<TSegment, TFrame, TEvent>, IStateGraphNode
     {
         /// <summary>
         /// Deciding carries no fields, so one shared instance serves every object waiting for its
@@ -130,7 +130,7 @@ internal abstract partial class SequencedRoomObjectProgress<TSegment, TFrame, TE
         }
     }
 
-    internal sealed class Resting : SequencedRoomObjectProgress<TSegment, TFrame, TEvent>, IStateGraphNode
+    internal sealed partial class Resting : SequencedRoomObjectProgress<TSegment, TFrame, TEvent>, IStateGraphNode
     {
         static readonly StateGraphField __StateArgumentField_SuperMetroid_Core_Rooms_RoomObjects_SequencedRoomObjectProgress_3_Resting_0 = new StateGraphField(@"SuperMetroid.Core.Rooms.RoomObjects.SequencedRoomObjectProgress`3+Resting", @"(shown)");
 
@@ -178,7 +178,7 @@ internal abstract partial class SequencedRoomObjectProgress<TSegment, TFrame, TE
         }
     }
 
-    internal sealed class RestingUnshown : SequencedRoomObjectProgress<TSegment, TFrame, TEvent>, IStateGraphNode
+    internal sealed partial class RestingUnshown : SequencedRoomObjectProgress<TSegment, TFrame, TEvent>, IStateGraphNode
     {
         /// <summary>
         /// Carries no fields, so one shared instance represents every object resting with nothing

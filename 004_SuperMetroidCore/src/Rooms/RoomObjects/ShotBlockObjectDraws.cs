@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-[StateGraphType]
+[StateGraph]
 internal static partial class ShotBlockObjectDraws {
   internal static RoomObjectDrawFamily<BreakupDraw> BreakupFamily { get; } =
     new("shot-block", frame => frame.Blocks);

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Shared base for sequenced room objects whose segmented animation carries no cues.
 /// No sprites or traits are declared here; concrete room object types add those.
 /// </summary>
-[StateGraphType]
+[StateGraph]
 internal abstract partial class SilentSequencedRoomObject<TSegment, TFrame>
   : SequencedRoomObject<TSegment, TFrame, NoAnimationCue>
   where TSegment : struct

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// The Speed Booster block crumble scripts: the crumble, then either removal
 /// or the restoration animation. The slow variants hold each crumble frame longer.
 /// </summary>
-internal static class SpeedBoosterBlockObjectDefinitions
+internal static partial class SpeedBoosterBlockObjectDefinitions
 {
     internal static readonly SoundEffectId BreakSoundId = EnemySound.ContactBlockBreak;
     internal static readonly SoundRequestPriority BreakSoundPriority = SoundRequestPriority.WhenIdle;

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>The identities of Speed Booster breakup graphics.</summary>
-internal static class SpeedBoosterBlockObjectDrawDefinitions
+internal static partial class SpeedBoosterBlockObjectDrawDefinitions
 {
     /// <summary>
     /// BombReveal is the only identity. Any new one also gets BombRevealShape from the family

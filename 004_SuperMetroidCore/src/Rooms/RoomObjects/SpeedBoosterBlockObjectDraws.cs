@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>A Speed Booster block's tile-breakup drawing.</summary>
-internal static class SpeedBoosterBlockObjectDraws
+internal static partial class SpeedBoosterBlockObjectDraws
 {
     /// <summary>
     /// Speed blocks use the single-tile shot-block breakup graphics for each stage.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Resolves the special blocks that run the Speed Booster crumble scripts.</summary>
-internal static class SpeedBoosterBlocks
+internal static partial class SpeedBoosterBlocks
 {
     public static bool TryResolve(
         RoomBlockBehavior behavior,

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>The per-room setup data behind the SBA lavaquake.</summary>
-public static class SpeedBoosterEscapeDefinitions
+public static partial class SpeedBoosterEscapeDefinitions
 {
     /// <summary>
     /// Samus X position that lets the lava start moving.

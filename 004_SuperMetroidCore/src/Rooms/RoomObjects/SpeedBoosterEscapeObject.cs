@@ -5,7 +5,7 @@ using SuperMetroid.Core.Rendering.RoomObjects;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>The per-frame script of the SBA lavaquake.</summary>
-internal sealed class SpeedBoosterEscapeObject : RoomObjectBehaviour
+internal sealed partial class SpeedBoosterEscapeObject : RoomObjectBehaviour
 {
     private readonly SpeedBoosterEscapeObjects _owner;
     /// <summary>

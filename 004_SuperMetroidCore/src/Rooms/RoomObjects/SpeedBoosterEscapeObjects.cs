@@ -3,7 +3,7 @@ using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal sealed class SpeedBoosterEscapeObjects(
+internal sealed partial class SpeedBoosterEscapeObjects(
     IRoomSamusAccess samus,
     IStoryEvents events,
     IRoomLiquid liquid,
@@ -65,15 +65,15 @@ internal sealed class SpeedBoosterEscapeObjects(
     }
 }
 
-internal sealed record SpeedBoosterEscapeSetup : RoomObjectPlacementSetup
+internal sealed partial record SpeedBoosterEscapeSetup : RoomObjectPlacementSetup
 {
     internal override RoomObjectKind Kind => RoomObjectKind.SpeedBoosterEscape;
     internal override void SetUp(IRoomObjectFamilySetups setups) => setups.SetUpSpeedBoosterEscape();
 }
 
-internal readonly record struct SpeedBoosterEscapeStageDefinition(int TargetSamusX, int HighestLavaSurfaceY, SignedEightEight YVelocity);
+internal readonly partial record struct SpeedBoosterEscapeStageDefinition(int TargetSamusX, int HighestLavaSurfaceY, SignedEightEight YVelocity);
 
-internal static class SpeedBoosterEscapeStageDefinitions
+internal static partial class SpeedBoosterEscapeStageDefinitions
 {
     internal static readonly SpeedBoosterEscapeStageDefinition EasternCheckpoint = new(
         1835, 447, SignedEightEight.FromPixelFraction(-11, 16));
@@ -85,7 +85,7 @@ internal static class SpeedBoosterEscapeStageDefinitions
         [EasternCheckpoint, CentralCheckpoint, WesternCheckpoint];
 }
 
-internal static class SpeedBoosterPickupDefinitions
+internal static partial class SpeedBoosterPickupDefinitions
 {
     internal static SignedEightEight LavaRiseVelocity { get; } = SignedEightEight.FromPixelFraction(-1, 8);
 }

@@ -3,27 +3,27 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// Room-side data needed by the polymorphic station access components.
-[GenerateReducerState]
-internal sealed record StationAccessRule([property: StateGraphField("Kind",
+[StateGraph]
+internal sealed partial record StationAccessRule([property: StateGraph("Kind",
     ArgumentName = nameof(Kind)
 )] StationKind Kind,
     /// Horizontal blocks from the station edge to body content on the right.
-    [property: StateGraphField("RightOffset",
+    [property: StateGraph("RightOffset",
         ArgumentName = nameof(RightOffset)
     )] int RightOffset,
-    [property: StateGraphField("LeftOffset",
+    [property: StateGraph("LeftOffset",
         ArgumentName = nameof(LeftOffset)
     )] int LeftOffset,
-    [property: StateGraphField("Animation",
+    [property: StateGraph("Animation",
         ArgumentName = nameof(Animation)
     )] StationAnimation Animation,
-    [property: StateGraphField("AcquiredAnimation",
+    [property: StateGraph("AcquiredAnimation",
         ArgumentName = nameof(AcquiredAnimation)
     )] StationAnimation? AcquiredAnimation,
-    [property: StateGraphField("CompletedMessage",
+    [property: StateGraph("CompletedMessage",
         ArgumentName = nameof(CompletedMessage)
     )] GameplayMessageId CompletedMessage,
-    [property: StateGraphField("Reward",
+    [property: StateGraph("Reward",
         ArgumentName = nameof(Reward)
     )] StationReward Reward
 ) : IStateGraphNode {
@@ -38,7 +38,7 @@ internal sealed record StationAccessRule([property: StateGraphField("Kind",
 }
 
 [StateGraphCatalog]
-internal static class StationAccessRuleDefinitions {
+internal static partial class StationAccessRuleDefinitions {
     /// <summary>
     /// Map alone has an acquired animation, and its left offset of -2 reaches one column further
     /// than the refill stations' -1.

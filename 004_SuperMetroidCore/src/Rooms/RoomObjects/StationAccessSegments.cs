@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 [StateGraphCatalog]
-internal static class StationAccessTimingDefinitions {
+internal static partial class StationAccessTimingDefinitions {
     /// <summary>
     /// Used for the opening frame, both pauses and the closing frame.
     /// </summary>
@@ -57,12 +57,12 @@ internal static class StationAccessTimingDefinitions {
     );
 }
 
-[GenerateReducerState]
-internal readonly record struct StationAccessUse(
-    [property: StateGraphField("Block",
+[StateGraph]
+internal readonly partial record struct StationAccessUse(
+    [property: StateGraph("Block",
         ArgumentName = nameof(Block)
     )] Position16<RoomBlocks> Block,
-    [property: StateGraphField("Access",
+    [property: StateGraph("Access",
         ArgumentName = nameof(Access)
     )] StationAccess Access
 ) : IStateGraphNode;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Base for events raised when a station finishes. The private protected constructor means only
 /// types in this assembly can derive from it. It saves no fields of its own.
 /// </summary>
-public abstract record StationActivationEvent : IStateGraphNode
+public abstract partial record StationActivationEvent : IStateGraphNode
 {
     public abstract GameplayMessageId Message { get; }
 
@@ -74,8 +74,8 @@ public abstract record StationActivationEvent : IStateGraphNode
     }
 }
 
-[StateGraphRoot]
-internal static class StationAnimationDefinitions
+[StateGraph]
+internal static partial class StationAnimationDefinitions
 {
     /// <summary>
     /// Beat durations set the pace of each animation. MapIdle runs 6+6+6 = 18 per cycle.
@@ -171,7 +171,7 @@ internal static class StationAnimationDefinitions
 /// <summary>
 /// Event that carries the message shown once a station is done.
 /// </summary>
-public sealed record StationCompleted : StationActivationEvent, IStateGraphNode
+public sealed partial record StationCompleted : StationActivationEvent, IStateGraphNode
 {
     private readonly GameplayMessageId message;
 

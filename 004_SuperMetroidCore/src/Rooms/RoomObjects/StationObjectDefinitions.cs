@@ -4,17 +4,17 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>Identifies one station arm by its station kind and side.</summary>
-public readonly record struct StationAccess(StationKind Station, HorizontalDirection Side);
+public readonly partial record struct StationAccess(StationKind Station, HorizontalDirection Side);
 
 /// <summary>The complete pose-owned draw pair for one station arm.</summary>
-readonly record struct StationAccessObjectDefinition(
+readonly partial record struct StationAccessObjectDefinition(
     StationDraw Retracted,
     StationDraw Extended);
 
 /// <summary>
 /// Maps each station arm, by kind and side, to the drawings for its retracted and extended poses.
 /// </summary>
-internal static class StationAccessObjectDefinitions
+internal static partial class StationAccessObjectDefinitions
 {
     /// <summary>
     /// Energy and Missile share the Resource drawings, so changing one resource drawing changes

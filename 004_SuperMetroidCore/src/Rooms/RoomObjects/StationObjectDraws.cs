@@ -7,8 +7,8 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Collision shapes for each station draw frame, built from named building blocks that the
 /// animations reuse.
 /// </summary>
-[StateGraphRoot]
-internal static class StationObjectDrawDefinitions
+[StateGraph]
+internal static partial class StationObjectDrawDefinitions
 {
     /// <summary>
     /// Two solid cells: the origin and the cell one to its left.
@@ -131,8 +131,8 @@ internal static class StationObjectDrawDefinitions
     }
 }
 
-[StateGraphRoot]
-internal static class StationObjectDraws
+[StateGraph]
+internal static partial class StationObjectDraws
 {
     /// <summary>
     /// The frame-to-shape lookup for every station object goes through Shapes.

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 // Owns room-scope station behavior constructed by RoomObjectRegistry and driven through
 // RoomObjects. Station rules come from typed room placements and StationAccessRuleDefinitions.
-internal sealed class StationObjects : IStateGraphNode
+internal sealed partial class StationObjects : IStateGraphNode
 {
     private readonly IRoomSamusAccess _samus;
     private readonly IRoomObjectDrawing _drawing;

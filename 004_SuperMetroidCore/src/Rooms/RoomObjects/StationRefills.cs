@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 [StateGraph]
-internal static class StationRefills
+internal static partial class StationRefills
 {
     /// <summary>
     /// Full means exactly equal to the maximum; a value above the maximum reads as not full.

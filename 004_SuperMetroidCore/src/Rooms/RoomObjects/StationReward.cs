@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal abstract record StationReward
+internal abstract partial record StationReward
 {
     /// <summary>
     /// The private constructor means only the nested records can derive, so the set of rewards is

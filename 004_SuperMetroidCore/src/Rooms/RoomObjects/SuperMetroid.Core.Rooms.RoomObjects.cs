@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
     /// Animates one block reaction frame by frame, then deletes itself once the animation stops.
     /// Frames that are not Drawn put the saved terrain back.
     /// </summary>
-    internal class BlockReactionObject : RoomObjectBehaviour, global::SuperMetroid.Core.IStateGraphNode {
+    internal partial class BlockReactionObject : RoomObjectBehaviour, global::SuperMetroid.Core.IStateGraphNode {
         private readonly global::SuperMetroid.Core.Animation.AnimationPlayer<RoomObjectFrameRun, BlockReactionFrame, global::SuperMetroid.Core.Animation.NoAnimationCue> _images;
         /// <summary>
         /// The animation is built here from Change, so it already exists before the first Update.
@@ -118,7 +118,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
             System.Runtime.CompilerServices.Unsafe.AsRef(in this._images) = __reader.Read<global::SuperMetroid.Core.Animation.AnimationPlayer<RoomObjectFrameRun, BlockReactionFrame, global::SuperMetroid.Core.Animation.NoAnimationCue>>();
         }
         [global::System.Diagnostics.CodeAnalysis.SetsRequiredMembers]
-        protected BlockReactionObject(global::SuperMetroid.Core.IStateGraphReader __reader, global::System.Runtime.CompilerServices.StateGraphRestore __restore) : base(__reader, __restore) {
+        protected BlockReactionObject(global::SuperMetroid.Core.IStateGraphReader __reader, global::SuperMetroid.Core.StateGraphRestore __restore) : base(__reader, __restore) {
             // The new object is handed to the reader before any of its own fields are read.
             __reader.Created(this);
             __reader.Fields(3);
@@ -151,7 +151,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
         private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Rooms_RoomObjects_BlockReactionObject_1 = new("SuperMetroid.Core.Rooms.RoomObjects.BlockReactionObject", "SavedTerrain");
         private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Rooms_RoomObjects_BlockReactionObject_2 = new("SuperMetroid.Core.Rooms.RoomObjects.BlockReactionObject", "_images");
     }
-    internal static class BlockReactionObjectDefinitions {
+    internal static partial class BlockReactionObjectDefinitions {
         internal static readonly global::SuperMetroid.Core.Rooms.LevelData.RoomBlockBehavior RespawningGrappleBehavior = global::SuperMetroid.Core.Rooms.LevelData.RoomBlockBehavior.Reacting(global::SuperMetroid.Core.Rooms.LevelData.GrappleReaction.RespawningBreakableAnchor);
         internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry) {
             if (!__registry.Begin(typeof(BlockReactionObjectDefinitions))) return;
@@ -162,7 +162,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
     /// Picks the reaction frame for a block arrangement. The three static instances differ only in
     /// the function that turns an arrangement into a draw.
     /// </summary>
-    internal sealed class BlockRestore : global::SuperMetroid.Core.IStateGraphNode {
+    internal sealed partial class BlockRestore : global::SuperMetroid.Core.IStateGraphNode {
         internal static BlockRestore ShotBlock { get; } = new BlockRestore(arrangement => ShotBlockObjectDraws.Restoration(arrangement));
         internal static BlockRestore ContactCrumble { get; } = new BlockRestore(arrangement => LinkedRestoreObjectFamily.ContactCrumbleDraws.Of(new ContactCrumbleRestoreDraw(arrangement)));
         internal static BlockRestore BombBlock { get; } = new BlockRestore(arrangement => LinkedRestoreObjectFamily.BombBlockDraws.Of(new global::SuperMetroid.Core.Rooms.LevelData.BombBlockRestoreDraw(arrangement)));
@@ -193,7 +193,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
             this.__StateVisitOwn_SuperMetroid_Core_Rooms_RoomObjects_BlockRestore(__visitor);
         }
         [global::System.Diagnostics.CodeAnalysis.SetsRequiredMembers]
-        private BlockRestore(global::SuperMetroid.Core.IStateGraphReader __reader, global::System.Runtime.CompilerServices.StateGraphRestore __restore) {
+        private BlockRestore(global::SuperMetroid.Core.IStateGraphReader __reader, global::SuperMetroid.Core.StateGraphRestore __restore) {
             __reader.Created(this);
             __reader.Fields(1);
             __reader.Field(__StateField_SuperMetroid_Core_Rooms_RoomObjects_BlockRestore_0);
@@ -225,7 +225,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
         /// </summary>
         private static readonly bool __StateCatalogInitialized = global::System.Runtime.CompilerServices.StateGraphCatalogInitializations.Mark(typeof(BlockRestore));
     }
-    internal static class BombedRevealObjectDraws {
+    internal static partial class BombedRevealObjectDraws {
         /// <summary>
         /// Each frame's shape is the block built from that frame's entry in Collisions, looked up
         /// when the lambda runs.
@@ -249,7 +249,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
     /// Setup with no state of its own. Its kind is BombTorizoHand, and setting up defers to
     /// SetUpBombTorizoHand.
     /// </summary>
-    internal sealed record BombTorizoHandSetup : RoomObjectPlacementSetup, global::SuperMetroid.Core.IStateGraphNode {
+    internal sealed partial record BombTorizoHandSetup : RoomObjectPlacementSetup, global::SuperMetroid.Core.IStateGraphNode {
         internal override RoomObjectKind Kind => RoomObjectKind.BombTorizoHand;
         internal override void SetUp(IRoomObjectFamilySetups setups) => setups.SetUpBombTorizoHand();
         private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_RoomObjects_BombTorizoHandSetup(global::SuperMetroid.Core.IStateGraphWriter __writer) {
@@ -273,7 +273,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
         public BombTorizoHandSetup() {
         }
         [global::System.Diagnostics.CodeAnalysis.SetsRequiredMembers]
-        private BombTorizoHandSetup(global::SuperMetroid.Core.IStateGraphReader __reader, global::System.Runtime.CompilerServices.StateGraphRestore __restore) : base(__reader, __restore) {
+        private BombTorizoHandSetup(global::SuperMetroid.Core.IStateGraphReader __reader, global::SuperMetroid.Core.StateGraphRestore __restore) : base(__reader, __restore) {
             __reader.Created(this);
             __reader.Fields(0);
         }
@@ -289,7 +289,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
             });
         }
     }
-    internal static class BotwoonWallObjectDraws {
+    internal static partial class BotwoonWallObjectDraws {
         /// <summary>
         /// Frames are resolved against BotwoonWallObjectDrawDefinitions.Shapes when the lambda
         /// runs.
@@ -309,7 +309,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
 
         private static readonly bool __StateCatalogInitialized = global::System.Runtime.CompilerServices.StateGraphCatalogInitializations.Mark(typeof(BotwoonWallObjectDraws));
     }
-    internal static class BotwoonWallObjectDrawDefinitions {
+    internal static partial class BotwoonWallObjectDrawDefinitions {
         /// <summary>
         /// Static initializers run in textual order, so this is set before ClearedWall and Shapes.
         /// </summary>
@@ -344,7 +344,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
     /// Amount each tank adds, by name; all three are 5. These are consts, so code that uses them
     /// carries the value from its own compile.
     /// </summary>
-    internal static class CollectibleCapacityDefinitions {
+    internal static partial class CollectibleCapacityDefinitions {
         internal const int MissileTankMissiles = 5;
         internal const int SuperMissileTankSuperMissiles = 5;
         internal const int PowerBombTankPowerBombs = 5;

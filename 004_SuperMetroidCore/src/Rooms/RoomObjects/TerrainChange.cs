@@ -4,7 +4,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal sealed record TerrainChange(int FirstFrameDelay, IReadOnlyList<TerrainChangeFrame> Frames)
+internal sealed partial record TerrainChange(int FirstFrameDelay, IReadOnlyList<TerrainChangeFrame> Frames)
 {
     internal static TerrainChange DrawnOnce(RoomObjectDraw draw) =>
         new(1, [new TerrainChangeFrame(draw, ImageUpdates: 1)]);

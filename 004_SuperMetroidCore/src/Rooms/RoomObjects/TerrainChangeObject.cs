@@ -13,7 +13,7 @@ internal partial class TerrainChangeObject : RoomObjectBehaviour
         this.Frames = Playing(change);
     }
 
-    [StateGraphChild]
+    [StateGraph]
     internal AnimationPlayer<RoomObjectFrameRun, TerrainChangeFrame,
         NoAnimationCue> Frames { get; private set; }
 

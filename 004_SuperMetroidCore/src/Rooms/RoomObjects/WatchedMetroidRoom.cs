@@ -6,7 +6,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 [StateGraph]
-public sealed record WatchedMetroidRoom(StoryEvent Cleared)
+public sealed partial record WatchedMetroidRoom(StoryEvent Cleared)
     : RoomObjectRoomArgument
 {
     protected override bool PrintMembers(StringBuilder builder)

@@ -8,13 +8,13 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// One shot-block kind: its setup parent, the change when a weapon breaks it, the lasting change
 /// when one only reveals it, and each weapon family's effect.
 /// </summary>
-internal sealed record WeaponShotBlock(
+internal sealed partial record WeaponShotBlock(
     RoomObjectSetupBlock Parent,
     BlockReactionChange Break,
     LastingBlockReactionChange Reveal,
     IReadOnlyDictionary<SamusProjectileFamily, ShotBlockWeaponEffect> Weapons);
 
-internal static class WeaponBlockReactionDefinitions
+internal static partial class WeaponBlockReactionDefinitions
 {
     /// <summary>
     /// Only Bomb and PowerBomb have entries, so indexing with any other family throws

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal sealed record WreckedShipAtticHeldPlaceSetup : RoomObjectPlacementSetup
+internal sealed partial record WreckedShipAtticHeldPlaceSetup : RoomObjectPlacementSetup
 {
     internal override RoomObjectKind Kind => RoomObjectKind.WreckedShipAtticHeldPlace;
 
@@ -11,7 +11,7 @@ internal sealed record WreckedShipAtticHeldPlaceSetup : RoomObjectPlacementSetup
         setups.SetUpWreckedShipAtticHeldPlace();
 }
 
-internal sealed class WreckedShipAtticHeldPlaceObject : RoomObjectBehaviour
+internal sealed partial class WreckedShipAtticHeldPlaceObject : RoomObjectBehaviour
 {
     /// <summary>
     /// Runs each step; the only work is checking place through Ensure.NotNull, and nothing else

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.Artwork;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects
 {
-    internal static class CollectibleSequenceAnimations
+    internal static partial class CollectibleSequenceAnimations
     {
         /// <summary>
         /// This is assigned last in the static constructor, so Mark is called only after every

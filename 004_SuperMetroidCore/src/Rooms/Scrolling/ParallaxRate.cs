@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Rooms.Scrolling;
 ///
 /// <para><see cref="Trail"/> applies this fraction to a foreground position.</para>
 /// </remarks>
-public sealed record ParallaxRate : IStateGraphNode
+public sealed partial record ParallaxRate : IStateGraphNode
 {
     private const int Whole = 256;
 

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.Scrolling;
 /// <summary>
 /// The active camera distance preset.
 /// </summary>
-public sealed class RoomCameraDistance : IStateGraphNode
+public sealed partial class RoomCameraDistance : IStateGraphNode
 {
     public CameraDistanceMode Mode { get; private set; }
 

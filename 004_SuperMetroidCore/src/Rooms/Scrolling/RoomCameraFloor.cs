@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Rooms.Scrolling;
 /// A temporary lower boundary for the camera.  Absent is the open default:
 /// the floor tracks the room's bottom edge and the camera centres normally.
 /// </summary>
-public sealed class RoomCameraFloor : IStateGraphNode
+public sealed partial class RoomCameraFloor : IStateGraphNode
 {
     public int? LowestY { get; private set; }
 

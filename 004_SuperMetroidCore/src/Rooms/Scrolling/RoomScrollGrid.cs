@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Rooms.Scrolling;
 /// A room's scroll map: the state of every screen it occupies, held in the cells kept across
 /// rooms.
 /// </summary>
-public sealed class RoomScrollGrid : IStateGraphNode
+public sealed partial class RoomScrollGrid : IStateGraphNode
 {
     public const int KeptCellCount = 50;
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.Scrolling;
 /// <summary>
 /// Reads and writes RoomScrollState by the keys in RoomScrollStateKeys.Installed.
 /// </summary>
-internal sealed class RoomScrollStateJsonConverter : InstalledKeyJsonConverter<RoomScrollState>
+internal sealed partial class RoomScrollStateJsonConverter : InstalledKeyJsonConverter<RoomScrollState>
 {
     public RoomScrollStateJsonConverter()
         : base(RoomScrollStateKeys.Installed)

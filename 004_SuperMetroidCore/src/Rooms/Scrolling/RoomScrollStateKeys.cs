@@ -3,7 +3,7 @@ using System.Collections.Immutable;
 
 namespace SuperMetroid.Core.Rooms.Scrolling;
 
-internal static class RoomScrollStateKeys
+internal static partial class RoomScrollStateKeys
 {
     /// <summary>
     /// These strings are the stored JSON keys, so changing one changes the format that is read and

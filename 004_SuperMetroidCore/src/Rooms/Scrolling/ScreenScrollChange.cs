@@ -5,5 +5,5 @@ namespace SuperMetroid.Core.Rooms.Scrolling;
 /// <summary>
 /// One screen's entry in a room's scroll change: the screen to set and its new state.
 /// </summary>
-public readonly record struct ScreenScrollChange(Position16<RoomScreens> Screen,
+public readonly partial record struct ScreenScrollChange(Position16<RoomScreens> Screen,
     RoomScrollState State) : IStateGraphNode;

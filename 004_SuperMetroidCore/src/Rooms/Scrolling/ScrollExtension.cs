@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.Scrolling;
 /// <summary>
 /// A scroll extension, given by the direction toward its trigger.
 /// </summary>
-internal readonly record struct ScrollExtension(ScrollExtensionDirection TowardTrigger) : IStateGraphNode
+internal readonly partial record struct ScrollExtension(ScrollExtensionDirection TowardTrigger) : IStateGraphNode
 {
     /// <summary>
     /// Left and Right move along X, and Up and Down along Y. Any other value throws.
@@ -36,7 +36,7 @@ internal readonly record struct ScrollExtension(ScrollExtensionDirection TowardT
         => Horizontal ? block.WithX(block.X - BlocksTowardTrigger) : block.WithY(block.Y - BlocksTowardTrigger);
 }
 
-internal static class ScrollExtensionDefinitions
+internal static partial class ScrollExtensionDefinitions
 {
     /// <summary>
     /// Each extension is named for its direction away from its trigger, so it stores the opposite

@@ -6,7 +6,7 @@ using SuperMetroid.Core.States;
 
 namespace SuperMetroid.Core.Rooms.Scrolling;
 /// <summary>Owns scroll-trigger objects and extension blocks for the current room.</summary>
-internal sealed class ScrollObjects : IStateGraphNode
+internal sealed partial class ScrollObjects : IStateGraphNode
 {
   private readonly RoomObjectPlaceList _places;
   private readonly Dictionary<Position16<RoomBlocks>, ScrollTriggerObject> _owners = new();

@@ -5,7 +5,7 @@ using SuperMetroid.Core.States;
 
 namespace SuperMetroid.Core.Rooms.Scrolling;
 /// <summary>Applies one scroll change on the next scroll step.</summary>
-internal sealed class ScrollTriggerObject : RoomObjectBehaviour, IStateGraphNode
+internal sealed partial class ScrollTriggerObject : RoomObjectBehaviour, IStateGraphNode
 {
   public ScrollTriggerObject(RoomScrollChange change)
   {

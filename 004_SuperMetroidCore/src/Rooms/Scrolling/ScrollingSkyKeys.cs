@@ -2,7 +2,7 @@ using SuperMetroid.Core.States;
 
 namespace SuperMetroid.Core.Rooms.Scrolling;
 /// <summary>Installed scrolling sky keys.</summary>
-internal static class ScrollingSkyKeys
+internal static partial class ScrollingSkyKeys
 {
   /// <summary>Installed scrolling sky keys.</summary>
   internal static InstalledKeys<ScrollingSky> Installed { get; } = new(new Dictionary<ScrollingSky, string>

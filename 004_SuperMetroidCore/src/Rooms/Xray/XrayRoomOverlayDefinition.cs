@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Rooms.Xray;
 /// One screen the Xray room overlay applies to, named so the owning room's state-selection
 /// rule resolves against the same identifier the rule matches on.
 /// </summary>
-public sealed class XrayRoomOverlayDefinition : IStateGraphNode
+public sealed partial class XrayRoomOverlayDefinition : IStateGraphNode
 {
     public XrayRoomOverlayDefinition(
         string name

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Rooms.Xray;
 /// <summary>
 /// The screens the Xray room overlay applies to.
 /// </summary>
-public static class XrayRoomOverlayDefinitions
+public static partial class XrayRoomOverlayDefinitions
 {
     /// <summary>The Bomb Torizo animal escape screen.</summary>
     public static XrayRoomOverlayDefinition BombTorizoAnimalEscapeBlocks { get; } = new("BombTorizoAnimalEscapeBlocks");

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Runtime.Attract;
 
-public static class AttractDemoDefinitions
+public static partial class AttractDemoDefinitions
 {
     public const int FinalImageHoldFrames = 90;
     public const int LowHealthEnergy = 20;

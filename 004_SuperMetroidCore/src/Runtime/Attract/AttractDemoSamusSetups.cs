@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Runtime.Attract;
 /// <summary>The closed set of stock attract demo staging setups (<see cref="AttractDemoSamusSetup"/>), exposed as a
 /// state graph catalog of instance properties.</summary>
 [StateGraph, StateGraphCatalog]
-public static class AttractDemoSamusSetups
+public static partial class AttractDemoSamusSetups
 {
     /// <summary>Landing-site staging: applies the forward-facing pose setup
     /// (see <see cref="AttractDemoSamusSetup.ForwardFacing"/>).</summary>

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Runtime.Attract;
 /// initializes, and the same instances are returned afterwards. Scene order inside each set follows
 /// the array literal.
 /// </summary>
-public static class StockAttractDemoScenes
+public static partial class StockAttractDemoScenes
 {
     /// <summary>
     /// Mobility is the base loadout that Exploration extends. Scenes also combine it directly with

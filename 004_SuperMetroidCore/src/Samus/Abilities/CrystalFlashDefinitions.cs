@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Abilities;
 
-internal static class CrystalFlashDefinitions
+internal static partial class CrystalFlashDefinitions
 {
     /// <summary>
     /// The bound is strict: 50 energy admits the ability and 51 does not.

@@ -3,4 +3,4 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// <summary>
 /// Reports only whether this movement step started the bubble.
 /// </summary>
-public readonly record struct CrystalFlashMovementResult(bool BubbleStarted);
+public readonly partial record struct CrystalFlashMovementResult(bool BubbleStarted);

@@ -7,6 +7,6 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// <summary>
 /// Pairs whether the drained fall ended on ground with the vertical velocity at impact.
 /// </summary>
-public readonly record struct DrainedSamusMovementResult(
+public readonly partial record struct DrainedSamusMovementResult(
     bool Landed,
     SamusVerticalVelocity ImpactVelocity);

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// Landed and HitCeiling are independent flags beside the vertical block result, so both may be
 /// false.
 /// </summary>
-public readonly record struct MorphBallMovementResult(
+public readonly partial record struct MorphBallMovementResult(
     BlockMoveResult Vertical,
     bool Landed,
     bool HitCeiling);

@@ -4,7 +4,7 @@ using global::SuperMetroid.Core.Samus.Projectiles;
 
 namespace SuperMetroid.Core.Samus.Abilities;
 
-public static class PowerBombExplosionAfterglow
+public static partial class PowerBombExplosionAfterglow
 {
     public static int CrystalFlashAfterglowSteps(PowerBombRadius consumedRadius)
     {

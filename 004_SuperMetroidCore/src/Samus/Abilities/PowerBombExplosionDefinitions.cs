@@ -4,7 +4,7 @@ using global::SuperMetroid.Core.Samus.Projectiles;
 
 namespace SuperMetroid.Core.Samus.Abilities;
 
-public static class PowerBombExplosionDefinitions
+public static partial class PowerBombExplosionDefinitions
 {
     public const int AfterglowFades = 31;
     /// <summary>

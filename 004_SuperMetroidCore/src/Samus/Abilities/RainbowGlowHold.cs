@@ -3,7 +3,7 @@ using global::SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Samus.Abilities;
 
-public readonly record struct RainbowGlowHold
+public readonly partial record struct RainbowGlowHold
 {
     public static RainbowGlowHold Starting { get; } = new(1);
 

@@ -17,7 +17,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// Crystal Flash special attack state-graph node. Owns the phase, the shared ammo countdown, and the colouring slot;
 /// movement and colours belong to other states (AD-019, AD-201).
 /// </summary>
-public sealed class SamusCrystalFlashState : IStateGraphNode
+public sealed partial class SamusCrystalFlashState : IStateGraphNode
 {
     /// <summary>Down, Shoot, AimUp, and AimDown, pressed together.</summary>
     internal const GameplayAction RequiredInput = GameplayAction.Down | GameplayAction.Shoot | GameplayAction.AimUp | GameplayAction.AimDown;

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// <summary>
 /// Named rates and durations from the death sequence (CS-107, CS-108).
 /// </summary>
-public static class SamusDeathSequenceDefinitions
+public static partial class SamusDeathSequenceDefinitions
 {
     /// <summary>Duration of the first explosion before the flash begins.</summary>
     public const int PreFlashFrameCount = 16;
@@ -72,7 +72,7 @@ public static class SamusDeathSequenceDefinitions
 }
 
 /// <summary>Picks the frame a death sequence enters on (CS-104, AD-198).</summary>
-internal static class SamusDeathSequenceFrames
+internal static partial class SamusDeathSequenceFrames
 {
     /// <summary>The fixed starting frame for the movement state that was interrupted (CS-104, AD-198).</summary>
     internal static SamusAnimationFrame InitialFrame(SamusMovementType movement)

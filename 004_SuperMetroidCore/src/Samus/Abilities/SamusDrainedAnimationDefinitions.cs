@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// <summary>
 /// Names the individual frames in SM's gradual power-suit drain animation.
 /// </summary>
-internal static class SamusDrainedAnimationDefinitions
+internal static partial class SamusDrainedAnimationDefinitions
 {
     internal const SamusPoseId GetUpPose = SamusPoseId.DrainedCrouchingLeftPose;
     /// <summary>

@@ -16,7 +16,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// Carries Samus through an extremely low health sequence. Movement, collision, and glow timing all belong to this
 /// focused state instead of the complete Samus actor.
 /// </summary>
-public sealed class SamusDrainedState : IStateGraphNode
+public sealed partial class SamusDrainedState : IStateGraphNode
 {
     /// <summary>
     /// rainbowHold is null whenever the glow is not running. UpdateColouring then returns false

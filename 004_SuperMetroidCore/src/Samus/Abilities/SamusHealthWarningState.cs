@@ -52,7 +52,7 @@ public sealed partial class SamusHealthWarningState : IStateGraphNode
 /// Alternates between the Speed Booster full-body flash and the normal suit shade while the
 /// Metroid attachment is triggered on Samus.
 /// </summary>
-public static class SamusMetroidAttachmentFlash
+public static partial class SamusMetroidAttachmentFlash
 {
     private static IdentityTable<SamusMetroidAttachmentShade, Func<SamusColours, SamusState, bool>>? alternations;
 

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Abilities;
 
-public static class SamusMorphBallMovement
+public static partial class SamusMorphBallMovement
 {
     internal static MorphBallMovementResult StepGrounded(
         SamusMovement.GroundedBallMovement movement,

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Samus.Abilities;
 
 /// <summary>Which Samus special colouring, if any, is currently in play.</summary>
-public sealed class SamusSpecialColouring : IStateGraphNode
+public sealed partial class SamusSpecialColouring : IStateGraphNode
 {
     /// <summary>
     /// Only one colouring is held at a time; Take overwrites whatever was held, without releasing

@@ -16,7 +16,7 @@ public enum SamusSuitPickupBeamShape
 }
 
 /// <summary>One beam of the suit pickup effect: its shape, its left and right values, and its progress.</summary>
-public readonly record struct SamusSuitPickupBeam(
+public readonly partial record struct SamusSuitPickupBeam(
     SamusSuitPickupBeamShape Shape,
     int Left,
     int Right,
@@ -27,7 +27,7 @@ public readonly record struct SamusSuitPickupBeam(
 }
 
 /// <summary>Fixed dimensions of the suit pickup effect.</summary>
-public static class SamusSuitPickupDefinitions
+public static partial class SamusSuitPickupDefinitions
 {
     /// <summary>The screen width the suit pickup fill is measured against.</summary>
     public const int ScreenX = 120;
@@ -37,6 +37,6 @@ public static class SamusSuitPickupDefinitions
 }
 
 /// <summary>A suit pickup flash: the beam and the colour it shows.</summary>
-public readonly record struct SamusSuitPickupFlash(
+public readonly partial record struct SamusSuitPickupFlash(
     SamusSuitPickupBeam Beam,
     RgbColor Color) : IStateGraphNode;

@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 
 public sealed partial class SamusSuitPickupState : IStateGraphNode
 {
-    [StateField] private readonly UpdateCountdown _lightBeamWait = UpdateCountdown.Ended();
+    [StateGraph] private readonly UpdateCountdown _lightBeamWait = UpdateCountdown.Ended();
     private SamusSuitPickupStage? runningStage;
     private int _lightBeamLines;
     private int _lightBeamLeft;

@@ -19,7 +19,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// <summary>
 /// X-ray scope state and behaviour, including Samus's posture and movement while X-ray is pressed.
 /// </summary>
-public sealed class SamusXrayState : IStateGraphNode
+public sealed partial class SamusXrayState : IStateGraphNode
 {
     private readonly SamusSpecialColouring _colouring;
 
@@ -29,7 +29,7 @@ public sealed class SamusXrayState : IStateGraphNode
         _colouring = Ensure.NotNull(colouring, nameof(colouring));
     }
 
-    internal readonly struct LiveScope : IStateGraphNode
+    internal readonly partial struct LiveScope : IStateGraphNode
     {
         private readonly SamusXrayState _xray;
 
@@ -46,7 +46,7 @@ public sealed class SamusXrayState : IStateGraphNode
         }
     }
 
-    internal readonly struct SamusControl : IStateGraphNode
+    internal readonly partial struct SamusControl : IStateGraphNode
     {
         private readonly SamusXrayState _xray;
 

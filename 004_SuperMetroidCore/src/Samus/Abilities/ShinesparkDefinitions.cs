@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>Named reference constants for the Shinespark ability.</summary>
-public static class ShinesparkDefinitions
+public static partial class ShinesparkDefinitions
 {
     /// <summary>
     /// This is seven whole pixels with no fractional part. It is the only internal member here and

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Samus.Poses;
 /// Pose-to-departure lookup over the pinned departure-angle catalog table, falling back to the supplied
 /// drained typed departures table for unpinned poses.
 /// </summary>
-public static class ShinesparkEchoDepartures
+public static partial class ShinesparkEchoDepartures
 {
     /// <summary>
     /// The pinned table wins, and the drained table is read only for poses missing from it. The

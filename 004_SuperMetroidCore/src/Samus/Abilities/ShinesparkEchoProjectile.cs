@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 
 // Crash echoes are released beams, so their projectile data is also their
 // behavior data. This node owns only the release-slot and flight rules.
-internal sealed class ShinesparkEchoProjectile
+internal sealed partial class ShinesparkEchoProjectile
 {
     private readonly ProjectileAnimation _animation;
     private readonly SamusShotPool _pool;

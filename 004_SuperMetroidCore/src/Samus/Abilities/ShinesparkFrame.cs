@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// <summary>
 /// Every member is required, so an object initializer must set all five of them.
 /// </summary>
-public sealed record ShinesparkFrame
+public sealed partial record ShinesparkFrame
 {
     public required int FrameCounter { get; init; }
     public required bool SamusCannotDie { get; init; }

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// The constructor is private, so these six instances are the only ones. This is a class rather
 /// than a record, so they compare by reference. Each left and right pair shares one phase.
 /// </summary>
-public sealed class ShinesparkLaunch
+public sealed partial class ShinesparkLaunch
 {
     private ShinesparkLaunch(SamusPoseId pose, ShinesparkPhase phase)
     {

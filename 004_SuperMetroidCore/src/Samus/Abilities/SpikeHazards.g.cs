@@ -10,7 +10,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.Core.Samus.Abilities
 {
 #nullable enable
-public static class SpikeHazardDefinitions
+public static partial class SpikeHazardDefinitions
 {
     public static readonly RoomBlockBehavior DamagingSpikeAirBehavior = RoomBlockBehavior.Reacting(SpikeReaction.DamagingSpikeAir);
 

@@ -11,7 +11,7 @@ using System.Linq;
 namespace SuperMetroid.Core.Samus.Abilities
 {
 #nullable enable
-public static class SuitPickupBeamDefinitions
+public static partial class SuitPickupBeamDefinitions
 {
     public static IReadOnlyList<SamusSuitPickupStage> StageOrder { get; } =
     [

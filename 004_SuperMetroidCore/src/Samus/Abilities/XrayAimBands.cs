@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// <see cref="XrayAimBand.Below"/> bound the analog angle lies under takes its pose; an angle
 /// at or past every band takes <see cref="AtAndPast"/>.
 /// </summary>
-internal sealed record XrayAimBands(
+internal sealed partial record XrayAimBands(
     IReadOnlyList<XrayAimBand> Below,
     SamusAnimationFrame AtAndPast)
 {

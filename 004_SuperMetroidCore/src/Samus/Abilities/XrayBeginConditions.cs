@@ -3,7 +3,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Samus.Abilities;
 
 /// <summary>The conditions checked before the X-ray beam may begin.</summary>
-public sealed record XrayBeginConditions
+public sealed partial record XrayBeginConditions
 {
     /// <summary>The current game state.</summary>
     public required SuperMetroidGameState GameState { get; init; }

@@ -4,10 +4,10 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Samus.Abilities;
 
 /// <summary>How much an x-ray scope reveals, one way of copying another block.</summary>
-internal sealed record XrayRevealShapeDefinition(int CopiedBlocks, AreaId? OnlyIn = null);
+internal sealed partial record XrayRevealShapeDefinition(int CopiedBlocks, AreaId? OnlyIn = null);
 
 /// <summary>How many blocks each reveal shape copies, and the area it is limited to.</summary>
-internal static class XrayRevealShapeDefinitions
+internal static partial class XrayRevealShapeDefinitions
 {
     /// <summary>
     /// Every shape needs an entry here, since RevealsIn indexes with no fallback. Only CopyBrinstar
@@ -27,7 +27,7 @@ internal static class XrayRevealShapeDefinitions
 }
 
 /// <summary>Whether a shape reveals in an area, <see cref="XrayRevealShapeDefinition.OnlyIn"/>.</summary>
-internal static class XrayRevealShapes
+internal static partial class XrayRevealShapes
 {
     /// <summary>
     /// A shape with no area limit reveals everywhere; CopyBrinstar reveals only when the area is

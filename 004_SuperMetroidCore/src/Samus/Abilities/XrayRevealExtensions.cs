@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// Resolves artwork for an X-ray reveal's half-block extensions, which
 /// have no picture of their own.
 /// </summary>
-public static class XrayRevealExtensions
+public static partial class XrayRevealExtensions
 {
     /// <summary>
     /// Finds an extension block's artwork by following its chain to

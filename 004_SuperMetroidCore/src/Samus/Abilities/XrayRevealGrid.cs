@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// <summary>
 /// The blocks the X-ray has revealed, over the area it scans.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public sealed partial class XrayRevealGrid : IStateGraphNode
 {
     /// <summary>
@@ -22,7 +22,7 @@ public sealed partial class XrayRevealGrid : IStateGraphNode
     /// <summary>
     /// Every place, in reading order, for acting on each of them once.
     /// </summary>
-    [StateSchemaIgnore]
+    [StateGraphIgnore]
     public static ImmutableArray<Position16<RoomBlocks>> Places { get; }
         = Enumerable
             .Range(0, Size.Y)

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// Expands the blocks the X-ray visor reveals on one camera screen into
 /// pictures, one block at a time.
 /// </summary>
-public static class XrayRevealMap
+public static partial class XrayRevealMap
 {
     /// <summary>
     /// What each mirroring of a block comes to as an arrangement of its

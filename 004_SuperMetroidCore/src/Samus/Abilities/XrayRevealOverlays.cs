@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// Writes items and the room's own overlay over what the X-ray visor
 /// reveals.
 /// </summary>
-public static class XrayRevealOverlays
+public static partial class XrayRevealOverlays
 {
     /// <summary>
     /// Everything the level marks for the visor, over what it reveals.

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Samus.Abilities;
 
 /// <summary>Blocks an x-ray scope changed, each with the picture it pasted in from another area.</summary>
-public sealed class XrayRevealPlane
+public sealed partial class XrayRevealPlane
 {
     private readonly XrayRevealGrid blocks;
 

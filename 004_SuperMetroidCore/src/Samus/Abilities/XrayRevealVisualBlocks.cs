@@ -19,7 +19,7 @@ namespace SuperMetroid.Core.Samus.Abilities;
 /// The union therefore names each shape's own slots rather than answering every
 /// question with <c>Count</c>.
 /// </summary>
-public abstract record XrayRevealVisualBlocks : IStateGraphNode
+public abstract partial record XrayRevealVisualBlocks : IStateGraphNode
 {
     /// <summary>
     /// This is built once, on first access. Its counts must match how many blocks each builder in

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.Core.Samus.Abilities;
 
 /// <summary>What an x-ray scope reveals, in each kind of block.</summary>
-public static class XrayReveals
+public static partial class XrayReveals
 {
     /// <summary>What the block under a scope is, <c>null</c>, what it does not reveal.</summary>
     public static XrayRevealShape? Find(RoomCollisionType type, RoomBlockBehavior behavior)

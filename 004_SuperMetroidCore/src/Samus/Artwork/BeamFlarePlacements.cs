@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Samus.Artwork;
 
 /// <summary>Charged-beam flare registrations consumed while Aran's shared weapon muzzle remains shut.</summary>
-public sealed class BeamFlarePlacements : ChargeFlarePlacements
+public sealed partial class BeamFlarePlacements : ChargeFlarePlacements
 {
     /// <summary>
     /// The supplied map must hold a non-running WhileTurning entry for every held aim passed to

@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// sign is the owner's lower-third tail-down choice, not a missing third picture.
 /// </para>
 /// </remarks>
-public static class ChargeFlarePictures
+public static partial class ChargeFlarePictures
 {
     // Composition keys are LinePainter's internal addressing for unowned projectile bodies;
     // Samus supplies the shared pictures without scattering catalog lookups through lifecycle

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// <summary>Where a charge flare source draws its flare, as offsets installed for each placement.</summary>
 /// <remarks>A source holds one offset for each projectile direction, both standing and running; the Grapple Beam
 /// also holds one for each turning aim while standing.</remarks>
-public class ChargeFlarePlacements
+public partial class ChargeFlarePlacements
 {
     /// <remarks>The installed offset for each placement — each running state crossed with a projectile direction, and
     /// for the Grapple Beam also each turning aim while standing.</remarks>

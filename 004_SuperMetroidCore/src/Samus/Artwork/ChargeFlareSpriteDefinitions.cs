@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 namespace SuperMetroid.Core.Samus.Artwork;
 
 /// <summary>Every sprite a charge flare draws — its main flare pictures and each spark family's pictures.</summary>
-public static class ChargeFlareSpriteDefinitions
+public static partial class ChargeFlareSpriteDefinitions
 {
     public static IReadOnlyList<ProjectileSpriteId> All { get; }
 

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Samus.Artwork;
 
 /// <summary>The installed key for each endpoint artwork frame.</summary>
-internal static class GrappleEndpointFrameKeys
+internal static partial class GrappleEndpointFrameKeys
 {
     /// <summary>
     /// The keys are literal strings, so renaming an enum member leaves its installed key unchanged.

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Samus.Artwork;
 
 /// <summary>The installed key for each rope orientation.</summary>
-internal static class GrappleRopeOrientationKeys
+internal static partial class GrappleRopeOrientationKeys
 {
     /// <summary>
     /// The keys are literal strings, so renaming an orientation doesn't change its installed key.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Samus.Artwork;
 
 /// <summary>How the rope is drawn for the angle it hangs at.</summary>
-public static class GrappleRopeOrientations
+public static partial class GrappleRopeOrientations
 {
     /// <param name="angle">The rotation angle the rope hangs at.</param>
     public static GrappleRopeOrientation For(RotationAngle angle)

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Samus.Artwork;
 
 /// <summary>The installed key for each rope picture.</summary>
-internal static class GrappleRopePictureKeys
+internal static partial class GrappleRopePictureKeys
 {
     internal static InstalledKeys<GrappleRopePicture> Installed { get; } = new(new Dictionary<GrappleRopePicture, string>
     {

@@ -7,8 +7,8 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// <summary>
 /// The installed endpoint graphics.
 /// </summary>
-[StateCatalog]
-public static class GrappleSheetDefinitions
+[StateGraphCatalog]
+public static partial class GrappleSheetDefinitions
 {
 	/// <summary>
 	/// Four tip pictures, in the order the endpoint graphics are installed.

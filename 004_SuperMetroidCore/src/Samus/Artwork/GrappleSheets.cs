@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// <summary>
 /// The frame keys the grapple sheets name their pictures with.
 /// </summary>
-public static class GrappleSheets
+public static partial class GrappleSheets
 {
 	/// <summary>The frame key a grapple endpoint graphic is under.</summary>
 	public static string EndpointFrame(GrappleEndpointFrame frame) =>

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// One swing picture: the one drawn for one swing direction.
 /// </summary>
 /// <param name="DrawnFor">The swing direction the picture is drawn for.</param>
-[StateGraphNode]
+[StateGraph]
 public readonly partial record struct GrappleSwingPicture(GrappleSwingDirection DrawnFor)
 {
 	/// <summary>The animation frame the picture for this direction is taken from.</summary>

@@ -5,8 +5,8 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// <summary>
 /// The installed on-impact flairs.
 /// </summary>
-[StateCatalog]
-public static class HitBurstSpriteDefinitions
+[StateGraphCatalog]
+public static partial class HitBurstSpriteDefinitions
 {
 	/// <summary>
 	/// Each flair is keyed by its own name in the HitBurst group. A flair added here also has to be

@@ -8,8 +8,8 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// <summary>
 /// The pictures a grapple swing is shown in, keyed by swing direction.
 /// </summary>
-[StateGraphNode]
-public sealed class InstalledGrappleSwingFrames
+[StateGraph]
+public sealed partial class InstalledGrappleSwingFrames
 {
 	private readonly Dictionary<GrappleSwingDirection, GrappleSwingPicture> pictures;
 

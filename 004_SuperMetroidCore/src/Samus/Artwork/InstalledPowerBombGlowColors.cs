@@ -7,8 +7,8 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// <summary>
 /// The colours a Power Bomb explosion's tinted overlay is filled with, one per radius of each step.
 /// </summary>
-[StateGraphNode]
-public sealed class InstalledPowerBombGlowColors
+[StateGraph]
+public sealed partial class InstalledPowerBombGlowColors
 {
 	private readonly RgbColor[] preExplosion;
 	private readonly RgbColor[] explosion;

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 
 namespace SuperMetroid.Core.Samus.Artwork;
 
-[StateCatalog]
+[StateGraphCatalog]
 public static partial class ProjectileSheetDefinitions
 {
     /// <summary>

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus.Projectiles;
 namespace SuperMetroid.Core.Samus.Artwork;
 
 // Keys for the assets this package authors: the sprite groups that name a projectile's spritemap.
-[StateCatalog]
+[StateGraphCatalog]
 internal static partial class ProjectileSpriteGroupKeys
 {
     /// <summary>

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Samus.Artwork;
 
-[StateCatalog]
+[StateGraphCatalog]
 internal static partial class SamusArmCannonCoverFrameKeys
 {
     /// <summary>

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// <summary>
 /// A normalized arm-cannon placement.
 /// </summary>
-public sealed class SamusArmCannonPlacement : IStateGraphNode
+public sealed partial class SamusArmCannonPlacement : IStateGraphNode
 {
     /// <summary>
     /// Keyed by animation frame. A frame with no entry here has no placement, and Offset throws for

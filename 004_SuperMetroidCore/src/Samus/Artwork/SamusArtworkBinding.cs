@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// <summary>
 /// Binds Samus's installed artwork sets together.
 /// </summary>
-public sealed class SamusArtworkBinding : IStateGraphNode
+public sealed partial class SamusArtworkBinding : IStateGraphNode
 {
     /// <summary>
     /// ArmCannon is taken from body once, here, and is not kept in step with Body afterwards.

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// <summary>
 /// Atmosphere-sheet frame sequences and their names.
 /// </summary>
-public static class SamusAtmosphereSheetDefinitions
+public static partial class SamusAtmosphereSheetDefinitions
 {
     /// <summary>
     /// Each list holds one effect's frames in the order listed. The four lists together hold 25

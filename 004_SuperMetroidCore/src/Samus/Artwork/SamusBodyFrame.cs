@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus.Poses;
 
 namespace SuperMetroid.Core.Samus.Artwork;
 
-public readonly record struct SamusBodyFrame(SamusPoseId Pose, SamusAnimationFrame PictureFrame)
+public readonly partial record struct SamusBodyFrame(SamusPoseId Pose, SamusAnimationFrame PictureFrame)
 {
     /// <summary>
     /// Pose key, then a dot, then the frame's name within this pose's animation.

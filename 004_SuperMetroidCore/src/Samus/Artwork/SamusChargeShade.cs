@@ -6,4 +6,4 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// <summary>
 /// Equality compares kind, suit and step together, so each combination is a distinct shade.
 /// </summary>
-public readonly record struct SamusChargeShade(SamusChargeKind Kind, SamusSuit Suit, int Step);
+public readonly partial record struct SamusChargeShade(SamusChargeKind Kind, SamusSuit Suit, int Step);

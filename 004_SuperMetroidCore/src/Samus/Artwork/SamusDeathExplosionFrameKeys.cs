@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// <summary>
 /// Component keys for explosion artwork frames.
 /// </summary>
-internal static class SamusDeathExplosionFrameKeys
+internal static partial class SamusDeathExplosionFrameKeys
 {
     /// <summary>
     /// Each text is the frame's own name, so keys stay stable if enum values are reordered. Each

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// Frame addresses for Samus death artwork. The group exposes a stable frame enumeration for the exact
 /// installed frames only.
 /// </summary>
-public static class SamusDeathSheetDefinitions
+public static partial class SamusDeathSheetDefinitions
 {
     /// <summary>
     /// This order is the order callers enumerate. Each frame listed here also needs a text in

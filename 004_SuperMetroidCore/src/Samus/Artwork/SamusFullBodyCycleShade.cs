@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// <summary>
 /// One selected colour in a full Samus-body artwork colour cycle.
 /// </summary>
-public readonly record struct SamusFullBodyCycleShade(
+public readonly partial record struct SamusFullBodyCycleShade(
     SamusFullBodyCycleFamily Family,
     SamusSuit Suit,
     int Shade);

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Artwork;
 /// Stable overlay frame addresses. The <see cref="SamusArmCannonCoverFrameKeys"/> component names the
 /// cover frame.
 /// </summary>
-public static class SamusOverlaySheetDefinitions
+public static partial class SamusOverlaySheetDefinitions
 {
     /// <summary>
     /// Same three-part shape as the explosion keys: "ArmCannon.&lt;direction key&gt;.&lt;cover

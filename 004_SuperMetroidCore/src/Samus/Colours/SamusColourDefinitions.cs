@@ -4,7 +4,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.Core.Samus.Colours;
 
 /// <summary>The Samus-specific colour definitions.</summary>
-internal static class SamusColourDefinitions
+internal static partial class SamusColourDefinitions
 {
     /// <summary>The sprite sources that hold Samus's colours.</summary>
     public static ImmutableHashSet<SpriteSourceKind> Sources { get; } =

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Samus.Colours;
 /// <remarks>
 /// <see cref="Image"/> is <c>internal</c>, an implementation detail.
 /// </remarks>
-public sealed record SamusColouredDraw : SpriteDraw, IStateGraphNode
+public sealed partial record SamusColouredDraw : SpriteDraw, IStateGraphNode
 {
     /// <param name="source">What the piece is of.</param>
     /// <param name="image">The decoded sheet frame it is drawn from.</param>

@@ -21,7 +21,7 @@ namespace SuperMetroid.Core.Samus.Colours;
 /// over them and the Suitless overlay; it is cached until a shade changes.
 /// </para>
 /// </remarks>
-public sealed class SamusColours : IStateGraphNode
+public sealed partial class SamusColours : IStateGraphNode
 {
     /// <summary>
     /// Each list holds at most one shade per Effect, in the order laid; LayOver keeps this.

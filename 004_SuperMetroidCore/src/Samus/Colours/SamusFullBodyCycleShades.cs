@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Colours;
 /// <summary>
 /// The time-cycle shades of Samus's full suit.
 /// </summary>
-public static class SamusFullBodyCycleShades
+public static partial class SamusFullBodyCycleShades
 {
     /// <summary>The Speed Booster boost's shine for the given suit.</summary>
     internal static SamusFullBodyCycleShade SpeedBoostShade(SamusSuit suit) =>

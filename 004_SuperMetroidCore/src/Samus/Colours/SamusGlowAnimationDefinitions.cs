@@ -6,7 +6,7 @@ using SuperMetroid.Core.Samus.Artwork;
 namespace SuperMetroid.Core.Samus.Colours;
 
 /// Game-rules authority: every looping and one-shot Samus glow timeline as a data table.
-internal static class SamusGlowAnimationDefinitions
+internal static partial class SamusGlowAnimationDefinitions
 {
     /// <summary>
     /// Every per-suit row comes from this list: InSuit adds seven segments per suit,

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Samus.Colours;
 /// Thin wrappers that always look the segment up in SamusGlowAnimationDefinitions, so every player
 /// and playback here runs from the same segment table and animation set.
 /// </summary>
-internal static class SamusGlowPlay
+internal static partial class SamusGlowPlay
 {
     internal static AnimationPlayer<SamusGlowSegment, PictureShade, NoAnimationCue> Starting(SamusGlowSegment sequence) =>
         AnimationPlayer<SamusGlowSegment, PictureShade, NoAnimationCue>.Starting(

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Samus.Colours;
 /// A glow that may be tied to one suit. Suit is null for Of, and record equality compares both
 /// fields, so Of(g) and In(g, s) are different segments.
 /// </summary>
-public readonly record struct SamusGlowSegment
+public readonly partial record struct SamusGlowSegment
 {
     private SamusGlowSegment(SamusGlow glow, SamusSuit? suit)
     {

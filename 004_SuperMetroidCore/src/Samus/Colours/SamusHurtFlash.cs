@@ -10,7 +10,7 @@ using SuperMetroid.Core.Samus.Grapple;
 
 namespace SuperMetroid.Core.Samus.Colours;
 
-public static class SamusHurtFlash
+public static partial class SamusHurtFlash
 {
     /// <summary>
     /// One flash update: nothing while idle, the impact sound at update 2, flashing colours for

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Samus.Colours;
 /// Counts in flash updates. Colour ends at 6, recovery at 40 and the flash at 60, so recovery
 /// always comes before the clear.
 /// </summary>
-public static class SamusHurtFlashDefinitions
+public static partial class SamusHurtFlashDefinitions
 {
     public const int ImpactSoundUpdate = 2;
     public const int ColouredUpdates = 6;

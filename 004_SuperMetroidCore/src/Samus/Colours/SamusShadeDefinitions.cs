@@ -2,7 +2,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Samus.Colours;
 
-public static class SamusShadeDefinitions
+public static partial class SamusShadeDefinitions
 {
     public static class Visor
     {

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Colours;
 /// Each shade is a name plus a step index. Names are built by joining a prefix to the key tables
 /// below, and the starting-suit and intro shades are kept apart from the equipped-suit shades.
 /// </summary>
-public static class SamusShades
+public static partial class SamusShades
 {
     /// <summary>
     /// This suffix goes on suit, charge, full-body-cycle and death shade names, so every suit

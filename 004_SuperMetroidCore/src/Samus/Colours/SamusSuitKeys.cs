@@ -2,7 +2,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.Core.Samus.Colours;
 
-internal static class SamusSuitKeys
+internal static partial class SamusSuitKeys
 {
     /// <summary>
     /// The same suit names SamusShades joins into its shade names.

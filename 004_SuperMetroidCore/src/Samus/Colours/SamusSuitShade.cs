@@ -3,7 +3,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Samus.Colours;
 
-public static class SamusSuits
+public static partial class SamusSuits
 {
     /// <summary>
     /// The suit Samus wears on screen. Gravity takes precedence when both
@@ -24,7 +24,7 @@ public static class SamusSuits
     }
 }
 
-public static class SamusSuitShade
+public static partial class SamusSuitShade
 {
     /// <summary>Shows the suit shade for the equipped items.</summary>
     public static void Show(SamusColours colours, SamusEquipmentFlags equippedItems)

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Samus.Abilities;
 namespace SuperMetroid.Core.Samus.Colours;
 
 /// <summary>The visor's animation, kept across a savestate restore.</summary>
-public sealed class SamusVisorShadeState
+public sealed partial class SamusVisorShadeState
 {
     /// <summary>
     /// The cycle lives on this instance, so its position goes with the state through a savestate

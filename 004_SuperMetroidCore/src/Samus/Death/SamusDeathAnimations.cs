@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Samus.Death;
 /// animation built from it. Moved below, the animation would be built from a table that is still
 /// null.
 /// </summary>
-internal static class SamusDeathAnimations
+internal static partial class SamusDeathAnimations
 {
     /// <summary>
     /// One flash cycle lasts 4 updates: Second for 1, then First for 3.

@@ -12,7 +12,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Death;
 
-public sealed class SamusDeathSequenceState : IGameplayShadingSource
+public sealed partial class SamusDeathSequenceState : IGameplayShadingSource
 {
     private DeathStage stage = NotDyingStage.Instance;
 
@@ -107,7 +107,7 @@ public sealed class SamusDeathSequenceState : IGameplayShadingSource
         return new(draw, Completed: completed);
     }
 
-    private abstract class DeathStage : IStateGraphNode
+    private abstract partial class DeathStage : IStateGraphNode
     {
         internal abstract SamusDeathSequencePhase Phase { get; }
     }

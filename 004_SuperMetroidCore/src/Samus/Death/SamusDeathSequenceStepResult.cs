@@ -1,4 +1,4 @@
 namespace SuperMetroid.Core.Samus.Death;
 
 /// <summary>A superimposed Samus draw in one playable death frame.</summary>
-public readonly record struct SamusDeathSequenceStepResult(SamusDeathDraw Draws, bool Completed);
+public readonly partial record struct SamusDeathSequenceStepResult(SamusDeathDraw Draws, bool Completed);

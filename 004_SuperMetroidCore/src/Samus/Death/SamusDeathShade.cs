@@ -4,7 +4,7 @@ using System.Linq;
 namespace SuperMetroid.Core.Samus.Death;
 
 /// <summary>One of Samus's ten stepped death shades.</summary>
-public readonly record struct SamusDeathShade
+public readonly partial record struct SamusDeathShade
 {
     /// <summary>
     /// The 0-9 range matches the ten entries of All, so a shade's Step also indexes All.

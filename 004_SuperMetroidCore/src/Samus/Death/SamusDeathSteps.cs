@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Samus.Death;
 /// The Samus-specific death colour definitions: one death shade per explosion picture and one
 /// colour per whiteout shade.
 /// </summary>
-public sealed class SamusDeathSteps
+public sealed partial class SamusDeathSteps
 {
     private readonly Dictionary<SamusDeathExplosionFrame, SamusDeathShade> explosionShades;
     private readonly Dictionary<SamusWhiteoutShade, RgbColor> whiteout;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Death;
 /// <summary>
 /// One of 22 explicit whiteout colour entries in Samus's white flash.
 /// </summary>
-public readonly record struct SamusWhiteoutShade
+public readonly partial record struct SamusWhiteoutShade
 {
     /// <summary>
     /// Internal, so code outside this assembly gets shades only from All, Brightest and Final.

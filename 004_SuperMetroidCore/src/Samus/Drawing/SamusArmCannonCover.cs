@@ -136,7 +136,7 @@ internal abstract partial record SamusArmCannonCover : IStateGraphNode {
     /// Stationary: Advanced is not overridden, so calling it throws. Shown is null because no cover
     /// frame is drawn.
     /// </summary>
-    sealed record ClosedCover : SamusArmCannonCover, IStateGraphNode {
+    sealed partial record ClosedCover : SamusArmCannonCover, IStateGraphNode {
         protected override Type EqualityContract => typeof(ClosedCover);
 
         internal override SamusArmCannonCoverFrame? Shown => null;
@@ -220,7 +220,7 @@ internal abstract partial record SamusArmCannonCover : IStateGraphNode {
     /// Stationary like ClosedCover, so Advanced throws. It draws FullyOpen, the frame an Opening
     /// ends on.
     /// </summary>
-    sealed record OpenCover : SamusArmCannonCover, IStateGraphNode {
+    sealed partial record OpenCover : SamusArmCannonCover, IStateGraphNode {
         protected override Type EqualityContract => typeof(OpenCover);
 
         internal override SamusArmCannonCoverFrame? Shown => SamusArmCannonCoverFrame.FullyOpen;

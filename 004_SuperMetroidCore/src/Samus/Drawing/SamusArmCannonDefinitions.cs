@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Drawing;
 /// <summary>
 /// Holds the per-weapon cover rule and its save-state registration.
 /// </summary>
-internal static class SamusArmCannonDefinitions {
+internal static partial class SamusArmCannonDefinitions {
     internal const int StableSelectionUpdates = 2;
 
     internal static void __StateRegister(IStateGraphRegistry __registry) {

@@ -15,7 +15,7 @@ public enum SamusArmCannonDrawOrder
 /// <summary>
 /// The text keys of the arm cannon drawing orders.
 /// </summary>
-internal static class SamusArmCannonDrawOrderKeys
+internal static partial class SamusArmCannonDrawOrderKeys
 {
     /// <summary>
     /// These strings are what the JSON converter reads and writes, so renaming one stops existing
@@ -33,7 +33,7 @@ internal static class SamusArmCannonDrawOrderKeys
 /// <summary>
 /// This converter ties the JSON form of the draw order to the installed keys above.
 /// </summary>
-internal sealed class SamusArmCannonDrawOrderJsonConverter : InstalledKeyJsonConverter<SamusArmCannonDrawOrder>
+internal sealed partial class SamusArmCannonDrawOrderJsonConverter : InstalledKeyJsonConverter<SamusArmCannonDrawOrder>
 {
     public SamusArmCannonDrawOrderJsonConverter() : base(SamusArmCannonDrawOrderKeys.Installed) { }
 }

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Drawing;
 /// <summary>
 /// Whether the held item opens or shuts the cannon's cover.
 /// </summary>
-internal static class SamusArmCannonOpening
+internal static partial class SamusArmCannonOpening
 {
     /// <summary>
     /// Whether the selected item opens the cover.

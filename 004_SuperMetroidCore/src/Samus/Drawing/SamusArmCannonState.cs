@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Samus.Drawing;
 /// While the cover is moving, <see cref="SamusArmCannonState.Update"/> steps the move on instead
 /// of looking for a new one.
 /// </summary>
-public sealed class SamusArmCannonState : IStateGraphNode
+public sealed partial class SamusArmCannonState : IStateGraphNode
 {
     /// <summary>
     /// The HUD item seen on the last update, to tell a new selection apart from one that stays.

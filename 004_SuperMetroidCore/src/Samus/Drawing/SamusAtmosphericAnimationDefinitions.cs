@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Drawing;
 /// <summary>
 /// Movement and size facts of the atmospheric particles.
 /// </summary>
-internal static class SamusAtmosphericAnimationDefinitions
+internal static partial class SamusAtmosphericAnimationDefinitions
 {
     /// <summary>
     /// The dust particle's drift: up one pixel each step.

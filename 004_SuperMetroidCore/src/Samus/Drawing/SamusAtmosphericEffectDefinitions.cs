@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Drawing;
 /// <summary>
 /// Atmospheric-effect definitions.
 /// </summary>
-internal static class SamusAtmosphericEffectDefinitions
+internal static partial class SamusAtmosphericEffectDefinitions
 {
     /// <summary>
     /// The water surface line in the Wrecked Ship's entrance room.

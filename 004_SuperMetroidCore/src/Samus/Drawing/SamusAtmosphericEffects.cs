@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Drawing;
 /// The rules of the atmospheric particles: which splash a movement kicks up and which running
 /// frames throw up particles.
 /// </summary>
-internal static class SamusAtmosphericEffects
+internal static partial class SamusAtmosphericEffects
 {
     /// <summary>
     /// The water splash the movement type kicks up.

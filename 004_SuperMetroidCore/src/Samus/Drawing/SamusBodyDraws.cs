@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Samus.Drawing;
 
 /// <summary>Body-picture sprite draws.</summary>
-public static class SamusBodyDraws
+public static partial class SamusBodyDraws
 {
     /// <summary>
     /// Adds the body picture from Samus's body sheet, unless the sheet shows nothing for it.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Drawing;
 /// <summary>
 /// One atmospheric particle: its stage in its animation and its drift.
 /// </summary>
-public sealed class SamusParticle : IStateGraphNode
+public sealed partial class SamusParticle : IStateGraphNode
 {
     internal SamusParticle(SamusParticleKind kind, AnimationPlace from, SamusParticleStart start, Position16<RoomPixels> position, Offset16<RoomPixels> drift)
     {

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Drawing;
 /// <summary>The ordered atmosphere frames for each particle kind, each frame held
 /// for its own number of updates. Surface and diving splashes skip their first
 /// frame, so a splash opens on its flash.</summary>
-[StateGraphRoot]
+[StateGraph]
 internal static partial class SamusParticleAnimations
 {
     /// <summary>The per-kind frame spans and their holds, keyed by particle kind.</summary>

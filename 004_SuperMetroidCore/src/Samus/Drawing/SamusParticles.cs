@@ -13,7 +13,7 @@ internal sealed partial record SamusParticleKindDefinition(bool FollowsWaterSurf
 
 /// <summary>Each kind's follow-the-surface and centring behaviour, and the steady
 /// particles a still spot can show.</summary>
-[StateGraphRoot]
+[StateGraph]
 internal static partial class SamusParticleKindDefinitions
 {
     /// <summary>

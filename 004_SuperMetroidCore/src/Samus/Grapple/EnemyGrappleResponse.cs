@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// An enemy's reaction to the grapple beam. A reacting enemy's reaction is fixed for the life of the
 /// response.
 /// </summary>
-[StateGraphNode]
+[StateGraph]
 public abstract partial record EnemyGrappleResponse
 {
 	/// <summary>
@@ -21,7 +21,7 @@ public abstract partial record EnemyGrappleResponse
 	public static implicit operator EnemyGrappleResponse(GrappleEnemyReaction reaction) => new Reacting(reaction);
 
 	/// <summary>A reacting enemy with its reaction.</summary>
-	[StateGraphNode]
+	[StateGraph]
 	public sealed partial record Reacting(GrappleEnemyReaction Reaction) : EnemyGrappleResponse
 	{
 		/// <inheritdoc/>
@@ -29,7 +29,7 @@ public abstract partial record EnemyGrappleResponse
 	}
 
 	/// <summary>An enemy that does not react.</summary>
-	[StateGraphNode]
+	[StateGraph]
 	[StateGraphCatalog(nameof(Instance))]
 	public sealed partial record Unreactive : EnemyGrappleResponse
 	{

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// The grapple's effect animations, as data.
 /// </summary>
 [StateGraphCatalog(nameof(Endpoint), nameof(EndpointSegments), nameof(Rope), nameof(RopePictureBefore), nameof(RopeSegments))]
-[StateGraphMap(typeof(GrappleRopePicture), typeof(GrappleRopePicture))]
+[StateGraph(typeof(GrappleRopePicture), typeof(GrappleRopePicture))]
 internal static partial class GrappleAnimations
 {
 	/// <summary>The endpoint cycle's segments; each endpoint frame is held six draws.</summary>

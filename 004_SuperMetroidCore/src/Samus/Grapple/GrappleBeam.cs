@@ -24,14 +24,14 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// $B9AC; types_variables.inc6502 lines 1148-1160 and 1173-1174.
 /// </para>
 /// </remarks>
-internal readonly record struct GrappleLaunchDefinition(
+internal readonly partial record struct GrappleLaunchDefinition(
     PixelVelocity<RoomPixels> Velocity,
     RotationAngle Angle);
 
 /// <summary>
 /// Result of advancing the normal grapple mode for one frame.
 /// </summary>
-public readonly record struct GrappleMovementResult(
+public readonly partial record struct GrappleMovementResult(
     GrapplePhase Phase,
     bool Fired = false,
     bool OwnsMovement = true,

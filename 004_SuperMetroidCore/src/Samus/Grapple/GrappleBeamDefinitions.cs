@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// <summary>
 /// Immutable constants used by Samus' grapple beam systems, grouped by concern.
 /// </summary>
-public static class GrappleBeamDefinitions {
+public static partial class GrappleBeamDefinitions {
     /// <summary>
     /// Items whose selected beam changes the grapple palette.
     /// </summary>

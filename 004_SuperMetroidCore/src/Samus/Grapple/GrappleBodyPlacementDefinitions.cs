@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// Separate body-part centres from the hand, relative to Samus and indexed by
 /// <c>GRAPPLE_GFX_TABLE</c>'s direction buckets.
 /// </summary>
-internal static class GrappleBodyPlacementDefinitions {
+internal static partial class GrappleBodyPlacementDefinitions {
     /// <summary>
     /// Offsets for standard or no gravity layouts with Samus facing left.
     /// </summary>

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// <summary>
 /// Maps rope directions to the separate body placement tables.
 /// </summary>
-internal static class GrappleBodyPlacements {
+internal static partial class GrappleBodyPlacements {
     /// <summary>
     /// The body offset selected by direction and facing.
     /// </summary>

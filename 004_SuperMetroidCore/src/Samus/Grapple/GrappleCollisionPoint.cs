@@ -6,6 +6,6 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// The shared pixel probe coordinate and enclosing block cell used by grapple
 /// hazard and collision routines.
 /// </summary>
-internal readonly record struct GrappleCollisionPoint(
+internal readonly partial record struct GrappleCollisionPoint(
     Position16<RoomPixels> Pixel,
     Position16<RoomBlocks> Block);

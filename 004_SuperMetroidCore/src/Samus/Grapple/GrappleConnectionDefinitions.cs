@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// <summary>
 /// Authored grapple hook-on connections.
 /// </summary>
-internal static class GrappleConnectionDefinitions
+internal static partial class GrappleConnectionDefinitions
 {
     /// <summary>
     /// One rotation step.

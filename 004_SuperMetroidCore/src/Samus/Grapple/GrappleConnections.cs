@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// <summary>Grapple connection switches and resolved connection queries.</summary>
 /// <remarks>Connection switches delegate exhaustively to <see cref="GrappleConnectionDefinitions"/>.</remarks>
 /// <include file="../../../../Docs/Core/Samus/Grapple.xml" path="Core/Samus/Grapple/GrappleConnections" />
-internal static class GrappleConnections
+internal static partial class GrappleConnections
 {
     /// <summary>Every authored and mirrored obstruction-stop connection, in resolution order.</summary>
     internal static IReadOnlyList<SpecialConnection> SpecialConnections { get; } =

@@ -17,7 +17,7 @@ public enum GrappleEnemyReaction
 
 /// <summary>A body-phase enemy contact resolved to its reaction, PLM anchor, and contact damage.</summary>
 /// <include file="../../../../Docs/Core/Samus/Grapple.xml" path="Core/Samus/Grapple/GrappleEnemyCollision" />
-public readonly record struct GrappleEnemyCollision(GrappleEnemyReaction Reaction, Position16<RoomPixels> Anchor, int EnemyDamage)
+public readonly partial record struct GrappleEnemyCollision(GrappleEnemyReaction Reaction, Position16<RoomPixels> Anchor, int EnemyDamage)
 {
     /// <summary>Whether the contact attaches the beam.</summary>
     public bool Attaches => Reaction is GrappleEnemyReaction.Attach

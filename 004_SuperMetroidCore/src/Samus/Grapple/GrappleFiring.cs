@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// <summary>Grapple firing definitions.</summary>
 /// <remarks>Definitions delegate to <see cref="GrappleFiringDefinitions"/>.</remarks>
 /// <include file="../../../../Docs/Core/Samus/Grapple.xml" path="Core/Samus/Grapple/GrappleFiring" />
-internal static class GrappleFiring
+internal static partial class GrappleFiring
 {
     // The projectile-like launch data for a fire direction.
     internal static GrappleLaunchDefinition Launch(SamusProjectileDirection direction)

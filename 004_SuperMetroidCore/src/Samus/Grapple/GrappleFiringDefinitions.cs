@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// <summary>Grapple firing launch and origin definitions.</summary>
 /// <remarks>Launch velocities match the firing projectile-like family; origins match the two authored origin switches.</remarks>
 /// <include file="../../../../Docs/Core/Samus/Grapple.xml" path="Core/Samus/Grapple/GrappleFiringDefinitions" />
-internal static class GrappleFiringDefinitions
+internal static partial class GrappleFiringDefinitions
 {
     /// <remarks>Cardinal segment speed.</remarks>
     internal static readonly SignedEightEight CardinalSpeed = SignedEightEight.FromPixelFraction(0x2FD, 0x40);

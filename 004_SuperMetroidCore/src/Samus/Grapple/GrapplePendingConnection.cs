@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// A grapple connection waiting to be made: the pose, the kind of connection and the
 /// <see cref="Previous"/> position.
 /// </summary>
-public readonly record struct GrapplePendingConnection(
+public readonly partial record struct GrapplePendingConnection(
     SamusPoseId Pose,
     GrappleConnectionKind Kind,
     Position16<RoomPixels> Previous);

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// <summary>
 /// Grapple phase groups.
 /// </summary>
-internal static class GrapplePhaseDefinitions
+internal static partial class GrapplePhaseDefinitions
 {
     /// <summary>
     /// Phases in which the grapple beam plays its sound.

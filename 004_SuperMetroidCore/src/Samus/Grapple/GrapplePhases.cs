@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// <summary>
 /// Questions about grapple phase groupings.
 /// </summary>
-internal static class GrapplePhases
+internal static partial class GrapplePhases
 {
     extension(GrapplePhase phase)
     {

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// <summary>
 /// The outcome of one collision check along the grapple while swinging.
 /// </summary>
-internal readonly record struct GrappleSwingCollisionResult(
+internal readonly partial record struct GrappleSwingCollisionResult(
     int? StruckPointFromHand)
 {
     /// <summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// <summary>
 /// One of the grapple angle domain's 32 facings.
 /// </summary>
-public readonly record struct GrappleSwingDirection
+public readonly partial record struct GrappleSwingDirection
 {
     public const int Count = 32;
 

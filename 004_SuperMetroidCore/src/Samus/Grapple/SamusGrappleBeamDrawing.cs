@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// <summary>
 /// Composition of the grapple eyes, flare, rope, and Samus's held-element art.
 /// </summary>
-public static class SamusGrappleBeamDrawing
+public static partial class SamusGrappleBeamDrawing
 {
 	/// <summary>
 	/// Classifies a grapple phase into the art composition it uses.

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Grapple;
 /// <summary>
 /// The standing poses that the grapple swing poses drop to.
 /// </summary>
-internal static class SamusGrappleDropDefinitions
+internal static partial class SamusGrappleDropDefinitions
 {
 	/// <summary>
 	/// Only the two swing poses have entries, and each keeps the facing side it had while swinging.

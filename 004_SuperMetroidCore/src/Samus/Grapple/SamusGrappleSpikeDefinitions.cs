@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Samus.Grapple;
 
-internal static class SamusGrappleSpikeDefinitions
+internal static partial class SamusGrappleSpikeDefinitions
 {
     /// <summary>
     /// Reuses the shared turret value, so changing that constant also changes latch damage.

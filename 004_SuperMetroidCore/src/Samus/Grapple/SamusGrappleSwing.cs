@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Samus.Grapple
     using SuperMetroid.Core.Samus.Poses;
     using SuperMetroid.Core.Spatial;
 
-    public static class SamusGrappleSwing
+    public static partial class SamusGrappleSwing
     {
         private static IdentityTable<RoomCollisionType, Func<SamusState, RoomCollisionBlock, bool>> isSwingCollisionForRoomCollisionType;
 

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Hud;
 /// <summary>
 /// What HandleHudSelection did.
 /// </summary>
-public readonly record struct HudSelectionOutcome
+public readonly partial record struct HudSelectionOutcome
 {
     /// <summary>
     /// True whenever select or cancel was newly pressed, even when cycling lands back on the item

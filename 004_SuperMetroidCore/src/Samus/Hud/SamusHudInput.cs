@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Hud;
 /// <summary>
 /// Cross-module answers the HUD asks of Samus.
 /// </summary>
-internal static class SamusHudInput
+internal static partial class SamusHudInput
 {
     public static bool PostureTransitionAdmitsWeapons(
         SamusPoseId pose,

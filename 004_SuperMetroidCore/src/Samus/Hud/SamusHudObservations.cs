@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Hud;
 /// <summary>
 /// Read-only observations the HUD is derived from.
 /// </summary>
-internal static class SamusHudObservations
+internal static partial class SamusHudObservations
 {
     /// <summary>
     /// The HUD channel's selection type of a movement type, through the definition

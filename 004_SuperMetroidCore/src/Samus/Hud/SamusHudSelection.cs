@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Hud;
 /// Owns HandleHudSelection and the HUD items' availability gates.
 /// </summary>
 #nullable restore
-internal static class SamusHudSelection
+internal static partial class SamusHudSelection
 {
     #nullable disable
     /// <summary>

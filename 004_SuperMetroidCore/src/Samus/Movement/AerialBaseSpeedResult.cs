@@ -9,6 +9,6 @@ using SuperMetroid.Core.Spatial;
 /// <summary>
 /// An aerial base speed, flagged when it reached the maximum.
 /// </summary>
-public readonly record struct AerialBaseSpeedResult(
+public readonly partial record struct AerialBaseSpeedResult(
     UnsignedSixteenSixteen Speed,
     bool ReachedMaximum);

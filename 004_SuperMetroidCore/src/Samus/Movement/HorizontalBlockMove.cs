@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Movement;
 
-public sealed record HorizontalBlockMove : IStateGraphNode
+public sealed partial record HorizontalBlockMove : IStateGraphNode
 {
     public required SignedSixteenSixteen Displacement { get; init; }
     public bool CanBreakBombBlocks { get; init; }

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.Scrolling;
 
 namespace SuperMetroid.Core.Samus.Movement;
 
-public readonly record struct HorizontalCameraContext : IStateGraphNode
+public readonly partial record struct HorizontalCameraContext : IStateGraphNode
 {
     /// <summary>
     /// Takes the flags already derived, for callers that hold no acceleration mode or facing.

@@ -2,7 +2,7 @@
 
 namespace SuperMetroid.Core.Samus.Movement;
 
-public sealed record KnockbackLaunch : IStateGraphNode
+public sealed partial record KnockbackLaunch : IStateGraphNode
 {
     public required KnockbackHorizontalDirection KnockbackXDirection { get; init; }
 

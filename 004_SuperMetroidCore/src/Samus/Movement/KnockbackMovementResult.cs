@@ -7,4 +7,4 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// <summary>
 /// Body landing from knocked-back movement.
 /// </summary>
-public readonly record struct KnockbackMovementResult(bool Landed = false);
+public readonly partial record struct KnockbackMovementResult(bool Landed = false);

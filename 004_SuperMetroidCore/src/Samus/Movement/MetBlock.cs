@@ -11,7 +11,7 @@ using SuperMetroid.Core;
 /// that downstream actions read. The two extra properties forward the common
 /// fields so consumers don't need extra indirection.
 /// </summary>
-internal readonly record struct MetBlock(StandingBlock Standing,
+internal readonly partial record struct MetBlock(StandingBlock Standing,
                                          ReactingBlock? Reacting)
 {
     /// <summary>

@@ -6,7 +6,6 @@ using System.Numerics;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Controller;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.State;
 using SuperMetroid.Core.World;
 
 /// <summary>

@@ -12,7 +12,7 @@ using SuperMetroid.Core.World;
 /// <summary>
 /// Breath bubble definitions.
 /// </summary>
-internal static class SamusBreathBubbleDefinitions
+internal static partial class SamusBreathBubbleDefinitions
 {
     /// <summary>Chance for the breath-bubble sound: highest of one roll over a one-of-two field.</summary>
     internal static readonly RandomChance SoundsLow = RandomChance.Highest(1, RandomSampleField.OneOf(2));
@@ -22,7 +22,7 @@ internal static class SamusBreathBubbleDefinitions
 /// Constant camera values: half-screen of 128, lower alignment of 31, closed-screen drift of 2,
 /// and a previous-position cap of 12.
 /// </summary>
-internal static class SamusCameraDefinitions
+internal static partial class SamusCameraDefinitions
 {
     /// <summary>
     /// These are const, so each use is baked in when it compiles; changing a value needs a rebuild
@@ -38,7 +38,7 @@ internal static class SamusCameraDefinitions
 /// <summary>
 /// Scroll checkpoint recorded when the camera has been placed.
 /// </summary>
-public sealed record SamusCameraPlacedCheckpoint : SamusScrollCheckpoint;
+public sealed partial record SamusCameraPlacedCheckpoint : SamusScrollCheckpoint;
 
 /// <summary>
 /// A collision contact: the body state together with its contact damage.

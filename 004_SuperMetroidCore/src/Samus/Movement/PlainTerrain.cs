@@ -15,7 +15,7 @@ using SuperMetroid.Core.Spatial;
 /// simple terrain type — no breakable tiles, no reaction animations,
 /// only basic solid/slope/air.
 /// </summary>
-internal sealed class PlainTerrain : SamusTerrain, IStateGraphNode
+internal sealed partial class PlainTerrain : SamusTerrain, IStateGraphNode
 {
     /// <summary>
     /// Only these three plain kinds have a room collision type here.

@@ -7,8 +7,8 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// </summary>
 /// <param name="Ball">The ball form that is bouncing.</param>
 /// <param name="Rebound">Whether this is the first or second bounce.</param>
-[StateArgumentWrapper]
-public readonly record struct SamusBallBounce(
+[StateGraph]
+public readonly partial record struct SamusBallBounce(
 	SamusBouncingBall Ball,
 	SamusBallRebound Rebound
 )

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// Per-frame ground movement steps. Each Step method moves sideways first, then probes for the
 /// ground, so the probe starts from this frame's horizontal position.
 /// </summary>
-public static class SamusGroundedMovement
+public static partial class SamusGroundedMovement
 {
     internal static void StepFacingForward(
         SamusTerrain terrain,

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// <summary>
 /// One frame's signed sideways displacement plus the side on which wall collisions are checked.
 /// </summary>
-public readonly record struct SamusHorizontalDisplacement(
+public readonly partial record struct SamusHorizontalDisplacement(
     [StateGraphArgument("Displacement")] SignedSixteenSixteen Displacement,
     [StateGraphArgument("CollisionDirection")] HorizontalDirection CollisionDirection)
 {

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// <summary>
 /// <see cref="SamusHorizontalSpeeds"/> tables by movement type and liquid medium.
 /// </summary>
-internal static class SamusHorizontalSpeedDefinitions
+internal static partial class SamusHorizontalSpeedDefinitions
 {
     /// <summary>
     /// Four halvings divide a speed by 16. For example, 2.75 halved four times is 0.171875.

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// Resolves the special air blocks the Samus body is overlapping: scroll triggers, conveyors, quicksand
 /// reactions, plants to spawn and sinking displacement.
 /// </summary>
-public static class SamusInsideBlockReactions
+public static partial class SamusInsideBlockReactions
 {
 	/// <summary>
 	/// Reacts to the special air block at each sampled row of the body for this frame.

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// Picks the rows the body is sampled at for special air and the other overlaps: the row its bottom edge
 /// reaches, the centre where it is in another block than the bottom, and the top where it is sampled.
 /// </summary>
-public static class SamusInsideBlockSamplePoints
+public static partial class SamusInsideBlockSamplePoints
 {
 	public static void Visit(int yPosition, int yRadius, Action<int, SamusInsideBlockPoint> visit)
 	{

@@ -1,5 +1,3 @@
-using SuperMetroid.Core.HiddenState;
-using SuperMetroid.Core.HiddenState.Graph;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Movement;

@@ -1,10 +1,8 @@
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.HiddenState;
-using SuperMetroid.Core.HiddenState.Graph;
 
 namespace SuperMetroid.Core.Samus.Movement;
 
-internal static class SamusLiquidDamageDefinitions
+internal static partial class SamusLiquidDamageDefinitions
 {
 	internal static readonly EnergyAmount Lava = EnergyAmount.FromEnergyFraction(1, 2);
 	/// <summary>

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
-using SuperMetroid.Core.HiddenState;
-using SuperMetroid.Core.HiddenState.Graph;
 using SuperMetroid.Core.Samus.Drawing;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Movement;
 
-internal static class SamusLiquidParticleDefinitions
+internal static partial class SamusLiquidParticleDefinitions
 {
 	// Splash: the right point at (4,-4) with the left seven further left, then dust: right (8,0) with
 	// the left sixteen further. Left = Right - (Separation, 0).

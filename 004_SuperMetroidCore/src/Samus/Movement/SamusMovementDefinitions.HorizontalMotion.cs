@@ -9,7 +9,7 @@ public static partial class SamusMovementDefinitions
     /// descriptor: the per-wall-pixel relation by which a running
     /// launch owes an extra horizontal push.
     /// </summary>
-    public static class HorizontalMotion
+    public static partial class HorizontalMotion
     {
         /// <summary>
         /// Only the type's name is registered, because the one field here is readonly and is set

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// the records that spend them: one value, read in two routines, is
 /// the data a copy would drift from.
 /// </remarks>
-public static class SamusPostureDefinitions
+public static partial class SamusPostureDefinitions
 {
     /// <summary>
     /// Nine pixels of height given back on morphing from a standing

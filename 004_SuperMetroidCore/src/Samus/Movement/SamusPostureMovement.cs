@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// pass does is the horizontal displacement the transition's
 /// routines share, which no entry owns and which is ported once.
 /// </summary>
-public static class SamusPostureMovement
+public static partial class SamusPostureMovement
 {
     /// <summary>
     /// One crouching frame: the crouch bit's walk off the keyboard,

@@ -15,7 +15,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// already), and the result calculator runs regardless, so the
 /// coarse index keeps its own zero.
 /// </summary>
-internal static class SamusRunningCadences
+internal static partial class SamusRunningCadences
 {
     /// <summary>
     /// Restart must be non-null, and echo is handed on untouched. The result is either the

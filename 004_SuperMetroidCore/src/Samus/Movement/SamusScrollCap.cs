@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// <summary>
 /// Owns camera-speed cap for Samus per frame.
 /// </summary>
-internal sealed class SamusScrollCap
+internal sealed partial class SamusScrollCap
 {
     private SamusScrollCheckpoint _samusPreviousPositionCheckpoint = SamusScrollCheckpoint.SincePlacement;
 
@@ -50,7 +50,7 @@ internal sealed class SamusScrollCap
     }
 }
 
-public abstract record SamusScrollCheckpoint
+public abstract partial record SamusScrollCheckpoint
 {
     private protected SamusScrollCheckpoint()
     {
@@ -61,4 +61,4 @@ public abstract record SamusScrollCheckpoint
     public static SamusScrollCheckpoint At(FixedPosition<RoomPixels> point) => new SamusScrolledCheckpoint(point);
 }
 
-public sealed record SamusScrolledCheckpoint(FixedPosition<RoomPixels> Point) : SamusScrollCheckpoint;
+public sealed partial record SamusScrolledCheckpoint(FixedPosition<RoomPixels> Point) : SamusScrollCheckpoint;

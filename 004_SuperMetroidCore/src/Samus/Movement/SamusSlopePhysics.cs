@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Movement;
 
-public static class SamusSlopePhysics
+public static partial class SamusSlopePhysics
 {
     public static SignedSixteenSixteen ScaleGroundedHorizontalDisplacement(
         RoomBlockBehavior behavior,

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Samus.Movement
     /// Probes solid enemy bodies in the direction Samus is moving and reports
     /// the first one she touches, with its distance.
     /// </summary>
-    public static class SamusSolidEnemyCollision
+    public static partial class SamusSolidEnemyCollision
     {
         /// <summary>
         /// Returns the first solid body, in list order, that overlaps the target

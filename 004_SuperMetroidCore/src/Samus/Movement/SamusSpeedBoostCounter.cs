@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Movement
     /// Speed boost build-up: a stage from 0 to <see cref="FullStage" /> and a
     /// countdown from 0 to 255 within that stage.
     /// </summary>
-    public readonly record struct SamusSpeedBoostCounter : IStateGraphNode, IEquatable<SamusSpeedBoostCounter>
+    public readonly partial record struct SamusSpeedBoostCounter : IStateGraphNode, IEquatable<SamusSpeedBoostCounter>
     {
         /// <summary>
         /// FullStage is the top stage. Both the constructor and AdvanceStage reject anything above

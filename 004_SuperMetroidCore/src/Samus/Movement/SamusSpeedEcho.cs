@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Movement
     /// Sampled speed echo of Samus: an optional room position and the speed it
     /// departed at. <see cref="Clear" /> resets both.
     /// </summary>
-    public sealed class SamusSpeedEcho : IStateGraphNode
+    public sealed partial class SamusSpeedEcho : IStateGraphNode
     {
         /// <summary>
         /// Sampled position, or null when there is no echo.

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Movement
     /// Room terrain that Samus moves through. It looks up the standing block for
     /// a collision block and lets a derived terrain classify it.
     /// </summary>
-    internal abstract class SamusTerrain : IStateGraphNode
+    internal abstract partial class SamusTerrain : IStateGraphNode
     {
         /// <summary>
         /// The level is required, and a null level throws. The restore constructor assigns Level

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Movement
     /// Moves Samus through room terrain by block collision, horizontally or
     /// vertically.
     /// </summary>
-    internal static class SamusTerrainMoves
+    internal static partial class SamusTerrainMoves
     {
         /// <summary>
         /// Moves Samus horizontally by <paramref name="requested" />. When the move

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Movement
     /// <summary>
     /// Vertical speeds and gravity for Samus, looked up by liquid medium.
     /// </summary>
-    internal static class SamusVerticalMotion
+    internal static partial class SamusVerticalMotion
     {
         internal static UnsignedSixteenSixteen BombJump(SamusLiquidMedium medium) =>
             InMedium(SamusVerticalMotionDefinitions.BombJumpSpeeds, medium);

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// <summary>
 /// Owns Samus's frame-exact camera tracking through the room's scroll grid.
 /// </summary>
-public sealed class ScrollBoundaryCamera : IStateGraphNode
+public sealed partial class ScrollBoundaryCamera : IStateGraphNode
 {
     public FixedPosition<RoomPixels> Position {get;internal set;}
     public Position16<RoomPixels> PixelPosition => Position.Whole;

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// <summary>
 /// Per-shootable-block reaction entries used when a projectile strikes a block.
 /// </summary>
-internal static class ShootableTable
+internal static partial class ShootableTable
 {
     /// <summary>
     /// Applies the declarative shootable reaction for a block.

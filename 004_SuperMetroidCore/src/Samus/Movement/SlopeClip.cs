@@ -7,6 +7,6 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// </summary>
 /// <param name="Displacement">Signed world displacement assigned to the contact point.</param>
 /// <param name="Collided">True when a slope collision occurred.</param>
-public readonly record struct SlopeClip(
+public readonly partial record struct SlopeClip(
     SignedSixteenSixteen Displacement,
     bool Collided);

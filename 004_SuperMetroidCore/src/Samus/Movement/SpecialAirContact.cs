@@ -7,6 +7,6 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// </summary>
 /// <param name="Block">Room collision block selected by the sample coordinate.</param>
 /// <param name="Reaction">Special-air reaction declared by that collision block.</param>
-internal readonly record struct SpecialAirContact(
+internal readonly partial record struct SpecialAirContact(
     RoomCollisionBlock Block,
     SpecialAirReaction Reaction);

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 
 /// <summary>The cadence stage Speed Boost is currently waiting before its next advance.</summary>
 /// <remarks>Selected stage supplies same-stage cadence; finalise supplies completed-stage countdown.</remarks>
-internal abstract class SpeedBoostCadence
+internal abstract partial class SpeedBoostCadence
 {
     internal static SpeedBoostCadence Unauthored { get; } = new UnauthoredStage();
     internal static SpeedBoostCadence Authored(

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// <summary>One authored block whose identity matches a square-slope shape.</summary>
 /// <remarks>Read structure decides the square identity exactly once; quadrant,
 /// parity, and footing lookups then use the retained typed identity.</remarks>
-internal readonly record struct SquareSlopeBlock(
+internal readonly partial record struct SquareSlopeBlock(
     SquareSlopeShape Shape,
     RoomBlockBehavior Behavior)
 {

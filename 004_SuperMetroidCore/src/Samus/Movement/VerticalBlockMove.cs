@@ -6,7 +6,7 @@ using Spatial;
 /// A vertical block-by-block move of Samus: how far she moves, which way the blocks along the way are
 /// scanned, whether bombable terrain can be destroyed, and whether solid enemies block her.
 /// </summary>
-public sealed record VerticalBlockMove
+public sealed partial record VerticalBlockMove
 {
     /// <summary>The vertical distance to move.</summary>
     public required SignedSixteenSixteen Displacement { get; init; }

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Samus.Movement;
 
-public readonly record struct VerticalCameraContext
+public readonly partial record struct VerticalCameraContext
 {
     private readonly SamusVerticalDirection verticalDirection;
     private readonly int fallingCameraOffset;

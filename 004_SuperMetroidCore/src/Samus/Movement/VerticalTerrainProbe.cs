@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// <summary>
 /// Every member is required, so an object initializer must set all five.
 /// </summary>
-internal readonly record struct VerticalTerrainProbe
+internal readonly partial record struct VerticalTerrainProbe
 {
     public required SignedSixteenSixteen Displacement { get; init; }
     public required bool ScanLeftToRight { get; init; }

@@ -14,7 +14,7 @@ using Spatial;
 /// A <see cref="SquareSlopeShape"/>'s solid cells are described relative to the block's definition, in
 /// terms of these quadrants. The slope's own flips then place them within the block in the end.
 /// </remarks>
-public readonly record struct SquareSlopeQuadrant
+public readonly partial record struct SquareSlopeQuadrant
 {
     /// <summary>
     /// Creates a quadrant.
@@ -118,7 +118,7 @@ public readonly record struct SquareSlopeQuadrant
 /// The solidity of a <see cref="SquareSlopeShape"/> at each of the four quadrants just inside its
 /// block's boundaries.
 /// </summary>
-public static class SquareSlopes
+public static partial class SquareSlopes
 {
     /// <summary>The solid-quadrant check of each shape.</summary>
     private static IdentityTable<SquareSlopeShape, Func<SquareSlopeQuadrant, bool>> SolidQuadrants

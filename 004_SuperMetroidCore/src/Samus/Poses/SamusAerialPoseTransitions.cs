@@ -17,7 +17,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// Pose-transition orchestration for aerial Samus states.
 /// </summary>
 [StateGraph]
-internal static class SamusAerialPoseTransitions
+internal static partial class SamusAerialPoseTransitions
 {
     internal static void InitializeOrdinaryAerialAcceleration(SamusState samus)
     {

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// <summary>
 /// Per-aim pose lookups, each keyed by the projectile direction in effect when the choice is made.
 /// </summary>
-internal static class SamusAimedPoseChoiceDefinitions
+internal static partial class SamusAimedPoseChoiceDefinitions
 {
     /// <summary>
     /// A turn starts from the side currently faced, so right-facing aims pick a right-to-left turn

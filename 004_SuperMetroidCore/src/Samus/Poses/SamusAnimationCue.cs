@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 
 // A named animation target. Composite steps such as the standing turns use cues in their route; player
 // actions choose which cue appears in that route using the current projectile aim.
-internal abstract record SamusAnimationCue : SamusPoseAnimationStep
+internal abstract partial record SamusAnimationCue : SamusPoseAnimationStep
 {
     internal abstract TResult Match<TContext, TResult>(
         SamusAnimationCueCases<TContext, TResult> cases,

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// <summary>
 /// Ticks counts frames to wait before advancing.
 /// </summary>
-internal sealed record SamusAnimationDelay(int Ticks) : SamusPoseAnimationStep
+internal sealed partial record SamusAnimationDelay(int Ticks) : SamusPoseAnimationStep
 {
     /// <summary>
     /// Upper limit for Ticks: 0x7F is 127 frames.

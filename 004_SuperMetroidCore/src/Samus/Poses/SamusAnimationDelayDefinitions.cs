@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// are initialized in textual order, so anything shared must be declared above the first animation
 /// that uses it.
 /// </summary>
-internal static class SamusAnimationDelayDefinitions
+internal static partial class SamusAnimationDelayDefinitions
 {
     /// <summary>
     /// Shared by eight animations: AimingUp, the three GrappleAirborne entries, NormalJumpAimUp,

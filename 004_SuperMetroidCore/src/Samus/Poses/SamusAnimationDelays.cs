@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using SuperMetroid.Core.Generated.State;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Share;
 
@@ -7,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 
 using DelayTable = IdentityTable<SamusAnimationName, SamusPoseAnimation>;
 
-internal static class SamusAnimationDelays
+internal static partial class SamusAnimationDelays
 {
     /// <summary>
     /// ToDictionary throws on a duplicate animation name, so a repeated definition fails when this

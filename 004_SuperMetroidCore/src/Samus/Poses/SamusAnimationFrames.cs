@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Generated.State;
 using SuperMetroid.Core.Samus.Abilities;
 
 namespace SuperMetroid.Core.Samus.Poses;
@@ -7,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// Places are bound to their defining animation. SamusAnimationDelays.Land maps them when the pose
 /// plays a different animation.
 /// </summary>
-internal static class SamusAnimationFrames
+internal static partial class SamusAnimationFrames
 {
     /// <summary>
     /// The rise starts at frame 1 of Main, not frame 0, so reaching it skips the first Main frame.

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Samus.Poses;
 
-[StateNode]
+[StateGraph]
 internal sealed partial record SamusAnimationHold : SamusAnimationCue
 {
     /// <summary>

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Samus.Poses;
 
-[StateNode]
+[StateGraph]
 internal sealed partial record SamusAnimationInstallDrainedFall : SamusAnimationCue
 {
     internal override TResult Match<TContext, TResult>(

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Samus.Poses;
 
-[StateNode]
+[StateGraph]
 internal sealed partial record SamusAnimationItemAirborneTransition(
     SamusEquipmentFlags Item,
     SamusPoseId UnequippedGrounded,

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// Holds the key table and the listing order for every player-character animation. Both properties
 /// are built once, when the class is first used, and every caller gets the same instances.
 /// </summary>
-internal static class SamusAnimationNameKeys
+internal static partial class SamusAnimationNameKeys
 {
 	/// <summary>
 	/// Maps each animation to its text key. Most keys come from nameof, so renaming one of those

@@ -4,7 +4,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Samus.Poses;
 
 /// <summary>Saved-state keys for the shared animation places.</summary>
-internal static class SamusAnimationPlaceNameKeys
+internal static partial class SamusAnimationPlaceNameKeys
 {
     /// <summary>
     /// These strings, not the enum values, are the saved-state keys, so editing one changes what a

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Samus.Movement;
 namespace SuperMetroid.Core.Samus.Poses;
 
 /// <summary>Installed shared Samus animation places.</summary>
-internal static class SamusAnimationPlaces
+internal static partial class SamusAnimationPlaces
 {
     /// <summary>
     /// Grouped and ordered like the keys in SamusAnimationPlaceNameKeys.Installed: jump and

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// <summary>
 /// Source key values for the animation-segment instruction-library entries.
 /// </summary>
-internal static class SamusAnimationSegmentNameKeys
+internal static partial class SamusAnimationSegmentNameKeys
 {
     /// <summary>Source labels for every installed animation-segment instruction.</summary>
     internal static InstalledKeys<SamusAnimationSegmentName> Installed { get; } =

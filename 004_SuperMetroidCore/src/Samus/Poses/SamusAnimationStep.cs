@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// The source's pose code reads the step data from global state; this record hands it
 /// over explicitly so pose types work without ambient shared state.
 /// </remarks>
-public sealed record SamusAnimationStep
+public sealed partial record SamusAnimationStep
 {
     private readonly int _frameCounter;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Samus.Poses;
 
 /// <summary>A transition sequence's pose.</summary>
-internal sealed record SamusAnimationTransition(SamusPoseId Pose) : SamusAnimationCue
+internal sealed partial record SamusAnimationTransition(SamusPoseId Pose) : SamusAnimationCue
 {
     internal override TResult Match<TContext, TResult>(SamusAnimationCueCases<TContext, TResult> cases, TContext context) =>
         Ensure.NotNull(cases, nameof(cases)).Transition(this, context);
@@ -15,7 +15,7 @@ internal sealed record SamusAnimationTransition(SamusPoseId Pose) : SamusAnimati
 }
 
 /// <summary>A transition-turn sequence's pose.</summary>
-internal sealed record SamusAnimationTurnTransition(SamusPoseId Pose) : SamusAnimationCue
+internal sealed partial record SamusAnimationTurnTransition(SamusPoseId Pose) : SamusAnimationCue
 {
     /// <summary>
     /// Dispatches to the TurnTransition case rather than Transition, so handlers can tell turning

@@ -7,7 +7,7 @@
     /// Holds the two poses chosen between by vertical speed; the choice is made by the handler of
     /// the VerticalSpeedTransition case.
     /// </summary>
-    internal sealed record SamusAnimationVerticalSpeedTransition(SamusPoseId Grounded, SamusPoseId Airborne) : SamusAnimationCue
+    internal sealed partial record SamusAnimationVerticalSpeedTransition(SamusPoseId Grounded, SamusPoseId Airborne) : SamusAnimationCue
     {
         public SamusPoseId Grounded { get; init; } = Grounded;
 

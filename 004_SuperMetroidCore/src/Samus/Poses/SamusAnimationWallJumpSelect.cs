@@ -7,7 +7,7 @@
     /// Holds one wall-jump frame for each upgrade combination that matters; the WallJumpSelect case
     /// handler picks which frame applies.
     /// </summary>
-    internal sealed record SamusAnimationWallJumpSelect(SamusAnimationFrame OrdinaryFrame, SamusAnimationFrame SpaceJumpFrame, SamusAnimationFrame ScrewAttackFrame) : SamusAnimationCue
+    internal sealed partial record SamusAnimationWallJumpSelect(SamusAnimationFrame OrdinaryFrame, SamusAnimationFrame SpaceJumpFrame, SamusAnimationFrame ScrewAttackFrame) : SamusAnimationCue
     {
         public SamusAnimationFrame OrdinaryFrame { get; init; } = OrdinaryFrame;
 

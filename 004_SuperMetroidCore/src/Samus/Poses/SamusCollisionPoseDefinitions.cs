@@ -3,7 +3,7 @@
 
     namespace SuperMetroid.Core.Samus.Poses;
 
-    internal static class SamusCollisionPoseDefinitions
+    internal static partial class SamusCollisionPoseDefinitions
     {
         /// <summary>
         /// Entries here win over the fallback in ForRoomCollision. The indexer initializer

@@ -2,7 +2,7 @@
 
     namespace SuperMetroid.Core.Samus.Poses;
 
-    internal static class SamusCollisionPoses
+    internal static partial class SamusCollisionPoses
     {
         /// <summary>
         /// The table is checked first, so a listed pose never reaches the ArmsElevator fallback.

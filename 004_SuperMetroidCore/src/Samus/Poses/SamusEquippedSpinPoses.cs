@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// <param name="Generic">The generic spin's pose.</param>
 /// <param name="ScrewAttack">The equipped Screw Attack's spin.</param>
 /// <param name="SpaceJump">The equipped Space Jump's spin.</param>
-internal readonly record struct SamusEquippedSpinPoses(
+internal readonly partial record struct SamusEquippedSpinPoses(
     SamusPoseId Generic,
     SamusPoseId ScrewAttack,
     SamusPoseId SpaceJump) : IStateGraphNode;

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// <summary>Where a Charge Beam's flare sits: either at the muzzle for the direction she faces, or by the aim
 /// she holds while turning. The value holds the aim; the lookup is handed the placements table and whether
 /// she's running.</summary>
-internal abstract record SamusFlareAim : IStateGraphNode
+internal abstract partial record SamusFlareAim : IStateGraphNode
 {
     /// <summary>Where that flare sits, looked up in her arm-cannon flare placements.</summary>
     /// <param name="placements">Her arm-cannon flare placements table.</param>

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Samus.Poses;
 
 /// <summary>Grounded pose-change routines from <c>SamusPoseChange</c> and <c>SamusSetPose</c>.</summary>
-internal static class SamusGroundedPoseTransitions
+internal static partial class SamusGroundedPoseTransitions
 {
     public static void TurnAimedCrouchingForNoTransition(SamusState samus, SamusPoseId targetPose)
     {

@@ -3,4 +3,4 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// <summary>
 /// Landing pose pair: one for shoot released, one for shoot held.
 /// </summary>
-internal sealed record SamusLandingChoice(SamusPoseId ShootReleased, SamusPoseId ShootHeld);
+internal sealed partial record SamusLandingChoice(SamusPoseId ShootReleased, SamusPoseId ShootHeld);

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus.Movement;
 namespace SuperMetroid.Core.Samus.Poses;
 
 /// <summary>Momentum responses for translated pose-change routines.</summary>
-public static class SamusMomentumResponses
+public static partial class SamusMomentumResponses
 {
     /// <summary>
     /// The no-transition momentum response of the given movement type, taken

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Samus.Movement;
 namespace SuperMetroid.Core.Samus.Poses;
 
 /// <summary>Shared per-movement behavioral table: one <see cref="IdentityTable{TKey,TValue}"/> entry per <see cref="SamusMovementType"/> covering every axis (momentum, bomb-jump, X-ray, splash, grapple, HUD, knockback, no-transition setup, pose movement, plus the two trailing flags).</summary>
-internal static class SamusMovementTypeDefinitions
+internal static partial class SamusMovementTypeDefinitions
 {
 	/// <summary>The single canonical per-movement behavioral table.</summary>
 	internal static IdentityTable<SamusMovementType, SamusMovementTypeDefinition> Movements { get; } = new(new Dictionary<SamusMovementType, SamusMovementTypeDefinition>

@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace SuperMetroid.Core.Samus.Poses;
 
 /// <summary>Names the pose Samus assumes on a no-input jump, or the intent to keep her current pose.</summary>
-public readonly record struct SamusNoInputPose : IStateGraphNode, IEquatable<SamusNoInputPose>
+public readonly partial record struct SamusNoInputPose : IStateGraphNode, IEquatable<SamusNoInputPose>
 {
 	private static readonly StateGraphField __StateField_SuperMetroid_Core_Samus_Poses_SamusNoInputPose_0 = new("SuperMetroid.Core.Samus.Poses.SamusNoInputPose", "_pose");
 

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 
 /// <summary>Implementation shared by every <see cref="SamusPoseSpec.NoTransitionSetup"/> definition.</summary>
 [StateGraph("SuperMetroid.Core.Samus.Poses.SamusNoTransitionSetup")]
-internal sealed class SamusNoTransitionSetup : IStateGraphNode
+internal sealed partial class SamusNoTransitionSetup : IStateGraphNode
 {
   private readonly string _name;
   /// <summary>

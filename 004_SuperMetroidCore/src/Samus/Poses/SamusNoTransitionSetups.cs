@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 
 /// <summary>Selects the declarative no-transition setup for the movement or known pose in force.</summary>
 [StateGraph("SuperMetroid.Core.Samus.Poses.SamusNoTransitionSetups")]
-internal static class SamusNoTransitionSetups
+internal static partial class SamusNoTransitionSetups
 {
   /// <summary>Resolves a pose's declared terminal-stop setup or the fallback owned by its movement.</summary>
   internal static SamusNoTransitionSetup For(SamusPoseId pose, SamusMovementType movementInForce)

@@ -11,8 +11,8 @@ internal abstract partial record SamusPoseAim
 	/// The free-aiming gun, pointed in one direction. Landing settles by
 	/// whether the shot button is still held.
 	/// </summary>
-	[StateSnapshot]
-	[StateRestoreOrder(Arguments = [nameof(Direction)])]
+	[StateGraph]
+	[StateGraphRestoreOrder(Arguments = [nameof(Direction)])]
 	internal sealed partial record Aiming(SamusProjectileDirection Direction)
 		: Armed, ISteady
 	{

@@ -11,7 +11,7 @@ internal abstract partial record SamusPoseAim
 	/// No bullets. Carries no aim: the landing settles to the normal
 	/// landing pose for the facing.
 	/// </summary>
-	[StateSnapshot]
+	[StateGraph]
 	internal sealed partial record ShootingDisabled
 		: SamusPoseAim, ISteady
 	{

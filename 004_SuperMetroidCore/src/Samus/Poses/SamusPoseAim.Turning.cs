@@ -10,8 +10,8 @@ internal abstract partial record SamusPoseAim
 	/// <summary>
 	/// Armed turn: the gun keeps a held aim while the suit turns.
 	/// </summary>
-	[StateSnapshot]
-	[StateRestoreOrder(Arguments = [nameof(HeldAim)])]
+	[StateGraph]
+	[StateGraphRestoreOrder(Arguments = [nameof(HeldAim)])]
 	internal sealed partial record Turning(SamusTurningAim HeldAim)
 		: Armed
 	{

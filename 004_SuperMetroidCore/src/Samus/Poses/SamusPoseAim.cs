@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// carries every shootable angle. <see cref="ShootingDisabled"/> covers the states
 /// that cannot fire. <see cref="Turning"/> holds an aim while the suit turns.
 /// </summary>
-[StateSnapshot]
+[StateGraph]
 internal abstract partial record SamusPoseAim : IStateGraphNode
 {
 	/// <summary>
@@ -32,7 +32,7 @@ internal abstract partial record SamusPoseAim : IStateGraphNode
 	/// <summary>
 	/// The states in which the gun is held and can project a flare.
 	/// </summary>
-	[StateSnapshot]
+	[StateGraph]
 	internal abstract partial record Armed : SamusPoseAim, IStateGraphNode
 	{
 		/// <summary>

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// One animation, held as its ordered segments, each with the delays for each
 /// of its frames and an optional cue.
 /// </summary>
-internal sealed class SamusPoseAnimation : IStateGraphNode
+internal sealed partial class SamusPoseAnimation : IStateGraphNode
 {
     private readonly SamusAnimationSegment[] segments;
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// The half-size definitions a facing or segment assigns a collision
 /// shape, in world pixels of the game's Y-down world.
 /// </summary>
-internal static class SamusPoseCollisionDefinitions
+internal static partial class SamusPoseCollisionDefinitions
 {
     /// <summary>
     /// The smallest upright half-height.

@@ -1,7 +1,6 @@
 namespace SuperMetroid.Core.Samus.Poses;
 
 using System.Collections.Generic;
-using SuperMetroid.Core.StateModel;
 
 /// <summary>
 /// Single authority for all <see cref="SamusPoseFamily"/> memberships. Every multi-valued
@@ -10,7 +9,7 @@ using SuperMetroid.Core.StateModel;
 /// verdict. The small pose arrays are the defining surface for groups that are not owned by
 /// the table-defining definitions classes.
 /// </summary>
-internal static class SamusPoseFamilyDefinitions
+internal static partial class SamusPoseFamilyDefinitions
 {
     /// <summary>
     /// The crouching x-ray poses, right then left. The standing x-ray poses are not in this array.

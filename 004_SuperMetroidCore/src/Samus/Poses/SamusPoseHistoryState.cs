@@ -3,7 +3,7 @@ using SuperMetroid.Core.Samus.Movement;
 
 namespace SuperMetroid.Core.Samus.Poses;
 
-public sealed class SamusPoseHistoryState
+public sealed partial class SamusPoseHistoryState
 {
     public SamusPoseId PreviousPose { get; private set; }
     internal SamusMovementType PreviousMovement { get; set; }

@@ -3,5 +3,5 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// <summary>
 /// JSON uses only the keys in SamusPoseIdKeys.Installed.
 /// </summary>
-internal sealed class SamusPoseIdJsonConverter()
+internal sealed partial class SamusPoseIdJsonConverter()
     : InstalledKeyJsonConverter<SamusPoseId>(SamusPoseIdKeys.Installed);

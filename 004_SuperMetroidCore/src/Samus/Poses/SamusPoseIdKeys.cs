@@ -8,7 +8,7 @@ using System.Collections.Frozen;
 
 namespace SuperMetroid.Core.Samus.Poses;
 
-internal static class SamusPoseIdKeys
+internal static partial class SamusPoseIdKeys
 {
     internal static void __StateRegister(global::Simulation.Runtime.IStateGraphRegistry __registry)
     {

@@ -123,7 +123,7 @@ internal abstract partial record SamusPoseInputMatch : IStateGraphNode
         }
     }
 
-    private sealed record ConditionsExhausted : SamusPoseInputMatch, IStateGraphNode
+    private sealed partial record ConditionsExhausted : SamusPoseInputMatch, IStateGraphNode
     {
         public ConditionsExhausted()
         {
@@ -182,7 +182,7 @@ internal abstract partial record SamusPoseInputMatch : IStateGraphNode
         }
     }
 
-    private sealed record EmptyList : SamusPoseInputMatch, IStateGraphNode
+    private sealed partial record EmptyList : SamusPoseInputMatch, IStateGraphNode
     {
         public EmptyList()
         {

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Input;
 /// The order inside every table is not incidental: an earlier chord shadows every later chord
 /// it overlaps.
 /// </summary>
-internal static class SamusPoseInputRules
+internal static partial class SamusPoseInputRules
 {
     /// <summary>Offers <paramref name="held"/> and <paramref name="newlyPressed"/> to the pose's ordering.</summary>
     internal static SamusPoseInputMatch Match(

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// Applies the current pose's declared pressed-action choices. Start and
 /// Item Select are left out of the actions matched against those choices.
 /// </summary>
-public static class SamusPoseInputTransitions
+public static partial class SamusPoseInputTransitions
 {
     private const GameplayAction StartAndItemSelect = GameplayAction.Start | GameplayAction.ItemSelect;
 

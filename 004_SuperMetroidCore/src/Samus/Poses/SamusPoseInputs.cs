@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// Helpers shared by pose input rules: mirroring horizontal direction flags,
 /// testing for required actions, and accepting a transition to a target pose.
 /// </summary>
-internal static class SamusPoseInputs
+internal static partial class SamusPoseInputs
 {
     /// <summary>
     /// Clears every Direction flag, then sets DirectionRight when Left was held and DirectionLeft

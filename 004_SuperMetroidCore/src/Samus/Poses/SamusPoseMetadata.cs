@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Poses;
 
-internal static class SamusPoseMetadata
+internal static partial class SamusPoseMetadata
 {
     /// <summary>
     /// Each family is copied once into a frozen set at type initialization, and duplicate entries

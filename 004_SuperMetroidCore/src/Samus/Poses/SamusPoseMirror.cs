@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace SuperMetroid.Core.Samus.Poses;
 
-internal static class SamusPoseMirror
+internal static partial class SamusPoseMirror
 {
     // Each pair is registered in both directions; poses without a partner mirror to themselves.
     private static readonly FrozenDictionary<SamusPoseId, SamusPoseId> Opposites = SamusPoseMirrorDefinitions.Pairs

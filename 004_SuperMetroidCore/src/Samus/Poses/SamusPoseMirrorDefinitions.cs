@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// fallback for unpaired poses are built from it in SamusPoseMirror, so nothing here needs to list
 /// both directions.
 /// </summary>
-internal static class SamusPoseMirrorDefinitions
+internal static partial class SamusPoseMirrorDefinitions
 {
     internal static readonly SamusPoseMirrorPair[] Pairs =
     [

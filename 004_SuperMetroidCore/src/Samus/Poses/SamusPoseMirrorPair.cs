@@ -4,4 +4,4 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// Nothing in the pair marks which side faces right; the order of First and Second has no effect on
 /// lookups.
 /// </summary>
-internal readonly record struct SamusPoseMirrorPair(SamusPoseId First, SamusPoseId Second);
+internal readonly partial record struct SamusPoseMirrorPair(SamusPoseId First, SamusPoseId Second);

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// returns to the neutral hold. Each left pose appears alongside its right mirror with the same
 /// setup, so a new directional pose should get both entries.
 /// </summary>
-internal static class SamusPoseNoTransitionSetupDefinitions
+internal static partial class SamusPoseNoTransitionSetupDefinitions
 {
     /// <summary>
     /// Built once by the static initializer and exposed only through the read-only interface. The

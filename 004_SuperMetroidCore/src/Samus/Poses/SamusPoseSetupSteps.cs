@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// established, including reused slots, while copying no source pose or child
 /// payload across the state replacement.
 /// </summary>
-internal sealed class SamusPoseSetupSteps : IStateGraphNode
+internal sealed partial class SamusPoseSetupSteps : IStateGraphNode
 {
     private readonly ISetupInputs _playerActions;
     private readonly ISetupInputs _clock;

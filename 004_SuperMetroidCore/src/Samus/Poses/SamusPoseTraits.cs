@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// <summary>
 /// Provides grouping and aggregation helpers for authored Samus pose semantics.
 /// </summary>
-internal static class SamusPoseTraits
+internal static partial class SamusPoseTraits
 {
     /// <summary>
     /// Gathers every authored membership definition once and materializes lookup tables that make repeated

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 
 /// <summary>Classifies one pose scan.  A chosen candidate may still be row-sensitive (e.g., <see cref="SamusPoseTransition.Still"/>),
 /// so callers that apply the edge must distinguish "the pose changes" from "the next row's edge applies."</summary>
-[StateNode]
+[StateGraph]
 public abstract partial record SamusPoseTransitionLookup
 {
     /// <summary>
@@ -25,7 +25,7 @@ public abstract partial record SamusPoseTransitionLookup
     /// Holds one Chosen per distinct transition. Records compare by value, so an extra instance
     /// built during a concurrent race would still equal the stored one.
     /// </summary>
-    [StateExempt(StateGraphExemption.SharedConcurrentCache)]
+    [StateGraphIgnore(StateGraphExemption.SharedConcurrentCache)]
     private static readonly ConcurrentDictionary<SamusPoseTransition, SamusPoseTransitionLookup> ChosenTransitions = new();
 
     /// <summary>
@@ -35,11 +35,11 @@ public abstract partial record SamusPoseTransitionLookup
     public static SamusPoseTransitionLookup PoseDefinitionFallback { get; } = new FallingBack();
 
     /// <summary>One event candidate; one instance per distinct transition keeps boundary comparison allocation-free until we need a new pose case.</summary>
-    [StateNode]
+    [StateGraph]
     public sealed partial record Chosen(SamusPoseTransition Next) : SamusPoseTransitionLookup;
-    [StateNode]
+    [StateGraph]
     private sealed partial record Keeping : SamusPoseTransitionLookup;
-    [StateNode]
+    [StateGraph]
     private sealed partial record FallingBack : SamusPoseTransitionLookup;
 
     /// <summary>

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Poses;
 
-[StateNode]
+[StateGraph]
 internal static partial class SamusPoseTransitions
 {
     /// <summary>

@@ -15,7 +15,7 @@ using SuperMetroid.Core.Spatial;
 /// NoCollision shifts Y by the returned resolution and then changes pose. CrouchFallback hands off
 /// to the crouch fallback. Any other outcome leaves pose and position untouched.
 /// </summary>
-internal static class SamusPosturePoseTransitions
+internal static partial class SamusPosturePoseTransitions
 {
     public static void ApplyDirectCrouchToStandingTransition(
         SamusState samus,

@@ -12,7 +12,7 @@ public enum SamusTurningAim
 /// <summary>
 /// Keep one entry per SamusTurningAim value. Each string matches its member name.
 /// </summary>
-internal static class SamusTurningAimKeys
+internal static partial class SamusTurningAimKeys
 {
     internal static InstalledKeys<SamusTurningAim> Installed { get; } =
         new InstalledKeys<SamusTurningAim>(

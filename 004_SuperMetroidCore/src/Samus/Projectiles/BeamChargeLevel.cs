@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-public abstract record BeamChargeLevel : IStateGraphNode
+public abstract partial record BeamChargeLevel : IStateGraphNode
 {
     public abstract int UpdatesHeld { get; }
     public abstract bool IsCharging { get; }
@@ -54,7 +54,7 @@ public abstract record BeamChargeLevel : IStateGraphNode
     }
 }
 
-public static class BeamChargeDefinitions
+public static partial class BeamChargeDefinitions
 {
     public const int ChargeSoundStartCounter = 16;
     public const int FullyChargedCounter = 60;

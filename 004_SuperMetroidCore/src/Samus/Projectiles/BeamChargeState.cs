@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 /// Samus's beam charge state: the charge level counted one update at a time, the charge pulse, and the
 /// flare components shown around the beam. A Hyper Beam plays the flare components backwards.
 /// </summary>
-internal sealed class BeamChargeState : IStateGraphNode
+internal sealed partial class BeamChargeState : IStateGraphNode
 {
     /// <summary>
     /// One play per component, built once; starting and clearing the flare resets these plays in

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Samus.Artwork;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>The tuning values and sounds of the beam specials Samus's combined beams form.</summary>
-public static class BeamComboDefinitions
+public static partial class BeamComboDefinitions
 {
     /// <summary>
     /// From 40, steps of 4 first pass the threshold of 45 at 48, after two steps. It takes 38 steps

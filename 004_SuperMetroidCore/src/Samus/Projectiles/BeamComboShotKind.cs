@@ -2,7 +2,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-internal abstract record BeamComboShotKind
+internal abstract partial record BeamComboShotKind
 {
 	/// <summary>
 	/// Private constructor keeps the variant set closed to these nested records.

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// Starts and steps the beam combinations' special-attack particles (Wave, Ice, Spazer and Plasma) and applies the
 /// Space-Time progression overwrite.
 /// </summary>
-internal sealed class BeamCombos : IStateGraphNode
+internal sealed partial class BeamCombos : IStateGraphNode
 {
     private readonly ProjectileAnimation _animation;
     private readonly BeamChargeState _charge;

@@ -15,7 +15,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// projectile spawn. Owns the beam's own state (the charge), borrows the shared
 /// pool and combo activator. Launched projectiles then update from that pool.
 /// </summary>
-internal sealed class BeamFiring : IStateGraphNode
+internal sealed partial class BeamFiring : IStateGraphNode
 {
     private readonly BeamChargeState _charge;
     private readonly BeamCombos _combos;

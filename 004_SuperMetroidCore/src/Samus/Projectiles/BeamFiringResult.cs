@@ -4,7 +4,7 @@ using SuperMetroid.Core.Audio;
 
 using SuperMetroid.Core.Compatibility;
 
-internal readonly record struct BeamFiringResult(
+internal readonly partial record struct BeamFiringResult(
 	SoundEffectId Sound,
 	SoundRequestPriority Priority
 )

@@ -5,4 +5,4 @@ using SuperMetroid.Core.Audio;
 /// <summary>
 /// Sound may be null; BeamFiringResult.Of turns that into no result.
 /// </summary>
-internal readonly record struct BeamShot(SoundEffectId? Sound);
+internal readonly partial record struct BeamShot(SoundEffectId? Sound);

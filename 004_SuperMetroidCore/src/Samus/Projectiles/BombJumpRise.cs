@@ -7,4 +7,4 @@ using SuperMetroid.Core.Rooms.LevelData;
 /// <summary>
 /// Pairs a block move result with whether that move went downward.
 /// </summary>
-public readonly record struct BombJumpRise(BlockMoveResult Result, bool MovedDown);
+public readonly partial record struct BombJumpRise(BlockMoveResult Result, bool MovedDown);

@@ -5,12 +5,12 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Launch settings for one bomb of a spread: its fuse timer and starting velocity.
 /// </summary>
-internal readonly record struct BombSpreadLaunchDefinition(
+internal readonly partial record struct BombSpreadLaunchDefinition(
     int FuseTimer,
     SignedSixteenSixteen HorizontalVelocity,
     SignedSixteenSixteen VerticalVelocity);
 
-internal static class ChainsawBeamGraphicsDefinitions
+internal static partial class ChainsawBeamGraphicsDefinitions
 {
     internal const Progression.SamusBeamCombination Selection =
         Progression.SamusBeamCombination.SpazerPlasmaWave;

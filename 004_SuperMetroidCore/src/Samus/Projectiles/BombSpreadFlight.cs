@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 
 using SuperMetroid.Core.Spatial;
 
-public sealed class BombSpreadFlight
+public sealed partial class BombSpreadFlight
 {
 	internal BombSpreadFlight(SignedSixteenSixteen horizontalVelocity, SignedSixteenSixteen launchVelocity)
 	{

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-internal sealed class ChainsawFuse
+internal sealed partial class ChainsawFuse
 {
     private readonly ProjectileAnimation _animation;
     private readonly ChainsawFuseAnimationShift<SamusProjectileSegmentBeat> _fuseShift;

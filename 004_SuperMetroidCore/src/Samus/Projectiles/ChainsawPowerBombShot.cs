@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-internal sealed class ChainsawPowerBombShot : SamusShotBehavior
+internal sealed partial class ChainsawPowerBombShot : SamusShotBehavior
 {
     /// <summary>
     /// Power bomb shots hand each update to the shared chainsaw fuse.

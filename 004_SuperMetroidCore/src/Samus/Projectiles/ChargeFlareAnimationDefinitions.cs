@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// Frame lengths are counted in updates. Every main flare frame lasts EmberGlowPlays updates, so
 /// each play of a two-frame segment takes 4 + 4 = 8 updates.
 /// </summary>
-internal static class ChargeFlareAnimationDefinitions
+internal static partial class ChargeFlareAnimationDefinitions
 {
     internal const int MainFlareShownFrom = 15;
     internal const int SparksShownFrom = 30;

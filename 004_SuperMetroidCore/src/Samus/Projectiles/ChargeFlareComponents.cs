@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// The constructor is private, so these four static instances are the only ones. Equality is not
 /// overridden, so they compare by reference.
 /// </summary>
-public sealed class ChargeFlareComponents
+public sealed partial class ChargeFlareComponents
 {
     public static ChargeFlareComponents None { get; } = new([]);
     public static ChargeFlareComponents MainFlareOnly { get; } = new([ChargeFlareComponent.MainFlare]);

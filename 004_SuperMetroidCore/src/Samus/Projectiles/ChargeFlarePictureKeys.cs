@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// Every picture used in ChargeFlareAnimationDefinitions has a key here. A picture added to a
 /// segment needs an entry as well.
 /// </summary>
-internal static class ChargeFlarePictureKeys
+internal static partial class ChargeFlarePictureKeys
 {
     internal static InstalledKeys<MainFlarePicture> MainFlare { get; } =
         new(new Dictionary<MainFlarePicture, string>

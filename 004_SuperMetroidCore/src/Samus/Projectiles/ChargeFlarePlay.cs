@@ -5,7 +5,7 @@ using SuperMetroid.Core.Samus.Artwork;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-[SelfDescribedState]
+[StateGraph]
 internal sealed partial class ChargeFlarePlay<TSegment, TPicture> : IChargeFlarePlay, IStateGraphNode 
     where TSegment : struct
     where TPicture : struct

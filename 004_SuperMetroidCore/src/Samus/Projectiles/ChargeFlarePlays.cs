@@ -15,7 +15,7 @@ internal static partial class ChargeFlarePlays
         ChargeFlareAnimationDefinitions.MainFlareAnimation, 
         ChargeFlarePictures.MainFlareFacing);
     
-    [StateCatalog(IsOrder = true)]
+    [StateGraphCatalog(IsOrder = true)]
     private static IdentityTable<ChargeFlareComponent, Func<IChargeFlarePlay>> Builders { get; } = new(
         new Dictionary<ChargeFlareComponent, Func<IChargeFlarePlay>>
         {

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-[SelfDescribedState]
+[StateGraph]
 internal readonly partial record struct ChargeFlarePose
 {
     /// <summary>

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Samus.Colours;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-public sealed class ChargedShotGlow
+public sealed partial class ChargedShotGlow
 {
     /// <summary>
     /// The constructor is private, so each glow comes from a factory that pairs its kind with the

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Advances the hyper beam colour cycle and lays each new frame over the beam colours.
 /// </summary>
-[SelfDescribedState]
+[StateGraph]
 public sealed partial class HyperBeamColourEffectState
 {
     internal AnimationPlayer<SamusGlowSegment, PictureShade, NoAnimationCue> Cycle { get; } = 

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// Runs a flare animation backward from a shown frame. It pairs the animation player with a
 /// function that builds a sprite from the facing and the shown picture.
 /// </summary>
-internal sealed class HyperBeamFlareCount<TSegment, TPicture>
+internal sealed partial class HyperBeamFlareCount<TSegment, TPicture>
     : IHyperBeamFlareCount, IStateGraphNode
     where TSegment : struct
     where TPicture : struct

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Hyper Beam carried through its flight.
 /// </summary>
-internal sealed class HyperBeamFlight : SamusShotBehavior, IStateGraphNode
+internal sealed partial class HyperBeamFlight : SamusShotBehavior, IStateGraphNode
 {
     /// <summary>
     /// Holds no per-shot state. Each update hands terrain, held input and camera to

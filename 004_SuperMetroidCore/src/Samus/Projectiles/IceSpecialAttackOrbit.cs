@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// Handles ice particles while they orbit. All the stepping is done by Combos.StepIceOrbit, and
 /// this class keeps no state of its own.
 /// </summary>
-internal sealed class IceSpecialAttackOrbit : SpecialAttackParticleBehavior<IceParticleState>, IStateGraphNode
+internal sealed partial class IceSpecialAttackOrbit : SpecialAttackParticleBehavior<IceParticleState>, IStateGraphNode
 {
     /// <summary>
     /// Whatever sound StepIceOrbit returns, null included, is passed on unchanged.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Handles ice particles as they spread. Unlike the orbit, the step here also gets the camera.
 /// </summary>
-internal sealed class IceSpecialAttackSpread : SpecialAttackParticleBehavior<IceParticleState>, IStateGraphNode
+internal sealed partial class IceSpecialAttackSpread : SpecialAttackParticleBehavior<IceParticleState>, IStateGraphNode
 {
     private protected override SoundEffectId? Step(
         SamusShotUpdate update, IceParticleState state)

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Missile carried through its flight.
 /// </summary>
-internal sealed class MissileFlight : SamusStatefulShotBehavior<MissileShotState>, IStateGraphNode
+internal sealed partial class MissileFlight : SamusStatefulShotBehavior<MissileShotState>, IStateGraphNode
 {
     /// <summary>
     /// The missile's own state is passed to Motion.FlyMissile each update, together with terrain,

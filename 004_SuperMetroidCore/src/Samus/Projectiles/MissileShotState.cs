@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// A missile shot, before and after its ignition.
 /// </summary>
-internal class MissileShotState : SamusShotKindState, IStateGraphNode
+internal partial class MissileShotState : SamusShotKindState, IStateGraphNode
 {
     /// <summary>
     /// A new missile can only start unignited. NotNull is applied to the ignition before it is

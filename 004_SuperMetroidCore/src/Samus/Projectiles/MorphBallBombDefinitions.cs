@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Samus.Projectiles;
 
 /// <summary>Morph Ball bomb placement, cooldown, fuse and explosion constants.</summary>
-public static class MorphBallBombDefinitions
+public static partial class MorphBallBombDefinitions
 {
     /// <summary>Number of bombs that may be placed.</summary>
     public const int PlaceCount = 5;

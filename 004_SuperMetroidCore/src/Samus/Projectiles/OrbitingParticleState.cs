@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Samus.Projectiles;
 
 /// <summary>Mutable motion state for special attack particles that orbit at a radius.</summary>
-internal abstract class OrbitingParticleState : SpecialAttackParticleState
+internal abstract partial class OrbitingParticleState : SpecialAttackParticleState
 {
     /// <summary>
     /// Backing field so the constructor and the Radius setter apply the same nonnegative check.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Audio;
 namespace SuperMetroid.Core.Samus.Projectiles;
 
 /// <summary>Behaviour of the Plasma special attack ring; each step advances the Plasma combo.</summary>
-internal sealed class PlasmaSpecialAttackRing : SpecialAttackParticleBehavior<PlasmaParticleState>
+internal sealed partial class PlasmaSpecialAttackRing : SpecialAttackParticleBehavior<PlasmaParticleState>
 {
     public PlasmaSpecialAttackRing()
     {

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// afterglow that fades the glow's colour out. A Crystal Flash runs its own shorter
 /// explosion and afterglow.
 /// </summary>
-public sealed class PowerBombBlastTimeline : IStateGraphNode
+public sealed partial class PowerBombBlastTimeline : IStateGraphNode
 {
     // How wide the glow is before and during the explosion itself.
     internal PowerBombRadius PreExplosionRadius { get; set; }

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// This is the root of the blast phase hierarchy. A phase is either Inactive or one of the eight
 /// Running records. No level holds data, so the record type alone is the whole state.
 /// </summary>
-public abstract record PowerBombExplosionPhase : IStateGraphNode
+public abstract partial record PowerBombExplosionPhase : IStateGraphNode
 {
 	/// <summary>
 	/// Record equality compares EqualityContract before any fields. No record in this hierarchy
@@ -101,7 +101,7 @@ public abstract record PowerBombExplosionPhase : IStateGraphNode
 		Running.__StateRegister(__registry);
 	}
 
-	public sealed record Inactive : PowerBombExplosionPhase, IStateGraphNode
+	public sealed partial record Inactive : PowerBombExplosionPhase, IStateGraphNode
 	{
 		protected override Type EqualityContract => typeof(Inactive);
 
@@ -185,7 +185,7 @@ public abstract record PowerBombExplosionPhase : IStateGraphNode
 	/// This abstract level groups every active stage. A pattern test against Running covers all
 	/// eight stages without listing them, and Inactive never matches it.
 	/// </summary>
-	public abstract record Running : PowerBombExplosionPhase, IStateGraphNode
+	public abstract partial record Running : PowerBombExplosionPhase, IStateGraphNode
 	{
 		protected override Type EqualityContract => typeof(Running);
 
@@ -268,7 +268,7 @@ public abstract record PowerBombExplosionPhase : IStateGraphNode
 			PendingPreExplosionSetup.__StateRegister(__registry);
 		}
 
-		public sealed record PreExplosionWhite : Running, IStateGraphNode
+		public sealed partial record PreExplosionWhite : Running, IStateGraphNode
 		{
 			protected override Type EqualityContract => typeof(PreExplosionWhite);
 
@@ -337,7 +337,7 @@ public abstract record PowerBombExplosionPhase : IStateGraphNode
 			}
 		}
 
-		public sealed record PreExplosionYellow : Running, IStateGraphNode
+		public sealed partial record PreExplosionYellow : Running, IStateGraphNode
 		{
 			protected override Type EqualityContract => typeof(PreExplosionYellow);
 
@@ -393,7 +393,7 @@ public abstract record PowerBombExplosionPhase : IStateGraphNode
 			}
 		}
 
-		public sealed record ExplosionYellow : Running, IStateGraphNode
+		public sealed partial record ExplosionYellow : Running, IStateGraphNode
 		{
 			protected override Type EqualityContract => typeof(ExplosionYellow);
 
@@ -449,7 +449,7 @@ public abstract record PowerBombExplosionPhase : IStateGraphNode
 			}
 		}
 
-		public sealed record ExplosionWhite : Running, IStateGraphNode
+		public sealed partial record ExplosionWhite : Running, IStateGraphNode
 		{
 			protected override Type EqualityContract => typeof(ExplosionWhite);
 
@@ -505,7 +505,7 @@ public abstract record PowerBombExplosionPhase : IStateGraphNode
 			}
 		}
 
-		public sealed record Afterglow : Running, IStateGraphNode
+		public sealed partial record Afterglow : Running, IStateGraphNode
 		{
 			protected override Type EqualityContract => typeof(Afterglow);
 
@@ -561,7 +561,7 @@ public abstract record PowerBombExplosionPhase : IStateGraphNode
 			}
 		}
 
-		public sealed record CrystalFlashExplosion : Running, IStateGraphNode
+		public sealed partial record CrystalFlashExplosion : Running, IStateGraphNode
 		{
 			protected override Type EqualityContract => typeof(CrystalFlashExplosion);
 
@@ -617,7 +617,7 @@ public abstract record PowerBombExplosionPhase : IStateGraphNode
 			}
 		}
 
-		public sealed record CrystalFlashAfterglow : Running, IStateGraphNode
+		public sealed partial record CrystalFlashAfterglow : Running, IStateGraphNode
 		{
 			protected override Type EqualityContract => typeof(CrystalFlashAfterglow);
 
@@ -673,7 +673,7 @@ public abstract record PowerBombExplosionPhase : IStateGraphNode
 			}
 		}
 
-		public sealed record PendingPreExplosionSetup : Running, IStateGraphNode
+		public sealed partial record PendingPreExplosionSetup : Running, IStateGraphNode
 		{
 			protected override Type EqualityContract => typeof(PendingPreExplosionSetup);
 

@@ -25,7 +25,7 @@ public readonly partial record struct PowerBombFuseStep(int UpdatesLeft, bool Fa
 [StateGraph]
 internal readonly partial record struct PowerBombOvalPlay
 {
-    [StateGraphSequence]
+    [StateGraph]
     private readonly IReadOnlyList<int> _radii;
     /// <summary>
     /// Index of the oval shown this update; Starting and AfterShowing keep it within 0..Count-1.

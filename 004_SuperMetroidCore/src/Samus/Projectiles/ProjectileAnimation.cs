@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 
 /// <summary>Plays a shot's animation onto the shot record and draws its current sprite; advances and draws
 /// the charge flare.</summary>
-internal sealed class ProjectileAnimation(
+internal sealed partial class ProjectileAnimation(
     BeamChargeState charge,
     SamusShotPool pool,
     SamusArtworkBinding artwork

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 
 /// <summary>The controller input the projectile code reads: the held actions and the newly pressed
 /// ones.</summary>
-public readonly record struct ProjectileButtonInput
+public readonly partial record struct ProjectileButtonInput
 {
     /// <summary>The controller's resolved actions.</summary>
     public required GameplayAction ControllerInput { get; init; }

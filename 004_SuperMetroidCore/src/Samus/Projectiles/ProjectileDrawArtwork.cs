@@ -6,7 +6,7 @@ using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Samus.Artwork;
 
-public readonly record struct ProjectileDrawArtwork(
+public readonly partial record struct ProjectileDrawArtwork(
     ProjectileSheets Sheets) : IStateGraphNode
 {
     /// <summary>

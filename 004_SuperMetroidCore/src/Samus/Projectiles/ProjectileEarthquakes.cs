@@ -6,7 +6,7 @@ using SuperMetroid.Core.Fx;
 /// <summary>
 /// Owns projectile-driven room quakes.
 /// </summary>
-internal sealed class ProjectileEarthquakes : IStateGraphNode
+internal sealed partial class ProjectileEarthquakes : IStateGraphNode
 {
     private readonly RoomEarthquake _roomEarthquake;
 

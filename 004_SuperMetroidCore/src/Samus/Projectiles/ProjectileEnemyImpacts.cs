@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Progression;
 
-internal sealed class ProjectileEnemyImpacts : IStateGraphNode
+internal sealed partial class ProjectileEnemyImpacts : IStateGraphNode
 {
     private readonly ProjectileAnimation _animation;
     private readonly ProjectileEarthquakes _earthquakes;

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Compatibility;
 namespace SuperMetroid.Core.Samus.Projectiles;
 
 /// <summary>Projectile impact sound requests.</summary>
-internal sealed class ProjectileImpactAudio : IStateGraphNode
+internal sealed partial class ProjectileImpactAudio : IStateGraphNode
 {
     /// <summary>The impact audio context of the current frame; missile impacts stay silent in a cinematic context.</summary>
     private ImpactAudioContext _frame;

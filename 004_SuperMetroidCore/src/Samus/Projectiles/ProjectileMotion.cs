@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Samus.Projectiles;
 
 /// <summary>Per-shot fly routines for beams, missiles, super missiles and their links.</summary>
-internal sealed class ProjectileMotion : IStateGraphNode
+internal sealed partial class ProjectileMotion : IStateGraphNode
 {
     private readonly ProjectileAnimation _animation;
     private readonly SamusShotPool _pool;

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-internal sealed class ProjectileTerrainCollision
+internal sealed partial class ProjectileTerrainCollision
 {
     private static readonly SignedEightEight LeftScanVelocity = -SignedEightEight.FinestStep;
     private readonly ProjectileAnimation _animation;

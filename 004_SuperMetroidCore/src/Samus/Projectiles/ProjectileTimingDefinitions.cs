@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Declarative projectile timing values for the current equipped-beam phases.
 /// </summary>
-internal static class ProjectileTimingDefinitions
+internal static partial class ProjectileTimingDefinitions
 {
     internal const int TrailInterval = 4;
     internal const int UnchargedWaveTrailInterval = 3;

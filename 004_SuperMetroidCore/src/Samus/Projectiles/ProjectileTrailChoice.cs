@@ -3,6 +3,6 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Samus.Projectiles;
 
 /// <summary>A trail choice: the trail family group together with the beam combination it applies to.</summary>
-internal readonly record struct ProjectileTrailChoice(
+internal readonly partial record struct ProjectileTrailChoice(
     ProjectileTrailFamilyGroup Group,
     SamusBeamCombination Beams);

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// The segments an in-flight shot's <b>afterimage trail</b> draws on its left and right sides, per
 /// <see cref="SamusBeamCombination"/>, for uncharged and charged shots, plus the missile trails.
 /// </summary>
-public static class ProjectileTrailDefinitions
+public static partial class ProjectileTrailDefinitions
 {
     // The missile trail: a missile segment on the left, no sparkle on the right.
     internal static readonly ProjectileTrailAnimations MissileTrail =

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Samus.Projectiles;
 
 /// <summary>The state keys of the afterimage trail frames a projectile draws.</summary>
-internal static class ProjectileTrailFrameKeys
+internal static partial class ProjectileTrailFrameKeys
 {
     /// <summary>
     /// Each key is its enum member's name taken by nameof, so renaming a ProjectileTrailFrame

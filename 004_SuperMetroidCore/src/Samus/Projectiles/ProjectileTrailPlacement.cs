@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Records where the hunter projectile's persistent trail sits relative to the shot effect.
 /// </summary>
-internal readonly record struct ProjectileTrailPlacement(
+internal readonly partial record struct ProjectileTrailPlacement(
     Offset16<RoomPixels> Left,
     Offset16<RoomPixels> Right)
 {

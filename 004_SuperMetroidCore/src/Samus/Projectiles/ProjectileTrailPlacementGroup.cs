@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// </summary>
 /// <param name="Placement">The trail placement shared by every frame in the group.</param>
 /// <param name="Frames">The sorted projectile frames in the group.</param>
-internal sealed record ProjectileTrailPlacementGroup(
+internal sealed partial record ProjectileTrailPlacementGroup(
     ProjectileTrailPlacement Placement,
     SamusProjectileFrameId[] Frames)
 {

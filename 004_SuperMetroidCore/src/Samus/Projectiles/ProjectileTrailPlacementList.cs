@@ -8,6 +8,6 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// </summary>
 /// <param name="Family">The resolved trailing-projectile family.</param>
 /// <param name="Course">The upward / level / downward list column.</param>
-internal readonly record struct ProjectileTrailPlacementList(
+internal readonly partial record struct ProjectileTrailPlacementList(
     ProjectileTrailFamily Family,
     ProjectileTrailCourse Course);

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Provides static lookup helpers for normalized <c>$90:CA87</c> data.
 /// </summary>
-internal static class ProjectileTrailPlacements
+internal static partial class ProjectileTrailPlacements
 {
     /// <summary>
     /// Returns the compact list connected to a fired projectile frame.

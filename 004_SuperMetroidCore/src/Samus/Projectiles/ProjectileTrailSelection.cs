@@ -7,7 +7,7 @@ using SuperMetroid.Core.Progression;
 /// <summary>
 ///     Picks the two-sparkle trail animations a shot of a projectile leaves behind it.
 /// </summary>
-public static class ProjectileTrailSelection
+public static partial class ProjectileTrailSelection
 {
     /// <summary>
     ///     The sparkle animations a shot of the trailing projectile leaves behind it.

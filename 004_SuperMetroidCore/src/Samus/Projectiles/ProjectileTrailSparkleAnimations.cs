@@ -21,7 +21,7 @@ using SuperMetroid.Core.Content.Animation;
 ///         then each runs its own animation.
 ///     </para>
 /// </remarks>
-internal static class ProjectileTrailSparkleAnimations
+internal static partial class ProjectileTrailSparkleAnimations
 {
     /// <summary>
     ///     How many frames an ice sparkle shows clustered before it first twinkles.

@@ -23,8 +23,8 @@ using SuperMetroid.Core.Spatial;
 ///         it spawns nothing and blocks nothing, and two trails out at once are the normal case.
 ///     </para>
 /// </remarks>
-[GraphChildren(Children = [])]
-internal sealed class ProjectileTrails : IStateGraphNode
+[StateGraph(Children = [])]
+internal sealed partial class ProjectileTrails : IStateGraphNode
 {
     /// <summary>
     ///     Which placement group a shot's trail reads, by whether its beam is charged.

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// combination.
 /// </summary>
 [SuperMetroid.Core.StateGraphCatalog]
-internal static class SamusProjectileCooldownDefinitions
+internal static partial class SamusProjectileCooldownDefinitions
 {
     internal const int FrozenTime = 32;
     internal const int UnchargedShot = 15;
@@ -47,7 +47,7 @@ internal static class SamusProjectileCooldownDefinitions
 }
 
 [SuperMetroid.Core.StateGraphCatalog]
-internal static class SamusProjectileCooldowns
+internal static partial class SamusProjectileCooldowns
 {
     /// <summary>
     /// Charged and held-fire waits are the same for every combination. Only uncharged shots read

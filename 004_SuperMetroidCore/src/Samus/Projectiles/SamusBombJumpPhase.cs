@@ -184,7 +184,7 @@ public abstract partial class SamusBombJumpPhase : IStateGraphNode
         }
     }
 
-    private sealed class StartingPhase : SamusBombJumpPhase, IStateGraphNode
+    private sealed partial class StartingPhase : SamusBombJumpPhase, IStateGraphNode
     {
         internal override BombJumpMovementResult Run(SamusBombJumpUpdate update)
         {
@@ -259,7 +259,7 @@ public abstract partial class SamusBombJumpPhase : IStateGraphNode
         }
     }
 
-    private sealed class RisingPhase : SamusBombJumpPhase, IStateGraphNode
+    private sealed partial class RisingPhase : SamusBombJumpPhase, IStateGraphNode
     {
         internal override BombJumpMovementResult Run(SamusBombJumpUpdate update)
         {

@@ -16,7 +16,7 @@ using SuperMetroid.Core.Spatial;
 /// <see cref="SamusProjectileFamily.PowerBomb" />, reusing the body, radius, and
 /// <see cref="Animation" /> machinery.
 /// </summary>
-public sealed class SamusBombOccupant : IStateGraphNode
+public sealed partial class SamusBombOccupant : IStateGraphNode
 {
    /// <summary>
    /// Maps each bomb kind to the projectile type it registers as. Only Bomb and PowerBomb have

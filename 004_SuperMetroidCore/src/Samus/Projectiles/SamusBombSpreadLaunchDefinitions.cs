@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// Five launches for a bomb spread. Mirrored pairs share their first value and vertical velocity,
 /// and have opposite horizontal velocities.
 /// </summary>
-internal static class SamusBombSpreadLaunchDefinitions
+internal static partial class SamusBombSpreadLaunchDefinitions
 {
   internal static BombSpreadLaunchDefinition FarLeft { get; } = new(
     120,

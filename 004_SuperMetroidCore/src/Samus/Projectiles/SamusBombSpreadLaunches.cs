@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-internal static class SamusBombSpreadLaunches
+internal static partial class SamusBombSpreadLaunches
 {
   internal static BombSpreadFlight Launch(
     BombSpreadLaunchDefinition launch,

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-internal static class SamusComboDefinitions
+internal static partial class SamusComboDefinitions
 {
   /// <summary>
   /// Only single-beam flag values are keys, so any combined or empty flag value finds no combo

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-internal static class SamusComboMechanics
+internal static partial class SamusComboMechanics
 {
   internal static SamusComboKind? ComboKind(SamusBeamCombination beam)
   {

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-public readonly record struct SamusHitBurstArtwork(
+public readonly partial record struct SamusHitBurstArtwork(
   ProjectileDrawArtwork Sheets,
   SamusBeamCombination EquippedBeams)
 {

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Whether a missile has ignited yet, and at what speed once it has.
 /// </summary>
-[StateGraphNode("SuperMetroid.Core.Samus.Projectiles.SamusMissileIgnition")]
+[StateGraph("SuperMetroid.Core.Samus.Projectiles.SamusMissileIgnition")]
 public abstract partial record SamusMissileIgnition
 {
     /// <summary>
@@ -34,7 +34,7 @@ public abstract partial record SamusMissileIgnition
     /// <summary>
     /// The forms of a missile that has not ignited yet.
     /// </summary>
-    [StateGraphNode("SuperMetroid.Core.Samus.Projectiles.SamusMissileIgnition+Unignited")]
+    [StateGraph("SuperMetroid.Core.Samus.Projectiles.SamusMissileIgnition+Unignited")]
     public abstract partial record Unignited : SamusMissileIgnition
     {
     }
@@ -42,7 +42,7 @@ public abstract partial record SamusMissileIgnition
     /// <summary>
     /// A missile that still awaits its ignition as it was fired.
     /// </summary>
-    [StateGraphNode("SuperMetroid.Core.Samus.Projectiles.SamusMissileIgnition+Pending")]
+    [StateGraph("SuperMetroid.Core.Samus.Projectiles.SamusMissileIgnition+Pending")]
     public sealed partial record Pending : Unignited
     {
         internal override bool AwaitsIgnitionAsFired => true;
@@ -56,7 +56,7 @@ public abstract partial record SamusMissileIgnition
     /// <summary>
     /// A missile that has not ignited yet after being reflected.
     /// </summary>
-    [StateGraphNode("SuperMetroid.Core.Samus.Projectiles.SamusMissileIgnition+PendingAfterReflection")]
+    [StateGraph("SuperMetroid.Core.Samus.Projectiles.SamusMissileIgnition+PendingAfterReflection")]
     public sealed partial record PendingAfterReflection : Unignited
     {
         /// <summary>
@@ -82,7 +82,7 @@ public abstract partial record SamusMissileIgnition
     /// <summary>
     /// A missile that has ignited and travels at <paramref name="Speed"/>.
     /// </summary>
-    [StateGraphNode("SuperMetroid.Core.Samus.Projectiles.SamusMissileIgnition+Ignited")]
+    [StateGraph("SuperMetroid.Core.Samus.Projectiles.SamusMissileIgnition+Ignited")]
     public sealed partial record Ignited(Spatial.SignedEightEight Speed) : SamusMissileIgnition
     {
         internal override bool AwaitsIgnitionAsFired => false;

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 /// The direction-to-muzzle tables for a standing and a running Samus,
 /// in room pixels.
 /// </summary>
-internal static class SamusMuzzleOriginDefinitions
+internal static partial class SamusMuzzleOriginDefinitions
 {
     /// <summary>
     /// Each table holds ten offsets in the argument order of SamusProjectileDirectionMap's

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 /// Where a shot leaves Samus, from whether she is running and the
 /// direction of the shot.
 /// </summary>
-internal static class SamusMuzzleOrigins
+internal static partial class SamusMuzzleOrigins
 {
     /// <summary>
     /// The muzzle at which a shot leaves Samus, with whether she is

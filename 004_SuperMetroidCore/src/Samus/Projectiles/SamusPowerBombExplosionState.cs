@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// only after a live detonation object has left that projectile place, and a
 /// new detonation cannot replace a live one while another is still animating.
 /// </summary>
-public sealed class SamusPowerBombExplosionState
+public sealed partial class SamusPowerBombExplosionState
 {
     public PowerBombBlastTimeline Blast { get; } = new();
 

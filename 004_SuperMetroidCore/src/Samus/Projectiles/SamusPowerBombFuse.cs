@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// The projectile-active fuse's data: its fast animation timer and the
 /// counterpart of each fuse pose in the fast animation.
 /// </summary>
-public static class SamusPowerBombFuseData
+public static partial class SamusPowerBombFuseData
 {
     /// <summary>
     /// The fast routine's own $0FE8, set on both overlay rows; the visible
@@ -39,7 +39,7 @@ public static class SamusPowerBombFuseData
 /// loop needs it: advancing that fuse, and being switched to its fast
 /// animation once this bomb is the screen's last shot.
 /// </summary>
-public static class SamusPowerBombFuse
+public static partial class SamusPowerBombFuse
 {
     /// <summary>
     /// One frame of this fuse's gameplay.

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Samus.Projectiles;
 
 /// <summary>A player-owned projectile place in Samus's maintenance loop.</summary>
-public sealed class SamusProjectile
+public sealed partial class SamusProjectile
 {
     internal SamusProjectile(int place)
     {

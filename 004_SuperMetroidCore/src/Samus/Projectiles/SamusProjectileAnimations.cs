@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// loop, an opening then a loop, or a single play. Both tables are built once when the type
 /// initializes, in declaration order, and the class holds no other state.
 /// </summary>
-internal static class SamusProjectileAnimations
+internal static partial class SamusProjectileAnimations
 {
     internal static AnimationSegments<SamusProjectileSegment, SamusProjectileFrameId, NoAnimationCue> Segments { get; } =
         new(new Dictionary<SamusProjectileSegment, AnimationBeat<SamusProjectileFrameId, NoAnimationCue>[]>

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-[State("SuperMetroid.Core.Samus.Projectiles.SamusProjectileDamage")]
-internal static class SamusProjectileDamage
+[StateGraph("SuperMetroid.Core.Samus.Projectiles.SamusProjectileDamage")]
+internal static partial class SamusProjectileDamage
 {
     /// <summary>
     /// Returns the starting damage that the kind's table entry gives.

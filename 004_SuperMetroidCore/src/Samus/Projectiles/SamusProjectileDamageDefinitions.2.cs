@@ -21,9 +21,9 @@ internal sealed partial record SamusProjectileDirectionAxes(
         !MovesHorizontally && Vertical == VerticalDirection.Up;
 }
 
-[State("SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirectionDefinitions")]
-[StateCatalog]
-internal static class SamusProjectileDirectionDefinitions
+[StateGraph("SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirectionDefinitions")]
+[StateGraphCatalog]
+internal static partial class SamusProjectileDirectionDefinitions
 {
     /// <summary>
     /// Entries are positional, so their order decides which direction gets which axes. Straight up

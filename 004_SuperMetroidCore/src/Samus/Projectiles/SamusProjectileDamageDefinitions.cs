@@ -7,8 +7,8 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// Starting damage for every projectile kind. Beam kinds name a beam combination and a charged flag
 /// instead of a number. All other kinds carry their own number in an Own entry.
 /// </summary>
-[StateCatalog]
-internal static class SamusProjectileDamageDefinitions
+[StateGraphCatalog]
+internal static partial class SamusProjectileDamageDefinitions
 {
     /// <summary>
     /// Used only by the ShinesparkEcho entry below. It is far above every other starting damage in

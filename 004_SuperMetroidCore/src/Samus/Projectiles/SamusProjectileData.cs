@@ -8,7 +8,7 @@ using SuperMetroid.Core.Progression;
 /// These are lookup tables keyed by beam combination, bomb kind or echo. Every authored beam table
 /// covers the same twelve combinations, so a new combination needs an entry in each of them.
 /// </summary>
-internal static class SamusProjectileSelectionDefinitions
+internal static partial class SamusProjectileSelectionDefinitions
 {
     internal static readonly IReadOnlyDictionary<SamusBeamCombination, SamusProjectileKind> UnchargedBeamShots =
         new Dictionary<SamusBeamCombination, SamusProjectileKind>
@@ -108,7 +108,7 @@ internal static class SamusProjectileSelectionDefinitions
         });
 }
 
-public static class SamusProjectileSoundRouting
+public static partial class SamusProjectileSoundRouting
 {
     /// <summary>
     /// Returns the sound for a shot. The charged flag picks between the two authored tables only
@@ -128,7 +128,7 @@ public static class SamusProjectileSoundRouting
     }
 }
 
-public static class SamusProjectileSoundRoutingDefinitions
+public static partial class SamusProjectileSoundRoutingDefinitions
 {
     internal static readonly SoundEffectId MissileRequest = SamusSound.Missile;
     internal static readonly SoundEffectId SuperMissileRequest = SamusSound.SuperMissile;

@@ -2,10 +2,10 @@ using SuperMetroid.Core.Persistence;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-[State(
+[StateGraph(
     "SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirectionJsonConverter"
 )]
-internal sealed class SamusProjectileDirectionJsonConverter
+internal sealed partial class SamusProjectileDirectionJsonConverter
     : InstalledKeyJsonConverter<SamusProjectileDirection>
 {
     /// <summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// Each key is the enum member's own name via nameof, so renaming a direction member changes the
 /// text key saved for it. All ten directions appear, in the map's parameter order.
 /// </summary>
-internal static class SamusProjectileDirectionKeys
+internal static partial class SamusProjectileDirectionKeys
 {
     internal static InstalledKeys<SamusProjectileDirection> Installed { get; } =
         new(new Dictionary<SamusProjectileDirection, string>

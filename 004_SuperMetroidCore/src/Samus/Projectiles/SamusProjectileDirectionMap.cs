@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// Parameter order fixes the positional constructor, deconstruction and Values order. Reordering
 /// silently changes which direction a positional argument fills.
 /// </summary>
-internal sealed record SamusProjectileDirectionMap<T>(
+internal sealed partial record SamusProjectileDirectionMap<T>(
     T UpFacingRight,
     T UpRight,
     T Right,

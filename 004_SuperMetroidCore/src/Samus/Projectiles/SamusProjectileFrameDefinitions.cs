@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// bombs, explosions and special-attack frames. Its only state is Radii, which is set once at type
 /// initialization.
 /// </summary>
-internal static class SamusProjectileFrameDefinitions
+internal static partial class SamusProjectileFrameDefinitions
 {
     /// <summary>
     /// This uses the dictionary indexer with no fallback. A frame with no entry in Radii throws

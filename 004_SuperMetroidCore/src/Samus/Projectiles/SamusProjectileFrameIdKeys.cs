@@ -1,4 +1,3 @@
-using StateSerialization;
 using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
@@ -6,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Installed symbolic names for projectile-frame ids.
 /// </summary>
-internal static class SamusProjectileFrameIdKeys
+internal static partial class SamusProjectileFrameIdKeys
 {
     /// <summary>
     /// Each string here is the fixed text by which saved game state names one projectile frame, so

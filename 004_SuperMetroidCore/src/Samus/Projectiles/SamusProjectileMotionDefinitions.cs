@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// Fixed motion numbers for fired shots. The up headings use negative y and the left headings use
 /// negative x, so y grows downward.
 /// </summary>
-internal static class SamusProjectileMotionDefinitions
+internal static partial class SamusProjectileMotionDefinitions
 {
 
    internal const int WaveScanLongestReach = 15;

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 
 
 /// <summary>One live shot — value-like payload plus optional sim behaviors.</summary>
-public sealed class SamusProjectileOccupant : IStateGraphNode
+public sealed partial class SamusProjectileOccupant : IStateGraphNode
 {
    /// <summary>
    /// Written only through the Damage setter, which keeps it at 1 or more.

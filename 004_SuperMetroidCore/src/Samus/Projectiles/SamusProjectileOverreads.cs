@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// slots, so they live apart from the playback — the loaded shape the rebuild re-serializes — and
 /// from the bank, the pure description of art the overreads read past.
 /// </summary>
-public sealed class SamusProjectileOverreads : IStateGraphNode
+public sealed partial class SamusProjectileOverreads : IStateGraphNode
 {
 	/// <summary>
 	/// All five overreads are taken together; none is optional, and none can be replaced

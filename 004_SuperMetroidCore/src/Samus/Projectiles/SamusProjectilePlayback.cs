@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// frame per game frame; <see cref="PlayOn">spelled onto the platform</see>, deleted once it
 /// stops.
 /// </summary>
-internal static class SamusProjectilePlayback
+internal static partial class SamusProjectilePlayback
 {
 	/// <summary>
 	/// Built once from every starting segment when the type initializes; InitialRadius throws

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Gives each projectile animation segment a fixed saved name.
 /// </summary>
-internal static class SamusProjectileSegmentKeys
+internal static partial class SamusProjectileSegmentKeys
 {
     /// <summary>
     /// Follows the same pattern as the other registrations: Begin gates it, and the generic

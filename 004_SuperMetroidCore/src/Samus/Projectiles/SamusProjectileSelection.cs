@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Which projectile kind a beam combination, a missile, a bomb or a special attack fires.
 /// </summary>
-    internal static class SamusProjectileSelection
+    internal static partial class SamusProjectileSelection
     {
         /// <summary>
         /// Combinations that cannot be equipped never reach the tables. The tables are validated to

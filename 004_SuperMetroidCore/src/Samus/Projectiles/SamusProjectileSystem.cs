@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Owns the shot pool, charging, flare, hyper-beam, and spark echo.
 /// </summary>
-public sealed class SamusProjectileSystem
+public sealed partial class SamusProjectileSystem
 {
     /// <summary>
     /// Five shot places, indexed 0 to 4.

@@ -21,7 +21,7 @@ internal abstract partial class SamusShotBehavior : SamusShotFiring, IStateGraph
 }
 
 /// How each fired shot flies, plus the fired shots that are refused.
-internal static class SamusShotBehaviors {
+internal static partial class SamusShotBehaviors {
     internal static void StateRegister(IStateGraphRegistry registry) {
         if (!registry.Begin(typeof(SamusShotBehaviors))) return;
         registry.Name(typeof(SamusShotBehaviors), new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusShotBehaviors"));

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// The set of shots Samus can have at once.
 /// </summary>
-internal sealed class SamusShotPool : IStateGraphNode
+internal sealed partial class SamusShotPool : IStateGraphNode
 {
     /// <summary>
     /// Both parts are required; a null for either throws here rather than on first use.

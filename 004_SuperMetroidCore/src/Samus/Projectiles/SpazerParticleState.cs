@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-[StateGraphRoot, StateGraphState]
+[StateGraph, StateGraph]
 [StateGraphArgument("part")]
 [StateGraphArgument("turnPerUpdate")]
 [StateGraphArgument("partner")]
@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 [StateGraphRestoreOrder("(partner)")]
 [StateGraphRestoreOrder(nameof(Phase))]
 [StateGraphRestoreOrder(nameof(Partner))]
-internal sealed class SpazerParticleState : OrbitingParticleState
+internal sealed partial class SpazerParticleState : OrbitingParticleState
 {
     /// <summary>
     /// Every particle begins in Orbit.
@@ -23,6 +23,6 @@ internal sealed class SpazerParticleState : OrbitingParticleState
     /// </summary>
     internal bool LeavesTrails => Part.SpazerTrail || Phase == SpazerComboPhase.Falling;
 
-    [StateGraphReference]
+    [StateGraph]
     internal SamusProjectile Partner { get; }
 }

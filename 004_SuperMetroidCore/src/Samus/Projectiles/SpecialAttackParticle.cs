@@ -2,8 +2,8 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-[StateGraphRoot]
-internal sealed record SpecialAttackParticle
+[StateGraph]
+internal sealed partial record SpecialAttackParticle
 {
     public required int ShotPlace { get; init; }
 

@@ -3,8 +3,8 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-[StateGraphRoot]
-internal abstract class SpecialAttackParticleBehavior<TState> : SamusStatefulShotBehavior<TState>
+[StateGraph]
+internal abstract partial class SpecialAttackParticleBehavior<TState> : SamusStatefulShotBehavior<TState>
     where TState : SpecialAttackParticleState
 {
     /// <summary>
@@ -24,8 +24,8 @@ internal abstract class SpecialAttackParticleBehavior<TState> : SamusStatefulSho
     private protected abstract SoundEffectId? Step(SamusShotUpdate update, TState state);
 }
 
-[StateGraphRoot]
-internal sealed class SpazerSpecialAttackFlight : SpecialAttackParticleBehavior<SpazerParticleState>
+[StateGraph]
+internal sealed partial class SpazerSpecialAttackFlight : SpecialAttackParticleBehavior<SpazerParticleState>
 {
     private protected override SoundEffectId? Step(SamusShotUpdate update, SpazerParticleState state)
         => update.Shots.Combos.StepSpazerCombo(update.Samus, update.Held, state, update.SamusBombs, update.Camera.Y);

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Samus.Projectiles;
 
 [StateGraphCatalog]
-internal static class SpecialAttackParticleDefinitions
+internal static partial class SpecialAttackParticleDefinitions
 {
     /// <summary>
     /// Index equals ShotPlace. Orbit starts are a quarter turn apart, wave starts cover all four

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// The common data of every live wave particle. It sits directly under <see cref="SamusShotKindState"/>, and its
 /// three sealed members are final here.
 /// </summary>
-internal abstract class SpecialAttackParticleState : SamusShotKindState
+internal abstract partial class SpecialAttackParticleState : SamusShotKindState
 {
     /// <summary>
     /// Each state is bound to one particle for its whole life, and the get-only Part cannot be

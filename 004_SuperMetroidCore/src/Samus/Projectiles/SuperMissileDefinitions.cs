@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Super Missile's data-side values.
 /// </summary>
-public static class SuperMissileDefinitions
+public static partial class SuperMissileDefinitions
 {
     /// <summary>The admission limit.</summary>
     public const int AdmissionLimit = 4;

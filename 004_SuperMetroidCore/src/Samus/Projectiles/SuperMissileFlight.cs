@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// The flight of a Super Missile.
 /// </summary>
-internal sealed class SuperMissileFlight : SamusStatefulShotBehavior<SuperMissileShotState>
+internal sealed partial class SuperMissileFlight : SamusStatefulShotBehavior<SuperMissileShotState>
 {
     /// <summary>
     /// Unlike the link hold, flight needs terrain, camera and bombs as well as this missile's

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Holds a linked Super Missile in place on its link.
 /// </summary>
-internal sealed class SuperMissileLinkHold : SamusStatefulShotBehavior<SuperMissileShotState>
+internal sealed partial class SuperMissileLinkHold : SamusStatefulShotBehavior<SuperMissileShotState>
 {
     /// <summary>
     /// The state goes unused here; holding works from the shot alone.

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// The common data of a Super Missile while it flies — the missile's extension of
 /// <see cref="MissileShotState"/> with its place on the linked chain.
 /// </summary>
-internal sealed class SuperMissileShotState : MissileShotState
+internal sealed partial class SuperMissileShotState : MissileShotState
 {
     /// <summary>
     /// A null linkPlace means the missile starts unlinked. The position stays settable, and

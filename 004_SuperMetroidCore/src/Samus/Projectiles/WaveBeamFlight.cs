@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// The flight of the fired wave beam, emitting a particle trail every <see cref="TrailInterval"/> advances.
 /// </summary>
-internal sealed class WaveBeamFlight : SamusShotBehavior
+internal sealed partial class WaveBeamFlight : SamusShotBehavior
 {
     /// <summary>
     /// Zero or negative intervals are rejected. An interval of 1 emits a trail on every advance,

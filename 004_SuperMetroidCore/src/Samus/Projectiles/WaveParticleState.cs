@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// A live wave particle with its lifetime of 600 updates.
 /// </summary>
-internal sealed class WaveParticleState : SpecialAttackParticleState
+internal sealed partial class WaveParticleState : SpecialAttackParticleState
 {
     /// <summary>
     /// Each particle gets its own countdown, created at 600 when this state is built rather than

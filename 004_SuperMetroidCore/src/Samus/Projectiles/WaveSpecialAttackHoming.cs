@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 /// <summary>
 /// Steps a wave particle through the wave combination.
 /// </summary>
-internal sealed class WaveSpecialAttackHoming : SpecialAttackParticleBehavior<WaveParticleState>
+internal sealed partial class WaveSpecialAttackHoming : SpecialAttackParticleBehavior<WaveParticleState>
 {
     /// <summary>
     /// The sound effect comes straight from the combo step; this class adds no behavior of its own.

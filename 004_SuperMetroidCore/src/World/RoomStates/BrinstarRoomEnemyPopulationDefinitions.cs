@@ -1,7 +1,6 @@
-using StateLanguage;
 using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.World.RoomStates;
-[LanguageCatalog]
+[StateGraphCatalog]
 internal static partial class BrinstarRoomEnemyPopulationDefinitions
 {
     /// <summary>

@@ -13,7 +13,7 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// <summary>
 /// Brinstar room state definitions.
 /// </summary>
-public static class BrinstarRoomStateDefinitions
+public static partial class BrinstarRoomStateDefinitions
 {
     /// <summary>
     /// Registers this class's name and its catalog of room states with the registry. Begin is

@@ -16,7 +16,7 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// EnemyPresence.None and restoresHealthWhenKilled: false. Static members initialize in declaration
 /// order, so each member must sit below anything it reads.
 /// </summary>
-internal static class CeresRoomEnemyPopulationDefinitions
+internal static partial class CeresRoomEnemyPopulationDefinitions
 {
     /// <summary>
     /// Five definitions are built from this one array: FallingTileDefault and both states of

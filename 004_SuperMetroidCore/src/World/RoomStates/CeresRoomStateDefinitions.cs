@@ -7,9 +7,8 @@ using SuperMetroid.Core.Rooms.Scrolling;
 
 namespace SuperMetroid.Core.World.RoomStates;
 
-using SuperMetroid.Core.State;
 
-[StateCatalog]
+[StateGraphCatalog]
 public static partial class CeresRoomStateDefinitions
 {
     /// <summary>

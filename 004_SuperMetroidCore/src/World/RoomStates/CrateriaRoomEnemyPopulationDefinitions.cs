@@ -2,18 +2,17 @@ using System.Collections.Immutable;
 
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.World;
-using StateRuntime;
 
 namespace SuperMetroid.Core.World.RoomStates;
 
-[StateStatics]
+[StateGraphCatalog]
 internal static partial class CrateriaRoomEnemyPopulationDefinitions
 {
     /// <summary>
     /// This string is repeated in the Name and Catalog calls below. Changing one without the others
     /// makes them disagree.
     /// </summary>
-    [StateDefinition("SuperMetroid.Core.World.RoomStates.CrateriaRoomEnemyPopulationDefinitions")]
+    [StateGraphRegistrar("SuperMetroid.Core.World.RoomStates.CrateriaRoomEnemyPopulationDefinitions")]
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {
         // When Begin returns false, this method registers nothing more for the class: no name, no

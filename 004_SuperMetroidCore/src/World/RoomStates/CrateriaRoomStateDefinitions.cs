@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// dressing changes between them: music, Fx, enemies, room objects, behaviors, and in a few rooms
 /// the graphics set.
 /// </summary>
-public static class CrateriaRoomStateDefinitions
+public static partial class CrateriaRoomStateDefinitions
 {
     /// <summary>
     /// Default landing site. Sky rooms in this file pair four settings: a ScrollingSky main

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// <summary>
 /// Authored states in Maridia.
 /// </summary>
-public static class MaridiaRoomStateDefinitions
+public static partial class MaridiaRoomStateDefinitions
 {
     public static RoomStateSettings GlassTunnelSave { get; } = new(
         Name: "GlassTunnelSave",

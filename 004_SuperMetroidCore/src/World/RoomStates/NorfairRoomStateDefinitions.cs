@@ -12,8 +12,8 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 /// Concrete (plain, unparameterized) <see cref="RoomStateSettings" /> instances for the Norfair room-states. Decorated <c>[GenerateCatalog]</c> so
 /// the generated artifact publishes catalog metadata for each state.
 /// </summary>
-[GenerateCatalog]
-public static class NorfairRoomStateDefinitions
+[StateGraphCatalog]
+public static partial class NorfairRoomStateDefinitions
 {
     /// <summary>
     /// Each property is created once during type initialization, in declaration order, and the same

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// The named properties and Definitions are separate paths, and nothing here checks that a
 /// property's target also appears in its region's Lists.
 /// </summary>
-public static class RoomEnemyPopulationDefinitions
+public static partial class RoomEnemyPopulationDefinitions
 {
     /// <summary>
     /// Assigned exactly once, by the static constructor, and holds every region's entries in the

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// landing objective, a blast-door crossing that raises the door-closing tail,
 /// and a Ceres elevator arrival - and the set is closed.
 /// </summary>
-internal abstract record RoomEntry
+internal abstract partial record RoomEntry
 {
     /// <summary>
     /// The private constructor lets only the nested records derive from this type, which keeps the

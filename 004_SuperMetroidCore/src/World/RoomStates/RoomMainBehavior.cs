@@ -14,7 +14,7 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// <see cref="IRoomMainParser"/> registry — each family (<see cref="ScrollingSkyRoomMain"/>,
 /// <see cref="EscapeRoomMain"/>, …) takes the engine type it drives as a field.
 /// </summary>
-[SerializableState]
+[StateGraph]
 public abstract partial class RoomMainBehavior : IStateGraphNode
 {
     /// <summary>Install this behavior's mains into the room-scope construction.</summary>

@@ -8,7 +8,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.World.RoomStates;
 
 /// <summary>Closed set of room-owned scripted behaviors that perform setup actions.</summary>
-public abstract class RoomSetupBehavior : IStateGraphNode
+public abstract partial class RoomSetupBehavior : IStateGraphNode
 {
     /// <summary>
     /// The constructor is private protected, so only types in this assembly can derive from it. The
@@ -20,7 +20,7 @@ public abstract class RoomSetupBehavior : IStateGraphNode
     }
 
     /// <summary>The name of the setup action this value performs.</summary>
-    [State]
+    [StateGraph]
     public string Name { get; }
 
     /// <summary>

@@ -6,5 +6,5 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// <summary>
 /// Holds the room's default setup plus condition branches, kept in list order.
 /// </summary>
-internal sealed record RoomStateChoice([StateOrder(1), NestedState] RoomStateSettings Default,
-    [StateOrder(2), NestedState, StateSequence(0)] IReadOnlyList<RoomStateBranch> Branches) : IStateGraphNode;
+internal sealed partial record RoomStateChoice([StateGraph(1), StateGraph] RoomStateSettings Default,
+    [StateGraph(2), StateGraph, StateGraph(0)] IReadOnlyList<RoomStateBranch> Branches) : IStateGraphNode;

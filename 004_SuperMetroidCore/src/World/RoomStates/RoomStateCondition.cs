@@ -121,7 +121,7 @@ internal abstract partial record RoomStateCondition: IStateGraphNode
     /// This condition carries no data. One shared instance, exposed through PowerBombs, serves
     /// every use.
     /// </summary>
-    private sealed record PowerBombsCarried: RoomStateCondition, IStateGraphNode
+    private sealed partial record PowerBombsCarried: RoomStateCondition, IStateGraphNode
     {
         internal override bool IsMet(RoomStateSelectionContext selection) => selection.HasPowerBombs;
 
@@ -177,7 +177,7 @@ internal abstract partial record RoomStateCondition: IStateGraphNode
     /// This condition carries no data. One shared instance, exposed through MorphBallAndMissiles,
     /// serves every use.
     /// </summary>
-    private sealed record MorphBallAndMissilesCarried: RoomStateCondition, IStateGraphNode
+    private sealed partial record MorphBallAndMissilesCarried: RoomStateCondition, IStateGraphNode
     {
         internal override bool IsMet(RoomStateSelectionContext selection) => selection.HasMorphBallAndMissiles;
 

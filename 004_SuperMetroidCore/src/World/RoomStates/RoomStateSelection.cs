@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.World.RoomStates;
 using SuperMetroid.Core.Rooms;
 
 
-public static class RoomStateSelection
+public static partial class RoomStateSelection
 {
     public static RoomStateSettings Select(RoomDefinition room, RoomStateSelectionContext selection)
     {

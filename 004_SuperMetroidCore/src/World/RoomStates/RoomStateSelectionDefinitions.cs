@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms;
 
 namespace SuperMetroid.Core.World.RoomStates;
 
-[CustomStateGraphInitialization]
+[StateGraphCatalog]
 [StateGraph("SuperMetroid.Core.World.RoomStates.RoomStateSelectionDefinitions")]
 public static partial class RoomStateSelectionDefinitions
 {

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Rooms.Xray;
 
 namespace SuperMetroid.Core.World.RoomStates;
 
-public sealed record RoomStateSettings(
+public sealed partial record RoomStateSettings(
     string Name,
     RoomLevelId Level,
     RoomGraphicsSet GraphicsSet,

@@ -6,8 +6,8 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// Floor types listed here are the only ones that hide level blocks; at present that is just
 /// ElevatorShaft.
 /// </summary>
-[StateCatalog]
-public static class RoomTurningFloorDefinitions
+[StateGraphCatalog]
+public static partial class RoomTurningFloorDefinitions
 {
     /// <summary>
     /// Turning floors that hide the room's level blocks.
@@ -22,7 +22,7 @@ public static class RoomTurningFloorDefinitions
 /// <summary>
 /// Turning-floor behaviour derived from the catalog definitions.
 /// </summary>
-public static class RoomTurningFloors
+public static partial class RoomTurningFloors
 {
     /// <summary>
     /// Reads the catalog on every call, so editing the set changes this result without touching

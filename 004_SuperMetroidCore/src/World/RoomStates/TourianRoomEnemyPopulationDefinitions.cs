@@ -19,7 +19,7 @@ namespace SuperMetroid.Core.World.RoomStates
     /// Compose these from the generic enemy definitions; include mapped RAM-tripwire rows only in
     /// explicit static RAM population definitions.
     /// </summary>
-    internal static class TourianRoomEnemyPopulationDefinitions
+    internal static partial class TourianRoomEnemyPopulationDefinitions
     {
         /// <summary>
         /// Six wall pirates climb the room with y falling from 1232 to 344. They alternate between

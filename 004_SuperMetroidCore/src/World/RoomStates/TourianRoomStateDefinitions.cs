@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// Static table of every Tourian room state. Each property is built once by its initializer, and
 /// every read returns that same instance.
 /// </summary>
-public static class TourianRoomStateDefinitions
+public static partial class TourianRoomStateDefinitions
 {
     /// <summary>
     /// Adds this type's name and its catalog to the registry. When Begin returns false, neither the

@@ -16,7 +16,7 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// initialised once, and every read returns that same instance. The name comes from nameof, so
 /// renaming the property also renames the state.
 /// </summary>
-public static class WreckedShipRoomStateDefinitions
+public static partial class WreckedShipRoomStateDefinitions
 {
     /// <summary>
     /// Both axes follow the foreground, and the background comes from the level data. Throughout

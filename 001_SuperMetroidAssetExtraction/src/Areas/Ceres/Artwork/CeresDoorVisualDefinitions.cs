@@ -7,7 +7,7 @@ using SuperMetroid.Core.Rooms.Backgrounds;
 using SuperMetroid.AssetExtraction.Areas.Ceres;
 using SuperMetroid.AssetExtraction.Assets;
 
-public static class CeresDoorVisualDefinitions {
+public static partial class CeresDoorVisualDefinitions {
 	public const int SetupColorCount = 15;
 	/// <summary>
 	/// 8 steps of 6 colors give 48 animated color entries.

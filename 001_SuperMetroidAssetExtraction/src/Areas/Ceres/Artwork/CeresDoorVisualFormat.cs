@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Areas.Ceres.Artwork;
 
-public static class CeresDoorVisualFormat {
+public static partial class CeresDoorVisualFormat {
 	public const string TilesFileName = "ceres-door-tiles.png";
 	public const string ColorsFileName = "ceres-door-colors.json";
 	public const int CharacterCount = 32;

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Areas.Ceres.Artwork;
 /// <summary>
 /// Reads and serves the Ceres hatch colours and their repeating glow.
 /// </summary>
-public sealed class CeresDoorVisuals
+public sealed partial class CeresDoorVisuals
 {
    private readonly RgbColor[] normal;
    private readonly RgbColor[] escape;

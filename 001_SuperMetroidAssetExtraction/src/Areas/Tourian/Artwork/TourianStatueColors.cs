@@ -5,7 +5,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Areas.Tourian.Artwork;
 
-public static class TourianStatueColorDefinitions
+public static partial class TourianStatueColorDefinitions
 {
    public const Int32 EyeColorCount = 4;
 
@@ -16,7 +16,7 @@ public static class TourianStatueColorDefinitions
    public static IReadOnlyList<TourianStatue> EyeGlowOrder { get; }
 }
 
-public static class TourianStatueColorFormat
+public static partial class TourianStatueColorFormat
 {
    public const String FileName = "tourian-statue-colors.json";
 
@@ -27,7 +27,7 @@ public static class TourianStatueColorFormat
    public const Int32 StatueColorCount = 16;
 }
 
-public sealed class TourianStatuePalettes
+public sealed partial class TourianStatuePalettes
 {
    internal readonly PaletteBand baseColors;
    internal readonly PaletteBand statueColors;

@@ -2,10 +2,12 @@ using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Bosses.Botwoon;
 
+using SuperMetroid.Core;
+
 namespace SuperMetroid.AssetExtraction.Bosses.Botwoon.Artwork;
 
 /////<summary>The colors of each installed Botwoon palette row, by health band.</summary>
-[StateGraphType]
+[StateGraph]
 public sealed partial class BotwoonColorCatalog
 {
 	/// <summary>

@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.Bosses.Botwoon.Artwork;
 
 /////<summary>The Version-2 format of Botwoon's health-band color catalog.</summary>
-public static class BotwoonColorFormat
+public static partial class BotwoonColorFormat
 {
 	///<summary>The file name of Botwoon's color catalog.</summary>
 	public const string FileName = "botwoon-colors.json";

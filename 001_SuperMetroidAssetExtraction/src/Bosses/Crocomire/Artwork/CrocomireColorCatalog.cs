@@ -1,9 +1,11 @@
 using SuperMetroid.Core.Assets;
 
+using SuperMetroid.Core;
+
 namespace SuperMetroid.AssetExtraction.Bosses.Crocomire.Artwork;
 
 /////<summary>Crocomire's installed fight-body, Initial wall, Initial projectile, skeleton-arm, and wall-spike rows.</summary>
-[StateGraphType]
+[StateGraph]
 public sealed partial class CrocomireColorCatalog
 {
 	internal enum Band
@@ -50,7 +52,7 @@ public sealed partial class CrocomireColorCatalog
 }
 
 ///<summary>The version-one format of Crocomire's installed color catalog.</summary>
-public static class CrocomireColorFormat
+public static partial class CrocomireColorFormat
 {
 	public const string FileName = "crocomire-colors.json";
 	public const int Version = 1;

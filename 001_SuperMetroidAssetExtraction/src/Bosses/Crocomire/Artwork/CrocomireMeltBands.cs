@@ -5,7 +5,7 @@ using SuperMetroid.Core.Bosses.Crocomire.Artwork;
 namespace SuperMetroid.AssetExtraction.Bosses.Crocomire.Artwork;
 
 /////<summary>The fixed identities of each melt-animation band's undissolved image.</summary>
-internal static class CrocomireMeltBands
+internal static partial class CrocomireMeltBands
 {
 	/// <summary>
 	/// Only Flesh and BareSkull have an undissolved key; other illustrations are not listed.

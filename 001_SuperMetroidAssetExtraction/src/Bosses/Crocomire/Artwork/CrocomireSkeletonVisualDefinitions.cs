@@ -5,7 +5,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 namespace SuperMetroid.AssetExtraction.Bosses.Crocomire.Artwork;
 
 /////<summary>The thirty-three exact whole-character codes of Crocomire's mirrored skeleton artwork.</summary>
-internal static class CrocomireSkeletonVisualDefinitions
+internal static partial class CrocomireSkeletonVisualDefinitions
 {
 	/// <summary>
 	/// Matches the 33 entries of Frames; nothing here checks the two stay in step.

@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace SuperMetroid.AssetExtraction.Bosses.Kraid.Artwork;
 
-public sealed class KraidColorCatalog
+public sealed partial class KraidColorCatalog
 {
     internal readonly IReadOnlyDictionary<KraidPaletteSource, IReadOnlyList<RgbColor>> sources;
 
@@ -37,13 +37,13 @@ public sealed class KraidColorCatalog
     internal KraidEyeColours Eyes() => KraidColors.Eyes(this);
 }
 
-public static class KraidColorFormat
+public static partial class KraidColorFormat
 {
     public const string FileName = "kraid-colors.json";
     public const int Version = 1;
 }
 
-internal static class KraidColors
+internal static partial class KraidColors
 {
     internal static RgbColor Resolve(KraidColorCatalog colors, KraidPaletteSource source, int index)
     {

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
 
-public sealed class InstalledMotherBrainRainbowPalette
+public sealed partial class InstalledMotherBrainRainbowPalette
 {
     internal readonly PaletteFrame[] rainbow;
     internal readonly PaletteFade toGrey;

@@ -9,7 +9,7 @@ using SuperMetroidTile = SuperMetroid.Core.Assets.SuperMetroidTile;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
 
-static class MotherBrainBodyFrameDefinitions
+static partial class MotherBrainBodyFrameDefinitions
 {
     /// <summary>
     /// Number of body frames; as a const, its value is built into each place that uses it.

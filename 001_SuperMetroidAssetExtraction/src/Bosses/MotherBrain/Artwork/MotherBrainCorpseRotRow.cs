@@ -4,10 +4,10 @@ namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
 
 [StateGraph]
 public readonly partial record struct MotherBrainCorpseRotRow(
-    [StateField]
+    [StateGraph]
     int Row,
-    [StateField]
+    [StateGraph]
     int FirstColumn,
-    [StateField]
+    [StateGraph]
     int ColumnCount)
     : IStateGraphNode;

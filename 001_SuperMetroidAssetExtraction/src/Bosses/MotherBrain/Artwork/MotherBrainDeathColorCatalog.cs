@@ -12,13 +12,13 @@ namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
 [StateGraph]
 public sealed partial class MotherBrainDeathColorCatalog : IStateGraphNode
 {
-    [StateField]
+    [StateGraph]
     private readonly InstalledColourRows bodyFade;
 
-    [StateField]
+    [StateGraph]
     private readonly InstalledColourRows legFade;
 
-    [StateField]
+    [StateGraph]
     private readonly InstalledColourRows corpseFade;
 
     internal MotherBrainDeathColorCatalog(

@@ -6,8 +6,8 @@ namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
 /// <summary>One data-provided retail death-fade palette frame.</summary>
 [StateGraph]
 internal sealed partial record MotherBrainDeathFadeStage(
-    [StateField]
+    [StateGraph]
     RgbColor[] Body,
-    [StateField]
+    [StateGraph]
     RgbColor[] Legs)
     : IStateGraphNode;

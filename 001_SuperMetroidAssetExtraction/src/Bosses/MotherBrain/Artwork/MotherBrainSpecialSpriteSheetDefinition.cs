@@ -4,12 +4,12 @@ using System.Collections.Generic;
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
 
 /// <summary>One complete external source sheet.</summary>
-public readonly record struct MotherBrainSpecialSpriteSheetDefinition(
+public readonly partial record struct MotherBrainSpecialSpriteSheetDefinition(
     string FileName,
     int PageCount) : IStateGraphNode;
 
 /// <summary>Complete immutable source-file inventory.</summary>
-public static class MotherBrainSpecialSpriteSheetDefinitions
+public static partial class MotherBrainSpecialSpriteSheetDefinitions
 {
     /// <summary>
     /// PageCount fixes the exact byte length each supplied atlas must have.

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
 
 /// <summary>Eight exact BGR555 frames and their installed replacements.</summary>
-public sealed class ZebetiteColorCatalog : IStateGraphNode
+public sealed partial class ZebetiteColorCatalog : IStateGraphNode
 {
     private readonly InstalledColourRows frames;
 
@@ -29,7 +29,7 @@ public sealed class ZebetiteColorCatalog : IStateGraphNode
 }
 
 /// <summary>Fixed structural constants for Super Metroid's eight Zebetite color frames.</summary>
-public static class ZebetiteColorFormat
+public static partial class ZebetiteColorFormat
 {
     /// <summary>
     /// Eight pulse frames with two colours each give sixteen colours in all.

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
 
 /// <summary>Immutable validated source sheets used only during installed reconstruction.</summary>
-public sealed class MotherBrainSpecialSpriteArtworkCatalog : IStateGraphNode
+public sealed partial class MotherBrainSpecialSpriteArtworkCatalog : IStateGraphNode
 {
     /// <summary>
     /// Keyed by sheet; after construction it holds exactly the four special sheets, each non-null

@@ -8,7 +8,7 @@ using System.Linq;
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
 
 /// <summary>Constants and validation for the four packed special sheets.</summary>
-public static class MotherBrainSpecialSprites
+public static partial class MotherBrainSpecialSprites
 {
     /// <summary>
     /// Each page is 512 bytes holding 16 characters, so one character is 32 bytes.

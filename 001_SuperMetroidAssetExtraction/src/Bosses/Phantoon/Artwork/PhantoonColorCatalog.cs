@@ -11,7 +11,7 @@ using SuperMetroid.AssetExtraction.Enemies.Artwork;
 namespace SuperMetroid.AssetExtraction.Bosses.Phantoon.Artwork;
 
 /// <summary>Phantoon's fight colours exactly as its palette data stores them.</summary>
-public sealed class PhantoonColorCatalog
+public sealed partial class PhantoonColorCatalog
 {
     private readonly Dictionary<PhantoonHealthBand, InstalledColourRows> health;
     private readonly InstalledColourRows fadeOut;

@@ -10,7 +10,7 @@ using SuperMetroid.AssetExtraction.Output;
 namespace SuperMetroid.AssetExtraction.Bosses.Phantoon.Artwork;
 
 /// <summary>The Phantoon colour assets: the same final colours the engine uploads, unrecolored.</summary>
-public static class PhantoonColorFormat
+public static partial class PhantoonColorFormat
 {
     /// <summary>
     /// All three counts are 16, which matches the 0 to 15 colour ranges the Phantoon catalog's

@@ -3,7 +3,7 @@ namespace SuperMetroid.AssetExtraction.Bosses.Ridley.Artwork;
 using SuperMetroid.Core.Areas.Ceres;
 using SuperMetroid.Core.Assets;
 
-internal sealed record CeresBabyShadeColours
+internal sealed partial record CeresBabyShadeColours
 {
     public required RgbColor[] Resting { get; init; }
 

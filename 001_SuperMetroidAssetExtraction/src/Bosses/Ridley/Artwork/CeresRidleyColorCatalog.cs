@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Bosses.Ridley.Artwork;
 /// Holds the Ceres Ridley colour tables; each lookup takes a step, band or shade plus a colour
 /// index.
 /// </summary>
-public sealed class CeresRidleyColorCatalog
+public sealed partial class CeresRidleyColorCatalog
 {
     private readonly InstalledColourRows start;
     private readonly InstalledColourRows eyeFade;
@@ -55,7 +55,7 @@ public sealed class CeresRidleyColorCatalog
 /// <summary>
 /// Holds the floor zoom colours, looked up by zoom step and colour index.
 /// </summary>
-public sealed class CeresRidleyFloorColorCatalog
+public sealed partial class CeresRidleyFloorColorCatalog
 {
     private readonly InstalledColourRows steps;
 
@@ -65,14 +65,14 @@ public sealed class CeresRidleyFloorColorCatalog
     internal RgbColor Resolve(int zoomStep, int color) => steps.Colour(zoomStep, color);
 }
 
-public static class CeresRidleyFloorColorFormat
+public static partial class CeresRidleyFloorColorFormat
 {
     public const string FileName = "ceres-ridley-mode7-colors.json";
     public const int Version = 1;
 
 }
 
-public static class CeresRidleyGetawayBoostDelayFormat
+public static partial class CeresRidleyGetawayBoostDelayFormat
 {
     public const string FileName = "ceres-ridley-getaway-boost-delays.json";
     public const int Version = 2;

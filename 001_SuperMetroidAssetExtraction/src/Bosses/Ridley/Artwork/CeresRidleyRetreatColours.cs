@@ -5,7 +5,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.AssetExtraction.Bosses.Ridley.Artwork;
 
 /// <summary>Ridley's retreat palette, as two palette banks.</summary>
-internal sealed record CeresRidleyRetreatColours
+internal sealed partial record CeresRidleyRetreatColours
 {
     /// <summary>
     /// Required, so every initializer must set both banks.

@@ -5,7 +5,7 @@ using SuperMetroid.AssetExtraction.Artwork;
 namespace SuperMetroid.AssetExtraction.Bosses.Ridley.Artwork;
 
 /// <summary>Norfair's Ridley colours exactly as its palette format stores them.</summary>
-public sealed class NorfairRidleyColorCatalog
+public sealed partial class NorfairRidleyColorCatalog
 {
     /// <summary>
     /// Both are built once in the constructor; the resolvers only read them.

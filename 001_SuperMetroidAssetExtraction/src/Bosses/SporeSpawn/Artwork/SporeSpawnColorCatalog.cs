@@ -7,7 +7,7 @@ using SuperMetroid.Core.Bosses.SporeSpawn;
 namespace SuperMetroid.AssetExtraction.Bosses.SporeSpawn.Artwork;
 
 /// <summary>Exact Spore Spawn artwork palettes recovered from the ROM.</summary>
-public sealed class SporeSpawnColorCatalog : IStateGraphNode
+public sealed partial class SporeSpawnColorCatalog : IStateGraphNode
 {
     /// <summary>
     /// One field per palette table; each resolver reads only its own table.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Bosses.SporeSpawn;
 namespace SuperMetroid.AssetExtraction.Bosses.SporeSpawn.Artwork;
 
 /// <summary>Format constants for Spore Spawn JSON artwork.</summary>
-public static class SporeSpawnColorFormat
+public static partial class SporeSpawnColorFormat
 {
     /// <summary>The one installed-artwork colors document.</summary>
     public const string FileName = "spore-spawn-colors.json";

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork;
 
-internal static class CeresActorScreenCoordinate
+internal static partial class CeresActorScreenCoordinate
 {
     /// <summary>
     /// True only when the value survives wrapping to the axis and reading back as signed unchanged.
@@ -21,14 +21,14 @@ internal static class CeresActorScreenCoordinate
 /// bind nothing and normalize nothing, so the file carries SNES addresses exactly and an edit to one
 /// changes nothing else.
 /// </summary>
-public sealed record CeresDestructionActorLayoutDocument
+public sealed partial record CeresDestructionActorLayoutDocument
 {
     public required int Version { get; init; }
 
     public required CeresDestructionActorPlacement[] Actors { get; init; }
 }
 
-public static class CeresDestructionActorLayoutFormat
+public static partial class CeresDestructionActorLayoutFormat
 {
     /// <summary>
     /// Read accepts only this exact number; older and newer files are both refused.
@@ -38,7 +38,7 @@ public static class CeresDestructionActorLayoutFormat
     public const string FileName = "ceres-destruction-actors.json";
 }
 
-public static class CeresDestructionActorLayoutFile
+public static partial class CeresDestructionActorLayoutFile
 {
     public static CeresDestructionActorPlacements Read(Stream json)
     {

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork;
 /// actor placements carried together, a pairing checked once here at finding rather than scattered
 /// through every consumer resolving actor art.
 /// </summary>
-public static class CeresDestructionArtworkFile
+public static partial class CeresDestructionArtworkFile
 {
     /// <summary>
     /// Both streams must be non-null before either is read. A failing reveal layout leaves the

@@ -9,20 +9,20 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork;
 
 /// <summary>Version and file name of the serialized Ceres destruction sprite frames.</summary>
-public static class CeresDestructionSpriteFormat
+public static partial class CeresDestructionSpriteFormat
 {
     public const int Version = 2;
     public const string FileName = "ceres-destruction-sprites.json";
 }
 
-public sealed record CeresDestructionSpriteDocument : IStateGraphNode
+public sealed partial record CeresDestructionSpriteDocument : IStateGraphNode
 {
     public required int Version { get; init; }
     public required Dictionary<string, SpriteVisualPart[]> Frames { get; init; }
 }
 
 /// <summary>The serialized Mode 7 tile maps for the three Ceres destruction views.</summary>
-public static class CeresDestructionMapFormat
+public static partial class CeresDestructionMapFormat
 {
     public const int Version = 1;
     public const string FileName = "ceres-destruction-mode7-maps.json";
@@ -39,7 +39,7 @@ public static class CeresDestructionMapFormat
     public const int MapByteCount = CellsPerView * ViewCount;
 }
 
-public sealed record CeresDestructionMapDocument : IStateGraphNode
+public sealed partial record CeresDestructionMapDocument : IStateGraphNode
 {
     public required int Version { get; init; }
     public required int Width { get; init; }
@@ -48,7 +48,7 @@ public sealed record CeresDestructionMapDocument : IStateGraphNode
 }
 
 /// <summary>Decodes the three 32x24 Mode 7 tile maps into one contiguous byte buffer.</summary>
-public sealed class CeresDestructionMaps : IStateGraphNode
+public sealed partial class CeresDestructionMaps : IStateGraphNode
 {
     private CeresDestructionMaps(byte[] views) => Views = views;
     public ReadOnlyMemory<byte> Views { get; }

@@ -6,6 +6,6 @@ namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork;
 /// <param name='Name'>Source label.</param>
 /// <param name='Pose'>Frame pose.</param>
 /// <param name='StockPartCount'>Stock part count.</param>
-public readonly record struct CeresDestructionSpriteFrameDefinition(string Name, CinematicSpritePose Pose, int StockPartCount)
+public readonly partial record struct CeresDestructionSpriteFrameDefinition(string Name, CinematicSpritePose Pose, int StockPartCount)
 {
 }

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork
     /// Actor layout file contents: a format version and the starting placement of each actor. It
     /// also takes part in game-state saving through the state-graph members below.
     /// </summary>
-    public sealed record CeresFlightActorLayoutDocument : IStateGraphNode
+    public sealed partial record CeresFlightActorLayoutDocument : IStateGraphNode
     {
         private static readonly StateGraphField __StateField_SuperMetroid_AssetExtraction_Frontend_CeresCinematics_Artwork_CeresFlightActorLayoutDocument_0 =
             new StateGraphField("SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork.CeresFlightActorLayoutDocument", "Version");
@@ -92,7 +92,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork
         }
     }
 
-    public static class CeresFlightActorLayoutFile
+    public static partial class CeresFlightActorLayoutFile
     {
         /// <summary>
         /// Parses and validates a layout. JSON that is malformed, a literal null, a version other
@@ -156,7 +156,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork
         }
     }
 
-    public static class CeresFlightActorLayoutFormat
+    public static partial class CeresFlightActorLayoutFormat
     {
         /// <summary>
         /// Read accepts only files carrying this exact value.

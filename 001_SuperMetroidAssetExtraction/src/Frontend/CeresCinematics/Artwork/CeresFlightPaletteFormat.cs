@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork
     /// Palette file format version and file name. The type holds constants only and is registered
     /// by name for state saving.
     /// </summary>
-    public static class CeresFlightPaletteFormat
+    public static partial class CeresFlightPaletteFormat
     {
         public const int Version = 1;
         public const string FileName = "ceres-flight-palette.json";

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork
     /// Sprite file contents: a format version and a map from a string key to the visual parts that
     /// make up each entry. It also takes part in game-state saving.
     /// </summary>
-    public sealed record CeresFlightSpriteDocument : IStateGraphNode
+    public sealed partial record CeresFlightSpriteDocument : IStateGraphNode
     {
         private static readonly StateGraphField __StateField_SuperMetroid_AssetExtraction_Frontend_CeresCinematics_Artwork_CeresFlightSpriteDocument_0 =
             new StateGraphField("SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork.CeresFlightSpriteDocument", "Version");
@@ -93,7 +93,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork
         }
     }
 
-    public static class CeresFlightSpriteFormat
+    public static partial class CeresFlightSpriteFormat
     {
         /// <summary>
         /// Format version written into sprite files.

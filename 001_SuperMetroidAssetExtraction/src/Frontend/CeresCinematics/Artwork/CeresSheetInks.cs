@@ -15,7 +15,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork;
 /// The 16-colour palette sets the Ceres screens draw with, one per sprite
 /// colouring, and the ink runs their colour effects re-colour.
 /// </summary>
-internal static class CeresSheetInks
+internal static partial class CeresSheetInks
 {
     /// <summary>The graphics sets' sprite palettes, in palette-index order.</summary>
     private static readonly IReadOnlyList<CeresSpriteColouring> ColouringOrder =

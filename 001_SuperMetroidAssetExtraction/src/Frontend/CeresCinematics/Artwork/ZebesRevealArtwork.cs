@@ -7,7 +7,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork;
 
 /// <summary>Zebes reveal: the tiles and tilemap behind the title page's wipe.</summary>
-public sealed class ZebesRevealArtwork : IStateGraphNode
+public sealed partial class ZebesRevealArtwork : IStateGraphNode
 {
     /// <summary>
     /// Private, so every instance passes through Of and its size check.
@@ -41,7 +41,7 @@ public sealed class ZebesRevealArtwork : IStateGraphNode
 }
 
 /// <summary>Rendered file names for <see cref="ZebesRevealArtwork" />.</summary>
-public static class ZebesRevealArtworkFormat
+public static partial class ZebesRevealArtworkFormat
 {
     /// <summary>The tilemap file name.</summary>
     public const string MapFileName = "zebes-reveal-tilemap.json";

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Frontend.Ending.Artwork;
 /// Canonical atlas mapping for the two independent credits fonts.
 /// Small font tiles 0-25 are A-Z; large letters reuse the ending text font.
 /// </summary>
-public static class CreditsGlyphs
+public static partial class CreditsGlyphs
 {
     /// <summary>Compiles one character in its font's local letter/space/punctuation tile space.</summary>
     public static BackgroundTile CompileGlyph(char character, CreditsLineStyle style, bool bottom = false)

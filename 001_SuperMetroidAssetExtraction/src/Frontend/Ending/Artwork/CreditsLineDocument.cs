@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 /// <summary>
 /// Every member is required, so initializers must set all four.
 /// </summary>
-public sealed record CreditsLineDocument
+public sealed partial record CreditsLineDocument
 {
     public required string Id { get; init; }
     public required string Text { get; init; }

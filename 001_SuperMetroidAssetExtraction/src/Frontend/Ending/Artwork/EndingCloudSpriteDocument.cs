@@ -5,7 +5,7 @@ using SuperMetroid.Core.Frontend.Intro;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
-public static class EndingCloudSpriteDefinitions
+public static partial class EndingCloudSpriteDefinitions
 {
     /// <summary>
     /// Poses run FrameNine to FrameFourteen in list order. The side clouds use 32 while the top and
@@ -26,11 +26,11 @@ public static class EndingCloudSpriteDefinitions
 public sealed partial record EndingCloudSpriteDocument
 {
     public required int Version { get; init; }
-    [StateGraphDictionary]
+    [StateGraph]
     public required Dictionary<string, SpriteVisualPart[]> Frames { get; init; }
 }
 
-public static class EndingCloudSpriteFormat
+public static partial class EndingCloudSpriteFormat
 {
     /// <summary>
     /// If the stored layout changes but this number stays the same, older and newer files cannot be

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 /// Static tables for the typed completion lines and the digit and colon glyphs that are extracted
 /// as sprite parts for the ending's completion text.
 /// </summary>
-public static class EndingCompletionTextSpriteDefinitions
+public static partial class EndingCompletionTextSpriteDefinitions
 {
     /// <summary>
     /// One entry for each partial state of each line, in typing order: FinalMetroid runs from 1 to

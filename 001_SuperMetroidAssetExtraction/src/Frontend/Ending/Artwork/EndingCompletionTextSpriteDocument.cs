@@ -2,7 +2,7 @@ using SuperMetroid.AssetExtraction.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
-public sealed record EndingCompletionTextSpriteDocument
+public sealed partial record EndingCompletionTextSpriteDocument
 {
     public required int Version { get; init; }
     /// <summary>

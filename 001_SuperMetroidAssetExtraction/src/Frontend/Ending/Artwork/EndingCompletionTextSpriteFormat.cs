@@ -2,7 +2,7 @@ using SuperMetroid.Core.Frontend.Ending;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
-public static class EndingCompletionTextSpriteFormat
+public static partial class EndingCompletionTextSpriteFormat
 {
     /// <summary>
     /// Schema number for the saved document.

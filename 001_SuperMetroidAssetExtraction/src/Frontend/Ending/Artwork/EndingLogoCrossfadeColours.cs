@@ -4,7 +4,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
 /// <summary>Background and sprite palette colours for every overlapping logo step</summary>
-internal sealed class EndingLogoCrossfadeColours : IStateGraphNode
+internal sealed partial class EndingLogoCrossfadeColours : IStateGraphNode
 {
     /// <summary>
     /// Serves as both the number of crossfade steps and the colours per step, so each table holds

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Frontend.Intro;
 namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
 /// <summary>Bank 8E logo frame selectors and original poses</summary>
-public static class EndingLogoSpriteDefinitions
+public static partial class EndingLogoSpriteDefinitions
 {
     /// <summary>
     /// Eight frames: the S split into upper and lower halves, then three circle stages for each

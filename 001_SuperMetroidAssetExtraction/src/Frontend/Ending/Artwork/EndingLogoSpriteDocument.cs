@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
 /// <summary>Exact logo sprites decoded from bank 8E</summary>
-public sealed record EndingLogoSpriteDocument : IStateGraphNode
+public sealed partial record EndingLogoSpriteDocument : IStateGraphNode
 {
     public required int Version { get; init; }
 

@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
 /// <summary>Extracted logo artwork provided to the game project</summary>
-public static class EndingLogoSpriteFormat
+public static partial class EndingLogoSpriteFormat
 {
     /// <summary>
     /// Format version of the extracted logo sprite document stored under FileName.

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Frontend.Ending.Artwork;
 namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
 /// <summary>Layer assets used by the object-layer ending scenes.</summary>
-public sealed record EndingObjectArtworkParts
+public sealed partial record EndingObjectArtworkParts
 {
     /// <summary>Debris fragment tilemaps, one per explosion picture.</summary>
     public required IReadOnlyDictionary<EndingExplosionPicture, RoomBackgroundTilemapAtlas> Fragments { get; init; }

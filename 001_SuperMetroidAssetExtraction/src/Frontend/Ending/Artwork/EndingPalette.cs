@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 /// <summary>
 /// Colours that keep their order whole: the backdrop of a whole screen's palette is its first colour.
 /// </summary>
-public sealed class EndingPalette : IStateGraphNode
+public sealed partial class EndingPalette : IStateGraphNode
 {
     /// <summary>Sixteen colours under one logo layer on each step.</summary>
     internal const int CrossfadeLayerColours = 16;

@@ -74,7 +74,7 @@ internal readonly partial record struct EndingPaletteDefinition(EndingPaletteKin
 /// here, Screen there). The 256 and 512 entries match the EndingPalette constructor's checks. The
 /// 16 for runs is not checked there, and LogoInitial's 0x10 is the same 16 as RunColorCount.
 /// </summary>
-internal static class EndingPaletteDefinitions
+internal static partial class EndingPaletteDefinitions
 {
     /// <summary>The length of a run palette in colours.</summary>
     private const int RunColorCount = 16;

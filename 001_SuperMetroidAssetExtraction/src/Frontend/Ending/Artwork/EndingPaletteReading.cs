@@ -4,7 +4,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
-internal static class EndingPaletteReading
+internal static partial class EndingPaletteReading
 {
     /// <summary>
     /// The only way to build a LogoCrossfade palette here. The constructor still requires exactly

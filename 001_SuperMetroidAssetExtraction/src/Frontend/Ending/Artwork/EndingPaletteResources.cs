@@ -5,7 +5,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
-public static class EndingPaletteResources
+public static partial class EndingPaletteResources
 {
     /// <summary>
     /// ImmutableArray.Create copies the span, so later writes to the caller's buffer never reach

@@ -4,7 +4,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 /// Compiles safe visible text into ending text tiles and decodes those tiles back.
 /// No hidden controls or arbitrary tile numbers are introduced.
 /// </summary>
-public static class EndingTextGlyphs
+public static partial class EndingTextGlyphs
 {
     public static AssetExtraction.Artwork.BackgroundTile CompileGlyph(
         char character,

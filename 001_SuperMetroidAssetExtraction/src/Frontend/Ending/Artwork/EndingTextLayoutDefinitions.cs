@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
-internal static class EndingTextLayoutDefinitions
+internal static partial class EndingTextLayoutDefinitions
 {
     /// <summary>
     /// 0x40 is 64 cells.

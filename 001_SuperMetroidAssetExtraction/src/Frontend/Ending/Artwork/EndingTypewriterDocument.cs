@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 /// Sealed record with init-only required properties; its written state holds only the four
 /// properties, with no constructor-argument section.
 /// </summary>
-public sealed record EndingTypewriterDocument : IStateGraphNode
+public sealed partial record EndingTypewriterDocument : IStateGraphNode
 {
     public required int Version { get; init; }
 

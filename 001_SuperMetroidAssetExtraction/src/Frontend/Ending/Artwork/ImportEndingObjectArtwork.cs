@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 /// Ending sprite tile sets, each checked at construction to be exactly the size its transfer
 /// expects, so later code can rely on the lengths.
 /// </summary>
-public sealed class ImportEndingObjectArtwork : EndingObjectSourceArtwork {
+public sealed partial class ImportEndingObjectArtwork : EndingObjectSourceArtwork {
     public ImportEndingObjectArtwork(
         EndingObjectArtworkParts parts,
         EndingObjectCharacters characters

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.FileSelect.Artwork;
 /// <summary>
 /// Committed File Select UI geometry.
 /// </summary>
-public sealed record FileSelectArtworkDocument
+public sealed partial record FileSelectArtworkDocument
 {
     /// <summary>
     /// Order numbers fix the property order in the written JSON. The gaps are harmless, so a new

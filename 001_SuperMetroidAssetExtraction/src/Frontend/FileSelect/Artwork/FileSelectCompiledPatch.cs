@@ -2,7 +2,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.FileSelect.Artwork;
 
 using SuperMetroid.Core;
 
-internal sealed class FileSelectCompiledPatch
+internal sealed partial class FileSelectCompiledPatch
 {
     private readonly FileSelectCompiledPatchCell[] cells;
 

@@ -7,6 +7,6 @@ namespace SuperMetroid.AssetExtraction.Frontend.FileSelect.Artwork;
 /// <summary>
 /// One compiled patch entry: the background tile placed at Offset.
 /// </summary>
-internal readonly record struct FileSelectCompiledPatchCell(
+internal readonly partial record struct FileSelectCompiledPatchCell(
     Offset16<CharacterCells> Offset,
     BackgroundTile Tile) : IStateGraphNode;

@@ -5,5 +5,5 @@ namespace SuperMetroid.AssetExtraction.Frontend.FileSelect.Artwork;
 /// <summary>
 /// Record equality compares the two byte arrays by reference, not by contents.
 /// </summary>
-public sealed record FileSelectExtraction(byte[] Layout, byte[] Artwork)
+public sealed partial record FileSelectExtraction(byte[] Layout, byte[] Artwork)
     : IStateGraphNode;

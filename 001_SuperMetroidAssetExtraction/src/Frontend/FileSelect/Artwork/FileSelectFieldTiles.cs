@@ -6,7 +6,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Frontend.FileSelect.Artwork;
 
-public static class FileSelectFieldTileDefinitions
+public static partial class FileSelectFieldTileDefinitions
 {
     internal static BackgroundTile BlankTile { get; } =
         new(15, 0, false, PictureFlip.None);
@@ -27,7 +27,7 @@ public static class FileSelectFieldTileDefinitions
         new(153, 0, false, PictureFlip.None);
 
 }
-public static class FileSelectFieldTiles
+public static partial class FileSelectFieldTiles
 {
     internal static BackgroundTile Digit(int digit)
     {

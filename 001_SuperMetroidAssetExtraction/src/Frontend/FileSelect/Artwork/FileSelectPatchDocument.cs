@@ -8,19 +8,19 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Frontend.FileSelect.Artwork;
 
 /// <summary>One logical file-select patch in character cell coordinates.</summary>
-[StateGraphType]
+[StateGraph]
 public sealed partial record FileSelectPatchCellDocument
 {
 	/// <summary>Gets the patch X location in 8-pixel cells.</summary>
-	[StateField]
+	[StateGraph]
 	public required int X { get; init; }
 
 	/// <summary>Gets the patch Y location in 8-pixel cells.</summary>
-	[StateField]
+	[StateGraph]
 	public required int Y { get; init; }
 
 	/// <summary>Gets the macro-cell indices within the patch's source sheet.</summary>
-	[StateField]
+	[StateGraph]
 	public required MapPresentationCell Cell { get; init; }
 
 	/// <summary>Gets the patch offset in 8-pixel cells.</summary>
@@ -32,22 +32,22 @@ public sealed partial record FileSelectPatchCellDocument
 	/// so any other caller must set all three in an initializer. Offset is derived from X and Y and
 	/// is kept out of JSON.
 	/// </summary>
-	[StateConstructor]
+	[StateGraphConstructor]
 	public FileSelectPatchCellDocument() {}
 }
 
 /// <summary>Pixel-perfect logical file-select patches read from the assembled ROM.</summary>
-[StateGraphType]
+[StateGraph]
 public sealed partial record FileSelectPatchDocument
 {
 	/// <summary>Gets every read-only logical patch cell.</summary>
-	[StateField]
+	[StateGraph]
 	public required FileSelectPatchCellDocument[] Cells { get; init; }
 
 	/// <summary>
 	/// Cells is required, so an initializer must always supply an array. Nothing here rejects an
 	/// empty array or duplicate cells.
 	/// </summary>
-	[StateConstructor]
+	[StateGraphConstructor]
 	public FileSelectPatchDocument() {}
 }

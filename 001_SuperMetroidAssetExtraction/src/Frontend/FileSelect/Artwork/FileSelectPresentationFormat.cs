@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.FileSelect.Artwork;
 
 /// <summary>Fixed file-select contract from the ROM decoders through website presentation.</summary>
 [StateGraph]
-public static class FileSelectPresentationFormat
+public static partial class FileSelectPresentationFormat
 {
 	/// <summary>Gets the file-select map JSON format version.</summary>
 	public const int Version = 4;

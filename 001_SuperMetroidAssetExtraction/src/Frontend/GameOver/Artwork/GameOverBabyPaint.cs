@@ -6,7 +6,7 @@ using SuperMetroid.Core.Frontend.GameOver;
 namespace SuperMetroid.AssetExtraction.Frontend.GameOver.Artwork;
 
 /// <summary>Semantic Baby palette names in stable authored order.</summary>
-internal static class GameOverBabyPaletteNames
+internal static partial class GameOverBabyPaletteNames
 {
     private static readonly GameOverBabyPaletteName[] Names =
     [
@@ -28,7 +28,7 @@ internal static class GameOverBabyPaletteNames
         Ensure.Listed(NamesByPhase, palette, nameof(palette));
 }
 
-internal sealed class GameOverBabyPaint :
+internal sealed partial class GameOverBabyPaint :
     IStateGraphNode
 {
     private readonly Dictionary<GameOverBabyColouring, RgbColor[]> palettes;
@@ -69,4 +69,4 @@ internal sealed class GameOverBabyPaint :
     
 }
 
-internal sealed record GameOverBabyPaletteName(GameOverBabyColouring Phase, string Name) : IStateGraphNode;
+internal sealed partial record GameOverBabyPaletteName(GameOverBabyColouring Phase, string Name) : IStateGraphNode;

@@ -6,9 +6,9 @@ using SuperMetroid.Core.Frontend.GameOver.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Frontend.GameOver.Artwork;
 
-[StateGraphType]
-[StateGraphStatic]
-public static class GameOverLayoutFile
+[StateGraph]
+[StateGraph]
+public static partial class GameOverLayoutFile
 {
     /// <summary>
     /// Every extracted file is stamped with this value, and Read rejects any other, so changing it
@@ -16,7 +16,7 @@ public static class GameOverLayoutFile
     /// </summary>
     public const int Version=1;
 
-    [StateGraphFunction]
+    [StateGraphMethod]
     internal static byte[] Extract(byte[] artwork)
     {
         // Only the anchor, the cursor positions and the frame duration are copied from the

@@ -3,9 +3,9 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Frontend.GameOver.Artwork;
 
-[StateGraphType]
-[StateGraphStatic]
-public static class GameOverPageDefinitions
+[StateGraph]
+[StateGraph]
+public static partial class GameOverPageDefinitions
 {
     /// <summary>
     /// TilemapCellCount equals TilemapWidth times TilemapHeight: 32 × 32 = 1024.

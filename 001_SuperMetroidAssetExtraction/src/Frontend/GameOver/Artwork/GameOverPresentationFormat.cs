@@ -19,7 +19,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.GameOver.Artwork;
 /// <summary>
 /// Defines the game-over presentation document schema constants.
 /// </summary>
-public static class GameOverPresentationFormat
+public static partial class GameOverPresentationFormat
 {
     /// <summary>
     /// Gets the version of the layout and presentation documents.

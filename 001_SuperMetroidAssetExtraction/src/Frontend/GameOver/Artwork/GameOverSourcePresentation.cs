@@ -14,7 +14,7 @@ using System.Text.Json.Serialization;
 namespace SuperMetroid.AssetExtraction.Frontend.GameOver.Artwork;
 
 /// <summary>Exact compiled game-over screen, SNES palette colors, and compositions.</summary>
-public sealed class GameOverSourcePresentation
+public sealed partial class GameOverSourcePresentation
 {
     /// <summary>Native composed game-over background tilemap.</summary>
     internal readonly BackgroundTile[] page;

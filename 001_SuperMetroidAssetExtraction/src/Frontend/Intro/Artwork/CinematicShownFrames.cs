@@ -11,7 +11,7 @@ using static SuperMetroid.Core.Ensure;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 
-internal sealed record class CinematicShownFrames(
+internal sealed partial record class CinematicShownFrames(
 	CinematicSpriteFamily Family,
 	IReadOnlyDictionary<CinematicSpritePose, SuperMetroid.AssetExtraction.Artwork.SpriteComposition> Frames)
 	: ICinematicSpriteFrames

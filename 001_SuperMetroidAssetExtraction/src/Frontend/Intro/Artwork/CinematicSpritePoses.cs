@@ -9,7 +9,7 @@ using SuperMetroid.Core.Frontend.Intro.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 
-internal static class CinematicSpritePoses
+internal static partial class CinematicSpritePoses
 {
 	/// <summary>
 	/// Lists the poses one family defines, drawing on intro, Ceres and ending definitions alike.

@@ -10,7 +10,7 @@ using SuperMetroid.AssetExtraction.Rooms.Artwork;
 /// <summary>
 /// Imported opening-cinematic artwork, with every tilemap page checked for size when it is built.
 /// </summary>
-public sealed class ImportIntroCinematicArtwork : IntroCinematicSourceArtwork
+public sealed partial class ImportIntroCinematicArtwork : IntroCinematicSourceArtwork
 {
     /// <summary>
     /// One 32x32 tilemap page, which is 1024 cells.

@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 /// <param name="CinematicObjectCharacters">Character gfx for objects used by the cinematic scenes.</param>
 /// <param name="ZebesRevealCharacters">Character gfx for the Zebes planet and planet flash.</param>
 /// <param name="CeresFlight">Character gfx for the Ceres Ridley chase.</param>
-public sealed record IntroCinematicCharacters(
+public sealed partial record IntroCinematicCharacters(
     RoomCharacterAtlas BackgroundCharacters,
     RoomCharacterAtlas IntroObjectCharacters,
     RoomCharacterAtlas CinematicObjectCharacters,

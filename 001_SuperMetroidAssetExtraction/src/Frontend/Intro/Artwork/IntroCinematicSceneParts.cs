@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 /// <summary>
 /// Source-side assembly of the startup cinematic's children.
 /// </summary>
-public sealed record IntroCinematicSceneParts : IStateGraphNode
+public sealed partial record IntroCinematicSceneParts : IStateGraphNode
 {
     /// <summary>The backdrop color of the rendered scene.</summary>
     public required RgbColor Backdrop { get; init; }

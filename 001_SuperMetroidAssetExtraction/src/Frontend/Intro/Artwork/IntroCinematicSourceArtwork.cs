@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 /// child artworks. It is not the generic artwork abstraction, nor the player's runtime
 /// startup-cinematic artwork.
 /// </summary>
-public class IntroCinematicSourceArtwork : IStateGraphNode
+public partial class IntroCinematicSourceArtwork : IStateGraphNode
 {
     /// <summary>
     /// Takes the children from <paramref name="parts"/> and validates them once by

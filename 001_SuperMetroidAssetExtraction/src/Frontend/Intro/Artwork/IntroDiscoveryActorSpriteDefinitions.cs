@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 /// Extracted ROM actor poses for the intro discovery: egg states followed by
 /// confused-baby poses.
 /// </summary>
-internal static class IntroDiscoveryActorSpriteDefinitions {
+internal static partial class IntroDiscoveryActorSpriteDefinitions {
     /// <summary>
     /// The table holds nineteen frames in the order the animation shows them. Durations are 6 for
     /// the intact egg, 9 for each of the eight rocking, cracking and hatched frames, 3 for each of

@@ -14,7 +14,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 /// <summary>
 /// Holds one six-tile drawing for each eye frame, keyed by eye rather than by document position.
 /// </summary>
-public sealed class IntroEyeTilemapPresentation :
+public sealed partial class IntroEyeTilemapPresentation :
     IStateGraphNode
 {
     internal readonly Dictionary<IntroEyeFrame, BackgroundTile[]> frames;

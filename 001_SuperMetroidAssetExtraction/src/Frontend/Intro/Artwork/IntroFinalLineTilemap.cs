@@ -8,7 +8,7 @@ using SuperMetroid.AssetExtraction.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 
-public sealed class IntroFinalLineTilemap :
+public sealed partial class IntroFinalLineTilemap :
     IStateGraphNode
 {
     /// <summary>
@@ -46,7 +46,7 @@ public sealed class IntroFinalLineTilemap :
     }
 }
 
-public sealed record IntroFinalLineTilemapDocument :
+public sealed partial record IntroFinalLineTilemapDocument :
     IStateGraphNode
 {
     /// <summary>The tilemap layout version.</summary>
@@ -54,7 +54,7 @@ public sealed record IntroFinalLineTilemapDocument :
     public required RoomBackgroundTilemapCell[] Cells { get; init; }
 }
 
-public static class IntroFinalLineTilemapFormat
+public static partial class IntroFinalLineTilemapFormat
 {
     /// <summary>
     /// CellCount is 32 columns × 4 rows = 128 cells, the count the load error message names.

@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 
-public static class IntroFontAtlasFormat
+public static partial class IntroFontAtlasFormat
 {
     /// <summary>
     /// ByteCount is 144 tiles × 8 × 8 pixels × 2 bits ÷ 8 = 2304 bytes.

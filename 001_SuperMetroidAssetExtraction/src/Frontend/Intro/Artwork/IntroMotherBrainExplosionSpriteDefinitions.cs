@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 /// Explosion frame definitions for the cinematic, with the small-explosion stages before the
 /// big-explosion stages.
 /// </summary>
-internal static class IntroMotherBrainExplosionSpriteDefinitions
+internal static partial class IntroMotherBrainExplosionSpriteDefinitions
 {
     /// <summary>
     /// Each entry pairs a string ID with its pose. The list is fixed at startup and exposed

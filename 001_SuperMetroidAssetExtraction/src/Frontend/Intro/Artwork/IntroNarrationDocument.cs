@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 /// Both members are required, so a document cannot be created without a version and a page map.
 /// </summary>
 [StateGraph]
-public sealed record IntroNarrationDocument
+public sealed partial record IntroNarrationDocument
 {
     public required int Version { get; init; }
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 
 [StateGraph]
-public static class IntroNarrationGlyphs
+public static partial class IntroNarrationGlyphs
 {
     /// <summary>
     /// Matching is ordinal and case-sensitive, so lowercase letters are unsupported; the leading

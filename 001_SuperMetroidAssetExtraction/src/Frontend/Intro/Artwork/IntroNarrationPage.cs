@@ -6,7 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 
 [StateGraph]
-public sealed record IntroNarrationPage
+public sealed partial record IntroNarrationPage
 {
     /// <summary>
     /// Lines are held in array order, and nothing here rejects an empty array.

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Frontend.Intro;
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 
 [StateGraph]
-internal static class IntroNextPageArrowSpriteDefinitions
+internal static partial class IntroNextPageArrowSpriteDefinitions
 {
     /// <summary>
     /// Each of the three arrow poses lasts 2 frames, so one pass through bright, fading and faint

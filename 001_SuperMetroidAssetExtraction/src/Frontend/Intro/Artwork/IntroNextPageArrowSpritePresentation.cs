@@ -9,21 +9,21 @@ using SpriteComposition = SuperMetroid.AssetExtraction.Artwork.SpriteComposition
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 
 /// <summary>Extracted visual artwork for the continuation arrow's named frames.</summary>
-public sealed record IntroNextPageArrowSpriteDocument
+public sealed partial record IntroNextPageArrowSpriteDocument
 {
     public required int Version { get; init; }
     public required Dictionary<string, SpriteVisualPart[]> Frames { get; init; }
 }
 
 /// <summary>Filename and schema contract for the extracted continuation-arrow sprites.</summary>
-public static class IntroNextPageArrowSpriteFormat
+public static partial class IntroNextPageArrowSpriteFormat
 {
     public const int Version = 1;
     public const string FileName = "intro-next-page-arrow-sprites.json";
 }
 
 /// <summary>Continuation-arrow sprites compiled from their three named frames.</summary>
-public sealed class IntroNextPageArrowSpritePresentation : ICinematicSpriteFrames
+public sealed partial class IntroNextPageArrowSpritePresentation : ICinematicSpriteFrames
 {
     private readonly Dictionary<CinematicSpritePose, SpriteComposition> frames;
 

@@ -7,14 +7,14 @@ using SpriteComposition = SuperMetroid.AssetExtraction.Artwork.SpriteComposition
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 
 /// <summary>Extracted visual artwork for Rinka's named sprite frames.</summary>
-public sealed record IntroRinkaSpriteDocument
+public sealed partial record IntroRinkaSpriteDocument
 {
     public required int Version { get; init; }
     public required Dictionary<string, SpriteVisualPart[]> Frames { get; init; }
 }
 
 /// <summary>Filename and schema contract for the extracted Rinka sprites.</summary>
-public static class IntroRinkaSpriteFormat
+public static partial class IntroRinkaSpriteFormat
 {
     public const int Version = 1;
     public const string FileName = "intro-rinka-sprites.json";
@@ -25,7 +25,7 @@ public static class IntroRinkaSpriteFormat
 /// Frames is a dictionary, so it holds each name at most once, and definitions that share a name
 /// would resolve to the same parts.
 /// </summary>
-internal static class IntroRinkaSpriteDefinitions
+internal static partial class IntroRinkaSpriteDefinitions
 {
     internal static IReadOnlyList<CinematicSpriteFrameDefinition> Frames { get; } =
     [

@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Frontend.Intro;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
-internal static class IntroScientistSpriteDefinitions
+internal static partial class IntroScientistSpriteDefinitions
 {
     /// <summary>
     /// Listing order is the frame sequence. Each entry pairs a frame name with its pose and the

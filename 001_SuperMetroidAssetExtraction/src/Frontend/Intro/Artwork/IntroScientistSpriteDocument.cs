@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using SuperMetroid.AssetExtraction.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
-public sealed record IntroScientistSpriteDocument
+public sealed partial record IntroScientistSpriteDocument
 {
     public required int Version { get; init; }
     /// <summary>

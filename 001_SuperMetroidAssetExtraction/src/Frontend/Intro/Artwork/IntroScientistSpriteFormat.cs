@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 
-public static class IntroScientistSpriteFormat
+public static partial class IntroScientistSpriteFormat
 {
     /// <summary>
     /// Raise this when the stored layout changes, so files written under an older layout can be

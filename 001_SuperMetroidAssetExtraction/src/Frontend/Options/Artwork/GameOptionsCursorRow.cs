@@ -15,6 +15,6 @@ namespace SuperMetroid.AssetExtraction.Frontend.Options.Artwork;
 ///     The recorded row's 1-based ordinal within its page column.
 /// </param>
 /// <param name="Row">The row.</param>
-internal sealed record GameOptionsCursorRow(
+internal sealed partial record GameOptionsCursorRow(
     string Name,
     GameOptionsRow Row) : IStateGraphNode;

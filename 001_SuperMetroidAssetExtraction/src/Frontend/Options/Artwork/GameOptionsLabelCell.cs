@@ -11,6 +11,6 @@ namespace SuperMetroid.AssetExtraction.Frontend.Options.Artwork;
 /// </remarks>
 /// <param name="PageCell">Index within the label's page.</param>
 /// <param name="GlyphCell">Index within the label's string.</param>
-internal readonly record struct GameOptionsLabelCell(
+internal readonly partial record struct GameOptionsLabelCell(
     int PageCell,
     int GlyphCell) : IStateGraphNode;

@@ -14,7 +14,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Options.Artwork;
 /// <param name="ByteOffset">The byte offset of the region.</param>
 /// <param name="ByteCount">The byte count of the region.</param>
 /// <param name="Language">The language.</param>
-public readonly record struct GameOptionsLanguagePaletteRegion(
+public readonly partial record struct GameOptionsLanguagePaletteRegion(
     int ByteOffset,
     int ByteCount,
     TextLanguage Language) : IStateGraphNode;

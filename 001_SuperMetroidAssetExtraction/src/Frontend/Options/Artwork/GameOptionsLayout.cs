@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Options.Artwork;
 /// <summary>
 /// Ties JSON conversion of TextLanguage to the TextLanguageKeys.Installed key set.
 /// </summary>
-internal sealed class TextLanguageJsonConverter : InstalledKeyJsonConverter<TextLanguage>
+internal sealed partial class TextLanguageJsonConverter : InstalledKeyJsonConverter<TextLanguage>
 {
     public TextLanguageJsonConverter()
         : base(TextLanguageKeys.Installed)
@@ -16,7 +16,7 @@ internal sealed class TextLanguageJsonConverter : InstalledKeyJsonConverter<Text
     }
 }
 
-public sealed record GameOptionsToggleVisualDocument
+public sealed partial record GameOptionsToggleVisualDocument
 {
     public required int[] EnabledCells { get; init; }
 
@@ -26,7 +26,7 @@ public sealed record GameOptionsToggleVisualDocument
 /// <summary>
 /// Each toggle state is drawn as a top and a bottom value.
 /// </summary>
-public readonly record struct GameOptionsToggleLayout(
+public readonly partial record struct GameOptionsToggleLayout(
     int EnabledTop,
     int EnabledBottom,
     int DisabledTop,

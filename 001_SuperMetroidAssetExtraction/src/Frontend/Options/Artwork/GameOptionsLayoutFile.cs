@@ -14,7 +14,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Options.Artwork;
 using Point = Offset16<ScreenPixels>;
 
 /// <summary>produces and reads the installed Options artwork layout JSON.</summary>
-public static class GameOptionsLayoutFile {
+public static partial class GameOptionsLayoutFile {
   /// <summary>the installed layout document's version.</summary>
   public const int Version = 3;
 

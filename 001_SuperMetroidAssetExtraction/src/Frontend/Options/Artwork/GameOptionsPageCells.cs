@@ -14,7 +14,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Options.Artwork;
 ///   closed tilemap anchors and compiled uploads for exhaustive dynamic cells,
 ///   toggle glyph pairs, tile assets, and language palette uploads.
 /// </summary>
-public static class GameOptionsPageCells {
+public static partial class GameOptionsPageCells {
   /// <summary>locates the selected-or-unselected compiled glyph for one exact toggle row.</summary>
   public static GameOptionsToggleLayout IconCancel =>
     ToggleLayout(GameOptionsSpecialRow.IconCancel);

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.AssetExtraction.Frontend.Options.Artwork;
 
 /// <summary>compiled dimensions and pack choices for the dynamic Options cells.</summary>
-public static class GameOptionsPageDefinitions {
+public static partial class GameOptionsPageDefinitions {
   /// <summary>menu tilemap width in tile patterns.</summary>
   public const int MenuTilemapWidth = 32;
 

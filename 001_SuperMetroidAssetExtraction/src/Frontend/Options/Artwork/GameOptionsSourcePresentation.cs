@@ -14,14 +14,14 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Options.Artwork;
 
-public sealed class GameOptionsSourcePresentation : IStateGraphNode
+public sealed partial class GameOptionsSourcePresentation : IStateGraphNode
 {
-    sealed record GameOptionsPages(
+    sealed partial record GameOptionsPages(
         Dictionary<GameOptionsScreen, BackgroundTile[]> Pages,
         BackgroundTile[] Background,
         Dictionary<ControllerButton, BackgroundTile[]> ControllerLabels) : IStateGraphNode;
 
-    sealed record GameOptionsSprites(
+    sealed partial record GameOptionsSprites(
         Dictionary<GameOptionsPage, SpriteComposition> Headings,
         Dictionary<MenuMissileFrame, SpriteComposition> Cursors) : IStateGraphNode;
 

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Frontend.Pause;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
 
-public static class PauseEquipmentBaseTiles
+public static partial class PauseEquipmentBaseTiles
 {
     internal static bool IsEquipmentLabelCell(int cell)
     {

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
 /// Init-only properties fix the references, but the arrays and dictionary can still be changed in
 /// place.
 /// </summary>
-public sealed record PauseEquipmentLabelDocument
+public sealed partial record PauseEquipmentLabelDocument
 {
     public required int Version { get; init; }
     public required int DisabledPalette { get; init; }
@@ -18,7 +18,7 @@ public sealed record PauseEquipmentLabelDocument
     public required Dictionary<string, PauseEquipmentLabel> Labels { get; init; }
 }
 
-public sealed record PauseEquipmentLabel
+public sealed partial record PauseEquipmentLabel
 {
     public required int Column { get; init; }
     public required int Row { get; init; }

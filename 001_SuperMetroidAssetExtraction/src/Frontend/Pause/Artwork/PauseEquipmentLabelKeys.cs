@@ -6,7 +6,7 @@ using SuperMetroid.Core.Frontend.Pause.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
 
-public static class PauseEquipmentLabelKeys
+public static partial class PauseEquipmentLabelKeys
 {
     static readonly Dictionary<PauseEquipmentLabelId, string> KeysApartFromControls = new()
     {

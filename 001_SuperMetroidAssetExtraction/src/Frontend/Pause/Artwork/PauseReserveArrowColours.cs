@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
 /// The reserve arrow's colours: one solid pair, and one pair per pulse phase, painted into palette group
 /// <see cref="BevelGroup"/>.
 /// </summary>
-public sealed class PauseReserveArrowColours : IStateGraphNode
+public sealed partial class PauseReserveArrowColours : IStateGraphNode
 {
     /// <summary>
     /// The palette group the arrow's colours sit in.

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
 /// <summary>
 /// The reserve panel's labels' keys.
 /// </summary>
-internal static class PauseReserveLabelKeys
+internal static partial class PauseReserveLabelKeys
 {
     /// <summary>
     /// Every label's key.

@@ -5,7 +5,7 @@ using SuperMetroid.AssetExtraction.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
 
-[GenerateStateSerializer]
+[StateGraph]
 public sealed partial record class PauseReserveTankDocument
 {
 	public required int Version { get; init; }
@@ -14,7 +14,7 @@ public sealed partial record class PauseReserveTankDocument
 	public required Dictionary<string, SpriteVisualPart[]> Frames { get; init; }
 }
 
-[GenerateStateSerializer]
+[StateGraph]
 public static partial class PauseReserveTankFormat
 {
 	public const int Version = 1;
@@ -24,14 +24,14 @@ public static partial class PauseReserveTankFormat
 	internal const int PartialMapEntries = 16;
 }
 
-[GenerateStateSerializer]
+[StateGraph]
 public sealed partial record class PauseReserveTankLayoutDocument
 {
 	public required int Version { get; init; }
 	public required Offset16<ScreenPixels>[] Anchors { get; init; }
 }
 
-[GenerateStateSerializer]
+[StateGraph]
 public static partial class PauseReserveTankLayoutFile
 {
 	public const int Version = 1;

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
 /// Cell positions and tiles for the reserve-energy controls. Label cells and label tiles are both
 /// keyed by PauseReserveLabel.
 /// </summary>
-internal sealed record PauseReserveUiSelection
+internal sealed partial record PauseReserveUiSelection
 {
     public required Dictionary<PauseReserveLabel, int> LabelCells { get; init; }
     public required Dictionary<PauseReserveLabel, BackgroundTile[]> LabelTiles { get; init; }

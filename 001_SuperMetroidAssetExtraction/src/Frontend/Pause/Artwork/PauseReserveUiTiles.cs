@@ -2,7 +2,7 @@ using SuperMetroid.AssetExtraction.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
 
-public static class PauseReserveUiTiles
+public static partial class PauseReserveUiTiles
 {
     internal static int LabelCellCount(PauseReserveLabel label) => label switch
     {

@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
 
-public sealed class PauseScreenArtwork
+public sealed partial class PauseScreenArtwork
 {
     /// <summary>
     /// Holds all five pause-screen parts. Each one goes through Ensure.NotNull before it is stored,

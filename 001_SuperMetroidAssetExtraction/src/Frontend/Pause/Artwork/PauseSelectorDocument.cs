@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
 
-public static class PauseSelectorFormat
+public static partial class PauseSelectorFormat
 {
     public const int Version = 1;
     public const string FileName = "pause-selectors.json";
@@ -24,7 +24,7 @@ public static class PauseSelectorFormat
     public const int MaximumPhases = 255;
 }
 
-public sealed record PauseSelectorLayoutDocument
+public sealed partial record PauseSelectorLayoutDocument
 {
     public required int Version { get; init; }
 

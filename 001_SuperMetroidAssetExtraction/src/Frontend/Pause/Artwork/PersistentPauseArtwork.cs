@@ -10,7 +10,7 @@ using SuperMetroid.Core.Frontend.Pause.Artwork;
 using SuperMetroid.Core.Rendering;
 using SuperMetroid.Core.Spatial;
 
-public static class PauseSelectorLayoutFile
+public static partial class PauseSelectorLayoutFile
 {
     public const int Version = 1;
 
@@ -142,7 +142,7 @@ public static class PauseSelectorLayoutFile
 }
 
 /// <summary>One selector frame and its ticks.</summary>
-public sealed record PauseSelectorPhase : IStateGraphNode
+public sealed partial record PauseSelectorPhase : IStateGraphNode
 {
     private static readonly StateGraphField StateField0 = new("SuperMetroid.AssetExtraction.Frontend.Pause.Artwork.PauseSelectorPhase", "DurationTicks");
     private static readonly StateGraphField StateField1 = new("SuperMetroid.AssetExtraction.Frontend.Pause.Artwork.PauseSelectorPhase", "Reserve");
@@ -237,7 +237,7 @@ public sealed record PauseSelectorPhase : IStateGraphNode
 /// Loaded selector artwork: compiled frames keyed by name, the validated presentation and its
 /// palette.
 /// </summary>
-public sealed class PauseSelectorSourcePresentation : IStateGraphNode
+public sealed partial class PauseSelectorSourcePresentation : IStateGraphNode
 {
     private static readonly StateGraphField StateField0 = new("SuperMetroid.AssetExtraction.Frontend.Pause.Artwork.PauseSelectorSourcePresentation", "visuals");
     private static readonly StateGraphField StateField1 = new("SuperMetroid.AssetExtraction.Frontend.Pause.Artwork.PauseSelectorSourcePresentation", "Presentation");
@@ -386,7 +386,7 @@ public sealed class PauseSelectorSourcePresentation : IStateGraphNode
     }
 }
 
-internal static class PauseTileGrid
+internal static partial class PauseTileGrid
 {
     /// <summary>
     /// Produces one tile per cell in the same order; an empty array yields an empty array, and a
@@ -432,7 +432,7 @@ internal static class PauseTileGrid
     }
 }
 
-public static class PauseWireframeDefinitions
+public static partial class PauseWireframeDefinitions
 {
     public const int Version = 1;
     public const string FileName = "pause-wireframes.json";

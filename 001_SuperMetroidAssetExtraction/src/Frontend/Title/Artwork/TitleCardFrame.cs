@@ -5,9 +5,9 @@ using SuperMetroid.Core.Frontend.Title;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Title.Artwork;
 
-[StateGraphNode]
+[StateGraph]
 [StateGraphEnum(typeof(TitleCard))]
-[StateGraphArray(typeof(SpriteVisualPart))]
+[StateGraph(typeof(SpriteVisualPart))]
 public sealed partial record TitleCardFrame
 {
     [JsonConverter(typeof(TitleCardJsonConverter))]

@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Title.Artwork;
 
 /// <summary>Serialized palette metadata.</summary>
-public static class TitlePaletteFormat
+public static partial class TitlePaletteFormat
 {
 	/// <summary>Output file name.</summary>
 	public const string FileName = "title-palette.json";

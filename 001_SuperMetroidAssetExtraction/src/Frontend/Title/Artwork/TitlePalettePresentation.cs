@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Title.Artwork;
 /// <summary>
 /// The title palette state that app glue can consume without inspecting CGRAM bytes itself.
 /// </summary>
-public sealed class TitlePalettePresentation : IPaletteFxColorSource
+public sealed partial class TitlePalettePresentation : IPaletteFxColorSource
 {
 	internal readonly ImmutableArray<RgbColor> colours;
 	/// <summary>

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Title.Artwork;
 /// <summary>
 /// A generated title-screen colour effect that has no screen-blending pipeline effect.
 /// </summary>
-public sealed class TitleScreenAmbientPaletteFxColorDefinition
+public sealed partial class TitleScreenAmbientPaletteFxColorDefinition
 {
 	internal TitleScreenAmbientPaletteFxColorDefinition(
 		ColourEffectId effect,

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.Title.Artwork;
 /// <summary>
 /// Artwork colour effects whose FxTable targets are not screen-blend pipeline effects.
 /// </summary>
-public static class TitleScreenAmbientPaletteFxColorDefinitions
+public static partial class TitleScreenAmbientPaletteFxColorDefinitions
 {
 	internal const int TubeDimmingSteps = 4;
 	internal const int DisplayStates = 2;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using StateGraph;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.Core.Frontend.Title.Artwork;
 using SuperMetroid.Core.Fx.ColourEffects;
@@ -8,7 +7,7 @@ using SuperMetroid.Core.Fx.ColourEffects;
 namespace SuperMetroid.AssetExtraction.Frontend.Title.Artwork;
  internal   static 
 
-  class TitleSheetInks
+  partial class TitleSheetInks
 {
    internal const int GroupColours = 16;
 

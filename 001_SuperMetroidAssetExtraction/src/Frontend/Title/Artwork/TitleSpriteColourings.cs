@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text.Json.Serialization;
-using StateGraph;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.Core.Frontend.Title;
 using SuperMetroid.Core.Frontend.Title.Artwork;
@@ -11,7 +10,7 @@ using SuperMetroid.Core.Frontend.Title.Artwork;
 namespace SuperMetroid.AssetExtraction.Frontend.Title.Artwork;
  internal   static 
 
-  class TitleSpriteColourings
+  partial class TitleSpriteColourings
 {
     /// <summary>
     /// Each typed card must match at most one entry. SingleOrDefault throws when two cards match,

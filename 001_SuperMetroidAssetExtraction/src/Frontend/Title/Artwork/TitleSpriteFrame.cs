@@ -1,14 +1,13 @@
 using System.Collections.Immutable;
 using System.Runtime.CompilerServices;
 using System.Text.Json.Serialization;
-using StateGraph;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.Core.Frontend.Title;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Title.Artwork;
  public  
 
-  sealed record TitleSpriteFrame
+  sealed partial record TitleSpriteFrame
 {
     /// <summary>
     /// Sprite is serialised through TitleSpriteJsonConverter rather than the default enum handling.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Areas.Ceres.Artwork;
 
-internal static class CeresEscapeWarningPictures
+internal static partial class CeresEscapeWarningPictures
 {
     /// <summary>
     /// Spacing between subtitle lines: one 16-pixel row straight down.

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Areas.Ceres.Artwork;
 
-internal static class CeresFallingDebrisVisualDefinitions
+internal static partial class CeresFallingDebrisVisualDefinitions
 {
     /// <summary>
     /// Shared by every debris look, in the escape colours.

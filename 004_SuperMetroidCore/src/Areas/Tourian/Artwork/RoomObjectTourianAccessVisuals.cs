@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Areas.Tourian.Artwork;
 /// Supplies the frame images for the Tourian access room objects. Pictures exposes every entry from
 /// Images, and Images is the only saved field.
 /// </summary>
-public sealed class RoomObjectTourianAccessVisuals : IRoomObjectFamilyPictures, IStateGraphNode {
+public sealed partial class RoomObjectTourianAccessVisuals : IRoomObjectFamilyPictures, IStateGraphNode {
     internal RoomObjectTourianAccessVisuals(
         RoomObjectFrameImages<RoomObjectDraw> images) {
         // Rejects a null image set when constructed normally; the restore constructor does not

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Areas.Tourian.Artwork;
 /// Shade names for the statue: the entrance, an eye glow per boss, and a cleared and grey pair per
 /// boss. These are static, so registration records only the type's name and no values are saved.
 /// </summary>
-public static class TourianStatueShades {
+public static partial class TourianStatueShades {
     internal static void __StateRegister(IStateGraphRegistry __registry) {
         if (!__registry.Begin(typeof(global::SuperMetroid.Core.Areas.Tourian.Artwork.TourianStatueShades))) return;
         __registry.Name(typeof(global::SuperMetroid.Core.Areas.Tourian.Artwork.TourianStatueShades), new StateGraphName("SuperMetroid.Core.Areas.Tourian.Artwork.TourianStatueShades"));

@@ -1,11 +1,10 @@
 using SuperMetroid.Core.Assets;
-using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.Core.Bosses.Botwoon.Artwork;
 
 /// <summary>Tints for Botwoon by health band.</summary>
 [StateGraph]
-public static class BotwoonShades
+public static partial class BotwoonShades
 {
     /// <summary>
     /// Bands with the same Key share one shade name.

@@ -1,6 +1,5 @@
 using SuperMetroid.Core.Enemies.Artwork;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.Core.Bosses.Botwoon.Artwork;
 
@@ -8,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Botwoon.Artwork;
 /// Botwoon's head frames: hidden, then closed and open for each compass direction.
 /// </summary>
 [StateGraph]
-internal static class BotwoonVisualDefinitions
+internal static partial class BotwoonVisualDefinitions
 {
     /// <summary>
     /// There are seventeen entries: Hidden, then eight closed and eight open directions. Hidden

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Bosses.Crocomire.Artwork;
 
-internal static class CrocomireMeltingFrameNames
+internal static partial class CrocomireMeltingFrameNames
 {
 	/// <summary>
 	/// Only Flesh and BareSkull have names here; any other illustration has no entry.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire.Artwork;
 /// <summary>
 /// Stable names for the Crocomire room pictures.
 /// </summary>
-public static class CrocomireShades
+public static partial class CrocomireShades
 {
 	/// <summary>Crocomire's body during the fight.</summary>
 	public static PictureShade FightBody { get; } = new("crocomire-fight-body");

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire.Artwork;
 /// <summary>
 /// Holds the skeleton look and baring duration for the Crocomire encounter.
 /// </summary>
-internal static class CrocomireSkeletonLookDefinitions
+internal static partial class CrocomireSkeletonLookDefinitions
 {
 	internal const int BaringDuration = 6;
 

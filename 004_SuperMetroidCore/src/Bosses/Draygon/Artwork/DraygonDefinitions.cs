@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Bosses.Draygon.Artwork;
 /// Left and right facings each list 4 arm, 4 body and 8 eye frames, 32 in all. It is used only as a
 /// lookup, so entry order carries no meaning.
 /// </summary>
-internal static class DraygonBodyLayerFrameDefinitions
+internal static partial class DraygonBodyLayerFrameDefinitions
 {
 	internal static IReadOnlySet<EnemyFrameId> Frames { get; } = new HashSet<EnemyFrameId> {
 		EnemyFrameId.DraygonLimpArmFacingLeftClawRaised,
@@ -52,7 +52,7 @@ internal static class DraygonBodyLayerFrameDefinitions
 /// <summary>
 /// Each property is created once, so every read returns the same shade instance.
 /// </summary>
-public static class DraygonShades
+public static partial class DraygonShades
 {
 	public static PictureShade Intro { get; } = new("draygon-intro");
 	public static PictureShade Body { get; } = new("draygon-body");

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Bosses.Draygon.Artwork;
 
-public sealed class InstalledDraygonCannonFrames : IRoomObjectFamilyPictures
+public sealed partial class InstalledDraygonCannonFrames : IRoomObjectFamilyPictures
 {
     internal InstalledDraygonCannonFrames(
         RoomObjectFrameImages<DraygonCannonDraw> images)

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Bosses.Kraid.Artwork;
 
 // Shade keys for Kraid's pictures: one per health band, plus the hurt flash,
 // the dying arm, the rocks and the backdrops.
-public static class KraidShades
+public static partial class KraidShades
 {
     /// <summary>
     /// The band must not be null, since it goes through Ensure.NotNull before Key is read. A band

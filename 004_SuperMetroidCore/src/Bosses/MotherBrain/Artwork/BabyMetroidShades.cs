@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies.Corpses.Artwork;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain.Artwork;
 
-public static class BabyMetroidShades
+public static partial class BabyMetroidShades
 {
     public static PictureShade Membrane(BabyMetroidMembranePulse pulse)
     {

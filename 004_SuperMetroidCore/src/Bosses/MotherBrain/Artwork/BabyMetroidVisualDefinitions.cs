@@ -2,7 +2,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain.Artwork;
 
-internal static class BabyMetroidVisualDefinitions
+internal static partial class BabyMetroidVisualDefinitions
 {
     /// <summary>
     /// Each opening state has its own nucleus frame, from dark when closed to bright when wide

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain.Artwork;
 
-public sealed class InstalledMotherBrainFakeDeathFrames : IRoomObjectFamilyPictures
+public sealed partial class InstalledMotherBrainFakeDeathFrames : IRoomObjectFamilyPictures
 {
     internal InstalledMotherBrainFakeDeathFrames(
         RoomObjectFrameImages<RoomObjectDraw> images)

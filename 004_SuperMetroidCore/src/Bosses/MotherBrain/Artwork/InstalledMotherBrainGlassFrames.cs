@@ -8,7 +8,7 @@ using System.Linq;
 /// The single-glass-panel pictures handed to the room loader, keyed by
 /// the room's draw selector so each resolves to its own panel picture.
 /// </summary>
-public sealed class InstalledMotherBrainGlassFrames : IRoomObjectFamilyPictures
+public sealed partial class InstalledMotherBrainGlassFrames : IRoomObjectFamilyPictures
 {
     internal InstalledMotherBrainGlassFrames(RoomObjectFrameImages<MotherBrainGlassDraw> images)
     {

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Enemies.Artwork;
 using System.Collections.Generic;
 using System.Linq;
 
-static class MotherBrainBodyVisualDefinitions
+static partial class MotherBrainBodyVisualDefinitions
 {
     static readonly bool __StateCatalogInitialized = StateGraphCatalogInitializations.Mark(typeof(MotherBrainBodyVisualDefinitions));
     /// <summary>

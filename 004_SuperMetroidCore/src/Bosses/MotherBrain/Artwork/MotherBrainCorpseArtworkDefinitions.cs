@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.MotherBrain.Artwork;
 
-public static class MotherBrainCorpseArtworkDefinitions
+public static partial class MotherBrainCorpseArtworkDefinitions
 {
     /// <summary>
     /// Fixed height of the corpse artwork, in pixel rows.

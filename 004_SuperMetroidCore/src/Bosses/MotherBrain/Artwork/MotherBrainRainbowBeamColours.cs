@@ -12,7 +12,7 @@ using System.Linq;
 /// The installed colours of Mother Brain's rainbow beam: its first colour
 /// for one frame, then each colour of its cycle for one frame.
 /// </summary>
-public sealed class MotherBrainRainbowBeamColours
+public sealed partial class MotherBrainRainbowBeamColours
 {
     internal MotherBrainRainbowBeamColours(RgbColor beamInitial, RgbColor[] beamCycle)
     {

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain.Artwork;
 /// <summary>
 /// The rainbow palette effect's fixed constants.
 /// </summary>
-public static class MotherBrainRainbowColourFormat
+public static partial class MotherBrainRainbowColourFormat
 {
     /// <summary>
     /// SecondPhaseDeathFrame, 6, lies inside this count of 10.

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Assets;
 /// The picture shades of Mother Brain's fixed, health, rainbow, fade and
 /// room-flash looks, each a key with a step number.
 /// </summary>
-public static class MotherBrainShades
+public static partial class MotherBrainShades
 {
     /// <summary>
     /// The fixed looks all use step 0; only rainbow, fade and flash carry a step from their image.

@@ -6,7 +6,7 @@ using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Artwork;
 using System.Collections.Generic;
 
-internal static class MotherBrainVisualDefinitions
+internal static partial class MotherBrainVisualDefinitions
 {
     static readonly bool __StateCatalogInitialized = StateGraphCatalogInitializations.Mark(typeof(MotherBrainVisualDefinitions));
     /// <summary>

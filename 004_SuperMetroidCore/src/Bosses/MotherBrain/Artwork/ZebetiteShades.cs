@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain.Artwork;
 /// <summary>
 /// Reads presented Zebetite shades to renderers.
 /// </summary>
-public static class ZebetiteShades
+public static partial class ZebetiteShades
 {
     /// <summary>
     /// Every pulse shares one shade name; only its step differs.

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon.Artwork;
 /// <summary>
 /// Remembers the source art chosen for the Phantoon door's room object.
 /// </summary>
-public sealed class InstalledPhantoonDoorFrames : IRoomObjectFamilyPictures, IStateGraphNode
+public sealed partial class InstalledPhantoonDoorFrames : IRoomObjectFamilyPictures, IStateGraphNode
 {
     internal InstalledPhantoonDoorFrames(RoomObjectFrameImages<PhantoonDoorDraw> images)
     {

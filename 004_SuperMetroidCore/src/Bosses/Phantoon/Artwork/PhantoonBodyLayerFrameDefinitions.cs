@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon.Artwork;
 /// <summary>
 /// Exclusive catalogue for the Phantoon body-layer frames.
 /// </summary>
-internal static class PhantoonBodyLayerFrameDefinitions
+internal static partial class PhantoonBodyLayerFrameDefinitions
 {
     internal static void __StateRegister(IStateGraphRegistry __registry)
     {

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon.Artwork;
 /// <summary>
 /// The nameplates for the Phantoon artwork layers.
 /// </summary>
-public static class PhantoonShades
+public static partial class PhantoonShades
 {
     /// <summary>One body look.</summary>
     public static PictureShade Body(PhantoonBodyLook look) =>

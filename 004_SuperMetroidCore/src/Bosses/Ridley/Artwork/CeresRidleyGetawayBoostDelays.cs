@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Ridley.Artwork
     /// Frames Ridley still has to fly for each wing beat while the Ceres getaway airlift is
     /// happening.
     /// </summary>
-    public sealed class CeresRidleyGetawayBoostDelays : IStateGraphNode
+    public sealed partial class CeresRidleyGetawayBoostDelays : IStateGraphNode
     {
         /// <summary>
         /// Holds one delay list per wing beat, and only the Raised and Lowered beats have an entry.

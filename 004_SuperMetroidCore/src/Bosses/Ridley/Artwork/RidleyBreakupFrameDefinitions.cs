@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.Ridley.Artwork
     /// <summary>
     /// Frame bookkeeping for the breakup sequence.
     /// </summary>
-    internal static class RidleyBreakupFrameDefinitions
+    internal static partial class RidleyBreakupFrameDefinitions
     {
         /// <summary>
         /// Picture-showing updates between structure updates of the breakup sequence.

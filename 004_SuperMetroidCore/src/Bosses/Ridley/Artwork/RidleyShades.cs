@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Ridley.Artwork
     /// <summary>
     /// Shade keys of the Ridley pictures whose runtime shade is not a palette.
     /// </summary>
-    public static class RidleyShades
+    public static partial class RidleyShades
     {
         /// <summary>
         /// The key comes from the image's Fade and the step from the image, so a null Fade fails

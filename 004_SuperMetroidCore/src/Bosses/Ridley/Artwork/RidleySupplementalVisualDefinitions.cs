@@ -80,7 +80,7 @@ namespace SuperMetroid.Core.Bosses.Ridley.Artwork
     /// Supplemental Ridley visual definitions: the tail links, the wing-beat poses and the
     /// turn frames of the tail tip.
     /// </summary>
-    internal static class RidleySupplementalVisualDefinitions
+    internal static partial class RidleySupplementalVisualDefinitions
     {
         internal static void __StateRegister(IStateGraphRegistry __registry)
         {

@@ -10,7 +10,7 @@ using SuperMetroid.Core.Assets;
 /// fade step. The backing golden-chozo-room-4 palette supplies each
 /// identity by id.
 /// </summary>
-public static class SporeSpawnShades
+public static partial class SporeSpawnShades
 {
     /// <summary>
     /// Spores, like each health row, always uses step 0. Only the death rows pass a fade step, so

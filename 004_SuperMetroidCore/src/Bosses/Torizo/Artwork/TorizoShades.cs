@@ -3,8 +3,8 @@ using PictureShade = global::SuperMetroid.Core.Assets.PictureShade;
 
 namespace SuperMetroid.Core.Bosses.Torizo.Artwork;
 
-[StateGraphModel(Identity = "SuperMetroid.Core.Bosses.Torizo.Artwork.TorizoShades", Registry = "__StateRegister")]
-public static class TorizoShades
+[StateGraph(Identity = "SuperMetroid.Core.Bosses.Torizo.Artwork.TorizoShades", Registry = "__StateRegister")]
+public static partial class TorizoShades
 {
     public static PictureShade Shared { get; } = new("torizo-shared", 0);
     /// <summary>

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.Core.Enemies.Animals.Artwork;
 
-internal static class DachoraShades
+internal static partial class DachoraShades
 {
     internal static IReadOnlyDictionary<DachoraColourPhase, string> Effects { get; } =
         new Dictionary<DachoraColourPhase, string>

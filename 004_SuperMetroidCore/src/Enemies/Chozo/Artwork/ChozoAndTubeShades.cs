@@ -3,7 +3,7 @@ using SuperMetroid.Core.Assets;
 namespace SuperMetroid.Core.Enemies.Chozo.Artwork;
 
 /// <summary>Supplemental Chozo and Blue Brinstar art drawn through the shade layer.</summary>
-internal static class ChozoAndTubeShades
+internal static partial class ChozoAndTubeShades
 {
     /// <summary>
     /// Each shade is created once and shared, so every read returns the same instance.

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.Core.Enemies.FaceBlocks.Artwork;
 
-internal static class FaceBlockShades
+internal static partial class FaceBlockShades
 {
     /// <summary>
     /// Glow looks up whichever level it receives. Every level used in the glow cycle therefore

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.Core.Enemies.Magdollite.Artwork;
 
-internal static class MagdolliteShades
+internal static partial class MagdolliteShades
 {
     /// <summary>
     /// Each key is built from its enum member's name. Add an entry here for any new glow value.

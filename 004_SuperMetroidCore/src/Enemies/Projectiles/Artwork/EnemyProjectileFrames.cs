@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles.Artwork;
 /// <summary>
 /// Describes reusable projectile frame groupings.
 /// </summary>
-internal static class EnemyProjectileFrames
+internal static partial class EnemyProjectileFrames
 {
 	/// <summary>
 	/// Extension block giving every EnemyProjectileFrameId an IsRoomPicture property backed by the

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles.Artwork;
 /// <summary>
 /// Describes artwork shared by enemy projectiles that are baked into room pictures.
 /// </summary>
-internal static class EnemyProjectileRoomPictureDefinitions
+internal static partial class EnemyProjectileRoomPictureDefinitions
 {
 	/// <summary>
 	/// Sole source for IsRoomPicture: a frame reports true only if listed here, so new room-picture

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.SpacePirates.Artwork;
 /// authored. The gold wall is a regular piece colour map that sheets may declare
 /// so a same-named cast member could recolour the gold-armoured pieces.
 /// </summary>
-internal static class NinjaSpacePirateShades
+internal static partial class NinjaSpacePirateShades
 {
     /// <summary>Standard shading: draw the picture as authored.</summary>
     internal static PictureShading Stance { get; } = PictureShading.Standard;

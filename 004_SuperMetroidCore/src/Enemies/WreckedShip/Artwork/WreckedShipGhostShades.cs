@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies.WreckedShip.Artwork;
 /// As const strings, these values are copied into every caller at compile time, so changing one
 /// means rebuilding the code that uses it.
 /// </summary>
-public static class WreckedShipGhostShades
+public static partial class WreckedShipGhostShades
 {
     public const String DarkEffect = "wrecked-ship-ghost-dark";
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 /// <summary>
 /// One cinematic screen-space actor, including its role in the scripted reveal.
 /// </summary>
-public sealed record CeresDestructionActorPlacement
+public sealed partial record CeresDestructionActorPlacement
 {
     /// <summary>
     /// The actor's upper-left corner in screen-space pixels.

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 /// <summary>
 /// Exactly one gameplay and colour binding for every reusable actor in the story.
 /// </summary>
-public sealed class CeresDestructionActorPlacements
+public sealed partial class CeresDestructionActorPlacements
 {
     internal CeresDestructionActorPlacements(
         IEnumerable<CeresDestructionActorPlacement> placements)

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 /// <summary>
 /// The complete cinematic-actor data committed for the scripted destruction.
 /// </summary>
-public sealed class CeresDestructionArtwork
+public sealed partial class CeresDestructionArtwork
 {
     /// <summary>
     /// Both tables are stored exactly as given, so the reveal and destruction data travel together

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 /// <summary>
 /// The Ceres destruction scene's cinematic sprite poses.
 /// </summary>
-public static class CeresDestructionSpriteDefinitions
+public static partial class CeresDestructionSpriteDefinitions
 {
     #region Sheets
 

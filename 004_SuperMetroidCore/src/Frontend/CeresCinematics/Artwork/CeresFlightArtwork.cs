@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 /// <summary>
 /// Where one actor of the Ceres approach scenes stands on screen.
 /// </summary>
-public sealed record CeresFlightActorPlacement : IStateGraphNode
+public sealed partial record CeresFlightActorPlacement : IStateGraphNode
 {
     #region Actors
 
@@ -41,7 +41,7 @@ public sealed record CeresFlightActorPlacement : IStateGraphNode
 /// The scenes' actor placements, indexed by the role they place — one
 /// entry per role, a role placed twice refused.
 /// </summary>
-public sealed class CeresFlightActorPlacements : IStateGraphNode
+public sealed partial class CeresFlightActorPlacements : IStateGraphNode
 {
     #region Placements
 
@@ -92,7 +92,7 @@ public sealed class CeresFlightActorPlacements : IStateGraphNode
 /// The artwork of the Ceres scenes that approach the station — a
 /// backdrop and the layout of actors they share.
 /// </summary>
-public sealed class CeresFlightArtwork : IStateGraphNode
+public sealed partial class CeresFlightArtwork : IStateGraphNode
 {
     #region Contents
 

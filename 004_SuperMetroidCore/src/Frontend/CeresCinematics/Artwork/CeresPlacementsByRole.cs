@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 /// One placement of each role, indexed by what it is: one entry per
 /// role, a role placed twice refused.
 /// </summary>
-internal static class CeresPlacementsByRole
+internal static partial class CeresPlacementsByRole
 {
     #region Index
 

@@ -8,9 +8,9 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 /// <summary>
 /// Where one actor of the Zebes reveal sits on screen.
 /// </summary>
-[StateGraphNode(
+[StateGraph(
     "SuperMetroid.Core.Frontend.CeresCinematics.Artwork.CeresRevealActorPlacement")]
-public sealed record CeresRevealActorPlacement : IStateGraphNode
+public sealed partial record CeresRevealActorPlacement : IStateGraphNode
 {
     [JsonConverter(typeof(ZebesRevealActorRoleJsonConverter))]
     public required ZebesRevealActorRole Role { get; init; }

@@ -5,9 +5,9 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 /// <summary>
 /// The Zebes reveal placements, one per actor role.
 /// </summary>
-[StateGraphNode(
+[StateGraph(
     "SuperMetroid.Core.Frontend.CeresCinematics.Artwork.CeresRevealActorPlacements")]
-public sealed class CeresRevealActorPlacements : IStateGraphNode
+public sealed partial class CeresRevealActorPlacements : IStateGraphNode
 {
     internal readonly Dictionary<ZebesRevealActorRole, CeresRevealActorPlacement> placements;
 

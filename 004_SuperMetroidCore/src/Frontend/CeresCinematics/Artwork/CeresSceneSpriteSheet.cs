@@ -12,9 +12,9 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 /// cref="IIntroCinematicSpritePresentation"/>, drawing the destruction poses
 /// from the destruction family and every other pose from the item-room family.
 /// </summary>
-[StateGraphNode(
+[StateGraph(
     "SuperMetroid.Core.Frontend.CeresCinematics.Artwork.CeresSceneSpriteSheet")]
-internal sealed class CeresSceneSpriteSheet : IIntroCinematicSpritePresentation, IStateGraphNode
+internal sealed partial class CeresSceneSpriteSheet : IIntroCinematicSpritePresentation, IStateGraphNode
 {
     private SpriteSheet sheet;
     private Func<PictureShade, PictureShading> shading;

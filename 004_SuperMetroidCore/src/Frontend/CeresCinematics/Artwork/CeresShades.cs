@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 /// <summary>
 /// The picture shade each Ceres sprite colouring is drawn at.
 /// </summary>
-public static class CeresShades
+public static partial class CeresShades
 {
     /// <summary>
     /// Each colouring has its own key, so no two colourings share a shade. A new colouring needs an

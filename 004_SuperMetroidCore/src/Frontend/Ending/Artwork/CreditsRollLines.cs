@@ -12,7 +12,7 @@ using System.IO;
 /// <summary>
 /// The credit rows, each placed at its absolute vertical position in the roll.
 /// </summary>
-public static class CreditsRollLines
+public static partial class CreditsRollLines
 {
     /// <summary>
     /// Blank space after the last row, counted into the roll's total length.

@@ -15,7 +15,7 @@ using System.Collections.Immutable;
 /// The backdrop colours of the four plain ending scenes, together with the
 /// backdrops of the space scene.
 /// </summary>
-public sealed class EndingBackdrops
+public sealed partial class EndingBackdrops
 {
     /// <summary>
     /// Only the space backdrops are checked; the four scene colours are stored as given.

@@ -17,7 +17,7 @@ using ColourEffectColours = SuperMetroid.Core.Fx.ColourEffects.ColourEffectColou
 /// palette load, restore, fade or flash covers.  A whole-screen palette load
 /// covers every sprite as well as every backdrop.
 /// </summary>
-internal static class EndingColourOwnerDefinitions
+internal static partial class EndingColourOwnerDefinitions
 {
     /// <summary>
     /// Every sprite a whole-screen load covers. A sprite colouring left out here is not recoloured

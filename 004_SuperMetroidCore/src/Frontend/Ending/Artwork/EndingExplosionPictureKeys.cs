@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.Ending.Artwork;
 /// The installation keys of the explosion's installed pictures, in the orientation
 /// the installation files use.
 /// </summary>
-internal static class EndingExplosionPictureKeys
+internal static partial class EndingExplosionPictureKeys
 {
     /// <summary>
     /// Each value is the suffix that EndingPictureNames.ExplosionPicture appends, so Eclipse gives

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Frontend.Ending.Artwork;
 /// The installation key of every ending picture, and of the text glyphs,
 /// credit lines and percentage digits.
 /// </summary>
-public static class EndingPictureNames
+public static partial class EndingPictureNames
 {
     // picture keys
 

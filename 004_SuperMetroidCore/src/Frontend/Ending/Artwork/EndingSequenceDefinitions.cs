@@ -2,10 +2,10 @@ namespace SuperMetroid.Core.Frontend.Ending.Artwork;
 
 /// <summary>A credit-roll line: the SMILE role its picture comes from, the way it is drawn, and
 /// the blank space above it.</summary>
-public readonly record struct CreditsLineDefinition(string Role, CreditsLineStyle Style, int SpaceBefore);
+public readonly partial record struct CreditsLineDefinition(string Role, CreditsLineStyle Style, int SpaceBefore);
 
 /// <summary>The credit roll's geometry: three line heights and the space laid around them, in pixels.</summary>
-public static class CreditsRollDefinitions
+public static partial class CreditsRollDefinitions
 {
     /// <summary>
     /// Heights are in pixel rows. A large line is two small lines tall (16 = 2 × 8), and

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Frontend.Ending.Artwork;
 /// Names the colour profiles the ending installs, as shade keys for loads, fades, flashes,
 /// the logo crossfade and drawn sprite colourings.
 /// </summary>
-public static class EndingShades
+public static partial class EndingShades
 {
     /// <summary>
     /// How many steps a colour profile takes between its two extremes — the range of a profile's

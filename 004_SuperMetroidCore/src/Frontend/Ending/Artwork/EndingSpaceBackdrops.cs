@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Frontend.Ending.Artwork;
 /// <summary>
 /// The exact RGB behind the exploding planet, once per colour-effect frame.
 /// </summary>
-public sealed class EndingSpaceBackdrops : IStateGraphNode
+public sealed partial class EndingSpaceBackdrops : IStateGraphNode
 {
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Frontend_Ending_Artwork_EndingSpaceBackdrops_0 = new StateGraphField("SuperMetroid.Core.Frontend.Ending.Artwork.EndingSpaceBackdrops", "backdrops");
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 namespace SuperMetroid.Core.Frontend.Ending.Artwork;
-internal static class EndingTextStyleKeys
+internal static partial class EndingTextStyleKeys
 {
 /// <summary>
 /// Each style maps to a key equal to its own name, e.g. FinalLarge to "FinalLarge".

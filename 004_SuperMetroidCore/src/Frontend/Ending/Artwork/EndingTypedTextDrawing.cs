@@ -3,7 +3,7 @@ using Offset16 = global::SuperMetroid.Core.Spatial.Offset16<global::SuperMetroid
 using SuperMetroid.Core.Frontend.Intro.Artwork;
 namespace SuperMetroid.Core.Frontend.Ending.Artwork;
 /// <summary>Types the ending's messages onto a screen.</summary>
-public static class EndingTypedTextDrawing
+public static partial class EndingTypedTextDrawing
 {
 /// <summary>
 /// Built as family key, ".", text key, ".Letter" and the count. With Letters = 3 the name ends in

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.Ending.Artwork;
 /// <summary>Timings, in vblanks.</summary>
-public static class EndingTypewriterDefinitions
+public static partial class EndingTypewriterDefinitions
 {
 /// <summary>
 /// Wait of 64 vblanks, before any character is typed.

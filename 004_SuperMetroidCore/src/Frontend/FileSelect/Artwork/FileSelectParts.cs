@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Frontend.FileSelect.Artwork;
 /// Builds the frame names the file select screen draws, each a fixed prefix plus a per-value name
 /// from the definition tables.
 /// </summary>
-public static class FileSelectParts
+public static partial class FileSelectParts
 {
     public const string BackgroundFrame = "FileSelect.Background";
     public static string PageName(FileSelectPage page) => FileSelectPresentationDefinitions.PageNames[page];

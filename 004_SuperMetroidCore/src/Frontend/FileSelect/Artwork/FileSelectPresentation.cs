@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend.FileSelect.Artwork;
 /// Reads every position and frame timing from the placements it is given and holds no layout values
 /// of its own.
 /// </summary>
-public sealed class FileSelectPresentation
+public sealed partial class FileSelectPresentation
 {
 	private readonly FileSelectPlacements placements;
 

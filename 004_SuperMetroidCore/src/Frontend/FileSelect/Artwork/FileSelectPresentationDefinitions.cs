@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Frontend.FileSelect.Artwork;
 
-public static class FileSelectPresentationDefinitions
+public static partial class FileSelectPresentationDefinitions
 {
 	public const int DigitCount = 10;
 

@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.FileSelect.Artwork;
 /// <summary>
 /// Holds one set of field anchors per slot and page, and every anchor is required.
 /// </summary>
-public sealed record FileSelectSlotFieldDocument
+public sealed partial record FileSelectSlotFieldDocument
 {
 	public required Position16<PlanePixels> EnergyAnchor { get; init; }
 	public required Position16<PlanePixels> HealthAnchor { get; init; }

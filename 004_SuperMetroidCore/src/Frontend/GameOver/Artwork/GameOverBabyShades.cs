@@ -5,7 +5,7 @@ using SuperMetroid.Core.Frontend.Menus;
 namespace SuperMetroid.Core.Frontend.GameOver.Artwork;
 
 /// Portable keys for the colourings of the game-over baby.
-public static class GameOverBabyShades
+public static partial class GameOverBabyShades
 {
     /// <summary>
     /// Each colouring has one string key; a colouring missing here has no key.

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.GameOver.Artwork;
 /// Init-only layout values. Every member is required, so each must be set when the record is
 /// created.
 /// </summary>
-public sealed record GameOverPlacements : IStateGraphNode
+public sealed partial record GameOverPlacements : IStateGraphNode
 {
     public required Offset16<ScreenPixels> BabyAnchor { get; init; }
     public required int CursorX { get; init; }

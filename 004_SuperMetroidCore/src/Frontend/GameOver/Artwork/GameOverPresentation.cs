@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.GameOver.Artwork;
 /// Copies the placements once at construction. A record made later with other values does not
 /// affect an existing presentation.
 /// </summary>
-public sealed class GameOverPresentation : IStateGraphNode
+public sealed partial class GameOverPresentation : IStateGraphNode
 {
     public Offset16<ScreenPixels> BabyAnchor { get; }
     public int CursorX { get; }

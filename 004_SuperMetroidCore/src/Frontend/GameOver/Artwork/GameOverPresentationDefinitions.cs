@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Frontend.GameOver.Artwork;
 
-public static class GameOverPresentationDefinitions
+public static partial class GameOverPresentationDefinitions
 {
     public const string EggFrame = "Egg";
     public const string PageFrame = "GameOver.Page";

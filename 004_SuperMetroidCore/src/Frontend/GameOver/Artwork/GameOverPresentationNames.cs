@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.GameOver.Artwork;
 
-public static class GameOverPresentationNames
+public static partial class GameOverPresentationNames
 {
     /// <summary>
     /// DrawBaby takes its sheet frame name from this lookup.

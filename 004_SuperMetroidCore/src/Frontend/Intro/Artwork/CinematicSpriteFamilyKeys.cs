@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace SuperMetroid.Core.Frontend.Intro.Artwork;
 
-internal static class CinematicSpriteFamilyKeys
+internal static partial class CinematicSpriteFamilyKeys
 {
     /// <summary>
     /// Each label becomes the prefix of a sheet frame name, so a renamed label needs matching

@@ -1,6 +1,5 @@
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Spatial;
-using StateGraph;
 using System;
 using System.Diagnostics.CodeAnalysis;
 

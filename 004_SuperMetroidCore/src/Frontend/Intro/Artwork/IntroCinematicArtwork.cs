@@ -3,7 +3,7 @@ using SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 
 namespace SuperMetroid.Core.Frontend.Intro.Artwork;
 
-public sealed class IntroCinematicArtwork : IStateGraphNode
+public sealed partial class IntroCinematicArtwork : IStateGraphNode
 {
     /// <summary>
     /// Built only inside this assembly; backdrop is stored as given, while both artwork references

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.Intro.Artwork;
 
-public static class IntroNarrationDefinitions
+public static partial class IntroNarrationDefinitions
 {
     public const int FirstColumn                =  1;
     public const int MaximumColumns             = 29;

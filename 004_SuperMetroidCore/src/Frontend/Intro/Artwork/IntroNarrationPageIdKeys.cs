@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Frontend.Intro.Artwork;
 
-internal static class IntroNarrationPageIdKeys
+internal static partial class IntroNarrationPageIdKeys
 {
     /// <summary>
     /// Keys come from nameof, so renaming an enum member changes its stored key; keep one entry per

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.Intro.Artwork;
 /// <summary>
 ///     The intro's narration text, page by page.
 /// </summary>
-public sealed class IntroNarrationPresentation : IStateGraphNode
+public sealed partial class IntroNarrationPresentation : IStateGraphNode
 {
     /// <summary>
     /// Pages keyed by page id. Compile and GetLines read them only through this table's indexer.
@@ -135,7 +135,7 @@ public sealed class IntroNarrationPresentation : IStateGraphNode
     /// <summary>
     /// One page of narration as a read-only list of lines.
     /// </summary>
-    internal sealed class NarrationPage : global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.Core.Frontend.Intro.Artwork.IntroNarrationLine>, IStateGraphNode
+    internal sealed partial class NarrationPage : global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.Core.Frontend.Intro.Artwork.IntroNarrationLine>, IStateGraphNode
     {
         private readonly IntroNarrationLine[] lines;
 

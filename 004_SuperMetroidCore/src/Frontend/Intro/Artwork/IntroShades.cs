@@ -10,7 +10,7 @@ using SuperMetroid.Core;
 /// <summary>
 ///     Shade keys into the game's PNGs.
 /// </summary>
-public static class IntroShades
+public static partial class IntroShades
 {
     internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry)
     {

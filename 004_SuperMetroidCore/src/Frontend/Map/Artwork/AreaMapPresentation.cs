@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.Map.Artwork
     /// <summary>
     /// How many updates each highlight frame is shown, in frame order.
     /// </summary>
-    public sealed class MapHighlightCycle
+    public sealed partial class MapHighlightCycle
     {
         private readonly ImmutableArray<int> durations;
 
@@ -36,7 +36,7 @@ namespace SuperMetroid.Core.Frontend.Map.Artwork
             durations[Ensure.BetweenInclusive(0, durations.Length - 1, frame.Frame, "frame.Frame")];
     }
 
-    public sealed class MapArrowVisual
+    public sealed partial class MapArrowVisual
     {
         internal MapArrowVisual(Offset16<ScreenPixels> position) =>
             Position = position;
@@ -47,7 +47,7 @@ namespace SuperMetroid.Core.Frontend.Map.Artwork
     /// <summary>
     /// Always holds an arrow for each of the four scroll directions.
     /// </summary>
-    public sealed class MapArrowPresentation
+    public sealed partial class MapArrowPresentation
     {
         private readonly FrozenDictionary<MapScrollDirection, MapArrowVisual> visuals;
 
@@ -71,7 +71,7 @@ namespace SuperMetroid.Core.Frontend.Map.Artwork
             Ensure.Listed(visuals, direction, nameof(direction));
     }
 
-    public sealed class AreaMapPresentation : IAreaMapSource
+    public sealed partial class AreaMapPresentation : IAreaMapSource
     {
         private readonly IReadOnlyDictionary<AreaId, IAreaMapView> areas;
 

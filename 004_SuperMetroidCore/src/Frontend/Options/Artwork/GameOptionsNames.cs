@@ -3,7 +3,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Frontend.Options.Artwork;
 
-[Stateful]
+[StateGraph]
 public static partial class GameOptionsNames
 {
     public const string BackgroundFrame = "Options.Background";

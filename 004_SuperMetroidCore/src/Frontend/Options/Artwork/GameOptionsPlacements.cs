@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend.Options.Artwork;
 /// Raw placement data. GameOptionsPresentation copies both maps when built, so later edits here do
 /// not reach it.
 /// </summary>
-internal sealed record GameOptionsPlacements : IStateGraphNode
+internal sealed partial record GameOptionsPlacements : IStateGraphNode
 {
   public required IReadOnlyDictionary< GameOptionsPage, Offset16< ScreenPixels > > HeadingAnchors { get; init; }
   public required IReadOnlyDictionary< GameOptionsRow, Offset16< ScreenPixels > > CursorAnchors { get; init; }

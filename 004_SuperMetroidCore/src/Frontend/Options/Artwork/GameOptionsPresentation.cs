@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Options.Artwork;
 
-public sealed class GameOptionsPresentation : IStateGraphNode
+public sealed partial class GameOptionsPresentation : IStateGraphNode
 {
   internal GameOptionsPresentation ( GameOptionsPlacements placements )
   {

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend.Options.Artwork;
 /// Fixed name tables for the options menu, built once when the type initialises and shared by all
 /// callers.
 /// </summary>
-public static class GameOptionsPresentationDefinitions
+public static partial class GameOptionsPresentationDefinitions
 {
   internal static readonly IReadOnlyDictionary< GameOptionsPage, string > PageNames = new Dictionary< GameOptionsPage, string >
   {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Frontend.Pause.Artwork;
 
 /// <summary>Names each equipment label's installed key.</summary>
-internal static class PauseEquipmentLabelIdKeys
+internal static partial class PauseEquipmentLabelIdKeys
 {
 	/// <summary>Maps each equipment label to its installed-key name.</summary>
 	internal static InstalledKeys<PauseEquipmentLabelId> Installed { get; } = new(new Dictionary<PauseEquipmentLabelId, string>
@@ -28,7 +28,7 @@ internal static class PauseEquipmentLabelIdKeys
 }
 
 /// <summary>Answers the questions the label artwork asks of the slot names.</summary>
-public static class PauseEquipmentLabels
+public static partial class PauseEquipmentLabels
 {
 	/// <summary>Returns whether the slot is one of the five interchangeable beam labels.</summary>
 	/// <param name="label">The slot to classify.</param>

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Pause.Artwork;
 /// <param name="ShownWidth">The page-label width used once an ordinary beam has been confirmed.</param>
 /// <param name="ReplacedByHyper">Whether an ordinary beam label swaps to the wider Hyper label at confirmation.</param>
 /// <param name="BorrowsPageCells">Whether the confirmed wider label reaches into cells belonging to its partner.</param>
-internal sealed record PauseEquipmentLabelDefinition(
+internal sealed partial record PauseEquipmentLabelDefinition(
 	PauseEquipmentLabelWidth StoredWidth,
 	PauseEquipmentLabelWidth ShownWidth,
 	bool ReplacedByHyper,
@@ -20,7 +20,7 @@ internal sealed record PauseEquipmentLabelDefinition(
 /// The Hyper label is stored at the equipment width, is shown at the beam width, and borrows page cells.
 /// The other labels all use the equipment width whether ordinary or confirmed.</para>
 /// </remarks>
-internal static class PauseEquipmentLabelDefinitions
+internal static partial class PauseEquipmentLabelDefinitions
 {
 	/// <summary>The five ordinary beam labels, which swap to Hyper on confirmation.</summary>
 	private static readonly PauseEquipmentLabelDefinition OrdinaryBeam =

@@ -44,7 +44,7 @@ public static partial class PauseReserveTankParts
         Ensure.Element(PauseReserveTankDefinitions.FillLevels, steps);
 }
 
-[StateModel]
+[StateGraph]
 public static partial class PauseReserveTankDefinitions
 {
     public const int AnchorCount = 6;

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.Pause.Artwork;
 /// The selector's look for each pause panel, as a value object whose init
 /// properties are exactly the looks. Suits and boots share the equipment look.
 /// </summary>
-public readonly record struct PauseSelectorLook(
+public readonly partial record struct PauseSelectorLook(
     string Reserve,
     string Beam,
     string Equipment)

@@ -9,7 +9,7 @@ namespace SuperMetroid.Core.Frontend.Pause.Artwork;
 /// picture rather than asking its screen to: the picture is chosen from what its square
 /// means, and a screen has no such thing to say.
 /// </summary>
-public sealed class PauseSelectorPresentation : IStateGraphNode
+public sealed partial class PauseSelectorPresentation : IStateGraphNode
 {
     internal readonly Dictionary<string, Offset16<ScreenPixels>> anchors;
 
@@ -62,7 +62,7 @@ public sealed class PauseSelectorPresentation : IStateGraphNode
     }
 
     /// <summary>What the artwork design records, restated for the engine to check.</summary>
-    internal sealed record PauseSelectorParts : IStateGraphNode
+    internal sealed partial record PauseSelectorParts : IStateGraphNode
     {
         public required IReadOnlyDictionary<string, Offset16<ScreenPixels>> Anchors { get; init; }
 
@@ -71,5 +71,5 @@ public sealed class PauseSelectorPresentation : IStateGraphNode
         public required int InitialDuration { get; init; }
     }
 
-    internal sealed record PauseSelectorStep(PauseSelectorLook Look, int Duration) : IStateGraphNode;
+    internal sealed partial record PauseSelectorStep(PauseSelectorLook Look, int Duration) : IStateGraphNode;
 }

@@ -17,8 +17,8 @@ namespace SuperMetroid.Core.Frontend.Pause.Artwork;
 /// PauseWireframe wireframe = new(PauseWireframeSuit.VariaSuit, PauseWireframeBoots.HiJumpBoots);
 /// </code>
 /// </example>
-[Keyed]
-public readonly record struct PauseWireframe(PauseWireframeSuit Suit, PauseWireframeBoots Boots) : IStateGraphNode {
+[StateGraph]
+public readonly partial record struct PauseWireframe(PauseWireframeSuit Suit, PauseWireframeBoots Boots) : IStateGraphNode {
     /// <summary>Every reachable wireframe, grouped by suit.</summary>
     public static IReadOnlyList<PauseWireframe> All { get; } = [
         new(PauseWireframeSuit.PowerSuit, PauseWireframeBoots.RegularBoots),

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Frontend.Pause.Artwork;
 
 /// <summary>Stable key inventories owned by the pause-wireframe artwork domain.</summary>
-[Keyed]
-internal static class PauseWireframeKeys {
+[StateGraph]
+internal static partial class PauseWireframeKeys {
     /// <summary>Stable key for a complete wireframe as suit-key, dot, boot-key.</summary>
     internal static string Of(PauseWireframe wireframe) =>
         Suits.Of(wireframe.Suit) + "." + Boots.Of(wireframe.Boots);

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Title.Artwork;
 
-public static class TitleGradientFormat
+public static partial class TitleGradientFormat
 {
     public const int VariantCount = 16;
     /// <summary>

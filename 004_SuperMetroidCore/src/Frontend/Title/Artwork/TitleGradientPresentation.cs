@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Frontend.Title.Artwork;
 
 /// <summary>The gradients the title screen is shown in: a variant for each range of floor-to-screen zoom, and one
 /// for its own size.</summary>
-public sealed class TitleGradientPresentation : IStateGraphNode
+public sealed partial class TitleGradientPresentation : IStateGraphNode
 {
     private readonly ScreenGradient[] variants;
     private readonly ScreenGradient ownSize;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.Core.Frontend.Title.Artwork;
 
-public static class TitleShades
+public static partial class TitleShades
 {
     private static readonly FrozenDictionary<TitleSpriteColouring, string> DrawnKeys
         = new Dictionary<TitleSpriteColouring, string>

@@ -2,7 +2,7 @@ using SuperMetroid.Core.Frontend.Title;
 
 namespace SuperMetroid.Core.Frontend.Title.Artwork;
 
-public static class TitleSpriteDefinitions
+public static partial class TitleSpriteDefinitions
 {
     public static string FrameName(TitleSprite sprite) => $"Title.{TitleSpriteKeys.Installed.Of(sprite)}";
     /// <summary>

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Title.Artwork;
 
-public static class TitleSpriteDrawing
+public static partial class TitleSpriteDrawing
 {
     public static void DrawSprite(SpriteSheet sheet, TitleSprite sprite, ScreenSprites sprites,
         Offset16<ScreenPixels> origin, PictureShading shading)

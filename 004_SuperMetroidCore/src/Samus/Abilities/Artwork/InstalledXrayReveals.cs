@@ -6,7 +6,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.Core.Samus.Abilities.Artwork;
 
 /// <summary>The decoded X-ray visuals the game selects by concrete room material.</summary>
-[StateGraphNode]
+[StateGraph]
 public sealed partial class InstalledXrayReveals : IStateGraphNode
 {
     /// <summary>

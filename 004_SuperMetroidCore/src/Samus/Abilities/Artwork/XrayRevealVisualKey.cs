@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Samus.Abilities.Artwork;
 /// <param name="Type">The family of the face.</param>
 /// <param name="Reaction">The reaction under the face; null when the face reports nothing to a
 /// beam.</param>
-[StateGraphNode]
+[StateGraph]
 internal readonly partial record struct XrayRevealVisualKey(
     RoomCollisionType Type,
     BlockReaction? Reaction);

@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core;
+
+/// <summary>
+/// The kind of state-graph node a type is.
+/// </summary>
+public enum NodeKind
+{
+    Catalog,
+    Record,
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core;
+
+/// <summary>
+/// The accessibility of a restoring constructor.
+/// </summary>
+public enum StateConstructorAccess
+{
+    Public,
+}

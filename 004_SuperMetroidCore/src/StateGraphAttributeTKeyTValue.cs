@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core;
+
+/// <summary>
+/// Marks a type as part of the state graph and names a key and a value type its state holds.
+/// </summary>
+[AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
+public sealed class StateGraphAttribute<TKey, TValue> : Attribute
+{
+}

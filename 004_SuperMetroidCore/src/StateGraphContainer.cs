@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core;
+
+/// <summary>
+/// Where a state-graph type's values are held.
+/// </summary>
+public enum StateGraphContainer
+{
+    Runtime,
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core;
+
+/// <summary>
+/// The form a member takes in the state graph.
+/// </summary>
+public enum StateGraphForm
+{
+    Sequence,
+}

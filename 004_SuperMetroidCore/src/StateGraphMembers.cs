@@ -1,0 +1,11 @@
+namespace SuperMetroid.Core;
+
+/// <summary>
+/// Which members of a type the state graph takes.
+/// </summary>
+public enum StateGraphMembers
+{
+    ConstructorParameterProperties,
+    Methods,
+    FieldsAndProperties,
+}

@@ -1,0 +1,17 @@
+namespace SuperMetroid.Core;
+
+/// <summary>
+/// Marks a hand-written state-graph registration method, which the generator leaves as it
+/// stands.
+/// </summary>
+[AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
+public sealed class StateGraphRegistrarAttribute : Attribute
+{
+    public StateGraphRegistrarAttribute()
+    {
+    }
+
+    public StateGraphRegistrarAttribute(string name) => Name = name;
+
+    public string? Name { get; }
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core;
+
+/// <summary>
+/// The kind of value a state member holds.
+/// </summary>
+public enum StateKind
+{
+    LinkedList,
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core;
+
+/// <summary>
+/// What a state-graph object stands for.
+/// </summary>
+public enum StateObjectSignificance
+{
+    Artifact,
+}

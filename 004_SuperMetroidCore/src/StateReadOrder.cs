@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core;
+
+/// <summary>
+/// Which values are read back first on restore.
+/// </summary>
+public enum StateReadOrder
+{
+    Everything,
+    Arguments,
+}

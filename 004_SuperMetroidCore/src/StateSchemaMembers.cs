@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core;
+
+/// <summary>
+/// Which members a state schema lists.
+/// </summary>
+public enum StateSchemaMembers
+{
+    Required,
+}

@@ -1,0 +1,855 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Microsoft.CodeAnalysis;
+using Microsoft.CodeAnalysis.CSharp;
+using Microsoft.CodeAnalysis.CSharp.Syntax;
+
+namespace SuperMetroid.StateGraph.Generator;
+
+/// <summary>
+/// Writes the missing state-graph members of one type, in the shape of the written-out ones:
+/// <list type="bullet">
+/// <item>Fields: the type's own instance fields and auto-properties, in declaration order, or in
+/// the order their [StateGraph(n)] gives; [StateGraphIgnore] members, constants, statics and
+/// ref-like values are left out. A partial restoring constructor marked
+/// [StateGraphConstructor([...])] names its fields itself.</item>
+/// <item>Restore order: a record or class with a primary constructor writes its constructor
+/// arguments first, under "(name)", and restores by calling that constructor; otherwise a type whose
+/// base is a state-graph node writes and restores the base's fields first, then its own.</item>
+/// <item>Scalars go through WriteScalar, enums through WriteEnum, other structs through
+/// WriteValue, everything else through Write; only the last are visited as children.</item>
+/// <item>Registration registers the node (or only the name of an abstract or static type), then
+/// every type its fields hold, instance fields before static ones, then its base and nested
+/// state-graph types. A static class only registers its name and the types its fields
+/// hold.</item>
+/// </list>
+/// </summary>
+internal sealed class Emitter
+{
+    private const string Core = "global::SuperMetroid.Core.";
+    private static readonly SymbolDisplayFormat Format = SymbolDisplayFormat.FullyQualifiedFormat
+        .WithMiscellaneousOptions(SymbolDisplayMiscellaneousOptions.UseSpecialTypes | SymbolDisplayMiscellaneousOptions.EscapeKeywordIdentifiers);
+
+    private readonly Compilation compilation;
+    private readonly HashSet<string> targets;
+    private readonly INamedTypeSymbol? node;
+    private readonly INamedTypeSymbol? reader;
+    private readonly INamedTypeSymbol? restore;
+    private readonly INamedTypeSymbol? ignore;
+    private readonly INamedTypeSymbol? graph;
+    private readonly INamedTypeSymbol? constructor;
+    private readonly INamedTypeSymbol? eventLog;
+
+    public Emitter(Compilation compilation, HashSet<string> targets)
+    {
+        this.compilation = compilation;
+        this.targets = targets;
+        node = compilation.GetTypeByMetadataName("SuperMetroid.Core.IStateGraphNode");
+        reader = compilation.GetTypeByMetadataName("SuperMetroid.Core.IStateGraphReader");
+        restore = compilation.GetTypeByMetadataName("SuperMetroid.Core.StateGraphRestore");
+        ignore = compilation.GetTypeByMetadataName("SuperMetroid.Core.StateGraphIgnoreAttribute");
+        graph = compilation.GetTypeByMetadataName("SuperMetroid.Core.StateGraphAttribute");
+        constructor = compilation.GetTypeByMetadataName("SuperMetroid.Core.StateGraphConstructorAttribute");
+        eventLog = compilation.GetTypeByMetadataName("SuperMetroid.Core.EventLogAttribute");
+    }
+
+    public bool Ready => node != null && reader != null && restore != null;
+
+    public static string MetadataName(INamedTypeSymbol type)
+    {
+        string name = type.MetadataName;
+        for (INamedTypeSymbol? outer = type.ContainingType; outer != null; outer = outer.ContainingType)
+        {
+            name = outer.MetadataName + "+" + name;
+        }
+
+        string space = type.ContainingNamespace is { IsGlobalNamespace: false } ns ? ns.ToDisplayString() : "";
+        return space.Length == 0 ? name : space + "." + name;
+    }
+
+    public static string Mangle(string name) => name.Replace('.', '_').Replace('+', '_').Replace('`', '_');
+
+    private static string Literal(string text) => SymbolDisplay.FormatLiteral(text, true);
+
+    private static string Ref(ITypeSymbol type) => type.WithNullableAnnotation(NullableAnnotation.None).ToDisplayString(Format);
+
+    /// <summary>A type that holds, or is given here, a static __StateRegister.</summary>
+    private bool IsNode(ITypeSymbol type)
+    {
+        if (type is not INamedTypeSymbol named || named.TypeKind is not (TypeKind.Class or TypeKind.Struct))
+        {
+            return false;
+        }
+
+        INamedTypeSymbol definition = named.OriginalDefinition;
+        if (definition.GetMembers("__StateRegister").Any(m => m.IsStatic))
+        {
+            return true;
+        }
+
+        return SymbolEqualityComparer.Default.Equals(definition.ContainingAssembly, compilation.Assembly)
+            && targets.Contains(MetadataName(definition));
+    }
+
+    public string? Emit(INamedTypeSymbol type)
+    {
+        if (type.IsRefLikeType || type.TypeKind is not (TypeKind.Class or TypeKind.Struct))
+        {
+            return null;
+        }
+
+        TypeDeclarationSyntax? first = type.DeclaringSyntaxReferences.Select(r => r.GetSyntax()).OfType<TypeDeclarationSyntax>().FirstOrDefault();
+        if (first == null || !Partial(type))
+        {
+            return null;
+        }
+
+        Shape shape = new(this, type);
+        string body = shape.Members();
+        if (body.Length == 0)
+        {
+            return null;
+        }
+
+        StringBuilder text = new();
+        text.Append("// <auto-generated/>\n#nullable disable\n#pragma warning disable\n");
+        string space = type.ContainingNamespace is { IsGlobalNamespace: false } ns ? ns.ToDisplayString() : "";
+        if (space.Length != 0)
+        {
+            text.Append("namespace ").Append(space).Append("\n{\n");
+        }
+
+        List<INamedTypeSymbol> chain = new();
+        for (INamedTypeSymbol? t = type; t != null; t = t.ContainingType)
+        {
+            chain.Insert(0, t);
+        }
+
+        foreach (INamedTypeSymbol t in chain)
+        {
+            text.Append(Header(t)).Append("\n{\n");
+        }
+
+        text.Append(body);
+        foreach (INamedTypeSymbol _ in chain)
+        {
+            text.Append("}\n");
+        }
+
+        if (space.Length != 0)
+        {
+            text.Append("}\n");
+        }
+
+        return text.ToString();
+    }
+
+    private static bool Partial(INamedTypeSymbol type)
+    {
+        for (INamedTypeSymbol? t = type; t != null; t = t.ContainingType)
+        {
+            if (!t.DeclaringSyntaxReferences.Select(r => r.GetSyntax()).OfType<TypeDeclarationSyntax>()
+                    .Any(d => d.Modifiers.Any(SyntaxKind.PartialKeyword)))
+            {
+                return false;
+            }
+        }
+
+        return true;
+    }
+
+    private static string Header(INamedTypeSymbol type)
+    {
+        TypeDeclarationSyntax declaration = type.DeclaringSyntaxReferences.Select(r => r.GetSyntax()).OfType<TypeDeclarationSyntax>().First();
+        StringBuilder text = new();
+        foreach (SyntaxToken modifier in declaration.Modifiers)
+        {
+            if (modifier.IsKind(SyntaxKind.ReadOnlyKeyword) || modifier.IsKind(SyntaxKind.RefKeyword) || modifier.IsKind(SyntaxKind.UnsafeKeyword))
+            {
+                text.Append(modifier.Text).Append(' ');
+            }
+        }
+
+        text.Append("partial ");
+        text.Append(declaration switch
+        {
+            RecordDeclarationSyntax record => record.ClassOrStructKeyword.IsKind(SyntaxKind.StructKeyword) ? "record struct" : "record",
+            StructDeclarationSyntax => "struct",
+            InterfaceDeclarationSyntax => "interface",
+            _ => "class",
+        });
+        text.Append(' ').Append(type.Name);
+        if (type.TypeParameters.Length > 0)
+        {
+            text.Append('<').Append(string.Join(", ", type.TypeParameters.Select(p => p.Name))).Append('>');
+        }
+
+        return text.ToString();
+    }
+
+    /// <summary>One written value: a field, an auto-property or a constructor argument.</summary>
+    private sealed class Value
+    {
+        public Value(string name, ITypeSymbol type, string access)
+        {
+            Name = name;
+            Type = type;
+            Access = access;
+        }
+
+        public string Name { get; }
+
+        public ITypeSymbol Type { get; }
+
+        /// <summary>The expression that reads the value on an instance, or null where none can.</summary>
+        public string Access { get; }
+    }
+
+    private enum Kind
+    {
+        Object,
+        Scalar,
+        Enum,
+        Struct,
+    }
+
+    private static Kind KindOf(ITypeSymbol type)
+    {
+        if (type.TypeKind == TypeKind.Enum)
+        {
+            return Kind.Enum;
+        }
+
+        switch (type.SpecialType)
+        {
+            case SpecialType.System_Boolean:
+            case SpecialType.System_Char:
+            case SpecialType.System_SByte:
+            case SpecialType.System_Byte:
+            case SpecialType.System_Int16:
+            case SpecialType.System_UInt16:
+            case SpecialType.System_Int32:
+            case SpecialType.System_UInt32:
+            case SpecialType.System_Int64:
+            case SpecialType.System_UInt64:
+            case SpecialType.System_Single:
+            case SpecialType.System_Double:
+            case SpecialType.System_Decimal:
+            case SpecialType.System_IntPtr:
+            case SpecialType.System_UIntPtr:
+                return Kind.Scalar;
+        }
+
+        if (type.IsValueType && type.TypeKind != TypeKind.TypeParameter && type.OriginalDefinition.SpecialType != SpecialType.System_Nullable_T)
+        {
+            return Kind.Struct;
+        }
+
+        return Kind.Object;
+    }
+
+    private static string WriteCall(Value value) => KindOf(value.Type) switch
+    {
+        Kind.Scalar => "__writer.WriteScalar<" + Ref(value.Type) + ">(" + value.Access + ");",
+        Kind.Enum => "__writer.WriteEnum<" + Ref(value.Type) + ">(" + value.Access + ");",
+        Kind.Struct => "__writer.WriteValue<" + Ref(value.Type) + ">(" + value.Access + ");",
+        _ => "__writer.Write((object)" + value.Access + ");",
+    };
+
+    private static string ReadCall(ITypeSymbol type) => KindOf(type) switch
+    {
+        Kind.Scalar => "__reader.ReadScalar<" + Ref(type) + ">()",
+        Kind.Enum => "__reader.ReadEnum<" + Ref(type) + ">()",
+        _ => "__reader.Read<" + Ref(type) + ">()",
+    };
+
+    /// <summary>Everything the emitter works out about one type before writing its members.</summary>
+    private sealed class Shape
+    {
+        private readonly Emitter emitter;
+        private readonly INamedTypeSymbol type;
+        private readonly string mangled;
+        private readonly string metadata;
+        private readonly string self;
+        private readonly HashSet<string> held;
+        private readonly List<Value> fields = new();
+        private readonly List<Value> arguments = new();
+        private readonly bool primary;
+        private readonly IMethodSymbol? partialConstructor;
+        private readonly INamedTypeSymbol? baseNode;
+        private readonly string? baseMangled;
+        private readonly string access;
+
+        public Shape(Emitter emitter, INamedTypeSymbol type)
+        {
+            this.emitter = emitter;
+            this.type = type;
+            metadata = MetadataName(type);
+            mangled = Mangle(metadata);
+            self = Ref(type);
+            held = new HashSet<string>(type.GetMembers().Where(m => !m.IsImplicitlyDeclared || m is IMethodSymbol { MethodKind: MethodKind.Constructor }).Select(m => m.Name), StringComparer.Ordinal);
+            access = type.TypeKind == TypeKind.Struct || type.IsSealed || type.IsStatic ? "private" : "protected";
+            partialConstructor = type.InstanceConstructors.FirstOrDefault(c => c.IsPartialDefinition && c.PartialImplementationPart == null && IsRestoring(c));
+            if (type.IsStatic)
+            {
+                return;
+            }
+
+            Fields();
+            Arguments(out primary);
+            INamedTypeSymbol? b = type.BaseType;
+            if (!primary && b != null && b.SpecialType == SpecialType.None && type.TypeKind == TypeKind.Class && emitter.IsNode(b) && BaseChains(b))
+            {
+                baseNode = b;
+                baseMangled = Mangle(MetadataName(b.OriginalDefinition));
+            }
+        }
+
+        private bool IsRestoring(IMethodSymbol method) =>
+            method.Parameters.Length == 2
+            && SymbolEqualityComparer.Default.Equals(method.Parameters[0].Type, emitter.reader)
+            && SymbolEqualityComparer.Default.Equals(method.Parameters[1].Type, emitter.restore);
+
+        /// <summary>
+        /// A base chains when it holds, or is given here, a restoring constructor and a restore-order
+        /// writer the derived type can reach.
+        /// </summary>
+        private bool BaseChains(INamedTypeSymbol b)
+        {
+            INamedTypeSymbol definition = b.OriginalDefinition;
+            string name = "__StateWriteRestoreOrder_" + Mangle(MetadataName(definition));
+            bool inHere = SymbolEqualityComparer.Default.Equals(definition.ContainingAssembly, emitter.compilation.Assembly);
+            ISymbol? writer = definition.GetMembers(name).FirstOrDefault();
+            IMethodSymbol? ctor = definition.InstanceConstructors.FirstOrDefault(IsRestoring);
+            bool writerOk = writer != null ? writer.DeclaredAccessibility != Accessibility.Private : inHere && !definition.IsSealed && !definition.IsStatic;
+            bool ctorOk = ctor != null ? ctor.DeclaredAccessibility != Accessibility.Private && (!ctor.IsPartialDefinition || inHere) : inHere && !definition.IsSealed;
+            bool visitOk = definition.GetMembers("__StateVisit_" + Mangle(MetadataName(definition))).FirstOrDefault() is not { DeclaredAccessibility: Accessibility.Private };
+            return writerOk && ctorOk && visitOk && definition.TypeKind == TypeKind.Class && Partial(definition) | writer != null;
+        }
+
+        private static int Position(ISymbol member, int fallback)
+        {
+            SyntaxReference? reference = member.DeclaringSyntaxReferences.FirstOrDefault();
+            return reference == null ? fallback : reference.Span.Start;
+        }
+
+        private void Fields()
+        {
+            if (partialConstructor != null)
+            {
+                AttributeData? listed = partialConstructor.GetAttributes().FirstOrDefault(a =>
+                    SymbolEqualityComparer.Default.Equals(a.AttributeClass, emitter.constructor) && a.ConstructorArguments.Length == 1
+                    && a.ConstructorArguments[0].Kind == TypedConstantKind.Array);
+                if (listed != null)
+                {
+                    foreach (TypedConstant name in listed.ConstructorArguments[0].Values)
+                    {
+                        ISymbol? member = type.GetMembers(name.Value as string ?? "").FirstOrDefault();
+                        if (member is IFieldSymbol f)
+                        {
+                            fields.Add(new Value(f.Name, f.Type, "this." + Escape(f.Name)));
+                        }
+                        else if (member is IPropertySymbol p)
+                        {
+                            fields.Add(new Value(p.Name, p.Type, "this." + Escape(p.Name)));
+                        }
+                    }
+
+                    return;
+                }
+            }
+
+            var found = new List<(Value value, int order, string file, int position)>();
+            foreach (ISymbol member in type.GetMembers())
+            {
+                if (member.IsStatic || member.Name.StartsWith("__", StringComparison.Ordinal) || member.DeclaringSyntaxReferences.Length == 0 || Ignored(member))
+                {
+                    continue;
+                }
+
+                ITypeSymbol? valueType = null;
+                if (member is IFieldSymbol field && !field.IsConst && !field.IsFixedSizeBuffer && field.AssociatedSymbol == null && !field.IsImplicitlyDeclared)
+                {
+                    valueType = field.Type;
+                }
+                else if (member is IPropertySymbol property && !property.IsIndexer && !property.IsAbstract && !property.IsOverride && IsAuto(property))
+                {
+                    valueType = property.Type;
+                }
+
+                if (valueType == null || valueType.IsRefLikeType || valueType.TypeKind == TypeKind.Pointer || valueType.TypeKind == TypeKind.FunctionPointer)
+                {
+                    continue;
+                }
+
+                SyntaxReference reference = member.DeclaringSyntaxReferences[0];
+                found.Add((new Value(member.Name, valueType, "this." + Escape(member.Name)), Order(member), reference.SyntaxTree.FilePath, reference.Span.Start));
+            }
+
+            List<string> files = type.DeclaringSyntaxReferences.Select(r => r.SyntaxTree.FilePath).Distinct().ToList();
+            fields.AddRange(found.OrderBy(f => f.order).ThenBy(f => Math.Max(0, files.IndexOf(f.file))).ThenBy(f => f.position).Select(f => f.value));
+        }
+
+        private static string Escape(string name) => SyntaxFacts.GetKeywordKind(name) != SyntaxKind.None ? "@" + name : name;
+
+        private bool Ignored(ISymbol member) =>
+            member.GetAttributes().Any(a => SymbolEqualityComparer.Default.Equals(a.AttributeClass, emitter.ignore));
+
+        /// <summary>The position a [StateGraph(n)] or [StateGraph(Order = n)] gives, else none.</summary>
+        private int Order(ISymbol member)
+        {
+            foreach (AttributeData attribute in member.GetAttributes())
+            {
+                if (!SymbolEqualityComparer.Default.Equals(attribute.AttributeClass, emitter.graph))
+                {
+                    continue;
+                }
+
+                if (attribute.ConstructorArguments.Length == 1 && attribute.ConstructorArguments[0].Value is int positional && positional >= 0)
+                {
+                    return positional;
+                }
+
+                foreach (KeyValuePair<string, TypedConstant> named in attribute.NamedArguments)
+                {
+                    if (named.Key == "Order" && named.Value.Value is int order && order >= 0)
+                    {
+                        return order;
+                    }
+                }
+            }
+
+            return int.MaxValue;
+        }
+
+        private static bool IsAuto(IPropertySymbol property)
+        {
+            SyntaxNode? syntax = property.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax();
+            if (syntax is ParameterSyntax)
+            {
+                return true;
+            }
+
+            return syntax is PropertyDeclarationSyntax { ExpressionBody: null, AccessorList: { } accessors } declaration
+                && !declaration.Modifiers.Any(SyntaxKind.ExternKeyword) && !declaration.Modifiers.Any(SyntaxKind.PartialKeyword)
+                && accessors.Accessors.All(a => a.Body == null && a.ExpressionBody == null)
+                && accessors.Accessors.Any(a => a.IsKind(SyntaxKind.GetAccessorDeclaration));
+        }
+
+        /// <summary>The primary constructor's parameters, written as arguments before the own fields.</summary>
+        private void Arguments(out bool hasPrimary)
+        {
+            hasPrimary = false;
+            foreach (SyntaxReference reference in type.DeclaringSyntaxReferences)
+            {
+                if (reference.GetSyntax() is not TypeDeclarationSyntax { ParameterList: { } parameters } declaration)
+                {
+                    continue;
+                }
+
+                hasPrimary = true;
+                bool record = declaration is RecordDeclarationSyntax;
+                SemanticModel model = emitter.compilation.GetSemanticModel(reference.SyntaxTree);
+                foreach (ParameterSyntax parameter in parameters.Parameters)
+                {
+                    if (model.GetDeclaredSymbol(parameter) is not IParameterSymbol symbol)
+                    {
+                        continue;
+                    }
+
+                    arguments.Add(new Value(symbol.Name, symbol.Type, Holder(symbol, record)));
+                }
+            }
+        }
+
+        /// <summary>The member that holds a primary constructor argument's value.</summary>
+        private string Holder(IParameterSymbol parameter, bool record)
+        {
+            if (record && type.GetMembers(parameter.Name).FirstOrDefault(m => m is IPropertySymbol or IFieldSymbol && !m.IsStatic) is { } same)
+            {
+                return "this." + Escape(same.Name);
+            }
+
+            foreach (ISymbol member in type.GetMembers())
+            {
+                if (member.IsStatic || member.DeclaringSyntaxReferences.Length == 0)
+                {
+                    continue;
+                }
+
+                ExpressionSyntax? initializer = member.DeclaringSyntaxReferences[0].GetSyntax() switch
+                {
+                    VariableDeclaratorSyntax v => v.Initializer?.Value,
+                    PropertyDeclarationSyntax pd => pd.Initializer?.Value,
+                    _ => null,
+                };
+                if (initializer is IdentifierNameSyntax identifier && identifier.Identifier.ValueText == parameter.Name
+                    && (member is IFieldSymbol f && SymbolEqualityComparer.Default.Equals(f.Type, parameter.Type)
+                        || member is IPropertySymbol p && SymbolEqualityComparer.Default.Equals(p.Type, parameter.Type)))
+                {
+                    return "this." + Escape(member.Name);
+                }
+            }
+
+            string bare = parameter.Name.TrimStart('_');
+            foreach (ISymbol member in type.GetMembers())
+            {
+                if (!member.IsStatic && member.Name.TrimStart('_').Equals(bare, StringComparison.OrdinalIgnoreCase)
+                    && (member is IFieldSymbol f && SymbolEqualityComparer.Default.Equals(f.Type, parameter.Type)
+                        || member is IPropertySymbol { IsIndexer: false, GetMethod: not null } p && SymbolEqualityComparer.Default.Equals(p.Type, parameter.Type)))
+                {
+                    return "this." + Escape(member.Name);
+                }
+            }
+
+            return "default(" + Ref(parameter.Type) + ")";
+        }
+
+        private string Field(int index) => "__StateField_" + mangled + "_" + index;
+
+        private string ArgumentField(int index) => "__StateArgumentField_" + mangled + "_" + index;
+
+        private string Name()
+        {
+            List<ITypeParameterSymbol> parameters = new();
+            for (INamedTypeSymbol? t = type; t != null; t = t.ContainingType)
+            {
+                parameters.InsertRange(0, t.TypeParameters);
+            }
+
+            return "new " + Core + "StateGraphName(" + Literal(metadata) + string.Concat(parameters.Select(p => ", typeof(" + p.Name + ")")) + ")";
+        }
+
+        private bool Lacks(string name) => !held.Contains(name);
+
+        public string Members()
+        {
+            StringBuilder text = new();
+            string writeRestore = "__StateWriteRestoreOrder_" + mangled;
+            string writeOwn = "__StateWriteOwn_" + mangled;
+            string visitOwn = "__StateVisitOwn_" + mangled;
+            string visit = "__StateVisit_" + mangled;
+            bool node = !type.IsStatic;
+
+            if (node)
+            {
+                for (int i = 0; i < fields.Count; i++)
+                {
+                    if (Lacks(Field(i)))
+                    {
+                        text.Append("    private static readonly ").Append(Core).Append("StateGraphField ").Append(Field(i))
+                            .Append(" = new ").Append(Core).Append("StateGraphField(").Append(Literal(metadata)).Append(", ").Append(Literal(fields[i].Name)).Append(");\n");
+                    }
+                }
+
+                for (int i = 0; i < arguments.Count; i++)
+                {
+                    if (Lacks(ArgumentField(i)))
+                    {
+                        text.Append("    private static readonly ").Append(Core).Append("StateGraphField ").Append(ArgumentField(i))
+                            .Append(" = new ").Append(Core).Append("StateGraphField(").Append(Literal(metadata)).Append(", ").Append(Literal("(" + arguments[i].Name + ")")).Append(");\n");
+                    }
+                }
+
+                if (Lacks(writeRestore))
+                {
+                    text.Append("    ").Append(access).Append(" void ").Append(writeRestore).Append("(").Append(Core).Append("IStateGraphWriter __writer)\n    {\n");
+                    if (arguments.Count > 0)
+                    {
+                        text.Append("        __writer.Fields(").Append(arguments.Count).Append(");\n");
+                        for (int i = 0; i < arguments.Count; i++)
+                        {
+                            text.Append("        __writer.Field(").Append(ArgumentField(i)).Append(");\n");
+                            text.Append("        ").Append(WriteCall(arguments[i])).Append('\n');
+                        }
+                    }
+
+                    if (baseNode != null)
+                    {
+                        text.Append("        __StateWriteRestoreOrder_").Append(baseMangled).Append("(__writer);\n");
+                    }
+
+                    text.Append("        ").Append(writeOwn).Append("(__writer);\n    }\n");
+                }
+
+                if (Lacks(writeOwn))
+                {
+                    text.Append("    ").Append(access).Append(" void ").Append(writeOwn).Append("(").Append(Core).Append("IStateGraphWriter __writer)\n    {\n");
+                    text.Append("        __writer.Fields(").Append(fields.Count).Append(");\n");
+                    for (int i = 0; i < fields.Count; i++)
+                    {
+                        text.Append("        __writer.Field(").Append(Field(i)).Append(");\n");
+                        text.Append("        ").Append(WriteCall(fields[i])).Append('\n');
+                    }
+
+                    text.Append("    }\n");
+                }
+
+                if (Lacks(visitOwn))
+                {
+                    text.Append("    ").Append(access).Append(" void ").Append(visitOwn).Append("(").Append(Core).Append("IStateGraphVisitor __visitor)\n    {\n");
+                    for (int i = 0; i < fields.Count; i++)
+                    {
+                        if (KindOf(fields[i].Type) == Kind.Object)
+                        {
+                            text.Append("        __visitor.Child(").Append(Field(i)).Append(", ").Append(fields[i].Access).Append(");\n");
+                        }
+                    }
+
+                    text.Append("    }\n");
+                }
+
+                if (Lacks(visit))
+                {
+                    text.Append("    ").Append(access).Append(" void ").Append(visit).Append("(").Append(Core).Append("IStateGraphVisitor __visitor)\n    {\n");
+                    if (baseNode != null)
+                    {
+                        text.Append("        __StateVisit_").Append(baseMangled).Append("(__visitor);\n");
+                    }
+
+                    text.Append("        ").Append(visitOwn).Append("(__visitor);\n    }\n");
+                }
+
+                RestoringConstructor(text);
+            }
+
+            if (Describes() && !held.Any(n => n == "Describe" || n.EndsWith(".Describe", StringComparison.Ordinal)))
+            {
+                text.Append("    void ").Append(Core).Append("IStateGraphNode.Describe(").Append(Core).Append("IStateGraphRegistry __registry) => __StateRegister(__registry);\n");
+            }
+
+            if (Lacks("__StateRegister"))
+            {
+                Register(text);
+            }
+
+            return text.ToString();
+        }
+
+        private bool Describes() => type.Interfaces.Any(i => SymbolEqualityComparer.Default.Equals(i, emitter.node));
+
+        private void RestoringConstructor(StringBuilder text)
+        {
+            IMethodSymbol? existing = type.InstanceConstructors.FirstOrDefault(IsRestoring);
+            if (existing != null && partialConstructor == null)
+            {
+                return;
+            }
+
+            string modifier = partialConstructor != null
+                ? SyntaxFacts.GetText(partialConstructor.DeclaredAccessibility) + " partial"
+                : type.IsAbstract ? "protected" : access;
+            text.Append("    [global::System.Diagnostics.CodeAnalysis.SetsRequiredMembers]\n");
+            text.Append("    ").Append(modifier).Append(' ').Append(type.Name).Append("(").Append(Core).Append("IStateGraphReader __reader, ")
+                .Append(Core).Append("StateGraphRestore __restore)");
+            if (primary)
+            {
+                text.Append("\n        : this(");
+                text.Append(string.Join(", ", arguments.Select((a, i) =>
+                    "__reader.Argument<" + Ref(a.Type) + ">(" + i + ", " + arguments.Count + ", " + ArgumentField(i) + ", out _)")));
+                text.Append(')');
+            }
+            else if (baseNode != null)
+            {
+                text.Append(" : base(__reader, __restore)");
+            }
+            else if (type.TypeKind == TypeKind.Class && type.BaseType is { } b && b.SpecialType != SpecialType.System_Object
+                     && !b.InstanceConstructors.Any(c => c.Parameters.All(p => p.IsOptional || p.IsParams) && c.DeclaredAccessibility != Accessibility.Private))
+            {
+                IMethodSymbol? ctor = b.InstanceConstructors.Where(c => c.DeclaredAccessibility != Accessibility.Private)
+                    .OrderBy(c => c.Parameters.Length).FirstOrDefault();
+                if (ctor != null)
+                {
+                    text.Append(" : base(").Append(string.Join(", ", ctor.Parameters.Select(p => "default(" + Ref(p.Type) + ")"))).Append(')');
+                }
+            }
+
+            text.Append("\n    {\n");
+            if (type.TypeKind == TypeKind.Class)
+            {
+                text.Append("        __reader.Created(this);\n");
+            }
+
+            text.Append("        __reader.Fields(").Append(fields.Count).Append(");\n");
+            for (int i = 0; i < fields.Count; i++)
+            {
+                text.Append("        __reader.Field(").Append(Field(i)).Append(");\n");
+                text.Append("        ").Append(fields[i].Access).Append(" = ").Append(ReadCall(fields[i].Type)).Append(";\n");
+            }
+
+            text.Append("    }\n");
+        }
+
+        private void Register(StringBuilder text)
+        {
+            bool hides = false;
+            for (INamedTypeSymbol? b = type.BaseType; b != null; b = b.BaseType)
+            {
+                if (b.GetMembers("__StateRegister").Any() || emitter.IsNode(b))
+                {
+                    hides = true;
+                }
+            }
+
+            text.Append("    internal ").Append(hides ? "new " : "").Append("static void __StateRegister(").Append(Core).Append("IStateGraphRegistry __registry)\n    {\n");
+            text.Append("        if (!__registry.Begin(typeof(").Append(self).Append(")))\n        {\n            return;\n        }\n\n");
+            bool constructible = !type.IsStatic && !type.IsAbstract;
+            if (constructible)
+            {
+                text.Append("        __registry.Node<").Append(self).Append(">(").Append(Name())
+                    .Append(", (__writer, __value) => __value.__StateWriteRestoreOrder_").Append(mangled).Append("(__writer)")
+                    .Append(", __reader => new ").Append(self).Append("(__reader, default(").Append(Core).Append("StateGraphRestore))")
+                    .Append(", (__value, __visitor) => __value.__StateVisit_").Append(mangled).Append("(__visitor));\n");
+            }
+            else
+            {
+                text.Append("        __registry.Name(typeof(").Append(self).Append("), ").Append(Name()).Append(");\n");
+            }
+
+            HashSet<string> done = new(StringComparer.Ordinal) { self };
+            List<ITypeSymbol> held = new();
+            held.AddRange(arguments.Select(a => a.Type));
+            held.AddRange(fields.Select(f => f.Type));
+            foreach (ISymbol member in type.GetMembers())
+            {
+                if (member.IsStatic && member.DeclaringSyntaxReferences.Length > 0 && !member.Name.StartsWith("__", StringComparison.Ordinal))
+                {
+                    if (member is IFieldSymbol { IsConst: false, AssociatedSymbol: null } field)
+                    {
+                        held.Add(field.Type);
+                    }
+                    else if (member is IPropertySymbol { IsIndexer: false } property)
+                    {
+                        held.Add(property.Type);
+                    }
+                }
+            }
+
+            foreach (ITypeSymbol heldType in held)
+            {
+                Registration(text, heldType, done);
+            }
+
+            if (baseNode != null)
+            {
+                Registration(text, baseNode, done);
+            }
+
+            IEnumerable<INamedTypeSymbol> nested = type.GetTypeMembers().Where(n => n.TypeParameters.Length == 0 && emitter.IsNode(n));
+            bool preserve = type.GetAttributes().Any(a => SymbolEqualityComparer.Default.Equals(a.AttributeClass, emitter.eventLog)
+                && a.NamedArguments.Any(n => n.Key == "Order" && n.Value.Value is int order && order == 1));
+            if (!preserve)
+            {
+                nested = nested.OrderBy(n => n.MetadataName, StringComparer.Ordinal);
+            }
+
+            foreach (INamedTypeSymbol n in nested)
+            {
+                Registration(text, n, done);
+            }
+
+            text.Append("    }\n");
+        }
+
+        /// <summary>Registers the shape a held type is written through, inner types first.</summary>
+        private void Registration(StringBuilder text, ITypeSymbol held, HashSet<string> done)
+        {
+            held = held.WithNullableAnnotation(NullableAnnotation.None);
+            string key = Ref(held);
+            if (!done.Add(key) || held.TypeKind is TypeKind.TypeParameter or TypeKind.Error or TypeKind.Dynamic or TypeKind.Pointer or TypeKind.FunctionPointer
+                || held.IsRefLikeType || !emitter.compilation.IsSymbolAccessibleWithin(held, type))
+            {
+                return;
+            }
+
+            if (held is IArrayTypeSymbol array)
+            {
+                Registration(text, array.ElementType, done);
+                if (array.ElementType.TypeKind is TypeKind.Pointer or TypeKind.FunctionPointer || array.ElementType.IsRefLikeType)
+                {
+                    return;
+                }
+
+                text.Append("        __registry.").Append(array.Rank == 2 ? "Grid" : "Array").Append('<').Append(Ref(array.ElementType)).Append(">();\n");
+                return;
+            }
+
+            if (held.TypeKind == TypeKind.Enum)
+            {
+                bool flags = held.GetAttributes().Any(a => a.AttributeClass?.ToDisplayString() == "System.FlagsAttribute");
+                text.Append("        __registry.Enum<").Append(key).Append(">(new ").Append(Core).Append("StateGraphName(")
+                    .Append(Literal(MetadataName((INamedTypeSymbol)held))).Append("), ").Append(flags ? "true" : "false").Append(");\n");
+                return;
+            }
+
+            if (held is not INamedTypeSymbol named || held.SpecialType != SpecialType.None || held.TypeKind == TypeKind.Delegate)
+            {
+                return;
+            }
+
+            foreach (ITypeSymbol argument in named.TypeArguments)
+            {
+                Registration(text, argument, done);
+            }
+
+            string? shape = CollectionShape(named);
+            if (shape != null)
+            {
+                if (named.TypeArguments.All(a => a.TypeKind is not (TypeKind.Pointer or TypeKind.FunctionPointer) && !a.IsRefLikeType))
+                {
+                    text.Append("        __registry.").Append(shape).Append('<').Append(string.Join(", ", named.TypeArguments.Select(Ref))).Append(">();\n");
+                }
+
+                return;
+            }
+
+            if (named.OriginalDefinition.SpecialType == SpecialType.System_Nullable_T)
+            {
+                return;
+            }
+
+            if (emitter.IsNode(named) && !named.IsStatic)
+            {
+                text.Append("        ").Append(key).Append(".__StateRegister(__registry);\n");
+                return;
+            }
+
+            if (named.IsReferenceType && named.TypeKind != TypeKind.Error)
+            {
+                text.Append("        __registry.Unheld<").Append(key).Append(">();\n");
+            }
+        }
+
+        private static string? CollectionShape(INamedTypeSymbol named)
+        {
+            string definition = named.OriginalDefinition.ToDisplayString();
+            int angle = definition.IndexOf('<');
+            string bare = angle < 0 ? definition : definition.Substring(0, angle);
+            return bare switch
+            {
+                "System.Collections.Generic.List" => "List",
+                "System.Collections.Generic.Queue" => "Queue",
+                "System.Collections.Generic.HashSet" => "HashSet",
+                "System.Collections.Generic.Dictionary" => "Dictionary",
+                "System.Collections.Concurrent.ConcurrentDictionary" => "ConcurrentDictionary",
+                "System.Collections.Immutable.ImmutableArray" => "ImmutableArray",
+                "System.Collections.Immutable.ImmutableDictionary" => "ImmutableDictionary",
+                "System.Collections.Immutable.ImmutableHashSet" => "ImmutableHashSet",
+                "System.Collections.Frozen.FrozenDictionary" => "FrozenDictionary",
+                "System.Collections.Frozen.FrozenSet" => "FrozenSet",
+                "System.Collections.ObjectModel.ReadOnlyCollection" => "ReadOnlyCollection",
+                "System.ReadOnlyMemory" => "ReadOnlyMemory",
+                "System.Lazy" => named.TypeArguments.Length == 1 ? "Lazy" : null,
+                "System.Collections.Generic.KeyValuePair" => "KeyValuePair",
+                "System.Collections.Generic.IComparer" => "Comparer",
+                "System.Collections.Generic.IEnumerable" or "System.Collections.Generic.IReadOnlyList" or "System.Collections.Generic.IList"
+                    or "System.Collections.Generic.ICollection" or "System.Collections.Generic.IReadOnlyCollection" => "Sequence",
+                "System.Collections.Generic.IReadOnlyDictionary" or "System.Collections.Generic.IDictionary" => "Map",
+                "System.Collections.Generic.ISet" or "System.Collections.Generic.IReadOnlySet" => "Set",
+                _ => null,
+            };
+        }
+    }
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Immutable;
+using System.Linq;
+using Microsoft.CodeAnalysis;
+using Microsoft.CodeAnalysis.CSharp.Syntax;
+
+namespace SuperMetroid.StateGraph.Generator;
+
+/// <summary>
+/// Gives every state-graph type of a part the members its registration and restore go through:
+/// __StateRegister, Describe, the __StateWrite… and __StateVisit… methods, the StateGraphField
+/// descriptors and the restoring constructor T(IStateGraphReader, StateGraphRestore). A type is a
+/// state-graph type when a registration names it (T.__StateRegister), when it lists
+/// IStateGraphNode, when it carries [StateGraph] or [StateGraphCatalog], or when it declares a
+/// partial restoring constructor. Only the members a type doesn't already hold are written.
+/// </summary>
+[Generator(LanguageNames.CSharp)]
+public sealed class StateGraphGenerator : IIncrementalGenerator
+{
+    public void Initialize(IncrementalGeneratorInitializationContext context)
+    {
+        IncrementalValuesProvider<string?> registered = context.SyntaxProvider.CreateSyntaxProvider(
+            static (node, _) => node is MemberAccessExpressionSyntax { Name.Identifier.ValueText: "__StateRegister", Parent: InvocationExpressionSyntax },
+            static (syntax, token) =>
+                TargetName(syntax.SemanticModel.GetSymbolInfo(((MemberAccessExpressionSyntax)syntax.Node).Expression, token).Symbol));
+        IncrementalValuesProvider<string?> declared = context.SyntaxProvider.CreateSyntaxProvider(
+            static (node, _) => node is TypeDeclarationSyntax type && Declares(type),
+            static (syntax, token) => TargetName(syntax.SemanticModel.GetDeclaredSymbol(syntax.Node, token)));
+        IncrementalValueProvider<Names> names = registered.Collect().Combine(declared.Collect())
+            .Select(static (both, _) => new Names(both.Left.Concat(both.Right)));
+        IncrementalValuesProvider<GeneratedType> types = context.CompilationProvider.Combine(names)
+            .SelectMany(static (input, token) => Build(input.Left, input.Right, token));
+        context.RegisterSourceOutput(types, static (output, type) => output.AddSource(type.HintName, type.Source));
+    }
+
+    private static bool Declares(TypeDeclarationSyntax type)
+    {
+        if (type is InterfaceDeclarationSyntax)
+        {
+            return false;
+        }
+
+        if (type.BaseList is { } bases && bases.Types.Any(b => Last(b.Type.ToString()) == "IStateGraphNode"))
+        {
+            return true;
+        }
+
+        foreach (AttributeListSyntax list in type.AttributeLists)
+        {
+            foreach (AttributeSyntax attribute in list.Attributes)
+            {
+                string name = Last(attribute.Name is GenericNameSyntax generic ? generic.Identifier.ValueText : attribute.Name.ToString());
+                if (name is "StateGraph" or "StateGraphAttribute" or "StateGraphCatalog" or "StateGraphCatalogAttribute")
+                {
+                    return true;
+                }
+            }
+        }
+
+        return type.Members.OfType<ConstructorDeclarationSyntax>().Any(c =>
+            c.Body == null && c.ExpressionBody == null && c.ParameterList.Parameters.Count == 2
+            && Last(c.ParameterList.Parameters[0].Type?.ToString() ?? "") == "IStateGraphReader");
+    }
+
+    private static string Last(string name)
+    {
+        int dot = name.LastIndexOf('.');
+        string last = dot < 0 ? name : name.Substring(dot + 1);
+        int colon = last.LastIndexOf(':');
+        return colon < 0 ? last : last.Substring(colon + 1);
+    }
+
+    private static string? TargetName(ISymbol? symbol)
+    {
+        if (symbol is not INamedTypeSymbol type)
+        {
+            return null;
+        }
+
+        type = type.OriginalDefinition;
+        if (type.TypeKind is not (TypeKind.Class or TypeKind.Struct) || !type.Locations.Any(l => l.IsInSource))
+        {
+            return null;
+        }
+
+        return Emitter.MetadataName(type);
+    }
+
+    private static IEnumerable<GeneratedType> Build(Compilation compilation, Names names, System.Threading.CancellationToken token)
+    {
+        Emitter emitter = new(compilation, names.Set);
+        if (!emitter.Ready)
+        {
+            yield break;
+        }
+
+        foreach (string name in names.Sorted)
+        {
+            token.ThrowIfCancellationRequested();
+            INamedTypeSymbol? type = compilation.Assembly.GetTypeByMetadataName(name);
+            if (type == null)
+            {
+                continue;
+            }
+
+            string? source = emitter.Emit(type);
+            if (source != null)
+            {
+                yield return new GeneratedType(Emitter.Mangle(name) + ".StateGraph.g.cs", source);
+            }
+        }
+    }
+
+    private sealed class Names : IEquatable<Names>
+    {
+        public Names(IEnumerable<string?> names)
+        {
+            Sorted = names.Where(n => n != null).Select(n => n!).Distinct(StringComparer.Ordinal).OrderBy(n => n, StringComparer.Ordinal).ToImmutableArray();
+            Set = new HashSet<string>(Sorted, StringComparer.Ordinal);
+        }
+
+        public ImmutableArray<string> Sorted { get; }
+
+        public HashSet<string> Set { get; }
+
+        public bool Equals(Names? other) => other != null && Sorted.SequenceEqual(other.Sorted, StringComparer.Ordinal);
+
+        public override bool Equals(object? obj) => Equals(obj as Names);
+
+        public override int GetHashCode() => Sorted.Length;
+    }
+}
+
+internal sealed class GeneratedType : IEquatable<GeneratedType>
+{
+    public GeneratedType(string hintName, string source)
+    {
+        HintName = hintName;
+        Source = source;
+    }
+
+    public string HintName { get; }
+
+    public string Source { get; }
+
+    public bool Equals(GeneratedType? other) => other != null && HintName == other.HintName && Source == other.Source;
+
+    public override bool Equals(object? obj) => Equals(obj as GeneratedType);
+
+    public override int GetHashCode() => HintName.GetHashCode();
+}

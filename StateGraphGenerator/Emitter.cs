@@ -84,14 +84,19 @@ internal sealed class Emitter
         }
 
         INamedTypeSymbol definition = named.OriginalDefinition;
-        if (definition.GetMembers("__StateRegister").Any(m => m.IsStatic))
+        if (nodes.TryGetValue(definition, out bool known))
         {
-            return true;
+            return known;
         }
 
-        return SymbolEqualityComparer.Default.Equals(definition.ContainingAssembly, compilation.Assembly)
-            && targets.Contains(MetadataName(definition));
+        bool isNode = definition.GetMembers("__StateRegister").Any(m => m.IsStatic)
+            || SymbolEqualityComparer.Default.Equals(definition.ContainingAssembly, compilation.Assembly)
+               && !definition.IsRefLikeType && targets.Contains(MetadataName(definition)) && Partial(definition);
+        nodes[definition] = isNode;
+        return isNode;
     }
+
+    private readonly Dictionary<INamedTypeSymbol, bool> nodes = new(SymbolEqualityComparer.Default);
 
     public string? Emit(INamedTypeSymbol type)
     {
@@ -148,6 +153,11 @@ internal sealed class Emitter
 
     private static bool Partial(INamedTypeSymbol type)
     {
+        if (type.DeclaringSyntaxReferences.Length == 0)
+        {
+            return false;
+        }
+
         for (INamedTypeSymbol? t = type; t != null; t = t.ContainingType)
         {
             if (!t.DeclaringSyntaxReferences.Select(r => r.GetSyntax()).OfType<TypeDeclarationSyntax>()
@@ -451,14 +461,15 @@ internal sealed class Emitter
 
                 hasPrimary = true;
                 bool record = declaration is RecordDeclarationSyntax;
-                SemanticModel model = emitter.compilation.GetSemanticModel(reference.SyntaxTree);
-                foreach (ParameterSyntax parameter in parameters.Parameters)
+                IMethodSymbol? primaryConstructor = type.InstanceConstructors.FirstOrDefault(c =>
+                    c.DeclaringSyntaxReferences.Any(r => r.SyntaxTree == reference.SyntaxTree && r.Span == declaration.Span));
+                if (primaryConstructor == null)
                 {
-                    if (model.GetDeclaredSymbol(parameter) is not IParameterSymbol symbol)
-                    {
-                        continue;
-                    }
+                    continue;
+                }
 
+                foreach (IParameterSymbol symbol in primaryConstructor.Parameters)
+                {
                     arguments.Add(new Value(symbol.Name, symbol.Type, Holder(symbol, record)));
                 }
             }
@@ -810,13 +821,18 @@ internal sealed class Emitter
                 return;
             }
 
-            if (emitter.IsNode(named) && !named.IsStatic)
+            if (emitter.IsNode(named))
             {
-                text.Append("        ").Append(key).Append(".__StateRegister(__registry);\n");
+                ISymbol? register = named.GetMembers("__StateRegister").FirstOrDefault();
+                if (register == null || emitter.compilation.IsSymbolAccessibleWithin(register, type))
+                {
+                    text.Append("        ").Append(key).Append(".__StateRegister(__registry);\n");
+                }
+
                 return;
             }
 
-            if (named.IsReferenceType && named.TypeKind != TypeKind.Error)
+            if (named.IsReferenceType && !named.IsStatic && named.TypeKind != TypeKind.Error)
             {
                 text.Append("        __registry.Unheld<").Append(key).Append(">();\n");
             }

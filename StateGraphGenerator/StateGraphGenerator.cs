@@ -20,10 +20,11 @@ public sealed class StateGraphGenerator : IIncrementalGenerator
 {
     public void Initialize(IncrementalGeneratorInitializationContext context)
     {
+        // Resolved by name rather than bound: binding every registration method body would cost
+        // more than the whole rest of the generator.
         IncrementalValuesProvider<string?> registered = context.SyntaxProvider.CreateSyntaxProvider(
             static (node, _) => node is MemberAccessExpressionSyntax { Name.Identifier.ValueText: "__StateRegister", Parent: InvocationExpressionSyntax },
-            static (syntax, token) =>
-                TargetName(syntax.SemanticModel.GetSymbolInfo(((MemberAccessExpressionSyntax)syntax.Node).Expression, token).Symbol));
+            static (syntax, _) => Reference.Of((MemberAccessExpressionSyntax)syntax.Node));
         IncrementalValuesProvider<string?> declared = context.SyntaxProvider.CreateSyntaxProvider(
             static (node, _) => node is TypeDeclarationSyntax type && Declares(type),
             static (syntax, token) => TargetName(syntax.SemanticModel.GetDeclaredSymbol(syntax.Node, token)));
@@ -95,7 +96,18 @@ public sealed class StateGraphGenerator : IIncrementalGenerator
             yield break;
         }
 
+        HashSet<string> resolved = new(StringComparer.Ordinal);
         foreach (string name in names.Sorted)
+        {
+            string? found = Reference.Resolve(compilation, name);
+            if (found != null)
+            {
+                resolved.Add(found);
+            }
+        }
+
+        emitter = new(compilation, resolved);
+        foreach (string name in resolved.OrderBy(n => n, StringComparer.Ordinal))
         {
             token.ThrowIfCancellationRequested();
             INamedTypeSymbol? type = compilation.Assembly.GetTypeByMetadataName(name);

@@ -1,0 +1,60 @@
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Bosses.Botwoon;
+using SuperMetroid.Core.Compatibility;
+
+namespace SuperMetroid.Tests.StateGraph;
+
+/// <summary>
+/// The generator's rules, through first-commit types whose state-graph members it writes.
+/// </summary>
+public sealed class StateGraphGeneratorTests
+{
+    [Fact]
+    public void FieldsGoOutInDeclarationOrderAndComeBackEqual()
+    {
+        RecordingRegistry registry = new();
+        BotwoonSpeedStage.__StateRegister(registry);
+        BotwoonSpeedStage stage = BotwoonSpeedStageDefinitions.BelowHalf;
+
+        (List<(string Field, object? Value)> written, BotwoonSpeedStage restored) = registry.RoundTrip(stage);
+
+        Assert.Equal(["#", "MovementSpeed", "SegmentSpacingEntries", "SpitSpeed", "Name"], written.Select(w => w.Field));
+        Assert.Equal((stage.MovementSpeed, stage.SegmentSpacingEntries, stage.SpitSpeed, stage.Name),
+                     (restored.MovementSpeed, restored.SegmentSpacingEntries, restored.SpitSpeed, restored.Name));
+    }
+
+    [Fact]
+    public void RecordArgumentsAreRestoredBeforeItsOwnFields()
+    {
+        RecordingRegistry registry = new();
+        RgbaPixel.__StateRegister(registry);
+        RgbaPixel pixel = new(1, 2, 3, 4);
+
+        (List<(string Field, object? Value)> written, RgbaPixel restored) = registry.RoundTrip(pixel);
+
+        Assert.Equal(["#", "(R)", "(G)", "(B)", "(A)", "#", "R", "G", "B", "A"], written.Select(w => w.Field));
+        Assert.Equal(pixel, restored);
+    }
+
+    [Fact]
+    public void StaticClassOnlyRegistersItsNameAndTheTypesItsFieldsHold()
+    {
+        RecordingRegistry registry = new();
+
+        BotwoonSpeedStageDefinitions.__StateRegister(registry);
+
+        Assert.Equal(["Name SuperMetroid.Core.Bosses.Botwoon.BotwoonSpeedStageDefinitions",
+                      "Node SuperMetroid.Core.Bosses.Botwoon.BotwoonSpeedStage"], registry.Calls);
+    }
+
+    [Fact]
+    public void GenericTypeIsNamedByItsDefinitionWithItsTypeArguments()
+    {
+        RecordingRegistry registry = new();
+        RequestedSound<int>.__StateRegister(registry);
+
+        Assert.Equal("SuperMetroid.Core.Compatibility.RequestedSound`1", registry.Names[typeof(RequestedSound<int>)].Declared);
+        Assert.Equal([typeof(int)], registry.Names[typeof(RequestedSound<int>)].Arguments);
+        Assert.Equal(new RequestedSound<int>(7), registry.RoundTrip(new RequestedSound<int>(7)).Restored);
+    }
+}

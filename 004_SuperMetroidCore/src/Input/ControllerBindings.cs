@@ -195,6 +195,7 @@ internal static class ControllerButtonKeys
          [ControllerButton.Y] = "Y",
          [ControllerButton.L] = "L",
          [ControllerButton.R] = "R",
+         [ControllerButton.Platform] = "Platform",
       });
 
    /// <summary>The controller buttons in the documented order: the pad, Start, Select, then the face buttons and the shoulders.</summary>

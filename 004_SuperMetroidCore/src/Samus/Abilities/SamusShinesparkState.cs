@@ -1,3 +1,13 @@
+using SuperMetroid.Core.Animation;
+using SuperMetroid.Core.Audio;
+using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Rooms.LevelData;
+using SuperMetroid.Core.Samus.Colours;
+using SuperMetroid.Core.Samus.Movement;
+using SuperMetroid.Core.Samus.Poses;
+using SuperMetroid.Core.Samus.Projectiles;
+using SuperMetroid.Core.Spatial;
+
 namespace SuperMetroid.Core.Samus.Abilities;
 
 /// <summary>

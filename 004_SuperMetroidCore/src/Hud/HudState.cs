@@ -50,6 +50,8 @@ public sealed partial class HudState : IStateGraphNode
     /// </summary>
     private HudSnapshot? shownValues;
 
+    internal bool IsInitialized => shownValues is not null;
+
     internal GameplayHudPresentation Presentation { get; set; }
 
     internal MinimapGrid? Minimap { get; set; }

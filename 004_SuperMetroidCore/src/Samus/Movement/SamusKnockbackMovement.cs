@@ -108,7 +108,7 @@ public static partial class SamusKnockbackMovement
             bool inputTowardFacing = facingLeft
                 ? (controllerInput & GameplayAction.Left) != 0
                 : (controllerInput & GameplayAction.Right) != 0;
-            direction = launch.KnockbackXDirection == HorizontalDirection.FacingLeft
+            direction = launch.KnockbackXDirection == KnockbackHorizontalDirection.FacingLeft
                 ? (inputTowardFacing ? SamusKnockbackDirection.UpLeftMoving : SamusKnockbackDirection.UpLeft)
                 : (inputTowardFacing ? SamusKnockbackDirection.UpRightMoving : SamusKnockbackDirection.UpRight);
         }
@@ -146,7 +146,7 @@ public static partial class SamusKnockbackMovement
 
         UnsignedSixteenSixteen baseSpeed = speed.CalculateBaseSpeed(SamusPoseMetadata.ReadMovementType(samus));
         SamusHorizontalDisplacement displacement = SamusHorizontalDisplacement.Toward(
-            samus.KnockbackXDirection == HorizontalDirection.FacingLeft
+            samus.KnockbackXDirection == KnockbackHorizontalDirection.FacingLeft
                 ? HorizontalDirection.Left
                 : HorizontalDirection.Right,
             samus,

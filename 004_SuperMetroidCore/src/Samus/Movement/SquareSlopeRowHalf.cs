@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Samus.Movement;
+
+/// <summary>
+/// The square slope row half: Bottom, Top.
+/// </summary>
+public enum SquareSlopeRowHalf
+{
+    Bottom,
+    Top,
+}

@@ -1,0 +1,11 @@
+namespace SuperMetroid.Core.Samus;
+
+/// <summary>
+/// The samus facing direction: ForwardOrSpecial, Left, Right.
+/// </summary>
+public enum SamusFacingDirection
+{
+    ForwardOrSpecial,
+    Left,
+    Right,
+}

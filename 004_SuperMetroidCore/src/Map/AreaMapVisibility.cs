@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Map;
 
 /// <summary>
 /// The shown-map visibility rule for one cell, pulled out so the decision is testable without
-/// building an area map. An explored cell always shows. Otherwise, in public reveal mode a cell
+/// building an area map. An explored cell always shows. Otherwise, in partial reveal mode a cell
 /// shows when a map station reveals it; with no reveal mode it shows only when a map station
 /// reveals it and the area map has been acquired; in any other mode it shows when it is
 /// discoverable.
@@ -20,11 +20,11 @@ public static class AreaMapVisibility
         // An explored cell shows in every reveal mode.
         if (explored)
             return true;
-        // Public ignores acquisition. None needs both acquisition and a station reveal. Any other
+        // Partial ignores acquisition. None needs both acquisition and a station reveal. Any other
         // mode uses discoverability alone and ignores both.
         return revealMode switch
         {
-            MapRevealMode.Public => stationVisible,
+            MapRevealMode.Partial => stationVisible,
             MapRevealMode.None => areaMapAcquired && stationVisible,
             _ => discoverable,
         };

@@ -18,8 +18,8 @@ internal static class DoorCapAxes
     /// <summary>Throws on an undefined orientation.</summary>
     internal static Axis Of(ColoredDoorOrientation orientation) => orientation switch
     {
-        ColoredDoorOrientation.VerticalLeft or ColoredDoorOrientation.VerticalRight => Axis.Vertical,
-        ColoredDoorOrientation.HorizontalDown or ColoredDoorOrientation.HorizontalUp => Axis.Horizontal,
+        ColoredDoorOrientation.Left or ColoredDoorOrientation.Right => Axis.Vertical,
+        ColoredDoorOrientation.Down or ColoredDoorOrientation.Up => Axis.Horizontal,
         _ => throw new ArgumentOutOfRangeException(
             nameof(orientation), orientation, "Undefined door orientation."),
     };

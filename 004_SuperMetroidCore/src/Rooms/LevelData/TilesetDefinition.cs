@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Rooms.LevelData;
+
+/// <summary>
+/// The tileset a room state draws its blocks from, resolved from its graphics set (<see cref="RoomTilesets"/>).
+/// Two tilesets of one graphics set are equal.
+/// </summary>
+public sealed partial record TilesetDefinition(RoomGraphicsSet GraphicsSet);

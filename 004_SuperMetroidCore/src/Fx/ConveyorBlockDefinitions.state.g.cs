@@ -4,11 +4,10 @@ namespace SuperMetroid.Core.Fx;
 
 using global::System.Collections.Concurrent;
 using global::System.Collections.Generic;
-using global::System.Collections.Generic.Frozen;
+using global::System.Collections.Frozen;
 using global::System.Collections.Immutable;
 using global::SuperMetroid.Core;
 using global::SuperMetroid.Core.Animation;
-using global::SuperMetroid.Core.Samus.Actions;
 using global::SuperMetroid.Core.Spatial;
 
 #pragma warning disable CS0162, CS0219, CS0659, CS1573, CS1591

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Logic;
 
 namespace SuperMetroid.Core.Progression;
 

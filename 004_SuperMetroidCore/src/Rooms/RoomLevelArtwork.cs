@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using SuperMetroid.Core.Rooms.AssetData;
-using SuperMetroid.Core.Rooms.LevelData.Blocks;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Spatial;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using SuperMetroid.Core.Rooms.AssetData;
-using SuperMetroid.Core.Rooms.LevelData.Blocks;
 using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Rooms;

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Assets;
-using SuperMetroid.Core.Ascent;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Progression;

@@ -5,14 +5,11 @@ using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Doors;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus;
-using SuperMetroid.Core.Samus.Data;
-using SuperMetroid.Core.Audio.Cues;
 using SuperMetroid.Core.Samus.Drawing;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Fx;
-using SuperMetroid.Core.Presentation.Hud;
 
 namespace SuperMetroid.Core.World;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Immutable;
 using System.IO;
 using SuperMetroid.Core.Rooms.Doors;
-using SuperMetroid.Core.Rooms.Hazards;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
 

@@ -2,7 +2,6 @@ using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Areas.Tourian;
 using SuperMetroid.Core.Spatial;
 using SuperMetroid.Core.Rooms.RoomObjects;
-using SuperMetroid.Core.Rooms.RoomBackgrounds;
 
 namespace SuperMetroid.Core.World;
 

@@ -3,16 +3,12 @@ using System.Collections.Immutable;
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.Collections;
 using SuperMetroid.Core.Gameplay;
-using SuperMetroid.Core.Gameplay.WorldMap;
 using SuperMetroid.Core.Hud;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Backgrounds;
-using SuperMetroid.Core.Rooms.Blocks;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Abilities;
-using SuperMetroid.Core.Tiles;
 
 namespace SuperMetroid.Core.World
 {

@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using SuperMetroid.Core.Json;
 
 namespace SuperMetroid.Core.Rooms.Artwork;
 

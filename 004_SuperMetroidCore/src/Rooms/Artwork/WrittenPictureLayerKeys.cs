@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Json;
 
 namespace SuperMetroid.Core.Rooms.Artwork;
 

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Platforms;
 using SuperMetroid.Core.Rooms;
 
 namespace SuperMetroid.Core.Rooms.Doors;

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Framework;
 
 namespace SuperMetroid.Core.Rooms.Doors;
 

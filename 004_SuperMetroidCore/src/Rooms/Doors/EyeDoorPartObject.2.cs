@@ -1,5 +1,3 @@
-using SuperMetroid.Core.Data;
-using SuperMetroid.Core.Framework;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
 

@@ -1,6 +1,4 @@
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Objects;
-using SuperMetroid.Core.Physics;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Spatial;
 

@@ -3,7 +3,6 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
-using SuperMetroid.Core.Rooms.Scrolls;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.Doors;

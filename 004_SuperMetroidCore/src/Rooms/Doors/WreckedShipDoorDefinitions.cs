@@ -1,5 +1,3 @@
-using SuperMetroid.Core.Data;
-using SuperMetroid.Core.Project;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.Doors;

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Rooms.Acquirables;
 
 namespace SuperMetroid.Core.Rooms.LevelData;
 

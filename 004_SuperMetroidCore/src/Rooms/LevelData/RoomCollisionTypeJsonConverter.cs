@@ -1,5 +1,4 @@
 using SuperMetroid.Core;
-using SuperMetroid.Core.Json;
 
 namespace SuperMetroid.Core.Rooms.LevelData;
 

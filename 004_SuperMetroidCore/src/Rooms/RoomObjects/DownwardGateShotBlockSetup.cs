@@ -1,5 +1,4 @@
 using System.Collections.Immutable;
-using SuperMetroid.Core.RoomLayout;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.RoomLayout;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Progression;
-using SuperMetroid.Core.RoomLayout;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;

@@ -1,7 +1,6 @@
 using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Progression;
-using SuperMetroid.Core.Rooms.RoomObjects.Interactions;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>

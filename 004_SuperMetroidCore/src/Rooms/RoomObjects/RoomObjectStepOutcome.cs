@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Placed;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 

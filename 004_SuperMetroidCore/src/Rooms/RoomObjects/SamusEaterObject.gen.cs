@@ -9,7 +9,6 @@ using global::System.Linq;
 using global::System.Runtime.CompilerServices;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Maps;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;

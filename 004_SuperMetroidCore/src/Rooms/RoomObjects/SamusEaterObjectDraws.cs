@@ -1,6 +1,5 @@
 using System;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Rooms.RoomTransitions;
 using SuperMetroid.Core.Spatial;
 using Actor = SuperMetroid.Core.Rooms.RoomObjects.RoomObject;
 

@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Rooms.RoomTransitions;
 using SuperMetroid.Core.Spatial;
 using Actor = SuperMetroid.Core.Rooms.RoomObjects.RoomObject;
 

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Rooms.RoomTransitions;
 using SuperMetroid.Core.Spatial;
 using Actor = SuperMetroid.Core.Rooms.RoomObjects.RoomObject;
 

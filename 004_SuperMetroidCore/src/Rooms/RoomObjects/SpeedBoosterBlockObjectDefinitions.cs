@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Rendering.Frame;
-using SuperMetroid.Core.Rendering.LevelData;
 using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;

@@ -1,5 +1,3 @@
-using SuperMetroid.Core.Rendering.LevelData;
-using SuperMetroid.Core.Rendering.RoomObjects;
 using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SuperMetroid.Core.Rendering.RoomObjects;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 

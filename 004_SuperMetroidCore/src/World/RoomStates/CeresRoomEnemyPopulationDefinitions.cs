@@ -4,7 +4,6 @@ using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
 using System.Runtime.CompilerServices;
 using System.Buffers;
-using SuperMetroid.Core.Persistence;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Spatial;
 using SuperMetroid.Core.Areas.Ceres;

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Catalogs;
 
 namespace SuperMetroid.Core.World.RoomStates;
 

@@ -3,13 +3,10 @@ using SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Corpses;
 using SuperMetroid.Core.Enemies.Elevator;
-using SuperMetroid.Core.Enemies.Hatches;
 using SuperMetroid.Core.Enemies.Hoppers;
 using SuperMetroid.Core.Enemies.Metroids;
 using SuperMetroid.Core.Enemies.Shutters;
 using SuperMetroid.Core.Enemies.SpacePirates;
-using SuperMetroid.Core.Enemies.Squeept;
-using SuperMetroid.Core.Enemies.X;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.World.RoomStates

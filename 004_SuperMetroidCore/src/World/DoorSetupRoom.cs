@@ -1,3 +1,4 @@
+using SuperMetroid.Core.Progression;
 using System.IO;
 using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Rooms;

@@ -1,3 +1,22 @@
+using SuperMetroid.Core.World.RoomStates;
+using SuperMetroid.Core.Spatial;
+using SuperMetroid.Core.Saves;
+using SuperMetroid.Core.Samus.Projectiles;
+using SuperMetroid.Core.Samus;
+using SuperMetroid.Core.Rooms.Scrolling;
+using SuperMetroid.Core.Rooms.Doors;
+using SuperMetroid.Core.Rooms.Backgrounds;
+using SuperMetroid.Core.Rooms.Artwork;
+using SuperMetroid.Core.Rooms;
+using SuperMetroid.Core.Progression;
+using SuperMetroid.Core.Input;
+using SuperMetroid.Core.Hud;
+using SuperMetroid.Core.Gameplay;
+using SuperMetroid.Core.Fx;
+using SuperMetroid.Core.Enemies;
+using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Bosses.Artwork;
+using SuperMetroid.Core.Audio;
 namespace SuperMetroid.Core.World;
 
 internal sealed partial class RoomLoader : IStateGraphNode

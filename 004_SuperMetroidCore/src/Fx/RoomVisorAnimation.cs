@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Fx;
+
+/// <summary>Whether the x-ray visor animates in a room.</summary>
+public enum RoomVisorAnimation
+{
+    Animated,
+}

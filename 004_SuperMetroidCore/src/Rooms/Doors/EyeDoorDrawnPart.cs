@@ -1,0 +1,14 @@
+namespace SuperMetroid.Core.Rooms.Doors;
+
+/// <summary>The parts of an eye door that are drawn.</summary>
+public enum EyeDoorDrawnPart
+{
+    MirroredOpeningClear,
+    LeftEye,
+    LeftMiddleRing,
+    LeftBottomRing,
+    Eye,
+    WholeDoorClear,
+    Door,
+    Bottom,
+}

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Rooms.RoomObjects;
+
+/// <summary>The pose of a station's access arm.</summary>
+public enum StationAccessPose
+{
+    Retracted,
+    Extended,
+}

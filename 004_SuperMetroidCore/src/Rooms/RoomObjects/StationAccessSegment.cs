@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Rooms.RoomObjects;
+
+/// <summary>The animation segments of a station's access arm.</summary>
+public enum StationAccessSegment
+{
+    Use,
+}

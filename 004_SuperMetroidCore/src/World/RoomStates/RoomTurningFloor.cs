@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.World.RoomStates;
+
+/// <summary>The turning floor a room draws, if any.</summary>
+public enum RoomTurningFloor
+{
+    NoFloor,
+    ElevatorShaft,
+    RidleyGetaway,
+    FrozenTile,
+}

@@ -38,22 +38,15 @@ public static class BlockAnimationLoopDefinitions
     /// The loop a block animating on a room's effect overlay plays, per the room's effect type.
     /// </summary>
     internal static readonly IReadOnlyDictionary<RoomFxType, BlockAnimation> EffectOverlayAnimations =
-        new Dictionary<RoomFxType, BlockAnimation>
-        {
-            { RoomFxType.RefineryExplosionBlockRed, BlockAnimation.RefineryPipeRedBlinkingAlarm },
-            { RoomFxType.HeatedVentilationDuctRed, BlockAnimation.HeatedVentilationDuctRedBlinkingAlarm },
-
-            { RoomFxType.DrawKraidFrogPipeOut, BlockAnimation.KraidFrogPipeDrawingOut },
-            { RoomFxType.DrawKraidFrogPipeIn, BlockAnimation.KraidFrogPipePulledIn }
-        };
+        new Dictionary<RoomFxType, BlockAnimation>();
 
     /// <summary>
     /// The rolling-block animation a directed treadmill uses, per direction.
     /// </summary>
     internal static readonly IdentityTable<WreckedShipTreadmillDirection, BlockAnimation> TreadmillAnimations =
-        IdentityTable.Create<WreckedShipTreadmillDirection, BlockAnimation>(
-        [
-            (WreckedShipTreadmillDirection.TowardsTheBack, BlockAnimation.FactoryFloorMovingTowardsTheBack),
-            (WreckedShipTreadmillDirection.TowardsTheFront, BlockAnimation.FactoryFloorMovingTowardsTheFront)
-        ]);
+        new(new Dictionary<WreckedShipTreadmillDirection, BlockAnimation>
+        {
+            [WreckedShipTreadmillDirection.Rightwards] = BlockAnimation.FactoryFloorMovingTowardsTheBack,
+            [WreckedShipTreadmillDirection.Leftwards] = BlockAnimation.FactoryFloorMovingTowardsTheFront,
+        });
 }

@@ -45,9 +45,9 @@ public sealed class InstalledRoomArtwork : IStateGraphNode
         foreach (var (keyed, pictures) in written.Concat(fxOverlayPictures))
             if (pictures.Tileset != keyed)
                 throw new ArgumentException($"{pictures.Name} is filed under {keyed}.", nameof(written));
-        // A sheet's Layer must match its dictionary, checked when built: Foreground in Written,
+        // A sheet's Layer must match its dictionary, checked when built: WrittenOverRoom in Written,
         // FxOverlay in FxOverlayPictures.
-        if (written.Values.Any(pictures => pictures.Layer != WrittenPictureLayer.Foreground)
+        if (written.Values.Any(pictures => pictures.Layer != WrittenPictureLayer.WrittenOverRoom)
             || fxOverlayPictures.Values.Any(pictures => pictures.Layer != WrittenPictureLayer.FxOverlay))
             throw new ArgumentException("A written picture sheet is filed under another layer's sheets.",
                 nameof(written));

@@ -38,6 +38,10 @@ static class MusicDataSetKeys
         [MusicDataSet.GalaxyAtPeace] = "GalaxyAtPeace",
         [MusicDataSet.BabyMetroidEncounter] = "BabyMetroidEncounter",
         [MusicDataSet.SamusThemeUpperCrateria] = "SamusThemeUpperCrateria",
+        [MusicDataSet.AreaAndBossThemes] = "AreaAndBossThemes",
+        [MusicDataSet.StatuesAndIntroMission] = "StatuesAndIntroMission",
+        [MusicDataSet.UnknownData] = "UnknownData",
+        [MusicDataSet.Title] = "Title",
     }
     );
 }

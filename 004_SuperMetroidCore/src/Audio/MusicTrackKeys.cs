@@ -56,5 +56,7 @@ internal static class MusicTrackKeys
         [MusicTrack.Credits] = "Credits",
         [MusicTrack.LastMetroidInCaptivity] = "LastMetroidInCaptivity",
         [MusicTrack.GalaxyAtPeace] = "GalaxyAtPeace",
+        [MusicTrack.IntroMission] = "IntroMission",
+        [MusicTrack.Title] = "Title",
     });
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Ensure = SuperMetroid.Core.Invariants.Ensure;
+using Ensure = SuperMetroid.Core.Ensure;
 
 namespace SuperMetroid.Core.Compatibility
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Immutable;
-using SuperMetroid.Core.Invariants;
 
 namespace SuperMetroid.Core.Compatibility
 {

@@ -1,8 +1,28 @@
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Input;
+using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Runtime;
 
 namespace SuperMetroid.Core.Frontend;
+
+/// <summary>
+/// One phase of the running game: what the session must have loaded for its step, how the random
+/// number advances and how audio runs while it runs, and its name in messages.
+/// </summary>
+internal interface IGamePhase
+{
+    SuperMetroidGameState State { get; }
+
+    PhaseGameplayNeed Need { get; }
+
+    PhaseRandomStep RandomStep { get; }
+
+    GamePhaseAudio Audio { get; }
+
+    string Name { get; }
+
+    bool IsWaitingOutDisplayFrame { get; }
+}
 
 /// <summary>
 /// Frontend phases need no gameplay, so Step receives only the controller input.

@@ -1,0 +1,53 @@
+namespace SuperMetroid.Core.Audio;
+
+/// <summary>
+/// The songs the engine queues, by what they accompany. MusicTrackKeys gives each its text form;
+/// a track's number in the sound program depends on the loaded <see cref="MusicDataSet" />.
+/// </summary>
+public enum MusicTrack
+{
+    SamusFanfare,
+    ItemFanfare,
+    Elevator,
+    StatueHall,
+    TitleOpening,
+    TitleScreen,
+    CrateriaArrival,
+    CrateriaArrivalZebesAwake,
+    BlueBrinstarArrival,
+    LowerCrateria,
+    TourianStatues,
+    SamusTheme,
+    GreenBrinstar,
+    RedBrinstar,
+    UpperNorfair,
+    LowerNorfair,
+    EastMaridia,
+    WestMaridia,
+    WreckedShipPoweredDown,
+    WreckedShipPoweredUp,
+    Tourian,
+    SilentSong,
+    MotherBrainBattle,
+    RidleyAndDraygonBattle,
+    TorizoAwakening,
+    Escape,
+    KraidAndPhantoonBattle,
+    BossRoomTension,
+    MiniBossBattle,
+    BabyMetroidTheme,
+    CeresFlight,
+    CeresStation,
+    CeresExplosion,
+    CeresExplosionWithSamusAboard,
+    ZebesExplosion,
+    Introduction,
+    SamusDeath,
+    Credits,
+    LastMetroidInCaptivity,
+    GalaxyAtPeace,
+    IntroMission,
+    Title,
+    CeresExploding = CeresExplosion,
+    CeresExplodingWithSamus = CeresExplosionWithSamusAboard,
+}

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Bundling;
 using SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 using SuperMetroid.Core.Spatial;
 
@@ -16,7 +15,12 @@ internal enum CeresDestructionActorRole
 	/// </summary>
 	LargeAsteroids,
 	SmallAsteroids,
-	Vortex
+	Vortex,
+
+	/// <summary>The cartridge placement tables' names for the same three actors, in order.</summary>
+	FloorFlash = LargeAsteroids,
+	LightRay = SmallAsteroids,
+	WingBackground = Vortex
 }
 
 /// <summary>

@@ -3,6 +3,24 @@ using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
+/// <summary>
+/// The parts of Samus the ending's reward shows, standing and jumping; EndingRewardActors gives
+/// each its start and animation.
+/// </summary>
+public enum EndingRewardActor
+{
+    SuitlessUpper,
+    SuitlessLower,
+    JumpSuitlessBody,
+    HelmetlessHead,
+    SuitedBody,
+    SuitedArm,
+    JumpHelmetlessHead,
+    JumpSuitedBody,
+    HelmetedHead,
+    JumpHelmetedHead,
+}
+
 [StateGraphNode]
 internal readonly partial record struct EndingRewardActorDefinition(
     EndingRewardStart Start,

@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Audio;
+
+/// <summary>Where gameplay queues its music requests.</summary>
+internal interface IGameplayMusicQueue
+{
+    void QueueMusic(GameplayMusicRequest request);
+}

@@ -37,6 +37,10 @@ static partial class MusicDataSetKeys
         [MusicDataSet.GalaxyAtPeace] = "GalaxyAtPeace",
         [MusicDataSet.BabyMetroidEncounter] = "BabyMetroidEncounter",
         [MusicDataSet.SamusThemeUpperCrateria] = "SamusThemeUpperCrateria",
+        [MusicDataSet.AreaAndBossThemes] = "AreaAndBossThemes",
+        [MusicDataSet.StatuesAndIntroMission] = "StatuesAndIntroMission",
+        [MusicDataSet.UnknownData] = "UnknownData",
+        [MusicDataSet.Title] = "Title",
     }
     );
 }

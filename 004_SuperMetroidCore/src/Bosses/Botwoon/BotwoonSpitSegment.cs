@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Bosses.Botwoon;
+
+internal enum BotwoonSpitSegment
+{
+    Flight
+}

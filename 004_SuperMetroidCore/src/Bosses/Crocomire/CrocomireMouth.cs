@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Bosses.Crocomire;
+
+internal enum CrocomireMouth
+{
+    Closed,
+    FullyOpen,
+    PartlyOpen
+}

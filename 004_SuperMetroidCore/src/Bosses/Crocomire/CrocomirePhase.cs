@@ -1,0 +1,14 @@
+namespace SuperMetroid.Core.Bosses.Crocomire;
+
+internal enum CrocomirePhase
+{
+    BackingOffSpikeWall,
+    Dormant,
+    NearSpikeWallCharge,
+    PowerBombCharge,
+    ProjectileAttack,
+    SteppingBack,
+    SteppingForward,
+    WaitingForFirstDamage,
+    WaitingForSecondDamage
+}

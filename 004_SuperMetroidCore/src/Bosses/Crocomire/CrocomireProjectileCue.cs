@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Bosses.Crocomire;
+
+internal enum CrocomireProjectileCue
+{
+    Delete,
+    SpawnDrops
+}

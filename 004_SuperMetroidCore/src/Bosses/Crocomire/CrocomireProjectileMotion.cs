@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Bosses.Crocomire;
+
+internal enum CrocomireProjectileMotion
+{
+    BridgeFragmentFalling,
+    ShotAiming,
+    ShotFlying,
+    SpikeWallCollapsing
+}

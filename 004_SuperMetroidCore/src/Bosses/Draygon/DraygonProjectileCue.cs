@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Bosses.Draygon;
+
+internal enum DraygonProjectileCue
+{
+    Delete,
+    Fire,
+    SpawnDrops,
+    StickToSamus
+}

@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Bosses.SporeSpawn;
+
+internal enum SporeSpawnSpawnerMotion
+{
+    Releasing
+}

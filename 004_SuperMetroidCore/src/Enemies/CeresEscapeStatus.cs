@@ -1,0 +1,11 @@
+namespace SuperMetroid.Core.Enemies;
+
+public enum CeresEscapeStatus
+{
+    None,
+    ElevatorDoorDestroyed,
+    Inactive,
+    RidleyEscaped,
+    RidleyNotEscaped,
+    SelfDestructStarted
+}

@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Enemies;
+
+public enum EnemyPickupKind
+{
+    BigEnergy,
+    Missile,
+    PowerBomb,
+    SmallEnergy,
+    SuperMissile
+}

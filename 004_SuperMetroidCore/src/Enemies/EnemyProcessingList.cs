@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies;
+
+public enum EnemyProcessingList
+{
+    Prepared,
+    Single,
+    Unprepared
+}

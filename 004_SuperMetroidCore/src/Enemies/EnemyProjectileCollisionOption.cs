@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies;
+
+public enum EnemyProjectileCollisionOption
+{
+    CleanLabOnlyDerelictCrash,
+    IndestructibleDud,
+    NoCollision,
+    PlaysShotAnimation
+}

@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies;
+
+public enum HitboxContactKind
+{
+    Shot,
+    Touch
+}

@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.Projectiles;
+
+internal enum EnemyProjectileSamusTouch
+{
+    KeepsAnimation,
+    StartsTouchReaction
+}

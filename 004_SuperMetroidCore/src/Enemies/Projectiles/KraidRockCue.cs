@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Enemies.Projectiles;
+
+internal enum KraidRockCue
+{
+    StopFlyingFromNextPass
+}

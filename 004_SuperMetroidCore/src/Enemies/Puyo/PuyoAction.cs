@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.Puyo;
+
+internal enum PuyoAction
+{
+    Falling,
+    Grounded,
+    Rising
+}

@@ -1,0 +1,11 @@
+namespace SuperMetroid.Core.Enemies.Puyo;
+
+internal enum PuyoAirborneMovement
+{
+    Dropped,
+    Dropping,
+    GiantHop,
+    NormalBigHop,
+    NormalLongHop,
+    NormalShortHop
+}

@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Enemies.Rios;
+
+internal enum GerutaAction
+{
+    Dive,
+    FinishLanding,
+    ReturnToPerch,
+    WaitForAttackOpportunity,
+    WaitForTakeoffAnimation
+}

@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.Rios;
+
+internal enum GerutaFlames
+{
+    Ascending,
+    Descending
+}

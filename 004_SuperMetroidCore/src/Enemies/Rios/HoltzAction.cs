@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Enemies.Rios;
+
+internal enum HoltzAction
+{
+    Dive,
+    ReturnToPerch,
+    WaitForAttackOpportunity,
+    WaitForLandingAnimation,
+    WaitForTakeoffAnimation
+}

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.Rios;
+
+internal enum HoltzCueKind
+{
+    AnimationFinished,
+    HideFlames,
+    ShowFlames
+}

@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Enemies.Rios;
+
+internal enum RioAction
+{
+    BouncingBackToPerch,
+    Diving,
+    HoveringTowardSamus,
+    WaitingForLandingAnimation,
+    WaitingForSamus
+}

@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Enemies.Rios;
+
+internal enum RioCueKind
+{
+    AnimationFinished
+}

@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Enemies.Rios;
+
+internal enum RioSegment
+{
+    HangingWingbeat,
+    SwoopCooldown,
+    SwoopLoop,
+    SwoopOpening,
+    TuckedWingbeat
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.Ripper;
+
+internal enum RipperSegment
+{
+    GrappleRipperMovingLeft,
+    GrappleRipperMovingRight,
+    RipperMovingLeft,
+    RipperMovingRight
+}

@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Rooms.RoomObjects;
+
+internal enum SaveStationElectricitySegment
+{
+    Cycle,
+    Deletion
+}

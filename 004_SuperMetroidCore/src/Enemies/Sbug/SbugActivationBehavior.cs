@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.Sbug;
+
+internal enum SbugActivationBehavior
+{
+    MoveForward,
+    MoveForwardThenWait,
+    ZigZag
+}

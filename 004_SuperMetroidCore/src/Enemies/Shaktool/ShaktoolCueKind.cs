@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.Shaktool;
+
+internal enum ShaktoolCueKind
+{
+    Lower,
+    Raise,
+    ResumeMotion
+}

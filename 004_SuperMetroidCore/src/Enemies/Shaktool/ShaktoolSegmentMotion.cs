@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.Shaktool;
+
+internal enum ShaktoolSegmentMotion
+{
+    DriveTailAndReverseAtWalls,
+    Idle,
+    OrbitAndOrientCenter,
+    OrbitPreviousSegment
+}

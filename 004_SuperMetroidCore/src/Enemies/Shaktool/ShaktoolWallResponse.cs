@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.Shaktool;
+
+internal enum ShaktoolWallResponse
+{
+    ReverseOrbit,
+    TurnEndForEnd
+}

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.Shutters;
+
+internal enum GrowingShutterAction
+{
+    Grow,
+    WaitForProximity,
+    WaitForTimer
+}

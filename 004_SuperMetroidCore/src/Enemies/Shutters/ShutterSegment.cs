@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Enemies.Shutters;
+
+internal enum ShutterSegment
+{
+    FullyGrown,
+    HalfGrown,
+    KamerPlatform,
+    QuarterGrown,
+    ThreeQuartersGrown
+}

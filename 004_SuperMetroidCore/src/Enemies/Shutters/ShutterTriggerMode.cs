@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Enemies.Shutters;
+
+internal enum ShutterTriggerMode
+{
+    HorizontalProximity,
+    Immediate,
+    OneShotReaction,
+    RepeatableReaction,
+    Timer
+}

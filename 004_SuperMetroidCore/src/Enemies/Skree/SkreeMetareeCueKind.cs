@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.Skree;
+
+internal enum SkreeMetareeCueKind
+{
+    ProcessOffScreen,
+    SetAttackReady
+}

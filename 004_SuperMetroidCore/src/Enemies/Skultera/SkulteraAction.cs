@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.Skultera;
+
+internal enum SkulteraAction
+{
+    Swimming,
+    TurnFinished,
+    Turning
+}

@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Enemies.Skultera;
+
+internal enum SkulteraCueKind
+{
+    FinishTurn
+}

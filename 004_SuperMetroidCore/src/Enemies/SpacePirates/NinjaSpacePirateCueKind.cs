@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.SpacePirates;
+
+internal enum NinjaSpacePirateCueKind
+{
+    ResetSpinSpeed,
+    StartActive,
+    StartDivekick
+}

@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.SpacePirates;
+
+internal enum SpacePirateProjectileCueKind
+{
+    FireLaser,
+    ThrowClaw
+}

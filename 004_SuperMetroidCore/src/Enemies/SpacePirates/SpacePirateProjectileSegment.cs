@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.SpacePirates;
+
+internal enum SpacePirateProjectileSegment
+{
+    ClawThrowingLeft,
+    ClawThrowingRight,
+    LaserLeft,
+    LaserRight
+}

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.SpacePirates;
+
+internal enum WallSpacePirateAction
+{
+    Attacking,
+    Climbing,
+    WallJumping
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.Sparks;
+
+internal enum SparkAction
+{
+    AlwaysActive,
+    EmitFallingSparks,
+    IntermittentActive,
+    IntermittentInactive
+}

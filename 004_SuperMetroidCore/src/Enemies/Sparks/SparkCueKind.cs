@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.Sparks;
+
+internal enum SparkCueKind
+{
+    BecomeIntangible,
+    BecomeTangible
+}

@@ -1,0 +1,11 @@
+namespace SuperMetroid.Core.Enemies.Sparks;
+
+internal enum SparkSegment
+{
+    Active,
+    Emitter,
+    Falling,
+    FlickerOn,
+    FlickerOut,
+    HitFloor
+}

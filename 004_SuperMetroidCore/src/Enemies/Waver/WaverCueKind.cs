@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Enemies.Waver;
+
+internal enum WaverCueKind
+{
+    FinishSpin
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.Waver;
+
+internal enum WaverSegment
+{
+    SpinningFacingLeft,
+    SpinningFacingRight,
+    SteadyFacingLeft,
+    SteadyFacingRight
+}

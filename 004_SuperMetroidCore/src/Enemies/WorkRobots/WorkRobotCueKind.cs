@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.WorkRobots;
+
+internal enum WorkRobotCueKind
+{
+    CountDownLaserCooldown,
+    Footstep
+}

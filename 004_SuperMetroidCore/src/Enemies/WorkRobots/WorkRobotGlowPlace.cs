@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.WorkRobots;
+
+internal enum WorkRobotGlowPlace
+{
+    AtFarEnd,
+    AtFirstEnd,
+    NearFarEnd,
+    NearFirstEnd
+}

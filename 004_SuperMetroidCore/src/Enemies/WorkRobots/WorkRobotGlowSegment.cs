@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.WorkRobots;
+
+internal enum WorkRobotGlowSegment
+{
+    Glowing,
+    Restarting
+}

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.WorkRobots;
+
+internal enum WorkRobotLaser
+{
+    Downward,
+    Horizontal,
+    Upward
+}

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.WreckedShip;
+
+internal enum SamusAxisMotion
+{
+    Still,
+    TowardLarger,
+    TowardSmaller
+}

@@ -1,0 +1,11 @@
+namespace SuperMetroid.Core.Enemies.WreckedShip;
+
+internal enum WreckedShipGhostAction
+{
+    BobbingWhileVisible,
+    BrighteningAndFlickering,
+    FadingToGhostColours,
+    InitialInvisibleDelay,
+    TrackingSamusForSpawn,
+    WaitingForWhiteFade
+}

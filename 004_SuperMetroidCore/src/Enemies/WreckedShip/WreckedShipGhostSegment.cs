@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Enemies.WreckedShip;
+
+internal enum WreckedShipGhostSegment
+{
+    Floating
+}

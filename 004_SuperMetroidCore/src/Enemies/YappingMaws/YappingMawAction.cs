@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.YappingMaws;
+
+internal enum YappingMawAction
+{
+    BeginExtension,
+    ExtendingOrRetracting,
+    RetractedDelay,
+    WaitingForSamus
+}

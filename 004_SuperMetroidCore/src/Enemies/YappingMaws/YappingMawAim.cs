@@ -1,0 +1,13 @@
+namespace SuperMetroid.Core.Enemies.YappingMaws;
+
+internal enum YappingMawAim
+{
+    Down,
+    DownLeft,
+    DownRight,
+    Left,
+    Right,
+    Up,
+    UpLeft,
+    UpRight
+}

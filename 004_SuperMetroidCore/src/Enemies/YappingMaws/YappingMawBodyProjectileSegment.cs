@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.YappingMaws;
+
+internal enum YappingMawBodyProjectileSegment
+{
+    FacingDown,
+    FacingUp
+}

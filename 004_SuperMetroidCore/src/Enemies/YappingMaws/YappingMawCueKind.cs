@@ -1,0 +1,6 @@
+namespace SuperMetroid.Core.Enemies.YappingMaws;
+
+internal enum YappingMawCueKind
+{
+    PlayBiteSound
+}

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.Yard;
+
+internal enum YardCueKind
+{
+    BeginHiding,
+    BeginTurn,
+    ShellClosedUpdateEnds
+}

@@ -1,0 +1,13 @@
+namespace SuperMetroid.Core.Enemies.Yard;
+
+internal enum YardDirection
+{
+    OnCeilingMovingLeft,
+    OnCeilingMovingRight,
+    OnFloorMovingLeft,
+    OnFloorMovingRight,
+    OnLeftWallMovingDown,
+    OnLeftWallMovingUp,
+    OnRightWallMovingDown,
+    OnRightWallMovingUp
+}

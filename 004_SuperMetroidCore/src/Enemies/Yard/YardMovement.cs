@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.Yard;
+
+internal enum YardMovement
+{
+    Airborne,
+    Crawling,
+    Hiding,
+    HoldingStill
+}

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.Zoa;
+
+internal enum ZoaAction
+{
+    Rising,
+    Shooting,
+    WaitForSamus
+}

@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.Zoa;
+
+internal enum ZoaSegment
+{
+    FacingLeftRising,
+    FacingLeftShooting,
+    FacingRightRising,
+    FacingRightShooting
+}

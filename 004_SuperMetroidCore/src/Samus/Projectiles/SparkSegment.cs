@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Samus.Projectiles;
+
+internal enum SparkSegment
+{
+    SlowSparks,
+    FastSparks
+}

@@ -55,7 +55,7 @@ public partial record EnemySpawnSettings
 /// <summary>
 /// A species that names the enemy definitions it places and builds each placed instance of them.
 /// </summary>
-internal interface IEnemySpawnFactory<TSettings> where TSettings : EnemySpawnSettings
+internal interface IEnemySpawnFactory<TSettings> : IEnemyEntityFactory where TSettings : EnemySpawnSettings
 {
     /// <summary>The enemy definitions this species places.</summary>
     IReadOnlyList<EnemyDefinitionId> Definitions { get; }
@@ -63,5 +63,8 @@ internal interface IEnemySpawnFactory<TSettings> where TSettings : EnemySpawnSet
     /// <summary>
     /// Called once for each placed instance of one of the listed definitions.
     /// </summary>
-    EnemySpawn Create(RoomEnemyPlacement placement, TSettings settings, RoomEnemyContext context);
+    EnemyOccupant Create(RoomEnemyOccupant occupant, TSettings settings, RoomEnemyPlace place, EnemyCommonParticipation common);
+
+    /// <summary>A species that offers nothing else places its own definitions through Create.</summary>
+    void IEnemyEntityFactory.OfferCreations(EnemySpeciesRegistrar registrar) => Ensure.NotNull(registrar).Spawns(this);
 }

@@ -58,7 +58,7 @@ internal sealed class EnemySpeciesRegistrar : IStateGraphNode
     }
 
     /// <summary>Claims definitions without placing them, for a factory that binds none itself.</summary>
-    internal void Joins(IReadOnlyList<EnemyDefinitionId> definitions)
+    internal void Joins(params IReadOnlyList<EnemyDefinitionId> definitions)
     {
         // Claiming without placing means these definitions pass the duplicate and unclaimed checks
         // but get no entry in Placed. Bind then finds nothing for them unless a part offers one.

@@ -5,22 +5,22 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies;
 
-public readonly partial record struct RoomEnemyDefinition(
+public sealed partial record RoomEnemyDefinition(
     int Health,
     int Damage,
     Extent16<RoomPixels> Radius,
     int HurtFlashFrames,
-    SoundEffectId HurtSoundEffect = SoundEffectId.BossHit,
-    AreaBoss? Boss = null,
-    EnemyGrappleResponse GrappleResponse = EnemyGrappleResponse.None,
-    EnemyHurtResponse HurtResponse = EnemyHurtResponse.Standard,
-    EnemyDeathExplosion DeathExplosion = EnemyDeathExplosion.Instant,
-    EnemyReaction PowerBombReaction = EnemyReaction.NONE,
-    EnemyReaction Touch = EnemyReaction.HURT,
-    EnemyReaction Shot = EnemyReaction.SHOT,
-    EnemyHitboxScan TouchHitboxScan = EnemyHitboxScan.NormalEnemy,
-    EnemyHitboxScan ShotHitboxScan = EnemyHitboxScan.NormalEnemy,
-    EnemyDrops Drops = default,
-    EnemyVulnerabilities Vulnerability = default,
-    EnemyStacking Stacking = EnemyStacking.Any)
+    EnemySound? HurtSoundEffect,
+    AreaBoss? Boss,
+    GrappleEnemyReaction GrappleResponse,
+    EnemyHurtResponse HurtResponse,
+    EnemyDeathExplosion DeathExplosion,
+    EnemyReaction PowerBombReaction,
+    EnemyReaction Touch,
+    EnemyReaction Shot,
+    EnemyHitboxScan TouchHitboxScan,
+    EnemyHitboxScan ShotHitboxScan,
+    EnemyDrops Drops,
+    EnemyVulnerabilities Vulnerability,
+    EnemyStacking Stacking)
     : IStateGraphNode;

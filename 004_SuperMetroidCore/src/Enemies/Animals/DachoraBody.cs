@@ -30,4 +30,12 @@ internal enum DachoraSegment
     ChargeRight,
     EchoRight,
     FallingRight,
+    BlinkBeforeRunLeft,
+    BlinkBeforeRunRight,
+    BounceLeft,
+    BounceRight,
+    FacingLeft,
+    FacingRight,
+    NormalLeft,
+    NormalRight
 }

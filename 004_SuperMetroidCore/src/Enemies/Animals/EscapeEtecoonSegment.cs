@@ -17,4 +17,7 @@ internal enum EscapeEtecoonSegment
     ExpressGratitudeThenEscape,
     ThankingSteps,
     ThankingLook,
+    RunningLeft,
+    RunningRight,
+    RunningWithoutAirbornePose
 }

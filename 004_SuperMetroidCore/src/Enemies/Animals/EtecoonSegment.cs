@@ -25,4 +25,7 @@ internal enum EtecoonSegment
     StartingCrouch,
     Flexing,
     FlexEnd,
+    HoppingFacingRightOnFloor,
+    RunningLeftOnFloor,
+    RunningRightOnFloor
 }

@@ -8,5 +8,7 @@ internal enum AtomicSegment
 	UpRightTurning,
 	UpLeftTurning,
 	UpRightTurningBack,
-	UpLeftTurningBack
+	UpLeftTurningBack,
+	UpLeftTurn,
+	UpRightTurn
 }

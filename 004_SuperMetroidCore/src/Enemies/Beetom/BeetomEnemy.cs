@@ -51,7 +51,11 @@ internal enum BeetomSegment
 	CrawlingRightStride,
 	HopRight,
 	DrainingRight,
-	DrainingRightRed
+	DrainingRightRed,
+	HoppingLeft,
+	HoppingRight,
+	WalkingLeft,
+	WalkingRight
 }
 
 internal enum BeetomHopLength

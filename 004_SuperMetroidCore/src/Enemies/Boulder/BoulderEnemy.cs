@@ -22,5 +22,7 @@ internal enum BoulderImpact
 internal enum BoulderSegment
 {
 	Left,
-	Right
+	Right,
+	Leftward,
+	Rightward
 }

@@ -24,7 +24,16 @@ internal enum CacatacSegment
 	OnFloorAttack,
 	OnCeilingIdle,
 	OnCeilingIdlePoses,
-	OnCeilingAttack
+	OnCeilingAttack,
+	Attacking,
+	Ceiling,
+	CeilingAttack,
+	Closing,
+	Destroyed,
+	Floor,
+	FloorAttack,
+	Idle,
+	Startup
 }
 
 public enum CacatacSpikeDirection

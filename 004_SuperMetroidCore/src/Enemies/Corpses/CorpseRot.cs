@@ -14,5 +14,6 @@ public enum CorpsePhase
 public enum CorpseRowOperation
 {
 	Copy,
-	Move
+	Move,
+	EraseHeld
 }

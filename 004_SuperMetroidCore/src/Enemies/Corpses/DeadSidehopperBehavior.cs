@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;

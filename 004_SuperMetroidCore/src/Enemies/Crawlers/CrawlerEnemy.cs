@@ -5,7 +5,9 @@ internal enum CrawlerSurfaceOrientation
 	OnLeftWall,
 	OnRightWall,
 	OnCeiling,
-	OnFloor
+	OnFloor,
+	Clockwise,
+	CounterClockwise
 }
 
 public enum CrawlerAction

@@ -14,7 +14,23 @@ internal enum EnemyDeathAndDropSegment
 	Missiles,
 	SuperMissiles,
 	PowerBombs,
-	KilledBySamusContact
+	KilledBySamusContact,
+	BigExplosionCue,
+	BlankSurfaceDisplay,
+	DamageProjectileFade,
+	DamageProjectileRippleOut,
+	DeathShineFadeOut,
+	FakeKraidPostAnimationFirstCue,
+	FirstBigExplosionCue,
+	FirstFakeKraidExplosionCue,
+	FirstNormalExplosionCue,
+	FirstPhantoonExplosionCue,
+	NormalExplosionCue,
+	PhantoonExplosionCue,
+	SecondBigExplosionCue,
+	SecondNormalExplosionCue,
+	SecondPhantoonExplosionCue,
+	SpawnDrop
 }
 
 internal enum EnemyDeathAndDropCueKind

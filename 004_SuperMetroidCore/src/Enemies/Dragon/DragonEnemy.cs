@@ -24,7 +24,11 @@ internal enum DragonFireballSegment
 	RisingLeft,
 	RisingRight,
 	FallingLeft,
-	FallingRight
+	FallingRight,
+	DownLeft,
+	DownRight,
+	FacingLeft,
+	FacingRight
 }
 
 internal enum DragonSegment

@@ -26,5 +26,7 @@ public enum RoomEffectActorKind
 	EvirFacingLeft,
 	EvirFacingRight,
 	DraygonFoam,
-	HitBurst
+	HitBurst,
+	NuclearWaffleClockwiseTurn,
+	NuclearWaffleCounterclockwiseTurn
 }

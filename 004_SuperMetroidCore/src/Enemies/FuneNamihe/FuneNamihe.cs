@@ -36,5 +36,7 @@ public enum NamiheAction
 internal enum FuneNamiheFireballSegment
 {
 	Left,
-	Right
+	Right,
+	LeftFacing,
+	RightFacing
 }

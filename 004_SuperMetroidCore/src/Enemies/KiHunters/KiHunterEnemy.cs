@@ -164,7 +164,13 @@ internal enum KiHunterSegment
 	LandLeft,
 	LandRight,
 	SpitLeft,
-	SpitRight
+	SpitRight,
+	GroundJumpLaunchLeft,
+	GroundJumpLaunchRight,
+	GroundLandLeft,
+	GroundLandRight,
+	SpitLookingLeft,
+	SpitLookingRight
 }
 
 internal enum KiHunterAcidMotion
@@ -183,5 +189,7 @@ internal enum KiHunterAcidSpitSegment
 	/// </summary>
 	Left,
 	HitFloor,
-	Right
+	Right,
+	SpitLeft,
+	SpitRight
 }

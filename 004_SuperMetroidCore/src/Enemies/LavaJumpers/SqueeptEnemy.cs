@@ -14,7 +14,8 @@ public enum SqueeptAction
 
 internal enum NorfairLavaJumperCueKind
 {
-	FinishAnimation
+	FinishAnimation,
+	VerticalMoveDone
 }
 
 internal enum NorfairLavaJumperSegment

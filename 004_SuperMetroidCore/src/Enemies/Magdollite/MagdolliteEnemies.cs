@@ -93,7 +93,13 @@ internal enum MagdolliteHeadSegment
 	RightPillarRaised,
 	RightEmerge,
 	RightLowerPillar,
-	RightSurfacing
+	RightSurfacing,
+	FacingLeft,
+	FacingLeftAttack,
+	FacingLeftReturn,
+	FacingRight,
+	FacingRightAttack,
+	FacingRightReturn
 }
 
 internal enum MagdolliteLavaCueKind
@@ -106,7 +112,9 @@ internal enum MagdolliteLavaSegment
 {
 	Left,
 	Right,
-	Shot
+	Shot,
+	FacingLeft,
+	FacingRight
 }
 
 internal enum MagdolliteMember
@@ -143,5 +151,7 @@ internal enum MagdolliteOverlaySegment
 	RightThrow,
 	RightLavaFling,
 	RightThrowFinish,
-	PillarCap
+	PillarCap,
+	ThrowLeft,
+	ThrowRight
 }

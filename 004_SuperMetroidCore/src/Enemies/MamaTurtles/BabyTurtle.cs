@@ -33,5 +33,7 @@ internal enum BabyTurtleSegment
 	LeaveShell,
 	CrawlingRight,
 	CrawlingRightLegsTrailing,
-	HidingRight
+	HidingRight,
+	CrawlingLeftCarrying,
+	CrawlingRightCarrying
 }

@@ -22,7 +22,8 @@ public enum MamaTurtleAction
 	Hovering,
 	RisingToPeak,
 	HoveringAtPeak,
-	Falling
+	Falling,
+	PlacedAsleep
 }
 
 internal enum MamaTurtleSegment
@@ -32,5 +33,7 @@ internal enum MamaTurtleSegment
 	Asleep,
 	LeaveShellLeft,
 	EnterShellRight,
-	LeaveShellRight
+	LeaveShellRight,
+	FlipLeftwardToFacingRight,
+	FlipRightwardToFacingLeft
 }

@@ -30,7 +30,13 @@ internal enum MorphBallEyeSegment
 	MountFacingRight,
 	MountFacingDown,
 	MountFacingLeft,
-	MountFacingUp
+	MountFacingUp,
+	CloseFacingLeft,
+	CloseFacingRight,
+	Closed,
+	ClosedFacingLeft,
+	OpenFacingLeft,
+	OpenFacingRight
 }
 
 internal enum MorphBallEyeMountSide

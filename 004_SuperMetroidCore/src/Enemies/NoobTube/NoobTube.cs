@@ -17,5 +17,6 @@ internal enum NoobTubeShardFlicker
 	/// </summary>
 	None,
 	Reflected,
-	Hiding
+	Hiding,
+	NotFlickering
 }

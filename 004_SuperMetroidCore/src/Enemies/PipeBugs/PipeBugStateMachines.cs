@@ -44,6 +44,7 @@ internal enum BrinstarPipeBugKind
 {
     Weak,
     Strong,
+    Zeb
 }
 
 /// <summary>

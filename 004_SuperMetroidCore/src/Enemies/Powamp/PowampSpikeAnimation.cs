@@ -1,3 +1,6 @@
+using SuperMetroid.Core.Animation;
+using SuperMetroid.Core.Enemies.Projectiles;
+
 namespace SuperMetroid.Core.Enemies.Powamp;
 
 /// <summary>

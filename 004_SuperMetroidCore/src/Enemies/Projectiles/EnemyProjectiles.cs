@@ -19,6 +19,7 @@ public enum DustExplosionAnimation
     ShortBigDustCloud,
     BigDustCloud,
     LongDraygonBreathBubbles,
+    Exploding
 }
 
 internal enum EnemyProjectileCommonCueKind

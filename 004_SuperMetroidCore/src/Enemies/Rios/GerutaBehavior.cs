@@ -1,3 +1,9 @@
+using SuperMetroid.Core.Animation;
+using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Rooms.LevelData;
+using SuperMetroid.Core.Samus;
+using SuperMetroid.Core.Spatial;
+
 namespace SuperMetroid.Core.Enemies.Rios;
 
 /// <summary>

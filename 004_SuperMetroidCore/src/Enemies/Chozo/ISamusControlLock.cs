@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.Chozo;
+
+/// <summary>Takes Samus's controls away and gives them back.</summary>
+internal interface ISamusControlLock
+{
+    void EnableControls();
+
+    void DisableControls();
+}

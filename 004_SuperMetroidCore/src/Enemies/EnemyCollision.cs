@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies;
+
+internal sealed class EnemyCollision
+{
+    internal EnemyCollision(EnemyCollisionDependencies dependencies)
+    {
+    }
+}

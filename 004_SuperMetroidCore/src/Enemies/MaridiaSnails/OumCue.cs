@@ -1,0 +1,3 @@
+namespace SuperMetroid.Core.Enemies.MaridiaSnails;
+
+internal readonly partial record struct OumCue(OumCueKind Kind);

@@ -45,13 +45,13 @@ public readonly record struct EarthquakeShake(
             // Every layer gets either the same center offset or zero. Enemies go through
             // ShakesEnemies so the displacement and that flag always agree.
             return new RoomShakeDefinition(
-                RoomLayerDisplacement: EarthquakeShakeDefinitions.RoomBlockReaches.Contains(Reach)
+                Foreground: EarthquakeShakeDefinitions.RoomBlockReaches.Contains(Reach)
                     ? center
                     : Offset16<RoomPixels>.Zero,
-                SceneryDisplacement: EarthquakeShakeDefinitions.SceneryReaches.Contains(Reach)
+                Background: EarthquakeShakeDefinitions.SceneryReaches.Contains(Reach)
                     ? new Offset16<BackgroundPixels>((int)center.X, (int)center.Y)
                     : Offset16<BackgroundPixels>.Zero,
-                EnemyDisplacement: ShakesEnemies ? center : Offset16<RoomPixels>.Zero);
+                Projectile: ShakesEnemies ? center : Offset16<RoomPixels>.Zero);
         }
     }
 }

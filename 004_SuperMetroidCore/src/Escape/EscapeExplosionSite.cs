@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies.EffectActors;
 using SuperMetroid.Core.Fx;
-using SuperMetroid.Core.Movement;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Spatial;
 

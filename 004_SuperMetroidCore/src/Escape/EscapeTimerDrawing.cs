@@ -1,6 +1,5 @@
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Escape.Artwork;
-using SuperMetroid.Core.Sprites;
 
 namespace SuperMetroid.Core.Escape;
 

@@ -3,7 +3,6 @@ using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Areas.Ceres.Artwork;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Players;
 using SuperMetroid.Core.Rendering;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Serialization;

@@ -5,23 +5,14 @@ using System.Collections.Immutable;
 using System.Diagnostics.CodeAnalysis;
 using System.Security.Cryptography;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Area;
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.Collision;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Enemies.Attachments;
 using SuperMetroid.Core.Enemies.Projectiles;
-using SuperMetroid.Core.Enemies.Thinking;
-using SuperMetroid.Core.Missions;
-using SuperMetroid.Core.Phases;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Backgrounds;
-using SuperMetroid.Core.Rooms.Definitions;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Sprites;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.Vfx;
 #pragma warning restore 105
 
 namespace SuperMetroid.Core.Areas.Ceres;

@@ -1,6 +1,5 @@
 using SuperMetroid.Core.Enemies;
 
-using SuperMetroid.Core.Disassembly;
 
 using System.Diagnostics.CodeAnalysis;
 

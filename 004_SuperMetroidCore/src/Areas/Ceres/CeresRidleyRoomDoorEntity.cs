@@ -1,7 +1,6 @@
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Spatial;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Disassembly;
 using SuperMetroid.Core.Earthquakes;
 
 using System.Diagnostics.CodeAnalysis;

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Collections;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;

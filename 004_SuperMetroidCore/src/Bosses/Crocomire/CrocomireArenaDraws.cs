@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using SuperMetroid.Core.Collections;
 using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;

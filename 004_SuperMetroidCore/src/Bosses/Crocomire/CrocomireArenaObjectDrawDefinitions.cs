@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using SuperMetroid.Core.Collections;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;

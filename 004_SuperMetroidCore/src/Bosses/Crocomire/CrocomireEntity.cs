@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Shared;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 

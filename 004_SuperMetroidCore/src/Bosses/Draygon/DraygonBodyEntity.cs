@@ -1,3 +1,6 @@
+using SuperMetroid.Core.Bosses.Artwork;
+using SuperMetroid.Core.Enemies;
+
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 internal sealed class DraygonBodyEntity(

@@ -1,3 +1,5 @@
+using SuperMetroid.Core.Enemies.EffectActors;
+
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 /// <summary>

@@ -5,14 +5,12 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using SuperMetroid.Core.Bosses.Artwork;
-using SuperMetroid.Core.Collision;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Projectiles;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.World.Background;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Bosses.Rendering;
 using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Bosses.Kraid;

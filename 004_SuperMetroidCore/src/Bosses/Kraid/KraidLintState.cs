@@ -1,6 +1,5 @@
 using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Graphics;
 namespace SuperMetroid.Core.Bosses.Kraid;
 public sealed class KraidLintState : KraidAnimatedPartState
 {

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Run;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Kraid;

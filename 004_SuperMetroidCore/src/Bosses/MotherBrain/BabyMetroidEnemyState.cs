@@ -2,10 +2,8 @@ using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Bosses.MotherBrain.Artwork;
-using SuperMetroid.Core.Compiler;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.Support;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 

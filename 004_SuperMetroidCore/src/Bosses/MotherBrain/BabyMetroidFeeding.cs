@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Compiler;
 using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;

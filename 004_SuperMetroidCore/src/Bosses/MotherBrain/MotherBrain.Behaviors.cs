@@ -1,7 +1,5 @@
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.SamusActions;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.Worlds;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 

@@ -4,11 +4,8 @@ using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.BossBodies;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Fx;
-using SuperMetroid.Core.Kernel;
-using SuperMetroid.Core.Rooms.Animation;
 using SuperMetroid.Core.Rooms.Backgrounds;
 using SuperMetroid.Core.Rooms.RoomObjects;
-using SuperMetroid.Core.Rooms.Tiles;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;
 using static SuperMetroid.Core.Enemies.EnemyMath;
@@ -17,7 +14,6 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.State;
-using SuperMetroid.Core.Sequencing;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 

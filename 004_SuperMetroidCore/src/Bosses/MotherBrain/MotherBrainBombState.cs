@@ -1,7 +1,5 @@
-using SuperMetroid.Core.Enemies.Movement;
 using SuperMetroid.Core.Enemies.State;
 using SuperMetroid.Core.Rooms;
-using SuperMetroid.Core.Time;
 using SuperMetroid.Core.Spatial;
 using System.Text.Json.Serialization;
 

@@ -1,7 +1,4 @@
-using SuperMetroid.Core.Bosses.Samus;
-using SuperMetroid.Core.Collision;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Enemies.Movement;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.State;
 

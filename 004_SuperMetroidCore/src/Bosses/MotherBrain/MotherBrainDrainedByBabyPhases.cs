@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SuperMetroid.Core;
-using SuperMetroid.Core.Rng;
-using SuperMetroid.Core.Bosses.BabyMetroid;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 

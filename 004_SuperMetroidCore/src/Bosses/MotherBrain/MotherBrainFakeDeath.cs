@@ -1,12 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.Colours;
-using SuperMetroid.Core.Debugging;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Fx;
-using SuperMetroid.Core.Primitives;
-using SuperMetroid.Core.Rng;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;

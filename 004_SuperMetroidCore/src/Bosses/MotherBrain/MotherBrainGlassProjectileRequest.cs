@@ -1,3 +1,6 @@
+using SuperMetroid.Core.Rooms.RoomObjects;
+using SuperMetroid.Core.Spatial;
+
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 internal sealed record MotherBrainGlassProjectileRequest(

@@ -1,3 +1,8 @@
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Enemies;
+using SuperMetroid.Core.Spatial;
+
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 internal static class MotherBrainGlassShardDefinitions

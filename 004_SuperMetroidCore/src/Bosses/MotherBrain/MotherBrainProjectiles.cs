@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
-using SuperMetroid.Core.Bosses.BabyMetroid;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Projectiles;
-using SuperMetroid.Core.Enemies.Projectiles.Movement;
-using SuperMetroid.Core.Enemies.Projectiles.Shared;
 using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Samus.Projectiles;
-using SuperMetroid.Core.Samus.Suit;
 using SuperMetroid.Core.Spatial;
 using SuperMetroid.Core.Progression;
 

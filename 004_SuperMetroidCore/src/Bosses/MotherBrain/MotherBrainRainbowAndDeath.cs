@@ -2,6 +2,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 using Artwork;
 using Audio;
+using Bosses.Artwork;
 using Compatibility;
 using Enemies;
 using Enemies.Projectiles;

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Enemies.SpacePirates;
-using SuperMetroid.Core.Rooms.Enemies;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 

@@ -2,10 +2,8 @@
 
 using System;
 using System.Collections.Generic;
-using SuperMetroid.Core.Audio.Sound;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Enemies.EditableParts;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Fx.ColourEffects;
 using SuperMetroid.Core.Progression;

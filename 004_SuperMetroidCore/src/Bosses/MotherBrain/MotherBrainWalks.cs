@@ -1,6 +1,5 @@
 using SuperMetroid.Core;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Game;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 

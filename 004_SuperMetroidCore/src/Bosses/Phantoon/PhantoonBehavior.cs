@@ -1,14 +1,9 @@
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.Audio.Sounds;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Bosses.Artwork;
-using SuperMetroid.Core.Bosses.Common;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Artwork;
 using SuperMetroid.Core.Enemies.BossBodies;
-using SuperMetroid.Core.Projectiles;
-using SuperMetroid.Core.Random;
-using SuperMetroid.Core.Rendering.Palettes;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;
 

@@ -1,18 +1,12 @@
-using SuperMetroid.Core.Bosses.Phantoon.Drawing;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Enemies.Common;
 using SuperMetroid.Core.Enemies.Drawing;
 using SuperMetroid.Core.Enemies.Projectiles;
-using SuperMetroid.Core.Executables;
 using SuperMetroid.Core.Fx;
-using SuperMetroid.Core.Identity;
 using SuperMetroid.Core.Progression;
-using SuperMetroid.Core.Rng;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Projectiles;
-using SuperMetroid.Core.Shared.Drawing;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Phantoon;

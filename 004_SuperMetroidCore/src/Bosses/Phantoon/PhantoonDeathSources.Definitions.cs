@@ -3,7 +3,6 @@ using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.GameState;
 using SuperMetroid.Core.Rooms;
-using SuperMetroid.Core.WorldMap;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Phantoon;

@@ -3,9 +3,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Geometry;
 using SuperMetroid.Core.StateGraph;
-using SuperMetroid.Core.Timekeeping;
 
 
 /// <summary>Phantoon's species-own reactions.</summary>

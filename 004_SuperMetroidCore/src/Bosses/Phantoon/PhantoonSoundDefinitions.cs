@@ -6,13 +6,9 @@ using SuperMetroid.Core.Bosses;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Projectiles;
-using SuperMetroid.Core.Geometry;
-using SuperMetroid.Core.Rgb;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.States;
 using SuperMetroid.Core.StateGraph;
-using SuperMetroid.Core.Timekeeping;
-using SuperMetroid.Core.Interfaces;
 using System.Diagnostics.CodeAnalysis;
 
 

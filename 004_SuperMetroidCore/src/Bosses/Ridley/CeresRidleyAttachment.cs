@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.RoomScripting;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.RoomScripting;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 

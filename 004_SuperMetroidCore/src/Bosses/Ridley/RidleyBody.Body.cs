@@ -1,7 +1,4 @@
-using SuperMetroid.Core.Actors;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Concurrency;
-using SuperMetroid.Core.Hazards;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 

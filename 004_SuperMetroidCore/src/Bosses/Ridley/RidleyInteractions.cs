@@ -1,8 +1,5 @@
 using SuperMetroid.Core.Bosses;
-using SuperMetroid.Core.Bosses.Tourian.Robots;
-using SuperMetroid.Core.Combat;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Resources;
 using SuperMetroid.Core.StateGraph;
 
 namespace SuperMetroid.Core.Bosses.Ridley;

@@ -1,3 +1,6 @@
+using SuperMetroid.Core.Enemies;
+using SuperMetroid.Core.Samus;
+
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
 internal sealed partial class SporeSpawnBehavior

@@ -1,3 +1,5 @@
+using SuperMetroid.Core.Enemies;
+
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
 internal sealed partial class SporeSpawnBehavior

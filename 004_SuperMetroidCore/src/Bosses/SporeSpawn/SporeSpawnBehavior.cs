@@ -1,3 +1,11 @@
+using SuperMetroid.Core.Audio;
+using SuperMetroid.Core.Enemies;
+using SuperMetroid.Core.Enemies.EffectActors;
+using SuperMetroid.Core.Enemies.Projectiles;
+using SuperMetroid.Core.Progression;
+using SuperMetroid.Core.Rooms.Scrolling;
+using SuperMetroid.Core.Samus;
+
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
 #pragma warning disable CA1001 // One catalogue node retains packed readiness, construction-owned infrastructure, and immutable definitions.

@@ -1,7 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Continuity;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Bosses.Torizo.Artwork;
 using SuperMetroid.Core.Fx.ColourEffects;

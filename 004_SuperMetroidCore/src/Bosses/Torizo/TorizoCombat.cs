@@ -1,7 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Continuity;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Enemies.Artwork;

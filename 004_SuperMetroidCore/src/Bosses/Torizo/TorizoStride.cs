@@ -1,9 +1,7 @@
 using System.Runtime.CompilerServices;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies.Artwork;
-using ImmutableArrayHelpers;
 using SuperMetroid.Core.Spatial;
-using NumericHelpers;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary> Describes a single striding step: a foot, the frame poses, and the wait paces. </summary>

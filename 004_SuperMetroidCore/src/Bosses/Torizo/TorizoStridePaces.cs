@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using SuperMetroid.Core;
-using NumericHelpers;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary> Describes the wait paces a stride takes at each of its milestones. </summary>

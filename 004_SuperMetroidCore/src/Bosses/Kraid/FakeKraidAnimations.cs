@@ -16,7 +16,19 @@ internal static class FakeKraidAnimations
     /// The metered motions of Fake Kraid, keyed by segment. Read it as
     /// <c>FakeKraidAnimations.Segments.Whole(segment)</c>.
     /// </summary>
-    internal static AnimationSegments<FakeKraidSegment, EnemyFrameId, FakeKraidCue> Segments { get; }
+    internal static AnimationSegments<FakeKraidSegment, EnemyFrameId, FakeKraidCue> Segments { get; } =
+        new(new Dictionary<FakeKraidSegment, AnimationBeat<EnemyFrameId, FakeKraidCue>[]>
+        {
+            [FakeKraidSegment.FacingLeft] = [Show(FakeKraidPoses.Left.MouthClosed, 16)],
+            [FakeKraidSegment.FacingRight] = [Show(FakeKraidPoses.Right.MouthClosed, 16)],
+            [FakeKraidSegment.StepForwardsFacingLeft] = StepForwards(FakeKraidPoses.Left),
+            [FakeKraidSegment.StepBackwardsFacingLeft] = StepBackwards(FakeKraidPoses.Left),
+            [FakeKraidSegment.FireSpitFacingLeft] = FireSpit(FakeKraidPoses.Left),
+            [FakeKraidSegment.StepForwardsFacingRight] = StepForwards(FakeKraidPoses.Right),
+            [FakeKraidSegment.StepBackwardsFacingRight] = StepBackwards(FakeKraidPoses.Right),
+            [FakeKraidSegment.FireSpitFacingRight] = FireSpit(FakeKraidPoses.Right),
+            [FakeKraidSegment.ChooseAction] = [Cue(new FakeKraidCue.ChooseAction())],
+        });
 
     /// <summary>
     /// For each segment, the animation that plays it whole, then plays the

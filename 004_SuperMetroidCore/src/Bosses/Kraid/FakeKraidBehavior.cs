@@ -334,8 +334,8 @@ internal sealed class FakeKraidBehavior
             SpriteGraphics.SpawnedBy(occupant, source.Shading),
             new FakeKraidProjectileAnimation(
                 faceLeft
-                    ? FakeKraidProjectilePose.SpikeFacingLeft
-                    : FakeKraidProjectilePose.SpikeFacingRight));
+                    ? FakeKraidProjectilePose.SpikeLeft
+                    : FakeKraidProjectilePose.SpikeRight));
 
         // False tells RunFakeKraidMain to skip the launch sound. The row's reload has already been
         // spent.

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Bosses.Kraid;
+
+/// <summary>Kraid's two fingernails.</summary>
+internal enum KraidNailPart
+{
+    First,
+    Second,
+}

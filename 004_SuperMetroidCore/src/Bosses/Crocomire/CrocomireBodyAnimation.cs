@@ -1,0 +1,35 @@
+namespace SuperMetroid.Core.Bosses.Crocomire;
+
+/// <summary>The animations Crocomire's body starts, each with its entry in CrocomireBodyAnimations.StartingAt.</summary>
+internal enum CrocomireBodyAnimation
+{
+    IdleSway,
+    ProjectileAttack,
+    StepForwardAfterDelay,
+    StepForward,
+    StepBack,
+    SteppingBack,
+    AwaitingHit,
+    MovingClaws,
+    Roar,
+    RoarCloseMouth,
+    PowerBombReactionMouthFullyOpen,
+    PowerBombReactionMouthPartiallyOpen,
+    PowerBombReactionMouthNotOpen,
+    NearSpikeWallCharge,
+    BackOffFromSpikeWall,
+    MeltingFleshTopRow,
+    MeltingFleshTopTwoRows,
+    MeltingFleshTopThreeRows,
+    MeltingFleshTopFourRows,
+    MeltingBareSkullTopRow,
+    MeltingBareSkullTopTwoRows,
+    MeltingBareSkullTopThreeRows,
+    MeltingBareSkullTopFourRows,
+    BridgeCollapsed,
+    SkeletonFalling,
+    SkeletonFallsApart,
+    SkeletonStable,
+    Dead,
+    SkeletonFlowingDownRiver,
+}

@@ -44,3 +44,36 @@ internal enum SporeSpawnCeilingSegment
     SpawnerRelease,
     Stalk,
 }
+
+internal enum SporeSpawnCueKind
+{
+    WidenSway,
+    ReopenToHits,
+    Harden,
+    RequestDeathDrops,
+    SpawnHardeningDust,
+    SpawnDyingExplosion,
+}
+
+/// <summary>
+/// Idle is zero, so a new state stands still until a segment selects a movement.
+/// </summary>
+public enum SporeSpawnMovement
+{
+    Idle,
+    Descending,
+    Moving,
+    SetupDeath,
+    Dying,
+}
+
+/// <summary>
+/// Where along the stalk a link hangs, from the ceiling down.
+/// </summary>
+internal enum SporeSpawnStalkPlace
+{
+    Ceiling,
+    Quarter,
+    Half,
+    ThreeQuarters,
+}

@@ -68,7 +68,7 @@ internal sealed class D3D11FloorImage : IDisposable
         {
             // Row pitch in bytes is two words of four bytes per texel, so a 256-wide floor gives
             // 2048.
-            context.UpdateSubresource(Texture, 0, null, (IntPtr)data, (uint)(TexelWords * sizeof(uint) * Extent.X));
+            context.UpdateSubresource(Texture, 0, null, (IntPtr)data, (uint)(TexelWords * sizeof(uint) * Extent.X), 0);
         }
         shown = floor;
     }

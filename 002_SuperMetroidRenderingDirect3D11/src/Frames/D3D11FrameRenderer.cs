@@ -16,6 +16,7 @@ using Vortice.Direct3D;
 using Vortice.Direct3D11;
 using Vortice.DXGI;
 using Vortice.Mathematics;
+using BlendOperation = SuperMetroid.Core.Assets.BlendOperation;
 
 namespace SuperMetroid.Rendering.Direct3D11.Frames;
 public sealed class D3D11FrameRenderer : IDisposable

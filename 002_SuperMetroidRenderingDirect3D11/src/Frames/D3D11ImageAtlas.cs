@@ -297,7 +297,7 @@ internal sealed class D3D11ImageAtlas : IDisposable
                 }
 
                 ColourKey key = this.sheet.KeyAt(pixel);
-                if (!this.sheet.TryGetPlace(key, ref place))
+                if (!this.sheet.TryGetPlace(key, out place))
                 {
                     throw new InvalidDataException(
                         $"Sheet {this.sheet.Name}'s colour keys do not hold {key}, the key of its visible pixel " +

@@ -17,4 +17,12 @@ internal enum D3D11PictureColouring
     FxOverlay,
     MessageBox,
     BossBody,
+    /// <summary>
+    /// A HUD outside gameplay carries its own shading, as any picture that names one.
+    /// </summary>
+    None = OwnShading,
+    /// <summary>
+    /// A HUD in gameplay takes its own group of gameplay's palette.
+    /// </summary>
+    OwnPalette = Hud,
 }

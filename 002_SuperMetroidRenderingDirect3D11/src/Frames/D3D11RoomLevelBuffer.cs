@@ -11,6 +11,7 @@ using SuperMetroid.Core.Hud;
 using SuperMetroid.Core.Rendering;
 using SuperMetroid.Core.Rooms.Artwork;
 using SuperMetroid.Core.Rooms.Backgrounds;
+using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus.Abilities;
 using SuperMetroid.Core.Spatial;
 using Vortice.Direct3D11;
@@ -227,8 +228,8 @@ internal sealed class D3D11RoomLevelBuffer : IDisposable
                 var cells = blocks.Cells;
                 for (var cell = 0; cell < cells.Length; cell++)
                     upload[layerBlocks[record] + cell] = (uint)EntryOf(pictures, cells[cell].Picture)
-                        | ((cells[cell].Flips & Mirrors.Horizontally) != 0 ? 0x0001_0000u : 0)
-                        | ((cells[cell].Flips & Mirrors.Vertically) != 0 ? 0x0002_0000u : 0);
+                        | ((cells[cell].Flips & BlockMirroring.Horizontal) != 0 ? 0x0001_0000u : 0)
+                        | ((cells[cell].Flips & BlockMirroring.Vertical) != 0 ? 0x0002_0000u : 0);
             }
         colourSlots.Clear();
         // Slots are numbered in first-seen order, so sorting by that number makes each list index
@@ -436,8 +437,8 @@ internal sealed class D3D11RoomLevelBuffer : IDisposable
         for (var cell = 0; cell < cells.Length; cell++)
             if (cells[cell] is { } shown)
                 upload[offset + 1 + cell] = (uint)pictureWords[new(shown.Picture, D3D11PictureColouring.OwnShading, shown.Shading)]
-                    | ((shown.Mirroring & Mirrors.Horizontally) != 0 ? GridFlipHorizontally : 0)
-                    | ((shown.Mirroring & Mirrors.Vertically) != 0 ? GridFlipVertically : 0);
+                    | ((shown.Mirroring & PictureFlip.Horizontal) != 0 ? GridFlipHorizontally : 0)
+                    | ((shown.Mirroring & PictureFlip.Vertical) != 0 ? GridFlipVertically : 0);
     }
     /// The word at which a grid's cells were packed.
     internal uint GridTable(PictureGrid grid) => gridTables.TryGetValue(grid, out var table)

@@ -137,8 +137,8 @@ internal sealed class D3D11SpriteDrawBuffer : IDisposable
         // Casting to ushort keeps the low 16 bits of a negative coordinate, so -3 becomes 0xFFFD.
         record[0] = D3D11ConstantPacking.Halves((ushort)corner.X, (ushort)corner.Y);
         record[1] = D3D11ConstantPacking.Halves((ushort)image.Size.X, (ushort)image.Size.Y);
-        record[2] = (uint)((draw.Mirror.HasFlag(PaletteMirror.X) ? FlipXFlag : 0) |
-                           (draw.Mirror.HasFlag(PaletteMirror.Y) ? FlipYFlag : 0) |
+        record[2] = (uint)((draw.Mirror.HasFlag(SpriteMirror.Horizontal) ? FlipXFlag : 0) |
+                           (draw.Mirror.HasFlag(SpriteMirror.Vertical) ? FlipYFlag : 0) |
                            (colourWords != 0 ? RecolourFlag : 0) |
                            (ShadingBlends(draw) ? ShadingBlendsFlag : 0) |
                            (draw.Translucent ? TranslucentFlag : 0)) |

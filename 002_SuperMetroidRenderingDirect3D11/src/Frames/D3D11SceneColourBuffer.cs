@@ -98,8 +98,9 @@ internal sealed class D3D11SceneColourBuffer : IDisposable
         var description = new BufferDescription(
             checked((uint)(words * sizeof(uint))),
             BindFlags.ShaderResource,
-            ResourceUsage.Dynamic,
-            CpuAccessFlags.Write,
+            // The renderer fills it with UpdateSubresource, which takes only default-usage resources.
+            ResourceUsage.Default,
+            CpuAccessFlags.None,
             ResourceOptionFlags.BufferStructured,
             sizeof(uint));
         Buffer = device.CreateBuffer(description);

@@ -1,6 +1,5 @@
 namespace SuperMetroid.Core.Animation;
 
-using SuperMetroid.Core.Primitives;
 
 /// <summary>A beat during which no frame is shown.</summary>
 /// <typeparam name="TFrame">The frame type.</typeparam>

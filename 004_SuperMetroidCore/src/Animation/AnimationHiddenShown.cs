@@ -1,6 +1,5 @@
 namespace SuperMetroid.Core.Animation;
 
-using SuperMetroid.Core.Primitives;
 
 /// <summary>The hidden subphase of a hiding animation.</summary>
 /// <typeparam name="TSegment">The segment type.</typeparam>

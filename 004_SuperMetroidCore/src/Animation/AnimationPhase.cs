@@ -1,6 +1,5 @@
 namespace SuperMetroid.Core.Animation;
 
-using SuperMetroid.Core.Primitives;
 
 /// <summary>A phase of an animation.</summary>
 /// <typeparam name="TSegment">The segment type.</typeparam>

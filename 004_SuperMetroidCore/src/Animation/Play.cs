@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using SuperMetroid.Core.Internal;
 
 namespace SuperMetroid.Core.Animation;
 

@@ -5,7 +5,6 @@ using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Hud.Artwork;
 using SuperMetroid.Core.Map;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.Status;
 
 namespace SuperMetroid.Core.Hud;
 

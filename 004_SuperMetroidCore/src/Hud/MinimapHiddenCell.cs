@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Status;
 
 namespace SuperMetroid.Core.Hud;
 

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Map;
-using SuperMetroid.Core.Status;
 
 namespace SuperMetroid.Core.Hud;
 

@@ -1,7 +1,6 @@
 using System.Collections.Immutable;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.Status;
 
 namespace SuperMetroid.Core.Hud;
 

@@ -3,7 +3,6 @@ namespace SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Samus.Collision;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>

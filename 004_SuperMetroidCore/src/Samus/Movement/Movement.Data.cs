@@ -4,7 +4,6 @@ using System.Collections.Immutable;
 using System.Diagnostics.CodeAnalysis;
 using System.Numerics;
 using SuperMetroid.Core;
-using SuperMetroid.Core.Controller;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.State;
 using SuperMetroid.Core.World;

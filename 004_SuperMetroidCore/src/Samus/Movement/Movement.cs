@@ -3,10 +3,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 using System.Collections.Immutable;
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core;
-using SuperMetroid.Core.Controller;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Samus.Movement.Run;
-using SuperMetroid.Core.Samus.Movement.Stopping;
 using SuperMetroid.Core.World;
 
 /// <summary>

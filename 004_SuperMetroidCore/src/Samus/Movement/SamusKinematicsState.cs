@@ -1,7 +1,5 @@
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Rooms.Planes;
-using SuperMetroid.Core.Rooms.Terrain;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Movement;

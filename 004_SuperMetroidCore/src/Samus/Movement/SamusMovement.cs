@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// Members have no explicit values, so inserting or reordering one shifts the numbers of every
 /// member after it.
 /// </summary>
-internal enum SamusMovementType {
+public enum SamusMovementType {
     NormalJumping,
     SpinJumping,
     WallJumping,

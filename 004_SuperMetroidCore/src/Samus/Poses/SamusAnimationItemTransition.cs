@@ -1,6 +1,5 @@
 namespace SuperMetroid.Core.Samus.Poses;
 
-using Ensure = Help.Ensure;
 
 [IStateGraphNode.Layout(nameof(SamusAnimationItemTransition.Item), nameof(SamusAnimationItemTransition.Unequipped), nameof(SamusAnimationItemTransition.Equipped))]
 internal sealed partial record SamusAnimationItemTransition

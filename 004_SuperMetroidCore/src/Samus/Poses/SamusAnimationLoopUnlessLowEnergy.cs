@@ -1,6 +1,5 @@
 namespace SuperMetroid.Core.Samus.Poses;
 
-using Ensure = Help.Ensure;
 
 internal sealed partial record SamusAnimationLoopUnlessLowEnergy
     : SamusAnimationCue

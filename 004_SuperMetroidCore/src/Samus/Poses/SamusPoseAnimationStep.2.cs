@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Samus.Poses;
 /// One step an animation frame holds: a delay, the duration the frame
 /// holds, or a segment's cue.
 /// </summary>
-internal abstract record SamusPoseAnimationStep : IStateGraphNode
+internal abstract partial record SamusPoseAnimationStep : IStateGraphNode
 {
     /// <summary>
     /// Only derived types in this assembly can call this, so every step kind is declared here.

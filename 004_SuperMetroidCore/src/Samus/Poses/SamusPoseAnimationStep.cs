@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Samus.Poses;
 
-public record SamusPoseAnimationStep : IStateGraphNode
+partial record SamusPoseAnimationStep : IStateGraphNode
 {
     /// <summary>
     /// A step that sets no duration lasts a single frame.

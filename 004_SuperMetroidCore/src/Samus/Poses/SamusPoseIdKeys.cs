@@ -27,7 +27,7 @@ internal static class SamusPoseIdKeys
         ]);
     }
 
-    internal static global::Simulation.Runtime.InstalledKeys<global::SuperMetroid.Core.Samus.Poses.SamusPoseId> Installed { get; } = new global::Simulation.Runtime.InstalledKeys<global::SuperMetroid.Core.Samus.Poses.SamusPoseId>(new Dictionary<global::SuperMetroid.Core.Samus.Poses.SamusPoseId, string>
+    internal static global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Samus.Poses.SamusPoseId> Installed { get; } = new global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Samus.Poses.SamusPoseId>(new Dictionary<global::SuperMetroid.Core.Samus.Poses.SamusPoseId, string>
     {
         [Core.Samus.Poses.SamusPoseId.ForwardFacingPowerSuitPose] = "ForwardFacingPowerSuitPose",
         [Core.Samus.Poses.SamusPoseId.ForwardFacingSuitedPose] = "ForwardFacingSuitedPose",

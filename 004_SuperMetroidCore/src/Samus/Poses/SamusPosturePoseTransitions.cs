@@ -5,8 +5,6 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Samus.Collision;
-using SuperMetroid.Core.Samus.Motion;
 using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Spatial;
 

@@ -140,13 +140,3 @@ internal sealed class BeamChargeState : IStateGraphNode
     }
 
 }
-
-/// <summary>
-/// One of the flare components the beam's charge flare is built from.
-/// </summary>
-internal enum ChargeFlareComponent
-{
-    Corners,
-    LeftLine,
-    RightLine,
-}

@@ -1,7 +1,6 @@
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Samus.Effects;
 using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Spatial;
 

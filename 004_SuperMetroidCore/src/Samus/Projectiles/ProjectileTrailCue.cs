@@ -1,4 +1,3 @@
-using SuperMetroid.Core.World.RoomTraversal;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Samus.Projectiles;

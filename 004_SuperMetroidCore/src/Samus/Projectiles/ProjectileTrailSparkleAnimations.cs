@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 namespace SuperMetroid.Core.Samus.Projectiles;
 
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Content.Animation;
 
 /// <summary>
 ///     The sparkle animation programs a trail's two sparkles run, one for each trail segment.

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Persistence;
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 

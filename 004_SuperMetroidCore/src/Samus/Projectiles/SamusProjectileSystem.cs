@@ -148,7 +148,7 @@ public sealed class SamusProjectileSystem
         if (chargedShotGlow is null)
         {
             // Not playing the glow: the charge pulse plays while the grapple is disabled and the charge has held long enough.
-            if (samus.Grapple.Phase == SuperMetroid.Core.Samus.Poses.GrapplePhase.Disabled &&
+            if (samus.Grapple.Phase == SuperMetroid.Core.Samus.Grapple.GrapplePhase.Disabled &&
                 Charge.HasCharged(60))
             {
                 // A pseudo-screw body attack selects the pseudo-screw pulse, and every other
@@ -234,7 +234,7 @@ public sealed class SamusProjectileSystem
             SuperMetroid.Core.Samus.Poses.SamusPoseMetadata.ReadMovementType(samus));
         // PuSpecial_ItemSelection_GrappleBeam exits while Disabled and the grapple handler clears A <b>1B:DB7A</b>:
         // a jump hold closes the hold, acquired pulses are scratch, and no grapple weapon action runs.
-        bool jumpHoldSelect = samus.Grapple.Phase == SuperMetroid.Core.Samus.Poses.GrapplePhase.Disabled &&
+        bool jumpHoldSelect = samus.Grapple.Phase == SuperMetroid.Core.Samus.Grapple.GrapplePhase.Disabled &&
                               selectionMode == SuperMetroid.Core.Samus.Hud.SamusHudSelectionMode.Jump;
         // Post-chain dispatchers read MovementType 0Bh..0Dh without admitting weapon slots <b>1B:AF2B</b>,
         // <b>1B:AFBA</b>, <b>1B:B6DC</b>, or turn-around handover continuation <b>1B:D404</b>.
@@ -245,7 +245,7 @@ public sealed class SamusProjectileSystem
         bool transitionMovementSelect = selectionMode == SuperMetroid.Core.Samus.Hud.SamusHudSelectionMode.Transition &&
                                         !SuperMetroid.Core.Samus.Hud.SamusHudInput.PostureTransitionAdmitsWeapons(
                                             samus.Pose,
-                                            samus.Grapple.Phase != SuperMetroid.Core.Samus.Poses.GrapplePhase.Disabled,
+                                            samus.Grapple.Phase != SuperMetroid.Core.Samus.Grapple.GrapplePhase.Disabled,
                                             PostureAdmission);
 
         // Every gate must pass before any weapon action runs. Forward-facing and stable ball poses

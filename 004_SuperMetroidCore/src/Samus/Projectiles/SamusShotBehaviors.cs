@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Progression;
-using SuperMetroid.Core.Samus.Knockback;
 using SuperMetroid.Core.Samus.Poses;
 using SuperMetroid.Core.Spatial;
 

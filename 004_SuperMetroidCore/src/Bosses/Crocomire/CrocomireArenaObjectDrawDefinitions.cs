@@ -1,14 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
-using SuperMetroid.Core.Collections;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-[SemanticStateGraphType]
-internal static class CrocomireArenaObjectDrawDefinitions
+[StateGraph]
+internal static partial class CrocomireArenaObjectDrawDefinitions
 {
 	/// <summary>
 	/// Ten Air cells along row 0, one per bridge block, matching BridgeBlockCount.

@@ -1,33 +1,20 @@
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.Block;
-using SuperMetroid.Core.Combat;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Effects;
-using SuperMetroid.Core.Engine.Vm;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.BossBodies;
-using SuperMetroid.Core.Enemies.VanillaKinds;
-using SuperMetroid.Core.Enemies.VanillaKinds.Encounters;
-using SuperMetroid.Core.Enemies.DamageRules.BossRules;
-using SuperMetroid.Core.Enemies.DamageRules;
 using SuperMetroid.Core.Enemies.EffectActors;
-using SuperMetroid.Core.Environment;
 using SuperMetroid.Core.Input;
-using SuperMetroid.Core.Projectiles;
-using SuperMetroid.Core.Rng;
-using SuperMetroid.Core.Scripting;
 using SuperMetroid.Core.Spatial;
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core;
-using SuperMetroid.Core.Engine;
 using SuperMetroid.Core.World;
 namespace SuperMetroid.Core.Bosses.Crocomire;
 /// <summary>
 /// Body-side helpers for Crocomire. The static ones act only on the given state; smoke spawning
 /// also needs the room's effect actors and lava/acid line.
 /// </summary>
-sealed class CrocomireBodyLayer : IStateGraphNode {
+sealed partial class CrocomireBodyLayer : IStateGraphNode {
     private readonly RoomEffectActors _effectActors;
     private readonly EnemyPresentation _presentation;
     private readonly CrocomireEncounterAccess _access;

@@ -2,10 +2,8 @@ using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Bosses.MotherBrain.Artwork;
-using SuperMetroid.Core.Compiler;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.Support;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
@@ -13,7 +11,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// Mutable Baby Metroid state: action, animation,
 /// periodic deadlines, horizontal lock, mood, and velocity.
 /// </summary>
-public sealed class BabyMetroidEnemyState : IStateGraphNode
+public sealed partial class BabyMetroidEnemyState : IStateGraphNode
 {
     /// <summary>
     /// Replaced as a whole rather than mutated. The constructor starts it from the segment it is

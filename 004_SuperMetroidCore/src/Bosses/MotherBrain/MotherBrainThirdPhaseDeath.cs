@@ -2,10 +2,8 @@
 
 using System;
 using System.Collections.Generic;
-using SuperMetroid.Core.Audio.Sound;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Enemies.EditableParts;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Fx.ColourEffects;
 using SuperMetroid.Core.Progression;
@@ -14,7 +12,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal sealed class MotherBrainThirdPhaseDeath : IStateGraphNode
+internal sealed partial class MotherBrainThirdPhaseDeath : IStateGraphNode
 {
     private readonly MotherBrainLateFightState _state;
     private readonly MotherBrainBurstCycle _bursts;

@@ -1,7 +1,4 @@
-using SuperMetroid.Core.Actors;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Concurrency;
-using SuperMetroid.Core.Hazards;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
@@ -9,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 /// Groups the six body parts. Record equality compares all of them, and updates are copies made
 /// with `with`.
 /// </summary>
-internal sealed record RidleyBody(
+internal sealed partial record RidleyBody(
     RidleyFlight Flight,
     RidleyReveal Reveal,
     RidleyBodyAnimation Animation,

@@ -7,7 +7,7 @@ using SuperMetroid.Core.Assets;
 /// <summary>
 /// The installed key for each Torizo look, naming its looks document.
 /// </summary>
-internal static class TorizoArtworkLookKeys
+internal static partial class TorizoArtworkLookKeys
 {
     /// <summary>
     /// Each string names a looks document, so changing a string changes which document loads, while
@@ -46,5 +46,22 @@ internal static class TorizoArtworkLookKeys
             [TorizoArtworkLook.StunnedEyesGlowingFaintly] = "StunnedEyesGlowingFaintly",
             [TorizoArtworkLook.StunnedEyesGlowingBrightly] = "StunnedEyesGlowingBrightly",
             [TorizoArtworkLook.StunnedEyesGlowingFully] = "StunnedEyesGlowingFully",
+            [TorizoArtworkLook.OriginalDark] = "OriginalDark",
+            [TorizoArtworkLook.OriginalFaint] = "OriginalFaint",
+            [TorizoArtworkLook.OriginalBright] = "OriginalBright",
+            [TorizoArtworkLook.OriginalFull] = "OriginalFull",
+            [TorizoArtworkLook.GoldenDark] = "GoldenDark",
+            [TorizoArtworkLook.GoldenFaint] = "GoldenFaint",
+            [TorizoArtworkLook.GoldenBright] = "GoldenBright",
+            [TorizoArtworkLook.GoldenFull] = "GoldenFull",
+            [TorizoArtworkLook.ToggleOpening] = "ToggleOpening",
+            [TorizoArtworkLook.ExtendRight] = "ExtendRight",
+            [TorizoArtworkLook.ExtendLeft] = "ExtendLeft",
+            [TorizoArtworkLook.PoisedBlinking] = "PoisedBlinking",
+            [TorizoArtworkLook.FaceClosed] = "FaceClosed",
+            [TorizoArtworkLook.PoisedTalking] = "PoisedTalking",
+            [TorizoArtworkLook.MovingBlinking] = "MovingBlinking",
+            [TorizoArtworkLook.MovingTalking] = "MovingTalking",
+            [TorizoArtworkLook.DestroyedFace] = "DestroyedFace",
         });
 }

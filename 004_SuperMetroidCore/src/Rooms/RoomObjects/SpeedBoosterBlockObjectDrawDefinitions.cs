@@ -1,11 +1,9 @@
-using SuperMetroid.Core.Rendering.LevelData;
-using SuperMetroid.Core.Rendering.RoomObjects;
 using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>The identities of Speed Booster breakup graphics.</summary>
-internal static class SpeedBoosterBlockObjectDrawDefinitions
+internal static partial class SpeedBoosterBlockObjectDrawDefinitions
 {
     /// <summary>
     /// BombReveal is the only identity. Any new one also gets BombRevealShape from the family

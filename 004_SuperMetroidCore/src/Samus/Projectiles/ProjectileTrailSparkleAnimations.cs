@@ -20,7 +20,7 @@ using SuperMetroid.Core.Animation;
 ///         then each runs its own animation.
 ///     </para>
 /// </remarks>
-internal static class ProjectileTrailSparkleAnimations
+internal static partial class ProjectileTrailSparkleAnimations
 {
     /// <summary>
     ///     How many frames an ice sparkle shows clustered before it first twinkles.

@@ -1,10 +1,10 @@
 
 namespace SuperMetroid.Core.Samus.Projectiles;
 
-[State(
+[StateGraph(
     "SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirectionJsonConverter"
 )]
-internal sealed class SamusProjectileDirectionJsonConverter
+internal sealed partial class SamusProjectileDirectionJsonConverter
     : InstalledKeyJsonConverter<SamusProjectileDirection>
 {
     /// <summary>

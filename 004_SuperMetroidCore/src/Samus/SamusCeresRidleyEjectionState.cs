@@ -62,8 +62,8 @@ public sealed partial class SamusCeresRidleyEjectionState : IStateGraphNode
             var facingLeft = SamusPoseMetadata.ReadFacingDirection(samus)
                 == SamusFacingDirection.Left;
             samus.ChangePose(facingLeft
-                ? SamusPoseId.CeresRidleyEjectionFacingLeft
-                : SamusPoseId.CeresRidleyEjectionFacingRight);
+                ? SamusPoseId.KnockbackLeftPose
+                : SamusPoseId.KnockbackRightPose);
             samus.CommitPoseHistory();
 
             // Rebase only the whole Y for the new pose radius; X and the

@@ -52,8 +52,8 @@ public sealed partial class SamusDraygonGrabbedState
         Ensure.NotNull(samus);
         // The pose is set first because the collision radii refreshed next are read from it.
         samus.ChangePose(draygonFacing == HorizontalDirection.Right
-            ? SamusPoseId.HeldByDraygonRight
-            : SamusPoseId.HeldByDraygonLeft);
+            ? SamusPoseId.DraygonGrabbedNeutralRightPose
+            : SamusPoseId.DraygonGrabbedNeutralLeftPose);
         SamusPoseMetadata.RefreshCollisionRadii(samus);
         Phase = SamusDraygonHoldPhase.Held;
         escapePresses.ClearEscapePresses();
@@ -149,8 +149,8 @@ public sealed partial class SamusDraygonGrabbedState
         bool facingLeft = SamusPoseMetadata.IsFacing(samus, SamusFacingDirection.Left);
         // The running pose keeps Samus's current facing.
         samus.ChangePoseRestartingIfChanged(facingLeft
-            ? SamusPoseId.RunningLeft
-            : SamusPoseId.RunningRight);
+            ? SamusPoseId.MovingLeftNormalPose
+            : SamusPoseId.MovingRightNormalPose);
         SamusPoseMetadata.RefreshCollisionRadii(samus);
         SamusMovementHandOver.FromDraygonHold(samus);
         samus.CommitPoseHistory();

@@ -723,8 +723,8 @@ public sealed partial class SamusState : IStateGraphNode
     {
         int currentRadius = Kinematics.Radius.Y;
         SamusPoseId crouchPose = SamusPoseMetadata.IsFacing(this, SamusFacingDirection.Left)
-            ? SamusPoseId.FacingLeftCrouching
-            : SamusPoseId.FacingRightCrouching;
+            ? SamusPoseId.CrouchingLeftPose
+            : SamusPoseId.CrouchingRightPose;
         if (sourcePose == crouchPose)
             return;
 
@@ -829,8 +829,8 @@ public sealed partial class SamusState : IStateGraphNode
         // Both cases switch to the ground ball pose facing the same way, even from a falling or
         // in-air movement.
         SamusPoseId ballPose = becomesSpringBall
-            ? (facingLeft ? SamusPoseId.FacingLeftSpringBallGround : SamusPoseId.FacingRightSpringBallGround)
-            : (facingLeft ? SamusPoseId.FacingLeftMorphBallGround : SamusPoseId.FacingRightMorphBallGround);
+            ? (facingLeft ? SamusPoseId.SpringBallGroundLeftPose : SamusPoseId.SpringBallGroundRightPose)
+            : (facingLeft ? SamusPoseId.MorphBallGroundLeftPose : SamusPoseId.MorphBallGroundRightPose);
         ChangePose(ballPose);
         // Radii are refreshed after ChangePose so that they are read from the new ball pose.
         SamusPoseMetadata.RefreshCollisionRadii(this);

@@ -77,7 +77,7 @@ public sealed partial class SamusCrystalFlashState : IStateGraphNode
         // Facing is read before the pose changes, and the radii and history follow the new pose
         // before other states are told to give way.
         bool faceLeft = SamusPoseMetadata.IsFacing(samus, SamusFacingDirection.Left);
-        samus.ChangePose(faceLeft ? SamusPoseId.CrystalFlashCrouchedFacingLeft : SamusPoseId.CrystalFlashCrouchedFacingRight);
+        samus.ChangePose(faceLeft ? SamusPoseId.CrystalFlashLeftPose : SamusPoseId.CrystalFlashRightPose);
         SamusPoseMetadata.RefreshCollisionRadii(samus);
         samus.CommitPoseHistory();
         samus.Shinespark.RelinquishToCrystalFlash();

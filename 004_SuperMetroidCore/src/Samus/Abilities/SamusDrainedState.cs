@@ -239,8 +239,8 @@ public sealed partial class SamusDrainedState : IStateGraphNode
         // These are the ordinary standing poses rather than drained ones, started from the
         // beginning of their animation.
         var standingPose = SamusPoseMetadata.IsFacing(samus, SamusFacingDirection.Left)
-            ? SamusPoseId.StandingLeftPose
-            : SamusPoseId.StandingRightPose;
+            ? SamusPoseId.FacingLeftNormalPose
+            : SamusPoseId.FacingRightNormalPose;
         SamusPresentation.SetPoseAndAnimationForScriptedSequence(
             samus,
             standingPose,

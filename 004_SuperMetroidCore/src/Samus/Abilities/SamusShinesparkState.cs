@@ -504,8 +504,8 @@ public sealed partial class SamusShinesparkState : IStateGraphNode
         SamusMovementHandOver.FromShinespark(samus);
 
         SamusPoseId pose = SamusPoseMetadata.IsFacing(samus, SamusFacingDirection.Left)
-            ? SamusPoseId.StandingFacingLeftPose
-            : SamusPoseId.StandingFacingRightPose;
+            ? SamusPoseId.FacingLeftNormalPose
+            : SamusPoseId.FacingRightNormalPose;
 
         // The old Y radius must be read before ChangePose replaces it. Bottom alignment then uses
         // both the old radius and the standing pose's radius.

@@ -66,8 +66,8 @@ public sealed partial class SamusSuitPickupState : IStateGraphNode
             ? samus.EquippedItems.HasAny(SamusEquipmentFlags.GravitySuit)
             : samus.EquippedItems.HasAny(SamusEquipmentFlags.VariaSuit);
         samus.ChangePose(hasTargetEquipment
-            ? SamusPoseId.SuitedStartingPose
-            : SamusPoseId.ForwardFacingNoSuitPose);
+            ? SamusPoseId.ForwardFacingSuitedPose
+            : SamusPoseId.ForwardFacingPowerSuitPose);
         SamusPoseMetadata.RefreshCollisionRadii(samus);
         samus.CommitPoseHistory();
         samus.Control.LockForSuitPickup();

@@ -227,8 +227,8 @@ public sealed partial class SamusXrayState : IStateGraphNode
 
         bool facingLeft = SamusPoseMetadata.IsFacing(samus, SamusFacingDirection.Left);
         SamusPoseId targetPose = posture == XrayPosture.Crouching
-            ? (facingLeft ? SamusPoseId.CrouchingXrayScopeLeftPose : SamusPoseId.CrouchingXrayScopeRightPose)
-            : (facingLeft ? SamusPoseId.XrayScopeLeftPose : SamusPoseId.XrayScopeRightPose);
+            ? (facingLeft ? SamusPoseId.XrayingCrouchingLeftPose : SamusPoseId.XrayingCrouchingRightPose)
+            : (facingLeft ? SamusPoseId.XrayingStandingLeftPose : SamusPoseId.XrayingStandingRightPose);
 
         // Returns true with activationPose still null, so the caller has no pose to commit. Finish
         // sets Mode to Off in any case.
@@ -398,11 +398,11 @@ public sealed partial class SamusXrayState : IStateGraphNode
                 return;
             SamusPoseId targetPose = SamusPoseMetadata.IsFacing(samus, SamusFacingDirection.Left)
                 ? (samus.Pose == SamusPoseId.TurningRightToLeftPose
-                    ? SamusPoseId.XrayScopeLeftPose
-                    : SamusPoseId.CrouchingXrayScopeLeftPose)
+                    ? SamusPoseId.XrayingStandingLeftPose
+                    : SamusPoseId.XrayingCrouchingLeftPose)
                 : (samus.Pose == SamusPoseId.TurningLeftToRightPose
-                    ? SamusPoseId.XrayScopeRightPose
-                    : SamusPoseId.CrouchingXrayScopeRightPose);
+                    ? SamusPoseId.XrayingStandingRightPose
+                    : SamusPoseId.XrayingCrouchingRightPose);
             ApplyXrayPoseChange(samus, targetPose);
             return;
         }
@@ -422,8 +422,8 @@ public sealed partial class SamusXrayState : IStateGraphNode
 
         bool crouching = movement == SamusMovementType.Crouching;
         SamusPoseId turningPose = facingLeft
-            ? (crouching ? SamusPoseId.CrouchingTurnLeftToRightPose : SamusPoseId.TurningLeftToRightPose)
-            : (crouching ? SamusPoseId.CrouchingTurnRightToLeftPose : SamusPoseId.TurningRightToLeftPose);
+            ? (crouching ? SamusPoseId.TurningLeftToRightCrouchingPose : SamusPoseId.TurningLeftToRightPose)
+            : (crouching ? SamusPoseId.TurningRightToLeftCrouchingPose : SamusPoseId.TurningRightToLeftPose);
         ApplyXrayPoseChange(samus, turningPose);
     }
 

@@ -62,7 +62,7 @@ public sealed partial class SamusDeathSequenceState : IGameplayShadingSource
         samus.ChangePose(pose);
         samus.RefreshCollisionRadii();
         samus.CommitPoseHistory();
-        samus.SetAnimationFrameFromMovementOwner(firstFrame, 2);
+        SamusPresentation.SetAnimationFrameFromMovementOwner(samus, firstFrame, 2);
 
         // Taken once at Begin; the explosion is drawn at this screen position even if the camera
         // moves later.
@@ -134,7 +134,7 @@ public sealed partial class SamusDeathSequenceState : IGameplayShadingSource
 
         internal override SamusDeathDraw Step(DeathUpdate update)
         {
-            update.Samus.AnimateDeathFrame();
+            SamusPresentation.AnimateDeathFrame(update.Samus);
             // The flash stage first steps on the next update; this update still draws the pose.
             if (update.Sequence.PreFlashingTimer.StepEnds()) { update.Sequence.stage = FlashStage.Instance; }
             return SamusDeathDraw.Pose;

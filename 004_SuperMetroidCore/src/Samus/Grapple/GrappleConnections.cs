@@ -33,14 +33,14 @@ internal static partial class GrappleConnections
     internal static SamusPoseId DroppedPose(SamusProjectileDirection direction, bool compact)
         => direction switch
         {
-            SamusProjectileDirection.UpFacingRight => compact ? SamusPoseId.UpRightCompact : SamusPoseId.UpRightFull,
-            SamusProjectileDirection.UpRight => compact ? SamusPoseId.UpRightDiagonalCompact : SamusPoseId.UpRightDiagonalFull,
-            SamusProjectileDirection.Right or SamusProjectileDirection.DownFacingRight => compact ? SamusPoseId.RightCompact : SamusPoseId.StandingFacingRight,
-            SamusProjectileDirection.DownRight => compact ? SamusPoseId.DownRightDiagonalCompact : SamusPoseId.DownRightDiagonalFull,
-            SamusProjectileDirection.DownFacingLeft or SamusProjectileDirection.Left => compact ? SamusPoseId.LeftCompact : SamusPoseId.StandingFacingLeft,
-            SamusProjectileDirection.DownLeft => compact ? SamusPoseId.DownLeftDiagonalCompact : SamusPoseId.DownLeftDiagonalFull,
-            SamusProjectileDirection.UpLeft => compact ? SamusPoseId.UpLeftDiagonalCompact : SamusPoseId.UpLeftDiagonalFull,
-            SamusProjectileDirection.UpFacingLeft => compact ? SamusPoseId.UpLeftCompact : SamusPoseId.UpLeftFull,
+            SamusProjectileDirection.UpFacingRight => compact ? SamusPoseId.CrouchingAimUpRightPose : SamusPoseId.StandingAimUpRightPose,
+            SamusProjectileDirection.UpRight => compact ? SamusPoseId.CrouchingAimDiagonalUpRightPose : SamusPoseId.StandingAimDiagonalUpRightPose,
+            SamusProjectileDirection.Right or SamusProjectileDirection.DownFacingRight => compact ? SamusPoseId.CrouchingRightPose : SamusPoseId.FacingRightNormalPose,
+            SamusProjectileDirection.DownRight => compact ? SamusPoseId.CrouchingAimDiagonalDownRightPose : SamusPoseId.StandingAimDiagonalDownRightPose,
+            SamusProjectileDirection.DownFacingLeft or SamusProjectileDirection.Left => compact ? SamusPoseId.CrouchingLeftPose : SamusPoseId.FacingLeftNormalPose,
+            SamusProjectileDirection.DownLeft => compact ? SamusPoseId.CrouchingAimDiagonalDownLeftPose : SamusPoseId.StandingAimDiagonalDownLeftPose,
+            SamusProjectileDirection.UpLeft => compact ? SamusPoseId.CrouchingAimDiagonalUpLeftPose : SamusPoseId.StandingAimDiagonalUpLeftPose,
+            SamusProjectileDirection.UpFacingLeft => compact ? SamusPoseId.CrouchingAimUpLeftPose : SamusPoseId.StandingAimUpLeftPose,
             _ => throw new ArgumentOutOfRangeException(nameof(direction)),
         };
 

@@ -69,8 +69,8 @@ public static partial class SamusKnockbackMovement
         if (uprightKnockback)
         {
             SamusPoseId uprightPose = facingLeft
-                ? SamusPoseId.UprightKnockbackFacingLeft
-                : SamusPoseId.UprightKnockbackFacingRight;
+                ? SamusPoseId.KnockbackLeftPose
+                : SamusPoseId.KnockbackRightPose;
 
             // If the upright pose cannot fit, this returns false with the hold already set and the
             // pose and Knockback unchanged.
@@ -85,8 +85,8 @@ public static partial class SamusKnockbackMovement
         else if (response == SamusKnockbackResponse.GlitchBall)
         {
             samus.ChangePose(facingLeft
-                ? SamusPoseId.GlitchBallKnockbackFacingLeft
-                : SamusPoseId.GlitchBallKnockbackFacingRight);
+                ? SamusPoseId.GlitchBallKnockbackLeftPose
+                : SamusPoseId.GlitchBallKnockbackRightPose);
             SamusPoseMetadata.RefreshCollisionRadii(samus);
         }
 

@@ -181,8 +181,8 @@ sourcePose.IsWallJumpPose()
     {
         // A wall jump keeps the current facing.
         SamusPoseId targetPose = samus.IsFacing(SamusFacingDirection.Left)
-            ? SamusPoseId.JumpingFacingLeft
-            : SamusPoseId.JumpingFacingRight;
+            ? SamusPoseId.WallJumpLeftPose
+            : SamusPoseId.WallJumpRightPose;
 
         LargerPoseCollisionOutcome collisionOutcome = TryEnlargeInto(
             samus,
@@ -218,8 +218,8 @@ sourcePose.IsWallJumpPose()
     {
         // A grapple wall jump flips the facing and installs the pose without a collision check.
         samus.ChangePose(samus.IsFacing(SamusFacingDirection.Right)
-            ? SamusPoseId.JumpingFacingLeft
-            : SamusPoseId.JumpingFacingRight);
+            ? SamusPoseId.WallJumpLeftPose
+            : SamusPoseId.WallJumpRightPose);
         samus.RefreshCollisionRadii();
         samus.HorizontalSpeed.AccelerationMode = SamusAccelerationMode.Accelerating;
         samus.HorizontalSpeed.BaseSpeed = default;
@@ -339,7 +339,7 @@ sourcePose.IsWallJumpPose()
         SamusPoseId targetPose,
         SamusMovementType previousMovementType)
     {
-        if (!targetPose.BeginsShinesparkFromStoredShine() || !samus.HoldsShine())
+        if (!targetPose.BeginsShinesparkFromStoredShine() || !SamusInputSnapshot.HoldsShine(samus))
         {
             return false;
         }

@@ -40,7 +40,7 @@ internal static partial class SamusPoseMetadata
             ? admission
             : SamusPostureTransitionAdmission.AnsweredBeyondTransitions;
 
-    public static void RefreshCollisionRadii(SamusState samus) => RefreshCollisionRadii(samus, samus.Pose);
+    public static void RefreshCollisionRadii(this SamusState samus) => RefreshCollisionRadii(samus, samus.Pose);
 
     /// <summary>Restores a pose's native collision radii.</summary>
     internal static void RefreshCollisionRadii(SamusState samus, SamusPoseId pose)
@@ -56,13 +56,13 @@ internal static partial class SamusPoseMetadata
     public static int ReadPoseYRadius(SamusPoseId pose) => SamusPoseTraits.Of(pose).VerticalRadius;
 
     /// <summary>Names the direction Samus faces in a current pose.</summary>
-    public static SamusFacingDirection ReadFacingDirection(SamusState samus) => ReadFacingDirection(samus.InitializedPose);
+    public static SamusFacingDirection ReadFacingDirection(this SamusState samus) => ReadFacingDirection(samus.InitializedPose);
 
     /// <summary>Names the direction Samus faces in a pose, independent of a body's state.</summary>
-    public static SamusFacingDirection ReadFacingDirection(SamusPoseId pose) => SamusPoseTraits.Of(pose).Facing;
+    public static SamusFacingDirection ReadFacingDirection(this SamusPoseId pose) => SamusPoseTraits.Of(pose).Facing;
 
     /// <summary>Reports whether Samus currently faces a direction.</summary>
-    public static bool IsFacing(SamusState samus, SamusFacingDirection direction) => ReadFacingDirection(samus) == direction;
+    public static bool IsFacing(this SamusState samus, SamusFacingDirection direction) => ReadFacingDirection(samus) == direction;
 
     public static bool IsFacingLeft(SamusPoseId pose) => ReadFacingDirection(pose) == SamusFacingDirection.Left;
 
@@ -75,10 +75,10 @@ internal static partial class SamusPoseMetadata
     }
 
     /// <summary>Lets a caller ask pose questions of the pose Samus is already in.</summary>
-    public static SamusMovementType ReadMovementType(SamusState samus) => ReadMovementType(samus.InitializedPose);
+    public static SamusMovementType ReadMovementType(this SamusState samus) => ReadMovementType(samus.InitializedPose);
 
     /// <summary>Names the body state a pose belongs to.</summary>
-    public static SamusMovementType ReadMovementType(SamusPoseId pose) => SamusPoseTraits.Of(pose).Movement;
+    public static SamusMovementType ReadMovementType(this SamusPoseId pose) => SamusPoseTraits.Of(pose).Movement;
 
     /// <summary>
     /// Aim and no-input pose read Pose, while facing and movement type read InitializedPose. The
@@ -87,10 +87,10 @@ internal static partial class SamusPoseMetadata
     public static SamusNoInputPose ReadNoInputPose(SamusState samus) => SamusPoseTraits.Of(samus.Pose).NoInput;
 
     /// <summary>Reads the aim Samus's current pose carries.</summary>
-    public static SamusPoseAim ReadAim(SamusState samus) => ReadAim(samus.Pose);
+    public static SamusPoseAim ReadAim(this SamusState samus) => ReadAim(samus.Pose);
 
     /// <summary>Names the shot direction Samus points in a current pose, or <c>null</c> when she points at nothing.</summary>
-    public static SamusProjectileDirection? ReadAimDirection(SamusState samus) =>
+    public static SamusProjectileDirection? ReadAimDirection(this SamusState samus) =>
         ReadAim(samus) is SamusPoseAim.Aiming aiming ? aiming.Direction : null;
 
     /// <summary>Reads the aim a pose carries.</summary>
@@ -216,7 +216,7 @@ internal static partial class SamusPoseMetadata
     public static bool IsFallingTurnPose(SamusPoseId pose) => SamusPoseTraits.IsIn(pose, SamusPoseFamily.FallingTurn);
     public static bool IsAerialTurnPose(SamusPoseId pose) => IsJumpingTurnPose(pose) || IsFallingTurnPose(pose);
     public static bool IsDrainedPose(SamusPoseId pose) => SamusPoseTraits.IsIn(pose, SamusPoseFamily.Drained);
-    public static bool IsWallJumpPose(SamusPoseId pose) => Moves(pose, SamusMovementType.WallJumping);
+    public static bool IsWallJumpPose(this SamusPoseId pose) => Moves(pose, SamusMovementType.WallJumping);
     public static bool IsSpinJumpPose(SamusPoseId pose) => Moves(pose, SamusMovementType.SpinJumping);
     public static bool IsKnockbackPose(SamusPoseId pose) => SamusPoseTraits.IsIn(pose, SamusPoseFamily.Knockback);
     public static bool IsDamageBoostPose(SamusPoseId pose) => Moves(pose, SamusMovementType.DamageBoost);
@@ -225,10 +225,10 @@ internal static partial class SamusPoseMetadata
     public static bool IsJumpTransitionPose(SamusPoseId pose) => SamusPoseTraits.IsIn(pose, SamusPoseFamily.JumpTransition);
 
     /// <summary>Reports whether holding a direction while crouched with a stored shine begins a Shinespark of that direction.</summary>
-    public static bool BeginsShinesparkFromStoredShine(SamusPoseId pose) =>
+    public static bool BeginsShinesparkFromStoredShine(this SamusPoseId pose) =>
         SamusPoseTraits.IsIn(pose, SamusPoseFamily.StoredShineShinesparkStart);
 
-    public static bool IsScrewAttackPose(SamusPoseId pose) => SamusPoseTraits.IsIn(pose, SamusPoseFamily.ScrewAttack);
+    public static bool IsScrewAttackPose(this SamusPoseId pose) => SamusPoseTraits.IsIn(pose, SamusPoseFamily.ScrewAttack);
 
     /// <summary>Reports whether Samus's current speed/pose state lets her break collision bomb blocks.</summary>
     public static bool BreaksCollisionBombBlocks(SamusState samus) =>
@@ -317,8 +317,8 @@ internal static partial class SamusPoseMetadata
         var currentPose = samus.Pose;
         // Any facing other than Left takes the right-facing jump.
         var targetPose = ReadFacingDirection(samus) == SamusFacingDirection.Left
-            ? SamusPoseId.InitializedForwardJumpLeft
-            : SamusPoseId.InitializedForwardJumpRight;
+            ? SamusPoseId.NormalJumpForwardLeftPose
+            : SamusPoseId.NormalJumpForwardRightPose;
 
         // The pose is captured above before anything changes, because the crouch fallback needs
         // the pose Samus was in. On any outcome other than Fits the pose is not changed, and the

@@ -38,7 +38,7 @@ internal static partial class SamusPoseTraits
     /// <param name="pose"> The pose being classified. </param>
     /// <param name="family"> The membership family being queried. </param>
     /// <returns> <see langword="true" /> when <paramref name="pose" /> belongs to <paramref name="family" />. </returns>
-    internal static bool IsIn(SamusPoseId pose, SamusPoseFamily family)
+    internal static bool IsIn(this SamusPoseId pose, SamusPoseFamily family)
     {
         // FrozenDictionary's indexer throws KeyNotFoundException when a family has no entry in
         // SamusPoseFamilyDefinitions.Members; a pose missing from an existing family just yields

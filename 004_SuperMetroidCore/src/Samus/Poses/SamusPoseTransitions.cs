@@ -159,8 +159,8 @@ internal static partial class SamusPoseTransitions
         SamusPoseId previousPose = samus.Pose;
         // Facing is read from the pose id itself.
         SamusPoseId landingPose = SamusPoseMetadata.IsFacingLeft(samus.Pose)
-            ? SamusPoseId.LandingCompactLeftPose
-            : SamusPoseId.LandingCompactRightPose;
+            ? SamusPoseId.SpinLandingLeftPose
+            : SamusPoseId.SpinLandingRightPose;
         LargerPoseCollisionOutcome outcome = samus.ResolveLargerPoseCollision(terrain, landingPose, frameCounter, out int collisionAdjustment);
 
         switch (outcome)

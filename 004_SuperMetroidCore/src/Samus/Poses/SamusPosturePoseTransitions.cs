@@ -376,8 +376,8 @@ internal static partial class SamusPosturePoseTransitions
                 SamusPoseMetadata.IsFacing(
                     samus,
                     SamusFacingDirection.Left)
-                ? SamusPoseId.MorphBallOnGroundFacingLeft
-                : SamusPoseId.MorphBallOnGroundFacingRight;
+                ? SamusPoseId.MorphBallGroundLeftPose
+                : SamusPoseId.MorphBallGroundRightPose;
         ApplyMorphBallPoseChange(
             samus,
             settledMorphBallPose);
@@ -444,8 +444,8 @@ internal static partial class SamusPosturePoseTransitions
                 SamusPoseMetadata.IsFacing(
                     samus,
                     SamusFacingDirection.Left)
-                ? SamusPoseId.SpringBallOnGroundFacingLeft
-                : SamusPoseId.SpringBallOnGroundFacingRight;
+                ? SamusPoseId.SpringBallGroundLeftPose
+                : SamusPoseId.SpringBallGroundRightPose;
         ApplyMorphBallPoseChange(
             samus,
             settledSpringBallPose);
@@ -481,8 +481,8 @@ internal static partial class SamusPosturePoseTransitions
             ApplyMorphBallPoseChange(
                 samus,
                 facingLeft
-                    ? SamusPoseId.BombJumpInProgressFromHitHeadFromSpringBallFacingLeft
-                    : SamusPoseId.BombJumpInProgressFromHitHeadFromSpringBallFacingRight);
+                    ? SamusPoseId.SpringBallFallingLeftPose
+                    : SamusPoseId.SpringBallFallingRightPose);
             return;
         }
 
@@ -492,8 +492,8 @@ internal static partial class SamusPosturePoseTransitions
             ApplyMorphBallPoseChange(
                 samus,
                 facingLeft
-                    ? SamusPoseId.BombJumpInProgressFromHitHeadFromMorphBallFacingLeft
-                    : SamusPoseId.BombJumpInProgressFromHitHeadFromMorphBallFacingRight);
+                    ? SamusPoseId.MorphBallFallingLeftPose
+                    : SamusPoseId.MorphBallFallingRightPose);
             return;
         }
 
@@ -509,8 +509,8 @@ internal static partial class SamusPosturePoseTransitions
             ApplyUprightBombJumpFall(
                 samus,
                 facingLeft
-                    ? SamusPoseId.BombJumpInProgressFacingLeft
-                    : SamusPoseId.BombJumpInProgressFacingRight,
+                    ? SamusPoseId.FallingLeftPose
+                    : SamusPoseId.FallingRightPose,
                 terrain,
                 frameCounter);
         }
@@ -566,11 +566,11 @@ internal static partial class SamusPosturePoseTransitions
         SamusPoseId airborneMorphBallPose =
             wasGroundedSpringBallPose
                 ? facingLeft
-                    ? SamusPoseId.FallingInSpringBallFacingLeft
-                    : SamusPoseId.FallingInSpringBallFacingRight
+                    ? SamusPoseId.SpringBallFallingLeftPose
+                    : SamusPoseId.SpringBallFallingRightPose
                 : facingLeft
-                    ? SamusPoseId.FallingInMorphBallFacingLeft
-                    : SamusPoseId.FallingInMorphBallFacingRight;
+                    ? SamusPoseId.MorphBallFallingLeftPose
+                    : SamusPoseId.MorphBallFallingRightPose;
         // Velocity and gravity are set before the pose change, so the fall starts from rest under
         // the current environment's gravity.
         samus.Kinematics.VerticalVelocity =

@@ -20,7 +20,7 @@ public readonly partial record struct SamusBombJump : IStateGraphNode
     /// </summary>
     public static SamusBombJump FromBlast(SamusBombJumpDirection direction) => direction switch
     {
-        SamusBombJumpDirection.Up or SamusBombJumpDirection.Down or SamusBombJumpDirection.Both
+        SamusBombJumpDirection.Left or SamusBombJumpDirection.Straight or SamusBombJumpDirection.Right
             => new SamusBombJump(direction),
         _ => throw new ArgumentOutOfRangeException(
             nameof(direction),

@@ -25,7 +25,7 @@ public static partial class SamusEnergyRestoration
         }
         samus.ReserveEnergy = reserve;
         // Gaining reserve energy switches an Empty tank mode to Auto.
-        if (reserve != 0 && samus.ReserveTankMode == ReserveTankMode.Empty)
+        if (reserve != 0 && samus.ReserveTankMode == ReserveTankMode.None)
         {
             samus.ReserveTankMode = ReserveTankMode.Auto;
         }

@@ -1,3 +1,20 @@
 namespace SuperMetroid.Core.Spatial;
 
-public static partial class TowardDirection {}
+/// <summary>
+/// An amount pointed along a direction: as it is toward right or down, the way coordinates grow,
+/// and negated toward left or up.
+/// </summary>
+public static class TowardDirection
+{
+    public static int Toward(int amount, HorizontalDirection direction) => direction == HorizontalDirection.Left ? -amount : amount;
+
+    public static int Toward(int amount, VerticalDirection direction) => direction == VerticalDirection.Up ? -amount : amount;
+
+    public static SignedEightEight Toward(SignedEightEight amount, HorizontalDirection direction) => direction == HorizontalDirection.Left ? -amount : amount;
+
+    public static SignedEightEight Toward(SignedEightEight amount, VerticalDirection direction) => direction == VerticalDirection.Up ? -amount : amount;
+
+    public static SignedSixteenSixteen Toward(SignedSixteenSixteen amount, HorizontalDirection direction) => direction == HorizontalDirection.Left ? -amount : amount;
+
+    public static SignedSixteenSixteen Toward(SignedSixteenSixteen amount, VerticalDirection direction) => direction == VerticalDirection.Up ? -amount : amount;
+}

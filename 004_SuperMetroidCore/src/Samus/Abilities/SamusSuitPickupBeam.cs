@@ -10,9 +10,16 @@ public enum SamusSuitPickupBeamShape
     /// </summary>
     SixteenBit = 0,
     /// <summary>
-    /// No shape is 1; casting any int other than 0 or 2 gives an unnamed value.
+    /// No shape is 1.
     /// </summary>
     EightBit = 2,
+
+    // The stages of the light beam, as the suit pickup draws them.
+    GrowingFromEdges,
+    Column,
+    CurvedColumn,
+    ClosingCurvedColumn,
+    CenterLine,
 }
 
 /// <summary>One beam of the suit pickup effect: its shape, its left and right values, and its progress.</summary>

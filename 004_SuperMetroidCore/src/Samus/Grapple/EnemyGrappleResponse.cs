@@ -42,7 +42,7 @@ public abstract partial record EnemyGrappleResponse
 		}
 
 		/// <inheritdoc/>
-		public override GrappleEnemyReaction BeamReaction => GrappleEnemyReaction.None;
+		public override GrappleEnemyReaction BeamReaction => GrappleEnemyReaction.Ignore;
 
 		/// <summary>The one unreactive response.</summary>
 		public static Unreactive Instance { get; } = new();

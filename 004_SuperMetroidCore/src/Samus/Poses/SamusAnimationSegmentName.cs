@@ -46,5 +46,7 @@ public enum SamusAnimationSegmentName
     Finish,
     Still,
     Appearance,
-    AppearanceHeld
+    AppearanceHeld,
+    FastRunDrag,
+    AppearanceRun,
 }

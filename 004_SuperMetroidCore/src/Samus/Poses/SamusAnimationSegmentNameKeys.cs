@@ -52,5 +52,7 @@ internal static partial class SamusAnimationSegmentNameKeys
             [SamusAnimationSegmentName.Still] = nameof(SamusAnimationSegmentName.Still),
             [SamusAnimationSegmentName.Appearance] = nameof(SamusAnimationSegmentName.Appearance),
             [SamusAnimationSegmentName.AppearanceHeld] = nameof(SamusAnimationSegmentName.AppearanceHeld),
+            [SamusAnimationSegmentName.FastRunDrag] = nameof(SamusAnimationSegmentName.FastRunDrag),
+            [SamusAnimationSegmentName.AppearanceRun] = nameof(SamusAnimationSegmentName.AppearanceRun),
         });
 }

@@ -7,5 +7,6 @@ public enum SamusBombJumpDirection
 {
     Left,
     Straight,
-    Right
+    Right,
+    Vertical = Straight,
 }

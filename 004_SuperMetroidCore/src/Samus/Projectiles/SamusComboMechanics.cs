@@ -5,6 +5,11 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 
 internal static partial class SamusComboMechanics
 {
+  /// <summary>
+  /// A special attack spends one Power Bomb, whatever the combination.
+  /// </summary>
+  internal static int GetPowerBombCost(SamusBeamCombination beam) => 1;
+
   internal static SamusComboKind? ComboKind(SamusBeamCombination beam)
   {
     // Spazer with Plasma is an invalid combination, so it throws before the lookup.

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Animation;
 /// The type of the segments the animation is described with.
 /// </typeparam>
 [StateGraph]
-internal readonly partial record struct AnimationPlayback<TSegment> where TSegment : struct
+internal partial record struct AnimationPlayback<TSegment> where TSegment : struct
 {
     /// <summary>
     /// Creates a playback of the given animation at the given place.
@@ -37,7 +37,7 @@ internal readonly partial record struct AnimationPlayback<TSegment> where TSegme
     /// <summary>
     /// The place on the timeline of the <see cref="Animation"/>.
     /// </summary>
-    public AnimationPlace Place { get; init; }
+    public AnimationPlace Place { get; set; }
 
     /// <summary>
     /// The segment the animation is describing at its <see cref="Place"/>.

@@ -6,5 +6,5 @@ namespace SuperMetroid.Core.Hud;
 /// </summary>
 public sealed partial record GameplayMessageDefinition(
     int? MinimumDisplayFrames,
-    GameplayMessageConfirmation Confirmation,
-    GameplayMessagePanelButtonBinding? PanelBinding);
+    GameplayMessageConfirmation Confirmation = GameplayMessageConfirmation.None,
+    GameplayMessagePanelButtonBinding? PanelBinding = null);

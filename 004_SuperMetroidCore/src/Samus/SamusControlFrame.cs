@@ -164,12 +164,8 @@ internal sealed partial class SamusControlFrame : IStateGraphNode
     // MovementOwner remains `Grapple` for the same collision owner block.
     internal void ReplaceMovementMode(SamusMovementMode movement)
     {
-        // Copy, change and write back. If SamusControlMode is a value type, assigning through the
-        // property would only change a copy. Every other member of the mode, and MovementOwner, is
-        // carried over unchanged.
-        var mode = Mode;
-        mode.Movement = movement;
-        Mode = mode;
+        // Every other member of the mode, and MovementOwner, is carried over unchanged.
+        Mode = Mode with { Movement = movement };
     }
 
     internal void SampleGrappleReleasePoseInput(bool accepts) => GrappleReleaseAcceptsPoseInput = accepts;

@@ -457,7 +457,17 @@ public sealed partial class SamusState : IStateGraphNode
         // compatibility is checked before any of its members are read. Several of its members are
         // stored here and also passed to sub-states below.
         Ensure.NotNull(compatibility, nameof(compatibility));
-        HorizontalSpeed = new SamusHorizontalSpeedState(compatibility);
+        HorizontalSpeed = new SamusHorizontalSpeedState(compatibility)
+        {
+            BaseSpeed = default,
+            ExtraRunSpeed = default,
+            HasRunningMomentum = false,
+            SpeedBoostCounter = SamusSpeedBoostCounter.NotBuilding,
+            EchoSoundPlaying = false,
+            BodyAttack = SamusBodyAttack.None,
+            SlowdownLevel = 0,
+            AccelerationMode = SamusAccelerationMode.Accelerating,
+        };
         ProjectileInheritance = compatibility.LaunchInheritance;
         SparkCarryover = compatibility.SparkCarryover;
         EscapeAndDrainCount = compatibility.EscapeAndDrainCount;

@@ -77,6 +77,9 @@ public readonly partial record struct SignedEightEight
 
     public bool IsNegative => InTwoHundredFiftySixthsOfPixel < 0;
 
+    /// <summary><paramref name="amount"/> pointed the way this value goes: negated for a negative one.</summary>
+    public int Along(int amount) => IsNegative ? -amount : amount;
+
     // Whole pixels, rounded toward negative infinity.
     public int WholePixels => InTwoHundredFiftySixthsOfPixel >> 8;
 

@@ -6,15 +6,15 @@ namespace SuperMetroid.Core.Spatial;
 /// </summary>
 public static class TowardDirection
 {
-    public static int Toward(int amount, HorizontalDirection direction) => direction == HorizontalDirection.Left ? -amount : amount;
+    public static int Toward(this int amount, HorizontalDirection direction) => direction == HorizontalDirection.Left ? -amount : amount;
 
-    public static int Toward(int amount, VerticalDirection direction) => direction == VerticalDirection.Up ? -amount : amount;
+    public static int Toward(this int amount, VerticalDirection direction) => direction == VerticalDirection.Up ? -amount : amount;
 
-    public static SignedEightEight Toward(SignedEightEight amount, HorizontalDirection direction) => direction == HorizontalDirection.Left ? -amount : amount;
+    public static SignedEightEight Toward(this SignedEightEight amount, HorizontalDirection direction) => direction == HorizontalDirection.Left ? -amount : amount;
 
-    public static SignedEightEight Toward(SignedEightEight amount, VerticalDirection direction) => direction == VerticalDirection.Up ? -amount : amount;
+    public static SignedEightEight Toward(this SignedEightEight amount, VerticalDirection direction) => direction == VerticalDirection.Up ? -amount : amount;
 
-    public static SignedSixteenSixteen Toward(SignedSixteenSixteen amount, HorizontalDirection direction) => direction == HorizontalDirection.Left ? -amount : amount;
+    public static SignedSixteenSixteen Toward(this SignedSixteenSixteen amount, HorizontalDirection direction) => direction == HorizontalDirection.Left ? -amount : amount;
 
-    public static SignedSixteenSixteen Toward(SignedSixteenSixteen amount, VerticalDirection direction) => direction == VerticalDirection.Up ? -amount : amount;
+    public static SignedSixteenSixteen Toward(this SignedSixteenSixteen amount, VerticalDirection direction) => direction == VerticalDirection.Up ? -amount : amount;
 }

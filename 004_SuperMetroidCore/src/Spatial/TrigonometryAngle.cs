@@ -89,6 +89,11 @@ public readonly partial record struct TrigonometryAngle : IComparable<Trigonomet
   public bool IsInSecondHalf => RawValue >= HalfTurn.RawValue;
 
   /// <summary>
+  /// <paramref name="magnitude"/> signed as this angle's sine is: negated in the second half turn.
+  /// </summary>
+  public int WithSineSign(int magnitude) => IsInSecondHalf ? -magnitude : magnitude;
+
+  /// <summary>
   /// A positive delta turns counterclockwise and a negative one clockwise. The result wraps modulo
   /// 256.
   /// </summary>

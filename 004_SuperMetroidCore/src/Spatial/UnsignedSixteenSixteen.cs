@@ -81,6 +81,12 @@ public readonly partial record struct UnsignedSixteenSixteen : IEquatable<Unsign
     /// </summary>
     public bool IsSlowerThan(UnsignedSixteenSixteen other) => this.RawValue < other.RawValue;
 
+    /// <summary>Whether this speed has reached <paramref name="cap"/>.</summary>
+    public bool ReadsAtCap(UnsignedSixteenSixteen cap) => this.RawValue >= cap.RawValue;
+
+    /// <summary>Whether this speed has gone past <paramref name="limit"/>.</summary>
+    public bool ReadsPastLimit(UnsignedSixteenSixteen limit) => this.RawValue > limit.RawValue;
+
     /// <summary>
     /// Outside a checked context, a sum past the largest value wraps around in 32 bits instead of
     /// throwing.

@@ -310,11 +310,11 @@ public sealed partial class SamusShinesparkState : IStateGraphNode
         // a crash.
         if (frame.SamusCannotDie)
         {
-            if (samus.Health > 1) samus.Health = samus.Health.DecrementPositive();
+            if (samus.Health > 1) samus.Health = SamusQuantity.DecrementPositive(samus.Health);
         }
         else if (shockedBySparkFlash)
         {
-            samus.Health = samus.Health.DecrementPositive();
+            samus.Health = SamusQuantity.DecrementPositive(samus.Health);
         }
 
         return new ShinesparkMovementResult(false, false, null);

@@ -74,7 +74,7 @@ internal static partial class SamusGlowAnimationDefinitions
             // The brightest shade is held in its own segment after the rising gradient.
             Each(SamusShades.FullBodyCycleShades(SamusFullBodyCycleFamily.SpeedBooster, suit).SkipLast(1), updates: 4)),
         KeyValuePair.Create(SamusGlowSegment.In(SamusGlow.SpeedBoosterBrightest, suit),
-            [Show(SamusShades.FullBodyCycleShades(SamusFullBodyCycleFamily.SpeedBooster, suit)[^1], updates: 4)]),
+            new[] { Show(SamusShades.FullBodyCycleShades(SamusFullBodyCycleFamily.SpeedBooster, suit)[^1], updates: 4) }),
     ];
 
     /// One beat holding a shade for the given updates.

@@ -23,9 +23,9 @@ internal static partial class SamusDeathAnimations
             [SamusDeathFlashSegment.Flash] =
             [
                 new AnimationBeat<SamusDeathShade, NoAnimationCue>.Frame(
-                    SamusDeathShade.Second, updates: 1),
+                    SamusDeathShade.Second, 1),
                 new AnimationBeat<SamusDeathShade, NoAnimationCue>.Frame(
-                    SamusDeathShade.First, updates: 3),
+                    SamusDeathShade.First, 3),
             ],
         });
 
@@ -106,7 +106,7 @@ internal static partial class SamusDeathAnimations
             NoAnimationCue> FlashStarting()
     {
         return AnimationPlayer<SamusDeathFlashSegment, SamusDeathShade, NoAnimationCue>
-            .StartingAfter(FlashSegments, Flash, afterBeats: 3);
+            .StartingAfter(FlashSegments, Flash, 3);
     }
 
     internal static AnimationPlayer<SamusWhiteoutSegment, SamusWhiteoutShade,
@@ -131,6 +131,6 @@ internal static partial class SamusDeathAnimations
         SamusWhiteoutShade shade)
     {
         return new AnimationBeat<SamusWhiteoutShade, NoAnimationCue>
-            .Frame(shade, updates: 1);
+            .Frame(shade, 1);
     }
 }

@@ -172,15 +172,15 @@ internal sealed partial class SamusPresentation : IStateGraphNode {
     }
 
     static SamusAnimationCueCases<SamusCueRun, SamusAnimationDelayFrame?> CueRuns { get; } = new(
-        hold: (_, _) => null,
-        loop: (_, context) => context.Samus.Health < 30
+        (_, _) => null,
+        (_, context) => context.Samus.Health < 30
             ? context.Samus.AnimationFrameAfterCue
             : context.Samus.AnimationRestart,
-        drainedFall: (_, context) => {
+        (_, context) => {
             context.Samus.Drained.StartFalling(context.Samus);
             return context.Samus.AnimationFrameAfterCue;
         },
-        turn: (turn, context) => {
+        (turn, context) => {
             // When input is about to produce a jump launch, the turn names no pose and does not
             // install auto-jump, so the input pose takes over.
             if (!context.Samus.Control.InputLocked && !context.DemoPoseInput &&
@@ -198,7 +198,7 @@ internal sealed partial class SamusPresentation : IStateGraphNode {
             context.Samus.CuePose.Name(turn.Pose);
             return null;
         },
-        itemAirborne: (item, context) => {
+        (item, context) => {
             // Any vertical motion picks the airborne variant, whether the body is rising or
             // falling.
             bool moving = context.Samus.Kinematics.VerticalVelocity.IsMoving;
@@ -207,7 +207,7 @@ internal sealed partial class SamusPresentation : IStateGraphNode {
                 : (moving ? item.UnequippedAirborne : item.UnequippedGrounded));
             return null;
         },
-        wallJump: (wallJump, context) => context.Samus.AnimationMovedTo(!context.Samus.EquippedItems.HasAny(SamusEquipmentFlags.GravitySuit) &&
+        (wallJump, context) => context.Samus.AnimationMovedTo(!context.Samus.EquippedItems.HasAny(SamusEquipmentFlags.GravitySuit) &&
             context.Samus.LiquidPhysics.IsTopBoundarySubmerged(context.Samus)
             ? wallJump.OrdinaryFrame
             : context.Samus.EquippedItems.HasAny(SamusEquipmentFlags.ScrewAttack)
@@ -215,22 +215,22 @@ internal sealed partial class SamusPresentation : IStateGraphNode {
                 : context.Samus.EquippedItems.HasAny(SamusEquipmentFlags.SpaceJump)
                     ? wallJump.SpaceJumpFrame
                     : wallJump.OrdinaryFrame),
-        verticalSpeed: (verticalSpeed, context) => {
+        (verticalSpeed, context) => {
             context.Samus.CuePose.Name(context.Samus.Kinematics.VerticalVelocity.IsMoving
                 ? verticalSpeed.Airborne
                 : verticalSpeed.Grounded);
             return null;
         },
-        item: (item, context) => {
+        (item, context) => {
             context.Samus.CuePose.Name(context.Samus.EquippedItems.HasAny(item.Item) ? item.Equipped : item.Unequipped);
             return null;
         },
-        pose: (transition, context) => {
+        (transition, context) => {
             context.Samus.CuePose.Name(transition.Pose);
             return null;
         },
-        repeat: (repeat, context) => context.Samus.AnimationMovedTo(repeat.Target),
-        restart: (_, context) => context.Samus.AnimationRestart);
+        (repeat, context) => context.Samus.AnimationMovedTo(repeat.Target),
+        (_, context) => context.Samus.AnimationRestart);
     public void Draw(SamusState samus, SpriteFrameBuffer sprites, Position16<RoomPixels> cameraPosition, int frameCounter, TurningFloorTransform? turningFloor = null) {
         Ensure.NotNull(sprites);
         SamusAnimationFrame pictureFrame = _artwork.ShownFrames.PictureFrame(samus);

@@ -13,4 +13,7 @@ internal readonly partial record struct GrappleSwingCollisionResult(
 
     internal static GrappleSwingCollisionResult Struck(int pointFromHand) =>
         new(pointFromHand);
+
+    /// <summary>Whether a point of the body struck something.</summary>
+    internal bool Collided => StruckPointFromHand is not null;
 }

@@ -99,7 +99,7 @@ public static partial class SamusGrappleBeamDrawing
 		grapple.FlareStage = GrappleFlareStage.JustFired;
 		grapple.Flare.Clear();
 		grapple.Endpoint.Show(GrappleAnimations.Endpoint);
-		grapple.Rope.Show(GrappleAnimations.Rope, timerValue: 6);
+		grapple.Rope.Show(GrappleAnimations.Rope, 6);
 	}
 
 	/// <summary>

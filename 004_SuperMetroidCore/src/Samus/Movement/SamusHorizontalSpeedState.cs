@@ -422,7 +422,7 @@ public sealed partial class SamusHorizontalSpeedState : IStateGraphNode
     {
         // The glow resumes one step after its start, and the counter begins at stage 0 with that
         // stage's countdown.
-        SamusGlowPlay.RestartAfter(FullBodyGlow, FullBodyGlowStart, after: 1);
+        SamusGlowPlay.RestartAfter(FullBodyGlow, FullBodyGlowStart, 1);
         SpeedBoostCounter = new(0, SamusRunningCadences.StageCadence(0).CountdownAfterAdvance);
     }
 

@@ -45,7 +45,7 @@ public static partial class SamusInsideBlockReactions
 
 			// A conveyor row is handled by the carry alone, so no quicksand, plant or sinking
 			// reaction follows for it.
-			if (ConveyorBlockDefinitions.Conveyors.TryGetValue(reaction, out ConveyorBlock? conveyor))
+			if (ConveyorBlockDefinitions.Conveyors.TryGetValue(reaction, out ConveyorBlock conveyor))
 			{
 				CarryByConveyor(conveyor);
 				return;

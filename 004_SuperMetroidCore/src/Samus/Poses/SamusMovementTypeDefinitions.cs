@@ -205,7 +205,7 @@ internal static partial class SamusMovementTypeDefinitions
 			SamusKnockbackResponse.Upright,
 			SamusNoTransitionSetup.KeepsMomentum,
 			SamusPoseMovement.WallJump,
-			SpinAttackActive: true),
+			SpinSoundEndsOnDeath: true),
 		[SamusMovementType.RanIntoWall] = new(
 			SamusMomentumResponse.Stop,
 			SamusBombJumpSetup.ForwardJump,

@@ -46,7 +46,7 @@ internal abstract partial record SamusPoseInputMatch : IStateGraphNode
 
         // The mirrored choice goes through Accepting, so it shares the cached Matched of any equal
         // transition rather than making a new one.
-        choice.ProspectivePose = SamusPoseMirror.Of(choice.ProspectivePose);
+        choice = choice with { ProspectivePose = SamusPoseMirror.Of(choice.ProspectivePose) };
 
         return Accepting(choice);
     }

@@ -212,8 +212,7 @@ internal static partial class SamusPoseTransitions
                 SamusAerialPoseTransitions.InitializeOrdinaryAerialAcceleration(samus);
             }
 
-            // Leaving an aerial turn pose keeps the aim-down state.
-            SamusGroundedPoseTransitions.ApplySimpleGroundedPoseChange(samus, committedPose, resetAimDown: !SamusPoseMetadata.IsAerialTurnPose(previousPose));
+            SamusGroundedPoseTransitions.ApplySimpleGroundedPoseChange(samus, committedPose);
         }
 
         if (SamusPoseMetadata.IsDrainedPose(previousPose))

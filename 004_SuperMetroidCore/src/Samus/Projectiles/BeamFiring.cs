@@ -219,13 +219,14 @@ internal sealed partial class BeamFiring : IStateGraphNode
         projectile.Radius = SamusProjectilePlayback.InitialRadius(beamSegment);
 
         // Charged shots use the charged cooldown. A fresh press, or any shot with Charge equipped,
-        // uses the standard one. Only held auto-fire without Charge gets the uncharged cooldown.
+        // uses the combination's uncharged one. Only held auto-fire without Charge gets the
+        // held-fire cooldown.
         var estateShot = charged
             ? BeamShotCooldowns.Shot.Charged
             : samus.EquippedBeams.HasAny(SamusBeamFlags.Charge) ||
               (controllerNewInput & GameplayAction.Shoot) != 0
-                ? BeamShotCooldowns.Shot.StandardCharged
-                : BeamShotCooldowns.Shot.Uncharged;
+                ? BeamShotCooldowns.Shot.Uncharged
+                : BeamShotCooldowns.Shot.HeldFire;
         // Combinations that cannot be equipped take their cooldown from the unauthored firing
         // rules instead of the table.
         int shotCooldown = combination.CanBeEquipped
@@ -284,7 +285,7 @@ internal sealed partial class BeamFiring : IStateGraphNode
         occupant.Radius = SamusProjectilePlayback.InitialRadius(eraBeamSegment);
         // The hyper beam ignores the initial collision result and always receives its behaviour
         // and velocity.
-        _terrainCollision.RunInitialBeamCollision(terrain, occupant, hasWave: true);
+        _terrainCollision.RunInitialBeamCollision(terrain, occupant, waveBeam: true);
         occupant.Install(SamusShotBehaviors.HyperBeam);
         InitializePowerBeamVelocity(samus.ProjectileInheritance, occupant, _unauthoredFiring);
         // Overwrites the one-update cooldown set above.
@@ -345,8 +346,8 @@ internal sealed partial class BeamFiring : IStateGraphNode
         _pool.ShotCount.CountShot();
         InteractionImmunity = UpdateCountdown.Lasting(20);
         // Loaded is non-zero here, so the decrement never wraps.
-        if (super) samus.SuperMissiles = samus.SuperMissiles.DecrementWrapping();
-        else samus.Missiles = samus.Missiles.DecrementWrapping();
+        if (super) samus.SuperMissiles = CountsRunBelowZero.DecrementWrapping(samus.SuperMissiles);
+        else samus.Missiles = CountsRunBelowZero.DecrementWrapping(samus.Missiles);
 
         projectile.Trail = UpdateCountdown.Lasting(4);
         projectile.PicturedBeams = SamusBeamCombinations.Of(samus.EquippedBeams);

@@ -39,7 +39,7 @@ internal sealed partial class HyperBeamFlareCount<TSegment, TPicture>
                 segments, animation, 1);
         // The player has to be showing before its last frame can be set. Pace 3 here matches the
         // pace PlayBackward steps at.
-        player.ShowLastFrame(animation, updatePace: 3);
+        player.ShowLastFrame(animation, 3);
 
         return new HyperBeamFlareCount<TSegment, TPicture>(player, composition);
     }
@@ -71,7 +71,7 @@ internal sealed partial class HyperBeamFlareCount<TSegment, TPicture>
     /// <summary>
     /// Returns what StepBackward reports. It uses the same pace of 3 as FromLast.
     /// </summary>
-    public bool PlayBackward() => Player.StepBackward(updatePace: 3, linksPerUpdate: 1);
+    public bool PlayBackward() => Player.StepBackward(3, 1);
 
     private void __StateWriteRestoreOrder_SuperMetroid_Core_Samus_Projectiles_HyperBeamFlareCount_2(IStateGraphWriter __writer)
     {

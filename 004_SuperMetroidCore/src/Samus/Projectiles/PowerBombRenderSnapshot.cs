@@ -11,6 +11,6 @@ public readonly partial record struct PowerBombRenderSnapshot(bool IsActive, Pow
         Ensure.NotNull(explosion);
         // Both values are read in one capture, so the renderer sees activity and oval from the
         // same frame.
-        return new PowerBombRenderSnapshot(explosion.IsActive, explosion.ShownOval);
+        return new PowerBombRenderSnapshot(explosion.IsActive, explosion.ShownOval ?? default);
     }
 }

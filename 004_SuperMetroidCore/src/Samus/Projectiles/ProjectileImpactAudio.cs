@@ -24,7 +24,7 @@ internal sealed partial class ProjectileImpactAudio : IStateGraphNode
     /// Beam impacts queue their sound in every audio context, cinematic included; only missile
     /// impacts are gated.
     /// </summary>
-    internal void RequestBeamImpactSound() => Requests.QueueSound(EnemySound.BeamImpact);
+    internal void RequestBeamImpactSound() => Requests.QueueSound(EnemySound.BeamImpact, SoundRequestPriority.Normal);
 
     internal void RequestMissileImpactSound()
     {
@@ -32,7 +32,7 @@ internal sealed partial class ProjectileImpactAudio : IStateGraphNode
         // come before impacts are resolved in a frame.
         if (_frame != ImpactAudioContext.Cinematic)
         {
-            Requests.QueueSound(EnemySound.WeaponExplosion);
+            Requests.QueueSound(EnemySound.WeaponExplosion, SoundRequestPriority.Normal);
         }
     }
 }

@@ -52,7 +52,7 @@ internal sealed partial class ProjectileMotion : IStateGraphNode
         // and the horizontal move reported no hit. A diagonal shot that hits horizontally
         // therefore skips its vertical step that frame.
         if (axes.MovesHorizontally && ProjectileTerrainCollision.MoveHorizontally(terrain, held)
-            || axes.MovesVertically && ProjectileTerrainCollision.MoveVertically(terrain, held, inflict: false))
+            || axes.MovesVertically && ProjectileTerrainCollision.MoveVertically(terrain, held, false))
         {
             _terrainCollision.KillBeamOnBlockCollision(held);
         }

@@ -51,13 +51,13 @@ public static partial class SamusPowerBombFuse
         // the explosion is not armed.
         if (fuse.IsOver)
         {
-            return new PowerBombFuseStep(0, IsFastTailFrame: false, DecrementedTimer: false, !explosionArmed);
+            return new PowerBombFuseStep(0, false, false, !explosionArmed);
         }
 
         // When Count() returns true, this frame reports zero left and a decremented timer, and no
         // fast-tail frame.
         if (fuse.Count())
-            return new PowerBombFuseStep(0, IsFastTailFrame: false, DecrementedTimer: true, false);
+            return new PowerBombFuseStep(0, false, true, false);
 
         // The fast-tail flag is set only on the frame exactly 15 updates remain, the same value as
         // FastAnimationTimer.

@@ -113,7 +113,7 @@ public sealed partial class SamusProjectile
     /// the place holds none.
     /// </summary>
     internal SamusProjectileType StrikingType =>
-        ClearedShotPlaceType.Striking(Occupant, shot => shot.Type, SamusProjectileType.Beam(SamusBeamCombination.Power));
+        ClearedShotPlaceType.Striking(Occupant, shot => shot.Type, SamusProjectileType.Beam(SamusBeamCombination.Power, false));
 
     internal void End()
     {

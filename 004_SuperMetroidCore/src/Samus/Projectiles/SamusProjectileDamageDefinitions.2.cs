@@ -8,6 +8,10 @@ internal sealed partial record SamusProjectileDirectionAxes(
     VerticalDirection? Vertical
 )
 {
+    internal bool MovesHorizontally => Horizontal is not null;
+
+    internal bool MovesVertically => Vertical is not null;
+
     /// <summary>
     /// A direction is diagonal only when both axes move. A single-axis direction is never diagonal.
     /// </summary>
@@ -76,6 +80,6 @@ internal static partial class SamusProjectileDirectionDefinitions
     );
 
     internal static SamusProjectileDirectionAxes Axes(
-        SamusProjectileDirection direction
+        this SamusProjectileDirection direction
     ) => AxesByDirection.For(direction);
 }

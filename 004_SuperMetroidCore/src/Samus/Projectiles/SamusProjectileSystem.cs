@@ -107,8 +107,8 @@ public sealed partial class SamusProjectileSystem
     internal void HandOverTo(SuperMetroid.Core.Compatibility.RoomHandOver handOver) =>
         Pool.LeftBeamStart.HandOverTo(
             handOver,
-            new([..Pool.Shots.Select(
-                static shot => shot.IsOccupied ? shot.Position.X.FractionOfPixel : (SuperMetroid.Core.Spatial.PixelFraction?)null)]));
+            [..Pool.Shots.Select(
+                static shot => shot.IsOccupied ? shot.Position.X.FractionOfPixel : (SuperMetroid.Core.Spatial.PixelFraction?)null)]);
 
     // ───── shared charge and beam shade ─────
 

@@ -14,6 +14,16 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 internal sealed partial class SpazerParticleState : OrbitingParticleState
 {
     /// <summary>
+    /// Starts circling Samus at the particle's orbit start, paired with <paramref name="partner"/>,
+    /// the particle that turns the same way.
+    /// </summary>
+    public SpazerParticleState(SpecialAttackParticle part, TrigonometryAngle turnPerUpdate, SamusProjectile partner)
+        : base(part, part.OrbitStart, BeamComboDefinitions.SpazerCirclingRadius, turnPerUpdate)
+    {
+        Partner = Ensure.NotNull(partner);
+    }
+
+    /// <summary>
     /// Every particle begins in Orbit.
     /// </summary>
     internal SpazerComboPhase Phase { get; set; } = SpazerComboPhase.Orbit;

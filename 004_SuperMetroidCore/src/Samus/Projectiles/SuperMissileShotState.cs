@@ -10,7 +10,7 @@ internal sealed partial class SuperMissileShotState : MissileShotState
     /// A null linkPlace means the missile starts unlinked. The position stays settable, and
     /// NamedLinkPlace and ReplacedByBeam read its current value each time.
     /// </summary>
-    public SuperMissileShotState(SamusMissileIgnition.Unignited ignition, int? linkPlace) : base(ignition) => LinkChainPosition = linkPlace;
+    public SuperMissileShotState(SamusMissileIgnition.Unignited ignition, int? linkPlace = null) : base(ignition) => LinkChainPosition = linkPlace;
 
     /// <summary>This missile's place on the linked chain, or <see langword="null"/> where it is not linked.</summary>
     internal int? LinkChainPosition { get; set; }

@@ -5,6 +5,7 @@ using SuperMetroid.Core.Hud.Artwork;
 using SuperMetroid.Core.Map;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Samus;
+using SuperMetroid.Core.Samus.Grapple;
 using SuperMetroid.Core.Samus.Poses;
 using SuperMetroid.Core.Spatial;
 
@@ -113,7 +114,7 @@ public sealed partial class HudState : IStateGraphNode
             var movement = SamusPoseMetadata.ReadMovementType(samus);
             if (
                 !SamusMovementTypeDefinitions.Movements[movement].SilencesItemSelection
-                && samus.Grapple.Phase == GrappleBeamPhase.Idle
+                && samus.Grapple.Phase == GrapplePhase.Inactive
                 && !timeIsFrozen
             )
             {

@@ -136,6 +136,10 @@ public sealed partial class ControllerBindings : IEquatable<ControllerBindings>,
       return actions;
    }
 
+   /// <summary>Whether the seven actions take the seven assignable buttons, each exactly once.</summary>
+   private bool IsUniquePermutation =>
+      AssignableButtons.All(button => Actions.Count(action => buttons[action] == button) == 1);
+
    /// <summary>Asserts what a persisted document witnesses: the seven actions over the seven assignable buttons exactly once each.</summary>
    public ControllerBindings RequireUniquePermutation() => IsUniquePermutation
       ? this

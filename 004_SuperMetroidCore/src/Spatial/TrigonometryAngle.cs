@@ -93,6 +93,9 @@ public readonly partial record struct TrigonometryAngle : IComparable<Trigonomet
   /// </summary>
   public int WithSineSign(int magnitude) => IsInSecondHalf ? -magnitude : magnitude;
 
+  /// <inheritdoc cref="WithSineSign(int)"/>
+  public SignedSixteenSixteen WithSineSign(SignedSixteenSixteen magnitude) => IsInSecondHalf ? -magnitude : magnitude;
+
   /// <summary>
   /// A positive delta turns counterclockwise and a negative one clockwise. The result wraps modulo
   /// 256.

@@ -40,7 +40,7 @@ public static partial class SamusMorphBallMovement
                 movementType,
                 GameplayAction.None,
                 samus.EquippedItems.HasAny(SamusEquipmentFlags.SpeedBooster),
-                samus.LiquidPhysics.DetermineMovementMedium(samus) != SamusMovementMedium.Air);
+                samus.LiquidPhysics.DetermineMovementMedium(samus) != SamusLiquidMedium.Air);
             var speed = horizontalSpeed.CalculateBaseSpeed(movementType);
             var displacement = SamusHorizontalDisplacement.ForPoseDirection(samus, speed);
             SamusTerrainMoves.MoveStoppingAtWalls(terrain, samus, displacement);

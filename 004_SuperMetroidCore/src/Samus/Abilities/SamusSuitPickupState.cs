@@ -24,6 +24,9 @@ public sealed partial class SamusSuitPickupState : IStateGraphNode
     private IdentityTable<SamusSuitPickupStage, Action<SamusState>>? _leaveProgressForStage;
 
     public SamusSuitPickupKind Kind { get; private set; }
+    /// <summary>Whether a suit pickup is running: it has begun and not yet finished.</summary>
+    internal bool IsActive => runningStage is not null;
+
     internal SamusSuitPickupStage Stage
     {
         get => runningStage ?? default(SamusSuitPickupStage);

@@ -159,8 +159,8 @@ internal static partial class SamusPoseTransitions
         SamusPoseId previousPose = samus.Pose;
         // Facing is read from the pose id itself.
         SamusPoseId landingPose = SamusPoseMetadata.IsFacingLeft(samus.Pose)
-            ? SamusPoseId.LandingCompactLeftPose
-            : SamusPoseId.LandingCompactRightPose;
+            ? SamusPoseId.SpinLandingLeftPose
+            : SamusPoseId.SpinLandingRightPose;
         LargerPoseCollisionOutcome outcome = samus.ResolveLargerPoseCollision(terrain, landingPose, frameCounter, out int collisionAdjustment);
 
         switch (outcome)
@@ -212,8 +212,7 @@ internal static partial class SamusPoseTransitions
                 SamusAerialPoseTransitions.InitializeOrdinaryAerialAcceleration(samus);
             }
 
-            // Leaving an aerial turn pose keeps the aim-down state.
-            SamusGroundedPoseTransitions.ApplySimpleGroundedPoseChange(samus, committedPose, resetAimDown: !SamusPoseMetadata.IsAerialTurnPose(previousPose));
+            SamusGroundedPoseTransitions.ApplySimpleGroundedPoseChange(samus, committedPose);
         }
 
         if (SamusPoseMetadata.IsDrainedPose(previousPose))

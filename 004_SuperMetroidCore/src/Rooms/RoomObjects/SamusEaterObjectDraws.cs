@@ -1,7 +1,6 @@
 using System;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Spatial;
-using Actor = SuperMetroid.Core.Rooms.RoomObjects.RoomObject;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 

@@ -3,7 +3,6 @@ using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Spatial;
-using Actor = SuperMetroid.Core.Rooms.RoomObjects.RoomObject;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 

@@ -161,7 +161,7 @@ internal sealed class RoomObjectFamilySetups : IRoomObjectFamilySetups
         => _context.Families.Gates.SetupDownwardGate(_context.Room.Level, _context.Place);
 
     /// <summary>Configure Gate-family shot-block projection for the closed Gate block.</summary>
-    public void SetUpDownwardGateShotBlock(GateShotTrigger trigger)
+    public void SetUpDownwardGateShotBlock(DownwardGateTrigger trigger)
         => GateObjects.SetupDownwardGateShotBlock(
             _context.Room.Level,
             _context.Place,

@@ -57,7 +57,7 @@ namespace SuperMetroid.Core.World
 
         public required SuperMetroid.Core.Samus.Abilities.SamusSuitPickupState SuitPickup { get; init; }
 
-        public required SuperMetroid.Core.Rooms.Blocks.XrayReveal Xray { get; init; }
+        public required SuperMetroid.Core.World.XrayReveal Xray { get; init; }
 
         /// <summary>
         /// The write order is only this record's own fields, since it has no base type contributing

@@ -2,7 +2,7 @@ using System.Collections.Immutable;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal sealed partial record DownwardGateShotBlockSetup(GateShotTrigger Trigger)
+internal sealed partial record DownwardGateShotBlockSetup(DownwardGateTrigger Trigger)
     : RoomObjectPlacementSetup
 {
     internal override RoomObjectKind Kind => RoomObjectKind.DownwardGateShotBlock;

@@ -29,5 +29,5 @@ internal interface IRoomObjectFamilySetups
     void SetUpNoobTube();
     void SetUpMotherBrainEscapeRoomGate();
     void SetUpDownwardGate();
-    void SetUpDownwardGateShotBlock(GateShotTrigger trigger);
+    void SetUpDownwardGateShotBlock(DownwardGateTrigger trigger);
 }

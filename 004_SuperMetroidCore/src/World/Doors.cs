@@ -13,7 +13,7 @@ using SuperMetroid.Core.Fx;
 
 namespace SuperMetroid.Core.World;
 
-public static class DoorTransitionColourDefinitions
+public static partial class DoorTransitionColourDefinitions
 {
     public const int FadeLastStep = 13;
 }
@@ -22,7 +22,7 @@ public static class DoorTransitionColourDefinitions
 /// Runs the per-frame work of a door transition's wait phases: the accepted frame, the
 /// room effects and random number, and the drawing of enemies and Samus.
 /// </summary>
-internal sealed class DoorTransitionRunner : IStateGraphNode
+internal sealed partial class DoorTransitionRunner : IStateGraphNode
 {
     /// <summary>
     /// Mutable door passage facts. Its members mutate in place; do not replace the object.

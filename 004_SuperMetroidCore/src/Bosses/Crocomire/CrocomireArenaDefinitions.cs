@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Collections;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
@@ -6,8 +5,8 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-[SemanticStateGraphType]
-internal static class CrocomireArenaDefinitions
+[StateGraph]
+internal static partial class CrocomireArenaDefinitions
 {
 	/// <summary>
 	/// Matches the ten Air cells of ClearedBridge in the draw definitions.

@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using SuperMetroid.Core.Collections;
 using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-[SemanticStateGraphType]
-internal static class CrocomireArenaDraws
+[StateGraph]
+internal static partial class CrocomireArenaDraws
 {
 	/// <summary>
 	/// Each frame draws the shape that Shapes holds for that mutation.

@@ -1,6 +1,9 @@
+using SuperMetroid.Core.Bosses.Artwork;
+using SuperMetroid.Core.Enemies;
+
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal sealed class DraygonBodyEntity(
+internal sealed partial class DraygonBodyEntity(
     DraygonBehavior species,
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,

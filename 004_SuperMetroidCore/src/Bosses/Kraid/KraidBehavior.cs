@@ -5,14 +5,12 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using SuperMetroid.Core.Bosses.Artwork;
-using SuperMetroid.Core.Collision;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Projectiles;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.World.Background;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
@@ -22,7 +20,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 // spawns through `Spawns`; his parts are offered through `Joins`. Those offers are
 // the structure — the body and its parts are not independent placements, and no
 // definition spawns one without its siblings.
-internal sealed class KraidBehavior :
+internal sealed partial class KraidBehavior :
 	IEnemySpecies,
 	IEnemySpawnFactory<EnemySpawnSettings>,
 	IEnemyEntityFactory
@@ -331,7 +329,7 @@ internal sealed class KraidBehavior :
 	// member, and the factory needs the encounter this boss behaviour opened. The
 	// instance exists only for its cluster's offer (`BeginKraid`), which compiles
 	// once, so it takes the place of making the factory a method on the behaviour.
-	private sealed class PartJoining : IStateGraphNode
+	private sealed partial class PartJoining : IStateGraphNode
 	{
 		private readonly KraidBehavior species;
 		private readonly KraidEnemyState encounter;

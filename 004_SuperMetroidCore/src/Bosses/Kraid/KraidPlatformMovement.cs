@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Run;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
@@ -6,7 +5,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// Fixed values for how Kraid moves the platform Samus stands on.
 /// </summary>
-internal static class KraidPlatformMovement
+internal static partial class KraidPlatformMovement
 {
     public const int MinimumCarryWholePixels = -16;
 

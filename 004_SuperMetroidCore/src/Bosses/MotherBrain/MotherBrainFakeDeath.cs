@@ -1,17 +1,13 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.Colours;
-using SuperMetroid.Core.Debugging;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Fx;
-using SuperMetroid.Core.Primitives;
-using SuperMetroid.Core.Rng;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal sealed class MotherBrainFakeDeath(MotherBrainFakeDeathDependencies dependencies) : IStateGraphNode
+internal sealed partial class MotherBrainFakeDeath(MotherBrainFakeDeathDependencies dependencies) : IStateGraphNode
 {
     private readonly EnemyPassEvents _passEvents = dependencies.PassEvents;
     private readonly IEnemyLifecycle _lifecycle = dependencies.Lifecycle;

@@ -1,7 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Continuity;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Enemies.Artwork;
@@ -9,7 +8,7 @@ using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Projectiles;
 using SuperMetroid.Core.Spatial;
 
-internal sealed class TorizoCombat(EnemyCollision collision, TorizoBody body) : IStateGraphNode
+internal sealed partial class TorizoCombat(EnemyCollision collision, TorizoBody body) : IStateGraphNode
 {
     private readonly EnemyCollision _collision = collision;
     private readonly TorizoBody _body = body;

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Bundling;
 using SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 using SuperMetroid.Core.Spatial;
 
@@ -16,13 +15,18 @@ internal enum CeresDestructionActorRole
 	/// </summary>
 	LargeAsteroids,
 	SmallAsteroids,
-	Vortex
+	Vortex,
+
+	/// <summary>The cartridge placement tables' names for the same three actors, in order.</summary>
+	FloorFlash = LargeAsteroids,
+	LightRay = SmallAsteroids,
+	WingBackground = Vortex
 }
 
 /// <summary>
 /// The stable key for each destruction actor role.
 /// </summary>
-internal static class CeresDestructionActorRoleKeys
+internal static partial class CeresDestructionActorRoleKeys
 {
 	/// <summary>
 	/// These strings, not the enum values, are what the JSON converter reads and writes. Keep each
@@ -37,7 +41,7 @@ internal static class CeresDestructionActorRoleKeys
 			[CeresDestructionActorRole.Vortex] = "Vortex"
 		});
 
-	[StateGraphInstall]
+	[StateGraphRegistrar]
 	internal static void __StateRegister(IStateGraphRegistry __registry)
 	{
 		if (!__registry.Begin(typeof(CeresDestructionActorRoleKeys)))
@@ -61,7 +65,7 @@ internal static class CeresDestructionActorRoleKeys
 /// <summary>
 /// Reads and writes destruction actor roles by their installed keys.
 /// </summary>
-internal sealed class CeresDestructionActorRoleJsonConverter()
+internal sealed partial class CeresDestructionActorRoleJsonConverter()
 	: InstalledKeyJsonConverter<CeresDestructionActorRole>(
 		CeresDestructionActorRoleKeys.Installed);
 
@@ -69,7 +73,7 @@ internal sealed class CeresDestructionActorRoleJsonConverter()
 /// Large asteroids swap only the animation. Small asteroids keep all rear-view motion but are drawn
 /// last. The vortex is also drawn last and is held still with no round-loop drift.
 /// </summary>
-internal static class CeresDestructionActors
+internal static partial class CeresDestructionActors
 {
 	/// <summary>
 	/// Each destruction actor's seed state, adapted from the rear-view actor

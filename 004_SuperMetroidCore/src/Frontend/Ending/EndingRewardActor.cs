@@ -1,15 +1,32 @@
 using SuperMetroid.Core.IO;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-[StateGraphNode]
+/// <summary>
+/// The parts of Samus the ending's reward shows, standing and jumping; EndingRewardActors gives
+/// each its start and animation.
+/// </summary>
+public enum EndingRewardActor
+{
+    SuitlessUpper,
+    SuitlessLower,
+    JumpSuitlessBody,
+    HelmetlessHead,
+    SuitedBody,
+    SuitedArm,
+    JumpHelmetlessHead,
+    JumpSuitedBody,
+    HelmetedHead,
+    JumpHelmetedHead,
+}
+
+[StateGraph]
 internal readonly partial record struct EndingRewardActorDefinition(
     EndingRewardStart Start,
     EndingRewardAnimation Animation
 );
 
-[GeneratedStateCatalog]
+[StateGraphCatalog]
 internal static partial class EndingRewardActors
 {
     /// <summary>

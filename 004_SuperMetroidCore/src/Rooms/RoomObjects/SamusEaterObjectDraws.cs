@@ -4,7 +4,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class SamusEaterObjectDraws
+internal static partial class SamusEaterObjectDraws
 {
     /// <summary>
     /// Each frame's collision is looked up in the shared Shapes table, so a new draw frame also

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>The per-frame script of the SBA lavaquake.</summary>
-internal sealed class SpeedBoosterEscapeObject : RoomObjectBehaviour
+internal sealed partial class SpeedBoosterEscapeObject : RoomObjectBehaviour
 {
     private readonly SpeedBoosterEscapeObjects _owner;
     /// <summary>

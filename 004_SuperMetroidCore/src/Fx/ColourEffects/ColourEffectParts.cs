@@ -116,12 +116,6 @@ internal sealed partial class GradualFadeSteps
         PictureShading to) => new(from, to, Level);
 }
 
-/// <summary>
-/// Only used for <see cref="ColourEffectColours.EffectSpecific"/>
-/// </summary>
-public readonly record struct
-    ColourEffectFrame(ColourEffectId Effect, int Frame);
-
 [StateGraph]
 [StateGraphCatalog(nameof(InOrder))]
 public readonly partial record struct HeatPhase

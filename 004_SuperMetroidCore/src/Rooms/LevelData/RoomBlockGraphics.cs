@@ -36,18 +36,6 @@ public enum RoomGraphicsSet
 }
 
 /// <summary>
-/// Both = 3. Since None is 0, HasFlag(None) is always true, so test for a real flag instead.
-/// </summary>
-[Flags]
-public enum BlockMirroring
-{
-    None = 0,
-    Horizontal = 1,
-    Vertical = 2,
-    Both = Horizontal | Vertical,
-}
-
-/// <summary>
 /// Chooses which shape description applies to a slope, a square shape or a profile.
 /// </summary>
 public enum SlopeShapeKind

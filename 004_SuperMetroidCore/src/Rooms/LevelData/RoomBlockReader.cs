@@ -100,11 +100,6 @@ public enum SamusCollisionPose
     Other,
 }
 
-internal interface ICrittersEscapeReaction
-{
-    bool TrySpawnCrittersEscapeReaction(RoomLevelData level, Position16<RoomBlocks> position, BlockStrike strike);
-}
-
 public interface ISolidEnemy
 {
     void ShakeFromWallJumpLaunch();

@@ -7,35 +7,6 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-/// Which resolved draw a collectible wears. The DrawGroup classifier maps every draw to its collision.
-enum CollectibleDraw
-{
-    Empty,
-    ChozoOrbDim,
-    ChozoOrbGlowing,
-    ChozoOrbBright,
-    ChozoOrbBurst,
-    EnergyTankBright,
-    EnergyTankDim,
-    MissileTankDim,
-    MissileTankBright,
-    SuperMissileTankDim,
-    SuperMissileTankBright,
-    PowerBombTankBright,
-    PowerBombTankDim,
-    SolidPairPrimaryLook,
-    SolidPairAlternateLook,
-    FirstDoorPairPrimaryLook,
-    FirstDoorPairAlternateLook,
-    SecondDoorPairPrimaryLook,
-    SecondDoorPairAlternateLook,
-    ThirdDoorPairPrimaryLook,
-    ThirdDoorPairAlternateLook,
-    ShotBlockIntact,
-    ShotBlockCracking,
-    ShotBlockDust,
-}
-
 /// The collectible draw vocabulary as data: the pictures that decide each draw
 /// (RoomObjectCollectibleDrawDefinitions) sit in tables keyed by identity.
 internal static partial class CollectibleObjectDraws

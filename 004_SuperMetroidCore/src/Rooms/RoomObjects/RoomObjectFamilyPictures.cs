@@ -42,19 +42,6 @@ internal enum EscapeAnimalDraw
     Blank,
 }
 
-/// <summary>
-/// Rock, Pieces and Dust sit one past their BlockBreakupStage values because Intact comes first, so
-/// any offset mapping needs that +1.
-/// </summary>
-internal enum GrappleBlockDraw
-{
-    Intact,
-    Rock,
-    Pieces,
-    Dust,
-    Blank,
-}
-
 internal enum MotherBrainEscapeGateDraw
 {
     Open,

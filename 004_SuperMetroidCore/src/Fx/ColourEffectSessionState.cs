@@ -1,4 +1,3 @@
-using SuperMetroid.Core.SaveState;
 
 namespace SuperMetroid.Core.Fx;
 

@@ -4,34 +4,128 @@ using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Fx.ColourEffects;
 
+/// <summary>The colour effects, in their written order (<see cref="ColourEffectListedOrders.Effects"/>).</summary>
 [StateGraph]
-public enum ColourEffectId { SpazerBeam, PlasmaBeam }
+public enum ColourEffectId
+{
+    FadeInSuperMetroidTitleLogo,
+    FadeInNintendoCopyright,
+    TitleScreenBabyMetroidTubeLight,
+    TitleScreenFlickeringDisplays,
+    CutsceneGunshipEngineFlicker,
+    CutsceneCeresNavigationLightsSprite,
+    FadeInPlanetZebesText,
+    FadeOutPlanetZebesText,
+    CutsceneCeresNavigationLightsBackground,
+    OldMotherBrainFightBackgroundLights,
+    GunshipGlow,
+    FadeOutZoomedOutExplodingZebes,
+    WidePartOfZebesExplosionForeground,
+    ZebesExplosionFinale,
+    WhiteOutSpaceDuringZebesExplosion,
+    ZebesExplosionPlanetAfterglow,
+    ExplodingZebesLava,
+    FadeOutExplodingZebesCrust,
+    FadeOutExplodingZebesGreyClouds,
+    GunshipEmergingFromZebesExplosion,
+    WidePartOfZebesExplosionBackground,
+    HyperBeam,
+    SamusLoadingPowerSuit,
+    SamusLoadingVariaSuit,
+    SamusLoadingGravitySuit,
+    PostCreditsSuperMetroidIcon,
+    GreyOutTourianStatueDraygon,
+    GreyOutTourianStatueKraid,
+    GreyOutTourianStatueRidley,
+    GreyOutTourianStatuePhantoon,
+    BombTorizoBelly,
+    GoldenTorizoBelly,
+    SamusInHeat,
+    PowerSuitHeatPulse,
+    VariaSuitHeatPulse,
+    GravitySuitHeatPulse,
+    CrateriaLightning,
+    WreckedShipGreenLights,
+    BrinstarBlueBackgroundSpores,
+    SporeSpawnBlueBackgroundSpores,
+    BrinstarRedBackgroundGlow,
+    BeaconFlashing,
+    NorfairForegroundAndHeatPhase,
+    NorfairGreenForegroundHeatGlow,
+    NorfairPurpleForegroundHeatGlow,
+    NorfairDarkForegroundHeatGlow,
+    MaridiaSandPits,
+    MaridiaSandFalls,
+    MaridiaBackgroundWaterfalls,
+    TourianGlowingArkanoidBlocksAndRedOrbs,
+    TourianShutterRedFlashing,
+    TourianBackgroundRedFlashing,
+    TourianGeneralLevelRedFlashing,
+    TourianRedFlashingArkanoidBlocksAndRedOrbs,
+    OldTourianRedFlashing,
+    OldTourianBackgroundRailingsFlashYellow,
+    OldTourianBackgroundPanelsFlashYellow,
+    UpperCrateriaRedFlashing,
+    CrateriaEscapeYellowLightning,
+    ParlorEscapeSkyFlicker,
+}
 
+/// <summary>The colour groups the colour effects change, in their written order (<see cref="ColourEffectListedOrders.Groups"/>).</summary>
 [StateGraph]
 public enum ColourEffectColours
     : sbyte
 {
-    /// <becomes>Logic reads the <see cref="ColourEffectFrame.Effect"/>.</becomes>
-    EffectSpecific,
-    /// <becomes>BG palette will lighten up</becomes>
-    Brighten,
-    /// <becomes>BG palette will darken</becomes>
-    Fade,
-    /// <becomes>BG palette will transition from colours to grayscale</becomes>
-    Desaturate,
-    /// <becomes>BG palette will transition from grayscale to colours</becomes>
-    Saturate,
-    /// <becomes>BG palette will revert back to its template</becomes>
-    Normalize,
-    /// <becomes>
-    /// Colours will fade for Fusion: <see cref="ColourFade.Toward"/> then <see cref="ColourFade.From"/>
-    /// </becomes>
-    FusionColours,
-    /// <summary>
-    /// <c>Load_schwarzeneggar_palette:</c>
-    /// <c>=> Fade.From</c> <see cref="ShadePalette.White"/> to <see cref="ShadePalette.Black"/>
-    /// </summary>
-    UrugSigmaFlash
+    TitleLogo,
+    NintendoCopyright,
+    BabyMetroidTubeLight,
+    TitleScreenDisplays,
+    CutsceneGunshipEngine,
+    CeresNavigationLightsSprite,
+    CeresNavigationLightsBackground,
+    PlanetZebesText,
+    OldMotherBrainBackgroundLights,
+    GunshipGlow,
+    ZoomedOutExplodingZebes,
+    WideZebesExplosionForeground,
+    WideZebesExplosionBackground,
+    ZebesExplosionFinale,
+    SpaceDuringZebesExplosion,
+    ZebesPlanetAfterglow,
+    ExplodingZebesLava,
+    ExplodingZebesCrust,
+    ExplodingZebesGreyClouds,
+    GunshipEmergingFromExplosion,
+    HyperBeam,
+    SamusLoadingSuit,
+    PostCreditsSuperMetroidIcon,
+    DraygonStatue,
+    KraidStatue,
+    RidleyStatue,
+    PhantoonStatue,
+    TorizoBelly,
+    HeatSuitGlow,
+    WreckedShipGreenLights,
+    LandingSiteLightning,
+    BrinstarBlueSpores,
+    BrinstarRedGlow,
+    Beacon,
+    NorfairHeatForeground,
+    NorfairGreenForeground,
+    NorfairPurpleForeground,
+    NorfairDarkForeground,
+    MaridiaSandPits,
+    MaridiaSandFalls,
+    MaridiaBackgroundWaterfalls,
+    TourianArkanoidBlocksAndOrbs,
+    TourianShutters,
+    TourianBackground,
+    TourianLevel,
+    OldTourianLevel,
+    OldTourianRailings,
+    OldTourianPanels,
+    UpperCrateriaLevel,
+    CrateriaEscapeLightning,
+    ParlorEscapeSky,
 }
 
 /// <summary>

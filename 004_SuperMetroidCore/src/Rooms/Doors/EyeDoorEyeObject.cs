@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// How the eye door faces, so its shot starts on the near side of the door.
 /// </summary>
-internal enum EyeDoorOrientation
+public enum EyeDoorOrientation
 {
     LeftRight,
     UpDown

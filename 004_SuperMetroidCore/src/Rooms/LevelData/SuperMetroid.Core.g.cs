@@ -10,10 +10,10 @@ namespace SuperMetroid.Core.Rooms.LevelData
             }
             __registry.Name(typeof(BombableReactionKeys), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombableReactionKeys", new global::System.Type[0]));
             __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombableReaction", new global::System.Type[0]), isFlags: false);
-            global::SuperMetroid.Core.Rooms.LevelData.InstalledKeys<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>.__StateRegister(__registry);
+            global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>.__StateRegister(__registry);
             __registry.Sequence<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>();
             __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombableReaction", new global::System.Type[0]), isFlags: false);
-            global::SuperMetroid.Core.Rooms.LevelData.InstalledKeys<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>.__StateRegister(__registry);
+            global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>.__StateRegister(__registry);
             __registry.Sequence<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>();
             __registry.Catalog(typeof(BombableReactionKeys), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombableReactionKeys", new global::System.Type[0]), new global::SuperMetroid.Core.StateGraphCatalogMember[]{new global::SuperMetroid.Core.StateGraphCatalogMember(name: "Installed", value: new global::System.Func<object>(() =>
             {
@@ -24,7 +24,7 @@ namespace SuperMetroid.Core.Rooms.LevelData
             }))});
         }
 
-        internal static global::SuperMetroid.Core.Rooms.LevelData.InstalledKeys<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction> Installed { get; } = new global::SuperMetroid.Core.Rooms.LevelData.InstalledKeys<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>(installed: new global::System.Collections.Generic.Dictionary<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction, string>
+        internal static global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction> Installed { get; } = new global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>(installed: new global::System.Collections.Generic.Dictionary<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction, string>
         {
             [global::SuperMetroid.Core.Rooms.LevelData.BombableReaction.RespawningBreak1x1] = "RespawningBreak1x1"
             , [global::SuperMetroid.Core.Rooms.LevelData.BombableReaction.RespawningBreak2x1] = "RespawningBreak2x1"
@@ -145,9 +145,9 @@ namespace SuperMetroid.Core.Rooms.LevelData
             __registry.Name(typeof(BombSpecialBlockReactions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombSpecialBlockReactions", new global::System.Type[0]));
             __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction", new global::System.Type[0]), isFlags: false);
             global::SuperMetroid.Core.Compatibility.BombRevealedSpeedBlockLookalikes<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>.__StateRegister(__registry);
-            global::SuperMetroid.Core.Rooms.LevelData.IdentityTable<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>.__StateRegister(__registry);
+            global::SuperMetroid.Core.IdentityTable<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>.__StateRegister(__registry);
             __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction", new global::System.Type[0]), isFlags: false);
-            global::SuperMetroid.Core.Rooms.LevelData.IdentityTable<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>.__StateRegister(__registry);
+            global::SuperMetroid.Core.IdentityTable<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>.__StateRegister(__registry);
             global::SuperMetroid.Core.Compatibility.BombRevealedSpeedBlockLookalikes<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>.__StateRegister(__registry);
             __registry.Catalog(typeof(BombSpecialBlockReactions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombSpecialBlockReactions", new global::System.Type[0]), new global::SuperMetroid.Core.StateGraphCatalogMember[]{new global::SuperMetroid.Core.StateGraphCatalogMember(name: "Changes", value: new global::System.Func<object>(() =>
             {
@@ -163,7 +163,7 @@ namespace SuperMetroid.Core.Rooms.LevelData
             global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction.BombRevealsSpeedBlock
         }, source: global::SuperMetroid.Core.Rooms.RoomObjects.SpeedBoosterBlockObjectDefinitions.BombReveal);
 
-        private static readonly global::SuperMetroid.Core.Rooms.LevelData.IdentityTable<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange> Changes = new global::SuperMetroid.Core.Rooms.LevelData.IdentityTable<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>(@this: global::System.Linq.Enumerable.ToDictionary(source: global::System.Linq.Enumerable.Concat(first: new global::System.Collections.Generic.Dictionary<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>
+        private static readonly global::SuperMetroid.Core.IdentityTable<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange> Changes = new global::SuperMetroid.Core.IdentityTable<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>(@this: global::System.Linq.Enumerable.ToDictionary(source: global::System.Linq.Enumerable.Concat(first: new global::System.Collections.Generic.Dictionary<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>
         {
             [global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction.RespawningCrumble1x1] = global::SuperMetroid.Core.Rooms.RoomObjects.BlockReactionChanges.CrumbleReveal(restoreReaction: global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction.RespawningCrumble1x1)
             , [global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction.RespawningCrumble2x1] = global::SuperMetroid.Core.Rooms.RoomObjects.BlockReactionChanges.CrumbleReveal(restoreReaction: global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction.RespawningCrumble2x1)
@@ -212,16 +212,16 @@ namespace SuperMetroid.Core.Rooms.LevelData
             }
             __registry.Name(typeof(CollectibleBlockPairKeys), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.CollectibleBlockPairKeys", new global::System.Type[0]));
             __registry.Enum<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Compatibility.CollectibleBlockPairs+Pair", new global::System.Type[0]), isFlags: false);
-            global::SuperMetroid.Core.Rooms.LevelData.InstalledKeys<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>.__StateRegister(__registry);
+            global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>.__StateRegister(__registry);
             __registry.Enum<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Compatibility.CollectibleBlockPairs+Pair", new global::System.Type[0]), isFlags: false);
-            global::SuperMetroid.Core.Rooms.LevelData.InstalledKeys<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>.__StateRegister(__registry);
+            global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>.__StateRegister(__registry);
             __registry.Catalog(typeof(CollectibleBlockPairKeys), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.CollectibleBlockPairKeys", new global::System.Type[0]), new global::SuperMetroid.Core.StateGraphCatalogMember[]{new global::SuperMetroid.Core.StateGraphCatalogMember(name: "Installed", value: new global::System.Func<object>(() =>
             {
                 return global::SuperMetroid.Core.Rooms.LevelData.CollectibleBlockPairKeys.Installed;
             }))});
         }
 
-        internal static global::SuperMetroid.Core.Rooms.LevelData.InstalledKeys<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair> Installed { get; } = new global::SuperMetroid.Core.Rooms.LevelData.InstalledKeys<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>(installed: new global::System.Collections.Generic.Dictionary<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair, string>
+        internal static global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair> Installed { get; } = new global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>(installed: new global::System.Collections.Generic.Dictionary<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair, string>
         {
             [global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair.Solid] = "Solid"
             , [global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair.FirstDoor] = "FirstDoor"

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Serialization;
 using SuperMetroid.Core.Spatial;
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Serialization;
 using System.Diagnostics.CodeAnalysis;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;

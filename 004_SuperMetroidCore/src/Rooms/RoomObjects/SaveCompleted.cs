@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Spatial;
-using Actor = SuperMetroid.Core.Rooms.RoomObjects.RoomObject;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 

@@ -13,6 +13,4 @@ public abstract partial record ShownRoomBackground
     private protected ShownRoomBackground()
     {
     }
-
-    public abstract TResult Map<TResult>(IShownRoomBackgroundMapping<TResult> mapping);
 }

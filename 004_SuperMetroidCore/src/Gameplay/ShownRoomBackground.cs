@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Gameplay;
 /// <summary>
 /// The shown frame’s room background.
 /// </summary>
-public abstract record ShownRoomBackground : IStateGraphNode
+public abstract partial record ShownRoomBackground : IStateGraphNode
 {
 	public abstract TResult Map<TResult>(IShownRoomBackgroundMapping<TResult> mapping);
 }
@@ -15,7 +15,15 @@ public abstract record ShownRoomBackground : IStateGraphNode
 /// </summary>
 public interface IShownRoomBackgroundMapping<TResult>
 {
+	TResult Nothing();
+
 	TResult RoomPlane(RoomBackgroundLayer plane);
+
+	TResult Sky(SkyPictures sky);
+
+	TResult LibraryImage(RoomBackgroundImagePlane image);
+
+	TResult XrayReveal(XrayRevealPlane reveal);
 }
 
 public sealed record RoomPlaneBackground : ShownRoomBackground

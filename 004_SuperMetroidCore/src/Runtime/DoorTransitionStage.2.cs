@@ -5,9 +5,8 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Runtime;
 
-internal abstract class DoorTransitionStage : IStateGraphNode
+internal abstract partial class DoorTransitionStage : IStateGraphNode
 {
-    internal abstract DoorTransitionPhase Phase { get; }
 }
 
 [TransitionGraphNode]

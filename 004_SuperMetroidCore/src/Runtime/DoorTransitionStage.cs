@@ -2,7 +2,7 @@ using SuperMetroid.Core.Rooms.Doors;
 
 namespace SuperMetroid.Core.Runtime;
 
-internal abstract class DoorTransitionStage
+internal abstract partial class DoorTransitionStage
 {
     protected DoorTransitionStage()
     {

@@ -13,10 +13,3 @@ public sealed record GameSaveSlotJsonDocument(
     SaveResourcesJsonDocument? Resources,
     SaveControllerJsonDocument? Controller);
 
-/// <summary>
-/// JSON document for the <c>gameSaveFile</c> clean-room save container.
-/// </summary>
-public sealed record GameSaveJsonDocument(
-    SaveFileHistory History,
-    int Version,
-    IReadOnlyDictionary<string, GameSaveSlotJsonDocument> GameSave);

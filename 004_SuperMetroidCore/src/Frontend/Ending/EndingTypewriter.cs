@@ -142,6 +142,3 @@ internal sealed partial class EndingTypewriter : IStateGraphNode
         => new Position16<ScreenPixels>(EndingResultTextLayout.PercentageHundredsCorner.X + place * 8,
             EndingResultTextLayout.PercentageHundredsCorner.Y);
 }
-
-/// <summary>One glyph displayed by the ending typewriter.</summary>
-internal sealed record EndingShownText(string PictureName, Position16<ScreenPixels> Corner);

@@ -32,14 +32,6 @@ public enum FileSelectSaveChange
     Cleared
 }
 
-public enum FileCopyArrowShape
-{
-    ShortDown,
-    ShortUp,
-    LongDown,
-    LongUp
-}
-
 /// <summary>
 /// There are six routes, one for every ordered pair of distinct slots (3 × 2), so copying a slot
 /// onto itself has no member.

@@ -68,12 +68,6 @@ internal enum IntroEggShellFragment
     Lower,
 }
 
-internal enum IntroEggSlimeDropPhase
-{
-    Falling,
-    Splashing,
-}
-
 internal enum IntroDiscoveryCue
 {
     SpawnShellPieces,

@@ -13,12 +13,6 @@ public enum MapElevatorDestination
     Maridia
 }
 
-enum MapHighlightSegment
-{
-    Steps,
-    Wrap
-}
-
 enum MapHighlightCue
 {
     Wrapped

@@ -20,7 +20,7 @@ namespace SuperMetroid.Core.Earthquakes;
 ///   host assigns it to both scripted-shake triggers (KAR1a:AB04) as arriving at
 ///   bank 26.
 /// </summary>
-public readonly record struct EarthquakeShake(
+public readonly partial record struct EarthquakeShake(
     EarthquakeStrength Strength,
     EarthquakeDirection Direction,
     EarthquakeReach Reach)
@@ -45,13 +45,13 @@ public readonly record struct EarthquakeShake(
             // Every layer gets either the same center offset or zero. Enemies go through
             // ShakesEnemies so the displacement and that flag always agree.
             return new RoomShakeDefinition(
-                RoomLayerDisplacement: EarthquakeShakeDefinitions.RoomBlockReaches.Contains(Reach)
+                Foreground: EarthquakeShakeDefinitions.RoomBlockReaches.Contains(Reach)
                     ? center
                     : Offset16<RoomPixels>.Zero,
-                SceneryDisplacement: EarthquakeShakeDefinitions.SceneryReaches.Contains(Reach)
+                Background: EarthquakeShakeDefinitions.SceneryReaches.Contains(Reach)
                     ? new Offset16<BackgroundPixels>((int)center.X, (int)center.Y)
                     : Offset16<BackgroundPixels>.Zero,
-                EnemyDisplacement: ShakesEnemies ? center : Offset16<RoomPixels>.Zero);
+                Projectile: ShakesEnemies ? center : Offset16<RoomPixels>.Zero);
         }
     }
 }

@@ -2,14 +2,13 @@ using System.Collections.Generic;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies.EffectActors;
 using SuperMetroid.Core.Fx;
-using SuperMetroid.Core.Movement;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Escape;
 
 /// <summary>Where escape explosions go off: outdoors only over scenery, indoors anywhere.</summary>
-public abstract class EscapeExplosionSite
+public abstract partial class EscapeExplosionSite
 {
     private readonly IReadOnlyList<RoomEffectActorKind> _kindsLeftOpenByColumnPhase;
 

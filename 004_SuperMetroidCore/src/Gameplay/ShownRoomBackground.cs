@@ -27,7 +27,7 @@ public interface IShownRoomBackgroundMapping<TResult>
 	TResult XrayReveal(XrayRevealPlane reveal);
 }
 
-public sealed record RoomPlaneBackground : ShownRoomBackground
+public sealed partial record RoomPlaneBackground : ShownRoomBackground
 {
 	public RoomPlaneBackground(RoomBackgroundLayer plane) =>
 		Plane = Ensure.NotNull(plane, nameof(plane));

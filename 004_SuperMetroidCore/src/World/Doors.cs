@@ -5,18 +5,15 @@ using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Doors;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus;
-using SuperMetroid.Core.Samus.Data;
-using SuperMetroid.Core.Audio.Cues;
 using SuperMetroid.Core.Samus.Drawing;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Fx;
-using SuperMetroid.Core.Presentation.Hud;
 
 namespace SuperMetroid.Core.World;
 
-public static class DoorTransitionColourDefinitions
+public static partial class DoorTransitionColourDefinitions
 {
     public const int FadeLastStep = 13;
 }
@@ -25,7 +22,7 @@ public static class DoorTransitionColourDefinitions
 /// Runs the per-frame work of a door transition's wait phases: the accepted frame, the
 /// room effects and random number, and the drawing of enemies and Samus.
 /// </summary>
-internal sealed class DoorTransitionRunner : IStateGraphNode
+internal sealed partial class DoorTransitionRunner : IStateGraphNode
 {
     /// <summary>
     /// Mutable door passage facts. Its members mutate in place; do not replace the object.

@@ -3,7 +3,6 @@ using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Areas.Ceres.Artwork;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Players;
 using SuperMetroid.Core.Rendering;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Serialization;
@@ -12,7 +11,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Areas.Ceres;
 
 /// <summary>The pad and platform shown while Samus arrives by elevator.</summary>
-public sealed class CeresElevatorArrivalState : IActorInFrontOfSamus
+public sealed partial class CeresElevatorArrivalState : IActorInFrontOfSamus
 {
     internal readonly CeresElevatorPad pad;
     internal readonly CeresElevatorArrivalActor platform;

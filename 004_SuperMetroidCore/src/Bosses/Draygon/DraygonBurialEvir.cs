@@ -1,9 +1,11 @@
+using SuperMetroid.Core.Enemies.EffectActors;
+
 namespace SuperMetroid.Core.Bosses.Draygon;
 
 /// <summary>
 /// Pairs a burial effect sprite with its definition.
 /// </summary>
-internal sealed record DraygonBurialEvir(
+internal sealed partial record DraygonBurialEvir(
     RoomEffectActor Sprite,
     DraygonBurialEvirDefinition Definition
 );

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;
 
-internal sealed class FakeKraidBehavior
+internal sealed partial class FakeKraidBehavior
     : IEnemySpecies,
         IEnemyLoadedFactory<EnemySpawnSettings>,
         IEnemyEntityFactory
@@ -334,8 +334,8 @@ internal sealed class FakeKraidBehavior
             SpriteGraphics.SpawnedBy(occupant, source.Shading),
             new FakeKraidProjectileAnimation(
                 faceLeft
-                    ? FakeKraidProjectilePose.SpikeFacingLeft
-                    : FakeKraidProjectilePose.SpikeFacingRight));
+                    ? FakeKraidProjectilePose.SpikeLeft
+                    : FakeKraidProjectilePose.SpikeRight));
 
         // False tells RunFakeKraidMain to skip the launch sound. The row's reload has already been
         // spent.

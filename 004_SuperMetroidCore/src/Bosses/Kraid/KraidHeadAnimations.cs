@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Bosses.Rendering;
 using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
@@ -11,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.Kraid;
 /// <summary>
 /// The poses, cues, timings, and segment catalogue together with the named ways into the movement.
 /// </summary>
-internal static class KraidHeadAnimations
+internal static partial class KraidHeadAnimations
 {
     /// <summary>
     /// With these values the full roar runs 10*3 + 64 + 10*3 = 124 units, the eye glow runs 5 + 10

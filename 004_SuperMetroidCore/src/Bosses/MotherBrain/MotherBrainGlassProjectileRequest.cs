@@ -1,6 +1,9 @@
+using SuperMetroid.Core.Rooms.RoomObjects;
+using SuperMetroid.Core.Spatial;
+
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal sealed record MotherBrainGlassProjectileRequest(
+internal sealed partial record MotherBrainGlassProjectileRequest(
     MotherBrainGlassShard Shard,
     Position16<RoomBlocks> RoomObjectBlock,
     IMotherBrainGlassShardSpawner Spawner)

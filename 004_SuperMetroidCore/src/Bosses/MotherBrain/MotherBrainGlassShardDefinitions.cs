@@ -1,6 +1,11 @@
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Enemies;
+using SuperMetroid.Core.Spatial;
+
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal static class MotherBrainGlassShardDefinitions
+internal static partial class MotherBrainGlassShardDefinitions
 {
     internal static readonly RandomSampleField LaunchAngle = RandomSampleField.OneOf(256);
     internal static readonly RandomSampleField ShardJitter = RandomSampleField.OneOf(16);

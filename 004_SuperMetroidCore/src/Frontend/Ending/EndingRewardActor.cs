@@ -1,5 +1,4 @@
 using SuperMetroid.Core.IO;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
@@ -21,13 +20,13 @@ public enum EndingRewardActor
     JumpHelmetedHead,
 }
 
-[StateGraphNode]
+[StateGraph]
 internal readonly partial record struct EndingRewardActorDefinition(
     EndingRewardStart Start,
     EndingRewardAnimation Animation
 );
 
-[GeneratedStateCatalog]
+[StateGraphCatalog]
 internal static partial class EndingRewardActors
 {
     /// <summary>

@@ -3,12 +3,11 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
-using SuperMetroid.Core.Rooms.Scrolls;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rooms.Doors;
 
-internal sealed class GreyDoorObjects : IStateGraphNode
+internal sealed partial class GreyDoorObjects : IStateGraphNode
 {
     private readonly SharedGameState _system;
     private readonly AreaId _area;

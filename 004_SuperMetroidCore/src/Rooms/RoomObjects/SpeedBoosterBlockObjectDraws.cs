@@ -1,12 +1,9 @@
-using SuperMetroid.Core.Rendering.Frame;
-using SuperMetroid.Core.Rendering.LevelData;
-using SuperMetroid.Core.Rendering.RoomObjects;
 using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 /// <summary>A Speed Booster block's tile-breakup drawing.</summary>
-internal static class SpeedBoosterBlockObjectDraws
+internal static partial class SpeedBoosterBlockObjectDraws
 {
     /// <summary>
     /// Speed blocks use the single-tile shot-block breakup graphics for each stage.

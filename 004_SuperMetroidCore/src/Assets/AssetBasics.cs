@@ -1,5 +1,4 @@
 using System.Collections.Immutable;
-using SuperMetroid.Core.Collections;
 
 namespace SuperMetroid.Core.Assets;
 

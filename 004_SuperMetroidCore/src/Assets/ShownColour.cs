@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Serialization;
 
 namespace SuperMetroid.Core.Assets;
 

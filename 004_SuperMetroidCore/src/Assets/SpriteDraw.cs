@@ -1,5 +1,4 @@
 using System.Text.Json;
-using SuperMetroid.Core.Serialization;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Assets;

@@ -1,5 +1,3 @@
-using SuperMetroid.Core.Generated;
-using SuperMetroid.Core.Sram;
 
 namespace SuperMetroid.Core.Audio;
 

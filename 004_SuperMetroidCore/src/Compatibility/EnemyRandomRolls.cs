@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Rng;
 
 namespace SuperMetroid.Core.Compatibility;
 

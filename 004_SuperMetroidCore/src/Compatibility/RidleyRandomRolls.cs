@@ -1,6 +1,5 @@
 namespace SuperMetroid.Core.Compatibility;
 
-using SuperMetroid.Core.Randomness;
 
 internal static partial class RidleyRandomRolls
 {

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Gameplay;
-using SuperMetroid.Core.Timing;
 
 namespace SuperMetroid.Core.Compatibility;
 

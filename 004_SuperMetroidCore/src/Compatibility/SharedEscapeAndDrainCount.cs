@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.Timing;
 
 namespace SuperMetroid.Core.Compatibility;
 

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core;
-using SuperMetroid.Core.Persistence;
 using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Frontend;

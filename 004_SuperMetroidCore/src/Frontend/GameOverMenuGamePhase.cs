@@ -1,7 +1,6 @@
 using SuperMetroid.Core;
 using SuperMetroid.Core.Frontend.GameOver;
 using SuperMetroid.Core.Input;
-using SuperMetroid.Core.Persistence;
 using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Frontend;

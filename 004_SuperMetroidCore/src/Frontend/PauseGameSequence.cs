@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using SuperMetroid.Core.Frontend.Gameplay;
 using SuperMetroid.Core.Frontend.Pause;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Region;
 using SuperMetroid.Core.Rendering;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Doors;

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Fx;
-using SuperMetroid.Core.Organism;
 
 namespace SuperMetroid.Core.Rendering;
 

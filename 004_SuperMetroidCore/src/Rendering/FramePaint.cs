@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Assets;
-using SuperMetroid.Core.Palettes;
 using System.Collections.Immutable;
 using SuperMetroid.Core.Samus.Colours;
 

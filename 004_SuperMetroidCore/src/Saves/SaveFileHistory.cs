@@ -53,5 +53,5 @@ internal static partial class SaveFileHistoryKeys
 /// <see cref="JsonException" />, so a typo is never a story the game did not
 /// make -- it fails the read.
 /// </remarks>
-public sealed class SaveFileHistoryJsonConverter() :
+internal sealed class SaveFileHistoryJsonConverter() :
     SaveKeyJsonConverter<SaveFileHistory>(SaveFileHistoryKeys.Installed);

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 /// <summary>
 /// The actors of the destruction animation.
 /// </summary>
-internal enum CeresDestructionActorRole
+public enum CeresDestructionActorRole
 {
 	/// <summary>
 	/// A new role needs a key in CeresDestructionActorRoleKeys.Installed and an arm in

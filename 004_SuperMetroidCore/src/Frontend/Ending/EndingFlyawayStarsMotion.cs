@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Frontend.Intro;
-using SuperMetroid.Core.Playback;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Ending;

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.IO;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 

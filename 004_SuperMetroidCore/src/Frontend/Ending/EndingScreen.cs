@@ -1,6 +1,5 @@
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Frontend.Intro;
-using SuperMetroid.Core.Graphics;
 using SuperMetroid.Core.Rendering;
 
 namespace SuperMetroid.Core.Frontend.Ending;

@@ -1,5 +1,3 @@
-using SuperMetroid.Core.Content.Spatial;
-using SuperMetroid.Core.DesignData;
 using SuperMetroid.Core.Frontend.Intro.Artwork;
 using SuperMetroid.Core.Spatial;
 

@@ -1,6 +1,5 @@
 using System;
 using SuperMetroid.Core.Assets;
-using SuperMetroid.Core.DesignData;
 using SuperMetroid.Core.Frontend.Intro.Artwork;
 
 namespace SuperMetroid.Core.Frontend.Ending;

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Platform.Snes;
 using SuperMetroid.Core.Rendering;
 using SuperMetroid.Core.Spatial;
 

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Frontend.Artwork;
-using SuperMetroid.Core.Frontend.Input;
 using SuperMetroid.Core.Frontend.Menus;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Rendering;

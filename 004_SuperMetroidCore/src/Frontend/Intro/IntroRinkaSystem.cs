@@ -1,6 +1,5 @@
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Frontend.Intro.Artwork;
-using SuperMetroid.Core.Frontend.Prelude.Artwork;
 using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Spatial;
 

@@ -1,7 +1,5 @@
 using System.Collections.Immutable;
 using SuperMetroid.Core.Frontend.Pause.Artwork;
-using SuperMetroid.Core.Save.Codecs;
-using SuperMetroid.Core.Simulation;
 
 namespace SuperMetroid.Core.Frontend.Pause;
 

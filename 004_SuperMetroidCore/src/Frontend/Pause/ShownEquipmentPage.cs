@@ -2,9 +2,6 @@ using System.Collections.Immutable;
 using System.Linq;
 using System.Runtime.InteropServices;
 using SuperMetroid.Core.Frontend.Pause.Artwork;
-using SuperMetroid.Core.Rendering.Codecs;
-using SuperMetroid.Core.Save.Codecs;
-using SuperMetroid.Core.Simulation;
 
 namespace SuperMetroid.Core.Frontend.Pause;
 

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Extensions.System.Text.Json;
 
 namespace SuperMetroid.Core.Frontend.Title;
 

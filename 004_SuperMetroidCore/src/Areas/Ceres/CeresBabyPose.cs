@@ -11,6 +11,7 @@ public enum CeresBabyShade
 	HorizontalSquish,
 	Round,
 	VerticalSquish,
+	RestingSuspended = Resting,
 }
 
 enum CeresBabyPose

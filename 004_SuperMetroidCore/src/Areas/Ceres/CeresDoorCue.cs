@@ -2,12 +2,4 @@ namespace SuperMetroid.Core.Areas.Ceres;
 
 using System.Diagnostics.CodeAnalysis;
 
-internal enum CeresDoorCueKind : byte
-{
-    /// <summary>
-    /// Sole kind; the byte backing keeps each cue one byte wide.
-    /// </summary>
-    PlatformCadence
-}
-
 internal readonly record struct CeresDoorCue(CeresDoorCueKind Kind);

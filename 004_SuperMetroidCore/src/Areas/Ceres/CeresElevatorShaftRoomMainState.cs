@@ -55,7 +55,7 @@ public sealed class CeresElevatorShaftRoomMainState : IStateGraphNode
         // checked.
         if (!elevatorDoorDestroyed)
         {
-            return new CeresElevatorShaftRoomMainResult(Transform, TurnCompleted: false, CeresShaftOutcome.Nothing);
+            return new CeresElevatorShaftRoomMainResult(Transform, TiltChanged: false, CeresShaftOutcome.Nothing);
         }
 
         // Checked on every update, not only on tilt steps, so the lockout does not wait for the
@@ -74,7 +74,7 @@ public sealed class CeresElevatorShaftRoomMainState : IStateGraphNode
         if (Hold.IsRunning)
         {
             Hold.Count();
-            return new CeresElevatorShaftRoomMainResult(Transform, TurnCompleted: false,
+            return new CeresElevatorShaftRoomMainResult(Transform, TiltChanged: false,
                 departureTriggered ? CeresShaftOutcome.LockedOut : CeresShaftOutcome.Nothing);
         }
 
@@ -97,7 +97,7 @@ public sealed class CeresElevatorShaftRoomMainState : IStateGraphNode
 
         // Reports the next pending tilt, not the one just applied.
         LeaveTurnStep();
-        return new CeresElevatorShaftRoomMainResult(Transform, TurnCompleted: true,
+        return new CeresElevatorShaftRoomMainResult(Transform, TiltChanged: true,
             departureTriggered ? CeresShaftOutcome.LockedOut : CeresShaftOutcome.Nothing);
     }
 
@@ -125,8 +125,3 @@ public sealed class CeresElevatorShaftRoomMainState : IStateGraphNode
     private static TurningFloorTransform CreateInitialTransform()
         => TurningFloorTransform.Level(CeresShaftRotationDefinitions.RotationCenter);
 }
-
-public readonly record struct CeresElevatorShaftRoomMainResult(
-    TurningFloorTransform Transform,
-    bool TurnCompleted,
-    CeresShaftOutcome Outcome);

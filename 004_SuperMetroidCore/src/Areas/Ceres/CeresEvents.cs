@@ -4,11 +4,6 @@ using static SuperMetroid.Core.EnumerableExtensions;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 
-internal enum CeresBabyShade {
-	Dark,
-	Blue
-}
-
 [GenerateCaseMethods]
 internal abstract partial record CeresBabyCue : IStateGraphNode {
 	/// <summary>

@@ -1,5 +1,5 @@
+using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Rendering;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Areas.Ceres;

@@ -2,14 +2,6 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Areas.Tourian;
 
-public enum TourianStatueProjectileCueKind
-{
-    SoulBalletInitialize,
-    SoulBalletFirstLaunch,
-    SoulBalletUpdate,
-    CrumbleDieInitialization
-}
-
 internal abstract partial record TourianStatueProjectileCue
 {
     /// <summary>

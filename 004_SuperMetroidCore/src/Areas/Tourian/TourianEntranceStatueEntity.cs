@@ -47,13 +47,3 @@ internal sealed class TourianEntranceStatueEntity : CommonParticipationEnemyEnti
 				this.Place.Presence = this.Place.Presence.With(EnemyPresence.Deleted);
 		}
 }
-
-/// <summary>The role of an entrance statue.</summary>
-internal enum TourianEntranceStatueRole
-{
-		TankLeft,
-
-		TankRight,
-
-		Hole
-}

@@ -10,20 +10,6 @@ using SuperMetroid.Core.Fx.Artwork;
 using System.Collections.Generic;
 
 /// <summary>
-/// A sprite statue of Tourian.
-/// </summary>
-internal enum TourianSpriteStatue
-{
-		/// <summary>
-		/// Each member needs an entry in Colours and Encounters, or indexing those tables throws
-		/// KeyNotFoundException.
-		/// </summary>
-		Ridley,
-
-		Phantoon
-}
-
-/// <summary>
 /// The statues rows: a statue and the colour effect it posts.
 /// </summary>
 internal static class TourianSpriteStatueDefinitions

@@ -30,10 +30,3 @@ enum TourianStatueDecorationMotion
 	FollowingReveal,
 	Settled,
 }
-
-enum TourianStatueEffectMotion
-{
-	SplashHolding,
-	ParticleFalling,
-	SoulRising,
-}

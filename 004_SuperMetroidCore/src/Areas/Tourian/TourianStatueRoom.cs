@@ -16,6 +16,7 @@ enum TourianEntranceStatueRole
 {
 	SpawnsDecorations,
 	Inert,
+	Primary = SpawnsDecorations,
 }
 
 public enum TourianSpriteStatue

@@ -1,5 +1,6 @@
 using System;
 using SuperMetroid.Core.Rooms;
+using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Botwoon;
 
@@ -95,18 +96,20 @@ internal readonly partial record struct BotwoonPathWalk(
     private static readonly StateGraphField __StateArgumentField_SuperMetroid_Core_Bosses_Botwoon_BotwoonPathWalk_2 = new StateGraphField("SuperMetroid.Core.Bosses.Botwoon.BotwoonPathWalk", "(FirstStep)");
     private static readonly StateGraphField __StateArgumentField_SuperMetroid_Core_Bosses_Botwoon_BotwoonPathWalk_3 = new StateGraphField("SuperMetroid.Core.Bosses.Botwoon.BotwoonPathWalk", "(Destination)");
 }
-internal enum BotwoonPathTraversal : byte
+public enum BotwoonPathTraversal : byte
 {
     Up,
     Down,
 }
 
 /// <summary>
-/// Each hole shares its value with the matching Faces member, so a hole converts straight to a
-/// facing. Those Faces values must fit in a byte.
+/// Each hole shares its value with the matching CompassDirection member, so a hole converts
+/// straight to a facing. Those CompassDirection values must fit in a byte.
 /// </summary>
-internal enum BotwoonHole : byte
+public enum BotwoonHole : byte
 {
-    Left = Faces.Left,
-    Right = Faces.Right,
+    Left = CompassDirection.Left,
+    Right = CompassDirection.Right,
+    Top = CompassDirection.Up,
+    Bottom = CompassDirection.Down,
 }

@@ -1,6 +1,5 @@
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.EffectActors;
-using SuperMetroid.Core.Enemies.SpriteGraphics;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Draygon;
@@ -44,7 +43,7 @@ internal sealed class DraygonMovement : IStateGraphNode
         _effectActors.SpawnRoomEffectActor(
             state.Body.Position.Whole + DraygonArenaDefinitions.BreathBubbleOffset,
             RoomEffectActorKind.DraygonBreathBubbles,
-            SpriteGraphicsResidency.SharedStandard);
+            SpriteGraphics.SharedStandard);
     }
 
     /// <summary>Move a body in a trig angle at a speed.</summary>

@@ -10,15 +10,3 @@ using SuperMetroid.Core.Rooms.RoomObjects;
 /// </summary>
 public sealed record BabyMetroidWallChange(
     RoomObjectSpawnRequest<BabyMetroidWallMutation> Request) : EnemyPassEvent;
-
-/// <summary>
-/// The two mutation identities the Baby Metroid wall uses.
-/// </summary>
-public enum BabyMetroidWallMutation
-{
-    /// <summary>Clear the wall column to Air.</summary>
-    Clear,
-
-    /// <summary>Raise the wall column to solid blocks.</summary>
-    Create,
-}

@@ -11,24 +11,6 @@ using System.Linq;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
-internal enum MotherBrainHandBeamPhase
-{
-    BackUp,
-    WaitForBombs,
-    Firing,
-    Finish,
-}
-
-internal enum MotherBrainBodyPose
-{
-    Standing,
-    Crouched,
-    LeaningDown,
-    Walking,
-    CrouchingTransition,
-    DeathBeam,
-}
-
 /// <summary>
 /// Runs the second-phase decisions as one step per update, with each phase picked from a table
 /// keyed by the current phase value. All per-fight progress lives in MotherBrainEnemyState. This

@@ -10,34 +10,6 @@ using SuperMetroid.Core.Samus.Projectiles;
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>
-/// Bundles Room's Mother Brain species dependencies so callers do not
-/// have to construct pass-lifecycle inputs around a logic constructor
-/// big enough to feel ashamed of itself. Game assembles the same object
-/// graph; Room receives this named bundle instead of the ceremonial
-/// paperwork.
-/// </summary>
-public sealed class MotherBrainBehaviorDependencies
-{
-    /// <summary>
-    /// Every member is required, so an initializer that leaves one out does not compile.
-    /// </summary>
-    public required EnemyPassEvents PassEvents { get; init; }
-    public required EnemyLifecycleBinding Lifecycle { get; init; }
-    public required EnemyRoomBinding Room { get; init; }
-    public required EnemyPresentation Presentation { get; init; }
-    public required MotherBrainEncounter MotherBrainEncounter { get; init; }
-    public required EnemyPartOffers PartOffers { get; init; }
-    public required EnemyProjectileRegistry Projectiles { get; init; }
-    public required EnemyEarthquakeBinding Earthquake { get; init; }
-    public required EnemyDeathsAndDropsBinding DeathsAndDrops { get; init; }
-    public required EnemyRoomActors RoomActors { get; init; }
-    public required EnemyFrameContext FrameContext { get; init; }
-    public required EnemyPlaceCreationBinding Places { get; init; }
-    public required EnemyAudioBinding Audio { get; init; }
-    public required EnemyCollisionBinding Collision { get; init; }
-}
-
-/// <summary>
 /// Closing room's boss species behavior. It
 /// owns the species until the room disappears, and keeps the running
 /// encounter state above rooms.

@@ -35,16 +35,3 @@ internal abstract partial record MotherBrainHeadCue
     /// <summary>Signal the body with one of the head's composed signals.</summary>
     internal sealed partial record Signal(MotherBrainHeadCueKind Kind) : MotherBrainHeadCue;
 }
-
-/// <summary>Which of the head's three composed signals a <see cref="MotherBrainHeadCue.Signal"/> cue carries.</summary>
-internal enum MotherBrainHeadCueKind
-{
-    /// <summary>Request the body to start crumbling.</summary>
-    CrumbleBody,
-
-    /// <summary>Request the body to resume pulsing.</summary>
-    ResumePulse,
-
-    /// <summary>Request termination of the sequence.</summary>
-    TerminateSequence,
-}

@@ -2,14 +2,6 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 using SuperMetroid.Core.Spatial;
 
-/// <summary>How much of a neck joint shows.</summary>
-internal enum MotherBrainNeckJointExposure
-{
-    InsideBody,
-    Exposed,
-    UnderBrain,
-}
-
 /// <summary>One neck joint's placed position.</summary>
 public sealed class MotherBrainNeckJoint
 {

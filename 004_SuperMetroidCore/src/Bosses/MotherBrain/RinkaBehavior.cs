@@ -483,10 +483,3 @@ internal sealed class RinkaBehavior : IEnemySpecies, IEnemySpawnFactory<RinkaSpa
             EnemyDeathExplosion.Small, place.Presence.HasAny(EnemyPresence.RespawnsIfKilled));
     }
 }
-
-internal enum RinkaCueKind
-{
-    Hide,
-    HideAndProcessOffScreen,
-    Fire,
-}

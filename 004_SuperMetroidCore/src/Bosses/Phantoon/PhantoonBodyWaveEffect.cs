@@ -3,12 +3,6 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Phantoon;
 
-public enum PhantoonWaveLength
-{
-    Short,
-    Long
-}
-
 public sealed partial class PhantoonBodyWaveEffect : IStateGraphNode
 {
     private PhantoonBodyWaveEffect.WaveState _wave;

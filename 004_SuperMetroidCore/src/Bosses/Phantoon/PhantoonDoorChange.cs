@@ -11,12 +11,6 @@ using SuperMetroid.Core.Spatial;
 /// </summary>
 public sealed record PhantoonDoorChanged(PhantoonDoorChange Change) : EnemyPassEvent;
 
-public enum PhantoonDoorChange
-{
-    RestoredDoor,
-    FightDoor
-}
-
 internal static class PhantoonDoorChangeDefinitions
 {
     /// <summary>

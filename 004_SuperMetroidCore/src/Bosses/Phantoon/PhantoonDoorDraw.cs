@@ -2,12 +2,6 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 
 using SuperMetroid.Core.Rooms.RoomObjects;
 
-internal enum PhantoonDoorDraw
-{
-    RestoredDoor,
-    FightDoor
-}
-
 internal static class PhantoonDoorDraws
 {
     /// <summary>

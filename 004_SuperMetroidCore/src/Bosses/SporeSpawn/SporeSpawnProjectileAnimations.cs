@@ -3,18 +3,6 @@ using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
-internal enum SporeSpawnCeilingSegment
-{
-    SpawnerClosed,
-    SpawnerRelease,
-    Stalk
-}
-
-internal enum SporeSpawnCeilingCue
-{
-    SpawnSpore
-}
-
 internal enum SporeSpawnSporeSegment
 {
     Spore,

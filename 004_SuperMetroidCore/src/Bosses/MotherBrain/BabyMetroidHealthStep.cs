@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Bosses.MotherBrain;
+
+/// <summary>
+/// The observables of the object step a wounded-brain pass selected, as WoundedBrainPass carries
+/// them.
+/// </summary>
+internal readonly record struct BabyMetroidHealthStep;

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Earthquakes;
 /// Places a shake's displacement on the side of the swing the screen is showing; the shake tables
 /// are in EarthquakeShakeDefinitions.
 /// </summary>
-public static class EarthquakeSides
+public static partial class EarthquakeSides
 {
     /// <summary>
     /// The far side shows the displacement as it is, the near side the same displacement turned

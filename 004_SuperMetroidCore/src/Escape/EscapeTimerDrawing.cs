@@ -3,7 +3,7 @@ using SuperMetroid.Core.Escape.Artwork;
 
 namespace SuperMetroid.Core.Escape;
 
-public static class EscapeTimerDrawing
+public static partial class EscapeTimerDrawing
 {
     /// <summary>
     /// Checks timer, sprites and presentation for null before drawing. The sheet is handed on to

@@ -3,7 +3,6 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Rooms.Backgrounds;
 using SuperMetroid.Core.Rooms.Doors;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Rooms.Screens;
 using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Samus.Projectiles;
 using SuperMetroid.Core.World.RoomStates;
@@ -16,7 +15,7 @@ namespace SuperMetroid.Core.World;
 /// scope</see>, first <see cref="ScrollBoundaryCamera">scroll-boundary camera</see>, and
 /// temporary door <see cref="ScreenLayers">shown layers</see>.
 /// </summary>
-internal sealed class ActiveRoomState : IStateGraphNode {
+internal sealed partial class ActiveRoomState : IStateGraphNode {
    internal ScreenLayers? DoorTransitionShownLayers { get; set; }
    internal RoomDoorBackground? DoorSourceBackground { get; set; }
 

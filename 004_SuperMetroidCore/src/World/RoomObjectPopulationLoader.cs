@@ -2,14 +2,13 @@ using System;
 using System.Collections.Immutable;
 using System.IO;
 using SuperMetroid.Core.Rooms.Doors;
-using SuperMetroid.Core.Rooms.Hazards;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.World;
 
 /// <summary>Loads a decoded room's typed object placements after door destinations are bound.</summary>
-internal sealed class RoomObjectPopulationLoader(
+internal sealed partial class RoomObjectPopulationLoader(
     RoomObjectPopulationLoaderDependencies dependencies,
     RoomObjectThrownProjectileSpawners thrown) : IStateGraphNode
 {

@@ -2,4 +2,4 @@ namespace SuperMetroid.Core.Areas.Ceres;
 
 using System.Diagnostics.CodeAnalysis;
 
-internal readonly record struct CeresDoorCue(CeresDoorCueKind Kind);
+internal readonly partial record struct CeresDoorCue(CeresDoorCueKind Kind);

@@ -2,8 +2,8 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-[StateSerializable]
-internal abstract class CrocomireEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes, IEnemyPrivateShotReaction, IStateGraphNode
+[StateGraph]
+internal abstract partial class CrocomireEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes, IEnemyPrivateShotReaction, IStateGraphNode
 {
     private CrocomireBehavior species;
     private EnemyShotReaction ownShotReaction;

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-internal sealed class DraygonBodyEntity(
+internal sealed partial class DraygonBodyEntity(
     DraygonBehavior species,
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,

@@ -1,7 +1,7 @@
 using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies;
 namespace SuperMetroid.Core.Bosses.Kraid;
-public sealed class KraidLintState : KraidAnimatedPartState
+public sealed partial class KraidLintState : KraidAnimatedPartState
 {
     int lintTravel;
 

@@ -13,7 +13,6 @@ using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Samus.Movement;
-using SuperMetroid.Core.State;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 

@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Spatial;
 
 /// <summary>One neck joint's placed position.</summary>
-public sealed class MotherBrainNeckJoint
+public sealed partial class MotherBrainNeckJoint
 {
     internal MotherBrainNeckJoint(MotherBrainNeckJointDefinition definition)
     {

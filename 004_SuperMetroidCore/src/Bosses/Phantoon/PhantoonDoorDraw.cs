@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 
 using SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class PhantoonDoorDraws
+internal static partial class PhantoonDoorDraws
 {
     /// <summary>
     /// Every PhantoonDoorDraw value is looked up in Shapes, so a new value needs a shape there too.

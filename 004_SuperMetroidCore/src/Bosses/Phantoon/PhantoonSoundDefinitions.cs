@@ -8,7 +8,6 @@ using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.States;
-using SuperMetroid.Core.StateGraph;
 using System.Diagnostics.CodeAnalysis;
 
 

@@ -5,7 +5,7 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary> Describes a single striding step: a foot, the frame poses, and the wait paces. </summary>
-[StateGraphNode]
+[StateGraph]
 [StateGraphCatalog]
 	internal sealed partial record TorizoStride
 	{

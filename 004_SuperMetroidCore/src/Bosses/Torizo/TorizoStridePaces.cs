@@ -3,7 +3,7 @@ using SuperMetroid.Core;
 namespace SuperMetroid.Core.Bosses.Torizo;
 
 /// <summary> Describes the wait paces a stride takes at each of its milestones. </summary>
-[StateGraphNode]
+[StateGraph]
 	internal sealed partial record TorizoStridePaces
 	{
 		/// <summary>

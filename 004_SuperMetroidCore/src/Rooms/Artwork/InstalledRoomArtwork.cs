@@ -7,7 +7,7 @@ using SuperMetroid.Core.Rooms.Scrolling;
 namespace SuperMetroid.Core.Rooms.Artwork;
 
 /// <summary>Everything a Super Metroid room is drawn with: a block sheet per tileset, and the background images.</summary>
-public sealed class InstalledRoomArtwork : IStateGraphNode
+public sealed partial class InstalledRoomArtwork : IStateGraphNode
 {
     /// <summary>
     /// Each sheet must be filed under its own tileset and each background under its own name, or an
@@ -45,9 +45,9 @@ public sealed class InstalledRoomArtwork : IStateGraphNode
         foreach (var (keyed, pictures) in written.Concat(fxOverlayPictures))
             if (pictures.Tileset != keyed)
                 throw new ArgumentException($"{pictures.Name} is filed under {keyed}.", nameof(written));
-        // A sheet's Layer must match its dictionary, checked when built: Foreground in Written,
+        // A sheet's Layer must match its dictionary, checked when built: WrittenOverRoom in Written,
         // FxOverlay in FxOverlayPictures.
-        if (written.Values.Any(pictures => pictures.Layer != WrittenPictureLayer.Foreground)
+        if (written.Values.Any(pictures => pictures.Layer != WrittenPictureLayer.WrittenOverRoom)
             || fxOverlayPictures.Values.Any(pictures => pictures.Layer != WrittenPictureLayer.FxOverlay))
             throw new ArgumentException("A written picture sheet is filed under another layer's sheets.",
                 nameof(written));

@@ -1,12 +1,11 @@
 using System;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Rooms.RoomTransitions;
 using SuperMetroid.Core.Spatial;
 using Actor = SuperMetroid.Core.Rooms.RoomObjects.RoomObject;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal static class SamusEaterObjectDraws
+internal static partial class SamusEaterObjectDraws
 {
     /// <summary>
     /// Each frame's collision is looked up in the shared Shapes table, so a new draw frame also

@@ -2,7 +2,6 @@ using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Backgrounds;
-using SuperMetroid.Infrastructure;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.Scrolling;
 using SuperMetroid.Core.Rooms.Xray;
@@ -13,7 +12,7 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// <summary>
 /// Brinstar room state definitions.
 /// </summary>
-public static class BrinstarRoomStateDefinitions
+public static partial class BrinstarRoomStateDefinitions
 {
     /// <summary>
     /// Registers this class's name and its catalog of room states with the registry. Begin is

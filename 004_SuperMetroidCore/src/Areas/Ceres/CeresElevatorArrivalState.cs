@@ -5,7 +5,6 @@ using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Rendering;
 using SuperMetroid.Core.Samus;
-using SuperMetroid.Core.Serialization;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Areas.Ceres;

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-internal enum CrocomirePhase
+public enum CrocomirePhase
 {
     BackingOffSpikeWall,
     Dormant,

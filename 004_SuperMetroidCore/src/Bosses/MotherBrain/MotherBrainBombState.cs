@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Enemies.State;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Spatial;
 using System.Text.Json.Serialization;

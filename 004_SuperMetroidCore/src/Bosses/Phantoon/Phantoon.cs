@@ -2,7 +2,6 @@ using SuperMetroid.Core.Bosses.Artwork;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Artwork;
 using SuperMetroid.Core.Enemies.BossBodies;
-using SuperMetroid.Core.Entities.States;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Phantoon;

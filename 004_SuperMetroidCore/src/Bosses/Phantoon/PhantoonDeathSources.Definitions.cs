@@ -1,7 +1,6 @@
 using System.Collections.Immutable;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Projectiles;
-using SuperMetroid.Core.GameState;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Spatial;
 

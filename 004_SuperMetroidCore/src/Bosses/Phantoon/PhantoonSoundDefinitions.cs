@@ -7,7 +7,6 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Rooms;
-using SuperMetroid.Core.States;
 using System.Diagnostics.CodeAnalysis;
 
 

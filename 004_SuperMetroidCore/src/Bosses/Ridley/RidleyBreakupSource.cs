@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Generated.Structure;
 using System.Runtime.CompilerServices;
 using SuperMetroid.Core;
 

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Generated.Structure;
 using System.Runtime.CompilerServices;
 
 namespace SuperMetroid.Core.Bosses.Ridley;

@@ -7,6 +7,8 @@ public enum CeresShaftOutcome
 	/// </summary>
 	Nothing,
 	ElevatorTookSamus,
+	None = Nothing,
+	LockedOut = ElevatorTookSamus,
 }
 
 public enum CeresShaftSweep

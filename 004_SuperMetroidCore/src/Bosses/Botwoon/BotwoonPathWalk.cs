@@ -100,6 +100,8 @@ public enum BotwoonPathTraversal : byte
 {
     Up,
     Down,
+    Forward = Up,
+    Backward = Down,
 }
 
 /// <summary>

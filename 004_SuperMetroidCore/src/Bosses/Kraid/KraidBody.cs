@@ -68,4 +68,5 @@ public enum KraidRoomMutation
     ClearCeiling,
     ClearSpikes,
     CrumbleSpikes,
+    CrumbleFirstSpikeColumnsIntoPlatform = CrumbleSpikes,
 }

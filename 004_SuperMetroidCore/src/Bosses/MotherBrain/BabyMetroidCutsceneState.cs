@@ -3,6 +3,7 @@ using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;
+using SuperMetroid.Core.Compatibility;
 using Flying = SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidCutscenePhase.Flying;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;

@@ -86,6 +86,7 @@ public enum MotherBrainBodySegment
     HandBeam,
     HandBeamCharge,
     HandBeamFire,
+    CrouchAndStandUp = CrouchAndThenStandUp,
 }
 
 /// <summary>
@@ -97,6 +98,7 @@ public enum MotherBrainBodyStage
     FakeDeathDescent,
     FakeDeathAscent,
     Phase2Fight,
+    FirstPhaseStandingIdle = Glass,
 }
 
 public enum MotherBrainBrainAction
@@ -246,6 +248,7 @@ public enum MotherBrainForm
     SecondPhase,
     DrainedByBabyMetroid,
     ThirdPhase,
+    Clear = Glass,
 }
 
 internal enum MotherBrainGlassCue
@@ -372,6 +375,7 @@ public enum MotherBrainHeadSegment
     Laser,
     ChargingRainbowBeam,
     ChargingRainbowBeamLoop,
+    AttackingBabyMetroidNotThere = AttackingBabyMetroid,
 }
 
 /// <summary>
@@ -665,4 +669,6 @@ internal enum MotherBrainWalkSpeed
     Medium,
     Slow,
     ReallySlow,
+    FastInching = Slow,
+    SlowInching = ReallySlow,
 }

@@ -1,3 +1,5 @@
+using SuperMetroid.Core.Spatial;
+
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 internal static partial class MotherBrainGlassShards

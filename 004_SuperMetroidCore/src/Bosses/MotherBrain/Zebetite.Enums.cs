@@ -5,6 +5,8 @@ public enum ZebetiteAction
     SpawnLinkedHalf,
     WaitForDoorTransition,
     Active,
+    Main = SpawnLinkedHalf,
+    WaitingForSplit = WaitForDoorTransition,
 }
 
 /// <summary>

@@ -91,6 +91,8 @@ internal enum RidleyBodySegment
     FireballingEndFacingRight,
     TransitionToFlyingFacingLeft,
     TransitionToFlyingFacingRight,
+    TurningRight = TurnFromLeftToRight,
+    TurningLeft = TurnFromRightToLeft,
 }
 
 /// <summary>
@@ -127,6 +129,9 @@ public enum RidleyFacing
     Left,
     Turning,
     Right,
+    FacingLeft = Left,
+    Backward = Left,
+    Forward = Right,
 }
 
 internal enum RidleyFadeSegment
@@ -147,6 +152,8 @@ public enum RidleyFightMode
     Fighting,
     PowerBombDodge,
     Dying,
+    Inactive = NotFighting,
+    Docked = NotFighting,
 }
 
 internal enum RidleyFireballCue
@@ -175,18 +182,23 @@ internal enum RidleyFireballSegment
     VerticalCenter,
     DirectionalAfterburn,
     AfterburnPuff,
+    HorizontalAfterburnCenter = HorizontalCenter,
+    VerticalAfterburnCenter = VerticalCenter,
 }
 
 public enum RidleyGrabState
 {
     Released,
     CarryingSamus,
+    None = Released,
+    Free = Released,
 }
 
 public enum RidleyMotion
 {
     Still,
     Running,
+    Walking = Still,
 }
 
 public enum RidleyRevealPhase
@@ -198,6 +210,7 @@ public enum RidleyRevealPhase
     WaitBeforeRoar,
     WaitBeforeLiftoff,
     TakingOff,
+    AwaitingDoorCrossing = WaitForDoorTransition,
 }
 
 public enum RidleyTailLinkSwing
@@ -205,6 +218,7 @@ public enum RidleyTailLinkSwing
     Resting,
     Staggering,
     Swinging,
+    Dormant = Resting,
 }
 
 /// <summary>
@@ -220,4 +234,5 @@ internal enum RidleyWallSweepTarget
 {
     WallBehind,
     WallAhead,
+    Behind = WallBehind,
 }

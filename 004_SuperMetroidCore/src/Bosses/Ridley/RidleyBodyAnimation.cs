@@ -5,6 +5,7 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Artwork;
 using SuperMetroid.Core.Samus;
+using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 
@@ -127,7 +128,7 @@ private RidleyBodySegment? ApplyCue(
             // The tail is mirrored on every flip, whichever way it faces.
             RidleyTail.MirrorRidleyTail(context.Ridley.Tail);
 
-            context.Flight.FacingDirection = flip.Facing == RidleyBodyFlip.Backward
+            context.Flight.FacingDirection = flip.Facing == HorizontalDirection.Left
                 ? RidleyFacing.Backward
                 : RidleyFacing.Forward;
             return null;

@@ -1,5 +1,8 @@
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Samus;
+using SuperMetroid.Core.Enemies.EffectActors;
+using SuperMetroid.Core.Enemies.Projectiles;
+using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 

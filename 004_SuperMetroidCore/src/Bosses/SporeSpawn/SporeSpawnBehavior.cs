@@ -5,6 +5,9 @@ using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms.Scrolling;
 using SuperMetroid.Core.Samus;
+using SuperMetroid.Core.Spatial;
+using SuperMetroid.Core.Animation;
+using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 

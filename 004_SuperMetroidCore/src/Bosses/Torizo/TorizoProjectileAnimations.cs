@@ -43,7 +43,7 @@ internal static partial class TorizoProjectileAnimations
     /// only after the 16-update frame has shown.
     /// </summary>
     internal static HidingUnpausedAnimationSegments<TorizoProjectileSegment, EnemyProjectileFrameId, TorizoProjectileCue> Segments { get; } =
-        new(
+        new(new Dictionary<TorizoProjectileSegment, IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, TorizoProjectileCue>[]>([
             Segment(TorizoProjectileSegment.ExplosionBurst, ExplosionBurst.BurstingThenDelete<TorizoProjectileCue>()),
             Segment(TorizoProjectileSegment.SonicBoomFired, SonicBoomFired(TorizoProjectileSide.Right)),
             Segment(TorizoProjectileSegment.SonicBoomBurst, SonicBoomBurst.BurstingThenDelete<TorizoProjectileCue>()),
@@ -80,10 +80,10 @@ internal static partial class TorizoProjectileAnimations
             Segment(TorizoProjectileSegment.SmallDustBurst, QuickBurst(FlareBurst.CreateVerticalBurst(
                 EnemyProjectileFrameId.TorizoSmallDustBurstBig,
                 EnemyProjectileFrameId.TorizoSmallDustBurstMedium,
-                EnemyProjectileFrameId.TorizoSmallDustBurstSmall))));
+                EnemyProjectileFrameId.TorizoSmallDustBurstSmall)))]));
 
     internal static IReadOnlyDictionary<TorizoProjectileSegment, Animation<TorizoProjectileSegment>> StartingAt { get; } =
-        Segments.StartingAt;
+        Segments.EachEnding(AnimationEnd.Holds, [.. Enum.GetValues<TorizoProjectileSegment>().Distinct()]);
 
     /// <summary>
     /// The indexer throws KeyNotFoundException for a segment with no entry in StartingAt. Playback
@@ -252,6 +252,11 @@ internal static partial class TorizoProjectileAnimations
         IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, TorizoProjectileCue>[] result = FlareBurst.Paced<TorizoProjectileCue>(pictures, 2, 2, 3, 3, 2);
         return result;
     }
+
+    /// <summary>One row of the segment table: a segment and the beats it plays.</summary>
+    private static KeyValuePair<TorizoProjectileSegment, IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, TorizoProjectileCue>[]> Segment(
+        TorizoProjectileSegment segment, IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, TorizoProjectileCue>[] beats) =>
+        new(segment, beats);
 
     /// <summary>
     /// A held frame takes no duration, unlike Show.

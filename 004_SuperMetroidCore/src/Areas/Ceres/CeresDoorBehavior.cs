@@ -113,7 +113,7 @@ internal sealed partial class CeresDoorBehavior(
         };
         // Colours are chosen once, from the escape status at the moment the door starts. A door
         // started before the escape keeps its normal colours.
-        place.Shading = Escape.CeresStatus != CeresStatus.Inactive
+        place.Shading = Escape.CeresStatus != CeresEscapeStatus.Inactive
             ? CeresDoorShades.InEscapingColours
             : CeresDoorShades.InNormalColours;
         return state;
@@ -164,7 +164,7 @@ internal sealed partial class CeresDoorBehavior(
                 DefeatedBosses.AreaBoss)
                 ? null
                 : CeresDoorSegment.RidleyRoomDoorWait,
-            [CeresDoorCueKind.ElevatorRoomWallAppears] = (place, state, samus) => Escape.CeresStatus == CeresStatus.Inactive
+            [CeresDoorCueKind.ElevatorRoomWallAppears] = (place, state, samus) => Escape.CeresStatus == CeresEscapeStatus.Inactive
                 ? CeresDoorSegment.Door
                 : null,
             [CeresDoorCueKind.MakeIntangible] = (place, state, samus) =>

@@ -250,7 +250,7 @@ internal static partial class BotwoonAnimations
     /// </summary>
     private static Animation<BotwoonBodyAnimationSegment> BodyAnimation(
         BotwoonBodyAnimationSegment segment) =>
-        segment.Kind != BotwoonBodyAnimationKind.Link
+        segment.Kind != BotwoonBodyAnimationSegmentKind.Body
             ? new Animation<BotwoonBodyAnimationSegment>(
                 [BodySegments.Whole(segment)],
                 AnimationEnd.Holds)

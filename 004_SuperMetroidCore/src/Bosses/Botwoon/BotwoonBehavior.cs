@@ -304,6 +304,13 @@ internal sealed partial class BotwoonBehavior : EnemyProjectileMotionBehavior<Bo
         head.Position += AlongTraversal(walking.Traversal, delta);
     }
 
+    /// <summary>A forward walk takes steps as they stand; a backward walk takes them the other way.</summary>
+    private static int AlongTraversal(BotwoonPathTraversal traversal, int steps) =>
+        traversal == BotwoonPathTraversal.Backward ? -steps : steps;
+
+    private static Offset16<RoomPixels> AlongTraversal(BotwoonPathTraversal traversal, Offset16<RoomPixels> delta) =>
+        traversal == BotwoonPathTraversal.Backward ? -delta : delta;
+
     private static void RecordBotwoonHeadPosition(RoomEnemyPlace head, BotwoonEnemyState state) =>
         state.History[state.RingIndex] =
             head.Position.Whole;

@@ -179,7 +179,7 @@ internal sealed partial class MotherBrainAscent
     internal static void WaitForMotherBrainToFinishUncrouching(MotherBrainEnemyState state)
     {
         // This waits on the pose, not a timer, so the stand-up animation's length sets the delay.
-        if (state.Pose != MotherBrainPose.Normal)
+        if (state.Pose != MotherBrainBodyPose.Standing)
             return;
 
         state.FromFakeDeathGrey.StartAfter(1);

@@ -45,7 +45,7 @@ internal sealed partial class MotherBrainThirdPhaseFight : IStateGraphNode
     {
         // Walking advances only while standing; in any other pose the walk phase and target are
         // left as they are.
-        if (Encounter.Pose != MotherBrainPose.Standing)
+        if (Encounter.Pose != MotherBrainBodyPose.Standing)
         {
             return;
         }
@@ -231,7 +231,7 @@ internal sealed partial class MotherBrainThirdPhaseFight : IStateGraphNode
         StepPhase3Walk(frame.RandomNumberSeed);
         // The bomb roll is taken only after the attack roll succeeds; either attack enters a
         // 65-step cooldown.
-        if (Encounter.Pose == MotherBrainPose.Standing
+        if (Encounter.Pose == MotherBrainBodyPose.Standing
             && !Phase3DisableAttacks
             && frame.RandomNumberSeed.Takes(MotherBrainRandomDefinitions.ThirdPhaseAttacks))
         {

@@ -20,7 +20,7 @@ internal static partial class MotherBrainWalks
             return true;
         }
         // Steps start only from Standing. Until then this reports not finished.
-        if (encounter.Pose != MotherBrainPose.Standing)
+        if (encounter.Pose != MotherBrainBodyPose.Standing)
         {
             return false;
         }
@@ -47,7 +47,7 @@ internal static partial class MotherBrainWalks
         {
             return true;
         }
-        if (encounter.Pose != MotherBrainPose.Standing)
+        if (encounter.Pose != MotherBrainBodyPose.Standing)
         {
             return false;
         }

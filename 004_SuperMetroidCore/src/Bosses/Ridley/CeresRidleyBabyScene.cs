@@ -64,7 +64,7 @@ internal sealed partial class CeresRidleyBabyScene : IStateGraphNode
 	private void StepCeresBaby(CeresRidleyState ridley)
 	{
 		// The baby's animation stays frozen whenever the encounter status is anything but Alive.
-		if (_ridleyEncounter.CeresStatus is CeresRidleyStatus.Alive)
+		if (_ridleyEncounter.CeresStatus is CeresEscapeStatus.None)
 			AdvanceCeresBabyAnimation(ridley);
 	}
 
@@ -74,7 +74,7 @@ internal sealed partial class CeresRidleyBabyScene : IStateGraphNode
 		// Draws nothing when there is no Ridley, when the encounter is not alive, or when the baby
 		// has no shown pose, since a null pose gives no frame.
 		if (_ridleyEncounter.CeresRidley is not { Ridley: var ridley }
-			|| _ridleyEncounter.CeresStatus is not CeresRidleyStatus.Alive
+			|| _ridleyEncounter.CeresStatus is not CeresEscapeStatus.None
 			|| CeresBabyFrame(ridley.Baby.ShownPose) is not { } frame)
 			return;
 		_presentation.PublishEncounterFrame(

@@ -64,7 +64,7 @@ internal sealed partial class CeresRidleyBehavior(CeresRidleyBehaviorDependencie
         // in this encounter.
         place.Health = 32767;
 
-        if (state.MovementAnimationEnabled && _ridleyEncounter.CeresStatus is CeresProgress.Intact)
+        if (state.MovementAnimationEnabled && _ridleyEncounter.CeresStatus is CeresEscapeStatus.None)
         {
             RidleyBodyContact.UpdateHurtFlash(place, state, place.FrameCounter);
         }
@@ -82,7 +82,7 @@ internal sealed partial class CeresRidleyBehavior(CeresRidleyBehaviorDependencie
 
         // Read again rather than reused from above, so a change made by the reveal or phase this
         // frame applies now.
-        if (state.MovementAnimationEnabled && _ridleyEncounter.CeresStatus is CeresProgress.Intact)
+        if (state.MovementAnimationEnabled && _ridleyEncounter.CeresStatus is CeresEscapeStatus.None)
         {
             Body.Flight.IntegrateMovement(place, state.Flight, RidleyWallImpact.CeresWall);
             RidleyFlight.TickWingAnimation(state.Flight);
@@ -91,7 +91,7 @@ internal sealed partial class CeresRidleyBehavior(CeresRidleyBehaviorDependencie
             CeresRidleyHits.UpdateCeresRidleyHealthBand(state);
         }
 
-        if (_ridleyEncounter.CeresStatus is CeresProgress.Intact)
+        if (_ridleyEncounter.CeresStatus is CeresEscapeStatus.None)
         {
             CeresRidleyBabyScene.TickCeresBaby(place, state.Baby);
         }

@@ -45,7 +45,7 @@ internal sealed partial class CeresRidleyEntity : RidleyEntity, IEnemyShotAdmiss
 		PseudoScrewCharge pseudoScrew)
 	{
 		// Once the escape has begun, touching Samus resolves nothing.
-		if (escape.CeresStatus == CeresEscapePosture.NormalGameplay)
+		if (escape.CeresStatus == CeresEscapeStatus.None)
 			base.ResolveAfterSamusContact(samus, pseudoScrew);
 	}
 
@@ -54,7 +54,7 @@ internal sealed partial class CeresRidleyEntity : RidleyEntity, IEnemyShotAdmiss
 		Position16<RoomPixels> camera)
 	{
 		// Drawing is skipped for the same reason, which hides the boss during the escape.
-		if (escape.CeresStatus == CeresEscapePosture.NormalGameplay)
+		if (escape.CeresStatus == CeresEscapeStatus.None)
 			base.DrawBeforeBody(sprites, camera);
 	}
 

@@ -28,7 +28,7 @@ internal sealed partial class CeresRidleyHits
         
         CeresRidleyAttachment ceresRidley = _ridleyEncounter.CeresRidley;
         if (ceresRidley == null ||
-            _ridleyEncounter.CeresStatus != CeresRidleyStatus.Unresolved)
+            _ridleyEncounter.CeresStatus != CeresEscapeStatus.None)
         {
             return 0;
         }
@@ -84,7 +84,7 @@ internal sealed partial class CeresRidleyHits
     internal static void UpdateCeresRidleyHealthBand(CeresRidleyState ridley)
     {
         // In calm mode the colours stay the same whatever the hit count.
-        if (ridley.FightMode == CeresRidleyFightMode.Calm)
+        if (ridley.FightMode == RidleyFightMode.NotFighting)
         {
             return;
         }

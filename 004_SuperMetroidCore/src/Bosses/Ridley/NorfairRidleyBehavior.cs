@@ -798,7 +798,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
     /// </summary>
     private static RotationAngle SwoopTarget(NorfairRidleyState state, RotationAngle rightward)
     {
-        if (state.Flight.FacingDirection == FacingDirection.Left)
+        if (state.Flight.FacingDirection == RidleyFacing.Left)
         {
             return RotationAngle.Zero - rightward;
         }
@@ -812,7 +812,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
     private static TurnStep SwoopTurn(NorfairRidleyState state, RotationAngle perUpdate)
     {
         RotationDirection direction = state.Flight.FacingDirection ==
-            FacingDirection.Left ? RotationDirection.Counterclockwise :
+            RidleyFacing.Left ? RotationDirection.Counterclockwise :
             RotationDirection.Clockwise;
         return new TurnStep(perUpdate, direction);
     }

@@ -69,7 +69,7 @@ internal sealed partial class RidleyFlight : IStateGraphNode
         var nextHeading = turn.Turn(flight.SwoopHeading);
         // Snaps to the target once a turn would carry the heading past it, so it does not
         // overshoot.
-        if ((turn.Direction == TurnDirection.Clockwise ? nextHeading.TurnFrom(targetAngle) < 0
+        if ((turn.Direction == RotationDirection.Clockwise ? nextHeading.TurnFrom(targetAngle) < 0
             : nextHeading.TurnFrom(targetAngle) >= 0)) nextHeading = targetAngle;
         flight.SwoopHeading = nextHeading;
         var trigAngle = nextHeading.ToTrigonometryAngle();

@@ -361,7 +361,7 @@ internal sealed partial class RidleyTail
         // Probes past the room's right or bottom edge count as no terrain.
         return RoomGridConversions.PixelToBlock(probe.X) < level.Size.X &&
                RoomGridConversions.PixelToBlock(probe.Y) < level.Size.Y &&
-               level.GetCollisionBlockAtPixel(probe).CollisionType != Level.Data.BlockType.Air;
+               level.GetCollisionBlockAtPixel(probe).CollisionType != Rooms.LevelData.RoomCollisionType.Air;
     }
 
     internal static void MirrorRidleyTail(RidleyTailState tail)

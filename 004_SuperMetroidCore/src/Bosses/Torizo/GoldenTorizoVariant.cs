@@ -6,13 +6,13 @@ using SuperMetroid.Core.Assets;
 internal sealed partial class GoldenTorizoVariant : TorizoVariant {
   public GoldenTorizoVariant()
     : base(
-        initialization: TorizoInitializationDefinitions.Golden,
+        start: TorizoInitializationDefinitions.Golden,
         walker: TorizoWalkerDefinitions.GoldenTorizo,
-        death: TorizoDeathDefinitions.GoldenTorizoArena,
-        art: EncounterArtwork.GoldenTorizo,
-        lookKind: TorizoLookKind.GoldenInitial,
-        code: GoldenTorizoCodeDefinitions.Code,
-        startHealth: 32) {
+        dropArena: TorizoDeathDefinitions.GoldenTorizoArena,
+        artwork: EncounterArtwork.GoldenTorizo,
+        statueColouring: TorizoLookKind.GoldenInitial,
+        secretCode: GoldenTorizoCodeDefinitions.Code,
+        firstAttackMissiles: 32) {
   }
 
   /// <summary>

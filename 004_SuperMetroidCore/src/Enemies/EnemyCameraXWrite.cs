@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Movement;
 
 namespace SuperMetroid.Core.Enemies;
 

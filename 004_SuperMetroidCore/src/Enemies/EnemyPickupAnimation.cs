@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SuperMetroid.Core.Enemies.Deaths;
-using SuperMetroid.Core.Sprites;
 
 namespace SuperMetroid.Core.Enemies;
 

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Enemies.Deaths;
-using SuperMetroid.Core.Sprites;
 
 namespace SuperMetroid.Core.Enemies;
 

@@ -1,5 +1,4 @@
 using System.Collections.Immutable;
-using SuperMetroid.Core.AreaData.SharedData;
 using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Enemies;

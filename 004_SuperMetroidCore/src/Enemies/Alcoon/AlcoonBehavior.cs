@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies.Projectiles;
-using SuperMetroid.Core.Entities.Animations.Placements;
-using SuperMetroid.Core.Entities.Placements;
-using SuperMetroid.Core.Frames.DamageInspection;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.Sprites;
 using SuperMetroid.Core.Samus;
 
 namespace SuperMetroid.Core.Enemies.Alcoon;

@@ -1,11 +1,8 @@
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Assets;
-using SuperMetroid.Core.Columns;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies.Animals.Artwork;
 using SuperMetroid.Core.Enemies.Artwork;
-using SuperMetroid.Core.Enemies.Behavior;
-using SuperMetroid.Core.Geometry;
 using SuperMetroid.Core.Rendering;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.LevelData;

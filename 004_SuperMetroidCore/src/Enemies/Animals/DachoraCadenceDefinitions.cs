@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Enemies.Scheduling;
 
 namespace SuperMetroid.Core.Enemies.Animals;
 

@@ -1,9 +1,7 @@
 using SuperMetroid.Core;
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.Collision;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Rooms;
-using SuperMetroid.Core.Samus.Actions;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Animals;

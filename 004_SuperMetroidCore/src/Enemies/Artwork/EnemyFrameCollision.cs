@@ -18,6 +18,12 @@ internal sealed partial class EnemyFrameCollision<TElement> : IEnumerable<KeyVal
         _elements.Add(frame, elements);
     }
 
+    /// <summary>Lets a table be written with index initializers; like Add, a frame set twice throws.</summary>
+    internal TElement[] this[EnemyFrameId frame]
+    {
+        set => Add(frame, value);
+    }
+
     internal bool Contains(EnemyFrameId? frame)
     {
         // A null frame is never contained.

@@ -1,6 +1,5 @@
 using System;
 using SuperMetroid.Core.Assets;
-using SuperMetroid.Core.Internal;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.BossBodies;

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Assets;
-using SuperMetroid.Core.Drawing;
 
 namespace SuperMetroid.Core.Enemies.BossBodies;
 

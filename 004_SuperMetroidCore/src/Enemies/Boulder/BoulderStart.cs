@@ -1,5 +1,4 @@
 using System.Collections.Immutable;
-using SuperMetroid.Core.Delay;
 
 namespace SuperMetroid.Core.Enemies.Boulder;
 

@@ -1,6 +1,5 @@
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies.Projectiles;
-using SuperMetroid.Core.Graphics;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Cacatac;

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Graphics;
 using SuperMetroid.Core.Spatial;
 using System.Diagnostics.CodeAnalysis;
 

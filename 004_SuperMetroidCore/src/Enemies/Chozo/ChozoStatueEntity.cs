@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Movement;
 using SuperMetroid.Core.Rooms;
 
 namespace SuperMetroid.Core.Enemies.Chozo;

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Data;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Chozo;

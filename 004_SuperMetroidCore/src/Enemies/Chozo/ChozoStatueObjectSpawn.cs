@@ -1,6 +1,4 @@
-using SuperMetroid.Core.Entities;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Scenarios;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Chozo;

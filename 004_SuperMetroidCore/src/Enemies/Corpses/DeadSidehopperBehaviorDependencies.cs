@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Diagnostics;
 using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Enemies.Corpses;

@@ -6,7 +6,6 @@ using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies.Artwork;
 using SuperMetroid.Core.Enemies.Projectiles;
-using SuperMetroid.Core.Randomization;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Spatial;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Enemies.Gfx;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Spatial;
 

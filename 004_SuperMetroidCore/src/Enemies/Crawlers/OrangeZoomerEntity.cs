@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Physics;
 using SuperMetroid.Core.Spatial;
 using SuperMetroid.Core.States;
 

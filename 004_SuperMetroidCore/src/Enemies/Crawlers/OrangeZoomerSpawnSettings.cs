@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Physics;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Crawlers;

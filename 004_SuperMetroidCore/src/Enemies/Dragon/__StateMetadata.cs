@@ -79,7 +79,7 @@ namespace SuperMetroid.Core.Enemies.Dragon {
         /// Objects built through the internal constructor start with an ended countdown. Restored
         /// objects take the saved timer instead.
         /// </summary>
-        public SuperMetroid.Core.Timers.UpdateCountdown ActionTimer { get; internal set; } = SuperMetroid.Core.Timers.UpdateCountdown.Ended();
+        public SuperMetroid.Core.UpdateCountdown ActionTimer { get; internal set; } = SuperMetroid.Core.UpdateCountdown.Ended();
 
         /// <summary>
         /// Wing and WingState must be non-null. Facing and AttackCounter keep their defaults here:
@@ -158,7 +158,7 @@ namespace SuperMetroid.Core.Enemies.Dragon {
             __reader.Field(__StateField_SuperMetroid_Core_Enemies_Dragon_DragonEnemyState_2);
             this.Facing = __reader.ReadEnum<global::SuperMetroid.Core.Spatial.HorizontalDirection>();
             __reader.Field(__StateField_SuperMetroid_Core_Enemies_Dragon_DragonEnemyState_3);
-            this.ActionTimer = __reader.Read<global::SuperMetroid.Core.Timers.UpdateCountdown>();
+            this.ActionTimer = __reader.Read<global::SuperMetroid.Core.UpdateCountdown>();
             __reader.Field(__StateField_SuperMetroid_Core_Enemies_Dragon_DragonEnemyState_4);
             this.AttackCounter = __reader.ReadScalar<int>();
             __reader.Field(__StateField_SuperMetroid_Core_Enemies_Dragon_DragonEnemyState_5);

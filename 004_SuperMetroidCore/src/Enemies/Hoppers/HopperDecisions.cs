@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Physics;
 
 namespace SuperMetroid.Core.Enemies.Hoppers;
 

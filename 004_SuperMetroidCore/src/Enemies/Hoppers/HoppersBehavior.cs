@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Geometry;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;

@@ -1,9 +1,5 @@
 using System.Collections.Immutable;
-using SuperMetroid.Core.Animations;
-using SuperMetroid.Core.Collections;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Enemies.Cycles;
-using SuperMetroid.Core.Enemies.De.Cycles;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Spatial;
 

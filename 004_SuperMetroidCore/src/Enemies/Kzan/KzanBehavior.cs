@@ -1,7 +1,6 @@
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Room;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Kzan;

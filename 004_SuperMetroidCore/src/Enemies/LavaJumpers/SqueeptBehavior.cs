@@ -1,10 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.World.Enemies.Rooms;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Enemies.DormantChildren;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.Support;
 
 namespace SuperMetroid.Core.Enemies.LavaJumpers;
 

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Enemies.Turtles;
 using SuperMetroid.Core.Earthquakes;
 using SuperMetroid.Core.Spatial;
 

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Enemies.Turtles;
 
 namespace SuperMetroid.Core.Enemies.MamaTurtles;
 

@@ -1,8 +1,6 @@
-using SuperMetroid.Core.Enemies.Runtime;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Hit;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus;

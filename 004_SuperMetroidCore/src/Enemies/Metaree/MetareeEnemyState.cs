@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Dynamics;
 using SuperMetroid.Core.Enemies.Skree;
 
 namespace SuperMetroid.Core.Enemies.Metaree;

@@ -8,7 +8,6 @@ using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.Simulation;
 
 namespace SuperMetroid.Core.Enemies.Metroids;
 

@@ -2,7 +2,6 @@ using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Enemies.Artwork;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Worlds;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.MorphBallEye;

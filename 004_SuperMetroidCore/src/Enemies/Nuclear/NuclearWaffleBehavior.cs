@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Animations;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies.EffectActors;
 using SuperMetroid.Core.Enemies.Projectiles;
-using SuperMetroid.Core.Serialization;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Nuclear;

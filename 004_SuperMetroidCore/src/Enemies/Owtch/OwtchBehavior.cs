@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Random;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Owtch;

@@ -1,8 +1,6 @@
-using SuperMetroid.Core.Characters;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Gameplay;
-using SuperMetroid.Core.Solids;
 using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Enemies.Owtch;
 /// <summary>Instance Owtch with the same frame-to-frame behavior as the source crawler object.</summary>

@@ -1,5 +1,4 @@
 using SuperMetroid.Core;
-using SuperMetroid.Core.Formats;
 
 namespace SuperMetroid.Core.Enemies.PipeBugs;
 

@@ -1,6 +1,5 @@
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Enemies.Common;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Spatial;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SuperMetroid.Core.RoomData;
 
 namespace SuperMetroid.Core.Enemies.Platforms;
 

@@ -1,8 +1,3 @@
-using SuperMetroid.Core.Collision;
-using SuperMetroid.Core.CommonValues;
-using SuperMetroid.Core.Moving;
-using SuperMetroid.Core.RoomData;
-using SuperMetroid.Core.Sprites;
 
 namespace SuperMetroid.Core.Enemies.Platforms;
 

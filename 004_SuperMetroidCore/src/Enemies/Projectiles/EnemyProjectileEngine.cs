@@ -7,7 +7,6 @@ using SuperMetroid.Core.Enemies.Deaths;
 using SuperMetroid.Core.Enemies.EffectActors;
 using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Progression;
-using SuperMetroid.Core.Rooms.Enemies;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Movement;

@@ -1,11 +1,8 @@
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Graphics;
 using SuperMetroid.Core.Spatial;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Math;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Enemies.Compositions;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms;
 

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Enemies.Ai;
 
 namespace SuperMetroid.Core.Enemies.Shutters;
 

@@ -1,7 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Shutters;
 
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Enemies.Equipping;
 
 [StateGraph]
 internal sealed partial class KamerEntity(

@@ -4,7 +4,6 @@ using System.Collections.Immutable;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.Collision.Shapes;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Fx.ColourEffects;

@@ -1,5 +1,3 @@
-using SuperMetroid.Core.Enemies.Catalogs;
-using SuperMetroid.Core.Enemies.Descriptors;
 
 namespace SuperMetroid.Core.Enemies.Shutters;
 /// <summary>

@@ -1,7 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Skree;
 
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.Collision;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Rooms.LevelData;

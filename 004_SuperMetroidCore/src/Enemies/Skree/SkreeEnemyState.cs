@@ -1,7 +1,5 @@
 namespace SuperMetroid.Core.Enemies.Skree;
 
-using SuperMetroid.Core.Collision;
-using SuperMetroid.Core.Commands;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Rendering;
 

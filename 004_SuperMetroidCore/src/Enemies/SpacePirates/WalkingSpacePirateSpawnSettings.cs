@@ -1,8 +1,3 @@
-using SuperMetroid.Core.Game;
-using SuperMetroid.Core.Items;
-using SuperMetroid.Core.Movement;
-using SuperMetroid.Core.Procedure;
-using SuperMetroid.Core.Rng;
 using SuperMetroid.Core.Spatial;
 using System.Collections.Immutable;
 

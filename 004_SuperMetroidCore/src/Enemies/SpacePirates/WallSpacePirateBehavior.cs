@@ -3,7 +3,6 @@ using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.SpacePirates;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Rooms.Collisions;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.SpacePirates;

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Enemies.Artwork;
-using SuperMetroid.Core.Entities;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.SpacePirates;

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Artwork;
-using SuperMetroid.Core.Entities;
 using SuperMetroid.Core.Spatial;
 
 #pragma warning disable RS1035

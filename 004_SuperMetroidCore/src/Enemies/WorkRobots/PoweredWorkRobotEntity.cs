@@ -2,7 +2,6 @@ namespace SuperMetroid.Core.Enemies.WorkRobots;
 
 using SuperMetroid.Core.Animation;
 
-using SuperMetroid.Core.Collision;
 
 using SuperMetroid.Core.Rooms.LevelData;
 

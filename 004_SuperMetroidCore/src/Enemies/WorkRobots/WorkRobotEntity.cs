@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Identity;
 using SuperMetroid.Core.Runtime;
 
 namespace SuperMetroid.Core.Enemies.WorkRobots;

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Behavior;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Spatial;
 

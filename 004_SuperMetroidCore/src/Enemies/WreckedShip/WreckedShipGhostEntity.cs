@@ -1,7 +1,5 @@
 using SuperMetroid.Core.Assets;
-using SuperMetroid.Core.Behavior;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Metadata;
 
 namespace SuperMetroid.Core.Enemies.WreckedShip;
 

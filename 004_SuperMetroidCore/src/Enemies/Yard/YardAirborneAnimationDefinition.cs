@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Analysis;
 
 namespace SuperMetroid.Core.Enemies.Yard;
 

@@ -1,8 +1,4 @@
-using SuperMetroid.Core.Analysis;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Collision.Participation;
-using SuperMetroid.Core.Enemies.Animations;
-using SuperMetroid.Core.Simulation;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Zoa;

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies;
 /// What a species' creation hands back for one placed enemy: the running entity, and the main AI
 /// the lifecycle runs for it, if any. The initialization hooks are whichever the entity implements.
 /// </summary>
-internal sealed class EnemyOccupant
+internal sealed partial class EnemyOccupant
 {
     private EnemyOccupant(IEnemyEntity entity, IEnemyAi? mainAi)
     {

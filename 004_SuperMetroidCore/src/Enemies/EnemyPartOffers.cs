@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Enemies;
 /// boss body's parts. An offer stands until the next offer for its definition replaces it, so the
 /// entries listed after a body bind to that body.
 /// </summary>
-internal sealed class EnemyPartOffers
+internal sealed partial class EnemyPartOffers
 {
     private readonly Dictionary<EnemyDefinitionId, IEnemyEntryBinding> _offers = [];
 

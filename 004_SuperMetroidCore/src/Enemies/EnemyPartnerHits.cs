@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies;
 /// Carries a hit taken by one part of a composite enemy onto its partner, so both freeze and flash
 /// together.
 /// </summary>
-internal static class EnemyPartnerHits
+internal static partial class EnemyPartnerHits
 {
     /// <summary>
     /// The partner takes over the hit enemy's freeze and hurt flash, each only while the hit enemy

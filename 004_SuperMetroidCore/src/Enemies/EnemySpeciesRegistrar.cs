@@ -98,4 +98,8 @@ internal sealed partial class EnemySpeciesRegistrar : IStateGraphNode
 internal interface IEnemyEntryBinding
 {
     PopulationEnemySpawn Bind(RoomEnemyPlacement placement);
+
+    /// <summary>The data defect of a placement whose settings are not the ones its binding takes.</summary>
+    internal static InvalidDataException Mismatch<TSettings>(RoomEnemyPlacement placement) =>
+        new($"Enemy {placement.DefinitionId} is placed with {placement.SpawnSettings.GetType().Name}, but its species builds it from {typeof(TSettings).Name}.");
 }

@@ -102,7 +102,7 @@ internal sealed partial class EnemySpeciesRegistry : IStateGraphNode
 }
 
 /// <summary>Where an enemy is drawn relative to Samus and the other layers.</summary>
-internal enum EnemyStacking
+public enum EnemyStacking
 {
     /// <summary>In front of everything.</summary>
     Frontmost,

@@ -3,7 +3,7 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>The bosses defeated in the room's area: read, and recorded as they fall.</summary>
-internal interface IDefeatedBossesRecorder
+public interface IDefeatedBossesRecorder
 {
     bool IsDefeated(DefeatedBosses bosses);
 

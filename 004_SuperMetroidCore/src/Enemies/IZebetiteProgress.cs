@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies;
 
 /// <summary>How many Zebetites the game has destroyed so far.</summary>
-internal interface IZebetiteProgress
+public interface IZebetiteProgress
 {
     int ZebetitesDestroyed { get; set; }
 }

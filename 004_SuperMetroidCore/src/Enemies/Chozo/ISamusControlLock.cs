@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.Chozo;
 
 /// <summary>Takes Samus's controls away and gives them back.</summary>
-internal interface ISamusControlLock
+public interface ISamusControlLock
 {
     void EnableControls();
 

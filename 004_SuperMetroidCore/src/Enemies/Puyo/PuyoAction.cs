@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Puyo;
 
-internal enum PuyoAction
+public enum PuyoAction
 {
     Falling,
     Grounded,

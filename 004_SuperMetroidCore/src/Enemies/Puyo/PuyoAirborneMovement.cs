@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Puyo;
 
-internal enum PuyoAirborneMovement
+public enum PuyoAirborneMovement
 {
     Dropped,
     Dropping,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Puyo;
 
-internal enum PuyoHopType
+public enum PuyoHopType
 {
     BigBounce,
     DroppedBig,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Rios;
 
-internal enum GerutaAction
+public enum GerutaAction
 {
     Dive,
     FinishLanding,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Rios;
 
-internal enum HoltzAction
+public enum HoltzAction
 {
     Dive,
     ReturnToPerch,

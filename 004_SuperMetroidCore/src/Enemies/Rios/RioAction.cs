@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Rios;
 
-internal enum RioAction
+public enum RioAction
 {
     BouncingBackToPerch,
     Diving,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Sbug;
 
-internal enum SbugAction
+public enum SbugAction
 {
     ActivateMoveForward,
     ActivateMoveForwardThenWait,

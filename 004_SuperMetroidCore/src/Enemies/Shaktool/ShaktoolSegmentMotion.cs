@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Shaktool;
 
-internal enum ShaktoolSegmentMotion
+public enum ShaktoolSegmentMotion
 {
     DriveTailAndReverseAtWalls,
     Idle,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Shutters;
 
-internal enum GrowingShutterAction
+public enum GrowingShutterAction
 {
     Grow,
     WaitForProximity,

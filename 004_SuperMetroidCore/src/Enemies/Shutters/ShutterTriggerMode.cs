@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Shutters;
 
-internal enum ShutterTriggerMode
+public enum ShutterTriggerMode
 {
     HorizontalProximity,
     Immediate,

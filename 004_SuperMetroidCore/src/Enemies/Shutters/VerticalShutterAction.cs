@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Shutters;
 
-internal enum VerticalShutterAction
+public enum VerticalShutterAction
 {
     Activate,
     MovingDown,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Skree;
 
-internal enum SkreeAction
+public enum SkreeAction
 {
     AttackReady,
     Burrowing,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Skultera;
 
-internal enum SkulteraAction
+public enum SkulteraAction
 {
     Swimming,
     TurnFinished,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
-internal enum NinjaSpacePirateAction
+public enum NinjaSpacePirateAction
 {
     Active,
     AwaitingSamus,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
-internal enum WalkingSpacePirateAction
+public enum WalkingSpacePirateAction
 {
     StandingStill,
     Walking

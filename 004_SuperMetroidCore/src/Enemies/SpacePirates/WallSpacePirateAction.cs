@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
-internal enum WallSpacePirateAction
+public enum WallSpacePirateAction
 {
     Attacking,
     Climbing,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
-internal enum WallSpacePirateClimbDirection
+public enum WallSpacePirateClimbDirection
 {
     Down,
     Up

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Sparks;
 
-internal enum SparkAction
+public enum SparkAction
 {
     AlwaysActive,
     EmitFallingSparks,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.WreckedShip;
 
-internal enum SamusAxisMotion
+public enum SamusAxisMotion
 {
     Still,
     TowardLarger,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.WreckedShip;
 
-internal enum WreckedShipGhostAction
+public enum WreckedShipGhostAction
 {
     BobbingWhileVisible,
     BrighteningAndFlickering,

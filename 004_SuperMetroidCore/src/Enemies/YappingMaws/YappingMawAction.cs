@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.YappingMaws;
 
-internal enum YappingMawAction
+public enum YappingMawAction
 {
     BeginExtension,
     ExtendingOrRetracting,

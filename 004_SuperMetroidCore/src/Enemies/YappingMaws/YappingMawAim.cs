@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.YappingMaws;
 
-internal enum YappingMawAim
+public enum YappingMawAim
 {
     Down,
     DownLeft,

@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Yard;
 
-internal enum YardBehavior
+public enum YardBehavior
 {
     AggressiveCrawling,
     BeamLaunched,

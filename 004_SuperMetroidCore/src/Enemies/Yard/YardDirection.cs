@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Yard;
 
-internal enum YardDirection
+public enum YardDirection
 {
     OnCeilingMovingLeft,
     OnCeilingMovingRight,

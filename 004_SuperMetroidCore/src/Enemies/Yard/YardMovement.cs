@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Yard;
 
-internal enum YardMovement
+public enum YardMovement
 {
     Airborne,
     Crawling,

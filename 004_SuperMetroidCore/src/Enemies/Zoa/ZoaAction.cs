@@ -1,6 +1,6 @@
 namespace SuperMetroid.Core.Enemies.Zoa;
 
-internal enum ZoaAction
+public enum ZoaAction
 {
     Rising,
     Shooting,

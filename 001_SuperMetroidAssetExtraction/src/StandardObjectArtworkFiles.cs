@@ -29,7 +29,7 @@ public static class StandardObjectArtworkFiles
                 StandardObjectArtworkSourceDefinitions.Sheet,
                 SheetSize),
             bitsPerPixel: 4,
-            width: 32,
+            tilesPerRow: 32,
             out var pixels);
         // The PNG is encoded in memory first, so the file is written in one call only once the
         // whole image exists.

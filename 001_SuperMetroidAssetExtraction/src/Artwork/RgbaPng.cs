@@ -2,6 +2,7 @@ using System.Buffers.Binary;
 using System.IO.Compression;
 using System.Text;
 using SuperMetroid.Core;
+using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Artwork;
@@ -18,10 +19,10 @@ public static class RgbaPng
     // The CRC-32 PNG uses (IEEE 802.3, reflected).
     private const uint ReflectedPolynomial = 0xEDB88320;
 
-    private static ReadOnlySpan<byte> Signature => [137, 80, 78, 71, HeaderLength, 10, 26, 10];
+    internal static ReadOnlySpan<byte> Signature => [137, 80, 78, 71, HeaderLength, 10, 26, 10];
 
     /// <summary>Bytes one chunk occupies around its payload: a big-endian length, the 4-byte type, the payload, and its CRC-32.</summary>
-    private static int ChunkBytes(int dataLength) => ChunkTypeLength + ChunkTypeLength + dataLength + ChunkTypeLength;
+    internal static int ChunkBytes(int dataLength) => ChunkTypeLength + ChunkTypeLength + dataLength + ChunkTypeLength;
 
     /// <summary>
     /// Opens one of Artwork's RGBA PNGs far enough to read its dimensions. The file is not decoded, and
@@ -65,6 +66,122 @@ public static class RgbaPng
         }
 
         return Header(payload);
+    }
+
+    /// <summary>
+    /// Encodes row-major pixels as an 8-bit RGBA PNG: the signature, IHDR, one IDAT holding every
+    /// unfiltered row behind its filter byte, and IEND.
+    /// </summary>
+    public static byte[] Encode(Extent16<ImagePixels> size, ReadOnlySpan<RgbaPixel> pixels, RgbaPngBuffers buffers)
+    {
+        Ensure.NotNull(buffers, nameof(buffers));
+        if (pixels.Length != size.Area || size.X == 0 || size.Y == 0)
+        {
+            throw new ArgumentException($"{pixels.Length} pixels do not fill a {size.X}x{size.Y} PNG.", nameof(pixels));
+        }
+
+        int stride = size.X * PixelBytes;
+        Span<byte> rows = buffers.Scanlines((stride + 1) * size.Y);
+        for (int y = 0; y < size.Y; ++y)
+        {
+            Span<byte> row = rows.Slice(y * (stride + 1), stride + 1);
+            row[0] = NoFilter;
+            for (int x = 0; x < size.X; ++x)
+            {
+                RgbaPixel pixel = pixels[y * size.X + x];
+                int at = 1 + x * PixelBytes;
+                row[at] = pixel.R;
+                row[at + 1] = pixel.G;
+                row[at + 2] = pixel.B;
+                row[at + 3] = pixel.A;
+            }
+        }
+
+        MemoryStream compressed = buffers.EmptyCompressed();
+        using (var zlib = new ZLibStream(compressed, CompressionLevel.Optimal, leaveOpen: true))
+        {
+            zlib.Write(rows);
+        }
+
+        var header = new byte[HeaderLength];
+        BinaryPrimitives.WriteUInt32BigEndian(header, size.X);
+        BinaryPrimitives.WriteUInt32BigEndian(header.AsSpan(4), size.Y);
+        header[8] = 8;
+        header[9] = RgbaColourType;
+        var data = compressed.GetBuffer().AsSpan(0, checked((int)compressed.Length));
+        var file = new byte[Signature.Length + ChunkBytes(HeaderLength) + ChunkBytes(data.Length) + ChunkBytes(0)];
+        Signature.CopyTo(file);
+        Span<byte> rest = WriteChunk(file.AsSpan(Signature.Length), "IHDR"u8, header);
+        rest = WriteChunk(rest, "IDAT"u8, data);
+        WriteChunk(rest, "IEND"u8, []);
+        return file;
+    }
+
+    /// <summary>
+    /// Decodes one of Artwork's RGBA PNGs: every chunk's CRC is checked, the IDAT chunks are joined
+    /// and inflated, and each row is unfiltered.
+    /// </summary>
+    public static RgbaPixel[] Read(Stream input, out Extent16<ImagePixels> size)
+    {
+        Ensure.NotNull(input, nameof(input));
+        size = ReadSize(input);
+        using var buffers = new RgbaPngBuffers();
+        MemoryStream compressed = buffers.EmptyCompressed();
+        Span<byte> head = stackalloc byte[ChunkTypeLength + ChunkTypeLength];
+        while (true)
+        {
+            input.ReadExactly(head);
+            uint length = BinaryPrimitives.ReadUInt32BigEndian(head);
+            if (length > int.MaxValue)
+            {
+                throw new InvalidDataException("A PNG chunk is too long.");
+            }
+
+            var payload = new byte[length];
+            input.ReadExactly(payload);
+            Span<byte> crc = stackalloc byte[ChunkTypeLength];
+            input.ReadExactly(crc);
+            ReadOnlySpan<byte> type = head[ChunkTypeLength..];
+            if (Crc(type, payload) != BinaryPrimitives.ReadUInt32BigEndian(crc))
+            {
+                throw new InvalidDataException($"PNG chunk {Encoding.ASCII.GetString(type)} fails its CRC.");
+            }
+
+            if (type.SequenceEqual("IEND"u8))
+            {
+                break;
+            }
+
+            if (type.SequenceEqual("IDAT"u8))
+            {
+                compressed.Write(payload);
+            }
+        }
+
+        int stride = size.X * PixelBytes;
+        Span<byte> rows = buffers.Scanlines((stride + 1) * size.Y);
+        compressed.Position = 0;
+        using (var zlib = new ZLibStream(compressed, CompressionMode.Decompress, leaveOpen: true))
+        {
+            zlib.ReadExactly(rows);
+        }
+
+        var pixels = new RgbaPixel[size.Area];
+        Span<byte> above = new byte[stride];
+        for (int y = 0; y < size.Y; ++y)
+        {
+            Span<byte> row = rows.Slice(y * (stride + 1) + 1, stride);
+            Unfilter(rows[y * (stride + 1)], row, above);
+            for (int x = 0; x < size.X; ++x)
+            {
+                int at = x * PixelBytes;
+                pixels[y * size.X + x] = new RgbaPixel(row[at], row[at + 1], row[at + 2], row[at + 3]);
+            }
+
+            above = row;
+        }
+
+        return pixels;
     }
 
     /// <summary>
@@ -160,7 +277,7 @@ public static class RgbaPng
     }
 
     /// <summary>Writes one length/type/data/CRC chunk at <paramref name="destination"/> and returns the unwritten remainder.</summary>
-    private static Span<byte> WriteChunk(Span<byte> destination, ReadOnlySpan<byte> type, ReadOnlySpan<byte> data)
+    internal static Span<byte> WriteChunk(Span<byte> destination, ReadOnlySpan<byte> type, ReadOnlySpan<byte> data)
     {
         BinaryPrimitives.WriteUInt32BigEndian(destination, (uint)data.Length);
         type.CopyTo(destination[ChunkTypeLength..]);
@@ -175,7 +292,7 @@ public static class RgbaPng
     private static readonly uint[] CrcOfByte = CrcRemainders();
 
     /// <summary>CRC-32 of <paramref name="type"/> followed by <paramref name="data"/>, as PNG writes it over a chunk's type and data.</summary>
-    private static uint Crc(ReadOnlySpan<byte> type, ReadOnlySpan<byte> data)
+    internal static uint Crc(ReadOnlySpan<byte> type, ReadOnlySpan<byte> data)
     {
         // The register starts at all ones and is inverted at the end, as PNG's CRC-32 requires;
         // without both, the stored checksums would not match.

@@ -1,0 +1,14 @@
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.AssetExtraction.Artwork;
+
+/// <summary>
+/// A painted sprite sheet: its pixels, the ink each pixel was painted with, row by row, and the
+/// manifest that names its frames.
+/// </summary>
+internal sealed partial record ComposedSpriteSheet(
+    Extent16<ImagePixels> Size,
+    RgbaPixel[] Pixels,
+    ComposedInk[] Inks,
+    SpriteSheetDocument Manifest);

@@ -1,5 +1,4 @@
 using System.Text;
-using SuperMetroid.AssetExtraction.Documents;
 using SuperMetroid.AssetExtraction.Rooms;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;

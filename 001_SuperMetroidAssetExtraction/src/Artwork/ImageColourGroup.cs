@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using SuperMetroid.Core;
-using SuperMetroid.Core.SpriteGraphics;
 
 namespace SuperMetroid.AssetExtraction.Artwork;
 

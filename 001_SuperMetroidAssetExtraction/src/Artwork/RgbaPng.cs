@@ -72,7 +72,7 @@ public static class RgbaPng
     /// Encodes row-major pixels as an 8-bit RGBA PNG: the signature, IHDR, one IDAT holding every
     /// unfiltered row behind its filter byte, and IEND.
     /// </summary>
-    public static byte[] Encode(Extent16<ImagePixels> size, ReadOnlySpan<RgbaPixel> pixels, RgbaPngBuffers buffers)
+    internal static byte[] Encode(Extent16<ImagePixels> size, ReadOnlySpan<RgbaPixel> pixels, RgbaPngBuffers buffers)
     {
         Ensure.NotNull(buffers, nameof(buffers));
         if (pixels.Length != size.Area || size.X == 0 || size.Y == 0)

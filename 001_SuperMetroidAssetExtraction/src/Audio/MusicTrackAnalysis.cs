@@ -5,7 +5,6 @@ using SuperMetroid.AssetExtraction.Audio.Synthesis;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Data;
 
 namespace SuperMetroid.AssetExtraction.Audio;
 

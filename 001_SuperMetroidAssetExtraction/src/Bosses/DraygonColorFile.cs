@@ -1,4 +1,3 @@
-using SuperMetroid.AssetExtraction.Bosses.Draygon.Artwork;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;

@@ -4,8 +4,6 @@ using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.Core.Bosses.Crocomire;
 using SuperMetroid.Core.Bosses.Draygon;
 using SuperMetroid.Core;
-using SuperMetroid.Core.Cinematics;
-using SuperMetroid.Core.Coordinates;
 using System.Numerics;
 
 using Enemies = SuperMetroid.Core.Enemies;

@@ -1,6 +1,5 @@
 using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.PlmLocations;
 using EDef = SuperMetroid.Core.Enemies.EnemyDefinitionId;
 
 namespace SuperMetroid.AssetExtraction.Enemies;

@@ -2,7 +2,6 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
-using SuperMetroid.Core.PlmLocations;
 using EDef = SuperMetroid.Core.Enemies.EnemyDefinitionId;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.AssetExtraction.Layout;
 namespace SuperMetroid.AssetExtraction.Enemies;
 
 /// <summary>Named source literals for enemy overread capability rows.</summary>

@@ -1,12 +1,7 @@
 using System.Text.Json;
 using SuperMetroid.AssetExtraction.Artwork;
-using SuperMetroid.AssetExtraction.BotwooneArt;
 using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.AssetExtraction.Enemies;
-using SuperMetroid.AssetExtraction.Layout;
-using SuperMetroid.AssetExtraction.Maps;
-using SuperMetroid.AssetExtraction.Sprites;
-using SuperMetroid.Cache;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies;

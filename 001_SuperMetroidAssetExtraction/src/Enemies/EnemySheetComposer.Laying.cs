@@ -5,7 +5,6 @@ using SuperMetroid.AssetExtraction.Enemies.Corpses;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Artwork;
-using SuperMetroid.Core.GameState;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.World.RoomStates;
 

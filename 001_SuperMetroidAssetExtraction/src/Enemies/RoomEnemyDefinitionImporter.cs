@@ -1,5 +1,4 @@
 using SuperMetroid.AssetExtraction.Cartridge;
-using SuperMetroid.AssetExtraction.Packaging;
 using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Enemies;

@@ -1,5 +1,4 @@
 using SuperMetroid.Core;
-using SuperMetroid.Core.Logging;
 
 namespace SuperMetroid.AssetExtraction.Fx;
 

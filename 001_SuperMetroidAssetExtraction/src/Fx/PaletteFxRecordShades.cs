@@ -6,7 +6,6 @@ using SuperMetroid.AssetExtraction.Fx.PaletteFx;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Fx.ColourEffects;
-using SuperMetroid.Core.Logging;
 
 namespace SuperMetroid.AssetExtraction.Fx;
 

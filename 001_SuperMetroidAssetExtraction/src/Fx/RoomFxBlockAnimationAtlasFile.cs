@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Fx;
-using SuperMetroid.Core.Psx;
 
 namespace SuperMetroid.AssetExtraction.Fx
 {

@@ -1,7 +1,6 @@
 using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.AssetExtraction.CartridgeTables;
 using SuperMetroid.Core;
-using SuperMetroid.Core.Artwork;
 using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Fx.Artwork;
 

@@ -8,7 +8,6 @@ using SuperMetroid.AssetExtraction.Samus;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Frontend;
 using SuperMetroid.Core.Samus.Abilities.Artwork;
-using SuperMetroid.Core.Sanity;
 
 namespace SuperMetroid.AssetExtraction.Installation;
 

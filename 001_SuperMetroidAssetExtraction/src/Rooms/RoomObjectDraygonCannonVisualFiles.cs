@@ -6,7 +6,6 @@ using SuperMetroid.AssetExtraction.Tiles;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Bosses.Draygon;
 using SuperMetroid.Core.Bosses.Draygon.Artwork;
-using SuperMetroid.Core.Graphics;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
 

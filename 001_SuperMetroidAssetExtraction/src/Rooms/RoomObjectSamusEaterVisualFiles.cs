@@ -1,10 +1,7 @@
 using System.Collections.Immutable;
 using SuperMetroid.AssetExtraction.Cartridge;
-using SuperMetroid.AssetExtraction.Graphics;
 using SuperMetroid.Core;
 using SuperMetroid.Core.ContiguousLists;
-using SuperMetroid.Core.Graphics.Tiles;
-using SuperMetroid.Core.Palettes;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
 

@@ -19,7 +19,6 @@ using SuperMetroid.Core.Fx.Artwork;
 using SuperMetroid.Core.Rooms.Artwork;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.TileSets;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 

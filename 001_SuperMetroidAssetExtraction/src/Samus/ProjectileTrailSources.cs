@@ -1,6 +1,5 @@
 using System.Collections.Frozen;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Samus.Metasprites;
 using SuperMetroid.Core.Samus.Projectiles;
 
 namespace SuperMetroid.AssetExtraction.Samus;

@@ -4,7 +4,6 @@ using SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.AssetExtraction.Bosses.Ridley;
 using SuperMetroid.AssetExtraction.Bosses.Ridley.Artwork;
-using SuperMetroid.AssetExtraction.Output;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SuperMetroid.AssetExtraction.Resolvers;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Enemies.Corpses;
 

@@ -1,24 +1,11 @@
 using System.Buffers.Binary;
 using SuperMetroid.Core;
-using SuperMetroid.Core.BinaryData;
-using SuperMetroid.AssetExtraction.Frontend.CutScene.Artwork;
 using SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
-using SuperMetroid.AssetExtraction.Frontend.Graphics;
 using SuperMetroid.AssetExtraction.Frontend.GameOver.Artwork;
 using SuperMetroid.AssetExtraction.Frontend.Options.Artwork;
 using SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
-using SuperMetroid.AssetExtraction.Frontend.PreGame.Artwork;
-using SuperMetroid.AssetExtraction.Frontend.Text.Generated;
-using SuperMetroid.AssetExtraction.Frontend.TitleSequence.Artwork;
-using SuperMetroid.AssetExtraction.Frontend.Vanilla;
-using SuperMetroid.AssetExtraction.SourceRelations;
-using SuperMetroid.Core.CodeData;
-using SuperMetroid.Core.Content;
-using SuperMetroid.Core.Diagnostics;
 using SuperMetroid.Core.Frontend.Map;
 using SuperMetroid.Core.Map;
-using SuperMetroid.Core.Text;
-using SuperMetroid.Core.Graphics.Compression;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Map;

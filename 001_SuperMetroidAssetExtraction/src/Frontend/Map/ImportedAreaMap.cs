@@ -1,7 +1,5 @@
-using SuperMetroid.AssetExtraction.Game;
 using SuperMetroid.AssetExtraction.Progression;
 using SuperMetroid.Core;
-using SuperMetroid.Core.BinaryData;
 using SuperMetroid.Core.Map;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms;

@@ -4,7 +4,6 @@ using SuperMetroid.AssetExtraction.Frontend.Map.Artwork;
 using SuperMetroid.AssetExtraction.Video;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
-using SuperMetroid.Core.Assets.Data;
 using System.IO;
 using System.Linq;
 using System.Text.Json;

@@ -20,7 +20,7 @@ using SuperMetroid.AssetExtraction.Progression;
 using SuperMetroid.AssetExtraction.Samus;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Spatial;
-using static SuperMetroid.AssetExtraction.Json.AssetExtractionJson;
+using static SuperMetroid.AssetExtraction.AssetExtractionJson;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Map;
 

@@ -2,7 +2,6 @@ namespace SuperMetroid.AssetExtraction.Areas.Ceres.Artwork;
 
 using System.Collections.Frozen;
 using System.Collections.Immutable;
-using SuperMetroid.Core.Palettes;
 using SuperMetroid.Core.Rooms.Backgrounds;
 using SuperMetroid.AssetExtraction.Areas.Ceres;
 using SuperMetroid.AssetExtraction.Assets;

@@ -1,8 +1,4 @@
 using SuperMetroid.Core;
-using SuperMetroid.Core.Compression;
-using SuperMetroid.Core.Game;
-using SuperMetroid.Core.Rom;
-using SuperMetroid.AssetExtraction.Tilesets;
 using System.Collections.Immutable;
 using System.Collections.Concurrent;
 using SuperMetroidTile = SuperMetroid.Core.Assets.SuperMetroidTile;

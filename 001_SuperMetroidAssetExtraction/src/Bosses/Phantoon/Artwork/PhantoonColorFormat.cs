@@ -5,7 +5,6 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Bosses.Phantoon;
 using SuperMetroid.AssetExtraction.Enemies.Artwork;
-using SuperMetroid.AssetExtraction.Output;
 
 namespace SuperMetroid.AssetExtraction.Bosses.Phantoon.Artwork;
 

@@ -11,7 +11,7 @@ internal static class JsonAssetDocument
     /// Reads one <typeparamref name="TDocument"/>; malformed JSON, a member the type does not hold and
     /// a null document all fail as <see cref="InvalidDataException"/> naming <paramref name="what"/>.
     /// </summary>
-    internal static TDocument Read<TDocument>(Stream json, JsonSerializerOptions options, string what)
+    internal static TDocument Read<TDocument>(Stream json, JsonSerializerOptions options, string what = "asset")
     {
         ArgumentNullException.ThrowIfNull(json);
         try

@@ -40,7 +40,7 @@ internal sealed partial class SheetPictureColouring
         Ensure.NotNull(document, nameof(document));
         // Only a spritemap palette with no background sets has the single 128-ink layout read
         // below.
-        if (document.Palette != SpriteSheetPalette.Spritemap || document.BackgroundSets is not null)
+        if (document.Palette != SpriteImageColours.Sprite || document.BackgroundSets is not null)
             throw new InvalidDataException($"A {document.Palette} sheet's colouring is not a sprite sheet's.");
         if (document.Colours.Length != 128)
             throw new InvalidDataException($"A sprite sheet names {document.Colours.Length} standard " +

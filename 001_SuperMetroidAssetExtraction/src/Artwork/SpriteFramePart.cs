@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 #nullable enable
 
 /// <summary>A rectangle of characters on a frame, all sharing one flip, palette and depth.</summary>
-public readonly record struct SpriteFramePart(Offset16<ScreenPixels> Offset, Extent16<ScreenPixels> Size, int Character, PictureFlip Flip, int? Palette, ActorDepth? Depth)
+public readonly record struct SpriteFramePart(Offset16<ScreenPixels> Offset, Extent16<ScreenPixels> Size, int Character, PictureFlip Flip, int? Palette = null, ActorDepth? Depth = null)
 {
     /// <summary>The number of the last character the part covers, at its bottom right.</summary>
     public int LastCharacter => Character + (Size.Y / Side - 1) * CharacterLineWidth + Size.X / Side - 1;

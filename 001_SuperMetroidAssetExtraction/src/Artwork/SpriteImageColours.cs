@@ -24,4 +24,14 @@ public enum SpriteImageColours
    /// The full palette.
    /// </summary>
    FullPalette,
+
+   /// <summary>
+   /// The sprite's own colours, which its four-bit characters name.
+   /// </summary>
+   FourBppSprite = Sprite,
+
+   /// <summary>
+   /// The background's colours, which its four-bit characters name.
+   /// </summary>
+   FourBppBackground = Background,
 }

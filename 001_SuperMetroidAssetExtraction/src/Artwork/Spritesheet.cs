@@ -38,7 +38,7 @@ internal static class SpriteSheetComposer
     internal static ComposedSpriteSheet Compose(
         SpriteSheetSources sources,
         int                palette,
-        ActorDepth         depth)
+        ActorDepth         depth = ActorDepth.InFront)
         => Compose(new SpriteSheetLayout(sources, palette, depth));
 
     internal static ComposedSpriteSheet Compose(SpriteSheetLayout layout)

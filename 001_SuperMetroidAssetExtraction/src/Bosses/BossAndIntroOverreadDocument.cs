@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using static SuperMetroid.AssetExtraction.Bosses.BossAndIntroOverreadDocument;
 
 namespace SuperMetroid.AssetExtraction.Bosses;
 

@@ -67,7 +67,7 @@ internal sealed partial class BossBodyPictureContent
     // The tile as compared and hashed: HighPriority is cleared before any
     // comparison AND before hashing, so a candidate whose only delta is the
     // priority bit is the SAME tile.
-    private static Artwork.BackgroundTile Painted(Artwork.BackgroundTile tile)
+    private static BackgroundTile Painted(BackgroundTile tile)
         => tile with { HighPriority = false };
 
     public int GetHashCode(BossBodyPicture obj)

@@ -10,7 +10,8 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 /// </summary>
 internal static class EnemySourceDefinitions
 {
-    internal static readonly CpuBusCell ProjectileInstructionBank = new(161, 0);
+    internal static readonly CpuBusCell ProjectileInstructionBank = CpuBusCell.CartridgeBytes(
+        "ProjectileInstructionBank", 0xA18000, 0x8000, "enemy projectile instruction lists (u16 bank-local pointers)");
 
     internal const int CeresRidleyEyeFadeRows = 0xA6E2AA;
 
@@ -18,7 +19,8 @@ internal static class EnemySourceDefinitions
 
     internal const int KraidRoomBackgroundColors = 0xA786C7;
 
-    internal static readonly CpuBusCell RidleyBank = new(163, 0);
+    internal static readonly CpuBusCell RidleyBank = CpuBusCell.CartridgeBytes(
+        "RidleyBank", 0xA38000, 0x8000, "Ridley instruction lists (u16 bank-local pointers)");
 
     /// <summary>
     /// The hex string is parsed during type initialization and yields 0xD5AE. A malformed string

@@ -11,7 +11,7 @@ internal static class RoomObjectSourceDefinitions
     /// </summary>
     internal static readonly CpuBusCell RoomObjectBank = CpuBusCell.CartridgeBytes(
         "RoomObjectBank",
-        location: 0x848000,
+        address: 0x848000,
         length: 0x8000,
-        meaning: "PLM headers, instruction lists and draw lists (u16 bank-local pointers)");
+        encoding: "PLM headers, instruction lists and draw lists (u16 bank-local pointers)");
 }

@@ -62,18 +62,18 @@ internal static class SamusSourceDefinitions
     /// </summary>
     internal static readonly CpuBusCell AnimationBank = CpuBusCell.CartridgeBytes(
         "AnimationBank",
-        romOffset: 0x92_8000,
-        byteLength: 0x8000,
-        role: "body DMA definitions (7-byte records) and spritemaps (u16 count + 5-byte parts)");
+        address: 0x92_8000,
+        length: 0x8000,
+        encoding: "body DMA definitions (7-byte records) and spritemaps (u16 count + 5-byte parts)");
     /// <summary>
     /// This covers the whole cartridge half of bank $93, with the same 2 + 5n spritemap layout as
     /// AnimationBank.
     /// </summary>
     internal static readonly CpuBusCell ProjectileBank = CpuBusCell.CartridgeBytes(
         "ProjectileBank",
-        romOffset: 0x93_8000,
-        byteLength: 0x8000,
-        role: "projectile spritemaps (u16 count + 5-byte parts)");
+        address: 0x93_8000,
+        length: 0x8000,
+        encoding: "projectile spritemaps (u16 count + 5-byte parts)");
     internal static readonly SnesAddress HitBurstSpritemaps = new(Bank: 0xB4, Offset: 0xD857);
     internal static readonly SnesAddress DeathExplosionCharacters = new(Bank: 0x9B, Offset: 0x8000);
     internal static readonly SnesAddress HyperBeamPalettes = new(Bank: 0x9B, Offset: 0xA360);

@@ -32,7 +32,7 @@ internal static class RoomFloorSheetComposer
         var backdrop = RoomStaticPaletteImage.Colours(inputs.Palettes.Get(tileset.Palette));
         var spritePalette = RoomLoadPalettes.SpriteColours(inputs.Objects.Palettes);
         // Slots neither palette fills stay default; the two together must fit, or CopyTo throws.
-        var colours = new RgbColor[SpriteImageColours.FullPalette.ColourCountOf()];
+        var colours = new RgbColor[ImageColourGroup.ColourCountOf(SpriteImageColours.FullPalette)];
         backdrop.CopyTo(colours, 0);
         spritePalette.CopyTo(colours, backdrop.Length);
         return ComposeFloor(sets, colours) with { ShownWhole = RepeatingFloors.Repeats(tileset) };

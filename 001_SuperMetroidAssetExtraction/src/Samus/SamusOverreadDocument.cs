@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using SuperMetroid.Core;
+using static SuperMetroid.AssetExtraction.Samus.SamusOverreadDocument;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 

@@ -27,6 +27,6 @@ internal static class EscapeTimerDoorFadeShades {
             .Range(0, RowColours)
             .Except(Kept)
             .Select(colour => row * RowColours + colour);
-        return [.. SheetShade.Of(DoorFadeShades.EscapeTimerDark, colours, _ => RgbColor.Black)];
+        return [SheetShade.Of(DoorFadeShades.EscapeTimerDark, colours, _ => RgbColor.Black)];
     }
 }

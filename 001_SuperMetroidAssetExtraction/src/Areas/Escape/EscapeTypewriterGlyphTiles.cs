@@ -32,7 +32,7 @@ static class EscapeTypewriterGlyphTiles
 
         var glyph = tileBase;
         // For Zebes, 'C' gives 0x210 + 2 = 0x212 and '!' gives 0x210 + 26 = 0x22A.
-        glyph.Tile = tileBase.Tile + character - EscapeTypewriterTileDefinitions.FirstLetter;
+        glyph = glyph with { Tile = tileBase.Tile + character - EscapeTypewriterTileDefinitions.FirstLetter };
         return glyph;
     }
 }

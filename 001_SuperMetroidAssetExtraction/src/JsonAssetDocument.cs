@@ -25,6 +25,10 @@ internal static class JsonAssetDocument
         }
     }
 
+    /// <summary>Reads one <typeparamref name="TDocument"/> from UTF-8 bytes, as <see cref="Read{TDocument}(Stream, JsonSerializerOptions, string)"/> does.</summary>
+    internal static TDocument Read<TDocument>(byte[] json, JsonSerializerOptions options, string what = "asset") =>
+        Read<TDocument>(new MemoryStream(json, writable: false), options, what);
+
     /// <summary>
     /// Throws the exception <paramref name="duplicate"/> makes for the first property name an object
     /// holds twice, comparing names with <paramref name="names"/>; with

@@ -99,19 +99,19 @@ public sealed partial class GameplayMessageArtwork(
             if (GameplayMessageButtons.PanelBinding(message) is not null)
             {
                 foreach (var button in GameplayMessageBoxDefinitions.Buttons.GlyphOrder)
-                    yield return new ShownMessage(message, button);
+                    yield return new ShownMessage(message, button, null);
                 // After the glyph-order buttons, each panel message also yields one form with the
                 // default button value.
-                yield return new ShownMessage(message, default(ControllerButton));
+                yield return new ShownMessage(message, default(ControllerButton), null);
             }
             else if (GameplayMessageNotices.IsSaveConfirmation(message))
             {
                 // No is yielded before Yes.
-                yield return new ShownMessage(message, Choice: SaveChoice.No);
-                yield return new ShownMessage(message, Choice: SaveChoice.Yes);
+                yield return new ShownMessage(message, null, SaveChoice.No);
+                yield return new ShownMessage(message, null, SaveChoice.Yes);
             }
             else
-                yield return new ShownMessage(message);
+                yield return new ShownMessage(message, null, null);
         }
     }
 

@@ -8,6 +8,7 @@ using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Frontend.Artwork;
 using SuperMetroid.Core.Hud;
 using SuperMetroid.Core.Map;
+using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Hud;
@@ -139,6 +140,10 @@ internal static HudSheetLayout Layout(GameplayHudArtwork hud, IEnumerable<IAreaM
     }
     return new HudSheetLayout([.. shelfHeights], placements.ToImmutable());
 }
+
+/// <summary>The installed map of every area, Ceres included, in area order.</summary>
+private static IEnumerable<IAreaMapView> Maps(InstalledScreenContent game) =>
+    AreaIds.All.Select(Ensure.NotNull(game, nameof(game)).Get);
 
 internal static IEnumerable<string> PauseFrameNames(InstalledScreenContent maps)
 {

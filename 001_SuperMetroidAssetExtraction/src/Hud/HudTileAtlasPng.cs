@@ -15,7 +15,7 @@ public static class HudTileAtlasPng
     /// <param name="png">A four-colour indexed PNG of exactly 256x64 pixels.</param>
     public static HudTileAtlas Read(Stream png)
     {
-        IndexedPngImage image = IndexedPng.Read(png, new Extent16<ImagePixels>(width: 256, height: 64));
+        IndexedPngImage image = IndexedPng.Read(png, new Extent16<ImagePixels>(256, 64));
 
         // Sized to ByteCount (8192), twice the 4096 bytes a 256x64 image encodes to at 2bpp
         // (256*64*2/8), so the upper half stays zero.

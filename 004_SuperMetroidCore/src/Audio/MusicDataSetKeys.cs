@@ -1,10 +1,9 @@
 using System.Collections.Generic;
-using StateMod.GraphMetadata;
 
 namespace SuperMetroid.Core.Audio;
 
-[StateRoot]
-static class MusicDataSetKeys
+[StateGraph]
+static partial class MusicDataSetKeys
 {
     /// <summary>
     /// Each string repeats its member name, so renaming a member here changes the name mapped to
@@ -38,6 +37,10 @@ static class MusicDataSetKeys
         [MusicDataSet.GalaxyAtPeace] = "GalaxyAtPeace",
         [MusicDataSet.BabyMetroidEncounter] = "BabyMetroidEncounter",
         [MusicDataSet.SamusThemeUpperCrateria] = "SamusThemeUpperCrateria",
+        [MusicDataSet.AreaAndBossThemes] = "AreaAndBossThemes",
+        [MusicDataSet.StatuesAndIntroMission] = "StatuesAndIntroMission",
+        [MusicDataSet.UnknownData] = "UnknownData",
+        [MusicDataSet.Title] = "Title",
     }
     );
 }

@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using SuperMetroid.Core.Rooms.AssetData;
-using SuperMetroid.Core.Rooms.LevelData.Blocks;
 using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Rooms;
 
 /// <summary>Finite set of visual layouts from installed sources; absence
 /// means content is unavailable, not fallback art.</summary>
-public sealed class RoomLevelArtworks : IStateGraphNode
+public sealed partial class RoomLevelArtworks : IStateGraphNode
 {
     /// <summary>
     /// This is an owned copy keyed by level. After public construction every value is non-null and

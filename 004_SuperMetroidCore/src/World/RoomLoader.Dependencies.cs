@@ -10,7 +10,6 @@ using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Backgrounds;
-using SuperMetroid.Core.Rooms.Effects;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Projectiles;
 
@@ -19,7 +18,7 @@ namespace SuperMetroid.Core.World;
 /// <summary>
 /// Construction data for one room load.
 /// </summary>
-internal sealed record RoomLoaderDependencies
+internal sealed partial record RoomLoaderDependencies
 {
     /// <summary>
     /// Every member is required, so an object initializer that leaves one out fails to compile, and

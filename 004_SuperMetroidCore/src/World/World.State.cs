@@ -3,16 +3,12 @@ using System.Collections.Immutable;
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.Collections;
 using SuperMetroid.Core.Gameplay;
-using SuperMetroid.Core.Gameplay.WorldMap;
 using SuperMetroid.Core.Hud;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Backgrounds;
-using SuperMetroid.Core.Rooms.Blocks;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Abilities;
-using SuperMetroid.Core.Tiles;
 
 namespace SuperMetroid.Core.World
 {
@@ -20,7 +16,7 @@ namespace SuperMetroid.Core.World
     /// Snapshot node for the state handed over at a frame boundary. The write, read and visit
     /// members must list the same twelve fields in the same order for a snapshot to restore.
     /// </summary>
-    internal sealed record AcceptedFrameBoundaryDependencies : IStateGraphNode
+    internal sealed partial record AcceptedFrameBoundaryDependencies : IStateGraphNode
     {
         /// <summary>
         /// Each field is identified by these plain strings, not by the property itself. Renaming a

@@ -8,7 +8,7 @@ using SuperMetroid.AssetExtraction.Bosses.Ridley.Artwork;
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
 /// <summary>Baby Metroid colour rules observed in the ROM.</summary>
-public static class BabyMetroidColorDefinitions
+public static partial class BabyMetroidColorDefinitions
 {
     /// <summary>
     /// Eight frames of four colours each give 32 normal colours in all.

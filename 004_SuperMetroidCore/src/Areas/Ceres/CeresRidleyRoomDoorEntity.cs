@@ -1,7 +1,6 @@
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Spatial;
 using SuperMetroid.Core.Animation;
-using SuperMetroid.Core.Disassembly;
 using SuperMetroid.Core.Earthquakes;
 
 using System.Diagnostics.CodeAnalysis;
@@ -14,7 +13,7 @@ internal sealed partial class CeresRidleyRoomDoorEntity : CommonParticipationEne
     IEnemyAi,
     IEnemyTypedAnimation
 {
-    [StateGraphMember("doors")]
+    [StateGraph("doors")]
     private CeresDoorBehavior doors;
     public CeresRidleyRoomDoorEntity(CeresDoorBehavior doors, RoomEnemyOccupant occupant,
         RoomEnemyPlace place,
@@ -35,7 +34,7 @@ internal sealed partial class CeresRidleyRoomDoorEntity : CommonParticipationEne
     {
     }
 
-    [StateGraphMember]
+    [StateGraph]
     internal CeresDoorAnimationState State { get; }
 
     public void Initialize()

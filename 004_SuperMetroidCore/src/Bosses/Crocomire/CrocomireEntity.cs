@@ -1,10 +1,9 @@
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Shared;
 
 namespace SuperMetroid.Core.Bosses.Crocomire;
 
-[StateSerializable]
-internal abstract class CrocomireEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes, IEnemyPrivateShotReaction, IStateGraphNode
+[StateGraph]
+internal abstract partial class CrocomireEntity : CommonParticipationEnemyEntity, IEnemyAi, IEnemyTypedAnimation, IEnemyFrameHitboxes, IEnemyPrivateShotReaction, IStateGraphNode
 {
     private CrocomireBehavior species;
     private EnemyShotReaction ownShotReaction;

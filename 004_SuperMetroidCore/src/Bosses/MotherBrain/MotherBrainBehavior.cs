@@ -3,8 +3,6 @@ using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Bosses.Artwork;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Rooms.Backgrounds;
-using SuperMetroid.Core.Rooms.Physics;
-using SuperMetroid.Core.Rooms.Projectiles;
 using SuperMetroid.Core.Rooms.Scrolling;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Projectiles;
@@ -44,7 +42,7 @@ public sealed class MotherBrainBehaviorDependencies
 /// owns the species until the room disappears, and keeps the running
 /// encounter state above rooms.
 /// </summary>
-internal sealed class MotherBrainBehavior : IEnemySpecies, IEnemyJoiningFactory<MotherBrainEnemyState, MotherBrainTubeSpawnSettings>, IStateGraphNode
+internal sealed partial class MotherBrainBehavior : IEnemySpecies, IEnemyJoiningFactory<MotherBrainEnemyState, MotherBrainTubeSpawnSettings>, IStateGraphNode
 {
     private readonly EnemyPassEvents _passEvents;
     private readonly EnemyRoomBinding _room;
@@ -67,7 +65,7 @@ internal sealed class MotherBrainBehavior : IEnemySpecies, IEnemyJoiningFactory<
         return EnemyOccupant.Running(new MotherBrainBodyEntity(this, occupant, place, common, _bossArtwork, zebesWarning));
     }
 
-    private sealed class HeadJoining(MotherBrainBehavior species, MotherBrainEnemyState encounter) : IStateGraphNode
+    private sealed partial class HeadJoining(MotherBrainBehavior species, MotherBrainEnemyState encounter) : IStateGraphNode
     {
         internal EnemyOccupant CreateHead(RoomEnemyOccupant occupant, EnemySpawnSettings settings, RoomEnemyPlace place, EnemyCommonParticipation common)
         {

@@ -1,12 +1,11 @@
 using SuperMetroid.Core.Enemies.SpacePirates;
-using SuperMetroid.Core.Rooms.Enemies;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
 /// <summary>
 /// Revival state machine; Run calls exactly one phase step per update.
 /// </summary>
-internal sealed class MotherBrainRevivalPhases : IStateGraphNode
+internal sealed partial class MotherBrainRevivalPhases : IStateGraphNode
 {
     private readonly MotherBrainLateFightState _state;
 

@@ -1,7 +1,6 @@
 using SuperMetroid.Core.Bosses.Ridley;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.SpacePirates;
-using SuperMetroid.Core.Rooms.Enemies;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
@@ -9,7 +8,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// <summary>
 /// Routes the boss's requests for room actors to the behaviour objects supplied at construction.
 /// </summary>
-internal sealed class MotherBrainRoomActors : IMotherBrainRoomActors
+internal sealed partial class MotherBrainRoomActors : IMotherBrainRoomActors
 {
     private BabyMetroidCutsceneBehavior _babyMetroid;
 

@@ -9,7 +9,6 @@ using global::System.Linq;
 using global::System.Runtime.CompilerServices;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Maps;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
@@ -18,7 +17,7 @@ using SuperMetroid.Core.Spatial;
 /// A floor or ceiling plant that steps through Biting, Chewing, Released and Resting, then deletes
 /// itself once its resting sequence ends.
 /// </summary>
-internal sealed class SamusEaterObject : SilentSequencedRoomObject<SamusEaterSegment, SamusEaterChewFrame>, IStateGraphNode
+internal sealed partial class SamusEaterObject : SilentSequencedRoomObject<SamusEaterSegment, SamusEaterChewFrame>, IStateGraphNode
 {
 	private readonly SamusEaterObjects _owner;
 	private readonly SamusEaterAnimations _animations;

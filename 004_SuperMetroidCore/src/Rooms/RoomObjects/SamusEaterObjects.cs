@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Rooms.RoomTransitions;
 using SuperMetroid.Core.Spatial;
 using Actor = SuperMetroid.Core.Rooms.RoomObjects.RoomObject;
 
@@ -11,7 +10,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>
 /// Shared behavior for eaters.
 /// </summary>
-internal sealed class SamusEaterObjects : IStateGraphNode
+internal sealed partial class SamusEaterObjects : IStateGraphNode
 {
     private readonly IRoomSamusAccess _samus;
     private readonly RoomObjectPlaceList _places;

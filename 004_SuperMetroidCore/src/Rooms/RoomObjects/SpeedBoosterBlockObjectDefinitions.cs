@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Rendering.Frame;
-using SuperMetroid.Core.Rendering.LevelData;
 using SuperMetroid.Core.Rooms.LevelData;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
@@ -11,7 +9,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// The Speed Booster block crumble scripts: the crumble, then either removal
 /// or the restoration animation. The slow variants hold each crumble frame longer.
 /// </summary>
-internal static class SpeedBoosterBlockObjectDefinitions
+internal static partial class SpeedBoosterBlockObjectDefinitions
 {
     internal static readonly SoundEffectId BreakSoundId = EnemySound.ContactBlockBreak;
     internal static readonly SoundRequestPriority BreakSoundPriority = SoundRequestPriority.WhenIdle;

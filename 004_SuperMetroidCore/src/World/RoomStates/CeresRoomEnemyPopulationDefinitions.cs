@@ -4,7 +4,6 @@ using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
 using System.Runtime.CompilerServices;
 using System.Buffers;
-using SuperMetroid.Core.Persistence;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Spatial;
 using SuperMetroid.Core.Areas.Ceres;
@@ -16,7 +15,7 @@ namespace SuperMetroid.Core.World.RoomStates;
 /// EnemyPresence.None and restoresHealthWhenKilled: false. Static members initialize in declaration
 /// order, so each member must sit below anything it reads.
 /// </summary>
-internal static class CeresRoomEnemyPopulationDefinitions
+internal static partial class CeresRoomEnemyPopulationDefinitions
 {
     /// <summary>
     /// Five definitions are built from this one array: FallingTileDefault and both states of

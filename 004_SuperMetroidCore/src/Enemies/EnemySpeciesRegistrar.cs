@@ -58,7 +58,7 @@ internal sealed partial class EnemySpeciesRegistrar : IStateGraphNode
     }
 
     /// <summary>Claims definitions without placing them, for a factory that binds none itself.</summary>
-    internal void Joins(IReadOnlyList<EnemyDefinitionId> definitions)
+    internal void Joins(params IReadOnlyList<EnemyDefinitionId> definitions)
     {
         // Claiming without placing means these definitions pass the duplicate and unclaimed checks
         // but get no entry in Placed. Bind then finds nothing for them unless a part offers one.
@@ -98,4 +98,8 @@ internal sealed partial class EnemySpeciesRegistrar : IStateGraphNode
 internal interface IEnemyEntryBinding
 {
     PopulationEnemySpawn Bind(RoomEnemyPlacement placement);
+
+    /// <summary>The data defect of a placement whose settings are not the ones its binding takes.</summary>
+    internal static InvalidDataException Mismatch<TSettings>(RoomEnemyPlacement placement) =>
+        new($"Enemy {placement.DefinitionId} is placed with {placement.SpawnSettings.GetType().Name}, but its species builds it from {typeof(TSettings).Name}.");
 }

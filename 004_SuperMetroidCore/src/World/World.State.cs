@@ -3,16 +3,12 @@ using System.Collections.Immutable;
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Audio;
-using SuperMetroid.Core.Collections;
 using SuperMetroid.Core.Gameplay;
-using SuperMetroid.Core.Gameplay.WorldMap;
 using SuperMetroid.Core.Hud;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Backgrounds;
-using SuperMetroid.Core.Rooms.Blocks;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Abilities;
-using SuperMetroid.Core.Tiles;
 
 namespace SuperMetroid.Core.World
 {
@@ -61,7 +57,7 @@ namespace SuperMetroid.Core.World
 
         public required SuperMetroid.Core.Samus.Abilities.SamusSuitPickupState SuitPickup { get; init; }
 
-        public required SuperMetroid.Core.Rooms.Blocks.XrayReveal Xray { get; init; }
+        public required SuperMetroid.Core.World.XrayReveal Xray { get; init; }
 
         /// <summary>
         /// The write order is only this record's own fields, since it has no base type contributing

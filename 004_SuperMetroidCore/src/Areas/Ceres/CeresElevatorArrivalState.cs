@@ -3,10 +3,8 @@ using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Areas.Ceres.Artwork;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Players;
 using SuperMetroid.Core.Rendering;
 using SuperMetroid.Core.Samus;
-using SuperMetroid.Core.Serialization;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Areas.Ceres;

@@ -1,6 +1,5 @@
 using SuperMetroid.Core;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Game;
 
 namespace SuperMetroid.Core.Bosses.MotherBrain;
 
@@ -21,7 +20,7 @@ internal static partial class MotherBrainWalks
             return true;
         }
         // Steps start only from Standing. Until then this reports not finished.
-        if (encounter.Pose != MotherBrainPose.Standing)
+        if (encounter.Pose != MotherBrainBodyPose.Standing)
         {
             return false;
         }
@@ -48,7 +47,7 @@ internal static partial class MotherBrainWalks
         {
             return true;
         }
-        if (encounter.Pose != MotherBrainPose.Standing)
+        if (encounter.Pose != MotherBrainBodyPose.Standing)
         {
             return false;
         }

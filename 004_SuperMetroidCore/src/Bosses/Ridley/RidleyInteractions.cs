@@ -1,8 +1,5 @@
 using SuperMetroid.Core.Bosses;
-using SuperMetroid.Core.Bosses.Tourian.Robots;
-using SuperMetroid.Core.Combat;
 using SuperMetroid.Core.Enemies;
-using SuperMetroid.Core.Resources;
 
 namespace SuperMetroid.Core.Bosses.Ridley;
 ///<summary>Per-record Ridley damage, intangibility, and cross-room hit resolution.</summary>

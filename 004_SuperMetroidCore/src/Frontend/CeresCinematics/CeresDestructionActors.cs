@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Bundling;
 using SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 using SuperMetroid.Core.Spatial;
 
@@ -8,7 +7,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics;
 /// <summary>
 /// The actors of the destruction animation.
 /// </summary>
-internal enum CeresDestructionActorRole
+public enum CeresDestructionActorRole
 {
 	/// <summary>
 	/// A new role needs a key in CeresDestructionActorRoleKeys.Installed and an arm in
@@ -16,7 +15,12 @@ internal enum CeresDestructionActorRole
 	/// </summary>
 	LargeAsteroids,
 	SmallAsteroids,
-	Vortex
+	Vortex,
+
+	/// <summary>The cartridge placement tables' names for the same three actors, in order.</summary>
+	FloorFlash = LargeAsteroids,
+	LightRay = SmallAsteroids,
+	WingBackground = Vortex
 }
 
 /// <summary>

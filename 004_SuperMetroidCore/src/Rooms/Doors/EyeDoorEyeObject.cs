@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Numbers;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
@@ -12,7 +11,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>
 /// How the eye door faces, so its shot starts on the near side of the door.
 /// </summary>
-internal enum EyeDoorOrientation
+public enum EyeDoorOrientation
 {
     LeftRight,
     UpDown

@@ -1,9 +1,8 @@
 using System.Collections.Immutable;
-using SuperMetroid.Core.RoomLayout;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
-internal sealed partial record DownwardGateShotBlockSetup(GateShotTrigger Trigger)
+internal sealed partial record DownwardGateShotBlockSetup(DownwardGateTrigger Trigger)
     : RoomObjectPlacementSetup
 {
     internal override RoomObjectKind Kind => RoomObjectKind.DownwardGateShotBlock;

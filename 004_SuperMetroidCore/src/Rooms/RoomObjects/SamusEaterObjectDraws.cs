@@ -1,8 +1,6 @@
 using System;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Rooms.RoomTransitions;
 using SuperMetroid.Core.Spatial;
-using Actor = SuperMetroid.Core.Rooms.RoomObjects.RoomObject;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 

@@ -69,8 +69,8 @@ public static partial class SamusKnockbackMovement
         if (uprightKnockback)
         {
             SamusPoseId uprightPose = facingLeft
-                ? SamusPoseId.UprightKnockbackFacingLeft
-                : SamusPoseId.UprightKnockbackFacingRight;
+                ? SamusPoseId.KnockbackLeftPose
+                : SamusPoseId.KnockbackRightPose;
 
             // If the upright pose cannot fit, this returns false with the hold already set and the
             // pose and Knockback unchanged.
@@ -85,8 +85,8 @@ public static partial class SamusKnockbackMovement
         else if (response == SamusKnockbackResponse.GlitchBall)
         {
             samus.ChangePose(facingLeft
-                ? SamusPoseId.GlitchBallKnockbackFacingLeft
-                : SamusPoseId.GlitchBallKnockbackFacingRight);
+                ? SamusPoseId.GlitchBallKnockbackLeftPose
+                : SamusPoseId.GlitchBallKnockbackRightPose);
             SamusPoseMetadata.RefreshCollisionRadii(samus);
         }
 
@@ -108,7 +108,7 @@ public static partial class SamusKnockbackMovement
             bool inputTowardFacing = facingLeft
                 ? (controllerInput & GameplayAction.Left) != 0
                 : (controllerInput & GameplayAction.Right) != 0;
-            direction = launch.KnockbackXDirection == HorizontalDirection.FacingLeft
+            direction = launch.KnockbackXDirection == KnockbackHorizontalDirection.FacingLeft
                 ? (inputTowardFacing ? SamusKnockbackDirection.UpLeftMoving : SamusKnockbackDirection.UpLeft)
                 : (inputTowardFacing ? SamusKnockbackDirection.UpRightMoving : SamusKnockbackDirection.UpRight);
         }
@@ -146,7 +146,7 @@ public static partial class SamusKnockbackMovement
 
         UnsignedSixteenSixteen baseSpeed = speed.CalculateBaseSpeed(SamusPoseMetadata.ReadMovementType(samus));
         SamusHorizontalDisplacement displacement = SamusHorizontalDisplacement.Toward(
-            samus.KnockbackXDirection == HorizontalDirection.FacingLeft
+            samus.KnockbackXDirection == KnockbackHorizontalDirection.FacingLeft
                 ? HorizontalDirection.Left
                 : HorizontalDirection.Right,
             samus,

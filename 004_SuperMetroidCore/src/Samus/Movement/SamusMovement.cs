@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Samus.Movement;
 /// Members have no explicit values, so inserting or reordering one shifts the numbers of every
 /// member after it.
 /// </summary>
-internal enum SamusMovementType {
+public enum SamusMovementType {
     NormalJumping,
     SpinJumping,
     WallJumping,
@@ -24,6 +24,34 @@ internal enum SamusMovementType {
     MorphBallFalling,
     SpringBallFalling,
     SpringBallInAir,
+    Standing,
+    Running,
+    GlitchBall,
+    GlitchBallKnockback,
+    Knockback,
+    CompactAirborne,
+    PostureTransition,
+    RanIntoWall,
+    Grappling,
+    DraygonHeld,
+    Special,
+
+    // The names the extraction reads the cartridge's movement types by.
+    Normal = Standing,
+    Transent = PostureTransition,
+    SpinningIntoMorphBall = PostureTransition,
+    MorphedIdle = MorphBallGround,
+    MorphedMovement = MorphBallGround,
+    MorphBallMovement = MorphBallGround,
+    MorphBallAgainstWall = MorphBallGround,
+    MorphedFalling = MorphBallFalling,
+    SpringBallBounce = SpringBallInAir,
+    SpringBallRisingFacingScreen = SpringBallInAir,
+    SpringBallFallingFacingScreen = SpringBallFalling,
+    BallSwingingAfterGrapple = Grappling,
+    FaceScreenWalkJumpOrLand = Special,
+    Death = Special,
+    EnergyFullyRefilledIdle = Special,
 }
 
 // This is a state machine, where these instances represent the states

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.Puyo;
+
+public enum PuyoAction
+{
+    Falling,
+    Grounded,
+    Rising
+}

@@ -1,0 +1,11 @@
+namespace SuperMetroid.Core.Enemies.Puyo;
+
+public enum PuyoAirborneMovement
+{
+    Dropped,
+    Dropping,
+    GiantHop,
+    NormalBigHop,
+    NormalLongHop,
+    NormalShortHop
+}

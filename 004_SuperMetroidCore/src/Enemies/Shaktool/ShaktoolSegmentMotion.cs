@@ -1,0 +1,9 @@
+namespace SuperMetroid.Core.Enemies.Shaktool;
+
+public enum ShaktoolSegmentMotion
+{
+    DriveTailAndReverseAtWalls,
+    Idle,
+    OrbitAndOrientCenter,
+    OrbitPreviousSegment
+}

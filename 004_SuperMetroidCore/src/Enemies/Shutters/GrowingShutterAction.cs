@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.Shutters;
+
+public enum GrowingShutterAction
+{
+    Grow,
+    WaitForProximity,
+    WaitForTimer
+}

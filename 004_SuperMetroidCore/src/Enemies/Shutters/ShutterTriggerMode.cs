@@ -1,0 +1,10 @@
+namespace SuperMetroid.Core.Enemies.Shutters;
+
+public enum ShutterTriggerMode
+{
+    HorizontalProximity,
+    Immediate,
+    OneShotReaction,
+    RepeatableReaction,
+    Timer
+}

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.Skultera;
+
+public enum SkulteraAction
+{
+    Swimming,
+    TurnFinished,
+    Turning
+}

@@ -1,0 +1,7 @@
+namespace SuperMetroid.Core.Enemies.SpacePirates;
+
+public enum WalkingSpacePirateAction
+{
+    StandingStill,
+    Walking
+}

@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.SpacePirates;
+
+public enum WallSpacePirateAction
+{
+    Attacking,
+    Climbing,
+    WallJumping
+}

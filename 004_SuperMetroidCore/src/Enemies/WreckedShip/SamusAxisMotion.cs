@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.WreckedShip;
+
+public enum SamusAxisMotion
+{
+    Still,
+    TowardLarger,
+    TowardSmaller
+}

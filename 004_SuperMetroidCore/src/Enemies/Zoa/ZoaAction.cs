@@ -1,0 +1,8 @@
+namespace SuperMetroid.Core.Enemies.Zoa;
+
+public enum ZoaAction
+{
+    Rising,
+    Shooting,
+    WaitForSamus
+}

@@ -54,8 +54,27 @@ internal sealed partial class AnimationSegments<TSegment, TFrame, TEvent>
         // whole call throw InvalidDataException instead of skipping that beat. A segment with no
         // beats gives an empty list.
         frames.AddRange(Enumerable.Range(0, Beats(segment).Count).Select(beat => FrameShownAt(segment, beat)));
-        return new PlayedOut<TFrame>(frames);
+        return frames;
     }
+
+    /// <summary>
+    /// The beat each segment's own animation starts on, for the segments that skip their opening
+    /// beats; every other segment starts on its first.
+    /// </summary>
+    internal IReadOnlyDictionary<TSegment, int> FirstBeats { get; init; } = new Dictionary<TSegment, int>();
+
+    /// <summary>
+    /// Each segment as an animation of its own that plays the segment once, from its first beat
+    /// (see <see cref="FirstBeats"/>) to its last.
+    /// </summary>
+    internal IReadOnlyDictionary<TSegment, Animation<TSegment>> Expand() =>
+        EveryMember("segments").ToDictionary(
+            segment => segment,
+            segment =>
+            {
+                int first = FirstBeats.GetValueOrDefault(segment);
+                return new Animation<TSegment>([new AnimationPhase<TSegment>(segment, first, Beats(segment).Count - first, 1)], AnimationEnd.Stops);
+            });
 
     /// <summary>
     /// Gives what frame is shown in what segment of animation at what beat.

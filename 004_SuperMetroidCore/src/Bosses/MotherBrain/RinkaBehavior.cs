@@ -483,10 +483,3 @@ internal sealed partial class RinkaBehavior : IEnemySpecies, IEnemySpawnFactory<
             EnemyDeathExplosion.Small, place.Presence.HasAny(EnemyPresence.RespawnsIfKilled));
     }
 }
-
-internal enum RinkaCueKind
-{
-    Hide,
-    HideAndProcessOffScreen,
-    Fire,
-}

@@ -25,6 +25,28 @@ public enum CinematicSpriteFamily
     EndingReward,
     EndingLogo,
     EndingAnimalEscape,
+
+    /// <summary>The artwork extraction's names for the same families.</summary>
+    DiscoveryActor = IntroDiscoveryActor,
+    EggEffect = IntroEggEffect,
+    Rinka = IntroRinka,
+    Scientist = IntroScientist,
+    MotherBrain = IntroMotherBrain,
+    MotherBrainExplosion = IntroMotherBrainExplosion,
+    Caret = IntroCaret,
+    NextPageArrow = IntroNextPageArrow,
+    CeresFlightAnimation = CeresFlight,
+    Destruction = CeresDestruction,
+    Clouds = EndingCloud,
+    EscapeClouds = EndingCloud,
+    Explosion = EndingExplosion,
+    CompletionText = EndingCompletionText,
+    ResultText = EndingCompletionText,
+    ResultSubtitle = EndingCompletionText,
+    Reward = EndingReward,
+    Congratulations = EndingReward,
+    Logo = EndingLogo,
+    AnimalEscape = EndingAnimalEscape,
 }
 
 public interface IIntroCinematicSpritePresentation

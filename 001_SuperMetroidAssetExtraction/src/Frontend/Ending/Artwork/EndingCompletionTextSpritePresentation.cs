@@ -1,0 +1,19 @@
+using SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
+using SuperMetroid.Core.Frontend.Intro;
+using SuperMetroid.Core.Frontend.Intro.Artwork;
+using SpriteComposition = SuperMetroid.AssetExtraction.Artwork.SpriteComposition;
+
+namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
+
+/// <summary>The EndingCompletionText family's sprite frames, one composition per pose the ending shows.</summary>
+public sealed partial class EndingCompletionTextSpritePresentation : ICinematicSpriteFrames
+{
+    private readonly IReadOnlyDictionary<CinematicSpritePose, SpriteComposition> frames;
+
+    internal EndingCompletionTextSpritePresentation(IReadOnlyDictionary<CinematicSpritePose, SpriteComposition> frames) =>
+        this.frames = SuperMetroid.Core.Ensure.NotNull(frames);
+
+    CinematicSpriteFamily ICinematicSpriteFrames.Family => CinematicSpriteFamily.EndingCompletionText;
+
+    IReadOnlyDictionary<CinematicSpritePose, SpriteComposition> ICinematicSpriteFrames.Frames => frames;
+}

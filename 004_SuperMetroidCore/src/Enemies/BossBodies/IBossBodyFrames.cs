@@ -7,4 +7,7 @@ internal interface IBossBodyFrames
 {
     /// <summary>Null for a frame outside the body's own frames.</summary>
     BossBodyFrame? FindBodyFrame(EnemyFrameId selected);
+
+    /// <summary>The body the part's frames are shown on.</summary>
+    BossBodyParts BodyParts { get; }
 }

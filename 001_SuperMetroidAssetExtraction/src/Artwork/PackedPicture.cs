@@ -2,5 +2,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Artwork;
 
-/// <summary>A picture packed onto a sheet, with the top-left corner it was given there.</summary>
-internal readonly partial record struct PackedPicture<TPicture>(TPicture Picture, Position16<ImagePixels> Corner);
+/// <summary>
+/// One picture as packing placed it: the picture and the corner of the sheet it was put at.
+/// </summary>
+internal sealed record PackedPicture<TPicture>(TPicture Picture, Position16<ImagePixels> Corner);

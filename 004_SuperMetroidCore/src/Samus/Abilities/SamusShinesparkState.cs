@@ -1,6 +1,7 @@
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus.Colours;
 using SuperMetroid.Core.Samus.Movement;
@@ -310,11 +311,11 @@ public sealed partial class SamusShinesparkState : IStateGraphNode
         // a crash.
         if (frame.SamusCannotDie)
         {
-            if (samus.Health > 1) samus.Health = samus.Health.DecrementPositive();
+            if (samus.Health > 1) samus.Health = SamusQuantity.DecrementPositive(samus.Health);
         }
         else if (shockedBySparkFlash)
         {
-            samus.Health = samus.Health.DecrementPositive();
+            samus.Health = SamusQuantity.DecrementPositive(samus.Health);
         }
 
         return new ShinesparkMovementResult(false, false, null);
@@ -504,8 +505,8 @@ public sealed partial class SamusShinesparkState : IStateGraphNode
         SamusMovementHandOver.FromShinespark(samus);
 
         SamusPoseId pose = SamusPoseMetadata.IsFacing(samus, SamusFacingDirection.Left)
-            ? SamusPoseId.StandingFacingLeftPose
-            : SamusPoseId.StandingFacingRightPose;
+            ? SamusPoseId.FacingLeftNormalPose
+            : SamusPoseId.FacingRightNormalPose;
 
         // The old Y radius must be read before ChangePose replaces it. Bottom alignment then uses
         // both the old radius and the standing pose's radius.

@@ -13,6 +13,15 @@ internal abstract partial record CeresBabyCue : IStateGraphNode {
 	private CeresBabyCue() {
 	}
 
+	/// <summary>Hands the cue to the case that handles its kind.</summary>
+	internal TResult Match<TContext, TResult>(CeresBabyCueCases<TContext, TResult> cases, TContext context) =>
+		this switch {
+			ReactsToMotion reacts => Ensure.NotNull(cases).ReactsToMotion(reacts, context),
+			UpdateColors update => Ensure.NotNull(cases).UpdateColors(update, context),
+			Cries cries => Ensure.NotNull(cases).Cries(cries, context),
+			_ => throw new InvalidOperationException($"Undefined {nameof(CeresBabyCue)} {this}."),
+		};
+
 	internal sealed partial record ReactsToMotion : CeresBabyCue;
 
 	internal sealed partial record UpdateColors(CeresBabyShade Shade) : CeresBabyCue;

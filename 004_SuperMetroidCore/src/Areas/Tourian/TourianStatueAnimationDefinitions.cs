@@ -25,7 +25,7 @@ public static partial class TourianStatueAnimationDefinitions
             BossArea = AreaId.WreckedShip,
             DefeatedBosses = DefeatedBosses.AreaBoss,
             ClearedShade = TourianStatueShades.PhantoonCleared,
-            Eye = new(EyePosition: new(132, 144), EyeGlow: TourianStatueShades.PhantoonEyeGlow),
+            Eye = new(Position: new(132, 144), Glow: TourianStatueShades.PhantoonEyeGlow),
             ColourEffect = ColourEffectId.GreyOutTourianStatuePhantoon,
             GreyedSprite = TourianSpriteStatue.Phantoon,
             GreyShade = TourianStatueShades.PhantoonGrey
@@ -38,7 +38,7 @@ public static partial class TourianStatueAnimationDefinitions
             BossArea = AreaId.Norfair,
             DefeatedBosses = DefeatedBosses.AreaBoss,
             ClearedShade = TourianStatueShades.RidleyCleared,
-            Eye = new(EyePosition: new(122, 81), EyeGlow: TourianStatueShades.RidleyEyeGlow),
+            Eye = new(Position: new(122, 81), Glow: TourianStatueShades.RidleyEyeGlow),
             ColourEffect = ColourEffectId.GreyOutTourianStatueRidley,
             GreyedSprite = TourianSpriteStatue.Ridley,
             GreyShade = TourianStatueShades.RidleyGrey
@@ -51,7 +51,7 @@ public static partial class TourianStatueAnimationDefinitions
             BossArea = AreaId.Brinstar,
             DefeatedBosses = DefeatedBosses.AreaBoss,
             ClearedShade = TourianStatueShades.KraidCleared,
-            Eye = new(EyePosition: new(104, 114), EyeGlow: TourianStatueShades.KraidEyeGlow),
+            Eye = new(Position: new(104, 114), Glow: TourianStatueShades.KraidEyeGlow),
             ColourEffect = ColourEffectId.GreyOutTourianStatueKraid,
             GreyedSprite = null,
             GreyShade = TourianStatueShades.KraidGrey
@@ -64,7 +64,7 @@ public static partial class TourianStatueAnimationDefinitions
             BossArea = AreaId.Maridia,
             DefeatedBosses = DefeatedBosses.AreaBoss,
             ClearedShade = TourianStatueShades.DraygonCleared,
-            Eye = new(EyePosition: new(158, 128), EyeGlow: TourianStatueShades.DraygonEyeGlow),
+            Eye = new(Position: new(158, 128), Glow: TourianStatueShades.DraygonEyeGlow),
             ColourEffect = ColourEffectId.GreyOutTourianStatueDraygon,
             GreyedSprite = null,
             GreyShade = TourianStatueShades.DraygonGrey

@@ -197,7 +197,7 @@ internal static partial class BotwoonAnimations
                         EnemyProjectileFrameId,
                         NoAnimationCue>[]>(
                     BotwoonBodyAnimationSegment.TailCap(facing),
-                    [Show(BodyLooks[facing].Tail, duration: 1)]),
+                    [Show(BodyLooks[facing].Tail, Duration: 1)]),
             }).Append(
                 new KeyValuePair<
                     BotwoonBodyAnimationSegment,
@@ -206,7 +206,7 @@ internal static partial class BotwoonAnimations
                         NoAnimationCue>[]>(
                     BotwoonBodyAnimationSegment.Hidden,
                     [new AnimationHiddenBeat<EnemyProjectileFrameId, NoAnimationCue>(
-                        duration: 1)])).ToDictionary(pair => pair.Key, pair => pair.Value),
+                        Duration: 1)])).ToDictionary(pair => pair.Key, pair => pair.Value),
             BodyAnimationKeys);
 
     internal static IReadOnlyDictionary<
@@ -287,7 +287,7 @@ internal static partial class BotwoonAnimations
     /// with AnimationEnd.Holds.
     /// </summary>
     private static AnimationBeat<BotwoonHeadFrame, BotwoonHeadCue>[] HiddenHead() =>
-        [HeadFrame(BotwoonHeadFrame.Hidden, duration: 1)];
+        [HeadFrame(BotwoonHeadFrame.Hidden, Duration: 1)];
 
     /// <summary>
     /// The radius cue comes before the frame, so the facing's hit radius is set before the head's
@@ -297,7 +297,7 @@ internal static partial class BotwoonAnimations
         CompassDirection facing) =>
         [
             HeadEvent(new BotwoonHeadCue.ApplyFacingRadius(facing)),
-            HeadFrame(BotwoonHeadFrame.Closed(facing), duration: 1),
+            HeadFrame(BotwoonHeadFrame.Closed(facing), Duration: 1),
         ];
 
     /// <summary>
@@ -310,13 +310,13 @@ internal static partial class BotwoonAnimations
         [
             HeadFrame(
                 BotwoonHeadFrame.Closed(facing),
-                duration: MouthClosedBeforeSpit),
+                Duration: MouthClosedBeforeSpit),
             HeadEvent(new BotwoonHeadCue.ApplyFacingRadius(facing)),
             HeadEvent(new BotwoonHeadCue.Signal(BotwoonHeadCueKind.QueueSpitSound)),
             HeadEvent(new BotwoonHeadCue.Signal(BotwoonHeadCueKind.ReachSpitFrame)),
             HeadFrame(
                 BotwoonHeadFrame.Open(facing),
-                duration: facing == CompassDirection.Left
+                Duration: facing == CompassDirection.Left
                     ? MouthOpenAfterSpitLeft
                     : MouthOpenAfterSpit),
         ];

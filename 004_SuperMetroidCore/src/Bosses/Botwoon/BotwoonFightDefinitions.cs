@@ -10,11 +10,11 @@ internal static partial class BotwoonFightDefinitions
     internal const int BodySegments = 13;
     internal const int OpeningDelay = 0x100;
     internal static BotwoonSpitVolley AimedVolley { get; } = new(
-        ProjectileCount: 5,
+        Count: 5,
         FirstStep: -32,
         GapStepDelta: 48);
     internal static BotwoonSpitVolley ImmediateVolley { get; } = new(
-        ProjectileCount: 3,
+        Count: 3,
         FirstStep: -16,
         GapStepDelta: 1);
     internal const int VolleySpreadSteps = 16;

@@ -97,8 +97,8 @@ internal sealed partial class CrocomireSkeleton
         var body = state.Body;
         // Removing both flags and adding IgnoresSamus back has the net effect of clearing
         // SolidToSamus and leaving IgnoresSamus set.
-        body.Contact = body.Contact.Replace(remove: EnemyContact.IgnoresSamus | EnemyContact.SolidToSamus,
-                                           add: EnemyContact.IgnoresSamus);
+        body.Contact = body.Contact.Replace(clear: EnemyContact.IgnoresSamus | EnemyContact.SolidToSamus,
+                                           set: EnemyContact.IgnoresSamus);
         state.Tongue.Contact = state.Tongue.Contact.With(EnemyContact.IgnoresSamus);
         state.Tongue.Presence = state.Tongue.Presence.With(EnemyPresence.Hidden);
         // The rumble starts from offset 0 on the first oscillation. With RumbleTowardExtreme

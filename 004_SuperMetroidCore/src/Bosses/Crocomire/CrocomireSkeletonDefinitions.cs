@@ -79,15 +79,15 @@ internal static partial class CrocomireSkeletonDefinitions
 
 	/// <summary>Slow-to-fast rate, fastish drag (<c>PLM_CROCOMIRE_SKELETON_ACCELERATION_BREAKOUT</c>,
 	/// <c>$A7:C7DD</c>) — Break-out's control of the skeleton's lateral drag.</summary>
-	internal static readonly CrocomireSkeletonAcceleration BreakOut = new(SignedSixteenSixteen.FromPixelFraction(1, 2), maximumHorizontalDrag: 2);
+	internal static readonly CrocomireSkeletonAcceleration BreakOut = new(SignedSixteenSixteen.FromPixelFraction(1, 2), MaximumWholePixels: 2);
 
 	/// <summary>Slow-to-fast rate, barely any drag — <c>PLM_CROCOMIRE_SKELETON_ACCELERATION_ARC</c>'s
 	/// (<c>$A7:C7EE</c>).</summary>
-	internal static readonly CrocomireSkeletonAcceleration Arc = new(SignedSixteenSixteen.FromPixelFraction(1, 32), maximumHorizontalDrag: 5);
+	internal static readonly CrocomireSkeletonAcceleration Arc = new(SignedSixteenSixteen.FromPixelFraction(1, 32), MaximumWholePixels: 5);
 
 	/// <summary>Slow-to-fast rate, the most drag — <c>PLM_CROCOMIRE_SKELETON_ACCELERATION_COLLAPSE</c>'s
 	/// (<c>$A7:C7F7</c>); waiting out Crocomire's mouth before the defeat.</summary>
-	internal static readonly CrocomireSkeletonAcceleration Collapse = new(SignedSixteenSixteen.FromPixelFraction(1, 16), maximumHorizontalDrag: 6);
+	internal static readonly CrocomireSkeletonAcceleration Collapse = new(SignedSixteenSixteen.FromPixelFraction(1, 16), MaximumWholePixels: 6);
 
 	/// <summary>
 	/// Where the corpse is drawn, relative to its <c>{Left, Top}</c> — shared by the dust burst and

@@ -20,6 +20,21 @@ internal abstract partial record KraidBackdropShown
         StepCountedFadeProgress Progress)
         : KraidBackdropShown;
 
+    /// <summary>The value the case for this kind of backdrop gives.</summary>
+    internal TResult Match<TResult>(Func<Settled, TResult> settled, Func<Fading, TResult> fading) =>
+        this switch
+        {
+            Settled shown => Ensure.NotNull(settled)(shown),
+            Fading shown => Ensure.NotNull(fading)(shown),
+            _ => throw new InvalidOperationException($"Undefined {nameof(KraidBackdropShown)} {this}."),
+        };
+
+    /// <summary>Runs the case for this kind of backdrop on the argument.</summary>
+    internal void React<TArgument>(Action<Settled, TArgument> settled, Action<Fading, TArgument> fading, TArgument argument) =>
+        Match<bool>(
+            shown => { Ensure.NotNull(settled)(shown, argument); return true; },
+            shown => { Ensure.NotNull(fading)(shown, argument); return true; });
+
     internal static KraidBackdropShown Fade(
         KraidBackdropShown from,
         KraidBackdropSettledColours goal,

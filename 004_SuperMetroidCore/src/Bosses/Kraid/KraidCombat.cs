@@ -332,9 +332,9 @@ internal sealed partial class KraidCombat
         KraidPassBounds bounds,
         KraidCollisionShot shot) =>
         bounds.Overlaps(
-            top: shot.Position.Y - shot.Radius.Y,
-            bottom: shot.Position.Y + shot.Radius.Y,
-            right: shot.Position.X + shot.Radius.X);
+            shotTop: shot.Position.Y - shot.Radius.Y,
+            shotBottom: shot.Position.Y + shot.Radius.Y,
+            shotRight: shot.Position.X + shot.Radius.X);
 
 
     private static void BeginKraidDeath(KraidEnemyState state, KraidRisenHead head)

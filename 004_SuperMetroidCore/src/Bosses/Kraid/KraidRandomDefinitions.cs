@@ -39,8 +39,8 @@ internal static partial class KraidRandomDefinitions
     /// <summary>The random fall speed of a ceiling rock.</summary>
     internal static readonly RandomSpeed CeilingRockFallSpeed = new(
         RandomSampleField.OneOf(64),
-        floor: CeilingRockSlowestFall,
-        ceiling: SignedEightEight.FromPixelFraction(1, 256));
+        Slowest: CeilingRockSlowestFall,
+        Step: SignedEightEight.FromPixelFraction(1, 256));
 
     /// <summary>The steps choosing Kraid's thinking delay.</summary>
     internal static readonly WeightedRandomChoice<int> ThinkingDelaySteps = WeightedRandomChoice<int>.InTurn(
@@ -65,6 +65,6 @@ internal static partial class KraidRandomDefinitions
     /// <summary>A rising rock's random horizontal speed.</summary>
     internal static readonly RandomSpeed RisingRockXSpeed = new(
         KraidRandomRolls.RisingRockSideSpeed,
-        floor: SignedEightEight.Zero,
-        ceiling: SignedEightEight.FromPixelFraction(1, 16));
+        Slowest: SignedEightEight.Zero,
+        Step: SignedEightEight.FromPixelFraction(1, 16));
 }

@@ -26,8 +26,8 @@ internal static partial class BabyMetroidAnimations
         {
             [BabyMetroidSegment.FinishDraining] =
             [
-                new AnimationBeat<BabyMetroidFrame, BabyMetroidCue>.Frame(BabyMetroidFrame.WideOpen, Durations: 128),
-                new AnimationBeat<BabyMetroidFrame, BabyMetroidCue>.Frame(BabyMetroidFrame.HalfOpen, Durations: 16),
+                new AnimationBeat<BabyMetroidFrame, BabyMetroidCue>.Frame(BabyMetroidFrame.WideOpen, Duration: 128),
+                new AnimationBeat<BabyMetroidFrame, BabyMetroidCue>.Frame(BabyMetroidFrame.HalfOpen, Duration: 16),
             ],
             [BabyMetroidSegment.Normal] = BabyMetroidPulses.Calm<BabyMetroidCue>(),
             [BabyMetroidSegment.LatchedOn] = BabyMetroidPulses.Draining<BabyMetroidCue>(),

@@ -257,7 +257,8 @@ internal enum MotherBrainGlassCue
 }
 
 /// <summary>
-/// Draw states number 0 for Intact through 10 for Cleared.
+/// Draw states number 0 for Intact through 10 for Cleared. The names after Cleared are the same
+/// images under the names the stage chain and the asset extraction give them.
 /// </summary>
 internal enum MotherBrainGlassDraw
 {
@@ -272,6 +273,37 @@ internal enum MotherBrainGlassDraw
     RimBursting,
     RimGone,
     Cleared,
+    CrackedCentreLine = PaneCracked,
+    CrackedRightEye = PaneCrackedThrough,
+    FourHoles = PaneTransition,
+    CrackedLeftEye = PaneShifted,
+    Cracking = PaneShiftedCrumbling,
+    SevenHoles = PaneShiftedEmptying,
+    FourTeenHoles = RimBuckling,
+    Intermediate = RimGone,
+    Initial = Intact,
+    FullMetalGrater = Intact,
+    FirstDamage = PaneCracked,
+    SecondDamage = PaneCrackedThrough,
+    ThirdDamage = PaneTransition,
+    FourthDamage = PaneShifted,
+    FifthDamage = PaneShiftedCrumbling,
+    SixthDamage = PaneShiftedEmptying,
+    SeventhDamage = RimBuckling,
+    Broken = RimBursting,
+    Shattered = RimGone,
+    ShatterHole = Cleared,
+    DoorField = Intact,
+    BreachPrimaryCleanup = PaneCracked,
+    BreachSecondaryCleanup = PaneCrackedThrough,
+    BreachPostFillInitialCleanup = PaneTransition,
+    BreachCycleCleanup = PaneShifted,
+    ShutterFirst = PaneShiftedCrumbling,
+    ShatterCrackingFirst = PaneShiftedEmptying,
+    ShatterFinalFirst = RimBuckling,
+    TankingSecondaryExplosionFirst = RimBursting,
+    ComplexTwoLayerExplosionFirst = RimGone,
+    FeedbackPulseFirst = Cleared,
 }
 
 /// <summary>

@@ -247,6 +247,9 @@ public sealed partial class MotherBrainEnemyState : Enemies.BossBodies.IBossBody
     /// </summary>
     public bool DrawNeck => BrainActionDrawn == MotherBrainBrainAction.ShowsBrainOnNeck;
 
+    /// <summary>True while any brain action is drawn, on the neck or alone.</summary>
+    public bool DrawBrain => BrainActionDrawn is not null;
+
     [StateSafe("Communal.")]
     public RotationAngle LowerNeckAngle { get; internal set; }
 

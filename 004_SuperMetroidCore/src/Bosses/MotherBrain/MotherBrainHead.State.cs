@@ -252,17 +252,17 @@ internal sealed partial class MotherBrainHead : IStateGraphNode
     [StateGraphCatalog]
     [StateGraphCatalog("ApplyMotherBrainHeadCueCases", typeof(object))]
     private static MotherBrainHeadCueCases<ApplyMotherBrainHeadCueContext, MotherBrainHeadSegment?> ApplyMotherBrainHeadCueCases { get; } = new(
-        playSound: (playSound, context) =>
+        PlaySound: (playSound, context) =>
         {
             context.Owner._audio.QueueEnemySound(playSound.Effect, SoundRequestPriority.Normal);
             return null;
         },
-        spawnBomb: (bomb, context) =>
+        SpawnBomb: (bomb, context) =>
         {
             context.Owner.SpawnMotherBrainBomb(context.State, bomb.Afterburns);
             return null;
         },
-        signal: (signal, context) => context.Owner.HeadSignals[signal.Kind](context.State, context.Samus));
+        Signal: (signal, context) => context.Owner.HeadSignals[signal.Kind](context.State, context.Samus));
 
     /// <summary>
     /// This is built per instance because its handlers use _room and _audio. The Maybe* entries are

@@ -17,6 +17,16 @@ internal abstract partial record MotherBrainHeadCue
     {
     }
 
+    /// <summary>Hands the cue to the case that handles its kind.</summary>
+    internal TResult Match<TContext, TResult>(MotherBrainHeadCueCases<TContext, TResult> cases, TContext context) =>
+        this switch
+        {
+            PlaySound playSound => Ensure.NotNull(cases).PlaySound(playSound, context),
+            SpawnBomb spawnBomb => Ensure.NotNull(cases).SpawnBomb(spawnBomb, context),
+            Signal signal => Ensure.NotNull(cases).Signal(signal, context),
+            _ => throw new InvalidOperationException($"Undefined {nameof(MotherBrainHeadCue)} {this}."),
+        };
+
     /// <summary>Signal the body with <paramref name="kind"/>.</summary>
     internal static MotherBrainHeadCue Of(MotherBrainHeadCueKind kind) => new Signal(kind);
 

@@ -146,8 +146,8 @@ internal sealed partial class MotherBrainProjectiles : IStateGraphNode
         /// </summary>
         private static readonly MotherBrainEffectCueReactions<ApplyMotherBrainEffectCueContext> ApplyMotherBrainEffectCueReactions =
             new(
-                setRadius: (setRadius, context) => context.Projectile.Radius = setRadius.Radius,
-                signal: (signal, context) => context.Owner.ApplyMotherBrainEffectCueForMotherBrainEffectCueKind[signal.Kind](context.Projectile));
+                SetRadius: (setRadius, context) => context.Projectile.Radius = setRadius.Radius,
+                Signal: (signal, context) => context.Owner.ApplyMotherBrainEffectCueForMotherBrainEffectCueKind[signal.Kind](context.Projectile));
 
         internal EnemyProjectileStates<MotherBrainProjectileState> MotherBrains { get; } = new();
         internal EnemyProjectileStates<MotherBrainBombState> Bombs { get; } = new();

@@ -22,9 +22,9 @@ public readonly partial record struct RainbowFramePart
         var nextParts = Parts + PartsPerUpdate;
         // Wraps at 256: 254 + 3 = 257 gives 1 and CrossedFrame true.
         return nextParts < PartsPerFrame
-            ? new SamusRainbowFractionStep(new RainbowFramePart(nextParts), CrossedFrame: false)
+            ? new SamusRainbowFractionStep(new RainbowFramePart(nextParts), FrameCompleted: false)
             : new SamusRainbowFractionStep(
                 new RainbowFramePart(nextParts - PartsPerFrame),
-                CrossedFrame: true);
+                FrameCompleted: true);
     }
 }

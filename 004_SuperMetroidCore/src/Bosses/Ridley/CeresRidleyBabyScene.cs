@@ -132,31 +132,31 @@ internal sealed partial class CeresRidleyBabyScene : IStateGraphNode
 	/// </summary>
 	private static AnimationShownReactions<CeresBabySegment, CeresBabyPose, AdvanceCeresBabyAnimationContext>
 		AdvanceCeresBabyAnimationReactions { get; } = new(
-			whenShown: (shown, context) =>
+			(shown, context) =>
 			{
 				context.Baby.Clock.Show(shown.Duration);
 				context.Baby.ShownPose = shown.Shown;
 			},
-			whenShownForGoodMeanwhile: (held, context) =>
+			(held, context) =>
 			{
 				context.Baby.ShownPose = held.Shown;
 				context.Baby.Clock.ShowForGood();
 			},
-			whenPaused: (paused, context) => context.Baby.Clock.Pause(paused.Duration),
-			whenHeld: (_, context) => context.Baby.Clock.Stop(),
-			whenEnded: (_, context) => context.Baby.Clock.Stop());
+			(paused, context) => context.Baby.Clock.Pause(paused.Duration),
+			(_, context) => context.Baby.Clock.Stop(),
+			(_, context) => context.Baby.Clock.Stop());
 
 	private static CeresBabyCueCases<ApplyCeresBabyCueContext, CeresBabySegment?>
 		ApplyCeresBabyCueCases { get; } = new(
-			whenVelocityChanged: (_, context) =>
+			(_, context) =>
 				context.Ridley.Baby.VerticalVelocity.IsZero
 					? null : CeresRidleyBabyScene.MovingAnimation,
-			whenColoursChanged: (updateColors, context) =>
+			(updateColors, context) =>
 			{
 				context.Ridley.Colours.ShowBaby(updateColors.Shade);
 				return null;
 			},
-			whenCried: (_, context) =>
+			(_, context) =>
 				{
 					// The random value is read only when vertical velocity is zero, because &&
 					// stops early. A moving baby consumes no random number, so reordering these

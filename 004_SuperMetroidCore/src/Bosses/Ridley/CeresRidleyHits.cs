@@ -54,7 +54,7 @@ internal sealed partial class CeresRidleyHits
             // The geometric test runs first so that an impact is only started for a shot that
             // actually overlaps. The first shot that passes both tests ends the loop.
             if (!FrameHitboxesOverlapRectangle(place, shot.Position.Whole, shot.Radius) ||
-                !projectiles.EnemyImpacts.TryStartEnemyImpact(samusBombs, occupant, bounce: false))
+                !projectiles.EnemyImpacts.TryStartEnemyImpact(samusBombs, occupant))
             {
                 continue;
             }

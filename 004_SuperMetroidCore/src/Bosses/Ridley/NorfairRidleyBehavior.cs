@@ -182,7 +182,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                         place,
                         state.Flight,
                         NorfairRidleyArenaDefinitions.ArenaEntry,
-                        canonicalSpeed: 2);
+                        divisor: 2);
                     // Once the boss is within FlightTargetReach of the entry point, the fight
                     // starts and an attack is chosen in the same update. Until then it keeps
                     // flying there at speed 2.
@@ -286,7 +286,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                         SwoopTarget(state, NorfairRidleyMotionDefinitions.SwoopDiveHeading),
                         NorfairRidleyMotionDefinitions.SwoopDiveSpeed,
                         NorfairRidleyPhase.SwoopAimSideways,
-                        remainingTicks: 21);
+                        nextUpdates: 21);
                 },
                 // enemy 0xEA1A waits three updates in the turn step, then sweeps to 192;
                 // enemy 0xEA39 starts the tail while its ordinary step keeps running.
@@ -306,7 +306,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                             SwoopTarget(state, RotationAngle.QuarterTurn),
                             NorfairRidleyMotionDefinitions.SwoopSweepSpeed,
                             NorfairRidleyPhase.SwoopAimUp,
-                            remainingTicks: 17))
+                            nextUpdates: 17))
                     {
                         state.Tail.Whip.Give();
                     }
@@ -327,7 +327,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                         SwoopTarget(state, RidleyFlightDefinitions.SwoopClimbTarget),
                         NorfairRidleyMotionDefinitions.SwoopClimbSpeed,
                         NorfairRidleyPhase.SwoopClimb,
-                        remainingTicks: 33);
+                        nextUpdates: 33);
                 },
                 // enemy 0xEAB0 restores 384 degrees at 2/45th turn over hexadecimal 21;
                 // L28B uses the climb target for both turn and final wing orientation.
@@ -347,7 +347,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                             SwoopTarget(state, RidleyFlightDefinitions.SwoopClimbTarget),
                             NorfairRidleyMotionDefinitions.SwoopClimbSpeed,
                             NorfairRidleyPhase.SwoopRecover,
-                            remainingTicks: 33))
+                            nextUpdates: 33))
                     {
                         // enemy 0xEB65 reruns its normal animation selector after the climb angle restores.
                         NorfairRidleyCombat.SelectNorfairRidleyFacingAnimation(place, state);
@@ -528,7 +528,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                         place,
                         state.Flight,
                         state.Target,
-                        canonicalSpeed: 16);
+                        divisor: 16);
                     // The move runs before the timer check, so the last seek update still moves.
                     // The rise that follows lasts 33 updates.
                     if (state.PhaseTimer.StepRunsOut())
@@ -563,7 +563,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                         place,
                         state.Flight,
                         state.Target.WithY(256),
-                        canonicalSpeed: 16);
+                        divisor: 16);
                 },
                 [NorfairRidleyPhase.CarryRelease] = (
                     place,
@@ -590,7 +590,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                         new Position16<RoomPixels>(
                             RidleyMovementTargets.CarryRelease.For(state.Flight.FacingDirection),
                             224),
-                        canonicalSpeed: 16);
+                        divisor: 16);
                 },
                 // enemy 0xEE37 follows enemy 0xE97D to canonical $0230/$0020
                 // before enemy 0xF0F1 starts the slow sag.

@@ -210,7 +210,7 @@ internal sealed partial class NorfairRidleyDeath : IEnemyJoiningFactory<RidleyBr
         NorfairRidleyState ridley = source.Ridley;
         RidleyExplosionPart part = ridleyExplosionSpawnSettings.Part;
         fragment.AnimationClock.Restart();
-        fragment.Shading = ridley.Colours.SpriteShading(overridden: false);
+        fragment.Shading = ridley.Colours.SpriteShading(flashing: false);
         int random = _room.Random.Generate();
         // One random roll sets both the speed (fraction plus whole pixel) and, below, the side it
         // flies toward, so speed and direction are tied.

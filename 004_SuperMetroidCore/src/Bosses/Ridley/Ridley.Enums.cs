@@ -43,6 +43,12 @@ public enum NorfairRidleyPhase
     DeathWait,
     DeathFinish,
     DeathComplete,
+    AttackPogoUp = PogoMoveToSide,
+    AttackSweep = WallSweepSetup,
+    DamageBoostLunge = SwoopSetup,
+    WallBehindFlowerRoar = SweepToWallBehind,
+    WallAheadFlowerRoar = SweepToWallAhead,
+    CarryFlameWarning = CarrySetup,
 }
 
 public enum RidleyAttackSituation

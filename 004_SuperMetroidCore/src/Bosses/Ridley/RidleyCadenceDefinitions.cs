@@ -18,9 +18,9 @@ internal static partial class RidleyCadenceDefinitions
   /// <remarks>State $A33F and 17 state frames. Structure fields remain parity structure where noted.</remarks>
   internal static readonly UpdateCadence NorfairRidleyActs = new(2);
   /// <remarks>State $A64C toggles Timer7B between 0x0A and zero.</remarks>
-  internal static readonly UpdateAlternation BreakupFragmentHidden = new(first: 1);
+  internal static readonly UpdateAlternation BreakupFragmentHidden = new(countsEachWay: 1);
   /// <remarks>State $9324 uses odd frames.</remarks>
-  internal static readonly UpdateAlternation CeresHurtFlashOddCount = new(first: 1);
+  internal static readonly UpdateAlternation CeresHurtFlashOddCount = new(countsEachWay: 1);
   /// <remarks>State $9C51, capsule column advance.</remarks>
   internal static readonly UpdateCadence GetawayCapsuleStep = new(4);
   /// <remarks>State $A020, wing row advance.</remarks>

@@ -19,7 +19,7 @@ public sealed partial class RidleyTailState : IStateGraphNode
         Damage = damage;
         RidleyDrawnTailLinkDefinition baseDefinition = RidleyTailDefinitions.BaseLink;
         // The base is the chain's root and the only link with no previous link.
-        Base = new RidleyTailLink(baseDefinition.Link, previousLink: null);
+        Base = new RidleyTailLink(baseDefinition.Link, previous: null);
         List<RidleyTailLink> shaftLinks = [];
         // Only the base and shaft links get pictures here; the tip is never added to this list.
         List<RidleyTailLinkPicture> linkPictures = [new(Base, baseDefinition.Frame)];

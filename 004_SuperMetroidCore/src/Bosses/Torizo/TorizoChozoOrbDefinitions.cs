@@ -12,21 +12,21 @@ internal static partial class TorizoChozoOrbDefinitions
 {
     /// <summary>Drop chances of the golden Torizo's Chozo orbs.</summary>
     internal static readonly EnemyDropChances GoldenTorizoOrbDropChances = new(
-        Missiles: 30,
-        Supers: 30,
-        PowerBombs: 50,
-        Energy: 60,
-        ParticularEnergy: 85,
-        Tank: 0);
+        missile: 30,
+        superMissile: 30,
+        powerBomb: 50,
+        smallEnergy: 60,
+        bigEnergy: 85,
+        nothing: 0);
 
     /// <summary>Drop chances of the bomb Torizo's Chozo orbs.</summary>
     internal static readonly EnemyDropChances BombTorizoOrbDropChances = new(
-        Missiles: 116,
-        Supers: 20,
-        PowerBombs: 65,
-        Energy: 54,
-        ParticularEnergy: 0,
-        Tank: 0);
+        missile: 116,
+        superMissile: 20,
+        powerBomb: 65,
+        smallEnergy: 54,
+        bigEnergy: 0,
+        nothing: 0);
 
     /// <summary>Number of orbs in one bomb Torizo burst.</summary>
     internal const int BombTorizoOrbsPerBurst = 3;

@@ -96,12 +96,12 @@ internal static partial class TorizoProjectileAnimations
     /// Both drool animations follow SuperMissileExploding. The list order sets the segment order.
     /// The short form leaves out StatueFragmentTopRight.
     /// </summary>
-    internal static Animation<TorizoProjectileSegment> DroolFormingShort { get; } = new(
-        previous: TorizoProjectileSegment.SuperMissileExploding,
+    internal static Animation<TorizoProjectileSegment> DroolFormingShort { get; } = Following(
+        TorizoProjectileSegment.SuperMissileExploding,
         [TorizoProjectileSegment.StatueFragmentBottomRight, TorizoProjectileSegment.StatueFragmentTopLeft, TorizoProjectileSegment.StatueFragmentBottomLeft]);
 
-    internal static Animation<TorizoProjectileSegment> DroolFormingLong { get; } = new(
-        previous: TorizoProjectileSegment.SuperMissileExploding,
+    internal static Animation<TorizoProjectileSegment> DroolFormingLong { get; } = Following(
+        TorizoProjectileSegment.SuperMissileExploding,
         [TorizoProjectileSegment.StatueFragmentTopRight, TorizoProjectileSegment.StatueFragmentTopLeft, TorizoProjectileSegment.StatueFragmentBottomLeft, TorizoProjectileSegment.StatueFragmentBottomRight]);
 
     /// <summary>
@@ -252,6 +252,10 @@ internal static partial class TorizoProjectileAnimations
         IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, TorizoProjectileCue>[] result = FlareBurst.Paced<TorizoProjectileCue>(pictures, 2, 2, 3, 3, 2);
         return result;
     }
+
+    /// <summary>Plays the segments in turn after the previous one, holding on the last.</summary>
+    private static Animation<TorizoProjectileSegment> Following(TorizoProjectileSegment previous, TorizoProjectileSegment[] segments) =>
+        new([Segments.Whole(previous), .. segments.Select(Segments.Whole)], AnimationEnd.Holds);
 
     /// <summary>One row of the segment table: a segment and the beats it plays.</summary>
     private static KeyValuePair<TorizoProjectileSegment, IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, TorizoProjectileCue>[]> Segment(

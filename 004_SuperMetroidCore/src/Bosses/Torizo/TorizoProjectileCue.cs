@@ -18,6 +18,17 @@ internal abstract partial record TorizoProjectileCue
     {
     }
 
+    /// <summary>Hands the cue to the case that handles its kind.</summary>
+    internal TResult Match<TContext, TResult>(TorizoProjectileCueCases<TContext, TResult> cases, TContext context) =>
+        this switch
+        {
+            PlaySound playSound => Ensure.NotNull(cases).PlaySound(playSound, context),
+            SetRadius setRadius => Ensure.NotNull(cases).SetRadius(setRadius, context),
+            Scatter scatter => Ensure.NotNull(cases).Scatter(scatter, context),
+            Signal signal => Ensure.NotNull(cases).Signal(signal, context),
+            _ => throw new InvalidOperationException($"Undefined {nameof(TorizoProjectileCue)} {this}."),
+        };
+
     /// <summary>
     /// Plays <paramref name="Sound"/> at the given request priority when the
     /// cue is processed.

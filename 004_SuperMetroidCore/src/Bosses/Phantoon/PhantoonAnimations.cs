@@ -11,96 +11,72 @@ namespace SuperMetroid.Core.Bosses.Phantoon;
 internal static partial class PhantoonAnimations
 {
     /// <summary>
-    /// Durations apply per shown frame. The eyelid reaches EyelidOpened after 3 × 10 = 30, the
-    /// mouth reaches MouthOpened after 3 × 5 = 15, and a full Tentacle cycle spans 5 × 8 = 40, with
-    /// TentacleOpened after the first 24.
+    /// Durations apply per shown frame.
     /// </summary>
     private const int EyelidFrameDuration = 10;
     private const int TentacleFrameDuration = 8;
     private const int MouthFrameDuration = 5;
 
     /// <summary>
-    /// Must stay declared above StartingAt. Static initializers run in textual order, and
-    /// StartingAt's initializer reads Segments through HeldAfter, so swapping the two would leave
-    /// Segments null at that point. The flame segments use frames 1 long, so FlameWithOpenEye and
-    /// FlameWithClosedEye show the flame and then the eye for 1 each.
+    /// Must stay declared above StartingAt, whose initializer reads it. The eyelid opens over
+    /// 3 × 10 = 30 before the eye starts tracking, and closes over the same 30; the mouth opens over
+    /// 3 × 5 = 15 before its flame; a Tentacles cycle spans 4 × 8 = 32.
     /// </summary>
     internal static AnimationSegments<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue> Segments { get; } =
-        new(
-            new[]
-            {
-                new AnimationSegmentData<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue>(
-                    PhantoonPartSegment.Body,
-                    Still(EnemyFrameId.PhantoonBody)),
-                new AnimationSegmentData<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue>(
-                    PhantoonPartSegment.OpenEye,
-                    Still(EnemyFrameId.PhantoonEyeOpen)),
-                new AnimationSegmentData<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue>(
-                    PhantoonPartSegment.ClosedEye,
-                    Still(EnemyFrameId.PhantoonEyeClosed)),
-                new AnimationSegmentData<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue>(
-                    PhantoonPartSegment.Eyelid,
-                    Show(EnemyFrameId.PhantoonEyelidClosed, EyelidFrameDuration),
-                    Show(EnemyFrameId.PhantoonEyelidTransition, EyelidFrameDuration),
-                    Show(EnemyFrameId.PhantoonEyelidOpen, EyelidFrameDuration),
-                    Cue(PhantoonPartCue.EyelidOpened)),
-                new AnimationSegmentData<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue>(
-                    PhantoonPartSegment.Flame,
-                    Show(EnemyFrameId.PhantoonFlame, duration: 1)),
-                new AnimationSegmentData<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue>(
-                    PhantoonPartSegment.FlameWithOpenEye,
-                    Show(EnemyFrameId.PhantoonFlame, duration: 1),
-                    Show(EnemyFrameId.PhantoonEyeOpen, duration: 1)),
-                new AnimationSegmentData<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue>(
-                    PhantoonPartSegment.FlameWithClosedEye,
-                    Show(EnemyFrameId.PhantoonFlame, duration: 1),
-                    Show(EnemyFrameId.PhantoonEyeClosed, duration: 1)),
-                new AnimationSegmentData<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue>(
-                    PhantoonPartSegment.ClosedMouth,
-                    Still(EnemyFrameId.PhantoonMouthClosed)),
-                new AnimationSegmentData<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue>(
-                    PhantoonPartSegment.Tentacle,
-                    Show(EnemyFrameId.PhantoonTentacleClosed, TentacleFrameDuration),
-                    Show(EnemyFrameId.PhantoonTentacleTransition, TentacleFrameDuration),
-                    Show(EnemyFrameId.PhantoonTentacleOpen, TentacleFrameDuration),
-                    Cue(PhantoonPartCue.TentacleOpened),
-                    Show(EnemyFrameId.PhantoonTentacleTransition, TentacleFrameDuration),
-                    Show(EnemyFrameId.PhantoonTentacleClosed, TentacleFrameDuration),
-                    Cue(PhantoonPartCue.TentacleClosed)),
-                new AnimationSegmentData<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue>(
-                    PhantoonPartSegment.TentacleOpening,
-                    Show(EnemyFrameId.PhantoonTentacleClosed, TentacleFrameDuration),
-                    Show(EnemyFrameId.PhantoonTentacleTransition, TentacleFrameDuration),
-                    Show(EnemyFrameId.PhantoonTentacleOpen, TentacleFrameDuration),
-                    Cue(PhantoonPartCue.TentacleOpened)),
-                new AnimationSegmentData<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue>(
-                    PhantoonPartSegment.TentacleClosing,
-                    Show(EnemyFrameId.PhantoonTentacleTransition, TentacleFrameDuration),
-                    Show(EnemyFrameId.PhantoonTentacleClosed, TentacleFrameDuration),
-                    Cue(PhantoonPartCue.TentacleClosed)),
-                new AnimationSegmentData<PhantoonPartSegment, EnemyFrameId, PhantoonPartCue>(
-                    PhantoonPartSegment.MouthOpening,
-                    Show(EnemyFrameId.PhantoonMouthClosed, MouthFrameDuration),
-                    Show(EnemyFrameId.PhantoonMouthTransition, MouthFrameDuration),
-                    Show(EnemyFrameId.PhantoonMouthOpen, MouthFrameDuration),
-                    Cue(PhantoonPartCue.MouthOpened)),
-            });
+        new(new Dictionary<PhantoonPartSegment, AnimationBeat<EnemyFrameId, PhantoonPartCue>[]>
+        {
+            [PhantoonPartSegment.Body] = [Cue(PhantoonPartCue.PlayMaterializationSound), .. Still(EnemyFrameId.PhantoonBody)],
+            [PhantoonPartSegment.EyeOpen] =
+            [
+                Show(EnemyFrameId.PhantoonEyelidClosed, EyelidFrameDuration),
+                Show(EnemyFrameId.PhantoonEyelidTransition, EyelidFrameDuration),
+                Show(EnemyFrameId.PhantoonEyelidOpen, EyelidFrameDuration),
+                Cue(PhantoonPartCue.BeginEyeTracking),
+                .. Still(EnemyFrameId.PhantoonEyeOpen),
+            ],
+            [PhantoonPartSegment.EyeClosed] = Still(EnemyFrameId.PhantoonEyeClosed),
+            [PhantoonPartSegment.EyeCloseAndPickNewPattern] =
+            [
+                .. EyelidClosing,
+                Cue(PhantoonPartCue.PickNewPattern),
+                .. Still(EnemyFrameId.PhantoonEyeClosed),
+            ],
+            [PhantoonPartSegment.EyeClose] = [.. EyelidClosing, .. Still(EnemyFrameId.PhantoonEyeClosed)],
+            [PhantoonPartSegment.EyeballCentered] = Still(EnemyFrameId.PhantoonEyeballCentered),
+            [PhantoonPartSegment.EyeLookingUp] = Still(EnemyFrameId.PhantoonEyeLookingUp),
+            [PhantoonPartSegment.EyeLookingUpRight] = Still(EnemyFrameId.PhantoonEyeLookingUpRight),
+            [PhantoonPartSegment.EyeLookingRight] = Still(EnemyFrameId.PhantoonEyeLookingRight),
+            [PhantoonPartSegment.EyeLookingDownRight] = Still(EnemyFrameId.PhantoonEyeLookingDownRight),
+            [PhantoonPartSegment.EyeLookingDown] = Still(EnemyFrameId.PhantoonEyeLookingDown),
+            [PhantoonPartSegment.EyeLookingDownLeft] = Still(EnemyFrameId.PhantoonEyeLookingDownLeft),
+            [PhantoonPartSegment.EyeLookingLeft] = Still(EnemyFrameId.PhantoonEyeLookingLeft),
+            [PhantoonPartSegment.EyeLookingUpLeft] = Still(EnemyFrameId.PhantoonEyeLookingUpLeft),
+            [PhantoonPartSegment.Tentacles] =
+            [
+                Show(EnemyFrameId.PhantoonTentacleClosed, TentacleFrameDuration),
+                Show(EnemyFrameId.PhantoonTentacleTransition, TentacleFrameDuration),
+                Show(EnemyFrameId.PhantoonTentacleOpen, TentacleFrameDuration),
+                Show(EnemyFrameId.PhantoonTentacleTransition, TentacleFrameDuration),
+            ],
+            [PhantoonPartSegment.MouthSpawnFlame] =
+            [
+                Show(EnemyFrameId.PhantoonMouthClosed, MouthFrameDuration),
+                Show(EnemyFrameId.PhantoonMouthTransition, MouthFrameDuration),
+                Show(EnemyFrameId.PhantoonMouthOpen, MouthFrameDuration),
+                Cue(PhantoonPartCue.SpawnCasualFlame),
+                Show(EnemyFrameId.PhantoonMouthTransition, MouthFrameDuration),
+                .. Still(EnemyFrameId.PhantoonMouthClosed),
+            ],
+            [PhantoonPartSegment.MouthInitial] = Still(EnemyFrameId.PhantoonMouthClosed),
+        });
 
-    /// <summary>
-    /// Plays all of first, then all of then, and ends with AnimationEnd.Holds.
-    /// </summary>
-    private static Animation<PhantoonPartSegment> HeldAfter(
-        PhantoonPartSegment first,
-        PhantoonPartSegment then)
-    {
-        return new(
-            new[]
-            {
-                Segments.Whole(first),
-                Segments.Whole(then),
-            },
-            AnimationEnd.Holds);
-    }
+    /// <summary>The eyelid closing over the open eye, the opening in reverse.</summary>
+    private static AnimationBeat<EnemyFrameId, PhantoonPartCue>[] EyelidClosing =>
+    [
+        Show(EnemyFrameId.PhantoonEyelidOpen, EyelidFrameDuration),
+        Show(EnemyFrameId.PhantoonEyelidTransition, EyelidFrameDuration),
+        Show(EnemyFrameId.PhantoonEyelidClosed, EyelidFrameDuration),
+    ];
 
     /// <summary>
     /// Throws KeyNotFoundException for any segment without an entry in StartingAt.
@@ -111,57 +87,20 @@ internal static partial class PhantoonAnimations
     }
 
     /// <summary>
-    /// The key only selects an entry, and the segments played can differ from it. ClosedEye starts
-    /// with Eyelid. ClosedMouth and MouthOpening play Body then ClosedEye. All three tentacle keys
-    /// play Flame and then the full Tentacle cycle.
+    /// Every segment plays whole and holds on its last frame, but for Tentacles, which loops.
     /// </summary>
     internal static Dictionary<PhantoonPartSegment, Animation<PhantoonPartSegment>> StartingAt { get; } =
-        new()
-        {
-            [PhantoonPartSegment.Body] = HeldAfter(
-                PhantoonPartSegment.Body,
-                PhantoonPartSegment.ClosedEye),
-            [PhantoonPartSegment.OpenEye] = HeldAfter(
-                PhantoonPartSegment.OpenEye,
-                PhantoonPartSegment.ClosedEye),
-            [PhantoonPartSegment.ClosedEye] = HeldAfter(
-                PhantoonPartSegment.Eyelid,
-                PhantoonPartSegment.OpenEye),
-            [PhantoonPartSegment.Eyelid] = HeldAfter(
-                PhantoonPartSegment.Eyelid,
-                PhantoonPartSegment.OpenEye),
-            [PhantoonPartSegment.Flame] = HeldAfter(
-                PhantoonPartSegment.Flame,
-                PhantoonPartSegment.Tentacle),
-            [PhantoonPartSegment.FlameWithOpenEye] = HeldAfter(
-                PhantoonPartSegment.FlameWithOpenEye,
-                PhantoonPartSegment.Tentacle),
-            [PhantoonPartSegment.FlameWithClosedEye] = HeldAfter(
-                PhantoonPartSegment.FlameWithClosedEye,
-                PhantoonPartSegment.Tentacle),
-            [PhantoonPartSegment.ClosedMouth] = HeldAfter(
-                PhantoonPartSegment.Body,
-                PhantoonPartSegment.ClosedEye),
-            [PhantoonPartSegment.Tentacle] = HeldAfter(
-                PhantoonPartSegment.Flame,
-                PhantoonPartSegment.Tentacle),
-            [PhantoonPartSegment.TentacleOpening] = HeldAfter(
-                PhantoonPartSegment.Flame,
-                PhantoonPartSegment.Tentacle),
-            [PhantoonPartSegment.TentacleClosing] = HeldAfter(
-                PhantoonPartSegment.Flame,
-                PhantoonPartSegment.Tentacle),
-            [PhantoonPartSegment.MouthOpening] = HeldAfter(
-                PhantoonPartSegment.Body,
-                PhantoonPartSegment.ClosedEye),
-        };
+        Segments.Starts(
+            Segments.EachEnding(AnimationEnd.Holds,
+                [.. Enum.GetValues<PhantoonPartSegment>().Where(segment => segment != PhantoonPartSegment.Tentacles)]),
+            PhantoonPartSegment.Tentacles);
 
     /// <summary>
     /// A single held frame with no duration, for parts that show one unchanging image.
     /// </summary>
     private static AnimationBeat<EnemyFrameId, PhantoonPartCue>[] Still(EnemyFrameId frame)
     {
-        return new[] { AnimationBeat<EnemyFrameId, PhantoonPartCue>.HeldFrame(frame) };
+        return new[] { (AnimationBeat<EnemyFrameId, PhantoonPartCue>)new AnimationBeat<EnemyFrameId, PhantoonPartCue>.HeldFrame(frame) };
     }
 
     /// <summary>
@@ -171,7 +110,7 @@ internal static partial class PhantoonAnimations
         EnemyFrameId frame,
         int duration)
     {
-        return AnimationBeat<EnemyFrameId, PhantoonPartCue>.Frame(frame, duration);
+        return new AnimationBeat<EnemyFrameId, PhantoonPartCue>.Frame(frame, duration);
     }
 
     /// <summary>
@@ -180,6 +119,6 @@ internal static partial class PhantoonAnimations
     /// </summary>
     private static AnimationBeat<EnemyFrameId, PhantoonPartCue> Cue(PhantoonPartCue cue)
     {
-        return AnimationBeat<EnemyFrameId, PhantoonPartCue>.Event(cue);
+        return new AnimationBeat<EnemyFrameId, PhantoonPartCue>.Event(cue);
     }
 }

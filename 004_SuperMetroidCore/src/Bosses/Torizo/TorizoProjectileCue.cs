@@ -34,7 +34,14 @@ internal abstract partial record TorizoProjectileCue
     /// cue is processed.
     /// </summary>
     [StateGraph]
-    internal sealed partial record PlaySound(SoundEffectId Sound, SoundRequestPriority Priority) : TorizoProjectileCue;
+    internal sealed partial record PlaySound(SoundEffectId Sound, SoundRequestPriority Priority) : TorizoProjectileCue
+    {
+        /// <summary>Plays the sound at normal priority.</summary>
+        internal PlaySound(SoundEffectId sound)
+            : this(sound, SoundRequestPriority.Normal)
+        {
+        }
+    }
 
     /// <summary>
     /// Sets the projectile's radius to <paramref name="Radius"/>.

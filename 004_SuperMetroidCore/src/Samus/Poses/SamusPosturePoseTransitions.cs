@@ -5,8 +5,6 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Samus.Collision;
-using SuperMetroid.Core.Samus.Motion;
 using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Spatial;
 
@@ -378,8 +376,8 @@ internal static partial class SamusPosturePoseTransitions
                 SamusPoseMetadata.IsFacing(
                     samus,
                     SamusFacingDirection.Left)
-                ? SamusPoseId.MorphBallOnGroundFacingLeft
-                : SamusPoseId.MorphBallOnGroundFacingRight;
+                ? SamusPoseId.MorphBallGroundLeftPose
+                : SamusPoseId.MorphBallGroundRightPose;
         ApplyMorphBallPoseChange(
             samus,
             settledMorphBallPose);
@@ -446,8 +444,8 @@ internal static partial class SamusPosturePoseTransitions
                 SamusPoseMetadata.IsFacing(
                     samus,
                     SamusFacingDirection.Left)
-                ? SamusPoseId.SpringBallOnGroundFacingLeft
-                : SamusPoseId.SpringBallOnGroundFacingRight;
+                ? SamusPoseId.SpringBallGroundLeftPose
+                : SamusPoseId.SpringBallGroundRightPose;
         ApplyMorphBallPoseChange(
             samus,
             settledSpringBallPose);
@@ -483,8 +481,8 @@ internal static partial class SamusPosturePoseTransitions
             ApplyMorphBallPoseChange(
                 samus,
                 facingLeft
-                    ? SamusPoseId.BombJumpInProgressFromHitHeadFromSpringBallFacingLeft
-                    : SamusPoseId.BombJumpInProgressFromHitHeadFromSpringBallFacingRight);
+                    ? SamusPoseId.SpringBallFallingLeftPose
+                    : SamusPoseId.SpringBallFallingRightPose);
             return;
         }
 
@@ -494,8 +492,8 @@ internal static partial class SamusPosturePoseTransitions
             ApplyMorphBallPoseChange(
                 samus,
                 facingLeft
-                    ? SamusPoseId.BombJumpInProgressFromHitHeadFromMorphBallFacingLeft
-                    : SamusPoseId.BombJumpInProgressFromHitHeadFromMorphBallFacingRight);
+                    ? SamusPoseId.MorphBallFallingLeftPose
+                    : SamusPoseId.MorphBallFallingRightPose);
             return;
         }
 
@@ -511,8 +509,8 @@ internal static partial class SamusPosturePoseTransitions
             ApplyUprightBombJumpFall(
                 samus,
                 facingLeft
-                    ? SamusPoseId.BombJumpInProgressFacingLeft
-                    : SamusPoseId.BombJumpInProgressFacingRight,
+                    ? SamusPoseId.FallingLeftPose
+                    : SamusPoseId.FallingRightPose,
                 terrain,
                 frameCounter);
         }
@@ -568,11 +566,11 @@ internal static partial class SamusPosturePoseTransitions
         SamusPoseId airborneMorphBallPose =
             wasGroundedSpringBallPose
                 ? facingLeft
-                    ? SamusPoseId.FallingInSpringBallFacingLeft
-                    : SamusPoseId.FallingInSpringBallFacingRight
+                    ? SamusPoseId.SpringBallFallingLeftPose
+                    : SamusPoseId.SpringBallFallingRightPose
                 : facingLeft
-                    ? SamusPoseId.FallingInMorphBallFacingLeft
-                    : SamusPoseId.FallingInMorphBallFacingRight;
+                    ? SamusPoseId.MorphBallFallingLeftPose
+                    : SamusPoseId.MorphBallFallingRightPose;
         // Velocity and gravity are set before the pose change, so the fall starts from rest under
         // the current environment's gravity.
         samus.Kinematics.VerticalVelocity =

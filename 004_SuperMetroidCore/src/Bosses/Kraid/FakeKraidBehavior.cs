@@ -48,7 +48,11 @@ internal sealed partial class FakeKraidBehavior
     private readonly EnemyDeathsAndDrops _deathsAndDrops;
     private readonly EnemyAudioQueue _audio;
 
-    public EnemyOccupant CreateLoaded(
+    /// <summary>Fake Kraid is loaded with its room, each through Create.</summary>
+    public void OfferCreations(EnemySpeciesRegistrar registrar) =>
+        Ensure.NotNull(registrar, nameof(registrar)).Loads(this);
+
+    public EnemyOccupant Create(
         RoomEnemyOccupant occupant,
         EnemySpawnSettings settings,
         RoomEnemyPlace place,

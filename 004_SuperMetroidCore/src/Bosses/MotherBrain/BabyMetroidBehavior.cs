@@ -25,7 +25,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// </summary>
 internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedFactory<EnemySpawnSettings>
 {
-    public EnemyOccupant CreateLoaded(RoomEnemyOccupant occupant,
+    public EnemyOccupant Create(RoomEnemyOccupant occupant,
         EnemySpawnSettings settings, RoomEnemyPlace place, EnemyCommonParticipation common,
         EnemyPopulationSurroundings surroundings) =>
         EnemyOccupant.Running(new BabyMetroidEntity(this, occupant, place, common, surroundings));

@@ -44,7 +44,7 @@ public sealed partial class AlcoonEnemyState
     /// </summary>
     [StateGraphRestoreOrder(1)]
     internal AlcoonEnemyState(AlcoonAction                    action)                       => Action = action;
-    internal AnimationPlayback<AlcoonSegment>? Playback                { get; set; }
+    internal AnimationPlayback<AlcoonSegment> Playback                { get; set; }
     public   AlcoonAction                      Action                  { get; internal set; }
     public   AlcoonWalk                        WalkingDirection        { get; internal set; }
     /// <summary>

@@ -79,7 +79,7 @@ internal sealed partial class DachoraBehavior : IEnemySpecies, IEnemySpawnFactor
         state.Playback = new AnimationPlayback<DachoraSegment>(
             DachoraAnimations.StartingWith(settings.Facing == HorizontalDirection.Right
                 ? DachoraSegment.FacingRight
-                : DachoraSegment.FacingLeft));
+                : DachoraSegment.FacingLeft), AnimationPlace.StartOfAnimation);
 
         return state;
     }
@@ -97,7 +97,7 @@ internal sealed partial class DachoraBehavior : IEnemySpecies, IEnemySpawnFactor
         state.Playback = new AnimationPlayback<DachoraSegment>(
             DachoraAnimations.StartingWith(settings.Facing == HorizontalDirection.Right
                 ? DachoraSegment.NormalRight
-                : DachoraSegment.NormalLeft));
+                : DachoraSegment.NormalLeft), AnimationPlace.StartOfAnimation);
 
         return state;
     }
@@ -580,7 +580,7 @@ internal sealed partial class DachoraBehavior : IEnemySpecies, IEnemySpawnFactor
         // without waiting on the old frame's timing.
         place.AnimationClock.StepOnNextUpdate();
 
-        return new(DachoraAnimations.StartingWith(segment));
+        return new(DachoraAnimations.StartingWith(segment), AnimationPlace.StartOfAnimation);
     }
 
     private static DachoraSegment FasterDachoraRun(DachoraSegment segment)

@@ -24,7 +24,7 @@ public sealed partial class EtecoonEnemyState
 
     internal EtecoonRoute Route { get; }
 
-    internal AnimationPlayback<EtecoonSegment>? Playback { get; set; }
+    internal AnimationPlayback<EtecoonSegment> Playback { get; set; }
 
     public FixedVector<RoomPixels> Velocity { get; internal set; }
 

@@ -44,7 +44,7 @@ public sealed partial class BeetomEnemyState : IStateGraphNode
   /// <summary>
   /// The beetle's active beat-addressed animation.
   /// </summary>
-  internal AnimationPlayback<BeetomSegment>? Playback { get; set; }
+  internal AnimationPlayback<BeetomSegment> Playback { get; set; }
 
   /// <summary>Whether the beetle is latched onto Samus.</summary>
   public bool AttachedToSamus { get; internal set; }

@@ -17,7 +17,7 @@ public sealed partial class BoulderEnemyState : IStateGraphNode
         Action = action;
     }
 
-    internal AnimationPlayback<BoulderSegment>? Playback { get; set; }
+    internal AnimationPlayback<BoulderSegment> Playback { get; set; }
 
     /// <summary>
     /// Gets the current behavior action.

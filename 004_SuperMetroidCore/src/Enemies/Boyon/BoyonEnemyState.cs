@@ -7,9 +7,9 @@ namespace SuperMetroid.Core.Enemies.Boyon;
 public sealed partial class BoyonEnemyState
 {
     /// <summary>
-    /// Starts null despite its type, so it must be assigned before anything reads it.
+    /// It must be assigned before anything reads it.
     /// </summary>
-    internal AnimationPlayback<BoyonSegment> Playback { get; set; } = null!;
+    internal AnimationPlayback<BoyonSegment> Playback { get; set; }
 
     public BoyonCurvePlace CurvePlace { get; internal set; } = BoyonCurvePlace.Top;
 

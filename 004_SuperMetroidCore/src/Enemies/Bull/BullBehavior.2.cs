@@ -146,7 +146,7 @@ public sealed partial class BullEnemyState : IStateGraphNode
     /// <summary>
     /// Starts null despite its non-nullable type and must be assigned before it is read.
     /// </summary>
-    internal AnimationPlayback<BullSegment> Playback { get; set; } = null!;
+    internal AnimationPlayback<BullSegment> Playback { get; set; }
 
     /// <summary>True while the shot-reaction guard timer is running.</summary>
     public bool ShotReactionDisabled => ShotReactionDisableTimer.IsRunning;

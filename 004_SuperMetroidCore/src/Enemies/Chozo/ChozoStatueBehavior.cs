@@ -79,7 +79,7 @@ internal sealed partial class ChozoStatueBehavior : IEnemySpecies, IEnemySpawnFa
         // The trigger holds this state, so touching the hand wakes this statue only.
         ChozoStatueHandTrigger activation = new(this, chozoStatueState);
         chozoStatueState.Playback = new AnimationPlayback<ChozoStatueSegment>(
-            ChozoStatueAnimations.StartingWith(definition.Idle));
+            ChozoStatueAnimations.StartingWith(definition.Idle), AnimationPlace.StartOfAnimation);
         // The hand and placed objects are published as requests, not spawned here.
         RequestChozoHand(definition.Hand, definition.HandBlock, activation);
         foreach (RoomObjectSpawnRequest<ChozoStatueRoomObject> placedObject in
@@ -166,7 +166,7 @@ internal sealed partial class ChozoStatueBehavior : IEnemySpecies, IEnemySpawnFa
         ChozoStatueSiteDefinition definition =
             ChozoStatueSiteDefinitions.Sites[chozoStatueSpawnSettings.Site];
         state.Playback = new AnimationPlayback<ChozoStatueSegment>(
-            ChozoStatueAnimations.StartingWith(definition.Activated));
+            ChozoStatueAnimations.StartingWith(definition.Activated), AnimationPlace.StartOfAnimation);
 
         // Without this step the activated animation would wait for the idle frame's remaining
         // time.

@@ -9,7 +9,7 @@ public sealed partial class ChozoStatueState : IStateGraphNode
     public ChozoStatuePhase Phase { get; internal set; } = ChozoStatuePhase.Placed;
 
     /// <summary>The arm-lowering animation in progress, if any.</summary>
-    internal AnimationPlayback<ChozoStatueSegment>? Playback { get; set; }
+    internal AnimationPlayback<ChozoStatueSegment> Playback { get; set; }
 
     /// <summary>Which of the two statues this is — carried here so the fork-time behaviour factory can choose its sprite without a settings reference.</summary>
     public required ChozoStatueSite Site { get; init; }

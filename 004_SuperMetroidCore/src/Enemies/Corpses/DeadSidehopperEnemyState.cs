@@ -18,7 +18,7 @@ public sealed partial class DeadSidehopperEnemyState
         Rows = new RottingCorpseRows(rot.Rows.Count);
     }
 
-    internal AnimationPlayback<DeadTourianSegment>? Playback { get; set; }
+    internal AnimationPlayback<DeadTourianSegment> Playback { get; set; }
     internal CorpseRotSchedule Rot { get; }
     internal RottingCorpseRows Rows { get; }
     public DeadSidehopperAction Action { get; internal set; }

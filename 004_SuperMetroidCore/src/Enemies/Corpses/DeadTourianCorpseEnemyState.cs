@@ -9,7 +9,7 @@ public sealed partial class DeadTourianCorpseEnemyState : IStateGraphNode
     [StateGraph(1)] public CorpsePhase Phase { get; internal set; }
     [StateGraph(2)] internal CorpseRotSchedule Rot { get; }
     [StateGraph(3)] internal RottingCorpseRows Rows { get; }
-    [StateGraph(0)] internal AnimationPlayback<DeadTourianSegment>? Playback { get; set; }
+    [StateGraph(0)] internal AnimationPlayback<DeadTourianSegment> Playback { get; set; }
 
     internal DeadTourianCorpseEnemyState(CorpseRotSchedule rot, CorpsePhase phase)
     {

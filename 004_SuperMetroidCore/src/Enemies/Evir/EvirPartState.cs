@@ -23,7 +23,7 @@ public abstract partial class EvirPartState : IStateGraphNode
 
   [StateGraph]
   [StateGraphRestoreOrder]
-  internal AnimationPlayback<EvirSegment> Playback { get; set; } = null!;
+  internal AnimationPlayback<EvirSegment> Playback { get; set; }
 
   [StateGraph]
   [StateGraphRestoreOrder]

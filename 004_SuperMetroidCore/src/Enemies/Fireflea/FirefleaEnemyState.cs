@@ -17,7 +17,7 @@ public sealed partial class FirefleaEnemyState
     /// <summary>
     /// Set right after construction when the fireflea spawns; it must not be read before that.
     /// </summary>
-    internal AnimationPlayback<FirefleaSegment> Playback { get; set; } = null!;
+    internal AnimationPlayback<FirefleaSegment> Playback { get; set; }
 
     public FirefleaFlightState Flight { get; }
 }

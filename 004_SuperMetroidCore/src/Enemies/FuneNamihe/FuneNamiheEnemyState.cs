@@ -18,7 +18,7 @@ public abstract partial class FuneNamiheEnemyState
     /// Null-forgiving only silences the compiler, so Playback must be assigned before anything
     /// reads it.
     /// </summary>
-    internal AnimationPlayback<FuneNamiheSegment> Playback { get; set; } = null!;
+    internal AnimationPlayback<FuneNamiheSegment> Playback { get; set; }
     internal abstract bool IsSpitting { get; }
     internal abstract int MouthDrop { get; }
     internal abstract RoomEnemyProjectileKind Fireball { get; }

@@ -102,7 +102,7 @@ internal sealed partial class GunshipBehavior : IEnemyEntityFactory, IStateGraph
 
 	private static GunshipPieceState StartingEntrancePadPiece() =>
 		new(new AnimationPlayback<GunshipSegment>(
-			GunshipAnimations.StartingWith(GunshipSegment.BottomEntrancePad)));
+			GunshipAnimations.StartingWith(GunshipSegment.BottomEntrancePad), AnimationPlace.StartOfAnimation));
 
 	internal void BeginRoomLoad(GunshipLoadScenario scenario)
 	{
@@ -136,7 +136,7 @@ internal sealed partial class GunshipBehavior : IEnemyEntityFactory, IStateGraph
 		// clock to run out.
 		place.AnimationClock.StepOnNextUpdate();
 		gunshipPieceState.Playback = new AnimationPlayback<GunshipSegment>(
-			GunshipAnimations.StartingWith(segment));
+			GunshipAnimations.StartingWith(segment), AnimationPlace.StartOfAnimation);
 	}
 
 	internal static void AdvanceGunshipAnimation(RoomEnemyPlace place, GunshipPieceState piece)

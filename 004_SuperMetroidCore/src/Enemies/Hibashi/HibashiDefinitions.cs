@@ -46,7 +46,7 @@ public sealed partial class HibashiEnemyState : IStateGraphNode
     /// </summary>
     public UpdateCountdown InactiveTimer { get; internal set; } = UpdateCountdown.Ended();
     internal RoomEnemyPlace Hitbox { get; }
-    internal AnimationPlayback<HibashiSegment>? Playback { get; set; }
+    internal AnimationPlayback<HibashiSegment> Playback { get; set; }
     public HibashiAction Action { get; internal set; }
     public int SpawnY { get; internal set; }
 

@@ -15,7 +15,7 @@ internal sealed partial record KagoSpawnSettings(int HitCount) : EnemySpawnSetti
 
 public sealed partial class KagoEnemyState : IStateGraphNode
 {
-    internal AnimationPlayback<KagoSegment> Playback { get; set; } = null!;
+    internal AnimationPlayback<KagoSegment> Playback { get; set; }
 
     public int HitsTaken { get; internal set; }
 }

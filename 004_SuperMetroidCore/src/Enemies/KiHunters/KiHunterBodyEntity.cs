@@ -92,7 +92,7 @@ public sealed partial class KiHunterBodyState
 	// node-level producer: the save graph must capture the atomic wing instance and its children.
 	internal RoomEnemyPlace Wings { get; }
 
-	internal AnimationPlayback<KiHunterSegment>? Playback { get; set; }
+	internal AnimationPlayback<KiHunterSegment> Playback { get; set; }
 
 	public KiHunterAction Action { get; internal set; }
 

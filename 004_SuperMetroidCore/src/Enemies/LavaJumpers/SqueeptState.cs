@@ -11,7 +11,7 @@ public sealed partial class SqueeptState {
     /// <summary>
     /// The constructor leaves this null, so it must be assigned before the state is animated.
     /// </summary>
-    internal AnimationPlayback<NorfairLavaJumperSegment> Playback { get; set; } = null!;
+    internal AnimationPlayback<NorfairLavaJumperSegment> Playback { get; set; }
     public SignedEightEight YVelocity { get; internal set; }
     public Position16<RoomPixels> SpawnPosition { get; internal set; }
     public SqueeptAction Action { get; internal set; }

@@ -22,7 +22,7 @@ public sealed partial class MagdolliteOverlayState : MagdollitePartState
     /// <summary>
     /// Starts null despite the non-nullable type, so it must be assigned before first use.
     /// </summary>
-    internal AnimationPlayback<MagdolliteOverlaySegment> Playback { get; set; } = null!;
+    internal AnimationPlayback<MagdolliteOverlaySegment> Playback { get; set; }
 
     /// <summary>
     ///     Gets the current overlay action state.

@@ -12,7 +12,7 @@ public sealed partial class MamaTurtleEnemyState : IStateGraphNode
     /// </summary>
     internal MamaTurtleEnemyState(MamaTurtleAction action) => Action = action;
 
-    internal AnimationPlayback<MamaTurtleSegment>? Playback { get; set; }
+    internal AnimationPlayback<MamaTurtleSegment> Playback { get; set; }
 
     /// <summary>The action countdown that defers a wall quake or a rise to the hover.</summary>
     public UpdateCountdown ActionTimer { get; internal set; } = UpdateCountdown.Ended();

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Metaree;
 public sealed partial class MetareeEnemyState : IStateGraphNode
 {
     [StateGraph]
-    internal AnimationPlayback<SkreeMetareeSegment>? Playback { get; set; }
+    internal AnimationPlayback<SkreeMetareeSegment> Playback { get; set; }
     [StateGraph] public UpdateCountdown BurrowTimer { get; internal set; } = UpdateCountdown.Ended();
     [StateGraph(Order: 2)] public MetareeAction Action { get; internal set; }
     [StateGraph(Order: 3)] public int YVelocity { get; internal set; }

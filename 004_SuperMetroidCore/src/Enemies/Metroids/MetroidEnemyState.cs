@@ -18,7 +18,7 @@ public sealed partial class MetroidEnemyState : IStateGraphNode
 		Shell = shell;
 	}
 
-	internal AnimationPlayback<MetroidSegment>? Playback { get; set; }
+	internal AnimationPlayback<MetroidSegment> Playback { get; set; }
 
 	public FixedVector<RoomPixels> Velocity { get; internal set; }
 	/// <summary>

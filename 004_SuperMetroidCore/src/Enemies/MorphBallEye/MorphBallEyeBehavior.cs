@@ -36,7 +36,7 @@ internal sealed partial class MorphBallEyeBehavior(EnemyAudioQueue audio) : IEne
         morphBallEyeEnemyState.Playback = new AnimationPlayback<MorphBallEyeSegment>(
             MorphBallEyeAnimations.StartingWith(morphBallEyeBodySpawnSettings.Facing == HorizontalDirection.Right
                 ? MorphBallEyeSegment.Closed
-                : MorphBallEyeSegment.ClosedFacingLeft));
+                : MorphBallEyeSegment.ClosedFacingLeft), AnimationPlace.StartOfAnimation);
         return morphBallEyeEnemyState;
     }
 
@@ -50,7 +50,7 @@ internal sealed partial class MorphBallEyeBehavior(EnemyAudioQueue audio) : IEne
         // The mount sits away from the spawn point by a per-side offset.
         place.Position += mountDefinition.Offset;
         morphBallEyeMountState.Playback = new AnimationPlayback<MorphBallEyeSegment>(
-            MorphBallEyeAnimations.StartingWith(mountDefinition.Animation));
+            MorphBallEyeAnimations.StartingWith(mountDefinition.Animation), AnimationPlace.StartOfAnimation);
         // Placing a mount resets the shared beam, discarding any beam still running.
         MorphBallEyeBeam.Reset();
         return morphBallEyeMountState;
@@ -105,7 +105,7 @@ internal sealed partial class MorphBallEyeBehavior(EnemyAudioQueue audio) : IEne
         state.Playback = new AnimationPlayback<MorphBallEyeSegment>(
             MorphBallEyeAnimations.StartingWith(morphBallEyeBodySpawnSettings.Facing == HorizontalDirection.Right
                 ? MorphBallEyeSegment.OpenFacingRight
-                : MorphBallEyeSegment.OpenFacingLeft));
+                : MorphBallEyeSegment.OpenFacingLeft), AnimationPlace.StartOfAnimation);
         state.Action = MorphBallEyeAction.Activating;
     }
 
@@ -150,7 +150,7 @@ internal sealed partial class MorphBallEyeBehavior(EnemyAudioQueue audio) : IEne
             state.Playback = new AnimationPlayback<MorphBallEyeSegment>(
                 MorphBallEyeAnimations.StartingWith(morphBallEyeBodySpawnSettings.Facing == HorizontalDirection.Right
                     ? MorphBallEyeSegment.CloseFacingRight
-                    : MorphBallEyeSegment.CloseFacingLeft));
+                    : MorphBallEyeSegment.CloseFacingLeft), AnimationPlace.StartOfAnimation);
             state.Action = MorphBallEyeAction.Deactivating;
             eye.AnimationClock.StepOnNextUpdate();
             return;

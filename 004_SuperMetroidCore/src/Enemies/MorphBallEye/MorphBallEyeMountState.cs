@@ -11,5 +11,5 @@ public sealed partial class MorphBallEyeMountState
     /// <summary>
     /// Runtime clock through the mount's ordered animation.
     /// </summary>
-    internal AnimationPlayback<MorphBallEyeSegment>? Playback { get; set; }
+    internal AnimationPlayback<MorphBallEyeSegment> Playback { get; set; }
 }

@@ -23,7 +23,7 @@ public sealed partial class NuclearWaffleEnemyState : IStateGraphNode
     /// <summary>
     /// This may be null. It is still saved and walked as the first field.
     /// </summary>
-    internal AnimationPlayback<NuclearWaffleSegment>? Playback { get; set; }
+    internal AnimationPlayback<NuclearWaffleSegment> Playback { get; set; }
 
     /// <summary>
     /// Gets the current head action.

@@ -16,7 +16,7 @@ public sealed partial class BrinstarPipeBugState
     /// <summary>
     /// Left null at construction, so it must be assigned before any animation step reads it.
     /// </summary>
-    internal AnimationPlayback<PipeBugSegment> Playback { get; set; } = null!;
+    internal AnimationPlayback<PipeBugSegment> Playback { get; set; }
 
     public BrinstarPipeBugAction Action { get; internal set; }
 

@@ -12,7 +12,7 @@ public sealed partial class NorfairPipeBugState : IStateGraphNode
 
 	internal NorfairPipeBugState(NorfairPipeBugAction action) { Action = action; }
 
-	internal AnimationPlayback<PipeBugSegment>? Playback { get; set; }
+	internal AnimationPlayback<PipeBugSegment> Playback { get; set; }
 
 	public NorfairPipeBugAction Action { get; internal set; }
 

@@ -15,7 +15,7 @@ public sealed partial class PowampBalloonState : IStateGraphNode
     /// <summary>
     ///     Inflation animation playback.
     /// </summary>
-    internal AnimationPlayback<PowampBalloonSegment>? Playback { get; set; }
+    internal AnimationPlayback<PowampBalloonSegment> Playback { get; set; }
 
     /// <summary>
     ///     Current balloon inflation.

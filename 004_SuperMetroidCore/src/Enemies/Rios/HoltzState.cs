@@ -25,7 +25,7 @@ public sealed partial class HoltzEnemyState
         Action = action;
     }
 
-    internal AnimationPlayback<HoltzSegment>? Playback
+    internal AnimationPlayback<HoltzSegment> Playback
     {
         get;
         set;
@@ -60,7 +60,7 @@ public sealed partial class HoltzFollowerState
         ParentPlace = Ensure.NotNull(parentPlace);
     }
 
-    internal AnimationPlayback<HoltzSegment>? Playback
+    internal AnimationPlayback<HoltzSegment> Playback
     {
         get;
         set;

@@ -25,7 +25,7 @@ public sealed partial class RioEnemyState : IStateGraphNode
     /// The retained attack animation.
     /// </summary>
     [StateGraph]
-    internal AnimationPlayback<RioSegment>? Playback { get; set; }
+    internal AnimationPlayback<RioSegment> Playback { get; set; }
 
     /// <summary>
     /// The saved horizontal velocity.

@@ -40,7 +40,7 @@ public sealed partial class GrowingShutterEnemyState
     public VerticalDirection Growth { get; }
 
     /// <summary>EN_<see cref="ShutterSegment"/> <c>ca2f</c> under typed animation: growth-cue playback cursor.</summary>
-    internal AnimationPlayback<ShutterSegment>? Playback { get; set; }
+    internal AnimationPlayback<ShutterSegment> Playback { get; set; }
 
     /// <summary>EN_<see cref="ShutterSegment"/> <c>active_shutter_action</c>.</summary>
     public GrowingShutterAction Action { get; internal set; }

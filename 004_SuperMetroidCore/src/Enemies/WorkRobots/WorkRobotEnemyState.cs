@@ -11,11 +11,9 @@ namespace SuperMetroid.Core.Enemies.WorkRobots;
 public sealed partial class WorkRobotEnemyState : IStateGraphNode
 {
     /// <summary>
-    /// Starts as null; it must be assigned before playback is read, because the initializer only
-    /// silences the nullable warning.
+    /// It must be assigned before playback is read.
     /// </summary>
-    internal AnimationPlayback<WorkRobotSegment> Playback { get; set; } =
-        null!;
+    internal AnimationPlayback<WorkRobotSegment> Playback { get; set; }
 
     public HorizontalDirection Facing { get; internal set; }
 

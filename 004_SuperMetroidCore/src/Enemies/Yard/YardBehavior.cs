@@ -22,7 +22,7 @@ public sealed partial class YardEnemyState : IStateGraphNode
     {
     }
 
-    internal AnimationPlayback<YardSegment>? Playback { get; set; }
+    internal AnimationPlayback<YardSegment> Playback { get; set; }
 
     public PixelVelocity<RoomPixels> CrawlingVelocity { get; internal set; }
 

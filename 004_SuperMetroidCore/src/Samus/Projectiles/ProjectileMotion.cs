@@ -1,7 +1,6 @@
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms.LevelData;
-using SuperMetroid.Core.Samus.Effects;
 using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Spatial;
 
@@ -53,7 +52,7 @@ internal sealed partial class ProjectileMotion : IStateGraphNode
         // and the horizontal move reported no hit. A diagonal shot that hits horizontally
         // therefore skips its vertical step that frame.
         if (axes.MovesHorizontally && ProjectileTerrainCollision.MoveHorizontally(terrain, held)
-            || axes.MovesVertically && ProjectileTerrainCollision.MoveVertically(terrain, held, inflict: false))
+            || axes.MovesVertically && ProjectileTerrainCollision.MoveVertically(terrain, held, false))
         {
             _terrainCollision.KillBeamOnBlockCollision(held);
         }

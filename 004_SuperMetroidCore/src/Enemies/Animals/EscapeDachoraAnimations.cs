@@ -154,15 +154,15 @@ namespace SuperMetroid.Core.Enemies.Animals
                     Segments.Whole(EscapeDachoraSegment.RunningForEscape),
                     Segments.Whole(EscapeDachoraSegment.RunningForEscapeAccelerating),
                 ],
-                Segments.Whole(EscapeDachoraSegment.RunningForEscapeMaximumSpeed));
+                [Segments.Whole(EscapeDachoraSegment.RunningForEscapeMaximumSpeed)]);
 
         /// <summary>
         /// Skips the hold and begins accelerating at once.
         /// </summary>
         internal static Animation<EscapeDachoraSegment> RunningForEscapeAccelerating { get; } =
             Animation<EscapeDachoraSegment>.LeadingInto(
-                Segments.Whole(EscapeDachoraSegment.RunningForEscapeAccelerating),
-                Segments.Whole(EscapeDachoraSegment.RunningForEscapeMaximumSpeed));
+                [Segments.Whole(EscapeDachoraSegment.RunningForEscapeAccelerating)],
+                [Segments.Whole(EscapeDachoraSegment.RunningForEscapeMaximumSpeed)]);
 
         /// <summary>
         /// Resumes the high-tide loop at the point where a left lap finishes.

@@ -88,13 +88,13 @@ internal static partial class EtecoonAnimations
             [Segments.Whole(EtecoonSegment.LookRightAtSamusAndRunLeft)],
             AnimationEnd.Holds),
         [EtecoonSegment.BeginRunningLeft] = Animation<EtecoonSegment>.LeadingInto(
-            Segments.Whole(EtecoonSegment.BeginRunningLeft),
-            Segments.Whole(EtecoonSegment.RunningLeft)),
+            [Segments.Whole(EtecoonSegment.BeginRunningLeft)],
+            [Segments.Whole(EtecoonSegment.RunningLeft)]),
         [EtecoonSegment.RunningLeft] = Animation<EtecoonSegment>.Looping(
-            Segments.Whole(EtecoonSegment.RunningLeft)),
+            [Segments.Whole(EtecoonSegment.RunningLeft)]),
         [EtecoonSegment.WallJumpLeft] = Animation<EtecoonSegment>.LeadingInto(
-            Segments.Whole(EtecoonSegment.WallJumpLeft),
-            Segments.Whole(EtecoonSegment.JumpingLeft)),
+            [Segments.Whole(EtecoonSegment.WallJumpLeft)],
+            [Segments.Whole(EtecoonSegment.JumpingLeft)]),
         [EtecoonSegment.HoppingFacingLeft] = new(
             [Segments.Whole(EtecoonSegment.HoppingFacingLeft)],
             AnimationEnd.Holds),
@@ -108,15 +108,15 @@ internal static partial class EtecoonAnimations
             [Segments.Whole(EtecoonSegment.LookLeftAtSamusAndRunRight)],
             AnimationEnd.Holds),
         [EtecoonSegment.BeginRunningRight] = Animation<EtecoonSegment>.LeadingInto(
-            Segments.Whole(EtecoonSegment.BeginRunningRight),
-            Segments.Whole(EtecoonSegment.RunningRight)),
+            [Segments.Whole(EtecoonSegment.BeginRunningRight)],
+            [Segments.Whole(EtecoonSegment.RunningRight)]),
         [EtecoonSegment.RunningRight] = Animation<EtecoonSegment>.Looping(
-            Segments.Whole(EtecoonSegment.RunningRight)),
+            [Segments.Whole(EtecoonSegment.RunningRight)]),
         [EtecoonSegment.WallJumpRight] = Animation<EtecoonSegment>.LeadingInto(
-            Segments.Whole(EtecoonSegment.WallJumpRight),
-            Segments.Whole(EtecoonSegment.JumpingRight)),
+            [Segments.Whole(EtecoonSegment.WallJumpRight)],
+            [Segments.Whole(EtecoonSegment.JumpingRight)]),
         [EtecoonSegment.JumpingRight] = Animation<EtecoonSegment>.Looping(
-            Segments.Whole(EtecoonSegment.JumpingRight)),
+            [Segments.Whole(EtecoonSegment.JumpingRight)]),
         [EtecoonSegment.HoppingFacingRight] = new(
             [Segments.Whole(EtecoonSegment.HoppingFacingRight)],
             AnimationEnd.Holds),

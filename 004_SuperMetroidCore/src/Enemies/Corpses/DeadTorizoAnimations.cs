@@ -24,7 +24,7 @@ internal static partial class DeadTorizoAnimations
     /// </summary>
     internal static Dictionary<DeadTorizoSegment, Animation<DeadTorizoSegment>> StartingAt { get; } = new()
     {
-        { DeadTorizoSegment.Stationary, new([.. Segments.Whole(DeadTorizoSegment.Stationary)], AnimationEnd.Holds) },
+        { DeadTorizoSegment.Stationary, new([Segments.Whole(DeadTorizoSegment.Stationary)], AnimationEnd.Holds) },
     };
 
     /// <summary>

@@ -286,11 +286,11 @@ internal static partial class RoomEffectActorAnimations {
                 [RoomEffectActorKind.NuclearWaffleSplash] = Once(RoomEffectActorKind.NuclearWaffleSplash),
                 [RoomEffectActorKind.FallingSparkTrail] = Once(RoomEffectActorKind.FallingSparkTrail),
                 [RoomEffectActorKind.MetroidElectricity] = Animation<RoomEffectActorSegment>
-                    .LeadingInto([.. Segments.Whole(RoomEffectActorSegment.Of(RoomEffectActorKind.MetroidElectricity))],
-                                 [.. Segments.Whole(RoomEffectActorSegment.MetroidElectricityCycle)]),
+                    .LeadingInto([Segments.Whole(RoomEffectActorSegment.Of(RoomEffectActorKind.MetroidElectricity))],
+                                 [Segments.Whole(RoomEffectActorSegment.MetroidElectricityCycle)]),
                 [RoomEffectActorKind.MetroidShell] = Animation<RoomEffectActorSegment>
-                    .LeadingInto([.. Segments.Whole(RoomEffectActorSegment.Of(RoomEffectActorKind.MetroidShell))],
-                                 [.. Segments.Whole(RoomEffectActorSegment.MetroidShellCycle)]),
+                    .LeadingInto([Segments.Whole(RoomEffectActorSegment.Of(RoomEffectActorKind.MetroidShell))],
+                                 [Segments.Whole(RoomEffectActorSegment.MetroidShellCycle)]),
                 [RoomEffectActorKind.YappingMawBaseFacingDown] = Still(RoomEffectActorKind.YappingMawBaseFacingDown),
                 [RoomEffectActorKind.YappingMawBaseFacingUp] = Still(RoomEffectActorKind.YappingMawBaseFacingUp),
                 [RoomEffectActorKind.EvirFacingLeft] = Looping(RoomEffectActorKind.EvirFacingLeft),
@@ -305,7 +305,7 @@ internal static partial class RoomEffectActorAnimations {
     /// in the room.
     /// </summary>
     private static Animation<RoomEffectActorSegment> Once(RoomEffectActorKind actor) =>
-        new([.. Segments.Whole(RoomEffectActorSegment.Of(actor))], AnimationEnd.Stops);
+        new([Segments.Whole(RoomEffectActorSegment.Of(actor))], AnimationEnd.Stops);
 
     /// <summary>
     /// Repeats the kind's whole segment from its first beat. The segment has no opening, so the
@@ -314,7 +314,7 @@ internal static partial class RoomEffectActorAnimations {
     /// </summary>
     private static Animation<RoomEffectActorSegment> Looping(RoomEffectActorKind actor) =>
         Animation<RoomEffectActorSegment>.Looping(
-                [.. Segments.Whole(RoomEffectActorSegment.Of(actor))]);
+                [Segments.Whole(RoomEffectActorSegment.Of(actor))]);
 
     /// <summary>
     /// Uses AnimationEnd.Holds, so the animation settles on its last beat rather than ending. The
@@ -323,7 +323,7 @@ internal static partial class RoomEffectActorAnimations {
     /// then stay on its final picture.
     /// </summary>
     private static Animation<RoomEffectActorSegment> Still(RoomEffectActorKind actor) =>
-        new([.. Segments.Whole(RoomEffectActorSegment.Of(actor))],
+        new([Segments.Whole(RoomEffectActorSegment.Of(actor))],
                 AnimationEnd.Holds);
 
     /// <summary>Alternates the frame with an empty one, one tick each, the given number of times.</summary>

@@ -97,13 +97,13 @@ internal static partial class EvirAnimations
         new()
         {
             [EvirSegment.BodyFacingLeft] =
-                Animation<EvirSegment>.Looping(Segments.Whole(EvirSegment.BodyFacingLeft)),
+                Animation<EvirSegment>.Looping([Segments.Whole(EvirSegment.BodyFacingLeft)]),
             [EvirSegment.ArmsFacingLeft] =
                 Animation<EvirSegment>.Looping(
                     Segments.Repeated(EvirSegment.ArmsFacingLeft, ArmWaves),
                     Segments.Whole(EvirSegment.ArmsFoldedFacingLeft)),
             [EvirSegment.BodyFacingRight] =
-                Animation<EvirSegment>.Looping(Segments.Whole(EvirSegment.BodyFacingRight)),
+                Animation<EvirSegment>.Looping([Segments.Whole(EvirSegment.BodyFacingRight)]),
             [EvirSegment.ArmsFacingRight] =
                 Animation<EvirSegment>.Looping(
                     Segments.Repeated(EvirSegment.ArmsFacingRight, ArmWaves),

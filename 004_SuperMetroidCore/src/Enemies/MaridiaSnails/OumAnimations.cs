@@ -146,39 +146,39 @@ internal static partial class OumAnimations
         {
             [OumSegment.FacingLeftIdle] = new(
                 [
-                    .. Segments.Whole(OumSegment.FacingLeftIdle),
+                    Segments.Whole(OumSegment.FacingLeftIdle),
                 ],
                 AnimationEnd.Holds
             ),
             [OumSegment.FacingLeftAttacking] = new(
                 [
-                    .. Segments.Whole(OumSegment.FacingLeftAttacking),
+                    Segments.Whole(OumSegment.FacingLeftAttacking),
                 ],
                 AnimationEnd.Holds
             ),
             [OumSegment.FacingLeftRollingForwards] = Animation<OumSegment>.Looping(
-                [.. Segments.Whole(OumSegment.FacingLeftRollingForwards)]
+                [Segments.Whole(OumSegment.FacingLeftRollingForwards)]
             ),
             [OumSegment.FacingLeftRollingBackwards] = Animation<OumSegment>.Looping(
-                [.. Segments.Whole(OumSegment.FacingLeftRollingBackwards)]
+                [Segments.Whole(OumSegment.FacingLeftRollingBackwards)]
             ),
             [OumSegment.FacingRightIdle] = new(
                 [
-                    .. Segments.Whole(OumSegment.FacingRightIdle),
+                    Segments.Whole(OumSegment.FacingRightIdle),
                 ],
                 AnimationEnd.Holds
             ),
             [OumSegment.FacingRightAttacking] = new(
                 [
-                    .. Segments.Whole(OumSegment.FacingRightAttacking),
+                    Segments.Whole(OumSegment.FacingRightAttacking),
                 ],
                 AnimationEnd.Holds
             ),
             [OumSegment.FacingRightRollingForwards] = Animation<OumSegment>.Looping(
-                [.. Segments.Whole(OumSegment.FacingRightRollingForwards)]
+                [Segments.Whole(OumSegment.FacingRightRollingForwards)]
             ),
             [OumSegment.FacingRightRollingBackwards] = Animation<OumSegment>.Looping(
-                [.. Segments.Whole(OumSegment.FacingRightRollingBackwards)]
+                [Segments.Whole(OumSegment.FacingRightRollingBackwards)]
             ),
         };
     }

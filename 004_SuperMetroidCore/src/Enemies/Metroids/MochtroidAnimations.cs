@@ -37,10 +37,10 @@ internal static partial class MochtroidAnimations
     internal static Dictionary<MochtroidSegment, Animation<MochtroidSegment>> StartingAt { get; } =
         new()
         {
-            [MochtroidSegment.FreeFlight] = Animation<MochtroidSegment>.Looping(Segments.Whole(
-                MochtroidSegment.FreeFlight)),
-            [MochtroidSegment.Attached] = Animation<MochtroidSegment>.Looping(Segments.Whole(
-                MochtroidSegment.Attached))
+            [MochtroidSegment.FreeFlight] = Animation<MochtroidSegment>.Looping([Segments.Whole(
+                MochtroidSegment.FreeFlight)]),
+            [MochtroidSegment.Attached] = Animation<MochtroidSegment>.Looping([Segments.Whole(
+                MochtroidSegment.Attached)])
         };
 
     /// <summary>

@@ -51,7 +51,7 @@ internal static partial class NuclearWaffleAnimations
         new()
         {
             [NuclearWaffleSegment.BodyLoop] =
-                Animation<NuclearWaffleSegment>.Looping(Segments.Whole(NuclearWaffleSegment.BodyLoop)),
+                Animation<NuclearWaffleSegment>.Looping([Segments.Whole(NuclearWaffleSegment.BodyLoop)]),
         };
 
     /// <summary>

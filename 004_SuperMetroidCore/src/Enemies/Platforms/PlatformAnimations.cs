@@ -89,30 +89,30 @@ internal static partial class PlatformAnimations
         = new()
     {
         [PlatformSegment.SuspensorPlatformHeadingLeft] = Animation<PlatformSegment>.LeadingInto(
-            Segments.Whole(PlatformSegment.SuspensorPlatformHeadingLeft),
-            Segments.Whole(PlatformSegment.SuspensorPlatformLights)),
+            [Segments.Whole(PlatformSegment.SuspensorPlatformHeadingLeft)],
+            [Segments.Whole(PlatformSegment.SuspensorPlatformLights)]),
 
         [PlatformSegment.SuspensorPlatformHeadingRight] = Animation<PlatformSegment>.LeadingInto(
-            Segments.Whole(PlatformSegment.SuspensorPlatformHeadingRight),
-            Segments.Whole(PlatformSegment.SuspensorPlatformLights)),
+            [Segments.Whole(PlatformSegment.SuspensorPlatformHeadingRight)],
+            [Segments.Whole(PlatformSegment.SuspensorPlatformLights)]),
 
         [PlatformSegment.TripperMovingLeft] = Animation<PlatformSegment>.LeadingInto(
-            Segments.Whole(PlatformSegment.TripperMovingLeft),
-            Segments.Repeated(
+            [Segments.Whole(PlatformSegment.TripperMovingLeft)],
+            [Segments.Repeated(
                 PlatformSegment.TripperHoveringLeft,
-                HoverFlickers)),
+                HoverFlickers)]),
 
         [PlatformSegment.TripperMovingRight] = Animation<PlatformSegment>.LeadingInto(
-            Segments.Whole(PlatformSegment.TripperMovingRight),
-            Segments.Repeated(PlatformSegment.TripperHoveringRight, HoverFlickers)),
+            [Segments.Whole(PlatformSegment.TripperMovingRight)],
+            [Segments.Repeated(PlatformSegment.TripperHoveringRight, HoverFlickers)]),
 
         [PlatformSegment.TripperStillMovingLeft] = Animation<PlatformSegment>.LeadingInto(
-            Segments.Whole(PlatformSegment.TripperStillMovingLeft),
-            Segments.Whole(PlatformSegment.TripperThrustingLeft)),
+            [Segments.Whole(PlatformSegment.TripperStillMovingLeft)],
+            [Segments.Whole(PlatformSegment.TripperThrustingLeft)]),
 
         [PlatformSegment.TripperStillMovingRight] = Animation<PlatformSegment>.LeadingInto(
-            Segments.Whole(PlatformSegment.TripperStillMovingRight),
-            Segments.Whole(PlatformSegment.TripperThrustingRight)),
+            [Segments.Whole(PlatformSegment.TripperStillMovingRight)],
+            [Segments.Whole(PlatformSegment.TripperThrustingRight)]),
     };
 
     /// <summary>

@@ -45,13 +45,13 @@ internal static partial class PuyoAnimations
         new()
         {
             [PuyoSegment.GroundedFast] = Animation<PuyoSegment>.Looping(
-                Segments.Whole(PuyoSegment.GroundedFast)
+                [Segments.Whole(PuyoSegment.GroundedFast)]
             ),
             [PuyoSegment.GroundedMedium] = Animation<PuyoSegment>.Looping(
-                Segments.Whole(PuyoSegment.GroundedMedium)
+                [Segments.Whole(PuyoSegment.GroundedMedium)]
             ),
             [PuyoSegment.GroundedSlow] = Animation<PuyoSegment>.Looping(
-                Segments.Whole(PuyoSegment.GroundedSlow)
+                [Segments.Whole(PuyoSegment.GroundedSlow)]
             ),
             [PuyoSegment.TiltedFarRight] = new(
                 [Segments.Whole(PuyoSegment.TiltedFarRight)],

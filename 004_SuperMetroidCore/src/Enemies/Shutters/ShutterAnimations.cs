@@ -54,11 +54,11 @@ internal static partial class ShutterAnimations
         new()
         {
             // A growth stage holds once its segment has played; the platform loops.
-            [ShutterSegment.QuarterGrown] = new Animation<ShutterSegment>([.. Segments.Whole(ShutterSegment.QuarterGrown)], AnimationEnd.Holds),
-            [ShutterSegment.HalfGrown] = new Animation<ShutterSegment>([.. Segments.Whole(ShutterSegment.HalfGrown)], AnimationEnd.Holds),
-            [ShutterSegment.ThreeQuartersGrown] = new Animation<ShutterSegment>([.. Segments.Whole(ShutterSegment.ThreeQuartersGrown)], AnimationEnd.Holds),
-            [ShutterSegment.FullyGrown] = new Animation<ShutterSegment>([.. Segments.Whole(ShutterSegment.FullyGrown)], AnimationEnd.Holds),
-            [ShutterSegment.KamerPlatform] = Animation<ShutterSegment>.Looping([.. Segments.Whole(ShutterSegment.KamerPlatform)]),
+            [ShutterSegment.QuarterGrown] = new Animation<ShutterSegment>([Segments.Whole(ShutterSegment.QuarterGrown)], AnimationEnd.Holds),
+            [ShutterSegment.HalfGrown] = new Animation<ShutterSegment>([Segments.Whole(ShutterSegment.HalfGrown)], AnimationEnd.Holds),
+            [ShutterSegment.ThreeQuartersGrown] = new Animation<ShutterSegment>([Segments.Whole(ShutterSegment.ThreeQuartersGrown)], AnimationEnd.Holds),
+            [ShutterSegment.FullyGrown] = new Animation<ShutterSegment>([Segments.Whole(ShutterSegment.FullyGrown)], AnimationEnd.Holds),
+            [ShutterSegment.KamerPlatform] = Animation<ShutterSegment>.Looping([Segments.Whole(ShutterSegment.KamerPlatform)]),
         };
 
     /// <summary>

@@ -148,7 +148,7 @@ internal static partial class NinjaSpacePirateAnimations
         [segments.DivekickJump] =
         [
             Cue(new NinjaSpacePirateCue.Begin(NinjaSpacePirateAction.StandingStill)),
-            ..NinjaSpacePirateAnimations.Show(side.LeapCrouch, 8),
+            NinjaSpacePirateAnimations.Show(side.LeapCrouch, 8),
             Cue(new NinjaSpacePirateCue.Signal(NinjaSpacePirateCueKind.StartDivekick)),
             // Heading the way he faces as he leaps.
             Cue(new NinjaSpacePirateCue.BeginHeading(NinjaSpacePirateAction.DivekickJump, side.Facing)),
@@ -156,9 +156,9 @@ internal static partial class NinjaSpacePirateAnimations
         [segments.DivekickJumpFlash] =
         [
             Cue(new NinjaSpacePirateCue.SetShading(NinjaSpacePirateShades.Stance)),
-            ..NinjaSpacePirateAnimations.Show(side.TuckedJump, 4),
+            NinjaSpacePirateAnimations.Show(side.TuckedJump, 4),
             Cue(new NinjaSpacePirateCue.SetShading(NinjaSpacePirateShades.GoldWallFlash)),
-            ..NinjaSpacePirateAnimations.Show(side.TuckedJump, 4),
+            NinjaSpacePirateAnimations.Show(side.TuckedJump, 4),
         ],
         [segments.DivekickDive] =
         [

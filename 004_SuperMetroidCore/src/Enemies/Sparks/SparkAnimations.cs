@@ -68,11 +68,11 @@ internal static partial class SparkAnimations
     internal static Dictionary<SparkSegment, Animation<SparkSegment>> StartingAt { get; } = new()
     {
         [SparkSegment.FlickerOn] = Animation<SparkSegment>.LeadingInto(
-            Segments.Whole(SparkSegment.FlickerOn),
-            Segments.Whole(SparkSegment.Active)),
-        [SparkSegment.Active] = Animation<SparkSegment>.Looping(Segments.Whole(SparkSegment.Active)),
+            [Segments.Whole(SparkSegment.FlickerOn)],
+            [Segments.Whole(SparkSegment.Active)]),
+        [SparkSegment.Active] = Animation<SparkSegment>.Looping([Segments.Whole(SparkSegment.Active)]),
         [SparkSegment.FlickerOut] = new([Segments.Whole(SparkSegment.FlickerOut)], AnimationEnd.Holds),
-        [SparkSegment.Emitter] = Animation<SparkSegment>.Looping(Segments.Whole(SparkSegment.Emitter))
+        [SparkSegment.Emitter] = Animation<SparkSegment>.Looping([Segments.Whole(SparkSegment.Emitter)])
     };
 
     /// <summary>

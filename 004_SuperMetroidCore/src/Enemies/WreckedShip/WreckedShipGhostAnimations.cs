@@ -47,7 +47,7 @@ internal static partial class WreckedShipGhostAnimations
         {
             [WreckedShipGhostSegment.Floating] =
                 Animation<WreckedShipGhostSegment>.Looping(
-                    [.. Segments.Whole(WreckedShipGhostSegment.Floating)]
+                    [Segments.Whole(WreckedShipGhostSegment.Floating)]
                 ),
         };
 

@@ -34,8 +34,8 @@ internal static partial class YappingMawBodyProjectileAnimations
 	internal static IReadOnlyDictionary<YappingMawBodyProjectileSegment, Animation<YappingMawBodyProjectileSegment>> StartingAt { get; } =
 		new Dictionary<YappingMawBodyProjectileSegment, Animation<YappingMawBodyProjectileSegment>>
 		{
-			[YappingMawBodyProjectileSegment.FacingDown] = new([.. Segments.Whole(YappingMawBodyProjectileSegment.FacingDown)], AnimationEnd.Holds),
-			[YappingMawBodyProjectileSegment.FacingUp] = new([.. Segments.Whole(YappingMawBodyProjectileSegment.FacingUp)], AnimationEnd.Holds),
+			[YappingMawBodyProjectileSegment.FacingDown] = new([Segments.Whole(YappingMawBodyProjectileSegment.FacingDown)], AnimationEnd.Holds),
+			[YappingMawBodyProjectileSegment.FacingUp] = new([Segments.Whole(YappingMawBodyProjectileSegment.FacingUp)], AnimationEnd.Holds),
 		};
 
 	/// <summary>

@@ -43,10 +43,10 @@ internal static partial class ZoaAnimations
     internal static Dictionary<ZoaSegment, Animation<ZoaSegment>> StartingAt { get; }
         = new Dictionary<ZoaSegment, Animation<ZoaSegment>>
         {
-            [ZoaSegment.FacingLeftShooting] = Animation<ZoaSegment>.Looping(Segments.Whole(ZoaSegment.FacingLeftShooting)),
-            [ZoaSegment.FacingLeftRising] = Animation<ZoaSegment>.Looping(Segments.Whole(ZoaSegment.FacingLeftRising)),
-            [ZoaSegment.FacingRightShooting] = Animation<ZoaSegment>.Looping(Segments.Whole(ZoaSegment.FacingRightShooting)),
-            [ZoaSegment.FacingRightRising] = Animation<ZoaSegment>.Looping(Segments.Whole(ZoaSegment.FacingRightRising))
+            [ZoaSegment.FacingLeftShooting] = Animation<ZoaSegment>.Looping([Segments.Whole(ZoaSegment.FacingLeftShooting)]),
+            [ZoaSegment.FacingLeftRising] = Animation<ZoaSegment>.Looping([Segments.Whole(ZoaSegment.FacingLeftRising)]),
+            [ZoaSegment.FacingRightShooting] = Animation<ZoaSegment>.Looping([Segments.Whole(ZoaSegment.FacingRightShooting)]),
+            [ZoaSegment.FacingRightRising] = Animation<ZoaSegment>.Looping([Segments.Whole(ZoaSegment.FacingRightRising)])
         };
 
     internal static Animation<ZoaSegment> StartingWith(ZoaSegment segment)

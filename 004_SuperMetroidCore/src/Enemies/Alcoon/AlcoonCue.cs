@@ -4,12 +4,6 @@ namespace SuperMetroid.Core.Enemies.Alcoon;
 
 // An Alcoon's single animation event kind; the controller matches the event's kind.
 [global::SuperMetroid.Core.StateGraph]
-internal enum AlcoonCueKind
-{
-    Strike,
-}
-
-[global::SuperMetroid.Core.StateGraph]
 internal abstract partial record AlcoonCue
 {
     /// <summary>

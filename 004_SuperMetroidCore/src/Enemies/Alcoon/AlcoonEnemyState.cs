@@ -5,36 +5,6 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Alcoon;
 
-public enum AlcoonAction : byte
-{
-    Walking,
-    Hopping,
-    Flying,
-    Losing,
-    Hurt,
-    Dying,
-}
-
-public enum AlcoonWalk : byte
-{
-    North,
-    East,
-    South,
-    West,
-}
-
-public enum AlcoonSegment : byte
-{
-    FlyingNorth,
-    FlyingSouth,
-    WalkingNorth,
-    WalkingEast,
-    WalkingSouth,
-    WalkingWest,
-    Hopping,
-    Losing,
-}
-
 [StateGraph]
 public sealed partial class AlcoonEnemyState
 {
@@ -100,11 +70,6 @@ internal sealed partial class AlcoonFireballAnimation
             : base(segment, AlcoonFireballAnimations.StartingAt[segment],
                    EnemyProjectileCueRunners.Common<AlcoonFireballSegment>()) { }
     private protected override IUnpausedAnimationPlay<AlcoonFireballSegment, EnemyProjectileFrameId, EnemyProjectileCommonCue> Segments => AlcoonFireballAnimations.Segments;
-}
-
-internal enum AlcoonFireballSegment : byte
-{
-    Spinning,
 }
 
 [StateGraphCatalog]

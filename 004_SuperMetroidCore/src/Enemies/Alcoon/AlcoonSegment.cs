@@ -13,4 +13,10 @@ internal enum AlcoonSegment
     FireRight,
     AirborneRightLookingUp,
     AirborneRightLookingForward,
+    AirborneLeft,
+    AirborneRight,
+    WalkingAndFiringLeftFirstFrame,
+    WalkingAndFiringRightFirstFrame,
+    WalkingLeftFromFirstStride,
+    WalkingRightFromFirstStride
 }

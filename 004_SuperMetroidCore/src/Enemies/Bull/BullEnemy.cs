@@ -11,8 +11,3 @@ public enum BullAction
 	Decelerating
 }
 
-internal enum BullSegment
-{
-	Idle,
-	Shot
-}

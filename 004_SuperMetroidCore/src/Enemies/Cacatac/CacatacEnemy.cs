@@ -50,5 +50,9 @@ public enum CacatacSpikeDirection
 	DownLeft,
 	Down,
 	DownRight,
-	RightFacingDown
+	RightFacingDown,
+	Left,
+	LeftDown,
+	Right,
+	RightDown
 }

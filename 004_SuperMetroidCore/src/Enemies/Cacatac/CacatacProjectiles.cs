@@ -5,25 +5,6 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Cacatac;
 
-/// <summary>The ten facing directions a spike is drawn in.</summary>
-internal enum CacatacSpikeDirection
-{
-    /// <summary>
-    /// The Up and Down in these four names only choose how the spike is drawn; Velocity moves all
-    /// four along x alone, at the cardinal speed.
-    /// </summary>
-    LeftFacingUp,
-    RightFacingUp,
-    LeftFacingDown,
-    RightFacingDown,
-    Up,
-    Down,
-    UpLeft,
-    UpRight,
-    DownLeft,
-    DownRight,
-}
-
 /// <summary>The per-tick movement of a spike, by facing.</summary>
 internal static partial class CacatacSpikes
 {

@@ -48,6 +48,3 @@ public sealed partial class DeadSidehopperEnemyState
     public UpdateCountdown PostLandingPause { get; internal set; } = UpdateCountdown.Ended();
 }
 
-public enum DeadTourianSegment { Segment0, Segment1, Segment2, Segment3, Segment4, Segment5, Segment6, Segment7 }
-
-public enum DeadSidehopperAction { Contracting, Holding, Expanding }

@@ -3,9 +3,6 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Dragon;
 
-public enum DragonCue { Start, Fire, End }
-public enum DragonSegment { Start, Fire, End, EndFire }
-
 internal static partial class DragonAnimations
 {
     /// <summary>

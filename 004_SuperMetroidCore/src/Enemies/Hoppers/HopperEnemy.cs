@@ -33,12 +33,6 @@ internal enum HopperHopSize
 	Big
 }
 
-internal enum HopperSurface
-{
-	Floor,
-	Ceiling
-}
-
 internal enum HopperPhase
 {
 	Landed,

@@ -6,30 +6,6 @@ namespace SuperMetroid.Core.Enemies.PipeBugs;
 
 // Shared by Zeb and Zebbo. Rising and Shooting pick a direction-keyed packet
 // per kind.
-internal enum PipeBugSegment
-{
-	ZebIdle,
-	ZebPivotingLeft, ZebPivotingRight,
-	ZebTurningLeft, ZebTurningRight,
-	ZebAimingAheadLeft, ZebAimingAheadRight,
-	ZebAimingBelowLeft, ZebAimingBelowRight,
-	ZebRisingLeft, ZebRisingRight,
-	ZebShootingLeft, ZebShootingRight,
-	ZebSpinning,
-	ZebFleeingLeft, ZebFleeingRight,
-	ZebyteSpinning,
-	ZebbyteFleeingLeft, ZebbyteFleeingRight,
-	ZebboLaunching,
-	ZebboIdle,
-	ZebboPivotingLeft, ZebboPivotingRight,
-	ZebboTurningLeft, ZebboTurningRight,
-	ZebboAimingAheadLeft, ZebboAimingAheadRight,
-	ZebboAimingBelowLeft, ZebboAimingBelowRight,
-	ZebboRisingLeft, ZebboRisingRight,
-	ZebboShootingLeft, ZebboShootingRight,
-	ZebboFleeingLeft, ZebboFleeingRight,
-}
-
 /// <summary>
 /// Maps a kind and facing to the direction-keyed Rising or Shooting segment.
 /// </summary>

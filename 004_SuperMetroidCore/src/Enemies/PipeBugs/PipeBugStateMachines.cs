@@ -22,6 +22,10 @@ public enum PipeBugSegment
     GeegaArcingLeft,
     GeegaFlyingRight,
     GeegaArcingRight,
+    GeegaLeft,
+    GeegaLeftArc,
+    GeegaRightArc,
+    GeegaRightYellow
 }
 
 /// <summary>

@@ -1,18 +1,5 @@
 namespace SuperMetroid.Core.Enemies.Powamp;
 
-public enum PowampBalloonSequence
-{
-    OnlyBalloon,
-    LiftingItsBody,
-}
-
-public enum PowampBalloonPose
-{
-    Inflated,
-    Deflating,
-    DeflatingOnLand,
-}
-
 /// <summary>
 /// Record equality compares both fields. The default value is OnlyBalloon with Inflated.
 /// </summary>

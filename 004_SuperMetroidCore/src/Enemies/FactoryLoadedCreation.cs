@@ -8,5 +8,5 @@ internal sealed class FactoryLoadedCreation<TSettings>(IEnemyLoadedFactory<TSett
 
     internal override EnemyOccupant Create(RoomEnemyOccupant occupant, TSettings settings, RoomEnemyPlace place,
         EnemyCommonParticipation common, EnemyPopulationSurroundings surroundings) =>
-        _factory.Create(occupant, settings, place, common, surroundings);
+        _factory.CreateLoaded(occupant, settings, place, common, surroundings);
 }

@@ -101,4 +101,10 @@ public readonly partial record struct QuadraticSpeedCurvePlace
 
     public static bool operator >=(QuadraticSpeedCurvePlace left, QuadraticSpeedCurvePlace right) =>
         left.CompareTo(right) >= 0;
+
+    public static bool operator <(QuadraticSpeedCurvePlace left, QuadraticSpeedCurvePlace right) =>
+        left.CompareTo(right) < 0;
+
+    public static bool operator >(QuadraticSpeedCurvePlace left, QuadraticSpeedCurvePlace right) =>
+        left.CompareTo(right) > 0;
 }

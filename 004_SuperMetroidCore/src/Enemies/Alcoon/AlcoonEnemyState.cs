@@ -98,7 +98,7 @@ internal static partial class AlcoonFireballAnimations
     internal static IReadOnlyDictionary<AlcoonFireballSegment, Animation<AlcoonFireballSegment>> StartingAt { get; } = new Dictionary<AlcoonFireballSegment, Animation<AlcoonFireballSegment>>
     {
         [AlcoonFireballSegment.Spinning] = Animation<AlcoonFireballSegment>.Looping(
-            Segments.Whole(AlcoonFireballSegment.Spinning)),
+            [Segments.Whole(AlcoonFireballSegment.Spinning)]),
     };
 
     private static AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.Unpaused Show(EnemyProjectileFrameId frame,

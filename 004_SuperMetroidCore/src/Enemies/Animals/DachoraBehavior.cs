@@ -558,7 +558,7 @@ internal sealed partial class DachoraBehavior : IEnemySpecies, IEnemySpawnFactor
         // The frame must lie from 0 to the phase's frame count minus one. For example, a phase
         // with 4 frames accepts 0 to 3.
         int lastFrame = DachoraColorDefinitions.PhaseFrameCounts[phase] - 1;
-        DachoraShadeFrame shadeFrame = DachoraShades.Of(phase, Ensure.BetweenInclusive(0, lastFrame, frame, nameof(frame)));
+        PictureShade shadeFrame = DachoraShades.Of(phase, Ensure.BetweenInclusive(0, lastFrame, frame, nameof(frame)));
         place.Shading = PictureShading.Shaded(shadeFrame);
     }
 

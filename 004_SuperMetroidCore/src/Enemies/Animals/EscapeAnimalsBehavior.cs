@@ -27,7 +27,7 @@ internal sealed partial class EscapeAnimalsBehavior
 
     public void OfferCreations(EnemySpeciesRegistrar registrar)
     {
-        _ = Ensure.NotNull(registrar, nameof(registrar))
+        Ensure.NotNull(registrar, nameof(registrar))
             .Spawns<EscapeEtecoonSpawnSettings>(
                 new EnemyDefinitionId[] { EnemyDefinitionId.EtecoonEscape },
                 CreateEtecoon);

@@ -20,6 +20,12 @@ internal abstract partial record EscapeDachoraCue
     /// <summary>Dispatches this cue to the matching case handler.</summary>
     internal abstract TResult Match<TContext, TResult>(EscapeDachoraCueCases<TContext, TResult> cases, TContext context);
 
+    /// <summary>The same match for handlers that take no context.</summary>
+    internal TResult Match<TResult>(
+        Func<LowTideLapEnds, TResult> lowTideLapEnds, Func<LapEnds, TResult> lapEnds, Func<Move, TResult> move) =>
+        Match(new EscapeDachoraCueCases<object?, TResult>(
+            LowTideLapEnds: (cue, _) => lowTideLapEnds(cue), LapEnds: (cue, _) => lapEnds(cue), Move: (cue, _) => move(cue)), null);
+
     /// <summary>A lap ending at low tide on the given side.</summary>
     internal sealed partial record LowTideLapEnds(HorizontalDirection Lap) : EscapeDachoraCue
     {

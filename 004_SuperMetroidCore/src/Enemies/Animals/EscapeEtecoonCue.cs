@@ -21,6 +21,12 @@ internal abstract partial record EscapeEtecoonCue : IStateGraphNode
     /// </summary>
     internal abstract TResult Match<TContext, TResult>(EscapeEtecoonCueCases<TContext, TResult> cases, TContext context);
 
+    /// <summary>The same match for handlers that take no context.</summary>
+    internal TResult Match<TResult>(
+        Func<LowTideRunStarts, TResult> lowTideRunStarts, Func<Move, TResult> move, Func<Signal, TResult> signal) =>
+        Match(new EscapeEtecoonCueCases<object?, TResult>(
+            Move: (cue, _) => move(cue), Signal: (cue, _) => signal(cue), LowTideRunStarts: (cue, _) => lowTideRunStarts(cue)), null);
+
     internal sealed partial record Move(
         int Offset) : EscapeEtecoonCue
     {

@@ -28,7 +28,7 @@ public sealed partial class EncounterLooks : IEncounterLookView, IStateGraphNode
     /// </summary>
     internal EncounterLook Current(EncounterArtwork encounter)
     {
-        return shown.TryGetValue(encounter, out EncounterLook? look) ? look : EncounterLook.Loaded(encounter);
+        return shown.TryGetValue(encounter, out EncounterLook look) ? look : EncounterLook.Loaded(encounter);
     }
 
     /// <summary>Whether the look is the one its encounter currently shows.</summary>

@@ -1765,6 +1765,10 @@ internal static partial class EnemyFrameNameDefinitions
         [EnemyFrameId.KraidFootRaised] = "kraid_foot_raised",
         [EnemyFrameId.KraidFootSwinging] = "kraid_foot_swinging",
         [EnemyFrameId.KraidFootReaching] = "kraid_foot_reaching",
+        [EnemyFrameId.MriyaDoorClosed0] = "Mriya_Door_Closed_0",
+        [EnemyFrameId.MriyaDoorOpen1] = "Mriya_Door_Open_1",
+        [EnemyFrameId.MriyaDoorOpen2] = "Mriya_Door_Open_2",
+        [EnemyFrameId.MriyaDoorOpen3] = "Mriya_Door_Open_3",
     }.ToFrozenDictionary();
 
     /// <summary>

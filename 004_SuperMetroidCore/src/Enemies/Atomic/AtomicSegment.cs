@@ -8,7 +8,5 @@ internal enum AtomicSegment
 	UpRightTurning,
 	UpLeftTurning,
 	UpRightTurningBack,
-	UpLeftTurningBack,
-	UpLeftTurn,
-	UpRightTurn
+	UpLeftTurningBack
 }

@@ -8,6 +8,7 @@ using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus;
+using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Spatial;
 
 internal sealed partial class BeetomBehavior : IEnemySpecies, IEnemyLoadedFactory<EnemySpawnSettings>
@@ -325,7 +326,7 @@ internal sealed partial class BeetomBehavior : IEnemySpecies, IEnemyLoadedFactor
             place.Stacking = EnemyStacking.InFrontOfSamus;
         }
         // A body attack resolves like an ordinary enemy touch and skips the drain entirely.
-        if (samus.HorizontalSpeed.BodyAttack != BodyAttackState.NotAttacking)
+        if (samus.HorizontalSpeed.BodyAttack != SamusBodyAttack.None)
         {
             _collision.ResolveOrdinaryTouch(beetom, samus, pseudoScrew, TouchDeathAnimation.Play);
             samus.ClearHurtTimers();

@@ -37,13 +37,13 @@ internal static partial class BullAnimations
     /// <summary>The animation per starting segment.</summary>
     internal static Dictionary<BullSegment, Animation<BullSegment>> StartingAt { get; } = new()
     {
-        [BullSegment.Idle] = Animation<BullSegment>.Looping(Segments.Whole(BullSegment.Idle)),
+        [BullSegment.Idle] = Animation<BullSegment>.Looping([Segments.Whole(BullSegment.Idle)]),
     };
 
     /// <summary>The hit sway, repeated, leading into the idle sway.</summary>
     internal static Animation<BullSegment> Shot { get; } = Animation<BullSegment>.LeadingInto(
-        Segments.Repeated(BullSegment.Shot, ShotCycles),
-        Segments.Whole(BullSegment.Idle));
+        [Segments.Repeated(BullSegment.Shot, ShotCycles)],
+        [Segments.Whole(BullSegment.Idle)]);
 
     /// <summary>
     /// The upright frame appears twice, so one sway runs upright, tilted, upright, tilted further.

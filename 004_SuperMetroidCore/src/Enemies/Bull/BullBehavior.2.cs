@@ -30,16 +30,16 @@ public static partial class BullMovementDefinitions
 
     internal static readonly SamusProjectileDirectionMap<TrigonometryAngle> ShotAngles =
         new(
-            downFacingLeft: new TrigonometryAngle(192),
-            downFacingRight: new TrigonometryAngle(224),
-            downAccelerated: new TrigonometryAngle(0),
-            lowDiagonalLeft: new TrigonometryAngle(32),
-            lowDiagonalRight: new TrigonometryAngle(64),
-            neutralRight: new TrigonometryAngle(64),
-            raisedDiagonalRight: new TrigonometryAngle(96),
-            upFacingRight: new TrigonometryAngle(128),
-            upFacingLeft: new TrigonometryAngle(160),
-            upAccelerated: new TrigonometryAngle(192));
+            UpFacingRight: new TrigonometryAngle(192),
+            UpRight: new TrigonometryAngle(224),
+            Right: new TrigonometryAngle(0),
+            DownRight: new TrigonometryAngle(32),
+            DownFacingRight: new TrigonometryAngle(64),
+            DownFacingLeft: new TrigonometryAngle(64),
+            DownLeft: new TrigonometryAngle(96),
+            Left: new TrigonometryAngle(128),
+            UpLeft: new TrigonometryAngle(160),
+            UpFacingLeft: new TrigonometryAngle(192));
 
     /// <summary>
     /// Bombs kick along the same angle as an up-facing-right shot.

@@ -262,7 +262,7 @@ internal sealed partial class EscapeAnimalsBehavior
     // critters have escaped; a move shifts the whole-pixel X.
     // Neither hand-over alters the horizontal motion.
     private AnimationContinuation<EscapeDachoraSegment>? ApplyEscapeDachoraCue(RoomEnemyPlace place, SamusState samus, EscapeDachoraCue cue) =>
-        cue.Match(
+        cue.Match<AnimationContinuation<EscapeDachoraSegment>?>(
             lowTide => IsAcidLow(samus)
                 ? null
                 : RisingTideTakesOver(lowTide.Lap),

@@ -19,11 +19,11 @@ public static partial class ChozoCarry
                 step.Facing
             ),
             new Offset16<RoomPixels>(
-                X: TowardDirection.Toward(
+                x: TowardDirection.Toward(
                     definition.Hold.X,
                     step.Facing
                 ),
-                Y: definition.Hold.Y
+                y: definition.Hold.Y
             )
         );
     }

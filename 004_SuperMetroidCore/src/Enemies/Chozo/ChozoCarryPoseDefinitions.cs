@@ -22,56 +22,56 @@ internal static partial class ChozoCarryPoseDefinitions
                 ChozoCarryPose.Reaching,
                 new ChozoCarryPoseDefinition(
                     Speed: SignedEightEight.Zero,
-                    Hold: new(X: 28, Y: -32)
+                    Hold: new(x: 28, y: -32)
                 )
             },
             {
                 ChozoCarryPose.Closing,
                 new ChozoCarryPoseDefinition(
                     Speed: SignedEightEight.Zero,
-                    Hold: new(X: 30, Y: -25)
+                    Hold: new(x: 30, y: -25)
                 )
             },
             {
                 ChozoCarryPose.Gripping,
                 new ChozoCarryPoseDefinition(
                     Speed: SignedEightEight.Zero,
-                    Hold: new(X: 32, Y: -23)
+                    Hold: new(x: 32, y: -23)
                 )
             },
             {
                 ChozoCarryPose.Holding,
                 new ChozoCarryPoseDefinition(
                     Speed: SignedEightEight.Zero,
-                    Hold: new(X: 32, Y: -23)
+                    Hold: new(x: 32, y: -23)
                 )
             },
             {
                 ChozoCarryPose.StrideWeightShift,
                 new ChozoCarryPoseDefinition(
                     Speed: SignedEightEight.FromPixels(2),
-                    Hold: new(X: 32, Y: -23)
+                    Hold: new(x: 32, y: -23)
                 )
             },
             {
                 ChozoCarryPose.StrideLift,
                 new ChozoCarryPoseDefinition(
                     Speed: SignedEightEight.FromPixels(3),
-                    Hold: new(X: 32, Y: -24)
+                    Hold: new(x: 32, y: -24)
                 )
             },
             {
                 ChozoCarryPose.StrideSwing,
                 new ChozoCarryPoseDefinition(
                     Speed: SignedEightEight.FromPixels(14),
-                    Hold: new(X: 32, Y: -25)
+                    Hold: new(x: 32, y: -25)
                 )
             },
             {
                 ChozoCarryPose.StridePlant,
                 new ChozoCarryPoseDefinition(
                     Speed: SignedEightEight.FromPixels(8),
-                    Hold: new(X: 32, Y: -24)
+                    Hold: new(x: 32, y: -24)
                 )
             }
         });

@@ -15,8 +15,8 @@ public sealed partial class ChozoStatueState : IStateGraphNode
     public required ChozoStatueSite Site { get; init; }
 
     /// <summary>The Chozo hand has reached this statue.</summary>
-    internal void TriggerHand() => Phase = ChozoStatuePhase.AfterHandTriggered;
+    internal void TriggerHand() => Phase = Phase.AfterHandTriggered;
 
     /// <summary>The wait for the hand has begun.</summary>
-    internal void AwaitHand() => Phase = ChozoStatuePhase.AfterWaitStarts;
+    internal void AwaitHand() => Phase = Phase.AfterWaitStarts;
 }

@@ -82,7 +82,7 @@ internal static partial class InstalledArtworkContentIdentity
                 // SpriteSheet's own equality.
                 foreach (SpriteSheet sheet in installed.spawnedVariants.Values
                     .SelectMany(static variant => variant.Sheet.Sheets)
-                    .Distinct(ReferenceEqualityComparer.Instance)
+                    .Distinct<SpriteSheet>(ReferenceEqualityComparer.Instance)
                     .OrderBy(static sheet => sheet.Image.Name, StringComparer.Ordinal))
                 {
                     AppendIdentity(sheet, content);

@@ -45,7 +45,7 @@ public static partial class TourianStatueColorFile
 	private static SuperMetroid.Core.Assets.RgbColor[] Compile(PaletteRgb5[] colors, int count, string label)
 	{
 		// A missing array and a wrong count both fail with the same message.
-		if (colors is null || colors.Length is not {} actual || actual != count)
+		if (colors is null || colors.Length != count)
 			throw new InvalidDataException($"Tourian statue {label} requires {count} colors.");
 		var compiled = new SuperMetroid.Core.Assets.RgbColor[count];
 		for (var index = 0; index < compiled.Length; index++)

@@ -33,15 +33,5 @@ public readonly partial record struct SpriteArtworkId : IStateGraphNode
 	}
 }
 
-/// What a sprite sheet holds.
-public enum SpriteArtworkKind
-{
-	Samus,
-	SamusSetup,
-	IntroGround,
-	TimerDigits,
-	IntroShip,
-}
-
 /// The sheets a kind has more than one of.
 public abstract partial record SpriteArtworkVariant : IStateGraphNode;

@@ -168,27 +168,4 @@ public static partial class SpriteSheetDefinitions
             [SpriteSheetId.EndingFlyawayFloor]                     = "ending-flyaway-floor",
             [SpriteSheetId.EndingRewardIconFloor]                  = "ending-reward-icon-floor",
         };
-
-    /// <summary>
-    /// The order given, checked to name every sheet exactly once.
-    /// </summary>
-    private static IReadOnlyList<SpriteSheetId> EveryMemberOnce(SpriteSheetId[] order)
-    {
-        NotNull(order, nameof(order));
-        var named = new HashSet<SpriteSheetId>();
-        foreach (var sheet in order)
-        {
-            if (!Enum.IsDefined(sheet) || !named.Add(sheet))
-            {
-                throw new InvalidOperationException($"The sheet order names {sheet} twice or names no sheet.");
-            }
-        }
-
-        if (named.Count != Enum.GetValues<SpriteSheetId>().Distinct().Count())
-        {
-            throw new InvalidOperationException("The sheet order leaves out a sheet.");
-        }
-
-        return Array.AsReadOnly(order);
-    }
 }

@@ -37,7 +37,7 @@ public static partial class GameplayMessageNotices
         return TextRegions(template, rows);
     }
 
-    private static IEnumerable<GameplayMessageTextRegionDefinition> TextRegions(
+    internal static IEnumerable<GameplayMessageTextRegionDefinition> TextRegions(
         IReadOnlyList<BackgroundTile> template,
         int rows)
     {

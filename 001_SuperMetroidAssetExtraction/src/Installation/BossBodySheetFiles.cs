@@ -8,6 +8,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Enemies.BossBodies;
 using SuperMetroid.Core.Spatial;
+using BossBodyPicture = SuperMetroid.Core.Enemies.BossBodies.BossBodyPicture;
 
 namespace SuperMetroid.AssetExtraction.Installation;
 

@@ -26,6 +26,13 @@ public readonly partial struct CgramPalette
         this.Count = count;
     }
 
+    /// <summary>The colours one CGRAM cell of the PPU layout names.</summary>
+    internal CgramPalette(IPaletteColors cgram, PpuLayoutCell cell) : this(cgram, cell.Offset, cell.Count)
+    {
+        if (cell.Region != PpuLayoutRegion.Cgram)
+            throw new ArgumentException($"{cell.Name} is not a CGRAM range.", nameof(cell));
+    }
+
     /// <summary>The number of colours the range holds.</summary>
     internal int Count { get; }
 

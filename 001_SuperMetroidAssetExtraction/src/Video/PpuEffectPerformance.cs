@@ -2,7 +2,6 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Video;
 
-public enum PpuLayoutRegion { Vram, Cgram, OamLow, OamHigh }
 public interface IPaletteColors
 {
     /// <summary>

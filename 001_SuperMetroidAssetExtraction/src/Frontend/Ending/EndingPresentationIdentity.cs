@@ -1,6 +1,6 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
-using Artwork = SuperMetroid.Core.Frontend.Ending.Artwork;
+using EndingArtwork = SuperMetroid.Core.Frontend.Ending.Artwork;
 
 /// <summary>Identities for installed ending presentation dependencies.</summary>
 public static partial class EndingPresentationIdentity
@@ -8,7 +8,7 @@ public static partial class EndingPresentationIdentity
     /// <summary>Create the exact installed-content-to-model identity set.</summary>
 #pragma warning disable CA1859
     public static IReadOnlyDictionary<string, string> Create(
-        Artwork.EndingBackdrops backdrops) => new Dictionary<string, string>(
+        EndingArtwork.EndingBackdrops backdrops) => new Dictionary<string, string>(
         StringComparer.Ordinal)
     {
         ["ending-backdrops"] = backdrops.ContentIdentity

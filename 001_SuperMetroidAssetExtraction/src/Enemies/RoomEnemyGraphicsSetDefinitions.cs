@@ -377,4 +377,11 @@ internal static partial class RoomEnemyGraphicsSetDefinitions
     internal static RoomEnemyGraphicsSetDefinition DeadScientistWhenAreaBossDead { get; } = new("DeadScientistWhenAreaBossDead");
     internal static RoomEnemyGraphicsSetDefinition CeresRidleyHallwayWhenAreaBossDead { get; } = new("CeresRidleyHallwayWhenAreaBossDead");
     internal static RoomEnemyGraphicsSetDefinition CeresRidleyWhenAreaBossDead { get; } = new("CeresRidleyWhenAreaBossDead");
+
+    /// <summary>A room's set and the members it loads, in the order given.</summary>
+    internal static RoomEnemyGraphicsSetMembers Room(RoomEnemyGraphicsSetDefinition set, params RoomEnemyGraphicsSetMember[] members) =>
+        new(set, members);
+
+    /// <summary>One enemy's graphics, loaded on the given row of the set.</summary>
+    internal static RoomEnemyGraphicsSetMember Slot(Core.Enemies.EnemyDefinitionId enemy, int row) => new(enemy, row);
 }

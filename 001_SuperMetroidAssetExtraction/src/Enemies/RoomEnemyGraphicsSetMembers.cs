@@ -7,7 +7,7 @@ internal sealed partial class RoomEnemyGraphicsSetMembers
 {
 	private readonly RoomEnemyGraphicsSetMember[] members;
 
-	public RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinition set, RoomEnemyGraphicsSetMember[] records)
+	public RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinition set, params RoomEnemyGraphicsSetMember[] records)
 	{
 		// The array is kept as passed, not copied, so later changes by the caller show through
 		// Records.

@@ -42,6 +42,13 @@ internal sealed partial record CommonSpawnerPresence : IStateGraphNode
     public IReadOnlyList<CommonSpawnerShades> Shades { get; init; } = Array.Empty<CommonSpawnerShades>();
 
     /// <summary>
+    /// Whether the spawner runs in one of the states: some drawn enemy is one it follows (or any,
+    /// when it follows every enemy), or a state has one of its behaviours or object kinds.
+    /// </summary>
+    internal bool RunsIn(IReadOnlyList<RoomStateSettings> states, IReadOnlyCollection<EnemyDefinitionId> drawn) =>
+        (AnyEnemy && drawn.Count > 0) || Enemies.Any(drawn.Contains) || states.Any(MatchesBehaviorOrObjects);
+
+    /// <summary>
     /// Whether a state has one of the main or setup behaviors, or places one of the object kinds.
     /// </summary>
     /// <param name="state">The state to check.</param>

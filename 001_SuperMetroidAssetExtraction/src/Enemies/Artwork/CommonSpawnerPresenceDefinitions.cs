@@ -222,6 +222,11 @@ internal static partial class CommonSpawnerPresenceDefinitions
                     RoomObjectKind.YellowMetalDoorFacingLeft,
                 ],
             },
+            [CommonSpawner.EnemyDeathsAndDrops] = EveryEnemy,
+            [CommonSpawner.SaveStationElectricity] = new()
+            {
+                RoomObjects = [RoomObjectKind.SaveStation],
+            },
             [CommonSpawner.StatueUnlocking] = StatueUnlocking,
             [CommonSpawner.EscapeExplosions] = EscapeExplosions,
             [CommonSpawner.ElevatorArrival] = ElevatorArrival,

@@ -415,17 +415,17 @@ internal static partial class SpawnedObjectFrameDefinitions
     /// </summary>
     internal static IReadOnlyList<CommonSpawnedObjects> Common { get; } =
     [
-        new(CommonCeresFallingDebrisMainProjectiles, CommonCeresFallingDebrisMainEffectActors),
-        new(CommonDownwardGateBehaviorProjectiles, CommonDownwardGateBehaviorEffectActors),
-        new(CommonEnemyDeathsAndDropsProjectiles, CommonEnemyDeathsAndDropsEffectActors),
-        new(CommonEnemyProjectileEngineCreateBombDudShotProjectiles, CommonEnemyProjectileEngineCreateBombDudShotEffectActors),
-        new(CommonEnemyProjectileEngineCreateEnemyProjectileDudShotProjectiles, CommonEnemyProjectileEngineCreateEnemyProjectileDudShotEffectActors),
-        new(CommonEnemyProjectileEngineSpawnDustOrExplosionProjectiles, CommonEnemyProjectileEngineSpawnDustOrExplosionEffectActors),
-        new(CommonEscapeExplosionsBehaviorProjectiles, CommonEscapeExplosionsBehaviorEffectActors),
-        new(CommonEyeDoorBehaviorProjectiles, CommonEyeDoorBehaviorEffectActors),
-        new(CommonOldTourianEscapeShaftWallBehaviorProjectiles, CommonOldTourianEscapeShaftWallBehaviorEffectActors),
-        new(CommonRidleyProjectilesProjectiles, CommonRidleyProjectilesEffectActors),
-        new(CommonSaveStationElectricityProjectiles, CommonSaveStationElectricityEffectActors),
+        new(CommonSpawner.CeresFallingDebrisMain, new(CommonCeresFallingDebrisMainProjectiles, CommonCeresFallingDebrisMainEffectActors)),
+        new(CommonSpawner.DownwardGateBehavior, new(CommonDownwardGateBehaviorProjectiles, CommonDownwardGateBehaviorEffectActors)),
+        new(CommonSpawner.EnemyDeathsAndDrops, new(CommonEnemyDeathsAndDropsProjectiles, CommonEnemyDeathsAndDropsEffectActors)),
+        new(CommonSpawner.EnemyProjectileEngineCreateBombDudShot, new(CommonEnemyProjectileEngineCreateBombDudShotProjectiles, CommonEnemyProjectileEngineCreateBombDudShotEffectActors)),
+        new(CommonSpawner.EnemyProjectileEngineCreateEnemyProjectileDudShot, new(CommonEnemyProjectileEngineCreateEnemyProjectileDudShotProjectiles, CommonEnemyProjectileEngineCreateEnemyProjectileDudShotEffectActors)),
+        new(CommonSpawner.EnemyProjectileEngineSpawnDustOrExplosion, new(CommonEnemyProjectileEngineSpawnDustOrExplosionProjectiles, CommonEnemyProjectileEngineSpawnDustOrExplosionEffectActors)),
+        new(CommonSpawner.EscapeExplosionsBehavior, new(CommonEscapeExplosionsBehaviorProjectiles, CommonEscapeExplosionsBehaviorEffectActors)),
+        new(CommonSpawner.EyeDoorBehavior, new(CommonEyeDoorBehaviorProjectiles, CommonEyeDoorBehaviorEffectActors)),
+        new(CommonSpawner.OldTourianEscapeShaftWallBehavior, new(CommonOldTourianEscapeShaftWallBehaviorProjectiles, CommonOldTourianEscapeShaftWallBehaviorEffectActors)),
+        new(CommonSpawner.RidleyProjectiles, new(CommonRidleyProjectilesProjectiles, CommonRidleyProjectilesEffectActors)),
+        new(CommonSpawner.SaveStationElectricity, new(CommonSaveStationElectricityProjectiles, CommonSaveStationElectricityEffectActors)),
     ];
 
     /// <summary>

@@ -13,13 +13,4 @@ namespace SuperMetroid.AssetExtraction.Audio;
 [JsonPolymorphic(TypeDiscriminatorPropertyName = "shape")]
 [JsonDerivedType(typeof(InstalledOneShotSoundEffect), "oneShot")]
 [JsonDerivedType(typeof(InstalledLoopingSoundEffect), "looping")]
-public abstract record InstalledSoundEffectShape
-{
-    /// <summary>The played-effect shape this installed set describes, the one-shot or the looping effect its alternative corresponds to.</summary>
-    /// <returns>The played-effect shape the installed set enacts.</returns>
-    public abstract SoundEffectClipShape PlayedShape();
-
-    /// <summary>Every audio clip file the installed set owns for the installer to write, in its own order.</summary>
-    /// <returns>The audio clip files of the set.</returns>
-    public abstract IEnumerable<AudioClipFile> Clips();
-}
+public abstract partial record InstalledSoundEffectShape;

@@ -1,11 +1,5 @@
 namespace SuperMetroid.AssetExtraction.Fx;
 
-/// <summary>Where one liquid transfer's repetition begins: <see cref="RoomEffectTransferCuts.Liquid"/>'s rows above it are
-/// its surface.</summary>
-/// <param name="SurfaceRows">Its surface's height.</param>
-/// <param name="BodyRows">The repetition's length.</param>
-internal readonly record struct LiquidTransferRows(int SurfaceRows, int BodyRows);
-
 /// <summary>Where each room-effect transfer's repetition begins: the rows that repeat down to the transfer's end.</summary>
 internal static partial class RoomEffectTransferCuts
 {

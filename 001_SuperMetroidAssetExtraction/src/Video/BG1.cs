@@ -5,14 +5,6 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.AssetExtraction.Video;
 
-/// <summary>Background character set that artwork is placed in.</summary>
-[PublicAPI]
-[StateGraph( NodesOnly = true )]
-public enum BgCharacterSet
-{
-	Tiles, Layer3
-}
-
 /// <summary>Range of background characters that holds one artwork.</summary>
 [PublicAPI]
 [StateGraph( NodesOnly = true )]

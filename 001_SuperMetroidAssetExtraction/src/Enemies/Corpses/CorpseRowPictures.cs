@@ -86,7 +86,7 @@ internal static partial class CorpseRowPictures
     private static IEnumerable<DrawnCharacter> Characters(SpriteFramePart part)
     {
         // Flip is a setting of the whole part, so every character it yields carries the same flag.
-        bool flipped = (part.Flip & FlipSetting.Y) != 0;
+        bool flipped = (part.Flip & PictureFlip.Vertical) != 0;
         // Integer division drops any width or height beyond a whole 8-pixel cell, and a part
         // smaller than 8 yields no characters.
         for (int row = 0; row < part.Size.Y / 8; row++)

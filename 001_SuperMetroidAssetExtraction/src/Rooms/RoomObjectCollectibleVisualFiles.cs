@@ -8,7 +8,6 @@ using IO = System.IO;
 using Json = System.Text.Json;
 using LevelData = SuperMetroid.Core.Rooms.LevelData;
 using RoomObjects = SuperMetroid.Core.Rooms.RoomObjects;
-using RoomObjectDrawLists = SuperMetroid.Core.Rooms.RoomObjects.RoomObjectDrawLists;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 

@@ -4,7 +4,6 @@ using Doors = SuperMetroid.Core.Rooms.Doors;
 using InvalidDataException = System.IO.InvalidDataException;
 using InvalidOperationException = System.InvalidOperationException;
 using RoomObjects = SuperMetroid.Core.Rooms.RoomObjects;
-using RoomObjectDrawLists = SuperMetroid.Core.Rooms.RoomObjects.RoomObjectDrawLists;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 

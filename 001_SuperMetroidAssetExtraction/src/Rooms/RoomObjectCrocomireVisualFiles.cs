@@ -2,7 +2,6 @@ using Bosses = SuperMetroid.Core.Bosses;
 using Cartridge = SuperMetroid.AssetExtraction.Cartridge;
 using InvalidDataException = System.IO.InvalidDataException;
 using RoomObjects = SuperMetroid.Core.Rooms.RoomObjects;
-using RoomObjectDrawLists = SuperMetroid.Core.Rooms.RoomObjects.RoomObjectDrawLists;
 using Spatial = SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Rooms;

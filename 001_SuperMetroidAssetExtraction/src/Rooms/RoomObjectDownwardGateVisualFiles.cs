@@ -2,7 +2,6 @@ using Cartridge = SuperMetroid.AssetExtraction.Cartridge;
 using InvalidDataException = System.IO.InvalidDataException;
 using InvalidOperationException = System.InvalidOperationException;
 using RoomObjects = SuperMetroid.Core.Rooms.RoomObjects;
-using RoomObjectDrawLists = SuperMetroid.Core.Rooms.RoomObjects.RoomObjectDrawLists;
 
 namespace SuperMetroid.AssetExtraction.Rooms;
 

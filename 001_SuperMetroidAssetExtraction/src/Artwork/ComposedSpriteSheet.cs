@@ -11,4 +11,8 @@ internal sealed partial record ComposedSpriteSheet(
     Extent16<ImagePixels> Size,
     RgbaPixel[] Pixels,
     ComposedInk[] Inks,
-    SpriteSheetDocument Manifest);
+    SpriteSheetDocument Manifest)
+{
+    /// <summary>Whether the whole colour table is shown rather than just its first sixteen colours.</summary>
+    internal bool ShownWhole { get; init; }
+}

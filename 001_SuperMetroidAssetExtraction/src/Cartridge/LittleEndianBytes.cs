@@ -14,14 +14,14 @@ public static partial class LittleEndianBytes
     /// </summary>
     public static ushort Word(byte low, byte high) => (ushort)(low | (high << BitsPerByte));
     public static byte LowByte(ushort word) => unchecked((byte)word);
-    public static byte LowByte(int word) => LowByte(RequireWord(word));
+    public static byte LowByte(this int word) => LowByte(RequireWord(word));
 
     /// <summary>
     /// Keeps the high byte in place: 0x1234 gives 0x1200, where HighByte gives 0x12.
     /// </summary>
     public static int HighByteInPlace(ushort word) => word & 0xFF00;
     public static byte HighByte(ushort word) => unchecked((byte)(word >> BitsPerByte));
-    public static byte HighByte(int word) => HighByte(RequireWord(word));
+    public static byte HighByte(this int word) => HighByte(RequireWord(word));
 
     /// <summary>
     /// Ints outside 0 to 0xFFFF throw instead of being truncated.

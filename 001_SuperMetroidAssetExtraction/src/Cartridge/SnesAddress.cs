@@ -12,13 +12,13 @@ public readonly partial record struct SnesAddress
             throw new ArgumentOutOfRangeException(nameof(Bank), Bank, "An SNES bank is one byte.");
         if ((Offset & ~SnesCpuAddressLayout.OffsetMask) != 0)
             throw new ArgumentOutOfRangeException(nameof(Offset), Offset, "An SNES bank offset is 16 bits.");
-        this.Bank = Bank;
-        this.Offset = Offset;
+        this.Bank = (byte)Bank;
+        this.Offset = (ushort)Offset;
     }
 
-    public int Bank { get; }
+    public byte Bank { get; }
 
-    public int Offset { get; }
+    public ushort Offset { get; }
 
     /// <summary>The 24-bit bus address: the bank byte above the offset.</summary>
     public int Value => (Bank << SnesCpuAddressLayout.OffsetBits) | Offset;

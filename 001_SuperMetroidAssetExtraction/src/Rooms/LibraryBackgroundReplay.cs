@@ -61,7 +61,7 @@ internal static partial class LibraryBackgroundReplay
                     LibraryBackgroundClear clear = LibraryBackgroundStagingDefinitions.ClearBg2;
                     staging.FillWords(clear.WorkRamDestination, clear.ByteCount, clear.FillValue.Raw);
                     Put(vram, staging.Read(clear.WorkRamSourceAddress, clear.ByteCount), 16384);
-                    Put(vram, staging.Read(clear.WorkRamSourceAddress, clear.ByteCount), clear.VramDestination);
+                    Put(vram, staging.Read(clear.WorkRamSourceAddress, clear.ByteCount), clear.VramDestination.Encoded);
                     break;
                 // A door transfer runs only when the picture being built is a door picture for
                 // that same door.
@@ -132,7 +132,7 @@ internal static partial class LibraryBackgroundReplay
     private static void FillAndTransfer(Staging staging, SnesVram vram, LibraryBackgroundClear clear)
     {
         staging.FillWords(clear.WorkRamDestination, clear.ByteCount, clear.FillValue.Raw);
-        Put(vram, staging.Read(clear.WorkRamSourceAddress, clear.ByteCount), clear.VramDestination);
+        Put(vram, staging.Read(clear.WorkRamSourceAddress, clear.ByteCount), clear.VramDestination.Encoded);
     }
 
     private static void Put(SnesVram vram, ReadOnlySpan<byte> bytes, int destination) => SnesVramPortWrites.ExecuteQueuedAssetWrite(vram, bytes, destination);

@@ -124,7 +124,7 @@ internal static partial class RoomBlockSheetComposer
         var colours = RoomStaticPaletteImage.Colours(inputs.Palettes.Get(tileset.Palette));
         var canvas = new RoomTileCanvas(
             RoomBackgroundImageGeometry.ImageSize(background.Words.Length, background.WidthTiles));
-        var groups = ImageColourGroups.None;
+        var groups = ImageColourGroupPainting.None;
 
         for (var entry = 0; entry < background.Words.Length; entry++)
         {
@@ -308,7 +308,7 @@ internal static partial class RoomBlockSheetComposer
         {
             // Slot 33 sits at pixel 16, 16 with 32 columns.
             var origin = new Position16<ImagePixels>((ushort)(slot % SheetColumns * 16), (ushort)(slot / SheetColumns * 16));
-            var groups = ImageColourGroups.None;
+            var groups = ImageColourGroupPainting.None;
 
             // Corners run top left, top right, bottom left, bottom right, matching CellsOf. Every
             // picture must carry four tiles and four shown entries.
@@ -420,7 +420,7 @@ internal static partial class RoomBlockSheetComposer
             runs.Select(run => run.FirstCharacter),
             candidates);
 
-        foreach (var assignment in RoomAppearanceComposition.Assignments(inputs, candidates, asGiven: true))
+        foreach (var assignment in RoomAppearanceComposition.Assignments(inputs, candidates, withLoaded: true))
         {
             ComposeBlock(assignment.NameOfBlock(block), runs, tiles, assignment, candidates, over, ref pictures);
         }
@@ -476,7 +476,7 @@ internal static partial class RoomBlockSheetComposer
         BgArtworkBindings loaded,
         ref Dictionary<string, Picture> pictures)
     {
-        foreach (var assignment in RoomAppearanceComposition.Assignments(cellInputs, candidates, asGiven: true))
+        foreach (var assignment in RoomAppearanceComposition.Assignments(cellInputs, candidates, withLoaded: true))
         {
             // No picture is made for an assignment that shows only the load.
             if (assignment.ShowsLoadThroughout)

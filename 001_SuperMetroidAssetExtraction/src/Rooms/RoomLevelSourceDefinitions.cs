@@ -13,6 +13,9 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// </summary>
 internal static partial class RoomLevelSourceDefinitions
 {
+    /// <summary>The slope shapes a level's blocks name, in shape-number order.</summary>
+    internal static IReadOnlyList<SlopeShape> SlopeShapes => SlopeShapeDefinitions.All;
+
     internal static IReadOnlyDictionary<RoomLevelId, int> Addresses { get; } =
         new Dictionary<RoomLevelId, int>
         {

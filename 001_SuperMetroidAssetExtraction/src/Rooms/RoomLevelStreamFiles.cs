@@ -35,7 +35,7 @@ public static partial class RoomLevelStreamFiles
     private const int FormatVersion = 9;
 
     /// <summary>The collision-kind codes, in the order the core's installed names read.</summary>
-    private static readonly ImmutableArray<RoomCollisionType> CollisionKinds = RoomCollisionTypeKeys.Installed.Values;
+    private static readonly ImmutableArray<RoomCollisionType> CollisionKinds = [.. RoomCollisionTypeKeys.Installed.ByIdentity.Keys];
 
     /// <summary>The mirroring codes, in the order the core names them.</summary>
     private static readonly ImmutableArray<BlockMirroring> MirroringCodes = ImmutableArray.Create(BlockMirroring.Same, BlockMirroring.Horizontal, BlockMirroring.Vertical, BlockMirroring.Both);

@@ -1,3 +1,4 @@
+using System.Collections.Immutable;
 using System.Text.Json;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.Core;
@@ -17,7 +18,7 @@ public sealed partial class RoomMetatileAtlas
     private RoomMetatileAtlas(BackgroundTile[] tiles) => this.tiles = tiles;
 
     /// <summary>The blocks' tiles, four to a block.</summary>
-    public ReadOnlyMemory<BackgroundTile> Tiles => tiles;
+    public ImmutableArray<BackgroundTile> BlockTiles => [.. tiles];
 
     /// <summary>How many blocks the set holds.</summary>
     public int BlockCount => tiles.Length / 4;

@@ -338,7 +338,7 @@ internal static partial class WrittenPictureSheetComposer
     internal static SpriteSheetFrameDocument Frame(RoomTileCanvas canvas, Position16<ImagePixels> corner, Extent16<ImagePixels> size, SpriteImageColours kind)
     {
         Ensure.NotNull(canvas);
-        var groups = ImageColourGroups.None;
+        var groups = ImageColourGroupPainting.None;
         for (var row = 0; row < size.Y; row++)
         {
             for (var column = 0; column < size.X; column++)

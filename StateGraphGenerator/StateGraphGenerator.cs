@@ -119,6 +119,14 @@ public sealed class StateGraphGenerator : IIncrementalGenerator
             string? source = emitter.Emit(type);
             if (source != null)
             {
+                // Errors in the members written here are reported against the type's own file, so
+                // a type whose members can't compile yet keeps that file out of the build.
+                string? file = type.Locations.FirstOrDefault(l => l.IsInSource)?.SourceTree?.FilePath;
+                if (!string.IsNullOrEmpty(file))
+                {
+                    source = "#line 1 \"" + file!.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"\n" + source;
+                }
+
                 yield return new GeneratedType(Emitter.Mangle(name) + ".StateGraph.g.cs", source);
             }
         }

@@ -309,6 +309,10 @@ internal sealed class Emitter
 
             Fields();
             Arguments(out primary);
+            if (!primary)
+            {
+                primary = WrittenArguments();
+            }
             INamedTypeSymbol? b = type.BaseType;
             if (!primary && b != null && b.SpecialType == SpecialType.None && type.TypeKind == TypeKind.Class && emitter.IsNode(b) && BaseChains(b))
             {
@@ -473,6 +477,50 @@ internal sealed class Emitter
                     arguments.Add(new Value(symbol.Name, symbol.Type, Holder(symbol, record)));
                 }
             }
+        }
+
+        /// <summary>
+        /// Where the written-out members already name argument fields, "(name)", the restoring
+        /// constructor passes those values to the constructor whose parameters carry the same
+        /// names, as the written-out writer expects.
+        /// </summary>
+        private bool WrittenArguments()
+        {
+            List<string> names = new();
+            for (int i = 0; ; i++)
+            {
+                SyntaxNode? syntax = type.GetMembers(ArgumentField(i)).FirstOrDefault()?.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax();
+                ArgumentListSyntax? list = (syntax as VariableDeclaratorSyntax)?.Initializer?.Value switch
+                {
+                    BaseObjectCreationExpressionSyntax creation => creation.ArgumentList,
+                    _ => null,
+                };
+                if (list == null || list.Arguments.Count != 2 || list.Arguments[1].Expression is not LiteralExpressionSyntax literal)
+                {
+                    break;
+                }
+
+                names.Add(literal.Token.ValueText.Trim('(', ')'));
+            }
+
+            if (names.Count == 0)
+            {
+                return false;
+            }
+
+            IMethodSymbol? target = type.InstanceConstructors.FirstOrDefault(c => !IsRestoring(c)
+                && c.Parameters.Select(p => p.Name).SequenceEqual(names, StringComparer.OrdinalIgnoreCase));
+            if (target == null)
+            {
+                return false;
+            }
+
+            foreach (IParameterSymbol parameter in target.Parameters)
+            {
+                arguments.Add(new Value(parameter.Name, parameter.Type, Holder(parameter, false)));
+            }
+
+            return true;
         }
 
         /// <summary>The member that holds a primary constructor argument's value.</summary>

@@ -134,7 +134,6 @@ public static partial class GeneratedStateGraph
         global::SuperMetroid.AssetExtraction.Enemies.SpawnedSheetShare.__StateRegister(__registry);
         global::SuperMetroid.AssetExtraction.Enemies.SpriteCharacterTableLayout.__StateRegister(__registry);
         global::SuperMetroid.AssetExtraction.Enemies.TourianRoomEnemyGraphicsSetDefinitions.__StateRegister(__registry);
-        global::SuperMetroid.AssetExtraction.Enemies.UnplacedEnemyArtwork.__StateRegister(__registry);
         global::SuperMetroid.AssetExtraction.Enemies.UnplacedEnemyArtworkKeys.__StateRegister(__registry);
         global::SuperMetroid.AssetExtraction.Enemies.WorkRobotPaletteCycleDocument.__StateRegister(__registry);
         global::SuperMetroid.AssetExtraction.Enemies.WorkRobotPaletteCycleExtractor.__StateRegister(__registry);

@@ -689,10 +689,39 @@ internal sealed class Emitter
 
         private bool Describes() => type.Interfaces.Any(i => SymbolEqualityComparer.Default.Equals(i, emitter.node));
 
+        /// <summary>
+        /// The base constructor call of a restoring constructor whose base is no state-graph node:
+        /// none where a parameterless one is reachable, else the reachable one with fewest
+        /// parameters, given defaults.
+        /// </summary>
+        private string? BaseCall()
+        {
+            if (type.TypeKind != TypeKind.Class || type.BaseType is not { } b || b.SpecialType == SpecialType.System_Object)
+            {
+                return null;
+            }
+
+            List<IMethodSymbol> reachable = b.InstanceConstructors.Where(c => emitter.compilation.IsSymbolAccessibleWithin(c, type, type)).ToList();
+            if (reachable.Any(c => c.Parameters.All(p => p.IsOptional || p.IsParams)))
+            {
+                return null;
+            }
+
+            IMethodSymbol? ctor = reachable.OrderBy(c => c.Parameters.Length).FirstOrDefault();
+            return ctor == null ? null : " : base(" + string.Join(", ", ctor.Parameters.Select(p => (p.RefKind == RefKind.None ? "" : "ref ") + "default(" + Ref(p.Type) + ")")) + ")";
+        }
+
+        /// <summary>Whether a restoring constructor can be written for the type at all.</summary>
+        private bool Restorable =>
+            type.InstanceConstructors.Any(IsRestoring)
+            || primary || baseNode != null || type.TypeKind != TypeKind.Class
+            || type.BaseType is not { } b || b.SpecialType == SpecialType.System_Object
+            || b.InstanceConstructors.Any(c => emitter.compilation.IsSymbolAccessibleWithin(c, type, type) && c.Parameters.All(p => p.RefKind == RefKind.None || p.IsOptional));
+
         private void RestoringConstructor(StringBuilder text)
         {
             IMethodSymbol? existing = type.InstanceConstructors.FirstOrDefault(IsRestoring);
-            if (existing != null && partialConstructor == null)
+            if (existing != null && partialConstructor == null || !Restorable)
             {
                 return;
             }
@@ -714,15 +743,9 @@ internal sealed class Emitter
             {
                 text.Append(" : base(__reader, __restore)");
             }
-            else if (type.TypeKind == TypeKind.Class && type.BaseType is { } b && b.SpecialType != SpecialType.System_Object
-                     && !b.InstanceConstructors.Any(c => c.Parameters.All(p => p.IsOptional || p.IsParams) && c.DeclaredAccessibility != Accessibility.Private))
+            else if (BaseCall() is { } call)
             {
-                IMethodSymbol? ctor = b.InstanceConstructors.Where(c => c.DeclaredAccessibility != Accessibility.Private)
-                    .OrderBy(c => c.Parameters.Length).FirstOrDefault();
-                if (ctor != null)
-                {
-                    text.Append(" : base(").Append(string.Join(", ", ctor.Parameters.Select(p => "default(" + Ref(p.Type) + ")"))).Append(')');
-                }
+                text.Append(call);
             }
 
             text.Append("\n    {\n");
@@ -754,7 +777,7 @@ internal sealed class Emitter
 
             text.Append("    internal ").Append(hides ? "new " : "").Append("static void __StateRegister(").Append(Core).Append("IStateGraphRegistry __registry)\n    {\n");
             text.Append("        if (!__registry.Begin(typeof(").Append(self).Append(")))\n        {\n            return;\n        }\n\n");
-            bool constructible = !type.IsStatic && !type.IsAbstract;
+            bool constructible = !type.IsStatic && !type.IsAbstract && Restorable;
             if (constructible)
             {
                 text.Append("        __registry.Node<").Append(self).Append(">(").Append(Name())

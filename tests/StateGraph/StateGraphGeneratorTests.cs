@@ -1,6 +1,6 @@
-using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Bosses.Botwoon;
 using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Fx;
 
 namespace SuperMetroid.Tests.StateGraph;
 
@@ -27,13 +27,13 @@ public sealed class StateGraphGeneratorTests
     public void RecordArgumentsAreRestoredBeforeItsOwnFields()
     {
         RecordingRegistry registry = new();
-        RgbaPixel.__StateRegister(registry);
-        RgbaPixel pixel = new(1, 2, 3, 4);
+        CeresHazeStrength.__StateRegister(registry);
+        CeresHazeStrength strength = new(5);
 
-        (List<(string Field, object? Value)> written, RgbaPixel restored) = registry.RoundTrip(pixel);
+        (List<(string Field, object? Value)> written, CeresHazeStrength restored) = registry.RoundTrip(strength);
 
-        Assert.Equal(["#", "(R)", "(G)", "(B)", "(A)", "#", "R", "G", "B", "A"], written.Select(w => w.Field));
-        Assert.Equal(pixel, restored);
+        Assert.Equal(["#", "(FadeSteps)", "#", "FadeSteps"], written.Select(w => w.Field));
+        Assert.Equal(strength, restored);
     }
 
     [Fact]

@@ -646,6 +646,27 @@ internal sealed class Emitter
                     text.Append("    }\n");
                 }
 
+                string writeOwnAll = "__StateWriteOwnAll_" + mangled;
+                if (type.TypeKind == TypeKind.Class && !type.IsSealed && Lacks(writeOwnAll))
+                {
+                    text.Append("    protected void ").Append(writeOwnAll).Append("(").Append(Core).Append("IStateGraphWriter __writer) => ")
+                        .Append(writeOwn).Append("(__writer);\n");
+                }
+
+                string restoreOwn = "__StateRestoreOwn_" + mangled;
+                if (type.TypeKind == TypeKind.Class && !type.IsSealed && Lacks(restoreOwn))
+                {
+                    text.Append("    protected void ").Append(restoreOwn).Append("(").Append(Core).Append("IStateGraphReader __reader)\n    {\n");
+                    text.Append("        __reader.Fields(").Append(fields.Count).Append(");\n");
+                    for (int i = 0; i < fields.Count; i++)
+                    {
+                        text.Append("        __reader.Field(").Append(Field(i)).Append(");\n");
+                        text.Append("        ").Append(Settable(fields[i]) ? fields[i].Access + " = " + ReadCall(fields[i].Type) : "__reader.Fixed(" + fields[i].Access + ")").Append(";\n");
+                    }
+
+                    text.Append("    }\n");
+                }
+
                 if (Lacks(visitOwn))
                 {
                     text.Append("    ").Append(access).Append(" void ").Append(visitOwn).Append("(").Append(Core).Append("IStateGraphVisitor __visitor)\n    {\n");
@@ -686,6 +707,14 @@ internal sealed class Emitter
 
             return text.ToString();
         }
+
+        /// <summary>Whether a field can be set again after construction; else its value is only checked.</summary>
+        private bool Settable(Value value) => type.GetMembers(value.Name).FirstOrDefault() switch
+        {
+            IFieldSymbol f => !f.IsReadOnly,
+            IPropertySymbol p => p.SetMethod is { IsInitOnly: false },
+            _ => false,
+        };
 
         private bool Describes() => type.Interfaces.Any(i => SymbolEqualityComparer.Default.Equals(i, emitter.node));
 

@@ -6,4 +6,4 @@ namespace SuperMetroid.AssetExtraction;
 /// The palettes a level load starts from: the colours of the starting colour image and the sixteen
 /// common sprite colours.
 /// </summary>
-public sealed record GameplayBasePalette(GameplayStartingColours Starting, RgbColor[] CommonSprites);
+public sealed partial record GameplayBasePalette(GameplayStartingColours Starting, RgbColor[] CommonSprites);

@@ -193,13 +193,13 @@ public static partial class GeneratedStateGraph
                 // here must equal the case label. If one is renamed without the other, the name
                 // looked up and the name registered differ. The type argument is fully qualified,
                 // so it does not depend on the using directives.
-                __registry.Enum<SuperMetroid.AssetExtraction.Audio.Synthesis.SoundEffectSlide>(new StateGraphName("SuperMetroid.AssetExtraction.Audio.Synthesis.SoundEffectSlide"), explicitValues: false);
+                __registry.Enum<SuperMetroid.AssetExtraction.Audio.Synthesis.SoundEffectSlide>(new StateGraphName("SuperMetroid.AssetExtraction.Audio.Synthesis.SoundEffectSlide"), false);
                 return true;
             case "SuperMetroid.AssetExtraction.Frontend.Ending.EndingTransferKind":
-                __registry.Enum<SuperMetroid.AssetExtraction.Frontend.Ending.EndingTransferKind>(new StateGraphName("SuperMetroid.AssetExtraction.Frontend.Ending.EndingTransferKind"), explicitValues: false);
+                __registry.Enum<SuperMetroid.AssetExtraction.Frontend.Ending.EndingTransferKind>(new StateGraphName("SuperMetroid.AssetExtraction.Frontend.Ending.EndingTransferKind"), false);
                 return true;
             case "SuperMetroid.AssetExtraction.Frontend.Pause.Artwork.PauseReserveLabel":
-                __registry.Enum<SuperMetroid.AssetExtraction.Frontend.Pause.Artwork.PauseReserveLabel>(new StateGraphName("SuperMetroid.AssetExtraction.Frontend.Pause.Artwork.PauseReserveLabel"), explicitValues: false);
+                __registry.Enum<SuperMetroid.AssetExtraction.Frontend.Pause.Artwork.PauseReserveLabel>(new StateGraphName("SuperMetroid.AssetExtraction.Frontend.Pause.Artwork.PauseReserveLabel"), false);
                 return true;
             // An unknown name is not treated as an error. The caller receives false and decides
             // what follows.
@@ -373,13 +373,13 @@ public static partial class GeneratedStateGraph
             // placement has no effect on matching. As above, the StateGraphName string has to stay
             // identical to the case label.
             case "SuperMetroid.AssetExtraction.Artwork.InstalledArtworkId":
-                __registry.Enum<SuperMetroid.AssetExtraction.Artwork.InstalledArtworkId>(new StateGraphName("SuperMetroid.AssetExtraction.Artwork.InstalledArtworkId"), explicitValues: false);
+                __registry.Enum<SuperMetroid.AssetExtraction.Artwork.InstalledArtworkId>(new StateGraphName("SuperMetroid.AssetExtraction.Artwork.InstalledArtworkId"), false);
                 return true;
             case "SuperMetroid.AssetExtraction.Enemies.Artwork.CommonSpawnerShades":
-                __registry.Enum<SuperMetroid.AssetExtraction.Enemies.Artwork.CommonSpawnerShades>(new StateGraphName("SuperMetroid.AssetExtraction.Enemies.Artwork.CommonSpawnerShades"), explicitValues: false);
+                __registry.Enum<SuperMetroid.AssetExtraction.Enemies.Artwork.CommonSpawnerShades>(new StateGraphName("SuperMetroid.AssetExtraction.Enemies.Artwork.CommonSpawnerShades"), false);
                 return true;
             case "SuperMetroid.AssetExtraction.Samus.PlasmaGrowthStage":
-                __registry.Enum<SuperMetroid.AssetExtraction.Samus.PlasmaGrowthStage>(new StateGraphName("SuperMetroid.AssetExtraction.Samus.PlasmaGrowthStage"), explicitValues: false);
+                __registry.Enum<SuperMetroid.AssetExtraction.Samus.PlasmaGrowthStage>(new StateGraphName("SuperMetroid.AssetExtraction.Samus.PlasmaGrowthStage"), false);
                 return true;
             // As in DeclaredIn10, false only reports that this method does not know the name. The
             // registry is never touched on this path.

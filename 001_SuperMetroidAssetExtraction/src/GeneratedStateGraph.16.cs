@@ -100,8 +100,8 @@ public static partial class GeneratedStateGraph
             // type and a StateGraphName built from the same string as the case label. The two
             // strings must stay identical. isFlags: false registers the enum as a plain value set,
             // not as a combinable flag set.
-            case "SuperMetroid.AssetExtraction.Rooms.LibraryBackgroundDestination": __registry.Enum<global::SuperMetroid.AssetExtraction.Rooms.LibraryBackgroundDestination>(new StateGraphName("SuperMetroid.AssetExtraction.Rooms.LibraryBackgroundDestination"), isFlags: false); return true;
-            case "SuperMetroid.AssetExtraction.World.Artwork.EnemyExtendedFrameFamily": __registry.Enum<global::SuperMetroid.AssetExtraction.World.Artwork.EnemyExtendedFrameFamily>(new StateGraphName("SuperMetroid.AssetExtraction.World.Artwork.EnemyExtendedFrameFamily"), isFlags: false); return true;
+            case "SuperMetroid.AssetExtraction.Rooms.LibraryBackgroundDestination": __registry.Enum<global::SuperMetroid.AssetExtraction.Rooms.LibraryBackgroundDestination>(new StateGraphName("SuperMetroid.AssetExtraction.Rooms.LibraryBackgroundDestination"), false); return true;
+            case "SuperMetroid.AssetExtraction.World.Artwork.EnemyExtendedFrameFamily": __registry.Enum<global::SuperMetroid.AssetExtraction.World.Artwork.EnemyExtendedFrameFamily>(new StateGraphName("SuperMetroid.AssetExtraction.World.Artwork.EnemyExtendedFrameFamily"), false); return true;
             // An unknown name is reported as false with no call made on the registry. The caller
             // can then try another lookup without undoing anything. If a __StateRegister or Enum
             // call throws, the exception propagates and neither true nor false is returned.
@@ -161,9 +161,9 @@ public static partial class GeneratedStateGraph
             // The enumerations follow the classes and go through __registry.Enum, with isFlags:
             // false and a StateGraphName equal to the case label. Changing one string without the
             // other registers the enum under a name that differs from the one it was looked up by.
-            case "SuperMetroid.AssetExtraction.Audio.Synthesis.SpcSoundEffectOpcode": __registry.Enum<global::SuperMetroid.AssetExtraction.Audio.Synthesis.SpcSoundEffectOpcode>(new StateGraphName("SuperMetroid.AssetExtraction.Audio.Synthesis.SpcSoundEffectOpcode"), isFlags: false); return true;
-            case "SuperMetroid.AssetExtraction.Frontend.FileSelectTextControl": __registry.Enum<global::SuperMetroid.AssetExtraction.Frontend.FileSelectTextControl>(new StateGraphName("SuperMetroid.AssetExtraction.Frontend.FileSelectTextControl"), isFlags: false); return true;
-            case "SuperMetroid.AssetExtraction.Rooms.RoomObjectRunDirection": __registry.Enum<global::SuperMetroid.AssetExtraction.Rooms.RoomObjectRunDirection>(new StateGraphName("SuperMetroid.AssetExtraction.Rooms.RoomObjectRunDirection"), isFlags: false); return true;
+            case "SuperMetroid.AssetExtraction.Audio.Synthesis.SpcSoundEffectOpcode": __registry.Enum<global::SuperMetroid.AssetExtraction.Audio.Synthesis.SpcSoundEffectOpcode>(new StateGraphName("SuperMetroid.AssetExtraction.Audio.Synthesis.SpcSoundEffectOpcode"), false); return true;
+            case "SuperMetroid.AssetExtraction.Frontend.FileSelectTextControl": __registry.Enum<global::SuperMetroid.AssetExtraction.Frontend.FileSelectTextControl>(new StateGraphName("SuperMetroid.AssetExtraction.Frontend.FileSelectTextControl"), false); return true;
+            case "SuperMetroid.AssetExtraction.Rooms.RoomObjectRunDirection": __registry.Enum<global::SuperMetroid.AssetExtraction.Rooms.RoomObjectRunDirection>(new StateGraphName("SuperMetroid.AssetExtraction.Rooms.RoomObjectRunDirection"), false); return true;
             // No registration happens on this path, so false always means the registry was left
             // untouched by this call.
             default: return false;

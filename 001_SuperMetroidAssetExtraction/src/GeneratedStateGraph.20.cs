@@ -65,11 +65,11 @@ public static partial class GeneratedStateGraph
             // records it directly from the type argument. declared: false marks it as registered
             // that way. The StateGraphName text repeats the case label, and both must stay
             // identical or the registry entry will not line up with the lookup name.
-            case "SuperMetroid.AssetExtraction.Artwork.SpriteArtworkKind": __registry.Enum<global::SuperMetroid.AssetExtraction.Artwork.SpriteArtworkKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.Artwork.SpriteArtworkKind"), declared: false); return true;
+            case "SuperMetroid.AssetExtraction.Artwork.SpriteArtworkKind": __registry.Enum<global::SuperMetroid.AssetExtraction.Artwork.SpriteArtworkKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.Artwork.SpriteArtworkKind"), false); return true;
             // Registered like the enum above: its name lives directly under
             // SuperMetroid.AssetExtraction, so the label and the StateGraphName carry that shorter
             // namespace.
-            case "SuperMetroid.AssetExtraction.DuplicatePropertyScope": __registry.Enum<global::SuperMetroid.AssetExtraction.DuplicatePropertyScope>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.DuplicatePropertyScope"), declared: false); return true;
+            case "SuperMetroid.AssetExtraction.DuplicatePropertyScope": __registry.Enum<global::SuperMetroid.AssetExtraction.DuplicatePropertyScope>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.DuplicatePropertyScope"), false); return true;
             // Any name not listed here, including an empty string, is reported as not handled and
             // nothing is written to the registry.
             default: return false;
@@ -139,8 +139,8 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.AssetExtraction.World.Artwork.EnemySpritemapComposedFrames": global::SuperMetroid.AssetExtraction.World.Artwork.EnemySpritemapComposedFrames.__StateRegister(__registry); return true;
             // Enum registered without its own declaration, as in the other group: declared: false,
             // and the name string repeated verbatim from the case label.
-            case "SuperMetroid.AssetExtraction.Artwork.SpriteImageColours": __registry.Enum<global::SuperMetroid.AssetExtraction.Artwork.SpriteImageColours>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.Artwork.SpriteImageColours"), declared: false); return true;
-            case "SuperMetroid.AssetExtraction.Frontend.Ending.Artwork.EndingPaletteKind": __registry.Enum<global::SuperMetroid.AssetExtraction.Frontend.Ending.Artwork.EndingPaletteKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.Frontend.Ending.Artwork.EndingPaletteKind"), declared: false); return true;
+            case "SuperMetroid.AssetExtraction.Artwork.SpriteImageColours": __registry.Enum<global::SuperMetroid.AssetExtraction.Artwork.SpriteImageColours>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.Artwork.SpriteImageColours"), false); return true;
+            case "SuperMetroid.AssetExtraction.Frontend.Ending.Artwork.EndingPaletteKind": __registry.Enum<global::SuperMetroid.AssetExtraction.Frontend.Ending.Artwork.EndingPaletteKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.Frontend.Ending.Artwork.EndingPaletteKind"), false); return true;
             // Returning false keeps a lookup miss distinct from a successful registration; the
             // caller decides whether the name is reported as unknown.
             default: return false;

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction;
 /// <summary>
 /// The contracts of the installed source manifests, resolved from their declared types.
 /// </summary>
-internal static class InstalledDocumentJsonContext
+internal static partial class InstalledDocumentJsonContext
 {
     internal static IJsonTypeInfoResolver Default { get; } = new DefaultJsonTypeInfoResolver();
 }

@@ -5,7 +5,7 @@ namespace SuperMetroid.AssetExtraction;
 /// <summary>
 /// Reads and checks the installed JSON documents.
 /// </summary>
-internal static class JsonAssetDocument
+internal static partial class JsonAssetDocument
 {
     /// <summary>
     /// Reads one <typeparamref name="TDocument"/>; malformed JSON, a member the type does not hold and

@@ -52,187 +52,187 @@ public static partial class GeneratedStateGraph
         // this batch. All eight entries here pass pendingAmbientFrame false.
         __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainWalkSpeed>(
             new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainWalkSpeed"),
-            pendingAmbientFrame: false
+            false
         );
         // The Rinka enums share the MotherBrain namespace and are registered under it, not under a
         // namespace of their own.
         __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.RinkaAction>(
             new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.RinkaAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.RinkaCueKind>(
             new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.RinkaCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.RinkaSegment>(
             new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.RinkaSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.RinkaSpawnPoint>(
             new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.RinkaSpawnPoint"),
-            pendingAmbientFrame: false
+            false
         );
         // The Zebetite enums also live in Bosses.MotherBrain, and their strings name that
         // namespace.
         __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.ZebetiteAction>(
             new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.ZebetiteAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.ZebetiteBarrierForm>(
             new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.ZebetiteBarrierForm"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.ZebetiteHalf>(
             new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.ZebetiteHalf"),
-            pendingAmbientFrame: false
+            false
         );
         // Phantoon entries, in ordinal order of type name. All pass pendingAmbientFrame false.
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonBodyHitArea>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonBodyHitArea"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonBodyLookKind>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonBodyLookKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonBodyVisibility>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonBodyVisibility"),
-            pendingAmbientFrame: false
+            false
         );
         // PhantoonBodyVisibilityRequest is a separate type from PhantoonBodyVisibility above it.
         // The longer name sorts after the shorter prefix.
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonBodyVisibilityRequest>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonBodyVisibilityRequest"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonDeathStage>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonDeathStage"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorChange>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorChange"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorDraw>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorDraw"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonFigureEightStage>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonFigureEightStage"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonFlameCue>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonFlameCue"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonFlameSegment>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonFlameSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonHitResponse>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonHitResponse"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonPartCue>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonPartCue"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonPartSegment>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonPartSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonPathDirection>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonPathDirection"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonPatternChoice>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonPatternChoice"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonSwoopTarget>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonSwoopTarget"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonTimerLength>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonTimerLength"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonWaveLength>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonWaveLength"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonWindowEnd>(
             new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonWindowEnd"),
-            pendingAmbientFrame: false
+            false
         );
         // CeresEscapeStage lives in Bosses.Ridley, while CeresEscapeStatus further down lives in
         // Enemies. They are separate types with separate strings, and each string has to name its
         // own namespace.
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.CeresEscapeStage>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.CeresEscapeStage"),
-            pendingAmbientFrame: false
+            false
         );
         // Ridley entries, in ordinal order of the type name. The one nested type among them,
         // GrabPolicy, is placed by the name of its outer class.
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.NorfairRidleyPhase>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.NorfairRidleyPhase"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyAttackSituation>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyAttackSituation"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyBodyCueKind>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyBodyCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyBodySegment>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyBodySegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyClawHeight>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyClawHeight"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyExplosionPart>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyExplosionPart"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyFacing>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyFacing"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyFadeSegment>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyFadeSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyFightMode>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyFightMode"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyFireballCue>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyFireballCue"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyFireballMotion>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyFireballMotion"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyFireballSegment>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyFireballSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyGrabState>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyGrabState"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyMotion>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyMotion"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyRevealPhase>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyRevealPhase"),
-            pendingAmbientFrame: false
+            false
         );
         // GrabPolicy is nested inside RidleySamusInteractionDefinitions. The C# type argument
         // joins the two with a dot, but the string joins them with "+", which is how Type.FullName
@@ -240,330 +240,330 @@ public static partial class GeneratedStateGraph
         // sorts between RidleyRevealPhase and RidleyTailLinkSwing by its outer class name.
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleySamusInteractionDefinitions.GrabPolicy>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleySamusInteractionDefinitions+GrabPolicy"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyTailLinkSwing>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyTailLinkSwing"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyWallImpact>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyWallImpact"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyWallSweepTarget>(
             new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyWallSweepTarget"),
-            pendingAmbientFrame: false
+            false
         );
         // SporeSpawn entries. All pass pendingAmbientFrame false.
         __registry.Enum<SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnBodySegment>(
             new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnBodySegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingCue>(
             new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingCue"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingDraw>(
             new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingDraw"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingMutation>(
             new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingMutation"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingSegment>(
             new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCeilingSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCueKind>(
             new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnMovement>(
             new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnMovement"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnSpawnerMotion>(
             new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnSpawnerMotion"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnSporeCue>(
             new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnSporeCue"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnSporeSegment>(
             new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnSporeSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnStalkPlace>(
             new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnStalkPlace"),
-            pendingAmbientFrame: false
+            false
         );
         // Torizo entries. The BombTorizo names sort ahead of the Torizo names because "B" compares
         // lower than "T".
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.BombTorizoExplosionSite>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.BombTorizoExplosionSite"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.BombTorizoHandDraw>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.BombTorizoHandDraw"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.BombTorizoHandPhase>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.BombTorizoHandPhase"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.BombTorizoStatueFragment>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.BombTorizoStatueFragment"),
-            pendingAmbientFrame: false
+            false
         );
         // TorizoAnimation begins the run of types whose names start with Torizo, all registered
         // with pendingAmbientFrame false.
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoAnimation>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoAnimation"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoArtworkLook>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoArtworkLook"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoBodyMotion>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoBodyMotion"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoBodySegment>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoBodySegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoBranchKind>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoBranchKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoBreakage>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoBreakage"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoChoiceKind>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoChoiceKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoCueKind>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoInterruptKind>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoInterruptKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoLookKind>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoLookKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoPhase>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoPhase"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoPostureKind>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoPostureKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoProjectileCueKind>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoProjectileCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoProjectileMotion>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoProjectileMotion"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Bosses.Torizo.TorizoProjectileSegment>(
             new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoProjectileSegment"),
-            pendingAmbientFrame: false
+            false
         );
         // The Compatibility entries are all nested enums, so each string uses "+" between the
         // outer class and the enum, following the Type.FullName form. Writing a dot there would
         // give a name that differs from the type's full name.
         __registry.Enum<SuperMetroid.Core.Compatibility.BeamShotCooldowns.Shot>(
             new StateGraphName("SuperMetroid.Core.Compatibility.BeamShotCooldowns+Shot"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>(
             new StateGraphName("SuperMetroid.Core.Compatibility.CollectibleBlockPairs+Pair"),
-            pendingAmbientFrame: false
+            false
         );
         // CrumblePlugLeftBlock contributes two nested enums, Spawn and Mirroring, each registered
         // under its own name. Spawn comes before Mirroring, so within one outer class the nested
         // entries do not follow alphabetical order.
         __registry.Enum<SuperMetroid.Core.Compatibility.CrumblePlugLeftBlock.Spawn>(
             new StateGraphName("SuperMetroid.Core.Compatibility.CrumblePlugLeftBlock+Spawn"),
-            pendingAmbientFrame: false
+            false
         );
         // The second nested enum of CrumblePlugLeftBlock. Its name differs from the Spawn entry
         // only after the "+", so both must keep the full outer class prefix to stay distinct.
         __registry.Enum<SuperMetroid.Core.Compatibility.CrumblePlugLeftBlock.Mirroring>(
             new StateGraphName("SuperMetroid.Core.Compatibility.CrumblePlugLeftBlock+Mirroring"),
-            pendingAmbientFrame: false
+            false
         );
         // Nested inside KraidMouthHitReach. The string again uses "+" for the nesting level.
         __registry.Enum<SuperMetroid.Core.Compatibility.KraidMouthHitReach.DamagingHit>(
             new StateGraphName("SuperMetroid.Core.Compatibility.KraidMouthHitReach+DamagingHit"),
-            pendingAmbientFrame: false
+            false
         );
         // Nested inside KraidMouthTrailsHead. This class is distinct from KraidMouthHitReach
         // above, and each keeps its own outer class in the string.
         __registry.Enum<SuperMetroid.Core.Compatibility.KraidMouthTrailsHead.PoseShape>(
             new StateGraphName("SuperMetroid.Core.Compatibility.KraidMouthTrailsHead+PoseShape"),
-            pendingAmbientFrame: false
+            false
         );
         // Nested inside SaveChoiceInputCadence, registered under the "+" form like the other
         // Compatibility entries.
         __registry.Enum<SuperMetroid.Core.Compatibility.SaveChoiceInputCadence.Update>(
             new StateGraphName("SuperMetroid.Core.Compatibility.SaveChoiceInputCadence+Update"),
-            pendingAmbientFrame: false
+            false
         );
         // Nested inside ThawedFreezeLeftover. The "+" form is kept in the string.
         __registry.Enum<SuperMetroid.Core.Compatibility.ThawedFreezeLeftover.Hold>(
             new StateGraphName("SuperMetroid.Core.Compatibility.ThawedFreezeLeftover+Hold"),
-            pendingAmbientFrame: false
+            false
         );
         // Nested inside WreckedShipGhostFade. This is the last Compatibility entry before the
         // Earthquakes namespace begins.
         __registry.Enum<SuperMetroid.Core.Compatibility.WreckedShipGhostFade.Effect>(
             new StateGraphName("SuperMetroid.Core.Compatibility.WreckedShipGhostFade+Effect"),
-            pendingAmbientFrame: false
+            false
         );
         // Earthquake entries sort after Compatibility and before Enemies by namespace name. All
         // four pass false.
         __registry.Enum<SuperMetroid.Core.Earthquakes.EarthquakeDirection>(
             new StateGraphName("SuperMetroid.Core.Earthquakes.EarthquakeDirection"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Earthquakes.EarthquakeReach>(
             new StateGraphName("SuperMetroid.Core.Earthquakes.EarthquakeReach"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Earthquakes.EarthquakeSide>(
             new StateGraphName("SuperMetroid.Core.Earthquakes.EarthquakeSide"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Earthquakes.EarthquakeStrength>(
             new StateGraphName("SuperMetroid.Core.Earthquakes.EarthquakeStrength"),
-            pendingAmbientFrame: false
+            false
         );
         // Enemies sub-namespaces are ordered by full name. Types declared directly in
         // SuperMetroid.Core.Enemies are placed wherever their own name sorts among the
         // sub-namespace names, not grouped apart.
         __registry.Enum<SuperMetroid.Core.Enemies.Alcoon.AlcoonAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Alcoon.AlcoonAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Alcoon.AlcoonCueKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.Alcoon.AlcoonCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Alcoon.AlcoonFireballSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Alcoon.AlcoonFireballSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Alcoon.AlcoonSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Alcoon.AlcoonSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Alcoon.AlcoonWalk>(
             new StateGraphName("SuperMetroid.Core.Enemies.Alcoon.AlcoonWalk"),
-            pendingAmbientFrame: false
+            false
         );
         // The Animals namespace holds both the Dachora and Etecoon enums, including the Escape
         // variants. Every string names Animals, not a per-species namespace.
         __registry.Enum<SuperMetroid.Core.Enemies.Animals.DachoraAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Animals.DachoraAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Animals.DachoraColourPhase>(
             new StateGraphName("SuperMetroid.Core.Enemies.Animals.DachoraColourPhase"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Animals.DachoraRole>(
             new StateGraphName("SuperMetroid.Core.Enemies.Animals.DachoraRole"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Animals.DachoraSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Animals.DachoraSegment"),
-            pendingAmbientFrame: false
+            false
         );
         // EscapeDachoraSegment is registered under Animals, next to the Etecoon escape types,
         // because "EscapeD" sorts before "EscapeE".
         __registry.Enum<SuperMetroid.Core.Enemies.Animals.EscapeDachoraSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Animals.EscapeDachoraSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Animals.EscapeEtecoonAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Animals.EscapeEtecoonAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Animals.EscapeEtecoonCueKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.Animals.EscapeEtecoonCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Animals.EscapeEtecoonRole>(
             new StateGraphName("SuperMetroid.Core.Enemies.Animals.EscapeEtecoonRole"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Animals.EscapeEtecoonSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Animals.EscapeEtecoonSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Animals.EtecoonAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Animals.EtecoonAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Animals.EtecoonRoute>(
             new StateGraphName("SuperMetroid.Core.Enemies.Animals.EtecoonRoute"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Animals.EtecoonSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Animals.EtecoonSegment"),
-            pendingAmbientFrame: false
+            false
         );
         // EnemyFrameId sits in the Artwork sub-namespace, not in the Enemies namespace where
         // EnemyDefinitionId lives. The string has to keep the Artwork segment.
         __registry.Enum<SuperMetroid.Core.Enemies.Artwork.EnemyFrameId>(
             new StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId"),
-            pendingAmbientFrame: false
+            false
         );
         // Atomic has a single registered enum in this batch.
         __registry.Enum<SuperMetroid.Core.Enemies.Atomic.AtomicSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Atomic.AtomicSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Beetom.BeetomAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Beetom.BeetomAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Beetom.BeetomArcKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.Beetom.BeetomArcKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Beetom.BeetomCueKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.Beetom.BeetomCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Beetom.BeetomHopLength>(
             new StateGraphName("SuperMetroid.Core.Enemies.Beetom.BeetomHopLength"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Beetom.BeetomSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Beetom.BeetomSegment"),
-            pendingAmbientFrame: false
+            false
         );
         // BossBodies types sort ahead of the Enemies-level BossShadingLayer because "BossBodies."
         // compares lower than "BossShadingLayer".
         __registry.Enum<SuperMetroid.Core.Enemies.BossBodies.BossBodyDepth>(
             new StateGraphName("SuperMetroid.Core.Enemies.BossBodies.BossBodyDepth"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.BossBodies.BossBodyOwner>(
             new StateGraphName("SuperMetroid.Core.Enemies.BossBodies.BossBodyOwner"),
-            pendingAmbientFrame: false
+            false
         );
         // BossShadingLayer is declared directly in SuperMetroid.Core.Enemies, not in the
         // BossBodies sub-namespace registered just above. Its string therefore has no BossBodies
@@ -571,222 +571,222 @@ public static partial class GeneratedStateGraph
         // Boulder.
         __registry.Enum<SuperMetroid.Core.Enemies.BossShadingLayer>(
             new StateGraphName("SuperMetroid.Core.Enemies.BossShadingLayer"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Boulder.BoulderAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Boulder.BoulderAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Boulder.BoulderImpact>(
             new StateGraphName("SuperMetroid.Core.Enemies.Boulder.BoulderImpact"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Boulder.BoulderSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Boulder.BoulderSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Boyon.BoyonCueKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.Boyon.BoyonCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Boyon.BoyonPhase>(
             new StateGraphName("SuperMetroid.Core.Enemies.Boyon.BoyonPhase"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Boyon.BoyonSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Boyon.BoyonSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Bull.BullAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Bull.BullAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Bull.BullSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Bull.BullSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Cacatac.CacatacAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Cacatac.CacatacAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Cacatac.CacatacCueKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.Cacatac.CacatacCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Cacatac.CacatacMounting>(
             new StateGraphName("SuperMetroid.Core.Enemies.Cacatac.CacatacMounting"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Cacatac.CacatacSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Cacatac.CacatacSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Cacatac.CacatacSpikeDirection>(
             new StateGraphName("SuperMetroid.Core.Enemies.Cacatac.CacatacSpikeDirection"),
-            pendingAmbientFrame: false
+            false
         );
         // CeresEscapeStatus sits directly in SuperMetroid.Core.Enemies, with no sub-namespace
         // segment in the string. It is not the same type as Bosses.Ridley.CeresEscapeStage above.
         // It sorts between the Cacatac and Choot entries by full name.
         __registry.Enum<SuperMetroid.Core.Enemies.CeresEscapeStatus>(
             new StateGraphName("SuperMetroid.Core.Enemies.CeresEscapeStatus"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Choot.ChootAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Choot.ChootAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Choot.ChootCueKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.Choot.ChootCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Choot.ChootFallingPath>(
             new StateGraphName("SuperMetroid.Core.Enemies.Choot.ChootFallingPath"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Choot.ChootSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Choot.ChootSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Chozo.ChozoCarryPose>(
             new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoCarryPose"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Chozo.ChozoHandAdmission>(
             new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoHandAdmission"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Chozo.ChozoStatueCueKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoStatueCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Chozo.ChozoStatueSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoStatueSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Chozo.ChozoStatueSite>(
             new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoStatueSite"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Chozo.ChozoTourianDustSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoTourianDustSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Chozo.LowerNorfairChozoHandPhase>(
             new StateGraphName("SuperMetroid.Core.Enemies.Chozo.LowerNorfairChozoHandPhase"),
-            pendingAmbientFrame: false
+            false
         );
         // Corpses entries are ordered by type name. The "Corpse" names therefore come before the
         // "DeadSidehopper" and "DeadTourian" names.
         __registry.Enum<SuperMetroid.Core.Enemies.Corpses.CorpsePhase>(
             new StateGraphName("SuperMetroid.Core.Enemies.Corpses.CorpsePhase"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Corpses.CorpseRowOperation>(
             new StateGraphName("SuperMetroid.Core.Enemies.Corpses.CorpseRowOperation"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Corpses.DeadSidehopperAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Corpses.DeadSidehopperAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Corpses.DeadSidehopperLayout>(
             new StateGraphName("SuperMetroid.Core.Enemies.Corpses.DeadSidehopperLayout"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Corpses.DeadTourianCorpseSpecies>(
             new StateGraphName("SuperMetroid.Core.Enemies.Corpses.DeadTourianCorpseSpecies"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Corpses.DeadTourianCueKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.Corpses.DeadTourianCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Corpses.DeadTourianSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Corpses.DeadTourianSegment"),
-            pendingAmbientFrame: false
+            false
         );
         // Crawlers entries. MultiviolaSegment is declared in this namespace too, so its string
         // names Crawlers.
         __registry.Enum<SuperMetroid.Core.Enemies.Crawlers.CrawlerAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Crawlers.CrawlerAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Crawlers.CrawlerAnimationFamily>(
             new StateGraphName("SuperMetroid.Core.Enemies.Crawlers.CrawlerAnimationFamily"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Crawlers.CrawlerSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Crawlers.CrawlerSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Crawlers.CrawlerSurfaceOrientation>(
             new StateGraphName("SuperMetroid.Core.Enemies.Crawlers.CrawlerSurfaceOrientation"),
-            pendingAmbientFrame: false
+            false
         );
         // MultiviolaSegment belongs to the Crawlers namespace even though its name does not begin
         // with Crawler.
         __registry.Enum<SuperMetroid.Core.Enemies.Crawlers.MultiviolaSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Crawlers.MultiviolaSegment"),
-            pendingAmbientFrame: false
+            false
         );
         // The Deaths namespace types are named EnemyDeathAndDrop, but they are registered under
         // Deaths. They are distinct from EnemyDeathExplosion, which sits directly in Enemies.
         __registry.Enum<SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropCueKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Dragon.DragonAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Dragon.DragonAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Dragon.DragonCueKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.Dragon.DragonCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Dragon.DragonFireballSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Dragon.DragonFireballSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Dragon.DragonPart>(
             new StateGraphName("SuperMetroid.Core.Enemies.Dragon.DragonPart"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Dragon.DragonSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Dragon.DragonSegment"),
-            pendingAmbientFrame: false
+            false
         );
         // RoomEffectActorKind lives in the EffectActors sub-namespace of Enemies, and its string
         // keeps that segment.
         __registry.Enum<SuperMetroid.Core.Enemies.EffectActors.RoomEffectActorKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.EffectActors.RoomEffectActorKind"),
-            pendingAmbientFrame: false
+            false
         );
         // Elevator entries. ElevatorFrameEvent passes pendingAmbientFrame false, like the rest of
         // this group.
         __registry.Enum<SuperMetroid.Core.Enemies.Elevator.ElevatorActorStatus>(
             new StateGraphName("SuperMetroid.Core.Enemies.Elevator.ElevatorActorStatus"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Elevator.ElevatorArming>(
             new StateGraphName("SuperMetroid.Core.Enemies.Elevator.ElevatorArming"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Elevator.ElevatorFrameEvent>(
             new StateGraphName("SuperMetroid.Core.Enemies.Elevator.ElevatorFrameEvent"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Elevator.ElevatorSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Elevator.ElevatorSegment"),
-            pendingAmbientFrame: false
+            false
         );
         // One of only five entries in this batch registered with pendingAmbientFrame set to true.
         // The others are EnemyCapabilities, EnemyContact, EnemyPresence and EnemyProcessing, all
@@ -794,160 +794,160 @@ public static partial class GeneratedStateGraph
         // new type on its own terms rather than copying it from a neighbour.
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyAiStates>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyAiStates"),
-            pendingAmbientFrame: true
+            true
         );
         // Registered with pendingAmbientFrame true, like EnemyAiStates above it. It sits among
         // entries that are otherwise false.
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyCapabilities>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyCapabilities"),
-            pendingAmbientFrame: true
+            true
         );
         // Registered with pendingAmbientFrame true. The next entry, EnemyDeathExplosion, goes back
         // to false.
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyContact>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyContact"),
-            pendingAmbientFrame: true
+            true
         );
         // From EnemyDeathExplosion onward, the Enemies-level types return to pendingAmbientFrame
         // false, apart from EnemyPresence and EnemyProcessing further down.
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyDeathExplosion>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyDeathExplosion"),
-            pendingAmbientFrame: false
+            false
         );
         // EnemyDefinitionId is registered with pendingAmbientFrame false. It is declared directly
         // in Enemies, and the string has no sub-namespace segment.
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyDefinitionId>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyDefinitionId"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyFollowerRole>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyFollowerRole"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyHitboxScan>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyHitboxScan"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyHurtResponse>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyHurtResponse"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyIceResponse>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyIceResponse"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyPickupKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyPickupKind"),
-            pendingAmbientFrame: false
+            false
         );
         // Registered with pendingAmbientFrame true. It is the fourth of the five true entries and
         // is followed directly by EnemyProcessing, the fifth.
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyPresence>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyPresence"),
-            pendingAmbientFrame: true
+            true
         );
         // Registered with pendingAmbientFrame true, while EnemyProcessingList just below passes
         // false. The two names differ only by a suffix but carry different flags. Keep each flag
         // with its own type when reordering or editing these lines.
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyProcessing>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyProcessing"),
-            pendingAmbientFrame: true
+            true
         );
         // Passes pendingAmbientFrame false even though EnemyProcessing, the entry above, passes
         // true. The flag belongs to this type alone and is not inherited from the similarly named
         // one.
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyProcessingList>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyProcessingList"),
-            pendingAmbientFrame: false
+            false
         );
         // Entries up to EnemyTerrainSpanBlock are Enemies-level types. The Evir sub-namespace
         // begins after them because "EnemyT" sorts before "Evir".
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyProjectileCollisionOption>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyProjectileCollisionOption"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyStacking>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyStacking"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.EnemyTerrainSpanBlock>(
             new StateGraphName("SuperMetroid.Core.Enemies.EnemyTerrainSpanBlock"),
-            pendingAmbientFrame: false
+            false
         );
         // Evir entries. EvirSpitAction comes last by ordinal comparison.
         __registry.Enum<SuperMetroid.Core.Enemies.Evir.EvirBodyPart>(
             new StateGraphName("SuperMetroid.Core.Enemies.Evir.EvirBodyPart"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Evir.EvirCueKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.Evir.EvirCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Evir.EvirMember>(
             new StateGraphName("SuperMetroid.Core.Enemies.Evir.EvirMember"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Evir.EvirSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Evir.EvirSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Evir.EvirSpitAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Evir.EvirSpitAction"),
-            pendingAmbientFrame: false
+            false
         );
         // EyeDoor has a single registered enum in this batch.
         __registry.Enum<SuperMetroid.Core.Enemies.EyeDoor.EyeDoorProjectileMotion>(
             new StateGraphName("SuperMetroid.Core.Enemies.EyeDoor.EyeDoorProjectileMotion"),
-            pendingAmbientFrame: false
+            false
         );
         // FaceBlocks entries. BlueBrinstarFaceBlockSegment sorts first because of its leading "B".
         __registry.Enum<SuperMetroid.Core.Enemies.FaceBlocks.BlueBrinstarFaceBlockSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.FaceBlocks.BlueBrinstarFaceBlockSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.FaceBlocks.FaceBlockGlowLevel>(
             new StateGraphName("SuperMetroid.Core.Enemies.FaceBlocks.FaceBlockGlowLevel"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.FaceBlocks.FaceBlockGlowSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.FaceBlocks.FaceBlockGlowSegment"),
-            pendingAmbientFrame: false
+            false
         );
         // FallingSparks sorts after FaceBlocks because "Fal" compares higher than "Fac".
         __registry.Enum<SuperMetroid.Core.Enemies.FallingSparks.FallingSparkSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.FallingSparks.FallingSparkSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Fireflea.FirefleaSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Fireflea.FirefleaSegment"),
-            pendingAmbientFrame: false
+            false
         );
         // Flies entries use the singular "Fly" in their type names, while the namespace is plural.
         __registry.Enum<SuperMetroid.Core.Enemies.Flies.FlyAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.Flies.FlyAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.Flies.FlySegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Flies.FlySegment"),
-            pendingAmbientFrame: false
+            false
         );
         // FuneNamihe entries close this batch. FuneAction sorts before the FuneNamihe names
         // because "FuneA" compares lower than "FuneN".
         __registry.Enum<SuperMetroid.Core.Enemies.FuneNamihe.FuneAction>(
             new StateGraphName("SuperMetroid.Core.Enemies.FuneNamihe.FuneAction"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.FuneNamihe.FuneNamiheCueKind>(
             new StateGraphName("SuperMetroid.Core.Enemies.FuneNamihe.FuneNamiheCueKind"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.FuneNamihe.FuneNamiheFireballSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.FuneNamihe.FuneNamiheFireballSegment"),
-            pendingAmbientFrame: false
+            false
         );
         __registry.Enum<SuperMetroid.Core.Enemies.FuneNamihe.FuneNamiheSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.FuneNamihe.FuneNamiheSegment"),
-            pendingAmbientFrame: false
+            false
         );
     }
 }

@@ -218,7 +218,7 @@ public static partial class GeneratedStateGraph
 				// type reference here written without global::, so it relies on the using
 				// directive for SuperMetroid.Core.Rooms.RoomObjects at the top of the file. If
 				// __StateRegister throws, the enum is never registered.
-				__registry.Enum<RoomObjectCollectibleDrawDefinitions.DrawGroup>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.RoomObjectCollectibleDrawDefinitions+DrawGroup", []), pure: false);
+				__registry.Enum<RoomObjectCollectibleDrawDefinitions.DrawGroup>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.RoomObjectCollectibleDrawDefinitions+DrawGroup", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Rooms.RoomObjects.StationAccessTimingDefinitions":
@@ -268,32 +268,32 @@ public static partial class GeneratedStateGraph
 			{
 				// Calling Enum on a null registry throws NullReferenceException here. An unmatched
 				// name never reaches this point, so a null registry goes unnoticed for it.
-				__registry.Enum<global::SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisLook>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisLook", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisLook>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisLook", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Areas.Ceres.CeresSteamVariant":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Areas.Ceres.CeresSteamVariant>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresSteamVariant", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Areas.Ceres.CeresSteamVariant>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresSteamVariant", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Assets.ActorDepth":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Assets.ActorDepth>(new StateGraphName("SuperMetroid.Core.Assets.ActorDepth", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Assets.ActorDepth>(new StateGraphName("SuperMetroid.Core.Assets.ActorDepth", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Bosses.Botwoon.BotwoonPathRoute":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Bosses.Botwoon.BotwoonPathRoute>(new StateGraphName("SuperMetroid.Core.Bosses.Botwoon.BotwoonPathRoute", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Bosses.Botwoon.BotwoonPathRoute>(new StateGraphName("SuperMetroid.Core.Bosses.Botwoon.BotwoonPathRoute", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Bosses.Ridley.RidleyWallImpact":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Bosses.Ridley.RidleyWallImpact>(new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyWallImpact", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Bosses.Ridley.RidleyWallImpact>(new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyWallImpact", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Bosses.Torizo.TorizoBreakage":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.TorizoBreakage>(new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoBreakage", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.TorizoBreakage>(new StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoBreakage", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Enemies.EnemyPresence":
@@ -301,32 +301,32 @@ public static partial class GeneratedStateGraph
 				// This is the only registration in this method passed pure: true, and every other
 				// Enum call here passes false. Copying a neighbouring case to add a new enum
 				// therefore carries false over unless it is changed.
-				__registry.Enum<global::SuperMetroid.Core.Enemies.EnemyPresence>(new StateGraphName("SuperMetroid.Core.Enemies.EnemyPresence", []), pure: true);
+				__registry.Enum<global::SuperMetroid.Core.Enemies.EnemyPresence>(new StateGraphName("SuperMetroid.Core.Enemies.EnemyPresence", []), true);
 				return true;
 			}
 			case "SuperMetroid.Core.Enemies.MaridiaSnails.OumBouncePhase":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Enemies.MaridiaSnails.OumBouncePhase>(new StateGraphName("SuperMetroid.Core.Enemies.MaridiaSnails.OumBouncePhase", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Enemies.MaridiaSnails.OumBouncePhase>(new StateGraphName("SuperMetroid.Core.Enemies.MaridiaSnails.OumBouncePhase", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Enemies.Puyo.PuyoHopType":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Enemies.Puyo.PuyoHopType>(new StateGraphName("SuperMetroid.Core.Enemies.Puyo.PuyoHopType", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Enemies.Puyo.PuyoHopType>(new StateGraphName("SuperMetroid.Core.Enemies.Puyo.PuyoHopType", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Enemies.Waver.WaverCueKind":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Enemies.Waver.WaverCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Waver.WaverCueKind", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Enemies.Waver.WaverCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Waver.WaverCueKind", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Rooms.Doors.EyeDoorLook":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Rooms.Doors.EyeDoorLook>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.EyeDoorLook", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Rooms.Doors.EyeDoorLook>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.EyeDoorLook", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Samus.Projectiles.SamusBombJumpDirection":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusBombJumpDirection>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusBombJumpDirection", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusBombJumpDirection>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusBombJumpDirection", []), false);
 				return true;
 			}
 		}
@@ -405,7 +405,7 @@ public static partial class GeneratedStateGraph
 				// Pair is registered under CollectibleBlockPairs' label using the '+' separator
 				// and has no label of its own. Unlike that case, this reference is fully qualified
 				// with global::.
-				__registry.Enum<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>(new StateGraphName("SuperMetroid.Core.Compatibility.CollectibleBlockPairs+Pair", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>(new StateGraphName("SuperMetroid.Core.Compatibility.CollectibleBlockPairs+Pair", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Compatibility.PhantoonDoorBlockHeldSolid":
@@ -439,7 +439,7 @@ public static partial class GeneratedStateGraph
 				// As with CollectibleBlockPairs, Effect is registered only when
 				// WreckedShipGhostFade is looked up, and only after its __StateRegister call has
 				// returned.
-				__registry.Enum<global::SuperMetroid.Core.Compatibility.WreckedShipGhostFade.Effect>(new StateGraphName("SuperMetroid.Core.Compatibility.WreckedShipGhostFade+Effect", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Compatibility.WreckedShipGhostFade.Effect>(new StateGraphName("SuperMetroid.Core.Compatibility.WreckedShipGhostFade+Effect", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Compatibility.YappingMawGrabCooldown":
@@ -623,52 +623,52 @@ public static partial class GeneratedStateGraph
 			// its label as the StateGraphName text.
 			case "SuperMetroid.Core.Bosses.Kraid.KraidHeadAnimationResult":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Bosses.Kraid.KraidHeadAnimationResult>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.KraidHeadAnimationResult", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Bosses.Kraid.KraidHeadAnimationResult>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.KraidHeadAnimationResult", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Enemies.FuneNamihe.NamiheAction":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Enemies.FuneNamihe.NamiheAction>(new StateGraphName("SuperMetroid.Core.Enemies.FuneNamihe.NamiheAction", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Enemies.FuneNamihe.NamiheAction>(new StateGraphName("SuperMetroid.Core.Enemies.FuneNamihe.NamiheAction", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleSegment":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleSegment", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleSegment", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Enemies.Yard.YardBehavior":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Enemies.Yard.YardBehavior>(new StateGraphName("SuperMetroid.Core.Enemies.Yard.YardBehavior", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Enemies.Yard.YardBehavior>(new StateGraphName("SuperMetroid.Core.Enemies.Yard.YardBehavior", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Frontend.Menus.MenuMissileSegment":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Frontend.Menus.MenuMissileSegment>(new StateGraphName("SuperMetroid.Core.Frontend.Menus.MenuMissileSegment", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Frontend.Menus.MenuMissileSegment>(new StateGraphName("SuperMetroid.Core.Frontend.Menus.MenuMissileSegment", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Rooms.Doors.EyeDoorProjectileDefinition":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Rooms.Doors.EyeDoorProjectileDefinition>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.EyeDoorProjectileDefinition", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Rooms.Doors.EyeDoorProjectileDefinition>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.EyeDoorProjectileDefinition", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Rooms.RoomObjects.OldTourianWallExplosionCue":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.OldTourianWallExplosionCue>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.OldTourianWallExplosionCue", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.OldTourianWallExplosionCue>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.OldTourianWallExplosionCue", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Samus.Artwork.PowerBombGlowSequence":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Samus.Artwork.PowerBombGlowSequence>(new StateGraphName("SuperMetroid.Core.Samus.Artwork.PowerBombGlowSequence", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Samus.Artwork.PowerBombGlowSequence>(new StateGraphName("SuperMetroid.Core.Samus.Artwork.PowerBombGlowSequence", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirection":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirection>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirection", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirection>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirection", []), false);
 				return true;
 			}
 			case "SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment":
 			{
-				__registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment", []), pure: false);
+				__registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment", []), false);
 				return true;
 			}
 		}

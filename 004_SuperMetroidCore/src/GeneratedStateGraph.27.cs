@@ -144,46 +144,46 @@ namespace SuperMetroid.Core
                     // lookup key and the registered name must stay identical: if one is renamed
                     // without the other, the type is found under one name and recorded under
                     // another.
-                    __registry.Enum<global::SuperMetroid.Core.Bosses.Draygon.DraygonCannonSegment>(new StateGraphName("SuperMetroid.Core.Bosses.Draygon.DraygonCannonSegment"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Bosses.Draygon.DraygonCannonSegment>(new StateGraphName("SuperMetroid.Core.Bosses.Draygon.DraygonCannonSegment"), false);
                     return true;
                 case "SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidVisibilityRequest":
-                    __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidVisibilityRequest>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidVisibilityRequest"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidVisibilityRequest>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidVisibilityRequest"), false);
                     return true;
                 case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBrainAction":
-                    __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBrainAction>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBrainAction"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBrainAction>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBrainAction"), false);
                     return true;
                 case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDeathExplosionStyle":
-                    __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDeathExplosionStyle>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDeathExplosionStyle"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDeathExplosionStyle>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDeathExplosionStyle"), false);
                     return true;
                 case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDrainedPhase":
-                    __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDrainedPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDrainedPhase"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDrainedPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDrainedPhase"), false);
                     return true;
                 case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainEffectCueKind":
-                    __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainEffectCueKind>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainEffectCueKind"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainEffectCueKind>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainEffectCueKind"), false);
                     return true;
                 case "SuperMetroid.Core.Bosses.Phantoon.PhantoonPartCue":
-                    __registry.Enum<global::SuperMetroid.Core.Bosses.Phantoon.PhantoonPartCue>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonPartCue"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Bosses.Phantoon.PhantoonPartCue>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonPartCue"), false);
                     return true;
                 case "SuperMetroid.Core.Enemies.EnemyHitboxScan":
-                    __registry.Enum<global::SuperMetroid.Core.Enemies.EnemyHitboxScan>(new StateGraphName("SuperMetroid.Core.Enemies.EnemyHitboxScan"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Enemies.EnemyHitboxScan>(new StateGraphName("SuperMetroid.Core.Enemies.EnemyHitboxScan"), false);
                     return true;
                 case "SuperMetroid.Core.Enemies.SpacePirates.NinjaSpacePirateStartPost":
-                    __registry.Enum<global::SuperMetroid.Core.Enemies.SpacePirates.NinjaSpacePirateStartPost>(new StateGraphName("SuperMetroid.Core.Enemies.SpacePirates.NinjaSpacePirateStartPost"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Enemies.SpacePirates.NinjaSpacePirateStartPost>(new StateGraphName("SuperMetroid.Core.Enemies.SpacePirates.NinjaSpacePirateStartPost"), false);
                     return true;
                 case "SuperMetroid.Core.Frontend.FileSelect.Artwork.FileSelectAnchor":
-                    __registry.Enum<global::SuperMetroid.Core.Frontend.FileSelect.Artwork.FileSelectAnchor>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.Artwork.FileSelectAnchor"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Frontend.FileSelect.Artwork.FileSelectAnchor>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.Artwork.FileSelectAnchor"), false);
                     return true;
                 case "SuperMetroid.Core.Frontend.Intro.IntroEggSlimeDropPhase":
-                    __registry.Enum<global::SuperMetroid.Core.Frontend.Intro.IntroEggSlimeDropPhase>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroEggSlimeDropPhase"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Frontend.Intro.IntroEggSlimeDropPhase>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroEggSlimeDropPhase"), false);
                     return true;
                 case "SuperMetroid.Core.Fx.BlockAnimation":
-                    __registry.Enum<global::SuperMetroid.Core.Fx.BlockAnimation>(new StateGraphName("SuperMetroid.Core.Fx.BlockAnimation"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Fx.BlockAnimation>(new StateGraphName("SuperMetroid.Core.Fx.BlockAnimation"), false);
                     return true;
                 case "SuperMetroid.Core.Samus.Grapple.GrappleCameraScroll":
-                    __registry.Enum<global::SuperMetroid.Core.Samus.Grapple.GrappleCameraScroll>(new StateGraphName("SuperMetroid.Core.Samus.Grapple.GrappleCameraScroll"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Samus.Grapple.GrappleCameraScroll>(new StateGraphName("SuperMetroid.Core.Samus.Grapple.GrappleCameraScroll"), false);
                     return true;
                 case "SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind":
-                    __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind"), false);
                     return true;
                 // An unknown name is not an error at this level. The false result hands the
                 // decision back to the caller.
@@ -321,40 +321,40 @@ namespace SuperMetroid.Core
                 case "SuperMetroid.Core.Areas.Tourian.TourianAccessFloor":
                     // The registry must not be null on this path, because Enum<T> is called on it
                     // directly.
-                    __registry.Enum<global::SuperMetroid.Core.Areas.Tourian.TourianAccessFloor>(new StateGraphName("SuperMetroid.Core.Areas.Tourian.TourianAccessFloor"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Areas.Tourian.TourianAccessFloor>(new StateGraphName("SuperMetroid.Core.Areas.Tourian.TourianAccessFloor"), false);
                     return true;
                 case "SuperMetroid.Core.Bosses.Botwoon.BotwoonPathTraversal":
-                    __registry.Enum<global::SuperMetroid.Core.Bosses.Botwoon.BotwoonPathTraversal>(new StateGraphName("SuperMetroid.Core.Bosses.Botwoon.BotwoonPathTraversal"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Bosses.Botwoon.BotwoonPathTraversal>(new StateGraphName("SuperMetroid.Core.Bosses.Botwoon.BotwoonPathTraversal"), false);
                     return true;
                 case "SuperMetroid.Core.Bosses.Crocomire.CrocomireStepCondition":
-                    __registry.Enum<global::SuperMetroid.Core.Bosses.Crocomire.CrocomireStepCondition>(new StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireStepCondition"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Bosses.Crocomire.CrocomireStepCondition>(new StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireStepCondition"), false);
                     return true;
                 case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassCue":
-                    __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassCue>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassCue"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassCue>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassCue"), false);
                     return true;
                 case "SuperMetroid.Core.Enemies.Chozo.LowerNorfairChozoHandPhase":
-                    __registry.Enum<global::SuperMetroid.Core.Enemies.Chozo.LowerNorfairChozoHandPhase>(new StateGraphName("SuperMetroid.Core.Enemies.Chozo.LowerNorfairChozoHandPhase"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Enemies.Chozo.LowerNorfairChozoHandPhase>(new StateGraphName("SuperMetroid.Core.Enemies.Chozo.LowerNorfairChozoHandPhase"), false);
                     return true;
                 case "SuperMetroid.Core.Enemies.EnemyHurtResponse":
-                    __registry.Enum<global::SuperMetroid.Core.Enemies.EnemyHurtResponse>(new StateGraphName("SuperMetroid.Core.Enemies.EnemyHurtResponse"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Enemies.EnemyHurtResponse>(new StateGraphName("SuperMetroid.Core.Enemies.EnemyHurtResponse"), false);
                     return true;
                 case "SuperMetroid.Core.Enemies.Magdollite.MagdolliteOverlayAction":
-                    __registry.Enum<global::SuperMetroid.Core.Enemies.Magdollite.MagdolliteOverlayAction>(new StateGraphName("SuperMetroid.Core.Enemies.Magdollite.MagdolliteOverlayAction"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Enemies.Magdollite.MagdolliteOverlayAction>(new StateGraphName("SuperMetroid.Core.Enemies.Magdollite.MagdolliteOverlayAction"), false);
                     return true;
                 case "SuperMetroid.Core.Enemies.MamaTurtles.BabyTurtleSegment":
-                    __registry.Enum<global::SuperMetroid.Core.Enemies.MamaTurtles.BabyTurtleSegment>(new StateGraphName("SuperMetroid.Core.Enemies.MamaTurtles.BabyTurtleSegment"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Enemies.MamaTurtles.BabyTurtleSegment>(new StateGraphName("SuperMetroid.Core.Enemies.MamaTurtles.BabyTurtleSegment"), false);
                     return true;
                 case "SuperMetroid.Core.Enemies.Powamp.PowampBalloonSequence":
-                    __registry.Enum<global::SuperMetroid.Core.Enemies.Powamp.PowampBalloonSequence>(new StateGraphName("SuperMetroid.Core.Enemies.Powamp.PowampBalloonSequence"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Enemies.Powamp.PowampBalloonSequence>(new StateGraphName("SuperMetroid.Core.Enemies.Powamp.PowampBalloonSequence"), false);
                     return true;
                 case "SuperMetroid.Core.Enemies.YappingMaws.YappingMawAim":
-                    __registry.Enum<global::SuperMetroid.Core.Enemies.YappingMaws.YappingMawAim>(new StateGraphName("SuperMetroid.Core.Enemies.YappingMaws.YappingMawAim"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Enemies.YappingMaws.YappingMawAim>(new StateGraphName("SuperMetroid.Core.Enemies.YappingMaws.YappingMawAim"), false);
                     return true;
                 case "SuperMetroid.Core.Frontend.AttractDemoStep":
-                    __registry.Enum<global::SuperMetroid.Core.Frontend.AttractDemoStep>(new StateGraphName("SuperMetroid.Core.Frontend.AttractDemoStep"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Frontend.AttractDemoStep>(new StateGraphName("SuperMetroid.Core.Frontend.AttractDemoStep"), false);
                     return true;
                 case "SuperMetroid.Core.Rooms.Doors.DoorDirection":
-                    __registry.Enum<global::SuperMetroid.Core.Rooms.Doors.DoorDirection>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorDirection"), isFlags: false);
+                    __registry.Enum<global::SuperMetroid.Core.Rooms.Doors.DoorDirection>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorDirection"), false);
                     return true;
                 // An unmatched name leaves the registry unchanged and returns false, so the caller
                 // can try elsewhere or report the name as undeclared.

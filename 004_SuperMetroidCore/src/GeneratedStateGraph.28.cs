@@ -149,27 +149,27 @@ public static partial class GeneratedStateGraph
                 // label. If the two drift apart, the registry records the enumeration under a name
                 // that differs from the one it was looked up by. Every enumeration in both groups
                 // passes queryOnly: false.
-                __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.Artwork.MotherBrainRainbowBeamSegment>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.Artwork.MotherBrainRainbowBeamSegment"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.Artwork.MotherBrainRainbowBeamSegment>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.Artwork.MotherBrainRainbowBeamSegment"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Chozo.ChozoStatueSite":
-                __registry.Enum<global::SuperMetroid.Core.Enemies.Chozo.ChozoStatueSite>(new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoStatueSite"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Enemies.Chozo.ChozoStatueSite>(new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoStatueSite"), false);
                 return true;
             case "SuperMetroid.Core.Fx.SpecialAirInsideSand":
-                __registry.Enum<global::SuperMetroid.Core.Fx.SpecialAirInsideSand>(new StateGraphName("SuperMetroid.Core.Fx.SpecialAirInsideSand"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Fx.SpecialAirInsideSand>(new StateGraphName("SuperMetroid.Core.Fx.SpecialAirInsideSand"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.RoomObjects.GrappleBlockDraw":
-                __registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.GrappleBlockDraw>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.GrappleBlockDraw"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.GrappleBlockDraw>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.GrappleBlockDraw"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.RoomObjects.SamusEaterBite":
-                __registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.SamusEaterBite>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.SamusEaterBite"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.SamusEaterBite>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.SamusEaterBite"), false);
                 return true;
             case "SuperMetroid.Core.Samus.Poses.SamusPoseFamily":
-                __registry.Enum<global::SuperMetroid.Core.Samus.Poses.SamusPoseFamily>(new StateGraphName("SuperMetroid.Core.Samus.Poses.SamusPoseFamily"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Samus.Poses.SamusPoseFamily>(new StateGraphName("SuperMetroid.Core.Samus.Poses.SamusPoseFamily"), false);
                 return true;
             // This enumeration also sits directly in the Samus namespace. The StateGraphName text
             // matches that shorter path exactly.
             case "SuperMetroid.Core.Samus.SamusFacingDirection":
-                __registry.Enum<global::SuperMetroid.Core.Samus.SamusFacingDirection>(new StateGraphName("SuperMetroid.Core.Samus.SamusFacingDirection"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Samus.SamusFacingDirection>(new StateGraphName("SuperMetroid.Core.Samus.SamusFacingDirection"), false);
                 return true;
         }
         // Reached only when the name matched no case. Nothing has been passed to the registry at
@@ -304,7 +304,7 @@ public static partial class GeneratedStateGraph
                 // names with '+', the separator .NET uses in a nested type's full name. Only the
                 // outer name has a case here, so looking up the "+Draw" name in this group returns
                 // false.
-                __registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.SpeedBoosterBlockObjectDrawDefinitions.Draw>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.SpeedBoosterBlockObjectDrawDefinitions+Draw"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.SpeedBoosterBlockObjectDrawDefinitions.Draw>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.SpeedBoosterBlockObjectDrawDefinitions+Draw"), false);
                 return true;
             case "SuperMetroid.Core.Samus.Drawing.TurningFloorTransform":
                 global::SuperMetroid.Core.Samus.Drawing.TurningFloorTransform.__StateRegister(__registry);
@@ -333,36 +333,36 @@ public static partial class GeneratedStateGraph
             // Enumeration cases for this group start here and follow the same rule as in
             // DeclaredIn12: the StateGraphName text must equal the case label.
             case "SuperMetroid.Core.Areas.Ceres.CeresElevatorArrivalPose":
-                __registry.Enum<global::SuperMetroid.Core.Areas.Ceres.CeresElevatorArrivalPose>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresElevatorArrivalPose"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Areas.Ceres.CeresElevatorArrivalPose>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresElevatorArrivalPose"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Draygon.DraygonSegment":
-                __registry.Enum<global::SuperMetroid.Core.Bosses.Draygon.DraygonSegment>(new StateGraphName("SuperMetroid.Core.Bosses.Draygon.DraygonSegment"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Bosses.Draygon.DraygonSegment>(new StateGraphName("SuperMetroid.Core.Bosses.Draygon.DraygonSegment"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyPose":
-                __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyPose>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyPose"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyPose>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyPose"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainContactPart":
-                __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainContactPart>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainContactPart"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainContactPart>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainContactPart"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Evir.EvirMember":
-                __registry.Enum<global::SuperMetroid.Core.Enemies.Evir.EvirMember>(new StateGraphName("SuperMetroid.Core.Enemies.Evir.EvirMember"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Enemies.Evir.EvirMember>(new StateGraphName("SuperMetroid.Core.Enemies.Evir.EvirMember"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.PipeBugs.NorfairPipeBugAction":
-                __registry.Enum<global::SuperMetroid.Core.Enemies.PipeBugs.NorfairPipeBugAction>(new StateGraphName("SuperMetroid.Core.Enemies.PipeBugs.NorfairPipeBugAction"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Enemies.PipeBugs.NorfairPipeBugAction>(new StateGraphName("SuperMetroid.Core.Enemies.PipeBugs.NorfairPipeBugAction"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Powamp.PowampMember":
-                __registry.Enum<global::SuperMetroid.Core.Enemies.Powamp.PowampMember>(new StateGraphName("SuperMetroid.Core.Enemies.Powamp.PowampMember"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Enemies.Powamp.PowampMember>(new StateGraphName("SuperMetroid.Core.Enemies.Powamp.PowampMember"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Intro.CinematicActorPlay":
-                __registry.Enum<global::SuperMetroid.Core.Frontend.Intro.CinematicActorPlay>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.CinematicActorPlay"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Frontend.Intro.CinematicActorPlay>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.CinematicActorPlay"), false);
                 return true;
             // This name sits directly in the Frontend namespace, with no sub-namespace. Its label
             // and StateGraphName text both stop at that level.
             case "SuperMetroid.Core.Frontend.PhaseRandomStep":
-                __registry.Enum<global::SuperMetroid.Core.Frontend.PhaseRandomStep>(new StateGraphName("SuperMetroid.Core.Frontend.PhaseRandomStep"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Frontend.PhaseRandomStep>(new StateGraphName("SuperMetroid.Core.Frontend.PhaseRandomStep"), false);
                 return true;
             case "SuperMetroid.Core.Samus.Projectiles.ReflectableShotFamily":
-                __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.ReflectableShotFamily>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.ReflectableShotFamily"), queryOnly: false);
+                __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.ReflectableShotFamily>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.ReflectableShotFamily"), false);
                 return true;
         }
         // As in DeclaredIn12, false means this group does not hold the name and nothing was

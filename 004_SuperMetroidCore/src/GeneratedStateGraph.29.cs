@@ -76,7 +76,7 @@ public static partial class GeneratedStateGraph
                 // therefore falls to default and returns false, and so does the dotted form
                 // "...KraidMouthTrailsHead.PoseShape". Here it is reached only through the
                 // containing type's name.
-                @__registry.Enum<global::SuperMetroid.Core.Compatibility.KraidMouthTrailsHead.PoseShape>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Compatibility.KraidMouthTrailsHead+PoseShape"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Compatibility.KraidMouthTrailsHead.PoseShape>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Compatibility.KraidMouthTrailsHead+PoseShape"), false);
                 // Both registrations run before true is returned, the type first and then its
                 // nested enum. If the first call throws, the enum is never registered and nothing
                 // is returned.
@@ -233,27 +233,27 @@ public static partial class GeneratedStateGraph
                 // The StateGraphName passed in is built from exactly the text of the case label,
                 // so the name handed to the registry is the one that was looked up. Editing either
                 // string without the other makes them disagree.
-                @__registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainWalkSpeed>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainWalkSpeed"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainWalkSpeed>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainWalkSpeed"), false);
                 return true;
 
             case "SuperMetroid.Core.Enemies.Kago.KagoSegment":
-                @__registry.Enum<global::SuperMetroid.Core.Enemies.Kago.KagoSegment>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Kago.KagoSegment"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Enemies.Kago.KagoSegment>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Kago.KagoSegment"), false);
                 return true;
 
             case "SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleProjectileSegment":
-                @__registry.Enum<global::SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleProjectileSegment>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleProjectileSegment"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleProjectileSegment>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleProjectileSegment"), false);
                 return true;
 
             case "SuperMetroid.Core.Enemies.Platforms.PlatformKind":
-                @__registry.Enum<global::SuperMetroid.Core.Enemies.Platforms.PlatformKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Platforms.PlatformKind"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Enemies.Platforms.PlatformKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Platforms.PlatformKind"), false);
                 return true;
 
             case "SuperMetroid.Core.Enemies.Sparks.SparkAction":
-                @__registry.Enum<global::SuperMetroid.Core.Enemies.Sparks.SparkAction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Sparks.SparkAction"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Enemies.Sparks.SparkAction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Sparks.SparkAction"), false);
                 return true;
 
             case "SuperMetroid.Core.Map.MapCellSlope":
-                @__registry.Enum<global::SuperMetroid.Core.Map.MapCellSlope>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Map.MapCellSlope"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Map.MapCellSlope>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Map.MapCellSlope"), false);
                 return true;
 
             // Any name not listed ends here, including the PoseShape name above, null and the
@@ -459,39 +459,39 @@ public static partial class GeneratedStateGraph
             // directly instead of a type's own __StateRegister, and passes declaredUpcast: false
             // except DefeatedBosses below.
             case "SuperMetroid.Core.Areas.Ceres.CeresElevatorArrivalSegment":
-                @__registry.Enum<global::SuperMetroid.Core.Areas.Ceres.CeresElevatorArrivalSegment>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresElevatorArrivalSegment"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Areas.Ceres.CeresElevatorArrivalSegment>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresElevatorArrivalSegment"), false);
                 return true;
 
             case "SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyCueKind":
-                @__registry.Enum<global::SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyCueKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyCueKind"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyCueKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyCueKind"), false);
                 return true;
 
             case "SuperMetroid.Core.Bosses.MotherBrain.RinkaSegment":
-                @__registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.RinkaSegment>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.RinkaSegment"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.RinkaSegment>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.RinkaSegment"), false);
                 return true;
 
             case "SuperMetroid.Core.Enemies.Kago.KagoBugMotion":
-                @__registry.Enum<global::SuperMetroid.Core.Enemies.Kago.KagoBugMotion>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Kago.KagoBugMotion"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Enemies.Kago.KagoBugMotion>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Kago.KagoBugMotion"), false);
                 return true;
 
             case "SuperMetroid.Core.Enemies.Metroids.MochtroidMovementMode":
-                @__registry.Enum<global::SuperMetroid.Core.Enemies.Metroids.MochtroidMovementMode>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Metroids.MochtroidMovementMode"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Enemies.Metroids.MochtroidMovementMode>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Metroids.MochtroidMovementMode"), false);
                 return true;
 
             case "SuperMetroid.Core.Frontend.Intro.IntroMotherBrainPhase":
-                @__registry.Enum<global::SuperMetroid.Core.Frontend.Intro.IntroMotherBrainPhase>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroMotherBrainPhase"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Frontend.Intro.IntroMotherBrainPhase>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroMotherBrainPhase"), false);
                 return true;
 
             case "SuperMetroid.Core.Frontend.Intro.IntroNarrationTypingCue":
-                @__registry.Enum<global::SuperMetroid.Core.Frontend.Intro.IntroNarrationTypingCue>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroNarrationTypingCue"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Frontend.Intro.IntroNarrationTypingCue>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroNarrationTypingCue"), false);
                 return true;
 
             case "SuperMetroid.Core.Frontend.Map.MapElevatorDestination":
-                @__registry.Enum<global::SuperMetroid.Core.Frontend.Map.MapElevatorDestination>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Frontend.Map.MapElevatorDestination"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Frontend.Map.MapElevatorDestination>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Frontend.Map.MapElevatorDestination"), false);
                 return true;
 
             case "SuperMetroid.Core.Frontend.Pause.PausePageTransitionStage":
-                @__registry.Enum<global::SuperMetroid.Core.Frontend.Pause.PausePageTransitionStage>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Frontend.Pause.PausePageTransitionStage"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Frontend.Pause.PausePageTransitionStage>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Frontend.Pause.PausePageTransitionStage"), false);
                 return true;
 
             case "SuperMetroid.Core.Progression.DefeatedBosses":
@@ -499,19 +499,19 @@ public static partial class GeneratedStateGraph
                 // true; every other enum passes false. The registry receives whatever is written
                 // here, and nothing in this switch checks it against the enum itself. So a case
                 // copied from a neighbouring one can quietly flip this flag.
-                @__registry.Enum<global::SuperMetroid.Core.Progression.DefeatedBosses>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Progression.DefeatedBosses"), declaredUpcast: true);
+                @__registry.Enum<global::SuperMetroid.Core.Progression.DefeatedBosses>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Progression.DefeatedBosses"), true);
                 return true;
 
             case "SuperMetroid.Core.Rooms.LevelData.ShootableReaction":
-                @__registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.ShootableReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.ShootableReaction"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.ShootableReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.ShootableReaction"), false);
                 return true;
 
             case "SuperMetroid.Core.Samus.Abilities.ShinesparkPhase":
-                @__registry.Enum<global::SuperMetroid.Core.Samus.Abilities.ShinesparkPhase>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Abilities.ShinesparkPhase"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Samus.Abilities.ShinesparkPhase>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Abilities.ShinesparkPhase"), false);
                 return true;
 
             case "SuperMetroid.Core.Samus.Movement.SamusLiquidMedium":
-                @__registry.Enum<global::SuperMetroid.Core.Samus.Movement.SamusLiquidMedium>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Movement.SamusLiquidMedium"), declaredUpcast: false);
+                @__registry.Enum<global::SuperMetroid.Core.Samus.Movement.SamusLiquidMedium>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Movement.SamusLiquidMedium"), false);
                 return true;
 
             // Reached for every name outside the list above, null and empty included. It returns

@@ -189,27 +189,27 @@ public static partial class GeneratedStateGraph
                 // hasFlagsAttribute is written as a literal, false for every enum in these
                 // methods. It is not read from the enum itself, so it does not follow any later
                 // change to the enum's attributes.
-                __registry.Enum<Enemies.Nuclear.NuclearWaffleAction>(new StateGraphName("SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleAction"), hasFlagsAttribute: false);
+                __registry.Enum<Enemies.Nuclear.NuclearWaffleAction>(new StateGraphName("SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleAction"), false);
                 return true;
             // Unlike most cases, DeathSequenceStep is written without its namespace path. It
             // resolves through the using directives at the top of the file, while the case label
             // still spells out SuperMetroid.Core.Frontend in full.
             case "SuperMetroid.Core.Frontend.DeathSequenceStep":
-                __registry.Enum<DeathSequenceStep>(new StateGraphName("SuperMetroid.Core.Frontend.DeathSequenceStep"), hasFlagsAttribute: false);
+                __registry.Enum<DeathSequenceStep>(new StateGraphName("SuperMetroid.Core.Frontend.DeathSequenceStep"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Ending.EndingRewardGestureCue":
-                __registry.Enum<Frontend.Ending.EndingRewardGestureCue>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.EndingRewardGestureCue"), hasFlagsAttribute: false);
+                __registry.Enum<Frontend.Ending.EndingRewardGestureCue>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.EndingRewardGestureCue"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.FileSelect.FileSelectMenuOutcome":
-                __registry.Enum<Frontend.FileSelect.FileSelectMenuOutcome>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.FileSelectMenuOutcome"), hasFlagsAttribute: false);
+                __registry.Enum<Frontend.FileSelect.FileSelectMenuOutcome>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.FileSelectMenuOutcome"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Options.GameOptionsSpecialRow":
-                __registry.Enum<Frontend.Options.GameOptionsSpecialRow>(new StateGraphName("SuperMetroid.Core.Frontend.Options.GameOptionsSpecialRow"), hasFlagsAttribute: false);
+                __registry.Enum<Frontend.Options.GameOptionsSpecialRow>(new StateGraphName("SuperMetroid.Core.Frontend.Options.GameOptionsSpecialRow"), false);
                 return true;
             // RoomColourEffectProgress is also unqualified and is found through the using
             // directive for SuperMetroid.Core.Fx. Its label keeps the full namespace.
             case "SuperMetroid.Core.Fx.RoomColourEffectProgress":
-                __registry.Enum<RoomColourEffectProgress>(new StateGraphName("SuperMetroid.Core.Fx.RoomColourEffectProgress"), hasFlagsAttribute: false);
+                __registry.Enum<RoomColourEffectProgress>(new StateGraphName("SuperMetroid.Core.Fx.RoomColourEffectProgress"), false);
                 return true;
             // Every name not listed above ends here, including an empty string and null. false
             // means only that this method did not handle the name. It says nothing about whether
@@ -309,22 +309,22 @@ public static partial class GeneratedStateGraph
             // which case matches, so new entries can go in either block as long as the call style
             // matches the kind of type.
             case "SuperMetroid.Core.Areas.Tourian.OldTourianWallPhase":
-                __registry.Enum<Areas.Tourian.OldTourianWallPhase>(new StateGraphName("SuperMetroid.Core.Areas.Tourian.OldTourianWallPhase"), hasFlagsAttribute: false);
+                __registry.Enum<Areas.Tourian.OldTourianWallPhase>(new StateGraphName("SuperMetroid.Core.Areas.Tourian.OldTourianWallPhase"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Phantoon.PhantoonSwoopTarget":
-                __registry.Enum<Bosses.Phantoon.PhantoonSwoopTarget>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonSwoopTarget"), hasFlagsAttribute: false);
+                __registry.Enum<Bosses.Phantoon.PhantoonSwoopTarget>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonSwoopTarget"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.NoobTube.NoobTubeShardFlicker":
-                __registry.Enum<Enemies.NoobTube.NoobTubeShardFlicker>(new StateGraphName("SuperMetroid.Core.Enemies.NoobTube.NoobTubeShardFlicker"), hasFlagsAttribute: false);
+                __registry.Enum<Enemies.NoobTube.NoobTubeShardFlicker>(new StateGraphName("SuperMetroid.Core.Enemies.NoobTube.NoobTubeShardFlicker"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Powamp.PowampBalloonSegment":
-                __registry.Enum<Enemies.Powamp.PowampBalloonSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Powamp.PowampBalloonSegment"), hasFlagsAttribute: false);
+                __registry.Enum<Enemies.Powamp.PowampBalloonSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Powamp.PowampBalloonSegment"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Ending.EndingRewardJumpCue":
-                __registry.Enum<Frontend.Ending.EndingRewardJumpCue>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.EndingRewardJumpCue"), hasFlagsAttribute: false);
+                __registry.Enum<Frontend.Ending.EndingRewardJumpCue>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.EndingRewardJumpCue"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.RoomObjects.CollectiblePictureSource":
-                __registry.Enum<Rooms.RoomObjects.CollectiblePictureSource>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.CollectiblePictureSource"), hasFlagsAttribute: false);
+                __registry.Enum<Rooms.RoomObjects.CollectiblePictureSource>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.CollectiblePictureSource"), false);
                 return true;
             default: return false;
         }
@@ -471,37 +471,37 @@ public static partial class GeneratedStateGraph
             // directive for SuperMetroid.Core.Audio. The label and StateGraphName keep the full
             // namespace.
             case "SuperMetroid.Core.Audio.SoundEffectPriorityEffect":
-                __registry.Enum<SoundEffectPriorityEffect>(new StateGraphName("SuperMetroid.Core.Audio.SoundEffectPriorityEffect"), hasFlagsAttribute: false);
+                __registry.Enum<SoundEffectPriorityEffect>(new StateGraphName("SuperMetroid.Core.Audio.SoundEffectPriorityEffect"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Crocomire.CrocomireProjectileSegment":
-                __registry.Enum<Bosses.Crocomire.CrocomireProjectileSegment>(new StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireProjectileSegment"), hasFlagsAttribute: false);
+                __registry.Enum<Bosses.Crocomire.CrocomireProjectileSegment>(new StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireProjectileSegment"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Kraid.FakeKraidSegment":
-                __registry.Enum<Bosses.Kraid.FakeKraidSegment>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.FakeKraidSegment"), hasFlagsAttribute: false);
+                __registry.Enum<Bosses.Kraid.FakeKraidSegment>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.FakeKraidSegment"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Ridley.RidleyFacing":
-                __registry.Enum<Bosses.Ridley.RidleyFacing>(new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyFacing"), hasFlagsAttribute: false);
+                __registry.Enum<Bosses.Ridley.RidleyFacing>(new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyFacing"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Beetom.BeetomCueKind":
-                __registry.Enum<Enemies.Beetom.BeetomCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Beetom.BeetomCueKind"), hasFlagsAttribute: false);
+                __registry.Enum<Enemies.Beetom.BeetomCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Beetom.BeetomCueKind"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Cacatac.CacatacMounting":
-                __registry.Enum<Enemies.Cacatac.CacatacMounting>(new StateGraphName("SuperMetroid.Core.Enemies.Cacatac.CacatacMounting"), hasFlagsAttribute: false);
+                __registry.Enum<Enemies.Cacatac.CacatacMounting>(new StateGraphName("SuperMetroid.Core.Enemies.Cacatac.CacatacMounting"), false);
                 return true;
             // EscapeTimerGlyph resolves through the using directive for
             // SuperMetroid.Core.Escape.Artwork. Both strings must therefore carry Escape.Artwork,
             // not just Escape.
             case "SuperMetroid.Core.Escape.Artwork.EscapeTimerGlyph":
-                __registry.Enum<EscapeTimerGlyph>(new StateGraphName("SuperMetroid.Core.Escape.Artwork.EscapeTimerGlyph"), hasFlagsAttribute: false);
+                __registry.Enum<EscapeTimerGlyph>(new StateGraphName("SuperMetroid.Core.Escape.Artwork.EscapeTimerGlyph"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Ending.EndingReward":
-                __registry.Enum<Frontend.Ending.EndingReward>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.EndingReward"), hasFlagsAttribute: false);
+                __registry.Enum<Frontend.Ending.EndingReward>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.EndingReward"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.GameOver.GameOverBabySound":
-                __registry.Enum<Frontend.GameOver.GameOverBabySound>(new StateGraphName("SuperMetroid.Core.Frontend.GameOver.GameOverBabySound"), hasFlagsAttribute: false);
+                __registry.Enum<Frontend.GameOver.GameOverBabySound>(new StateGraphName("SuperMetroid.Core.Frontend.GameOver.GameOverBabySound"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.Doors.EyeDoorDrawnPart":
-                __registry.Enum<Rooms.Doors.EyeDoorDrawnPart>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.EyeDoorDrawnPart"), hasFlagsAttribute: false);
+                __registry.Enum<Rooms.Doors.EyeDoorDrawnPart>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.EyeDoorDrawnPart"), false);
                 return true;
             // As in the other methods, an unmatched name leaves the registry untouched, and the
             // caller only gets false back.

@@ -173,54 +173,54 @@ public static partial class GeneratedStateGraph
                 // looked up by. If they differ, the type is registered under a name that this
                 // lookup never answers.
                 __registry.Enum<global::SuperMetroid.Core.Audio.RoomSoundStop>(
-                    new StateGraphName("SuperMetroid.Core.Audio.RoomSoundStop"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Audio.RoomSoundStop"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Dragon.DragonFireballSegment":
                 __registry.Enum<global::SuperMetroid.Core.Enemies.Dragon.DragonFireballSegment>(
-                    new StateGraphName("SuperMetroid.Core.Enemies.Dragon.DragonFireballSegment"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Enemies.Dragon.DragonFireballSegment"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.EnemyStacking":
                 __registry.Enum<global::SuperMetroid.Core.Enemies.EnemyStacking>(
-                    new StateGraphName("SuperMetroid.Core.Enemies.EnemyStacking"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Enemies.EnemyStacking"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.FuneNamihe.FuneAction":
                 __registry.Enum<global::SuperMetroid.Core.Enemies.FuneNamihe.FuneAction>(
-                    new StateGraphName("SuperMetroid.Core.Enemies.FuneNamihe.FuneAction"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Enemies.FuneNamihe.FuneAction"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Hibashi.HibashiMember":
                 __registry.Enum<global::SuperMetroid.Core.Enemies.Hibashi.HibashiMember>(
-                    new StateGraphName("SuperMetroid.Core.Enemies.Hibashi.HibashiMember"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Enemies.Hibashi.HibashiMember"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Polyp.PolypAction":
                 __registry.Enum<global::SuperMetroid.Core.Enemies.Polyp.PolypAction>(
-                    new StateGraphName("SuperMetroid.Core.Enemies.Polyp.PolypAction"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Enemies.Polyp.PolypAction"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Shaktool.ShaktoolChainPhase":
                 __registry.Enum<global::SuperMetroid.Core.Enemies.Shaktool.ShaktoolChainPhase>(
-                    new StateGraphName("SuperMetroid.Core.Enemies.Shaktool.ShaktoolChainPhase"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Enemies.Shaktool.ShaktoolChainPhase"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.SpacePirates.WallSpacePirateJumpSpeed":
                 __registry.Enum<global::SuperMetroid.Core.Enemies.SpacePirates.WallSpacePirateJumpSpeed>(
-                    new StateGraphName("SuperMetroid.Core.Enemies.SpacePirates.WallSpacePirateJumpSpeed"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Enemies.SpacePirates.WallSpacePirateJumpSpeed"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Intro.IntroMotherBrainExplosionAnimation":
                 __registry.Enum<global::SuperMetroid.Core.Frontend.Intro.IntroMotherBrainExplosionAnimation>(
-                    new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroMotherBrainExplosionAnimation"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroMotherBrainExplosionAnimation"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Intro.IntroNarrationPageClosing":
                 __registry.Enum<global::SuperMetroid.Core.Frontend.Intro.IntroNarrationPageClosing>(
-                    new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroNarrationPageClosing"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroNarrationPageClosing"), false);
                 return true;
             // This is the only enumeration in this method registered with useBitmask: true. Every
             // other enumeration passes false. Changing the flag changes how the registry is told
             // to treat this enumeration's values.
             case "SuperMetroid.Core.Rooms.LevelData.BlockMirroring":
                 __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.BlockMirroring>(
-                    new StateGraphName("SuperMetroid.Core.Rooms.LevelData.BlockMirroring"), useBitmask: true);
+                    new StateGraphName("SuperMetroid.Core.Rooms.LevelData.BlockMirroring"), true);
                 return true;
             case "SuperMetroid.Core.Samus.Drawing.SamusParticleKind":
                 __registry.Enum<global::SuperMetroid.Core.Samus.Drawing.SamusParticleKind>(
-                    new StateGraphName("SuperMetroid.Core.Samus.Drawing.SamusParticleKind"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Samus.Drawing.SamusParticleKind"), false);
                 return true;
         }
         // Only names not listed above reach this line. Nothing has been registered at this point,
@@ -362,35 +362,35 @@ public static partial class GeneratedStateGraph
             // match the case label exactly.
             case "SuperMetroid.Core.Areas.Ceres.CeresElevatorDoorPhase":
                 __registry.Enum<global::SuperMetroid.Core.Areas.Ceres.CeresElevatorDoorPhase>(
-                    new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresElevatorDoorPhase"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresElevatorDoorPhase"), false);
                 return true;
             case "SuperMetroid.Core.Audio.EnemySoundStop":
                 __registry.Enum<global::SuperMetroid.Core.Audio.EnemySoundStop>(
-                    new StateGraphName("SuperMetroid.Core.Audio.EnemySoundStop"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Audio.EnemySoundStop"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Torizo.BombTorizoHandPhase":
                 __registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.BombTorizoHandPhase>(
-                    new StateGraphName("SuperMetroid.Core.Bosses.Torizo.BombTorizoHandPhase"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Bosses.Torizo.BombTorizoHandPhase"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Gunship.GunshipPhase":
                 __registry.Enum<global::SuperMetroid.Core.Enemies.Gunship.GunshipPhase>(
-                    new StateGraphName("SuperMetroid.Core.Enemies.Gunship.GunshipPhase"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Enemies.Gunship.GunshipPhase"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Magdollite.MagdolliteHeadCueKind":
                 __registry.Enum<global::SuperMetroid.Core.Enemies.Magdollite.MagdolliteHeadCueKind>(
-                    new StateGraphName("SuperMetroid.Core.Enemies.Magdollite.MagdolliteHeadCueKind"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Enemies.Magdollite.MagdolliteHeadCueKind"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.TouchDeathAnimation":
                 __registry.Enum<global::SuperMetroid.Core.Enemies.TouchDeathAnimation>(
-                    new StateGraphName("SuperMetroid.Core.Enemies.TouchDeathAnimation"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Enemies.TouchDeathAnimation"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Intro.CinematicSpritePose":
                 __registry.Enum<global::SuperMetroid.Core.Frontend.Intro.CinematicSpritePose>(
-                    new StateGraphName("SuperMetroid.Core.Frontend.Intro.CinematicSpritePose"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Frontend.Intro.CinematicSpritePose"), false);
                 return true;
             case "SuperMetroid.Core.Samus.Drawing.SamusArmCannonDrawOrder":
                 __registry.Enum<global::SuperMetroid.Core.Samus.Drawing.SamusArmCannonDrawOrder>(
-                    new StateGraphName("SuperMetroid.Core.Samus.Drawing.SamusArmCannonDrawOrder"), useBitmask: false);
+                    new StateGraphName("SuperMetroid.Core.Samus.Drawing.SamusArmCannonDrawOrder"), false);
                 return true;
         }
         // Only an unlisted name reaches this line, and no registration has happened for it.

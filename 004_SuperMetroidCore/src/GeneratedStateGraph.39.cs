@@ -110,19 +110,19 @@ public static partial class GeneratedStateGraph
             // on the type. The StateGraphName is built from the same full name and an empty
             // collection, so the string inside it must stay identical to the case label. isStatic:
             // false is passed for every enumeration in both methods.
-            case "SuperMetroid.Core.Animation.AnimationMotion": __registry.Enum<AnimationMotion>(new StateGraphName("SuperMetroid.Core.Animation.AnimationMotion", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidAction": __registry.Enum<BabyMetroidAction>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidAction", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidMembranePace": __registry.Enum<BabyMetroidMembranePace>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidMembranePace", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyPlacement": __registry.Enum<MotherBrainBodyPlacement>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyPlacement", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Bosses.Ridley.RidleyBodySegment": __registry.Enum<RidleyBodySegment>(new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyBodySegment", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Earthquakes.EarthquakeReach": __registry.Enum<EarthquakeReach>(new StateGraphName("SuperMetroid.Core.Earthquakes.EarthquakeReach", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Escape.Artwork.EscapeTimerAnchor": __registry.Enum<EscapeTimerAnchor>(new StateGraphName("SuperMetroid.Core.Escape.Artwork.EscapeTimerAnchor", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Frontend.FileSelect.Artwork.FileSelectPatch": __registry.Enum<FileSelectPatch>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.Artwork.FileSelectPatch", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Frontend.Pause.PauseReserveTankVisual": __registry.Enum<PauseReserveTankVisual>(new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseReserveTankVisual", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Input.DemoInputCue": __registry.Enum<DemoInputCue>(new StateGraphName("SuperMetroid.Core.Input.DemoInputCue", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Rooms.Doors.DoorCapSegment": __registry.Enum<DoorCapSegment>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorCapSegment", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Rooms.WreckedShipTreadmillDirection": __registry.Enum<WreckedShipTreadmillDirection>(new StateGraphName("SuperMetroid.Core.Rooms.WreckedShipTreadmillDirection", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Samus.Projectiles.PlasmaRingPhase": __registry.Enum<PlasmaRingPhase>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.PlasmaRingPhase", []), isStatic: false); return true;
+            case "SuperMetroid.Core.Animation.AnimationMotion": __registry.Enum<AnimationMotion>(new StateGraphName("SuperMetroid.Core.Animation.AnimationMotion", []), false); return true;
+            case "SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidAction": __registry.Enum<BabyMetroidAction>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidAction", []), false); return true;
+            case "SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidMembranePace": __registry.Enum<BabyMetroidMembranePace>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidMembranePace", []), false); return true;
+            case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyPlacement": __registry.Enum<MotherBrainBodyPlacement>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyPlacement", []), false); return true;
+            case "SuperMetroid.Core.Bosses.Ridley.RidleyBodySegment": __registry.Enum<RidleyBodySegment>(new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyBodySegment", []), false); return true;
+            case "SuperMetroid.Core.Earthquakes.EarthquakeReach": __registry.Enum<EarthquakeReach>(new StateGraphName("SuperMetroid.Core.Earthquakes.EarthquakeReach", []), false); return true;
+            case "SuperMetroid.Core.Escape.Artwork.EscapeTimerAnchor": __registry.Enum<EscapeTimerAnchor>(new StateGraphName("SuperMetroid.Core.Escape.Artwork.EscapeTimerAnchor", []), false); return true;
+            case "SuperMetroid.Core.Frontend.FileSelect.Artwork.FileSelectPatch": __registry.Enum<FileSelectPatch>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.Artwork.FileSelectPatch", []), false); return true;
+            case "SuperMetroid.Core.Frontend.Pause.PauseReserveTankVisual": __registry.Enum<PauseReserveTankVisual>(new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseReserveTankVisual", []), false); return true;
+            case "SuperMetroid.Core.Input.DemoInputCue": __registry.Enum<DemoInputCue>(new StateGraphName("SuperMetroid.Core.Input.DemoInputCue", []), false); return true;
+            case "SuperMetroid.Core.Rooms.Doors.DoorCapSegment": __registry.Enum<DoorCapSegment>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorCapSegment", []), false); return true;
+            case "SuperMetroid.Core.Rooms.WreckedShipTreadmillDirection": __registry.Enum<WreckedShipTreadmillDirection>(new StateGraphName("SuperMetroid.Core.Rooms.WreckedShipTreadmillDirection", []), false); return true;
+            case "SuperMetroid.Core.Samus.Projectiles.PlasmaRingPhase": __registry.Enum<PlasmaRingPhase>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.PlasmaRingPhase", []), false); return true;
             // An unrecognised name is not an error here. It only produces false, and the caller
             // decides what that means.
             default: return false;
@@ -191,12 +191,12 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.Core.NextUpdateHold": NextUpdateHold.__StateRegister(__registry); return true;
             // Registered as an enumeration under its own full name. As in DeclaredIn39, the string
             // passed to StateGraphName must match the case label character for character.
-            case "SuperMetroid.Core.Enemies.MotherBrainTubePiece": __registry.Enum<MotherBrainTubePiece>(new StateGraphName("SuperMetroid.Core.Enemies.MotherBrainTubePiece", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Frontend.Intro.IntroMotherBrainAnimation": __registry.Enum<IntroMotherBrainAnimation>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroMotherBrainAnimation", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Frontend.Intro.IntroTextGlowSegment": __registry.Enum<IntroTextGlowSegment>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroTextGlowSegment", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Frontend.PhaseGameplayNeed": __registry.Enum<PhaseGameplayNeed>(new StateGraphName("SuperMetroid.Core.Frontend.PhaseGameplayNeed", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Rooms.RoomObjects.RoomObjectBombedRevealDraw": __registry.Enum<RoomObjectBombedRevealDraw>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.RoomObjectBombedRevealDraw", []), isStatic: false); return true;
-            case "SuperMetroid.Core.Samus.Hud.SamusHudSelectionMode": __registry.Enum<SamusHudSelectionMode>(new StateGraphName("SuperMetroid.Core.Samus.Hud.SamusHudSelectionMode", []), isStatic: false); return true;
+            case "SuperMetroid.Core.Enemies.MotherBrainTubePiece": __registry.Enum<MotherBrainTubePiece>(new StateGraphName("SuperMetroid.Core.Enemies.MotherBrainTubePiece", []), false); return true;
+            case "SuperMetroid.Core.Frontend.Intro.IntroMotherBrainAnimation": __registry.Enum<IntroMotherBrainAnimation>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroMotherBrainAnimation", []), false); return true;
+            case "SuperMetroid.Core.Frontend.Intro.IntroTextGlowSegment": __registry.Enum<IntroTextGlowSegment>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroTextGlowSegment", []), false); return true;
+            case "SuperMetroid.Core.Frontend.PhaseGameplayNeed": __registry.Enum<PhaseGameplayNeed>(new StateGraphName("SuperMetroid.Core.Frontend.PhaseGameplayNeed", []), false); return true;
+            case "SuperMetroid.Core.Rooms.RoomObjects.RoomObjectBombedRevealDraw": __registry.Enum<RoomObjectBombedRevealDraw>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.RoomObjectBombedRevealDraw", []), false); return true;
+            case "SuperMetroid.Core.Samus.Hud.SamusHudSelectionMode": __registry.Enum<SamusHudSelectionMode>(new StateGraphName("SuperMetroid.Core.Samus.Hud.SamusHudSelectionMode", []), false); return true;
             // Returns false without touching the registry, so the same registry can be offered to
             // other lookups afterwards.
             default: return false;

@@ -163,7 +163,7 @@ public static partial class GeneratedStateGraph
                 // ScreenLayers pass isFlagsEnum: true. Every other enumeration leaves it at the
                 // parameter's default.
                 __registry.Enum<SuperMetroid.Core.Enemies.EnemyCapabilities>(new StateGraphName(
-                  "SuperMetroid.Core.Enemies.EnemyCapabilities"), isFlagsEnum: true);
+                  "SuperMetroid.Core.Enemies.EnemyCapabilities"), true);
                 return true;
             case "SuperMetroid.Core.Enemies.Hoppers.HopperCueKind":
                 __registry.Enum<SuperMetroid.Core.Enemies.Hoppers.HopperCueKind>(new StateGraphName(
@@ -324,7 +324,7 @@ public static partial class GeneratedStateGraph
             // follow.
             case "SuperMetroid.Core.Assets.ScreenLayers":
                 __registry.Enum<SuperMetroid.Core.Assets.ScreenLayers>(new StateGraphName(
-                  "SuperMetroid.Core.Assets.ScreenLayers"), isFlagsEnum: true);
+                  "SuperMetroid.Core.Assets.ScreenLayers"), true);
                 return true;
             // A plain enumeration from here to the end. The label and the StateGraphName text must
             // stay identical, just as for the flags cases above.

@@ -112,8 +112,8 @@ public static partial class GeneratedStateGraph
                 // The "+" between the outer and the nested type follows the CLR full-name form for
                 // nested types, as Type.FullName reports it, unlike the "." used between namespace
                 // parts and before a top-level type. Keep the "+" when renaming either type.
-                __registry.Enum<SuperMetroid.Core.Compatibility.CrumblePlugLeftBlock.Spawn>(new StateGraphName("SuperMetroid.Core.Compatibility.CrumblePlugLeftBlock+Spawn"), explicitMembersOnly: false);
-                __registry.Enum<SuperMetroid.Core.Compatibility.CrumblePlugLeftBlock.Mirroring>(new StateGraphName("SuperMetroid.Core.Compatibility.CrumblePlugLeftBlock+Mirroring"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Compatibility.CrumblePlugLeftBlock.Spawn>(new StateGraphName("SuperMetroid.Core.Compatibility.CrumblePlugLeftBlock+Spawn"), false);
+                __registry.Enum<SuperMetroid.Core.Compatibility.CrumblePlugLeftBlock.Mirroring>(new StateGraphName("SuperMetroid.Core.Compatibility.CrumblePlugLeftBlock+Mirroring"), false);
                 return true;
             case "SuperMetroid.Core.Compatibility.RainbowBeamCameraCheckpoint":
                 SuperMetroid.Core.Compatibility.RainbowBeamCameraCheckpoint.__StateRegister(__registry);
@@ -206,22 +206,22 @@ public static partial class GeneratedStateGraph
                 // is looked up by and the name it is registered under stay equal. Renaming the
                 // enum or moving it to another namespace means changing the label, the type
                 // argument and this string together.
-                __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainRainbowPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainRainbowPhase"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainRainbowPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainRainbowPhase"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Rios.RioSegment":
-                __registry.Enum<SuperMetroid.Core.Enemies.Rios.RioSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.RioSegment"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Enemies.Rios.RioSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.RioSegment"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.FileSelect.FileSelectHelmetSegment":
-                __registry.Enum<SuperMetroid.Core.Frontend.FileSelect.FileSelectHelmetSegment>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.FileSelectHelmetSegment"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.FileSelect.FileSelectHelmetSegment>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.FileSelectHelmetSegment"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.Doors.EyeDoorPartPhase":
-                __registry.Enum<SuperMetroid.Core.Rooms.Doors.EyeDoorPartPhase>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.EyeDoorPartPhase"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Rooms.Doors.EyeDoorPartPhase>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.EyeDoorPartPhase"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.RoomObjects.SamusEaterPhase":
-                __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.SamusEaterPhase>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.SamusEaterPhase"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.SamusEaterPhase>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.SamusEaterPhase"), false);
                 return true;
             case "SuperMetroid.Core.Samus.Movement.LavaAcidRoomFx":
-                __registry.Enum<SuperMetroid.Core.Samus.Movement.LavaAcidRoomFx>(new StateGraphName("SuperMetroid.Core.Samus.Movement.LavaAcidRoomFx"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Samus.Movement.LavaAcidRoomFx>(new StateGraphName("SuperMetroid.Core.Samus.Movement.LavaAcidRoomFx"), false);
                 return true;
             // False means this method registered nothing for the name and left the registry
             // untouched.
@@ -397,28 +397,28 @@ public static partial class GeneratedStateGraph
             // Enum cases sit after the class cases only by grouping; like every enum in
             // DeclaredIn45, each one passes explicitMembersOnly: false.
             case "SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyInAcid":
-                __registry.Enum<SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyInAcid>(new StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyInAcid"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyInAcid>(new StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyInAcid"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyStage":
-                __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyStage>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyStage"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyStage>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyStage"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.MotherBrain.ZebetiteHalf":
-                __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.ZebetiteHalf>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.ZebetiteHalf"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.ZebetiteHalf>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.ZebetiteHalf"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Intro.Artwork.IntroSpriteColouring":
-                __registry.Enum<SuperMetroid.Core.Frontend.Intro.Artwork.IntroSpriteColouring>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.Artwork.IntroSpriteColouring"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.Intro.Artwork.IntroSpriteColouring>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.Artwork.IntroSpriteColouring"), false);
                 return true;
             case "SuperMetroid.Core.Progression.ZebesArea":
-                __registry.Enum<SuperMetroid.Core.Progression.ZebesArea>(new StateGraphName("SuperMetroid.Core.Progression.ZebesArea"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Progression.ZebesArea>(new StateGraphName("SuperMetroid.Core.Progression.ZebesArea"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.Doors.EyeDoorBodyPart":
-                __registry.Enum<SuperMetroid.Core.Rooms.Doors.EyeDoorBodyPart>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.EyeDoorBodyPart"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Rooms.Doors.EyeDoorBodyPart>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.EyeDoorBodyPart"), false);
                 return true;
             case "SuperMetroid.Core.Samus.Grapple.SwingSpikeBlock":
-                __registry.Enum<SuperMetroid.Core.Samus.Grapple.SwingSpikeBlock>(new StateGraphName("SuperMetroid.Core.Samus.Grapple.SwingSpikeBlock"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Samus.Grapple.SwingSpikeBlock>(new StateGraphName("SuperMetroid.Core.Samus.Grapple.SwingSpikeBlock"), false);
                 return true;
             case "SuperMetroid.Core.Samus.Projectiles.PowerBombExplosionStep":
-                __registry.Enum<SuperMetroid.Core.Samus.Projectiles.PowerBombExplosionStep>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.PowerBombExplosionStep"), explicitMembersOnly: false);
+                __registry.Enum<SuperMetroid.Core.Samus.Projectiles.PowerBombExplosionStep>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.PowerBombExplosionStep"), false);
                 return true;
             // No name is handled by both methods, so a name that reaches this branch was not
             // registered by either one.

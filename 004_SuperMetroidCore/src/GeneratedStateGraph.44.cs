@@ -55,20 +55,20 @@ public static partial class GeneratedStateGraph {
             // without the other, the name looked up and the name registered stop agreeing. With a
             // null __registry this line throws NullReferenceException before anything is
             // registered, while the __StateRegister cases above pass the null on unchanged.
-            case "SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisSegment": __registry.Enum<global::SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisSegment>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisSegment", []), allowNone: false); return true;
+            case "SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisSegment": __registry.Enum<global::SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisSegment>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisSegment", []), false); return true;
             // This is the only Enum<T> call in these three groups that passes allowNone: true;
             // every other one passes false. Changing the flag affects only this type's
             // registration. A new case copied from this line carries the true with it, so check
             // the flag when using it as a template.
-            case "SuperMetroid.Core.Assets.SpriteMirror": __registry.Enum<global::SuperMetroid.Core.Assets.SpriteMirror>(new StateGraphName("SuperMetroid.Core.Assets.SpriteMirror", []), allowNone: true); return true;
-            case "SuperMetroid.Core.Bosses.Kraid.KraidArmHitboxList": __registry.Enum<global::SuperMetroid.Core.Bosses.Kraid.KraidArmHitboxList>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.KraidArmHitboxList", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainStaggerDirection": __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainStaggerDirection>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainStaggerDirection", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Enemies.FuneNamihe.FuneNamiheCueKind": __registry.Enum<global::SuperMetroid.Core.Enemies.FuneNamihe.FuneNamiheCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.FuneNamihe.FuneNamiheCueKind", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Enemies.Powamp.PowampSpikeSegment": __registry.Enum<global::SuperMetroid.Core.Enemies.Powamp.PowampSpikeSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Powamp.PowampSpikeSegment", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Enemies.Yard.YardCueKind": __registry.Enum<global::SuperMetroid.Core.Enemies.Yard.YardCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Yard.YardCueKind", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Frontend.Ending.Artwork.EndingSpriteColouring": __registry.Enum<global::SuperMetroid.Core.Frontend.Ending.Artwork.EndingSpriteColouring>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.Artwork.EndingSpriteColouring", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Frontend.Intro.IntroDiscoveryCue": __registry.Enum<global::SuperMetroid.Core.Frontend.Intro.IntroDiscoveryCue>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroDiscoveryCue", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileDefinition": __registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileDefinition>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileDefinition", []), allowNone: false); return true;
+            case "SuperMetroid.Core.Assets.SpriteMirror": __registry.Enum<global::SuperMetroid.Core.Assets.SpriteMirror>(new StateGraphName("SuperMetroid.Core.Assets.SpriteMirror", []), true); return true;
+            case "SuperMetroid.Core.Bosses.Kraid.KraidArmHitboxList": __registry.Enum<global::SuperMetroid.Core.Bosses.Kraid.KraidArmHitboxList>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.KraidArmHitboxList", []), false); return true;
+            case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainStaggerDirection": __registry.Enum<global::SuperMetroid.Core.Bosses.MotherBrain.MotherBrainStaggerDirection>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainStaggerDirection", []), false); return true;
+            case "SuperMetroid.Core.Enemies.FuneNamihe.FuneNamiheCueKind": __registry.Enum<global::SuperMetroid.Core.Enemies.FuneNamihe.FuneNamiheCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.FuneNamihe.FuneNamiheCueKind", []), false); return true;
+            case "SuperMetroid.Core.Enemies.Powamp.PowampSpikeSegment": __registry.Enum<global::SuperMetroid.Core.Enemies.Powamp.PowampSpikeSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Powamp.PowampSpikeSegment", []), false); return true;
+            case "SuperMetroid.Core.Enemies.Yard.YardCueKind": __registry.Enum<global::SuperMetroid.Core.Enemies.Yard.YardCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Yard.YardCueKind", []), false); return true;
+            case "SuperMetroid.Core.Frontend.Ending.Artwork.EndingSpriteColouring": __registry.Enum<global::SuperMetroid.Core.Frontend.Ending.Artwork.EndingSpriteColouring>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.Artwork.EndingSpriteColouring", []), false); return true;
+            case "SuperMetroid.Core.Frontend.Intro.IntroDiscoveryCue": __registry.Enum<global::SuperMetroid.Core.Frontend.Intro.IntroDiscoveryCue>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroDiscoveryCue", []), false); return true;
+            case "SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileDefinition": __registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileDefinition>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileDefinition", []), false); return true;
             // Every name not listed above ends here, including the empty string and a null name.
             // C# string switches compare ordinally, and null matches no constant label. Nothing is
             // called on __registry on this path, so a false result leaves the registry as it was
@@ -132,14 +132,14 @@ public static partial class GeneratedStateGraph {
             // From here to the default, every type goes through Enum<T> with allowNone: false. On
             // each line the StateGraphName string must stay identical to the case label in front
             // of it.
-            case "SuperMetroid.Core.Bosses.Ridley.RidleyFadeSegment": __registry.Enum<global::SuperMetroid.Core.Bosses.Ridley.RidleyFadeSegment>(new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyFadeSegment", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnMovement": __registry.Enum<global::SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnMovement>(new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnMovement", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Enemies.Beetom.BeetomAction": __registry.Enum<global::SuperMetroid.Core.Enemies.Beetom.BeetomAction>(new StateGraphName("SuperMetroid.Core.Enemies.Beetom.BeetomAction", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Enemies.Powamp.PowampAction": __registry.Enum<global::SuperMetroid.Core.Enemies.Powamp.PowampAction>(new StateGraphName("SuperMetroid.Core.Enemies.Powamp.PowampAction", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Enemies.Rios.RioCueKind": __registry.Enum<global::SuperMetroid.Core.Enemies.Rios.RioCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.RioCueKind", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Frontend.Menus.MenuMissileFrame": __registry.Enum<global::SuperMetroid.Core.Frontend.Menus.MenuMissileFrame>(new StateGraphName("SuperMetroid.Core.Frontend.Menus.MenuMissileFrame", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Rooms.RoomViewportLoadMode": __registry.Enum<global::SuperMetroid.Core.Rooms.RoomViewportLoadMode>(new StateGraphName("SuperMetroid.Core.Rooms.RoomViewportLoadMode", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Samus.Movement.DoorBlockMeeting": __registry.Enum<global::SuperMetroid.Core.Samus.Movement.DoorBlockMeeting>(new StateGraphName("SuperMetroid.Core.Samus.Movement.DoorBlockMeeting", []), allowNone: false); return true;
+            case "SuperMetroid.Core.Bosses.Ridley.RidleyFadeSegment": __registry.Enum<global::SuperMetroid.Core.Bosses.Ridley.RidleyFadeSegment>(new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyFadeSegment", []), false); return true;
+            case "SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnMovement": __registry.Enum<global::SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnMovement>(new StateGraphName("SuperMetroid.Core.Bosses.SporeSpawn.SporeSpawnMovement", []), false); return true;
+            case "SuperMetroid.Core.Enemies.Beetom.BeetomAction": __registry.Enum<global::SuperMetroid.Core.Enemies.Beetom.BeetomAction>(new StateGraphName("SuperMetroid.Core.Enemies.Beetom.BeetomAction", []), false); return true;
+            case "SuperMetroid.Core.Enemies.Powamp.PowampAction": __registry.Enum<global::SuperMetroid.Core.Enemies.Powamp.PowampAction>(new StateGraphName("SuperMetroid.Core.Enemies.Powamp.PowampAction", []), false); return true;
+            case "SuperMetroid.Core.Enemies.Rios.RioCueKind": __registry.Enum<global::SuperMetroid.Core.Enemies.Rios.RioCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.RioCueKind", []), false); return true;
+            case "SuperMetroid.Core.Frontend.Menus.MenuMissileFrame": __registry.Enum<global::SuperMetroid.Core.Frontend.Menus.MenuMissileFrame>(new StateGraphName("SuperMetroid.Core.Frontend.Menus.MenuMissileFrame", []), false); return true;
+            case "SuperMetroid.Core.Rooms.RoomViewportLoadMode": __registry.Enum<global::SuperMetroid.Core.Rooms.RoomViewportLoadMode>(new StateGraphName("SuperMetroid.Core.Rooms.RoomViewportLoadMode", []), false); return true;
+            case "SuperMetroid.Core.Samus.Movement.DoorBlockMeeting": __registry.Enum<global::SuperMetroid.Core.Samus.Movement.DoorBlockMeeting>(new StateGraphName("SuperMetroid.Core.Samus.Movement.DoorBlockMeeting", []), false); return true;
             // As in DeclaredIn52, a miss returns false without touching __registry, which also
             // covers a null or empty name.
             default: return false;
@@ -199,13 +199,13 @@ public static partial class GeneratedStateGraph {
             case "SuperMetroid.Core.Samus.Projectiles.SamusProjectileSelection": global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSelection.__StateRegister(__registry); return true;
             // The remaining names use Enum<T> with allowNone: false. Only the cases above this
             // point run code defined on the listed type itself.
-            case "SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyAnimation": __registry.Enum<global::SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyAnimation>(new StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyAnimation", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Enemies.LavaJumpers.SqueeptAction": __registry.Enum<global::SuperMetroid.Core.Enemies.LavaJumpers.SqueeptAction>(new StateGraphName("SuperMetroid.Core.Enemies.LavaJumpers.SqueeptAction", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Enemies.Magdollite.MagdolliteGlow": __registry.Enum<global::SuperMetroid.Core.Enemies.Magdollite.MagdolliteGlow>(new StateGraphName("SuperMetroid.Core.Enemies.Magdollite.MagdolliteGlow", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Frontend.Ending.Artwork.EndingExplosionPicture": __registry.Enum<global::SuperMetroid.Core.Frontend.Ending.Artwork.EndingExplosionPicture>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.Artwork.EndingExplosionPicture", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Frontend.Title.TitleCardCue": __registry.Enum<global::SuperMetroid.Core.Frontend.Title.TitleCardCue>(new StateGraphName("SuperMetroid.Core.Frontend.Title.TitleCardCue", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Samus.Grapple.GrappleEndpointSegment": __registry.Enum<global::SuperMetroid.Core.Samus.Grapple.GrappleEndpointSegment>(new StateGraphName("SuperMetroid.Core.Samus.Grapple.GrappleEndpointSegment", []), allowNone: false); return true;
-            case "SuperMetroid.Core.Spatial.StraightDirection": __registry.Enum<global::SuperMetroid.Core.Spatial.StraightDirection>(new StateGraphName("SuperMetroid.Core.Spatial.StraightDirection", []), allowNone: false); return true;
+            case "SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyAnimation": __registry.Enum<global::SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyAnimation>(new StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireBodyAnimation", []), false); return true;
+            case "SuperMetroid.Core.Enemies.LavaJumpers.SqueeptAction": __registry.Enum<global::SuperMetroid.Core.Enemies.LavaJumpers.SqueeptAction>(new StateGraphName("SuperMetroid.Core.Enemies.LavaJumpers.SqueeptAction", []), false); return true;
+            case "SuperMetroid.Core.Enemies.Magdollite.MagdolliteGlow": __registry.Enum<global::SuperMetroid.Core.Enemies.Magdollite.MagdolliteGlow>(new StateGraphName("SuperMetroid.Core.Enemies.Magdollite.MagdolliteGlow", []), false); return true;
+            case "SuperMetroid.Core.Frontend.Ending.Artwork.EndingExplosionPicture": __registry.Enum<global::SuperMetroid.Core.Frontend.Ending.Artwork.EndingExplosionPicture>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.Artwork.EndingExplosionPicture", []), false); return true;
+            case "SuperMetroid.Core.Frontend.Title.TitleCardCue": __registry.Enum<global::SuperMetroid.Core.Frontend.Title.TitleCardCue>(new StateGraphName("SuperMetroid.Core.Frontend.Title.TitleCardCue", []), false); return true;
+            case "SuperMetroid.Core.Samus.Grapple.GrappleEndpointSegment": __registry.Enum<global::SuperMetroid.Core.Samus.Grapple.GrappleEndpointSegment>(new StateGraphName("SuperMetroid.Core.Samus.Grapple.GrappleEndpointSegment", []), false); return true;
+            case "SuperMetroid.Core.Spatial.StraightDirection": __registry.Enum<global::SuperMetroid.Core.Spatial.StraightDirection>(new StateGraphName("SuperMetroid.Core.Spatial.StraightDirection", []), false); return true;
             // Null, empty and unlisted names end here, and __registry is not used.
             default: return false;
         }

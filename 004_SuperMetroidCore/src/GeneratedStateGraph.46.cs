@@ -159,40 +159,40 @@ public static partial class GeneratedStateGraph
                 // Every enum entry in both methods passes expandFlags: false. Keep new enum
                 // entries consistent with that unless the registry is meant to treat them
                 // differently.
-                __registry.Enum<SuperMetroid.Core.Areas.Tourian.TourianStatueDecorationMotion>(new StateGraphName("SuperMetroid.Core.Areas.Tourian.TourianStatueDecorationMotion"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Areas.Tourian.TourianStatueDecorationMotion>(new StateGraphName("SuperMetroid.Core.Areas.Tourian.TourianStatueDecorationMotion"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Botwoon.BotwoonPathStep":
-                __registry.Enum<SuperMetroid.Core.Bosses.Botwoon.BotwoonPathStep>(new StateGraphName("SuperMetroid.Core.Bosses.Botwoon.BotwoonPathStep"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.Botwoon.BotwoonPathStep>(new StateGraphName("SuperMetroid.Core.Bosses.Botwoon.BotwoonPathStep"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Kraid.KraidNailPart":
-                __registry.Enum<SuperMetroid.Core.Bosses.Kraid.KraidNailPart>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.KraidNailPart"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.Kraid.KraidNailPart>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.KraidNailPart"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainTurretCue":
-                __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainTurretCue>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainTurretCue"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainTurretCue>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainTurretCue"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Torizo.BombTorizoHandDraw":
-                __registry.Enum<SuperMetroid.Core.Bosses.Torizo.BombTorizoHandDraw>(new StateGraphName("SuperMetroid.Core.Bosses.Torizo.BombTorizoHandDraw"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.Torizo.BombTorizoHandDraw>(new StateGraphName("SuperMetroid.Core.Bosses.Torizo.BombTorizoHandDraw"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Shutters.GrowingShutterAction":
-                __registry.Enum<SuperMetroid.Core.Enemies.Shutters.GrowingShutterAction>(new StateGraphName("SuperMetroid.Core.Enemies.Shutters.GrowingShutterAction"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Enemies.Shutters.GrowingShutterAction>(new StateGraphName("SuperMetroid.Core.Enemies.Shutters.GrowingShutterAction"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.SpacePirates.NinjaPirateClawFlight":
-                __registry.Enum<SuperMetroid.Core.Enemies.SpacePirates.NinjaPirateClawFlight>(new StateGraphName("SuperMetroid.Core.Enemies.SpacePirates.NinjaPirateClawFlight"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Enemies.SpacePirates.NinjaPirateClawFlight>(new StateGraphName("SuperMetroid.Core.Enemies.SpacePirates.NinjaPirateClawFlight"), false);
                 return true;
             case "SuperMetroid.Core.Fx.ColourEffects.ColourEffectHeatSuit":
-                __registry.Enum<SuperMetroid.Core.Fx.ColourEffects.ColourEffectHeatSuit>(new StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectHeatSuit"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Fx.ColourEffects.ColourEffectHeatSuit>(new StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectHeatSuit"), false);
                 return true;
             case "SuperMetroid.Core.Progression.SaveStartupRoute":
-                __registry.Enum<SuperMetroid.Core.Progression.SaveStartupRoute>(new StateGraphName("SuperMetroid.Core.Progression.SaveStartupRoute"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Progression.SaveStartupRoute>(new StateGraphName("SuperMetroid.Core.Progression.SaveStartupRoute"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.Doors.EyeDoorAction":
-                __registry.Enum<SuperMetroid.Core.Rooms.Doors.EyeDoorAction>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.EyeDoorAction"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Rooms.Doors.EyeDoorAction>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.EyeDoorAction"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.RoomObjects.ElevatorPlatformDraw":
-                __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.ElevatorPlatformDraw>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.ElevatorPlatformDraw"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.ElevatorPlatformDraw>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.ElevatorPlatformDraw"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.RoomObjects.InWorldCollectibleKind":
-                __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.InWorldCollectibleKind>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.InWorldCollectibleKind"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.InWorldCollectibleKind>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.InWorldCollectibleKind"), false);
                 return true;
             // This branch makes no registry call, so an unknown name leaves the registry exactly
             // as it was.
@@ -301,46 +301,46 @@ public static partial class GeneratedStateGraph
             // The StateGraphName text must stay identical to the case label, or the registered
             // name will differ from the one used to find it.
             case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassDraw":
-                __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassDraw>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassDraw"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassDraw>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassDraw"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Magdollite.MagdolliteHeadSegment":
-                __registry.Enum<SuperMetroid.Core.Enemies.Magdollite.MagdolliteHeadSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Magdollite.MagdolliteHeadSegment"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Enemies.Magdollite.MagdolliteHeadSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Magdollite.MagdolliteHeadSegment"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.CeresCinematics.ZebesRevealActorRole":
-                __registry.Enum<SuperMetroid.Core.Frontend.CeresCinematics.ZebesRevealActorRole>(new StateGraphName("SuperMetroid.Core.Frontend.CeresCinematics.ZebesRevealActorRole"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.CeresCinematics.ZebesRevealActorRole>(new StateGraphName("SuperMetroid.Core.Frontend.CeresCinematics.ZebesRevealActorRole"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.FileSelect.FileCopyArrowShape":
-                __registry.Enum<SuperMetroid.Core.Frontend.FileSelect.FileCopyArrowShape>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.FileCopyArrowShape"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.FileSelect.FileCopyArrowShape>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.FileCopyArrowShape"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.FileSelect.FileSelectItem":
-                __registry.Enum<SuperMetroid.Core.Frontend.FileSelect.FileSelectItem>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.FileSelectItem"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.FileSelect.FileSelectItem>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.FileSelectItem"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Options.GameOptionsPhase":
-                __registry.Enum<SuperMetroid.Core.Frontend.Options.GameOptionsPhase>(new StateGraphName("SuperMetroid.Core.Frontend.Options.GameOptionsPhase"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.Options.GameOptionsPhase>(new StateGraphName("SuperMetroid.Core.Frontend.Options.GameOptionsPhase"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade":
-                __registry.Enum<SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade>(new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade>(new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Pause.PauseScreenMode":
-                __registry.Enum<SuperMetroid.Core.Frontend.Pause.PauseScreenMode>(new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseScreenMode"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.Pause.PauseScreenMode>(new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseScreenMode"), false);
                 return true;
             case "SuperMetroid.Core.Fx.ConveyorCarryCondition":
-                __registry.Enum<SuperMetroid.Core.Fx.ConveyorCarryCondition>(new StateGraphName("SuperMetroid.Core.Fx.ConveyorCarryCondition"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Fx.ConveyorCarryCondition>(new StateGraphName("SuperMetroid.Core.Fx.ConveyorCarryCondition"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.LevelData.RoomBlockShown":
-                __registry.Enum<SuperMetroid.Core.Rooms.LevelData.RoomBlockShown>(new StateGraphName("SuperMetroid.Core.Rooms.LevelData.RoomBlockShown"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Rooms.LevelData.RoomBlockShown>(new StateGraphName("SuperMetroid.Core.Rooms.LevelData.RoomBlockShown"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.RoomObjects.StationRefill":
-                __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.StationRefill>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.StationRefill"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.StationRefill>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.StationRefill"), false);
                 return true;
             case "SuperMetroid.Core.Samus.Poses.SamusBombJumpSetup":
-                __registry.Enum<SuperMetroid.Core.Samus.Poses.SamusBombJumpSetup>(new StateGraphName("SuperMetroid.Core.Samus.Poses.SamusBombJumpSetup"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Samus.Poses.SamusBombJumpSetup>(new StateGraphName("SuperMetroid.Core.Samus.Poses.SamusBombJumpSetup"), false);
                 return true;
             case "SuperMetroid.Core.Saves.SaveFileHistory":
-                __registry.Enum<SuperMetroid.Core.Saves.SaveFileHistory>(new StateGraphName("SuperMetroid.Core.Saves.SaveFileHistory"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Saves.SaveFileHistory>(new StateGraphName("SuperMetroid.Core.Saves.SaveFileHistory"), false);
                 return true;
             case "SuperMetroid.Core.Spatial.VerticalDirection":
-                __registry.Enum<SuperMetroid.Core.Spatial.VerticalDirection>(new StateGraphName("SuperMetroid.Core.Spatial.VerticalDirection"), expandFlags: false);
+                __registry.Enum<SuperMetroid.Core.Spatial.VerticalDirection>(new StateGraphName("SuperMetroid.Core.Spatial.VerticalDirection"), false);
                 return true;
             // An unknown name falls through here with no registration done.
             default:

@@ -147,43 +147,43 @@ public static partial class GeneratedStateGraph
                 // so the name a caller looks up is the name the enum is registered under. The
                 // compiler checks neither string against the type. Renaming or moving the enum
                 // means changing the label, the type argument and this string together.
-                __registry.Enum<SuperMetroid.Core.Areas.Ceres.CeresShaftSweep>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresShaftSweep"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Areas.Ceres.CeresShaftSweep>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresShaftSweep"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Draygon.DraygonBodyColours":
-                __registry.Enum<SuperMetroid.Core.Bosses.Draygon.DraygonBodyColours>(new StateGraphName("SuperMetroid.Core.Bosses.Draygon.DraygonBodyColours"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.Draygon.DraygonBodyColours>(new StateGraphName("SuperMetroid.Core.Bosses.Draygon.DraygonBodyColours"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Kraid.FakeKraidSpit":
-                __registry.Enum<SuperMetroid.Core.Bosses.Kraid.FakeKraidSpit>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.FakeKraidSpit"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.Kraid.FakeKraidSpit>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.FakeKraidSpit"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Choot.ChootAction":
-                __registry.Enum<SuperMetroid.Core.Enemies.Choot.ChootAction>(new StateGraphName("SuperMetroid.Core.Enemies.Choot.ChootAction"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Enemies.Choot.ChootAction>(new StateGraphName("SuperMetroid.Core.Enemies.Choot.ChootAction"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Flies.FlyAction":
-                __registry.Enum<SuperMetroid.Core.Enemies.Flies.FlyAction>(new StateGraphName("SuperMetroid.Core.Enemies.Flies.FlyAction"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Enemies.Flies.FlyAction>(new StateGraphName("SuperMetroid.Core.Enemies.Flies.FlyAction"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Metroids.MetroidCueKind":
-                __registry.Enum<SuperMetroid.Core.Enemies.Metroids.MetroidCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Metroids.MetroidCueKind"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Enemies.Metroids.MetroidCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Metroids.MetroidCueKind"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.RoomEnemyProjectileKind":
-                __registry.Enum<SuperMetroid.Core.Enemies.RoomEnemyProjectileKind>(new StateGraphName("SuperMetroid.Core.Enemies.RoomEnemyProjectileKind"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Enemies.RoomEnemyProjectileKind>(new StateGraphName("SuperMetroid.Core.Enemies.RoomEnemyProjectileKind"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Skree.SkreeAction":
-                __registry.Enum<SuperMetroid.Core.Enemies.Skree.SkreeAction>(new StateGraphName("SuperMetroid.Core.Enemies.Skree.SkreeAction"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Enemies.Skree.SkreeAction>(new StateGraphName("SuperMetroid.Core.Enemies.Skree.SkreeAction"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Ending.Artwork.EndingFlash":
-                __registry.Enum<SuperMetroid.Core.Frontend.Ending.Artwork.EndingFlash>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.Artwork.EndingFlash"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.Ending.Artwork.EndingFlash>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.Artwork.EndingFlash"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Intro.IntroBabyDiscoveryDemoPhase":
-                __registry.Enum<SuperMetroid.Core.Frontend.Intro.IntroBabyDiscoveryDemoPhase>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroBabyDiscoveryDemoPhase"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.Intro.IntroBabyDiscoveryDemoPhase>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroBabyDiscoveryDemoPhase"), false);
                 return true;
             case "SuperMetroid.Core.Gameplay.SamusDrawOwner":
-                __registry.Enum<SuperMetroid.Core.Gameplay.SamusDrawOwner>(new StateGraphName("SuperMetroid.Core.Gameplay.SamusDrawOwner"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Gameplay.SamusDrawOwner>(new StateGraphName("SuperMetroid.Core.Gameplay.SamusDrawOwner"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.Doors.BlueDoorCapPhase":
-                __registry.Enum<SuperMetroid.Core.Rooms.Doors.BlueDoorCapPhase>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.BlueDoorCapPhase"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Rooms.Doors.BlueDoorCapPhase>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.BlueDoorCapPhase"), false);
                 return true;
             case "SuperMetroid.Core.Samus.Artwork.SamusChargeKind":
-                __registry.Enum<SuperMetroid.Core.Samus.Artwork.SamusChargeKind>(new StateGraphName("SuperMetroid.Core.Samus.Artwork.SamusChargeKind"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Samus.Artwork.SamusChargeKind>(new StateGraphName("SuperMetroid.Core.Samus.Artwork.SamusChargeKind"), false);
                 return true;
             // An unmatched name is not treated as an error. False tells the caller that this
             // method did not handle the name and made no registry call.
@@ -289,46 +289,46 @@ public static partial class GeneratedStateGraph
             // registered directly with writable: false, and the StateGraphName text must spell the
             // same full name as the case label.
             case "SuperMetroid.Core.Areas.Tourian.TourianStatueEffectMotion":
-                __registry.Enum<SuperMetroid.Core.Areas.Tourian.TourianStatueEffectMotion>(new StateGraphName("SuperMetroid.Core.Areas.Tourian.TourianStatueEffectMotion"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Areas.Tourian.TourianStatueEffectMotion>(new StateGraphName("SuperMetroid.Core.Areas.Tourian.TourianStatueEffectMotion"), false);
                 return true;
             case "SuperMetroid.Core.Assets.BlendOperation":
-                __registry.Enum<SuperMetroid.Core.Assets.BlendOperation>(new StateGraphName("SuperMetroid.Core.Assets.BlendOperation"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Assets.BlendOperation>(new StateGraphName("SuperMetroid.Core.Assets.BlendOperation"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainTopTubeSegment":
-                __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainTopTubeSegment>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainTopTubeSegment"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainTopTubeSegment>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainTopTubeSegment"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorChange":
-                __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorChange>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorChange"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorChange>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorChange"), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Ridley.RidleyClawHeight":
-                __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyClawHeight>(new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyClawHeight"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Bosses.Ridley.RidleyClawHeight>(new StateGraphName("SuperMetroid.Core.Bosses.Ridley.RidleyClawHeight"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.BossBodies.BossBodyDepth":
-                __registry.Enum<SuperMetroid.Core.Enemies.BossBodies.BossBodyDepth>(new StateGraphName("SuperMetroid.Core.Enemies.BossBodies.BossBodyDepth"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Enemies.BossBodies.BossBodyDepth>(new StateGraphName("SuperMetroid.Core.Enemies.BossBodies.BossBodyDepth"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Elevator.ElevatorActorStatus":
-                __registry.Enum<SuperMetroid.Core.Enemies.Elevator.ElevatorActorStatus>(new StateGraphName("SuperMetroid.Core.Enemies.Elevator.ElevatorActorStatus"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Enemies.Elevator.ElevatorActorStatus>(new StateGraphName("SuperMetroid.Core.Enemies.Elevator.ElevatorActorStatus"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Ending.EndingTypedText":
-                __registry.Enum<SuperMetroid.Core.Frontend.Ending.EndingTypedText>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.EndingTypedText"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.Ending.EndingTypedText>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.EndingTypedText"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.GameOver.GameOverBabyFrame":
-                __registry.Enum<SuperMetroid.Core.Frontend.GameOver.GameOverBabyFrame>(new StateGraphName("SuperMetroid.Core.Frontend.GameOver.GameOverBabyFrame"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.GameOver.GameOverBabyFrame>(new StateGraphName("SuperMetroid.Core.Frontend.GameOver.GameOverBabyFrame"), false);
                 return true;
             case "SuperMetroid.Core.Frontend.Intro.MetroidEggBehavior":
-                __registry.Enum<SuperMetroid.Core.Frontend.Intro.MetroidEggBehavior>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.MetroidEggBehavior"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Frontend.Intro.MetroidEggBehavior>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.MetroidEggBehavior"), false);
                 return true;
             case "SuperMetroid.Core.Rendering.GradientBlend":
-                __registry.Enum<SuperMetroid.Core.Rendering.GradientBlend>(new StateGraphName("SuperMetroid.Core.Rendering.GradientBlend"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Rendering.GradientBlend>(new StateGraphName("SuperMetroid.Core.Rendering.GradientBlend"), false);
                 return true;
             case "SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileCueKind":
-                __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileCueKind>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileCueKind"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileCueKind>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.NoobTubeProjectileCueKind"), false);
                 return true;
             case "SuperMetroid.Core.Samus.Abilities.DrainedGetUpCheck":
-                __registry.Enum<SuperMetroid.Core.Samus.Abilities.DrainedGetUpCheck>(new StateGraphName("SuperMetroid.Core.Samus.Abilities.DrainedGetUpCheck"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Samus.Abilities.DrainedGetUpCheck>(new StateGraphName("SuperMetroid.Core.Samus.Abilities.DrainedGetUpCheck"), false);
                 return true;
             case "SuperMetroid.Core.Samus.Abilities.SpinGlowPlace":
-                __registry.Enum<SuperMetroid.Core.Samus.Abilities.SpinGlowPlace>(new StateGraphName("SuperMetroid.Core.Samus.Abilities.SpinGlowPlace"), writable: false);
+                __registry.Enum<SuperMetroid.Core.Samus.Abilities.SpinGlowPlace>(new StateGraphName("SuperMetroid.Core.Samus.Abilities.SpinGlowPlace"), false);
                 return true;
             // False here means the name is not in this method's list and no registry call was
             // made. Exceptions come only from the registration calls above, never from the name

@@ -55,7 +55,7 @@ public static partial class GeneratedStateGraph
                 // as a flag enum whose values may combine several members. The other enums here
                 // omit the argument. Dropping it here, or adding it to a non-flag enum, changes
                 // how the registry is told to treat that enum.
-                __registry.Enum<global::SuperMetroid.Core.Samus.Abilities.XraySuspendedSubsystems>(new StateGraphName("SuperMetroid.Core.Samus.Abilities.XraySuspendedSubsystems"), isFlags: true);
+                __registry.Enum<global::SuperMetroid.Core.Samus.Abilities.XraySuspendedSubsystems>(new StateGraphName("SuperMetroid.Core.Samus.Abilities.XraySuspendedSubsystems"), true);
                 return true;
             case "SuperMetroid.Core.Samus.Poses.SamusTurningAim":
                 __registry.Enum<global::SuperMetroid.Core.Samus.Poses.SamusTurningAim>(new StateGraphName("SuperMetroid.Core.Samus.Poses.SamusTurningAim"));
@@ -279,7 +279,7 @@ public static partial class GeneratedStateGraph
                 // GameplayAction is registered with isFlags: true, which marks it as a flag enum
                 // whose values may combine several actions. The other enums in this method omit
                 // the argument and are registered as plain enums.
-                __registry.Enum<global::SuperMetroid.Core.Input.GameplayAction>(new StateGraphName("SuperMetroid.Core.Input.GameplayAction"), isFlags: true);
+                __registry.Enum<global::SuperMetroid.Core.Input.GameplayAction>(new StateGraphName("SuperMetroid.Core.Input.GameplayAction"), true);
                 return true;
             case "SuperMetroid.Core.Enemies.Metroids.MetroidSegment":
                 __registry.Enum<global::SuperMetroid.Core.Enemies.Metroids.MetroidSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Metroids.MetroidSegment"));

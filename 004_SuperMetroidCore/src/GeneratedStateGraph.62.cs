@@ -124,7 +124,7 @@ public static partial class GeneratedStateGraph
                 // not '.'. DamagingHit has no case label of its own in this group. Passing its own
                 // name here returns false, and it is registered only through its containing type's
                 // name.
-                __registry.Enum<KraidMouthHitReach.DamagingHit>(new StateGraphName("SuperMetroid.Core.Compatibility.KraidMouthHitReach+DamagingHit", []), isFlags: false);
+                __registry.Enum<KraidMouthHitReach.DamagingHit>(new StateGraphName("SuperMetroid.Core.Compatibility.KraidMouthHitReach+DamagingHit", []), false);
                 return true;
             case "SuperMetroid.Core.Compatibility.SolidEnemyProbeReach":
                 SolidEnemyProbeReach.__StateRegister(__registry);
@@ -226,40 +226,40 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.Core.Audio.MusicTrack":
                 // isFlags is false, so MusicTrack is registered as an enumeration whose values are
                 // not combined as bit sets.
-                __registry.Enum<MusicTrack>(new StateGraphName("SuperMetroid.Core.Audio.MusicTrack", []), isFlags: false);
+                __registry.Enum<MusicTrack>(new StateGraphName("SuperMetroid.Core.Audio.MusicTrack", []), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Botwoon.BotwoonHeadCueKind":
-                __registry.Enum<BotwoonHeadCueKind>(new StateGraphName("SuperMetroid.Core.Bosses.Botwoon.BotwoonHeadCueKind", []), isFlags: false);
+                __registry.Enum<BotwoonHeadCueKind>(new StateGraphName("SuperMetroid.Core.Bosses.Botwoon.BotwoonHeadCueKind", []), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Crocomire.CrocomireMouth":
-                __registry.Enum<CrocomireMouth>(new StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireMouth", []), isFlags: false);
+                __registry.Enum<CrocomireMouth>(new StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireMouth", []), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Phantoon.PhantoonPatternChoice":
-                __registry.Enum<PhantoonPatternChoice>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonPatternChoice", []), isFlags: false);
+                __registry.Enum<PhantoonPatternChoice>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonPatternChoice", []), false);
                 return true;
             case "SuperMetroid.Core.Bosses.Phantoon.PhantoonWaveLength":
-                __registry.Enum<PhantoonWaveLength>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonWaveLength", []), isFlags: false);
+                __registry.Enum<PhantoonWaveLength>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonWaveLength", []), false);
                 return true;
             case "SuperMetroid.Core.Earthquakes.EarthquakeSide":
-                __registry.Enum<EarthquakeSide>(new StateGraphName("SuperMetroid.Core.Earthquakes.EarthquakeSide", []), isFlags: false);
+                __registry.Enum<EarthquakeSide>(new StateGraphName("SuperMetroid.Core.Earthquakes.EarthquakeSide", []), false);
                 return true;
             case "SuperMetroid.Core.Enemies.FallingSparks.FallingSparkSegment":
-                __registry.Enum<FallingSparkSegment>(new StateGraphName("SuperMetroid.Core.Enemies.FallingSparks.FallingSparkSegment", []), isFlags: false);
+                __registry.Enum<FallingSparkSegment>(new StateGraphName("SuperMetroid.Core.Enemies.FallingSparks.FallingSparkSegment", []), false);
                 return true;
             case "SuperMetroid.Core.Enemies.KiHunters.KiHunterCueKind":
-                __registry.Enum<KiHunterCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.KiHunters.KiHunterCueKind", []), isFlags: false);
+                __registry.Enum<KiHunterCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.KiHunters.KiHunterCueKind", []), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Platforms.PlatformSegment":
-                __registry.Enum<PlatformSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Platforms.PlatformSegment", []), isFlags: false);
+                __registry.Enum<PlatformSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Platforms.PlatformSegment", []), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Powamp.PowampBalloonPose":
-                __registry.Enum<PowampBalloonPose>(new StateGraphName("SuperMetroid.Core.Enemies.Powamp.PowampBalloonPose", []), isFlags: false);
+                __registry.Enum<PowampBalloonPose>(new StateGraphName("SuperMetroid.Core.Enemies.Powamp.PowampBalloonPose", []), false);
                 return true;
             case "SuperMetroid.Core.Frontend.FileSelect.RoomMapContent":
-                __registry.Enum<RoomMapContent>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.RoomMapContent", []), isFlags: false);
+                __registry.Enum<RoomMapContent>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.RoomMapContent", []), false);
                 return true;
             case "SuperMetroid.Core.Samus.Death.SamusWhiteoutSegment":
-                __registry.Enum<SamusWhiteoutSegment>(new StateGraphName("SuperMetroid.Core.Samus.Death.SamusWhiteoutSegment", []), isFlags: false);
+                __registry.Enum<SamusWhiteoutSegment>(new StateGraphName("SuperMetroid.Core.Samus.Death.SamusWhiteoutSegment", []), false);
                 return true;
             // Reached for any name not listed above, including null and empty strings. Nothing is
             // registered.
@@ -405,16 +405,16 @@ public static partial class GeneratedStateGraph
             // StateGraphName from the same full name as its case label, with an empty second
             // argument.
             case "SuperMetroid.Core.Assets.ActorLayering":
-                __registry.Enum<ActorLayering>(new StateGraphName("SuperMetroid.Core.Assets.ActorLayering", []), isFlags: false);
+                __registry.Enum<ActorLayering>(new StateGraphName("SuperMetroid.Core.Assets.ActorLayering", []), false);
                 return true;
             case "SuperMetroid.Core.Enemies.BossBodies.BossBodyOwner":
-                __registry.Enum<BossBodyOwner>(new StateGraphName("SuperMetroid.Core.Enemies.BossBodies.BossBodyOwner", []), isFlags: false);
+                __registry.Enum<BossBodyOwner>(new StateGraphName("SuperMetroid.Core.Enemies.BossBodies.BossBodyOwner", []), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Hoppers.HopperAction":
-                __registry.Enum<HopperAction>(new StateGraphName("SuperMetroid.Core.Enemies.Hoppers.HopperAction", []), isFlags: false);
+                __registry.Enum<HopperAction>(new StateGraphName("SuperMetroid.Core.Enemies.Hoppers.HopperAction", []), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleTurnState":
-                __registry.Enum<NuclearWaffleTurnState>(new StateGraphName("SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleTurnState", []), isFlags: false);
+                __registry.Enum<NuclearWaffleTurnState>(new StateGraphName("SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleTurnState", []), false);
                 return true;
             // This case and PictureFlip are the only ones across both groups that pass isFlags:
             // true. A change to that argument changes how the registry is told to treat the enum's
@@ -422,27 +422,27 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.Core.Enemies.Projectiles.EnemyProjectilePropertyFlags":
                 // isFlags: true registers EnemyProjectilePropertyFlags as a flags enumeration,
                 // whose values can be combined as bit sets.
-                __registry.Enum<EnemyProjectilePropertyFlags>(new StateGraphName("SuperMetroid.Core.Enemies.Projectiles.EnemyProjectilePropertyFlags", []), isFlags: true);
+                __registry.Enum<EnemyProjectilePropertyFlags>(new StateGraphName("SuperMetroid.Core.Enemies.Projectiles.EnemyProjectilePropertyFlags", []), true);
                 return true;
             case "SuperMetroid.Core.Enemies.SpacePirates.WalkingSpacePirateShotWatch":
-                __registry.Enum<WalkingSpacePirateShotWatch>(new StateGraphName("SuperMetroid.Core.Enemies.SpacePirates.WalkingSpacePirateShotWatch", []), isFlags: false);
+                __registry.Enum<WalkingSpacePirateShotWatch>(new StateGraphName("SuperMetroid.Core.Enemies.SpacePirates.WalkingSpacePirateShotWatch", []), false);
                 return true;
             case "SuperMetroid.Core.Frontend.FileSelect.Artwork.FileSelectPage":
-                __registry.Enum<FileSelectPage>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.Artwork.FileSelectPage", []), isFlags: false);
+                __registry.Enum<FileSelectPage>(new StateGraphName("SuperMetroid.Core.Frontend.FileSelect.Artwork.FileSelectPage", []), false);
                 return true;
             case "SuperMetroid.Core.Rendering.GameplayLayer":
-                __registry.Enum<GameplayLayer>(new StateGraphName("SuperMetroid.Core.Rendering.GameplayLayer", []), isFlags: false);
+                __registry.Enum<GameplayLayer>(new StateGraphName("SuperMetroid.Core.Rendering.GameplayLayer", []), false);
                 return true;
             case "SuperMetroid.Core.Runtime.Attract.AttractDemoRoomSetup":
-                __registry.Enum<AttractDemoRoomSetup>(new StateGraphName("SuperMetroid.Core.Runtime.Attract.AttractDemoRoomSetup", []), isFlags: false);
+                __registry.Enum<AttractDemoRoomSetup>(new StateGraphName("SuperMetroid.Core.Runtime.Attract.AttractDemoRoomSetup", []), false);
                 return true;
             case "SuperMetroid.Core.Samus.Poses.LargerPoseCollisionOutcome":
-                __registry.Enum<LargerPoseCollisionOutcome>(new StateGraphName("SuperMetroid.Core.Samus.Poses.LargerPoseCollisionOutcome", []), isFlags: false);
+                __registry.Enum<LargerPoseCollisionOutcome>(new StateGraphName("SuperMetroid.Core.Samus.Poses.LargerPoseCollisionOutcome", []), false);
                 return true;
             // PictureFlip is registered with isFlags: true, the same as
             // EnemyProjectilePropertyFlags and unlike every other enumeration here.
             case "SuperMetroid.Core.Spatial.PictureFlip":
-                __registry.Enum<PictureFlip>(new StateGraphName("SuperMetroid.Core.Spatial.PictureFlip", []), isFlags: true);
+                __registry.Enum<PictureFlip>(new StateGraphName("SuperMetroid.Core.Spatial.PictureFlip", []), true);
                 return true;
             // Names not listed in this group, including null and empty strings, return false and
             // register nothing.

@@ -42,7 +42,7 @@ public static partial class GeneratedStateGraph
         // XraySuspendedSubsystems. Nothing checks that this argument matches how the enum is
         // declared, so a type that starts or stops being combined bitwise needs its line changed
         // along with it.
-        __registry.Enum<GameplayAction>(new StateGraphName("SuperMetroid.Core.Input.GameplayAction"), IsFlagsEnum: true);
+        __registry.Enum<GameplayAction>(new StateGraphName("SuperMetroid.Core.Input.GameplayAction"), true);
         __registry.Enum<MapCellEdge>(new StateGraphName("SuperMetroid.Core.Map.MapCellEdge"));
         __registry.Enum<MapCellKind>(new StateGraphName("SuperMetroid.Core.Map.MapCellKind"));
         __registry.Enum<MapCellShade>(new StateGraphName("SuperMetroid.Core.Map.MapCellShade"));
@@ -52,14 +52,14 @@ public static partial class GeneratedStateGraph
         __registry.Enum<AreaId>(new StateGraphName("SuperMetroid.Core.Progression.AreaId"));
         // DefeatedBosses carries the flags marker while AreaBoss above it does not. A change to
         // either declaration has to keep that difference in step with these two lines.
-        __registry.Enum<DefeatedBosses>(new StateGraphName("SuperMetroid.Core.Progression.DefeatedBosses"), IsFlagsEnum: true);
+        __registry.Enum<DefeatedBosses>(new StateGraphName("SuperMetroid.Core.Progression.DefeatedBosses"), true);
         __registry.Enum<ReserveTankMode>(new StateGraphName("SuperMetroid.Core.Progression.ReserveTankMode"));
         // Of the three beam enums in Progression, only SamusBeamFlags two lines below is marked as
         // flags. SamusBeamCombination and SamusBeamEcho are registered as plain enums.
         __registry.Enum<SamusBeamCombination>(new StateGraphName("SuperMetroid.Core.Progression.SamusBeamCombination"));
         __registry.Enum<SamusBeamEcho>(new StateGraphName("SuperMetroid.Core.Progression.SamusBeamEcho"));
-        __registry.Enum<SamusBeamFlags>(new StateGraphName("SuperMetroid.Core.Progression.SamusBeamFlags"), IsFlagsEnum: true);
-        __registry.Enum<SamusEquipmentFlags>(new StateGraphName("SuperMetroid.Core.Progression.SamusEquipmentFlags"), IsFlagsEnum: true);
+        __registry.Enum<SamusBeamFlags>(new StateGraphName("SuperMetroid.Core.Progression.SamusBeamFlags"), true);
+        __registry.Enum<SamusEquipmentFlags>(new StateGraphName("SuperMetroid.Core.Progression.SamusEquipmentFlags"), true);
         __registry.Enum<SamusProjectileFamily>(new StateGraphName("SuperMetroid.Core.Progression.SamusProjectileFamily"));
         __registry.Enum<SamusProjectileFamilyRole>(new StateGraphName("SuperMetroid.Core.Progression.SamusProjectileFamilyRole"));
         __registry.Enum<SaveStartupRoute>(new StateGraphName("SuperMetroid.Core.Progression.SaveStartupRoute"));
@@ -115,7 +115,7 @@ public static partial class GeneratedStateGraph
         __registry.Enum<GameplayMessageId>(new StateGraphName("SuperMetroid.Core.Rooms.GameplayMessageId"));
         // BlockMirroring is the only LevelData type registered with the flags marker; every other
         // LevelData entry is plain.
-        __registry.Enum<BlockMirroring>(new StateGraphName("SuperMetroid.Core.Rooms.LevelData.BlockMirroring"), IsFlagsEnum: true);
+        __registry.Enum<BlockMirroring>(new StateGraphName("SuperMetroid.Core.Rooms.LevelData.BlockMirroring"), true);
         __registry.Enum<BlockReactionFamily>(new StateGraphName("SuperMetroid.Core.Rooms.LevelData.BlockReactionFamily"));
         __registry.Enum<BombableReaction>(new StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombableReaction"));
         __registry.Enum<GrappleReaction>(new StateGraphName("SuperMetroid.Core.Rooms.LevelData.GrappleReaction"));
@@ -238,7 +238,7 @@ public static partial class GeneratedStateGraph
         __registry.Enum<XrayScopeMode>(new StateGraphName("SuperMetroid.Core.Samus.Abilities.XrayScopeMode"));
         // XraySuspendedSubsystems is the only Abilities type passed IsFlagsEnum: true. Its values
         // are registered as combinable, unlike the other Xray enums around it.
-        __registry.Enum<XraySuspendedSubsystems>(new StateGraphName("SuperMetroid.Core.Samus.Abilities.XraySuspendedSubsystems"), IsFlagsEnum: true);
+        __registry.Enum<XraySuspendedSubsystems>(new StateGraphName("SuperMetroid.Core.Samus.Abilities.XraySuspendedSubsystems"), true);
         __registry.Enum<XrayVisorShadeMode>(new StateGraphName("SuperMetroid.Core.Samus.Abilities.XrayVisorShadeMode"));
         __registry.Enum<ChargeFlareSource>(new StateGraphName("SuperMetroid.Core.Samus.Artwork.ChargeFlareSource"));
         __registry.Enum<GrappleEndpointFrame>(new StateGraphName("SuperMetroid.Core.Samus.Artwork.GrappleEndpointFrame"));

@@ -13,7 +13,7 @@ public interface IStateGraphRegistry
     /// write, create and visit are supplied together for one type; packedSchema may be left null.
     /// </summary>
     void Node<T>(StateGraphName name, Action<IStateGraphWriter, T> write, Func<IStateGraphReader, T> create, Action<T, IStateGraphVisitor> visit, string? packedSchema = null);
-    void Enum<TEnum>(StateGraphName name, bool flags) where TEnum : struct, Enum;
+    void Enum<TEnum>(StateGraphName name, bool flags = false) where TEnum : struct, Enum;
     void Array<T>();
     void Grid<T>();
     void ReadOnlyMemory<T>();
@@ -36,5 +36,5 @@ public interface IStateGraphRegistry
     void Map<TKey, TValue>();
     void Set<T>();
     void Method<TDelegate>(string name, Func<object, TDelegate> create) where TDelegate : Delegate;
-    void Catalog(Type catalog, StateGraphName type, IReadOnlyList<StateGraphCatalogMember> members);
+    void Catalog(Type catalog, StateGraphName type, params IReadOnlyList<StateGraphCatalogMember> members);
 }

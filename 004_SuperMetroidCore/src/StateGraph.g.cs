@@ -41,13 +41,13 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.Core.Samus.HudItemKeys": SuperMetroid.Core.Samus.HudItemKeys.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Spatial.FloorZoom": SuperMetroid.Core.Spatial.FloorZoom.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.World.RoomStates.CeresRoomStateDefinitions": SuperMetroid.Core.World.RoomStates.CeresRoomStateDefinitions.__StateRegister(__registry); return true;
-            case "SuperMetroid.Core.Assets.ColorChannel": __registry.Enum<SuperMetroid.Core.Assets.ColorChannel>(new StateGraphName("SuperMetroid.Core.Assets.ColorChannel"), isFlags: false); return true;
-            case "SuperMetroid.Core.Bosses.Crocomire.CrocomireArenaMutation": __registry.Enum<SuperMetroid.Core.Bosses.Crocomire.CrocomireArenaMutation>(new StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireArenaMutation"), isFlags: false); return true;
-            case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassShard": __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassShard>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassShard"), isFlags: false); return true;
-            case "SuperMetroid.Core.Enemies.Alcoon.AlcoonCueKind": __registry.Enum<SuperMetroid.Core.Enemies.Alcoon.AlcoonCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Alcoon.AlcoonCueKind"), isFlags: false); return true;
-            case "SuperMetroid.Core.Enemies.Evir.EvirSegment": __registry.Enum<SuperMetroid.Core.Enemies.Evir.EvirSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Evir.EvirSegment"), isFlags: false); return true;
-            case "SuperMetroid.Core.Enemies.Polyp.PolypSegment": __registry.Enum<SuperMetroid.Core.Enemies.Polyp.PolypSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Polyp.PolypSegment"), isFlags: false); return true;
-            case "SuperMetroid.Core.Rooms.RoomObjects.DownwardGateTriggerColor": __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.DownwardGateTriggerColor>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.DownwardGateTriggerColor"), isFlags: false); return true;
+            case "SuperMetroid.Core.Assets.ColorChannel": __registry.Enum<SuperMetroid.Core.Assets.ColorChannel>(new StateGraphName("SuperMetroid.Core.Assets.ColorChannel"), false); return true;
+            case "SuperMetroid.Core.Bosses.Crocomire.CrocomireArenaMutation": __registry.Enum<SuperMetroid.Core.Bosses.Crocomire.CrocomireArenaMutation>(new StateGraphName("SuperMetroid.Core.Bosses.Crocomire.CrocomireArenaMutation"), false); return true;
+            case "SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassShard": __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassShard>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainGlassShard"), false); return true;
+            case "SuperMetroid.Core.Enemies.Alcoon.AlcoonCueKind": __registry.Enum<SuperMetroid.Core.Enemies.Alcoon.AlcoonCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Alcoon.AlcoonCueKind"), false); return true;
+            case "SuperMetroid.Core.Enemies.Evir.EvirSegment": __registry.Enum<SuperMetroid.Core.Enemies.Evir.EvirSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Evir.EvirSegment"), false); return true;
+            case "SuperMetroid.Core.Enemies.Polyp.PolypSegment": __registry.Enum<SuperMetroid.Core.Enemies.Polyp.PolypSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Polyp.PolypSegment"), false); return true;
+            case "SuperMetroid.Core.Rooms.RoomObjects.DownwardGateTriggerColor": __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.DownwardGateTriggerColor>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.DownwardGateTriggerColor"), false); return true;
             default: return false;
         }
     }
@@ -91,16 +91,16 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.Core.Saves.SaveSlotStore": SuperMetroid.Core.Saves.SaveSlotStore.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.World.RoomStates.BrinstarRoomStateDefinitions": SuperMetroid.Core.World.RoomStates.BrinstarRoomStateDefinitions.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.World.GameplayHudSetup": SuperMetroid.Core.World.GameplayHudSetup.__StateRegister(__registry); return true;
-            case "SuperMetroid.Core.Bosses.Kraid.KraidSinkStep": __registry.Enum<SuperMetroid.Core.Bosses.Kraid.KraidSinkStep>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.KraidSinkStep"), isFlags: false); return true;
-            case "SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidOnTarget": __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidOnTarget>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidOnTarget"), isFlags: false); return true;
-            case "SuperMetroid.Core.Enemies.Choot.ChootFallingPath": __registry.Enum<SuperMetroid.Core.Enemies.Choot.ChootFallingPath>(new StateGraphName("SuperMetroid.Core.Enemies.Choot.ChootFallingPath"), isFlags: false); return true;
-            case "SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropCueKind": __registry.Enum<SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropCueKind"), isFlags: false); return true;
-            case "SuperMetroid.Core.Enemies.FaceBlocks.FaceBlockGlowLevel": __registry.Enum<SuperMetroid.Core.Enemies.FaceBlocks.FaceBlockGlowLevel>(new StateGraphName("SuperMetroid.Core.Enemies.FaceBlocks.FaceBlockGlowLevel"), isFlags: false); return true;
-            case "SuperMetroid.Core.Enemies.NormalShotHit": __registry.Enum<SuperMetroid.Core.Enemies.NormalShotHit>(new StateGraphName("SuperMetroid.Core.Enemies.NormalShotHit"), isFlags: false); return true;
-            case "SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleSweepDirection": __registry.Enum<SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleSweepDirection>(new StateGraphName("SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleSweepDirection"), isFlags: false); return true;
-            case "SuperMetroid.Core.Frontend.Intro.IntroCinematicPhase": __registry.Enum<SuperMetroid.Core.Frontend.Intro.IntroCinematicPhase>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroCinematicPhase"), isFlags: false); return true;
-            case "SuperMetroid.Core.Rooms.LevelData.SlopeShapeKind": __registry.Enum<SuperMetroid.Core.Rooms.LevelData.SlopeShapeKind>(new StateGraphName("SuperMetroid.Core.Rooms.LevelData.SlopeShapeKind"), isFlags: false); return true;
-            case "SuperMetroid.Core.Rooms.RoomObjects.CollectibleSequence": __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.CollectibleSequence>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.CollectibleSequence"), isFlags: false); return true;
+            case "SuperMetroid.Core.Bosses.Kraid.KraidSinkStep": __registry.Enum<SuperMetroid.Core.Bosses.Kraid.KraidSinkStep>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.KraidSinkStep"), false); return true;
+            case "SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidOnTarget": __registry.Enum<SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidOnTarget>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidOnTarget"), false); return true;
+            case "SuperMetroid.Core.Enemies.Choot.ChootFallingPath": __registry.Enum<SuperMetroid.Core.Enemies.Choot.ChootFallingPath>(new StateGraphName("SuperMetroid.Core.Enemies.Choot.ChootFallingPath"), false); return true;
+            case "SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropCueKind": __registry.Enum<SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropCueKind>(new StateGraphName("SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropCueKind"), false); return true;
+            case "SuperMetroid.Core.Enemies.FaceBlocks.FaceBlockGlowLevel": __registry.Enum<SuperMetroid.Core.Enemies.FaceBlocks.FaceBlockGlowLevel>(new StateGraphName("SuperMetroid.Core.Enemies.FaceBlocks.FaceBlockGlowLevel"), false); return true;
+            case "SuperMetroid.Core.Enemies.NormalShotHit": __registry.Enum<SuperMetroid.Core.Enemies.NormalShotHit>(new StateGraphName("SuperMetroid.Core.Enemies.NormalShotHit"), false); return true;
+            case "SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleSweepDirection": __registry.Enum<SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleSweepDirection>(new StateGraphName("SuperMetroid.Core.Enemies.Nuclear.NuclearWaffleSweepDirection"), false); return true;
+            case "SuperMetroid.Core.Frontend.Intro.IntroCinematicPhase": __registry.Enum<SuperMetroid.Core.Frontend.Intro.IntroCinematicPhase>(new StateGraphName("SuperMetroid.Core.Frontend.Intro.IntroCinematicPhase"), false); return true;
+            case "SuperMetroid.Core.Rooms.LevelData.SlopeShapeKind": __registry.Enum<SuperMetroid.Core.Rooms.LevelData.SlopeShapeKind>(new StateGraphName("SuperMetroid.Core.Rooms.LevelData.SlopeShapeKind"), false); return true;
+            case "SuperMetroid.Core.Rooms.RoomObjects.CollectibleSequence": __registry.Enum<SuperMetroid.Core.Rooms.RoomObjects.CollectibleSequence>(new StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.CollectibleSequence"), false); return true;
             default: return false;
         }
     }
@@ -118,7 +118,7 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.Core.Bosses.Torizo.TorizoProjectilePlacementDefinitions": SuperMetroid.Core.Bosses.Torizo.TorizoProjectilePlacementDefinitions.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Compatibility.BeamShotCooldowns":
                 SuperMetroid.Core.Compatibility.BeamShotCooldowns.__StateRegister(__registry);
-                __registry.Enum<SuperMetroid.Core.Compatibility.BeamShotCooldowns.Shot>(new StateGraphName("SuperMetroid.Core.Compatibility.BeamShotCooldowns+Shot"), isFlags: false);
+                __registry.Enum<SuperMetroid.Core.Compatibility.BeamShotCooldowns.Shot>(new StateGraphName("SuperMetroid.Core.Compatibility.BeamShotCooldowns+Shot"), false);
                 return true;
             case "SuperMetroid.Core.Enemies.Animals.EscapeDachoraEnemyState": SuperMetroid.Core.Enemies.Animals.EscapeDachoraEnemyState.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Enemies.Cacatac.CacatacEnemyState": SuperMetroid.Core.Enemies.Cacatac.CacatacEnemyState.__StateRegister(__registry); return true;
@@ -148,11 +148,11 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.Core.Samus.Projectiles.ProjectileTrailChoice": SuperMetroid.Core.Samus.Projectiles.ProjectileTrailChoice.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Samus.Projectiles.SuperMissileShotState": SuperMetroid.Core.Samus.Projectiles.SuperMissileShotState.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Spatial.FloorZoomStep": SuperMetroid.Core.Spatial.FloorZoomStep.__StateRegister(__registry); return true;
-            case "SuperMetroid.Core.Bosses.Kraid.KraidMouthShapeReadKind": __registry.Enum<SuperMetroid.Core.Bosses.Kraid.KraidMouthShapeReadKind>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.KraidMouthShapeReadKind"), isFlags: false); return true;
-            case "SuperMetroid.Core.Enemies.CeresEscapeStatus": __registry.Enum<SuperMetroid.Core.Enemies.CeresEscapeStatus>(new StateGraphName("SuperMetroid.Core.Enemies.CeresEscapeStatus"), isFlags: false); return true;
-            case "SuperMetroid.Core.Enemies.Dragon.DragonSegment": __registry.Enum<SuperMetroid.Core.Enemies.Dragon.DragonSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Dragon.DragonSegment"), isFlags: false); return true;
-            case "SuperMetroid.Core.Frontend.GameOver.GameOverMenuOutcome": __registry.Enum<SuperMetroid.Core.Frontend.GameOver.GameOverMenuOutcome>(new StateGraphName("SuperMetroid.Core.Frontend.GameOver.GameOverMenuOutcome"), isFlags: false); return true;
-            case "SuperMetroid.Core.Map.MapCellShade": __registry.Enum<SuperMetroid.Core.Map.MapCellShade>(new StateGraphName("SuperMetroid.Core.Map.MapCellShade"), isFlags: false); return true;
+            case "SuperMetroid.Core.Bosses.Kraid.KraidMouthShapeReadKind": __registry.Enum<SuperMetroid.Core.Bosses.Kraid.KraidMouthShapeReadKind>(new StateGraphName("SuperMetroid.Core.Bosses.Kraid.KraidMouthShapeReadKind"), false); return true;
+            case "SuperMetroid.Core.Enemies.CeresEscapeStatus": __registry.Enum<SuperMetroid.Core.Enemies.CeresEscapeStatus>(new StateGraphName("SuperMetroid.Core.Enemies.CeresEscapeStatus"), false); return true;
+            case "SuperMetroid.Core.Enemies.Dragon.DragonSegment": __registry.Enum<SuperMetroid.Core.Enemies.Dragon.DragonSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Dragon.DragonSegment"), false); return true;
+            case "SuperMetroid.Core.Frontend.GameOver.GameOverMenuOutcome": __registry.Enum<SuperMetroid.Core.Frontend.GameOver.GameOverMenuOutcome>(new StateGraphName("SuperMetroid.Core.Frontend.GameOver.GameOverMenuOutcome"), false); return true;
+            case "SuperMetroid.Core.Map.MapCellShade": __registry.Enum<SuperMetroid.Core.Map.MapCellShade>(new StateGraphName("SuperMetroid.Core.Map.MapCellShade"), false); return true;
             default: return false;
         }
     }

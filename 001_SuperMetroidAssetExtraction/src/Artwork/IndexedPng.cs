@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// Writes and reads the installed character pictures: 8-bit indexed PNGs whose pixel values are the
 /// SNES colour indices, with a PLTE chunk (and a tRNS chunk for its alpha) naming one colour per index.
 /// </summary>
-public static class IndexedPng
+public static partial class IndexedPng
 {
     private const byte IndexedColourType = 3;
     private const int HeaderLength = 13;

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Artwork;
 /// steps, bits 3-4 the gap before the second name table less one in 4K-word steps, and bits 5-7
 /// the pair of object sizes.
 /// </summary>
-public static class ObjectSelectionCodec
+public static partial class ObjectSelectionCodec
 {
     /// <summary>The object selection gameplay runs with: 8x8 and 16x16 objects, characters at $6000.</summary>
     public const byte Gameplay = 3;

@@ -13,7 +13,7 @@ namespace SuperMetroid.AssetExtraction.Audio;
 [JsonPolymorphic(TypeDiscriminatorPropertyName = "shape")]
 [JsonDerivedType(typeof(InstalledOneShotSoundEffect), "oneShot")]
 [JsonDerivedType(typeof(InstalledLoopingSoundEffect), "looping")]
-public abstract record InstalledSoundEffectShape
+public abstract partial record InstalledSoundEffectShape
 {
     /// <summary>The played-effect shape this installed set describes, the one-shot or the looping effect its alternative corresponds to.</summary>
     /// <returns>The played-effect shape the installed set enacts.</returns>

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Cartridge;
 /// at a bank's last byte carries into the next bank's first ROM byte. The work-RAM banks $7E/$7F
 /// and addresses past the image hold no cartridge bytes.
 /// </summary>
-public sealed class CartridgeImportAddressSpace : ISnesAddressSpace
+public sealed partial class CartridgeImportAddressSpace : ISnesAddressSpace
 {
     /// <summary>Bytes a copier adds in front of the image.</summary>
     private const int CopierHeaderByteCount = 0x200;

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Cartridge;
 /// Reads runs, words, long pointers and compressed streams from the cartridge at bus addresses.
 /// The fixed-bank reads wrap inside the bank of their first byte.
 /// </summary>
-public static class RomDataReader
+public static partial class RomDataReader
 {
     /// <summary>Reads <paramref name="count"/> bytes that stay in the bank of the first.</summary>
     public static byte[] ReadFixedBank(this IImportCartridgeSource cartridge, int address, int count)

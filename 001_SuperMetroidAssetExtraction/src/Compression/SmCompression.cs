@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Compression;
 /// header of 0xE0 to 0xFE is the long form: bits 2 to 4 name the command and the low two bits with
 /// the next byte give a ten-bit length less one. 0xFF ends the stream.
 /// </summary>
-public static class SmCompression
+public static partial class SmCompression
 {
     private const byte EndOfStream = 0xFF;
     private const int LongHeader = 7;

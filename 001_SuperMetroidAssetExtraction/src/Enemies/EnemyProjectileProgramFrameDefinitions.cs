@@ -1083,7 +1083,7 @@ internal static partial class EnemyProjectileProgramFrameDefinitions
         // values, not bits, so no id is meant to be formed by combining others.
         __registry.Enum<
             global::SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileFrameId>(
-            new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileFrameId", Array.Empty<Type>()), isFlags: false);
+            new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileFrameId", Array.Empty<Type>()), false);
         // Matches the type of Operands, frame id to address. Each of the four tables has one call
         // here for its collection type: this one for Operands, then AlsoStoredAt, PlacedAt and
         // DrawNothing. If a field's key or value type changes, or a field of a new collection type

@@ -4,7 +4,7 @@ namespace SuperMetroid.AssetExtraction.Fx;
 /// its surface.</summary>
 /// <param name="SurfaceRows">Its surface's height.</param>
 /// <param name="BodyRows">The repetition's length.</param>
-internal readonly record struct LiquidTransferRows(int SurfaceRows, int BodyRows);
+internal readonly partial record struct LiquidTransferRows(int SurfaceRows, int BodyRows);
 
 /// <summary>Where each room-effect transfer's repetition begins: the rows that repeat down to the transfer's end.</summary>
 internal static partial class RoomEffectTransferCuts

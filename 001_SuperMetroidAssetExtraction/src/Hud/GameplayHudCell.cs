@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// One HUD tilemap cell as the installed documents hold it: its character by column and row of the
 /// 32-wide HUD character picture, its palette, priority and flips.
 /// </summary>
-public sealed record GameplayHudCell
+public sealed partial record GameplayHudCell
 {
     public required int TileColumn { get; init; }
     public required int TileRow { get; init; }

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// Writes the gameplay HUD's artwork document and reads it back as <see cref="GameplayHudArtwork"/>,
 /// checking every part the HUD draws is there.
 /// </summary>
-public static class GameplayHudPresentationFile
+public static partial class GameplayHudPresentationFile
 {
     /// <summary>The HUD characters' picture is 32 characters wide.</summary>
     private const int CharacterColumns = 32;

@@ -103,7 +103,7 @@ internal sealed partial record ComposedWrittenPictureSheet(
             new global::SuperMetroid.Core.StateGraphName(
                 "SuperMetroid.Core.Rooms.Artwork.WrittenPictureLayer",
                 global::System.Array.Empty<global::System.Type>()),
-            isFlags: false);
+            false);
         __registry.ImmutableArray<global::SuperMetroid.Core.Rooms.Artwork.AppearanceInput>();
         __registry.Map<string, global::System.Collections.Immutable.ImmutableArray<global::SuperMetroid.Core.Rooms.Artwork.AppearanceInput>>();
     }

@@ -27,7 +27,7 @@ internal static partial class CrocomireArenaDrawKeys
 			new global::SuperMetroid.Core.StateGraphName(
 				"SuperMetroid.Core.Bosses.Crocomire.CrocomireArenaMutation",
 				global::System.Array.Empty<global::System.Type>()),
-			isFlags: false);
+			false);
 		global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Bosses.Crocomire.CrocomireArenaMutation>.__StateRegister(__registry);
 	}
 

@@ -49,7 +49,7 @@ internal static partial class DoorCapOrientations
 			new global::SuperMetroid.Core.StateGraphName(
 				"SuperMetroid.Core.Rooms.Doors.ColoredDoorOrientation",
 				global::System.Array.Empty<global::System.Type>()),
-			isFlags: false);
+			false);
 		// Registers the orientation enum and its sequence, the shape InTableOrder has.
 		__registry.Sequence<global::SuperMetroid.Core.Rooms.Doors.ColoredDoorOrientation>();
 	}

@@ -26,7 +26,7 @@ internal static partial class DraygonCannonDrawKeys
 			new global::SuperMetroid.Core.StateGraphName(
 				"SuperMetroid.Core.Bosses.Draygon.DraygonCannonDraw",
 				global::System.Array.Empty<global::System.Type>()),
-			isFlags: false);
+			false);
 		global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Bosses.Draygon.DraygonCannonDraw>.__StateRegister(__registry);
 	}
 

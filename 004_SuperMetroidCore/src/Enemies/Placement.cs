@@ -97,10 +97,10 @@ void IStateGraphNode.Describe(IStateGraphRegistry __registry)
         __registry.Node<global::SuperMetroid.Core.Enemies.RoomEnemyPlacement>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.RoomEnemyPlacement"), (__writer, __value) => __value.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_RoomEnemyPlacement(__writer), (__reader) => new global::SuperMetroid.Core.Enemies.RoomEnemyPlacement(__reader, default), (__value, __visitor) => __value.__StateVisit_SuperMetroid_Core_Enemies_RoomEnemyPlacement(__visitor), null);
 // EnemyDefinitionId is also registered in SpawnedObjectOwner under the same name with dense:
 // false. Both registrations must be kept identical.
-__registry.Enum<global::SuperMetroid.Core.Enemies.EnemyDefinitionId>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.EnemyDefinitionId"), dense: false);
-__registry.Enum<global::SuperMetroid.Core.Enemies.EnemyContact>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.EnemyContact"), dense: true);
-__registry.Enum<global::SuperMetroid.Core.Enemies.EnemyProcessing>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.EnemyProcessing"), dense: true);
-__registry.Enum<global::SuperMetroid.Core.Enemies.EnemyPresence>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.EnemyPresence"), dense: true);
+__registry.Enum<global::SuperMetroid.Core.Enemies.EnemyDefinitionId>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.EnemyDefinitionId"), false);
+__registry.Enum<global::SuperMetroid.Core.Enemies.EnemyContact>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.EnemyContact"), true);
+__registry.Enum<global::SuperMetroid.Core.Enemies.EnemyProcessing>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.EnemyProcessing"), true);
+__registry.Enum<global::SuperMetroid.Core.Enemies.EnemyPresence>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.EnemyPresence"), true);
     }
 }
 

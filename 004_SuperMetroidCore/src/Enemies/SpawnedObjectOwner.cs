@@ -60,9 +60,9 @@ public readonly partial record struct SpawnedObjectOwner : IStateGraphNode, IEqu
             return;
         }
         __registry.Node<global::SuperMetroid.Core.Enemies.SpawnedObjectOwner>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.SpawnedObjectOwner"), (__writer, __value) => __value.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_SpawnedObjectOwner(__writer), (__reader) => new global::SuperMetroid.Core.Enemies.SpawnedObjectOwner(__reader, default), (__value, __visitor) => __value.__StateVisit_SuperMetroid_Core_Enemies_SpawnedObjectOwner(__visitor), "SuperMetroid.Core.Enemies.SpawnedObjectOwner{Spawner:SuperMetroid.Core.Enemies.EnemyDefinitionId?;Kind:SuperMetroid.Core.Enemies.SpawnedObjectOwner+SheetKind;}");
-__registry.Enum<global::SuperMetroid.Core.Enemies.EnemyDefinitionId>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.EnemyDefinitionId"), dense: false);
-__registry.Enum<global::SuperMetroid.Core.Enemies.SpawnedObjectOwner.SheetKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.SpawnedObjectOwner+SheetKind"), dense: false);
-__registry.Enum<global::SuperMetroid.Core.Enemies.SpawnedObjectOwner.SheetKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.SpawnedObjectOwner+SheetKind"), dense: false);
+__registry.Enum<global::SuperMetroid.Core.Enemies.EnemyDefinitionId>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.EnemyDefinitionId"), false);
+__registry.Enum<global::SuperMetroid.Core.Enemies.SpawnedObjectOwner.SheetKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.SpawnedObjectOwner+SheetKind"), false);
+__registry.Enum<global::SuperMetroid.Core.Enemies.SpawnedObjectOwner.SheetKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.SpawnedObjectOwner+SheetKind"), false);
     }
 
     private enum SheetKind

@@ -55,7 +55,7 @@ internal sealed partial class GameLoadingWait : IStateGraphNode
         // The restore delegate goes through the private reading constructor with a default restore
         // value, so Begin never runs on restore.
         __registry.Node<SuperMetroid.Core.Frontend.GameLoadingWait>(new StateGraphName("SuperMetroid.Core.Frontend.GameLoadingWait"), static (writer, value) => value.__StateWriteRestoreOrder_SuperMetroid_Core_Frontend_GameLoadingWait(writer), static reader => new SuperMetroid.Core.Frontend.GameLoadingWait(reader, default), static (value, visitor) => value.__StateVisit_SuperMetroid_Core_Frontend_GameLoadingWait(visitor));
-        __registry.Enum<SuperMetroid.Core.Frontend.GameLoadingCompletion>(new StateGraphName("SuperMetroid.Core.Frontend.GameLoadingCompletion"), naturalOrder: false);
+        __registry.Enum<SuperMetroid.Core.Frontend.GameLoadingCompletion>(new StateGraphName("SuperMetroid.Core.Frontend.GameLoadingCompletion"), false);
     }
 
     private void __StateWriteRestoreOrder_SuperMetroid_Core_Frontend_GameLoadingWait(IStateGraphWriter __writer)

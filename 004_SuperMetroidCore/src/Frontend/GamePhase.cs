@@ -70,10 +70,10 @@ internal sealed partial class GamePhase : IGameplayPhase, IGamePhase, IStateGrap
     {
         if (!__registry.Begin(typeof(GamePhase))) return;
         __registry.Node<SuperMetroid.Core.Frontend.GamePhase>(new StateGraphName("SuperMetroid.Core.Frontend.GamePhase"), static (writer, value) => value.__StateWriteRestoreOrder_SuperMetroid_Core_Frontend_GamePhase(writer), static reader => new SuperMetroid.Core.Frontend.GamePhase(reader, default), static (value, visitor) => value.__StateVisit_SuperMetroid_Core_Frontend_GamePhase(visitor));
-        __registry.Enum<SuperMetroid.Core.Progression.SuperMetroidGameState>(new StateGraphName("SuperMetroid.Core.Progression.SuperMetroidGameState"), naturalOrder: false);
-        __registry.Enum<SuperMetroid.Core.Frontend.PhaseRandomStep>(new StateGraphName("SuperMetroid.Core.Frontend.PhaseRandomStep"), naturalOrder: false);
+        __registry.Enum<SuperMetroid.Core.Progression.SuperMetroidGameState>(new StateGraphName("SuperMetroid.Core.Progression.SuperMetroidGameState"), false);
+        __registry.Enum<SuperMetroid.Core.Frontend.PhaseRandomStep>(new StateGraphName("SuperMetroid.Core.Frontend.PhaseRandomStep"), false);
         // ControllerButton is registered with natural order, unlike the two phase enums above.
-        __registry.Enum<SuperMetroid.Core.Input.ControllerButton>(new StateGraphName("SuperMetroid.Core.Input.ControllerButton"), naturalOrder: true);
+        __registry.Enum<SuperMetroid.Core.Input.ControllerButton>(new StateGraphName("SuperMetroid.Core.Input.ControllerButton"), true);
     }
 
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Frontend_GamePhase_0 = new StateGraphField("SuperMetroid.Core.Frontend.GamePhase", "State");

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Hud;
 /// <summary>
 /// The values the HUD shows: energy, ammunition, equipment, the selected item and the reserve.
 /// </summary>
-public readonly record struct HudSnapshot(
+public readonly partial record struct HudSnapshot(
     int Health,
     int MaxHealth,
     int Missiles,

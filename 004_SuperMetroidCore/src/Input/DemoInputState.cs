@@ -299,13 +299,13 @@ public sealed partial class DemoInputState : IStateGraphNode
     this.__StateVisitOwn_SuperMetroid_Core_Input_DemoInputState(__visitor);
   }
 
-  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_0 = new(ownerType: "SuperMetroid.Core.Input.DemoInputState", name: "Enabled");
-  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_1 = new(ownerType: "SuperMetroid.Core.Input.DemoInputState", name: "Position");
-  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_2 = new(ownerType: "SuperMetroid.Core.Input.DemoInputState", name: "_frameHold");
-  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_3 = new(ownerType: "SuperMetroid.Core.Input.DemoInputState", name: "_previousNewlyPressed");
-  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_4 = new(ownerType: "SuperMetroid.Core.Input.DemoInputState", name: "Held");
-  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_5 = new(ownerType: "SuperMetroid.Core.Input.DemoInputState", name: "NewlyPressed");
-  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_6 = new(ownerType: "SuperMetroid.Core.Input.DemoInputState", name: "PublishedPreviousNewlyPressed");
+  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_0 = new(declaringType: "SuperMetroid.Core.Input.DemoInputState", name: "Enabled");
+  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_1 = new(declaringType: "SuperMetroid.Core.Input.DemoInputState", name: "Position");
+  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_2 = new(declaringType: "SuperMetroid.Core.Input.DemoInputState", name: "_frameHold");
+  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_3 = new(declaringType: "SuperMetroid.Core.Input.DemoInputState", name: "_previousNewlyPressed");
+  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_4 = new(declaringType: "SuperMetroid.Core.Input.DemoInputState", name: "Held");
+  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_5 = new(declaringType: "SuperMetroid.Core.Input.DemoInputState", name: "NewlyPressed");
+  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoInputState_6 = new(declaringType: "SuperMetroid.Core.Input.DemoInputState", name: "PublishedPreviousNewlyPressed");
 
   #endregion
 }

@@ -131,9 +131,9 @@ public readonly partial record struct DemoPlaybackPosition : IStateGraphNode
     this.__StateVisitOwn_SuperMetroid_Core_Input_DemoPlaybackPosition(__visitor);
   }
 
-  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoPlaybackPosition_0 = new(ownerType: "SuperMetroid.Core.Input.DemoPlaybackPosition", name: "Recording");
-  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoPlaybackPosition_1 = new(ownerType: "SuperMetroid.Core.Input.DemoPlaybackPosition", name: "Ends");
-  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoPlaybackPosition_2 = new(ownerType: "SuperMetroid.Core.Input.DemoPlaybackPosition", name: "NextInput");
+  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoPlaybackPosition_0 = new(declaringType: "SuperMetroid.Core.Input.DemoPlaybackPosition", name: "Recording");
+  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoPlaybackPosition_1 = new(declaringType: "SuperMetroid.Core.Input.DemoPlaybackPosition", name: "Ends");
+  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoPlaybackPosition_2 = new(declaringType: "SuperMetroid.Core.Input.DemoPlaybackPosition", name: "NextInput");
 
   #endregion
 }

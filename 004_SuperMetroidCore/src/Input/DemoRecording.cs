@@ -107,8 +107,8 @@ public sealed partial record DemoRecording : IStateGraphNode
     this.__StateVisitOwn_SuperMetroid_Core_Input_DemoRecording(__visitor);
   }
 
-  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoRecording_0 = new(ownerType: "SuperMetroid.Core.Input.DemoRecording", name: "Inputs");
-  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoRecording_1 = new(ownerType: "SuperMetroid.Core.Input.DemoRecording", name: "End");
+  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoRecording_0 = new(declaringType: "SuperMetroid.Core.Input.DemoRecording", name: "Inputs");
+  private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Input_DemoRecording_1 = new(declaringType: "SuperMetroid.Core.Input.DemoRecording", name: "End");
 
   #endregion
 }

@@ -12,7 +12,7 @@ public sealed record SaveAreaBossesJsonDocument(
 /// <summary>
 /// JSON document for the <c>progression</c> section of a clean-room save slot.
 /// </summary>
-public sealed record SaveProgressionJsonDocument(
+public sealed partial record SaveProgressionJsonDocument(
     bool DefeatedBoss,
     IReadOnlyList<bool> DefeatedBosses,
     int ExplorationMap,

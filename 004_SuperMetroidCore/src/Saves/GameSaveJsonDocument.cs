@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace SuperMetroid.Core.Saves;
 
 /// <summary>A whole savefile as it lies on disk, in memory: its slots, which one is in use, where it has been, and the schema it was written in.</summary>
-public sealed record GameSaveJsonDocument : IStateGraphNode
+public sealed partial record GameSaveJsonDocument : IStateGraphNode
 {
     /// <summary>The format revision the file is written in.</summary>
     public int SchemaVersion { get; init; } = GameSaveJsonFormat.SchemaVersion;

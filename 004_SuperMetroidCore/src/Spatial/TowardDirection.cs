@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Spatial;
 /// An amount pointed along a direction: as it is toward right or down, the way coordinates grow,
 /// and negated toward left or up.
 /// </summary>
-public static class TowardDirection
+public static partial class TowardDirection
 {
     public static int Toward(this int amount, HorizontalDirection direction) => direction == HorizontalDirection.Left ? -amount : amount;
 

@@ -67,15 +67,15 @@ internal static partial class CeresFallingDebrisAnimations
             return;
         }
         __registry.Name(typeof(CeresFallingDebrisAnimations), new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisAnimations"));
-        __registry.Enum<CeresFallingDebrisSegment>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisSegment"), exhaustive: false);
-        __registry.Enum<CeresFallingDebrisLook>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisLook"), exhaustive: false);
-        __registry.Enum<NoAnimationCue>(new StateGraphName("SuperMetroid.Core.Animation.NoAnimationCue"), exhaustive: false);
+        __registry.Enum<CeresFallingDebrisSegment>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisSegment"), false);
+        __registry.Enum<CeresFallingDebrisLook>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisLook"), false);
+        __registry.Enum<NoAnimationCue>(new StateGraphName("SuperMetroid.Core.Animation.NoAnimationCue"), false);
         UnpausedAnimationSegments<CeresFallingDebrisSegment, CeresFallingDebrisLook, NoAnimationCue>.__StateRegister(__registry);
         Animation<CeresFallingDebrisSegment>.__StateRegister(__registry);
         __registry.Map<CeresFallingDebrisSegment, Animation<CeresFallingDebrisSegment>>();
-        __registry.Enum<CeresFallingDebrisSegment>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisSegment"), exhaustive: false);
-        __registry.Enum<CeresFallingDebrisLook>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisLook"), exhaustive: false);
-        __registry.Enum<NoAnimationCue>(new StateGraphName("SuperMetroid.Core.Animation.NoAnimationCue"), exhaustive: false);
+        __registry.Enum<CeresFallingDebrisSegment>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisSegment"), false);
+        __registry.Enum<CeresFallingDebrisLook>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFallingDebrisLook"), false);
+        __registry.Enum<NoAnimationCue>(new StateGraphName("SuperMetroid.Core.Animation.NoAnimationCue"), false);
         UnpausedAnimationSegments<CeresFallingDebrisSegment, CeresFallingDebrisLook, NoAnimationCue>.__StateRegister(__registry);
         Animation<CeresFallingDebrisSegment>.__StateRegister(__registry);
         __registry.Map<CeresFallingDebrisSegment, Animation<CeresFallingDebrisSegment>>();

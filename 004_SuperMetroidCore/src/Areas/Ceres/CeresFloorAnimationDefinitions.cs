@@ -68,14 +68,14 @@ public static partial class CeresFloorAnimationDefinitions
             return;
         }
         __registry.Name(typeof(CeresFloorAnimationDefinitions), new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresFloorAnimationDefinitions"));
-        __registry.Enum<CeresFloorActorPicture>(new StateGraphName("SuperMetroid.Core.Rooms.Backgrounds.CeresFloorActorPicture"), exhaustive: false);
+        __registry.Enum<CeresFloorActorPicture>(new StateGraphName("SuperMetroid.Core.Rooms.Backgrounds.CeresFloorActorPicture"), false);
         __registry.Array<CeresFloorActorPicture>();
-        __registry.Enum<CeresGetawayWingBeat>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresGetawayWingBeat"), exhaustive: false);
+        __registry.Enum<CeresGetawayWingBeat>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresGetawayWingBeat"), false);
         __registry.Array<CeresGetawayWingBeat>();
         IdentityTable<CeresGetawayWingBeat, CeresFloorActorPicture>.__StateRegister(__registry);
-        __registry.Enum<CeresFloorActorPicture>(new StateGraphName("SuperMetroid.Core.Rooms.Backgrounds.CeresFloorActorPicture"), exhaustive: false);
+        __registry.Enum<CeresFloorActorPicture>(new StateGraphName("SuperMetroid.Core.Rooms.Backgrounds.CeresFloorActorPicture"), false);
         __registry.Array<CeresFloorActorPicture>();
-        __registry.Enum<CeresGetawayWingBeat>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresGetawayWingBeat"), exhaustive: false);
+        __registry.Enum<CeresGetawayWingBeat>(new StateGraphName("SuperMetroid.Core.Areas.Ceres.CeresGetawayWingBeat"), false);
         __registry.Array<CeresGetawayWingBeat>();
         IdentityTable<CeresGetawayWingBeat, CeresFloorActorPicture>.__StateRegister(__registry);
         // Members are cataloged under these literal names. A renamed field does not update its

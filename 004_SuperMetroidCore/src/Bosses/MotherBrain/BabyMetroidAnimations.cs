@@ -88,15 +88,15 @@ internal static partial class BabyMetroidAnimations
         }
 
         __registry.Name(typeof(BabyMetroidAnimations), new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidAnimations", []));
-        __registry.Enum<BabyMetroidSegment>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidSegment", []), isFlagsEnum: false);
-        __registry.Enum<BabyMetroidFrame>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidFrame", []), isFlagsEnum: false);
-        __registry.Enum<BabyMetroidCue>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidCue", []), isFlagsEnum: false);
+        __registry.Enum<BabyMetroidSegment>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidSegment", []), false);
+        __registry.Enum<BabyMetroidFrame>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidFrame", []), false);
+        __registry.Enum<BabyMetroidCue>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidCue", []), false);
         AnimationSegments<BabyMetroidSegment, BabyMetroidFrame, BabyMetroidCue>.__StateRegister(__registry);
         Animation<BabyMetroidSegment>.__StateRegister(__registry);
         __registry.Map<BabyMetroidSegment, Animation<BabyMetroidSegment>>();
-        __registry.Enum<BabyMetroidSegment>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidSegment", []), isFlagsEnum: false);
-        __registry.Enum<BabyMetroidFrame>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidFrame", []), isFlagsEnum: false);
-        __registry.Enum<BabyMetroidCue>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidCue", []), isFlagsEnum: false);
+        __registry.Enum<BabyMetroidSegment>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidSegment", []), false);
+        __registry.Enum<BabyMetroidFrame>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidFrame", []), false);
+        __registry.Enum<BabyMetroidCue>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.BabyMetroidCue", []), false);
         AnimationSegments<BabyMetroidSegment, BabyMetroidFrame, BabyMetroidCue>.__StateRegister(__registry);
         Animation<BabyMetroidSegment>.__StateRegister(__registry);
         __registry.Map<BabyMetroidSegment, Animation<BabyMetroidSegment>>();

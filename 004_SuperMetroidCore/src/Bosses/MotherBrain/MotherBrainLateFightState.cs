@@ -386,16 +386,16 @@ internal sealed partial class MotherBrainLateFightState : IStateGraphNode
       // never reads. The enums after it cover every enum written, plus the pose and segment types
       // of StandingAnimations.
       __registry.Node<MotherBrainLateFightState>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainLateFightState"), static (__writer, __value) => __value.__StateWriteRestoreOrder_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState(__writer), static (__reader) => new MotherBrainLateFightState(__reader, default), static (__value, __visitor) => __value.__StateVisit_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState(__visitor));
-      __registry.Enum<MotherBrainLateFightStage>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainLateFightStage"), isFlags: false);
-      __registry.Enum<MotherBrainRainbowPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainRainbowPhase"), isFlags: false);
-      __registry.Enum<MotherBrainFinishOffPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainFinishOffPhase"), isFlags: false);
-      __registry.Enum<MotherBrainDrainedPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDrainedPhase"), isFlags: false);
-      __registry.Enum<MotherBrainRevivalPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainRevivalPhase"), isFlags: false);
-      __registry.Enum<MotherBrainPhase3FightPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainPhase3FightPhase"), isFlags: false);
-      __registry.Enum<MotherBrainDeathPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDeathPhase"), isFlags: false);
-      __registry.Enum<MotherBrainPhase2CorpseState>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainPhase2CorpseState"), isFlags: false);
-      __registry.Enum<MotherBrainBodyPose>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyPose"), isFlags: false);
-      __registry.Enum<MotherBrainBodySegment>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodySegment"), isFlags: false);
+      __registry.Enum<MotherBrainLateFightStage>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainLateFightStage"), false);
+      __registry.Enum<MotherBrainRainbowPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainRainbowPhase"), false);
+      __registry.Enum<MotherBrainFinishOffPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainFinishOffPhase"), false);
+      __registry.Enum<MotherBrainDrainedPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDrainedPhase"), false);
+      __registry.Enum<MotherBrainRevivalPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainRevivalPhase"), false);
+      __registry.Enum<MotherBrainPhase3FightPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainPhase3FightPhase"), false);
+      __registry.Enum<MotherBrainDeathPhase>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainDeathPhase"), false);
+      __registry.Enum<MotherBrainPhase2CorpseState>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainPhase2CorpseState"), false);
+      __registry.Enum<MotherBrainBodyPose>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodyPose"), false);
+      __registry.Enum<MotherBrainBodySegment>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainBodySegment"), false);
       // The table type is registered even though this node never writes the static table.
       IdentityTable<MotherBrainBodyPose, MotherBrainBodySegment?>.__StateRegister(__registry);
    }

@@ -65,7 +65,7 @@ internal sealed partial record MotherBrainMainTubeDrop(
       }
 
       __registry.Node<MotherBrainMainTubeDrop>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainMainTubeDrop"), static (__writer, __value) => __value.__StateWriteRestoreOrder_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainMainTubeDrop(__writer), static (__reader) => new MotherBrainMainTubeDrop(__reader, default), static (__value, __visitor) => __value.__StateVisit_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainMainTubeDrop(__visitor));
-      __registry.Enum<MotherBrainRoomMutation>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainRoomMutation"), isFlags: false);
+      __registry.Enum<MotherBrainRoomMutation>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainRoomMutation"), false);
       RoomObjectSpawnRequest<MotherBrainRoomMutation>.__StateRegister(__registry);
    }
 

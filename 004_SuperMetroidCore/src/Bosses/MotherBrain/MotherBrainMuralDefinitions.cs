@@ -42,9 +42,9 @@ internal static partial class MotherBrainMuralDefinitions
       }
 
       __registry.Name(typeof(MotherBrainMuralDefinitions), new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainMuralDefinitions"));
-      __registry.Enum<MotherBrainMuralRowShape>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainMuralRowShape"), isFlags: false);
+      __registry.Enum<MotherBrainMuralRowShape>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainMuralRowShape"), false);
       __registry.Sequence<MotherBrainMuralRowShape>();
-      __registry.Enum<MotherBrainMuralRowShape>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainMuralRowShape"), isFlags: false);
+      __registry.Enum<MotherBrainMuralRowShape>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainMuralRowShape"), false);
       __registry.Sequence<MotherBrainMuralRowShape>();
       // The catalog reads RowShapes through a lambda, so it sees the list as it stands when read.
       __registry.Catalog(typeof(MotherBrainMuralDefinitions), new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainMuralDefinitions"), [new StateGraphCatalogMember("RowShapes", static () => RowShapes)]);

@@ -12,7 +12,7 @@ internal static partial class CeresSelfDestructWarningDefinitions
     internal const int JapaneseSubtitleWaitUpdates = 32;
 
     [StateGraphRegistrar]
-    static void __StateRegister(IStateGraphRegistry __registry)
+    internal static void __StateRegister(IStateGraphRegistry __registry)
     {
     }
 }

@@ -48,7 +48,7 @@ internal static partial class NorfairRidleyArenaDefinitions
     internal static readonly Position16<RoomPixels> DeathDropCorner = new(64, 320);
 
     [StateGraphRegistrar]
-    static void __StateRegister(IStateGraphRegistry __registry)
+    internal static void __StateRegister(IStateGraphRegistry __registry)
     {
         // Each closed coordinate type is registered once here, covering every field that uses it.
         Position16<RoomPixels>.__StateRegister(__registry);

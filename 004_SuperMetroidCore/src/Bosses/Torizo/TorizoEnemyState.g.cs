@@ -255,14 +255,14 @@ namespace SuperMetroid.Core.Bosses.Torizo
         {
             if (!__registry.Begin(typeof(global::SuperMetroid.Core.Bosses.Torizo.TorizoEnemyState))) return;
             __registry.Node<global::SuperMetroid.Core.Bosses.Torizo.TorizoEnemyState>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoEnemyState"), (__writer, __value) => __value.__StateWriteRestoreOrder_SuperMetroid_Core_Bosses_Torizo_TorizoEnemyState(__writer), (__reader) => new global::SuperMetroid.Core.Bosses.Torizo.TorizoEnemyState(__reader, default), (__value, __visitor) => __value.__StateVisit_SuperMetroid_Core_Bosses_Torizo_TorizoEnemyState(__visitor));
-            __registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.TorizoBreakage>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoBreakage"), isFlags: false);
-            __registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.TorizoBodySegment>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoBodySegment"), isFlags: false);
+            __registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.TorizoBreakage>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoBreakage"), false);
+            __registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.TorizoBodySegment>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoBodySegment"), false);
             global::SuperMetroid.Core.Animation.AnimationPlayback<global::SuperMetroid.Core.Bosses.Torizo.TorizoBodySegment>.__StateRegister(__registry);
-            __registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.TorizoAnimation>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoAnimation"), isFlags: false);
+            __registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.TorizoAnimation>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoAnimation"), false);
             __registry.List<global::SuperMetroid.Core.Enemies.EnemyProjectile>();
             global::SuperMetroid.Core.Spatial.PixelVelocity<global::SuperMetroid.Core.Spatial.RoomPixels>.__StateRegister(__registry);
-            __registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.TorizoPhase>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoPhase"), isFlags: false);
-            __registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.TorizoBodyMotion>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoBodyMotion"), isFlags: false);
+            __registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.TorizoPhase>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoPhase"), false);
+            __registry.Enum<global::SuperMetroid.Core.Bosses.Torizo.TorizoBodyMotion>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Bosses.Torizo.TorizoBodyMotion"), false);
         }
     }
 }

@@ -110,7 +110,7 @@ public sealed partial class EncounterLooks : IEncounterLookView, IStateGraphNode
                 __value.__StateVisit_SuperMetroid_Core_Enemies_Artwork_EncounterLooks(__visitor);
             },
             default);
-        __registry.Enum<global::SuperMetroid.Core.Assets.EncounterArtwork>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Assets.EncounterArtwork"), trusted: false);
+        __registry.Enum<global::SuperMetroid.Core.Assets.EncounterArtwork>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Assets.EncounterArtwork"), false);
         __registry.Dictionary<global::SuperMetroid.Core.Assets.EncounterArtwork, global::SuperMetroid.Core.Assets.EncounterLook>();
         // This registers Current under its signature string so a delegate bound to it can be saved
         // and restored. For a target of any other type, the factory yields null.

@@ -86,7 +86,7 @@ public sealed partial class EnemyArtworkVariant<TSheet>
             default);
         // These register every type reachable through the fields: the enum, its array, and both
         // dictionary shapes.
-        __registry.Enum<global::SuperMetroid.Core.Assets.EncounterArtwork>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Assets.EncounterArtwork"), trusted: false);
+        __registry.Enum<global::SuperMetroid.Core.Assets.EncounterArtwork>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Assets.EncounterArtwork"), false);
         __registry.Array<global::SuperMetroid.Core.Assets.EncounterArtwork>();
         __registry.Dictionary<string, global::SuperMetroid.Core.Assets.EncounterArtwork[]>();
         __registry.Dictionary<string, CorpsePicturePlacement>();

@@ -73,7 +73,7 @@ internal sealed partial class EnemyFrameCollision<TElement>
             default);
         // EnemyFrameId is registered under a name in the Artwork namespace, even though this file
         // imports it from Drawing. The same name string appears in EnemyFrameDisplays.
-        __registry.Enum<EnemyFrameId>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId"), trusted: false);
+        __registry.Enum<EnemyFrameId>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId"), false);
         // Element arrays and the dictionary holding them are registered so the field can be
         // written and read.
         __registry.Array<TElement>();

@@ -77,7 +77,7 @@ public sealed partial class EnemyFrameDisplays
             default);
         // This uses the same EnemyFrameId name string as EnemyFrameCollision, so both
         // registrations refer to one saved name.
-        __registry.Enum<EnemyFrameId>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId"), trusted: false);
+        __registry.Enum<EnemyFrameId>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId"), false);
         // Both sets and the binding dictionary need their collection shapes registered before they
         // can be written or read.
         __registry.HashSet<EnemyFrameId>();

@@ -176,7 +176,7 @@ internal sealed partial record ChozoStatueSiteDefinition(
         // enums get stable names, so saved data keeps its meaning if the CLR names move.
         __registry.Enum<ChozoStatueSegment>(
             new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoStatueSegment"),
-            isFlags: false);
+            false);
         Position16<RoomBlocks>.__StateRegister(__registry);
         RoomObjectSpawnRequest<ChozoStatueRoomObject>.__StateRegister(__registry);
         // PlacedObjects is an IReadOnlyList, so the sequence type is registered separately, after
@@ -184,10 +184,10 @@ internal sealed partial record ChozoStatueSiteDefinition(
         __registry.Sequence<RoomObjectSpawnRequest<ChozoStatueRoomObject>>();
         __registry.Enum<AreaId>(
             new StateGraphName("SuperMetroid.Core.Progression.AreaId"),
-            isFlags: false);
+            false);
         __registry.Enum<ChozoHandAdmission>(
             new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoHandAdmission"),
-            isFlags: false);
+            false);
 
     }
 }
@@ -246,11 +246,11 @@ internal static partial class ChozoStatueSiteDefinitions
         __registry.Name(typeof(ChozoStatueSiteDefinitions), new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoStatueSiteDefinitions"));
         __registry.Enum<ChozoStatueSite>(
             new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoStatueSite"),
-            isFlags: false);
+            false);
         IdentityTable<ChozoStatueSite, ChozoStatueSiteDefinition>.__StateRegister(__registry);
         __registry.Enum<ChozoStatueSite>(
             new StateGraphName("SuperMetroid.Core.Enemies.Chozo.ChozoStatueSite"),
-            isFlags: false);
+            false);
         IdentityTable<ChozoStatueSite, ChozoStatueSiteDefinition>.__StateRegister(__registry);
         // The catalog reads Sites through a lambda, so the table is fetched when the catalog asks
         // for it, not at registration.

@@ -42,20 +42,20 @@ internal static partial class DeadTorizoAnimations
         __registry.Name(typeof(DeadTorizoAnimations),
                         new StateGraphName("SuperMetroid.Core.Enemies.Corpses.DeadTorizoAnimations"));
         __registry.Enum<global::SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment>(
-            new StateGraphName("SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment"), allowBackedValue: false);
+            new StateGraphName("SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment"), false);
         __registry.Enum<global::SuperMetroid.Core.Enemies.Artwork.EnemyFrameId>(
-            new StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId"), allowBackedValue: false);
+            new StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId"), false);
         __registry.Enum<global::SuperMetroid.Core.Animation.NoAnimationCue>(
-            new StateGraphName("SuperMetroid.Core.Animation.NoAnimationCue"), allowBackedValue: false);
+            new StateGraphName("SuperMetroid.Core.Animation.NoAnimationCue"), false);
         global::SuperMetroid.Core.Animation.AnimationSegments<global::SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment, global::SuperMetroid.Core.Enemies.Artwork.EnemyFrameId, global::SuperMetroid.Core.Animation.NoAnimationCue>.__StateRegister(__registry);
         global::SuperMetroid.Core.Animation.Animation<global::SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment>.__StateRegister(__registry);
         __registry.Dictionary<global::SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment, global::SuperMetroid.Core.Animation.Animation<global::SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment>>();
         __registry.Enum<global::SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment>(
-            new StateGraphName("SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment"), allowBackedValue: false);
+            new StateGraphName("SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment"), false);
         __registry.Enum<global::SuperMetroid.Core.Enemies.Artwork.EnemyFrameId>(
-            new StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId"), allowBackedValue: false);
+            new StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId"), false);
         __registry.Enum<global::SuperMetroid.Core.Animation.NoAnimationCue>(
-            new StateGraphName("SuperMetroid.Core.Animation.NoAnimationCue"), allowBackedValue: false);
+            new StateGraphName("SuperMetroid.Core.Animation.NoAnimationCue"), false);
         global::SuperMetroid.Core.Animation.AnimationSegments<global::SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment, global::SuperMetroid.Core.Enemies.Artwork.EnemyFrameId, global::SuperMetroid.Core.Animation.NoAnimationCue>.__StateRegister(__registry);
         global::SuperMetroid.Core.Animation.Animation<global::SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment>.__StateRegister(__registry);
         __registry.Dictionary<global::SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment, global::SuperMetroid.Core.Animation.Animation<global::SuperMetroid.Core.Enemies.Corpses.DeadTorizoSegment>>();

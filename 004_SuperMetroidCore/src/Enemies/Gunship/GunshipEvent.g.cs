@@ -59,6 +59,6 @@ public sealed partial record GunshipEvent(GunshipFrameEvent Kind) : EnemyPassEve
                 __value.__StateVisit_SuperMetroid_Core_Enemies_Gunship_GunshipEvent(__visitor);
             },
             null);
-        __registry.Enum<global::SuperMetroid.Core.Enemies.Gunship.GunshipFrameEvent>(new StateGraphName("SuperMetroid.Core.Enemies.Gunship.GunshipFrameEvent"), external: false);
+        __registry.Enum<global::SuperMetroid.Core.Enemies.Gunship.GunshipFrameEvent>(new StateGraphName("SuperMetroid.Core.Enemies.Gunship.GunshipFrameEvent"), false);
     }
 }

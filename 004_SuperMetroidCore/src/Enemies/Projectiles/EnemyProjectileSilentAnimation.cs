@@ -85,7 +85,7 @@ internal abstract partial class EnemyProjectileSilentAnimation<TSegment, TFrame>
         __registry.Name(typeof(EnemyProjectileSilentAnimation<TSegment, TFrame>),
             new StateGraphName("SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileSilentAnimation`2",
                 typeof(TSegment), typeof(TFrame)));
-        __registry.Enum<NoAnimationCue>(new StateGraphName("SuperMetroid.Core.Animation.NoAnimationCue"), complete: false);
+        __registry.Enum<NoAnimationCue>(new StateGraphName("SuperMetroid.Core.Animation.NoAnimationCue"), false);
         // The base is registered after this type's name and cue enum.
         EnemyProjectileTimelineAnimation<TSegment, TFrame, NoAnimationCue>.__StateRegister(__registry);
     }}

@@ -74,6 +74,6 @@ internal abstract partial class EnemyProjectileSilentFrameAnimation<TSegment>
                 typeof(TSegment)));
         // The frame id enum is registered here because this class fixes TFrame to it; the base
         // registration then sees the same type.
-        __registry.Enum<EnemyProjectileFrameId>(new StateGraphName("SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileFrameId"), complete: false);
+        __registry.Enum<EnemyProjectileFrameId>(new StateGraphName("SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileFrameId"), false);
         EnemyProjectileSilentAnimation<TSegment, EnemyProjectileFrameId>.__StateRegister(__registry);
     }}

@@ -111,11 +111,11 @@ public sealed partial class GerutaEnemyState : IStateGraphNode
             static (__reader) => new global::SuperMetroid.Core.Enemies.Rios.GerutaEnemyState(__reader, default),
             static (__value, __visitor) => { ((global::SuperMetroid.Core.Enemies.Rios.GerutaEnemyState)__value).__StateVisit_SuperMetroid_Core_Enemies_Rios_GerutaEnemyState(__visitor); });
         // The enum is registered before AnimationPlayback of that enum, which uses it.
-        __registry.Enum<global::SuperMetroid.Core.Enemies.Rios.GerutaSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaSegment"), strict: false);
+        __registry.Enum<global::SuperMetroid.Core.Enemies.Rios.GerutaSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaSegment"), false);
         global::SuperMetroid.Core.Animation.AnimationPlayback<global::SuperMetroid.Core.Enemies.Rios.GerutaSegment>.__StateRegister(__registry);
-        __registry.Enum<global::SuperMetroid.Core.Enemies.Rios.GerutaFlames>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaFlames"), strict: false);
+        __registry.Enum<global::SuperMetroid.Core.Enemies.Rios.GerutaFlames>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaFlames"), false);
         global::SuperMetroid.Core.Spatial.PixelVelocity<global::SuperMetroid.Core.Spatial.RoomPixels>.__StateRegister(__registry);
-        __registry.Enum<global::SuperMetroid.Core.Enemies.Rios.GerutaAction>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaAction"), strict: false);
+        __registry.Enum<global::SuperMetroid.Core.Enemies.Rios.GerutaAction>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaAction"), false);
     }
 
     /// <summary>

@@ -85,7 +85,7 @@ public sealed partial class GerutaFollowerState : IStateGraphNode
             static (__reader) => new global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerState(__reader, default),
             static (__value, __visitor) => { ((global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerState)__value).__StateVisit_SuperMetroid_Core_Enemies_Rios_GerutaFollowerState(__visitor); });
         // The enum is registered before AnimationPlayback of that enum, which uses it.
-        __registry.Enum<global::SuperMetroid.Core.Enemies.Rios.GerutaSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaSegment"), strict: false);
+        __registry.Enum<global::SuperMetroid.Core.Enemies.Rios.GerutaSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaSegment"), false);
         global::SuperMetroid.Core.Animation.AnimationPlayback<global::SuperMetroid.Core.Enemies.Rios.GerutaSegment>.__StateRegister(__registry);
     }
 

@@ -4,4 +4,4 @@ using SuperMetroid.Core.Progression;
 namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>Source text and percentage-capable inventory for typewriter creation.</summary>
-public sealed record EndingTypewriterSetup(EndingInventorySnapshot Inventory, TextLanguage Language, EndingTypewriterText Text);
+public sealed partial record EndingTypewriterSetup(EndingInventorySnapshot Inventory, TextLanguage Language, EndingTypewriterText Text);

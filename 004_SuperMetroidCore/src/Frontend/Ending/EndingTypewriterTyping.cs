@@ -1,4 +1,4 @@
 namespace SuperMetroid.Core.Frontend.Ending;
 
 /// <summary>Faithful count of deterministic text characters visible in the current sequence.</summary>
-public readonly record struct EndingTypewriterTyping(int Characters);
+public readonly partial record struct EndingTypewriterTyping(int Characters);

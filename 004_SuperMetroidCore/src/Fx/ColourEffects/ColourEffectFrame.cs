@@ -3,4 +3,4 @@ namespace SuperMetroid.Core.Fx.ColourEffects;
 /// <summary>Which timeline frame of a colour effect is being shown.</summary>
 /// <param name="Effect">The sequence.</param>
 /// <param name="Frame">The frame index.</param>
-public readonly record struct ColourEffectFrame(ColourEffectId Effect, int Frame);
+public readonly partial record struct ColourEffectFrame(ColourEffectId Effect, int Frame);

@@ -92,12 +92,12 @@ internal abstract partial class DoorCapObject
             new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorCapObject"));
         __registry.Enum<ColoredDoorOrientation>(
             new StateGraphName("SuperMetroid.Core.Rooms.Doors.ColoredDoorOrientation"),
-            requiresSequentialValues: false);
+            false);
         // DoorCapSegment is the base's segment type argument, so its enum is registered alongside
         // this class.
         __registry.Enum<DoorCapSegment>(
             new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorCapSegment"),
-            requiresSequentialValues: false);
+            false);
         SequencedRoomObject<
             DoorCapSegment,
             DoorCapShown,

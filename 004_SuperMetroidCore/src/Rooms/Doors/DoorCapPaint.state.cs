@@ -261,7 +261,7 @@ internal abstract partial class DoorCapPaint
             // The color is written with WriteEnum, so its enum is registered with this node.
             __registry.Enum<ColoredDoorColor>(
                 new StateGraphName("SuperMetroid.Core.Rooms.Doors.ColoredDoorColor"),
-                requiresSequentialValues: false);
+                false);
         }
 
         private static readonly StateGraphField __StateField_SuperMetroid_Core_Rooms_Doors_DoorCapPaint_ColoredPaint_0 =

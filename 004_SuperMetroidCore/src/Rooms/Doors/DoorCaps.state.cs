@@ -11,20 +11,20 @@ internal static partial class DoorCaps
             new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorCaps"));
         __registry.Enum<DoorCapShownPaint>(
             new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorCapShownPaint"),
-            requiresSequentialValues: false);
+            false);
         IdentityTable<DoorCapShownPaint, System.Func<DoorCapPaint, DoorCapPaint>>.__StateRegister(__registry);
         __registry.Enum<DoorCapLook>(
             new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorCapLook"),
-            requiresSequentialValues: false);
+            false);
         // OpeningLooks is a list of DoorCapLook, so the sequence type is registered with it.
         __registry.Sequence<DoorCapLook>();
         __registry.Enum<DoorCapLook>(
             new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorCapLook"),
-            requiresSequentialValues: false);
+            false);
         __registry.Sequence<DoorCapLook>();
         __registry.Enum<DoorCapShownPaint>(
             new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorCapShownPaint"),
-            requiresSequentialValues: false);
+            false);
         IdentityTable<DoorCapShownPaint, System.Func<DoorCapPaint, DoorCapPaint>>.__StateRegister(__registry);
         // OpeningLooks and PaintsShown are cataloged by name, so saved references to them map back
         // to these static instances.

@@ -79,13 +79,13 @@ namespace SuperMetroid.Core.Rooms.Doors
         {
             if (!__registry.Begin(typeof(DoorOpeningScrollDefinitions))) { return; }
             __registry.Name(typeof(DoorOpeningScrollDefinitions), new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorOpeningScrollDefinitions", []));
-            __registry.Enum<DoorDirection>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorDirection", []), isFlags: false);
+            __registry.Enum<DoorDirection>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorDirection", []), false);
             Offset16<RoomPixels>.__StateRegister(__registry);
             IdentityTable<DoorDirection, Offset16<RoomPixels>>.__StateRegister(__registry);
             Offset16<BackgroundPixels>.__StateRegister(__registry);
             IdentityTable<DoorDirection, Offset16<BackgroundPixels>>.__StateRegister(__registry);
             IdentityTable<DoorDirection, int>.__StateRegister(__registry);
-            __registry.Enum<DoorDirection>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorDirection", []), isFlags: false);
+            __registry.Enum<DoorDirection>(new StateGraphName("SuperMetroid.Core.Rooms.Doors.DoorDirection", []), false);
             IdentityTable<DoorDirection, int>.__StateRegister(__registry);
             Offset16<RoomPixels>.__StateRegister(__registry);
             IdentityTable<DoorDirection, Offset16<RoomPixels>>.__StateRegister(__registry);

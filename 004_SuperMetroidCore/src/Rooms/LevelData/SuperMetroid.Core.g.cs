@@ -9,16 +9,16 @@ namespace SuperMetroid.Core.Rooms.LevelData
                 return;
             }
             __registry.Name(typeof(BombableReactionKeys), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombableReactionKeys", new global::System.Type[0]));
-            __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombableReaction", new global::System.Type[0]), isFlags: false);
+            __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombableReaction", new global::System.Type[0]), false);
             global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>.__StateRegister(__registry);
             __registry.Sequence<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>();
-            __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombableReaction", new global::System.Type[0]), isFlags: false);
+            __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombableReaction", new global::System.Type[0]), false);
             global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>.__StateRegister(__registry);
             __registry.Sequence<global::SuperMetroid.Core.Rooms.LevelData.BombableReaction>();
-            __registry.Catalog(typeof(BombableReactionKeys), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombableReactionKeys", new global::System.Type[0]), new global::SuperMetroid.Core.StateGraphCatalogMember[]{new global::SuperMetroid.Core.StateGraphCatalogMember(name: "Installed", value: new global::System.Func<object>(() =>
+            __registry.Catalog(typeof(BombableReactionKeys), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombableReactionKeys", new global::System.Type[0]), new global::SuperMetroid.Core.StateGraphCatalogMember[]{new global::SuperMetroid.Core.StateGraphCatalogMember(Name: "Installed", Read: new global::System.Func<object>(() =>
             {
                 return global::SuperMetroid.Core.Rooms.LevelData.BombableReactionKeys.Installed;
-            })), new global::SuperMetroid.Core.StateGraphCatalogMember(name: "ListedOrder", value: new global::System.Func<object>(() =>
+            })), new global::SuperMetroid.Core.StateGraphCatalogMember(Name: "ListedOrder", Read: new global::System.Func<object>(() =>
             {
                 return global::SuperMetroid.Core.Rooms.LevelData.BombableReactionKeys.ListedOrder;
             }))});
@@ -122,7 +122,7 @@ namespace SuperMetroid.Core.Rooms.LevelData
             {
                 __value.__StateVisit_SuperMetroid_Core_Rooms_LevelData_BombBlockRestoreDraw(__visitor);
             }, descriptor: "SuperMetroid.Core.Rooms.LevelData.BombBlockRestoreDraw{(Layout):SuperMetroid.Core.Rooms.RoomObjects.BlockArrangement;Layout:SuperMetroid.Core.Rooms.RoomObjects.BlockArrangement;}");
-            __registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.BlockArrangement>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.BlockArrangement", new global::System.Type[0]), isFlags: false);
+            __registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.BlockArrangement>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.BlockArrangement", new global::System.Type[0]), false);
         }
 
         private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Rooms_LevelData_BombBlockRestoreDraw_0 = new global::SuperMetroid.Core.StateGraphField("SuperMetroid.Core.Rooms.LevelData.BombBlockRestoreDraw", "Layout");
@@ -143,16 +143,16 @@ namespace SuperMetroid.Core.Rooms.LevelData
                 return;
             }
             __registry.Name(typeof(BombSpecialBlockReactions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombSpecialBlockReactions", new global::System.Type[0]));
-            __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction", new global::System.Type[0]), isFlags: false);
+            __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction", new global::System.Type[0]), false);
             global::SuperMetroid.Core.Compatibility.BombRevealedSpeedBlockLookalikes<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>.__StateRegister(__registry);
             global::SuperMetroid.Core.IdentityTable<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>.__StateRegister(__registry);
-            __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction", new global::System.Type[0]), isFlags: false);
+            __registry.Enum<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction", new global::System.Type[0]), false);
             global::SuperMetroid.Core.IdentityTable<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>.__StateRegister(__registry);
             global::SuperMetroid.Core.Compatibility.BombRevealedSpeedBlockLookalikes<global::SuperMetroid.Core.Rooms.LevelData.SpecialBlockReaction, global::SuperMetroid.Core.Rooms.RoomObjects.LastingBlockReactionChange>.__StateRegister(__registry);
-            __registry.Catalog(typeof(BombSpecialBlockReactions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombSpecialBlockReactions", new global::System.Type[0]), new global::SuperMetroid.Core.StateGraphCatalogMember[]{new global::SuperMetroid.Core.StateGraphCatalogMember(name: "Changes", value: new global::System.Func<object>(() =>
+            __registry.Catalog(typeof(BombSpecialBlockReactions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.BombSpecialBlockReactions", new global::System.Type[0]), new global::SuperMetroid.Core.StateGraphCatalogMember[]{new global::SuperMetroid.Core.StateGraphCatalogMember(Name: "Changes", Read: new global::System.Func<object>(() =>
             {
                 return global::SuperMetroid.Core.Rooms.LevelData.BombSpecialBlockReactions.Changes;
-            })), new global::SuperMetroid.Core.StateGraphCatalogMember(name: "SpeedBlockLookalikes", value: new global::System.Func<object>(() =>
+            })), new global::SuperMetroid.Core.StateGraphCatalogMember(Name: "SpeedBlockLookalikes", Read: new global::System.Func<object>(() =>
             {
                 return global::SuperMetroid.Core.Rooms.LevelData.BombSpecialBlockReactions.SpeedBlockLookalikes;
             }))});
@@ -211,11 +211,11 @@ namespace SuperMetroid.Core.Rooms.LevelData
                 return;
             }
             __registry.Name(typeof(CollectibleBlockPairKeys), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.CollectibleBlockPairKeys", new global::System.Type[0]));
-            __registry.Enum<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Compatibility.CollectibleBlockPairs+Pair", new global::System.Type[0]), isFlags: false);
+            __registry.Enum<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Compatibility.CollectibleBlockPairs+Pair", new global::System.Type[0]), false);
             global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>.__StateRegister(__registry);
-            __registry.Enum<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Compatibility.CollectibleBlockPairs+Pair", new global::System.Type[0]), isFlags: false);
+            __registry.Enum<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Compatibility.CollectibleBlockPairs+Pair", new global::System.Type[0]), false);
             global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Compatibility.CollectibleBlockPairs.Pair>.__StateRegister(__registry);
-            __registry.Catalog(typeof(CollectibleBlockPairKeys), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.CollectibleBlockPairKeys", new global::System.Type[0]), new global::SuperMetroid.Core.StateGraphCatalogMember[]{new global::SuperMetroid.Core.StateGraphCatalogMember(name: "Installed", value: new global::System.Func<object>(() =>
+            __registry.Catalog(typeof(CollectibleBlockPairKeys), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.LevelData.CollectibleBlockPairKeys", new global::System.Type[0]), new global::SuperMetroid.Core.StateGraphCatalogMember[]{new global::SuperMetroid.Core.StateGraphCatalogMember(Name: "Installed", Read: new global::System.Func<object>(() =>
             {
                 return global::SuperMetroid.Core.Rooms.LevelData.CollectibleBlockPairKeys.Installed;
             }))});

@@ -194,10 +194,10 @@ internal static partial class RoomObjectScrollChangeDefinitions
         }
 
         __registry.Name(typeof(RoomObjectScrollChangeDefinitions), new("SuperMetroid.Core.Rooms.RoomObjects.RoomObjectScrollChangeDefinitions"));
-        __registry.Enum<RoomScrollChange>(new("SuperMetroid.Core.Rooms.RoomObjects.RoomScrollChange"), useStableCodes: false);
+        __registry.Enum<RoomScrollChange>(new("SuperMetroid.Core.Rooms.RoomObjects.RoomScrollChange"), false);
         __registry.Array<ScreenScrollChange>();
         __registry.FrozenDictionary<RoomScrollChange, ScreenScrollChange[]>();
-        __registry.Enum<RoomScrollChange>(new("SuperMetroid.Core.Rooms.RoomObjects.RoomScrollChange"), useStableCodes: false);
+        __registry.Enum<RoomScrollChange>(new("SuperMetroid.Core.Rooms.RoomObjects.RoomScrollChange"), false);
         __registry.Array<ScreenScrollChange>();
         __registry.FrozenDictionary<RoomScrollChange, ScreenScrollChange[]>();
         __registry.Catalog(

@@ -148,8 +148,8 @@ public sealed partial class SamusArmCannonPlacement : IStateGraphNode
         // the enums.
         global::SuperMetroid.Core.Spatial.Offset16<global::SuperMetroid.Core.Spatial.RoomPixels>.__StateRegister(__registry);
         __registry.ImmutableDictionary<global::SuperMetroid.Core.Samus.Poses.SamusAnimationFrame, global::SuperMetroid.Core.Spatial.Offset16<global::SuperMetroid.Core.Spatial.RoomPixels>>();
-        __registry.Enum<global::SuperMetroid.Core.Samus.Drawing.SamusArmCannonDrawOrder>(new StateGraphName("SuperMetroid.Core.Samus.Drawing.SamusArmCannonDrawOrder"), serializable: false);
-        __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirection>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirection"), serializable: false);
+        __registry.Enum<global::SuperMetroid.Core.Samus.Drawing.SamusArmCannonDrawOrder>(new StateGraphName("SuperMetroid.Core.Samus.Drawing.SamusArmCannonDrawOrder"), false);
+        __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirection>(new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirection"), false);
     }
 
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Samus_Artwork_SamusArmCannonPlacement_0 =

@@ -100,10 +100,10 @@ public static partial class SamusAtmosphereSheetDefinitions
         }
 
         __registry.Name(typeof(global::SuperMetroid.Core.Samus.Artwork.SamusAtmosphereSheetDefinitions), new StateGraphName("SuperMetroid.Core.Samus.Artwork.SamusAtmosphereSheetDefinitions"));
-        __registry.Enum<global::SuperMetroid.Core.Samus.Artwork.SamusAtmosphereFrame>(new StateGraphName("SuperMetroid.Core.Samus.Artwork.SamusAtmosphereFrame"), serializable: false);
+        __registry.Enum<global::SuperMetroid.Core.Samus.Artwork.SamusAtmosphereFrame>(new StateGraphName("SuperMetroid.Core.Samus.Artwork.SamusAtmosphereFrame"), false);
         __registry.Sequence<global::SuperMetroid.Core.Samus.Artwork.SamusAtmosphereFrame>();
         __registry.Dictionary<global::SuperMetroid.Core.Samus.Artwork.SamusAtmosphereFrame, string>();
-        __registry.Enum<global::SuperMetroid.Core.Samus.Artwork.SamusAtmosphereFrame>(new StateGraphName("SuperMetroid.Core.Samus.Artwork.SamusAtmosphereFrame"), serializable: false);
+        __registry.Enum<global::SuperMetroid.Core.Samus.Artwork.SamusAtmosphereFrame>(new StateGraphName("SuperMetroid.Core.Samus.Artwork.SamusAtmosphereFrame"), false);
         __registry.Sequence<global::SuperMetroid.Core.Samus.Artwork.SamusAtmosphereFrame>();
         __registry.Dictionary<global::SuperMetroid.Core.Samus.Artwork.SamusAtmosphereFrame, string>();
         // Publishes the four lists and the private Names dictionary to the serializer by name.

@@ -79,7 +79,7 @@ public sealed partial class InstalledPhantoonDoorFrames : IRoomObjectFamilyPictu
             null);
         // The enum and the generic frame-images type are registered here so that the saved Images
         // value can be described.
-        __registry.Enum<PhantoonDoorDraw>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorDraw", []), isFlagsEnum: false);
+        __registry.Enum<PhantoonDoorDraw>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorDraw", []), false);
         RoomObjectFrameImages<PhantoonDoorDraw>.__StateRegister(__registry);
     }
 

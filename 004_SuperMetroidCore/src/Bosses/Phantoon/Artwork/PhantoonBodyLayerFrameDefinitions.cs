@@ -16,9 +16,9 @@ internal static partial class PhantoonBodyLayerFrameDefinitions
         }
 
         __registry.Name(typeof(PhantoonBodyLayerFrameDefinitions), new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.Artwork.PhantoonBodyLayerFrameDefinitions", []));
-        __registry.Enum<EnemyFrameId>(new StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId", []), isFlagsEnum: false);
+        __registry.Enum<EnemyFrameId>(new StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId", []), false);
         __registry.Set<EnemyFrameId>();
-        __registry.Enum<EnemyFrameId>(new StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId", []), isFlagsEnum: false);
+        __registry.Enum<EnemyFrameId>(new StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId", []), false);
         __registry.Set<EnemyFrameId>();
         // The set is exposed to the state graph under the name "Frames", read through the getter
         // when the catalogue is used.

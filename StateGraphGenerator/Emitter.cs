@@ -695,7 +695,8 @@ internal sealed class Emitter
                 RestoringConstructor(text);
             }
 
-            if (Describes() && !held.Any(n => n == "Describe" || n.EndsWith(".Describe", StringComparison.Ordinal)))
+            if (Describes() && !type.GetMembers().OfType<IMethodSymbol>().Any(m => !m.IsStatic && m.Parameters.Length == 1
+                    && (m.Name == "Describe" || m.Name.EndsWith(".Describe", StringComparison.Ordinal))))
             {
                 text.Append("    void ").Append(Core).Append("IStateGraphNode.Describe(").Append(Core).Append("IStateGraphRegistry __registry) => __StateRegister(__registry);\n");
             }

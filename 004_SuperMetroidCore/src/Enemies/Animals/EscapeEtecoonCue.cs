@@ -48,9 +48,3 @@ internal abstract partial record EscapeEtecoonCue : IStateGraphNode
             Ensure.NotNull(cases, nameof(cases)).LowTideRunStarts(this, context);
     }
 }
-/// <summary>The exhaustive per-case match of <see cref="EscapeEtecoonCue.Move"/>/<see cref="EscapeEtecoonCue.Signal"/>/<see cref="EscapeEtecoonCue.LowTideRunStarts"/>, each branch resolving its own <see cref="EscapeEtecoonCue"/> case (context in,
-/// result out).</summary>
-internal sealed record EscapeEtecoonCueCases<TContext, TResult>(
-    Func<EscapeEtecoonCue.Move, TContext, TResult> Move,
-    Func<EscapeEtecoonCue.Signal, TContext, TResult> Signal,
-    Func<EscapeEtecoonCue.LowTideRunStarts, TContext, TResult> LowTideRunStarts);

@@ -12,10 +12,9 @@ public sealed partial class CacatacEnemyState
     }
 
     /// <summary>
-    /// Required, so every construction must also set the playback in its initializer; the
-    /// constructor sets only the action.
+    /// The constructor sets only the action; the playback is started once the Cacatac is placed.
     /// </summary>
-    internal required AnimationPlayback<CacatacSegment> Playback { get; set; }
+    internal AnimationPlayback<CacatacSegment> Playback { get; set; }
 
     public HorizontalDirection PatrolDirection { get; internal set; }
     public CacatacAction Action { get; internal set; }

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.States;
 
 namespace SuperMetroid.Core.Enemies.Crawlers;
 

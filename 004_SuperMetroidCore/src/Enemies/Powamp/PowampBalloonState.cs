@@ -25,7 +25,7 @@ public sealed partial class PowampBalloonState : IStateGraphNode
     /// <summary>
     ///     Room-local spawn position.
     /// </summary>
-    public required Position16<RoomPixels> Spawn { get; internal set; }
+    public Position16<RoomPixels> Spawn { get; internal set; }
 
     /// <summary>
     ///     Contact state observed during this frame.

@@ -18,12 +18,17 @@ internal sealed partial class DownwardGateBehavior(EnemyProjectileEngine project
     internal GateBehavior Gate { get; } = new();
 
     [RequestReactions(Exhaustive = true)]
-    public partial void ApplyDownwardGateProjectileRequest(DownwardGateProjectileRequest request)
+    public void ApplyDownwardGateProjectileRequest(DownwardGateProjectileRequest request)
     {
         request.React<DownwardGateBehavior>(ApplyDownwardGateProjectileRequestReactions, this);
     }
 
-    private partial void SpawnDownwardGateProjectile(DownwardGateProjectileSpawn request)
+    /// <summary>A spawn request places a gate projectile; a wake request wakes the one on its block.</summary>
+    private static DownwardGateProjectileRequestReactions<DownwardGateBehavior> ApplyDownwardGateProjectileRequestReactions { get; } = new(
+        static (spawn, behavior) => behavior.SpawnDownwardGateProjectile(spawn),
+        static (wake, behavior) => behavior.WakeDownwardGateProjectile(wake.RoomObjectBlock));
+
+    private void SpawnDownwardGateProjectile(DownwardGateProjectileSpawn request)
     {
         RoomEnemyProjectileKind kind = request.Kind == DownwardGateProjectileKind.Closed
             ? RoomEnemyProjectileKind.DownwardGateClosed
@@ -57,7 +62,7 @@ internal sealed partial class DownwardGateBehavior(EnemyProjectileEngine project
         _gateProjectiles[request.RoomObjectBlock] = projectile;
     }
 
-    private partial void WakeDownwardGateProjectile(Position16<RoomBlocks> roomObjectBlock)
+    private void WakeDownwardGateProjectile(Position16<RoomBlocks> roomObjectBlock)
     {
         // The stored projectile may since have been deleted or its slot reused by another
         // projectile. It only counts if it is still active, is a gate kind, and its state still

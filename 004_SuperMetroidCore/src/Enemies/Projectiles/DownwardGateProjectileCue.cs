@@ -13,12 +13,12 @@ internal abstract partial record DownwardGateProjectileCue
     /// </summary>
     /// <param name="YVelocity">The value it sets.</param>
     [StateGraph]
-    internal sealed partial record SetYVelocity(SignedEightEight YVelocity);
+    internal sealed partial record SetYVelocity(SignedEightEight YVelocity) : DownwardGateProjectileCue;
 
     /// <summary>
     /// The flight carries out something the owner acts on.
     /// </summary>
     /// <param name="Kind">What it carries out.</param>
     [StateGraph]
-    internal sealed partial record Signal(Rooms.RoomObjects.DownwardGateProjectileCueKind Kind);
+    internal sealed partial record Signal(Rooms.RoomObjects.DownwardGateProjectileCueKind Kind) : DownwardGateProjectileCue;
 }

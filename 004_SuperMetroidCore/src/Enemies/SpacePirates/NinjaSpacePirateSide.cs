@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
 using SuperMetroid.Core.Spatial;
-using EnemyFrameId = Artwork.EnemyFrameId;
+using EnemyFrameId = SuperMetroid.Core.Enemies.Artwork.EnemyFrameId;
 
 /// <summary>
 /// Pose set for one direction of a complete Space Pirate.

@@ -9,7 +9,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.SpacePirates;
 
-partial struct WallSpacePirateClimb : IStateGraphNode
+readonly partial record struct WallSpacePirateClimb : IStateGraphNode
 {
     /// <summary>
     /// Keys for the two properties. The parenthesized keys below name the same values when written

@@ -84,7 +84,7 @@ internal sealed partial class EnemyPresentation : IStateGraphNode {
 			return;
 
 		var image = sheet.Frame(frame);
-		sprites.Add(new ImageSpriteDraw(source, image, position) { Shading = shading,
+		sprites.Add(new ImageSpriteDraw(source, image, position, SpriteMirror.None) { Shading = shading,
 				CorpseRot = CorpseRot(variant.CorpsePlacement(frame), draw.RotRows, image), Depth = draw.Depth });
 	}
 
@@ -103,7 +103,7 @@ internal sealed partial class EnemyPresentation : IStateGraphNode {
 
 		var image = sheet.Frame(name);
 
-		sprites.Add(new ImageSpriteDraw(source, image, origin) { Shading = graphics.Shading,
+		sprites.Add(new ImageSpriteDraw(source, image, origin, SpriteMirror.None) { Shading = graphics.Shading,
 				CorpseRot = CorpseRot(variant.CorpsePlacement(name), rows, image), Translucent = translucent },
 			layering);
 	}

@@ -1,3 +1,5 @@
+using SuperMetroid.Core.Progression;
+
 namespace SuperMetroid.Core.Enemies;
 
 internal partial record EnemyShotContext(

@@ -65,7 +65,7 @@ public sealed partial class RoomEnemyPlace : ISolidEnemy, IEnemyTerrainBody, ISt
     internal IEnemyEntity? FoundEntity => _leftovers.Found(Occupant is null ? null : Entity);
 
     internal TRecord? ClearedByKill<TRecord>() where TRecord : class, new() =>
-        _leftovers.ClearedByKill<TRecord>(killedByPlayer: Occupant is not null);
+        _leftovers.ClearedByKill<TRecord>(held: Occupant is not null);
 
     /// <summary>Binds one authored entry to this place. The running entity leaves before the replacement one
     /// is bound, and the animation clock restarts.</summary>

@@ -78,7 +78,7 @@ internal sealed partial class DragonBehavior(
     /// <summary>The wing's first animation.</summary>
     private static DragonWingState StartingWingState() =>
         new() { Playback = new(DragonAnimations.StartingWith(
-            DragonSegment.WingsFacingLeft)) };
+            DragonSegment.WingsFacingLeft), AnimationPlace.StartOfAnimation) };
 
     /// <summary>
     /// The first wing step: the wing ignores contact with Samus.
@@ -99,7 +99,7 @@ internal sealed partial class DragonBehavior(
                 DragonPart.Body, DragonPart.Wing),
             StartingWingState())
         {
-            Playback = new(DragonAnimations.StartingWith(DragonSegment.IdleFacingLeft))
+            Playback = new(DragonAnimations.StartingWith(DragonSegment.IdleFacingLeft), AnimationPlace.StartOfAnimation)
         };
 
     /// <summary>

@@ -300,8 +300,8 @@ internal sealed partial class ElevatorBehavior(
             place,
             elevatorEnemyState,
             ElevatorAnimations.Segments,
-            readPlayback: state => state.Playback,
-            writePlayback: (state, playback) => state.Playback = playback);
+            read: state => state.Playback,
+            write: (state, playback) => state.Playback = playback);
     }
     #endregion
 

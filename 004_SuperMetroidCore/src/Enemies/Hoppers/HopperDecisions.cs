@@ -18,7 +18,7 @@ internal static partial class HopperDecisions
     /// "1 in 2" random.
     /// </summary>
     internal static readonly RandomChance HopsBig = RandomChance.Highest(
-        numerator: 1,
-        sampleField: RandomSampleField.OneOf(2)
+        values: 1,
+        field: RandomSampleField.OneOf(2)
     );
 }

@@ -89,7 +89,7 @@ internal abstract partial class MagdollitePartEntity : CommonParticipationEnemyE
 		get
 		{
 			RoomEnemyOccupant occupant = Occupant;
-			EnemyShotReaction shot = occupant.Definition.Shot;
+			EnemyReaction shot = occupant.Definition.Shot;
 			return ReferenceEquals(shot, MagdolliteReactions.Shot) ? OwnShot : base.ShotReaction;
 		}
 	}

@@ -10,22 +10,22 @@ internal static partial class OumAnimationChoices
     /// the left-facing one, in all four choices.
     /// </summary>
     internal static OumSegment Idle(HorizontalDirection facing)
-        => facing == HorizontalDirection.FacingRight
+        => facing == HorizontalDirection.Right
             ? OumSegment.FacingRightIdle
             : OumSegment.FacingLeftIdle;
 
     internal static OumSegment Attacking(HorizontalDirection facing)
-        => facing == HorizontalDirection.FacingRight
+        => facing == HorizontalDirection.Right
             ? OumSegment.FacingRightAttacking
             : OumSegment.FacingLeftAttacking;
 
     internal static OumSegment RollingForwards(HorizontalDirection facing)
-        => facing == HorizontalDirection.FacingRight
+        => facing == HorizontalDirection.Right
             ? OumSegment.FacingRightRollingForwards
             : OumSegment.FacingLeftRollingForwards;
 
     internal static OumSegment RollingBackwards(HorizontalDirection facing)
-        => facing == HorizontalDirection.FacingRight
+        => facing == HorizontalDirection.Right
             ? OumSegment.FacingRightRollingBackwards
             : OumSegment.FacingLeftRollingBackwards;
 }

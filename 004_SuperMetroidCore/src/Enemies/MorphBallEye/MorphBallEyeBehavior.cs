@@ -65,13 +65,13 @@ internal sealed partial class MorphBallEyeBehavior(EnemyAudioQueue audio) : IEne
     }
 
     private IdentityTable<MorphBallEyeAction, Action<MorphBallEyeBodySpawnSettings, RoomEnemyPlace, MorphBallEyeEnemyState, SamusState>>
-        RunMorphBallEyeMainForMorphBallEyeAction => field ??= new()
+        RunMorphBallEyeMainForMorphBallEyeAction => field ??= new(new Dictionary<MorphBallEyeAction, Action<MorphBallEyeBodySpawnSettings, RoomEnemyPlace, MorphBallEyeEnemyState, SamusState>>
         {
             [MorphBallEyeAction.WaitForSamus] = (settings, place, state, samus) => WaitForSamusNearMorphBallEye(settings, place, state, samus),
             [MorphBallEyeAction.Activating] = (_, place, state, samus) => AdvanceMorphBallEyeActivation(place, state, samus),
             [MorphBallEyeAction.Active] = (settings, place, state, samus) => TrackSamusWithMorphBallEye(settings, place, state, samus),
             [MorphBallEyeAction.Deactivating] = (_, place, state, samus) => AdvanceMorphBallEyeDeactivation(state)
-        };
+        });
 
     private void RunMorphBallEyeMain(
         MorphBallEyeBodySpawnSettings morphBallEyeBodySpawnSettings,

@@ -79,9 +79,9 @@ internal sealed partial class NoobTubeBehavior(
 
     private static NoobTubePieceStartCases<int, Animation<NoobTubeProjectileSegment>> PieceStartAnimations { get; } =
         new(
-            atSegment: (start, _) =>
+            AtSegment: (start, _) =>
                 NoobTubeProjectileAnimations.StartingAt[start.Segment],
-            shardFlight: (flight, _) =>
+            ShardFlight: (flight, _) =>
                 NoobTubeProjectileAnimations.ShardAnimations[flight.Shard]);
 
     public void SpawnNoobTubeProjectile(NoobTubeProjectileRequest request)

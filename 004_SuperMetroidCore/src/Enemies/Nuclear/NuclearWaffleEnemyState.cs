@@ -58,7 +58,7 @@ public sealed partial class NuclearWaffleEnemyState : IStateGraphNode
     /// <summary>
     /// Gets the current sprite graphics.
     /// </summary>
-    public SpriteGraphics? Graphics { get; internal set; }
+    public SpriteGraphics Graphics { get; internal set; }
 
     /// <summary>
     /// Gets the fixed projectile link table in spawn order.

@@ -58,7 +58,7 @@ internal sealed partial class PlatformsEntity : CommonParticipationEnemyEntity, 
     /// depends on horizontal movement.
     /// </summary>
     internal void ShowFrozenFrame(EnemyBombHitContext context) {
-        EnemyBombHitContext hit = NotNull(context, nameof(context));
+        EnemyBombHitContext hit = Ensure.NotNull(context, nameof(context));
         if (hit.Enemy.Freeze.IsRunning) {
             hit.Enemy.Frame = PlatformsBehavior.TripperFrozenFrame(state.XMovement);
         }
@@ -68,7 +68,7 @@ internal sealed partial class PlatformsEntity : CommonParticipationEnemyEntity, 
     /// A shot hit swaps the frame only when that hit froze the enemy.
     /// </summary>
     internal void ShowFrozenFrame(EnemyShotHitContext context) {
-        EnemyShotHitContext hit = NotNull(context, nameof(context));
+        EnemyShotHitContext hit = Ensure.NotNull(context, nameof(context));
         if (hit.Froze) {
             hit.Enemy.Frame = PlatformsBehavior.TripperFrozenFrame(state.XMovement);
         }

@@ -105,8 +105,8 @@ internal sealed partial class PolypBehavior : IEnemySpecies, IEnemySpawnFactory<
             place,
             polypEnemyState,
             PolypAnimations.Segments,
-            getPlayback: state => state.Playback,
-            setPlayback: (state, playback) => state.Playback = playback
+            read: state => state.Playback,
+            write: (state, playback) => state.Playback = playback
         );
 
     internal void RunPolypMainAi(RoomEnemyOccupant occupant, RoomEnemyPlace place, PolypEnemyState polypEnemyState, IEnemyAiFrame frame) =>

@@ -41,26 +41,26 @@ internal abstract partial class EnemyProjectileAnimation
 
     private static EnemyProjectileFrameStepReactions<EnemyProjectile> AdvanceReactions { get; } =
         new(
-            shown: (shown, projectile) =>
+            Show: (shown, projectile) =>
             {
                 projectile.FrameHold = WrappingCountdown.Start(shown.Duration);
                 projectile.Frame = shown.Frame;
                 projectile.FramePlacement = shown.Placement;
             },
-            heldForGood: (held, projectile) =>
+            ShowForGood: (held, projectile) =>
             {
                 projectile.StopFrameHold();
                 projectile.Frame = held.Frame;
                 projectile.FramePlacement = held.Placement;
             },
-            hidden: (hidden, projectile) =>
+            Hide: (hidden, projectile) =>
             {
                 projectile.FrameHold = WrappingCountdown.Start(hidden.Duration);
                 // The hold keeps counting, but with no frame ShownPictures yields nothing.
                 projectile.Frame = null;
             },
-            rest: (_, projectile) => projectile.StopFrameHold(),
-            delete: (_, projectile) => projectile.Delete());
+            Rest: (_, projectile) => projectile.StopFrameHold(),
+            Delete: (_, projectile) => projectile.Delete());
 }
 
 internal partial class EnemyProjectileBehavior

@@ -5,6 +5,6 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 internal static partial class EnemyProjectileRandomBranchDefinitions
 {
     internal static readonly RandomChance RandomAnimationChange = RandomChance.Highest(
-        basisProbability: 1,
+        values: 1,
         RandomSampleField.RangePart(4));
 }

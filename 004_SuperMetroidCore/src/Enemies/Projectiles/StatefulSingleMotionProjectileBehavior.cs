@@ -16,5 +16,5 @@ internal sealed class StatefulSingleMotionProjectileBehavior<TState>(
 	/// Starts empty and is built per instance, so states added to one behavior are never shared
 	/// with another.
 	/// </summary>
-	internal EnemyProjectileStates<TState> States { get; } = [];
+	internal EnemyProjectileStates<TState> States { get; } = new();
 }

@@ -106,12 +106,12 @@ internal static partial class PuyoHopDefinitions
             HopRollParity,
             [
                 new WeightedRandomOutcome<PuyoHopType>(
-                    Weight: 1,
-                    Value: PuyoHopType.NormalSmall),
+                    Values: 1,
+                    Outcome: PuyoHopType.NormalSmall),
 
                 new WeightedRandomOutcome<PuyoHopType>(
-                    Weight: 1,
-                    Value: PuyoHopType.NormalBig)
+                    Values: 1,
+                    Outcome: PuyoHopType.NormalBig)
             ]);
 
     /// <summary>
@@ -122,16 +122,16 @@ internal static partial class PuyoHopDefinitions
             HopRoll,
             [
                 new WeightedRandomOutcome<PuyoHopType>(
-                    Weight: 1,
-                    Value: PuyoHopType.NormalSmall),
+                    Values: 1,
+                    Outcome: PuyoHopType.NormalSmall),
 
                 new WeightedRandomOutcome<PuyoHopType>(
-                    Weight: 1,
-                    Value: PuyoHopType.NormalBig),
+                    Values: 1,
+                    Outcome: PuyoHopType.NormalBig),
 
                 new WeightedRandomOutcome<PuyoHopType>(
-                    Weight: 6,
-                    Value: PuyoHopType.NormalLong)
+                    Values: 6,
+                    Outcome: PuyoHopType.NormalLong)
             ]);
 
     /// <summary>
@@ -140,7 +140,7 @@ internal static partial class PuyoHopDefinitions
     /// </summary>
     internal static readonly RandomChance BigDroppedBounce =
         RandomChance.Highest(
-            output: 1,
+            values: 1,
             HopRollParity);
 
     /// <summary>

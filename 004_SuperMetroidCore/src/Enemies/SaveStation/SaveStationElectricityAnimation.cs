@@ -20,7 +20,7 @@ internal sealed partial class SaveStationElectricityAnimation
 	/// </summary>
 	public SaveStationElectricityAnimation()
 		: base(
-			overlay: SaveStationElectricityAnimations.Discharge.Phases[0].Segment,
+			startsAt: SaveStationElectricityAnimations.Discharge.Phases[0].Segment,
 			animation: SaveStationElectricityAnimations.Discharge,
 			cues: EnemyProjectileCueRunners.Common<SaveStationElectricitySegment>())
 	{

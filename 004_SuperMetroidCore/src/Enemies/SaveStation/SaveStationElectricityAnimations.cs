@@ -32,7 +32,7 @@ internal static partial class SaveStationElectricityAnimations
 	/// </summary>
 	internal static Animation<SaveStationElectricitySegment> Discharge { get; } = new(
 		[
-			Segments.Repeated(SaveStationElectricitySegment.Cycle, times: 20),
+			Segments.Repeated(SaveStationElectricitySegment.Cycle, plays: 20),
 			Segments.Whole(SaveStationElectricitySegment.Deletion),
 		],
 		AnimationEnd.Holds);

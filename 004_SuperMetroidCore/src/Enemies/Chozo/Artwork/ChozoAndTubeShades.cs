@@ -8,7 +8,7 @@ internal static partial class ChozoAndTubeShades
     /// <summary>
     /// Each shade is created once and shared, so every read returns the same instance.
     /// </summary>
-    internal static PictureShade WreckedShipStatue { get; } = new PictureShade("chozo-statue-wrecked-ship");
-    internal static PictureShade LowerNorfairStatue { get; } = new PictureShade("chozo-statue-lower-norfair");
-    internal static PictureShade TubeCracks { get; } = new PictureShade("noob-tube-cracks");
+    internal static PictureShade WreckedShipStatue { get; } = new PictureShade("chozo-statue-wrecked-ship", 0);
+    internal static PictureShade LowerNorfairStatue { get; } = new PictureShade("chozo-statue-lower-norfair", 0);
+    internal static PictureShade TubeCracks { get; } = new PictureShade("noob-tube-cracks", 0);
 }

@@ -1,14 +1,14 @@
 namespace SuperMetroid.Core.Enemies;
 
+/// <summary>
+/// The explosions an enemy's death can play, in the order of the numbers that name them (see
+/// <see cref="EnemyDeathExplosionDefinitions.LeftoverNumbered"/>).
+/// </summary>
 public enum EnemyDeathExplosion
 {
-    Big,
-    FakeKraid,
-    FakeKraidBehavior,
-    FakeKraidPostAnimation,
-    Instant,
+    Small,
+    KilledBySamusContact,
     Normal,
-    NormalVisit,
-    PhantoonBehavior,
-    Small
+    FakeKraid,
+    Big
 }

@@ -15,22 +15,7 @@ internal enum EnemyDeathAndDropSegment
 	SuperMissiles,
 	PowerBombs,
 	KilledBySamusContact,
-	BigExplosionCue,
-	BlankSurfaceDisplay,
-	DamageProjectileFade,
-	DamageProjectileRippleOut,
-	DeathShineFadeOut,
-	FakeKraidPostAnimationFirstCue,
-	FirstBigExplosionCue,
-	FirstFakeKraidExplosionCue,
-	FirstNormalExplosionCue,
-	FirstPhantoonExplosionCue,
-	NormalExplosionCue,
-	PhantoonExplosionCue,
-	SecondBigExplosionCue,
-	SecondNormalExplosionCue,
-	SecondPhantoonExplosionCue,
-	SpawnDrop
+	BlankSurfaceDisplay
 }
 
 internal enum EnemyDeathAndDropCueKind

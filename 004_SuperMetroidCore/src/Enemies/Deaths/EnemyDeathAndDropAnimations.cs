@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Animation;
+using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Enemies.EffectActors;
 using SuperMetroid.Core.Enemies.Projectiles;
 
 namespace SuperMetroid.Core.Enemies.Deaths;
@@ -28,71 +30,129 @@ internal static partial class EnemyDeathAndDropAnimations {
         return new AnimationBeat<EnemyProjectileFrameId, EnemyDeathAndDropCue>.Event(cue);
     }
 
-    /// <summary>
-    /// Burst count for the Big and Phantoon sequences. Their burst phase runs Hide(3) plus 5 × 2,
-    /// which is 13 duration units.
-    /// </summary>
+    /// <summary>Bursts in the big explosion, after its first frame.</summary>
     private const int BigExplosionBursts = 5;
 
-    /// <summary>
-    /// Burst count for both fake-Kraid sequences. Their burst phase runs 3 + 16 × 2 = 35 duration
-    /// units.
-    /// </summary>
+    /// <summary>Bursts in the fake-Kraid explosion, after its first frame.</summary>
     private const int FakeKraidExplosionBursts = 16;
 
+    /// <summary>How long each flash of a pickup lasts, shown and then hidden.</summary>
+    private const int PickupFlash = 8;
+
+    /// <summary>Effect actors thrown up by a big explosion land within 16 pixels of its centre.</summary>
+    private static readonly EnemyDeathSpriteSpread BigExplosionSpread =
+        new(RandomSampleField.OneOf(32), RandomSampleField.OneOf(32), 16);
+
     /// <summary>
-    /// The damage-projectile fade and ripple-out segments each name the other in their chain, so
-    /// the two form a cycle. SpawnDrop holds only the spawn-drop cue and chains to
-    /// DeathShineFadeOut with Frames: 0.
+    /// Every segment of the death and drop projectile. The explosions end by turning into a pickup
+    /// (or into the respawn pause, when the roll leaves none); the pickups flash until Samus takes
+    /// them or their lifetime ends; the respawn pause brings a respawning enemy back and goes.
     /// </summary>
     internal static HidingUnpausedAnimationSegments<
         EnemyDeathAndDropSegment,
         EnemyProjectileFrameId,
         EnemyDeathAndDropCue
-    > Segments { get; } = [
-        new(
-            EnemyDeathAndDropSegment.DamageProjectileFade,
+    > Segments { get; } = new(
+        new Dictionary<EnemyDeathAndDropSegment, IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, EnemyDeathAndDropCue>[]>
+        {
+            [EnemyDeathAndDropSegment.RespawnPause] =
             [
-                Show(EnemyProjectileFrameId.None, 6)
+                Hide(1),
+                Signal(EnemyDeathAndDropCueKind.RespawnEnemy),
+                Signal(EnemyDeathAndDropCueKind.Delete)
             ],
+            [EnemyDeathAndDropSegment.BlankSurfaceDisplay] =
             [
-                new ChainFrom<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.DamageProjectileRippleOut,
-                    Frames: -1
-                )
-            ]),
-        new(
-            EnemyDeathAndDropSegment.DamageProjectileRippleOut,
-            [
-                Show(EnemyProjectileFrameId.DamageProjectile, 6)
+                Hide(1),
+                Signal(EnemyDeathAndDropCueKind.Delete)
             ],
+            [EnemyDeathAndDropSegment.SmallExplosion] =
             [
-                new ChainFrom<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.DamageProjectileFade,
-                    Frames: -1
-                )
-            ]),
-        new(
-            EnemyDeathAndDropSegment.SpawnDrop,
-            [
-                Cue(EnemyDeathAndDropCue.SpawnDrop)
+                Signal(EnemyDeathAndDropCueKind.PlaySmallExplosionSound),
+                Show(EnemyProjectileFrameId.ExplosionInitial, 4),
+                Show(EnemyProjectileFrameId.NormalExplosionFirstBurst, 4),
+                Show(EnemyProjectileFrameId.NormalExplosionSecondBurst, 4),
+                Signal(EnemyDeathAndDropCueKind.BecomePickup)
             ],
+            [EnemyDeathAndDropSegment.KilledBySamusContact] =
             [
-                new ChainFrom<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.DeathShineFadeOut,
-                    Frames: 0
-                )
-            ])
-    ];
-
-    private static readonly bool __StateCatalogInitialized;
+                Signal(EnemyDeathAndDropCueKind.PlayContactKilledSound),
+                Show(EnemyProjectileFrameId.NormalExplosionFirstBurst, 4),
+                Show(EnemyProjectileFrameId.NormalExplosionSecondBurst, 4),
+                Signal(EnemyDeathAndDropCueKind.BecomePickup)
+            ],
+            [EnemyDeathAndDropSegment.NormalExplosion] =
+            [
+                Signal(EnemyDeathAndDropCueKind.PlayEnemyKilledSound),
+                Show(EnemyProjectileFrameId.ExplosionInitial, 4),
+                Show(EnemyProjectileFrameId.NormalExplosionFirstBurst, 4),
+                Show(EnemyProjectileFrameId.NormalExplosionSecondBurst, 4),
+                Show(EnemyProjectileFrameId.NormalExplosionFirstBurst, 4),
+                Show(EnemyProjectileFrameId.NormalExplosionSecondBurst, 4),
+                Signal(EnemyDeathAndDropCueKind.BecomePickup)
+            ],
+            [EnemyDeathAndDropSegment.BigExplosion] =
+            [
+                Signal(EnemyDeathAndDropCueKind.PlayEnemyKilledSound),
+                Show(EnemyProjectileFrameId.ExplosionInitial, 4),
+                .. Bursts(BigExplosionBursts)
+            ],
+            [EnemyDeathAndDropSegment.BigExplosionEnd] =
+            [
+                Hide(16),
+                Signal(EnemyDeathAndDropCueKind.BecomePickup)
+            ],
+            [EnemyDeathAndDropSegment.FakeKraidExplosion] =
+            [
+                Signal(EnemyDeathAndDropCueKind.PlayEnemyKilledSound),
+                Show(EnemyProjectileFrameId.ExplosionInitial, 4),
+                .. Bursts(FakeKraidExplosionBursts)
+            ],
+            [EnemyDeathAndDropSegment.FakeKraidExplosionEnd] =
+            [
+                Hide(3),
+                Signal(EnemyDeathAndDropCueKind.BecomePickup)
+            ],
+            [EnemyDeathAndDropSegment.SmallEnergy] = Flashing(),
+            [EnemyDeathAndDropSegment.BigEnergy] = Flashing(),
+            [EnemyDeathAndDropSegment.Missiles] = Flashing(),
+            [EnemyDeathAndDropSegment.SuperMissiles] = Flashing(),
+            [EnemyDeathAndDropSegment.PowerBombs] = Flashing()
+        });
 
     /// <summary>
-    /// Built from Segments, so Segments must stay declared above it. Static initializers run in
-    /// textual order, and moving this line higher would read Segments before it is set and throw.
+    /// The animation each segment starts: the big and fake-Kraid explosions run on into their
+    /// ends, the pickups flash for as long as they last, and the rest play once and hold.
     /// </summary>
     internal static IReadOnlyDictionary<EnemyDeathAndDropSegment, Animation<EnemyDeathAndDropSegment>> StartingAt { get; } =
-        Segments.StartingAt;
+        new Dictionary<EnemyDeathAndDropSegment, Animation<EnemyDeathAndDropSegment>>
+        {
+            [EnemyDeathAndDropSegment.RespawnPause] = Once(EnemyDeathAndDropSegment.RespawnPause),
+            [EnemyDeathAndDropSegment.BlankSurfaceDisplay] = Once(EnemyDeathAndDropSegment.BlankSurfaceDisplay),
+            [EnemyDeathAndDropSegment.SmallExplosion] = Once(EnemyDeathAndDropSegment.SmallExplosion),
+            [EnemyDeathAndDropSegment.KilledBySamusContact] = Once(EnemyDeathAndDropSegment.KilledBySamusContact),
+            [EnemyDeathAndDropSegment.NormalExplosion] = Once(EnemyDeathAndDropSegment.NormalExplosion),
+            [EnemyDeathAndDropSegment.BigExplosion] = Once(EnemyDeathAndDropSegment.BigExplosion, EnemyDeathAndDropSegment.BigExplosionEnd),
+            [EnemyDeathAndDropSegment.BigExplosionEnd] = Once(EnemyDeathAndDropSegment.BigExplosionEnd),
+            [EnemyDeathAndDropSegment.FakeKraidExplosion] = Once(EnemyDeathAndDropSegment.FakeKraidExplosion, EnemyDeathAndDropSegment.FakeKraidExplosionEnd),
+            [EnemyDeathAndDropSegment.FakeKraidExplosionEnd] = Once(EnemyDeathAndDropSegment.FakeKraidExplosionEnd),
+            [EnemyDeathAndDropSegment.SmallEnergy] = Looping(EnemyDeathAndDropSegment.SmallEnergy),
+            [EnemyDeathAndDropSegment.BigEnergy] = Looping(EnemyDeathAndDropSegment.BigEnergy),
+            [EnemyDeathAndDropSegment.Missiles] = Looping(EnemyDeathAndDropSegment.Missiles),
+            [EnemyDeathAndDropSegment.SuperMissiles] = Looping(EnemyDeathAndDropSegment.SuperMissiles),
+            [EnemyDeathAndDropSegment.PowerBombs] = Looping(EnemyDeathAndDropSegment.PowerBombs)
+        };
+
+    /// <summary>The animation each death explosion plays.</summary>
+    internal static IdentityTable<EnemyDeathExplosion, Animation<EnemyDeathAndDropSegment>> Explosions { get; } = new(
+        new Dictionary<EnemyDeathExplosion, Animation<EnemyDeathAndDropSegment>>
+        {
+            [EnemyDeathExplosion.Small] = StartingAt[EnemyDeathAndDropSegment.SmallExplosion],
+            [EnemyDeathExplosion.KilledBySamusContact] = StartingAt[EnemyDeathAndDropSegment.KilledBySamusContact],
+            [EnemyDeathExplosion.Normal] = StartingAt[EnemyDeathAndDropSegment.NormalExplosion],
+            [EnemyDeathExplosion.FakeKraid] = StartingAt[EnemyDeathAndDropSegment.FakeKraidExplosion],
+            [EnemyDeathExplosion.Big] = StartingAt[EnemyDeathAndDropSegment.BigExplosion]
+        });
 
     /// <summary>
     /// Describes the enums, generic table types and map shapes used by the three tables before the
@@ -210,164 +270,30 @@ internal static partial class EnemyDeathAndDropAnimations {
 
     }
 
-    internal static IdentityTable<EnemyDeathExplosion, Animation<EnemyDeathAndDropSegment>> Explosions { get; } = new() {
-        {EnemyDeathExplosion.Big, new Animation<EnemyDeathAndDropSegment>(
-            EnemyDeathAndDropSegment.FirstBigExplosionCue,
-            [
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.FirstBigExplosionCue,
-                    Show(EnemyProjectileFrameId.ExplosionInitial, 0),
-                    Cue(EnemyDeathAndDropCue.FirstEnemyDestructionCueSound),
-                    Show(EnemyProjectileFrameId.BigExplosionFirstBurst, 2)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.SecondBigExplosionCue,
-                    Hide(5),
-                    Cue(EnemyDeathAndDropCue.SecondEnemyDestructionCueSound),
-                    Show(EnemyProjectileFrameId.BigExplosionSecondBurst, 2)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment, EnemyProjectileFrameId, EnemyDeathAndDropCue>(
-                    EnemyDeathAndDropSegment.BigExplosionCue,
-                    Hide(3)
-                        .Concat(
-                            Show(EnemyProjectileFrameId.BigExplosionFirstBurst, 2)
-                                .Repeat(BigExplosionBursts)
-                        )
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.BigExplosionCue,
-                    Show(EnemyProjectileFrameId.BigExplosionSecondBurst, 2)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.BigExplosionCue.Next(),
-                    Hide(16)
-                )
-            ]
-        )},
-        {EnemyDeathExplosion.FakeKraidBehavior, new Animation<EnemyDeathAndDropSegment>(
-            EnemyDeathAndDropSegment.FirstFakeKraidExplosionCue,
-            [
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.FirstFakeKraidExplosionCue,
-                    Show(EnemyProjectileFrameId.ExplosionInitial, 0)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.FirstFakeKraidExplosionCue.Next(),
-                    Hide(5),
-                    Show(EnemyProjectileFrameId.BigExplosionSecondBurst, 0)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment, EnemyProjectileFrameId, EnemyDeathAndDropCue>(
-                    EnemyDeathAndDropSegment.FirstFakeKraidExplosionCue.Next().Next(),
-                    Hide(3)
-                        .Concat(
-                            Show(EnemyProjectileFrameId.BigExplosionFirstBurst, 2)
-                                .Repeat(FakeKraidExplosionBursts)
-                        )
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.FirstFakeKraidExplosionCue.Next().Next().Next(),
-                    Hide(3)
-                )
-            ]
-        )},
-        {EnemyDeathExplosion.FakeKraidPostAnimation, new Animation<EnemyDeathAndDropSegment>(
-            EnemyDeathAndDropSegment.FakeKraidPostAnimationFirstCue,
-            [
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.FakeKraidPostAnimationFirstCue,
-                    Show(EnemyProjectileFrameId.ExplosionInitial, 0)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.FakeKraidPostAnimationFirstCue.Next(),
-                    Hide(5),
-                    Show(EnemyProjectileFrameId.BigExplosionSecondBurst, 0)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment, EnemyProjectileFrameId, EnemyDeathAndDropCue>(
-                    EnemyDeathAndDropSegment.FakeKraidPostAnimationFirstCue.Next().Next(),
-                    Hide(3)
-                        .Concat(
-                            Show(EnemyProjectileFrameId.BigExplosionFirstBurst, 2)
-                                .Repeat(FakeKraidExplosionBursts)
-                        )
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.FakeKraidPostAnimationFirstCue.Next().Next().Next(),
-                    Hide(3)
-                )
-            ]
-        )},
-        {EnemyDeathExplosion.PhantoonBehavior, new Animation<EnemyDeathAndDropSegment>(
-            EnemyDeathAndDropSegment.FirstPhantoonExplosionCue,
-            [
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.FirstPhantoonExplosionCue,
-                    Show(EnemyProjectileFrameId.ExplosionInitial, 0),
-                    Cue(EnemyDeathAndDropCue.FirstEnemyDestructionCueSound),
-                    Show(EnemyProjectileFrameId.BigExplosionFirstBurst, 2)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.SecondPhantoonExplosionCue,
-                    Hide(5),
-                    Cue(EnemyDeathAndDropCue.SecondEnemyDestructionCueSound),
-                    Show(EnemyProjectileFrameId.BigExplosionSecondBurst, 2)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment, EnemyProjectileFrameId, EnemyDeathAndDropCue>(
-                    EnemyDeathAndDropSegment.PhantoonExplosionCue,
-                    Hide(3)
-                        .Concat(
-                            Show(EnemyProjectileFrameId.BigExplosionFirstBurst, 2)
-                                .Repeat(BigExplosionBursts)
-                        )
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.PhantoonExplosionCue,
-                    Show(EnemyProjectileFrameId.None, 2)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.PhantoonExplosionCue.Next(),
-                    Hide(16)
-                )
-            ]
-        )},
-        {EnemyDeathExplosion.NormalVisit, new Animation<EnemyDeathAndDropSegment>(
-            EnemyDeathAndDropSegment.FirstNormalExplosionCue,
-            [
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.FirstNormalExplosionCue,
-                    Show(EnemyProjectileFrameId.ExplosionInitial, 0),
-                    Cue(EnemyDeathAndDropCue.FirstEnemyDestructionCueSound),
-                    Show(EnemyProjectileFrameId.NormalExplosionFirstBurst, 2)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.SecondNormalExplosionCue,
-                    Hide(5),
-                    Cue(EnemyDeathAndDropCue.SecondEnemyDestructionCueSound),
-                    Show(EnemyProjectileFrameId.NormalExplosionSecondBurst, 2)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment, EnemyProjectileFrameId, EnemyDeathAndDropCue>(
-                    EnemyDeathAndDropSegment.NormalExplosionCue,
-                    Hide(5)
-                        .Concat(
-                            Show(EnemyProjectileFrameId.NormalExplosionFirstBurst, 2)
-                                .Repeat(2)
-                        ),
-                    new ScreenShakingUnpausedAnimationSegment<EnemyDeathAndDropSegment, EnemyProjectileFrameId, EnemyDeathAndDropCue>(
-                        XInterval: 2,
-                        YInterval: 3,
-                        XAmplitude: -3,
-                        YAmplitude: -3,
-                        Show: EnemyDeathAndDropCue.ShakeScreenBackAndForthForNormalDeath
-                    )
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.NormalExplosionCue,
-                    Show(EnemyProjectileFrameId.NormalExplosionSecondBurst, 2)
-                ),
-                new VisitPhase<EnemyDeathAndDropSegment>(
-                    EnemyDeathAndDropSegment.NormalExplosionCue.Next(),
-                    Hide(16)
-                )
-            ]
-        )}
-    };
+    private static Animation<EnemyDeathAndDropSegment> Once(params EnemyDeathAndDropSegment[] segments) =>
+        new([.. segments.Select(segment => Segments.Whole(segment))], AnimationEnd.Holds);
+
+    private static Animation<EnemyDeathAndDropSegment> Looping(EnemyDeathAndDropSegment segment) =>
+        Animation<EnemyDeathAndDropSegment>.Looping([Segments.Whole(segment)]);
+
+    /// <summary>Bursts alternating between the two big-explosion frames, each scattering an explosion actor.</summary>
+    private static IEnumerable<IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, EnemyDeathAndDropCue>> Bursts(int count) =>
+        Enumerable.Range(0, count).SelectMany(burst =>
+            new IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, EnemyDeathAndDropCue>[]
+            {
+                Cue(new EnemyDeathAndDropCue.SpawnEffectActor(RoomEffectActorKind.BigExplosion, BigExplosionSpread)),
+                Show(burst % 2 == 0
+                    ? EnemyProjectileFrameId.BigExplosionFirstBurst
+                    : EnemyProjectileFrameId.BigExplosionSecondBurst, 4)
+            });
+
+    /// <summary>A pickup shown and hidden in turn.</summary>
+    private static IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, EnemyDeathAndDropCue>[] Flashing() =>
+    [
+        Show(EnemyProjectileFrameId.DropItemYellow, PickupFlash),
+        Hide(PickupFlash)
+    ];
+
+    private static AnimationBeat<EnemyProjectileFrameId, EnemyDeathAndDropCue>.Unpaused Signal(EnemyDeathAndDropCueKind kind) =>
+        Cue(new EnemyDeathAndDropCue.Signal(kind));
 }

@@ -1,78 +1,93 @@
-using System.Collections.Generic;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Cacatac;
 
 /// <summary>
-/// Behavior-owned timing over AI-owned cactus planes.
+/// The Cacatac's poses, upright on a floor or hanging from a ceiling: a slow breathing while it
+/// patrols, and an attack that puffs it up, throws five spikes away from its surface and lets it
+/// down again before it patrols on.
 /// </summary>
 internal static partial class CacatacAnimations
 {
-    /// <summary>
-    /// This is the first Startup beat, so changing it moves every later Startup cue.
-    /// </summary>
-    private const int IdlePoseUpdates = 8;
+    /// <summary>How long each breathing pose lasts.</summary>
+    private const int BreathPoseUpdates = 10;
 
-    /// <summary>
-    /// Cues sit between frames, so their order sets timing: touch and shot damage turn on only
-    /// after the ready frame's 7 updates, and Closing turns both off before its first frame.
-    /// Startup spans 63 updates and Closing 190.
-    /// </summary>
+    /// <summary>How long the Cacatac stays puffed up after throwing its spikes.</summary>
+    private const int PuffedUpHoldUpdates = 16;
+
     internal static AnimationSegments<CacatacSegment, EnemyFrameId, CacatacCue> Segments { get; } = new(
-        new AnimationSegment<CacatacSegment, EnemyFrameId, CacatacCue>(
-            CacatacSegment.Startup,
-            new Animation<CacatacSegment>(CacatacSegment.Idle),
-            Show(EnemyFrameId.CacatacIdle, IdlePoseUpdates),
-            Show(EnemyFrameId.CacatacStartup, 7),
-            Cue(CacatacCue.StartMouthOpening),
-            Show(EnemyFrameId.CacatacOpenMouthEnemyReady, 7),
-            Cue(CacatacCue.EnableTouch),
-            Cue(CacatacCue.EnableShot),
-            Show(EnemyFrameId.CacatacOpenMouth, 7),
-            Show(EnemyFrameId.CacatacStartup, 34),
-            Cue(CacatacCue.MouthOpenEnemyActive)),
-        new AnimationSegment<CacatacSegment, EnemyFrameId, CacatacCue>(
-            CacatacSegment.Attacking,
-            new Animation<CacatacSegment>(CacatacSegment.Idle),
-            Show(EnemyFrameId.CacatacStartup, 200),
-            Cue(CacatacCue.MouthOpenEnemyActive)),
-        new AnimationSegment<CacatacSegment, EnemyFrameId, CacatacCue>(
-            CacatacSegment.Closing,
-            new Animation<CacatacSegment>(CacatacSegment.Destroyed),
-            Cue(CacatacCue.BeginClosing),
-            Cue(CacatacCue.DisableTouch),
-            Cue(CacatacCue.DisableShot),
-            Show(EnemyFrameId.CacatacStartup, 26),
-            Show(EnemyFrameId.CacatacOpenMouthEnemyReady, 8),
-            Show(EnemyFrameId.CacatacOpenMouth, 8),
-            Show(EnemyFrameId.CacatacStartup, 8),
-            Cue(CacatacCue.StartShootLoop),
-            Show(EnemyFrameId.CacatacShootLoop1, 3),
-            Cue(CacatacCue.SpawnShootLoopProjectiles),
-            Show(EnemyFrameId.CacatacShootLoop2, 3),
-            Show(EnemyFrameId.CacatacShootLoop3, 3),
-            Show(EnemyFrameId.CacatacShootLoop4, 3),
-            Cue(CacatacCue.StopShootLoop),
-            Show(EnemyFrameId.CacatacStartup, 128))
-    );
+        new Dictionary<CacatacSegment, AnimationBeat<EnemyFrameId, CacatacCue>[]>
+        {
+            [CacatacSegment.Floor] = Breathing(
+                EnemyFrameId.CacatacUprightSplayed, EnemyFrameId.CacatacUprightDrawingIn, EnemyFrameId.CacatacUprightDrawnIn),
+            [CacatacSegment.Ceiling] = Breathing(
+                EnemyFrameId.CacatacOnCeilingSplayed, EnemyFrameId.CacatacOnCeilingDrawingIn, EnemyFrameId.CacatacOnCeilingDrawnIn),
+            [CacatacSegment.FloorAttack] = Attack(
+                [
+                    EnemyFrameId.CacatacUprightCrouching, EnemyFrameId.CacatacUprightGathered,
+                    EnemyFrameId.CacatacUprightGatheredTall, EnemyFrameId.CacatacUprightSpreading,
+                    EnemyFrameId.CacatacUprightStretched, EnemyFrameId.CacatacUprightPuffingUp,
+                    EnemyFrameId.CacatacUprightPuffedUp
+                ],
+                [
+                    CacatacSpikeDirection.LeftFacingUp, CacatacSpikeDirection.UpLeft, CacatacSpikeDirection.Up,
+                    CacatacSpikeDirection.UpRight, CacatacSpikeDirection.RightFacingUp
+                ]),
+            [CacatacSegment.CeilingAttack] = Attack(
+                [
+                    EnemyFrameId.CacatacOnCeilingCrouching, EnemyFrameId.CacatacOnCeilingGathered,
+                    EnemyFrameId.CacatacOnCeilingGatheredTall, EnemyFrameId.CacatacOnCeilingSpreading,
+                    EnemyFrameId.CacatacOnCeilingStretched, EnemyFrameId.CacatacOnCeilingPuffingUp,
+                    EnemyFrameId.CacatacOnCeilingPuffedUp
+                ],
+                [
+                    CacatacSpikeDirection.LeftFacingDown, CacatacSpikeDirection.DownLeft, CacatacSpikeDirection.Down,
+                    CacatacSpikeDirection.DownRight, CacatacSpikeDirection.RightFacingDown
+                ])
+        });
 
     /// <summary>
-    /// Each segment has one shared Animation. A new segment needs an entry here before StartingWith
-    /// can start it.
+    /// Patrols breathe for as long as they last; an attack plays once and then breathes on the same
+    /// surface.
     /// </summary>
     internal static Dictionary<CacatacSegment, Animation<CacatacSegment>> StartingAt { get; } = new()
     {
-        [CacatacSegment.Startup] = new Animation<CacatacSegment>(CacatacSegment.Startup),
-        [CacatacSegment.Attacking] = new Animation<CacatacSegment>(CacatacSegment.Attacking),
-        [CacatacSegment.Closing] = new Animation<CacatacSegment>(CacatacSegment.Closing),
+        [CacatacSegment.Floor] = Animation<CacatacSegment>.Looping([Segments.Whole(CacatacSegment.Floor)]),
+        [CacatacSegment.Ceiling] = Animation<CacatacSegment>.Looping([Segments.Whole(CacatacSegment.Ceiling)]),
+        [CacatacSegment.FloorAttack] = Animation<CacatacSegment>.LeadingInto(
+            [Segments.Whole(CacatacSegment.FloorAttack)], [Segments.Whole(CacatacSegment.Floor)]),
+        [CacatacSegment.CeilingAttack] = Animation<CacatacSegment>.LeadingInto(
+            [Segments.Whole(CacatacSegment.CeilingAttack)], [Segments.Whole(CacatacSegment.Ceiling)])
     };
 
+    /// <summary>Throws KeyNotFoundException for a segment missing from StartingAt.</summary>
+    internal static Animation<CacatacSegment> StartingWith(CacatacSegment segment) => StartingAt[segment];
+
+    private static AnimationBeat<EnemyFrameId, CacatacCue>[] Breathing(
+        EnemyFrameId splayed, EnemyFrameId drawingIn, EnemyFrameId drawnIn) =>
+    [
+        Show(splayed, BreathPoseUpdates),
+        Show(drawingIn, BreathPoseUpdates),
+        Show(drawnIn, BreathPoseUpdates),
+        Show(drawingIn, BreathPoseUpdates)
+    ];
+
     /// <summary>
-    /// Idle and Destroyed have no entry here, so asking for either throws KeyNotFoundException.
+    /// The <paramref name="rising"/> poses from crouch to puffed up, the spike sound and one spike
+    /// for each of <paramref name="spikes"/>, a hold, the poses back down, and the cue that sends
+    /// the Cacatac back on patrol.
     /// </summary>
-    internal static Animation<CacatacSegment> StartingWith(CacatacSegment segment) =>
-        StartingAt[segment];
+    private static AnimationBeat<EnemyFrameId, CacatacCue>[] Attack(
+        EnemyFrameId[] rising, CacatacSpikeDirection[] spikes) =>
+    [
+        .. rising.Select(frame => Show(frame, 6)),
+        Cue(new CacatacCue.Signal(CacatacCueKind.PlaySpikeSound)),
+        .. spikes.Select(direction => Cue(new CacatacCue.SpawnSpike(direction))),
+        Show(rising[^1], PuffedUpHoldUpdates),
+        .. rising.Reverse().Skip(1).Select(frame => Show(frame, 6)),
+        Cue(new CacatacCue.Signal(CacatacCueKind.RestorePatrol))
+    ];
 
     private static AnimationBeat<EnemyFrameId, CacatacCue> Show(EnemyFrameId frame, int duration) =>
         new AnimationBeat<EnemyFrameId, CacatacCue>.Frame(frame, duration);

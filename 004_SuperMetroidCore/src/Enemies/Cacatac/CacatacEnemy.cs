@@ -20,20 +20,10 @@ internal enum CacatacMounting
 
 internal enum CacatacSegment
 {
-	OnFloorIdle,
-	OnFloorAttack,
-	OnCeilingIdle,
-	OnCeilingIdlePoses,
-	OnCeilingAttack,
-	Attacking,
-	Ceiling,
-	CeilingAttack,
-	Closing,
-	Destroyed,
 	Floor,
 	FloorAttack,
-	Idle,
-	Startup
+	Ceiling,
+	CeilingAttack
 }
 
 public enum CacatacSpikeDirection
@@ -50,9 +40,5 @@ public enum CacatacSpikeDirection
 	DownLeft,
 	Down,
 	DownRight,
-	RightFacingDown,
-	Left,
-	LeftDown,
-	Right,
-	RightDown
+	RightFacingDown
 }

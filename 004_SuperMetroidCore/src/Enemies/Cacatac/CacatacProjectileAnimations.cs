@@ -1,42 +1,37 @@
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Enemies.Projectiles;
-using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Cacatac;
 
+/// <summary>
+/// One held frame for each spike direction: the spike keeps its look in flight. Spikes thrown
+/// upward show the frame of their downward match, as the projectile frames come in one set.
+/// </summary>
 internal static partial class CacatacProjectileAnimations
 {
-    /// <summary>
-    /// There are five directions, each with two beats holding the same frame, so a spike never
-    /// changes its look while in flight.
-    /// </summary>
-    internal static UnpausedAnimationSegments<CacatacSpikeDirection, EnemyProjectileFrameId, EnemyProjectileCommonCue> Segments { get; } = new([
-        new(CacatacSpikeDirection.Right, [
-            [Hold(EnemyProjectileFrameId.CacatacSpikeRight)],
-            [Hold(EnemyProjectileFrameId.CacatacSpikeRight)]
-        ]),
-        new(CacatacSpikeDirection.RightDown, [
-            [Hold(EnemyProjectileFrameId.CacatacSpikeRightDown)],
-            [Hold(EnemyProjectileFrameId.CacatacSpikeRightDown)]
-        ]),
-        new(CacatacSpikeDirection.Down, [
-            [Hold(EnemyProjectileFrameId.CacatacSpikeDown)],
-            [Hold(EnemyProjectileFrameId.CacatacSpikeDown)]
-        ]),
-        new(CacatacSpikeDirection.LeftDown, [
-            [Hold(EnemyProjectileFrameId.CacatacSpikeLeftDown)],
-            [Hold(EnemyProjectileFrameId.CacatacSpikeLeftDown)]
-        ]),
-        new(CacatacSpikeDirection.Left, [
-            [Hold(EnemyProjectileFrameId.CacatacSpikeLeft)],
-            [Hold(EnemyProjectileFrameId.CacatacSpikeLeft)]
-        ])
-    ]);
+    internal static UnpausedAnimationSegments<CacatacSpikeDirection, EnemyProjectileFrameId, EnemyProjectileCommonCue> Segments { get; } = new(
+        new Dictionary<CacatacSpikeDirection, AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.Unpaused[]>
+        {
+            [CacatacSpikeDirection.LeftFacingUp] = [Hold(EnemyProjectileFrameId.CacatacSpikeLeft)],
+            [CacatacSpikeDirection.UpLeft] = [Hold(EnemyProjectileFrameId.CacatacSpikeLeftDown)],
+            [CacatacSpikeDirection.Up] = [Hold(EnemyProjectileFrameId.CacatacSpikeDown)],
+            [CacatacSpikeDirection.UpRight] = [Hold(EnemyProjectileFrameId.CacatacSpikeRightDown)],
+            [CacatacSpikeDirection.RightFacingUp] = [Hold(EnemyProjectileFrameId.CacatacSpikeRight)],
+            [CacatacSpikeDirection.LeftFacingDown] = [Hold(EnemyProjectileFrameId.CacatacSpikeLeft)],
+            [CacatacSpikeDirection.DownLeft] = [Hold(EnemyProjectileFrameId.CacatacSpikeLeftDown)],
+            [CacatacSpikeDirection.Down] = [Hold(EnemyProjectileFrameId.CacatacSpikeDown)],
+            [CacatacSpikeDirection.DownRight] = [Hold(EnemyProjectileFrameId.CacatacSpikeRightDown)],
+            [CacatacSpikeDirection.RightFacingDown] = [Hold(EnemyProjectileFrameId.CacatacSpikeRight)]
+        });
+
     /// <summary>
     /// Static initializers run in textual order, so Segments must stay declared above this line.
-    /// Otherwise it would still be null when this table is built.
     /// </summary>
-    internal static IdentityTable<CacatacSpikeDirection, Animation<CacatacSpikeDirection>> StartingAt { get; } = Segments.CreateSegmentsTable();
+    internal static IdentityTable<CacatacSpikeDirection, Animation<CacatacSpikeDirection>> StartingAt { get; } = new(
+        Enum.GetValues<CacatacSpikeDirection>().ToDictionary(
+            direction => direction,
+            direction => new Animation<CacatacSpikeDirection>([Segments.Whole(direction)], AnimationEnd.Holds)));
 
-    private static AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.Unpaused Hold(EnemyProjectileFrameId frame) => new AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.HeldFrame(frame);
+    private static AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.Unpaused Hold(EnemyProjectileFrameId frame) =>
+        new AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.HeldFrame(frame);
 }

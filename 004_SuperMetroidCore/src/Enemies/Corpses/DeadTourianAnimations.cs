@@ -3,45 +3,47 @@ using SuperMetroid.Core.Enemies.Artwork;
 
 namespace SuperMetroid.Core.Enemies.Corpses;
 
+/// <summary>
+/// Tourian's sidehopper, alive until the baby Metroid drains it, and the corpses lying about
+/// Tourian: each corpse holds one pose; the sidehopper stands, squats on landing and ends its hop.
+/// </summary>
 internal static partial class DeadTourianAnimations
 {
-    /// <summary>
-    /// The held first frame stays until another segment is started. After it come 79 ticks of the
-    /// same frame, six frames at 8 each and one at 7 (134 in all), then the hitbox cue, then seven
-    /// more at 8 (56).
-    /// </summary>
-    internal static AnimationSegments<DeadTourianSegment, EnemyFrameId, DeadTourianCue> Segments { get; }
-        = new(
-            Hold(EnemyFrameId.DeadTourianSpecies),
-            Show(EnemyFrameId.DeadTourianSpecies, 79),
-            Show(EnemyFrameId.DeadTourianSpecies1, 8),
-            Show(EnemyFrameId.DeadTourianSpecies2, 8),
-            Show(EnemyFrameId.DeadTourianSpecies3, 8),
-            Show(EnemyFrameId.DeadTourianSpecies4, 8),
-            Show(EnemyFrameId.DeadTourianSpecies5, 8),
-            Show(EnemyFrameId.DeadTourianSpecies6, 8),
-            Show(EnemyFrameId.DeadTourianSpecies7, 7),
-            Cue(DeadTourianCue.DisableHitboxes),
-            Show(EnemyFrameId.DeadTourianSpecies8, 8),
-            Show(EnemyFrameId.DeadTourianSpecies9, 8),
-            Show(EnemyFrameId.DeadTourianSpecies10, 8),
-            Show(EnemyFrameId.DeadTourianSpecies11, 8),
-            Show(EnemyFrameId.DeadTourianSpecies12, 8),
-            Show(EnemyFrameId.DeadTourianSpecies13, 8),
-            Show(EnemyFrameId.DeadTourianSpecies14, 8));
+    internal static AnimationSegments<DeadTourianSegment, EnemyFrameId, DeadTourianCue> Segments { get; } = new(
+        new Dictionary<DeadTourianSegment, AnimationBeat<EnemyFrameId, DeadTourianCue>[]>
+        {
+            [DeadTourianSegment.SidehopperIdle] = [Hold(EnemyFrameId.LargeSidehopperLegsStraight)],
+            [DeadTourianSegment.SidehopperHopping] =
+            [
+                Show(EnemyFrameId.LargeSidehopperLegsCrouched, 6),
+                Show(EnemyFrameId.LargeSidehopperLegsBent, 6),
+                Cue(new DeadTourianCue(DeadTourianCueKind.EndHop)),
+                Hold(EnemyFrameId.LargeSidehopperLegsStraight)
+            ],
+            [DeadTourianSegment.SidehopperCorpse] = [Hold(EnemyFrameId.DeadSidehopperSprawledLegsUp)],
+            [DeadTourianSegment.SidehopperInitiallyDead] = [Hold(EnemyFrameId.DeadSidehopperSprawled)],
+            [DeadTourianSegment.ZoomerCorpseOnItsBack] = [Hold(EnemyFrameId.DeadZoomerCorpseOnItsBack)],
+            [DeadTourianSegment.ZoomerCorpseUpright] = [Hold(EnemyFrameId.DeadZoomerCorpseUpright)],
+            [DeadTourianSegment.RipperCorpseLevel] = [Hold(EnemyFrameId.DeadRipperCorpseLevel)],
+            [DeadTourianSegment.RipperCorpseTilted] = [Hold(EnemyFrameId.DeadRipperCorpseTilted)],
+            [DeadTourianSegment.SkreeCorpse] = [Hold(EnemyFrameId.DeadSkreeCorpse)]
+        });
 
-    internal static Dictionary<DeadTourianSegment, Animation<DeadTourianSegment>> StartingAt { get; }
-        = Segments.StartingAt();
+    /// <summary>Every segment plays once and holds its last pose.</summary>
+    internal static Dictionary<DeadTourianSegment, Animation<DeadTourianSegment>> StartingAt { get; } =
+        Enum.GetValues<DeadTourianSegment>().ToDictionary(
+            segment => segment,
+            segment => new Animation<DeadTourianSegment>([Segments.Whole(segment)], AnimationEnd.Holds));
 
-    /// <summary>
-    /// The Dictionary indexer throws KeyNotFoundException for a segment that has no entry.
-    /// </summary>
-    internal static Animation<DeadTourianSegment> StartingWith(DeadTourianSegment segment)
-        => StartingAt[segment];
-    private static AnimationBeat<EnemyFrameId, DeadTourianCue> Hold(EnemyFrameId frame)
-        => new AnimationBeat<EnemyFrameId, DeadTourianCue>.HeldFrame(frame);
-    private static AnimationBeat<EnemyFrameId, DeadTourianCue> Show(EnemyFrameId frame, int duration)
-        => new AnimationBeat<EnemyFrameId, DeadTourianCue>.Frame(frame, duration);
-    private static AnimationBeat<EnemyFrameId, DeadTourianCue> Cue(DeadTourianCue cue)
-        => new AnimationBeat<EnemyFrameId, DeadTourianCue>.Event(cue);
+    /// <summary>The Dictionary indexer throws KeyNotFoundException for a segment that has no entry.</summary>
+    internal static Animation<DeadTourianSegment> StartingWith(DeadTourianSegment segment) => StartingAt[segment];
+
+    private static AnimationBeat<EnemyFrameId, DeadTourianCue> Hold(EnemyFrameId frame) =>
+        new AnimationBeat<EnemyFrameId, DeadTourianCue>.HeldFrame(frame);
+
+    private static AnimationBeat<EnemyFrameId, DeadTourianCue> Show(EnemyFrameId frame, int duration) =>
+        new AnimationBeat<EnemyFrameId, DeadTourianCue>.Frame(frame, duration);
+
+    private static AnimationBeat<EnemyFrameId, DeadTourianCue> Cue(DeadTourianCue cue) =>
+        new AnimationBeat<EnemyFrameId, DeadTourianCue>.Event(cue);
 }

@@ -99,15 +99,15 @@ internal static partial class EvirAnimations
             [EvirSegment.BodyFacingLeft] =
                 Animation<EvirSegment>.Looping([Segments.Whole(EvirSegment.BodyFacingLeft)]),
             [EvirSegment.ArmsFacingLeft] =
-                Animation<EvirSegment>.Looping(
+                Animation<EvirSegment>.Looping([
                     Segments.Repeated(EvirSegment.ArmsFacingLeft, ArmWaves),
-                    Segments.Whole(EvirSegment.ArmsFoldedFacingLeft)),
+                    Segments.Whole(EvirSegment.ArmsFoldedFacingLeft)]),
             [EvirSegment.BodyFacingRight] =
                 Animation<EvirSegment>.Looping([Segments.Whole(EvirSegment.BodyFacingRight)]),
             [EvirSegment.ArmsFacingRight] =
-                Animation<EvirSegment>.Looping(
+                Animation<EvirSegment>.Looping([
                     Segments.Repeated(EvirSegment.ArmsFacingRight, ArmWaves),
-                    Segments.Whole(EvirSegment.ArmsFoldedFacingRight)),
+                    Segments.Whole(EvirSegment.ArmsFoldedFacingRight)]),
             [EvirSegment.ProjectileIdle] =
                 new Animation<EvirSegment>(
                     [Segments.Whole(EvirSegment.ProjectileIdle)],

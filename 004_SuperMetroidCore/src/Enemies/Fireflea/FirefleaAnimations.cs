@@ -51,7 +51,7 @@ internal static partial class FirefleaAnimations
     /// </summary>
     internal static Dictionary<FirefleaSegment, Animation<FirefleaSegment>> StartingAt { get; } = new()
     {
-        [FirefleaSegment.BrightestWingbeat] = Animation<FirefleaSegment>.Looping(
+        [FirefleaSegment.BrightestWingbeat] = Animation<FirefleaSegment>.Looping([
             Segments.Repeated(FirefleaSegment.BrightestWingbeat, BrightestWingbeats),
             Segments.Whole(FirefleaSegment.BrighterWingbeat),
             Segments.Whole(FirefleaSegment.BrightWingbeat),
@@ -63,7 +63,7 @@ internal static partial class FirefleaAnimations
             Segments.Whole(FirefleaSegment.DimWingbeat),
             Segments.Whole(FirefleaSegment.MidWingbeat),
             Segments.Whole(FirefleaSegment.BrightWingbeat),
-            Segments.Whole(FirefleaSegment.BrighterWingbeat)),
+            Segments.Whole(FirefleaSegment.BrighterWingbeat)]),
     };
 
     /// <summary>
@@ -91,5 +91,5 @@ internal static partial class FirefleaAnimations
     private static AnimationBeat<EnemyFrameId, NoAnimationCue> Show(
         EnemyFrameId frame,
         int duration) =>
-        AnimationBeat<EnemyFrameId, NoAnimationCue>.Frame(frame, duration);
+        new AnimationBeat<EnemyFrameId, NoAnimationCue>.Frame(frame, duration);
 }

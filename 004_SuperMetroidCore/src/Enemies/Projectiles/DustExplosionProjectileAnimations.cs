@@ -6,35 +6,109 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 internal static partial class DustExplosionProjectileAnimations
 {
     /// <summary>
-    /// Exploding ends with a Delete cue instead of looping, so the explosion removes itself after
-    /// its last frame. The frame durations sum to 6 + 5 + 10 × 2 = 31.
+    /// Every dust cloud and explosion plays its frames once and ends with a Delete cue, so it
+    /// removes itself after its last frame.
     /// </summary>
-    internal static UnpausedAnimationSegments<DustExplosionAnimation, EnemyProjectileFrameId, EnemyProjectileCommonCue> Segments { get; } =
-        new()
+    internal static UnpausedAnimationSegments<DustExplosionAnimation, EnemyProjectileFrameId, EnemyProjectileCommonCue> Segments { get; } = new(
+        new Dictionary<DustExplosionAnimation, AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.Unpaused[]>
         {
-            [DustExplosionAnimation.Exploding] =
+            [DustExplosionAnimation.MotherBrainElbowChargeParticle] = Once(4,
+                EnemyProjectileFrameId.MotherBrainRainbowChargeSparksSpread,
+                EnemyProjectileFrameId.MotherBrainRainbowChargeSparksClosing),
+            [DustExplosionAnimation.MotherBrainElbowChargeEnergy] = Once(4,
+                EnemyProjectileFrameId.MotherBrainRainbowChargeStreaksNear,
+                EnemyProjectileFrameId.MotherBrainRainbowChargeStreaksGathered,
+                EnemyProjectileFrameId.MotherBrainRainbowChargeStreaksClosing),
+            [DustExplosionAnimation.SmallExplosion] = Once(4,
+                EnemyProjectileFrameId.NormalExplosionFirstBurst,
+                EnemyProjectileFrameId.NormalExplosionSecondBurst),
+            [DustExplosionAnimation.MotherBrainRainbowBeamExplosion] = BigBursts(),
+            [DustExplosionAnimation.DudShotTinyExplosion] = Once(3,
+                EnemyProjectileFrameId.NormalExplosionSecondBurst),
+            [DustExplosionAnimation.SmallDustCloud] = Once(5,
+                EnemyProjectileFrameId.YellowDustExplosion1,
+                EnemyProjectileFrameId.YellowDustExplosion2,
+                EnemyProjectileFrameId.YellowDustExplosion3),
+            [DustExplosionAnimation.CorpseDustCloud] = Once(5,
+                EnemyProjectileFrameId.OrangeDustExplosion,
+                EnemyProjectileFrameId.YellowDustExplosion1,
+                EnemyProjectileFrameId.YellowDustExplosion2,
+                EnemyProjectileFrameId.YellowDustExplosion3),
+            [DustExplosionAnimation.EyeDoorSmokePuff] = Once(6,
+                EnemyProjectileFrameId.EyeDoorSweatSmokePuffLow,
+                EnemyProjectileFrameId.EyeDoorSweatSmokePuffRising,
+                EnemyProjectileFrameId.EyeDoorSweatSmokePuffScattering),
+            [DustExplosionAnimation.Smoke] = Once(6,
+                EnemyProjectileFrameId.MotherBrainBreathSmallPuff,
+                EnemyProjectileFrameId.MotherBrainBreathSmallPuffGrowing,
+                EnemyProjectileFrameId.MotherBrainBreathLargePuff),
+            [DustExplosionAnimation.BigExplosion] = BigBursts(),
+            [DustExplosionAnimation.RockParticles] = Once(4,
+                EnemyProjectileFrameId.RockSmall1,
+                EnemyProjectileFrameId.RockSmall2,
+                EnemyProjectileFrameId.RockSmall1,
+                EnemyProjectileFrameId.RockSmall2),
+            [DustExplosionAnimation.ShortBigDustCloud] = Once(5,
+                EnemyProjectileFrameId.OrangeDustExplosion,
+                EnemyProjectileFrameId.YellowDustExplosion1,
+                EnemyProjectileFrameId.YellowDustExplosion2,
+                EnemyProjectileFrameId.YellowDustExplosion3),
+            [DustExplosionAnimation.BigDustCloud] =
             [
                 Show(EnemyProjectileFrameId.OrangeDustExplosion, 6),
                 Show(EnemyProjectileFrameId.YellowDustExplosion1, 5),
-                Show(EnemyProjectileFrameId.YellowDustExplosion2, 2),
-                Show(EnemyProjectileFrameId.YellowDustExplosion3, 2),
-                Show(EnemyProjectileFrameId.YellowDustExplosion2, 2),
-                Show(EnemyProjectileFrameId.YellowDustExplosion1, 2),
-                Show(EnemyProjectileFrameId.YellowDustExplosion3, 2),
-                Show(EnemyProjectileFrameId.YellowDustExplosion2, 2),
-                Show(EnemyProjectileFrameId.YellowDustExplosion1, 2),
-                Show(EnemyProjectileFrameId.YellowDustExplosion3, 2),
-                Show(EnemyProjectileFrameId.YellowDustExplosion2, 2),
-                Show(EnemyProjectileFrameId.YellowDustExplosion1, 2),
-                Cue(EnemyProjectileCommonCue.Delete),
+                .. Enumerable.Repeat(new[]
+                {
+                    Show(EnemyProjectileFrameId.YellowDustExplosion2, 2),
+                    Show(EnemyProjectileFrameId.YellowDustExplosion3, 2),
+                    Show(EnemyProjectileFrameId.YellowDustExplosion1, 2)
+                }, 3).SelectMany(beats => beats),
+                Cue(Delete)
             ],
-        };
+            [DustExplosionAnimation.LongDraygonBreathBubbles] = Once(8,
+                EnemyProjectileFrameId.BotwoonBubbleBullet,
+                EnemyProjectileFrameId.BotwoonBubbleBullet,
+                EnemyProjectileFrameId.BotwoonBubbleBullet,
+                EnemyProjectileFrameId.BotwoonBubbleBullet),
+            [DustExplosionAnimation.Normal] = Once(4,
+                EnemyProjectileFrameId.ExplosionInitial,
+                EnemyProjectileFrameId.NormalExplosionFirstBurst,
+                EnemyProjectileFrameId.NormalExplosionSecondBurst),
+            [DustExplosionAnimation.DustCloud] = Once(5,
+                EnemyProjectileFrameId.YellowDustExplosion1,
+                EnemyProjectileFrameId.YellowDustExplosion2,
+                EnemyProjectileFrameId.YellowDustExplosion3),
+            [DustExplosionAnimation.BigExplosionFromAbove] = BigBursts(),
+            [DustExplosionAnimation.HorizontalExplosion] = Once(4,
+                EnemyProjectileFrameId.NormalExplosionFirstBurst,
+                EnemyProjectileFrameId.NormalExplosionSecondBurst,
+                EnemyProjectileFrameId.NormalExplosionFirstBurst),
+            [DustExplosionAnimation.VerticalExplosion] = Once(4,
+                EnemyProjectileFrameId.NormalExplosionFirstBurst,
+                EnemyProjectileFrameId.NormalExplosionSecondBurst,
+                EnemyProjectileFrameId.NormalExplosionFirstBurst),
+            [DustExplosionAnimation.LargeCircleCentre] = BigBursts(),
+            [DustExplosionAnimation.LargeCircleTopCentre] = BigBursts()
+        });
 
-    /// <summary>
-    /// Builds each pose's starting animation from Segments, so every pose listed there can start.
-    /// </summary>
+    /// <summary>Each animation plays its one segment.</summary>
     internal static IdentityTable<DustExplosionAnimation, Animation<DustExplosionAnimation>> StartingAt { get; } =
-        new(pose => Animation.Start(pose, Segments));
+        new(animation => new Animation<DustExplosionAnimation>([Segments.Whole(animation)], AnimationEnd.Holds));
+
+    private static EnemyProjectileCommonCue Delete { get; } = new EnemyProjectileCommonCue.Signal(EnemyProjectileCommonCueKind.Delete);
+
+    /// <summary><paramref name="frames"/> at <paramref name="duration"/> each, then deletion.</summary>
+    private static AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.Unpaused[] Once(
+        int duration, params EnemyProjectileFrameId[] frames) =>
+        [.. frames.Select(frame => Show(frame, duration)), Cue(Delete)];
+
+    /// <summary>The first flash of an explosion and two big bursts, then deletion.</summary>
+    private static AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.Unpaused[] BigBursts() => Once(4,
+        EnemyProjectileFrameId.ExplosionInitial,
+        EnemyProjectileFrameId.BigExplosionFirstBurst,
+        EnemyProjectileFrameId.BigExplosionSecondBurst,
+        EnemyProjectileFrameId.BigExplosionFirstBurst,
+        EnemyProjectileFrameId.BigExplosionSecondBurst);
 
     private static AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.Unpaused Show(
         EnemyProjectileFrameId frame,

@@ -19,7 +19,13 @@ public enum DustExplosionAnimation
     ShortBigDustCloud,
     BigDustCloud,
     LongDraygonBreathBubbles,
-    Exploding
+    Normal,
+    DustCloud,
+    BigExplosionFromAbove,
+    HorizontalExplosion,
+    VerticalExplosion,
+    LargeCircleCentre,
+    LargeCircleTopCentre
 }
 
 internal enum EnemyProjectileCommonCueKind

@@ -50,5 +50,5 @@ internal static partial class RipperAnimations
         new[] { Show(steady, 8), Show(dimmer, 7), Show(steady, 8), Show(brighter, 7) };
 
     private static AnimationBeat<EnemyFrameId, NoAnimationCue> Show(EnemyFrameId frame, int duration) =>
-        AnimationBeat<EnemyFrameId, NoAnimationCue>.Frame(frame, duration);
+        new AnimationBeat<EnemyFrameId, NoAnimationCue>.Frame(frame, duration);
 }

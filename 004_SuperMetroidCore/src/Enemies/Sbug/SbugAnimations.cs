@@ -11,43 +11,25 @@ namespace SuperMetroid.Core.Enemies.Sbug
     /// </summary>
     internal static partial class SbugAnimations
     {
-        /// <summary>Gets the four-beat wing cycle for every starting direction.</summary>
+        /// <summary>The wing cycle for each of the eight facings.</summary>
         internal static AnimationSegments<CompassDirection, EnemyFrameId, NoAnimationCue> Segments { get; }
-            = AnimationSegments<CompassDirection, EnemyFrameId, NoAnimationCue>.From(
-                [
-                    new AnimationSegment<CompassDirection, EnemyFrameId, NoAnimationCue>(
-                        key: CompassDirection.Up,
-                        CompassDirection.Up,
-                        beats: WingBeat(
-                            EnemyFrameId.SbugWingUp,
-                            EnemyFrameId.SbugWingLevel,
-                            EnemyFrameId.SbugWingDown)),
-                    new AnimationSegment<CompassDirection, EnemyFrameId, NoAnimationCue>(
-                        key: CompassDirection.Right,
-                        CompassDirection.Right,
-                        beats: WingBeat(
-                            EnemyFrameId.SbugWingDown,
-                            EnemyFrameId.SbugWingLevel,
-                            EnemyFrameId.SbugWingUp)),
-                    new AnimationSegment<CompassDirection, EnemyFrameId, NoAnimationCue>(
-                        key: CompassDirection.Down,
-                        CompassDirection.Down,
-                        beats: WingBeat(
-                            EnemyFrameId.SbugWingLevel,
-                            EnemyFrameId.SbugWingUp,
-                            EnemyFrameId.SbugWingDown)),
-                    new AnimationSegment<CompassDirection, EnemyFrameId, NoAnimationCue>(
-                        key: CompassDirection.Left,
-                        CompassDirection.Left,
-                        beats: WingBeat(
-                            EnemyFrameId.SbugWingUp,
-                            EnemyFrameId.SbugWingLevel,
-                            EnemyFrameId.SbugWingDown)),
-                ]);
+            = new(new Dictionary<CompassDirection, AnimationBeat<EnemyFrameId, NoAnimationCue>[]>
+            {
+                [CompassDirection.Right] = WingBeat(EnemyFrameId.SbugFacingRightWingsUp, EnemyFrameId.SbugFacingRightWingsLevel, EnemyFrameId.SbugFacingRightWingsDown),
+                [CompassDirection.UpRight] = WingBeat(EnemyFrameId.SbugFacingUpRightWingsUp, EnemyFrameId.SbugFacingUpRightWingsLevel, EnemyFrameId.SbugFacingUpRightWingsDown),
+                [CompassDirection.Up] = WingBeat(EnemyFrameId.SbugFacingUpWingsUp, EnemyFrameId.SbugFacingUpWingsLevel, EnemyFrameId.SbugFacingUpWingsDown),
+                [CompassDirection.UpLeft] = WingBeat(EnemyFrameId.SbugFacingUpLeftWingsUp, EnemyFrameId.SbugFacingUpLeftWingsLevel, EnemyFrameId.SbugFacingUpLeftWingsDown),
+                [CompassDirection.Left] = WingBeat(EnemyFrameId.SbugFacingLeftWingsUp, EnemyFrameId.SbugFacingLeftWingsLevel, EnemyFrameId.SbugFacingLeftWingsDown),
+                [CompassDirection.DownLeft] = WingBeat(EnemyFrameId.SbugFacingDownLeftWingsUp, EnemyFrameId.SbugFacingDownLeftWingsLevel, EnemyFrameId.SbugFacingDownLeftWingsDown),
+                [CompassDirection.Down] = WingBeat(EnemyFrameId.SbugFacingDownWingsUp, EnemyFrameId.SbugFacingDownWingsLevel, EnemyFrameId.SbugFacingDownWingsDown),
+                [CompassDirection.DownRight] = WingBeat(EnemyFrameId.SbugFacingDownRightWingsUp, EnemyFrameId.SbugFacingDownRightWingsLevel, EnemyFrameId.SbugFacingDownRightWingsDown)
+            });
 
-        /// <summary>Gets each initial orientation's cyclic traversal.</summary>
+        /// <summary>Each facing's wing cycle, looping.</summary>
         internal static Dictionary<CompassDirection, Animation<CompassDirection>> StartingAt { get; }
-            = Segments.Animations();
+            = Enum.GetValues<CompassDirection>().Distinct().ToDictionary(
+                facing => facing,
+                facing => Animation<CompassDirection>.Looping([Segments.Whole(facing)]));
 
         /// <summary>
         /// Static initializers run in textual order: Segments is built first, StartingAt is derived
@@ -57,7 +39,7 @@ namespace SuperMetroid.Core.Enemies.Sbug
 
         /// <summary>
         /// Each loop is four beats of 5, 20 in total, with the first frame shown twice: up, level,
-        /// up, down. The Right entry therefore plays down, level, down, up.
+        /// up, down.
         /// </summary>
         private static AnimationBeat<EnemyFrameId, NoAnimationCue>[] WingBeat(
             EnemyFrameId wingsUp,
@@ -79,7 +61,6 @@ namespace SuperMetroid.Core.Enemies.Sbug
         internal static Animation<CompassDirection> StartingWith(CompassDirection segment)
         {
             // Dictionary indexing throws KeyNotFoundException for a direction with no entry.
-            // Segments defines entries for Up, Right, Down and Left.
             return StartingAt[segment];
         }
 

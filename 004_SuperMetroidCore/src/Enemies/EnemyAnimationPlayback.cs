@@ -111,7 +111,7 @@ internal static partial class EnemyAnimationPlayback
     /// <paramref name="react"/> about each event it raises.
     /// </summary>
     internal static void Play<TSegment, TEvent>(
-        RoomEnemyPlace place,
+        this RoomEnemyPlace place,
         AnimationSegments<TSegment, EnemyFrameId, TEvent> segments,
         ref AnimationPlayback<TSegment> playback,
         Func<TEvent, AnimationContinuation<TSegment>?> react
@@ -166,7 +166,7 @@ internal static partial class EnemyAnimationPlayback
     /// <paramref name="react"/> that is also told the playback.
     /// </summary>
     internal static void Play<TSegment, TEvent>(
-        RoomEnemyPlace place,
+        this RoomEnemyPlace place,
         AnimationSegments<TSegment, EnemyFrameId, TEvent> segments,
         ref AnimationPlayback<TSegment> playback,
         Func<TEvent, AnimationPlayback<TSegment>, AnimationContinuation<TSegment>?> react
@@ -193,7 +193,7 @@ internal static partial class EnemyAnimationPlayback
     /// up to its next frame.
     /// </summary>
     internal static void PlaySilently<TSegment>(
-        RoomEnemyPlace place,
+        this RoomEnemyPlace place,
         AnimationSegments<TSegment, EnemyFrameId, NoAnimationCue> segments,
         ref AnimationPlayback<TSegment> playback
     )

@@ -96,6 +96,15 @@ internal static partial class EnemyCompositeListing
     }
 
     /// <summary>
+    /// Whether <paramref name="progress"/> has initialized a place, asked of any place.
+    /// </summary>
+    internal static Func<RoomEnemyPlace, bool> InitializedPlaces(IRoomLoadProgress progress)
+    {
+        Ensure.NotNull(progress, nameof(progress));
+        return enemy => progress.HasInitialized(enemy);
+    }
+
+    /// <summary>
     /// Places through <paramref name="enemy"/> inclusively.
     /// </summary>
     internal static int PlacesThrough(RoomEnemyPlace enemy)

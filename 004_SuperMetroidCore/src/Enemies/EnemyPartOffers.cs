@@ -15,6 +15,10 @@ internal sealed partial class EnemyPartOffers
         where TSettings : EnemySpawnSettings =>
         _offers[definition] = new MethodSpawnCreation<TSettings>(create);
 
+    /// <summary>As the generic form, for creations taking the common settings, which a method group can't infer.</summary>
+    internal void Offer(EnemyDefinitionId definition, EnemySpawnCreation<EnemySpawnSettings> create) =>
+        Offer<EnemySpawnSettings>(definition, create);
+
     internal void OfferLoaded<TSettings>(EnemyDefinitionId definition, EnemyLoadedCreation<TSettings> create)
         where TSettings : EnemySpawnSettings =>
         _offers[definition] = new MethodLoadedCreation<TSettings>(create);

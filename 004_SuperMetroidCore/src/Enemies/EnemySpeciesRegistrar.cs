@@ -37,6 +37,10 @@ internal sealed partial class EnemySpeciesRegistrar : IStateGraphNode
     }
 
     /// <summary>Asked by a factory that builds from an instance, which names its own definitions.</summary>
+    /// <summary>As the generic form, for creations taking the common settings, which a method group can't infer.</summary>
+    internal void Spawns(IReadOnlyList<EnemyDefinitionId> definitions, EnemySpawnCreation<EnemySpawnSettings> create) =>
+        Spawns<EnemySpawnSettings>(definitions, create);
+
     internal void Spawns<TSettings>(IEnemySpawnFactory<TSettings> factory)
         where TSettings : EnemySpawnSettings
     {

@@ -24,6 +24,9 @@ internal sealed partial class EnemyFrameCollision<TElement> : IEnumerable<KeyVal
         set => Add(frame, value);
     }
 
+    /// <summary>Every frame's elements, in the order the frames were added.</summary>
+    internal IEnumerable<TElement[]> Values => _elements.Values;
+
     internal bool Contains(EnemyFrameId? frame)
     {
         // A null frame is never contained.

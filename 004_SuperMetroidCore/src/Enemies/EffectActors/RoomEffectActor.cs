@@ -19,19 +19,19 @@ public sealed partial class RoomEffectActor : IStateGraphNode
 	private static UnpausedAnimationShownReactions<RoomEffectActorSegment, RoomEffectActorPicture, RoomEffectActor>
 		AdvanceAnimationReactions { get; } =
 			new UnpausedAnimationShownReactions<RoomEffectActorSegment, RoomEffectActorPicture, RoomEffectActor>(
-				React: (frame, actor) =>
+				Frame: (frame, actor) =>
 				{
 					actor.Frame = frame.Shown;
 					actor.AnimationClock.Show(frame.Duration);
 				},
-				ReactToHeldFrame: (held, actor) =>
+				HeldFrame: (held, actor) =>
 				{
 					actor.Frame = held.Shown;
 					// A held frame stays on screen, so its clock is set to keep it.
 					actor.AnimationClock.ShowForGood();
 				},
-				ReactToHeld: (_, actor) => actor.AnimationClock.Stop(),
-				ReactToEnded: (_, actor) => actor.End());
+				Held: (_, actor) => actor.AnimationClock.Stop(),
+				Ended: (_, actor) => actor.End());
 
 	/// <param name="position">
 	/// The actor's position in room pixels.
@@ -78,6 +78,9 @@ public sealed partial class RoomEffectActor : IStateGraphNode
 	internal bool IsTranslucent => RoomEffectActorTranslucencyDefinitions.Translucent.Contains(Kind);
 
 	/// <summary>Discards the animation playback, ending the actor.</summary>
+	/// <summary>Whether the actor still plays; an ended actor has no playback.</summary>
+	internal bool IsActive => Playback is not null;
+
 	internal void End() => Playback = null;
 
 	/// <summary>Advances the animation of an actor that hasn't ended once its clock expires.</summary>

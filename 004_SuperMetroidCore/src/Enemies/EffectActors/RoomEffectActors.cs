@@ -33,7 +33,7 @@ internal sealed partial class RoomEffectActors : IStateGraphNode
     internal IEnumerable<RoomEffectActor> Live => _objects.Where(static spawned => spawned.IsActive);
 
     internal RoomEffectActor SpawnRoomEffectActor(
-        Position16<RoomPixels> position, RoomEffectActorKind kind, SpriteGraphics graphics)
+        Position16<RoomPixels> position, RoomEffectActorKind kind, SpriteGraphics graphics = default)
     {
         // Ended actors are cleared first so their places are free again before this spawn takes
         // one.

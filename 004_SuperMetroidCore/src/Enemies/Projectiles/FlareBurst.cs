@@ -22,6 +22,32 @@ internal sealed partial record FlareBurst(
             pictures.FlareRing,
             pictures.FlareRingFading]);
 
+    /// <summary>The same hold for every picture, asked of the burst itself.</summary>
+    internal AnimationBeat<EnemyProjectileFrameId, TCue>.Unpaused[] Steady<TCue>(int updates) => Steady<TCue>(this, updates);
+
+    /// <summary>
+    /// A burst cast from a run of pictures other than five: each of the five places takes the
+    /// picture at its share of the run, so three pictures fill the places 0, 0, 1, 1, 2.
+    /// </summary>
+    internal static FlareBurst CreateHorizontalBurst(params EnemyProjectileFrameId[] pictures) => Spread(pictures);
+
+    /// <inheritdoc cref="CreateHorizontalBurst"/>
+    internal static FlareBurst CreateVerticalBurst(params EnemyProjectileFrameId[] pictures) => Spread(pictures);
+
+    /// <inheritdoc cref="CreateHorizontalBurst"/>
+    internal static FlareBurst CreateDiagonalBurst(params EnemyProjectileFrameId[] pictures) => Spread(pictures);
+
+    private static FlareBurst Spread(EnemyProjectileFrameId[] pictures)
+    {
+        if (Ensure.NotNull(pictures, nameof(pictures)).Length == 0)
+        {
+            throw new ArgumentException("A burst needs at least one picture.", nameof(pictures));
+        }
+
+        EnemyProjectileFrameId At(int place) => pictures[place * pictures.Length / 5];
+        return new FlareBurst(At(0), At(1), At(2), At(3), At(4));
+    }
+
     // The burst run back to front.
     internal static AnimationBeat<EnemyProjectileFrameId, TCue>.Unpaused[] Gathering<TCue>(FlareBurst pictures, int updates) =>
         AnimationBeats<EnemyProjectileFrameId, TCue>.Steady(updates, [

@@ -86,15 +86,15 @@ internal static partial class CeresBabyAnimations
         StartingAt { get; } = new()
         {
             [CeresBabySegment.IdleSquish] = Animation<CeresBabySegment>
-                .Looping(
+                .Looping([
                     Segments.Repeated(CeresBabySegment.IdleSquish, IdleSquishPlays),
-                    Segments.Whole(CeresBabySegment.ExpressiveLoop)),
+                    Segments.Whole(CeresBabySegment.ExpressiveLoop)]),
             [CeresBabySegment.ExpressiveLoop] = Animation<CeresBabySegment>
-                .Looping(
+                .Looping([
                     Segments.Whole(CeresBabySegment.ExpressiveLoop),
                     Segments.Repeated(
                         CeresBabySegment.IdleSquish,
-                        IdleSquishPlays)),
+                        IdleSquishPlays)]),
         };
 
     /// <summary>

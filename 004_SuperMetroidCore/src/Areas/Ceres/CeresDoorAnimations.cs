@@ -173,16 +173,16 @@ internal static partial class CeresDoorAnimations
                 CeresDoorSegment.ClosedWait),
             [CeresDoorSegment.ClosedWait] = Opened(CeresDoorSegment.ClosedWait),
             [CeresDoorSegment.ElevatorDoor] = new(
-                [.. segments.Whole(CeresDoorSegment.ElevatorDoor)],
+                [segments.Whole(CeresDoorSegment.ElevatorDoor)],
                 AnimationEnd.Holds),
             [CeresDoorSegment.ElevatorRoomWall] = new(
-                [.. segments.Whole(CeresDoorSegment.ElevatorRoomWall)],
+                [segments.Whole(CeresDoorSegment.ElevatorRoomWall)],
                 AnimationEnd.Holds),
             [CeresDoorSegment.GetawayChamberLeftWall] = new(
-                [.. segments.Whole(CeresDoorSegment.GetawayChamberLeftWall)],
+                [segments.Whole(CeresDoorSegment.GetawayChamberLeftWall)],
                 AnimationEnd.Holds),
             [CeresDoorSegment.GetawayChamberRightWall] = new(
-                [.. segments.Whole(CeresDoorSegment.GetawayChamberRightWall)],
+                [segments.Whole(CeresDoorSegment.GetawayChamberRightWall)],
                 AnimationEnd.Holds),
         };
 

@@ -131,7 +131,7 @@ internal sealed partial class CeresDoorBehavior(
             return;
 
         // Copied to a local because Play takes the playback by ref, then stored back after.
-        AnimationPlayback<CeresDoorSegment> playback = state.Playback;
+        AnimationPlayback<CeresDoorSegment> playback = state.Playback.Value;
         EnemyAnimationPlayback.Play(
             place,
             CeresDoorAnimations.Segments(state.Facing),

@@ -28,7 +28,7 @@ internal static partial class CeresElevatorArrivalDefinitions
     /// </summary>
     internal const int LandingThresholdY = 0x49;
     internal static SpriteGraphics StartingGraphics { get; } =
-        SpriteGraphics.SharedIn(Artwork.CeresElevatorShades.ConcealerCleared.Shaded());
+        SpriteGraphics.SharedIn(PictureShading.Shaded(Artwork.CeresElevatorShades.ConcealerCleared));
     /// <summary>
     /// One pixel along y per step, with no change along x.
     /// </summary>

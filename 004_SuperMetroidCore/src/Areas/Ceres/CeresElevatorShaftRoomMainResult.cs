@@ -6,4 +6,4 @@ namespace SuperMetroid.Core.Areas.Ceres;
 /// Returned by each shaft room update, with the floor transform and outcome.
 /// </summary>
 [StateGraph]
-public readonly record struct CeresElevatorShaftRoomMainResult(TurningFloorTransform Transform, bool TiltChanged, CeresShaftOutcome Outcome) : IStateGraphNode;
+public readonly partial record struct CeresElevatorShaftRoomMainResult(TurningFloorTransform Transform, bool TiltChanged, CeresShaftOutcome Outcome) : IStateGraphNode;

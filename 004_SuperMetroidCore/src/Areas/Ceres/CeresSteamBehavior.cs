@@ -34,7 +34,7 @@ internal sealed partial class CeresSteamBehavior : IStateGraphNode
             return;
         }
 
-        AnimationPlayback<CeresSteamSegment> playback = state.Playback;
+        AnimationPlayback<CeresSteamSegment> playback = state.Playback.Value;
         EnemyAnimationPlayback.PlayApplyingCues(
             place,
             state.Way.Segments,

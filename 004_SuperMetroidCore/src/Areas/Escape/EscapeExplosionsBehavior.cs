@@ -33,6 +33,6 @@ internal sealed partial class EscapeExplosionsBehavior(
         }
 
         // Spawns on every call; a sound is queued only for a named draw that carries one.
-        effectActors.SpawnRoomEffectActor(position, kind);
+        effectActors.SpawnRoomEffectActor(position, kind, SpriteGraphics.SharedStandard);
     }
 }

@@ -19,7 +19,7 @@ internal sealed partial record TourianStatueDecoration(
 internal static partial class TourianStatueDecorationDefinitions
 {
 	// The decorations in the order they are spawned.
-	internal static IReadOnlyList<TourianStatueDecoration> SpawnOrder { get; } = new ReadOnlyArray<TourianStatueDecoration>(new TourianStatueDecoration[]
+	internal static IReadOnlyList<TourianStatueDecoration> SpawnOrder { get; } = Array.AsReadOnly(new TourianStatueDecoration[]
 	{
 		new(RoomEnemyProjectileKind.TourianStatueBaseDecoration,
 			TourianStatueProjectileSegment.BaseDecoration,

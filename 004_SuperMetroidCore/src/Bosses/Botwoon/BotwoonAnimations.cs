@@ -197,7 +197,7 @@ internal static partial class BotwoonAnimations
                         EnemyProjectileFrameId,
                         NoAnimationCue>[]>(
                     BotwoonBodyAnimationSegment.TailCap(facing),
-                    [Show(BodyLooks[facing].Tail, Duration: 1)]),
+                    [Show(BodyLooks[facing].Tail, duration: 1)]),
             }).Append(
                 new KeyValuePair<
                     BotwoonBodyAnimationSegment,
@@ -287,7 +287,7 @@ internal static partial class BotwoonAnimations
     /// with AnimationEnd.Holds.
     /// </summary>
     private static AnimationBeat<BotwoonHeadFrame, BotwoonHeadCue>[] HiddenHead() =>
-        [HeadFrame(BotwoonHeadFrame.Hidden, Duration: 1)];
+        [HeadFrame(BotwoonHeadFrame.Hidden, duration: 1)];
 
     /// <summary>
     /// The radius cue comes before the frame, so the facing's hit radius is set before the head's
@@ -297,7 +297,7 @@ internal static partial class BotwoonAnimations
         CompassDirection facing) =>
         [
             HeadEvent(new BotwoonHeadCue.ApplyFacingRadius(facing)),
-            HeadFrame(BotwoonHeadFrame.Closed(facing), Duration: 1),
+            HeadFrame(BotwoonHeadFrame.Closed(facing), duration: 1),
         ];
 
     /// <summary>
@@ -310,13 +310,13 @@ internal static partial class BotwoonAnimations
         [
             HeadFrame(
                 BotwoonHeadFrame.Closed(facing),
-                Duration: MouthClosedBeforeSpit),
+                duration: MouthClosedBeforeSpit),
             HeadEvent(new BotwoonHeadCue.ApplyFacingRadius(facing)),
             HeadEvent(new BotwoonHeadCue.Signal(BotwoonHeadCueKind.QueueSpitSound)),
             HeadEvent(new BotwoonHeadCue.Signal(BotwoonHeadCueKind.ReachSpitFrame)),
             HeadFrame(
                 BotwoonHeadFrame.Open(facing),
-                Duration: facing == CompassDirection.Left
+                duration: facing == CompassDirection.Left
                     ? MouthOpenAfterSpitLeft
                     : MouthOpenAfterSpit),
         ];

@@ -30,7 +30,7 @@ public sealed partial class BotwoonEnemyState : IStateGraphNode
     /// <summary>
     /// The head starts on its Hidden segment.
     /// </summary>
-    internal AnimationPlayback<BotwoonHeadAnimationSegment> HeadPlayback { get; set; } = new(BotwoonAnimations.HeadStartingWith(BotwoonHeadAnimationSegment.Hidden));
+    internal AnimationPlayback<BotwoonHeadAnimationSegment> HeadPlayback { get; set; } = new(BotwoonAnimations.HeadStartingWith(BotwoonHeadAnimationSegment.Hidden), AnimationPlace.StartOfAnimation);
     /// <summary>
     /// Shading depends only on HealthBand; while it is null the body draws with standard shading.
     /// </summary>

@@ -11,12 +11,12 @@ internal static partial class BotwoonFightDefinitions
     internal const int OpeningDelay = 0x100;
     internal static BotwoonSpitVolley AimedVolley { get; } = new(
         Count: 5,
-        FirstStep: -32,
-        GapStepDelta: 48);
+        FirstOffsetSteps: -32,
+        CooldownUpdates: 48);
     internal static BotwoonSpitVolley ImmediateVolley { get; } = new(
         Count: 3,
-        FirstStep: -16,
-        GapStepDelta: 1);
+        FirstOffsetSteps: -16,
+        CooldownUpdates: 1);
     internal const int VolleySpreadSteps = 16;
     internal const int FloorY = 0xc8;
     internal const int FasterBelowShareOfHealth = 2;

@@ -120,7 +120,7 @@ internal static partial class CrocomireAnimations
             ],
             [CrocomireProjectileSegment.Shot] =
             [
-                ..ShotBurst.Steady<CrocomireProjectileCue>(4),
+                ..FlareBurst.Steady<CrocomireProjectileCue>(ShotBurst, 4),
                 new AnimationBeat<EnemyProjectileFrameId,
                     CrocomireProjectileCue>.Event(
                     CrocomireProjectileCue.SpawnDrops),

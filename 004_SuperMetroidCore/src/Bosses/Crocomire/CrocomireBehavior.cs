@@ -81,7 +81,7 @@ internal sealed partial class CrocomireBehavior :
     public void OfferCreations(EnemySpeciesRegistrar registrar)
     {
         Ensure.NotNull(registrar, nameof(registrar))
-            .Spawns(Definitions, Create);
+            .Spawns<EnemySpawnSettings>(Definitions, Create);
         // The tongue has no spawn factory of its own here; it is created only through the offer
         // made in Create.
         registrar.Joins([EnemyDefinitionId.CrocomireTongue]);
@@ -96,7 +96,7 @@ internal sealed partial class CrocomireBehavior :
         var core = new CrocomireBodyEntity(this, occupant, place, common, _bossArtwork);
         // Each body offers a tongue factory bound to its own encounter state, so the tongue
         // created from this offer shares that body's state.
-        _partOffers.Offer(EnemyDefinitionId.CrocomireTongue,
+        _partOffers.Offer<EnemySpawnSettings>(EnemyDefinitionId.CrocomireTongue,
             new TongueJoining(this, core.Encounter).CreateTongue);
         return EnemyOccupant.Running(core);
     }

@@ -229,6 +229,21 @@ internal sealed partial class CrocomireCombat : IStateGraphNode
 
         private readonly CrocomireProjectileSegment? shot;
 
+        /// <summary>
+        /// Each kind starts in its StartingMotions entry. A null shot segment keeps the base shot
+        /// animation.
+        /// </summary>
+        internal CrocomireProjectileBehavior(EnemyProjectileEngine projectiles, EnemyDeathsAndDrops deathsAndDrops, CrocomireEncounterAccess access, CrocomireProjectileSegment? shot)
+            : base(StartingMotions)
+        {
+            this.projectiles = projectiles;
+            this.deathsAndDrops = deathsAndDrops;
+            this.access = access;
+            this.shot = shot;
+            Gradients = new();
+            SpikeWallPieces = new();
+        }
+
         internal override EnemyProjectileAnimation ShotAnimation() => shot is not CrocomireProjectileSegment segment ? base.ShotAnimation() : new CrocomireProjectileAnimation(this, segment);
 
         /// <summary>

@@ -377,6 +377,11 @@ internal sealed partial class CrocomireSkeleton
             allocated.Velocity = PixelVelocity<RoomPixels>.Zero;
             _combat.Debris.SpikeWallPieces.Start(allocated,
                                                 new CrocomireSpikeWallPieceState(piece));
+            // Every other piece in the shared list has a null CrumbleSound.
+            if (piece.CrumbleSound is { } crumble)
+            {
+                _access.RequestCrocomireSound(crumble);
+            }
             // Fractions are cleared last, after Start, so the piece begins on whole pixels.
             allocated.Position = allocated.Position.WithoutFractions();
         }

@@ -23,8 +23,6 @@ internal sealed partial class CrocomireSpikeWallPieceState : EnemyProjectileStat
 		// The launch speed is -143/32, about -4.47 px, so the fall rate starts negative and the
 		// piece rises before gravity turns it.
 		FallSpeed = CrocomireSpikeMotionDefinitions.WallPieceLaunchSpeed;
-		// Every other piece in the shared list has a null CrumbleSound.
-		PlayTransitionSound(piece.CrumbleSound);
 	}
 
 	internal CrocomireSpikeWallPiece Piece { get; }

@@ -35,7 +35,7 @@ internal sealed partial class DraygonBehavior : IEnemySpecies, IEnemySpawnFactor
         Ensure.NotNull(registrar, nameof(registrar));
         // Only the body is spawned directly. The eye, tail and arms are registered as joining
         // parts, and their factories are supplied per encounter by BeginDraygon.
-        registrar.Spawns(Definitions, Create);
+        registrar.Spawns<EnemySpawnSettings>(Definitions, Create);
         registrar.Joins([
             EnemyDefinitionId.DraygonEye,
             EnemyDefinitionId.DraygonTail,
@@ -65,13 +65,13 @@ internal sealed partial class DraygonBehavior : IEnemySpecies, IEnemySpawnFactor
     {
         DraygonEnemyState encounter = Parts.InitializeDraygonBody(body);
         PartJoining join = new(this, encounter);
-        _partOffers.Offer(
+        _partOffers.Offer<EnemySpawnSettings>(
             EnemyDefinitionId.DraygonEye,
             join.CreateEye);
-        _partOffers.Offer(
+        _partOffers.Offer<EnemySpawnSettings>(
             EnemyDefinitionId.DraygonTail,
             join.CreateTail);
-        _partOffers.Offer(
+        _partOffers.Offer<EnemySpawnSettings>(
             EnemyDefinitionId.DraygonArms,
             join.CreateArms);
         return encounter;

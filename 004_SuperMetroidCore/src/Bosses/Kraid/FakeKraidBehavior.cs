@@ -48,11 +48,7 @@ internal sealed partial class FakeKraidBehavior
     private readonly EnemyDeathsAndDrops _deathsAndDrops;
     private readonly EnemyAudioQueue _audio;
 
-    /// <summary>Fake Kraid is loaded with its room, each through Create.</summary>
-    public void OfferCreations(EnemySpeciesRegistrar registrar) =>
-        Ensure.NotNull(registrar, nameof(registrar)).Loads(this);
-
-    public EnemyOccupant Create(
+    public EnemyOccupant CreateLoaded(
         RoomEnemyOccupant occupant,
         EnemySpawnSettings settings,
         RoomEnemyPlace place,

@@ -38,7 +38,7 @@ internal sealed partial class KraidBehavior :
 	{
 		// NotNull returns the registrar, which lets the Spawns call chain directly onto it.
 		Ensure.NotNull(registrar, nameof(registrar))
-			.Spawns(Definitions, Create);
+			.Spawns<EnemySpawnSettings>(Definitions, Create);
 		registrar.Joins(
 			EnemyDefinitionId.KraidArm,
 			EnemyDefinitionId.KraidFoot,
@@ -66,13 +66,13 @@ internal sealed partial class KraidBehavior :
 
 		// Each offer here hands over a factory bound to this one encounter, so parts created after
 		// a later BeginKraid call would join that later encounter instead.
-		_partOffers.Offer(EnemyDefinitionId.KraidArm, parts.CreateArm);
-		_partOffers.Offer(EnemyDefinitionId.KraidFoot, parts.CreateFoot);
-		_partOffers.Offer(EnemyDefinitionId.KraidLintTop, parts.CreateTopLint);
-		_partOffers.Offer(EnemyDefinitionId.KraidLintMiddle, parts.CreateMiddleLint);
-		_partOffers.Offer(EnemyDefinitionId.KraidLintBottom, parts.CreateBottomLint);
-		_partOffers.Offer(EnemyDefinitionId.KraidFirstNail, parts.CreateFirstNail);
-		_partOffers.Offer(EnemyDefinitionId.KraidSecondNail, parts.CreateSecondNail);
+		_partOffers.Offer<EnemySpawnSettings>(EnemyDefinitionId.KraidArm, parts.CreateArm);
+		_partOffers.Offer<EnemySpawnSettings>(EnemyDefinitionId.KraidFoot, parts.CreateFoot);
+		_partOffers.Offer<EnemySpawnSettings>(EnemyDefinitionId.KraidLintTop, parts.CreateTopLint);
+		_partOffers.Offer<EnemySpawnSettings>(EnemyDefinitionId.KraidLintMiddle, parts.CreateMiddleLint);
+		_partOffers.Offer<EnemySpawnSettings>(EnemyDefinitionId.KraidLintBottom, parts.CreateBottomLint);
+		_partOffers.Offer<EnemySpawnSettings>(EnemyDefinitionId.KraidFirstNail, parts.CreateFirstNail);
+		_partOffers.Offer<EnemySpawnSettings>(EnemyDefinitionId.KraidSecondNail, parts.CreateSecondNail);
 		return encounter;
 	}
 

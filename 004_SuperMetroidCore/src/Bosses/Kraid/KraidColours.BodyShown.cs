@@ -11,7 +11,7 @@ partial class KraidColours
     /// <summary>
     /// Carries no shade, so the body is left unshaded.
     /// </summary>
-    private sealed record RoomColours() : BodyShown(null);
+    private sealed record RoomColours() : BodyShown((PictureShade?)null);
 
     private sealed record BandShade : BodyShown
     {

@@ -295,7 +295,7 @@ internal sealed partial class KraidCombat
                             shot,
                             shot.IsPlacedBomb
                                 ? KraidMouthHitReach.DamagingHit.PlacedBomb
-                                : KraidMouthHitReach.DamagingHit.ShootableBomb),
+                                : KraidMouthHitReach.DamagingHit.SpreadBomb),
                     [SamusProjectileFamily.PowerBomb] = (kraid, shot) =>
                         KraidMouthStrike.Of(
                             EnemyCollision.ReadProjectileVulnerability(kraid, shot.Type),

@@ -158,7 +158,7 @@ internal static partial class KraidHeadAnimations
             => KraidMouthShapeRead.InvulnerableOf(pose.Pose),
         KraidMouthTrailsHead.MouthShape<KraidHeadFrame>.OfPose pose
             => KraidMouthShapeRead.VulnerableOf(pose.Pose),
-        KraidMouthTrailsHead.MouthShape<KraidHeadFrame>.NoPose => KraidMouthShapeRead.NoPose,
+        _ when shape == KraidMouthTrailsHead.MouthShape<KraidHeadFrame>.NoPose => KraidMouthShapeRead.NoPose,
         _ => throw new InvalidOperationException($"Undefined mouth shape {shape}.")
     };
 

@@ -37,13 +37,13 @@ internal static partial class KraidHurtFlashAnimations
     /// band colours, and then it holds there.
     /// </summary>
     internal static Animation<KraidHurtFlashSegment> Flash { get; } =
-        new([.. Segments.Whole(KraidHurtFlashSegment.Flashing)], AnimationEnd.Holds);
+        new([Segments.Whole(KraidHurtFlashSegment.Flashing)], AnimationEnd.Holds);
 
     /// <summary>
     /// A single held beat, so a player on this animation shows band colours and never advances.
     /// </summary>
     internal static Animation<KraidHurtFlashSegment> Rest { get; } =
-        new([.. Segments.Whole(KraidHurtFlashSegment.Settled)], AnimationEnd.Holds);
+        new([Segments.Whole(KraidHurtFlashSegment.Settled)], AnimationEnd.Holds);
 
     /// <summary>
     /// Static initializers run in textual order, so this marks the type only after Segments, Flash

@@ -128,8 +128,8 @@ internal sealed partial class KraidRise
                     + TowardDirection.Toward(
                         1,
                         (KraidCadenceDefinitions.RiseSwayPhase.IsInSecondHalfAt(body.Position.Y.Whole)
-                            ? HorizontalDirection.TowardLowerX
-                            : HorizontalDirection.TowardHigherX)));
+                            ? HorizontalDirection.Left
+                            : HorizontalDirection.Right)));
                 body.Position = body.Position.WithWholeY(body.Position.Y.Whole - 1);
                 // Ceiling rocks are keyed to the body's height and taken in list order; once
                 // NextCeilingRock is null no more fall.
@@ -299,8 +299,8 @@ internal sealed partial class KraidRise
                     + TowardDirection.Toward(
                         1,
                         (KraidCadenceDefinitions.RiseSwayPhase.IsInSecondHalfAt(body.Position.Y.Whole)
-                            ? HorizontalDirection.TowardHigherX
-                            : HorizontalDirection.TowardLowerX)));
+                            ? HorizontalDirection.Right
+                            : HorizontalDirection.Left)));
                 body.Position = body.Position.AdvanceY(KraidArenaDefinitions.RisingBodyLift);
                 // Rising stops once the body passes above Y 457; X snaps to 176, dropping any
                 // sway, and the first-phase fight begins.

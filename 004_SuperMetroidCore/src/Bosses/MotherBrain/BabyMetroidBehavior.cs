@@ -25,7 +25,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// </summary>
 internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedFactory<EnemySpawnSettings>
 {
-    public EnemyOccupant Create(RoomEnemyOccupant occupant,
+    public EnemyOccupant CreateLoaded(RoomEnemyOccupant occupant,
         EnemySpawnSettings settings, RoomEnemyPlace place, EnemyCommonParticipation common,
         EnemyPopulationSurroundings surroundings) =>
         EnemyOccupant.Running(new BabyMetroidEntity(this, occupant, place, common, surroundings));
@@ -674,7 +674,7 @@ internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedF
             case BabyMetroidCue.MaybeRemorseCry:
                 // On a lower-half roll the Remorse segment restarts silently from its beginning.
                 // Otherwise the remorse cry plays and the animation continues.
-                if (_room.Random.Read().InLowerHalf())
+                if (BossRandomRolls.InLowerHalf(_room.Random.Read()))
                     return new AnimationContinuation<BabyMetroidSegment>(
                         BabyMetroidAnimations.StartingAt[BabyMetroidSegment.Remorse],
                         AnimationPlace.StartOfAnimation);

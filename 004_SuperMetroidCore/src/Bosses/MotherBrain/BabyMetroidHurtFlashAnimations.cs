@@ -15,8 +15,8 @@ internal static partial class BabyMetroidHurtFlashAnimations
         new(new Dictionary<BabyMetroidHurtFlashSegment, AnimationBeat<BabyMetroidHurtLook, NoAnimationCue>[]>
         {
             [BabyMetroidHurtFlashSegment.Blink] =
-            [AnimationBeat<BabyMetroidHurtLook, NoAnimationCue>.Frame(BabyMetroidHurtLook.Flashing, LookUpdates),
-            AnimationBeat<BabyMetroidHurtLook, NoAnimationCue>.Frame(BabyMetroidHurtLook.OwnColours, LookUpdates)],
+            [new AnimationBeat<BabyMetroidHurtLook, NoAnimationCue>.Frame(BabyMetroidHurtLook.Flashing, LookUpdates),
+            new AnimationBeat<BabyMetroidHurtLook, NoAnimationCue>.Frame(BabyMetroidHurtLook.OwnColours, LookUpdates)],
         });
 
     /// <summary>
@@ -24,7 +24,7 @@ internal static partial class BabyMetroidHurtFlashAnimations
     /// OwnColours before it stops.
     /// </summary>
     internal static Animation.Animation<BabyMetroidHurtFlashSegment> Flash { get; } = new(
-            [.. Segments.Repeated(BabyMetroidHurtFlashSegment.Blink, Blinks)],
+            [Segments.Repeated(BabyMetroidHurtFlashSegment.Blink, Blinks)],
             AnimationEnd.Stops
         );
     /// <summary>

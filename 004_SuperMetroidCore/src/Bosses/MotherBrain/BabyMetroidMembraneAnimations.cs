@@ -18,7 +18,7 @@ internal static partial class BabyMetroidMembraneAnimations
     /// </summary>
     private static Dictionary<BabyMetroidMembranePace, Animation<BabyMetroidMembranePace>> Pulses { get; } = Enum
         .GetValues<BabyMetroidMembranePace>()
-        .ToDictionary(pace => pace, pace => Animation<BabyMetroidMembranePace>.Looping([.. Segments.Whole(pace)]));
+        .ToDictionary(pace => pace, pace => Animation<BabyMetroidMembranePace>.Looping([Segments.Whole(pace)]));
 
     internal static Animation<BabyMetroidMembranePace> At(BabyMetroidMembranePace pace) => Pulses[pace];
 

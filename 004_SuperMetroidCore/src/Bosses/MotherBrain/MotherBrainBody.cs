@@ -49,7 +49,7 @@ internal sealed partial class MotherBrainBody
         if (!tube.AnimationClock.Expire()) return;
         // Same copy-out, advance, write-back pattern as the body playback.
         var playback = tubeState.Playback;
-        tube.PlaySilently(MotherBrainTubeAnimations.Segments, ref playback);
+        EnemyAnimationPlayback.PlaySilently(tube, MotherBrainTubeAnimations.Segments, ref playback);
         tubeState.Playback = playback;
     }
 
@@ -129,7 +129,7 @@ internal sealed partial class MotherBrainBody
             MotherBrainHead.ShowBrainHitArea(place);
             return;
         }
-        place.Play(MotherBrainAnimations.BodySegments, ref playback, (MotherBrainBodyCue cue) =>
+        EnemyAnimationPlayback.Play(place, MotherBrainAnimations.BodySegments, ref playback, (MotherBrainBodyCue cue) =>
         {
             ApplyMotherBrainBodyCue(state, samus, cue);
             return null;

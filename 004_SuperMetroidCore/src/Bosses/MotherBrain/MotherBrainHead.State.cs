@@ -432,8 +432,8 @@ internal sealed partial class MotherBrainHead : IStateGraphNode
         // Neck turn speed chooses the drool kind: below the DyingDrool threshold gives the early
         // kind, at or above gives the late kind.
         var kind = state.NeckTurnPerUpdate < MotherBrainNeckTurnDefinitions.DyingDrool
-            ? RoomEnemyProjectileKind.MotherBrainDroolEarly
-            : RoomEnemyProjectileKind.MotherBrainDroolLate;
+            ? RoomEnemyProjectileKind.MotherBrainDrool
+            : RoomEnemyProjectileKind.MotherBrainDyingDrool;
         var drool = _projectiles.AllocateEnemyProjectile(
             kind,
             _projectileAttacks.Projectile,

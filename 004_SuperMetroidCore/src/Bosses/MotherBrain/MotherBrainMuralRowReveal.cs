@@ -9,6 +9,11 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// </summary>
 public sealed partial record MotherBrainMuralRowReveal : MotherBrainRoomChangeRequest
 {
+    /// <summary>The request is made at the row's own block.</summary>
+    [System.Diagnostics.CodeAnalysis.SetsRequiredMembers]
+    internal MotherBrainMuralRowReveal(MotherBrainMuralRow row)
+        : base(row.Block) => Row = row;
+
     public required MotherBrainMuralRow Row { get; init; }
 
     /// <summary>

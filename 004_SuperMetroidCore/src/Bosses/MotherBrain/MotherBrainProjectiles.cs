@@ -180,7 +180,7 @@ internal sealed partial class MotherBrainProjectiles : IStateGraphNode
         /// tables.
         /// </summary>
         private IdentityTable<MotherBrainProjectileMotion, Action<EnemyProjectileMotionContext, EnemyProjectile>> MoveForMotherBrainProjectileMotion =>
-            field ??= new(new()
+            field ??= new(new Dictionary<MotherBrainProjectileMotion, Action<EnemyProjectileMotionContext, EnemyProjectile>>()
             {
                 [MotherBrainProjectileMotion.TurretAiming] = (context, projectile) => OperateMotherBrainTurret(projectile, context.Camera),
                 [MotherBrainProjectileMotion.GlassShardFlying] = (context, projectile) => MoveMotherBrainGlassShard(projectile),
@@ -203,13 +203,13 @@ internal sealed partial class MotherBrainProjectiles : IStateGraphNode
         public void RunCue(EnemyProjectileCueContext context, MotherBrainTurretCue cue)
             => RunTurretCue(context.Projectile, cue);
         private static IdentityTable<MotherBrainGlassCue, Action<EnemyProjectileCueContext>> RunCueForMotherBrainGlassCue =>
-            field ??= new(new() { [MotherBrainGlassCue.Delete] = (context) => context.Projectile.Delete() });
+            field ??= new(new Dictionary<MotherBrainGlassCue, Action<EnemyProjectileCueContext>>() { [MotherBrainGlassCue.Delete] = (context) => context.Projectile.Delete() });
         public void RunCue(EnemyProjectileCueContext context, MotherBrainGlassCue cue) => RunCueForMotherBrainGlassCue[cue](context);
 
         public void RunCue(EnemyProjectileCueContext context, MotherBrainEffectCue cue)
             => ApplyMotherBrainEffectCue(context.Projectile, cue);
         private IdentityTable<MotherBrainHandBeamCue, Action<EnemyProjectileCueContext>> RunCueForMotherBrainHandBeamCue =>
-            field ??= new(new()
+            field ??= new(new Dictionary<MotherBrainHandBeamCue, Action<EnemyProjectileCueContext>>()
             {
                 [MotherBrainHandBeamCue.SpawnNextBeam] = (context) => SpawnMotherBrainHandBeamFired(MotherBrains.Of(context.Projectile).MotherBrain),
                 [MotherBrainHandBeamCue.Delete] = (context) => context.Projectile.Delete(),
@@ -217,7 +217,7 @@ internal sealed partial class MotherBrainProjectiles : IStateGraphNode
         public void RunCue(EnemyProjectileCueContext context, MotherBrainHandBeamCue cue) => RunCueForMotherBrainHandBeamCue[cue](context);
         private IdentityTable<MotherBrainEffectCueKind, Action<EnemyProjectile>> ApplyMotherBrainEffectCueForMotherBrainEffectCueKind =>
             field ??=
-                new IdentityTable<MotherBrainEffectCueKind, Action<EnemyProjectile>>(new()
+                new IdentityTable<MotherBrainEffectCueKind, Action<EnemyProjectile>>(new Dictionary<MotherBrainEffectCueKind, Action<EnemyProjectile>>()
                 {
                     [MotherBrainEffectCueKind.DropDrool] = (projectile) => projectile.Position = projectile.Position.WithWholeY(projectile.Position.Y.Whole + 12),
                     [MotherBrainEffectCueKind.EndSmallPurpleBreath] = (projectile) => MotherBrains.Of(projectile).MotherBrain.SmallPurpleBreathActive = false,
@@ -486,9 +486,9 @@ internal sealed partial class MotherBrainProjectiles : IStateGraphNode
                 var position = ring.Position.Whole;
                 SamusSuitDamage.Hurt(samus, MotherBrainAttackDamage.OnionRing);
                 samus.RequestKnockback(
-                    upwardVelocityBase: 96,
-                    horizontalBase: 5,
-                    horizontalAim: samus.Position.X.Whole < SignedPlace(ring).X
+                    invincibilityUpdates: 96,
+                    knockbackUpdates: 5,
+                    direction: samus.Position.X.Whole < SignedPlace(ring).X
                         ? KnockbackHorizontalDirection.TowardLowerX
                         : KnockbackHorizontalDirection.TowardHigherX);
                 ExplodeMotherBrainOnionRing(ring, position);
@@ -598,7 +598,7 @@ internal sealed partial class MotherBrainProjectiles : IStateGraphNode
         => RunTurretCueForMotherBrainTurretCue[cue](projectile);
 
     private static IdentityTable<MotherBrainTurretCue, Action<EnemyProjectile>> RunTurretCueForMotherBrainTurretCue =>
-        field ??= new(new() { [MotherBrainTurretCue.StopMoving] = (projectile) => projectile.HoldStill(), [MotherBrainTurretCue.Delete] = (projectile) => projectile.Delete() });
+        field ??= new(new Dictionary<MotherBrainTurretCue, Action<EnemyProjectile>>() { [MotherBrainTurretCue.StopMoving] = (projectile) => projectile.HoldStill(), [MotherBrainTurretCue.Delete] = (projectile) => projectile.Delete() });
 
     private static bool MoveMotherBrainBomb(MotherBrainProjectileBehavior owner, EnemyProjectile bomb, SignedEightEight acceleration)
     {

@@ -38,7 +38,7 @@ internal sealed partial class MotherBrainRoomObjects(RoomObjectPlaceList places)
 
     private static void SetUpCell(RoomLevelData level, Position16<RoomBlocks> block, RoomCollisionType collision) {
         // Any collision without a listed behavior is written as the escape door block.
-        if (MotherBrainRoomMutationDefinitions.EscapeDoorSetupBehaviors.TryGetValue(collision, out RoomBlockBehavior? behavior)) {
+        if (MotherBrainRoomMutationDefinitions.EscapeDoorSetupBehaviors.TryGetValue(collision, out RoomBlockBehavior behavior)) {
             level.SetObjectCollisionAndBehavior(block, collision, behavior);
         } else {
             RoomObjectLevelWrites.WriteDoorBlock(level, block, MotherBrainDeathDefinitions.EscapeDoor);

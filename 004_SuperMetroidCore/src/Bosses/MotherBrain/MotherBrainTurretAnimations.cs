@@ -63,7 +63,7 @@ internal static partial class MotherBrainTurretAnimations
     internal static IReadOnlyDictionary<MotherBrainTurretPose, Animation<MotherBrainTurretPose>> StartingAt { get; } = Poses.ToDictionary
         (
             pose => pose,
-            pose => new Animation<MotherBrainTurretPose>([.. Segments.Whole(pose)], AnimationEnd.Holds)
+            pose => new Animation<MotherBrainTurretPose>([Segments.Whole(pose)], AnimationEnd.Holds)
         );
     /// <summary>
     /// A held frame, unlike a timed Frame beat, takes no duration.

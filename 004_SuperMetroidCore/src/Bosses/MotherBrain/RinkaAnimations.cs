@@ -67,12 +67,12 @@ internal static partial class RinkaAnimations
     Animation<RinkaSegment>
   > {
     [RinkaSegment.Ordinary] = Animation<RinkaSegment>.LeadingInto(
-      Segments.Whole(RinkaSegment.Ordinary),
-      Segments.Whole(RinkaSegment.Spin)
+      [Segments.Whole(RinkaSegment.Ordinary)],
+      [Segments.Whole(RinkaSegment.Spin)]
     ),
     [RinkaSegment.KeptRunningOffScreen] = Animation<RinkaSegment>.LeadingInto(
-      Segments.Whole(RinkaSegment.KeptRunningOffScreen),
-      Segments.Whole(RinkaSegment.Spin)
+      [Segments.Whole(RinkaSegment.KeptRunningOffScreen)],
+      [Segments.Whole(RinkaSegment.Spin)]
     ),
   };
 

@@ -37,7 +37,7 @@ internal sealed partial class ZebetiteBehavior(ZebetiteBehaviorDependencies depe
         EnemySpawnSettings settings,
         RoomEnemyPlace place,
         EnemyCommonParticipation common) =>
-        EnemyOccupant.Running(new ZebetiteEntity(this, occupant, place, common, null));
+        EnemyOccupant.Running(new ZebetiteEntity(this, occupant, place, common, (RoomEnemyPlace?)null));
 
     public IReadOnlyList<EnemyDefinitionId> Definitions { get; } =
         [EnemyDefinitionId.Zebetite];

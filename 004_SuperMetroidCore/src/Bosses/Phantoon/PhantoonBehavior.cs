@@ -27,7 +27,7 @@ internal sealed partial class PhantoonBehavior : IEnemySpecies, IEnemySpawnFacto
 
         // Only the body spawns through Create. The eye, tentacles and mouth join later, through
         // factories each body offers in InitializePhantoonBody.
-        registrar.Spawns(Definitions, Create);
+        registrar.Spawns<EnemySpawnSettings>(Definitions, Create);
         registrar.Joins(EnemyDefinitionId.PhantoonEye, EnemyDefinitionId.PhantoonTentacles, EnemyDefinitionId.PhantoonMouth);
     }
 
@@ -102,9 +102,9 @@ internal sealed partial class PhantoonBehavior : IEnemySpecies, IEnemySpawnFacto
         // Attach before offering parts, because the part factories close over this state.
         _encounters.Attach(state);
         var joining = new PartJoining(this, state);
-        _partOffers.Offer(EnemyDefinitionId.PhantoonEye, joining.CreateEye);
-        _partOffers.Offer(EnemyDefinitionId.PhantoonTentacles, joining.CreateTentacles);
-        _partOffers.Offer(EnemyDefinitionId.PhantoonMouth, joining.CreateMouth);
+        _partOffers.Offer<EnemySpawnSettings>(EnemyDefinitionId.PhantoonEye, joining.CreateEye);
+        _partOffers.Offer<EnemySpawnSettings>(EnemyDefinitionId.PhantoonTentacles, joining.CreateTentacles);
+        _partOffers.Offer<EnemySpawnSettings>(EnemyDefinitionId.PhantoonMouth, joining.CreateMouth);
         _presentation.AttachBossBody(
             new PlacedBossBody(state.BodyParts, state));
         _presentation.BossShadings.Show(BossShadingLayer.Phantoon, state.Colours);

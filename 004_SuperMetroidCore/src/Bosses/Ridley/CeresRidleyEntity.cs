@@ -29,6 +29,19 @@ internal sealed partial class CeresRidleyEntity : RidleyEntity, IEnemyShotAdmiss
 	{
 	}
 
+	private CeresRidleyEntity(
+		CeresRidleyBehavior ceres,
+		ICeresEscapeStatus escape,
+		RoomEnemyOccupant occupant,
+		RoomEnemyPlace place,
+		EnemyCommonParticipation common,
+		CeresRidleyState encounter) : base(ceres.Body, occupant, place, common)
+	{
+		this.ceres = ceres;
+		this.escape = escape;
+		this.encounter = encounter;
+	}
+
 	internal override CeresRidleyState Encounter => encounter;
 
 	public override void RunMainAi(IEnemyAiFrame frame) =>

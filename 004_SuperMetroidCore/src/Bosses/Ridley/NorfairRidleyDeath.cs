@@ -140,7 +140,7 @@ internal sealed partial class NorfairRidleyDeath : IEnemyJoiningFactory<RidleyBr
         // The defeat is recorded before the drops and music change, on the same update.
         _room.Services.Bosses.SetDefeated(DefeatedBosses.AreaBoss);
         _deathsAndDrops.SpawnEnemyDropScatter(
-            EnemyDefinitionId.BossItemDrop,
+            EnemyDefinitionId.Ridley,
             16,
             NorfairRidleyArenaDefinitions.DeathDropCorner.X,
             EnemyDropScatterDefinitions.NarrowArenaHorizontalScatter,
@@ -227,10 +227,10 @@ internal sealed partial class NorfairRidleyDeath : IEnemyJoiningFactory<RidleyBr
         }
         else
         {
-            // Any facing other than Negative is treated as Positive.
-            HorizontalDirection bodyDirection = ridley.Flight.FacingDirection == HorizontalDirection.Negative
-                ? HorizontalDirection.Negative
-                : HorizontalDirection.Positive;
+            // Any facing other than left (turning included) is treated as right.
+            HorizontalDirection bodyDirection = ridley.Flight.FacingDirection == RidleyFacing.Left
+                ? HorizontalDirection.Left
+                : HorizontalDirection.Right;
             fragment.Position = fragment.Position.WithWhole(
                 source.Body + RidleyBreakup.BodyPartOffset(part, bodyDirection));
             frame = RidleyBreakup.BodyPartFrame(part, bodyDirection);

@@ -17,6 +17,18 @@ internal sealed partial class NorfairRidleyEntity : RidleyEntity
     {
     }
 
+    private NorfairRidleyEntity(
+        NorfairRidleyBehavior norfair,
+        RoomEnemyOccupant occupant,
+        RoomEnemyPlace place,
+        EnemyCommonParticipation common,
+        NorfairRidleyState state)
+        : base(norfair.Body, occupant, place, common)
+    {
+        this.norfair = norfair;
+        this.state = state;
+    }
+
     internal override NorfairRidleyState Encounter => state;
 
     public override void RunMainAi(IEnemyAiFrame frame) =>

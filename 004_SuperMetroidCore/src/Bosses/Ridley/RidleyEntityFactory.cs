@@ -22,7 +22,7 @@ internal sealed partial class RidleyEntityFactory : IEnemyEntityFactory
     {
         // Only the Ridley id spawns, and every spawn goes through CreateRidley.
         Ensure.NotNull(registrar, nameof(registrar))
-            .Spawns(
+            .Spawns<EnemySpawnSettings>(
             [
                 EnemyDefinitionId.Ridley
             ],

@@ -89,8 +89,8 @@ internal static partial class RidleyFireballAnimations
                 Animation<RidleyFireballSegment>>
         {
             [RidleyFireballSegment.Fireball] = Animation<RidleyFireballSegment>.LeadingInto(
-                Segments.Whole(RidleyFireballSegment.Fireball),
-                Segments.Whole(RidleyFireballSegment.FireballFlight)),
+                [Segments.Whole(RidleyFireballSegment.Fireball)],
+                [Segments.Whole(RidleyFireballSegment.FireballFlight)]),
             [RidleyFireballSegment.AfterburnFinal] =
             new Animation<RidleyFireballSegment>(
                 new[]

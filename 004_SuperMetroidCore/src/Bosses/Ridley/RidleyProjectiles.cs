@@ -40,7 +40,7 @@ internal sealed partial class RidleyProjectiles : EnemyProjectileMotionBehavior<
 
 		// The aim is clamped to a range that depends on facing. Angles outside the range, or past
 		// its split, snap to one end, and the rest snap to the nearer bound.
-		if (state.FacingDirection == HorizontalDirection.Left)
+		if (state.FacingDirection == RidleyFacing.Left)
 		{
 			if (angle < RidleyFireballDefinitions.LeftFacingAimSplit ||
 				angle >= RidleyFireballDefinitions.LeftFacingAimEnd)
@@ -91,7 +91,7 @@ internal sealed partial class RidleyProjectiles : EnemyProjectileMotionBehavior<
 
 	/// <summary>Computes the authored fireball muzzle in room-pixel coordinates.</summary>
 	private static Position16<RoomPixels> Muzzle(RoomEnemyPlace ridley, RidleyFlightState state) =>
-		ridley.Position.Whole + (state.FacingDirection == HorizontalDirection.Left
+		ridley.Position.Whole + (state.FacingDirection == RidleyFacing.Left
 			? RidleyFireballDefinitions.MuzzleFacingLeft
 			: RidleyFireballDefinitions.MuzzleFacingLeft.MirroredX());
 

@@ -83,7 +83,8 @@ internal sealed partial class SporeSpawnBehavior : IEnemySpecies, IEnemySpawnFac
 		{
 			state.BodyPlayback = new AnimationPlayback<SporeSpawnBodySegment>(
 				SporeSpawnAnimations.StartingWith(
-					SporeSpawnBodySegment.Husk));
+					SporeSpawnBodySegment.Husk),
+				AnimationPlace.StartOfAnimation);
 			body.Contact =
 				body.Contact.With(EnemyContact.SolidToSamus);
 			UpdateSporeSpawnStalks(body, state);
@@ -94,7 +95,8 @@ internal sealed partial class SporeSpawnBehavior : IEnemySpecies, IEnemySpawnFac
 
 		state.BodyPlayback = new AnimationPlayback<SporeSpawnBodySegment>(
 			SporeSpawnAnimations.StartingWith(
-				SporeSpawnBodySegment.AwaitingDescent));
+				SporeSpawnBodySegment.AwaitingDescent),
+				AnimationPlace.StartOfAnimation);
 		// The body is raised 128 pixels. Descent adds 1 per frame until Y reaches 624.
 		body.Position = body.Position.WithWholeY(
 			body.Position.Y.Whole - 128);

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.SporeSpawn;
 /// The shades Spore Spawn's sprites show: its spores with the row of its health band, until the
 /// death fade takes over with the row of its fade step.
 /// </summary>
-internal sealed partial class SporeSpawnColours
+internal sealed partial class SporeSpawnColours : IGameplayShadingSource
 {
     private SporeSpawnHealthBand health = SporeSpawnHealthBandDefinitions.Unhurt;
     private SporeSpawnDeathFadeStep? death;
@@ -19,4 +19,18 @@ internal sealed partial class SporeSpawnColours
     internal void ShowHealth(SporeSpawnHealthBand band) => health = Ensure.NotNull(band);
 
     internal void ShowDeath(SporeSpawnDeathFadeStep step) => death = step;
+
+    /// <summary>
+    /// Only the death fade reaches past the sprites: each held step shades the room's level layer
+    /// and its background. Before death the room keeps its own colours.
+    /// </summary>
+    public void ShadeGameplay(GameplayShadingBuilder frame)
+    {
+        Ensure.NotNull(frame);
+        if (death is { } step)
+        {
+            frame.Shade(GameplayPictures.Room, SporeSpawnShades.DeathLevel(step));
+            frame.Shade(GameplayPictures.Room, SporeSpawnShades.DeathBackground(step));
+        }
+    }
 }

@@ -94,7 +94,7 @@ internal static partial class SporeSpawnProjectileAnimations
     internal static IReadOnlyDictionary<SporeSpawnSporeSegment, Animation<SporeSpawnSporeSegment>> SporeStartingAt { get; } =
         new Dictionary<SporeSpawnSporeSegment, Animation<SporeSpawnSporeSegment>>
         {
-            [SporeSpawnSporeSegment.Spore] = Animation<SporeSpawnSporeSegment>.Looping(SporeSegments.Whole(SporeSpawnSporeSegment.Spore)),
+            [SporeSpawnSporeSegment.Spore] = Animation<SporeSpawnSporeSegment>.Looping([SporeSegments.Whole(SporeSpawnSporeSegment.Spore)]),
             [SporeSpawnSporeSegment.SporeShot] = new([SporeSegments.Whole(SporeSpawnSporeSegment.SporeShot)], AnimationEnd.Holds)
         };
 

@@ -38,7 +38,7 @@ internal sealed partial class SporeSpawnSporeBehavior(
     {
         var drift = Drifts.Of(Ensure.NotNull(spore, nameof(spore)));
         var motion = drift.PathStep.Entry;
-        var horizontal = motion.X;
+        int horizontal = motion.X;
         // Path entries move rightward; a left drift mirrors only X, and Y is the same for both
         // sides.
         if (drift.Drift == HorizontalDirection.Left)

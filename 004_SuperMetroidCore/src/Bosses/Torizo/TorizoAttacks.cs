@@ -520,7 +520,7 @@ internal sealed partial class TorizoAttacks
     /// </summary>
     internal sealed class TorizoProjectileBehavior(EnemyRoomBinding room, EnemyProjectileEngine projectiles,
         EnemyAudioQueue audio, EnemyDeathsAndDrops deathsAndDrops, TorizoProjectileSegment? shot)
-        : EnemyProjectileMotionBehavior<TorizoProjectileMotion>(room, StartingMotions),
+        : EnemyProjectileMotionBehavior<TorizoProjectileMotion>(StartingMotions),
           IEnemyProjectileBranchingCues<TorizoProjectileSegment, TorizoProjectileCue>
     {
         /// <summary>

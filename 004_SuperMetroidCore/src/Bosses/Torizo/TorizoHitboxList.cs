@@ -6,7 +6,7 @@ using SuperMetroid.Core.Enemies;
 internal sealed partial class TorizoHitboxList : IStateGraphNode
 {
     /// <summary>Creates a hitbox list.</summary>
-    internal TorizoHitboxList(EnemyCollisionHitbox[] rectangles) => Rectangles = Ensure.NotNull(rectangles);
+    internal TorizoHitboxList(params EnemyCollisionHitbox[] rectangles) => Rectangles = Ensure.NotNull(rectangles);
 
     /// <summary>The rectangles.</summary>
     internal IReadOnlyList<EnemyCollisionHitbox> Rectangles { get; }

@@ -13,7 +13,8 @@ public sealed partial record EscapeTypewriterLine(Position16<PlanePixels> Start,
 public enum EscapeTypewriterMessageId
 {
     Ceres,
-    Zebes
+    Zebes,
+    CeresIntro = Ceres,
 }
 
 public sealed partial record EscapeTypewriterMessage(

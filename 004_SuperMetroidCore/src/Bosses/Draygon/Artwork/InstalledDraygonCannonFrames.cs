@@ -20,6 +20,6 @@ public sealed partial class InstalledDraygonCannonFrames : IRoomObjectFamilyPict
     IReadOnlyDictionary<RoomObjectDraw, RoomObjectFrameImage>
         IRoomObjectFamilyPictures.Pictures =>
         Images.All.ToDictionary(
-            picture => DraygonCannonDraws.Family.Of(picture.Key),
+            picture => (RoomObjectDraw)DraygonCannonDraws.Family.Of(picture.Key),
             picture => picture.Value);
 }

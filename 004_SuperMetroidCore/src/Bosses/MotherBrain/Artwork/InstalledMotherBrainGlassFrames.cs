@@ -23,6 +23,6 @@ public sealed partial class InstalledMotherBrainGlassFrames : IRoomObjectFamilyP
     /// </summary>
     IReadOnlyDictionary<RoomObjectDraw, RoomObjectFrameImage> IRoomObjectFamilyPictures.Pictures =>
         Images.All.ToDictionary(
-            picture => MotherBrainGlassDraws.Family.Of(picture.Key),
+            picture => (RoomObjectDraw)MotherBrainGlassDraws.Family.Of(picture.Key),
             picture => picture.Value);
 }

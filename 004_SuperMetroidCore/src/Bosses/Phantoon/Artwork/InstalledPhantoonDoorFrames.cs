@@ -24,7 +24,7 @@ public sealed partial class InstalledPhantoonDoorFrames : IRoomObjectFamilyPictu
     /// </summary>
     IReadOnlyDictionary<RoomObjectDraw, RoomObjectFrameImage> IRoomObjectFamilyPictures.Pictures =>
         Images.All.ToDictionary(
-            picture => PhantoonDoorDraws.Family.Of(picture.Key),
+            picture => (RoomObjectDraw)PhantoonDoorDraws.Family.Of(picture.Key),
             picture => picture.Value);
 
     private void __StateWriteRestoreOrder_SuperMetroid_Core_Bosses_Phantoon_Artwork_InstalledPhantoonDoorFrames(IStateGraphWriter __writer)

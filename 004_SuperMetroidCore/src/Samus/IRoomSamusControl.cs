@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Samus;
 /// <summary>
 /// How room code takes and gives back control of Samus (see <see cref="SamusControl"/>).
 /// </summary>
-internal interface IRoomSamusControl
+public interface IRoomSamusControl
 {
     SamusControlMode Mode { get; }
     bool InputLocked { get; }

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Samus;
 
 /// <summary>The input and movement control paths held by the same player mode.</summary>
-internal readonly partial record struct SamusControlMode(
+public readonly partial record struct SamusControlMode(
     SamusInputMode Input,
     SamusMovementMode Movement)
 {

@@ -28,7 +28,7 @@ public interface IRoomSamus
     SamusEquipmentFlags EquippedItems { get; set; }
     SamusEquipmentFlags CollectedItems { get; set; }
     WrappingCountdown InvincibilityTimer { get; set; }
-    IRoomSamusControl Control { get; }
+    internal IRoomSamusControl Control { get; }
     bool IsShinesparking { get; }
     bool IsActivelySpeedBoosting { get; }
 

@@ -3,7 +3,6 @@ using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.States;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// <summary>One generic access station. Rules carry station, arm, and reward data.</summary>

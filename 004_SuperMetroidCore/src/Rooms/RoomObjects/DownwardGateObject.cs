@@ -12,6 +12,11 @@ internal sealed partial class DownwardGateObject : SilentSequencedRoomObject<Dow
     /// </summary>
     private IdentityTable<DownwardGateMovement, Action<RoomObjectPlace, RoomObjectStepContext>>? _showForDownwardGateMovement;
 
+    internal DownwardGateObject(GateObjects owner) : base(DownwardGateAnimations.Segments)
+    {
+        _owner = Ensure.NotNull(owner);
+    }
+
     internal DownwardGatePhase Phase { get; set; } = DownwardGatePhase.Closed;
     internal bool Triggered { get; set; }
 

@@ -1,4 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
+using RoomObjectBehaviourSetupContext = SuperMetroid.Core.World.RoomObjectSetupContext;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 

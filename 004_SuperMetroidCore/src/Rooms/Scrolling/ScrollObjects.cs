@@ -2,7 +2,6 @@ using System.IO;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.States;
 
 namespace SuperMetroid.Core.Rooms.Scrolling;
 /// <summary>Owns scroll-trigger objects and extension blocks for the current room.</summary>

@@ -1,7 +1,6 @@
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.States;
 
 namespace SuperMetroid.Core.Rooms.Scrolling;
 /// <summary>Applies one scroll change on the next scroll step.</summary>

@@ -1,4 +1,3 @@
-using SuperMetroid.Core.States;
 
 namespace SuperMetroid.Core.Rooms.Scrolling;
 /// <summary>Installed scrolling sky keys.</summary>

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Fx;
 /// Atmosphere overlay for a room: artwork plus a scroll position, with the blend held by the base
 /// overlay.
 /// </summary>
-public sealed partial record AtmosphereEffectOverlay : ShownRoomEffectOverlay
+public sealed partial record AtmosphereEffectOverlay : ShownRoomEffectOverlay, IStateGraphNode
 {
     public AtmosphereArtwork Artwork { get; }
 

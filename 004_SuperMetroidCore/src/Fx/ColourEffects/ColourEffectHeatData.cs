@@ -9,7 +9,7 @@ public static partial class ColourEffectHeatData
 	public static readonly EnergyAmount DamagePerUpdate = EnergyAmount.FromEnergyFraction(1, 4);
 
 	/// <summary>When the heat damage sound plays: every 8 updates.</summary>
-	public static readonly UpdateCadence HeatDamageSound = new(period: 8, phaseOffset: 0);
+	public static readonly UpdateCadence HeatDamageSound = new(period: 8, phase: 0);
 
 	public static readonly SoundRequestPriority DamageSoundPriority = SoundRequestPriority.Normal;
 

@@ -58,7 +58,16 @@ internal static partial class ColoredDoorDefinitions
 	/// <summary>
 	/// Resolved per-color definitions.
 	/// </summary>
-	internal static IReadOnlyDictionary<ColoredDoorColor, ColoredDoorColorDefinition> Colors { get; }
+	/// <remarks>
+	/// Red counts missiles and super missiles, five hits opening it; green opens to one super missile
+	/// and yellow to one power bomb.
+	/// </remarks>
+	internal static IReadOnlyDictionary<ColoredDoorColor, ColoredDoorColorDefinition> Colors { get; } = new Dictionary<ColoredDoorColor, ColoredDoorColorDefinition>
+	{
+		[ColoredDoorColor.Yellow] = new([SamusProjectileFamily.PowerBomb], 1, DoorCapPaint.OfColor(ColoredDoorColor.Yellow)),
+		[ColoredDoorColor.Green] = new([SamusProjectileFamily.SuperMissile], 1, DoorCapPaint.OfColor(ColoredDoorColor.Green)),
+		[ColoredDoorColor.Red] = new([SamusProjectileFamily.Missile, SamusProjectileFamily.SuperMissile], 5, DoorCapPaint.OfColor(ColoredDoorColor.Red))
+	};
 
 	/// <summary>
 	/// Sequences for every flashing color in every orientation, with exceptions taking precedence.

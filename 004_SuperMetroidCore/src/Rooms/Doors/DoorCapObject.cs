@@ -14,6 +14,13 @@ internal abstract partial class DoorCapObject :
     IDoorBehindSamus,
     IStateGraphNode
 {
+    private protected DoorCapObject(ColoredDoorOrientation orientation, DoorCapPaint paint)
+        : base(DoorCapSequenceDefinitions.Segments)
+    {
+        Orientation = orientation;
+        Paint = Ensure.NotNull(paint);
+    }
+
     /// <summary>The way the cap faces.</summary>
     internal ColoredDoorOrientation Orientation { get; }
 

@@ -135,6 +135,11 @@ public abstract partial class DoorRoomEvent : IStateGraphNode
 	{
 		private readonly WreckedShipTreadmillDirection direction;
 
+		public TreadmillStarted(WreckedShipTreadmillDirection direction) : base("StartsTreadmill")
+		{
+			this.direction = direction;
+		}
+
 		/// <summary>
 		/// The only event reporting true, so callers can spot treadmill rooms without checking the
 		/// type.
@@ -152,6 +157,11 @@ public abstract partial class DoorRoomEvent : IStateGraphNode
 	private sealed class ElevatubeRideStarted : DoorRoomEvent
 	{
 		private readonly ElevatubeEntry entry;
+
+		public ElevatubeRideStarted(ElevatubeEntry entry) : base("StartsElevatubeRide")
+		{
+			this.entry = entry;
+		}
 
 		internal override void Run(IDoorEventRoom room)
 		{

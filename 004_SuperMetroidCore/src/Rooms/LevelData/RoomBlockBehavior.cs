@@ -362,7 +362,7 @@ public readonly partial struct RoomBlockBehavior : IEquatable<RoomBlockBehavior>
     public override string ToString()
     {
         RoomBlockReadings readings = Readings;
-        return $"shootable {Named(readings.Shootable)}, bombable {Named(readings.Bombable)}, special {Named(readings.Special)}, " +
+        return $"shootable {Named<ShootableReaction>(readings.Shootable)}, bombable {Named(readings.Bombable)}, special {Named(readings.Special)}, " +
             $"special air {Named(readings.SpecialAir)}, spike {Named(readings.Spike)}, grapple {Named(readings.Grapple)}, " +
             $"slope {readings.Slope.Shape} {readings.Slope.Mirroring}, extension {readings.ExtensionOffset}";
     }

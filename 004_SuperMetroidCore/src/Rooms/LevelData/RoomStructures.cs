@@ -66,9 +66,9 @@ public readonly partial record struct RoomTerrainBlock(RoomBlockAppearance Appea
     public RoomTerrainBlock WithAppearance(RoomBlockAppearance appearance) => this with { Appearance = appearance };
 
     /// <summary>
-    /// The block deactivated: a solid kind becomes <see cref="RoomCollisionType.Deactivated"/>, anything else becomes air.
+    /// The block deactivated: a solid kind becomes a plain <see cref="RoomCollisionType.SolidBlock"/>, anything else becomes air.
     /// </summary>
-    public RoomTerrainBlock Deactivated() => WithCollision(Collision.IsSolidKind() ? RoomCollisionType.Deactivated : RoomCollisionType.Air);
+    public RoomTerrainBlock Deactivated() => WithCollision(Collision.IsSolidKind() ? RoomCollisionType.SolidBlock : RoomCollisionType.Air);
 
     /// <summary>
     /// Builds a block from a block number, its mirroring and its collision type.

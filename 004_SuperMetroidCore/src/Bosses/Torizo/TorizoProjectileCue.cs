@@ -18,12 +18,30 @@ internal abstract partial record TorizoProjectileCue
     {
     }
 
+    /// <summary>Hands the cue to the case that handles its kind.</summary>
+    internal TResult Match<TContext, TResult>(TorizoProjectileCueCases<TContext, TResult> cases, TContext context) =>
+        this switch
+        {
+            PlaySound playSound => Ensure.NotNull(cases).PlaySound(playSound, context),
+            SetRadius setRadius => Ensure.NotNull(cases).SetRadius(setRadius, context),
+            Scatter scatter => Ensure.NotNull(cases).Scatter(scatter, context),
+            Signal signal => Ensure.NotNull(cases).Signal(signal, context),
+            _ => throw new InvalidOperationException($"Undefined {nameof(TorizoProjectileCue)} {this}."),
+        };
+
     /// <summary>
     /// Plays <paramref name="Sound"/> at the given request priority when the
     /// cue is processed.
     /// </summary>
     [StateGraph]
-    internal sealed partial record PlaySound(SoundEffectId Sound, SoundRequestPriority Priority) : TorizoProjectileCue;
+    internal sealed partial record PlaySound(SoundEffectId Sound, SoundRequestPriority Priority) : TorizoProjectileCue
+    {
+        /// <summary>Plays the sound at normal priority.</summary>
+        internal PlaySound(SoundEffectId sound)
+            : this(sound, SoundRequestPriority.Normal)
+        {
+        }
+    }
 
     /// <summary>
     /// Sets the projectile's radius to <paramref name="Radius"/>.

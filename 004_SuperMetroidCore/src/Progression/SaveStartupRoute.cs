@@ -4,8 +4,10 @@ namespace SuperMetroid.Core.Progression;
 public enum SaveStartupRoute
 {
     /// <summary>
-    /// No explicit values: SaveStation is 0, the default route.
+    /// No explicit values: MainGame, reopening at the save station, is 0, the default route.
     /// </summary>
-    SaveStation,
-    Ship,
+    MainGame,
+    OpeningCinematic,
+    CeresElevatorArrival,
+    CeresDestruction,
 }

@@ -5,36 +5,6 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Enemies.Alcoon;
 
-public enum AlcoonAction : byte
-{
-    Walking,
-    Hopping,
-    Flying,
-    Losing,
-    Hurt,
-    Dying,
-}
-
-public enum AlcoonWalk : byte
-{
-    North,
-    East,
-    South,
-    West,
-}
-
-public enum AlcoonSegment : byte
-{
-    FlyingNorth,
-    FlyingSouth,
-    WalkingNorth,
-    WalkingEast,
-    WalkingSouth,
-    WalkingWest,
-    Hopping,
-    Losing,
-}
-
 [StateGraph]
 public sealed partial class AlcoonEnemyState
 {
@@ -44,7 +14,7 @@ public sealed partial class AlcoonEnemyState
     /// </summary>
     [StateGraphRestoreOrder(1)]
     internal AlcoonEnemyState(AlcoonAction                    action)                       => Action = action;
-    internal AnimationPlayback<AlcoonSegment>? Playback                { get; set; }
+    internal AnimationPlayback<AlcoonSegment> Playback                { get; set; }
     public   AlcoonAction                      Action                  { get; internal set; }
     public   AlcoonWalk                        WalkingDirection        { get; internal set; }
     /// <summary>
@@ -102,11 +72,6 @@ internal sealed partial class AlcoonFireballAnimation
     private protected override IUnpausedAnimationPlay<AlcoonFireballSegment, EnemyProjectileFrameId, EnemyProjectileCommonCue> Segments => AlcoonFireballAnimations.Segments;
 }
 
-internal enum AlcoonFireballSegment : byte
-{
-    Spinning,
-}
-
 [StateGraphCatalog]
 internal static partial class AlcoonFireballAnimations
 {
@@ -133,7 +98,7 @@ internal static partial class AlcoonFireballAnimations
     internal static IReadOnlyDictionary<AlcoonFireballSegment, Animation<AlcoonFireballSegment>> StartingAt { get; } = new Dictionary<AlcoonFireballSegment, Animation<AlcoonFireballSegment>>
     {
         [AlcoonFireballSegment.Spinning] = Animation<AlcoonFireballSegment>.Looping(
-            Segments.Whole(AlcoonFireballSegment.Spinning)),
+            [Segments.Whole(AlcoonFireballSegment.Spinning)]),
     };
 
     private static AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.Unpaused Show(EnemyProjectileFrameId frame,

@@ -4,6 +4,11 @@ using SuperMetroid.Core;
 
 public readonly partial record struct PictureShade(string Effect, int Step) : IStateGraphNode
 {
+	/// <summary>A shade with a single step: the effect at step 0.</summary>
+	public PictureShade(string effect) : this(effect, 0)
+	{
+	}
+
 	/// <summary>
 	/// Joins Effect and Step with a slash, so Effect "glow" at Step 3 gives the key "glow/3".
 	/// </summary>

@@ -293,29 +293,29 @@ public sealed partial class ClipAudioBackend
     private readonly record struct Rendering(ClipAudioBackend Backend, RenderPass Pass);
 
     static AudioEventReactions<Rendering> RenderReactions { get; } = new(
-        HandleMusicDataSetChange: (change, render) =>
+        ChangeMusicDataSet: (change, render) =>
         {
             RequireBeforeSteps(render.Pass.Stepped, change);
             render.Backend.SwitchClipSet(change.DataSet, render.Pass.FrameStart);
         },
-        HandleSharedSoundInstallation: (install, render) =>
+        InstallSharedSounds: (install, render) =>
         {
             RequireBeforeSteps(render.Pass.Stepped, install);
             // Fades and stops the music immediately instead of waiting for a beat.
             render.Backend.ReleaseMusic(render.Pass.FrameStart);
             render.Backend.State.StopMusic();
         },
-        HandleMusicTrackSelection: (selection, render) =>
+        SelectMusicTrack: (selection, render) =>
         {
             RequireBeforeSteps(render.Pass.Stepped, selection);
             render.Backend.State.SongChange.Hold(new SongChange.Play(selection.Track));
         },
-        HandleMusicStop: (stop, render) =>
+        StopMusic: (stop, render) =>
         {
             RequireBeforeSteps(render.Pass.Stepped, stop);
             render.Backend.State.SongChange.Hold(new SongChange.Stop());
         },
-        HandleClockStep: (step, render) =>
+        ClockStep: (step, render) =>
         {
             var pass = render.Pass;
             // Offsets must not decrease, and equal offsets are allowed. They must fall inside the
@@ -330,7 +330,7 @@ public sealed partial class ClipAudioBackend
             pass.StepAt(step.SampleOffset, step.ChecksRequests);
             render.Backend.Step(pass.FrameStart + pass.Cursor, step.Steps, step.ChecksRequests);
         },
-        HandleSoundEffectStart: (startSoundEffect, render) =>
+        StartSoundEffect: (startSoundEffect, render) =>
         {
             var pass = render.Pass;
             // Accepts an effect start only directly after a request-checking step at the same

@@ -6,8 +6,8 @@ namespace SuperMetroid.Core.Compatibility
     /// </summary>
     internal static partial class BotwoonRandomRolls
     {
-        internal static RandomSampleField WalkDestination { get; } = new(place: 3, fraction: 2);
+        internal static RandomSampleField WalkDestination { get; } = new(Shift: 3, Width: 2);
 
-        internal static RandomSampleField PathChoice { get; } = new(place: 1, fraction: 3);
+        internal static RandomSampleField PathChoice { get; } = new(Shift: 1, Width: 3);
     }
 }

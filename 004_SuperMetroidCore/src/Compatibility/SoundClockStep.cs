@@ -12,4 +12,8 @@ public readonly record struct SoundClockStep<TLibrary, TSound>(
     int Steps,
     SoundRequestChecks<TLibrary, TSound>? Checks)
     where TLibrary : struct, Enum
-    where TSound : IEquatable<TSound>;
+    where TSound : IEquatable<TSound>
+{
+    /// <summary>Whether this slice checks the libraries' requests.</summary>
+    public bool ChecksRequests => Checks is not null;
+}

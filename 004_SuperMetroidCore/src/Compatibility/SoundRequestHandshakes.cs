@@ -102,7 +102,7 @@ public sealed partial class SoundRequestHandshakes<TLibrary, TSound> : IStateGra
     {
         internal abstract Phase Phase { get; }
     }
-    internal sealed partial record ReadyHandshake() : Handshake(null)
+    internal sealed partial record ReadyHandshake() : Handshake(Awaited: null)
     {
         internal override Phase Phase => Phase.ReadyToRequest;
     }
@@ -114,7 +114,7 @@ public sealed partial class SoundRequestHandshakes<TLibrary, TSound> : IStateGra
     {
         internal override Phase Phase => Phase.HoldingBeforeWithdrawal;
     }
-    internal sealed partial record WithdrawingHandshake() : Handshake(null)
+    internal sealed partial record WithdrawingHandshake() : Handshake(Awaited: null)
     {
         internal override Phase Phase => Phase.AwaitingWithdrawalAcceptance;
     }

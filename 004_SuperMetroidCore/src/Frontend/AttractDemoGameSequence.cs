@@ -128,7 +128,7 @@ internal sealed partial class Playing : AttractDemoGameSequence, IStepPhase, IGa
 		// This test runs after the frame is stepped and published, so the pressed frame is still
 		// shown. It also runs before the playback countdown, so a press on the final film update
 		// cancels the film rather than completing it.
-		if (live.Runtime.PlayerActions.NewlyPressed != ControllerButton.None)
+		if (live.Runtime.PlayerButtons.NewlyPressed != ControllerButton.None)
 		{
 			FinishAttractPlayback(AttractPlaybackEnd.Cancelled);
 			return;
@@ -157,7 +157,7 @@ internal sealed class Holding : AttractDemoGameSequence, IStepPhase, IGameplayPh
 		live.Runtime.FrameBoundary.BeginAcceptedFrame(controllerInput);
 		// Cancel is checked before the hold countdown. A press on the last hold update ends the
 		// film as Cancelled, not Completed.
-		if (live.Runtime.PlayerActions.NewlyPressed != ControllerButton.None)
+		if (live.Runtime.PlayerButtons.NewlyPressed != ControllerButton.None)
 		{
 			FinishAttractPlayback(AttractPlaybackEnd.Cancelled);
 			return;

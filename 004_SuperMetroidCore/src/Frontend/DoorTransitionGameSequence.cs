@@ -1,5 +1,6 @@
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Enemies.Elevator;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms.Doors;
@@ -7,6 +8,8 @@ using SuperMetroid.Core.Runtime;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Samus.Poses;
+using SuperMetroid.Core.Samus.Projectiles;
+using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend;
 
@@ -67,12 +70,12 @@ internal sealed partial class DoorTransitionGameSequence : IGameplayPhase
 		{
 			// Auto and one-directional elevator transitions present as doors.
 			// The downwards-elevator wait is specifically the interactive handoff.
-			if (live.Room.Enemies.Elevator.DoorArming == DoorArmingRule.Automatic)
+			if (live.Room.Enemies.Elevator.DoorArming == ElevatorArming.None)
 				return true;
 			// Automatic arming returns before this, so only other elevators lock out the player,
 			// including ones that never wait.
 			live.Runtime.Player.Samus.Control.LockOutPlayer();
-			if (live.Room.Enemies.Elevator.ElevatorTravel != ElevatorTravel.Interactive)
+			if (live.Room.Enemies.Elevator.ElevatorTravel != VerticalDirection.Down)
 				return true;
 			session.DownwardsElevator.Begin();
 		}
@@ -94,12 +97,12 @@ internal sealed partial class DoorTransitionGameSequence : IGameplayPhase
 			live.Room,
 			samus);
 		// A spin or wall jump stops only the spin-jump sound. Otherwise every Samus sound stops
-		// unless Shoot is held or the charge has the SuppressLeavingRoom effect.
+		// unless Shoot is held or the charge has got far enough to start its sound.
 		SamusMovementType movementType = SamusPoseMetadata.ReadMovementType(samus);
 		if (movementType == SamusMovementType.SpinJumping || movementType == SamusMovementType.WallJumping)
 			session.audio.QueueSound(SamusSoundStop.SpinJump, SoundRequestPriority.Essential);
 		else if (!GameplayActions.HasAny(live.Runtime.PlayerActions.Current, GameplayAction.Shoot)
-			&& !live.Runtime.BeamCharge.HasCharged(BeamChargeEffect.SuppressLeavingRoom))
+			&& !live.Runtime.BeamCharge.HasCharged(BeamChargeDefinitions.ChargeSoundStartCounter))
 			session.audio.QueueSound(SamusSoundStop.Any, SoundRequestPriority.Essential);
 		// Enemy sounds stop on every transition, whatever Samus is doing.
 		session.audio.QueueSound(EnemySoundStop.Any, SoundRequestPriority.Essential);

@@ -511,7 +511,7 @@ internal sealed partial class FrontendSession : IStateGraphNode
     /// and reserve, with the beam icon lit.</summary>
     private static HudSnapshot SavedGameHud(SuperMetroidSaveSlot slot)
     {
-        Inventory inventory = slot.Inventory;
+        SamusInventory inventory = slot.Inventory;
         return new HudSnapshot(
             inventory.Health, inventory.MaxHealth,
             inventory.Missiles, inventory.MaxMissiles,

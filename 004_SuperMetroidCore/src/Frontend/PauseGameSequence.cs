@@ -183,8 +183,8 @@ internal sealed partial class PauseGameSequence : IGameplayPhase
             live.Runtime.PlayerButtons.Current,
             live.Runtime.Clock.ShortCounter,
             live.Room.BombProjectiles);
-        // The counters are updated with paused set on each menu frame.
-        live.Runtime.Hud.UpdateGameplayCounters(live.Runtime.Player.Samus, live.Runtime.AudioRequests, paused: true);
+        // The counters are updated as frozen on each menu frame.
+        live.Runtime.Hud.UpdateGameplayCounters(live.Runtime.Player.Samus, live.Runtime.AudioRequests, timeIsFrozen: true);
         session.display.Publish(menu);
         if (resumeRequested)
         {

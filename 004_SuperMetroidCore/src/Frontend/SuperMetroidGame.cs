@@ -209,17 +209,16 @@ public sealed partial class SuperMetroidGame : IStateGraphNode {
     /// Captures where the frontend is and, while a runtime is loaded,
     /// Samus's state in the gameplay frame loop.
     public GameplaySnapshot CaptureGameplaySnapshot() {
+        SuperMetroidRuntime? runtime = Session.Runtime;
         GameplaySnapshot snapshot = new GameplaySnapshot {
             FrameNumber = FrameNumber,
             GameState = Session.GameState,
-        };
-        snapshot.Room = GameplayActiveRoom?.Name;
-        snapshot.RoomState = GameplayActiveRoomState?.Name;
-        snapshot.Door = GameplayActiveDoor?.Name;
-        SuperMetroidRuntime? runtime = Session.Runtime;
+            Room = GameplayActiveRoom?.Name,
+            RoomState = GameplayActiveRoomState?.Name,
+            Door = GameplayActiveDoor?.Name,
         // Null whenever no runtime or no Samus is loaded; the pattern match also makes the runtime
         // non-null below.
-        snapshot.Samus = runtime?.Player is { Samus: SamusState samus } ? new SamusSnapshot {
+            Samus = runtime?.Player is { Samus: SamusState samus } ? new SamusSnapshot {
             Pose = samus.Pose,
             AnimationFrame = samus.AnimationFrameName,
             AnimationFramesRemaining = samus.AnimationFrameTimer.RemainingFrames,
@@ -234,7 +233,8 @@ public sealed partial class SuperMetroidGame : IStateGraphNode {
             Medium = samus.LiquidPhysics.MediumLastEntered,
             WaterSurfaceY = samus.LiquidPhysics.WaterSurfaceY,
             LavaAcidSurfaceY = samus.LiquidPhysics.LavaAcidSurfaceY,
-        } : null;
+        } : null,
+        };
         return snapshot;
     }
 

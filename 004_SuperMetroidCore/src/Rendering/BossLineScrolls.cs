@@ -15,7 +15,7 @@ public static partial class BossLineScrolls
 	/// </summary>
 	public static ScrollWave Of ( PhantoonWave wave, Position16 < RoomPixels > camera,
 		Position16 < RoomPixels > placement ) =>
-		new(camera.X.CameraPast(placement.X), Ensure.NotNull(wave).Amplitude, wave.Phase, wave.Period, 0,
+		new(CameraPastRoomEdge.CameraPast(camera.X, placement.X), Ensure.NotNull(wave).Amplitude, wave.Phase, wave.Period, 0,
 			224);
 
 	/// <summary>
@@ -27,7 +27,7 @@ public static partial class BossLineScrolls
 
 	// The boss's body row at which the top screen row reads the boundary.
 	private static int BodyRowAtScreenTop ( int top, Position16 < RoomPixels > camera ) =>
-		RoomView.ShownRow(camera.Y.CameraPast(top));
+		RoomView.ShownRow(CameraPastRoomEdge.CameraPast(camera.Y, top));
 
 	/// <summary>
 	/// This is a stateless static class, so only its name is registered.

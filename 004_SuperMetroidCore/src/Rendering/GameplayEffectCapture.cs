@@ -115,7 +115,7 @@ public static partial class GameplayEffectCapture
         return new ColourAddWindowLayer(
             ScreenWindow.Of(new WindowCone(screenOrigin, angle - beam.AngularWidth, angle + beam.AngularWidth), HudHeight, Height),
             beam.Color,
-            LineColourSteps: null);
+            Steps: null);
     }
 
     public static ColourAddWindowLayer? CaptureMotherBrainRainbowBeam(MotherBrainRainbowBeamRenderSnapshot beam, Position16<RoomPixels> cameraPosition)
@@ -134,7 +134,7 @@ public static partial class GameplayEffectCapture
                 HudHeight,
                 Height),
             beam.Color,
-            LineColourSteps: null);
+            Steps: null);
     }
 
     /// <summary>
@@ -148,7 +148,7 @@ public static partial class GameplayEffectCapture
         return new GameplayBlendLayer(
             gameplay,
             ScreenWindow.Closed,
-            InverseWithinWindow: false,
+            revealBlocks: false,
             new EffectBehindRoomBlend(behind),
             CaptureRoomFxOverlay(overlay),
             behind.BackgroundBehind);
@@ -226,7 +226,7 @@ public static partial class GameplayEffectCapture
                     HudHeight,
                     Height),
             oval.Colour,
-            LineColourSteps: null);
+            Steps: null);
     }
 
     /// <summary>
@@ -260,7 +260,7 @@ public static partial class GameplayEffectCapture
         return new ColourAddWindowLayer(
             SuitPickupBeamWindow(stated.Beam),
             stated.Color,
-            LineColourSteps: null);
+            Steps: null);
     }
 
     /// <summary>
@@ -284,14 +284,14 @@ public static partial class GameplayEffectCapture
                 WindowRectangle.Spanning(left, 0, right, band - 1),
                 WindowRectangle.Spanning(left, lines - band, right, lines - 1),
             ];
-            return new ScreenWindow(bands, TopLine: 0, Height);
+            return new ScreenWindow(bands, firstLine: 0, Height);
         },
 
         [SamusSuitPickupBeamShape.Column] = static (beam, left, right, lines, centre) =>
-            ScreenWindow.Of(WindowRectangle.Spanning(left, 0, right, lines - 1), TopLine: 0, Height),
+            ScreenWindow.Of(WindowRectangle.Spanning(left, 0, right, lines - 1), firstLine: 0, Height),
 
         [SamusSuitPickupBeamShape.CurvedColumn] = static (beam, left, right, lines, centre) =>
-            ScreenWindow.Of(CurvedColumn(left, right, centre), TopLine: 0, Height),
+            ScreenWindow.Of(CurvedColumn(left, right, centre), firstLine: 0, Height),
 
         [SamusSuitPickupBeamShape.ClosingCurvedColumn] = static (beam, left, right, lines, centre) =>
         {
@@ -305,7 +305,7 @@ public static partial class GameplayEffectCapture
         },
 
         [SamusSuitPickupBeamShape.CenterLine] = static (beam, left, right, lines, centre) =>
-            ScreenWindow.Of(WindowRectangle.Spanning(left, centre, right, centre), TopLine: 0, Height),
+            ScreenWindow.Of(WindowRectangle.Spanning(left, centre, right, centre), firstLine: 0, Height),
     });
 
     private static ScreenWindow SuitPickupBeamWindow(SamusSuitPickupBeam beam)

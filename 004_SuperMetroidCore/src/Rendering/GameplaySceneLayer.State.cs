@@ -122,7 +122,8 @@ public sealed partial record GameplaySceneLayer : DisplayLayer, IStateGraphNode
     public GameplaySceneView View => view;
     public RoomBackgrounds Rooms => rooms;
     public BackgroundLineScrolls BackgroundLineScrolls => backgroundLineScrolls;
-    public required BossBodyView BossBody { get; init; }
+    /// <summary>The boss's body on the background layer, or null where the room shows none.</summary>
+    public required BossBodyView? BossBody { get; init; }
     internal ImmutableArray<ShownBand> Bands => bands;
 
     public GameplaySceneLayer

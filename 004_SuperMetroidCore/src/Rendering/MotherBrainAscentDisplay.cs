@@ -1,5 +1,6 @@
 using System.Collections.Immutable;
 using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rendering;
 
@@ -18,7 +19,7 @@ internal static partial class MotherBrainAscentDisplay
 			new ScreenLineBand(MotherBrainAscentDisplayDefinitions.UpperBandEnd, MotherBrainAscentDisplayDefinitions.FloorBandStart),
 			ScreenLayers.Foreground | ScreenLayers.Background | ScreenLayers.Sprites | ScreenLayers.BossBody),
 		new ShownBand(
-			new ScreenLineBand(MotherBrainAscentDisplayDefinitions.FloorBandStart, Screen.Height),
+			new ScreenLineBand(MotherBrainAscentDisplayDefinitions.FloorBandStart, ScreenGeometry.ScreenHeightPixels),
 			ScreenLayers.Foreground | ScreenLayers.Background)
 	}.ToImmutableArray();
 }

@@ -1,4 +1,5 @@
 using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Rendering;
 
@@ -28,8 +29,8 @@ public sealed partial record OverlayBlendLayer : DisplayLayer
 		BlendOperation operation,
 		LineScroll horizontal)
 	{
-		// Screen.Height itself is accepted and leaves no line blended.
-		if (firstLine < 0 || firstLine > Screen.Height)
+		// ScreenGeometry.ScreenHeightPixels itself is accepted and leaves no line blended.
+		if (firstLine < 0 || firstLine > ScreenGeometry.ScreenHeightPixels)
 			throw new ArgumentOutOfRangeException(nameof(firstLine));
 
 		Picture = picture;

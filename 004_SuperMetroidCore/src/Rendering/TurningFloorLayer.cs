@@ -10,7 +10,16 @@ public enum FloorColorBlend : byte
 	None,
 
 	/// <summary>Colours are combined relative to black.</summary>
-	RelativeToBlack
+	RelativeToBlack,
+
+	/// <summary>The floor's colours are taken away from the sprites drawn over it.</summary>
+	Subtract,
+
+	/// <summary>The same as <see cref="RelativeToBlack"/>: the floor adds its own colour over black.</summary>
+	Opaque = RelativeToBlack,
+
+	/// <summary>The same as <see cref="Subtract"/>: the name the ending's atmosphere uses.</summary>
+	SubtractSprites = Subtract,
 }
 
 /// <summary>A room's affine floor, drawn through a view that turns and places it.</summary>

@@ -1,5 +1,6 @@
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Enemies.Elevator;
 using SuperMetroid.Core.Fx.ColourEffects;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Rooms.Doors;
@@ -65,7 +66,7 @@ internal sealed partial class DoorTransitionState : IStateGraphNode {
             new GradualFadeSteps(13, runtime.FadeStepCount));
         // Colour addition and HDMA object 2 are enabled only when neither room uses an isolated
         // door transition.
-        runtime.DoorFade.FadeOut(transition.FadeSteps, enableColourAdditionSourceAndHdmaObject2: !transition.SourceIsolated && !transition.DestinationIsolated);
+        runtime.DoorFade.FadeOut(transition.FadeSteps, commonRooms: !transition.SourceIsolated && !transition.DestinationIsolated);
         stage = transition;
     }
 
@@ -238,7 +239,7 @@ internal sealed partial class DoorTransitionState : IStateGraphNode {
                 runtime.DoorTransition.Passage.Finish();
                 // Samus stays locked while an elevator is not idle or a script holds her movement.
                 // The transition still completes.
-                if (loaded.Enemies.Elevator.ElevatorStatus == ElevatorStatus.Idle && samus.Control.Mode.Movement != SamusMovementMode.ScriptLocked) samus.Control.Unlock();
+                if (loaded.Enemies.Elevator.ElevatorStatus == ElevatorActorStatus.Inactive && samus.Control.Mode.Movement != SamusMovementMode.ScriptLocked) samus.Control.Unlock();
                 // Complete is not active, so a new door must go through Enter and Begin again.
                 stage = DoorTransitionStage.Complete;
                 break;

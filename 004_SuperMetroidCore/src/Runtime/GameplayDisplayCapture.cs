@@ -110,11 +110,13 @@ public static partial class GameplayDisplayCapture
         GameplayRenderSnapshot scroll = latched.Scrolls;
         RoomShakeFrameResult shake = scroll.RoomShake;
         PerspectiveFloor floor = latched.Floor;
-        FloorView view = floor.Transform;
         // Room shake moves the floor's own scroll by the foreground shake, matching how ordinary
         // rooms shake.
-        view.Scroll = new Offset16<FloorPixels>(floor.Transform.Scroll.X + shake.Foreground.X,
-            floor.Transform.Scroll.Y + shake.Foreground.Y);
+        FloorView view = floor.Transform with
+        {
+            Scroll = new Offset16<FloorPixels>(floor.Transform.Scroll.X + shake.Foreground.X,
+                floor.Transform.Scroll.Y + shake.Foreground.Y),
+        };
         // The lower background band exists only when the latch carries one; it scrolls with the
         // background plus its shake.
         TurningRoomLowerBand? lower = latched.BackgroundBand is null ? null
@@ -243,18 +245,20 @@ public static partial class GameplayDisplayCapture
             ? BossBodyPlacement.Shown(latchedBody.Placement.GetValueOrDefault(), camera)
             : latched.Scrolls.BackgroundScroll) + shake.Background;
         BackgroundLineScrolls lines = LiquidLineScrolls(latched.RoomFxOverlay, bodyScroll, skyX);
-        BossBodyView view = new(body, RoomView.Shown(bodyScroll));
-        // Phantoon's wave and Crocomire's melt take over from the liquid
-        // line scrolls.
-        view.Horizontal = latched.Phantoon is { Wave: { } wave } phantoon
-            ? BossLineScrolls.Of(wave, camera, phantoon.BodyPlacement)
-            : lines.Horizontal;
-        view.Vertical = live.CrocomireMelt is { } melt ? BossLineScrolls.Of(melt, camera) : lines.Vertical;
-        // Any Phantoon frame sets pixelation from its block size, even when the wave is absent.
-        view.Pixelation = latched.Phantoon is { } pixels
-            ? new BackgroundPixelation(
-                pixels.PixelationBlockSize)
-            : BackgroundPixelation.Unpixelated;
+        BossBodyView view = new(body, RoomView.Shown(bodyScroll))
+        {
+            // Phantoon's wave and Crocomire's melt take over from the liquid
+            // line scrolls.
+            Horizontal = latched.Phantoon is { Wave: { } wave } phantoon
+                ? BossLineScrolls.Of(wave, camera, phantoon.BodyPlacement)
+                : lines.Horizontal,
+            Vertical = live.CrocomireMelt is { } melt ? BossLineScrolls.Of(melt, camera) : lines.Vertical,
+            // Any Phantoon frame sets pixelation from its block size, even when the wave is absent.
+            Pixelation = latched.Phantoon is { } pixels
+                ? new BackgroundPixelation(
+                    pixels.PixelationBlockSize)
+                : BackgroundPixelation.Unpixelated,
+        };
         return view;
     }
 
@@ -275,7 +279,7 @@ public static partial class GameplayDisplayCapture
         // Horizontal priority is lava/acid, then water, then sky bands; the result can be null
         // when all three are absent. Only lava/acid drives vertical line scrolls, and with no fx
         // both wave kinds are null.
-        return new BackgroundLineScrolls { Horizontal = (LineScroll?)lava ?? water ?? skyX, Vertical = lavaRise };
+        return new BackgroundLineScrolls { Horizontal = (LineScroll?)lava ?? (LineScroll?)water ?? skyX, Vertical = lavaRise };
     }
 
     private static HudLayer Hud(RoomFrameLatch latched) =>
@@ -304,7 +308,7 @@ public static partial class GameplayDisplayCapture
 
     private static GameplayBlendLayer CaptureFirefleaDarkness(RgbColor shade, GameplaySceneLayer ordinary) =>
         new(ordinary, ScreenWindow.Closed, false, new FirefleaDarknessBlend(shade),
-            from: null, ColourMathCurrent: false);
+            overlayBehind: null, backgroundBehind: false);
 
     private static TurningRoomScenery? Scenery(
         System.Collections.Immutable.ImmutableArray<PerspectiveFloorScenery> scenery,
@@ -358,7 +362,7 @@ public static partial class GameplayDisplayCapture
     /// Phantoon's translucent body blend over the ordinary scene.
     /// </summary>
     private static GameplayBlendLayer PhantoonTranslucence(GameplaySceneLayer gameplay) =>
-        new(gameplay, ScreenWindow.Closed, false, PhantoonTranslucenceBlend.Body, from: null, ColourMathCurrent: true);
+        new(gameplay, ScreenWindow.Closed, false, PhantoonTranslucenceBlend.Body, overlayBehind: null, backgroundBehind: true);
 
     /// <summary>
     /// The x-ray scene, or null when the frame shows no blended x-ray room.
@@ -396,7 +400,7 @@ public static partial class GameplayDisplayCapture
             ? new GameplaySceneLayer(view, ordinary.Rooms, ordinary.BackgroundLineScrolls)
                 { BossBody = ordinary.BossBody }
             : new GameplaySceneLayer(view, ordinary.Rooms with
-                { Background = new XrayRevealBackground(reveal) });
+                { Background = new XrayRevealBackground(reveal) }) { BossBody = null };
         // The room's effect overlay is kept as light only when the mode does not keep the
         // darkness.
         OverlayBlendLayer? light = mode.KeepsDarkness

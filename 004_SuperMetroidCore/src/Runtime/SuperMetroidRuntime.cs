@@ -309,7 +309,7 @@ internal sealed partial class SuperMetroidRuntime : IFrameColourLatch, IStateGra
     internal BackgroundScrollState BackgroundScroll
     {
         get;
-    } = new BackgroundScrollState();
+    } = new BackgroundScrollState { ForegroundPosition = default, BackgroundPosition = default };
 
     internal SamusControlFrame? LatestGameplayFrame
     {
@@ -916,6 +916,45 @@ internal sealed partial class SuperMetroidRuntime : IFrameColourLatch, IStateGra
         return true;
     }
 
+    /// <summary>
+    /// A frame spent inside an open message box: only the box steps, reading this frame's
+    /// controller. When it closes, what waited on it is resolved, and the gameplay frame the box
+    /// suspended runs its tail (scrolling, drawing, HUD, room mains) to its end. A save the
+    /// answer earned is handed on with the frame's outcome.
+    /// </summary>
+    private RuntimeFrameOutcome StepMessageBoxFrame(
+        ControllerButton playerInput,
+        GameplayUpdateStart start,
+        GameplayUpdateOwner owner,
+        AmmoLoanGuard infiniteAmmoGuard,
+        RoomScope room,
+        SamusState samus)
+    {
+        MessageBoxStep step = MessageBox.Step(playerInput);
+        if (step is MessageBoxStep.ChoiceMoved)
+        {
+            MessageBoxes.SaveChoiceMoved();
+        }
+        else if (step is MessageBoxStep.SavingSoundStarted)
+        {
+            MessageBoxes.GunshipSavingSoundStarted();
+        }
+        if (step is not MessageBoxStep.Closed closed)
+        {
+            return EndUpdateWithoutGameplayTail(start, owner, infiniteAmmoGuard, room, samus);
+        }
+
+        // Taken before resolving, so the tail runs once; a box with no suspended frame behind it
+        // updates the counters itself.
+        SuspendedGameplayFrameTail? suspended = _suspendedFrameTail;
+        _suspendedFrameTail = null;
+        SaveStationPersistenceRequest? save = MessageBoxes.ResolveClosedMessageBox(closed, suspended is not null, room, samus);
+        RuntimeFrameOutcome outcome = suspended is { } tail
+            ? FinishGameplayFrame(tail, start, owner, infiniteAmmoGuard, room, samus)
+            : EndUpdateWithoutGameplayTail(start, owner, infiniteAmmoGuard, room, samus);
+        return outcome with { CompletedSave = save };
+    }
+
     private RuntimeFrameOutcome FinishGameplayFrame(
         SuspendedGameplayFrameTail tail,
         GameplayUpdateStart start,
@@ -1174,17 +1213,17 @@ internal sealed partial class SuperMetroidRuntime : IFrameColourLatch, IStateGra
                     previousCameraPoint,
                     samusPosition,
                     new HorizontalCameraContext(
-                        Knockback: samus.Knockback is not SamusKnockback.NoKnockback,
-                        Movement: SamusPoseMetadata.ReadMovementType(samus),
-                        Acceleration: samus.HorizontalSpeed.AccelerationMode,
-                        Direction: SamusPoseMetadata.ReadFacingDirection(samus),
+                        KnockedBack: samus.Knockback is not SamusKnockback.NoKnockback,
+                        MovementType: SamusPoseMetadata.ReadMovementType(samus),
+                        XAccelerationMode: samus.HorizontalSpeed.AccelerationMode,
+                        Facing: SamusPoseMetadata.ReadFacingDirection(samus),
                         CameraDistance: room.Enemies.RoomMainHooks.CameraDistance),
                     Freeze.TimeIsFrozen);
                 camera.TrackMovedSamusVertically(
                     previousCameraPoint,
                     samusPosition,
                     new VerticalCameraContext(
-                        Movement: samus.Kinematics.VerticalVelocity.Direction,
+                        YDirection: samus.Kinematics.VerticalVelocity.Direction,
                         FallingCameraOffset: geometry.FallingCameraOffset,
                         RisingCameraOffset: geometry.RisingCameraOffset),
                     Freeze.TimeIsFrozen);

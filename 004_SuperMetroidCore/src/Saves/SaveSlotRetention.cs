@@ -34,17 +34,19 @@ internal static partial class SaveSlotRetention
     /// </summary>
     private static SamusInventory Kept(SamusInventory inventory)
     {
-        SamusInventory retained = inventory;
-        retained.Health = Kept(inventory.Health);
-        retained.MaxHealth = Kept(inventory.MaxHealth);
-        retained.Missiles = Kept(inventory.Missiles);
-        retained.MaxMissiles = Kept(inventory.MaxMissiles);
-        retained.SuperMissiles = Kept(inventory.SuperMissiles);
-        retained.MaxSuperMissiles = Kept(inventory.MaxSuperMissiles);
-        retained.PowerBombs = Kept(inventory.PowerBombs);
-        retained.MaxPowerBombs = Kept(inventory.MaxPowerBombs);
-        retained.MaxReserveEnergy = Kept(inventory.MaxReserveEnergy);
-        retained.ReserveEnergy = Kept(inventory.ReserveEnergy);
+        SamusInventory retained = inventory with
+        {
+            Health = Kept(inventory.Health),
+            MaxHealth = Kept(inventory.MaxHealth),
+            Missiles = Kept(inventory.Missiles),
+            MaxMissiles = Kept(inventory.MaxMissiles),
+            SuperMissiles = Kept(inventory.SuperMissiles),
+            MaxSuperMissiles = Kept(inventory.MaxSuperMissiles),
+            PowerBombs = Kept(inventory.PowerBombs),
+            MaxPowerBombs = Kept(inventory.MaxPowerBombs),
+            MaxReserveEnergy = Kept(inventory.MaxReserveEnergy),
+            ReserveEnergy = Kept(inventory.ReserveEnergy),
+        };
         return retained;
     }
 

@@ -8,5 +8,5 @@ internal static partial class CeresCinematicCadenceDefinitions
     /// <summary>
     /// Pixelation advances once in each group of four updates, on the group's first update.
     /// </summary>
-    internal static readonly UpdateCadence RevealPixelationStep = new(groupLength: 4, activeUpdate: 0);
+    internal static readonly UpdateCadence RevealPixelationStep = new(period: 4, phase: 0);
 }

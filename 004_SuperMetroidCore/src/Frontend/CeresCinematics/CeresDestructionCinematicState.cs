@@ -420,7 +420,7 @@ internal sealed partial class CeresDestructionCinematicState : IFrontendScreen, 
             CeresAnimations.Scenes,
             definition.Animation)
         {
-            DriftLoopWidth = definition.DriftsRoundLoop ? StarsView.LoopWidth : null
+            DriftLoopWidth = definition.DriftsRoundLoop ? CeresDestructionSceneDefinitions.DriftLoopWidth : null
         };
     private CinematicActor<CeresAnimation, CinematicSpritePose, CeresCue> CreateZebesSprite(
         ZebesRevealActorRole role,

@@ -36,6 +36,6 @@ internal sealed partial class CeresStationBlast : IStateGraphNode
         ScreenWindow window = verticalRadius == 0
             ? ScreenWindow.Closed
             : ScreenWindow.Of(WindowOval.Ellipse(centre, new Extent16<ScreenPixels>(horizontalRadius, verticalRadius)), 0, 224);
-        return new ColourAddWindowLayer(window, timeline.GlowColor, LineColourSteps: null);
+        return new ColourAddWindowLayer(window, timeline.GlowColor, Steps: null);
     }
 }

@@ -24,7 +24,7 @@ internal static partial class SpaceColonyCaptionAnimations
     /// Ends holding, so the last beat stays in effect after the fade cue.
     /// </summary>
     internal static Animation<SpaceColonyCaptionText> Typing(SpaceColonyCaptionText caption)
-        => new([.. Segments.Whole(caption)], AnimationEnd.Holds);
+        => new([Segments.Whole(caption)], AnimationEnd.Holds);
 
     // One beat per letter typed, sixteen frames each.
     private static IEnumerable<AnimationBeat<SpaceColonyCaptionTyping, SpaceColonyCaptionCue>> Letters()

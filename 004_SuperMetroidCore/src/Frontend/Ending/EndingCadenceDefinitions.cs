@@ -32,8 +32,8 @@ internal static partial class EndingCadenceDefinitions
 	internal const int PostCreditsFlashFirstStepUpdate = 1;
 
 	/// <summary>Atmosphere-floor sprite-area copy cadence on floors 1, 3, 5, and 7.</summary>
-	internal static readonly UpdateCadence AtmosphereFloorTurn = new(2);
+	internal static readonly UpdateCadence AtmosphereFloorTurn = new(period: 2, phase: 1);
 
 	/// <summary>Compatibility cadence used by ending planet asset operations.</summary>
-	internal static readonly UpdateCadence PlanetTurn = new(4);
+	internal static readonly UpdateCadence PlanetTurn = new(period: 4, phase: 0);
 }

@@ -82,6 +82,9 @@ internal sealed partial class EndingColours : IStateGraphNode
     /// </summary>
     internal void Flash(EndingFlash flash, RgbColor? backdrop) => flashes[flash] = backdrop;
 
+    /// <summary>A flash that layers its shade and leaves the sprite backdrop as it is.</summary>
+    internal void Flash(EndingFlash flash) => Flash(flash, null);
+
     internal void LogoCrossfade(EndingLogoCrossfadeStep step) => logoCrossfadeStep = step;
 
     /// <summary>The ending's colour effects end with the scene they belong to.</summary>

@@ -37,16 +37,16 @@ public static partial class EndingResultTextLayout
     /// and 0x60 is tile row 12.
     /// </summary>
     public static Position16<ScreenPixels> ResultPanelCorner { get; } =
-        new(Column: 0, Row: 0x48);
+        new(x: 0, y: 0x48);
 
     public static Position16<ScreenPixels> CopyrightPanelCorner { get; } =
-        new(Column: 0, Row: 0x60);
+        new(x: 0, y: 0x60);
 
     /// <summary>
     /// 0xb8 is tile row 23.
     /// </summary>
     public static Position16<ScreenPixels> JapaneseSubtitleCorner { get; } =
-        new(Column: 0, Row: 0xb8);
+        new(x: 0, y: 0xb8);
 
     /// <summary>
     /// Digit x positions in pixels. Each pair is one glyph apart, and 0xa4 to 0xb4 leaves one empty
@@ -61,7 +61,7 @@ public static partial class EndingResultTextLayout
     /// Tile column 14, row 14.
     /// </summary>
     public static Position16<ScreenPixels> PercentageHundredsCorner { get; } =
-        new(Column: 0x70, Row: 0x70);
+        new(x: 0x70, y: 0x70);
 
     /// <summary>
     /// Converts tile coordinates to pixels; column 3, row 2 gives (24, 16).

@@ -31,6 +31,9 @@ enum EndingShootingStarLook
     BrightSpeck,
     DimStar,
     FullStar,
+
+    /// <summary>The same as <see cref="LeadIn"/>: the lead-in has no picture, so the star is idle.</summary>
+    Idle = LeadIn,
 }
 
 enum EndingSpriteFamily

@@ -103,7 +103,7 @@ internal sealed partial class EndingStage(
         field ??= new IdentityTable<EndingColourLoad, Action<EndingColours, EndingBackdrops>>(
             new Dictionary<EndingColourLoad, Action<EndingColours, EndingBackdrops>>
             {
-                [Escape] = static (colours, backdrops) => colours.StartScene(Escape, backdrops.Escape),
+                [EndingColourLoad.Escape] = static (colours, backdrops) => colours.StartScene(EndingColourLoad.Escape, backdrops.Escape),
                 [Explosion] = static (colours, backdrops) => colours.StartScene(Explosion, backdrops.Explosion),
                 [Credits] = static (colours, backdrops) => colours.StartScene(Credits, backdrops.Credits),
                 [PostCredits] = static (colours, backdrops) =>

@@ -121,7 +121,8 @@ public sealed partial class FileSelectAreaMapGraphics : IStateGraphNode
         // background.
         return new LayeredScene(
             background.Paint,
-            [.. background.Layers, screen.SpriteLayer()]);
+            [.. background.Layers, screen.SpriteLayer()],
+            background.Brightness);
     }
 
     /// <summary>
@@ -154,7 +155,8 @@ public sealed partial class FileSelectAreaMapGraphics : IStateGraphNode
             [
                 foreground,
                 new AddedPicturedPlaneLayer(background, GlowsOver(glow, foreground))
-            ]);
+            ],
+            DisplayBrightness.Full);
     }
 
     /// <summary>

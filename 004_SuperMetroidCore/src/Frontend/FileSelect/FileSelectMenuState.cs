@@ -13,7 +13,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.FileSelect;
 
-public sealed partial class FileSelectMenuState : IMenuFrontendScreen
+public sealed partial class FileSelectMenuState : IMenuFrontendScreen, IComposedFrontendScene<LayeredScene>
 {
 	/// <summary>
 	/// Either Start or A confirms. Tests use `&amp; ConfirmButtons`, so one of them is enough.
@@ -187,7 +187,7 @@ public sealed partial class FileSelectMenuState : IMenuFrontendScreen
 			screen,
 			screen.PagePictures(["FileSelect.Background"]),
 			screen.PlacedPictures(ShownPage.Pictures(presentation)),
-			backdropLayer: 0,
+			pageVerticalScroll: 0,
 			brightness: screenFade.Level);
 	}
 

@@ -56,7 +56,10 @@ enum FileSelectConfirmationAnswer
 enum FileSelectCursorPage
 {
     Main,
-    DataManagement
+    DataManagement,
+
+    /// <summary>The same as <see cref="DataManagement"/>: the page other than the main one.</summary>
+    AlternatePage = DataManagement,
 }
 
 enum FileSelectDataMode
@@ -74,7 +77,10 @@ enum FileSelectHelmetFrame
     ShineRightOfMiddle,
     ShineRight,
     SparkleTall,
-    SparkleWide
+    SparkleWide,
+
+    /// <summary>The same as <see cref="TurnedAway"/>: a helmet at rest, before any turn.</summary>
+    Neutral = TurnedAway,
 }
 
 enum FileSelectHelmetSegment

@@ -88,6 +88,11 @@ public sealed partial class GameOverMenuState : IMenuFrontendScreen
 
     internal GameOverMenuPhase? PhaseAfterDisplayFrame { get; set; }
 
+    /// <summary>
+    /// True while a phase waits for the next display frame: the update that only applies it.
+    /// </summary>
+    internal bool IsWaitingOutDisplayFrame => PhaseAfterDisplayFrame is not null;
+
     public GameOverMenuOutcome? Outcome { get; private set; }
 
     /// <summary>

@@ -138,7 +138,7 @@ internal sealed partial class CinematicActor<TAnimation, TFrame, TCue> : ICinema
 
 	/// <summary>Play an animation up to the next frame, whether it shows one or hides the sprite.</summary>
 	private static HidingAnimationShownReactions<TAnimation, TFrame, StepContext> StepHidingReactions { get; } = new(
-		React: static (shown, context) => shown.React(StepReactions, context),
+		Shown: static (shown, context) => shown.React(StepReactions, context),
 		Hidden: static (hidden, context) =>
 		{
 			// The sprite stays hidden for the hidden stretch's duration and then plays on.

@@ -5,6 +5,7 @@ using SuperMetroid.Core.Frontend.Intro.Artwork;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Movement;
+using SuperMetroid.Core.Samus.Poses;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Core.Frontend.Intro;

@@ -6,9 +6,9 @@ internal static partial class IntroCadenceDefinitions
 {
     internal static readonly UpdateCadence BabyCriesInDance = new(period: 64, phase: 0);
 
-    internal static readonly UpdateAlternation MotherBrainHurtShowsOwnColours = new(divisor: 1);
+    internal static readonly UpdateAlternation MotherBrainHurtShowsOwnColours = new(countsEachWay: 1);
 
-    internal static readonly UpdateAlternation MotherBrainRoomShakesUp = new(divisor: 1);
+    internal static readonly UpdateAlternation MotherBrainRoomShakesUp = new(countsEachWay: 1);
 
     internal static readonly UpdateCadence LaboratoryStep = new(period: 4, phase: 0);
 

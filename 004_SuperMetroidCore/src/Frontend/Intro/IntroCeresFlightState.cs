@@ -40,6 +40,19 @@ internal sealed partial class IntroCeresFlightState : IStateGraphNode
     private FlightStage stage = InitialStage.Instance;
 
     /// <summary>
+    /// The flight begins on its first stage, with its artwork and sheets bound, in the language its
+    /// caption is shown in.
+    /// </summary>
+    public IntroCeresFlightState(AudioQueues audio, CeresFlightArtwork artwork, InstalledSpriteSheets sheets, TextLanguage language)
+    {
+        this.audio = Ensure.NotNull(audio);
+        this.language = language;
+        screenSprites = new ScreenSprites();
+        BindArtwork(artwork);
+        BindSheets(sheets);
+    }
+
+    /// <summary>
     /// This must run before ComposeScene, which reads both sheets.
     /// </summary>
     [System.Diagnostics.CodeAnalysis.MemberNotNull(nameof(flightSprites), nameof(floorSheets))]
@@ -53,6 +66,7 @@ internal sealed partial class IntroCeresFlightState : IStateGraphNode
     /// This must run before the rear view starts, because the rear view reads the actor placements.
     /// It must also run before ComposeScene, which paints the backdrop.
     /// </summary>
+    [System.Diagnostics.CodeAnalysis.MemberNotNull(nameof(actorLayout))]
     public void BindArtwork(CeresFlightArtwork artwork)
     {
         actorLayout = Ensure.NotNull(artwork).Actors;

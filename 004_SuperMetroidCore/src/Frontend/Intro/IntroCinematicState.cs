@@ -731,7 +731,8 @@ public sealed partial class IntroCinematicState : IFrontendScreen, IStateGraphNo
             SamusKnockbackMovement.Start(
                 samus,
                 held,
-                KnockbackLaunch.FromHurtState(samus));
+                KnockbackLaunch.FromHurtState(samus),
+                new KnockbackPoseCollision(terrain, frameCounter));
             animated = true;
         }
         // Pose history is committed only on frames where the pose changed.
@@ -788,7 +789,7 @@ public sealed partial class IntroCinematicState : IFrontendScreen, IStateGraphNo
                 draws,
                 Position16<RoomPixels>.Zero,
                 artwork);
-            flashbackProjectiles.AdvanceTrails(frozen: false);
+            flashbackProjectiles.AdvanceTrails(timeIsFrozen: false);
             flashbackProjectiles.DrawTrails(
                 draws,
                 Position16<RoomPixels>.Zero,

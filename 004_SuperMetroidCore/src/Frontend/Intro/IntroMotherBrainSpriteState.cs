@@ -112,7 +112,7 @@ internal sealed partial class IntroMotherBrainSpriteState
         if (ExplosionStarted)
             return false;
         // A hit is recorded only when the impact call reports true.
-        return impacts.TryImpactIntroMotherBrainMissile(samusBombs, enemyIndex: 0x54)
+        return impacts.TryImpactIntroMotherBrainMissile(samusBombs, impactLine: 0x54)
             && RecordMissileHit();
     }
 

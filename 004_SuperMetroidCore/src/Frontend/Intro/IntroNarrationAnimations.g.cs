@@ -13,19 +13,19 @@ internal static partial class IntroNarrationAnimations
             ],
             [IntroNarrationAnimation.CaretBlinking] =
             [
-                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Show(CinematicSpritePose.CaretVisible, frames: 5),
-                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Hide(frames: 5),
+                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Show(CinematicSpritePose.CaretVisible, duration: 5),
+                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Hide(duration: 5),
             ],
             [IntroNarrationAnimation.NextPageArrow] =
             [
-                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Show(CinematicSpritePose.NextPageArrowBright, frames: 10),
-                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Show(CinematicSpritePose.NextPageArrowFading, frames: 10),
-                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Show(CinematicSpritePose.NextPageArrowFaint, frames: 10),
-                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Show(CinematicSpritePose.NextPageArrowFading, frames: 10),
+                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Show(CinematicSpritePose.NextPageArrowBright, duration: 10),
+                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Show(CinematicSpritePose.NextPageArrowFading, duration: 10),
+                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Show(CinematicSpritePose.NextPageArrowFaint, duration: 10),
+                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Show(CinematicSpritePose.NextPageArrowFading, duration: 10),
             ],
             [IntroNarrationAnimation.NextPageArrowDelayed] =
             [
-                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Hide(frames: 60),
+                CinematicBeats<CinematicSpritePose, NoAnimationCue>.Hide(duration: 60),
             ],
         },
         plays => new Dictionary<IntroNarrationAnimation, Animation.Animation<IntroNarrationAnimation>>

@@ -20,7 +20,7 @@ internal sealed partial class IntroNarrationPage : IStateGraphNode
         Characters = Ensure.NotNull(presentation, nameof(presentation)).Compile(id);
         var animations = IntroNarrationTypingAnimations.Segments(id, Characters.Length);
         Typing = AnimationPlayer<IntroNarrationPageId, IntroNarrationTyping, IntroNarrationTypingCue>
-            .StartingAfter(animations, IntroNarrationTypingAnimations.Typing(animations, id), first: 1);
+            .StartingAfter(animations, IntroNarrationTypingAnimations.Typing(animations, id), updates: 1);
     }
 
     /// <summary>

@@ -39,8 +39,7 @@ internal sealed partial class IntroNarrationText : IStateGraphNode
         // The cell is read as a copy, changed and written back. Changing the copy alone would
         // leave the page as it was. The letter is kept and only the glow changes.
         IntroTextCell cell = places[place];
-        cell.Glow = glow;
-        places[place] = cell;
+        places[place] = cell with { Glow = glow };
     }
 
     /// <summary>The whole body emptied.</summary>

@@ -40,7 +40,7 @@ internal static partial class IntroNarrationTypingAnimations
         List<AnimationBeat<IntroNarrationTyping, IntroNarrationTypingCue>> beats =
         [
             new AnimationBeat<IntroNarrationTyping, IntroNarrationTypingCue>.Event(IntroNarrationTypingCue.ShowSubtitle),
-            new AnimationBeat<IntroNarrationTyping, IntroNarrationTypingCue>.Pause(FrameCount: 1),
+            new AnimationBeat<IntroNarrationTyping, IntroNarrationTypingCue>.Pause(Duration: 1),
             ..Enumerable.Range(1, characters)
                 .Select(letters => new AnimationBeat<IntroNarrationTyping, IntroNarrationTypingCue>.Frame(new(letters), 5)),
         ];

@@ -49,8 +49,8 @@ internal static partial class IntroRinkaDefinitions
     /// </summary>
     internal static IReadOnlyList<IntroRinkaLaunch> StrikingPair { get; } =
     [
-        new(new Offset16<ScreenPixels>(X: 112, Y: 72), SignedSixteenSixteen.FromPixelFraction(1, 2), IntroRinkaFlight.StrikesSamus),
-        new(new Offset16<ScreenPixels>(X: 192, Y: 56), SignedSixteenSixteen.FromPixelFraction(-1, 2), IntroRinkaFlight.MissesSamus),
+        new(new Offset16<ScreenPixels>(x: 112, y: 72), SignedSixteenSixteen.FromPixelFraction(1, 2), IntroRinkaFlight.StrikesSamus),
+        new(new Offset16<ScreenPixels>(x: 192, y: 56), SignedSixteenSixteen.FromPixelFraction(-1, 2), IntroRinkaFlight.MissesSamus),
     ];
 
     /// <summary>
@@ -59,8 +59,8 @@ internal static partial class IntroRinkaDefinitions
     /// </summary>
     internal static IReadOnlyList<IntroRinkaLaunch> MissingPair { get; } =
     [
-        new(new Offset16<ScreenPixels>(X: 128, Y: 48), SignedSixteenSixteen.FromPixelFraction(1, 2), IntroRinkaFlight.MissesSamus),
-        new(new Offset16<ScreenPixels>(X: 232, Y: 80), SignedSixteenSixteen.FromPixelFraction(-1, 2), IntroRinkaFlight.MissesSamus),
+        new(new Offset16<ScreenPixels>(x: 128, y: 48), SignedSixteenSixteen.FromPixelFraction(1, 2), IntroRinkaFlight.MissesSamus),
+        new(new Offset16<ScreenPixels>(x: 232, y: 80), SignedSixteenSixteen.FromPixelFraction(-1, 2), IntroRinkaFlight.MissesSamus),
     ];
 
     /// <summary>

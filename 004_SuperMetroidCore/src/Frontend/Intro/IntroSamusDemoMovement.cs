@@ -45,7 +45,7 @@ internal static partial class IntroSamusDemoMovement
 				SamusNoInputPose landing = SamusPoseMetadata.ReadNoInputPose(samus);
 				// A landing pose equal to the current one leaves the fallback null, so no setup
 				// change or history commit follows.
-				if (landing.TryGetPose(out SamusPoseId landedPose) && landedPose != samus.Pose)
+				if (landing.From(samus.Pose) is var landedPose && landedPose != samus.Pose)
 					fallbackPose = landedPose;
 			}
 		}

@@ -107,6 +107,9 @@ internal enum IntroMotherBrainPhase
     StartingNextPage,
     CrossfadingToNextPage,
     Deleted,
+
+    /// <summary>The same as <see cref="TakingHits"/>: Mother Brain alive, before her explosion.</summary>
+    Live = TakingHits,
 }
 
 /// <summary>

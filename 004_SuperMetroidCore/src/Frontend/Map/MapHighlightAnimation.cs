@@ -33,9 +33,9 @@ public sealed partial class MapHighlightAnimation
         // The looping plan refers to segments through segments.Whole, so it must be built from
         // this same instance.
         var segments = Segments(cycle);
-        // Reset also uses phaseTick 1, so a new ramp and a reset one begin at the same point.
+        // Reset also uses a first frame of 1 update, so a new ramp and a reset one begin at the same point.
         this.player = ShowingAnimationPlayer<MapHighlightSegment, MapHighlightFrame, MapHighlightCue>
-            .StartShowing(segments, Cycling(segments), phaseTick: 1);
+            .StartShowing(segments, Cycling(segments), firstFrameUpdates: 1);
     }
 
     /// <summary>
@@ -50,7 +50,7 @@ public sealed partial class MapHighlightAnimation
     }
 
     /// <summary>Restarts the ramp at its first intensity step.</summary>
-    public void Reset() => this.player.Show(segment: player.Playback.Animation, phaseTick: 1);
+    public void Reset() => this.player.Show(player.Playback.Animation, firstFrameUpdates: 1);
 
     /// <summary>The currently showing frame. Package-internal: tests observe the ramp this way.</summary>
     internal MapHighlightFrame Frame => this.player.Showing;
@@ -95,5 +95,5 @@ public sealed partial class MapHighlightAnimation
     private static Animation<MapHighlightSegment> Cycling(
         AnimationSegments<MapHighlightSegment, MapHighlightFrame, MapHighlightCue> segments)
         => Animation<MapHighlightSegment>.Looping(
-            segments.Whole(MapHighlightSegment.Steps), segments.Whole(MapHighlightSegment.Wrap));
+            [segments.Whole(MapHighlightSegment.Steps), segments.Whole(MapHighlightSegment.Wrap)]);
 }

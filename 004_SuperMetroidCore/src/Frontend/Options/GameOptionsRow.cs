@@ -36,7 +36,7 @@ internal static partial class GameOptionsPageRows
 	/// this first would read ControllerActions while it is still null and throw.
 	/// </summary>
 	internal static readonly MenuRowOrder<GameOptionsControllerRow> Controller =
-		new(BuildControllerRowList());
+		new([.. BuildControllerRowList()]);
 
 	private static GameOptionsControllerRow[] BuildControllerRowList()
 	{

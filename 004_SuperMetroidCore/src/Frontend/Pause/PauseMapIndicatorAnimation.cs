@@ -28,7 +28,7 @@ internal static partial class PauseMapIndicatorAnimation
     /// durations add up to 0x8 + 0x4 + 0x8 + 0x4 = 24 (0x18).
     /// </summary>
     internal static Animation<MapIndicatorSegment> Pulsing { get; } =
-        Animation<MapIndicatorSegment>.Looping(Segments.Whole(MapIndicatorSegment.Pulse));
+        Animation<MapIndicatorSegment>.Looping([Segments.Whole(MapIndicatorSegment.Pulse)]);
 
     /// <summary>
     /// Builds a Frame beat that shows the picture for the given duration.

@@ -27,7 +27,7 @@ namespace SuperMetroid.Core.Frontend.Pause;
 /// The pause menu: the in-world ("area") map, the equipment screen, their fades and the page
 /// transitions between them, and Samus's map scroll.
 /// </summary>
-internal sealed partial class PauseMenuState : IMenuFrontendScreen
+internal sealed partial class PauseMenuState : IMenuFrontendScreen, IComposedFrontendScene<LayeredScene>
 {
     /// <summary>
     /// Starts at full brightness, and each page transition restarts it.
@@ -58,7 +58,7 @@ internal sealed partial class PauseMenuState : IMenuFrontendScreen
         reserve: samus.MaxReserveEnergy == 0
             ? (ShownReserveDisplay?)null
             : new ShownReserveDisplay(samus.ReserveTankMode, samus.ReserveEnergy),
-        reserveArrow: samus.MaxReserveEnergy == 0
+        arrow: samus.MaxReserveEnergy == 0
             ? ShownReserveArrow.Empty
             : ReserveArrow != ReserveArrowState.Dim
                 ? ShownReserveArrow.Full
@@ -256,7 +256,7 @@ internal sealed partial class PauseMenuState : IMenuFrontendScreen
             new PicturedPlaneLayer(screen.Frame(area, ButtonHighlight), Offset16<PlanePixels>.Zero),
             mapLayer,
             screen.SpriteLayer(),
-            new HudLayer(screen.ShownHudPictures(), boostMarrowChannel: false),
+            new HudLayer(screen.ShownHudPictures(), DrawsOpaque: false),
         };
         // Only a running transition dims the scene; otherwise it is drawn at full brightness.
         return new LayeredScene(screen.Paint(), pauseLayers, Transition.HasValue ? TransitionBrightness : DisplayBrightness.Full);

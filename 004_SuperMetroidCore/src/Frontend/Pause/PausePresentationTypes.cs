@@ -36,6 +36,18 @@ enum ShownReserveArrow
     NoReserves,
     Lit,
     Dim,
+
+    /// <summary>The same as <see cref="NoReserves"/>: no reserve tank, so no arrow.</summary>
+    Empty = NoReserves,
+
+    /// <summary>The same as <see cref="NoReserves"/>.</summary>
+    None = NoReserves,
+
+    /// <summary>The same as <see cref="Lit"/>: the arrow shown in full.</summary>
+    Full = Lit,
+
+    /// <summary>The same as <see cref="Dim"/>: the arrow dimmed out of sight.</summary>
+    Hidden = Dim,
 }
 
 enum ReserveArrowState

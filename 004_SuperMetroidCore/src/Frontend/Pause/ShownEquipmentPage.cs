@@ -18,14 +18,14 @@ internal sealed partial record ShownEquipmentPage(
     ImmutableArray<ShownEquipmentLabel> Labels,
     bool HyperBeam,
     PauseWireframe Wireframe,
-    ShownReserveDisplay Reserve,
+    ShownReserveDisplay? Reserve,
     ShownReserveArrow Arrow)
 {
     /// <summary>The page restored from an inventory, in the control
     /// table's order.</summary>
     internal static ShownEquipmentPage Of(
         PauseInventory inventory,
-        ShownReserveDisplay reserve,
+        ShownReserveDisplay? reserve,
         ShownReserveArrow arrow) =>
         new(
             ImmutableCollectionsMarshal.AsImmutableArray(

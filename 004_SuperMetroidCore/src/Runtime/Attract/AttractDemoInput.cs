@@ -22,7 +22,7 @@ public sealed partial class AttractDemoInput : IStateGraphNode
     public void Step()
     {
         // The continuation replaces the recording only once playback is running, before this step.
-        if (Script.IsPlaying && _continuation is { } continuation)
+        if (Script.Enabled && Script.Position is not null && _continuation is { } continuation)
         {
             // Cleared first so it is loaded at most once.
             _continuation = null;

@@ -6,8 +6,8 @@ namespace SuperMetroid.Core.Runtime.Attract;
 /// <summary>
 /// A fully decoded attract-mode demonstration scene: the room and door it
 /// starts from, the camera position, Samus's staging, the scene duration, the
-/// optional room setup, the player's equipment and weapon snapshot, and the
-/// recorded input that drives the demo.
+/// player's equipment and weapon snapshot, the recorded input that drives the
+/// demo, and the optional room setup, which most scenes leave out.
 /// </summary>
 public sealed partial record AttractDemoScene(
     RoomDefinition Room,
@@ -15,7 +15,6 @@ public sealed partial record AttractDemoScene(
     Spatial.Position16<Spatial.RoomPixels> CameraPosition,
     AttractDemoSamusStaging Samus,
     int Duration,
-    AttractDemoRoomSetup? RoomSetup,
     SamusEquipmentFlags Items,
     int Missiles,
     int SuperMissiles,
@@ -23,4 +22,5 @@ public sealed partial record AttractDemoScene(
     int Health,
     SamusBeamFlags CollectedBeams,
     SamusBeamFlags EquippedBeams,
-    AttractDemoInputDefinition Input) : IStateGraphNode;
+    AttractDemoInputDefinition Input,
+    AttractDemoRoomSetup? RoomSetup = null) : IStateGraphNode;

@@ -13,7 +13,10 @@ public enum FileSelectPage
     CopyCompleted,
     ClearSelection,
     ClearConfirm,
-    ClearCompleted
+    ClearCompleted,
+
+    /// <summary>The same as <see cref="MainWithData"/>: the main page once a save exists.</summary>
+    Main = MainWithData,
 }
 
 public enum FileSelectAnchor

@@ -26,6 +26,25 @@ public enum CinematicSpriteFamily
     EndingLogo,
     EndingAnimalEscape,
 
+    /// <summary>The Ceres scenes' sprites that are not the destruction's own.</summary>
+    ItemRoom,
+
+    /// <summary>Families the artwork extraction names for the opening and the Zebes scenes.</summary>
+    SamusAran,
+    SamusEffect,
+    SamusPoses,
+    ZebesRevealObjects,
+    ZebesDestruction,
+    Gunship,
+    BackdropStars,
+    CrateriaStars,
+    ScrollingDebris,
+    ParticleField,
+    CrateriaSurfaceIntroLayer,
+    OpeningParticleField,
+    LandingStroke,
+    TerminalJolt,
+
     /// <summary>The artwork extraction's names for the same families.</summary>
     DiscoveryActor = IntroDiscoveryActor,
     EggEffect = IntroEggEffect,
@@ -38,6 +57,7 @@ public enum CinematicSpriteFamily
     CeresFlightAnimation = CeresFlight,
     Destruction = CeresDestruction,
     Clouds = EndingCloud,
+    SpaceCloud = EndingCloud,
     EscapeClouds = EndingCloud,
     Explosion = EndingExplosion,
     CompletionText = EndingCompletionText,

@@ -10,6 +10,12 @@ public enum MapSpriteColouring
     Markers,
     DefeatedBossMarker,
     Highlighted,
+
+    /// <summary>
+    /// The same as <see cref="DimLabels"/>: the colouring the world map gives every area label but
+    /// the selected one, the only colouring besides <see cref="Labels"/> those labels are drawn in.
+    /// </summary>
+    Marker = DimLabels,
 }
 
 public enum MapSpriteScreen

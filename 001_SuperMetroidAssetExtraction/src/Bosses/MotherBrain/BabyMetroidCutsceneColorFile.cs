@@ -49,6 +49,18 @@ public static partial class BabyMetroidCutsceneColorFile
 				.ToArray());
 	}
 
+	/// <summary>The file the colours are installed under.</summary>
+	public const string FileName = "baby-metroid-cutscene-colors.json";
+
+	/// <summary>Reads the arrival row and the six fade frames out of the cartridge.</summary>
+	public static byte[] Extract(Cartridge.ISnesAddressSpace bus) => Write(new BabyMetroidCutsceneColorDocument(
+		1,
+		Cartridge.CartridgePaletteImporter.ReadRgb5(bus, CartridgeTables.MotherBrainSourceDefinitions.BabyMetroid.InitialColors,
+			BabyMetroidCutsceneColorCatalog.InitialColorCount),
+		[.. Enumerable.Range(0, BabyMetroidCutsceneColorCatalog.FadeFrameCount).Select(step =>
+			Cartridge.CartridgePaletteImporter.ReadRgb5(bus, CartridgeTables.MotherBrainSourceDefinitions.BabyMetroid.FadeColors(step),
+				BabyMetroidCutsceneColorCatalog.FadeColorCount))]));
+
 	/// <summary>Archives one exact color document.</summary>
 	/// <param name="document">Finite backing document.</param>
 	/// <returns>UTF-8 bytes.</returns>

@@ -457,7 +457,17 @@ public sealed partial class SamusState : IStateGraphNode
         // compatibility is checked before any of its members are read. Several of its members are
         // stored here and also passed to sub-states below.
         Ensure.NotNull(compatibility, nameof(compatibility));
-        HorizontalSpeed = new SamusHorizontalSpeedState(compatibility);
+        HorizontalSpeed = new SamusHorizontalSpeedState(compatibility)
+        {
+            BaseSpeed = default,
+            ExtraRunSpeed = default,
+            HasRunningMomentum = false,
+            SpeedBoostCounter = SamusSpeedBoostCounter.NotBuilding,
+            EchoSoundPlaying = false,
+            BodyAttack = SamusBodyAttack.None,
+            SlowdownLevel = 0,
+            AccelerationMode = SamusAccelerationMode.Accelerating,
+        };
         ProjectileInheritance = compatibility.LaunchInheritance;
         SparkCarryover = compatibility.SparkCarryover;
         EscapeAndDrainCount = compatibility.EscapeAndDrainCount;
@@ -723,8 +733,8 @@ public sealed partial class SamusState : IStateGraphNode
     {
         int currentRadius = Kinematics.Radius.Y;
         SamusPoseId crouchPose = SamusPoseMetadata.IsFacing(this, SamusFacingDirection.Left)
-            ? SamusPoseId.FacingLeftCrouching
-            : SamusPoseId.FacingRightCrouching;
+            ? SamusPoseId.CrouchingLeftPose
+            : SamusPoseId.CrouchingRightPose;
         if (sourcePose == crouchPose)
             return;
 
@@ -829,8 +839,8 @@ public sealed partial class SamusState : IStateGraphNode
         // Both cases switch to the ground ball pose facing the same way, even from a falling or
         // in-air movement.
         SamusPoseId ballPose = becomesSpringBall
-            ? (facingLeft ? SamusPoseId.FacingLeftSpringBallGround : SamusPoseId.FacingRightSpringBallGround)
-            : (facingLeft ? SamusPoseId.FacingLeftMorphBallGround : SamusPoseId.FacingRightMorphBallGround);
+            ? (facingLeft ? SamusPoseId.SpringBallGroundLeftPose : SamusPoseId.SpringBallGroundRightPose)
+            : (facingLeft ? SamusPoseId.MorphBallGroundLeftPose : SamusPoseId.MorphBallGroundRightPose);
         ChangePose(ballPose);
         // Radii are refreshed after ChangePose so that they are read from the new ball pose.
         SamusPoseMetadata.RefreshCollisionRadii(this);

@@ -86,6 +86,7 @@ public enum MotherBrainBodySegment
     HandBeam,
     HandBeamCharge,
     HandBeamFire,
+    CrouchAndStandUp = CrouchAndThenStandUp,
 }
 
 /// <summary>
@@ -97,6 +98,7 @@ public enum MotherBrainBodyStage
     FakeDeathDescent,
     FakeDeathAscent,
     Phase2Fight,
+    FirstPhaseStandingIdle = Glass,
 }
 
 public enum MotherBrainBrainAction
@@ -246,6 +248,7 @@ public enum MotherBrainForm
     SecondPhase,
     DrainedByBabyMetroid,
     ThirdPhase,
+    Clear = Glass,
 }
 
 internal enum MotherBrainGlassCue
@@ -254,7 +257,8 @@ internal enum MotherBrainGlassCue
 }
 
 /// <summary>
-/// Draw states number 0 for Intact through 10 for Cleared.
+/// Draw states number 0 for Intact through 10 for Cleared. The names after Cleared are the same
+/// images under the names the stage chain and the asset extraction give them.
 /// </summary>
 internal enum MotherBrainGlassDraw
 {
@@ -269,6 +273,37 @@ internal enum MotherBrainGlassDraw
     RimBursting,
     RimGone,
     Cleared,
+    CrackedCentreLine = PaneCracked,
+    CrackedRightEye = PaneCrackedThrough,
+    FourHoles = PaneTransition,
+    CrackedLeftEye = PaneShifted,
+    Cracking = PaneShiftedCrumbling,
+    SevenHoles = PaneShiftedEmptying,
+    FourTeenHoles = RimBuckling,
+    Intermediate = RimGone,
+    Initial = Intact,
+    FullMetalGrater = Intact,
+    FirstDamage = PaneCracked,
+    SecondDamage = PaneCrackedThrough,
+    ThirdDamage = PaneTransition,
+    FourthDamage = PaneShifted,
+    FifthDamage = PaneShiftedCrumbling,
+    SixthDamage = PaneShiftedEmptying,
+    SeventhDamage = RimBuckling,
+    Broken = RimBursting,
+    Shattered = RimGone,
+    ShatterHole = Cleared,
+    DoorField = Intact,
+    BreachPrimaryCleanup = PaneCracked,
+    BreachSecondaryCleanup = PaneCrackedThrough,
+    BreachPostFillInitialCleanup = PaneTransition,
+    BreachCycleCleanup = PaneShifted,
+    ShutterFirst = PaneShiftedCrumbling,
+    ShatterCrackingFirst = PaneShiftedEmptying,
+    ShatterFinalFirst = RimBuckling,
+    TankingSecondaryExplosionFirst = RimBursting,
+    ComplexTwoLayerExplosionFirst = RimGone,
+    FeedbackPulseFirst = Cleared,
 }
 
 /// <summary>
@@ -372,6 +407,7 @@ public enum MotherBrainHeadSegment
     Laser,
     ChargingRainbowBeam,
     ChargingRainbowBeamLoop,
+    AttackingBabyMetroidNotThere = AttackingBabyMetroid,
 }
 
 /// <summary>
@@ -665,4 +701,6 @@ internal enum MotherBrainWalkSpeed
     Medium,
     Slow,
     ReallySlow,
+    FastInching = Slow,
+    SlowInching = ReallySlow,
 }

@@ -64,7 +64,7 @@ internal sealed partial class CeresRidleyBabyScene : IStateGraphNode
 	private void StepCeresBaby(CeresRidleyState ridley)
 	{
 		// The baby's animation stays frozen whenever the encounter status is anything but Alive.
-		if (_ridleyEncounter.CeresStatus is CeresRidleyStatus.Alive)
+		if (_ridleyEncounter.CeresStatus is CeresEscapeStatus.None)
 			AdvanceCeresBabyAnimation(ridley);
 	}
 
@@ -74,7 +74,7 @@ internal sealed partial class CeresRidleyBabyScene : IStateGraphNode
 		// Draws nothing when there is no Ridley, when the encounter is not alive, or when the baby
 		// has no shown pose, since a null pose gives no frame.
 		if (_ridleyEncounter.CeresRidley is not { Ridley: var ridley }
-			|| _ridleyEncounter.CeresStatus is not CeresRidleyStatus.Alive
+			|| _ridleyEncounter.CeresStatus is not CeresEscapeStatus.None
 			|| CeresBabyFrame(ridley.Baby.ShownPose) is not { } frame)
 			return;
 		_presentation.PublishEncounterFrame(
@@ -132,31 +132,31 @@ internal sealed partial class CeresRidleyBabyScene : IStateGraphNode
 	/// </summary>
 	private static AnimationShownReactions<CeresBabySegment, CeresBabyPose, AdvanceCeresBabyAnimationContext>
 		AdvanceCeresBabyAnimationReactions { get; } = new(
-			whenShown: (shown, context) =>
+			(shown, context) =>
 			{
 				context.Baby.Clock.Show(shown.Duration);
 				context.Baby.ShownPose = shown.Shown;
 			},
-			whenShownForGoodMeanwhile: (held, context) =>
+			(held, context) =>
 			{
 				context.Baby.ShownPose = held.Shown;
 				context.Baby.Clock.ShowForGood();
 			},
-			whenPaused: (paused, context) => context.Baby.Clock.Pause(paused.Duration),
-			whenHeld: (_, context) => context.Baby.Clock.Stop(),
-			whenEnded: (_, context) => context.Baby.Clock.Stop());
+			(paused, context) => context.Baby.Clock.Pause(paused.Duration),
+			(_, context) => context.Baby.Clock.Stop(),
+			(_, context) => context.Baby.Clock.Stop());
 
 	private static CeresBabyCueCases<ApplyCeresBabyCueContext, CeresBabySegment?>
 		ApplyCeresBabyCueCases { get; } = new(
-			whenVelocityChanged: (_, context) =>
+			(_, context) =>
 				context.Ridley.Baby.VerticalVelocity.IsZero
 					? null : CeresRidleyBabyScene.MovingAnimation,
-			whenColoursChanged: (updateColors, context) =>
+			(updateColors, context) =>
 			{
 				context.Ridley.Colours.ShowBaby(updateColors.Shade);
 				return null;
 			},
-			whenCried: (_, context) =>
+			(_, context) =>
 				{
 					// The random value is read only when vertical velocity is zero, because &&
 					// stops early. A moving baby consumes no random number, so reordering these

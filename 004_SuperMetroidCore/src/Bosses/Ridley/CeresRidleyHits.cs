@@ -28,7 +28,7 @@ internal sealed partial class CeresRidleyHits
         
         CeresRidleyAttachment ceresRidley = _ridleyEncounter.CeresRidley;
         if (ceresRidley == null ||
-            _ridleyEncounter.CeresStatus != CeresRidleyStatus.Unresolved)
+            _ridleyEncounter.CeresStatus != CeresEscapeStatus.None)
         {
             return 0;
         }
@@ -54,7 +54,7 @@ internal sealed partial class CeresRidleyHits
             // The geometric test runs first so that an impact is only started for a shot that
             // actually overlaps. The first shot that passes both tests ends the loop.
             if (!FrameHitboxesOverlapRectangle(place, shot.Position.Whole, shot.Radius) ||
-                !projectiles.EnemyImpacts.TryStartEnemyImpact(samusBombs, occupant, bounce: false))
+                !projectiles.EnemyImpacts.TryStartEnemyImpact(samusBombs, occupant))
             {
                 continue;
             }
@@ -84,7 +84,7 @@ internal sealed partial class CeresRidleyHits
     internal static void UpdateCeresRidleyHealthBand(CeresRidleyState ridley)
     {
         // In calm mode the colours stay the same whatever the hit count.
-        if (ridley.FightMode == CeresRidleyFightMode.Calm)
+        if (ridley.FightMode == RidleyFightMode.NotFighting)
         {
             return;
         }

@@ -39,7 +39,7 @@ internal sealed partial record InventoriedRoomState(
     /// <summary>
     /// False when the turning floor hides level blocks.
     /// </summary>
-    internal bool DrawsLevel => !TurningFloor.HidesLevelBlocks();
+    internal bool DrawsLevel => !TurningFloor.HidesLevelBlocks;
 
     /// A placed block of the collision type whose behavior reacts that way under it.
     internal bool Holds(RoomCollisionType collision, BlockReaction reaction) =>

@@ -42,8 +42,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// Otherwise no sky transfer in this script is tied to that door.
     /// </summary>
     internal static LibraryBackgroundProgram ScrollingSkyLandingSite { get; } = new(
-        Program: LibraryBackgroundDefinitions.ScrollingSkyLandingSite,
-        Steps:
+        background: LibraryBackgroundDefinitions.ScrollingSkyLandingSite,
+        instructions:
         [
             new LibraryBackgroundInstruction.TransferForDoor(
                 CrateriaDoorDefinitions.GauntletEntranceToLandingSite,
@@ -71,8 +71,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// units.
     /// </summary>
     internal static LibraryBackgroundProgram ScrollingSkyWestOcean { get; } = new(
-        Program: LibraryBackgroundDefinitions.ScrollingSkyWestOcean,
-        Steps:
+        background: LibraryBackgroundDefinitions.ScrollingSkyWestOcean,
+        instructions:
         [
             new LibraryBackgroundInstruction.TransferForDoor(
                 CrateriaDoorDefinitions.BowlingAlleyPathToWestOcean,
@@ -99,8 +99,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// third door into this room needs its own step.
     /// </summary>
     internal static LibraryBackgroundProgram ScrollingSkyEastOcean { get; } = new(
-        Program: LibraryBackgroundDefinitions.ScrollingSkyEastOcean,
-        Steps:
+        background: LibraryBackgroundDefinitions.ScrollingSkyEastOcean,
+        instructions:
         [
             new LibraryBackgroundInstruction.TransferForDoor(
                 CrateriaDoorDefinitions.ForgottenHighwayKagosToEastOcean,
@@ -115,8 +115,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// page whatever door was used, so it needs no change when doors are added.
     /// </summary>
     internal static LibraryBackgroundProgram ScrollingSkyPreBowling { get; } = new(
-        Program: LibraryBackgroundDefinitions.ScrollingSkyPreBowling,
-        Steps:
+        background: LibraryBackgroundDefinitions.ScrollingSkyPreBowling,
+        instructions:
         [
             new LibraryBackgroundInstruction.Transfer(
                 LibraryBackgroundSource.Sky(2), LibraryBackgroundDestination.BackgroundFirstPage, 0x800)
@@ -131,8 +131,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// comes first and does not touch staging.
     /// </summary>
     internal static LibraryBackgroundProgram KraidAlive { get; } = new(
-        Program: LibraryBackgroundDefinitions.KraidAlive,
-        Steps:
+        background: LibraryBackgroundDefinitions.KraidAlive,
+        instructions:
         [
             new LibraryBackgroundInstruction.TransferForKraid(
                 LibraryBackgroundSource.HudCharacters, LibraryBackgroundDestination.KraidLayer3Characters, 0x1000),
@@ -153,8 +153,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// layer clear. Nothing is decompressed, so TilemapStaging is neither written nor read.
     /// </summary>
     internal static LibraryBackgroundProgram KraidDead { get; } = new(
-        Program: LibraryBackgroundDefinitions.Cleared,
-        Steps:
+        background: LibraryBackgroundDefinitions.Cleared,
+        instructions:
         [
             new LibraryBackgroundInstruction.TransferForKraid(
                 LibraryBackgroundSource.HudCharacters, LibraryBackgroundDestination.KraidLayer3Characters, 0x1000),
@@ -167,8 +167,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// second page is left as it was.
     /// </summary>
     internal static LibraryBackgroundProgram CrocomireDefault { get; } = new(
-        Program: LibraryBackgroundDefinitions.BossBody,
-        Steps:
+        background: LibraryBackgroundDefinitions.BossBody,
+        instructions:
         [
             new LibraryBackgroundInstruction.Transfer(
                 LibraryBackgroundSource.EnemyTilemapStaging, LibraryBackgroundDestination.BackgroundFirstPage, 0x1000)
@@ -179,8 +179,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// both appear in All.
     /// </summary>
     internal static LibraryBackgroundProgram CrocomireWhenAreaMiniBossDead { get; } = new(
-        Program: LibraryBackgroundDefinitions.BossBody,
-        Steps:
+        background: LibraryBackgroundDefinitions.BossBody,
+        instructions:
         [
             new LibraryBackgroundInstruction.Transfer(
                 LibraryBackgroundSource.EnemyTilemapStaging, LibraryBackgroundDestination.BackgroundFirstPage, 0x1000)
@@ -195,8 +195,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// definition and the tilemap they name.
     /// </summary>
     internal static LibraryBackgroundProgram CrateriaVerticalPatternRocks { get; } = new(
-        Program: LibraryBackgroundDefinitions.CrateriaVerticalPatternRocks,
-        Steps:
+        background: LibraryBackgroundDefinitions.CrateriaVerticalPatternRocks,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.CrateriaVerticalPatternRocks)),
@@ -207,8 +207,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram CrateriaHorizontalPatternRocks { get; } = new(
-        Program: LibraryBackgroundDefinitions.CrateriaHorizontalPatternRocks,
-        Steps:
+        background: LibraryBackgroundDefinitions.CrateriaHorizontalPatternRocks,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.CrateriaHorizontalPatternRocks)),
@@ -219,8 +219,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram CrateriaRocks { get; } = new(
-        Program: LibraryBackgroundDefinitions.CrateriaRocks,
-        Steps:
+        background: LibraryBackgroundDefinitions.CrateriaRocks,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.CrateriaRocks)),
@@ -231,8 +231,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram CrateriaPurpleRocks { get; } = new(
-        Program: LibraryBackgroundDefinitions.CrateriaPurpleRocks,
-        Steps:
+        background: LibraryBackgroundDefinitions.CrateriaPurpleRocks,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.CrateriaPurpleRocks)),
@@ -243,8 +243,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram CrateriaBrickRoomWallArtDark { get; } = new(
-        Program: LibraryBackgroundDefinitions.CrateriaBrickRoomWallArtDark,
-        Steps:
+        background: LibraryBackgroundDefinitions.CrateriaBrickRoomWallArtDark,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.CrateriaBrickRoomWallArtDark)),
@@ -255,8 +255,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram CrateriaMechanical { get; } = new(
-        Program: LibraryBackgroundDefinitions.CrateriaMechanical,
-        Steps:
+        background: LibraryBackgroundDefinitions.CrateriaMechanical,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.CrateriaMechanical)),
@@ -267,8 +267,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram CrateriaBrickRoomWallArt { get; } = new(
-        Program: LibraryBackgroundDefinitions.CrateriaBrickRoomWallArt,
-        Steps:
+        background: LibraryBackgroundDefinitions.CrateriaBrickRoomWallArt,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.CrateriaBrickRoomWallArt)),
@@ -279,8 +279,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram CrateriaElevator { get; } = new(
-        Program: LibraryBackgroundDefinitions.CrateriaElevator,
-        Steps:
+        background: LibraryBackgroundDefinitions.CrateriaElevator,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.CrateriaElevator)),
@@ -291,8 +291,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram CrateriaBrickRoom { get; } = new(
-        Program: LibraryBackgroundDefinitions.CrateriaBrickRoom,
-        Steps:
+        background: LibraryBackgroundDefinitions.CrateriaBrickRoom,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.CrateriaBrickRoom)),
@@ -303,8 +303,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarVerticalGlowPatches { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarVerticalGlowPatches,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarVerticalGlowPatches,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarVerticalGlowPatches)),
@@ -315,8 +315,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarHorizontalGlowPatches { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarHorizontalGlowPatches,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarHorizontalGlowPatches,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarHorizontalGlowPatches)),
@@ -327,8 +327,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarLargeHorizontalPattern { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarLargeHorizontalPattern,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarLargeHorizontalPattern,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarLargeHorizontalPattern)),
@@ -339,8 +339,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarMediumHorizontalPattern { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarMediumHorizontalPattern,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarMediumHorizontalPattern,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarMediumHorizontalPattern)),
@@ -351,8 +351,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarThinHorizontalPattern { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarThinHorizontalPattern,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarThinHorizontalPattern,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarThinHorizontalPattern)),
@@ -363,8 +363,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarSmallPattern { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarSmallPattern,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarSmallPattern,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarSmallPattern)),
@@ -375,8 +375,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarSpheresPattern { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarSpheresPattern,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarSpheresPattern,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarSpheresPattern)),
@@ -391,8 +391,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// property and the definition. Renaming one side does not rename the other.
     /// </summary>
     internal static LibraryBackgroundProgram BrinstarVariedSmallPattern { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarVariedSmallPattern,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarVariedSmallPattern,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarSmallPatternVariety)),
@@ -403,8 +403,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarDarkPattern { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarDarkPattern,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarDarkPattern,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarDarkPattern)),
@@ -421,8 +421,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// only step in this file whose destination is sprite characters.
     /// </summary>
     internal static LibraryBackgroundProgram TourianStatues { get; } = new(
-        Program: LibraryBackgroundDefinitions.TourianStatues,
-        Steps:
+        background: LibraryBackgroundDefinitions.TourianStatues,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.TourianStatues)),
@@ -434,8 +434,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarWideVerticalTowerBrick { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarWideVerticalTowerBrick,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarWideVerticalTowerBrick,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarWideVerticalTowerBrick)),
@@ -446,8 +446,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarVerticalTower { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarVerticalTower,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarVerticalTower,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarVerticalTower)),
@@ -458,8 +458,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarNarrowVerticalTowerBrick { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarNarrowVerticalTowerBrick,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarNarrowVerticalTowerBrick,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarNarrowVerticalTowerBrick)),
@@ -470,8 +470,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarVerticalBrick { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarVerticalBrick,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarVerticalBrick,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarVerticalBrick)),
@@ -482,8 +482,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarMechanicalRoomSpikeFloor { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarMechanicalRoomSpikeFloor,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarMechanicalRoomSpikeFloor,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(
@@ -495,8 +495,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarMechanicalRoom { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarMechanicalRoom,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarMechanicalRoom,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarMechanicalRoom)),
@@ -507,8 +507,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarNarrowVerticalTowerBrickVines { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarNarrowVerticalTowerBrickVines,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarNarrowVerticalTowerBrickVines,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(
@@ -525,8 +525,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// 0x1000 transfer.
     /// </summary>
     internal static LibraryBackgroundProgram StatuesHallwayGreyTowerBrick { get; } = new(
-        Program: LibraryBackgroundDefinitions.StatuesHallwayGreyTowerBrick,
-        Steps:
+        background: LibraryBackgroundDefinitions.StatuesHallwayGreyTowerBrick,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(
@@ -536,8 +536,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram BrinstarBlueGridBlocks { get; } = new(
-        Program: LibraryBackgroundDefinitions.BrinstarBlueGridBlocks,
-        Steps:
+        background: LibraryBackgroundDefinitions.BrinstarBlueGridBlocks,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.BrinstarBlueGridBlocks)),
@@ -548,8 +548,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram NorfairSmallPatternBrownPurpleBright { get; } = new(
-        Program: LibraryBackgroundDefinitions.NorfairSmallPatternBrownPurpleBright,
-        Steps:
+        background: LibraryBackgroundDefinitions.NorfairSmallPatternBrownPurpleBright,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(
@@ -561,8 +561,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram NorfairSmallPatternBrownPurple { get; } = new(
-        Program: LibraryBackgroundDefinitions.NorfairSmallPatternBrownPurple,
-        Steps:
+        background: LibraryBackgroundDefinitions.NorfairSmallPatternBrownPurple,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.NorfairSmallPatternBrownPurple)),
@@ -573,8 +573,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram NorfairVerticalPatternBrick { get; } = new(
-        Program: LibraryBackgroundDefinitions.NorfairVerticalPatternBrick,
-        Steps:
+        background: LibraryBackgroundDefinitions.NorfairVerticalPatternBrick,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.NorfairVerticalPatternBrick)),
@@ -585,8 +585,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram NorfairCavernStalactites { get; } = new(
-        Program: LibraryBackgroundDefinitions.NorfairCavernStalactites,
-        Steps:
+        background: LibraryBackgroundDefinitions.NorfairCavernStalactites,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.NorfairCavernStalactites)),
@@ -597,8 +597,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram NorfairCavernVertical { get; } = new(
-        Program: LibraryBackgroundDefinitions.NorfairCavernVertical,
-        Steps:
+        background: LibraryBackgroundDefinitions.NorfairCavernVertical,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.NorfairCavernVertical)),
@@ -609,8 +609,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram NorfairCavernHorizontalRuins { get; } = new(
-        Program: LibraryBackgroundDefinitions.NorfairCavernHorizontalRuins,
-        Steps:
+        background: LibraryBackgroundDefinitions.NorfairCavernHorizontalRuins,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.NorfairCavernHorizontalRuins)),
@@ -621,8 +621,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram NorfairCavernVerticalRuins { get; } = new(
-        Program: LibraryBackgroundDefinitions.NorfairCavernVerticalRuins,
-        Steps:
+        background: LibraryBackgroundDefinitions.NorfairCavernVerticalRuins,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.NorfairCavernVerticalRuins)),
@@ -633,8 +633,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram NorfairCavernRoomPillars { get; } = new(
-        Program: LibraryBackgroundDefinitions.NorfairCavernRoomPillars,
-        Steps:
+        background: LibraryBackgroundDefinitions.NorfairCavernRoomPillars,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.NorfairCavernRoomPillars)),
@@ -645,8 +645,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram NorfairRoomStatues { get; } = new(
-        Program: LibraryBackgroundDefinitions.NorfairRoomStatues,
-        Steps:
+        background: LibraryBackgroundDefinitions.NorfairRoomStatues,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.NorfairRoomStatues)),
@@ -657,8 +657,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram NorfairPurplePatches { get; } = new(
-        Program: LibraryBackgroundDefinitions.NorfairPurplePatches,
-        Steps:
+        background: LibraryBackgroundDefinitions.NorfairPurplePatches,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.NorfairPurplePatches)),
@@ -669,8 +669,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram NorfairBubbles { get; } = new(
-        Program: LibraryBackgroundDefinitions.NorfairBubbles,
-        Steps:
+        background: LibraryBackgroundDefinitions.NorfairBubbles,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.NorfairBubbles)),
@@ -685,8 +685,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// here fills, into the first page only.
     /// </summary>
     internal static LibraryBackgroundProgram PhantoonDefault { get; } = new(
-        Program: LibraryBackgroundDefinitions.BossBody,
-        Steps:
+        background: LibraryBackgroundDefinitions.BossBody,
+        instructions:
         [
             new LibraryBackgroundInstruction.Transfer(
                 LibraryBackgroundSource.EnemyTilemapStaging, LibraryBackgroundDestination.BackgroundFirstPage, 0x1000)
@@ -696,8 +696,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// Same steps as PhantoonDefault. Only the property differs.
     /// </summary>
     internal static LibraryBackgroundProgram DraygonDefault { get; } = new(
-        Program: LibraryBackgroundDefinitions.BossBody,
-        Steps:
+        background: LibraryBackgroundDefinitions.BossBody,
+        instructions:
         [
             new LibraryBackgroundInstruction.Transfer(
                 LibraryBackgroundSource.EnemyTilemapStaging, LibraryBackgroundDestination.BackgroundFirstPage, 0x1000)
@@ -708,15 +708,15 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// with the plain ClearBg2 rather than the Kraid variant, and does no HUD character copy.
     /// </summary>
     internal static LibraryBackgroundProgram DraygonOrPhantoonWhenAreaBossDead { get; } = new(
-        Program: LibraryBackgroundDefinitions.Cleared,
-        Steps:
+        background: LibraryBackgroundDefinitions.Cleared,
+        instructions:
         [
             new LibraryBackgroundInstruction.ClearBg2()
         ]);
 
     internal static LibraryBackgroundProgram WreckedShipEntranceHall { get; } = new(
-        Program: LibraryBackgroundDefinitions.WreckedShipEntranceHall,
-        Steps:
+        background: LibraryBackgroundDefinitions.WreckedShipEntranceHall,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.WreckedShipEntranceHall)),
@@ -727,8 +727,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram WreckedShipColumnsTubes { get; } = new(
-        Program: LibraryBackgroundDefinitions.WreckedShipColumnsTubes,
-        Steps:
+        background: LibraryBackgroundDefinitions.WreckedShipColumnsTubes,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.WreckedShipColumnsTubes)),
@@ -739,8 +739,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram WreckedShipExperimentRoom { get; } = new(
-        Program: LibraryBackgroundDefinitions.WreckedShipExperimentRoom,
-        Steps:
+        background: LibraryBackgroundDefinitions.WreckedShipExperimentRoom,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.WreckedShipExperimentRoom)),
@@ -751,8 +751,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram WreckedShipPanelsVents { get; } = new(
-        Program: LibraryBackgroundDefinitions.WreckedShipPanelsVents,
-        Steps:
+        background: LibraryBackgroundDefinitions.WreckedShipPanelsVents,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.WreckedShipPanelsVents)),
@@ -763,8 +763,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram WreckedShipPanelsVentsHorizontal { get; } = new(
-        Program: LibraryBackgroundDefinitions.WreckedShipPanelsVentsHorizontal,
-        Steps:
+        background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsHorizontal,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.WreckedShipPanelsVentsHorizontal)),
@@ -775,8 +775,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram WreckedShipPanelsVentsVertical { get; } = new(
-        Program: LibraryBackgroundDefinitions.WreckedShipPanelsVentsVertical,
-        Steps:
+        background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsVertical,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.WreckedShipPanelsVentsVertical)),
@@ -790,8 +790,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// Same definition and single ClearBg2 step as DraygonOrPhantoonWhenAreaBossDead.
     /// </summary>
     internal static LibraryBackgroundProgram CeresElevator { get; } = new(
-        Program: LibraryBackgroundDefinitions.Cleared,
-        Steps:
+        background: LibraryBackgroundDefinitions.Cleared,
+        instructions:
         [
             new LibraryBackgroundInstruction.ClearBg2()
         ]);
@@ -801,8 +801,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// The second page is not written.
     /// </summary>
     internal static LibraryBackgroundProgram MaridiaBrownWall { get; } = new(
-        Program: LibraryBackgroundDefinitions.MaridiaBrownWall,
-        Steps:
+        background: LibraryBackgroundDefinitions.MaridiaBrownWall,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.MaridiaBrownWall)),
@@ -814,8 +814,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// Same single-page 0x1000 shape as MaridiaBrownWall.
     /// </summary>
     internal static LibraryBackgroundProgram MaridiaGreenWall { get; } = new(
-        Program: LibraryBackgroundDefinitions.MaridiaGreenWall,
-        Steps:
+        background: LibraryBackgroundDefinitions.MaridiaGreenWall,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.MaridiaGreenWall)),
@@ -824,8 +824,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram TourianMechanicalRoom { get; } = new(
-        Program: LibraryBackgroundDefinitions.TourianMechanicalRoom,
-        Steps:
+        background: LibraryBackgroundDefinitions.TourianMechanicalRoom,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.TourianMechanicalRoom)),
@@ -836,8 +836,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram TourianMechanicalRoomLetterbox { get; } = new(
-        Program: LibraryBackgroundDefinitions.TourianMechanicalRoomLetterbox,
-        Steps:
+        background: LibraryBackgroundDefinitions.TourianMechanicalRoomLetterbox,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.TourianMechanicalRoomLetterbox)),
@@ -848,8 +848,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram TourianVerticalStructures { get; } = new(
-        Program: LibraryBackgroundDefinitions.TourianVerticalStructures,
-        Steps:
+        background: LibraryBackgroundDefinitions.TourianVerticalStructures,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.TourianVerticalStructures)),
@@ -860,8 +860,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram TourianPipeRoomLetterbox { get; } = new(
-        Program: LibraryBackgroundDefinitions.TourianPipeRoomLetterbox,
-        Steps:
+        background: LibraryBackgroundDefinitions.TourianPipeRoomLetterbox,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.TourianPipeRoomLetterbox)),
@@ -872,8 +872,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram TourianPipeRoomVerticalSeparation { get; } = new(
-        Program: LibraryBackgroundDefinitions.TourianPipeRoomVerticalSeparation,
-        Steps:
+        background: LibraryBackgroundDefinitions.TourianPipeRoomVerticalSeparation,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(
@@ -885,8 +885,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram TourianPipeRoom { get; } = new(
-        Program: LibraryBackgroundDefinitions.TourianPipeRoom,
-        Steps:
+        background: LibraryBackgroundDefinitions.TourianPipeRoom,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.TourianPipeRoom)),
@@ -897,8 +897,8 @@ public static partial class LibraryBackgroundProgramDefinitions
         ]);
 
     internal static LibraryBackgroundProgram TourianPipeRoomDark { get; } = new(
-        Program: LibraryBackgroundDefinitions.TourianPipeRoomDark,
-        Steps:
+        background: LibraryBackgroundDefinitions.TourianPipeRoomDark,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.TourianPipeRoomDark)),
@@ -913,8 +913,8 @@ public static partial class LibraryBackgroundProgramDefinitions
     /// are named CeresCapsuleHall. It then uses the usual two-page 0x800 split.
     /// </summary>
     internal static LibraryBackgroundProgram CeresCapsuleHall { get; } = new(
-        Program: LibraryBackgroundDefinitions.CeresCapsuleHall,
-        Steps:
+        background: LibraryBackgroundDefinitions.CeresCapsuleHall,
+        instructions:
         [
             new LibraryBackgroundInstruction.Decompress(
                 new LibraryBackgroundSource.CompressedTilemap(RoomBackgroundTilemap.TourianStatueHall)),

@@ -10,6 +10,16 @@ internal static partial class MotherBrainFakeDeathDrawKeys
     /// Eight draws map to eight distinct strings. A repeated enum key in this indexer initializer
     /// silently keeps only the last string.
     /// </summary>
+    /// <summary>The frames that clear one of the room's tubes, in the order the installed file lists them.</summary>
+    internal static IReadOnlyList<MotherBrainFakeDeathDraw> TubeClears { get; } =
+    [
+        MotherBrainFakeDeathDraw.ClearCeilingTube,
+        MotherBrainFakeDeathDraw.ClearBottomMiddleSideTube,
+        MotherBrainFakeDeathDraw.ClearBottomMiddleTubes,
+        MotherBrainFakeDeathDraw.ClearBottomLeftTube,
+        MotherBrainFakeDeathDraw.ClearBottomRightTube,
+    ];
+
     internal static InstalledKeys<MotherBrainFakeDeathDraw> Installed { get; } = new(new Dictionary<
         MotherBrainFakeDeathDraw, string>
     {

@@ -10,6 +10,9 @@ internal static partial class MotherBrainGlassDrawKeys
     /// Eleven glass phases, each with its own string. A repeated enum key here overwrites the
     /// earlier entry instead of throwing, so one phase would lose its key.
     /// </summary>
+    /// <summary>The glass frames in the order the installed file lists them: from whole to cleared.</summary>
+    internal static IReadOnlyList<MotherBrainGlassDraw> Order { get; } = EnumOrder.Values<MotherBrainGlassDraw>();
+
     internal static InstalledKeys<MotherBrainGlassDraw> Installed { get; } = new(new Dictionary<MotherBrainGlassDraw, string>
     {
         [MotherBrainGlassDraw.Initial] = "initial",

@@ -282,7 +282,7 @@ public static partial class RoomLevelStreamFiles
         WriteAppearance(writer, block.Appearance);
     }
 
-    private static void WriteAppearance(BinaryWriter writer, RoomBlockAppearance appearance)
+    internal static void WriteAppearance(BinaryWriter writer, RoomBlockAppearance appearance)
     {
         // OutsideRoom has no on-disk code; only Block and Nothing do.
         if (appearance.Shows == RoomBlockShown.OutsideRoom) throw new InvalidDataException("An installed level holds no terrain beyond the room: the game fills that space itself.");
@@ -346,7 +346,7 @@ public static partial class RoomLevelStreamFiles
         return new RoomTerrainBlock(ReadAppearance(reader), kinds[kindCode]);
     }
 
-    private static RoomBlockAppearance ReadAppearance(BinaryReader reader)
+    internal static RoomBlockAppearance ReadAppearance(BinaryReader reader)
     {
         var code = reader.ReadByte();
         // This reverses ShownCodes. An unknown code gives null and fails, and SingleOrDefault

@@ -110,7 +110,7 @@ public static partial class RoomObjectBombTorizoHandVisualFiles
       shape,
       Ensure.Listed(
         Strips,
-        RoomObjectDrawIdentity.FrameOf(request, "Bomb Torizo hand")
+        RoomObjectDrawIdentity.FrameOf<BombTorizoHandDraw>(request, "Bomb Torizo hand")
       )
     );
     return true;
@@ -118,7 +118,7 @@ public static partial class RoomObjectBombTorizoHandVisualFiles
 
   internal static string VisualId(RoomObjectDraw request) =>
     VisualId(
-      RoomObjectDrawIdentity.FrameOf(
+      RoomObjectDrawIdentity.FrameOf<BombTorizoHandDraw>(
         request,
         "Bomb Torizo hand draw with a visual ID"
       )

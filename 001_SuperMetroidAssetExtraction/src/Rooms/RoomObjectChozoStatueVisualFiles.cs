@@ -104,7 +104,7 @@ public static partial class RoomObjectChozoStatueVisualFiles
       shape,
       Ensure.Listed(
         Strips,
-        RoomObjectDrawIdentity.FrameOf(request, "Chozo statue")
+        RoomObjectDrawIdentity.FrameOf<ChozoStatueDraw>(request, "Chozo statue")
       )
     );
     return true;
@@ -115,7 +115,7 @@ public static partial class RoomObjectChozoStatueVisualFiles
   /// </summary>
   internal static string VisualId(RoomObjectDraw request) =>
     ChozoStatueDrawKeys.Installed.Of(
-      RoomObjectDrawIdentity.FrameOf(request, "Chozo statue draw with a visual ID")
+      RoomObjectDrawIdentity.FrameOf<ChozoStatueDraw>(request, "Chozo statue draw with a visual ID")
     );
 
   /// <summary>

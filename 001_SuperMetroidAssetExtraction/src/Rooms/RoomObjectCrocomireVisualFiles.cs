@@ -1,4 +1,4 @@
-using Bosses = SuperMetroid.Core.Bosses;
+using CoreBosses = SuperMetroid.Core.Bosses;
 using Cartridge = SuperMetroid.AssetExtraction.Cartridge;
 using InvalidDataException = System.IO.InvalidDataException;
 using RoomObjects = SuperMetroid.Core.Rooms.RoomObjects;
@@ -17,15 +17,15 @@ public static partial class RoomObjectCrocomireVisualFiles
     /// The whole section must stay first: WallFrames skips exactly one entry to get the three
     /// columns. Reordering this list would mark the whole section as a column.
     /// </summary>
-    private static readonly IReadOnlyList<Bosses.Crocomire.CrocomireArenaMutation> FrameOrder =
+    private static readonly IReadOnlyList<CoreBosses.Crocomire.CrocomireArenaMutation> FrameOrder =
         [
-            Bosses.Crocomire.CrocomireArenaMutation.WholeSection,
-            Bosses.Crocomire.CrocomireArenaMutation.LeftColumn,
-            Bosses.Crocomire.CrocomireArenaMutation.CenterColumn,
-            Bosses.Crocomire.CrocomireArenaMutation.RightColumn
+            CoreBosses.Crocomire.CrocomireArenaMutation.WholeSection,
+            CoreBosses.Crocomire.CrocomireArenaMutation.LeftColumn,
+            CoreBosses.Crocomire.CrocomireArenaMutation.CenterColumn,
+            CoreBosses.Crocomire.CrocomireArenaMutation.RightColumn
         ];
 
-    private static readonly HashSet<Bosses.Crocomire.CrocomireArenaMutation> WallFrames = [.. FrameOrder.Skip(1)];
+    private static readonly HashSet<CoreBosses.Crocomire.CrocomireArenaMutation> WallFrames = [.. FrameOrder.Skip(1)];
 
     internal static RoomObjectFrameFamily<RoomObjects.RoomObjectDraw> Family { get; } =
         RoomObjectFrameImageFiles.DrawFamily(VisualFileName, "Crocomire arena", All, VisualId);
@@ -42,7 +42,7 @@ public static partial class RoomObjectCrocomireVisualFiles
         {
             foreach (var mutation in FrameOrder)
             {
-                yield return DrawListOf(Bosses.Crocomire.CrocomireArenaDraws.Family.Of(mutation));
+                yield return DrawListOf(CoreBosses.Crocomire.CrocomireArenaDraws.Family.Of(mutation));
             }
         }
     }
@@ -59,7 +59,7 @@ public static partial class RoomObjectCrocomireVisualFiles
     /// </summary>
     internal static bool TryGet(RoomObjects.RoomObjectDraw draw, out RoomObjectDrawLists.DrawList list)
     {
-        if (!RoomObjectDrawIdentity.TryShape(Bosses.Crocomire.CrocomireArenaDraws.Family, draw, out var shape))
+        if (!RoomObjectDrawIdentity.TryShape(CoreBosses.Crocomire.CrocomireArenaDraws.Family, draw, out var shape))
         {
             list = default;
             return false;
@@ -73,7 +73,7 @@ public static partial class RoomObjectCrocomireVisualFiles
             RoomObjectShapeRun.Column(new(2, 0), rows)
         ];
         RoomObjectShapeRun[] runs =
-            WallFrames.Contains(RoomObjectDrawIdentity.FrameOf<Bosses.Crocomire.CrocomireArenaMutation>(draw, "Crocomire arena"))
+            WallFrames.Contains(RoomObjectDrawIdentity.FrameOf<CoreBosses.Crocomire.CrocomireArenaMutation>(draw, "Crocomire arena"))
                 ? columns
                 : [RoomObjectShapeRun.Row(Spatial.Offset16<Spatial.RoomBlocks>.Zero, shape.Cells.Count)];
         list = RoomObjectDrawListExport.Runs(draw, shape, runs);
@@ -85,5 +85,5 @@ public static partial class RoomObjectCrocomireVisualFiles
     /// </summary>
     internal static string VisualId(RoomObjects.RoomObjectDraw draw) =>
         CrocomireArenaDrawKeys.Installed.Of(
-            RoomObjectDrawIdentity.FrameOf<Bosses.Crocomire.CrocomireArenaMutation>(draw, "Crocomire arena"));
+            RoomObjectDrawIdentity.FrameOf<CoreBosses.Crocomire.CrocomireArenaMutation>(draw, "Crocomire arena"));
 }

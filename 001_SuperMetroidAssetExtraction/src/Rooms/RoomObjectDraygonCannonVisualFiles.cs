@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SuperMetroid.AssetExtraction.Cartridge;
-using SuperMetroid.AssetExtraction.Tiles;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Bosses.Draygon;
 using SuperMetroid.Core.Bosses.Draygon.Artwork;
@@ -18,65 +17,54 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 public static partial class RoomObjectDraygonCannonVisualFiles
 {
     /// <summary>
-    /// Every frame in FrameOrder is looked up here when Layouts runs, so each DraygonCannonDraw
-    /// member needs a facing entry before it can be laid out.
+    /// Every frame in FrameOrder is looked up here when Layouts runs, so each frame the game draws
+    /// needs a facing entry before it can be laid out.
     /// </summary>
     private static readonly IReadOnlyDictionary<DraygonCannonDraw, HorizontalDirection> Facings =
         new Dictionary<DraygonCannonDraw, HorizontalDirection>
         {
-            [DraygonCannonDraw.MouthRightLv3] = HorizontalDirection.Right,
-            [DraygonCannonDraw.MouthRightLv2] = HorizontalDirection.Right,
-            [DraygonCannonDraw.MouthRightLv1] = HorizontalDirection.Right,
-            [DraygonCannonDraw.MouthRightLv0] = HorizontalDirection.Right,
-            [DraygonCannonDraw.MouthLeftLv3] = HorizontalDirection.Left,
-            [DraygonCannonDraw.MouthLeftLv2] = HorizontalDirection.Left,
-            [DraygonCannonDraw.MouthLeftLv1] = HorizontalDirection.Left,
-            [DraygonCannonDraw.MouthLeftLv0] = HorizontalDirection.Left,
-            [DraygonCannonDraw.ShotRight0] = HorizontalDirection.Right,
-            [DraygonCannonDraw.ShotRight1] = HorizontalDirection.Right,
-            [DraygonCannonDraw.ShotRight2] = HorizontalDirection.Right,
-            [DraygonCannonDraw.ShotLeft0] = HorizontalDirection.Left,
-            [DraygonCannonDraw.ShotLeft1] = HorizontalDirection.Left,
-            [DraygonCannonDraw.ShotLeft2] = HorizontalDirection.Left,
+            [DraygonCannonDraw.RightShield] = HorizontalDirection.Right,
+            [DraygonCannonDraw.RightShieldFlash] = HorizontalDirection.Right,
+            [DraygonCannonDraw.RightSparksFlaring] = HorizontalDirection.Right,
+            [DraygonCannonDraw.RightSparksSpreading] = HorizontalDirection.Right,
+            [DraygonCannonDraw.RightSparksReceding] = HorizontalDirection.Right,
+            [DraygonCannonDraw.RightSparksFlat] = HorizontalDirection.Right,
+            [DraygonCannonDraw.LeftShield] = HorizontalDirection.Left,
+            [DraygonCannonDraw.LeftShieldFlash] = HorizontalDirection.Left,
+            [DraygonCannonDraw.LeftSparksFlaring] = HorizontalDirection.Left,
+            [DraygonCannonDraw.LeftSparksSpreading] = HorizontalDirection.Left,
+            [DraygonCannonDraw.LeftSparksReceding] = HorizontalDirection.Left,
+            [DraygonCannonDraw.LeftSparksFlat] = HorizontalDirection.Left,
         };
 
     /// <summary>
-    /// The two facings mirror each other. The left half row starts one column width in, at
-    /// (ColumnWidthTiles, 0), where the right one starts at zero. Each pipe row starts at its
-    /// side's origin and moves ColumnWidthTiles across per tile.
+    /// A cannon is two blocks tall and two wide: the column at its origin, then the column on the
+    /// side it faces (one block right when facing right, one left when facing left), each drawn
+    /// top to bottom.
     /// </summary>
     private static readonly Dictionary<HorizontalDirection, RoomObjectShapeRun[]> RowsByFacing =
         new()
         {
             [HorizontalDirection.Right] =
             [
-                RoomObjectShapeRun.Row(Offset16<RoomBlocks>.Zero, DraygonCannonLayout.HalfTiles),
-                RoomObjectShapeRun.Row(
-                    DraygonCannonLayout.RightPipeOrigin,
-                    DraygonCannonLayout.ColumnTiles,
-                    xStepTiles: DraygonCannonLayout.ColumnWidthTiles),
+                RoomObjectShapeRun.Column(Offset16<RoomBlocks>.Zero, 2),
+                RoomObjectShapeRun.Column(new Offset16<RoomBlocks>(1, 0), 2),
             ],
             [HorizontalDirection.Left] =
             [
-                RoomObjectShapeRun.Row(
-                    new Offset16<RoomBlocks>(DraygonCannonLayout.ColumnWidthTiles, 0),
-                    DraygonCannonLayout.HalfTiles),
-                RoomObjectShapeRun.Row(
-                    DraygonCannonLayout.LeftPipeOrigin,
-                    DraygonCannonLayout.ColumnTiles,
-                    xStepTiles: DraygonCannonLayout.ColumnWidthTiles),
+                RoomObjectShapeRun.Column(Offset16<RoomBlocks>.Zero, 2),
+                RoomObjectShapeRun.Column(new Offset16<RoomBlocks>(-1, 0), 2),
             ],
         };
 
     internal const string VisualFileName = "draygon-cannons.json";
 
     /// <summary>
-    /// This follows the enum's declared order, so it holds every DraygonCannonDraw member. That is
-    /// why Facings must cover all of them.
+    /// The frames the game draws, those Facings lists, in the enum's declared order.
     /// </summary>
     private static readonly IReadOnlyList<DraygonCannonDraw> FrameOrder =
     [
-        .. EnumOrder.Values<DraygonCannonDraw>(),
+        .. EnumOrder.Values<DraygonCannonDraw>().Where(Facings.ContainsKey),
     ];
 
     /// <summary>

@@ -19,6 +19,19 @@ internal readonly partial record struct RoomObjectFrameLayout(RoomObjectDraw Dra
     internal static RoomObjectFrameLayout Of(RoomObjectDraw draw, RoomBlockShape shape, IReadOnlyList<RoomObjectShapeRun> runs) =>
         Of(RoomObjectDrawListExport.Runs(draw, shape, runs));
 
+    /// <summary>The layout of one exported draw list: its draw and its runs as listed.</summary>
+    internal static RoomObjectFrameLayout Of(RoomObjectDrawLists.DrawList list) => new(list.Draw, list.Runs);
+
+    /// <summary>
+    /// Where the run after <paramref name="run"/> starts, from the object's origin; after the last
+    /// run it is the origin itself, which the cartridge stores as the list's terminating zero word.
+    /// </summary>
+    internal Offset16<RoomBlocks> NextStart(int run)
+    {
+        Ensure.BetweenInclusive(0, Runs.Length - 1, run, nameof(run));
+        return run + 1 < Runs.Length ? Runs.Span[run + 1].Start : Offset16<RoomBlocks>.Zero;
+    }
+
     /// <summary>Every cell any run keeps.</summary>
     internal HashSet<Offset16<RoomBlocks>> Cells()
     {

@@ -33,7 +33,7 @@ public static partial class RoomObjectGrappleBlockVisualFiles
     internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; } = RoomObjectFrameImageFiles.DrawFamily(
         VisualFileName,
         "Grapple-block",
-        All,
+        Frames,
         draw => VisualId(RoomObjectDrawIdentity.FrameOf<global::SuperMetroid.Core.Rooms.RoomObjects.GrappleBlockDraw>(draw, "Grapple-block")));
 
     public static void Extract(ISnesAddressSpace bus, string directory) => RoomObjectFrameImageFiles.Extract(bus, directory, Family);

@@ -35,7 +35,7 @@ public static partial class RoomObjectKraidVisualFiles
         KraidRoomDraw.ClearSpikes,
     };
     internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; }
-        = new(VisualFileName, "Kraid room", All, VisualId);
+        = RoomObjectFrameImageFiles.DrawFamily(VisualFileName, "Kraid room", All, VisualId);
 
     public static void Extract(Cartridge.ISnesAddressSpace bus, string directory)
         => RoomObjectFrameImageFiles.Extract(bus, directory, Family);

@@ -32,7 +32,7 @@ public static partial class RoomObjectLinkedRestoreVisualFiles
     /// Lists bomb restorations before contact-crumble ones, the same sequence All yields. The lists
     /// it reads are declared above it.
     /// </summary>
-    internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; } = new(
+    internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; } = RoomObjectFrameImageFiles.DrawFamily(
         VisualFileName,
         "linked restorations",
         BombBlockRestorations.Select(Export)

@@ -20,7 +20,7 @@ public static partial class RoomObjectRevealAndWallVisualFiles
  /// Reveals and RescueWallFrames are declared above this line so they are already set when All is
  /// read here.
  /// </summary>
- internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; } = new(VisualFileName, "Reveal/wall", All);
+ internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; } = RoomObjectFrameImageFiles.DrawFamily(VisualFileName, "Reveal/wall", All, VisualId);
  public static void Extract(
   ISnesAddressSpace bus,
   string directory)

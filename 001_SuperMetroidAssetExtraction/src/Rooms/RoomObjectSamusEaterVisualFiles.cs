@@ -1,7 +1,6 @@
 using System.Collections.Immutable;
 using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.Core;
-using SuperMetroid.Core.ContiguousLists;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
 
@@ -15,7 +14,7 @@ public static partial class RoomObjectSamusEaterVisualFiles
     /// Frames in enum order. All yields draw lists in this order, and both Extract and Load reach
     /// them through Family.
     /// </summary>
-    private static readonly IReadOnlyList<SamusEaterDraw> FrameOrder = ContiguousLists.FromEnum<SamusEaterDraw>();
+    private static readonly IReadOnlyList<SamusEaterDraw> FrameOrder = EnumOrder.Values<SamusEaterDraw>();
 
     /// <summary>
     /// Start of the four-block third row for each frame, in block units. Floor frames sit lower
@@ -36,8 +35,8 @@ public static partial class RoomObjectSamusEaterVisualFiles
             [SamusEaterDraw.CeilingFangsOut] = new(-2, 0),
         };
 
-    internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; } = new(
-        VisualFileName, ["eater-frame-0.png"], frame => [VisualId(frame)], RoomObjectSamusEaterVisualFiles.All);
+    internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; } = RoomObjectFrameImageFiles.DrawFamily(
+        VisualFileName, "Samus Eater", All, VisualId);
 
     public static void Extract(ISnesAddressSpace bus, string directory)
         => RoomObjectFrameImageFiles.Extract(bus, directory, Family);

@@ -14,9 +14,6 @@ public static partial class RoomObjectShotBlockVisualFiles
 {
     internal const string VisualFileName = "shot-blocks.json";
 
-    internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; } =
-            new("shot-blocks", VisualFileName, RoomObjectShotBlockVisualFiles.VisualId);
-
     /// <summary>
     /// This order sets the order of breakup frames in Calculated.
     /// </summary>
@@ -24,6 +21,12 @@ public static partial class RoomObjectShotBlockVisualFiles
             [BlockBreakupStage.VeryLightCracking, BlockBreakupStage.LightCracking,
              BlockBreakupStage.MediumCracking, BlockBreakupStage.HeavyCracking,
              BlockBreakupStage.Fragments];
+
+    /// <summary>
+    /// Declared after BreakupStages, which building the family's frames reads.
+    /// </summary>
+    internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; } =
+            RoomObjectFrameImageFiles.DrawFamily(VisualFileName, "Shot-block", All, VisualId);
 
     /// <summary>Extract and write every frame image of these visuals.</summary>
     public static void Extract(ISnesAddressSpace bus, string directory) =>

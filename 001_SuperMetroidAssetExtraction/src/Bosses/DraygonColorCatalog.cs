@@ -2,7 +2,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Bosses.Draygon;
 
-namespace SuperMetroid.AssetExtraction.Bosses.Draygon.Artwork;
+namespace SuperMetroid.AssetExtraction.Bosses;
 
 /// <summary>
 /// Draygon's colours as her palette data stores them: the intro's 25, the body background's,

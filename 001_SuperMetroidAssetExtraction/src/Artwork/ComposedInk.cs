@@ -13,6 +13,9 @@ public readonly partial record struct ComposedInk(int Group, int Colour)
     /// <summary>The ink that clears a pixel of this ink's group: the group's colour zero.</summary>
     public ComposedInk GroupClear => new(Group, 0);
 
+    /// <summary>Whether the ink is its group's clear colour, which paints nothing.</summary>
+    public bool IsClear => Colour == 0;
+
     /// <summary>The ink's place in a palette of <paramref name="colours"/>' set size.</summary>
     public int PlaceIn(SpriteImageColours colours) => Group * SetColours(colours) + Colour;
 

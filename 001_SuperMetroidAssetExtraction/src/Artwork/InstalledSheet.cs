@@ -49,6 +49,100 @@ internal static partial class InstalledSheetConversion
             : ComposedPixelKind.Opaque;
     }
 
+    /// <summary>
+    /// The installed form of a painted sheet: its pixels as painted, each shown colour keyed by a
+    /// recolour region so that inks of one colour that the shades write differently stay apart, and
+    /// each shade rewritten over those keys.
+    /// </summary>
+    internal static InstalledSheet Install(
+        SpriteSheetDocument document, Extent16<ImagePixels> size, ReadOnlySpan<RgbaPixel> pixels, ReadOnlySpan<ComposedInk> inks)
+    {
+        Ensure.NotNull(document, nameof(document));
+        int count = size.X * size.Y;
+        if (pixels.Length < count || inks.Length < count)
+            throw new InvalidDataException($"A {size.X}x{size.Y} sheet is installed from {pixels.Length} pixels and {inks.Length} inks.");
+        int groups = Ensure.NotNull(document.Colours, nameof(document.Colours)).Length;
+        string[] shadeNames = [.. (document.Shades ?? []).Keys.Order(StringComparer.Ordinal)];
+        RgbColor?[][] written = [.. shadeNames.Select(name => WrittenBy(name, document.Shades![name], groups))];
+
+        var shown = pixels[..count].ToArray();
+        var regions = new int[count];
+        var blending = new bool[count];
+        var keys = new List<ColourKey>();
+        var keyGroups = new List<int>();
+        var keyOf = new Dictionary<int, ColourKey>();
+        var byColour = new Dictionary<RgbColor, List<int>>();
+        bool anyRegion = false, anyBlending = false;
+        for (int pixel = 0; pixel < count; pixel++)
+        {
+            if (shown[pixel].A == 0)
+                continue;
+            int index = inks[pixel].PlaceIn(document.Palette);
+            if (index < 0 || index >= groups)
+                throw new InvalidDataException($"A sheet pixel is painted with palette index {index}, past its {groups} colours.");
+            ComposedPixelKind kind = KindOf(document.Palette, index);
+            if (kind == ComposedPixelKind.Transparent)
+                continue;
+            if (!keyOf.TryGetValue(index, out ColourKey key))
+            {
+                var colour = new RgbColor(shown[pixel].R, shown[pixel].G, shown[pixel].B);
+                if (!byColour.TryGetValue(colour, out List<int>? alike))
+                    byColour.Add(colour, alike = []);
+                // Inks that show one colour share a region unless some shade writes them apart.
+                int region = alike.FindIndex(other => WrittenAlike(written, other, index));
+                if (region < 0)
+                {
+                    region = alike.Count;
+                    alike.Add(index);
+                    keys.Add(new ColourKey(colour, region));
+                    keyGroups.Add(index);
+                }
+
+                keyOf.Add(index, key = new ColourKey(colour, region));
+            }
+
+            regions[pixel] = key.Region;
+            anyRegion |= key.Region != 0;
+            blending[pixel] = kind == ComposedPixelKind.Blending;
+            anyBlending |= blending[pixel];
+        }
+
+        var frames = new Dictionary<string, InstalledSheetFrameDocument>(StringComparer.Ordinal);
+        foreach (var (name, frame) in Ensure.NotNull(document.Frames, nameof(document.Frames)))
+        {
+            FrameBlending blended = BlendingOf(frame, name, size, shown, blending);
+            frames.Add(name, new InstalledSheetFrameDocument
+            {
+                Corner = frame.Corner,
+                Size = frame.Size,
+                Origin = frame.Origin,
+                Depth = frame.Depth,
+                Blends = blended.Wholly,
+            });
+        }
+
+        Dictionary<string, InstalledSheetShadeDocument>? shades = shadeNames.Length == 0 ? null : new(StringComparer.Ordinal);
+        for (int shade = 0; shade < shadeNames.Length; shade++)
+            shades!.Add(shadeNames[shade], Installed(document.Shades![shadeNames[shade]], written[shade], keys, keyGroups));
+
+        InstalledColourKeyDocument? backdrop = document.Backdrop is not { } place
+            ? null
+            : InstalledColourKeyDocument.Of(keyOf.TryGetValue(place, out ColourKey backdropKey)
+                ? backdropKey
+                : new ColourKey(document.Colours[Ensure.BetweenInclusive(0, groups - 1, place, "backdrop")], 0));
+        return new InstalledSheet(
+            new InstalledSheetDocument
+            {
+                Version = SpriteSheetFile.Version,
+                Size = size,
+                Backdrop = backdrop,
+                Shades = shades,
+                Frames = frames,
+                Blank = document.Blank is { Length: > 0 } blank ? blank : null,
+            },
+            new SpriteImagePixels(shown, anyRegion ? regions : null, anyBlending ? blending : null));
+    }
+
     /// <summary>The colour a shade writes into each group of its own sheet, keyed by group and ordered as written.</summary>
     private static RgbColor?[] WrittenBy(
         string key, SpriteSheetShadeDocument shade, int groups)

@@ -22,7 +22,7 @@ internal sealed partial class SpriteSheetStore
         string directory, IReadOnlyList<KeyValuePair<string, byte[]>> manifests)
     {
         ArgumentException.ThrowIfNullOrWhiteSpace(directory);
-        NotNull(manifests);
+        Ensure.NotNull(manifests);
 
         Directory.CreateDirectory(directory);
 

@@ -43,7 +43,7 @@ internal static partial class SpriteSheetComposer
 
     internal static ComposedSpriteSheet Compose(SpriteSheetLayout layout)
     {
-        NotNull(layout, nameof(layout));
+        Ensure.NotNull(layout, nameof(layout));
         var size = layout.Size;
         var count = size.X * size.Y;
         // These are fresh arrays rather than canvas buffers, because the returned sheet keeps

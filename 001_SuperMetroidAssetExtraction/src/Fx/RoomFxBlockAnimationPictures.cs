@@ -9,10 +9,10 @@ namespace SuperMetroid.AssetExtraction.Fx;
 internal static partial class RoomFxBlockAnimationPictures
 {
     /// <summary>
-    /// Sorted by Ordinal() rather than by the order the enum values are declared.
+    /// In the order the enum values are declared, the order the statue's tiles follow.
     /// </summary>
     private static readonly IReadOnlyList<TourianStatueBlockPicture> StatuePictureOrder =
-        System.Enum.GetValues<TourianStatueBlockPicture>().OrderBy(static picture => picture.Ordinal()).ToArray();
+        System.Enum.GetValues<TourianStatueBlockPicture>();
 
     internal static IReadOnlyList<TourianStatueBlockPicture> TourianStatuePictures => StatuePictureOrder;
 
@@ -22,13 +22,13 @@ internal static partial class RoomFxBlockAnimationPictures
     internal static int TourianStatueFirstTile(TourianStatue statue, TourianStatueBlockPicture picture)
     {
         TourianStatueTileWindow window = TourianStatueWindow(statue);
-        // Closed, Opening and Open sit back to back, each window.Tiles long. With First 10 and
+        // EyesBright, EyesDim and EyesDark sit back to back, each window.Tiles long. With First 10 and
         // Tiles 4 they start at tiles 10, 14 and 18. Released has its own start tile.
         return picture switch
         {
-            TourianStatueBlockPicture.Closed => window.First,
-            TourianStatueBlockPicture.Opening => window.First + window.Tiles,
-            TourianStatueBlockPicture.Open => window.First + 2 * window.Tiles,
+            TourianStatueBlockPicture.EyesBright => window.First,
+            TourianStatueBlockPicture.EyesDim => window.First + window.Tiles,
+            TourianStatueBlockPicture.EyesDark => window.First + 2 * window.Tiles,
             TourianStatueBlockPicture.Released => window.Released,
             _ => throw new InvalidDataException($"Undefined TourianStatueBlockPicture {picture}."),
         };

@@ -142,7 +142,7 @@ internal static HudSheetLayout Layout(GameplayHudArtwork hud, IEnumerable<IAreaM
 }
 
 /// <summary>The installed map of every area, Ceres included, in area order.</summary>
-private static IEnumerable<IAreaMapView> Maps(InstalledScreenContent game) =>
+internal static IEnumerable<IAreaMapView> Maps(InstalledScreenContent game) =>
     AreaIds.All.Select(Ensure.NotNull(game, nameof(game)).Get);
 
 internal static IEnumerable<string> PauseFrameNames(InstalledScreenContent maps)

@@ -70,7 +70,7 @@ internal static partial class RoomSheetShades
     // The Zebes escape text carries no compositing of its own.
     writer switch
     {
-      TileWordWriter.ZebesEscapeText => [],
+      TileWordWriter.ZebesEscapeText or TileWordWriter.TorizoChozoTalk => [],
       TileWordWriter.CeresEscapeText => RidleySheetShades.CeresWarning(inputs.Maps.CeresRidleyColors),
       _ => throw new InvalidDataException($"Undefined tile word writer {writer}."),
     };

@@ -3,4 +3,4 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// ZebesEscapeText is zero and so the default writer.
 /// </summary>
-public enum TileWordWriter { ZebesEscapeText, CeresEscapeText }
+public enum TileWordWriter { ZebesEscapeText, CeresEscapeText, TorizoChozoTalk }

@@ -96,7 +96,7 @@ internal static partial class WrittenPictureSheetComposer
     /// <summary>The colours one writer's pictures show over the tileset's own.</summary>
     private static RgbColor[] ColoursOf(TileWordWriter writer, RgbColor[] standard) => writer switch
     {
-        TileWordWriter.ZebesEscapeText => standard,
+        TileWordWriter.ZebesEscapeText or TileWordWriter.TorizoChozoTalk => standard,
         TileWordWriter.CeresEscapeText => RidleySheetShades.CeresWarningColours(standard),
         _ => throw new InvalidDataException($"Undefined tile word writer {writer}."),
     };
@@ -361,6 +361,8 @@ internal static partial class WrittenPictureSheetComposer
     {
         TileWordWriter.ZebesEscapeText => Typed(inputs.EscapeTypewriter.Get(EscapeTypewriterMessageId.Zebes)),
         TileWordWriter.CeresEscapeText => [.. CeresWarningPages(inputs), .. Typed(inputs.EscapeTypewriter.Get(EscapeTypewriterMessageId.CeresIntro))],
+        // The Torizo's writer uploads no escape text; it shows no pictures of its own.
+        TileWordWriter.TorizoChozoTalk => [],
         _ => throw new InvalidDataException($"Undefined tile word writer {writer}."),
     };
 

@@ -19,7 +19,7 @@ public sealed partial record SamusHurtColorDocument {
 
 public static partial class SamusHurtColorExtractor {
     public static byte[] Extract(ISnesAddressSpace bus) {
-        NotNull(bus, nameof(bus));
+        Ensure.NotNull(bus, nameof(bus));
         // Must equal SamusHurtColorFile.Version, or Read rejects the files written here.
         return SamusHurtColorFile.Write(
             new() {
@@ -47,7 +47,7 @@ public static partial class SamusHurtColorFile {
     public const string FileName = "samus-hurt-colors.json";
 
     public static InstalledSamusHurtColors Read(Stream json) {
-        NotNull(json, nameof(json));
+        Ensure.NotNull(json, nameof(json));
         var document = JsonAssetDocument.Read<SamusHurtColorDocument>(json, ArtworkJson.Options, "Samus hurt color");
         // Only the exact supported version loads; older or newer files are rejected, not migrated.
         if (document.Version != Version) {

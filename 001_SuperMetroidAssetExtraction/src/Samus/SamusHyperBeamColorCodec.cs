@@ -17,7 +17,7 @@ public sealed partial record SamusHyperBeamColorDocument {
 
 public static partial class SamusHyperBeamColorExtractor {
     public static byte[] Extract(ISnesAddressSpace bus) {
-        NotNull(bus, nameof(bus));
+        Ensure.NotNull(bus, nameof(bus));
         // Frames run backwards in memory: frame 0 is at HyperBeamPalettes and frame 9 is 288 bytes
         // (9 × 32) below it.
         var frames = new PaletteRgb5[10][];
@@ -41,7 +41,7 @@ public static partial class SamusHyperBeamColorExtractor {
 
 public static partial class SamusHyperBeamColorFile {
     public static InstalledSamusHyperBeamColors Read(Stream json) {
-        NotNull(json, nameof(json));
+        Ensure.NotNull(json, nameof(json));
         var document = JsonAssetDocument.Read<SamusHyperBeamColorDocument>(
             json, ArtworkJson.Options, "Samus Hyper Beam color");
         // Only version 1 loads; any other value is rejected rather than migrated.

@@ -32,11 +32,11 @@ public static partial class MaridiaEnvironmentalPaletteFxColorDefinitions
     /// leaves these three definitions as they are.
     /// </summary>
     internal static MaridiaEnvironmentalPaletteFxColorDefinition MaridiaSandPits { get; } =
-        new((ColourEffectId)ColoursBank.TemporaryColours.BlueAnimatedSandPit, 8);
+        new(ColourEffectId.MaridiaSandPits, 8);
     internal static MaridiaEnvironmentalPaletteFxColorDefinition MaridiaSandFalls { get; } =
-        new((ColourEffectId)ColoursBank.TemporaryColours.SandfallAnimatedColours, 4);
+        new(ColourEffectId.MaridiaSandFalls, 4);
     internal static MaridiaEnvironmentalPaletteFxColorDefinition MaridiaBackgroundWaterfalls { get; } =
-        new((ColourEffectId)ColoursBank.TemporaryColours.HazeWaterfallEffect, 8);
+        new(ColourEffectId.MaridiaBackgroundWaterfalls, 8);
     internal const int SandRotationColors = 4;
     internal const int SandPitBandCount = 2;
     internal const int WaterfallRotationColors = 8;

@@ -27,17 +27,16 @@ public sealed partial class NorfairEnvironmentalPaletteFxColorDefinition
 public static partial class NorfairEnvironmentalPaletteFxColorDefinitions
 {
     /// <summary>
-    /// Each TemporaryColours value is cast straight to ColourEffectId, and an enum cast does no
-    /// range check, so a value with no matching member passes through unchanged.
+    /// Each definition names its colour effect directly.
     /// </summary>
     internal static NorfairEnvironmentalPaletteFxColorDefinition NorfairForegroundAndHeatPhase { get; } =
-        new((ColourEffectId)ColoursBank.TemporaryColours.ForgroundAndHeatPhaseAndWalkingTurnSand, ColorsPerFrame);
+        new(ColourEffectId.NorfairForegroundAndHeatPhase, ColorsPerFrame);
     internal static NorfairEnvironmentalPaletteFxColorDefinition NorfairGreenForegroundHeatGlow { get; } =
-        new((ColourEffectId)ColoursBank.TemporaryColours.GreenForgroundHueHeatGlowColoursRGB, ColorsPerFrame);
+        new(ColourEffectId.NorfairGreenForegroundHeatGlow, ColorsPerFrame);
     internal static NorfairEnvironmentalPaletteFxColorDefinition NorfairPurpleForegroundHeatGlow { get; } =
-        new((ColourEffectId)ColoursBank.TemporaryColours.PurpleForgroundHeatGlowColoursRGB, ColorsPerFrame);
+        new(ColourEffectId.NorfairPurpleForegroundHeatGlow, ColorsPerFrame);
     internal static NorfairEnvironmentalPaletteFxColorDefinition NorfairDarkForegroundHeatGlow { get; } =
-        new((ColourEffectId)ColoursBank.TemporaryColours.DarkForgroundHeatGlowColoursRGB, ColorsPerFrame);
+        new(ColourEffectId.NorfairDarkForegroundHeatGlow, ColorsPerFrame);
 
     /// <summary>
     /// All four definitions above share this, so changing it alters the per-frame colour count of

@@ -31,9 +31,9 @@ public sealed partial class OldTourianEscapeAccentPaletteFxColorDefinition
 public static partial class OldTourianEscapeAccentPaletteFxColorDefinitions
 {
     internal static OldTourianEscapeAccentPaletteFxColorDefinition OldTourianBackgroundRailingsFlashYellow { get; } =
-        new((ColourEffectId)ColoursBank.TemporaryColours.BackgroundRailingsFlashYellow, ColorsPerFrame);
+        new(ColourEffectId.OldTourianBackgroundRailingsFlashYellow, ColorsPerFrame);
     internal static OldTourianEscapeAccentPaletteFxColorDefinition OldTourianBackgroundPanelsFlashYellow { get; } =
-        new((ColourEffectId)ColoursBank.TemporaryColours.BackgroundPanelsFlashYellow, ColorsPerFrame);
+        new(ColourEffectId.OldTourianBackgroundPanelsFlashYellow, ColorsPerFrame);
 
     /// <summary>
     /// Both yellow flashes take three colours per frame from this one constant.

@@ -26,9 +26,9 @@ internal sealed partial record class CinematicShownFrames(
 		IEnumerable<TAnimation> programs)
 		where TAnimation : struct, Enum
 	{
-		NotNull(animations, nameof(animations));
+		Ensure.NotNull(animations, nameof(animations));
 		var shown = new HashSet<CinematicSpritePose>();
-		foreach (TAnimation program in NotNull(programs, nameof(programs)))
+		foreach (TAnimation program in Ensure.NotNull(programs, nameof(programs)))
 		{
 			var segmentFrames =
 				SuperMetroid.AssetExtraction.Artwork.AnimationSegmentFrames.FramesOf(
@@ -45,9 +45,9 @@ internal sealed partial record class CinematicShownFrames(
 	internal static CinematicShownFrames Of(ICinematicSpriteFrames family,
 		IReadOnlySet<CinematicSpritePose> shown, Func<CinematicSpritePose, bool> drawsFromFamily)
 	{
-		NotNull(family, nameof(family));
-		NotNull(shown, nameof(shown));
-		NotNull(drawsFromFamily, nameof(drawsFromFamily));
+		Ensure.NotNull(family, nameof(family));
+		Ensure.NotNull(shown, nameof(shown));
+		Ensure.NotNull(drawsFromFamily, nameof(drawsFromFamily));
 		var shownFamilyFrames =
 			new Dictionary<CinematicSpritePose, SuperMetroid.AssetExtraction.Artwork.SpriteComposition>();
 		foreach ((CinematicSpritePose pose, SuperMetroid.AssetExtraction.Artwork.SpriteComposition source) in family.Frames)

@@ -25,7 +25,7 @@ internal static partial class CrocomireBg2FrameDefinitions
     /// shut.
     /// </summary>
     internal static ImmutableArray<EnemyFrameName> Frames { get; } =
-        ImmutableCollectionsMarshal.AsImmutableArray([
+        ImmutableCollectionsMarshal.AsImmutableArray<EnemyFrameName>([
             new((EnemyFrameId)1455, "crocomire_body_near_foot_forward_arm_bent"),
             new((EnemyFrameId)1456, "crocomire_body_near_foot_forward_arm_square"),
             new((EnemyFrameId)1457, "crocomire_body_near_foot_forward_arm_reaching"),

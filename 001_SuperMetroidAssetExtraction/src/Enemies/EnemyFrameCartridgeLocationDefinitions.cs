@@ -26,4 +26,11 @@ using System.Diagnostics.CodeAnalysis;
 /// </remarks>
 [StateGraph]
 internal static partial class EnemyFrameCartridgeLocationDefinitions {
+    /// <summary>
+    /// The location of each frame's composition. The disassembly's tables this project's sources
+    /// were drawn from list no frame here yet, so every frame is unlocated until its entry is
+    /// added, and <see cref="EnemyFrameCartridgeLookup.Of"/> refuses it.
+    /// </summary>
+    internal static IReadOnlyDictionary<EnemyFrameId, SnesAddress> Locations { get; } =
+        new Dictionary<EnemyFrameId, SnesAddress>();
 }

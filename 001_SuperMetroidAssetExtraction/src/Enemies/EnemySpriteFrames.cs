@@ -29,6 +29,18 @@ internal static partial class EnemySpriteFrames {
         return Frames.GetValue(segment.Array, static _ => [])
             .GetOrAdd(new(segment.Offset, segment.Count, baseTileIndex, palette), key => Compile(parts.Span, key.Base, key.Palette));
     }
+    /// <summary>
+    /// The frame a spritemap draws for an enemy: each part's character offset by the enemy's first
+    /// character and its palette row combined with the enemy's, as the console adds the enemy's
+    /// tile base and ORs in its palette bits.
+    /// </summary>
+    private static SpriteFrame Compile(ReadOnlySpan<SpritePart> parts, int baseTileIndex, int palette) {
+        Ensure.BetweenInclusive(0, SpritePart.MaximumPalette, palette, nameof(palette));
+        var frame = System.Collections.Immutable.ImmutableArray.CreateBuilder<SpriteFramePart>(parts.Length);
+        foreach (SpritePart part in parts)
+            frame.Add(part.ToFramePart(-baseTileIndex, SpritePartFrames.StandardSizes) with { Palette = part.Palette | palette });
+        return new SpriteFrame("enemy spritemap", frame.MoveToImmutable());
+    }
     internal static void __StateRegister(IStateGraphRegistry __registry) {
         if (!__registry.Begin(typeof(EnemySpriteFrames)))
             return;

@@ -30,6 +30,12 @@ internal static partial class SamusPoseNumbering
 		return pose;
 	}
 
+	/// <summary>Whether a number names a pose, so that <see cref="FromNumber"/> gives one.</summary>
+	/// <param name="number">The vanilla number.</param>
+	/// <returns>True when the number is a byte whose table entry names a pose.</returns>
+	internal static bool NamesPose(int number) =>
+		number >= 0 && number < SamusPoseNumberDefinitions.ByNumber.Length && SamusPoseNumberDefinitions.ByNumber[number] is not null;
+
 	/// <summary>Names the animation a number names, when that number names no pose.</summary>
 	/// <param name="number">The vanilla number of the animation.</param>
 	/// <returns>The animation, or null when no pose table names it.</returns>

@@ -14,4 +14,5 @@ internal sealed partial record SpriteSheetSources(
     bool PartsKeepOwnRows = false,
     IReadOnlyList<SheetShade>? Shades = null,
     IReadOnlyList<SheetRowShade>? RowShades = null,
-    IReadOnlyList<string>? Blank = null);
+    IReadOnlyList<string>? Blank = null,
+    int PaletteRow = 0);

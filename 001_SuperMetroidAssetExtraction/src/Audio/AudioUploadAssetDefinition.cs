@@ -15,7 +15,7 @@ public sealed partial record AudioUploadAssetDefinition(
     /// to 255.
     /// </summary>
     public int DataIndex { get; init; } = Ensure.BetweenInclusive(
-        minInclusive: byte.MinValue,
-        maxInclusive: byte.MaxValue,
+        minimum: byte.MinValue,
+        maximum: byte.MaxValue,
         value: DataIndex);
 }

@@ -15,9 +15,9 @@ internal static partial class BossAndIntroOverreadDecoding
     {
         Ensure.NotNull(cartridge);
         return new BossAndIntroOverreadDocument(
-            SourceShipBottomPadding: 3,
+            Version: BossAndIntroOverreadFormat.Version,
             KraidNailPastLedges: KraidNailPastLedges(cartridge),
-            EndOfFallingPhase: CartridgeWordReads.SignedWord(
+            CrocomireLastShotGradient: CartridgeWordReads.SignedWord(
                 CartridgeWordReads.ReadCartridgeWord(cartridge, 0x86_906B)),
             ShellFragmentFallPastCurve: ShellFragmentFallPastCurve(cartridge));
     }

@@ -118,18 +118,18 @@ internal static partial class MotherBrainSheetShades
         foreach (var image in Images(MotherBrainFadeDefinitions.CorpseFade, death.CorpseFadeFrameCount))
         {
             // The corpse fade writes 15 brain colours, inks 17 to 31.
-            sprites.Add(SheetShade.Run(MotherBrainShades.Fade(image), ink: BrainRow + FirstColour, colours: Colours(15, colour => death.CorpseColor(image.Step, colour))));
+            sprites.Add(SheetShade.Run(MotherBrainShades.Fade(image), firstInk: BrainRow + FirstColour, colours: Colours(15, colour => death.CorpseColor(image.Step, colour))));
         }
 
         // The arrival writes inks 113 to 127. The fade below writes only 14 colours, up to ink
         // 126.
-        sprites.Add(SheetShade.Run(MotherBrainShades.BabyArrives, ink: 7 * Group + FirstColour, colours: Colours(15, baby.InitialColor)));
+        sprites.Add(SheetShade.Run(MotherBrainShades.BabyArrives, firstInk: 7 * Group + FirstColour, colours: Colours(15, baby.InitialColor)));
 
         // The six is fixed here, so this checks that BabyFade defines six images rather than
         // comparing against installed rows.
         foreach (var image in Images(MotherBrainFadeDefinitions.BabyFade, 6))
         {
-            sprites.Add(SheetShade.Run(MotherBrainShades.Fade(image), ink: 7 * Group + FirstColour, colours: Colours(14, colour => baby.FadeColor(image.Step, colour))));
+            sprites.Add(SheetShade.Run(MotherBrainShades.Fade(image), firstInk: 7 * Group + FirstColour, colours: Colours(14, colour => baby.FadeColor(image.Step, colour))));
         }
 
         return sprites;
@@ -225,13 +225,13 @@ internal static partial class MotherBrainSheetShades
         // The fake death writes three brain colours, inks 17 to 19, in each of eight images.
         foreach (var image in Images(MotherBrainFadeDefinitions.FakeDeathToGrey, 8))
         {
-            shades.Add(SheetShade.Run(MotherBrainShades.Fade(image), ink: BrainRow + FirstColour,
+            shades.Add(SheetShade.Run(MotherBrainShades.Fade(image), firstInk: BrainRow + FirstColour,
                 colours: Colours(3, index => rainbow.fakeDeathToGrey.Body(image.Step, index))));
         }
 
         foreach (var image in Images(MotherBrainFadeDefinitions.FakeDeathFromGrey, 8))
         {
-            shades.Add(SheetShade.Run(MotherBrainShades.Fade(image), ink: BrainRow + FirstColour,
+            shades.Add(SheetShade.Run(MotherBrainShades.Fade(image), firstInk: BrainRow + FirstColour,
                 colours: Colours(3, index => rainbow.fromGrey.Body(image.Step, index))));
         }
 

@@ -54,8 +54,10 @@ internal static partial class TorizoSheetShades
         [
             SheetShade.Combined(
                 TorizoShades.Shared,
-                SheetShade.Run(TorizoShades.Shared, OrbsFirstInk, TorizoPaletteColours.Shared.Slice(0, BodyFirstInk)),
-                SheetShade.Run(TorizoShades.Shared, ShadingFirstInk, TorizoPaletteColours.Shared.Slice(BodyFirstInk))),
+                [
+                    SheetShade.Run(TorizoShades.Shared, OrbsFirstInk, TorizoPaletteColours.Shared.Slice(0, BodyFirstInk)),
+                    SheetShade.Run(TorizoShades.Shared, ShadingFirstInk, TorizoPaletteColours.Shared.Slice(BodyFirstInk)),
+                ]),
         ];
 
         List<TorizoLook> colourings = [
@@ -97,7 +99,7 @@ internal static partial class TorizoSheetShades
     {
         List<SheetShade> shades = [];
 
-        foreach ((ColourEffectColours effect, ColourEffectFrame frame) in PaletteFxRecordShades.ShownBy(glow))
+        foreach ((ColourEffectColours effect, ColourEffectFrame frame) in PaletteFxRecordShades.ShownBy([glow]))
         {
             if (effect != ColourEffectColours.GlowingTorizoBelly)
             {

@@ -61,14 +61,14 @@ internal static partial class EnemyFirstShownColourDefinitions
                 TorizoShades.Shared,
                 TorizoShades.Body(new TorizoLook(
                     TorizoLookKind.Mini,
-                    healthBand: null))
+                    Band: null))
             ],
             [EnemyDefinitionId.Torizo] =
             [
                 TorizoShades.Shared,
                 TorizoShades.Body(new TorizoLook(
                     TorizoLookKind.Normal,
-                    healthBand: null))
+                    Band: null))
             ],
             [EnemyDefinitionId.Spores] = [SporeSpawnShades.Spores],
             [EnemyDefinitionId.MotherBrain] =

@@ -669,17 +669,23 @@ internal static partial class EnemySheetComposer
     private static EnemyExtendedDrawComponent[] PiecesWhere(
         ReadOnlyMemory<EnemyExtendedDrawComponent> pieces,
         Func<SpritePart, bool> kept) => [.. pieces.ToArray().Select(
-            piece =>
-            {
-                piece.Parts = EnemySpritemapParts.FromOwnedArray(piece.Parts.Where(kept).ToArray());
-                return piece;
-            }).Where(piece => piece.Parts.Count > 0)];
+            piece => piece with { Parts = EnemySpritemapParts.FromOwnedArray(piece.Parts.Where(kept).ToArray()) })
+            .Where(piece => piece.Parts.Count > 0)];
 
     [StateGraph]
     private readonly partial record struct ComposedFrame(
         EnemyFrameId Frame,
         string Name,
-        ReadOnlyMemory<EnemyExtendedDrawComponent> Pieces);
+        ReadOnlyMemory<EnemyExtendedDrawComponent> Pieces)
+    {
+        /// <summary>
+        /// The frame as drawn from characters starting at <paramref name="tileBase"/>: every
+        /// piece's parts, each moved by its piece's offset, in the order they are drawn.
+        /// </summary>
+        internal SpriteFrame Picture(int tileBase) => new(Name, [.. Pieces.ToArray().SelectMany(piece => piece.Parts.Select(part =>
+            (part with { Offset = Offset16<ScreenPixels>.Of(part.Offset.X + piece.Offset.X, part.Offset.Y + piece.Offset.Y) })
+                .ToFramePart(-tileBase, SpritePartFrames.StandardSizes)))]);
+    }
 
     private static IEnumerable<ComposedFrame> Composed(
         EnemyTileSourceArtwork enemies,

@@ -108,7 +108,7 @@ internal sealed partial class SetCharacters
             }
             else
             {
-                written.Add(new SheetFrameSource(picture, frame, Page(combination), Row: drawRow));
+                written.Add(new SheetFrameSource(picture, frame, Page(combination), DrawRow: drawRow));
                 if (corpse is not null)
                 {
                     // Add throws if two combinations produce the same picture name.

@@ -54,7 +54,7 @@ internal static partial class SpawnedObjectSheetComposer
         Ensure.NotNull(rowOf);
         Ensure.NotNull(common);
         var shared = new SpawnedObjectSheetPlan(
-            SpawnedObjectOwner.Shared, FirstProjectileCharacter: 0, FirstObjectCharacter: 0,
+            SpawnedObjectOwner.Shared, ProjectileCharacters: 0, ObjectCharacters: 0,
             Palette: 0, new List<EnemyDefinitionId>(), new List<EnemyDefinitionId>(), common, new List<SpawnedObjectOwner>());
         // Drawn enemies with no spawned-object sheet of their own are recorded as also owning the
         // shared sheet.
@@ -79,8 +79,8 @@ internal static partial class SpawnedObjectSheetComposer
             int row = EnemySheetRowDefinitions.SpawnRows.TryGetValue(enemy, out int pinned) ? pinned : rowOf(enemy);
             plans.Add(new SpawnedObjectSheetPlan(
                 SpawnedObjectOwner.Of(enemy),
-                FirstProjectileCharacter: firstCharacter % ProjectilePageCharacters,
-                FirstObjectCharacter: firstCharacter, Palette: row,
+                ProjectileCharacters: firstCharacter % ProjectilePageCharacters,
+                ObjectCharacters: firstCharacter, Palette: row,
                 new List<EnemyDefinitionId> { enemy },
                 new List<EnemyDefinitionId>(),
                 Array.Empty<CommonSpawnedObjects>(),
@@ -214,7 +214,6 @@ internal static partial class SpawnedObjectSheetComposer
                 colours,
                 ObjectSelectionCodec.GameplaySizes,
                 PaletteRow: plan.Palette,
-                UseTransparentIndex: false,
                 Shades: shadeList
                     .DistinctBy(shade => shade.Shade)
                     .ToArray(),
@@ -239,7 +238,7 @@ internal static partial class SpawnedObjectSheetComposer
         // Only names are needed here, so the characters and palette are left at 0 and do not
         // affect the result.
         var plan = new SpawnedObjectSheetPlan(
-            owner, FirstProjectileCharacter: 0, FirstObjectCharacter: 0,
+            owner, ProjectileCharacters: 0, ObjectCharacters: 0,
             Palette: 0, spawners.ToList(), sharedSpawners.ToList(), common, new List<SpawnedObjectOwner>());
         SpawnedObjects all = Spawned(plan);
         return all.Projectiles.Select(EnemySheetDefinitions.ProjectileFrameName)

@@ -71,7 +71,7 @@ public static partial class CeresRidleyGetawayBoostDelayFiles
                     RequireRuns(cartridge, wing.Value, WingListRuns);
                     // Each delay is one cartridge byte, so extracted values lie in 0 through 255.
                     return Enumerable.Range(0, WingFrameCount)
-                        .Select(frame => cartridge.ReadCartridgeByte(
+                        .Select(frame => (int)cartridge.ReadCartridgeByte(
                             (int)wing.Value.AddWithinBank(wingStart + frame)))
                         .ToArray();
                 },

@@ -13,7 +13,7 @@ public sealed partial class SpriteComposition : IStateGraphNode
 		this.parts = (CompiledSpritePart[])parts.Clone();
 	}
 
-	internal SpriteFrame ToFrame(string name, int firstCharacter)
+	internal SpriteFrame ToFrame(string name, int firstCharacter = 0)
 	{
 		return ToFrame(name, firstCharacter, SpritePartFrames.StandardSizes);
 	}

@@ -217,7 +217,7 @@ internal static partial class SpawnedObjectSheetComposer
                 Shades: shadeList
                     .DistinctBy(shade => shade.Shade)
                     .ToArray(),
-                ShadesInRow: rowShade
+                RowShades: rowShade
                     .DistinctBy(shade => shade.Shade)
                     .ToArray()),
             pictures

@@ -65,7 +65,7 @@ internal static partial class GameOptionsSheetComposer
             frames,
             maps.Palettes.FileSelect.Slice(SpriteColours).ToArray(),
             ObjectSelectionCodec.Sizes(3),
-            fontColours: 0,
-            spacePalette0: true);
+            PaletteBits: 0,
+            PartsKeepOwnRows: true);
     }
 }

@@ -69,8 +69,7 @@ static partial class GameOverSheetComposer
         // inks.
         shades.AddRange(BabyColourings.Select(palette => SheetShade.Run(
             GameOverBabyShades.Colours(palette), babyInk, gameOver.BabyPaint.Colours(palette))));
-        sources.Shades = [.. shades];
-        return sources;
+        return sources with { Shades = [.. shades] };
     }
 
     static SheetFrameSource Frame(string name, SpriteComposition composition, SpriteArtwork page,

@@ -86,8 +86,7 @@ static partial class MapSpriteSheetComposer
         var source = new SpriteSheetSources(
             [.. frames.Select(frame => frame.Frame)],
             fileSelect, ObjectSelectionCodec.Sizes(3)) { };
-        source.Shades = shades;
-        return source;
+        return source with { Shades = shades };
     }
 
     /// <summary>

@@ -42,7 +42,7 @@ internal static partial class PauseSheetComposer
 			// The same sheet name goes into both the frame source and the frame it wraps.
 			string name = PauseSelectorAnchors.SheetFrameName(frame);
 			return new SheetFrameSource(
-				name, selectors.Frame(frame, name), artwork, SpriteSet: selectors.SpriteSet);
+				name, selectors.Frame(frame, name), artwork, Palette: selectors.SpriteSet);
 		})];
 		frames.AddRange(PauseReserveTankParts.Frames().Select(
 			frame =>
@@ -53,7 +53,7 @@ internal static partial class PauseSheetComposer
 					name,
 					tanks.ToFrame(frame.Id, name),
 					artwork,
-					SpriteSet: tanks.SpriteSet);
+					Palette: tanks.SpriteSet);
 			}));
 
 		// ToArray gives the sheet its own array of the sprite colours. The sizes come from object

@@ -163,7 +163,7 @@ internal static partial class TitleSheetComposer
 			ObjectSelectionCodec.Sizes(3),
 			0,
 			true,
-			EmptyFrameNames: emptyFrames)
+			Blank: emptyFrames)
 		{
 			Shades = shades,
 		};

@@ -24,6 +24,53 @@ internal static partial class RoomBlockWriters
     /// The states under which a shot block's breakup or restoration frame is
     /// written.
     /// </summary>
+    /// <summary>
+    /// Every writer of level blocks outside the level data: each room object's frames, under the
+    /// states that draw them, the setup blocks under the states whose objects set them up, and
+    /// the X-ray reveals.
+    /// </summary>
+    internal static IReadOnlyList<RoomBlockWriter> Of(RoomObjectVisualCatalogSet visuals, InstalledXrayReveals xray)
+    {
+        Ensure.NotNull(visuals);
+        Ensure.NotNull(xray);
+        return
+        [
+            .. PerFrame(visuals.ShotBlock.Images, ShotBlockFrameWrittenIn),
+            .. PerFrame(visuals.LinkedRestore.Images, LinkedRestoreWrittenIn),
+            .. PerFrame(visuals.BlueDoor.Images, BlueDoorFrameWrittenIn),
+            .. PerFrame(visuals.GreyDoor.Images, GreyDoorFrameWrittenIn),
+            .. PerFrame(visuals.ColoredDoor.Images, ColoredDoorFrameWrittenIn),
+            .. PerFrame(visuals.Station.Images, StationFrameWrittenIn),
+            .. PerFrame(visuals.Collectible.Images, CollectibleFrameWrittenIn),
+            .. PerFrame(visuals.RevealAndWall.Images, RevealOrWallWrittenIn),
+            .. visuals.SetupBlocks.All.Select(block => new RoomBlockWriter(BlocksOf([block.Value]), SetupBlockWrittenIn(block.Key))),
+            new RoomBlockWriter(FrameBlocks(visuals.GrappleBlock.Images), state => state.HoldsBreakableGrappleBlocks),
+            new RoomBlockWriter(FrameBlocks(visuals.SpeedBooster.Images), state => state.HoldsSpeedBoosterBlocks),
+            new RoomBlockWriter(FrameBlocks(visuals.SamusEater.Images), state => state.HoldsSamusEaterPlants),
+            new RoomBlockWriter(FrameBlocks(visuals.DownwardGate.Images),
+                Placing([RoomObjectKind.DownwardGate, RoomObjectKind.DownwardGateShotBlock])),
+            new RoomBlockWriter(FrameBlocks(visuals.ElevatorPlatform.Images), Placing([RoomObjectKind.ElevatorPlatform])),
+            new RoomBlockWriter(FrameBlocks(visuals.NoobTube.Images), Placing([RoomObjectKind.NoobTube])),
+            new RoomBlockWriter(FrameBlocks(visuals.EscapeGate.Images), Placing([RoomObjectKind.MotherBrainEscapeRoomGate])),
+            new RoomBlockWriter(FrameBlocks(visuals.BombTorizoHand.Images), Placing([RoomObjectKind.BombTorizoHand])),
+            new RoomBlockWriter(FrameBlocks(visuals.MotherBrainGlass.Images), Placing([RoomObjectKind.MotherBrainGlass])),
+            new RoomBlockWriter(FrameBlocks(visuals.EyeDoor.Images), Placing([
+                RoomObjectKind.EyeDoorEyeFacingRight, RoomObjectKind.EyeDoorFacingRight, RoomObjectKind.EyeDoorBottomFacingRight,
+                RoomObjectKind.EyeDoorEyeFacingLeft, RoomObjectKind.EyeDoorFacingLeft, RoomObjectKind.EyeDoorBottomFacingLeft])),
+            new RoomBlockWriter(FrameBlocks(visuals.DraygonCannon.Images), Placing([
+                RoomObjectKind.DraygonCannonFacingRight, RoomObjectKind.DraygonCannonFacingRightDestroyed, RoomObjectKind.DraygonCannonFacingLeft])),
+            new RoomBlockWriter(FrameBlocks(visuals.ChozoStatue.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.BombTorizo, SuperMetroid.Core.Enemies.EnemyDefinitionId.GoldenTorizo])),
+            new RoomBlockWriter(FrameBlocks(visuals.TourianAccess.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.TourianStatue])),
+            new RoomBlockWriter(FrameBlocks(visuals.SporeSpawnCeiling.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.SporeSpawn])),
+            new RoomBlockWriter(FrameBlocks(visuals.BotwoonWall.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.Botwoon])),
+            new RoomBlockWriter(FrameBlocks(visuals.Kraid.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.Kraid])),
+            new RoomBlockWriter(FrameBlocks(visuals.Crocomire.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.Crocomire])),
+            new RoomBlockWriter(FrameBlocks(visuals.PhantoonDoor.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.Phantoon])),
+            new RoomBlockWriter(FrameBlocks(visuals.MotherBrainFakeDeath.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.MotherBrainBody])),
+            .. XrayRevealWriters(xray),
+        ];
+    }
+
     private static Func<InventoriedRoomState, bool> ShotBlockFrameWrittenIn(RoomObjectDraw draw) => draw switch
     {
         RoomObjectFrameDraw<ShotBlockObjectDraws.RestorationDraw> => state => state.HoldsRespawningShotBlocks,

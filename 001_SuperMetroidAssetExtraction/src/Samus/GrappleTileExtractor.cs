@@ -1,6 +1,7 @@
 using System.Linq;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Cartridge;
+using SuperMetroid.AssetExtraction.CartridgeTables;
 using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Samus;
@@ -14,7 +15,7 @@ public static partial class GrappleTileExtractor
         // loads back through GrappleTileAtlas.Load.
         foreach (var transfer in GrappleTileDefinitions.Transfers)
             compressed.Write(RomDataReader.ReadFixedBank(bus,
-                CartridgeTables.GrappleTileSources.SourceAddress(transfer),
+                transfer.SourceAddress,
                 transfer.ByteCount));
         var pixels = SnesGraphics.DecodePlanarTiles(compressed.ToArray(), 4,
             16, out var size);

@@ -145,7 +145,7 @@ internal static partial class ProjectileSheetComposer
             frames, colours,
             ObjectSelectionCodec.GameplaySizes,
             Shades: inputs.Shades,
-            MissingBlocks: missing);
+            Blank: missing);
     }
 
     /// <summary>One projectile sheet: the beams it shows, its base

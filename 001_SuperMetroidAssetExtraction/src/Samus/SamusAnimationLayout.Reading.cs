@@ -276,7 +276,7 @@ internal sealed partial class SamusAnimationLayout
             place => programs
                 .Where(animation => animation != place.Animation)
                 .ToDictionary(animation => SamusAnimationNameKeys.Installed.Of(animation.Name),
-                    animation => animation.NameOf(FrameAt(animation, Offset(place))), StringComparer.Ordinal),
+                    animation => animation.NameOf(FrameAt(animation, Offset(place))), StringComparer.Ordinal) as IReadOnlyDictionary<string, string>,
             StringComparer.Ordinal);
     }
 

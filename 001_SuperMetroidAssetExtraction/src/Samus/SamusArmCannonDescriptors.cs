@@ -67,7 +67,7 @@ public sealed partial class SamusArmCannonDescriptors : IStateGraphNode {
 			// displacement past the table throws here.
 			return Decode(descriptor, animation, Enumerable.Range(0, 256).Where(frame => {
 				SamusAnimationFrame picture = default;
-				return shown.TryPictureFrame(pose, SamusAnimationLayout.FrameAt(animation, frame), ref picture);
+				return shown.TryPictureFrame(pose, SamusAnimationLayout.FrameAt(animation, frame), out picture);
 			}));
 		}));
 	}

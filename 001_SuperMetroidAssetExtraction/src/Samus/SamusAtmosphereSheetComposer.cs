@@ -47,7 +47,7 @@ internal static partial class SamusAtmosphereSheetComposer
         if (!atmosphere.TryResolve(type, frame, out var part))
             throw new InvalidDataException(
                 $"Atmospheric type {type} frame {frame} has no installed sprite.");
-        return new(name, SpritePartFrames.SmallObject(part), inputs.StandardObjects);
+        return new(name, SpritePartFrames.SmallObject(part, 0), inputs.StandardObjects);
     }
     private static SheetFrameSource Spritemap(SamusSheetInputs inputs, SamusSpritemapSources spritemaps, string name)
         => new(name,

@@ -37,7 +37,7 @@ public sealed partial class SamusAtmosphericSourceArtwork : IStateGraphNode
         }
 
         // Any picture value other than Footsteps reads from the lava-and-dust frames.
-        attributes = (pictures == SamusAtmosphericPictures.Footsteps
+        attributes = (pictures == SamusAtmosphericPictures.FootstepSplash
                 ? FootstepSplash
                 : LavaAndDust)[frame];
         return true;

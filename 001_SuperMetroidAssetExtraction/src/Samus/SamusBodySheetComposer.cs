@@ -78,7 +78,7 @@ internal static partial class SamusBodySheetComposer
         }
 
         return new(frames, WithPoseColourings(inputs.SuitedColours(), frames, colourings, inputs.Shades), ObjectSelectionCodec.GameplaySizes,
-            Shades: inputs.Shades, Skipped: skipped);
+            Shades: inputs.Shades, Blank: skipped);
     }
 
     /// <summary>
@@ -240,9 +240,7 @@ internal static partial class SamusBodySheetComposer
 
         if (drawn.ChestCover is { } cover)
         {
-            SpritePart appearance = ChestCoverAppearance;
-            appearance.Offset = cover;
-            appearance.Large = false;
+            SpritePart appearance = ChestCoverAppearance with { Offset = cover, Large = false };
             parts.Add(SpritePartFrames.Part(appearance, 0));
         }
 

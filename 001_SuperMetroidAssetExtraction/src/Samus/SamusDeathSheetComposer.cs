@@ -41,8 +41,8 @@ internal static partial class SamusDeathSheetComposer
         return new(
             sources,
             ExplosionColours(inputs),
-            sizes: ObjectSelectionCodec.GameplaySizes,
-            shades: inputs.Shades);
+            ObjectSizes: ObjectSelectionCodec.GameplaySizes,
+            Shades: inputs.Shades);
     }
 
     // The suited classes unchanged;

@@ -65,7 +65,7 @@ internal static partial class SamusOverreadServicesReader
         SamusProjectileOverreads projectiles = new(spaceTimeOverwrite: SpaceTimeOverwrite(document.SpaceTimeOverwrites),
             chainsawFuseShift: ChainsawFuseShift(document.ChainsawFuseLandings),
             postureAdmission: PostureAdmission(document.PostureAdmissions),
-            unauthoredFiring: UnauthoredFiring(document.UnauthoredBeamLaunchSpeeds,
+            unauthoredBeamFiring: UnauthoredFiring(document.UnauthoredBeamLaunchSpeeds,
                 document.UnauthoredBeamCooldowns),
             drainedCrashDepartures: DrainedCrashDepartures(document.DrainedCrashDepartures));
         return new SamusOverreadServices(framesBeyondAnimation: FramesBeyondAnimationOf(document),
@@ -221,9 +221,9 @@ internal static partial class SamusOverreadServicesReader
                 }));
         }
         return new FramesBeyondAnimation<SamusAnimationName, SamusAnimationFrame, SamusAnimationPlaceName,
-            SamusPoseAnimationStep>(animationCueValues: animationCueValues,
-            animationFramesAfterCues: animationFramesAfterCues, animationReadsPast: animationReadsPast,
-            animationPlaceLandings: animationPlaceLandings, animationDelaysRead: animationDelaysRead);
+            SamusPoseAnimationStep>(cueValueSteps: animationCueValues,
+            framesAfterCues: animationFramesAfterCues, readsPast: animationReadsPast,
+            landings: animationPlaceLandings, delaysRead: animationDelaysRead);
     }
 
     private static SamusAnimationFrame PastCueOf(SamusPoseAnimation animation, SamusAnimationFrame frame)
@@ -381,9 +381,9 @@ internal static partial class SamusOverreadServicesReader
             area => area.Value);
         SaveStartupRoute? startupRoute = overwrite.SavedStartupRoute is null ? null
             : Parse(SaveStartupRouteKeys.Installed, overwrite.SavedStartupRoute, "SpaceTime startup route");
-        return new ProgressionOverwrite(events: events, zebetitesDestroyed: destroyed, areaBosses: bosses,
-            collectedItems: items, openedDoors: doors, usedStations: used, areaMaps: maps,
-            savedStartupRoute: startupRoute);
+        return new ProgressionOverwrite(Events: events, ZebetitesDestroyed: destroyed, AreaBosses: bosses,
+            CollectedItems: items, OpenedDoors: doors, UsedStations: used, AreaMaps: maps,
+            SavedStartupRoute: startupRoute);
     }
 
     private static DecidedFlags<T> Decided<T>(SamusOverreadDocument.DecidedMembers members,
@@ -410,7 +410,7 @@ internal static partial class SamusOverreadServicesReader
         // is rejected.
         if (!set.IsSubsetOf(decided))
             throw new InvalidDataException($"Samus overread file's overwrite leaves on a {what} it does not decide.");
-        return new DecidedFlags<T>(decided: decided, set: set);
+        return new DecidedFlags<T>(Decided: decided, Set: set);
     }
 
     private static ChainsawFuseAnimationShift<SamusProjectileSegmentBeat> ChainsawFuseShift(

@@ -117,7 +117,7 @@ public sealed partial class SamusSpritemapSources : IStateGraphNode {
   static SpriteFrame Frame(SamusSpritemapId composition, SamusSpritemapDefinition definition) {
     return new SpriteFrame(
       composition.Name,
-      ImmutableCollectionsMarshal.AsImmutableArray(definition.Parts.Select(part => SpritePartFrames.Part(part, composition: 0)).ToArray()));
+      ImmutableCollectionsMarshal.AsImmutableArray(definition.Parts.Select(part => SpritePartFrames.Part(part, firstCharacter: 0)).ToArray()));
   }
 
   static SamusBodyHalvesShown HalvesShown(SpriteFrame frame) {

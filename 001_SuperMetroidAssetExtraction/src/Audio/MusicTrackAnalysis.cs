@@ -43,9 +43,9 @@ internal sealed partial record MusicTrackAnalysis(
         renderer.AdvanceSequencerFrame();
         renderer.PlayTrack(MusicTrackNumbers.Decode(bank, track));
         // Both the period and the audible start are needed before the analysis can be returned.
-        while (observer.Outcome is not { } period || observer.StartSample is not { } startSample)
+        while (observer.Outcome is null || observer.StartSample is null)
             renderer.AdvanceSequencerFrame();
-        return new(bank, track, period, startSample, observer.TempoChanges);
+        return new(bank, track, observer.Outcome, observer.StartSample.Value, observer.TempoChanges);
     }
 
     internal static long NativeSample(
@@ -158,6 +158,17 @@ internal static partial class MusicTrackNumbers
             return songs[index];
         // A null data set reaches only the shared songs.
         throw new InvalidDataException($"Music track {number} names no song of " +
+            $"{(dataSet is { } named ? $"the {named} data set" : "the shared songs")}.");
+    }
+
+    /// <summary>The track number that plays <paramref name="song"/> in <paramref name="dataSet"/>: its shared number, else its place among the set's own songs.</summary>
+    internal static int Number(MusicDataSet? dataSet, MusicTrack song)
+    {
+        if (SharedNumbers.TryGetValue(song, out int shared))
+            return shared;
+        if (dataSet is { } set && OwnSongs.TryGetValue(set, out ImmutableArray<MusicTrack> songs) && songs.IndexOf(song) is var index and >= 0)
+            return AreaThemeTrack + index;
+        throw new InvalidDataException($"Song {song} is not played by " +
             $"{(dataSet is { } named ? $"the {named} data set" : "the shared songs")}.");
     }
 

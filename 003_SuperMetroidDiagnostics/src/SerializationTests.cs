@@ -1,6 +1,5 @@
 using System.Security;
 using SuperMetroid.AssetExtraction.Audio;
-using SuperMetroid.AssetExtraction.Shared;
 using SuperMetroid.Core;
 using SuperMetroid.Core.World;
 using SuperMetroid.Diagnostics.SaveStates;

@@ -253,7 +253,7 @@ internal sealed class BoundObjectGraph
 		/// step, or <c>#</c> and the index of an element.</summary>
 		internal string Named => Element >= 0 ? ElementStep(Element) : Step switch
 		{
-			StateGraphField field => FieldStep(field),
+			StateGraphField @field => FieldStep(@field),
 			string named => named,
 			_ => throw new InvalidOperationException("A bound object's origin names no step."),
 		};

@@ -22,7 +22,11 @@ internal sealed class EnumStateType<TEnum> : StateGraphType, IPackedEnumType whe
 
     /// <inheritdoc />
     internal override bool ReachesObjects => false;
-    public EnumStateType() : base(typeof(TEnum), StateGraphNames.Of<TEnum>()) { }
+    public EnumStateType(StateGraphTypes types, StateGraphName name, bool flags) : base(typeof(TEnum), types)
+    {
+        stateName = name;
+        this.flags = flags;
+    }
 
     /// <inheritdoc />
     protected override string Named() => Types.Format(stateName);

@@ -11,6 +11,12 @@ internal sealed partial class SingletonStateType : StateGraphType
 {
     private readonly string name;
 
+    public SingletonStateType(StateGraphTypes types, string name, object instance) : base(instance.GetType(), types)
+    {
+        this.name = name;
+        Instance = instance;
+    }
+
     internal object Instance { get; }
     protected override string Named() => name;
 

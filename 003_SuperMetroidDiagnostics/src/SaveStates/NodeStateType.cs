@@ -13,6 +13,17 @@ internal sealed partial class NodeStateType<T> : StateGraphType
     private Func<IStateGraphReader, T>? create;
     private Action<T, IStateGraphVisitor> visit;
 
+    public NodeStateType(StateGraphTypes types, StateGraphName name, Action<IStateGraphWriter, T> write,
+        Func<IStateGraphReader, T>? create, Action<T, IStateGraphVisitor> visit, string? packedSchema)
+        : base(typeof(T), types)
+    {
+        graphName = name;
+        this.write = write;
+        this.create = create;
+        this.visit = visit;
+        PackedSchema = packedSchema;
+    }
+
     /// <summary>
     /// Any reference type may reach objects, while a struct reaches them only if it holds
     /// references.

@@ -20,5 +20,10 @@ internal enum PayloadKind : byte
     PackedArray,
     TypeIdentity,
     Sequence,
-    Lazy
+    Lazy,
+    /// <summary>
+    /// A struct node written inline as a collection element: the same payload as Fields, so its
+    /// node reads it as such.
+    /// </summary>
+    InStructElements = Fields
 }

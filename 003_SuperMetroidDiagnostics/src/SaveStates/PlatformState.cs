@@ -4,7 +4,6 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Map;
 using SuperMetroid.Core.World;
-using SuperMetroid.AssetExtraction.Graphics;
 using SuperMetroid.AssetExtraction.Map;
 using SuperMetroid.AssetExtraction.Rooms;
 using SuperMetroid.AssetExtraction.World;

@@ -274,7 +274,7 @@ public static class SaveRamCodec
             if (fieldWord != markerWord)
                 return fieldWord > markerWord;
         }
-        // Every word was equal. ReadHistory has already returned Restored for an exact match, so
+        // Every word was equal. ReadHistory has already returned GameCompleted for an exact match, so
         // there a true result means strictly greater.
         return true;
     }
@@ -283,11 +283,12 @@ public static class SaveRamCodec
     {
         var marker = image.Slice(SaveRamLayout.HistoryMarkerOffset, SaveRamLayout.CompletionMarker.Length);
         if (marker.SequenceEqual(SaveRamLayout.CompletionMarker))
-            return SaveFileHistory.Restored;
+            return SaveFileHistory.GameCompleted;
 
-        // A marker that is not exact but compares above the completion marker counts as corrupt.
-        // One that compares below counts as fresh, and that includes an all-zero field.
-        return MarkerCarry(marker) ? SaveFileHistory.UnaccountedCorrupt : SaveFileHistory.Fresh;
+        // A marker that is not exact but compares above the completion marker counts as a power-on
+        // that found no valid save. One that compares below counts as none, and that includes an
+        // all-zero field.
+        return MarkerCarry(marker) ? SaveFileHistory.PowerOnFoundNoValidSave : SaveFileHistory.None;
     }
 
     internal static void WriteHistory(Span<byte> image, SaveFileHistory history)
@@ -295,14 +296,14 @@ public static class SaveRamCodec
         var marker = image.Slice(SaveRamLayout.HistoryMarkerOffset, SaveRamLayout.CompletionMarker.Length);
         switch (history)
         {
-            case SaveFileHistory.Restored:
+            case SaveFileHistory.GameCompleted:
                 SaveRamLayout.CompletionMarker.CopyTo(marker);
                 break;
-            case SaveFileHistory.UnaccountedCorrupt:
+            case SaveFileHistory.PowerOnFoundNoValidSave:
                 SaveRamLayout.CorruptSramMarker.CopyTo(marker);
                 break;
-            case SaveFileHistory.Fresh:
-                // Fresh is stored as all-zero marker bytes, which ReadHistory reads back as Fresh
+            case SaveFileHistory.None:
+                // None is stored as all-zero marker bytes, which ReadHistory reads back as None
                 // because zero compares below the marker.
                 marker.Clear();
                 break;

@@ -1,0 +1,46 @@
+using SuperMetroid.Core.Gameplay;
+using SuperMetroid.Core.Input;
+using SuperMetroid.Core.Progression;
+using SuperMetroid.Diagnostics.Configuration;
+using SuperMetroid.Diagnostics.SaveStates;
+
+namespace SuperMetroid.Tests.Diagnostics;
+
+public class DebuggerSaveStateTests
+{
+    [Fact]
+    public void GameObjectsAreWrittenAndReadBackEqual()
+    {
+        var assists = new SuperMetroidGameOptions { GrantAllEquipment = true, ResetBossesOnLoad = true, EndingTimeOverrideMinutes = 90 }.ToAssists();
+        var doors = new ProgressSet<LockedDoor>(LockedDoorDefinitions.All);
+        doors.Add(LockedDoorDefinitions.KraidGreyDoorFacingLeft);
+        var clock = new GameClockReading(1, 2, 3, 4);
+        object[] graph = [assists, doors, ControllerBindings.Default, clock, assists];
+
+        using var state = new MemoryStream();
+        DebuggerObjectGraphSerializer.Serialize(state, graph);
+        state.Position = 0;
+        var back = DebuggerObjectGraphSerializer.Deserialize<object[]>(state);
+
+        var restored = Assert.IsType<GameplayAssists>(back[0]);
+        // One object written twice is read back as one object.
+        Assert.Same(restored, back[4]);
+        Assert.Equal(assists.GrantedLoadout, restored.GrantedLoadout);
+        Assert.Equal(90, restored.EndingClearTimeMinutes);
+        Assert.Equal(assists.EncounterResetOnLoad!.BossAreas, restored.EncounterResetOnLoad!.BossAreas);
+        Assert.Equal(assists.EncounterResetOnLoad.ClearedEvents, restored.EncounterResetOnLoad.ClearedEvents);
+        Assert.Equal(assists.EncounterResetOnLoad.ClearedDoors.Select(door => door.Name), restored.EncounterResetOnLoad.ClearedDoors.Select(door => door.Name));
+        Assert.Equal(new[] { "KraidGreyDoorFacingLeft" }, Assert.IsType<ProgressSet<LockedDoor>>(back[1]).Members.Select(door => door.Name));
+        Assert.Equal(ControllerBindings.Default, back[2]);
+        Assert.Equal(clock, back[3]);
+    }
+
+    [Fact]
+    public void StateOfAnotherRootTypeIsRefused()
+    {
+        using var state = new MemoryStream();
+        DebuggerObjectGraphSerializer.Serialize(state, new object[] { new GameClockReading(1, 2, 3, 4) });
+        state.Position = 0;
+        Assert.Throws<InvalidDataException>(() => DebuggerObjectGraphSerializer.Deserialize<GameplayAssists>(state));
+    }
+}

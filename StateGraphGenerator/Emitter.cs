@@ -693,6 +693,18 @@ internal sealed class Emitter
                 }
 
                 RestoringConstructor(text);
+                KeptConstructor(text);
+                if (type.TypeKind == TypeKind.Class && !type.IsSealed)
+                {
+                    for (int i = 0; i < arguments.Count; i++)
+                    {
+                        string argument = "__StateArgument_" + mangled + "_" + i;
+                        if (Lacks(argument))
+                        {
+                            text.Append("    protected ").Append(Ref(arguments[i].Type)).Append(' ').Append(argument).Append("() => ").Append(arguments[i].Access).Append(";\n");
+                        }
+                    }
+                }
             }
 
             if (Describes() && !type.GetMembers().OfType<IMethodSymbol>().Any(m => !m.IsStatic && m.Parameters.Length == 1
@@ -739,6 +751,28 @@ internal sealed class Emitter
 
             IMethodSymbol? ctor = reachable.OrderBy(c => c.Parameters.Length).FirstOrDefault();
             return ctor == null ? null : " : base(" + string.Join(", ", ctor.Parameters.Select(p => (p.RefKind == RefKind.None ? "" : "ref ") + "default(" + Ref(p.Type) + ")")) + ")";
+        }
+
+        /// <summary>
+        /// A class that declared no constructor had the implicit parameterless one, which a
+        /// restoring constructor would take away from it and from the types built on it: it is kept.
+        /// </summary>
+        private void KeptConstructor(StringBuilder text)
+        {
+            if (type.TypeKind != TypeKind.Class || type.IsStatic || primary
+                || type.InstanceConstructors.Any(c => !c.IsImplicitlyDeclared && !IsRestoring(c))
+                || type.InstanceConstructors.Any(c => c.Parameters.Length == 0 && !c.IsImplicitlyDeclared)
+                || !type.InstanceConstructors.Any(c => c.IsImplicitlyDeclared && c.Parameters.Length == 0) && !type.InstanceConstructors.Any(IsRestoring))
+            {
+                return;
+            }
+
+            if (!type.InstanceConstructors.Any(IsRestoring) && !Restorable)
+            {
+                return;
+            }
+
+            text.Append("    ").Append(type.IsAbstract ? "protected" : "public").Append(' ').Append(type.Name).Append("()").Append(BaseCall() ?? "").Append("\n    {\n    }\n");
         }
 
         /// <summary>Whether a restoring constructor can be written for the type at all.</summary>

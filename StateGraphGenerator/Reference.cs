@@ -34,8 +34,13 @@ internal static class Reference
             }
             else if (node is BaseNamespaceDeclarationSyntax space)
             {
+                // Lookup walks out through every enclosing namespace, A.B.C, then A.B, then A.
                 string name = Namespace(space);
-                text.Append(Separator).Append('.').Append(name);
+                for (string outer = name; outer.Length > 0; outer = outer.LastIndexOf('.') is int dot and >= 0 ? outer.Substring(0, dot) : "")
+                {
+                    text.Append(Separator).Append('.').Append(outer);
+                }
+
                 foreach (UsingDirectiveSyntax directive in space.Usings)
                 {
                     Using(text, directive);

@@ -121,7 +121,7 @@ internal sealed partial class ChozoStatueObjects : IChozoStatueHand
     {
         CrumblePlugLeftBlock.Picture picture = CrumblePlugLeftBlock.LeftBy(spawn);
         // Any tile mirroring maps to mirroring on both axes.
-        BlockMirroring mirroring = picture.Mirrored == TileMirroring.None
+        BlockMirroring mirroring = picture.Mirrored == CrumblePlugLeftBlock.Mirroring.None
             ? BlockMirroring.None : BlockMirroring.Both;
         return RoomTerrainBlock.Of(picture.Number, mirroring, RoomCollisionType.Air);
     }

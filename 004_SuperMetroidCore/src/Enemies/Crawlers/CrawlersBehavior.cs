@@ -226,7 +226,7 @@ internal sealed partial class CrawlersBehavior : IEnemySpecies, IEnemyEntityFact
     {
         // Only this earthquake with this duration shakes crawlers loose. The Falling handlers
         // never call this, so a crawler that is already falling is not re-triggered.
-        if (_earthquake.IsShakingWith(SuperMissileDefinitions.WallImpactEarthquake, duration: 30))
+        if (_earthquake.IsShakingWith(SuperMissileDefinitions.WallImpactEarthquake, framesLeft: 30))
         {
             BeginCrawlerFall(state);
         }
@@ -470,10 +470,9 @@ internal sealed partial class CrawlersBehavior : IEnemySpecies, IEnemyEntityFact
     internal static SignedSixteenSixteen WithProbeMargin(
         SignedEightEight velocity, int wholePixels)
     {
-        SignedSixteenSixteen margin = SignedSixteenSixteen.FromWholePixels(wholePixels);
         // The margin takes the velocity's direction. Example: a speed of 1.5 pixels gives a 2.5
         // pixel probe, and -1.5 gives -2.5.
-        return velocity.ToSixteenSixteenDelta() + velocity.Along(margin);
+        return velocity.ToSixteenSixteenDelta() + SignedSixteenSixteen.FromWholePixels(velocity.Along(wholePixels));
     }
 
     internal void RunCrawlerMainAi(

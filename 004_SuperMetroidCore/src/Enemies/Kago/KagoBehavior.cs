@@ -173,6 +173,14 @@ internal sealed partial class KagoBehavior : IEnemySpecies, IEnemySpawnFactory<K
         /// </summary>
         internal EnemyProjectileStates<KagoBugState> Bugs { get; }
 
+        internal BugBehavior(EnemyRoomBinding room, EnemyAudioQueue audio, EnemyDeathsAndDrops deathsAndDrops)
+        {
+            this.room = room;
+            this.audio = audio;
+            this.deathsAndDrops = deathsAndDrops;
+            Bugs = new EnemyProjectileStates<KagoBugState>();
+        }
+
         internal override EnemyProjectileAnimation ShotAnimation()
             => new KagoBugProjectileAnimation(this, KagoBugProjectileSegment.Shot);
 

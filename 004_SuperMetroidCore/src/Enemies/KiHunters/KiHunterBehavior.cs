@@ -459,7 +459,7 @@ internal sealed partial class KiHunterBehavior : IEnemySpecies, IEnemyEntityFact
     internal static void RunDetachedKiHunterWingOrbit(RoomEnemyPlace wings, KiHunterWingState state) {
         state.WingArcAngle = state.WingArcAngle.TurnedBy(
             DetachedWingTurn(
-                state.DetachedSpeedCurvePlace,
+                state.DetachedSpeedCurvePlace.Value,
                 RotationDirection.Clockwise));
         int radius = 48;
         TrigonometryAngle angle = state.WingArcAngle.ToTrigonometryAngle();
@@ -486,7 +486,7 @@ internal sealed partial class KiHunterBehavior : IEnemySpecies, IEnemyEntityFact
         RoomLevelData level) {
         state.WingArcAngle = state.WingArcAngle.TurnedBy(
             DetachedWingTurn(
-                state.DetachedSpeedCurvePlace,
+                state.DetachedSpeedCurvePlace.Value,
                 RotationDirection.Counterclockwise));
         int radius = 48;
         TrigonometryAngle angle = state.WingArcAngle.ToTrigonometryAngle();
@@ -595,7 +595,7 @@ internal sealed partial class KiHunterBehavior : IEnemySpecies, IEnemyEntityFact
     /// SlowestDetachedWingPlace instead.
     /// </summary>
     private static void SlowDetachedKiHunterWing(KiHunterWingState state) {
-        QuadraticSpeedCurvePlace sloweredPlace = state.DetachedSpeedCurvePlace -
+        QuadraticSpeedCurvePlace sloweredPlace = state.DetachedSpeedCurvePlace.Value -
             KiHunterMotionDefinitions.DetachedWingClimb.StepPerPass;
         state.DetachedSpeedCurvePlace = sloweredPlace.IsNegative
             ? KiHunterMotionDefinitions.SlowestDetachedWingPlace

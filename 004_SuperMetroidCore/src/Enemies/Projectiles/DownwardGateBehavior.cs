@@ -39,7 +39,7 @@ internal sealed partial class DownwardGateBehavior(EnemyProjectileEngine project
             Gate,
             SpriteGraphics.SharedStandard,
             new DownwardGateProjectileAnimation(Gate, closed
-                ? DownwardGateProjectileSegment.StartClosed
+                ? DownwardGateProjectileSegment.Closed
                 : DownwardGateProjectileSegment.Moving));
         // If allocation fails, the block is never registered, so a later wake for this block
         // throws.
@@ -54,7 +54,6 @@ internal sealed partial class DownwardGateBehavior(EnemyProjectileEngine project
         projectile.Position = projectile.Position.WithWhole(new Position16<RoomPixels>(
             request.RoomObjectBlock.X * 16,
             request.RoomObjectBlock.Y * 16 + (request.Kind == DownwardGateProjectileKind.Moving ? 64 : 0)));
-        // The state's stage is Closed, while the first animation plays StartClosed.
         Gate.Gates.Start(projectile, new DownwardGateState(
             request.RoomObjectBlock,
             closed ? DownwardGateProjectileSegment.Closed : DownwardGateProjectileSegment.Moving));

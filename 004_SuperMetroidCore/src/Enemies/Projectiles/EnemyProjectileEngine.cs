@@ -92,8 +92,8 @@ internal sealed partial class EnemyProjectileEngine : IStateGraphNode
     internal void HandOverTo(RoomHandOver handOver)
     {
         // Hands over one entry per place, in place order; an empty place gives null.
-        Leftovers.HandOverTo(handOver, new Mosaic<EnemyProjectileHandOver?>(
-            [.. ProjectilesInPlaces.Select(projectile => projectile?.LeftInPlace)]));
+        Leftovers.HandOverTo(handOver,
+            [.. ProjectilesInPlaces.Select(projectile => projectile?.LeftInPlace)]);
     }
 
     /// <summary>
@@ -473,7 +473,7 @@ internal sealed partial class EnemyProjectileEngine : IStateGraphNode
     internal static bool NonAirBlockAt(RoomLevelData level, Position16<RoomPixels> pixel)
     {
         // Any collision type other than air counts as solid.
-        return level.GetCollisionBlock(RoomGridConversions.ToRoomBlock(pixel)).CollisionType != CollisionType.Air;
+        return level.GetCollisionBlock(RoomGridConversions.ToRoomBlock(pixel)).CollisionType != RoomCollisionType.Air;
     }
 
     internal static KnockbackHorizontalDirection? ResolveEnemyProjectileSamusCollision(EnemyProjectile projectile, SamusState samus)

@@ -42,84 +42,84 @@ namespace SuperMetroid.Core.Enemies.Shaktool
             Contact: EnemyContact.None,
             Stacking: EnemyStacking.InFrontOfSamus,
             InitialOrbitAngle: RotationAngle.Zero,
-            IdleFrame: ShaktoolSegment.SawHandPrimaryPiece,
+            InitialAnimation: ShaktoolSegment.SawHandPrimaryPiece,
             Motion: ShaktoolSegmentMotion.Idle,
-            RelativeOrbitMagnitude: RotationAngle.Zero,
-            RelativeAppearance: ShaktoolSegment.SawHandHeadBobPrimaryPiece,
-            OffsetsRenderAboveSamus: true,
-            RendersAboveHead: true);
+            AngularVelocity: RotationAngle.Zero,
+            CollisionAnimation: ShaktoolSegment.SawHandHeadBobPrimaryPiece,
+            AnchorsChain: true,
+            IsSaw: true);
 
         /// <summary>Defines output and back-hand motion for arm segment one.</summary>
         internal static readonly ShaktoolSegmentDefinition LeadingOuterArm = new ShaktoolSegmentDefinition(
             Contact: EnemyContact.IgnoresSamus,
             Stacking: EnemyStacking.JustBehindSamus,
             InitialOrbitAngle: RotationAngle.FromSteps(248),
-            IdleFrame: ShaktoolSegment.ArmPieceNormal,
+            InitialAnimation: ShaktoolSegment.ArmPieceNormal,
             Motion: ShaktoolSegmentMotion.OrbitPreviousSegment,
-            RelativeOrbitMagnitude: RotationAngle.FromStepFraction(1, 8),
-            RelativeAppearance: ShaktoolSegment.ArmPieceHeadBobBack,
-            OffsetsRenderAboveSamus: false,
-            RendersAboveHead: false);
+            AngularVelocity: RotationAngle.FromStepFraction(1, 8),
+            CollisionAnimation: ShaktoolSegment.ArmPieceHeadBobBack,
+            AnchorsChain: false,
+            IsSaw: false);
 
         /// <summary>Defines output and back-hand motion for arm segment two.</summary>
         internal static readonly ShaktoolSegmentDefinition LeadingInnerArm = new ShaktoolSegmentDefinition(
             Contact: EnemyContact.IgnoresSamus,
             Stacking: EnemyStacking.JustBehindSamus,
             InitialOrbitAngle: RotationAngle.FromSteps(232),
-            IdleFrame: ShaktoolSegment.ArmPieceNormal,
+            InitialAnimation: ShaktoolSegment.ArmPieceNormal,
             Motion: ShaktoolSegmentMotion.OrbitPreviousSegment,
-            RelativeOrbitMagnitude: RotationAngle.FromStepFraction(3, 8),
-            RelativeAppearance: ShaktoolSegment.ArmPieceHeadBobFront,
-            OffsetsRenderAboveSamus: false,
-            RendersAboveHead: false);
+            AngularVelocity: RotationAngle.FromStepFraction(3, 8),
+            CollisionAnimation: ShaktoolSegment.ArmPieceHeadBobFront,
+            AnchorsChain: false,
+            IsSaw: false);
 
         /// <summary>Defines output and top-hand motion for the center segment.</summary>
         internal static readonly ShaktoolSegmentDefinition Head = new ShaktoolSegmentDefinition(
             Contact: EnemyContact.IgnoresSamus,
             Stacking: EnemyStacking.InFrontOfSamus,
             InitialOrbitAngle: RotationAngle.FromSteps(208),
-            IdleFrame: ShaktoolSegment.HeadAimingDown,
+            InitialAnimation: ShaktoolSegment.HeadAimingDown,
             Motion: ShaktoolSegmentMotion.OrbitAndOrientCenter,
-            RelativeOrbitMagnitude: RotationAngle.FromStepFraction(3, 4),
-            RelativeAppearance: ShaktoolSegment.HeadHeadBob,
-            OffsetsRenderAboveSamus: false,
-            RendersAboveHead: false);
+            AngularVelocity: RotationAngle.FromStepFraction(3, 4),
+            CollisionAnimation: ShaktoolSegment.HeadHeadBob,
+            AnchorsChain: false,
+            IsSaw: false);
 
         /// <summary>Defines output and front-hand motion for arm segment three.</summary>
         internal static readonly ShaktoolSegmentDefinition TrailingInnerArm = new ShaktoolSegmentDefinition(
             Contact: EnemyContact.IgnoresSamus,
             Stacking: EnemyStacking.JustBehindSamus,
             InitialOrbitAngle: RotationAngle.FromSteps(176),
-            IdleFrame: ShaktoolSegment.ArmPieceNormal,
+            InitialAnimation: ShaktoolSegment.ArmPieceNormal,
             Motion: ShaktoolSegmentMotion.OrbitPreviousSegment,
-            RelativeOrbitMagnitude: RotationAngle.FromStepFraction(5, 4),
-            RelativeAppearance: ShaktoolSegment.ArmPieceHeadBobFront,
-            OffsetsRenderAboveSamus: false,
-            RendersAboveHead: false);
+            AngularVelocity: RotationAngle.FromStepFraction(5, 4),
+            CollisionAnimation: ShaktoolSegment.ArmPieceHeadBobFront,
+            AnchorsChain: false,
+            IsSaw: false);
 
         /// <summary>Defines output and back-hand motion for arm segment four.</summary>
         internal static readonly ShaktoolSegmentDefinition TrailingOuterArm = new ShaktoolSegmentDefinition(
             Contact: EnemyContact.IgnoresSamus,
             Stacking: EnemyStacking.JustBehindSamus,
             InitialOrbitAngle: RotationAngle.FromSteps(152),
-            IdleFrame: ShaktoolSegment.ArmPieceNormal,
+            InitialAnimation: ShaktoolSegment.ArmPieceNormal,
             Motion: ShaktoolSegmentMotion.OrbitPreviousSegment,
-            RelativeOrbitMagnitude: RotationAngle.FromStepFraction(13, 8),
-            RelativeAppearance: ShaktoolSegment.ArmPieceHeadBobBack,
-            OffsetsRenderAboveSamus: false,
-            RendersAboveHead: false);
+            AngularVelocity: RotationAngle.FromStepFraction(13, 8),
+            CollisionAnimation: ShaktoolSegment.ArmPieceHeadBobBack,
+            AnchorsChain: false,
+            IsSaw: false);
 
         /// <summary>Defines output and front-hand motion for saw segment six.</summary>
         internal static readonly ShaktoolSegmentDefinition TrailingSaw = new ShaktoolSegmentDefinition(
             Contact: EnemyContact.None,
             Stacking: EnemyStacking.InFrontOfSamus,
             InitialOrbitAngle: RotationAngle.FromSteps(136),
-            IdleFrame: ShaktoolSegment.SawHandPrimaryPiece,
+            InitialAnimation: ShaktoolSegment.SawHandPrimaryPiece,
             Motion: ShaktoolSegmentMotion.DriveTailAndReverseAtWalls,
-            RelativeOrbitMagnitude: RotationAngle.FromStepFraction(15, 8),
-            RelativeAppearance: ShaktoolSegment.SawHandHeadBobFinalPiece,
-            OffsetsRenderAboveSamus: false,
-            RendersAboveHead: true);
+            AngularVelocity: RotationAngle.FromStepFraction(15, 8),
+            CollisionAnimation: ShaktoolSegment.SawHandHeadBobFinalPiece,
+            AnchorsChain: false,
+            IsSaw: true);
 
         /// <summary>Supplies segment zero through segment six in restore order.</summary>
         internal static readonly ShaktoolSegmentDefinition[] Segments = new[]

@@ -176,7 +176,7 @@ internal sealed partial class ShuttersBehavior : IEnemySpecies, IEnemyEntityFact
             action: settings.Wait is GrowingShutterWait.Timer
                 ? GrowingShutterAction.WaitForTimer
                 : GrowingShutterAction.WaitForProximity,
-            anchorY: place.Position.Y.Whole,
+            spawnY: place.Position.Y.Whole,
             growth: settings.Growth)
         {
             ActivationTimer = UpdateCountdown.For(
@@ -251,7 +251,7 @@ internal sealed partial class ShuttersBehavior : IEnemySpecies, IEnemyEntityFact
                     camera) =>
                 {
                     // Any growth other than Up is handled as downward growth.
-                    if (state.Growth == GrowingShutterGrowth.Up)
+                    if (state.Growth == VerticalDirection.Up)
                     {
                         GrowShutterUp(settings, place, state, samus);
                     }
@@ -407,7 +407,7 @@ internal sealed partial class ShuttersBehavior : IEnemySpecies, IEnemyEntityFact
             // This adds to any displacement already set this update, where the vertical shutters
             // overwrite the Y part.
             samus.Kinematics.ExtraDisplacement +=
-                new Offset16<RoomPixels>(X: 0, displacement);
+                new Offset16<RoomPixels>(0, displacement);
         }
     }
 
@@ -478,10 +478,10 @@ internal sealed partial class ShuttersBehavior : IEnemySpecies, IEnemyEntityFact
     {
         // The solid contact must resolve to this very place, and Samus must also be requesting a
         // body attack. Touching the shutter without a body attack does not count.
-        return samus.Kinematics.SolidEnemyContacts
-                .NamedPlace(_places.InUpdateOrder)
+        return SolidContactPlaceCombination.NamedPlace<ISolidEnemy>(
+                samus.Kinematics.SolidEnemyContacts, _places.InUpdateOrder)
             == place
-            && samus.HorizontalSpeed.BodyAttack != BodyAttackRequest.None;
+            && samus.HorizontalSpeed.BodyAttack != SamusBodyAttack.None;
     }
 
     /// <summary>

@@ -9,5 +9,5 @@ internal static partial class NinjaSpacePirateCadenceDefinitions
     /// <summary>
     /// Offset 0 puts claw attack updates at the start of each 64-long interval.
     /// </summary>
-    internal static readonly UpdateCadence ClawAttack = new(CadenceInterval: 64, CadenceOffset: 0);
+    internal static readonly UpdateCadence ClawAttack = new(period: 64, phase: 0);
 }

@@ -20,7 +20,7 @@ internal static partial class SpacePirateHitboxes
         EnemyHitboxReactionCheck.Checked(
             SpacePirateCollisionDefinitions.Frames,
             SpacePirateCollisionDefinitions.Frames.SelectMany((frame) => frame.Value),
-            enemy: "the Space Pirates",
+            species: "the Space Pirates",
             [EnemyReaction.OrdinaryTouch, SpacePirateReactions.Touch],
             [EnemyReaction.OrdinaryShot, SpacePirateReactions.Shot,
                 SpacePirateReactions.GoldNinjaVulnerableHitboxShot,

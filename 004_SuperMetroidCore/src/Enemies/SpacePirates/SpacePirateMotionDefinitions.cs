@@ -20,16 +20,16 @@ internal static partial class SpacePirateMotionDefinitions
 
     /// <summary>The wall jump's two preset angles and their shared clockwise gyration.</summary>
     internal static WallSpacePirateJump SlowWallJump { get; } = new(
-        InitialAngle: RotationAngle.FromSteps(190), EndAngle: RotationAngle.FromSteps(66),
-        TurnPerFrame: RotationAngle.FromSteps(2));
+        LeftTarget: RotationAngle.FromSteps(190), RightTarget: RotationAngle.FromSteps(66),
+        TurnPerUpdate: RotationAngle.FromSteps(2));
 
     /// <summary>
     /// The fast jump turns twice as many steps per frame as the slow one, and each of its end
     /// angles lies two steps further out.
     /// </summary>
     internal static WallSpacePirateJump FastWallJump { get; } = new(
-        InitialAngle: RotationAngle.FromSteps(192), EndAngle: RotationAngle.FromSteps(64),
-        TurnPerFrame: RotationAngle.FromSteps(4));
+        LeftTarget: RotationAngle.FromSteps(192), RightTarget: RotationAngle.FromSteps(64),
+        TurnPerUpdate: RotationAngle.FromSteps(4));
 
     /// <summary>The walking range: the 128-pixel activation radius, the 32-pixel flinch reach, and the 16-pixel firing band.</summary>
     internal const int NinjaActivationDistance = 128;

@@ -326,7 +326,7 @@ internal sealed partial class WalkingSpacePirateBehavior : IEnemySpecies, IEnemy
     internal sealed class LaserBehavior : EnemyProjectileMotionBehavior<SingleMotion>, IEnemyProjectileCues<SpacePirateProjectileCue>
     {
         internal EnemyProjectileStates<PirateLaserState> Lasers { get; } = new();
-        public LaserBehavior() : base(null) { }
+        public LaserBehavior() : base() { }
         internal override void Move(EnemyProjectileMotionContext context, SingleMotion motion) => FlyPirateLaser(this, context.Projectile, context.Camera);
         public void RunCue(EnemyProjectileCueContext context, SpacePirateProjectileCue cue)
         {

@@ -20,8 +20,8 @@ internal static partial class WorkRobotMoveStepDefinitions
     WallAnimation = WorkRobotSegment.FacingLeftHitWallMovingForwards,
     Ledge = new(
       HorizontalDirection.Left,
-      SideAnimation: WorkRobotSegment.ApproachingFallLeft,
-      ClearsWhenLookingAt: HorizontalDirection.Right
+      FallAnimation: WorkRobotSegment.ApproachingFallLeft,
+      FallFacing: HorizontalDirection.Right
     ),
   };
 
@@ -47,8 +47,8 @@ internal static partial class WorkRobotMoveStepDefinitions
     WallAnimation = WorkRobotSegment.FacingLeftWalkingForwards,
     Ledge = new(
       HorizontalDirection.Right,
-      SideAnimation: WorkRobotSegment.ApproachingFallRight,
-      ClearsWhenLookingAt: HorizontalDirection.Left
+      FallAnimation: WorkRobotSegment.ApproachingFallRight,
+      FallFacing: HorizontalDirection.Left
     ),
   };
 
@@ -67,8 +67,8 @@ internal static partial class WorkRobotMoveStepDefinitions
     WallAnimation = WorkRobotSegment.FacingRightHitWallMovingForwards,
     Ledge = new(
       HorizontalDirection.Right,
-      SideAnimation: WorkRobotSegment.ApproachingFallRight,
-      ClearsWhenLookingAt: HorizontalDirection.Left
+      FallAnimation: WorkRobotSegment.ApproachingFallRight,
+      FallFacing: HorizontalDirection.Left
     ),
   };
 
@@ -91,8 +91,8 @@ internal static partial class WorkRobotMoveStepDefinitions
     WallAnimation = WorkRobotSegment.FacingLeftWalkingForwards,
     Ledge = new(
       HorizontalDirection.Left,
-      SideAnimation: WorkRobotSegment.ApproachingFallLeft,
-      ClearsWhenLookingAt: HorizontalDirection.Right
+      FallAnimation: WorkRobotSegment.ApproachingFallLeft,
+      FallFacing: HorizontalDirection.Right
     ),
   };
 

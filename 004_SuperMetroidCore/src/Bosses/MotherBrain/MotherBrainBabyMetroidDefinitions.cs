@@ -19,6 +19,6 @@ internal static partial class MotherBrainBabyMetroidDefinitions
         EnemyContact.None,
         EnemyProcessing.OffScreen | EnemyProcessing.Animates,
         EnemyPresence.None,
-        AppliesAccessHoldback: false,
+        false,
         EnemySpawnSettings.None);
 }

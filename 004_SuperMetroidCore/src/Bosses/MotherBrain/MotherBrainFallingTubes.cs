@@ -21,6 +21,8 @@ internal static partial class MotherBrainFallingTubes
             def.KeepsUpdatingOffScreen
                 ? EnemyProcessing.Live | EnemyProcessing.UpdatesOffScreen
                 : EnemyProcessing.Live,
-            SpawnSettings: new MotherBrainTubeSpawnSettings(piece));
+            EnemyPresence.None,
+            false,
+            new MotherBrainTubeSpawnSettings(piece));
     }
 }

@@ -539,7 +539,7 @@ internal sealed partial class CeresRidleyFlight : IStateGraphNode
                 EnemyDefinitionId.CeresGetawayChamberWall, EnemyPlacing.At(position),
                 EnemyContact.None,
                 EnemyProcessing.OffScreen | EnemyProcessing.Animates,
-                EnemyPresence.Hidden, settings: settings),
+                EnemyPresence.Hidden, false, settings),
             settings,
             _getawayWalls.CreateGetawayChamberWall);
         _lifecycle.SetUpSpawnedEnemy(

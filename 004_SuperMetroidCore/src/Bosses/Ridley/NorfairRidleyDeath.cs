@@ -183,8 +183,10 @@ internal sealed partial class NorfairRidleyDeath : IEnemyJoiningFactory<RidleyBr
                 EnemyDefinitionId.RidleyBreakupPiece,
                 EnemyPlacing.At(Position16<RoomPixels>.Zero),
                 EnemyContact.IgnoresSamus,
-                Processing: EnemyProcessing.OffScreen | EnemyProcessing.Animates,
-                ExtraSpawnSettings: settings);
+                EnemyProcessing.OffScreen | EnemyProcessing.Animates,
+                EnemyPresence.None,
+                false,
+                settings);
             // Passing this instance makes it the factory whose CreateJoining builds each fragment.
             _lifecycle.SpawnEnemy(new JoiningEnemySpawn<RidleyBreakupSource, RidleyExplosionSpawnSettings>(
                 placement,

@@ -253,6 +253,17 @@ internal static partial class TorizoProjectileAnimations
         return result;
     }
 
+    /// <summary>
+    /// A Torizo burst plays its five pictures at 4 updates each, like the Chozo orb's, and then
+    /// deletes the projectile.
+    /// </summary>
+    private static IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, TorizoProjectileCue>[] BurstingThenDelete<TCue>(this FlareBurst burst)
+        where TCue : TorizoProjectileCue =>
+        [
+            .. FlareBurst.Steady<TorizoProjectileCue>(burst, 4),
+            Cue(new TorizoProjectileCue.Signal(TorizoProjectileCueKind.Delete))
+        ];
+
     /// <summary>Plays the segments in turn after the previous one, holding on the last.</summary>
     private static Animation<TorizoProjectileSegment> Following(TorizoProjectileSegment previous, TorizoProjectileSegment[] segments) =>
         new([Segments.Whole(previous), .. segments.Select(Segments.Whole)], AnimationEnd.Holds);

@@ -1,11 +1,10 @@
 namespace SuperMetroid.Core.Samus.Movement;
 
 /// <summary>
-/// How a rise that meets a ceiling ends: Immediate stops the rise and turns Samus to fall from
-/// rest on the frame of the hit; Gradual only clears the speed, so gravity turns her at the apex.
+/// How a rise that meets a ceiling ends. Immediate turns Samus to fall from rest on the frame of
+/// the hit.
 /// </summary>
 public enum SamusCeilingResponse
 {
     Immediate,
-    Gradual,
 }

@@ -327,7 +327,7 @@ internal static partial class SamusPosturePoseTransitions
 
     /// <summary>
     /// Landing sequence: a landing with no bounce at vertical speed 3 or more starts the first
-    /// bounce. A first bounce that is Idle and Unbounced gets a second bounce. Every other case
+    /// bounce. A morph ball's first bounce gets a second bounce. Every other case
     /// settles on the ground, including a slow first landing.
     /// </summary>
     public static void ApplyMorphBallLanding(SamusState samus)
@@ -352,10 +352,10 @@ internal static partial class SamusPosturePoseTransitions
         else if (bounceState
                      is
                      {
-                         // Morph ball needs both Idle and Unbounced for the second bounce. Spring
+                         // Morph ball needs its own first bounce for the second bounce. Spring
                          // ball checks only Rebound.
-                         Ball: SamusBallBounceAttempt.Idle,
-                         Rebound: SamusRebound.Unbounced
+                         Ball: SamusBouncingBall.MorphBall,
+                         Rebound: SamusBallRebound.First
                      })
         {
             samus.MorphBallBounceState =
@@ -404,7 +404,7 @@ internal static partial class SamusPosturePoseTransitions
         }
 
         // Same sequence as ApplyMorphBallLanding, but the second bounce depends only on Rebound
-        // being Unbounced.
+        // being First.
         if (samus.MorphBallBounceState is not
                 SamusBallBounce
                     bounceState)
@@ -424,7 +424,7 @@ internal static partial class SamusPosturePoseTransitions
         }
         else if (bounceState is
                  {
-                     Rebound: SamusRebound.Unbounced
+                     Rebound: SamusBallRebound.First
                  })
         {
             samus.MorphBallBounceState =

@@ -3,6 +3,7 @@ using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Samus.Drawing;
+using SuperMetroid.Core.Samus.Grapple;
 using SuperMetroid.Core.Samus.Poses;
 using SuperMetroid.Core.Spatial;
 
@@ -146,6 +147,35 @@ internal static partial class SamusAerialMovement
         BlockMoveResult vertical = StepVerticalWithSpeedCalculations(
             terrain, samus, frameCounter, out bool hitCeiling, out bool movingDown, SamusCeilingResponse.Immediate);
         return new AerialMovementResult(movingDown && vertical.Collided, hitCeiling);
+    }
+
+    /// <summary>
+    /// Samus flung off a grapple swing: the swing's speed carries her the way she faces, braking as
+    /// it goes, while she rises and falls under gravity. The flight ends when she meets a wall or
+    /// the floor or a ceiling, or once the swing's speed is spent.
+    /// </summary>
+    internal static GrappleMovementResult StepReleasedFromGrapple(
+        SamusTerrain terrain,
+        SamusState samus,
+        GameplayAction controllerInput,
+        int frameCounter)
+    {
+        Ensure.NotNull(terrain);
+        Ensure.NotNull(samus);
+
+        SamusHorizontalSpeedState speed = samus.HorizontalSpeed;
+        speed.SelectSpeedsFor(samus.LiquidPhysics.DetermineMovementMedium(samus));
+        UnsignedSixteenSixteen baseSpeed = speed.CalculateBaseSpeed(SamusPoseMetadata.ReadMovementType(samus));
+        BlockMoveResult sideways = SamusTerrainMoves.MoveStoppingAtWalls(
+            terrain, samus, SamusHorizontalDisplacement.ForPoseDirection(samus, baseSpeed));
+        BlockMoveResult vertical = StepVerticalWithSpeedCalculations(
+            terrain, samus, frameCounter, out _, out _, SamusCeilingResponse.Immediate);
+        if (sideways.Collided || vertical.Collided || speed.AccelerationMode == SamusAccelerationMode.Accelerating)
+        {
+            samus.Grapple.ReleasedMovementActive = false;
+        }
+
+        return new GrappleMovementResult(samus.Grapple.Phase);
     }
 
     /// <summary>

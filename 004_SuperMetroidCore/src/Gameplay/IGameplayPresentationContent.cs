@@ -5,8 +5,9 @@ using SuperMetroid.Core.Fx.Artwork;
 using SuperMetroid.Core.Hud.Artwork;
 using SuperMetroid.Core.Map;
 using SuperMetroid.Core.Progression;
+using SuperMetroid.Core.Samus.Artwork;
 
-namespace SuperMetroid.Core.Samus.Artwork;
+namespace SuperMetroid.Core.Gameplay;
 
 /// <summary>
 /// The installed presentation content gameplay reads: the HUD, the power bomb glow, the escape's

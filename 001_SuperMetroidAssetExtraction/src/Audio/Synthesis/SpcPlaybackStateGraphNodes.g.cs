@@ -205,19 +205,19 @@ internal readonly partial struct SpcMusicCutKey : global::SuperMetroid.Core.ISta
 
 internal sealed partial record SpcMusicDefinitionBundle : global::SuperMetroid.Core.IStateGraphNode, global::System.IEquatable<SpcMusicDefinitionBundle>
 {
-	private readonly global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicTrackMetadata> _tracks;
-	private readonly global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicPhraseMetadata> _phrases;
-	private readonly global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicProgramMetadata> _programs;
-	public SpcMusicDefinitionBundle(global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicTrackMetadata> Tracks, global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicPhraseMetadata> Phrases, global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicProgramMetadata> Programs)
+	private readonly global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicTrackMetadata> _tracks;
+	private readonly global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicPhraseMetadata> _phrases;
+	private readonly global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicProgramMetadata> _programs;
+	public SpcMusicDefinitionBundle(global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicTrackMetadata> Tracks, global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicPhraseMetadata> Phrases, global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicProgramMetadata> Programs)
 	{
 		_tracks = Tracks;
 		_phrases = Phrases;
 		_programs = Programs;
 	}
 	private global::System.Type EqualityContract => typeof(SpcMusicDefinitionBundle);
-	public global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicTrackMetadata> Tracks { get => _tracks; init => _tracks = value; }
-	public global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicPhraseMetadata> Phrases { get => _phrases; init => _phrases = value; }
-	public global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicProgramMetadata> Programs { get => _programs; init => _programs = value; }
+	public global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicTrackMetadata> Tracks { get => _tracks; init => _tracks = value; }
+	public global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicPhraseMetadata> Phrases { get => _phrases; init => _phrases = value; }
+	public global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicProgramMetadata> Programs { get => _programs; init => _programs = value; }
 	private void __StateWriteRestoreOrder_SuperMetroid_AssetExtraction_Audio_Synthesis_SpcMusicDefinitionBundle(global::SuperMetroid.Core.IStateGraphWriter __writer)
 	{
 		__writer.Fields(3);
@@ -265,9 +265,9 @@ internal sealed partial record SpcMusicDefinitionBundle : global::SuperMetroid.C
 			new global::System.Func<global::SuperMetroid.Core.IStateGraphReader, SpcMusicDefinitionBundle>(__reader => new SpcMusicDefinitionBundle(__reader, default(global::SuperMetroid.Core.StateGraphRestore))),
 			new global::System.Action<SpcMusicDefinitionBundle, global::SuperMetroid.Core.IStateGraphVisitor>((__value, __visitor) => __value.__StateVisit_SuperMetroid_AssetExtraction_Audio_Synthesis_SpcMusicDefinitionBundle(__visitor)),
 			null);
-		__registry.Sequence<global::SuperMetroid.AssetExtraction.Audio.AudioMusicTrackMetadata>();
-		__registry.Sequence<global::SuperMetroid.AssetExtraction.Audio.AudioMusicPhraseMetadata>();
-		__registry.Sequence<global::SuperMetroid.AssetExtraction.Audio.AudioMusicProgramMetadata>();
+		__registry.Sequence<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicTrackMetadata>();
+		__registry.Sequence<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicPhraseMetadata>();
+		__registry.Sequence<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicProgramMetadata>();
 	}
 	private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_AssetExtraction_Audio_Synthesis_SpcMusicDefinitionBundle_0 = new global::SuperMetroid.Core.StateGraphField("SuperMetroid.AssetExtraction.Audio.Synthesis.SpcMusicDefinitionBundle", "Tracks");
 	private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_AssetExtraction_Audio_Synthesis_SpcMusicDefinitionBundle_1 = new global::SuperMetroid.Core.StateGraphField("SuperMetroid.AssetExtraction.Audio.Synthesis.SpcMusicDefinitionBundle", "Phrases");
@@ -301,18 +301,18 @@ internal sealed partial record SpcMusicDefinitionBundle : global::SuperMetroid.C
 	public override global::System.Int32 GetHashCode()
 	{
 		return ((global::System.Collections.Generic.EqualityComparer<global::System.Type>.Default.GetHashCode(EqualityContract) * -1521134295
-			+ global::System.Collections.Generic.EqualityComparer<global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicTrackMetadata>>.Default.GetHashCode(_tracks)) * -1521134295
-			+ global::System.Collections.Generic.EqualityComparer<global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicPhraseMetadata>>.Default.GetHashCode(_phrases)) * -1521134295
-			+ global::System.Collections.Generic.EqualityComparer<global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicProgramMetadata>>.Default.GetHashCode(_programs);
+			+ global::System.Collections.Generic.EqualityComparer<global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicTrackMetadata>>.Default.GetHashCode(_tracks)) * -1521134295
+			+ global::System.Collections.Generic.EqualityComparer<global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicPhraseMetadata>>.Default.GetHashCode(_phrases)) * -1521134295
+			+ global::System.Collections.Generic.EqualityComparer<global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicProgramMetadata>>.Default.GetHashCode(_programs);
 	}
 	public global::System.Boolean Equals(global::SuperMetroid.AssetExtraction.Audio.Synthesis.SpcMusicDefinitionBundle? other)
 	{
 		return ReferenceEquals(this, other)
 			|| other is not null
 			&& EqualityContract == other.EqualityContract
-			&& global::System.Collections.Generic.EqualityComparer<global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicTrackMetadata>>.Default.Equals(_tracks, other._tracks)
-			&& global::System.Collections.Generic.EqualityComparer<global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicPhraseMetadata>>.Default.Equals(_phrases, other._phrases)
-			&& global::System.Collections.Generic.EqualityComparer<global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicProgramMetadata>>.Default.Equals(_programs, other._programs);
+			&& global::System.Collections.Generic.EqualityComparer<global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicTrackMetadata>>.Default.Equals(_tracks, other._tracks)
+			&& global::System.Collections.Generic.EqualityComparer<global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicPhraseMetadata>>.Default.Equals(_phrases, other._phrases)
+			&& global::System.Collections.Generic.EqualityComparer<global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicProgramMetadata>>.Default.Equals(_programs, other._programs);
 	}
 	private SpcMusicDefinitionBundle(global::SuperMetroid.AssetExtraction.Audio.Synthesis.SpcMusicDefinitionBundle original)
 	{
@@ -320,7 +320,7 @@ internal sealed partial record SpcMusicDefinitionBundle : global::SuperMetroid.C
 		_phrases = original._phrases;
 		_programs = original._programs;
 	}
-	public void Deconstruct(out global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicTrackMetadata> Tracks, out global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicPhraseMetadata> Phrases, out global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.AudioMusicProgramMetadata> Programs)
+	public void Deconstruct(out global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicTrackMetadata> Tracks, out global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicPhraseMetadata> Phrases, out global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.AssetExtraction.Audio.Synthesis.AudioMusicProgramMetadata> Programs)
 	{
 		Tracks = this.Tracks;
 		Phrases = this.Phrases;

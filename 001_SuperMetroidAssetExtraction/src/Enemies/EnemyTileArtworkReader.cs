@@ -1,5 +1,6 @@
 using System.Text.Json;
 using SuperMetroid.AssetExtraction.Artwork;
+using SuperMetroid.AssetExtraction.CartridgeTables;
 using SuperMetroid.AssetExtraction.Assets;
 using SuperMetroid.AssetExtraction.Bosses;
 using SuperMetroid.AssetExtraction.Bosses.Crocomire;
@@ -189,10 +190,7 @@ internal sealed partial class EnemyTileArtworkReader
                 .Select(source => EnemyDefinitionIds.HeaderPointer(
                     source.DefinitionId))
                 .Concat(EnemyTileSourceDefinitions.Unplaced.Select(artwork =>
-                    EnemyTileArtworkFormat.SingleHeaderPointer(
-                        EnemyTileSourceDefinitions.HeaderNamesByIdentity[
-                            UnplacedEnemyArtworkKeys.Installed.Of(artwork)],
-                        artwork.ToString()))));
+                    EnemyHeaderWords.UnplacedArtworkHeaders.Word(artwork))));
         // Open does not check the count of this map. A set comparison is the only check on its
         // keys. Because the keys are unique, SetEquals requires the keys to be exactly the import
         // keys of the mouth-stage heads.

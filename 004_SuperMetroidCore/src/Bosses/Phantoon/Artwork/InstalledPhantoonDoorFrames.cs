@@ -24,7 +24,7 @@ public sealed partial class InstalledPhantoonDoorFrames : IRoomObjectFamilyPictu
     /// </summary>
     IReadOnlyDictionary<RoomObjectDraw, RoomObjectFrameImage> IRoomObjectFamilyPictures.Pictures =>
         Images.All.ToDictionary(
-            picture => PhantoonDoorDraws.Family.Of(picture.Key),
+            picture => (RoomObjectDraw)PhantoonDoorDraws.Family.Of(picture.Key),
             picture => picture.Value);
 
     private void __StateWriteRestoreOrder_SuperMetroid_Core_Bosses_Phantoon_Artwork_InstalledPhantoonDoorFrames(IStateGraphWriter __writer)
@@ -79,7 +79,7 @@ public sealed partial class InstalledPhantoonDoorFrames : IRoomObjectFamilyPictu
             null);
         // The enum and the generic frame-images type are registered here so that the saved Images
         // value can be described.
-        __registry.Enum<PhantoonDoorDraw>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorDraw", []), isFlagsEnum: false);
+        __registry.Enum<PhantoonDoorDraw>(new StateGraphName("SuperMetroid.Core.Bosses.Phantoon.PhantoonDoorDraw", []), false);
         RoomObjectFrameImages<PhantoonDoorDraw>.__StateRegister(__registry);
     }
 

@@ -36,6 +36,9 @@ public sealed partial class CartridgeImportAddressSpace : ISnesAddressSpace
         return new CartridgeImportAddressSpace(stream.ToArray());
     }
 
+    /// <summary>The SHA-256 of the image, copier header left out, as upper-case hex.</summary>
+    public string Sha256 => Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(image));
+
     /// <summary>The image's length in bytes, copier header left out.</summary>
     public int ByteCount => image.Length;
 

@@ -82,7 +82,7 @@ internal sealed partial class EnemyTileArtworkReader
         // never compares them with the contents of the files.
         if (manifest.Version != EnemyTileArtworkFiles.ManifestVersion ||
             !string.Equals(manifest.SourceCartridgeSha256,
-                EnemyTileArtworkFiles.SourceCartridgeSha256,
+                EnemyTileArtworkFiles.SourceCartridgeSha256(importDirectory),
                 StringComparison.OrdinalIgnoreCase) ||
             manifest.Entries is null ||
             manifest.Entries.Count !=

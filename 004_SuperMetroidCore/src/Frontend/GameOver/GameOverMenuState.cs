@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Frontend.GameOver;
 
 /// The game-over title screen.  Continue or title is chosen with the cursor
 /// and reported through Outcome once the closing fade has finished.
-public sealed partial class GameOverMenuState : IMenuFrontendScreen
+public sealed partial class GameOverMenuState : IMenuFrontendScreen, IComposedFrontendScene<LayeredScene>
 {
     private InstalledSpriteSheets spriteSheets;
     private readonly AudioQueues audio;

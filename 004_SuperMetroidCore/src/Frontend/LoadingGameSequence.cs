@@ -123,12 +123,12 @@ internal sealed partial class LoadingGameSequence(FrontendSession session) : IFr
         {
             // The fade-in starts from black, so black is published again on the update the wait
             // ends.
-            session.BeginGameplayFadeIn(handoff: GameplayFadeTarget.CeresArrival);
+            session.BeginGameplayFadeIn(target: GameplayFadeTarget.CeresArrival);
             session.display.PublishBlack();
         },
         [GameLoadingCompletion.GameplayFadeIn] = (live) =>
         {
-            session.BeginGameplayFadeIn(handoff: GameplayFadeTarget.Gameplay);
+            session.BeginGameplayFadeIn(target: GameplayFadeTarget.Gameplay);
             session.display.PublishBlack();
         },
         [GameLoadingCompletion.MainGameplay] = (live) =>

@@ -101,7 +101,8 @@ public static partial class GameplayEffectCapture
 
     public static ColourAddWindowLayer? CaptureMorphBallEyeBeam(MorphBallEyeBeamCone beam, Position16<RoomPixels> cameraPosition)
     {
-        if (beam.Phase == MorphBallEyeWeapon.MorphBallEyeBeamPhase.Inactive)
+        // A beam that is asked for but not yet started has no width to show.
+        if (beam.Phase == MorphBallEyeBeamPhase.PendingInitialization)
         {
             return null;
         }

@@ -184,11 +184,12 @@ static partial class AudioClipExporter {
                 $"{sound} plays what {context?.ToString() ?? "the shared sounds"} cannot play: {string.Join("; ", unplayable)}.");
         var policy = Policy(key.Library, key.Command, effect.Policy);
         var shape = RenderShape(catalog, root, files, scans, effect, key, context);
-        var clip = new InstalledSoundEffectClip(sound, policy, shape);
         // ToArray forces the lazy sequence, so any per-bank renders happen now, inside this
         // parallel iteration.
-        clip.ByDataSet = DataSetShapes(catalog, root, files, scans, effect, key, context, shape).ToArray();
-        return clip;
+        return new InstalledSoundEffectClip(sound, policy, shape)
+        {
+            ByDataSet = DataSetShapes(catalog, root, files, scans, effect, key, context, shape).ToArray(),
+        };
     }
 
     private static InstalledSoundEffectShape RenderShape(

@@ -70,6 +70,8 @@ internal enum SoundEffectSlide
    Off,
    Sliding,
    SlidingLegato,
+   /// <summary>A slide that a new sound leaves to start again at its next note.</summary>
+   NextNote,
 }
 
 /// <summary>Names the two slide command forms: plain and legato.</summary>

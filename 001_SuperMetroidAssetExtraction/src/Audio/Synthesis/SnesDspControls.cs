@@ -19,10 +19,10 @@ internal readonly partial struct SnesDspControls(ManagedSnesDsp dsp)
 internal readonly partial struct SnesDspGlobalControls(ManagedSnesDsp dsp)
 {
     public void WriteMasterVolume(DspStereoSide side, int volume) =>
-        Write(side == DspStereoSide.Left ? DspGlobalRegister.LeftMasterVolume : DspGlobalRegister.RightMasterVolume, SignedRegisterByte(volume));
+        Write(side == DspStereoSide.Left ? DspGlobalRegister.MasterVolumeLeft : DspGlobalRegister.MasterVolumeRight, SignedRegisterByte(volume));
 
     public void WriteEchoVolume(DspStereoSide side, int volume) =>
-        Write(side == DspStereoSide.Left ? DspGlobalRegister.LeftEchoVolume : DspGlobalRegister.RightEchoVolume, SignedRegisterByte(volume));
+        Write(side == DspStereoSide.Left ? DspGlobalRegister.EchoVolumeLeft : DspGlobalRegister.EchoVolumeRight, SignedRegisterByte(volume));
 
     public void KeyOn(DspVoiceMask voices) => Write(DspGlobalRegister.KeyOn, voices);
     public void KeyOff(DspVoiceMask voices) => Write(DspGlobalRegister.KeyOff, voices);

@@ -13,7 +13,7 @@ internal static partial class SpcDriverSnapshot
     /// Each value must fit 0..255. A failing value throws after the earlier ones have already been
     /// appended.
     /// </summary>
-    public static void AddBytes(List<byte> state, ReadOnlySpan<int> values)
+    public static void AddBytes(List<byte> state, params ReadOnlySpan<int> values)
     {
         foreach (var value in values)
         {
@@ -61,7 +61,7 @@ internal static partial class SpcDriverSnapshot
     /// Low byte first: $1234 becomes 34 12. Each value must fit 0..65535 or the call throws partway
     /// through.
     /// </summary>
-    public static void AddWords(List<byte> state, ReadOnlySpan<int> words)
+    public static void AddWords(List<byte> state, params ReadOnlySpan<int> words)
     {
         foreach (var value in words)
         {

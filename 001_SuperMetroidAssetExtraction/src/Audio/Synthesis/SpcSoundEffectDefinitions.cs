@@ -305,10 +305,10 @@ internal static partial class SpcSoundEffectDefinitions
         new Dictionary<SoundEffectLibrary, SoundLibraryAllocation>
         {
             [SoundEffectLibrary.Library1] =
-                new(StartId: 934, Capacity: 4),
+                new(934, 4),
             [SoundEffectLibrary.Library2] =
-                new(StartId: 1094, Capacity: 2),
+                new(1094, 2),
             [SoundEffectLibrary.Library3] =
-                new(StartId: 1150, Capacity: 2),
+                new(1150, 2),
         }.ToFrozenDictionary();
 }

@@ -1,6 +1,5 @@
 using System;
 using SuperMetroid.Core.Audio;
-using static SuperMetroid.AssetExtraction.Audio.Synthesis.SpcAudioState;
 using static SuperMetroid.AssetExtraction.Audio.Synthesis.SpcSoundEffectDefinitions;
 using static SuperMetroid.AssetExtraction.Audio.Synthesis.SpcSoundPolicyCodec;
 

@@ -140,7 +140,7 @@ internal static partial class MapSourceDefinitions
 
 		/// <summary>Major boss rewards occupy bit values 1, 2, and 4.</summary>
 		internal static readonly ImmutableArray<DefeatedBosses> BossSlotFlags =
-			[DefeatedBosses.Kraid, DefeatedBosses.Phantoon, DefeatedBosses.Draygon];
+			[DefeatedBosses.AreaBoss, DefeatedBosses.AreaMiniBoss, DefeatedBosses.AreaTorizo];
 	}
 
 	/// <summary>Exact menu-wide indexed palette and color-addition programs.</summary>

@@ -28,7 +28,7 @@ internal static partial class RoomFxRecordWords
             [RoomFxType.TourianEntranceStatue] = 0x26,
             [RoomFxType.CeresRidley] = 0x28,
             [RoomFxType.CeresElevator] = 0x2A,
-            [RoomFxType.Haze] = 0x2C
+            [RoomFxType.CeresHaze] = 0x2C
         });
 
     /// <summary>

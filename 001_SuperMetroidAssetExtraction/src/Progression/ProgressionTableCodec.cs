@@ -301,7 +301,7 @@ public static partial class ProgressionTableCodec
     }
 
     private static readonly DefeatedBosses[] BossFlagBits =
-        [DefeatedBosses.Kraid, DefeatedBosses.Phantoon, DefeatedBosses.Draygon];
+        [DefeatedBosses.AreaBoss, DefeatedBosses.AreaMiniBoss, DefeatedBosses.AreaTorizo];
 
     public static void ReadUsedStations(
         ReadOnlySpan<byte> table,

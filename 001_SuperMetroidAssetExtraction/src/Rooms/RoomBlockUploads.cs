@@ -124,7 +124,7 @@ internal static partial class RoomBlockUploads
         foreach (var room in RetailRooms.All)
         {
             // Ceres membership is decided per room, so every state of a room shares it.
-            var ceres = room.Area == AreaId.CeresStation;
+            var ceres = room.Area == AreaId.Ceres;
             foreach (var state in RoomStateLists.GetStates(room))
             {
                 var tileset = RoomTilesets.Get(state.GraphicsSet);

@@ -102,12 +102,12 @@ public static partial class RoomScrollOverreadFiles
     }
 
     /// <summary>
-    /// Any stored byte other than 0 or 1 reads as Red, so every byte maps to some state.
+    /// Any stored byte other than 0 or 1 reads as Open, so every byte maps to some state.
     /// </summary>
     private static RoomScrollState CellOf(byte stored) => stored switch
     {
-        0 => RoomScrollState.Blue,
-        1 => RoomScrollState.Yellow,
-        _ => RoomScrollState.Red,
+        0 => RoomScrollState.Closed,
+        1 => RoomScrollState.OpenAlignedToTop,
+        _ => RoomScrollState.Open,
     };
 }

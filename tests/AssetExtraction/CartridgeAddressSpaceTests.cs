@@ -34,6 +34,23 @@ public class CartridgeAddressSpaceTests
     }
 
     [Fact]
+    public void TheImageDigestLeavesTheCopierHeaderOutAndTellsImagesApart()
+    {
+        byte[] image = new byte[0x8000];
+        image[0x10] = 0x5A;
+        byte[] headered = new byte[0x200 + 0x8000];
+        headered[0x7] = 0xFF;
+        image.CopyTo(headered, 0x200);
+        byte[] other = (byte[])image.Clone();
+        other[0x10] = 0x5B;
+
+        string digest = new CartridgeImportAddressSpace(image).Sha256;
+        Assert.Equal(Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(image)), digest);
+        Assert.Equal(digest, new CartridgeImportAddressSpace(headered).Sha256);
+        Assert.NotEqual(digest, new CartridgeImportAddressSpace(other).Sha256);
+    }
+
+    [Fact]
     public void WorkRamAndAddressesPastTheImageHoldNoCartridgeBytes()
     {
         var bus = new CartridgeImportAddressSpace(new byte[2 * 0x8000]);

@@ -1,15 +1,16 @@
 using System.Buffers.Binary;
 using System.Security.Cryptography;
 using System.Text;
+using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction;
 
 /// <summary>
-/// Builds the content identity of a selected presentation: a SHA-256 over the domain name and
-/// every labelled value appended to it, each length-prefixed so that neighbouring values cannot
-/// run into one another. The identity is the hash in hexadecimal.
+/// A content identity built from labelled entries: each entry is hashed as its label and its value,
+/// both length-prefixed, so neighbouring entries can never run into each other. The identity is the
+/// SHA-256 of the tag and every entry, as upper-case hex.
 /// </summary>
-internal sealed partial class SelectedPresentationHash
+public sealed partial class SelectedPresentationHash
 {
     private readonly IncrementalHash hash = IncrementalHash.CreateHash(HashAlgorithmName.SHA256);
 
@@ -17,33 +18,53 @@ internal sealed partial class SelectedPresentationHash
     {
     }
 
-    /// <summary>The identity of what <paramref name="content"/> appends under <paramref name="domain"/>.</summary>
-    internal static string Create(string domain, Action<SelectedPresentationHash> content)
+    /// <summary>The identity of <paramref name="tag"/> and whatever <paramref name="append"/> adds.</summary>
+    public static string Create(string tag, Action<SelectedPresentationHash> append)
     {
-        ArgumentNullException.ThrowIfNull(content);
-        SelectedPresentationHash built = new();
-        built.AppendName("domain", domain);
-        content(built);
-        return Convert.ToHexString(built.hash.GetHashAndReset());
+        ArgumentNullException.ThrowIfNull(tag);
+        ArgumentNullException.ThrowIfNull(append);
+        var content = new SelectedPresentationHash();
+        using (content.hash)
+        {
+            content.AppendText(tag);
+            append(content);
+            return Convert.ToHexString(content.hash.GetHashAndReset());
+        }
     }
 
-    internal void Append(string label, long value)
+    public void Append(string label, int value)
     {
-        Span<byte> bytes = stackalloc byte[sizeof(long)];
-        BinaryPrimitives.WriteInt64LittleEndian(bytes, value);
-        Append(label, bytes);
+        AppendText(label);
+        Span<byte> bytes = stackalloc byte[sizeof(int)];
+        BinaryPrimitives.WriteInt32LittleEndian(bytes, value);
+        AppendBlock(bytes);
     }
 
-    internal void Append(string label, ReadOnlySpan<byte> value)
+    public void Append(string label, ReadOnlySpan<byte> bytes)
     {
-        AppendLengthPrefixed(Encoding.UTF8.GetBytes(label));
-        AppendLengthPrefixed(value);
+        AppendText(label);
+        AppendBlock(bytes);
     }
 
-    internal void AppendName(string label, string name) =>
-        Append(label, Encoding.UTF8.GetBytes(name ?? throw new ArgumentNullException(nameof(name))));
+    public void Append(string label, byte[] bytes) => Append(label, (ReadOnlySpan<byte>)bytes);
 
-    private void AppendLengthPrefixed(ReadOnlySpan<byte> bytes)
+    public void AppendName(string label, string name)
+    {
+        AppendText(label);
+        AppendText(name);
+    }
+
+    /// <summary>The colours' count, then each colour's three channels.</summary>
+    public void AppendColors(string label, ReadOnlySpan<RgbColor> colours)
+    {
+        Append(label, colours.Length);
+        foreach (RgbColor colour in colours)
+            AppendBlock([(byte)colour.Red, (byte)colour.Green, (byte)colour.Blue]);
+    }
+
+    private void AppendText(string text) => AppendBlock(Encoding.UTF8.GetBytes(text));
+
+    private void AppendBlock(ReadOnlySpan<byte> bytes)
     {
         Span<byte> length = stackalloc byte[sizeof(int)];
         BinaryPrimitives.WriteInt32LittleEndian(length, bytes.Length);

@@ -1,10 +1,49 @@
 namespace SuperMetroid;
 
-public static class Program
+/// <summary>
+/// The program's start. <c>install ROOT</c> fills ROOT/game from the user's own cartridge image in
+/// ROOT/import; <c>play ROOT</c> plays the game from that content. Each command lives in its own file.
+/// </summary>
+public static partial class Program
 {
+    private const int Refused = 1;
+    private const int Usage = 2;
+
     public static int Main(string[] args)
     {
-        Console.Error.WriteLine("usage: SuperMetroid install ROOT | play ROOT");
-        return args.Length == 0 ? 2 : 1;
+        int exit = Usage;
+        try
+        {
+            switch (args)
+            {
+                case ["install", string root]:
+                    Install(root, ref exit);
+                    break;
+                case ["play", string root, .. string[] options]:
+                    Play(root, options, ref exit);
+                    break;
+            }
+        }
+        // The refusals the parts state: a missing cartridge image, content that is missing or
+        // incomplete, a file of the wrong form.
+        catch (Exception error) when (error is FileNotFoundException or DirectoryNotFoundException or InvalidDataException)
+        {
+            Console.Error.WriteLine(error.Message);
+            return Refused;
+        }
+
+        if (exit == Usage)
+        {
+            Console.Error.WriteLine("""
+                usage: SuperMetroid install ROOT
+                       SuperMetroid play ROOT [--frames N] [--input RECORDING] [--record RECORDING]
+                                              [--load-state FILE] [--save-state FILE]
+                """);
+        }
+        return exit;
     }
+
+    static partial void Install(string root, ref int exit);
+
+    static partial void Play(string root, string[] options, ref int exit);
 }

@@ -1,0 +1,17 @@
+namespace SuperMetroid.Tests.Start;
+
+public sealed class InstallTests : IDisposable
+{
+    private readonly string root = Directory.CreateTempSubdirectory("start-").FullName;
+
+    public void Dispose() => Directory.Delete(root, recursive: true);
+
+    [Fact]
+    public void InstallRefusesARootWithoutTheUsersCartridgeImage()
+    {
+        Directory.CreateDirectory(Path.Combine(root, "import"));
+
+        Assert.Equal(1, Program.Main(["install", root]));
+        Assert.False(Directory.Exists(Path.Combine(root, "game")));
+    }
+}

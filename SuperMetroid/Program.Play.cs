@@ -1,6 +1,4 @@
 using System.Diagnostics;
-using System.Text.Json;
-using System.Text.Json.Serialization;
 using SuperMetroid.AssetExtraction.Audio;
 using SuperMetroid.AssetExtraction.Enemies;
 using SuperMetroid.AssetExtraction.Installation;
@@ -23,17 +21,9 @@ public static partial class Program
     /// <summary>One frame of the console's NTSC display.</summary>
     private static readonly TimeSpan FrameTime = TimeSpan.FromSeconds(1 / 60.0988);
 
-    /// <summary>The settings file: the JSON form of <see cref="HostOptions"/>, every member optional.</summary>
-    private static readonly JsonSerializerOptions SettingsJson = new(JsonSerializerDefaults.Web)
-    {
-        ReadCommentHandling = JsonCommentHandling.Skip,
-        AllowTrailingCommas = true,
-        Converters = { new JsonStringEnumConverter() },
-    };
-
     /// <summary>
     /// <c>play ROOT</c>: plays from the content installed in ROOT/game with the settings of
-    /// ROOT/settings.json and the save slots of ROOT/saves, a frame at a time, until the player
+    /// ROOT/settings.ini and the save slots of ROOT/saves, a frame at a time, until the player
     /// quits, the controller recording ends or the frames asked for have run.
     /// </summary>
     static partial void Play(string root, string[] options, ref int exit)
@@ -42,7 +32,7 @@ public static partial class Program
             return;
         var installation = new GameInstallation(Path.GetFullPath(root));
         installation.RequireExtractedContent();
-        HostOptions settings = LoadSettings(installation.Root);
+        HostOptions settings = HostOptionsIni.Read(Path.Combine(installation.Root, "settings.ini"));
         try
         {
             Run(installation, settings, line);
@@ -77,10 +67,11 @@ public static partial class Program
             recorded = frames.GetEnumerator();
         }
 
-        var saveFile = new GameSaveFile(Path.Combine(installation.Root, "saves", "SuperMetroid" + GameSaveJsonFormat.FileExtension));
-        GameSaveLoadResult saves = GameSaveFileStore.Load(saveFile.Path, Path.ChangeExtension(installation.RomPath, ".srm"), maps);
+        string savesDirectory = Directory.CreateDirectory(Path.Combine(installation.Root, "saves")).FullName;
+        var saveFile = new GameSaveFile(Path.Combine(savesDirectory, "SuperMetroid" + GameSaveJsonFormat.FileExtension));
+        GameSaveLoadResult saves = GameSaveFileStore.Load(saveFile.Path, maps);
         if (saves.MigratedLegacySram)
-            Console.WriteLine($"saves: the cartridge's save RAM was taken over into {saves.JsonPath}");
+            Console.WriteLine($"saves: {GameSaveFileStore.LegacySramPath(saves.JsonPath)} taken over into {saves.JsonPath}");
 
         SuperMetroidGame game;
         if (line.LoadState is null)
@@ -153,23 +144,6 @@ public static partial class Program
         }
         FrontendFrame last = game.CurrentFrame;
         Console.WriteLine($"stopped at frame {last.FrameNumber}, phase {last.Phase} ({last.GameState})");
-    }
-
-    /// <summary>ROOT/settings.json when there is one, else the default settings.</summary>
-    private static HostOptions LoadSettings(string root)
-    {
-        string path = Path.Combine(root, "settings.json");
-        if (!File.Exists(path))
-            return new HostOptions();
-        try
-        {
-            return JsonSerializer.Deserialize<HostOptions>(File.ReadAllBytes(path), SettingsJson)
-                ?? throw new InvalidDataException($"Settings {path} hold no settings.");
-        }
-        catch (JsonException error)
-        {
-            throw new InvalidDataException($"Settings {path}: {error.Message}", error);
-        }
     }
 
     /// <summary>Scales a frame of samples to the master volume.</summary>

@@ -1,11 +1,19 @@
+using System.Text.Json;
 using System.Text.Json.Serialization;
-using SuperMetroid.Diagnostics.Saves;
+using System.Text.Json.Serialization.Metadata;
 
 namespace SuperMetroid.Diagnostics;
 
-/// <summary>The JSON metadata of this part's own files: the JSON save file.</summary>
-[JsonSourceGenerationOptions(WriteIndented = true, UseStringEnumConverter = true)]
-[JsonSerializable(typeof(GameSaveFileDocument))]
-internal sealed partial class DiagnosticsJsonContext : JsonSerializerContext
+/// <summary>
+/// The contracts of this part's own JSON files (the JSON save file), resolved from their declared
+/// types: written indented, with enums by name.
+/// </summary>
+internal static partial class DiagnosticsJsonContext
 {
+    internal static JsonSerializerOptions Options { get; } = new()
+    {
+        WriteIndented = true,
+        TypeInfoResolver = new DefaultJsonTypeInfoResolver(),
+        Converters = { new JsonStringEnumConverter() },
+    };
 }

@@ -61,13 +61,13 @@ public static class GameSaveFileStore
 		Ensure.NotNull(saves);
 		Ensure.NotNull(path);
 		var temporary = path + ".tmp";
-		File.WriteAllBytes(temporary, JsonSerializer.SerializeToUtf8Bytes(ToDocument(saves), DiagnosticsJsonContext.Default.GameSaveFileDocument));
+		File.WriteAllBytes(temporary, JsonSerializer.SerializeToUtf8Bytes(ToDocument(saves), DiagnosticsJsonContext.Options));
 		File.Move(temporary, path, overwrite: true);
 	}
 
 	internal static SaveSlotStore Read(ReadOnlySpan<byte> json, IAreaMapSource maps)
 	{
-		var document = JsonSerializer.Deserialize(json, DiagnosticsJsonContext.Default.GameSaveFileDocument)
+		var document = JsonSerializer.Deserialize<GameSaveFileDocument>(json, DiagnosticsJsonContext.Options)
 			?? throw new SaveLoadException("The save file holds no save.");
 		if (document.SchemaVersion != SchemaVersion)
 			throw new SaveLoadException($"The save file is schema {document.SchemaVersion}; this build reads {SchemaVersion}.");

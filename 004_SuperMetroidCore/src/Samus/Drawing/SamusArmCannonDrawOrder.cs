@@ -10,6 +10,11 @@ public enum SamusArmCannonDrawOrder
     Hidden,
     BeforeBody,
     AfterBody,
+
+    // The names the extraction reads the cartridge's draw flags by.
+    BeforeSamus = BeforeBody,
+    AfterSamus = AfterBody,
+    InFrontOfSamus = Hidden,
 }
 
 /// <summary>

@@ -9,5 +9,8 @@ internal enum SamusPostureTransitionAdmission
     NeverAdmits,
     CrouchOrStandAdmits,
     MorphKeepsCharge,
-    AnsweredBeyondTransitions
+    AnsweredBeyondTransitions,
+
+    /// <summary>The extraction's name: the answer beyond the transitions comes from the cartridge's table.</summary>
+    CartridgeTable = AnsweredBeyondTransitions,
 }

@@ -14,5 +14,15 @@ public enum SamusProjectileDirection
     DownLeft,
     Left,
     UpLeft,
-    UpFacingLeft
+    UpFacingLeft,
+
+    // The names the extraction reads the cartridge's aim index by.
+    Upper = UpFacingRight,
+    UpperRight = UpRight,
+    DiagonalDownRight = DownRight,
+    Down = DownFacingRight,
+    StraightDown = DownFacingLeft,
+    DiagonalDownLeft = DownLeft,
+    UpperLeft = UpLeft,
+    Straight = UpFacingLeft,
 }

@@ -133,7 +133,7 @@ internal static partial class ProjectileSheetComposer
             frames.Add(new SheetFrameSource(
                 ProjectileSheetFrames.TrailFrame(trail),
                 SpritePartFrames.CentredSmallObject(
-                    projectiles.Compositions.Trails.Resolve(trail)),
+                    projectiles.Compositions.Trails.Resolve(trail), 0),
                 pages));
         // The intro sheet yields no hit bursts, so its frame list ends with the trails.
         foreach (var burst in HitBursts(layout))

@@ -100,7 +100,7 @@ internal sealed class Emitter
 
     public string? Emit(INamedTypeSymbol type)
     {
-        if (type.IsRefLikeType || type.TypeKind is not (TypeKind.Class or TypeKind.Struct))
+        if (type.TypeKind is not (TypeKind.Class or TypeKind.Struct))
         {
             return null;
         }
@@ -302,7 +302,7 @@ internal sealed class Emitter
             held = new HashSet<string>(type.GetMembers().Where(m => !m.IsImplicitlyDeclared || m is IMethodSymbol { MethodKind: MethodKind.Constructor }).Select(m => m.Name), StringComparer.Ordinal);
             access = type.TypeKind == TypeKind.Struct || type.IsSealed || type.IsStatic ? "private" : "protected";
             partialConstructor = type.InstanceConstructors.FirstOrDefault(c => c.IsPartialDefinition && c.PartialImplementationPart == null && IsRestoring(c));
-            if (type.IsStatic)
+            if (type.IsStatic || type.IsRefLikeType)
             {
                 return;
             }
@@ -523,6 +523,85 @@ internal sealed class Emitter
             return true;
         }
 
+        /// <summary>The constructor arguments a derived writer reads through __StateArgument accessors.</summary>
+        private List<Value> Accessed() => arguments.Count > 0 ? arguments : ConstructorArguments();
+
+        /// <summary>
+        /// The arguments of a base class's one constructor, for the derived writers that replay them
+        /// through __StateArgument accessors: each read back from the member that holds it, or
+        /// from the base constructor it is handed on to. None unless every one is held.
+        /// </summary>
+        private List<Value> ConstructorArguments()
+        {
+            List<IMethodSymbol> declared = type.InstanceConstructors.Where(c => !c.IsImplicitlyDeclared && !IsRestoring(c)).ToList();
+            List<Value> found = new();
+            if (declared.Count != 1 || declared[0].Parameters.Length == 0)
+            {
+                return found;
+            }
+
+            foreach (IParameterSymbol parameter in declared[0].Parameters)
+            {
+                string holder = Holder(parameter, false);
+                if (holder.StartsWith("default(", StringComparison.Ordinal))
+                {
+                    return new List<Value>();
+                }
+
+                found.Add(new Value(parameter.Name, parameter.Type, holder));
+            }
+
+            return found;
+        }
+
+        /// <summary>
+        /// An argument handed to the base constructor is read back through the base's own
+        /// accessor, or from an inherited member of its name and type.
+        /// </summary>
+        private string? HandedOn(IParameterSymbol parameter)
+        {
+            ArgumentListSyntax? baseCall = parameter.ContainingSymbol.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax() switch
+            {
+                ConstructorDeclarationSyntax { Initializer: { } initializer } when initializer.ThisOrBaseKeyword.IsKind(SyntaxKind.BaseKeyword) => initializer.ArgumentList,
+                TypeDeclarationSyntax { BaseList: { } bases } => bases.Types.OfType<PrimaryConstructorBaseTypeSyntax>().FirstOrDefault()?.ArgumentList,
+                _ => null,
+            };
+            if (baseCall != null && type.BaseType is { } b)
+            {
+                SeparatedSyntaxList<ArgumentSyntax> handed = baseCall.Arguments;
+                for (int j = 0; j < handed.Count; j++)
+                {
+                    if (handed[j].Expression is IdentifierNameSyntax identifier && identifier.Identifier.ValueText == parameter.Name)
+                    {
+                        string accessor = "__StateArgument_" + Mangle(MetadataName(b.OriginalDefinition)) + "_" + j;
+                        if (b.GetMembers(accessor).Any(m => m.DeclaredAccessibility != Accessibility.Private)
+                            || emitter.IsNode(b) && !b.GetMembers(accessor).Any() && SymbolEqualityComparer.Default.Equals(b.ContainingAssembly, emitter.compilation.Assembly)
+                               && new Shape(emitter, b.OriginalDefinition).Accessed().Count > j)
+                        {
+                            return "this." + accessor + "()";
+                        }
+                    }
+                }
+            }
+
+            string bare = parameter.Name.TrimStart('_');
+            for (INamedTypeSymbol? outer = type.BaseType; outer != null && outer.SpecialType == SpecialType.None; outer = outer.BaseType)
+            {
+                foreach (ISymbol member in outer.GetMembers())
+                {
+                    if (!member.IsStatic && member.Name.TrimStart('_').Equals(bare, StringComparison.OrdinalIgnoreCase)
+                        && emitter.compilation.IsSymbolAccessibleWithin(member, type)
+                        && (member is IFieldSymbol f && SymbolEqualityComparer.Default.Equals(f.Type, parameter.Type)
+                            || member is IPropertySymbol { IsIndexer: false, GetMethod: not null } p && SymbolEqualityComparer.Default.Equals(p.Type, parameter.Type)))
+                    {
+                        return "this." + Escape(member.Name);
+                    }
+                }
+            }
+
+            return null;
+        }
+
         /// <summary>The member that holds a primary constructor argument's value.</summary>
         private string Holder(IParameterSymbol parameter, bool record)
         {
@@ -563,7 +642,7 @@ internal sealed class Emitter
                 }
             }
 
-            return "default(" + Ref(parameter.Type) + ")";
+            return HandedOn(parameter) ?? "default(" + Ref(parameter.Type) + ")";
         }
 
         private string Field(int index) => "__StateField_" + mangled + "_" + index;
@@ -590,7 +669,7 @@ internal sealed class Emitter
             string writeOwn = "__StateWriteOwn_" + mangled;
             string visitOwn = "__StateVisitOwn_" + mangled;
             string visit = "__StateVisit_" + mangled;
-            bool node = !type.IsStatic;
+            bool node = !type.IsStatic && !type.IsRefLikeType;
 
             if (node)
             {
@@ -630,7 +709,13 @@ internal sealed class Emitter
                         text.Append("        __StateWriteRestoreOrder_").Append(baseMangled).Append("(__writer);\n");
                     }
 
-                    text.Append("        ").Append(writeOwn).Append("(__writer);\n    }\n");
+                    text.Append("        ").Append(writeOwn).Append("(__writer);\n");
+                    foreach (string section in Sections())
+                    {
+                        text.Append("        __StateWriteOwnAll_").Append(section).Append("(__writer);\n");
+                    }
+
+                    text.Append("    }\n");
                 }
 
                 if (Lacks(writeOwn))
@@ -688,6 +773,10 @@ internal sealed class Emitter
                     {
                         text.Append("        __StateVisit_").Append(baseMangled).Append("(__visitor);\n");
                     }
+                    else if (primary && Sections().FirstOrDefault() is { } first)
+                    {
+                        text.Append("        __StateVisit_").Append(first).Append("(__visitor);\n");
+                    }
 
                     text.Append("        ").Append(visitOwn).Append("(__visitor);\n    }\n");
                 }
@@ -696,12 +785,13 @@ internal sealed class Emitter
                 KeptConstructor(text);
                 if (type.TypeKind == TypeKind.Class && !type.IsSealed)
                 {
-                    for (int i = 0; i < arguments.Count; i++)
+                    List<Value> accessed = Accessed();
+                    for (int i = 0; i < accessed.Count; i++)
                     {
                         string argument = "__StateArgument_" + mangled + "_" + i;
                         if (Lacks(argument))
                         {
-                            text.Append("    protected ").Append(Ref(arguments[i].Type)).Append(' ').Append(argument).Append("() => ").Append(arguments[i].Access).Append(";\n");
+                            text.Append("    protected ").Append(Ref(accessed[i].Type)).Append(' ').Append(argument).Append("() => ").Append(accessed[i].Access).Append(";\n");
                         }
                     }
                 }
@@ -825,7 +915,80 @@ internal sealed class Emitter
                 text.Append("        ").Append(fields[i].Access).Append(" = ").Append(ReadCall(fields[i].Type)).Append(";\n");
             }
 
+            foreach (string restored in Sections())
+            {
+                text.Append("        __StateRestoreOwn_").Append(restored).Append("(__reader);\n");
+            }
+
             text.Append("    }\n");
+        }
+
+        /// <summary>
+        /// The bases whose own fields follow this type's in its restore order. A type restored
+        /// through its constructor's arguments doesn't chain its base's restore, so it writes and
+        /// restores each base's fields after its own (__StateWriteOwnAll_X, __StateRestoreOwn_X),
+        /// up the chain while the bases offer them; a written-out writer names them itself.
+        /// </summary>
+        private List<string> Sections()
+        {
+            if (type.GetMembers("__StateWriteRestoreOrder_" + mangled).Any())
+            {
+                return WrittenBaseSections().ToList();
+            }
+
+            List<string> sections = new();
+            if (!primary || type.TypeKind != TypeKind.Class)
+            {
+                return sections;
+            }
+
+            for (INamedTypeSymbol? b = type.BaseType; b != null && b.SpecialType == SpecialType.None; b = b.BaseType)
+            {
+                INamedTypeSymbol definition = b.OriginalDefinition;
+                string name = Mangle(MetadataName(definition));
+                bool written = definition.GetMembers("__StateWriteOwnAll_" + name).Any(m => m.DeclaredAccessibility != Accessibility.Private)
+                    && definition.GetMembers("__StateRestoreOwn_" + name).Any(m => m.DeclaredAccessibility != Accessibility.Private);
+                bool generated = SymbolEqualityComparer.Default.Equals(definition.ContainingAssembly, emitter.compilation.Assembly)
+                    && emitter.targets.Contains(MetadataName(definition)) && Partial(definition) && !definition.IsSealed
+                    && !definition.GetMembers("__StateWriteOwnAll_" + name).Any(m => m.DeclaredAccessibility == Accessibility.Private)
+                    && !definition.GetMembers("__StateRestoreOwn_" + name).Any(m => m.DeclaredAccessibility == Accessibility.Private);
+                if (!written && !generated)
+                {
+                    break;
+                }
+
+                sections.Add(name);
+            }
+
+            return sections;
+        }
+
+        /// <summary>
+        /// A written-out restore-order writer that follows its own fields with the fields of its
+        /// bases (__StateWriteOwnAll_X) is mirrored by the restore: __StateRestoreOwn_X, in order.
+        /// </summary>
+        private IEnumerable<string> WrittenBaseSections()
+        {
+            SyntaxNode? writer = type.GetMembers("__StateWriteRestoreOrder_" + mangled).FirstOrDefault()?.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax();
+            if (writer == null)
+            {
+                yield break;
+            }
+
+            foreach (InvocationExpressionSyntax call in writer.DescendantNodes().OfType<InvocationExpressionSyntax>())
+            {
+                string name = call.Expression switch
+                {
+                    IdentifierNameSyntax identifier => identifier.Identifier.ValueText,
+                    MemberAccessExpressionSyntax member => member.Name.Identifier.ValueText,
+                    _ => "",
+                };
+                const string prefix = "__StateWriteOwnAll_";
+                if (name.StartsWith(prefix, StringComparison.Ordinal) && name.Length > prefix.Length)
+                {
+                    yield return name.Substring(prefix.Length);
+                }
+            }
         }
 
         private void Register(StringBuilder text)
@@ -841,7 +1004,7 @@ internal sealed class Emitter
 
             text.Append("    internal ").Append(hides ? "new " : "").Append("static void __StateRegister(").Append(Core).Append("IStateGraphRegistry __registry)\n    {\n");
             text.Append("        if (!__registry.Begin(typeof(").Append(self).Append(")))\n        {\n            return;\n        }\n\n");
-            bool constructible = !type.IsStatic && !type.IsAbstract && Restorable;
+            bool constructible = !type.IsStatic && !type.IsRefLikeType && !type.IsAbstract && Restorable;
             if (constructible)
             {
                 text.Append("        __registry.Node<").Append(self).Append(">(").Append(Name())

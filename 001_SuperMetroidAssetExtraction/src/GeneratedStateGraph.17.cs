@@ -77,8 +77,8 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.AssetExtraction.Enemies.Artwork.ChozoAndTubeColorDefinitions":
                 SuperMetroid.AssetExtraction.Enemies.Artwork.ChozoAndTubeColorDefinitions.__StateRegister(__registry);
                 return true;
-            case "SuperMetroid.AssetExtraction.Enemies.DachoraColorDocument":
-                SuperMetroid.AssetExtraction.Enemies.DachoraColorDocument.__StateRegister(__registry);
+            case "SuperMetroid.AssetExtraction.Enemies.Artwork.DachoraColorDocument":
+                SuperMetroid.AssetExtraction.Enemies.Artwork.DachoraColorDocument.__StateRegister(__registry);
                 return true;
             case "SuperMetroid.AssetExtraction.Enemies.EnemyAuxiliaryColorFiles":
                 SuperMetroid.AssetExtraction.Enemies.EnemyAuxiliaryColorFiles.__StateRegister(__registry);

@@ -226,7 +226,7 @@ public static partial class GeneratedStateGraph {
         SuperMetroid.AssetExtraction.Enemies.CrocomireMeltingSources.__StateRegister(__registry);                                       // CrocomireMeltingSources
         SuperMetroid.AssetExtraction.Enemies.CrocomireMeltingTilemapCell.__StateRegister(__registry);                                   // CrocomireMeltingTilemapCell
         SuperMetroid.AssetExtraction.Enemies.CrocomireMeltingTilemapDocument.__StateRegister(__registry);                               // CrocomireMeltingTilemapDocument
-        SuperMetroid.AssetExtraction.Enemies.DachoraColorDocument.__StateRegister(__registry);                                          // DachoraColorDocument
+        SuperMetroid.AssetExtraction.Enemies.Artwork.DachoraColorDocument.__StateRegister(__registry);                                          // DachoraColorDocument
         SuperMetroid.AssetExtraction.Enemies.DachoraColorExtractor.__StateRegister(__registry);                                         // DachoraColorExtractor
         SuperMetroid.AssetExtraction.Enemies.DachoraColorFile.__StateRegister(__registry);                                              // DachoraColorFile
         SuperMetroid.AssetExtraction.Enemies.EncounterArtworkDrawing.__StateRegister(__registry);                                       // EncounterArtworkDrawing

@@ -92,7 +92,7 @@ public static partial class GeneratedStateGraph
         global::SuperMetroid.Core.Enemies.EnemyCommonParticipation.__StateRegister(__registry);
         global::SuperMetroid.Core.Enemies.EnemyCompositeListing.__StateRegister(__registry);
         global::SuperMetroid.Core.Enemies.EnemyContactVulnerability.__StateRegister(__registry);
-        global::SuperMetroid.Core.Enemies.EnemyDeathAndDropState.__StateRegister(__registry);
+        global::SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropState.__StateRegister(__registry);
         global::SuperMetroid.Core.Enemies.EnemyDeathExplosionDefinitions.__StateRegister(__registry);
         global::SuperMetroid.Core.Enemies.EnemyDeathExplosions.__StateRegister(__registry);
         global::SuperMetroid.Core.Enemies.EnemyDeathExplosionState.__StateRegister(__registry);

@@ -7,4 +7,5 @@ public enum StateReadOrder
 {
     Everything,
     Arguments,
+    RestoreFirst,
 }

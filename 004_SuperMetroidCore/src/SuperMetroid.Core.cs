@@ -30,7 +30,7 @@ public static partial class GeneratedStateGraph
         SuperMetroid.Core.Samus.Projectiles.SamusBeamShotBehaviorDefinitions.__StateRegister(registry);
         SuperMetroid.Core.Samus.Projectiles.SamusBeamShotBehaviors.__StateRegister(registry);
         SuperMetroid.Core.Samus.Projectiles.SamusBomb.__StateRegister(registry);
-        SuperMetroid.Core.Samus.Projectiles.SamusBombJumpMovement.__StateRegister(registry);
+        SuperMetroid.Core.Samus.Movement.SamusBombJumpMovement.__StateRegister(registry);
         SuperMetroid.Core.Samus.Projectiles.SamusBombJumpPhase.__StateRegister(registry);
         SuperMetroid.Core.Samus.Projectiles.SamusBombOccupant.__StateRegister(registry);
         SuperMetroid.Core.Samus.Projectiles.SamusBombProjectileSystem.__StateRegister(registry);

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Cartridge;
 /// <summary>
 /// Reads runs of cartridge colour words (BGR555, low byte first; the top bit ignored) as colours.
 /// </summary>
-internal static class CartridgePaletteImporter
+internal static partial class CartridgePaletteImporter
 {
     /// <summary>The <paramref name="count"/> colours from <paramref name="address"/>, two bytes each.</summary>
     internal static RgbColor[] ReadColours(ISnesAddressSpace bus, int address, int count)

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// The save confirmations carry their Yes/No selection on the content row
 /// <see cref="GameplayMessageTilemapDefinitions.SaveSelectionRow"/>.
 /// </summary>
-internal static class GameplayMessageNoticeDefinitions
+internal static partial class GameplayMessageNoticeDefinitions
 {
     internal static IReadOnlyDictionary<GameplayMessageId, int> ContentRows { get; } = new Dictionary<GameplayMessageId, int>
     {

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// The installed gameplay notices: the border rows every notice is drawn between and each notice
 /// under its message key.
 /// </summary>
-public sealed record GameplayMessageNoticeDocument
+public sealed partial record GameplayMessageNoticeDocument
 {
     public required int Version { get; init; }
 

@@ -9,7 +9,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// Extracts the station and save notices: each notice's content rows with its text regions read out
 /// of them, and the save confirmations' Yes and No selection rows.
 /// </summary>
-public static class GameplayMessageNoticeExtractor
+public static partial class GameplayMessageNoticeExtractor
 {
     public static byte[] Extract(ISnesAddressSpace bus)
     {

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// The station and save notices: each drawn between the border rows with its text regions written
 /// in, and the save confirmations' Yes/No selection written over their selection row.
 /// </summary>
-public sealed class GameplayMessageNoticePresentation
+public sealed partial class GameplayMessageNoticePresentation
 {
     internal const int Version = 1;
     private const int Width = GameplayMessageTilemapDefinitions.TilemapWidth;

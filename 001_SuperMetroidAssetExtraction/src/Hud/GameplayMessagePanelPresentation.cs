@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// The item messages shown as a title strip with a button glyph, which
 /// <see cref="GameplayMessageArtwork"/> writes in for the button the player has bound.
 /// </summary>
-public sealed class GameplayMessagePanelPresentation
+public sealed partial class GameplayMessagePanelPresentation
 {
     private readonly GameplayMessageStrips strips;
 

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Hud;
 /// The message font's tiles other than the letters: the space and the punctuation a message's text
 /// may hold. Letters A to Z are the tiles $E0 to $F9 (<see cref="GameplayMessageGlyphs"/>).
 /// </summary>
-internal static class GameplayMessageTitleDefinitions
+internal static partial class GameplayMessageTitleDefinitions
 {
     /// <summary>The first letter's tile: 'A' is $E0, 'Z' is $F9.</summary>
     internal const int FirstLetterTile = 0xE0;

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms;
 namespace SuperMetroid.AssetExtraction.Hud;
 
 /// <summary>The item messages shown as a title strip alone.</summary>
-public sealed class GameplayMessageTitlePresentation
+public sealed partial class GameplayMessageTitlePresentation
 {
     private readonly GameplayMessageStrips strips;
 

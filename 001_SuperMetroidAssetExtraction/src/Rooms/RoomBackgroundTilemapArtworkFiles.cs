@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Installs the rooms' background tilemaps, each expanded from its compressed stream, and reads them
 /// back as <see cref="RoomBackgroundTilemaps"/>.
 /// </summary>
-public static class RoomBackgroundTilemapArtworkFiles
+public static partial class RoomBackgroundTilemapArtworkFiles
 {
     /// <summary>The largest tilemap a room background expands to: two pages of 32x32 words.</summary>
     private const int ExpandedLimit = 0x2000;

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// One background tilemap cell as the installed documents hold it: its character by column and row
 /// of the 32-wide character picture, its palette, priority and flips.
 /// </summary>
-public sealed record RoomBackgroundTilemapCell
+public sealed partial record RoomBackgroundTilemapCell
 {
     /// <summary>Characters per row of the character picture a cell's column and row count in.</summary>
     internal const int CharacterColumns = 32;

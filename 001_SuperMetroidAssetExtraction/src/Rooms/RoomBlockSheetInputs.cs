@@ -7,7 +7,7 @@ using SuperMetroid.AssetExtraction.Enemies;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>Room-block sheet inputs: room artwork together with the map, hud, boss and enemy artwork the blocks draw on.</summary>
-[StateGraph<(RoomCharacterAtlases Characters, RoomMetatileCatalog Metatiles, RoomStaticPalettes Palettes, SuperMetroid.AssetExtraction.Fx.RoomFxBlockAnimationAtlas AnimatedTiles, SuperMetroid.AssetExtraction.Enemies.BossSourceArtwork Bosses, SuperMetroid.AssetExtraction.Hud.HudTileAtlas Hud, RoomBackgroundTilemaps BackgroundTilemaps, RoomSkyTilemaps Skies, SuperMetroid.Core.Escape.Artwork.EscapeTypewriterPresentation EscapeTypewriter, SuperMetroid.AssetExtraction.Frontend.Map.ImportAreaMapPresentation Maps, SuperMetroid.AssetExtraction.Enemies.EnemySheetInputs Objects)>]
+[StateGraph<(RoomCharacterAtlases, RoomMetatileCatalog, RoomStaticPalettes, SuperMetroid.AssetExtraction.Fx.RoomFxBlockAnimationAtlas, SuperMetroid.AssetExtraction.Enemies.BossSourceArtwork, SuperMetroid.AssetExtraction.Hud.HudTileAtlas, RoomBackgroundTilemaps, RoomSkyTilemaps, SuperMetroid.Core.Escape.Artwork.EscapeTypewriterPresentation, SuperMetroid.AssetExtraction.Frontend.Map.ImportAreaMapPresentation, SuperMetroid.AssetExtraction.Enemies.EnemySheetInputs)>]
 internal sealed partial record class RoomBlockSheetInputs(
 	RoomCharacterAtlases Characters,
 	RoomMetatileCatalog Metatiles,

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Installs the rooms' character sets as indexed pictures, with a manifest of each one's size in
 /// characters, and reads them back as <see cref="RoomCharacterAtlases"/>.
 /// </summary>
-public static class RoomCharacterArtworkFiles
+public static partial class RoomCharacterArtworkFiles
 {
     internal const string ManifestFileName = "room-characters.json";
     private const int Version = 1;

@@ -4,7 +4,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>The names and size rules of the installed block sets.</summary>
-internal static class RoomMetatileFormat
+internal static partial class RoomMetatileFormat
 {
     /// <summary>A block is four tilemap words.</summary>
     internal const int BlockBytes = 8;

@@ -11,7 +11,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Installs the level block word each room-object setup routine writes into its block, as one JSON
 /// file, and reads them back as the blocks those setups show.
 /// </summary>
-public static class RoomObjectSetupBlockFiles
+public static partial class RoomObjectSetupBlockFiles
 {
     internal const string FileName = "setup-blocks.json";
 

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// Installs the scrolling skies' pages, stored back to back from the first sky page, and reads them
 /// back as <see cref="RoomSkyTilemaps"/>.
 /// </summary>
-public static class RoomSkyTilemapArtworkFiles
+public static partial class RoomSkyTilemapArtworkFiles
 {
     internal const string FileName = "room-sky-pages.json";
 

@@ -175,13 +175,13 @@ internal sealed partial record SamusShadeSources(GameplayStartingColours Startin
         // The RgbColor sequence matches the IntroSprites member. The two enums and their sequences
         // are registered under the names given here.
         __registry.Sequence<global::SuperMetroid.Core.Assets.RgbColor>();
-        __registry.Enum(
+        __registry.Enum<global::SuperMetroid.Core.Samus.Colours.SamusSuit>(
             new SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Colours.SamusSuit"),
-            isFlags: false);
+            flags: false);
         __registry.Sequence<global::SuperMetroid.Core.Samus.Colours.SamusSuit>();
-        __registry.Enum(
+        __registry.Enum<global::SuperMetroid.Core.Samus.Artwork.SamusHurtColorVariant>(
             new SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Artwork.SamusHurtColorVariant"),
-            isFlags: false);
+            flags: false);
         __registry.Sequence<global::SuperMetroid.Core.Samus.Artwork.SamusHurtColorVariant>();
     }
 

@@ -66,8 +66,8 @@ namespace SuperMetroid.Core.Compatibility
                     __value.__StateVisit_SuperMetroid_Core_Compatibility_LiquidMotion(__visitor);
                 }
                 , "SuperMetroid.Core.Compatibility.LiquidMotion{stage:SuperMetroid.Core.Compatibility.LiquidMotion+LiquidMotionStage;}");
-                __registry.Enum(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Compatibility.LiquidMotion+LiquidMotionStage", Array.Empty<Type>()), isFlags: false);
-                __registry.Enum(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Compatibility.LiquidMotion+LiquidMotionStage", Array.Empty<Type>()), isFlags: false);
+                __registry.Enum<LiquidMotionStage>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Compatibility.LiquidMotion+LiquidMotionStage", Array.Empty<Type>()), flags: false);
+                __registry.Enum<LiquidMotionStage>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Compatibility.LiquidMotion+LiquidMotionStage", Array.Empty<Type>()), flags: false);
             }
 
             public override string ToString()

@@ -78,7 +78,7 @@ internal sealed partial record RoomFxLoadSource : IStateGraphNode
         __registry.Node<RoomFxLoadSource>(
             name: new StateGraphName("SuperMetroid.Core.Fx.RoomFxLoadSource", Array.Empty<Type>()),
             write: static (__writer, __value) => __value.__StateWriteRestoreOrder_SuperMetroid_Core_Fx_RoomFxLoadSource(__writer),
-            construct: static __reader => new(__reader, default),
+            create: static __reader => new(__reader, default),
             visit: static (__value, __visitor) => __value.__StateVisit_SuperMetroid_Core_Fx_RoomFxLoadSource(__visitor));
     }
 

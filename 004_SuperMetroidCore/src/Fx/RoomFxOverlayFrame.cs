@@ -58,7 +58,7 @@ public sealed partial record RoomFxOverlayFrame : IStateGraphNode
         __registry.Node<RoomFxOverlayFrame>(
             name: new StateGraphName("SuperMetroid.Core.Fx.RoomFxOverlayFrame", Array.Empty<Type>()),
             write: static (__writer, __value) => __value.__StateWriteRestoreOrder_SuperMetroid_Core_Fx_RoomFxOverlayFrame(__writer),
-            construct: static __reader => new(__reader, default),
+            create: static __reader => new(__reader, default),
             visit: static (__value, __visitor) => __value.__StateVisit_SuperMetroid_Core_Fx_RoomFxOverlayFrame(__visitor));
 
         // The type of Camera is registered after this node, and only on the first Begin for this

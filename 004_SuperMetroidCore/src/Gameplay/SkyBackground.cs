@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Gameplay;
 /// <summary>
 /// Sky background for a room. It holds the picture rows and passes them to the mapping's Sky case.
 /// </summary>
-public sealed partial record SkyBackground : ShownRoomBackground
+public sealed partial record SkyBackground : ShownRoomBackground, IStateGraphNode
 {
     internal SkyPictures Rows { get; }
 

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Gameplay;
 /// Reveal background for a room. It holds the reveal plane and hands it to the mapping's XrayReveal
 /// case.
 /// </summary>
-public sealed partial record XrayRevealBackground : ShownRoomBackground
+public sealed partial record XrayRevealBackground : ShownRoomBackground, IStateGraphNode
 {
     internal XrayRevealPlane Reveal { get; }
 

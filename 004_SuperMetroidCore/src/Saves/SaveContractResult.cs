@@ -4,7 +4,7 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Saves;
 
-public sealed record SaveAreaBossesJsonDocument(
+public sealed partial record SaveAreaBossesJsonDocument(
     AreaId Area,
     DefeatedBosses Bosses);
 
@@ -12,7 +12,7 @@ public sealed record SaveAreaBossesJsonDocument(
 /// Parameter names become the JSON property names, so renaming one changes how saves are written
 /// and read.
 /// </summary>
-public sealed record SaveControllerJsonDocument(
+public sealed partial record SaveControllerJsonDocument(
     ControllerButton Shoot,
     ControllerButton Jump,
     ControllerButton Dash,

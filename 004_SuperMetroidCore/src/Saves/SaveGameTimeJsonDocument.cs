@@ -15,7 +15,7 @@ namespace SuperMetroid.Core.Saves;
 /// <param name="Minutes">The clock's minutes directly, 0 to 59.</param>
 /// <param name="Seconds">The clock's seconds directly, 0 to 59.</param>
 /// <param name="Frames">The clock's frames directly, 0 to 59.</param>
-public sealed record SaveGameTimeJsonDocument(
+public sealed partial record SaveGameTimeJsonDocument(
     [property: JsonRequired]
     [property: JsonPropertyOrder(0)]
     [property: StateScalar(MaximumExclusive = 0x100UL)]

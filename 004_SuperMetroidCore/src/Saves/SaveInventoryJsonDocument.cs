@@ -15,7 +15,7 @@ namespace SuperMetroid.Core.Saves;
 /// <param name="EquippedItems">The equipped-item byte. Required.</param>
 /// <param name="CollectedBeams">The collected-beam byte. Required.</param>
 /// <param name="EquippedBeams">The equipped-beam byte. Required.</param>
-public sealed record SaveInventoryJsonDocument(
+public sealed partial record SaveInventoryJsonDocument(
     [property: JsonRequired]
     [property: JsonPropertyOrder(0)]
     SamusEquipmentFlags CollectedItems,

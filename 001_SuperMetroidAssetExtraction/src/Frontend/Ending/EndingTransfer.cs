@@ -38,13 +38,13 @@ internal abstract partial record EndingTransfer : IStateGraphNode
 
     protected void __StateWriteOwn_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransfer(IStateGraphWriter __writer)
     {
-        _ = __writer.Fields(0);
+        __writer.Fields(0);
 
     }
 
     protected void __StateWriteOwnAll_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransfer(IStateGraphWriter __writer)
     {
-        _ = __writer.Fields(0);
+        __writer.Fields(0);
 
     }
 

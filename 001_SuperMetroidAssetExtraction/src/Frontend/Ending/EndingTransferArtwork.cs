@@ -41,21 +41,21 @@ internal sealed partial record EndingTransferArtwork : IStateGraphNode
     /// </summary>
     private void __StateWriteRestoreOrder_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransferArtwork(global::SuperMetroid.Core.IStateGraphWriter __writer)
     {
-        _ = __writer.Fields(2);
-        _ = __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransferArtwork_0);
-        _ = __writer.Write(this.Objects);
-        _ = __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransferArtwork_1);
-        _ = __writer.Write(this.Font);
+        __writer.Fields(2);
+        __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransferArtwork_0);
+        __writer.Write(this.Objects);
+        __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransferArtwork_1);
+        __writer.Write(this.Font);
         __StateWriteOwn_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransferArtwork(__writer);
     }
 
     private void __StateWriteOwn_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransferArtwork(global::SuperMetroid.Core.IStateGraphWriter __writer)
     {
-        _ = __writer.Fields(2);
-        _ = __writer.Field(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransferArtwork_0);
-        _ = __writer.Write(this.Objects);
-        _ = __writer.Field(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransferArtwork_1);
-        _ = __writer.Write(this.Font);
+        __writer.Fields(2);
+        __writer.Field(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransferArtwork_0);
+        __writer.Write(this.Objects);
+        __writer.Field(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_EndingTransferArtwork_1);
+        __writer.Write(this.Font);
 
     }
 

@@ -91,7 +91,7 @@ public sealed partial record TitlePaletteDocument : IStateGraphNode
         {
             return;
         }
-        __registry.Node(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.Frontend.Title.TitlePaletteDocument"), (__writer, __value) => __value.__StateWriteRestoreOrder_SuperMetroid_AssetExtraction_Frontend_Title_TitlePaletteDocument(__writer), static __reader => new TitlePaletteDocument(__reader, default), (__value, __visitor) => __value.__StateVisit_SuperMetroid_AssetExtraction_Frontend_Title_TitlePaletteDocument(__visitor), restore: null);
+        __registry.Node(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.AssetExtraction.Frontend.Title.TitlePaletteDocument"), (__writer, __value) => __value.__StateWriteRestoreOrder_SuperMetroid_AssetExtraction_Frontend_Title_TitlePaletteDocument(__writer), static __reader => new TitlePaletteDocument(__reader, default), (__value, __visitor) => __value.__StateVisit_SuperMetroid_AssetExtraction_Frontend_Title_TitlePaletteDocument(__visitor), packedSchema: null);
         // Both array shapes are registered because Colors is PaletteRgb5[] and the two effect
         // properties are PaletteRgb5[][].
         __registry.Array<global::SuperMetroid.AssetExtraction.Artwork.PaletteRgb5>();

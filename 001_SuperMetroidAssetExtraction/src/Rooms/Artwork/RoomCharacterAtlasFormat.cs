@@ -1,7 +1,7 @@
 namespace SuperMetroid.AssetExtraction.Rooms.Artwork;
 
 /// <summary>The size rules of an installed 4bpp character picture.</summary>
-internal static class RoomCharacterAtlasFormat
+internal static partial class RoomCharacterAtlasFormat
 {
     internal const int TileBytes = 32;
 

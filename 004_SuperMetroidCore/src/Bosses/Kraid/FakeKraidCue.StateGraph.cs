@@ -63,7 +63,7 @@ partial record FakeKraidCue : IStateGraphNode
                 {
                     __value.__StateWriteRestoreOrder_SuperMetroid_Core_Bosses_Kraid_FakeKraidCue_Spit(__writer);
                 },
-                read: static (__reader) =>
+                create: static (__reader) =>
                 {
                     return new Spit(__reader, default);
                 },
@@ -139,7 +139,7 @@ partial record FakeKraidCue : IStateGraphNode
                 {
                     __value.__StateWriteRestoreOrder_SuperMetroid_Core_Bosses_Kraid_FakeKraidCue_ChooseAction(__writer);
                 },
-                read: static (__reader) =>
+                create: static (__reader) =>
                 {
                     return new ChooseAction(__reader, default);
                 },
@@ -201,7 +201,7 @@ partial record FakeKraidCue : IStateGraphNode
                 {
                     __value.__StateWriteRestoreOrder_SuperMetroid_Core_Bosses_Kraid_FakeKraidCue_Move(__writer);
                 },
-                read: static (__reader) =>
+                create: static (__reader) =>
                 {
                     return new Move(__reader, default);
                 },
@@ -263,7 +263,7 @@ partial record FakeKraidCue : IStateGraphNode
                 {
                     __value.__StateWriteRestoreOrder_SuperMetroid_Core_Bosses_Kraid_FakeKraidCue_PlayCrySound(__writer);
                 },
-                read: static (__reader) =>
+                create: static (__reader) =>
                 {
                     return new PlayCrySound(__reader, default);
                 },

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// walk-throughs and the stair).
 /// </summary>
 internal sealed partial record MotherBrainMainTubeDrop(
-   RoomObjectSpawnRequest<MotherBrainRoomMutation> Clears) : MotherBrainTubeDrop(Clears)
+   RoomObjectSpawnRequest<MotherBrainRoomMutation> Clears) : MotherBrainTubeDrop(Clears), IStateGraphNode
 {
    /// <summary>The main shaft's reaction set.</summary>
    internal override void React<TContext>(MotherBrainTubeDropReactions<TContext> reactions, TContext context)

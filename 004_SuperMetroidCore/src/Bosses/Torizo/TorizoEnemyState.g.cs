@@ -174,7 +174,7 @@ namespace SuperMetroid.Core.Bosses.Torizo
             __reader.Field(__StateField_SuperMetroid_Core_Bosses_Torizo_TorizoEnemyState_10);
 
             #nullable disable
-            this.TurnTowardSamus = __reader.Read<global::SuperMetroid.Core.Bosses.Torizo.BossCountdown>();
+            this.TurnTowardSamus = __reader.Read<global::SuperMetroid.Core.Bosses.BossCountdown>();
             #nullable enable
 
             __reader.Field(__StateField_SuperMetroid_Core_Bosses_Torizo_TorizoEnemyState_11);

@@ -73,7 +73,7 @@ internal sealed partial class EnemyDeathAndDropAnimation :
     /// Adding a field means changing both places.
     /// </summary>
     private void __StateWriteOwn_SuperMetroid_Core_Enemies_Deaths_EnemyDeathAndDropAnimation(IStateGraphWriter __writer) {
-        __writer.Fields(fieldCount: 1);
+        __writer.Fields(1);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Deaths_EnemyDeathAndDropAnimation_0);
         __writer.Write(owner);
     }
@@ -95,7 +95,7 @@ internal sealed partial class EnemyDeathAndDropAnimation :
     ) {
         // Created is reported before owner is read, so owner is still unset at that point.
         __reader.Created(this);
-        __reader.Fields(fieldCount: 1);
+        __reader.Fields(1);
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Deaths_EnemyDeathAndDropAnimation_0);
         this.owner = __reader
             .Read<global::SuperMetroid.Core.Enemies.Projectiles.IEnemyProjectileBranchingCues<global::SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropSegment, global::SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropCue>>()

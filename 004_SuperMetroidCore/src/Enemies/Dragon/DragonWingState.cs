@@ -18,11 +18,11 @@ public sealed partial class DragonWingState : DragonPartState, IStateGraphNode {
     }
 
     /// <summary>
-    /// The count is written even when it is zero, so the reader's matching Fields(fieldCount: 0)
+    /// The count is written even when it is zero, so the reader's matching Fields(0)
     /// has a header to check. Adding a field means raising both counts together.
     /// </summary>
     private void __StateWriteOwn_SuperMetroid_Core_Enemies_Dragon_DragonWingState(IStateGraphWriter __writer) {
-        __writer.Fields(fieldCount: 0);
+        __writer.Fields(0);
     }
 
     private void __StateVisitOwn_SuperMetroid_Core_Enemies_Dragon_DragonWingState(IStateGraphVisitor __visitor) {
@@ -41,7 +41,7 @@ public sealed partial class DragonWingState : DragonPartState, IStateGraphNode {
         // Created is reported after the base part has read its state and before this class's own
         // field header, which mirrors the write order.
         __reader.Created(this);
-        __reader.Fields(fieldCount: 0);
+        __reader.Fields(0);
     }
 
     void IStateGraphNode.Describe(IStateGraphRegistry __registry) {

@@ -112,11 +112,11 @@ public sealed partial class FlyEnemyState : IStateGraphNode
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Flies_FlyEnemyState_0);
         this.Playback = __reader.Read<global::SuperMetroid.Core.Animation.AnimationPlayback<SuperMetroid.Core.Enemies.Flies.FlySegment>>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Flies_FlyEnemyState_1);
-        this.Dive = __reader.Read<global::SuperMetroid.Core.Enemies.ElapsedUpdates>();
+        this.Dive = __reader.Read<global::SuperMetroid.Core.ElapsedUpdates>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Flies_FlyEnemyState_2);
-        this.RetreatUpdatesLeft = __reader.Read<global::SuperMetroid.Core.Enemies.UpdateCountdown>();
+        this.RetreatUpdatesLeft = __reader.Read<global::SuperMetroid.Core.UpdateCountdown>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Flies_FlyEnemyState_3);
-        this.CooldownUpdatesLeft = __reader.Read<global::SuperMetroid.Core.Enemies.UpdateCountdown>();
+        this.CooldownUpdatesLeft = __reader.Read<global::SuperMetroid.Core.UpdateCountdown>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Flies_FlyEnemyState_4);
         this.Velocity = __reader.Read<global::SuperMetroid.Core.Spatial.PixelVelocity<global::SuperMetroid.Core.Spatial.RoomPixels>>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Flies_FlyEnemyState_5);

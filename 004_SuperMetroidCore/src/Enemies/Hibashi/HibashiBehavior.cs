@@ -240,7 +240,7 @@ internal sealed partial class HibashiBehavior : IEnemySpecies, IEnemySpawnFactor
         __registry.Node<global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior>(
             name: new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior"),
             write: static (global::SuperMetroid.Core.IStateGraphWriter __writer, global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior __value) => { __value.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Hibashi_HibashiBehavior(__writer); },
-            read: static (global::SuperMetroid.Core.IStateGraphReader __reader) => new global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior(__reader, default),
+            create: static (global::SuperMetroid.Core.IStateGraphReader __reader) => new global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior(__reader, default),
             visit: static (global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior __value, global::SuperMetroid.Core.IStateGraphVisitor __visitor) => { __value.__StateVisit_SuperMetroid_Core_Enemies_Hibashi_HibashiBehavior(__visitor); },
             invariants: null);
         __registry.Enum<global::SuperMetroid.Core.Enemies.EnemyDefinitionId>(name: new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.EnemyDefinitionId"), flags: false);
@@ -345,7 +345,7 @@ private readonly partial record struct ApplyHibashiCueContext(RoomEnemyPlace Pla
         __registry.Node<global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior.ApplyHibashiCueContext>(
             name: new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior+ApplyHibashiCueContext"),
             write: static (global::SuperMetroid.Core.IStateGraphWriter __writer, global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior.ApplyHibashiCueContext __value) => { __value.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Hibashi_HibashiBehavior_ApplyHibashiCueContext(__writer); },
-            read: static (global::SuperMetroid.Core.IStateGraphReader __reader) => new global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior.ApplyHibashiCueContext(__reader, default),
+            create: static (global::SuperMetroid.Core.IStateGraphReader __reader) => new global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior.ApplyHibashiCueContext(__reader, default),
             visit: static (global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior.ApplyHibashiCueContext __value, global::SuperMetroid.Core.IStateGraphVisitor __visitor) => { __value.__StateVisit_SuperMetroid_Core_Enemies_Hibashi_HibashiBehavior_ApplyHibashiCueContext(__visitor); },
             invariants: "SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior+ApplyHibashiCueContext{(Place):&SuperMetroid.Core.Enemies.RoomEnemyPlace;(State):&SuperMetroid.Core.Enemies.Hibashi.HibashiEnemyState;(Owner):&SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior;Place:&SuperMetroid.Core.Enemies.RoomEnemyPlace;State:&SuperMetroid.Core.Enemies.Hibashi.HibashiEnemyState;Owner:&SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior;}");
     }

@@ -109,7 +109,7 @@ public sealed partial class HibashiEnemyState : IStateGraphNode
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Hibashi_HibashiEnemyState_0);
         Hitbox = __reader.Read<RoomEnemyPlace>()!;
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Hibashi_HibashiEnemyState_1);
-        Playback = __reader.Read<AnimationPlayback<HibashiSegment>?>();
+        Playback = __reader.Read<AnimationPlayback<HibashiSegment>>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Hibashi_HibashiEnemyState_2);
         Action = __reader.ReadEnum<HibashiAction>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Hibashi_HibashiEnemyState_3);

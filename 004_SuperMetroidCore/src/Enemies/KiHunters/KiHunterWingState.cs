@@ -34,7 +34,7 @@ namespace SuperMetroid.Core.Enemies.KiHunters
             __writer.Field(__StateField_SuperMetroid_Core_Enemies_KiHunters_KiHunterWingState_1);
             __writer.WriteEnum<global::SuperMetroid.Core.Enemies.KiHunters.KiHunterWingAction>(Action);
             __writer.Field(__StateField_SuperMetroid_Core_Enemies_KiHunters_KiHunterWingState_2);
-            __writer.WriteValue<global::SuperMetroid.Core.Enemies.KiHunters.QuadraticSpeedCurvePlace?>(DetachedSpeedCurvePlace);
+            __writer.Write(DetachedSpeedCurvePlace);
             __writer.Field(__StateField_SuperMetroid_Core_Enemies_KiHunters_KiHunterWingState_3);
             __writer.WriteValue<global::SuperMetroid.Core.Spatial.RotationAngle>(WingArcAngle);
             __writer.Field(__StateField_SuperMetroid_Core_Enemies_KiHunters_KiHunterWingState_4);
@@ -65,7 +65,7 @@ namespace SuperMetroid.Core.Enemies.KiHunters
             __reader.Field(__StateField_SuperMetroid_Core_Enemies_KiHunters_KiHunterWingState_1);
             Action = __reader.ReadEnum<global::SuperMetroid.Core.Enemies.KiHunters.KiHunterWingAction>();
             __reader.Field(__StateField_SuperMetroid_Core_Enemies_KiHunters_KiHunterWingState_2);
-            DetachedSpeedCurvePlace = __reader.Read<global::SuperMetroid.Core.Enemies.KiHunters.QuadraticSpeedCurvePlace?>();
+            DetachedSpeedCurvePlace = __reader.Read<global::SuperMetroid.Core.Enemies.QuadraticSpeedCurvePlace?>();
             __reader.Field(__StateField_SuperMetroid_Core_Enemies_KiHunters_KiHunterWingState_3);
             WingArcAngle = __reader.Read<global::SuperMetroid.Core.Spatial.RotationAngle>();
             __reader.Field(__StateField_SuperMetroid_Core_Enemies_KiHunters_KiHunterWingState_4);

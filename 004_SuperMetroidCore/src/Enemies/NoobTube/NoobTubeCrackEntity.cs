@@ -3,7 +3,7 @@ namespace SuperMetroid.Core.Enemies.NoobTube;
 /// <summary>
 /// This entity holds no state of its own, so restore rebuilds it from these three arguments.
 /// </summary>
-[StateGraph(RestoreArguments = [nameof(_occupant), nameof(_place), nameof(_common)])]
+[StateGraph(RestoreArguments = ["occupant", "place", "common"])]
 internal sealed partial class NoobTubeCrackEntity(
     RoomEnemyOccupant occupant,
     RoomEnemyPlace place,

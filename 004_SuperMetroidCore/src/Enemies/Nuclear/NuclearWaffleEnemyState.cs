@@ -151,7 +151,7 @@ public sealed partial class NuclearWaffleEnemyState : IStateGraphNode
         __reader.Created(this);
         __reader.Fields(9);
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Nuclear_NuclearWaffleEnemyState_0);
-        Playback = __reader.Read<AnimationPlayback<NuclearWaffleSegment>?>();
+        Playback = __reader.Read<AnimationPlayback<NuclearWaffleSegment>>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Nuclear_NuclearWaffleEnemyState_1);
         Action = __reader.ReadEnum<NuclearWaffleAction>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Nuclear_NuclearWaffleEnemyState_2);
@@ -163,7 +163,7 @@ public sealed partial class NuclearWaffleEnemyState : IStateGraphNode
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Nuclear_NuclearWaffleEnemyState_5);
         HeadOrientationState = __reader.ReadEnum<NuclearWaffleTurnState>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Nuclear_NuclearWaffleEnemyState_6);
-        Graphics = __reader.Read<SpriteGraphics?>();
+        Graphics = __reader.Read<SpriteGraphics>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Nuclear_NuclearWaffleEnemyState_7);
         ProjectileLinks = __reader.Read<IReadOnlyList<NuclearWaffleLink<EnemyProjectile>>>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Nuclear_NuclearWaffleEnemyState_8);

@@ -11,9 +11,13 @@ internal abstract partial class NorfairPipeBugEntity : CommonParticipationEnemyE
         NorfairPipeBugState state)
         : base(occupant, place, common)
     {
+        Species = species;
         // Held for the entity's whole life, so per-frame routines update this same state object.
         State = state;
     }
+
+    /// <summary>The species that made this bug, kept so a restore rebuilds it through the same constructor.</summary>
+    protected PipeBugsBehavior Species { get; }
 
     /// <summary>Mutable Norfair pipe-bug state.</summary>
     internal NorfairPipeBugState State { get; }

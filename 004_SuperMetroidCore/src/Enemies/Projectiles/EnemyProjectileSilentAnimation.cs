@@ -44,13 +44,13 @@ internal abstract partial class EnemyProjectileSilentAnimation<TSegment, TFrame>
     protected void __StateWriteOwn_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileSilentAnimation_2(IStateGraphWriter __writer)
     {
         // This level has no fields, but the count of zero is still written so the reader's
-        // Fields(0u) matches it.
-        __writer.Fields(0u);
+        // Fields(0) matches it.
+        __writer.Fields(0);
     }
 
     protected void __StateWriteOwnAll_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileSilentAnimation_2(IStateGraphWriter __writer)
     {
-        __writer.Fields(0u);
+        __writer.Fields(0);
     }
 
     protected void __StateVisitOwn_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileSilentAnimation_2(IStateGraphVisitor __visitor)
@@ -65,7 +65,7 @@ internal abstract partial class EnemyProjectileSilentAnimation<TSegment, TFrame>
 
     protected void __StateRestoreOwn_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileSilentAnimation_2(IStateGraphReader __reader)
     {
-        __reader.Fields(0u);
+        __reader.Fields(0);
     }
     [SetsRequiredMembers]
     protected EnemyProjectileSilentAnimation(IStateGraphReader __reader, StateGraphRestore __restore)
@@ -74,7 +74,7 @@ internal abstract partial class EnemyProjectileSilentAnimation<TSegment, TFrame>
         // This runs after the base constructor has read its fields. The reader is told of this
         // instance before its own field count is read.
         __reader.Created(this);
-        __reader.Fields(0u);
+        __reader.Fields(0);
     }
     void IStateGraphNode.Describe(IStateGraphRegistry __registry) => __StateRegister(__registry);
     internal static new void __StateRegister(IStateGraphRegistry __registry)

@@ -35,12 +35,12 @@ internal abstract partial class EnemyProjectileSilentFrameAnimation<TSegment>
     {
         // Zero own fields; this count must stay equal to the one read in the restore constructor
         // and in the restore-own method.
-        __writer.Fields(0u);
+        __writer.Fields(0);
     }
 
     protected void __StateWriteOwnAll_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileSilentFrameAnimation_1(IStateGraphWriter __writer)
     {
-        __writer.Fields(0u);
+        __writer.Fields(0);
     }
 
     protected void __StateVisitOwn_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileSilentFrameAnimation_1(IStateGraphVisitor __visitor)
@@ -55,7 +55,7 @@ internal abstract partial class EnemyProjectileSilentFrameAnimation<TSegment>
 
     protected void __StateRestoreOwn_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileSilentFrameAnimation_1(IStateGraphReader __reader)
     {
-        __reader.Fields(0u);
+        __reader.Fields(0);
     }
     [SetsRequiredMembers]
     protected EnemyProjectileSilentFrameAnimation(IStateGraphReader __reader, StateGraphRestore __restore)
@@ -63,7 +63,7 @@ internal abstract partial class EnemyProjectileSilentFrameAnimation<TSegment>
     {
         // Runs after the base levels have read their fields, so this level's count is read last.
         __reader.Created(this);
-        __reader.Fields(0u);
+        __reader.Fields(0);
     }
     void IStateGraphNode.Describe(IStateGraphRegistry __registry) => __StateRegister(__registry);
     internal static new void __StateRegister(IStateGraphRegistry __registry)

@@ -18,12 +18,12 @@ internal abstract partial class EnemyProjectileState : IStateGraphNode
     {
         // No shared fields yet. Subclasses still chain through these calls, so adding a field here
         // means changing the counts in every writer and reader method together.
-        __writer.Fields(0u);
+        __writer.Fields(0);
     }
 
     protected void __StateWriteOwnAll_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileState(IStateGraphWriter __writer)
     {
-        __writer.Fields(0u);
+        __writer.Fields(0);
     }
 
     protected void __StateVisitOwn_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileState(IStateGraphVisitor __visitor)
@@ -37,7 +37,7 @@ internal abstract partial class EnemyProjectileState : IStateGraphNode
 
     protected void __StateRestoreOwn_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileState(IStateGraphReader __reader)
     {
-        __reader.Fields(0u);
+        __reader.Fields(0);
     }
     /// <summary>
     /// Used for fresh state; the reader constructor below is used only on restore.
@@ -49,7 +49,7 @@ internal abstract partial class EnemyProjectileState : IStateGraphNode
     protected EnemyProjectileState(IStateGraphReader __reader, StateGraphRestore __restore)
     {
         __reader.Created(this);
-        __reader.Fields(0u);
+        __reader.Fields(0);
     }
     void IStateGraphNode.Describe(IStateGraphRegistry __registry) => __StateRegister(__registry);
     internal static void __StateRegister(IStateGraphRegistry __registry)

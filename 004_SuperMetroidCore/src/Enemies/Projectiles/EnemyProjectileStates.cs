@@ -35,7 +35,7 @@ internal sealed partial class EnemyProjectileStates<TState> : IStateGraphNode wh
     private void __StateWriteOwn_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileStates_1(IStateGraphWriter __writer)
     {
         // One field, _places, written as a whole array, null slots included.
-        __writer.Fields(1u);
+        __writer.Fields(1);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileStates_1_0);
         __writer.Write(_places);
     }
@@ -56,7 +56,7 @@ internal sealed partial class EnemyProjectileStates<TState> : IStateGraphNode wh
     private EnemyProjectileStates(IStateGraphReader __reader, StateGraphRestore __restore)
     {
         __reader.Created(this);
-        __reader.Fields(1u);
+        __reader.Fields(1);
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileStates_1_0);
         // The array comes from the saved data and replaces the one from the field initializer, so
         // its length is whatever was saved.

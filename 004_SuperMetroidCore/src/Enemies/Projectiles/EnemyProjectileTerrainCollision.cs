@@ -141,7 +141,7 @@ internal sealed partial class EnemyProjectileTerrainCollision : EnemyProjectileB
 
     private void __StateWriteOwn_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileTerrainCollision(IStateGraphWriter __writer)
     {
-        __writer.Fields(0u);
+        __writer.Fields(0);
     }
 
     private void __StateVisitOwn_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileTerrainCollision(IStateGraphVisitor __visitor)
@@ -159,7 +159,7 @@ internal sealed partial class EnemyProjectileTerrainCollision : EnemyProjectileB
         : base(__reader, __restore)
     {
         __reader.Created(this);
-        __reader.Fields(0u);
+        __reader.Fields(0);
     }
     void IStateGraphNode.Describe(IStateGraphRegistry __registry) => __StateRegister(__registry);
     internal static new void __StateRegister(IStateGraphRegistry __registry)

@@ -92,6 +92,6 @@ internal static partial class ShaktoolAnimations
         Animation<ShaktoolSegment>.__StateRegister(__registry);
         __registry.Dictionary<ShaktoolSegment, Animation<ShaktoolSegment>>();
         // Lambdas let the registry read Segments and StartingAt when it needs them.
-        __registry.Catalog(typeof(ShaktoolAnimations), new("SuperMetroid.Core.Enemies.Shaktool.ShaktoolAnimations"), new global::SuperMetroid.Core.Enemies.StateGraphCatalogMember("Segments", () => Segments), new global::SuperMetroid.Core.Enemies.StateGraphCatalogMember("StartingAt", () => StartingAt));
+        __registry.Catalog(typeof(ShaktoolAnimations), new("SuperMetroid.Core.Enemies.Shaktool.ShaktoolAnimations"), new global::SuperMetroid.Core.StateGraphCatalogMember("Segments", () => Segments), new global::SuperMetroid.Core.StateGraphCatalogMember("StartingAt", () => StartingAt));
     }
 }

@@ -84,7 +84,7 @@ internal sealed partial record NinjaSpacePirateSpawnSettings
         }, (__reader) => new NinjaSpacePirateSpawnSettings(__reader, default(StateGraphRestore)), (__value, __visitor) =>
         {
             __value.__StateVisit_SuperMetroid_Core_Enemies_SpacePirates_NinjaSpacePirateSpawnSettings(__visitor);
-        }, (global::System.Collections.Immutable.ImmutableArray<StateGraphBaseBinding>?)null);
+        }, null);
         // StartPost is written with WriteEnum, so its enum type is registered together with this
         // node.
         __registry.Enum<NinjaSpacePirateStartPost>(new StateGraphName("SuperMetroid.Core.Enemies.SpacePirates.NinjaSpacePirateStartPost", System.Type.EmptyTypes), false);

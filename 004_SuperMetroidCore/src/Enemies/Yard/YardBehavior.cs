@@ -152,7 +152,7 @@ public sealed partial class YardEnemyState : IStateGraphNode
         // registration.
         __reader.Fields(13);
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Yard_YardEnemyState_0);
-        Playback = __reader.Read<global::SuperMetroid.Core.Animation.AnimationPlayback<global::SuperMetroid.Core.Enemies.Yard.YardSegment>?>();
+        Playback = __reader.Read<global::SuperMetroid.Core.Animation.AnimationPlayback<global::SuperMetroid.Core.Enemies.Yard.YardSegment>>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Yard_YardEnemyState_1);
         CrawlingVelocity = __reader.Read<global::SuperMetroid.Core.Spatial.PixelVelocity<global::SuperMetroid.Core.Spatial.RoomPixels>>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Yard_YardEnemyState_2);
@@ -168,7 +168,7 @@ public sealed partial class YardEnemyState : IStateGraphNode
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Yard_YardEnemyState_7);
         AirborneVelocity = __reader.Read<global::SuperMetroid.Core.Spatial.FixedVector<global::SuperMetroid.Core.Spatial.RoomPixels>>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Yard_YardEnemyState_8);
-        TurnSuppressionPassesLeft = __reader.Read<global::SuperMetroid.Core.Enemies.Yard.UpdateCountdown>();
+        TurnSuppressionPassesLeft = __reader.Read<global::SuperMetroid.Core.UpdateCountdown>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Yard_YardEnemyState_9);
         CrawlSpeed = __reader.Read<global::SuperMetroid.Core.Spatial.SignedEightEight>();
         __reader.Field(__StateField_SuperMetroid_Core_Enemies_Yard_YardEnemyState_10);

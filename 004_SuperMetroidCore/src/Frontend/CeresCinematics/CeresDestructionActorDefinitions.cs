@@ -121,11 +121,11 @@ internal static partial class CeresDestructionActorDefinitions
 			typeof(CeresDestructionActorDefinitions),
 			new StateGraphName("SuperMetroid.Core.Frontend.CeresCinematics.CeresDestructionActorDefinitions"));
 		// Each enum is registered before the sequence or map built on it.
-		__registry.Enum<CeresDestructionActorRole>();
+		__registry.Enum<CeresDestructionActorRole>(new StateGraphName("SuperMetroid.Core.Frontend.CeresCinematics.CeresDestructionActorRole"));
 		__registry.Sequence<CeresDestructionActorRole>();
-		__registry.Enum<ZebesRevealActorRole>();
+		__registry.Enum<ZebesRevealActorRole>(new StateGraphName("SuperMetroid.Core.Frontend.CeresCinematics.ZebesRevealActorRole"));
 		__registry.Sequence<ZebesRevealActorRole>();
-		__registry.Enum<CeresAnimation>();
+		__registry.Enum<CeresAnimation>(new StateGraphName("SuperMetroid.Core.Frontend.CeresCinematics.CeresAnimation"));
 		__registry.Map<ZebesRevealActorRole, CeresAnimation>();
 		// The member names match the properties they read. The static lambdas return the same
 		// stored instances on every call.

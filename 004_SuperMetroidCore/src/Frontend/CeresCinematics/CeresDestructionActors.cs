@@ -52,7 +52,7 @@ internal static partial class CeresDestructionActorRoleKeys
 		__registry.Name(
 			typeof(CeresDestructionActorRoleKeys),
 			new StateGraphName("SuperMetroid.Core.Frontend.CeresCinematics.CeresDestructionActorRoleKeys"));
-		__registry.Enum<CeresDestructionActorRole>();
+		__registry.Enum<CeresDestructionActorRole>(new StateGraphName("SuperMetroid.Core.Frontend.CeresCinematics.CeresDestructionActorRole"));
 		// The key table's own type is registered along with the enum it maps.
 		InstalledKeys<CeresDestructionActorRole>.__StateRegister(__registry);
 		__registry.Catalog(

@@ -12,7 +12,7 @@ internal enum EndingLogoCue { GreyOut }
 
 /// <summary>One crossfade step. Underlying step values are zero-based.</summary>
 [StateGraph(
-    Order = StateReadOrder.RestoreFirst,
+    RestoreOrder = StateReadOrder.RestoreFirst,
     RestoreMethodAccessibility = StateGraphAccessibility.Internal)]
 public readonly partial record struct EndingLogoCrossfadeStep : IStateGraphNode
 {

@@ -13,9 +13,9 @@ namespace SuperMetroid.Core.Frontend.Pause
       // The type is named before the catalog below refers to it under the same name.
       __registry.Name(typeof(PauseButtonLabelKeys), new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseButtonLabelKeys"));
       __registry.Enum<global::SuperMetroid.Core.Frontend.Pause.PauseButtonLabel>(new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseButtonLabel"), false);
-      global::SuperMetroid.Core.Frontend.Pause.InstalledKeys<global::SuperMetroid.Core.Frontend.Pause.PauseButtonLabel>.__StateRegister(__registry);
+      global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Frontend.Pause.PauseButtonLabel>.__StateRegister(__registry);
       __registry.Enum<global::SuperMetroid.Core.Frontend.Pause.PauseButtonLabel>(new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseButtonLabel"), false);
-      global::SuperMetroid.Core.Frontend.Pause.InstalledKeys<global::SuperMetroid.Core.Frontend.Pause.PauseButtonLabel>.__StateRegister(__registry);
+      global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Frontend.Pause.PauseButtonLabel>.__StateRegister(__registry);
       // The member is a lambda, so Installed is read when the catalog asks for it, not at the
       // moment of registration.
       __registry.Catalog(typeof(PauseButtonLabelKeys), new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseButtonLabelKeys"), new StateGraphCatalogMember[] { new StateGraphCatalogMember("Installed", () => PauseButtonLabelKeys.Installed) });

@@ -13,9 +13,9 @@ namespace SuperMetroid.Core.Frontend.Pause
       // The type is named before the catalog below refers to it under the same name.
       __registry.Name(typeof(PauseButtonLabelShadeKeys), new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShadeKeys"));
       __registry.Enum<global::SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade>(new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade"), false);
-      global::SuperMetroid.Core.Frontend.Pause.InstalledKeys<global::SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade>.__StateRegister(__registry);
+      global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade>.__StateRegister(__registry);
       __registry.Enum<global::SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade>(new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade"), false);
-      global::SuperMetroid.Core.Frontend.Pause.InstalledKeys<global::SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade>.__StateRegister(__registry);
+      global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShade>.__StateRegister(__registry);
       // The member is a lambda, so Installed is read when the catalog asks for it, not at the
       // moment of registration.
       __registry.Catalog(typeof(PauseButtonLabelShadeKeys), new StateGraphName("SuperMetroid.Core.Frontend.Pause.PauseButtonLabelShadeKeys"), new StateGraphCatalogMember[] { new StateGraphCatalogMember("Installed", () => PauseButtonLabelShadeKeys.Installed) });

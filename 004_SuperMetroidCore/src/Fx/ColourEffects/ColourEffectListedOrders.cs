@@ -18,21 +18,21 @@ internal static partial class ColourEffectListedOrders
         // A false result from Begin ends registration here, before any name, type or catalog entry
         // is added.
         if (!__registry.Begin(typeof(ColourEffectListedOrders))) return;
-        __registry.Name(typeof(ColourEffectListedOrders), new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectListedOrders"));
+        __registry.Name(typeof(ColourEffectListedOrders), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectListedOrders"));
         // Each element enum is registered immediately before the WrittenOrder over that enum.
-        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
+        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
         global::SuperMetroid.Core.WrittenOrder<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>.__StateRegister(__registry);
-        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectId>(new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectId"), false);
+        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectId>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectId"), false);
         global::SuperMetroid.Core.WrittenOrder<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectId>.__StateRegister(__registry);
-        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectId>(new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectId"), false);
+        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectId>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectId"), false);
         global::SuperMetroid.Core.WrittenOrder<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectId>.__StateRegister(__registry);
-        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
+        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
         global::SuperMetroid.Core.WrittenOrder<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>.__StateRegister(__registry);
         // The members are read through lambdas, so the catalog sees Effects and Groups when it
         // reads them, not values captured at registration.
-        __registry.Catalog(typeof(ColourEffectListedOrders), new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectListedOrders"),
-            new global::SuperMetroid.StateGraphs.StateGraphCatalogMember("Effects", () => global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectListedOrders.Effects),
-            new global::SuperMetroid.StateGraphs.StateGraphCatalogMember("Groups", () => global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectListedOrders.Groups));
+        __registry.Catalog(typeof(ColourEffectListedOrders), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectListedOrders"),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("Effects", () => global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectListedOrders.Effects),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("Groups", () => global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectListedOrders.Groups));
     }
     #endregion
 

@@ -16,14 +16,14 @@ internal static partial class ColourEffectRoomColourDefinitions
     {
         // A false result from Begin stops here, before the name or catalog entry is added.
         if (!__registry.Begin(typeof(ColourEffectRoomColourDefinitions))) return;
-        __registry.Name(typeof(ColourEffectRoomColourDefinitions), new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectRoomColourDefinitions"));
-        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
+        __registry.Name(typeof(ColourEffectRoomColourDefinitions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectRoomColourDefinitions"));
+        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
         __registry.ImmutableHashSet<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>();
-        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
+        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
         __registry.ImmutableHashSet<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>();
         // RoomColours is read through a lambda, so the catalog takes its value when read.
-        __registry.Catalog(typeof(ColourEffectRoomColourDefinitions), new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectRoomColourDefinitions"),
-            new global::SuperMetroid.StateGraphs.StateGraphCatalogMember("RoomColours", () => global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectRoomColourDefinitions.RoomColours));
+        __registry.Catalog(typeof(ColourEffectRoomColourDefinitions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectRoomColourDefinitions"),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("RoomColours", () => global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectRoomColourDefinitions.RoomColours));
     }
     #endregion
 

@@ -16,15 +16,15 @@ internal static partial class ColourEffectSamusColourDefinitions
     {
         // A false result from Begin stops registration before anything for this class is added.
         if (!__registry.Begin(typeof(ColourEffectSamusColourDefinitions))) return;
-        __registry.Name(typeof(ColourEffectSamusColourDefinitions), new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectSamusColourDefinitions"));
-        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
+        __registry.Name(typeof(ColourEffectSamusColourDefinitions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectSamusColourDefinitions"));
+        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
         __registry.ImmutableHashSet<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>();
-        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
+        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
         __registry.ImmutableHashSet<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>();
         // SuitColours is read through a lambda, so the catalog gets the value current at read
         // time.
-        __registry.Catalog(typeof(ColourEffectSamusColourDefinitions), new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectSamusColourDefinitions"),
-            new global::SuperMetroid.StateGraphs.StateGraphCatalogMember("SuitColours", () => global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectSamusColourDefinitions.SuitColours));
+        __registry.Catalog(typeof(ColourEffectSamusColourDefinitions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectSamusColourDefinitions"),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("SuitColours", () => global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectSamusColourDefinitions.SuitColours));
     }
     #endregion
 

@@ -16,15 +16,15 @@ internal static partial class ColourEffectScreenColourDefinitions
     {
         // When Begin returns false, registration ends before the name or catalog entry is added.
         if (!__registry.Begin(typeof(ColourEffectScreenColourDefinitions))) return;
-        __registry.Name(typeof(ColourEffectScreenColourDefinitions), new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectScreenColourDefinitions"));
-        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
+        __registry.Name(typeof(ColourEffectScreenColourDefinitions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectScreenColourDefinitions"));
+        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
         __registry.ImmutableHashSet<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>();
-        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
+        __registry.Enum<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours"), false);
         __registry.ImmutableHashSet<global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectColours>();
         // FrontendScreenGroups is read through a lambda, so its value is taken when the catalog
         // reads it.
-        __registry.Catalog(typeof(ColourEffectScreenColourDefinitions), new global::SuperMetroid.StateGraphs.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectScreenColourDefinitions"),
-            new global::SuperMetroid.StateGraphs.StateGraphCatalogMember("FrontendScreenGroups", () => global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectScreenColourDefinitions.FrontendScreenGroups));
+        __registry.Catalog(typeof(ColourEffectScreenColourDefinitions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Fx.ColourEffects.ColourEffectScreenColourDefinitions"),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("FrontendScreenGroups", () => global::SuperMetroid.Core.Fx.ColourEffects.ColourEffectScreenColourDefinitions.FrontendScreenGroups));
     }
     #endregion
 

@@ -206,13 +206,17 @@ internal abstract partial class DoorCapPaint
 
         /// <summary>
         /// The color is read and passed through Argument, then this chains to the ordinary
-        /// constructor. So the base's parameterless constructor runs, not its restore constructor.
+        /// constructor. So the base's parameterless constructor runs, not its restore constructor;
+        /// the empty own and base blocks are read after it.
         /// </summary>
         [SetsRequiredMembers]
         private ColoredPaint(IStateGraphReader __reader, StateGraphRestore __restore) :
             this(
-                __reader.Argument(__StateArgumentField_SuperMetroid_Core_Rooms_Doors_DoorCapPaint_ColoredPaint_0, __reader.Enum<ColoredDoorColor>()))
+                __reader.Argument<ColoredDoorColor>(0, 1, __StateArgumentField_SuperMetroid_Core_Rooms_Doors_DoorCapPaint_ColoredPaint_0, out _))
         {
+            __reader.Created(this);
+            __reader.Fields(0);
+            __StateRestoreOwn_SuperMetroid_Core_Rooms_Doors_DoorCapPaint(__reader);
         }
 
         /// <summary>

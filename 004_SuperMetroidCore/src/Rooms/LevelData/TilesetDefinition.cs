@@ -4,4 +4,4 @@ namespace SuperMetroid.Core.Rooms.LevelData;
 /// The tileset a room state draws its blocks from, resolved from its graphics set (<see cref="RoomTilesets"/>).
 /// Two tilesets of one graphics set are equal.
 /// </summary>
-public sealed partial record TilesetDefinition(RoomGraphicsSet GraphicsSet);
+public readonly partial record struct TilesetDefinition(RoomGraphicsSet GraphicsSet);

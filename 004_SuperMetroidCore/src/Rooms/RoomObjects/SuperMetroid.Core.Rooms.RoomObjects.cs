@@ -223,7 +223,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
         /// Static initializer that marks this type with the catalog initializations when the type
         /// initializes.
         /// </summary>
-        private static readonly bool __StateCatalogInitialized = global::System.Runtime.CompilerServices.StateGraphCatalogInitializations.Mark(typeof(BlockRestore));
+        private static readonly bool __StateCatalogInitialized = global::SuperMetroid.Core.StateGraphCatalogInitializations.Mark(typeof(BlockRestore));
     }
     internal static partial class BombedRevealObjectDraws {
         /// <summary>
@@ -243,7 +243,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
                 new global::SuperMetroid.Core.StateGraphCatalogMember("Family", () => Family));
         }
 
-        private static readonly bool __StateCatalogInitialized = global::System.Runtime.CompilerServices.StateGraphCatalogInitializations.Mark(typeof(BombedRevealObjectDraws));
+        private static readonly bool __StateCatalogInitialized = global::SuperMetroid.Core.StateGraphCatalogInitializations.Mark(typeof(BombedRevealObjectDraws));
     }
     /// <summary>
     /// Setup with no state of its own. Its kind is BombTorizoHand, and setting up defers to
@@ -307,7 +307,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
                 new global::SuperMetroid.Core.StateGraphCatalogMember("Family", () => Family));
         }
 
-        private static readonly bool __StateCatalogInitialized = global::System.Runtime.CompilerServices.StateGraphCatalogInitializations.Mark(typeof(BotwoonWallObjectDraws));
+        private static readonly bool __StateCatalogInitialized = global::SuperMetroid.Core.StateGraphCatalogInitializations.Mark(typeof(BotwoonWallObjectDraws));
     }
     internal static partial class BotwoonWallObjectDrawDefinitions {
         /// <summary>
@@ -338,7 +338,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
                 new global::SuperMetroid.Core.StateGraphCatalogMember("Shapes", () => Shapes));
         }
 
-        private static readonly bool __StateCatalogInitialized = global::System.Runtime.CompilerServices.StateGraphCatalogInitializations.Mark(typeof(BotwoonWallObjectDrawDefinitions));
+        private static readonly bool __StateCatalogInitialized = global::SuperMetroid.Core.StateGraphCatalogInitializations.Mark(typeof(BotwoonWallObjectDrawDefinitions));
     }
     /// <summary>
     /// Amount each tank adds, by name; all three are 5. These are consts, so code that uses them

@@ -1,7 +1,7 @@
 namespace SuperMetroid.Core.Samus.Poses;
 
 
-[IStateGraphNode.Layout(nameof(SamusAnimationItemTransition.Item), nameof(SamusAnimationItemTransition.Unequipped), nameof(SamusAnimationItemTransition.Equipped))]
+[StateGraph(RestoreOwnOrder = new[] { nameof(SamusAnimationItemTransition.Item), nameof(SamusAnimationItemTransition.Unequipped), nameof(SamusAnimationItemTransition.Equipped) })]
 internal sealed partial record SamusAnimationItemTransition
     : SamusAnimationCue
 {

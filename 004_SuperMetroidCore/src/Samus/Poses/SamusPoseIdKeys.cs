@@ -10,20 +10,20 @@ namespace SuperMetroid.Core.Samus.Poses;
 
 internal static partial class SamusPoseIdKeys
 {
-    internal static void __StateRegister(global::Simulation.Runtime.IStateGraphRegistry __registry)
+    internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry)
     {
         if (!__registry.Begin(typeof(global::SuperMetroid.Core.Samus.Poses.SamusPoseIdKeys))) { return; }
-        __registry.Name(typeof(global::SuperMetroid.Core.Samus.Poses.SamusPoseIdKeys), new global::Simulation.Runtime.StateGraphName("SuperMetroid.Core.Samus.Poses.SamusPoseIdKeys"));
-        __registry.Enum<global::SuperMetroid.Core.Samus.Poses.SamusPoseId>(new global::Simulation.Runtime.StateGraphName("SuperMetroid.Core.Samus.Poses.SamusPoseId"), false);
-        global::Simulation.Runtime.InstalledKeys<global::SuperMetroid.Core.Samus.Poses.SamusPoseId>.__StateRegister(__registry);
+        __registry.Name(typeof(global::SuperMetroid.Core.Samus.Poses.SamusPoseIdKeys), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Poses.SamusPoseIdKeys"));
+        __registry.Enum<global::SuperMetroid.Core.Samus.Poses.SamusPoseId>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Poses.SamusPoseId"), false);
+        global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Samus.Poses.SamusPoseId>.__StateRegister(__registry);
         __registry.Sequence<global::SuperMetroid.Core.Samus.Poses.SamusPoseId>();
-        __registry.Enum<global::SuperMetroid.Core.Samus.Poses.SamusPoseId>(new global::Simulation.Runtime.StateGraphName("SuperMetroid.Core.Samus.Poses.SamusPoseId"), false);
-        global::Simulation.Runtime.InstalledKeys<global::SuperMetroid.Core.Samus.Poses.SamusPoseId>.__StateRegister(__registry);
+        __registry.Enum<global::SuperMetroid.Core.Samus.Poses.SamusPoseId>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Poses.SamusPoseId"), false);
+        global::SuperMetroid.Core.InstalledKeys<global::SuperMetroid.Core.Samus.Poses.SamusPoseId>.__StateRegister(__registry);
         __registry.Sequence<global::SuperMetroid.Core.Samus.Poses.SamusPoseId>();
-        __registry.Catalog(typeof(global::SuperMetroid.Core.Samus.Poses.SamusPoseIdKeys), new global::Simulation.Runtime.StateGraphName("SuperMetroid.Core.Samus.Poses.SamusPoseIdKeys"),
+        __registry.Catalog(typeof(global::SuperMetroid.Core.Samus.Poses.SamusPoseIdKeys), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Poses.SamusPoseIdKeys"),
         [
-            new global::Simulation.Runtime.StateGraphCatalogMember("Installed", () => Installed),
-            new global::Simulation.Runtime.StateGraphCatalogMember("ListedOrder", () => ListedOrder),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("Installed", () => Installed),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("ListedOrder", () => ListedOrder),
         ]);
     }
 
@@ -467,5 +467,5 @@ internal static partial class SamusPoseIdKeys
         Core.Samus.Poses.SamusPoseId.GlitchBallLeftPose,
     ];
 
-    private static readonly bool __StateCatalogInitialized = global::Simulation.Runtime.StateGraphCatalogInitializations.Mark(typeof(global::SuperMetroid.Core.Samus.Poses.SamusPoseIdKeys));
+    private static readonly bool __StateCatalogInitialized = global::SuperMetroid.Core.StateGraphCatalogInitializations.Mark(typeof(global::SuperMetroid.Core.Samus.Poses.SamusPoseIdKeys));
 }

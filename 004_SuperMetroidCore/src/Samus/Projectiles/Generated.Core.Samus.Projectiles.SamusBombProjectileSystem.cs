@@ -1037,13 +1037,13 @@ namespace SuperMetroid.Core.Samus.Projectiles
             {
                 return;
             }
-            _ = __registry.Node<SamusBombProjectileSystem>(
+            __registry.Node<SamusBombProjectileSystem>(
                 new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusBombProjectileSystem", Array.Empty<Type>()),
                 (__writer, __value) => __value.__StateWriteRestoreOrder_SuperMetroid_Core_Samus_Projectiles_SamusBombProjectileSystem(__writer),
                 __reader => new SamusBombProjectileSystem(__reader, default),
                 (__value, __visitor) => __value.__StateVisit_SuperMetroid_Core_Samus_Projectiles_SamusBombProjectileSystem(__visitor));
             // Registers the bomb array shape that _bombs is written and read as.
-            _ = __registry.Array<SamusBomb>();
+            __registry.Array<SamusBomb>();
         }
 
         #endregion

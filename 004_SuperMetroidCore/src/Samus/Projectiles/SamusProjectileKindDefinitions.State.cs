@@ -4,22 +4,22 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 
 internal static partial class SamusProjectileKindDefinitions
 {
-    internal static void __StateRegister(global::SuperMetroid.Tools.Analysis.State.Graphing.IStateGraphRegistry __registry)
+    internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry)
     {
         if (!__registry.Begin(typeof(global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions))) return;
-        __registry.Name(typeof(global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions), new global::SuperMetroid.Tools.Analysis.State.Graphing.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions", new global::System.Type[]{}));
-        __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind>(new global::SuperMetroid.Tools.Analysis.State.Graphing.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind", new global::System.Type[]{}), false);
-        __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment>(new global::SuperMetroid.Tools.Analysis.State.Graphing.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment", new global::System.Type[]{}), false);
+        __registry.Name(typeof(global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions", new global::System.Type[]{}));
+        __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind", new global::System.Type[]{}), false);
+        __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment", new global::System.Type[]{}), false);
         global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirectionMap<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment>.__StateRegister(__registry);
         __registry.Map<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind, global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirectionMap<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment>>();
         __registry.Map<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind, global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment>();
-        __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind>(new global::SuperMetroid.Tools.Analysis.State.Graphing.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind", new global::System.Type[]{}), false);
-        __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment>(new global::SuperMetroid.Tools.Analysis.State.Graphing.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment", new global::System.Type[]{}), false);
+        __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind", new global::System.Type[]{}), false);
+        __registry.Enum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment", new global::System.Type[]{}), false);
         global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirectionMap<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment>.__StateRegister(__registry);
         __registry.Map<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind, global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirectionMap<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment>>();
         __registry.Map<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKind, global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSegment>();
-        __registry.Catalog(typeof(global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions), new global::SuperMetroid.Tools.Analysis.State.Graphing.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions", new global::System.Type[]{}), new global::SuperMetroid.Tools.Analysis.State.Graphing.StateGraphCatalogMember[]{new global::SuperMetroid.Tools.Analysis.State.Graphing.StateGraphCatalogMember("DirectionalAnimations", () => global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions.DirectionalAnimations), new global::SuperMetroid.Tools.Analysis.State.Graphing.StateGraphCatalogMember("SoleAnimations", () => global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions.SoleAnimations)});
+        __registry.Catalog(typeof(global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions", new global::System.Type[]{}), new global::SuperMetroid.Core.StateGraphCatalogMember[]{new global::SuperMetroid.Core.StateGraphCatalogMember("DirectionalAnimations", () => global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions.DirectionalAnimations), new global::SuperMetroid.Core.StateGraphCatalogMember("SoleAnimations", () => global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions.SoleAnimations)});
     }
 
-    static readonly bool __StateCatalogInitialized = global::SuperMetroid.Tools.Analysis.State.Graphing.StateGraphCatalogInitializations.Mark(typeof(global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions));
+    static readonly bool __StateCatalogInitialized = global::SuperMetroid.Core.StateGraphCatalogInitializations.Mark(typeof(global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKindDefinitions));
 }

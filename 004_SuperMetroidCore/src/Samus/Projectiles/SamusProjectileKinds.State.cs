@@ -4,9 +4,9 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 
 internal static partial class SamusProjectileKinds
 {
-    internal static void __StateRegister(global::SuperMetroid.Tools.Analysis.State.Graphing.IStateGraphRegistry __registry)
+    internal static void __StateRegister(global::SuperMetroid.Core.IStateGraphRegistry __registry)
     {
         if (!__registry.Begin(typeof(global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKinds))) return;
-        __registry.Name(typeof(global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKinds), new global::SuperMetroid.Tools.Analysis.State.Graphing.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileKinds", new global::System.Type[]{}));
+        __registry.Name(typeof(global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileKinds), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusProjectileKinds", new global::System.Type[]{}));
     }
 }

@@ -21,42 +21,42 @@ public static partial class TourianRoomStateDefinitions
 
         // The type name is given as a string literal, not derived from the type. Renaming the
         // class or namespace leaves this string unchanged unless it is edited too.
-        __registry.Name(typeof(global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions), new global::SuperMetroid.Core.World.RoomStates.StateGraphName("SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions", [
+        __registry.Name(typeof(global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions", [
             ]));
         // Catalog keys are the property names, and lookups go by these keys. Each entry holds a
         // lambda, so the property is read only when the lambda is invoked, not while registering.
         // A new state property has to be added here too, or it can't be found by name. Entries are
         // kept in ordinal order of key.
-        __registry.Catalog(typeof(global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions), new global::SuperMetroid.Core.World.RoomStates.StateGraphName("SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions", [
+        __registry.Catalog(typeof(global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions), new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions", [
             ]), [
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("BigBoyDefault", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.BigBoyDefault),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("BigBoyWhenBabyMetroidEncounterMusicSkipped", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.BigBoyWhenBabyMetroidEncounterMusicSkipped),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("BlueHopperDefault", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.BlueHopperDefault),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("BlueHopperWhenBabyMetroidEncounterMusicSkipped", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.BlueHopperWhenBabyMetroidEncounterMusicSkipped),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("DustTorizoDefault", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.DustTorizoDefault),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("DustTorizoWhenBabyMetroidEncounterMusicSkipped", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.DustTorizoWhenBabyMetroidEncounterMusicSkipped),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("Metroids1Default", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids1Default),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("Metroids1WhenFirstMetroidHallCleared", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids1WhenFirstMetroidHallCleared),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("Metroids2Default", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids2Default),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("Metroids2WhenFirstMetroidShaftCleared", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids2WhenFirstMetroidShaftCleared),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("Metroids3Default", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids3Default),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("Metroids3WhenSecondMetroidHallCleared", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids3WhenSecondMetroidHallCleared),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("Metroids4Default", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids4Default),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("Metroids4WhenSecondMetroidShaftCleared", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids4WhenSecondMetroidShaftCleared),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("MotherBrainDefault", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.MotherBrainDefault),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("MotherBrainSave", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.MotherBrainSave),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("MotherBrainWhenAreaBossDead", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.MotherBrainWhenAreaBossDead),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("MotherBrainWhenMotherBrainGlassDestroyed", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.MotherBrainWhenMotherBrainGlassDestroyed),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("RinkaShaft", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.RinkaShaft),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("Seaweed", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Seaweed),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("TourianEscape1", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianEscape1),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("TourianEscape2", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianEscape2),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("TourianEscape3", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianEscape3),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("TourianEscape4", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianEscape4),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("TourianEyeDoor", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianEyeDoor),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("TourianFirst", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianFirst),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("TourianRecharge", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianRecharge),
-            new global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogMember("UpperTourianSave", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.UpperTourianSave),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("BigBoyDefault", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.BigBoyDefault),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("BigBoyWhenBabyMetroidEncounterMusicSkipped", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.BigBoyWhenBabyMetroidEncounterMusicSkipped),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("BlueHopperDefault", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.BlueHopperDefault),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("BlueHopperWhenBabyMetroidEncounterMusicSkipped", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.BlueHopperWhenBabyMetroidEncounterMusicSkipped),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("DustTorizoDefault", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.DustTorizoDefault),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("DustTorizoWhenBabyMetroidEncounterMusicSkipped", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.DustTorizoWhenBabyMetroidEncounterMusicSkipped),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("Metroids1Default", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids1Default),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("Metroids1WhenFirstMetroidHallCleared", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids1WhenFirstMetroidHallCleared),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("Metroids2Default", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids2Default),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("Metroids2WhenFirstMetroidShaftCleared", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids2WhenFirstMetroidShaftCleared),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("Metroids3Default", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids3Default),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("Metroids3WhenSecondMetroidHallCleared", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids3WhenSecondMetroidHallCleared),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("Metroids4Default", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids4Default),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("Metroids4WhenSecondMetroidShaftCleared", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Metroids4WhenSecondMetroidShaftCleared),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("MotherBrainDefault", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.MotherBrainDefault),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("MotherBrainSave", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.MotherBrainSave),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("MotherBrainWhenAreaBossDead", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.MotherBrainWhenAreaBossDead),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("MotherBrainWhenMotherBrainGlassDestroyed", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.MotherBrainWhenMotherBrainGlassDestroyed),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("RinkaShaft", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.RinkaShaft),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("Seaweed", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.Seaweed),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("TourianEscape1", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianEscape1),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("TourianEscape2", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianEscape2),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("TourianEscape3", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianEscape3),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("TourianEscape4", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianEscape4),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("TourianEyeDoor", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianEyeDoor),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("TourianFirst", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianFirst),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("TourianRecharge", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.TourianRecharge),
+            new global::SuperMetroid.Core.StateGraphCatalogMember("UpperTourianSave", () => global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions.UpperTourianSave),
             ]);
     }
     /// <summary>
@@ -682,6 +682,6 @@ public static partial class TourianRoomStateDefinitions
     /// has to stay last: placed above a property, it would mark the type before that property was
     /// set.
     /// </summary>
-    private static readonly bool __StateCatalogInitialized = global::SuperMetroid.Core.World.RoomStates.StateGraphCatalogInitializations.Mark(typeof(global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions));
+    private static readonly bool __StateCatalogInitialized = global::SuperMetroid.Core.StateGraphCatalogInitializations.Mark(typeof(global::SuperMetroid.Core.World.RoomStates.TourianRoomStateDefinitions));
 }
 #pragma warning restore

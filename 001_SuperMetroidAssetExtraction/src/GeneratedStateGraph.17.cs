@@ -255,8 +255,8 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.AssetExtraction.Audio.TempoChange":
                 SuperMetroid.AssetExtraction.Audio.TempoChange.__StateRegister(__registry);
                 return true;
-            case "SuperMetroid.AssetExtraction.Bosses.Draygon.Artwork.DraygonColorCatalog":
-                SuperMetroid.AssetExtraction.Bosses.Draygon.Artwork.DraygonColorCatalog.__StateRegister(__registry);
+            case "SuperMetroid.AssetExtraction.Bosses.DraygonColorCatalog":
+                SuperMetroid.AssetExtraction.Bosses.DraygonColorCatalog.__StateRegister(__registry);
                 return true;
             case "SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidColorDocument":
                 SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidColorDocument.__StateRegister(__registry);

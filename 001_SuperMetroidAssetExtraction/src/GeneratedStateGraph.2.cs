@@ -135,7 +135,7 @@ public static partial class GeneratedStateGraph
         // Crocomire.Artwork, so it belongs after the Artwork group.
         SuperMetroid.AssetExtraction.Bosses.Crocomire.CrocomireSkeletonArtwork.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.Crocomire.CrocomireSkeletonCharacterDefinitions.__StateRegister(__registry);
-        SuperMetroid.AssetExtraction.Bosses.Draygon.Artwork.DraygonColorCatalog.__StateRegister(__registry);
+        SuperMetroid.AssetExtraction.Bosses.DraygonColorCatalog.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.Draygon.Artwork.DraygonColorFormat.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.Draygon.DraygonColorDefinitions.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.Kraid.Artwork.KraidColorCatalog.__StateRegister(__registry);

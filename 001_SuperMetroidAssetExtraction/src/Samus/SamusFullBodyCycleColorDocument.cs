@@ -114,7 +114,7 @@ public sealed partial record SamusFullBodyCycleColorDocument : IStateGraphNode
         }, __reader => new SamusFullBodyCycleColorDocument(__reader, default), (__value, __visitor) =>
         {
             __value.__StateVisit_SuperMetroid_AssetExtraction_Samus_SamusFullBodyCycleColorDocument(__visitor);
-        }, __create: null);
+        }, packedSchema: null);
         // Each nested shape used by the family properties is registered: the colour row, the shade
         // array and the suit-keyed dictionary.
         __registry.Array<PaletteRgb5>();

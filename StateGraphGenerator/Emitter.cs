@@ -446,9 +446,11 @@ internal sealed class Emitter
                 return true;
             }
 
+            // A property whose accessors use its `field` holds a value of its own as an auto-property does.
             return syntax is PropertyDeclarationSyntax { ExpressionBody: null, AccessorList: { } accessors } declaration
                 && !declaration.Modifiers.Any(SyntaxKind.ExternKeyword) && !declaration.Modifiers.Any(SyntaxKind.PartialKeyword)
-                && accessors.Accessors.All(a => a.Body == null && a.ExpressionBody == null)
+                && (accessors.Accessors.All(a => a.Body == null && a.ExpressionBody == null)
+                    || accessors.Accessors.Any(a => a.DescendantNodes().Any(n => n.IsKind(SyntaxKind.FieldExpression))))
                 && accessors.Accessors.Any(a => a.IsKind(SyntaxKind.GetAccessorDeclaration));
         }
 

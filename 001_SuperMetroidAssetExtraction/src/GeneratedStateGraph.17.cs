@@ -77,8 +77,8 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.AssetExtraction.Enemies.Artwork.ChozoAndTubeColorDefinitions":
                 SuperMetroid.AssetExtraction.Enemies.Artwork.ChozoAndTubeColorDefinitions.__StateRegister(__registry);
                 return true;
-            case "SuperMetroid.AssetExtraction.Enemies.DachoraColorDocument":
-                SuperMetroid.AssetExtraction.Enemies.DachoraColorDocument.__StateRegister(__registry);
+            case "SuperMetroid.AssetExtraction.Enemies.Artwork.DachoraColorDocument":
+                SuperMetroid.AssetExtraction.Enemies.Artwork.DachoraColorDocument.__StateRegister(__registry);
                 return true;
             case "SuperMetroid.AssetExtraction.Enemies.EnemyAuxiliaryColorFiles":
                 SuperMetroid.AssetExtraction.Enemies.EnemyAuxiliaryColorFiles.__StateRegister(__registry);
@@ -255,8 +255,8 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.AssetExtraction.Audio.TempoChange":
                 SuperMetroid.AssetExtraction.Audio.TempoChange.__StateRegister(__registry);
                 return true;
-            case "SuperMetroid.AssetExtraction.Bosses.Draygon.Artwork.DraygonColorCatalog":
-                SuperMetroid.AssetExtraction.Bosses.Draygon.Artwork.DraygonColorCatalog.__StateRegister(__registry);
+            case "SuperMetroid.AssetExtraction.Bosses.DraygonColorCatalog":
+                SuperMetroid.AssetExtraction.Bosses.DraygonColorCatalog.__StateRegister(__registry);
                 return true;
             case "SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidColorDocument":
                 SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidColorDocument.__StateRegister(__registry);

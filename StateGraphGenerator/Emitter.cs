@@ -309,6 +309,10 @@ internal sealed class Emitter
 
             Fields();
             Arguments(out primary);
+            if (!primary)
+            {
+                primary = WrittenArguments();
+            }
             INamedTypeSymbol? b = type.BaseType;
             if (!primary && b != null && b.SpecialType == SpecialType.None && type.TypeKind == TypeKind.Class && emitter.IsNode(b) && BaseChains(b))
             {
@@ -475,6 +479,50 @@ internal sealed class Emitter
             }
         }
 
+        /// <summary>
+        /// Where the written-out members already name argument fields, "(name)", the restoring
+        /// constructor passes those values to the constructor whose parameters carry the same
+        /// names, as the written-out writer expects.
+        /// </summary>
+        private bool WrittenArguments()
+        {
+            List<string> names = new();
+            for (int i = 0; ; i++)
+            {
+                SyntaxNode? syntax = type.GetMembers(ArgumentField(i)).FirstOrDefault()?.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax();
+                ArgumentListSyntax? list = (syntax as VariableDeclaratorSyntax)?.Initializer?.Value switch
+                {
+                    BaseObjectCreationExpressionSyntax creation => creation.ArgumentList,
+                    _ => null,
+                };
+                if (list == null || list.Arguments.Count != 2 || list.Arguments[1].Expression is not LiteralExpressionSyntax literal)
+                {
+                    break;
+                }
+
+                names.Add(literal.Token.ValueText.Trim('(', ')'));
+            }
+
+            if (names.Count == 0)
+            {
+                return false;
+            }
+
+            IMethodSymbol? target = type.InstanceConstructors.FirstOrDefault(c => !IsRestoring(c)
+                && c.Parameters.Select(p => p.Name).SequenceEqual(names, StringComparer.OrdinalIgnoreCase));
+            if (target == null)
+            {
+                return false;
+            }
+
+            foreach (IParameterSymbol parameter in target.Parameters)
+            {
+                arguments.Add(new Value(parameter.Name, parameter.Type, Holder(parameter, false)));
+            }
+
+            return true;
+        }
+
         /// <summary>The member that holds a primary constructor argument's value.</summary>
         private string Holder(IParameterSymbol parameter, bool record)
         {
@@ -598,6 +646,27 @@ internal sealed class Emitter
                     text.Append("    }\n");
                 }
 
+                string writeOwnAll = "__StateWriteOwnAll_" + mangled;
+                if (type.TypeKind == TypeKind.Class && !type.IsSealed && Lacks(writeOwnAll))
+                {
+                    text.Append("    protected void ").Append(writeOwnAll).Append("(").Append(Core).Append("IStateGraphWriter __writer) => ")
+                        .Append(writeOwn).Append("(__writer);\n");
+                }
+
+                string restoreOwn = "__StateRestoreOwn_" + mangled;
+                if (type.TypeKind == TypeKind.Class && !type.IsSealed && Lacks(restoreOwn))
+                {
+                    text.Append("    protected void ").Append(restoreOwn).Append("(").Append(Core).Append("IStateGraphReader __reader)\n    {\n");
+                    text.Append("        __reader.Fields(").Append(fields.Count).Append(");\n");
+                    for (int i = 0; i < fields.Count; i++)
+                    {
+                        text.Append("        __reader.Field(").Append(Field(i)).Append(");\n");
+                        text.Append("        ").Append(Settable(fields[i]) ? fields[i].Access + " = " + ReadCall(fields[i].Type) : "__reader.Fixed(" + fields[i].Access + ")").Append(";\n");
+                    }
+
+                    text.Append("    }\n");
+                }
+
                 if (Lacks(visitOwn))
                 {
                     text.Append("    ").Append(access).Append(" void ").Append(visitOwn).Append("(").Append(Core).Append("IStateGraphVisitor __visitor)\n    {\n");
@@ -624,9 +693,22 @@ internal sealed class Emitter
                 }
 
                 RestoringConstructor(text);
+                KeptConstructor(text);
+                if (type.TypeKind == TypeKind.Class && !type.IsSealed)
+                {
+                    for (int i = 0; i < arguments.Count; i++)
+                    {
+                        string argument = "__StateArgument_" + mangled + "_" + i;
+                        if (Lacks(argument))
+                        {
+                            text.Append("    protected ").Append(Ref(arguments[i].Type)).Append(' ').Append(argument).Append("() => ").Append(arguments[i].Access).Append(";\n");
+                        }
+                    }
+                }
             }
 
-            if (Describes() && !held.Any(n => n == "Describe" || n.EndsWith(".Describe", StringComparison.Ordinal)))
+            if (Describes() && !type.GetMembers().OfType<IMethodSymbol>().Any(m => !m.IsStatic && m.Parameters.Length == 1
+                    && (m.Name == "Describe" || m.Name.EndsWith(".Describe", StringComparison.Ordinal))))
             {
                 text.Append("    void ").Append(Core).Append("IStateGraphNode.Describe(").Append(Core).Append("IStateGraphRegistry __registry) => __StateRegister(__registry);\n");
             }
@@ -639,12 +721,71 @@ internal sealed class Emitter
             return text.ToString();
         }
 
+        /// <summary>Whether a field can be set again after construction; else its value is only checked.</summary>
+        private bool Settable(Value value) => type.GetMembers(value.Name).FirstOrDefault() switch
+        {
+            IFieldSymbol f => !f.IsReadOnly,
+            IPropertySymbol p => p.SetMethod is { IsInitOnly: false },
+            _ => false,
+        };
+
         private bool Describes() => type.Interfaces.Any(i => SymbolEqualityComparer.Default.Equals(i, emitter.node));
+
+        /// <summary>
+        /// The base constructor call of a restoring constructor whose base is no state-graph node:
+        /// none where a parameterless one is reachable, else the reachable one with fewest
+        /// parameters, given defaults.
+        /// </summary>
+        private string? BaseCall()
+        {
+            if (type.TypeKind != TypeKind.Class || type.BaseType is not { } b || b.SpecialType == SpecialType.System_Object)
+            {
+                return null;
+            }
+
+            List<IMethodSymbol> reachable = b.InstanceConstructors.Where(c => emitter.compilation.IsSymbolAccessibleWithin(c, type, type)).ToList();
+            if (reachable.Any(c => c.Parameters.All(p => p.IsOptional || p.IsParams)))
+            {
+                return null;
+            }
+
+            IMethodSymbol? ctor = reachable.OrderBy(c => c.Parameters.Length).FirstOrDefault();
+            return ctor == null ? null : " : base(" + string.Join(", ", ctor.Parameters.Select(p => (p.RefKind == RefKind.None ? "" : "ref ") + "default(" + Ref(p.Type) + ")")) + ")";
+        }
+
+        /// <summary>
+        /// A class that declared no constructor had the implicit parameterless one, which a
+        /// restoring constructor would take away from it and from the types built on it: it is kept.
+        /// </summary>
+        private void KeptConstructor(StringBuilder text)
+        {
+            if (type.TypeKind != TypeKind.Class || type.IsStatic || primary
+                || type.InstanceConstructors.Any(c => !c.IsImplicitlyDeclared && !IsRestoring(c))
+                || type.InstanceConstructors.Any(c => c.Parameters.Length == 0 && !c.IsImplicitlyDeclared)
+                || !type.InstanceConstructors.Any(c => c.IsImplicitlyDeclared && c.Parameters.Length == 0) && !type.InstanceConstructors.Any(IsRestoring))
+            {
+                return;
+            }
+
+            if (!type.InstanceConstructors.Any(IsRestoring) && !Restorable)
+            {
+                return;
+            }
+
+            text.Append("    ").Append(type.IsAbstract ? "protected" : "public").Append(' ').Append(type.Name).Append("()").Append(BaseCall() ?? "").Append("\n    {\n    }\n");
+        }
+
+        /// <summary>Whether a restoring constructor can be written for the type at all.</summary>
+        private bool Restorable =>
+            type.InstanceConstructors.Any(IsRestoring)
+            || primary || baseNode != null || type.TypeKind != TypeKind.Class
+            || type.BaseType is not { } b || b.SpecialType == SpecialType.System_Object
+            || b.InstanceConstructors.Any(c => emitter.compilation.IsSymbolAccessibleWithin(c, type, type) && c.Parameters.All(p => p.RefKind == RefKind.None || p.IsOptional));
 
         private void RestoringConstructor(StringBuilder text)
         {
             IMethodSymbol? existing = type.InstanceConstructors.FirstOrDefault(IsRestoring);
-            if (existing != null && partialConstructor == null)
+            if (existing != null && partialConstructor == null || !Restorable)
             {
                 return;
             }
@@ -666,15 +807,9 @@ internal sealed class Emitter
             {
                 text.Append(" : base(__reader, __restore)");
             }
-            else if (type.TypeKind == TypeKind.Class && type.BaseType is { } b && b.SpecialType != SpecialType.System_Object
-                     && !b.InstanceConstructors.Any(c => c.Parameters.All(p => p.IsOptional || p.IsParams) && c.DeclaredAccessibility != Accessibility.Private))
+            else if (BaseCall() is { } call)
             {
-                IMethodSymbol? ctor = b.InstanceConstructors.Where(c => c.DeclaredAccessibility != Accessibility.Private)
-                    .OrderBy(c => c.Parameters.Length).FirstOrDefault();
-                if (ctor != null)
-                {
-                    text.Append(" : base(").Append(string.Join(", ", ctor.Parameters.Select(p => "default(" + Ref(p.Type) + ")"))).Append(')');
-                }
+                text.Append(call);
             }
 
             text.Append("\n    {\n");
@@ -706,7 +841,7 @@ internal sealed class Emitter
 
             text.Append("    internal ").Append(hides ? "new " : "").Append("static void __StateRegister(").Append(Core).Append("IStateGraphRegistry __registry)\n    {\n");
             text.Append("        if (!__registry.Begin(typeof(").Append(self).Append(")))\n        {\n            return;\n        }\n\n");
-            bool constructible = !type.IsStatic && !type.IsAbstract;
+            bool constructible = !type.IsStatic && !type.IsAbstract && Restorable;
             if (constructible)
             {
                 text.Append("        __registry.Node<").Append(self).Append(">(").Append(Name())

@@ -6,7 +6,7 @@ namespace SuperMetroid.AssetExtraction.Cartridge;
 /// at a bank's last byte carries into the next bank's first ROM byte. The work-RAM banks $7E/$7F
 /// and addresses past the image hold no cartridge bytes.
 /// </summary>
-public sealed class CartridgeImportAddressSpace : ISnesAddressSpace
+public sealed partial class CartridgeImportAddressSpace : ISnesAddressSpace
 {
     /// <summary>Bytes a copier adds in front of the image.</summary>
     private const int CopierHeaderByteCount = 0x200;
@@ -35,6 +35,9 @@ public sealed class CartridgeImportAddressSpace : ISnesAddressSpace
         using var stream = file.OpenRead();
         return new CartridgeImportAddressSpace(stream.ToArray());
     }
+
+    /// <summary>The SHA-256 of the image, copier header left out, as upper-case hex.</summary>
+    public string Sha256 => Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(image));
 
     /// <summary>The image's length in bytes, copier header left out.</summary>
     public int ByteCount => image.Length;

@@ -1,11 +1,11 @@
 namespace SuperMetroid.Core.Enemies;
 
-/// <summary>The passing states an enemy's own AI gives way to: hurt, frozen, or held by the grapple beam.</summary>
+/// <summary>What is being done to an enemy: grappled, hurt, frozen, any of them at once.</summary>
 [Flags]
 public enum EnemyAiStates
 {
     None = 0,
-    Hurt = 1 << 0,
-    Frozen = 1 << 1,
-    Grappled = 1 << 2
+    Grappled = 1 << 0,
+    Hurt = 1 << 1,
+    Frozen = 1 << 2
 }

@@ -1,31 +1,36 @@
-using SuperMetroid.Core.Compatibility;
-
 namespace SuperMetroid.Core.Samus;
 
 /// <summary>
-/// The automatic reserve refill that runs once Samus's health has run out with auto reserves:
-/// every update moves one unit of reserve energy into her health, sounding on every eighth frame,
-/// until the reserve is empty or her health is full.
+/// The automatic reserve refill that runs, with gameplay time frozen, once Samus's health has run
+/// out while her reserve tanks are set to Auto and hold energy: each frame one unit of energy goes
+/// from the reserve into health, with the refill sound on the reserve refill cadence, until the
+/// reserve is empty or her health is full.
 /// </summary>
-internal sealed partial class SamusReserveAutoRecoveryState : IStateGraphNode
+public sealed partial class SamusReserveAutoRecoveryState : IStateGraphNode
 {
-    private static readonly UpdateCadence RefillSound = new(8, 0);
+    public SamusReserveAutoRecoveryState()
+    {
+    }
 
-    /// <summary>True from <see cref="Begin"/> until the step that completes the refill.</summary>
-    internal bool IsRunning { get; private set; }
+    /// <summary>Whether a refill has begun and not yet completed.</summary>
+    public bool Refilling { get; private set; }
 
     internal void Begin(SamusState samus)
     {
-        Ensure.NotNull(samus);
-        IsRunning = true;
+        Ensure.NotNull(samus, nameof(samus));
+        Refilling = true;
     }
 
+    /// <summary>
+    /// Moves one unit of energy from the reserve into health. The refill completes on the frame
+    /// the reserve runs dry or health reaches its maximum, and that frame requests no sound.
+    /// </summary>
     internal SamusReserveAutoRecoveryStep StepAfterFrame(SamusState samus, int frameCounter)
     {
-        Ensure.NotNull(samus);
-        if (!IsRunning)
+        Ensure.NotNull(samus, nameof(samus));
+        if (!Refilling)
         {
-            throw new InvalidOperationException("A reserve refill is stepped only after it begins.");
+            throw new InvalidOperationException("A reserve refill is stepped before it has begun.");
         }
 
         if (samus.ReserveEnergy > 0 && samus.Health < samus.MaxHealth)
@@ -34,7 +39,14 @@ internal sealed partial class SamusReserveAutoRecoveryState : IStateGraphNode
             samus.Health++;
         }
 
-        IsRunning = samus.ReserveEnergy > 0 && samus.Health < samus.MaxHealth;
-        return new SamusReserveAutoRecoveryStep(RefillSound.IsDue(frameCounter), Completed: !IsRunning);
+        bool completed = samus.ReserveEnergy <= 0 || samus.Health >= samus.MaxHealth;
+        if (completed)
+        {
+            Refilling = false;
+        }
+
+        return new SamusReserveAutoRecoveryStep(
+            !completed && SamusCadenceDefinitions.ReserveRefillSound.IsDue(frameCounter),
+            completed);
     }
 }

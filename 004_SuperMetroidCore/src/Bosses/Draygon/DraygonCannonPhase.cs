@@ -1,6 +1,9 @@
 namespace SuperMetroid.Core.Bosses.Draygon;
 
-/// <summary>Where a Draygon wall cannon is: starting whole or destroyed, shielded, flashing from a hit, or smoking.</summary>
+/// <summary>
+/// Where one of Draygon's wall cannons is: one of its two starts, showing its shield, flashing
+/// after a missile hit, or smoking once destroyed.
+/// </summary>
 internal enum DraygonCannonPhase
 {
     StartingWhole,

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// walk-throughs and the stair).
 /// </summary>
 internal sealed partial record MotherBrainMainTubeDrop(
-   RoomObjectSpawnRequest<MotherBrainRoomMutation> Clears) : MotherBrainTubeDrop(Clears)
+   RoomObjectSpawnRequest<MotherBrainRoomMutation> Clears) : MotherBrainTubeDrop(Clears), IStateGraphNode
 {
    /// <summary>The main shaft's reaction set.</summary>
    internal override void React<TContext>(MotherBrainTubeDropReactions<TContext> reactions, TContext context)
@@ -65,7 +65,7 @@ internal sealed partial record MotherBrainMainTubeDrop(
       }
 
       __registry.Node<MotherBrainMainTubeDrop>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainMainTubeDrop"), static (__writer, __value) => __value.__StateWriteRestoreOrder_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainMainTubeDrop(__writer), static (__reader) => new MotherBrainMainTubeDrop(__reader, default), static (__value, __visitor) => __value.__StateVisit_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainMainTubeDrop(__visitor));
-      __registry.Enum<MotherBrainRoomMutation>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainRoomMutation"), isFlags: false);
+      __registry.Enum<MotherBrainRoomMutation>(new StateGraphName("SuperMetroid.Core.Bosses.MotherBrain.MotherBrainRoomMutation"), false);
       RoomObjectSpawnRequest<MotherBrainRoomMutation>.__StateRegister(__registry);
    }
 

@@ -1,6 +1,9 @@
 namespace SuperMetroid.Core.Bosses.Torizo;
 
-/// <summary>Where Bomb Torizo's hand is: starting, arming, resting until Samus has bombs, or crumbling.</summary>
+/// <summary>
+/// Where the Bomb Torizo statue's hand is: drawn whole (Starting), one update before resting
+/// (Arming), resting until Samus holds bombs, then crumbling step by step. Starting is the default.
+/// </summary>
 internal enum BombTorizoHandPhase
 {
     Starting,

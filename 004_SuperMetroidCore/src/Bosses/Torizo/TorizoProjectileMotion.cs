@@ -1,6 +1,9 @@
 namespace SuperMetroid.Core.Bosses.Torizo;
 
-/// <summary>How a Torizo projectile moves.</summary>
+/// <summary>
+/// How a Torizo projectile moves from one update to the next. A kind starts in its StartingMotions
+/// entry, or in none, and its cues switch it to another.
+/// </summary>
 internal enum TorizoProjectileMotion
 {
     StatueFragmentFalling,

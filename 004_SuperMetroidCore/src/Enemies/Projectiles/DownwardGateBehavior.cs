@@ -18,12 +18,17 @@ internal sealed partial class DownwardGateBehavior(EnemyProjectileEngine project
     internal GateBehavior Gate { get; } = new();
 
     [RequestReactions(Exhaustive = true)]
-    public partial void ApplyDownwardGateProjectileRequest(DownwardGateProjectileRequest request)
+    public void ApplyDownwardGateProjectileRequest(DownwardGateProjectileRequest request)
     {
         request.React<DownwardGateBehavior>(ApplyDownwardGateProjectileRequestReactions, this);
     }
 
-    private partial void SpawnDownwardGateProjectile(DownwardGateProjectileSpawn request)
+    /// <summary>A spawn request places a gate projectile; a wake request wakes the one on its block.</summary>
+    private static DownwardGateProjectileRequestReactions<DownwardGateBehavior> ApplyDownwardGateProjectileRequestReactions { get; } = new(
+        static (spawn, behavior) => behavior.SpawnDownwardGateProjectile(spawn),
+        static (wake, behavior) => behavior.WakeDownwardGateProjectile(wake.RoomObjectBlock));
+
+    private void SpawnDownwardGateProjectile(DownwardGateProjectileSpawn request)
     {
         RoomEnemyProjectileKind kind = request.Kind == DownwardGateProjectileKind.Closed
             ? RoomEnemyProjectileKind.DownwardGateClosed
@@ -34,7 +39,7 @@ internal sealed partial class DownwardGateBehavior(EnemyProjectileEngine project
             Gate,
             SpriteGraphics.SharedStandard,
             new DownwardGateProjectileAnimation(Gate, closed
-                ? DownwardGateProjectileSegment.StartClosed
+                ? DownwardGateProjectileSegment.Closed
                 : DownwardGateProjectileSegment.Moving));
         // If allocation fails, the block is never registered, so a later wake for this block
         // throws.
@@ -49,7 +54,6 @@ internal sealed partial class DownwardGateBehavior(EnemyProjectileEngine project
         projectile.Position = projectile.Position.WithWhole(new Position16<RoomPixels>(
             request.RoomObjectBlock.X * 16,
             request.RoomObjectBlock.Y * 16 + (request.Kind == DownwardGateProjectileKind.Moving ? 64 : 0)));
-        // The state's stage is Closed, while the first animation plays StartClosed.
         Gate.Gates.Start(projectile, new DownwardGateState(
             request.RoomObjectBlock,
             closed ? DownwardGateProjectileSegment.Closed : DownwardGateProjectileSegment.Moving));
@@ -57,7 +61,7 @@ internal sealed partial class DownwardGateBehavior(EnemyProjectileEngine project
         _gateProjectiles[request.RoomObjectBlock] = projectile;
     }
 
-    private partial void WakeDownwardGateProjectile(Position16<RoomBlocks> roomObjectBlock)
+    private void WakeDownwardGateProjectile(Position16<RoomBlocks> roomObjectBlock)
     {
         // The stored projectile may since have been deleted or its slot reused by another
         // projectile. It only counts if it is still active, is a gate kind, and its state still

@@ -1,9 +1,9 @@
 namespace SuperMetroid.Core.Enemies.Waver;
 
-/// <summary>What a waver is doing: gliding, spinning, or done with a spin.</summary>
+/// <summary>Gliding is value 0, so a Waver starts gliding.</summary>
 public enum WaverAction
 {
     Gliding,
     Spinning,
-    SpinFinished,
+    SpinFinished
 }

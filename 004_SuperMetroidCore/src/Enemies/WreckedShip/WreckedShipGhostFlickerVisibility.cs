@@ -1,8 +1,8 @@
 namespace SuperMetroid.Core.Enemies.WreckedShip;
 
-/// <summary>What a step of a ghost's flicker does to it: shows it, or leaves it as it is.</summary>
+/// <summary>What one step of the ghost's flicker does to its visibility.</summary>
 public enum WreckedShipGhostFlickerVisibility
 {
-    Shown,
     Unchanged,
+    Shown
 }

@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Frontend.GameOver;
 
 /// The game-over title screen.  Continue or title is chosen with the cursor
 /// and reported through Outcome once the closing fade has finished.
-public sealed partial class GameOverMenuState : IMenuFrontendScreen
+public sealed partial class GameOverMenuState : IMenuFrontendScreen, IComposedFrontendScene<LayeredScene>
 {
     private InstalledSpriteSheets spriteSheets;
     private readonly AudioQueues audio;
@@ -87,6 +87,11 @@ public sealed partial class GameOverMenuState : IMenuFrontendScreen
     internal GameOverMenuPhase Phase { get; set; }
 
     internal GameOverMenuPhase? PhaseAfterDisplayFrame { get; set; }
+
+    /// <summary>
+    /// True while a phase waits for the next display frame: the update that only applies it.
+    /// </summary>
+    internal bool IsWaitingOutDisplayFrame => PhaseAfterDisplayFrame is not null;
 
     public GameOverMenuOutcome? Outcome { get; private set; }
 

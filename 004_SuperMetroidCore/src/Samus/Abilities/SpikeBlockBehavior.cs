@@ -1,6 +1,8 @@
 namespace SuperMetroid.Core.Samus.Abilities;
 
-/// <summary>How hard a damaging spike block hurts Samus.</summary>
+/// <summary>
+/// The spike block behavior: Heavy, Light.
+/// </summary>
 public enum SpikeBlockBehavior
 {
     Heavy,

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core;
 /// </summary>
 public static partial class Ensure
 {
-    public static T NotNull<T>([NotNull] this T? value, [CallerArgumentExpression(nameof(value))] string? name = null) =>
+    public static T NotNull<T>([NotNull] T? value, [CallerArgumentExpression(nameof(value))] string? name = null) =>
         value ?? throw new ArgumentNullException(name);
 
     public static T AtLeastZero<T>(T value, [CallerArgumentExpression(nameof(value))] string? name = null)

@@ -1,4 +1,3 @@
-using System.Security.Cryptography;
 using System.Text.Json;
 using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.Core;
@@ -19,7 +18,7 @@ public static partial class GameAssetInstaller
     /// <summary>The content format this installer writes; content of another format is not current.</summary>
     internal const int ContentFormat = 1;
 
-    /// <summary>The stamp: the format, the image's SHA-256 and the component directories written.</summary>
+    /// <summary>The stamp: the format, the image's SHA-256 (copier header left out) and the component directories written.</summary>
     internal sealed record Stamp(int Format, string CartridgeSha256, string[] Components);
 
     /// <summary>What every component runs against: the image on its bus, its digest and the content
@@ -48,7 +47,7 @@ public static partial class GameAssetInstaller
             Directory.Delete(content, recursive: true);
         Directory.CreateDirectory(content);
 
-        var extraction = new Extraction(bus, Convert.ToHexString(SHA256.HashData(image)), content);
+        var extraction = new Extraction(bus, bus.Sha256, content);
         // Extractions read only the bus; compositions read what the extractions wrote; the picture
         // store needs every composed family. OrderBy is stable, so a kind keeps its listed order.
         IReadOnlyList<Component> components = Components();

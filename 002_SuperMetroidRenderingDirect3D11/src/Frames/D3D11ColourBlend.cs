@@ -15,13 +15,13 @@ internal sealed class D3D11ColourBlend : IColourBlend
     {
         FadeLevelColour start = FadeLevelColour.Of(from);
         FadeLevelColour end = FadeLevelColour.Of(to);
-        // Exact moves each channel linearly from start toward end by Step out of Steps, while
-        // Truncated defers to GradualColourChange.Channel. Any other arithmetic throws.
+        // Proportional moves each channel linearly from start toward end by Step out of Steps, while
+        // GradualColourChange defers to GradualColourChange.Channel. Any other arithmetic throws.
         return progress.Arithmetic switch
         {
-            FadeArithmetic.Exact =>
+            FadeArithmetic.Proportional =>
                 start.Map((channel, step) => step + (end[channel] - step) * progress.Step / progress.Steps).ToColour(),
-            FadeArithmetic.Truncated =>
+            FadeArithmetic.GradualColourChange =>
                 start.Map((channel, step) => GradualColourChange.Channel(step, end[channel], progress.Step, progress.Steps)).ToColour(),
             _ => throw new ArgumentOutOfRangeException(nameof(progress), progress.Arithmetic, "Undefined fade arithmetic."),
         };

@@ -212,7 +212,7 @@ public sealed class D3D11FrameRenderer : IDisposable
         if (turningFloor.Floor is { } floor)
             layers.Add(new TurningFloorLayer(floor.View, floor.Map, FloorColorBlend.None));
 
-        layers.Add(new SpritesLayer(turningFloor.Paint.SpriteDraws, SpriteBlend.FadeLevels, null));
+        layers.Add(new SpritesLayer(turningFloor.Paint.SpriteDraws, SpriteBlend.Drawn, null));
 
         if (turningFloor.Gradient is { } gradient)
             layers.Add(gradient);
@@ -950,8 +950,8 @@ public sealed class D3D11FrameRenderer : IDisposable
                     {
                         Red = sprites.Blend switch
                         {
-                            SpriteBlend.FadeLevels => 0u,
-                            SpriteBlend.MixLevels => 1u,
+                            SpriteBlend.Drawn => 0u,
+                            SpriteBlend.Glows => 1u,
                             _ => throw new InvalidOperationException(
                                 $"Undefined sprite blend {sprites.Blend}."),
                         },

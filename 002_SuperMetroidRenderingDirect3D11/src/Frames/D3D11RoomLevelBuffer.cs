@@ -401,8 +401,8 @@ internal sealed class D3D11RoomLevelBuffer : IDisposable
     }
     internal static uint DepthWord(BossBodyDepth depth) => depth switch
     {
-        BossBodyDepth.Behind => 0,
-        BossBodyDepth.InFront => 1,
+        BossBodyDepth.BehindSprites => 0,
+        BossBodyDepth.InFrontOfSprites => 1,
         _ => throw new InvalidOperationException($"Undefined boss body depth {depth}.")
     };
     private static void PackHud(Span<uint> upload, PicturedHud hud, int offset,
@@ -546,10 +546,10 @@ internal sealed class D3D11RoomLevelBuffer : IDisposable
     internal IReadOnlyList<D3D11ColourSlot> ColourSlots => colourSlots;
     private static uint ShaderArrangement(RevealedBlockArrangement arrangement) => arrangement switch
     {
-        RevealedBlockArrangement.Powder => 0,
-        RevealedBlockArrangement.Shot => 1,
-        RevealedBlockArrangement.BombChain => 2,
-        RevealedBlockArrangement.PowerBombBlast => 3,
+        RevealedBlockArrangement.AsDefined => 0,
+        RevealedBlockArrangement.MirroredHorizontally => 1,
+        RevealedBlockArrangement.MirroredVertically => 2,
+        RevealedBlockArrangement.MirroredBoth => 3,
         _ => throw new InvalidDataException($"Unknown revealed block arrangement {arrangement}.")
     };
     [MemberNotNull(nameof(Buffer), nameof(View), nameof(Upload))]

@@ -1,3 +1,5 @@
+using SuperMetroid.AssetExtraction.Installation;
+
 namespace SuperMetroid.Tests.Start;
 
 public sealed class InstallTests : IDisposable
@@ -13,5 +15,14 @@ public sealed class InstallTests : IDisposable
 
         Assert.Equal(1, Program.Main(["install", root]));
         Assert.False(Directory.Exists(Path.Combine(root, "game")));
+    }
+
+    [Fact]
+    public void ContentThatNoInstallRanThroughIsRefused()
+    {
+        var installation = new GameInstallation(root);
+        Directory.CreateDirectory(Path.Combine(installation.ContentDirectory, "maps"));
+
+        Assert.Throws<InvalidDataException>(installation.RequireExtractedContent);
     }
 }

@@ -58,11 +58,15 @@ public static partial class GameAssetInstaller
             component.Install(extraction, directory);
         }
 
-        // The import data serves only the compositions; the game reads its pictures from the
-        // picture store alone, and a picture left outside the store is refused when it opens.
-        string importData = Path.GetDirectoryName(ImportDataDirectory.Of(Path.Combine(content, PictureStoreFiles.DirectoryName)))!;
-        if (Directory.Exists(importData))
-            Directory.Delete(importData, recursive: true);
+        // The game reads its pictures from the picture store alone, and a picture left outside the
+        // store is refused when it opens; the rest of the import data stays, as the enemy artwork's
+        // loader reads its manifest and colours from there.
+        string store = Path.Combine(content, PictureStoreFiles.DirectoryName);
+        foreach (string picture in Directory.EnumerateFiles(content, "*.png", SearchOption.AllDirectories).ToArray())
+        {
+            if (!string.Equals(Path.GetDirectoryName(picture), store, StringComparison.OrdinalIgnoreCase))
+                File.Delete(picture);
+        }
 
         File.WriteAllBytes(Path.Combine(content, StampFileName), JsonSerializer.SerializeToUtf8Bytes(
             new Stamp(ContentFormat, extraction.CartridgeSha256, [.. components.Select(component => component.Directory)]),

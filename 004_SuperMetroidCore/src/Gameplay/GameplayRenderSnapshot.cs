@@ -5,9 +5,9 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Gameplay;
 
 /// <summary>
-/// Settling aggregate for <see cref="GameplayState.FrameComposition"/>.
+/// Settling aggregate for the gameplay state slot FrameComposition.
 /// </summary>
-[SettlesSlot(nameof(GameplayState.FrameComposition))]
+[SettlesSlot("FrameComposition")]
 [StateGraph(nameof(ForegroundPosition), Required = false)]
 [StateGraph(nameof(ForegroundScroll), Required = false)]
 [StateGraph(nameof(BackgroundScroll), Required = false)]

@@ -6,33 +6,33 @@ partial class SamusShotBehavior
     /// The base part is written first and then this class's own empty part; the restoring
     /// constructor reads them in the same order through its base call.
     /// </summary>
-    protected new void StateWriteRestoreOrder(IStateGraphWriter writer)
+    protected void __StateWriteRestoreOrder_SuperMetroid_Core_Samus_Projectiles_SamusShotBehavior(IStateGraphWriter writer)
     {
-        base.StateWriteRestoreOrder(writer);
-        StateWriteOwn(writer);
+        __StateWriteRestoreOrder_SuperMetroid_Core_Samus_Projectiles_SamusShotFiring(writer);
+        __StateWriteOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotBehavior(writer);
     }
 
-    protected new void StateWriteOwn(IStateGraphWriter writer)
-    {
-        writer.Fields(0);
-    }
-
-    protected new void StateWriteOwnAll(IStateGraphWriter writer)
+    protected void __StateWriteOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotBehavior(IStateGraphWriter writer)
     {
         writer.Fields(0);
     }
 
-    protected new void StateVisitOwn(IStateGraphVisitor visitor)
+    protected void __StateWriteOwnAll_SuperMetroid_Core_Samus_Projectiles_SamusShotBehavior(IStateGraphWriter writer)
+    {
+        writer.Fields(0);
+    }
+
+    protected void __StateVisitOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotBehavior(IStateGraphVisitor visitor)
     {
     }
 
-    protected new void StateVisit(IStateGraphVisitor visitor)
+    protected void __StateVisit_SuperMetroid_Core_Samus_Projectiles_SamusShotBehavior(IStateGraphVisitor visitor)
     {
-        base.StateVisit(visitor);
-        StateVisitOwn(visitor);
+        __StateVisit_SuperMetroid_Core_Samus_Projectiles_SamusShotFiring(visitor);
+        __StateVisitOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotBehavior(visitor);
     }
 
-    protected new void StateRestoreOwn(IStateGraphReader reader)
+    protected void __StateRestoreOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotBehavior(IStateGraphReader reader)
     {
         reader.Fields(0);
     }
@@ -52,13 +52,13 @@ partial class SamusShotBehavior
 
     void IStateGraphNode.Describe(IStateGraphRegistry registry)
     {
-        StateRegister(registry);
+        __StateRegister(registry);
     }
 
     /// <summary>
     /// Only a name is registered and no factory, since an abstract class is never created directly.
     /// </summary>
-    internal new static void StateRegister(IStateGraphRegistry registry)
+    internal new static void __StateRegister(IStateGraphRegistry registry)
     {
         if (!registry.Begin(typeof(SamusShotBehavior))) return;
         registry.Name(typeof(SamusShotBehavior), new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusShotBehavior"));

@@ -21,24 +21,24 @@ internal abstract partial class SamusShotBehavior : SamusShotFiring, IStateGraph
 
 /// How each fired shot flies, plus the fired shots that are refused.
 internal static partial class SamusShotBehaviors {
-    internal static void StateRegister(IStateGraphRegistry registry) {
+    internal static void __StateRegister(IStateGraphRegistry registry) {
         if (!registry.Begin(typeof(SamusShotBehaviors))) return;
         registry.Name(typeof(SamusShotBehaviors), new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusShotBehaviors"));
         // Each generic behavior is registered once for every state type it is closed over.
-        SamusStatefulShotBehavior<MissileShotState>.StateRegister(registry);
-        SamusStatefulShotBehavior<SuperMissileShotState>.StateRegister(registry);
-        SpecialAttackParticleBehavior<IceParticleState>.StateRegister(registry);
-        SpecialAttackParticleBehavior<WaveParticleState>.StateRegister(registry);
-        SpecialAttackParticleBehavior<SpazerParticleState>.StateRegister(registry);
-        SpecialAttackParticleBehavior<PlasmaParticleState>.StateRegister(registry);
-        SamusStatefulShotBehavior<ShinesparkEchoShotState>.StateRegister(registry);
-        SpecialAttackParticleBehavior<IceParticleState>.StateRegister(registry);
-        SamusStatefulShotBehavior<MissileShotState>.StateRegister(registry);
-        SpecialAttackParticleBehavior<PlasmaParticleState>.StateRegister(registry);
-        SamusStatefulShotBehavior<ShinesparkEchoShotState>.StateRegister(registry);
-        SpecialAttackParticleBehavior<SpazerParticleState>.StateRegister(registry);
-        SamusStatefulShotBehavior<SuperMissileShotState>.StateRegister(registry);
-        SpecialAttackParticleBehavior<WaveParticleState>.StateRegister(registry);
+        SamusStatefulShotBehavior<MissileShotState>.__StateRegister(registry);
+        SamusStatefulShotBehavior<SuperMissileShotState>.__StateRegister(registry);
+        SpecialAttackParticleBehavior<IceParticleState>.__StateRegister(registry);
+        SpecialAttackParticleBehavior<WaveParticleState>.__StateRegister(registry);
+        SpecialAttackParticleBehavior<SpazerParticleState>.__StateRegister(registry);
+        SpecialAttackParticleBehavior<PlasmaParticleState>.__StateRegister(registry);
+        SamusStatefulShotBehavior<ShinesparkEchoShotState>.__StateRegister(registry);
+        SpecialAttackParticleBehavior<IceParticleState>.__StateRegister(registry);
+        SamusStatefulShotBehavior<MissileShotState>.__StateRegister(registry);
+        SpecialAttackParticleBehavior<PlasmaParticleState>.__StateRegister(registry);
+        SamusStatefulShotBehavior<ShinesparkEchoShotState>.__StateRegister(registry);
+        SpecialAttackParticleBehavior<SpazerParticleState>.__StateRegister(registry);
+        SamusStatefulShotBehavior<SuperMissileShotState>.__StateRegister(registry);
+        SpecialAttackParticleBehavior<WaveParticleState>.__StateRegister(registry);
         // The names must match the static properties below, and a shot kind left out of this list
         // is not in the catalog. The lambdas read each property only when they are called.
         registry.Catalog(typeof(SamusShotBehaviors), new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusShotBehaviors"), new StateGraphCatalogMember[] { new StateGraphCatalogMember("Beam", () => Beam), new StateGraphCatalogMember("ChainsawPowerBomb", () => ChainsawPowerBomb), new StateGraphCatalogMember("ChargedChainsaw", () => ChargedChainsaw), new StateGraphCatalogMember("ChargedSpazerPlasma", () => ChargedSpazerPlasma), new StateGraphCatalogMember("HyperBeam", () => HyperBeam), new StateGraphCatalogMember("IceSpecialAttackInward", () => IceSpecialAttackInward), new StateGraphCatalogMember("IceSpecialAttackOutward", () => IceSpecialAttackOutward), new StateGraphCatalogMember("Missile", () => Missile), new StateGraphCatalogMember("MurderBeam", () => MurderBeam), new StateGraphCatalogMember("PlasmaSpecialAttack", () => PlasmaSpecialAttack), new StateGraphCatalogMember("ShinesparkEcho", () => ShinesparkEcho), new StateGraphCatalogMember("Spacetime", () => Spacetime), new StateGraphCatalogMember("SpazerSpecialAttack", () => SpazerSpecialAttack), new StateGraphCatalogMember("SuperMissile", () => SuperMissile), new StateGraphCatalogMember("SuperMissileLink", () => SuperMissileLink), new StateGraphCatalogMember("UnchargedAllBeams", () => UnchargedAllBeams), new StateGraphCatalogMember("UnchargedSpazerPlasma", () => UnchargedSpazerPlasma), new StateGraphCatalogMember("UnchargedWaveBeamTrail", () => UnchargedWaveBeamTrail), new StateGraphCatalogMember("WaveBeamTrail", () => WaveBeamTrail), new StateGraphCatalogMember("WaveSpecialAttack", () => WaveSpecialAttack) });

@@ -3,34 +3,34 @@ namespace SuperMetroid.Core.Samus.Projectiles;
 partial class SamusShotFiring
 {
     /// <summary>
-    /// This is the root of the chain, so it has no base part to write. Subclasses hide these
-    /// methods with new, so a call goes to the version for the reference's static type.
+    /// This is the root of the chain, so it has no base part to write. Each subclass names its
+    /// own methods after its type and calls these for the base part.
     /// </summary>
-    protected void StateWriteRestoreOrder(IStateGraphWriter writer)
+    protected void __StateWriteRestoreOrder_SuperMetroid_Core_Samus_Projectiles_SamusShotFiring(IStateGraphWriter writer)
     {
-        StateWriteOwn(writer);
+        __StateWriteOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotFiring(writer);
     }
 
-    protected void StateWriteOwn(IStateGraphWriter writer)
-    {
-        writer.Fields(0);
-    }
-
-    protected void StateWriteOwnAll(IStateGraphWriter writer)
+    protected void __StateWriteOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotFiring(IStateGraphWriter writer)
     {
         writer.Fields(0);
     }
 
-    protected void StateVisitOwn(IStateGraphVisitor visitor)
+    protected void __StateWriteOwnAll_SuperMetroid_Core_Samus_Projectiles_SamusShotFiring(IStateGraphWriter writer)
+    {
+        writer.Fields(0);
+    }
+
+    protected void __StateVisitOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotFiring(IStateGraphVisitor visitor)
     {
     }
 
-    protected void StateVisit(IStateGraphVisitor visitor)
+    protected void __StateVisit_SuperMetroid_Core_Samus_Projectiles_SamusShotFiring(IStateGraphVisitor visitor)
     {
-        StateVisitOwn(visitor);
+        __StateVisitOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotFiring(visitor);
     }
 
-    protected void StateRestoreOwn(IStateGraphReader reader)
+    protected void __StateRestoreOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotFiring(IStateGraphReader reader)
     {
         reader.Fields(0);
     }
@@ -51,10 +51,10 @@ partial class SamusShotFiring
 
     void IStateGraphNode.Describe(IStateGraphRegistry registry)
     {
-        StateRegister(registry);
+        __StateRegister(registry);
     }
 
-    internal static void StateRegister(IStateGraphRegistry registry)
+    internal static void __StateRegister(IStateGraphRegistry registry)
     {
         if (!registry.Begin(typeof(SamusShotFiring))) return;
         // Only a name is registered, because this class is abstract and is never restored on its
@@ -69,31 +69,31 @@ partial class SamusShotKindState
     /// Same zero-field layout as SamusShotFiring, so a derived state writes this empty section
     /// ahead of its own.
     /// </summary>
-    protected void StateWriteRestoreOrder(IStateGraphWriter writer)
+    protected void __StateWriteRestoreOrder_SuperMetroid_Core_Samus_Projectiles_SamusShotKindState(IStateGraphWriter writer)
     {
-        StateWriteOwn(writer);
+        __StateWriteOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotKindState(writer);
     }
 
-    protected void StateWriteOwn(IStateGraphWriter writer)
-    {
-        writer.Fields(0);
-    }
-
-    protected void StateWriteOwnAll(IStateGraphWriter writer)
+    protected void __StateWriteOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotKindState(IStateGraphWriter writer)
     {
         writer.Fields(0);
     }
 
-    protected void StateVisitOwn(IStateGraphVisitor visitor)
+    protected void __StateWriteOwnAll_SuperMetroid_Core_Samus_Projectiles_SamusShotKindState(IStateGraphWriter writer)
+    {
+        writer.Fields(0);
+    }
+
+    protected void __StateVisitOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotKindState(IStateGraphVisitor visitor)
     {
     }
 
-    protected void StateVisit(IStateGraphVisitor visitor)
+    protected void __StateVisit_SuperMetroid_Core_Samus_Projectiles_SamusShotKindState(IStateGraphVisitor visitor)
     {
-        StateVisitOwn(visitor);
+        __StateVisitOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotKindState(visitor);
     }
 
-    protected void StateRestoreOwn(IStateGraphReader reader)
+    protected void __StateRestoreOwn_SuperMetroid_Core_Samus_Projectiles_SamusShotKindState(IStateGraphReader reader)
     {
         reader.Fields(0);
     }
@@ -110,13 +110,13 @@ partial class SamusShotKindState
 
     void IStateGraphNode.Describe(IStateGraphRegistry registry)
     {
-        StateRegister(registry);
+        __StateRegister(registry);
     }
 
     /// <summary>
     /// Only a name is registered, since this abstract type is never created directly.
     /// </summary>
-    internal static void StateRegister(IStateGraphRegistry registry)
+    internal static void __StateRegister(IStateGraphRegistry registry)
     {
         if (!registry.Begin(typeof(SamusShotKindState))) return;
         registry.Name(typeof(SamusShotKindState), new StateGraphName("SuperMetroid.Core.Samus.Projectiles.SamusShotKindState"));

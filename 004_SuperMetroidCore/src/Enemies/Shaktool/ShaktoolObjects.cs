@@ -38,14 +38,14 @@ internal sealed partial class ShaktoolObjects
         }
         place.Block = Position16<RoomBlocks>.Zero;
         place.Become(new ShaktoolRoomControllerObject(_samus, _events));
-        // The origin screen becomes Special and every other screen becomes Red.
+        // The origin screen becomes Open and every other screen becomes Closed.
         foreach (var screen in scrolls.Screens)
         {
             scrolls.SetRoomScreen(
                 screen,
                 screen == Position16<RoomScreens>.Zero
-                    ? RoomScrollState.Special
-                    : RoomScrollState.Red);
+                    ? RoomScrollState.Open
+                    : RoomScrollState.Closed);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// its own form is destroyed; a split barrier spawns a linked half that shares its hits. Both draw their colour from
 /// one shared step of <see cref="ZebetitePulse.All"/>, which only the standing one moves on.
 /// </summary>
-internal sealed partial class ZebetiteBehavior(ZebetiteBehaviorDependencies dependencies) : IEnemySpecies
+internal sealed partial class ZebetiteBehavior(ZebetiteBehaviorDependencies dependencies) : IEnemySpecies, IEnemySpawnFactory<EnemySpawnSettings>
 {
     private readonly IEnemyLifecycle _lifecycle = dependencies.Lifecycle;
     private readonly EnemyRoomBinding _room = dependencies.Room;

@@ -11,7 +11,7 @@ namespace SuperMetroid.Core.Enemies.FuneNamihe;
 
 /// <summary>Behavior shared by Fune and Namihe, including Fune's cooldown
 /// and Namihe's vertical proximity test.</summary>
-internal sealed partial class FuneNamiheBehavior : IEnemySpecies {
+internal sealed partial class FuneNamiheBehavior : IEnemySpecies, IEnemyEntityFactory {
 	public void OfferCreations(EnemySpeciesRegistrar registrar) {
 		_ = Ensure.NotNull(registrar, nameof(registrar));
 		registrar.Spawns<NamiheSpawnSettings>([EnemyDefinitionId.Namihe],

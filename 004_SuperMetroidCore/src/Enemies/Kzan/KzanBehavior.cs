@@ -12,7 +12,7 @@ namespace SuperMetroid.Core.Enemies.Kzan;
 internal sealed partial class KzanBehavior(
     EnemyPlaces places,
     EnemyAudioQueue audio
-) : IEnemySpecies
+) : IEnemySpecies, IEnemyEntityFactory
 {
     private readonly EnemyPlaces _places = places;
     private readonly EnemyAudioQueue _audio = audio;

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Enemies.Ripper;
 /// <summary>
 /// Ripper species: spawns grapple, jet, and ordinary Rippers and runs their flight, reversals, and hit reactions.
 /// </summary>
-internal sealed partial class RipperBehavior : IEnemySpecies
+internal sealed partial class RipperBehavior : IEnemySpecies, IEnemyEntityFactory
 {
     private readonly EnemyTerrain _terrain;
 

@@ -22,7 +22,7 @@ internal static partial class EnemyMath
 
     /// <summary>
     /// The smaller magnitude is always passed first, so the slope is at most 1. Example: delta (10,
-    /// 3) turns counterclockwise from zero by TurnSteps(3, 10).
+    /// 3), which points down the room, turns clockwise from zero by TurnSteps(3, 10).
     /// </summary>
     internal static TrigonometryAngle CalculateAimAngle(Offset16<RoomPixels> delta)
     {
@@ -42,8 +42,8 @@ internal static partial class EnemyMath
             return quadrant.TurnedBySteps(
                 sliceTurns,
                 sameQuadrant
-                    ? RotationDirection.CounterClockwise
-                    : RotationDirection.Clockwise);
+                    ? RotationDirection.Clockwise
+                    : RotationDirection.CounterClockwise);
         }
 
         var slopeTurns = AimAngleSlope.TurnSteps(across, down);
@@ -55,8 +55,8 @@ internal static partial class EnemyMath
         return quadrantOrHalfTurn.TurnedBySteps(
             slopeTurns,
             sameQuadrant
-                ? RotationDirection.Clockwise
-                : RotationDirection.CounterClockwise);
+                ? RotationDirection.CounterClockwise
+                : RotationDirection.Clockwise);
     }
 
     internal static int CircleSinePixels(TrigonometryAngle angle, int radius) =>

@@ -1,6 +1,8 @@
 using SuperMetroid.Core.Bosses.Kraid;
+using SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Bosses.SporeSpawn;
 using SuperMetroid.Core.Enemies.Artwork;
+using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Tests.Bosses;
 
@@ -26,5 +28,37 @@ public class BossRulesTests
         // A frame of another enemy is bad data, not a miss.
         Assert.False(SporeSpawnCollision.IsFrame(EnemyFrameId.CrocomireTongueFlat));
         Assert.Throws<InvalidDataException>(() => { SporeSpawnCollision.ComponentsAt(EnemyFrameId.CrocomireTongueFlat); });
+    }
+
+    [Fact]
+    public void MotherBrainsNeckBobsBetweenItsLimitsAndRisesWhenSamusComesLevel()
+    {
+        var lower = RotationAngle.FromSteps(44);
+        var upper = RotationAngle.FromSteps(40);
+        var lowerMovement = MotherBrainNeckMovement.BobDown;
+        var upperMovement = MotherBrainNeckMovement.BobDown;
+        var turn = RotationAngle.FromSteps(8);
+
+        // Samus well below: the lower segment stops at its floor and turns back up; the upper one
+        // lands exactly on its floor and keeps bobbing down.
+        MotherBrainNeckKinematics.StepAngles(ref lower, ref upper, ref lowerMovement, ref upperMovement, turn, brainY: 100, samusY: 200);
+        Assert.Equal(RotationAngle.FromSteps(40), lower);
+        Assert.Equal(MotherBrainNeckMovement.BobUp, lowerMovement);
+        Assert.Equal(RotationAngle.FromSteps(32), upper);
+        Assert.Equal(MotherBrainNeckMovement.BobDown, upperMovement);
+
+        // Samus level with the brain sends both segments up and leaves the upper angle as it is.
+        MotherBrainNeckKinematics.StepAngles(ref lower, ref upper, ref lowerMovement, ref upperMovement, turn, brainY: 100, samusY: 104);
+        Assert.Equal(RotationAngle.FromSteps(48), lower);
+        Assert.Equal(RotationAngle.FromSteps(32), upper);
+        Assert.Equal(MotherBrainNeckMovement.BobUp, lowerMovement);
+        Assert.Equal(MotherBrainNeckMovement.BobUp, upperMovement);
+
+        // Bobbing up, the upper segment is capped 8 steps past the lower one and turns back down.
+        upper = RotationAngle.FromSteps(60);
+        MotherBrainNeckKinematics.StepAngles(ref lower, ref upper, ref lowerMovement, ref upperMovement, turn, brainY: 100, samusY: 200);
+        Assert.Equal(RotationAngle.FromSteps(56), lower);
+        Assert.Equal(RotationAngle.FromSteps(64), upper);
+        Assert.Equal(MotherBrainNeckMovement.BobDown, upperMovement);
     }
 }

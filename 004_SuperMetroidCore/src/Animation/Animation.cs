@@ -44,6 +44,12 @@ internal sealed partial record Animation<TSegment> where TSegment : struct
         return LeadingInto([], cycle);
     }
 
+    /// <summary>
+    /// An animation that plays <paramref name="states" /> in order, each <paramref name="plays" /> times, and ends.
+    /// </summary>
+    internal static Animation<TSegment> FixedFrames(int plays, params AnimationState<TSegment>[] states) =>
+        new([.. states.NotNull().Select(state => new AnimationPhase<TSegment>(state.Segment, state.FirstBeat, state.BeatCount, plays))], AnimationEnd.Stops);
+
     /// <summary>The phases to play in order, each with its beats and how many times it plays.</summary>
     internal IReadOnlyList<AnimationPhase<TSegment>> Phases { get; }
 

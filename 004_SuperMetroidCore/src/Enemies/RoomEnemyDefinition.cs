@@ -12,7 +12,7 @@ public sealed partial record RoomEnemyDefinition(
     int HurtFlashFrames,
     EnemySound? HurtSoundEffect,
     AreaBoss? Boss,
-    GrappleEnemyReaction GrappleResponse,
+    EnemyGrappleResponse GrappleResponse,
     EnemyHurtResponse HurtResponse,
     EnemyDeathExplosion DeathExplosion,
     EnemyReaction PowerBombReaction,

@@ -113,11 +113,11 @@ internal sealed partial class SamusControlFrame : IStateGraphNode
     /// </summary>
     internal void BeginControl(
         SamusControlMode mode,
-        bool xrayOwnsPoseInput,
+        bool hasXraySession,
         SamusMovementType movementBeforeXray)
     {
         Mode = mode;
-        XrayOwnsPoseInput = xrayOwnsPoseInput;
+        XrayOwnsPoseInput = hasXraySession;
         MovementBeforeXrayAdmission = movementBeforeXray;
     }
 
@@ -125,13 +125,13 @@ internal sealed partial class SamusControlFrame : IStateGraphNode
     /// Precondition: SampleMovementType and RecordEnemyUpdateReleasedInputLock have already run
     /// this frame, because all three flags set here are derived from values held on this object.
     /// </summary>
-    internal void SamplePoseInputLocks(SamusState samus, bool otherActorLocks)
+    internal void SamplePoseInputLocks(SamusState samus, bool poseInputLocked)
     {
         BombJumpLocksPoseInput = samus.BombJumpPoseInputLocked;
         // Reads BombJumpLocksPoseInput from the line above and EnemyUpdateReleasedInputLock as it
         // stands at this call, so both the bomb-jump sample and RecordEnemyUpdateReleasedInputLock
         // must already have run.
-        ActorLocksPoseInput = (InputHandlingLocked(samus) || BombJumpLocksPoseInput) || otherActorLocks;
+        ActorLocksPoseInput = (InputHandlingLocked(samus) || BombJumpLocksPoseInput) || poseInputLocked;
         // Compares whatever MovementTypeAtFrameStart holds now, so SampleMovementType has to run
         // before this call.
         PostureTransitionSkipsPoseInput = MovementTypeAtFrameStart == SamusMovementType.PostureTransition;
@@ -154,6 +154,9 @@ internal sealed partial class SamusControlFrame : IStateGraphNode
     /// activation should test the property, not the pose inside it.
     /// </summary>
     internal void RecordXrayActivation(SamusPoseId? activationPose) => XrayActivation = new XrayActivation(activationPose);
+
+    /// <summary>Whether x-ray was activated this frame: <see cref="XrayActivation"/> was recorded.</summary>
+    internal bool XrayActivatedThisFrame => XrayActivation is not null;
 
     // `SamusGrappleControl` owns `UpdateGrappleMovement` when active or ended.
     internal void SampleGrappleOwnership(bool owns) => GrappleOwnsMovement = owns;

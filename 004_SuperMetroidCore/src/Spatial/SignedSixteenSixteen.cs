@@ -92,6 +92,9 @@ public readonly partial record struct SignedSixteenSixteen
     /// </summary>
     public SignedSixteenSixteen WithWholePixelsReversed() => WithWholePixels(-WholePixels);
 
+    /// <summary><paramref name="speed"/> pointed the way this value points: negated when this is negative.</summary>
+    public SignedSixteenSixteen Along(SignedSixteenSixteen speed) => IsNegative ? -speed : speed;
+
     // Whether the whole pixels, in either direction, reach the other's whole pixels.
     public bool WholePixelsReachEitherWay(SignedSixteenSixteen speed) => Math.Abs(WholePixels) >= speed.WholePixels;
 

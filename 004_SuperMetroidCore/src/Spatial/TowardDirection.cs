@@ -1,3 +1,5 @@
+using System.Numerics;
+
 namespace SuperMetroid.Core.Spatial;
 
 /// <summary>
@@ -10,11 +12,7 @@ public static partial class TowardDirection
 
     public static int Toward(this int amount, VerticalDirection direction) => direction == VerticalDirection.Up ? -amount : amount;
 
-    public static SignedEightEight Toward(this SignedEightEight amount, HorizontalDirection direction) => direction == HorizontalDirection.Left ? -amount : amount;
+    public static T Toward<T>(this T amount, HorizontalDirection direction) where T : IUnaryNegationOperators<T, T> => direction == HorizontalDirection.Left ? -amount : amount;
 
-    public static SignedEightEight Toward(this SignedEightEight amount, VerticalDirection direction) => direction == VerticalDirection.Up ? -amount : amount;
-
-    public static SignedSixteenSixteen Toward(this SignedSixteenSixteen amount, HorizontalDirection direction) => direction == HorizontalDirection.Left ? -amount : amount;
-
-    public static SignedSixteenSixteen Toward(this SignedSixteenSixteen amount, VerticalDirection direction) => direction == VerticalDirection.Up ? -amount : amount;
+    public static T Toward<T>(this T amount, VerticalDirection direction) where T : IUnaryNegationOperators<T, T> => direction == VerticalDirection.Up ? -amount : amount;
 }

@@ -185,7 +185,7 @@ internal sealed partial class DraygonShots : IStateGraphNode
         {
             FreePlaceIfPowerBombed(goop, samus, powerBomb);
             // Any body attack sheds one goop, and that goop's slowdown level goes with it.
-            if (samus.HorizontalSpeed.BodyAttack != SamusHorizontalBodyAttack.None)
+            if (samus.HorizontalSpeed.BodyAttack != SuperMetroid.Core.Samus.Movement.SamusBodyAttack.None)
             {
                 RemoveAttachedDraygonGoop(goop, samus);
                 return;

@@ -521,7 +521,7 @@ internal sealed partial class GunshipBehavior : IEnemyEntityFactory, IStateGraph
 				samus.WritePreviousXPosition(samus.Position.X.Whole);
 			}
 
-			samus.ApplyForwardFacingPoseSetup();
+			SamusPoseMetadata.ApplyForwardFacingPoseSetup(samus);
 			samus.Control.EnterGunship();
 			// Keeps the pad one pixel above the top, as PlaceGunshipAroundSamus does.
 			entrancePad.Position = entrancePad.Position.WithWholeY(top.Position.Y.Whole - 1);

@@ -22,7 +22,7 @@ public sealed partial class BabyTurtleEnemyState : IStateGraphNode
     public int HorizontalSpeed { get; internal set; }
     public int SpinFallSpeed { get; internal set; }
     public Offset16<RoomPixels> Velocity
-        => new(Toward(HorizontalSpeed, Heading), SpinFallSpeed);
+        => new(HorizontalSpeed.Toward(Heading), SpinFallSpeed);
     /// <summary>
     /// Both timers start ended, so nothing is counting down until the species logic sets them.
     /// </summary>

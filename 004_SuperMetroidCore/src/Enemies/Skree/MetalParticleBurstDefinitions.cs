@@ -1,6 +1,4 @@
 using SuperMetroid.Core.Spatial;
-using static SuperMetroid.Core.Spatial.SignedEightEightConstants;
-using static SuperMetroid.Core.Spatial.SignedSixteenSixteenConstants;
 
 namespace SuperMetroid.Core.Enemies.Skree;
 

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Spatial;
-using static SuperMetroid.Core.Spatial.SignedEightEightConstants;
 
 namespace SuperMetroid.Core.Enemies.Skultera;
 

@@ -13,6 +13,16 @@ public enum GrappleEnemyReaction
     /// attaching reaction must also be added to Attaches, or contacts with it will not attach.
     /// </summary>
     Attach, AttachWithoutInvincibility, Damage, AttachAndParalyze, Ignore,
+
+    /// <summary>The grappled enemy dies; the beam is not attached.</summary>
+    Kill,
+
+    /// <summary>The grappled enemy is held frozen and the beam is cancelled.</summary>
+    Cancel,
+
+    /// <summary>The names the enemy definitions give: Damage hurts Samus, Ignore has no interaction.</summary>
+    HurtSamus = Damage,
+    None = Ignore,
 }
 
 /// <summary>A body-phase enemy contact resolved to its reaction, PLM anchor, and contact damage.</summary>

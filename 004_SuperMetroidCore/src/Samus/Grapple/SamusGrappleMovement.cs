@@ -105,6 +105,11 @@ internal static partial class SamusGrappleMovement
                 HurtByEnemy(samus, enemy);
                 return Cancel(grapple, GrapplePhase.CancelPending);
             }
+
+            if (enemy.Reaction == GrappleEnemyReaction.Cancel)
+            {
+                return Cancel(grapple, GrapplePhase.CancelPending);
+            }
         }
 
         switch (ReactAtEndpoint(terrain, samus, grapple.Anchor))

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using SuperMetroid.Core.Spatial;
-using SuperMetroid.Core.States;
 
 namespace SuperMetroid.Core.Samus.Movement;
 

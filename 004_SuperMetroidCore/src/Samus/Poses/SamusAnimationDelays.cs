@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Compatibility;
-using SuperMetroid.Core.Share;
 
 namespace SuperMetroid.Core.Samus.Poses;
 

@@ -496,4 +496,10 @@ public enum SamusPoseId
     LandingSpark = CrystalFlashLeftPose,
     Crashing = DrainedStandingRightPose,
     DrainedAtNormalJumpEndlag = DrainedCrouchingRightPose,
+    // The standing poses Samus is given where a caller names no more than her facing: the
+    // yapping maw's release and the Ceres elevator's ride.
+    FacingRight = FacingRightNormalPose,
+    FacingLeft = FacingLeftNormalPose,
+    InElevatorMovingRight = FacingRightNormalPose,
+    InElevatorMovingLeft = FacingLeftNormalPose,
 }

@@ -1,5 +1,4 @@
 using System.Collections.Frozen;
-using SuperMetroid.Core.Presentation;
 
 namespace SuperMetroid.Core.Samus.Poses;
 

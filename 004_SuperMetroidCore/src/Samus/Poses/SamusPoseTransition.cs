@@ -1,4 +1,3 @@
-using SuperMetroid.Core.Presentation;
 
 namespace SuperMetroid.Core.Samus.Poses;
 

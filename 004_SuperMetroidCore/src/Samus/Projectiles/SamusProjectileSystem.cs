@@ -223,7 +223,7 @@ public sealed partial class SamusProjectileSystem
         SamusState samus,
         ProjectileButtonInput buttons,
         SamusBombProjectileSystem samusBombs,
-        bool projectileProducerEnabled)
+        bool transitionAdmissionAllowed)
     {
         Ensure.NotNull(terrain.Level, "terrain.Level");
         Ensure.NotNull(samus, nameof(samus));
@@ -250,7 +250,7 @@ public sealed partial class SamusProjectileSystem
 
         // Every gate must pass before any weapon action runs. Forward-facing and stable ball poses
         // never fire from here, and neither does a producer-disabled call.
-        if (projectileProducerEnabled &&
+        if (transitionAdmissionAllowed &&
             !jumpHoldSelect &&
             !turningHudSelection &&
             !transitionMovementSelect &&

@@ -7,12 +7,12 @@ public readonly partial record struct Position16<TSpace> where TSpace : ISpatial
 {
     /// <summary>From integers the caller knows are within sixteen bits.</summary>
     /// <exception cref="OverflowException">An axis lies outside the sixteen-bit range.</exception>
-    public Position16(int X, int Y)
+    public Position16(int x, int y)
     {
         // The checked casts throw for negatives and for values above 65535, so callers with sums
         // that may pass either end go through Wrapped instead.
-        this.X = checked((ushort) X);
-        this.Y = checked((ushort) Y);
+        X = checked((ushort) x);
+        Y = checked((ushort) y);
     }
 
     public ushort X { get; init; }

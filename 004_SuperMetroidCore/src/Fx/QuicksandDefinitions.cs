@@ -26,18 +26,18 @@ public static partial class QuicksandDefinitions
     }
 
     /// <summary>
-    /// Horizontal is two whole pixels with or without the suit. The suit lowers Vertical from 9/8
-    /// to one pixel and raises the stationary probe limit from 5/2 to 7/2.
+    /// The moving displacement is two whole pixels with or without the suit. The suit lowers the
+    /// stationary displacement from 9/8 to one pixel and raises the upward speed limit from 5/2 to 7/2.
     /// </summary>
     internal static readonly QuicksandSurfacePhysics WithoutGravitySuit = new(
-        Horizontal: SignedSixteenSixteen.FromWholePixels(2),
-        Vertical: SignedSixteenSixteen.FromPixelFraction(9, 8),
-        VerticalStationaryProbeLimit: SignedSixteenSixteen.FromPixelFraction(5, 2));
+        MovingDisplacement: SignedSixteenSixteen.FromWholePixels(2),
+        StationaryDisplacement: SignedSixteenSixteen.FromPixelFraction(9, 8),
+        UpwardSpeedLimit: SignedSixteenSixteen.FromPixelFraction(5, 2));
 
     internal static readonly QuicksandSurfacePhysics WithGravitySuit = new(
-        Horizontal: SignedSixteenSixteen.FromWholePixels(2),
-        Vertical: SignedSixteenSixteen.FromWholePixels(1),
-        VerticalStationaryProbeLimit: SignedSixteenSixteen.FromPixelFraction(7, 2));
+        MovingDisplacement: SignedSixteenSixteen.FromWholePixels(2),
+        StationaryDisplacement: SignedSixteenSixteen.FromWholePixels(1),
+        UpwardSpeedLimit: SignedSixteenSixteen.FromPixelFraction(7, 2));
 
     /// <summary>
     /// This is the same 9/8 as the suitless Vertical rate, but it is a separate value. Changing one

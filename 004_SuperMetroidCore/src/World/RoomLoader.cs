@@ -1,3 +1,16 @@
+using SuperMetroid.Core.Areas.Ceres;
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Enemies.Beetom;
+using SuperMetroid.Core.Enemies.Bull;
+using SuperMetroid.Core.Enemies.Elevator;
+using SuperMetroid.Core.Enemies.Gunship;
+using SuperMetroid.Core.Fx.ColourEffects;
+using SuperMetroid.Core.Map;
+using SuperMetroid.Core.Rooms.RoomObjects;
+using SuperMetroid.Core.Samus.Colours;
+using SuperMetroid.Core.Samus.Drawing;
+using SuperMetroid.Core.Samus.Movement;
+using SuperMetroid.Core.Samus.Poses;
 using SuperMetroid.Core.World.RoomStates;
 using SuperMetroid.Core.Spatial;
 using SuperMetroid.Core.Saves;
@@ -272,7 +285,7 @@ internal sealed partial class RoomLoader : IStateGraphNode
         // The foreground follows the camera before the background step, so both layers scroll from
         // the same position.
         _backgroundScroll.ForegroundPosition = camera.PixelPosition;
-        _backgroundScroll.StepScrolling(paused: false);
+        _backgroundScroll.StepScrolling(timeIsFrozen: false);
         return false;
     }
 
@@ -386,7 +399,7 @@ internal sealed partial class RoomLoader : IStateGraphNode
             sourceScroll.SourceForeground,
             sourceScroll.ForegroundScroll.AsPlaneScroll(),
             initialForeground.AsPlaneScroll(),
-            syncsHorizontalBackground: direction == DoorDirection.Down);
+            downward: direction == DoorDirection.Down);
         PublishDoorOpeningLayers(state, loaded);
         // Downward openings skip the initial layer scroll calculation.
         if (direction != DoorDirection.Down)
@@ -544,7 +557,7 @@ internal sealed partial class RoomLoader : IStateGraphNode
             NudgeOffScreenLeftEdge(samus.Position.Y.Whole)));
         // Only an elevator whose door arming matters changes Samus's control. Downward travel sets
         // Samus up for the elevator; any other travel locks the player out.
-        if (loaded.Enemies.Elevator.DoorArming != ElevatorDoorArming.Immaterial)
+        if (loaded.Enemies.Elevator.DoorArming != ElevatorArming.None)
         {
             if (loaded.Enemies.Elevator.ElevatorTravel == VerticalDirection.Down)
             {
@@ -1052,7 +1065,7 @@ internal sealed partial class RoomLoader : IStateGraphNode
             ? RoomBlockPictureTable.NoneDrawn(scope.BlockPictures.Sheet)
             : scope.BlockPictures.Resolve(
                 scope.LevelData.ForegroundPlane,
-                entry: null,
+                background: null,
                 new RoomAppearanceView(scope.Appearance, scope.ArtworkFrames, scope.Looks),
                 []);
 

@@ -7,8 +7,8 @@ namespace SuperMetroid.Core.World;
 internal readonly partial record struct SamusElevatorFooting(bool Moving, DoorBlockMeeting DoorBlocks) : IStateGraphNode
 {
     /// <summary>
-    /// Every status except Nothing counts as moving; door-block handling comes from that status.
+    /// Every status except Inactive counts as moving; door-block handling comes from that status.
     /// </summary>
     internal static SamusElevatorFooting Of(ElevatorActorStatus status) =>
-        new(Moving: status != ElevatorActorStatus.Nothing, DoorBlocks: ElevatorDoorBlocks.FacingForward(status));
+        new(Moving: status != ElevatorActorStatus.Inactive, DoorBlocks: ElevatorDoorBlocks.FacingForward(status));
 }

@@ -360,7 +360,7 @@ internal sealed partial class SamusFramePhases : IStateGraphNode
                     ControllerPreviousNewInput = samus.InputSnapshot.PressesSeenLastUpdate,
                 },
                 room.BombProjectiles,
-                transitionAdmissionAllowed:
+                projectileProducerEnabled:
                     !frame.InputHandlingLocked(samus));
             room.BombProjectiles.HandleBombs(
                 roomTerrain,
@@ -828,7 +828,7 @@ internal sealed partial class SamusFramePhases : IStateGraphNode
 
         frame.BeginControl(
             selectedModeBase,
-            hasXraySession: liveXray != null,
+            xrayOwnsPoseInput: liveXray != null,
             SamusPoseMetadata.ReadMovementType(samus));
 
         if (liveXray is { } xray)

@@ -12,12 +12,12 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition GreenBrinstarMainShaftToGreenBrinstarElevator { get; } = new(
         Name: nameof(GreenBrinstarMainShaftToGreenBrinstarElevator),
-        Destination: RoomDefinitions.GreenBrinstarElevator,
+        DestinationRoom: RoomDefinitions.GreenBrinstarElevator,
         Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
-        DestinationRoomBlockPosition: null,
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.None,
-        Setups: DoorSetupDefinitions.GreenBrinstarElevatorOpensScreen0x2BelowTheRoom)
+        Setup: DoorSetupDefinitions.GreenBrinstarElevatorOpensScreen0x2BelowTheRoom)
     {
         ExchangesExploredMaps = true
     };
@@ -27,24 +27,24 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition GreenBrinstarMainShaftToBrinstarPreMap { get; } = new(
         Name: nameof(GreenBrinstarMainShaftToBrinstarPreMap),
-        Destination: RoomDefinitions.BrinstarPreMap,
+        DestinationRoom: RoomDefinitions.BrinstarPreMap,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(46, 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (14,6) already lies in screen (0,0), so no screen multiple is added.
     /// </summary>
     public static DoorDefinition GreenBrinstarMainShaftToGreenBrinstarBeetoms { get; } = new(
         Name: nameof(GreenBrinstarMainShaftToGreenBrinstarBeetoms),
-        Destination: RoomDefinitions.GreenBrinstarBeetoms,
+        DestinationRoom: RoomDefinitions.GreenBrinstarBeetoms,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// Same block and screen as GreenBrinstarMainShaftToBrinstarPreMap. Positions count within the
@@ -52,12 +52,12 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition GreenBrinstarMainShaftToGreenBrinstarFirefleas { get; } = new(
         Name: nameof(GreenBrinstarMainShaftToGreenBrinstarFirefleas),
-        Destination: RoomDefinitions.GreenBrinstarFirefleas,
+        DestinationRoom: RoomDefinitions.GreenBrinstarFirefleas,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(46, 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (1,22) is column 1 of screen 0 and row 22 − 16 = 6 of screen 1. Its way back lands at
@@ -65,12 +65,12 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition GreenBrinstarMainShaftToEarlySupers { get; } = new(
         Name: nameof(GreenBrinstarMainShaftToEarlySupers),
-        Destination: RoomDefinitions.EarlySupers,
+        DestinationRoom: RoomDefinitions.EarlySupers,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// This setup is attached only to this entry. DachoraEnergyRefillToDachora uses
@@ -78,12 +78,12 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition GreenBrinstarMainShaftToDachora { get; } = new(
         Name: nameof(GreenBrinstarMainShaftToDachora),
-        Destination: RoomDefinitions.Dachora,
+        DestinationRoom: RoomDefinitions.Dachora,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.DachoraClosesScreen4x0);
+        Setup: DoorSetupDefinitions.DachoraClosesScreen4x0);
 
     /// <summary>
     /// Destination is the room this door leaves, so the transition stays inside
@@ -92,12 +92,12 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition GreenBrinstarMainShaftToItsRightSide { get; } = new(
         Name: nameof(GreenBrinstarMainShaftToItsRightSide),
-        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        DestinationRoom: RoomDefinitions.GreenBrinstarMainShaft,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 118),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 7),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 118),
+        DestinationScreen: new Position16<RoomScreens>(1, 7),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreen1x7TopAligned);
+        Setup: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreen1x7TopAligned);
 
     /// <summary>
     /// (78,22) is 4 × 16 + 14 and 16 + 6, giving screen (4,1). The setup is shared with
@@ -105,12 +105,12 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition GreenBrinstarMainShaftToEtecoonEnergyTank { get; } = new(
         Name: nameof(GreenBrinstarMainShaftToEtecoonEnergyTank),
-        Destination: RoomDefinitions.EtecoonEnergyTank,
+        DestinationRoom: RoomDefinitions.EtecoonEnergyTank,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(78, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(4, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(78, 22),
+        DestinationScreen: new Position16<RoomScreens>(4, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.EtecoonEnergyTankOpensScreens0x1And1x1TopAligned);
+        Setup: DoorSetupDefinitions.EtecoonEnergyTankOpensScreens0x1And1x1TopAligned);
 
     /// <summary>
     /// Also lands back in GreenBrinstarMainShaft, paired with GreenBrinstarMainShaftToItsRightSide.
@@ -119,12 +119,12 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition GreenBrinstarMainShaftToItsLeftSide { get; } = new(
         Name: nameof(GreenBrinstarMainShaftToItsLeftSide),
-        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        DestinationRoom: RoomDefinitions.GreenBrinstarMainShaft,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 118),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 7),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 118),
+        DestinationScreen: new Position16<RoomScreens>(0, 7),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreens0x6And0x7);
+        Setup: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreens0x6And0x7);
 
     /// <summary>
     /// Way back is GreenBrinstarSaveToGreenBrinstarMainShaft, at (1,86) = row 86 − 5 × 16 = 6 of
@@ -132,21 +132,21 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition GreenBrinstarMainShaftToGreenBrinstarSave { get; } = new(
         Name: nameof(GreenBrinstarMainShaftToGreenBrinstarSave),
-        Destination: RoomDefinitions.GreenBrinstarSave,
+        DestinationRoom: RoomDefinitions.GreenBrinstarSave,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition SporeSpawnSuperToSporeSpawnFarming { get; } = new(
         Name: nameof(SporeSpawnSuperToSporeSpawnFarming),
-        Destination: RoomDefinitions.SporeSpawnFarming,
+        DestinationRoom: RoomDefinitions.SporeSpawnFarming,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(46, 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// Its way back, SporeSpawnToSporeSpawnSuper, carries a setup, while this direction carries
@@ -154,33 +154,33 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition SporeSpawnSuperToSporeSpawn { get; } = new(
         Name: nameof(SporeSpawnSuperToSporeSpawn),
-        Destination: RoomDefinitions.SporeSpawn,
+        DestinationRoom: RoomDefinitions.SporeSpawn,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BrinstarPreMapToGreenBrinstarMap { get; } = new(
         Name: nameof(BrinstarPreMapToGreenBrinstarMap),
-        Destination: RoomDefinitions.GreenBrinstarMap,
+        DestinationRoom: RoomDefinitions.GreenBrinstarMap,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (1,70) is row 70 − 4 × 16 = 6 of screen (0,4).
     /// </summary>
     public static DoorDefinition BrinstarPreMapToGreenBrinstarMainShaft { get; } = new(
         Name: nameof(BrinstarPreMapToGreenBrinstarMainShaft),
-        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        DestinationRoom: RoomDefinitions.GreenBrinstarMainShaft,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 70),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 4),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 70),
+        DestinationScreen: new Position16<RoomScreens>(0, 4),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// Same height as BrinstarPreMapToGreenBrinstarMainShaft, (14,70) against (1,70) in screen
@@ -188,51 +188,51 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition EarlySupersToGreenBrinstarMainShaft { get; } = new(
         Name: nameof(EarlySupersToGreenBrinstarMainShaft),
-        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        DestinationRoom: RoomDefinitions.GreenBrinstarMainShaft,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 70),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 4),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 70),
+        DestinationScreen: new Position16<RoomScreens>(0, 4),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition EarlySupersToBrinstarReserveTank { get; } = new(
         Name: nameof(EarlySupersToBrinstarReserveTank),
-        Destination: RoomDefinitions.BrinstarReserveTank,
+        DestinationRoom: RoomDefinitions.BrinstarReserveTank,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (46,22) is 2 × 16 + 14 and 16 + 6, giving screen (2,1).
     /// </summary>
     public static DoorDefinition BrinstarReserveTankToEarlySupers { get; } = new(
         Name: nameof(BrinstarReserveTankToEarlySupers),
-        Destination: RoomDefinitions.EarlySupers,
+        DestinationRoom: RoomDefinitions.EarlySupers,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(46, 22),
+        DestinationScreen: new Position16<RoomScreens>(2, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition GreenBrinstarMapToBrinstarPreMap { get; } = new(
         Name: nameof(GreenBrinstarMapToBrinstarPreMap),
-        Destination: RoomDefinitions.BrinstarPreMap,
+        DestinationRoom: RoomDefinitions.BrinstarPreMap,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition GreenBrinstarFirefleasToGreenBrinstarMissileRefill { get; } = new(
         Name: nameof(GreenBrinstarFirefleasToGreenBrinstarMissileRefill),
-        Destination: RoomDefinitions.GreenBrinstarMissileRefill,
+        DestinationRoom: RoomDefinitions.GreenBrinstarMissileRefill,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (1,102) is row 102 − 6 × 16 = 6. DachoraToGreenBrinstarMainShaft lands on the same row at
@@ -240,72 +240,72 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition GreenBrinstarFirefleasToGreenBrinstarMainShaft { get; } = new(
         Name: nameof(GreenBrinstarFirefleasToGreenBrinstarMainShaft),
-        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        DestinationRoom: RoomDefinitions.GreenBrinstarMainShaft,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 102),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 102),
+        DestinationScreen: new Position16<RoomScreens>(0, 6),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition GreenBrinstarMissileRefillToGreenBrinstarFirefleas { get; } = new(
         Name: nameof(GreenBrinstarMissileRefillToGreenBrinstarFirefleas),
-        Destination: RoomDefinitions.GreenBrinstarFirefleas,
+        DestinationRoom: RoomDefinitions.GreenBrinstarFirefleas,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition DachoraToGreenBrinstarMainShaft { get; } = new(
         Name: nameof(DachoraToGreenBrinstarMainShaft),
-        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        DestinationRoom: RoomDefinitions.GreenBrinstarMainShaft,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 102),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 102),
+        DestinationScreen: new Position16<RoomScreens>(0, 6),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (33,38) is 2 × 16 + 1 and 2 × 16 + 6, giving screen (2,2).
     /// </summary>
     public static DoorDefinition DachoraToBigPink { get; } = new(
         Name: nameof(DachoraToBigPink),
-        Destination: RoomDefinitions.BigPink,
+        DestinationRoom: RoomDefinitions.BigPink,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(33, 38),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(33, 38),
+        DestinationScreen: new Position16<RoomScreens>(2, 2),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition DachoraToDachoraEnergyRefill { get; } = new(
         Name: nameof(DachoraToDachoraEnergyRefill),
-        Destination: RoomDefinitions.DachoraEnergyRefill,
+        DestinationRoom: RoomDefinitions.DachoraEnergyRefill,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BigPinkToSporeSpawnKihunters { get; } = new(
         Name: nameof(BigPinkToSporeSpawnKihunters),
-        Destination: RoomDefinitions.SporeSpawnKihunters,
+        DestinationRoom: RoomDefinitions.SporeSpawnKihunters,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (110,6) is 6 × 16 + 14, giving screen (6,0).
     /// </summary>
     public static DoorDefinition BigPinkToDachora { get; } = new(
         Name: nameof(BigPinkToDachora),
-        Destination: RoomDefinitions.Dachora,
+        DestinationRoom: RoomDefinitions.Dachora,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(110, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(6, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(110, 6),
+        DestinationScreen: new Position16<RoomScreens>(6, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (30,22) is 16 + 14 and 16 + 6, giving screen (1,1). Its way back is
@@ -313,30 +313,30 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition BigPinkToPinkBrinstarPowerBombsLower { get; } = new(
         Name: nameof(BigPinkToPinkBrinstarPowerBombsLower),
-        Destination: RoomDefinitions.PinkBrinstarPowerBombs,
+        DestinationRoom: RoomDefinitions.PinkBrinstarPowerBombs,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 22),
+        DestinationScreen: new Position16<RoomScreens>(1, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.PinkBrinstarPowerBombsOpensScreens0x1And1x1);
+        Setup: DoorSetupDefinitions.PinkBrinstarPowerBombsOpensScreens0x1And1x1);
 
     public static DoorDefinition BigPinkToGreenHillZone { get; } = new(
         Name: nameof(BigPinkToGreenHillZone),
-        Destination: RoomDefinitions.GreenHillZone,
+        DestinationRoom: RoomDefinitions.GreenHillZone,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BigPinkToBigPinkSaveRoom { get; } = new(
         Name: nameof(BigPinkToBigPinkSaveRoom),
-        Destination: RoomDefinitions.BigPinkSaveRoom,
+        DestinationRoom: RoomDefinitions.BigPinkSaveRoom,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// The only entry that has a block position yet uses DoorClosingBehavior.None. The Lower door
@@ -344,54 +344,54 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition BigPinkToPinkBrinstarPowerBombsUpper { get; } = new(
         Name: nameof(BigPinkToPinkBrinstarPowerBombsUpper),
-        Destination: RoomDefinitions.PinkBrinstarPowerBombs,
+        DestinationRoom: RoomDefinitions.PinkBrinstarPowerBombs,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.None),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// Same block and screen as BigPinkToDachora, but in a different room.
     /// </summary>
     public static DoorDefinition BigPinkToWaterwayEnergyTank { get; } = new(
         Name: nameof(BigPinkToWaterwayEnergyTank),
-        Destination: RoomDefinitions.WaterwayEnergyTank,
+        DestinationRoom: RoomDefinitions.WaterwayEnergyTank,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(110, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(6, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(110, 6),
+        DestinationScreen: new Position16<RoomScreens>(6, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BigPinkToPinkBrinstarHoppers { get; } = new(
         Name: nameof(BigPinkToPinkBrinstarHoppers),
-        Destination: RoomDefinitions.PinkBrinstarHoppers,
+        DestinationRoom: RoomDefinitions.PinkBrinstarHoppers,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BigPinkToSporeSpawnFarming { get; } = new(
         Name: nameof(BigPinkToSporeSpawnFarming),
-        Destination: RoomDefinitions.SporeSpawnFarming,
+        DestinationRoom: RoomDefinitions.SporeSpawnFarming,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (62,6) is 3 × 16 + 14, giving screen (3,0).
     /// </summary>
     public static DoorDefinition SporeSpawnKihuntersToBigPink { get; } = new(
         Name: nameof(SporeSpawnKihuntersToBigPink),
-        Destination: RoomDefinitions.BigPink,
+        DestinationRoom: RoomDefinitions.BigPink,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(62, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(3, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 6),
+        DestinationScreen: new Position16<RoomScreens>(3, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// Up door. (6,46) is column 6 and row 46 − 2 × 16 = 14 of screen (0,2). Its way back,
@@ -399,33 +399,33 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition SporeSpawnKihuntersToSporeSpawn { get; } = new(
         Name: nameof(SporeSpawnKihuntersToSporeSpawn),
-        Destination: RoomDefinitions.SporeSpawn,
+        DestinationRoom: RoomDefinitions.SporeSpawn,
         Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(6, 46),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(6, 46),
+        DestinationScreen: new Position16<RoomScreens>(0, 2),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition SporeSpawnToSporeSpawnSuper { get; } = new(
         Name: nameof(SporeSpawnToSporeSpawnSuper),
-        Destination: RoomDefinitions.SporeSpawnSuper,
+        DestinationRoom: RoomDefinitions.SporeSpawnSuper,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.SporeSpawnSuperClosesScreen1x1OpensScreen1x0TopAligned);
+        Setup: DoorSetupDefinitions.SporeSpawnSuperClosesScreen1x1OpensScreen1x0TopAligned);
 
     /// <summary>
     /// Down door. (54,3) is 3 × 16 + 6 across and row 3 down, so it sits in screen (3,0).
     /// </summary>
     public static DoorDefinition SporeSpawnToSporeSpawnKihunters { get; } = new(
         Name: nameof(SporeSpawnToSporeSpawnKihunters),
-        Destination: RoomDefinitions.SporeSpawnKihunters,
+        DestinationRoom: RoomDefinitions.SporeSpawnKihunters,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(54, 3),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(3, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(54, 3),
+        DestinationScreen: new Position16<RoomScreens>(3, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// The one entry with a null block that keeps AxisDefault speed rather than SamusSpeed.None.
@@ -434,72 +434,72 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition PinkBrinstarPowerBombsToBigPinkUpper { get; } = new(
         Name: nameof(PinkBrinstarPowerBombsToBigPinkUpper),
-        Destination: RoomDefinitions.BigPink,
+        DestinationRoom: RoomDefinitions.BigPink,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.None),
-        DestinationRoomBlockPosition: null,
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 3),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(2, 3),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (33,70) is 2 × 16 + 1 and 4 × 16 + 6, giving screen (2,4).
     /// </summary>
     public static DoorDefinition PinkBrinstarPowerBombsToBigPinkLower { get; } = new(
         Name: nameof(PinkBrinstarPowerBombsToBigPinkLower),
-        Destination: RoomDefinitions.BigPink,
+        DestinationRoom: RoomDefinitions.BigPink,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(33, 70),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 4),
+        RoomObjectBlock: new Position16<RoomBlocks>(33, 70),
+        DestinationScreen: new Position16<RoomScreens>(2, 4),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (62,102) is 3 × 16 + 14 and 6 × 16 + 6, giving screen (3,6).
     /// </summary>
     public static DoorDefinition GreenHillZoneToBigPink { get; } = new(
         Name: nameof(GreenHillZoneToBigPink),
-        Destination: RoomDefinitions.BigPink,
+        DestinationRoom: RoomDefinitions.BigPink,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(62, 102),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(3, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 102),
+        DestinationScreen: new Position16<RoomScreens>(3, 6),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition GreenHillZoneToMorphBall { get; } = new(
         Name: nameof(GreenHillZoneToMorphBall),
-        Destination: RoomDefinitions.MorphBall,
+        DestinationRoom: RoomDefinitions.MorphBall,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 38),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 38),
+        DestinationScreen: new Position16<RoomScreens>(0, 2),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition GreenHillZoneToNoobBridge { get; } = new(
         Name: nameof(GreenHillZoneToNoobBridge),
-        Destination: RoomDefinitions.NoobBridge,
+        DestinationRoom: RoomDefinitions.NoobBridge,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition MorphBallToGreenHillZone { get; } = new(
         Name: nameof(MorphBallToGreenHillZone),
-        Destination: RoomDefinitions.GreenHillZone,
+        DestinationRoom: RoomDefinitions.GreenHillZone,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition MorphBallToConstructionZone { get; } = new(
         Name: nameof(MorphBallToConstructionZone),
-        Destination: RoomDefinitions.ConstructionZone,
+        DestinationRoom: RoomDefinitions.ConstructionZone,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// Same shape as the other elevator-style entries: Up, no block, SamusSpeed.None, no closing
@@ -507,12 +507,12 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition MorphBallToElevatorToBlueBrinstar { get; } = new(
         Name: nameof(MorphBallToElevatorToBlueBrinstar),
-        Destination: RoomDefinitions.ElevatorToBlueBrinstar,
+        DestinationRoom: RoomDefinitions.ElevatorToBlueBrinstar,
         Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
-        DestinationRoomBlockPosition: null,
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.None,
-        Setups: DoorSetupDefinitions.None)
+        Setup: DoorSetupDefinitions.None)
     {
         ExchangesExploredMaps = true
     };
@@ -522,69 +522,69 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition ConstructionZoneToMorphBall { get; } = new(
         Name: nameof(ConstructionZoneToMorphBall),
-        Destination: RoomDefinitions.MorphBall,
+        DestinationRoom: RoomDefinitions.MorphBall,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(126, 38),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(7, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(126, 38),
+        DestinationScreen: new Position16<RoomScreens>(7, 2),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition ConstructionZoneToBlueBrinstarEnergyTank { get; } = new(
         Name: nameof(ConstructionZoneToBlueBrinstarEnergyTank),
-        Destination: RoomDefinitions.BlueBrinstarEnergyTank,
+        DestinationRoom: RoomDefinitions.BlueBrinstarEnergyTank,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 38),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 38),
+        DestinationScreen: new Position16<RoomScreens>(0, 2),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition ConstructionZoneToFirstMissile { get; } = new(
         Name: nameof(ConstructionZoneToFirstMissile),
-        Destination: RoomDefinitions.FirstMissile,
+        DestinationRoom: RoomDefinitions.FirstMissile,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BlueBrinstarEnergyTankToConstructionZone { get; } = new(
         Name: nameof(BlueBrinstarEnergyTankToConstructionZone),
-        Destination: RoomDefinitions.ConstructionZone,
+        DestinationRoom: RoomDefinitions.ConstructionZone,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BlueBrinstarEnergyTankToBlueBrinstarBoulders { get; } = new(
         Name: nameof(BlueBrinstarEnergyTankToBlueBrinstarBoulders),
-        Destination: RoomDefinitions.BlueBrinstarBoulders,
+        DestinationRoom: RoomDefinitions.BlueBrinstarBoulders,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (126,54) is 7 × 16 + 14 and 3 × 16 + 6, giving screen (7,3).
     /// </summary>
     public static DoorDefinition NoobBridgeToGreenHillZone { get; } = new(
         Name: nameof(NoobBridgeToGreenHillZone),
-        Destination: RoomDefinitions.GreenHillZone,
+        DestinationRoom: RoomDefinitions.GreenHillZone,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(126, 54),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(7, 3),
+        RoomObjectBlock: new Position16<RoomBlocks>(126, 54),
+        DestinationScreen: new Position16<RoomScreens>(7, 3),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition NoobBridgeToRedTower { get; } = new(
         Name: nameof(NoobBridgeToRedTower),
-        Destination: RoomDefinitions.RedTower,
+        DestinationRoom: RoomDefinitions.RedTower,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 70),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 4),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 70),
+        DestinationScreen: new Position16<RoomScreens>(0, 4),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// Shares its setup with GreenBrinstarMainShaftToItsLeftSide. (1,166) is row 166 − 10 × 16 = 6
@@ -592,39 +592,39 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition GreenBrinstarBeetomsToGreenBrinstarMainShaft { get; } = new(
         Name: nameof(GreenBrinstarBeetomsToGreenBrinstarMainShaft),
-        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        DestinationRoom: RoomDefinitions.GreenBrinstarMainShaft,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 166),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 10),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 166),
+        DestinationScreen: new Position16<RoomScreens>(0, 10),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreens0x6And0x7);
+        Setup: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreens0x6And0x7);
 
     public static DoorDefinition GreenBrinstarBeetomsToEtecoonEnergyTank { get; } = new(
         Name: nameof(GreenBrinstarBeetomsToEtecoonEnergyTank),
-        Destination: RoomDefinitions.EtecoonEnergyTank,
+        DestinationRoom: RoomDefinitions.EtecoonEnergyTank,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition EtecoonEnergyTankToGreenBrinstarBeetoms { get; } = new(
         Name: nameof(EtecoonEnergyTankToGreenBrinstarBeetoms),
-        Destination: RoomDefinitions.GreenBrinstarBeetoms,
+        DestinationRoom: RoomDefinitions.GreenBrinstarBeetoms,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition EtecoonEnergyTankToEtecoonSuper { get; } = new(
         Name: nameof(EtecoonEnergyTankToEtecoonSuper),
-        Destination: RoomDefinitions.EtecoonSuper,
+        DestinationRoom: RoomDefinitions.EtecoonSuper,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (33,182) is 2 × 16 + 1 and 11 × 16 + 6, giving screen (2,11). The setup is shared with
@@ -632,78 +632,78 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition EtecoonEnergyTankToGreenBrinstarMainShaft { get; } = new(
         Name: nameof(EtecoonEnergyTankToGreenBrinstarMainShaft),
-        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        DestinationRoom: RoomDefinitions.GreenBrinstarMainShaft,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(33, 182),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 11),
+        RoomObjectBlock: new Position16<RoomBlocks>(33, 182),
+        DestinationScreen: new Position16<RoomScreens>(2, 11),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreen1x7TopAligned);
+        Setup: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreen1x7TopAligned);
 
     public static DoorDefinition EtecoonEnergyTankToEtecoonSave { get; } = new(
         Name: nameof(EtecoonEnergyTankToEtecoonSave),
-        Destination: RoomDefinitions.EtecoonSave,
+        DestinationRoom: RoomDefinitions.EtecoonSave,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition EtecoonSuperToEtecoonEnergyTank { get; } = new(
         Name: nameof(EtecoonSuperToEtecoonEnergyTank),
-        Destination: RoomDefinitions.EtecoonEnergyTank,
+        DestinationRoom: RoomDefinitions.EtecoonEnergyTank,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (1,102) is row 6 of screen (0,6).
     /// </summary>
     public static DoorDefinition DachoraEnergyRefillToDachora { get; } = new(
         Name: nameof(DachoraEnergyRefillToDachora),
-        Destination: RoomDefinitions.Dachora,
+        DestinationRoom: RoomDefinitions.Dachora,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 102),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 102),
+        DestinationScreen: new Position16<RoomScreens>(0, 6),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.DachoraOpensScreen4x1);
+        Setup: DoorSetupDefinitions.DachoraOpensScreen4x1);
 
     /// <summary>
     /// (1,134) is 8 × 16 + 6, giving screen (0,8).
     /// </summary>
     public static DoorDefinition SporeSpawnFarmingToSporeSpawnSuper { get; } = new(
         Name: nameof(SporeSpawnFarmingToSporeSpawnSuper),
-        Destination: RoomDefinitions.SporeSpawnSuper,
+        DestinationRoom: RoomDefinitions.SporeSpawnSuper,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 134),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 8),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 134),
+        DestinationScreen: new Position16<RoomScreens>(0, 8),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (78,86) is 4 × 16 + 14 and 5 × 16 + 6, giving screen (4,5).
     /// </summary>
     public static DoorDefinition SporeSpawnFarmingToBigPink { get; } = new(
         Name: nameof(SporeSpawnFarmingToBigPink),
-        Destination: RoomDefinitions.BigPink,
+        DestinationRoom: RoomDefinitions.BigPink,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(78, 86),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(4, 5),
+        RoomObjectBlock: new Position16<RoomBlocks>(78, 86),
+        DestinationScreen: new Position16<RoomScreens>(4, 5),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.BigPinkClosesScreen3x5OpensScreen4x5TopAligned);
+        Setup: DoorSetupDefinitions.BigPinkClosesScreen3x5OpensScreen4x5TopAligned);
 
     /// <summary>
     /// (1,150) is 9 × 16 + 6, giving screen (0,9).
     /// </summary>
     public static DoorDefinition WaterwayEnergyTankToBigPink { get; } = new(
         Name: nameof(WaterwayEnergyTankToBigPink),
-        Destination: RoomDefinitions.BigPink,
+        DestinationRoom: RoomDefinitions.BigPink,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 150),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 9),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 150),
+        DestinationScreen: new Position16<RoomScreens>(0, 9),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.BigPinkOpensScreens2x6And1x7And2x7);
+        Setup: DoorSetupDefinitions.BigPinkOpensScreens2x6And1x7And2x7);
 
     /// <summary>
     /// Down door. (22,3) is column 6 of screen 1, row 3 of screen 0. KraidRefill is also entered
@@ -711,99 +711,99 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition WaterwayEnergyTankToKraidRefill { get; } = new(
         Name: nameof(WaterwayEnergyTankToKraidRefill),
-        Destination: RoomDefinitions.KraidRefill,
+        DestinationRoom: RoomDefinitions.KraidRefill,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(22, 3),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(22, 3),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition FirstMissileToConstructionZone { get; } = new(
         Name: nameof(FirstMissileToConstructionZone),
-        Destination: RoomDefinitions.ConstructionZone,
+        DestinationRoom: RoomDefinitions.ConstructionZone,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.ConstructionZoneOpensScreen0x0OpensScreen0x1TopAligned);
+        Setup: DoorSetupDefinitions.ConstructionZoneOpensScreen0x0OpensScreen0x1TopAligned);
 
     public static DoorDefinition PinkBrinstarHoppersToBigPink { get; } = new(
         Name: nameof(PinkBrinstarHoppersToBigPink),
-        Destination: RoomDefinitions.BigPink,
+        DestinationRoom: RoomDefinitions.BigPink,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(62, 70),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(3, 4),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 70),
+        DestinationScreen: new Position16<RoomScreens>(3, 4),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition PinkBrinstarHoppersToHopperEnergyTank { get; } = new(
         Name: nameof(PinkBrinstarHoppersToHopperEnergyTank),
-        Destination: RoomDefinitions.HopperEnergyTank,
+        DestinationRoom: RoomDefinitions.HopperEnergyTank,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition HopperEnergyTankToPinkBrinstarHoppers { get; } = new(
         Name: nameof(HopperEnergyTankToPinkBrinstarHoppers),
-        Destination: RoomDefinitions.PinkBrinstarHoppers,
+        DestinationRoom: RoomDefinitions.PinkBrinstarHoppers,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 22),
+        DestinationScreen: new Position16<RoomScreens>(1, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (17,6) is 16 + 1, so column 1 of screen 1.
     /// </summary>
     public static DoorDefinition BigPinkSaveRoomToBigPink { get; } = new(
         Name: nameof(BigPinkSaveRoomToBigPink),
-        Destination: RoomDefinitions.BigPink,
+        DestinationRoom: RoomDefinitions.BigPink,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(17, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(17, 6),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.BigPinkOpensScreen1x0);
+        Setup: DoorSetupDefinitions.BigPinkOpensScreen1x0);
 
     /// <summary>
     /// (33,6) is 2 × 16 + 1, giving screen (2,0).
     /// </summary>
     public static DoorDefinition BlueBrinstarBouldersToBlueBrinstarEnergyTank { get; } = new(
         Name: nameof(BlueBrinstarBouldersToBlueBrinstarEnergyTank),
-        Destination: RoomDefinitions.BlueBrinstarEnergyTank,
+        DestinationRoom: RoomDefinitions.BlueBrinstarEnergyTank,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(33, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(33, 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.BlueBrinstarEnergyTankOpensScreen2x0TopAligned);
+        Setup: DoorSetupDefinitions.BlueBrinstarEnergyTankOpensScreen2x0TopAligned);
 
     public static DoorDefinition BlueBrinstarBouldersToBillyMays { get; } = new(
         Name: nameof(BlueBrinstarBouldersToBillyMays),
-        Destination: RoomDefinitions.BillyMays,
+        DestinationRoom: RoomDefinitions.BillyMays,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BillyMaysToBlueBrinstarBoulders { get; } = new(
         Name: nameof(BillyMaysToBlueBrinstarBoulders),
-        Destination: RoomDefinitions.BlueBrinstarBoulders,
+        DestinationRoom: RoomDefinitions.BlueBrinstarBoulders,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition GreenBrinstarSaveToGreenBrinstarMainShaft { get; } = new(
         Name: nameof(GreenBrinstarSaveToGreenBrinstarMainShaft),
-        Destination: RoomDefinitions.GreenBrinstarMainShaft,
+        DestinationRoom: RoomDefinitions.GreenBrinstarMainShaft,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 86),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 5),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 86),
+        DestinationScreen: new Position16<RoomScreens>(0, 5),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// Shares its setup with GreenBrinstarMainShaftToEtecoonEnergyTank, though it arrives at screen
@@ -811,150 +811,150 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition EtecoonSaveToEtecoonEnergyTank { get; } = new(
         Name: nameof(EtecoonSaveToEtecoonEnergyTank),
-        Destination: RoomDefinitions.EtecoonEnergyTank,
+        DestinationRoom: RoomDefinitions.EtecoonEnergyTank,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.EtecoonEnergyTankOpensScreens0x1And1x1TopAligned);
+        Setup: DoorSetupDefinitions.EtecoonEnergyTankOpensScreens0x1And1x1TopAligned);
 
     public static DoorDefinition RedTowerToHellway { get; } = new(
         Name: nameof(RedTowerToHellway),
-        Destination: RoomDefinitions.Hellway,
+        DestinationRoom: RoomDefinitions.Hellway,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (94,6) is 5 × 16 + 14, giving screen (5,0).
     /// </summary>
     public static DoorDefinition RedTowerToNoobBridge { get; } = new(
         Name: nameof(RedTowerToNoobBridge),
-        Destination: RoomDefinitions.NoobBridge,
+        DestinationRoom: RoomDefinitions.NoobBridge,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(94, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(5, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(94, 6),
+        DestinationScreen: new Position16<RoomScreens>(5, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (126,6) is 7 × 16 + 14, giving screen (7,0).
     /// </summary>
     public static DoorDefinition RedTowerToRedBrinstarFirefleas { get; } = new(
         Name: nameof(RedTowerToRedBrinstarFirefleas),
-        Destination: RoomDefinitions.RedBrinstarFirefleas,
+        DestinationRoom: RoomDefinitions.RedBrinstarFirefleas,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(126, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(7, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(126, 6),
+        DestinationScreen: new Position16<RoomScreens>(7, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition RedTowerToSkreeBoost { get; } = new(
         Name: nameof(RedTowerToSkreeBoost),
-        Destination: RoomDefinitions.SkreeBoost,
+        DestinationRoom: RoomDefinitions.SkreeBoost,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition RedTowerToRedTowerRefill { get; } = new(
         Name: nameof(RedTowerToRedTowerRefill),
-        Destination: RoomDefinitions.RedTowerRefill,
+        DestinationRoom: RoomDefinitions.RedTowerRefill,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition RedBrinstarFirefleasToXrayScope { get; } = new(
         Name: nameof(RedBrinstarFirefleasToXrayScope),
-        Destination: RoomDefinitions.XrayScope,
+        DestinationRoom: RoomDefinitions.XrayScope,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition RedBrinstarFirefleasToRedTower { get; } = new(
         Name: nameof(RedBrinstarFirefleasToRedTower),
-        Destination: RoomDefinitions.RedTower,
+        DestinationRoom: RoomDefinitions.RedTower,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 102),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 102),
+        DestinationScreen: new Position16<RoomScreens>(0, 6),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition XrayScopeToRedBrinstarFirefleas { get; } = new(
         Name: nameof(XrayScopeToRedBrinstarFirefleas),
-        Destination: RoomDefinitions.RedBrinstarFirefleas,
+        DestinationRoom: RoomDefinitions.RedBrinstarFirefleas,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition HellwayToRedTower { get; } = new(
         Name: nameof(HellwayToRedTower),
-        Destination: RoomDefinitions.RedTower,
+        DestinationRoom: RoomDefinitions.RedTower,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (1,86) is 5 × 16 + 6, giving screen (0,5).
     /// </summary>
     public static DoorDefinition HellwayToCaterpillar { get; } = new(
         Name: nameof(HellwayToCaterpillar),
-        Destination: RoomDefinitions.Caterpillar,
+        DestinationRoom: RoomDefinitions.Caterpillar,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 86),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 5),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 86),
+        DestinationScreen: new Position16<RoomScreens>(0, 5),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.CaterpillarOpensScreen0x2);
+        Setup: DoorSetupDefinitions.CaterpillarOpensScreen0x2);
 
     public static DoorDefinition CaterpillarToAlphaPowerBomb { get; } = new(
         Name: nameof(CaterpillarToAlphaPowerBomb),
-        Destination: RoomDefinitions.AlphaPowerBomb,
+        DestinationRoom: RoomDefinitions.AlphaPowerBomb,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(46, 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition CaterpillarToBetaPowerBomb { get; } = new(
         Name: nameof(CaterpillarToBetaPowerBomb),
-        Destination: RoomDefinitions.BetaPowerBomb,
+        DestinationRoom: RoomDefinitions.BetaPowerBomb,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition CaterpillarToHellway { get; } = new(
         Name: nameof(CaterpillarToHellway),
-        Destination: RoomDefinitions.Hellway,
+        DestinationRoom: RoomDefinitions.Hellway,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(46, 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// Same shape as GreenBrinstarMainShaftToGreenBrinstarElevator, but with no setup.
     /// </summary>
     public static DoorDefinition CaterpillarToRedBrinstarElevator { get; } = new(
         Name: nameof(CaterpillarToRedBrinstarElevator),
-        Destination: RoomDefinitions.RedBrinstarElevator,
+        DestinationRoom: RoomDefinitions.RedBrinstarElevator,
         Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
-        DestinationRoomBlockPosition: null,
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.None,
-        Setups: DoorSetupDefinitions.None)
+        Setup: DoorSetupDefinitions.None)
     {
         ExchangesExploredMaps = true
     };
@@ -966,48 +966,48 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition CaterpillarToRedFish { get; } = new(
         Name: nameof(CaterpillarToRedFish),
-        Destination: RoomDefinitions.RedFish,
+        DestinationRoom: RoomDefinitions.RedFish,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.RedFishClosesScreen2x0OpensScreen1x0TopAligned)
+        Setup: DoorSetupDefinitions.RedFishClosesScreen2x0OpensScreen1x0TopAligned)
     {
         ExchangesExploredMaps = true
     };
 
     public static DoorDefinition CaterpillarToRedBrinstarSave { get; } = new(
         Name: nameof(CaterpillarToRedBrinstarSave),
-        Destination: RoomDefinitions.RedBrinstarSave,
+        DestinationRoom: RoomDefinitions.RedBrinstarSave,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (1,54) is 3 × 16 + 6, giving screen (0,3).
     /// </summary>
     public static DoorDefinition BetaPowerBombToCaterpillar { get; } = new(
         Name: nameof(BetaPowerBombToCaterpillar),
-        Destination: RoomDefinitions.Caterpillar,
+        DestinationRoom: RoomDefinitions.Caterpillar,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 54),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 3),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 54),
+        DestinationScreen: new Position16<RoomScreens>(0, 3),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (1,118) is 7 × 16 + 6, giving screen (0,7).
     /// </summary>
     public static DoorDefinition AlphaPowerBombToCaterpillar { get; } = new(
         Name: nameof(AlphaPowerBombToCaterpillar),
-        Destination: RoomDefinitions.Caterpillar,
+        DestinationRoom: RoomDefinitions.Caterpillar,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 118),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 7),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 118),
+        DestinationScreen: new Position16<RoomScreens>(0, 7),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.CaterpillarOpensScreens0x5And0x6);
+        Setup: DoorSetupDefinitions.CaterpillarOpensScreens0x5And0x6);
 
     /// <summary>
     /// Shares its setup with RedTowerRefillToRedTower, which lands on the same screen (0,9) at
@@ -1015,30 +1015,30 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition SkreeBoostToRedTower { get; } = new(
         Name: nameof(SkreeBoostToRedTower),
-        Destination: RoomDefinitions.RedTower,
+        DestinationRoom: RoomDefinitions.RedTower,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 150),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 9),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 150),
+        DestinationScreen: new Position16<RoomScreens>(0, 9),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.RedTowerOpensScreens0x6And0x7);
+        Setup: DoorSetupDefinitions.RedTowerOpensScreens0x6And0x7);
 
     public static DoorDefinition SkreeBoostToBelowSpazer { get; } = new(
         Name: nameof(SkreeBoostToBelowSpazer),
-        Destination: RoomDefinitions.BelowSpazer,
+        DestinationRoom: RoomDefinitions.BelowSpazer,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BelowSpazerToSkreeBoost { get; } = new(
         Name: nameof(BelowSpazerToSkreeBoost),
-        Destination: RoomDefinitions.SkreeBoost,
+        DestinationRoom: RoomDefinitions.SkreeBoost,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// Sets ExchangesExploredMaps while keeping a block position and AxisDefault speed, like
@@ -1046,54 +1046,54 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition BelowSpazerToWestTunnel { get; } = new(
         Name: nameof(BelowSpazerToWestTunnel),
-        Destination: RoomDefinitions.WestTunnel,
+        DestinationRoom: RoomDefinitions.WestTunnel,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None)
+        Setup: DoorSetupDefinitions.None)
     {
         ExchangesExploredMaps = true
     };
 
     public static DoorDefinition BelowSpazerToSpazer { get; } = new(
         Name: nameof(BelowSpazerToSpazer),
-        Destination: RoomDefinitions.Spazer,
+        DestinationRoom: RoomDefinitions.Spazer,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition SpazerToBelowSpazer { get; } = new(
         Name: nameof(SpazerToBelowSpazer),
-        Destination: RoomDefinitions.BelowSpazer,
+        DestinationRoom: RoomDefinitions.BelowSpazer,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.BelowSpazerOpensScreens0x0And1x0);
+        Setup: DoorSetupDefinitions.BelowSpazerOpensScreens0x0And1x0);
 
     /// <summary>
     /// (46,6) is 2 × 16 + 14, giving screen (2,0).
     /// </summary>
     public static DoorDefinition WarehouseZeelaToWarehouseEntrance { get; } = new(
         Name: nameof(WarehouseZeelaToWarehouseEntrance),
-        Destination: RoomDefinitions.WarehouseEntrance,
+        DestinationRoom: RoomDefinitions.WarehouseEntrance,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(46, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(46, 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.WarehouseEntranceClosesScreen0x0OpensScreen1x0);
+        Setup: DoorSetupDefinitions.WarehouseEntranceClosesScreen0x0OpensScreen1x0);
 
     public static DoorDefinition WarehouseZeelaToWarehouseEnergyTank { get; } = new(
         Name: nameof(WarehouseZeelaToWarehouseEnergyTank),
-        Destination: RoomDefinitions.WarehouseEnergyTank,
+        DestinationRoom: RoomDefinitions.WarehouseEnergyTank,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// One of only two entries with a PixelsPerStep speed. Both sit on the doors between
@@ -1103,21 +1103,21 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition WarehouseZeelaToWarehouseKihunter { get; } = new(
         Name: nameof(WarehouseZeelaToWarehouseKihunter),
-        Destination: RoomDefinitions.WarehouseKihunter,
+        DestinationRoom: RoomDefinitions.WarehouseKihunter,
         Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(6, 12),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
-        SamusSpeed: DoorSamusSpeed.PixelsPerStep(horizontal: 2, frames: 1, steps: 4),
-        Setups: DoorSetupDefinitions.None);
+        RoomObjectBlock: new Position16<RoomBlocks>(6, 12),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(wholePixels: 2, numerator: 1, denominator: 4),
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition WarehouseEnergyTankToWarehouseZeela { get; } = new(
         Name: nameof(WarehouseEnergyTankToWarehouseZeela),
-        Destination: RoomDefinitions.WarehouseZeela,
+        DestinationRoom: RoomDefinitions.WarehouseZeela,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// Way back from WarehouseZeelaToWarehouseKihunter, with its own PixelsPerStep values. (22,19)
@@ -1126,96 +1126,96 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition WarehouseKihunterToWarehouseZeela { get; } = new(
         Name: nameof(WarehouseKihunterToWarehouseZeela),
-        Destination: RoomDefinitions.WarehouseZeela,
+        DestinationRoom: RoomDefinitions.WarehouseZeela,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(22, 19),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 1),
-        SamusSpeed: DoorSamusSpeed.PixelsPerStep(horizontal: 1, frames: 3, steps: 4),
-        Setups: DoorSetupDefinitions.None);
+        RoomObjectBlock: new Position16<RoomBlocks>(22, 19),
+        DestinationScreen: new Position16<RoomScreens>(1, 1),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(wholePixels: 1, numerator: 3, denominator: 4),
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition WarehouseKihunterToMiniKraid { get; } = new(
         Name: nameof(WarehouseKihunterToMiniKraid),
-        Destination: RoomDefinitions.MiniKraid,
+        DestinationRoom: RoomDefinitions.MiniKraid,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition WarehouseKihunterToWarehouseSave { get; } = new(
         Name: nameof(WarehouseKihunterToWarehouseSave),
-        Destination: RoomDefinitions.WarehouseSave,
+        DestinationRoom: RoomDefinitions.WarehouseSave,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition MiniKraidToWarehouseKihunter { get; } = new(
         Name: nameof(MiniKraidToWarehouseKihunter),
-        Destination: RoomDefinitions.WarehouseKihunter,
+        DestinationRoom: RoomDefinitions.WarehouseKihunter,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 22),
+        DestinationScreen: new Position16<RoomScreens>(1, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition MiniKraidToKraidEyeDoor { get; } = new(
         Name: nameof(MiniKraidToKraidEyeDoor),
-        Destination: RoomDefinitions.KraidEyeDoor,
+        DestinationRoom: RoomDefinitions.KraidEyeDoor,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (94,6) is 5 × 16 + 14, giving screen (5,0).
     /// </summary>
     public static DoorDefinition KraidEyeDoorToMiniKraid { get; } = new(
         Name: nameof(KraidEyeDoorToMiniKraid),
-        Destination: RoomDefinitions.MiniKraid,
+        DestinationRoom: RoomDefinitions.MiniKraid,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(94, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(5, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(94, 6),
+        DestinationScreen: new Position16<RoomScreens>(5, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition KraidEyeDoorToKraid { get; } = new(
         Name: nameof(KraidEyeDoorToKraid),
-        Destination: RoomDefinitions.Kraid,
+        DestinationRoom: RoomDefinitions.Kraid,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition KraidEyeDoorToKraidRefill { get; } = new(
         Name: nameof(KraidEyeDoorToKraidRefill),
-        Destination: RoomDefinitions.KraidRefill,
+        DestinationRoom: RoomDefinitions.KraidRefill,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition KraidToKraidEyeDoor { get; } = new(
         Name: nameof(KraidToKraidEyeDoor),
-        Destination: RoomDefinitions.KraidEyeDoor,
+        DestinationRoom: RoomDefinitions.KraidEyeDoor,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 22),
+        DestinationScreen: new Position16<RoomScreens>(1, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition KraidToVariaSuit { get; } = new(
         Name: nameof(KraidToVariaSuit),
-        Destination: RoomDefinitions.VariaSuit,
+        DestinationRoom: RoomDefinitions.VariaSuit,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// Shares its setup with SkreeBoostToRedTower, so editing that setup changes both arrivals in
@@ -1223,21 +1223,21 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition RedTowerRefillToRedTower { get; } = new(
         Name: nameof(RedTowerRefillToRedTower),
-        Destination: RoomDefinitions.RedTower,
+        DestinationRoom: RoomDefinitions.RedTower,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 150),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 9),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 150),
+        DestinationScreen: new Position16<RoomScreens>(0, 9),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.RedTowerOpensScreens0x6And0x7);
+        Setup: DoorSetupDefinitions.RedTowerOpensScreens0x6And0x7);
 
     public static DoorDefinition KraidRefillToKraidEyeDoor { get; } = new(
         Name: nameof(KraidRefillToKraidEyeDoor),
-        Destination: RoomDefinitions.KraidEyeDoor,
+        DestinationRoom: RoomDefinitions.KraidEyeDoor,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.KraidEyeDoorOpensScreen0x0);
+        Setup: DoorSetupDefinitions.KraidEyeDoorOpensScreen0x0);
 
     /// <summary>
     /// Sets ExchangesExploredMaps and carries a setup. (14,22) is column 14 of screen 0 and row 6
@@ -1245,24 +1245,24 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition WarehouseEntranceToEastTunnel { get; } = new(
         Name: nameof(WarehouseEntranceToEastTunnel),
-        Destination: RoomDefinitions.EastTunnel,
+        DestinationRoom: RoomDefinitions.EastTunnel,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.EastTunnelClosesScreen0x0OpensScreen0x1TopAligned)
+        Setup: DoorSetupDefinitions.EastTunnelClosesScreen0x0OpensScreen0x1TopAligned)
     {
         ExchangesExploredMaps = true
     };
 
     public static DoorDefinition WarehouseEntranceToWarehouseZeela { get; } = new(
         Name: nameof(WarehouseEntranceToWarehouseZeela),
-        Destination: RoomDefinitions.WarehouseZeela,
+        DestinationRoom: RoomDefinitions.WarehouseZeela,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(1, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// The only Down entry among the four with SamusSpeed.None and no block. The other three are Up
@@ -1270,46 +1270,46 @@ public static partial class BrinstarDoorDefinitions
     /// </summary>
     public static DoorDefinition WarehouseEntranceToBusinessCenter { get; } = new(
         Name: nameof(WarehouseEntranceToBusinessCenter),
-        Destination: RoomDefinitions.BusinessCenter,
+        DestinationRoom: RoomDefinitions.BusinessCenter,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
-        DestinationRoomBlockPosition: null,
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.None,
-        Setups: DoorSetupDefinitions.None)
+        Setup: DoorSetupDefinitions.None)
     {
         ExchangesExploredMaps = true
     };
 
     public static DoorDefinition VariaSuitToKraid { get; } = new(
         Name: nameof(VariaSuitToKraid),
-        Destination: RoomDefinitions.Kraid,
+        DestinationRoom: RoomDefinitions.Kraid,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(30, 22),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(1, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 22),
+        DestinationScreen: new Position16<RoomScreens>(1, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 
     /// <summary>
     /// (62,6) is 3 × 16 + 14, giving screen (3,0).
     /// </summary>
     public static DoorDefinition WarehouseSaveToWarehouseKihunter { get; } = new(
         Name: nameof(WarehouseSaveToWarehouseKihunter),
-        Destination: RoomDefinitions.WarehouseKihunter,
+        DestinationRoom: RoomDefinitions.WarehouseKihunter,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(62, 6),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(3, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 6),
+        DestinationScreen: new Position16<RoomScreens>(3, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.WarehouseKihunterOpensScreens2x0And3x0TopAligned);
+        Setup: DoorSetupDefinitions.WarehouseKihunterOpensScreens2x0And3x0TopAligned);
 
     /// <summary>
     /// (14,70) is 4 × 16 + 6 down, giving screen (0,4).
     /// </summary>
     public static DoorDefinition RedBrinstarSaveToCaterpillar { get; } = new(
         Name: nameof(RedBrinstarSaveToCaterpillar),
-        Destination: RoomDefinitions.Caterpillar,
+        DestinationRoom: RoomDefinitions.Caterpillar,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationRoomBlockPosition: new Position16<RoomBlocks>(14, 70),
-        DestinationRoomScreenPosition: new Position16<RoomScreens>(0, 4),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 70),
+        DestinationScreen: new Position16<RoomScreens>(0, 4),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
-        Setups: DoorSetupDefinitions.None);
+        Setup: DoorSetupDefinitions.None);
 }

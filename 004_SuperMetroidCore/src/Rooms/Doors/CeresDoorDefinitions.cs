@@ -17,7 +17,7 @@ public static partial class CeresDoorDefinitions
     public static DoorDefinition CeresElevatorToFallingTile { get; } = new(
         "CeresElevatorToFallingTile",
         RoomDefinitions.FallingTile,
-        new DoorOrientation(DoorDirection.Right),
+        new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.None),
         null,
         new Position16<RoomScreens>(0, 0),
         DoorSamusSpeed.AxisDefault,
@@ -26,7 +26,7 @@ public static partial class CeresDoorDefinitions
     public static DoorDefinition FallingTileToCeresElevator { get; } = new(
         "FallingTileToCeresElevator",
         RoomDefinitions.CeresElevator,
-        new DoorOrientation(DoorDirection.Left),
+        new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.None),
         null,
         new Position16<RoomScreens>(0, 2),
         DoorSamusSpeed.AxisDefault,
@@ -35,7 +35,7 @@ public static partial class CeresDoorDefinitions
     public static DoorDefinition FallingTileToMagnetStairs { get; } = new(
         "FallingTileToMagnetStairs",
         RoomDefinitions.MagnetStairs,
-        new DoorOrientation(DoorDirection.Right),
+        new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.None),
         null,
         new Position16<RoomScreens>(0, 0),
         DoorSamusSpeed.AxisDefault,
@@ -48,7 +48,7 @@ public static partial class CeresDoorDefinitions
     public static DoorDefinition MagnetStairsToFallingTile { get; } = new(
         "MagnetStairsToFallingTile",
         RoomDefinitions.FallingTile,
-        new DoorOrientation(DoorDirection.Left),
+        new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.None),
         null,
         new Position16<RoomScreens>(1, 0),
         DoorSamusSpeed.AxisDefault,
@@ -57,7 +57,7 @@ public static partial class CeresDoorDefinitions
     public static DoorDefinition MagnetStairsToDeadScientist { get; } = new(
         "MagnetStairsToDeadScientist",
         RoomDefinitions.DeadScientist,
-        new DoorOrientation(DoorDirection.Right),
+        new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.None),
         null,
         new Position16<RoomScreens>(0, 0),
         DoorSamusSpeed.AxisDefault,
@@ -66,7 +66,7 @@ public static partial class CeresDoorDefinitions
     public static DoorDefinition DeadScientistToMagnetStairs { get; } = new(
         "DeadScientistToMagnetStairs",
         RoomDefinitions.MagnetStairs,
-        new DoorOrientation(DoorDirection.Left),
+        new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.None),
         null,
         new Position16<RoomScreens>(0, 1),
         DoorSamusSpeed.AxisDefault,
@@ -75,7 +75,7 @@ public static partial class CeresDoorDefinitions
     public static DoorDefinition DeadScientistToCeresRidleyHallway { get; } = new(
         "DeadScientistToCeresRidleyHallway",
         RoomDefinitions.CeresRidleyHallway,
-        new DoorOrientation(DoorDirection.Right),
+        new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.None),
         null,
         new Position16<RoomScreens>(0, 0),
         DoorSamusSpeed.AxisDefault,
@@ -84,7 +84,7 @@ public static partial class CeresDoorDefinitions
     public static DoorDefinition CeresRidleyHallwayToDeadScientist { get; } = new(
         "CeresRidleyHallwayToDeadScientist",
         RoomDefinitions.DeadScientist,
-        new DoorOrientation(DoorDirection.Left),
+        new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.None),
         null,
         new Position16<RoomScreens>(1, 0),
         DoorSamusSpeed.AxisDefault,
@@ -93,7 +93,7 @@ public static partial class CeresDoorDefinitions
     public static DoorDefinition CeresRidleyHallwayToCeresRidley { get; } = new(
         "CeresRidleyHallwayToCeresRidley",
         RoomDefinitions.CeresRidley,
-        new DoorOrientation(DoorDirection.Right),
+        new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.None),
         null,
         new Position16<RoomScreens>(0, 0),
         DoorSamusSpeed.AxisDefault,
@@ -106,7 +106,7 @@ public static partial class CeresDoorDefinitions
     public static DoorDefinition CeresRidley { get; } = new(
         "CeresRidley",
         RoomDefinitions.CeresRidleyHallway,
-        new DoorOrientation(DoorDirection.Left),
+        new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.None),
         null,
         new Position16<RoomScreens>(1, 0),
         DoorSamusSpeed.AxisDefault,

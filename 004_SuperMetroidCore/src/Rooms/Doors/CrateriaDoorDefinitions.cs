@@ -20,11 +20,11 @@ public static partial class CrateriaDoorDefinitions
     /// door here replaces with PixelsPerStep(1, 3, 4).
     /// </summary>
     public static DoorDefinition LandingSiteLandingCutscene { get; } = new(
-        LocalDoorId: "LandingSiteLandingCutscene",
+        Name: "LandingSiteLandingCutscene",
         DestinationRoom: RoomDefinitions.LandingSite,
         Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
-        DestinationBlockPosition: null,
-        DestinationScreenPosition: new Position16<RoomScreens>(4, 0),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(4, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -33,11 +33,11 @@ public static partial class CrateriaDoorDefinitions
     /// 78 / 16 = 4. Unlike the six other doors into Parlor here, it passes no setup.
     /// </summary>
     public static DoorDefinition LandingSiteToParlor { get; } = new(
-        LocalDoorId: "LandingSiteToParlor",
+        Name: "LandingSiteToParlor",
         DestinationRoom: RoomDefinitions.Parlor,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 78, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(4, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 78, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(4, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -47,11 +47,11 @@ public static partial class CrateriaDoorDefinitions
     /// speed.
     /// </summary>
     public static DoorDefinition LandingSiteToCrateriaTube { get; } = new(
-        LocalDoorId: "LandingSiteToCrateriaTube",
+        Name: "LandingSiteToCrateriaTube",
         DestinationRoom: RoomDefinitions.CrateriaTube,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.None),
-        DestinationBlockPosition: null,
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -60,11 +60,11 @@ public static partial class CrateriaDoorDefinitions
     /// room differs.
     /// </summary>
     public static DoorDefinition LandingSiteToGauntletEntrance { get; } = new(
-        LocalDoorId: "LandingSiteToGauntletEntrance",
+        Name: "LandingSiteToGauntletEntrance",
         DestinationRoom: RoomDefinitions.GauntletEntrance,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 78, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(4, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 78, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(4, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -72,11 +72,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands one block in from the left edge of screen (0, 0).
     /// </summary>
     public static DoorDefinition LandingSiteToCrateriaPowerBombs { get; } = new(
-        LocalDoorId: "LandingSiteToCrateriaPowerBombs",
+        Name: "LandingSiteToCrateriaPowerBombs",
         DestinationRoom: RoomDefinitions.CrateriaPowerBombs,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -85,11 +85,11 @@ public static partial class CrateriaDoorDefinitions
     /// this one runs a setup.
     /// </summary>
     public static DoorDefinition GauntletEntranceToLandingSite { get; } = new(
-        LocalDoorId: "GauntletEntranceToLandingSite",
+        Name: "GauntletEntranceToLandingSite",
         DestinationRoom: RoomDefinitions.LandingSite,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 38),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 38),
+        DestinationScreen: new Position16<RoomScreens>(0, 2),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.LandingSiteOpensScreen1x2TopAligned);
 
@@ -97,11 +97,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 94 = 5 × 16 + 14, so the arrival sits on screen 5.
     /// </summary>
     public static DoorDefinition GauntletEntranceToGauntletEnergyTank { get; } = new(
-        LocalDoorId: "GauntletEntranceToGauntletEnergyTank",
+        Name: "GauntletEntranceToGauntletEnergyTank",
         DestinationRoom: RoomDefinitions.GauntletEnergyTank,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 94, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(5, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 94, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(5, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -110,11 +110,11 @@ public static partial class CrateriaDoorDefinitions
     /// GauntletEntranceToGauntletEnergyTank, but the rooms differ.
     /// </summary>
     public static DoorDefinition ParlorToTerminator { get; } = new(
-        LocalDoorId: "ParlorToTerminator",
+        Name: "ParlorToTerminator",
         DestinationRoom: RoomDefinitions.Terminator,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 94, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(5, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 94, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(5, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -122,11 +122,11 @@ public static partial class CrateriaDoorDefinitions
     /// It lands on screen row 4 at the left edge, since Top 70 / 16 = 4.
     /// </summary>
     public static DoorDefinition ParlorToLandingSite { get; } = new(
-        LocalDoorId: "ParlorToLandingSite",
+        Name: "ParlorToLandingSite",
         DestinationRoom: RoomDefinitions.LandingSite,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 70),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 4),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 70),
+        DestinationScreen: new Position16<RoomScreens>(0, 4),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -134,11 +134,11 @@ public static partial class CrateriaDoorDefinitions
     /// Apart from the destination room, this is identical to ParlorToFlyway.
     /// </summary>
     public static DoorDefinition ParlorToPreMapFlyway { get; } = new(
-        LocalDoorId: "ParlorToPreMapFlyway",
+        Name: "ParlorToPreMapFlyway",
         DestinationRoom: RoomDefinitions.PreMapFlyway,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -146,11 +146,11 @@ public static partial class CrateriaDoorDefinitions
     /// Apart from the destination room, this is identical to ParlorToPreMapFlyway.
     /// </summary>
     public static DoorDefinition ParlorToFlyway { get; } = new(
-        LocalDoorId: "ParlorToFlyway",
+        Name: "ParlorToFlyway",
         DestinationRoom: RoomDefinitions.Flyway,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -158,11 +158,11 @@ public static partial class CrateriaDoorDefinitions
     /// As a Down door it lands at Top 2, and Left 22 = 16 + 6 puts it on screen column 1.
     /// </summary>
     public static DoorDefinition ParlorToClimb { get; } = new(
-        LocalDoorId: "ParlorToClimb",
+        Name: "ParlorToClimb",
         DestinationRoom: RoomDefinitions.Climb,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 22, Top: 2),
-        DestinationScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 22, y: 2),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -170,11 +170,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 14 = 0 × 16 + 14, so the arrival is on screen (0, 0).
     /// </summary>
     public static DoorDefinition ParlorToCrateriaSave { get; } = new(
-        LocalDoorId: "ParlorToCrateriaSave",
+        Name: "ParlorToCrateriaSave",
         DestinationRoom: RoomDefinitions.CrateriaSave,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 14, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 14, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -182,11 +182,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 30 = 16 + 14, so the arrival is on screen column 1.
     /// </summary>
     public static DoorDefinition ParlorToFinalMissileBombway { get; } = new(
-        LocalDoorId: "ParlorToFinalMissileBombway",
+        Name: "ParlorToFinalMissileBombway",
         DestinationRoom: RoomDefinitions.FinalMissileBombway,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 30, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 30, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -194,11 +194,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 142 / 16 = 8 and Top 22 / 16 = 1, giving screen (8, 1).
     /// </summary>
     public static DoorDefinition CrateriaPowerBombsToLandingSite { get; } = new(
-        LocalDoorId: "CrateriaPowerBombsToLandingSite",
+        Name: "CrateriaPowerBombsToLandingSite",
         DestinationRoom: RoomDefinitions.LandingSite,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 142, Top: 22),
-        DestinationScreenPosition: new Position16<RoomScreens>(8, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 142, y: 22),
+        DestinationScreen: new Position16<RoomScreens>(8, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -208,11 +208,11 @@ public static partial class CrateriaDoorDefinitions
     /// given by name and are not derived from the arrival.
     /// </summary>
     public static DoorDefinition CrateriaSaveToParlor { get; } = new(
-        LocalDoorId: "CrateriaSaveToParlor",
+        Name: "CrateriaSaveToParlor",
         DestinationRoom: RoomDefinitions.Parlor,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 17, Top: 38),
-        DestinationScreenPosition: new Position16<RoomScreens>(1, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 17, y: 38),
+        DestinationScreen: new Position16<RoomScreens>(1, 2),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.ParlorOpensScreen1x1);
 
@@ -220,11 +220,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 30 / 16 = 1, so the screen is (1, 0).
     /// </summary>
     public static DoorDefinition WestOceanToMoat { get; } = new(
-        LocalDoorId: "WestOceanToMoat",
+        Name: "WestOceanToMoat",
         DestinationRoom: RoomDefinitions.Moat,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 30, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 30, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -233,11 +233,11 @@ public static partial class CrateriaDoorDefinitions
     /// arrival is the plain left-edge entry (1, 6).
     /// </summary>
     public static DoorDefinition WestOceanToWreckedShipEntrance { get; } = new(
-        LocalDoorId: "WestOceanToWreckedShipEntrance",
+        Name: "WestOceanToWreckedShipEntrance",
         DestinationRoom: RoomDefinitions.WreckedShipEntrance,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.WreckedShipEntranceStartsTreadmillRightwards)
     {
@@ -249,11 +249,11 @@ public static partial class CrateriaDoorDefinitions
     /// ExchangesExploredMaps unset.
     /// </summary>
     public static DoorDefinition WestOceanToBowlingAlleyPath { get; } = new(
-        LocalDoorId: "WestOceanToBowlingAlleyPath",
+        Name: "WestOceanToBowlingAlleyPath",
         DestinationRoom: RoomDefinitions.BowlingAlleyPath,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -262,11 +262,11 @@ public static partial class CrateriaDoorDefinitions
     /// constructor, so the flag sits outside the constructor's argument list.
     /// </summary>
     public static DoorDefinition WestOceanToAttic { get; } = new(
-        LocalDoorId: "WestOceanToAttic",
+        Name: "WestOceanToAttic",
         DestinationRoom: RoomDefinitions.Attic,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None)
     {
@@ -278,11 +278,11 @@ public static partial class CrateriaDoorDefinitions
     /// screens from the one PreBowlingToBowlingAlley uses.
     /// </summary>
     public static DoorDefinition WestOceanToBowlingAlley { get; } = new(
-        LocalDoorId: "WestOceanToBowlingAlley",
+        Name: "WestOceanToBowlingAlley",
         DestinationRoom: RoomDefinitions.BowlingAlley,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 33, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 33, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.BowlingAlleyClosesScreens2x1And3x1And4x1And5x1)
     {
@@ -294,11 +294,11 @@ public static partial class CrateriaDoorDefinitions
     /// ExchangesExploredMaps.
     /// </summary>
     public static DoorDefinition WestOceanToGravitySuit { get; } = new(
-        LocalDoorId: "WestOceanToGravitySuit",
+        Name: "WestOceanToGravitySuit",
         DestinationRoom: RoomDefinitions.GravitySuit,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None)
     {
@@ -309,11 +309,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 46 = 2 × 16 + 14 and Top 38 / 16 = 2, giving screen (2, 2).
     /// </summary>
     public static DoorDefinition BowlingAlleyPathToWestOcean { get; } = new(
-        LocalDoorId: "BowlingAlleyPathToWestOcean",
+        Name: "BowlingAlleyPathToWestOcean",
         DestinationRoom: RoomDefinitions.WestOcean,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 46, Top: 38),
-        DestinationScreenPosition: new Position16<RoomScreens>(2, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 46, y: 38),
+        DestinationScreen: new Position16<RoomScreens>(2, 2),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -321,11 +321,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands on the left edge of screen (0, 0) at default speed.
     /// </summary>
     public static DoorDefinition BowlingAlleyPathToPreBowling { get; } = new(
-        LocalDoorId: "BowlingAlleyPathToPreBowling",
+        Name: "BowlingAlleyPathToPreBowling",
         DestinationRoom: RoomDefinitions.PreBowling,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -334,11 +334,11 @@ public static partial class CrateriaDoorDefinitions
     /// behaviour, and only screen (0, 0) is given.
     /// </summary>
     public static DoorDefinition CrateriaKihunterToCrateriaTube { get; } = new(
-        LocalDoorId: "CrateriaKihunterToCrateriaTube",
+        Name: "CrateriaKihunterToCrateriaTube",
         DestinationRoom: RoomDefinitions.CrateriaTube,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.None),
-        DestinationBlockPosition: null,
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -347,11 +347,11 @@ public static partial class CrateriaDoorDefinitions
     /// screen (2, 0).
     /// </summary>
     public static DoorDefinition CrateriaKihunterToMoat { get; } = new(
-        LocalDoorId: "CrateriaKihunterToMoat",
+        Name: "CrateriaKihunterToMoat",
         DestinationRoom: RoomDefinitions.Moat,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -359,11 +359,11 @@ public static partial class CrateriaDoorDefinitions
     /// As a Down door it lands at Top 2, at Left 6 within screen column 0.
     /// </summary>
     public static DoorDefinition CrateriaKihunterToRedBrinstarElevator { get; } = new(
-        LocalDoorId: "CrateriaKihunterToRedBrinstarElevator",
+        Name: "CrateriaKihunterToRedBrinstarElevator",
         DestinationRoom: RoomDefinitions.RedBrinstarElevator,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 6, Top: 2),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 6, y: 2),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -372,11 +372,11 @@ public static partial class CrateriaDoorDefinitions
     /// door here, it takes PixelsPerStep(1, 3, 4).
     /// </summary>
     public static DoorDefinition ForgottenHighwayElevatorToForgottenHighwayElbow { get; } = new(
-        LocalDoorId: "ForgottenHighwayElevatorToForgottenHighwayElbow",
+        Name: "ForgottenHighwayElevatorToForgottenHighwayElbow",
         DestinationRoom: RoomDefinitions.ForgottenHighwayElbow,
         Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 6, Top: 13),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 6, y: 13),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
         Setup: DoorSetupDefinitions.None);
 
@@ -385,11 +385,11 @@ public static partial class CrateriaDoorDefinitions
     /// no arrival block, and set ExchangesExploredMaps.
     /// </summary>
     public static DoorDefinition ForgottenHighwayElevatorToMaridiaElevator { get; } = new(
-        LocalDoorId: "ForgottenHighwayElevatorToMaridiaElevator",
+        Name: "ForgottenHighwayElevatorToMaridiaElevator",
         DestinationRoom: RoomDefinitions.MaridiaElevator,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
-        DestinationBlockPosition: null,
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.None,
         Setup: DoorSetupDefinitions.None)
     {
@@ -401,11 +401,11 @@ public static partial class CrateriaDoorDefinitions
     /// which EastOceanToForgottenHighwayKagos does not.
     /// </summary>
     public static DoorDefinition EastOceanToElectricDeath { get; } = new(
-        LocalDoorId: "EastOceanToElectricDeath",
+        Name: "EastOceanToElectricDeath",
         DestinationRoom: RoomDefinitions.ElectricDeath,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 14, Top: 22),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 14, y: 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None)
     {
@@ -416,11 +416,11 @@ public static partial class CrateriaDoorDefinitions
     /// It leaves ExchangesExploredMaps unset, unlike EastOceanToElectricDeath.
     /// </summary>
     public static DoorDefinition EastOceanToForgottenHighwayKagos { get; } = new(
-        LocalDoorId: "EastOceanToForgottenHighwayKagos",
+        Name: "EastOceanToForgottenHighwayKagos",
         DestinationRoom: RoomDefinitions.ForgottenHighwayKagos,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -428,11 +428,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 110 / 16 = 6 and Top 70 / 16 = 4, so the screen is (6, 4).
     /// </summary>
     public static DoorDefinition ForgottenHighwayKagosToEastOcean { get; } = new(
-        LocalDoorId: "ForgottenHighwayKagosToEastOcean",
+        Name: "ForgottenHighwayKagosToEastOcean",
         DestinationRoom: RoomDefinitions.EastOcean,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 110, Top: 70),
-        DestinationScreenPosition: new Position16<RoomScreens>(6, 4),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 110, y: 70),
+        DestinationScreen: new Position16<RoomScreens>(6, 4),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -440,11 +440,11 @@ public static partial class CrateriaDoorDefinitions
     /// As a Down door it lands at Top 2, and Left 54 = 3 × 16 + 6 gives screen column 3.
     /// </summary>
     public static DoorDefinition ForgottenHighwayKagosToCrabMaze { get; } = new(
-        LocalDoorId: "ForgottenHighwayKagosToCrabMaze",
+        Name: "ForgottenHighwayKagosToCrabMaze",
         DestinationRoom: RoomDefinitions.CrabMaze,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 54, Top: 2),
-        DestinationScreenPosition: new Position16<RoomScreens>(3, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 54, y: 2),
+        DestinationScreen: new Position16<RoomScreens>(3, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -453,11 +453,11 @@ public static partial class CrateriaDoorDefinitions
     /// PixelsPerStep(1, 3, 4).
     /// </summary>
     public static DoorDefinition CrabMazeToForgottenHighwayKagos { get; } = new(
-        LocalDoorId: "CrabMazeToForgottenHighwayKagos",
+        Name: "CrabMazeToForgottenHighwayKagos",
         DestinationRoom: RoomDefinitions.ForgottenHighwayKagos,
         Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 6, Top: 61),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 3),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 6, y: 61),
+        DestinationScreen: new Position16<RoomScreens>(0, 3),
         SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
         Setup: DoorSetupDefinitions.None);
 
@@ -465,11 +465,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands on screen row 1, since Top 22 / 16 = 1.
     /// </summary>
     public static DoorDefinition ForgottenHighwayElbowToCrabMaze { get; } = new(
-        LocalDoorId: "ForgottenHighwayElbowToCrabMaze",
+        Name: "ForgottenHighwayElbowToCrabMaze",
         DestinationRoom: RoomDefinitions.CrabMaze,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 22),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -477,11 +477,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Left door lands at Left 14 on screen (0, 0).
     /// </summary>
     public static DoorDefinition CrabMazeToForgottenHighwayElbow { get; } = new(
-        LocalDoorId: "CrabMazeToForgottenHighwayElbow",
+        Name: "CrabMazeToForgottenHighwayElbow",
         DestinationRoom: RoomDefinitions.ForgottenHighwayElbow,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 14, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 14, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -489,11 +489,11 @@ public static partial class CrateriaDoorDefinitions
     /// As a Down door it lands at (6, 2), on screen (0, 0).
     /// </summary>
     public static DoorDefinition ForgottenHighwayElbowToForgottenHighwayElevator { get; } = new(
-        LocalDoorId: "ForgottenHighwayElbowToForgottenHighwayElevator",
+        Name: "ForgottenHighwayElbowToForgottenHighwayElevator",
         DestinationRoom: RoomDefinitions.ForgottenHighwayElevator,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 6, Top: 2),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 6, y: 2),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -501,11 +501,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 142 / 16 = 8 and Top 70 / 16 = 4, giving screen (8, 4).
     /// </summary>
     public static DoorDefinition CrateriaTubeToLandingSite { get; } = new(
-        LocalDoorId: "CrateriaTubeToLandingSite",
+        Name: "CrateriaTubeToLandingSite",
         DestinationRoom: RoomDefinitions.LandingSite,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 142, Top: 70),
-        DestinationScreenPosition: new Position16<RoomScreens>(8, 4),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 142, y: 70),
+        DestinationScreen: new Position16<RoomScreens>(8, 4),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -513,11 +513,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands on the left edge of screen (0, 0).
     /// </summary>
     public static DoorDefinition CrateriaTubeToCrateriaKihunter { get; } = new(
-        LocalDoorId: "CrateriaTubeToCrateriaKihunter",
+        Name: "CrateriaTubeToCrateriaKihunter",
         DestinationRoom: RoomDefinitions.CrateriaKihunter,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -525,11 +525,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 46 / 16 = 2, so the screen is (2, 0).
     /// </summary>
     public static DoorDefinition MoatToCrateriaKihunter { get; } = new(
-        LocalDoorId: "MoatToCrateriaKihunter",
+        Name: "MoatToCrateriaKihunter",
         DestinationRoom: RoomDefinitions.CrateriaKihunter,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 46, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 46, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -537,11 +537,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands on screen row 4, since Top 70 / 16 = 4.
     /// </summary>
     public static DoorDefinition MoatToWestOcean { get; } = new(
-        LocalDoorId: "MoatToWestOcean",
+        Name: "MoatToWestOcean",
         DestinationRoom: RoomDefinitions.WestOcean,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 70),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 4),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 70),
+        DestinationScreen: new Position16<RoomScreens>(0, 4),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -550,11 +550,11 @@ public static partial class CrateriaDoorDefinitions
     /// pairs the Up-door speed with a setup named for CrateriaKihunter.
     /// </summary>
     public static DoorDefinition RedBrinstarElevatorToCrateriaKihunter { get; } = new(
-        LocalDoorId: "RedBrinstarElevatorToCrateriaKihunter",
+        Name: "RedBrinstarElevatorToCrateriaKihunter",
         DestinationRoom: RoomDefinitions.CrateriaKihunter,
         Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 22, Top: 45),
-        DestinationScreenPosition: new Position16<RoomScreens>(1, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 22, y: 45),
+        DestinationScreen: new Position16<RoomScreens>(1, 2),
         SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
         Setup: DoorSetupDefinitions.CrateriaKihunterOpensScreens1x0And1x1);
 
@@ -563,11 +563,11 @@ public static partial class CrateriaDoorDefinitions
     /// ExchangesExploredMaps set. It still carries a setup.
     /// </summary>
     public static DoorDefinition RedBrinstarElevatorToCaterpillar { get; } = new(
-        LocalDoorId: "RedBrinstarElevatorToCaterpillar",
+        Name: "RedBrinstarElevatorToCaterpillar",
         DestinationRoom: RoomDefinitions.Caterpillar,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
-        DestinationBlockPosition: null,
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.None,
         Setup: DoorSetupDefinitions.CaterpillarOpensScreen0x2)
     {
@@ -578,11 +578,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands at (1, 6) on screen (0, 0).
     /// </summary>
     public static DoorDefinition GauntletEnergyTankToGauntletEntrance { get; } = new(
-        LocalDoorId: "GauntletEnergyTankToGauntletEntrance",
+        Name: "GauntletEnergyTankToGauntletEntrance",
         DestinationRoom: RoomDefinitions.GauntletEntrance,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -591,11 +591,11 @@ public static partial class CrateriaDoorDefinitions
     /// the three other doors into that room here pass None.
     /// </summary>
     public static DoorDefinition GauntletEnergyTankToGreenPiratesShaft { get; } = new(
-        LocalDoorId: "GauntletEnergyTankToGreenPiratesShaft",
+        Name: "GauntletEnergyTankToGreenPiratesShaft",
         DestinationRoom: RoomDefinitions.GreenPiratesShaft,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 14, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 14, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.GreenPiratesShaftOpensScreen0x3);
 
@@ -603,11 +603,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 30 / 16 = 1, so the screen is (1, 0).
     /// </summary>
     public static DoorDefinition PreBowlingToBowlingAlleyPath { get; } = new(
-        LocalDoorId: "PreBowlingToBowlingAlleyPath",
+        Name: "PreBowlingToBowlingAlleyPath",
         DestinationRoom: RoomDefinitions.BowlingAlleyPath,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 30, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(1, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 30, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(1, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -618,11 +618,11 @@ public static partial class CrateriaDoorDefinitions
     /// to its own entry.
     /// </summary>
     public static DoorDefinition PreBowlingToBowlingAlley { get; } = new(
-        LocalDoorId: "PreBowlingToBowlingAlley",
+        Name: "PreBowlingToBowlingAlley",
         DestinationRoom: RoomDefinitions.BowlingAlley,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 22),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 22),
+        DestinationScreen: new Position16<RoomScreens>(0, 1),
         SamusSpeed: DoorSamusSpeed.PixelsPerStep(0, 5, 8),
         Setup: DoorSetupDefinitions.BowlingAlleyClosesScreens2x0And3x0And4x0And5x0And5x1And0x2And1x2And5x2)
     {
@@ -634,11 +634,11 @@ public static partial class CrateriaDoorDefinitions
     /// = 1 gives column 1.
     /// </summary>
     public static DoorDefinition ClimbToParlor { get; } = new(
-        LocalDoorId: "ClimbToParlor",
+        Name: "ClimbToParlor",
         DestinationRoom: RoomDefinitions.Parlor,
         Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 22, Top: 77),
-        DestinationScreenPosition: new Position16<RoomScreens>(1, 4),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 22, y: 77),
+        DestinationScreen: new Position16<RoomScreens>(1, 4),
         SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
         Setup: DoorSetupDefinitions.ParlorOpensScreen1x1);
 
@@ -647,11 +647,11 @@ public static partial class CrateriaDoorDefinitions
     /// one lands at Top 6 on screen row 0.
     /// </summary>
     public static DoorDefinition ClimbToCrateriaSuperUpper { get; } = new(
-        LocalDoorId: "ClimbToCrateriaSuperUpper",
+        Name: "ClimbToCrateriaSuperUpper",
         DestinationRoom: RoomDefinitions.CrateriaSuper,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -660,11 +660,11 @@ public static partial class CrateriaDoorDefinitions
     /// into the same room.
     /// </summary>
     public static DoorDefinition ClimbToCrateriaSuperLower { get; } = new(
-        LocalDoorId: "ClimbToCrateriaSuperLower",
+        Name: "ClimbToCrateriaSuperLower",
         DestinationRoom: RoomDefinitions.CrateriaSuper,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 118),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 7),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 118),
+        DestinationScreen: new Position16<RoomScreens>(0, 7),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -672,11 +672,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands at (1, 6) on screen (0, 0).
     /// </summary>
     public static DoorDefinition ClimbToPit { get; } = new(
-        LocalDoorId: "ClimbToPit",
+        Name: "ClimbToPit",
         DestinationRoom: RoomDefinitions.Pit,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -684,11 +684,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 46 / 16 = 2 and Top 22 / 16 = 1, so the screen is (2, 1).
     /// </summary>
     public static DoorDefinition ClimbToTourianEscape4 { get; } = new(
-        LocalDoorId: "ClimbToTourianEscape4",
+        Name: "ClimbToTourianEscape4",
         DestinationRoom: RoomDefinitions.TourianEscape4,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 46, Top: 22),
-        DestinationScreenPosition: new Position16<RoomScreens>(2, 1),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 46, y: 22),
+        DestinationScreen: new Position16<RoomScreens>(2, 1),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -696,11 +696,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 30 / 16 = 1 and Top 134 / 16 = 8, so the screen is (1, 8).
     /// </summary>
     public static DoorDefinition PitToClimb { get; } = new(
-        LocalDoorId: "PitToClimb",
+        Name: "PitToClimb",
         DestinationRoom: RoomDefinitions.Climb,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 30, Top: 134),
-        DestinationScreenPosition: new Position16<RoomScreens>(1, 8),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 30, y: 134),
+        DestinationScreen: new Position16<RoomScreens>(1, 8),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -708,11 +708,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands at (1, 6) on screen (0, 0).
     /// </summary>
     public static DoorDefinition PitToElevatorToBlueBrinstar { get; } = new(
-        LocalDoorId: "PitToElevatorToBlueBrinstar",
+        Name: "PitToElevatorToBlueBrinstar",
         DestinationRoom: RoomDefinitions.ElevatorToBlueBrinstar,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -720,11 +720,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 46 / 16 = 2, so the screen is (2, 0).
     /// </summary>
     public static DoorDefinition ElevatorToBlueBrinstarToPit { get; } = new(
-        LocalDoorId: "ElevatorToBlueBrinstarToPit",
+        Name: "ElevatorToBlueBrinstarToPit",
         DestinationRoom: RoomDefinitions.Pit,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 46, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 46, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -733,11 +733,11 @@ public static partial class CrateriaDoorDefinitions
     /// such entry not on (0, 0).
     /// </summary>
     public static DoorDefinition ElevatorToBlueBrinstarToMorphBall { get; } = new(
-        LocalDoorId: "ElevatorToBlueBrinstarToMorphBall",
+        Name: "ElevatorToBlueBrinstarToMorphBall",
         DestinationRoom: RoomDefinitions.MorphBall,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
-        DestinationBlockPosition: null,
-        DestinationScreenPosition: new Position16<RoomScreens>(5, 0),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(5, 0),
         SamusSpeed: DoorSamusSpeed.None,
         Setup: DoorSetupDefinitions.None)
     {
@@ -748,11 +748,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 46 / 16 = 2, so the screen is (2, 0).
     /// </summary>
     public static DoorDefinition BombTorizoToFlyway { get; } = new(
-        LocalDoorId: "BombTorizoToFlyway",
+        Name: "BombTorizoToFlyway",
         DestinationRoom: RoomDefinitions.Flyway,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 46, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 46, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -761,11 +761,11 @@ public static partial class CrateriaDoorDefinitions
     /// and opens screens, unlike the other Parlor setups here.
     /// </summary>
     public static DoorDefinition FlywayToParlor { get; } = new(
-        LocalDoorId: "FlywayToParlor",
+        Name: "FlywayToParlor",
         DestinationRoom: RoomDefinitions.Parlor,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 62, Top: 38),
-        DestinationScreenPosition: new Position16<RoomScreens>(3, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 62, y: 38),
+        DestinationScreen: new Position16<RoomScreens>(3, 2),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.ParlorClosesScreen4x0OpensScreen3x1);
 
@@ -773,11 +773,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands at (1, 6) on screen (0, 0).
     /// </summary>
     public static DoorDefinition FlywayToBombTorizo { get; } = new(
-        LocalDoorId: "FlywayToBombTorizo",
+        Name: "FlywayToBombTorizo",
         DestinationRoom: RoomDefinitions.BombTorizo,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -785,11 +785,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 30 / 16 = 1 and Top 54 / 16 = 3, so the screen is (1, 3).
     /// </summary>
     public static DoorDefinition PreMapFlywayToParlor { get; } = new(
-        LocalDoorId: "PreMapFlywayToParlor",
+        Name: "PreMapFlywayToParlor",
         DestinationRoom: RoomDefinitions.Parlor,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 30, Top: 54),
-        DestinationScreenPosition: new Position16<RoomScreens>(1, 3),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 30, y: 54),
+        DestinationScreen: new Position16<RoomScreens>(1, 3),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.ParlorOpensScreen1x1);
 
@@ -797,11 +797,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands at (1, 6) on screen (0, 0).
     /// </summary>
     public static DoorDefinition PreMapFlywayToCrateriaMap { get; } = new(
-        LocalDoorId: "PreMapFlywayToCrateriaMap",
+        Name: "PreMapFlywayToCrateriaMap",
         DestinationRoom: RoomDefinitions.CrateriaMap,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -809,11 +809,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Left door lands at Left 14 on screen row 4, since Top 70 / 16 = 4.
     /// </summary>
     public static DoorDefinition TerminatorToGreenPiratesShaft { get; } = new(
-        LocalDoorId: "TerminatorToGreenPiratesShaft",
+        Name: "TerminatorToGreenPiratesShaft",
         DestinationRoom: RoomDefinitions.GreenPiratesShaft,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 14, Top: 70),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 4),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 14, y: 70),
+        DestinationScreen: new Position16<RoomScreens>(0, 4),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -822,11 +822,11 @@ public static partial class CrateriaDoorDefinitions
     /// which the doors arriving on screen column 1 use.
     /// </summary>
     public static DoorDefinition TerminatorToParlor { get; } = new(
-        LocalDoorId: "TerminatorToParlor",
+        Name: "TerminatorToParlor",
         DestinationRoom: RoomDefinitions.Parlor,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.ParlorOpensScreen0x0TopAligned);
 
@@ -834,11 +834,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands at (1, 6) on screen (0, 0).
     /// </summary>
     public static DoorDefinition GreenBrinstarElevatorToLowerMushrooms { get; } = new(
-        LocalDoorId: "GreenBrinstarElevatorToLowerMushrooms",
+        Name: "GreenBrinstarElevatorToLowerMushrooms",
         DestinationRoom: RoomDefinitions.LowerMushrooms,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -847,11 +847,11 @@ public static partial class CrateriaDoorDefinitions
     /// GreenBrinstarMainShaft.
     /// </summary>
     public static DoorDefinition GreenBrinstarElevatorToGreenBrinstarMainShaft { get; } = new(
-        LocalDoorId: "GreenBrinstarElevatorToGreenBrinstarMainShaft",
+        Name: "GreenBrinstarElevatorToGreenBrinstarMainShaft",
         DestinationRoom: RoomDefinitions.GreenBrinstarMainShaft,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
-        DestinationBlockPosition: null,
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.None,
         Setup: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreen1x7TopAligned)
     {
@@ -862,11 +862,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands on screen row 6, since Top 102 = 6 × 16 + 6.
     /// </summary>
     public static DoorDefinition LowerMushroomsToGreenPiratesShaft { get; } = new(
-        LocalDoorId: "LowerMushroomsToGreenPiratesShaft",
+        Name: "LowerMushroomsToGreenPiratesShaft",
         DestinationRoom: RoomDefinitions.GreenPiratesShaft,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 102),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 102),
+        DestinationScreen: new Position16<RoomScreens>(0, 6),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -874,11 +874,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Left door lands at (14, 6) on screen (0, 0).
     /// </summary>
     public static DoorDefinition LowerMushroomsToGreenBrinstarElevator { get; } = new(
-        LocalDoorId: "LowerMushroomsToGreenBrinstarElevator",
+        Name: "LowerMushroomsToGreenBrinstarElevator",
         DestinationRoom: RoomDefinitions.GreenBrinstarElevator,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 14, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 14, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -886,11 +886,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 46 / 16 = 2, so the screen is (2, 0).
     /// </summary>
     public static DoorDefinition CrateriaMapToPreMapFlyway { get; } = new(
-        LocalDoorId: "CrateriaMapToPreMapFlyway",
+        Name: "CrateriaMapToPreMapFlyway",
         DestinationRoom: RoomDefinitions.PreMapFlyway,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 46, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 46, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -898,11 +898,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands on screen row 2, since Top 38 / 16 = 2.
     /// </summary>
     public static DoorDefinition GreenPiratesShaftToTerminator { get; } = new(
-        LocalDoorId: "GreenPiratesShaftToTerminator",
+        Name: "GreenPiratesShaftToTerminator",
         DestinationRoom: RoomDefinitions.Terminator,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 38),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 38),
+        DestinationScreen: new Position16<RoomScreens>(0, 2),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -910,11 +910,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 62 / 16 = 3, so the screen is (3, 0).
     /// </summary>
     public static DoorDefinition GreenPiratesShaftToLowerMushrooms { get; } = new(
-        LocalDoorId: "GreenPiratesShaftToLowerMushrooms",
+        Name: "GreenPiratesShaftToLowerMushrooms",
         DestinationRoom: RoomDefinitions.LowerMushrooms,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 62, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(3, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 62, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(3, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -922,11 +922,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands at (1, 6) on screen (0, 0).
     /// </summary>
     public static DoorDefinition GreenPiratesShaftToStatuesHallway { get; } = new(
-        LocalDoorId: "GreenPiratesShaftToStatuesHallway",
+        Name: "GreenPiratesShaftToStatuesHallway",
         DestinationRoom: RoomDefinitions.StatuesHallway,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -935,11 +935,11 @@ public static partial class CrateriaDoorDefinitions
     /// GauntletEntranceToGauntletEnergyTank passes None.
     /// </summary>
     public static DoorDefinition GreenPiratesShaftToGauntletEnergyTank { get; } = new(
-        LocalDoorId: "GreenPiratesShaftToGauntletEnergyTank",
+        Name: "GreenPiratesShaftToGauntletEnergyTank",
         DestinationRoom: RoomDefinitions.GauntletEnergyTank,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.GauntletEnergyTankOpensScreen4x0TopAligned);
 
@@ -948,11 +948,11 @@ public static partial class CrateriaDoorDefinitions
     /// 118 on row 7. Each runs the setup naming its own screen, 2x0 here.
     /// </summary>
     public static DoorDefinition CrateriaSuperToClimbUpper { get; } = new(
-        LocalDoorId: "CrateriaSuperToClimbUpper",
+        Name: "CrateriaSuperToClimbUpper",
         DestinationRoom: RoomDefinitions.Climb,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 46, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(2, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 46, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(2, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.ClimbOpensScreen2x0TopAligned);
 
@@ -960,11 +960,11 @@ public static partial class CrateriaDoorDefinitions
     /// It lands at Top 118 / 16 = 7 on screen (2, 7), and its setup names that screen, 2x7.
     /// </summary>
     public static DoorDefinition CrateriaSuperToClimbLower { get; } = new(
-        LocalDoorId: "CrateriaSuperToClimbLower",
+        Name: "CrateriaSuperToClimbLower",
         DestinationRoom: RoomDefinitions.Climb,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 46, Top: 118),
-        DestinationScreenPosition: new Position16<RoomScreens>(2, 7),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 46, y: 118),
+        DestinationScreen: new Position16<RoomScreens>(2, 7),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.ClimbOpensScreen2x7TopAligned);
 
@@ -972,11 +972,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Left door lands at (14, 6) on screen (0, 0).
     /// </summary>
     public static DoorDefinition FinalMissileBombwayToFinalMissile { get; } = new(
-        LocalDoorId: "FinalMissileBombwayToFinalMissile",
+        Name: "FinalMissileBombwayToFinalMissile",
         DestinationRoom: RoomDefinitions.FinalMissile,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 14, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 14, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -985,11 +985,11 @@ public static partial class CrateriaDoorDefinitions
     /// setup with PreMapFlywayToParlor, which arrives on the same screen at Left 30.
     /// </summary>
     public static DoorDefinition FinalMissileBombwayToParlor { get; } = new(
-        LocalDoorId: "FinalMissileBombwayToParlor",
+        Name: "FinalMissileBombwayToParlor",
         DestinationRoom: RoomDefinitions.Parlor,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 17, Top: 54),
-        DestinationScreenPosition: new Position16<RoomScreens>(1, 3),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 17, y: 54),
+        DestinationScreen: new Position16<RoomScreens>(1, 3),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.ParlorOpensScreen1x1);
 
@@ -997,11 +997,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands at (1, 6) on screen (0, 0).
     /// </summary>
     public static DoorDefinition FinalMissileToFinalMissileBombway { get; } = new(
-        LocalDoorId: "FinalMissileToFinalMissileBombway",
+        Name: "FinalMissileToFinalMissileBombway",
         DestinationRoom: RoomDefinitions.FinalMissileBombway,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -1009,11 +1009,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Left door lands on screen row 6, since Top 102 / 16 = 6.
     /// </summary>
     public static DoorDefinition StatuesHallwayToGreenPiratesShaft { get; } = new(
-        LocalDoorId: "StatuesHallwayToGreenPiratesShaft",
+        Name: "StatuesHallwayToGreenPiratesShaft",
         DestinationRoom: RoomDefinitions.GreenPiratesShaft,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 14, Top: 102),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 14, y: 102),
+        DestinationScreen: new Position16<RoomScreens>(0, 6),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -1021,11 +1021,11 @@ public static partial class CrateriaDoorDefinitions
     /// This Right door lands at (1, 6) on screen (0, 0).
     /// </summary>
     public static DoorDefinition StatuesHallwayToStatues { get; } = new(
-        LocalDoorId: "StatuesHallwayToStatues",
+        Name: "StatuesHallwayToStatues",
         DestinationRoom: RoomDefinitions.Statues,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 1, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 1, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -1033,11 +1033,11 @@ public static partial class CrateriaDoorDefinitions
     /// Left 78 = 4 × 16 + 14, so the screen is (4, 0).
     /// </summary>
     public static DoorDefinition StatuesToStatuesHallway { get; } = new(
-        LocalDoorId: "StatuesToStatuesHallway",
+        Name: "StatuesToStatuesHallway",
         DestinationRoom: RoomDefinitions.StatuesHallway,
         Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        DestinationBlockPosition: new Position16<RoomBlocks>(Left: 78, Top: 6),
-        DestinationScreenPosition: new Position16<RoomScreens>(4, 0),
+        RoomObjectBlock: new Position16<RoomBlocks>(x: 78, y: 6),
+        DestinationScreen: new Position16<RoomScreens>(4, 0),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
@@ -1046,11 +1046,11 @@ public static partial class CrateriaDoorDefinitions
     /// on screen (0, 0) and sets ExchangesExploredMaps.
     /// </summary>
     public static DoorDefinition StatuesToTourianFirst { get; } = new(
-        LocalDoorId: "StatuesToTourianFirst",
+        Name: "StatuesToTourianFirst",
         DestinationRoom: RoomDefinitions.TourianFirst,
         Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
-        DestinationBlockPosition: null,
-        DestinationScreenPosition: new Position16<RoomScreens>(0, 0),
+        RoomObjectBlock: null,
+        DestinationScreen: new Position16<RoomScreens>(0, 0),
         SamusSpeed: DoorSamusSpeed.None,
         Setup: DoorSetupDefinitions.None)
     {

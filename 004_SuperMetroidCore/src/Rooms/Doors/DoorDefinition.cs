@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <param name="Orientation">The direction the door opens and constrains screen projection.</param>
 /// <param name="RoomObjectBlock">The optional block position of a non-scroll door object in the destination screen map.</param>
 /// <param name="DestinationScreen">The destination room screen containing Samus entry.</param>
-/// <param name="SamusSpeed">The Samus speed classification associated with the door transition.</param>
+/// <param name="SamusSpeed">The Samus speed classification associated with the door transition (the axis default when left out).</param>
 /// <param name="Setup">The optional setup data preconditioning Samus before entry.</param>
 public sealed partial record DoorDefinition(
     string Name,
@@ -18,8 +18,8 @@ public sealed partial record DoorDefinition(
     DoorOrientation Orientation,
     Position16<RoomBlocks>? RoomObjectBlock,
     Position16<RoomScreens> DestinationScreen,
-    DoorSamusSpeed SamusSpeed,
-    DoorSetup? Setup)
+    DoorSamusSpeed SamusSpeed = default,
+    DoorSetup? Setup = null)
     : IStateGraphNode
 {
     /// <summary>

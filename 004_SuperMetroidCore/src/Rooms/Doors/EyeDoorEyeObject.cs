@@ -14,7 +14,11 @@ namespace SuperMetroid.Core.Rooms.Doors;
 public enum EyeDoorOrientation
 {
     LeftRight,
-    UpDown
+    UpDown,
+    /// <summary>The eye faces left.</summary>
+    Left,
+    /// <summary>The eye faces right.</summary>
+    Right
 }
 
 /// <summary>

@@ -23,9 +23,9 @@ public static partial class MaridiaDoorDefinitions
         "GlassTunnelSaveToGlassTunnel",
         RoomDefinitions.GlassTunnel,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 38),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 38),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -37,9 +37,9 @@ public static partial class MaridiaDoorDefinitions
         "GlassTunnelToMainStreet",
         RoomDefinitions.MainStreet,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(22, 125),
+        RoomObjectBlock: new Position16<RoomBlocks>(22, 125),
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x7),
-        DestinationSpeed: DoorSamusSpeed.PixelsPerStep(2, 0, 1),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(2, 0, 1),
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -51,9 +51,9 @@ public static partial class MaridiaDoorDefinitions
         "GlassTunnelToWestTunnel",
         RoomDefinitions.WestTunnel,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -64,18 +64,18 @@ public static partial class MaridiaDoorDefinitions
         "GlassTunnelToEastTunnel",
         RoomDefinitions.EastTunnel,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.EastTunnelClosesScreen0x0OpensScreen0x1TopAligned);
 
     public static DoorDefinition GlassTunnelToGlassTunnelSave { get; } = new(
         "GlassTunnelToGlassTunnelSave",
         RoomDefinitions.GlassTunnelSave,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -87,8 +87,9 @@ public static partial class MaridiaDoorDefinitions
         "WestTunnelToGlassTunnel",
         RoomDefinitions.GlassTunnel,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.GlassTunnelClosesScreens0x0And0x2OpensScreen0x1TopAligned);
 
     /// <summary>
@@ -102,9 +103,9 @@ public static partial class MaridiaDoorDefinitions
         "WestTunnelToBelowSpazer",
         RoomDefinitions.BelowSpazer,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(30, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 22),
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None)
     {
         ExchangesExploredMaps = true,
@@ -118,8 +119,9 @@ public static partial class MaridiaDoorDefinitions
         "EastTunnelToGlassTunnel",
         RoomDefinitions.GlassTunnel,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.GlassTunnelClosesScreens0x0And0x2OpensScreen0x1TopAligned);
 
     /// <summary>
@@ -130,9 +132,9 @@ public static partial class MaridiaDoorDefinitions
         "EastTunnelToWarehouseEntrance",
         RoomDefinitions.WarehouseEntrance,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None)
     {
         ExchangesExploredMaps = true,
@@ -147,9 +149,9 @@ public static partial class MaridiaDoorDefinitions
         "EastTunnelToCrabHole",
         RoomDefinitions.CrabHole,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.CrabHoleClosesScreen0x0OpensScreen0x1TopAligned);
 
     /// <summary>
@@ -160,27 +162,27 @@ public static partial class MaridiaDoorDefinitions
         "MainStreetToGlassTunnel",
         RoomDefinitions.GlassTunnel,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(6, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(6, 2),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.PixelsPerStep(1, 7, 16),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 7, 16),
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition MainStreetToCrabTunnel { get; } = new(
         "MainStreetToCrabTunnel",
         RoomDefinitions.CrabTunnel,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition MainStreetToFishTank { get; } = new(
         "MainStreetToFishTank",
         RoomDefinitions.FishTank,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 38),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 38),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -192,9 +194,9 @@ public static partial class MaridiaDoorDefinitions
         "MainStreetToMtEverestUpper",
         RoomDefinitions.MtEverest,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -205,8 +207,9 @@ public static partial class MaridiaDoorDefinitions
         "MainStreetToMtEverestLower",
         RoomDefinitions.MtEverest,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -216,9 +219,9 @@ public static partial class MaridiaDoorDefinitions
         "FishTankToMainStreet",
         RoomDefinitions.MainStreet,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(46, 102),
+        RoomObjectBlock: new Position16<RoomBlocks>(46, 102),
         DestinationScreen: new Position16<RoomScreens>(0x2, 0x6),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -228,9 +231,9 @@ public static partial class MaridiaDoorDefinitions
         "FishTankToMamaTurtle",
         RoomDefinitions.MamaTurtle,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 54),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 54),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x3),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -241,9 +244,9 @@ public static partial class MaridiaDoorDefinitions
         "FishTankToMtEverestLeft",
         RoomDefinitions.MtEverest,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(22, 61),
+        RoomObjectBlock: new Position16<RoomBlocks>(22, 61),
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x3),
-        DestinationSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -254,35 +257,36 @@ public static partial class MaridiaDoorDefinitions
         "FishTankToMtEverestRight",
         RoomDefinitions.MtEverest,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(70, 61),
+        RoomObjectBlock: new Position16<RoomBlocks>(70, 61),
         DestinationScreen: new Position16<RoomScreens>(0x4, 0x3),
-        DestinationSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition MamaTurtleToFishTank { get; } = new(
         "MamaTurtleToFishTank",
         RoomDefinitions.FishTank,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(62, 38),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 38),
         DestinationScreen: new Position16<RoomScreens>(0x3, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition CrabTunnelToMainStreet { get; } = new(
         "CrabTunnelToMainStreet",
         RoomDefinitions.MainStreet,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(30, 118),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 118),
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x7),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition CrabTunnelToCrabHole { get; } = new(
         "CrabTunnelToCrabHole",
         RoomDefinitions.CrabHole,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -293,18 +297,18 @@ public static partial class MaridiaDoorDefinitions
         "MtEverestToRedFish",
         RoomDefinitions.RedFish,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(38, 29),
+        RoomObjectBlock: new Position16<RoomBlocks>(38, 29),
         DestinationScreen: new Position16<RoomScreens>(0x2, 0x1),
-        DestinationSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition MtEverestToMainStreetUpper { get; } = new(
         "MtEverestToMainStreetUpper",
         RoomDefinitions.MainStreet,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(30, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -315,18 +319,18 @@ public static partial class MaridiaDoorDefinitions
         "MtEverestToFishTankLeft",
         RoomDefinitions.FishTank,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(6, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(6, 2),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition MtEverestToFishTankRight { get; } = new(
         "MtEverestToFishTankRight",
         RoomDefinitions.FishTank,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(54, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(54, 2),
         DestinationScreen: new Position16<RoomScreens>(0x3, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -337,26 +341,27 @@ public static partial class MaridiaDoorDefinitions
         "MtEverestToMainStreetLower",
         RoomDefinitions.MainStreet,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x2, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition MtEverestToCrabShaft { get; } = new(
         "MtEverestToCrabShaft",
         RoomDefinitions.CrabShaft,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 38),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 38),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition RedFishToMtEverest { get; } = new(
         "RedFishToMtEverest",
         RoomDefinitions.MtEverest,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(38, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(38, 2),
         DestinationScreen: new Position16<RoomScreens>(0x2, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -367,9 +372,9 @@ public static partial class MaridiaDoorDefinitions
         "RedFishToCaterpillar",
         RoomDefinitions.Caterpillar,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(46, 54),
+        RoomObjectBlock: new Position16<RoomBlocks>(46, 54),
         DestinationScreen: new Position16<RoomScreens>(0x2, 0x3),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.CaterpillarClosesScreen0x3OpensScreen1x3TopAligned)
     {
         ExchangesExploredMaps = true,
@@ -384,27 +389,27 @@ public static partial class MaridiaDoorDefinitions
         "WateringHoleToNorthwestMaridiaBug",
         RoomDefinitions.NorthwestMaridiaBug,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.PixelsPerStep(1, 1, 4),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 1, 4),
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition NorthwestMaridiaBugToWateringHole { get; } = new(
         "NorthwestMaridiaBugToWateringHole",
         RoomDefinitions.WateringHole,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(30, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition NorthwestMaridiaBugToPseudoPlasmaSpark { get; } = new(
         "NorthwestMaridiaBugToPseudoPlasmaSpark",
         RoomDefinitions.PseudoPlasmaSpark,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -415,9 +420,9 @@ public static partial class MaridiaDoorDefinitions
         "CrabShaftToMtEverest",
         RoomDefinitions.MtEverest,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(94, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(94, 6),
         DestinationScreen: new Position16<RoomScreens>(0x5, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -428,36 +433,36 @@ public static partial class MaridiaDoorDefinitions
         "CrabShaftToPseudoPlasmaSpark",
         RoomDefinitions.PseudoPlasmaSpark,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(6, 45),
+        RoomObjectBlock: new Position16<RoomBlocks>(6, 45),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x2),
-        DestinationSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition CrabShaftToAqueduct { get; } = new(
         "CrabShaftToAqueduct",
         RoomDefinitions.Aqueduct,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition PseudoPlasmaSparkToNorthwestMaridiaBug { get; } = new(
         "PseudoPlasmaSparkToNorthwestMaridiaBug",
         RoomDefinitions.NorthwestMaridiaBug,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(62, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 22),
         DestinationScreen: new Position16<RoomScreens>(0x3, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition PseudoPlasmaSparkToCrabShaft { get; } = new(
         "PseudoPlasmaSparkToCrabShaft",
         RoomDefinitions.CrabShaft,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(6, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(6, 2),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -468,44 +473,45 @@ public static partial class MaridiaDoorDefinitions
         "PseudoPlasmaSparkToPlasmaSpark",
         RoomDefinitions.PlasmaSpark,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition CrabHoleToCrabTunnel { get; } = new(
         "CrabHoleToCrabTunnel",
         RoomDefinitions.CrabTunnel,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(62, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 6),
         DestinationScreen: new Position16<RoomScreens>(0x3, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition CrabHoleToWestSandHallTunnel { get; } = new(
         "CrabHoleToWestSandHallTunnel",
         RoomDefinitions.WestSandHallTunnel,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition CrabHoleToEastTunnel { get; } = new(
         "CrabHoleToEastTunnel",
         RoomDefinitions.EastTunnel,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(62, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 6),
         DestinationScreen: new Position16<RoomScreens>(0x3, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition CrabHoleToMaridiaMap { get; } = new(
         "CrabHoleToMaridiaMap",
         RoomDefinitions.MaridiaMap,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -516,53 +522,54 @@ public static partial class MaridiaDoorDefinitions
         "WestSandHallTunnelToCrabHole",
         RoomDefinitions.CrabHole,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition WestSandHallTunnelToWestSandHall { get; } = new(
         "WestSandHallTunnelToWestSandHall",
         RoomDefinitions.WestSandHall,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition PlasmaTutorialToKassiuz { get; } = new(
         "PlasmaTutorialToKassiuz",
         RoomDefinitions.Kassiuz,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition PlasmaTutorialToPlasma { get; } = new(
         "PlasmaTutorialToPlasma",
         RoomDefinitions.Plasma,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition PlasmaToPlasmaTutorial { get; } = new(
         "PlasmaToPlasmaTutorial",
         RoomDefinitions.PlasmaTutorial,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition ThreadTheNeedleToBugSandHole { get; } = new(
         "ThreadTheNeedleToBugSandHole",
         RoomDefinitions.BugSandHole,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -573,9 +580,9 @@ public static partial class MaridiaDoorDefinitions
         "ThreadTheNeedleToMaridiaElevator",
         RoomDefinitions.MaridiaElevator,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 86),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 86),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x5),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -585,18 +592,18 @@ public static partial class MaridiaDoorDefinitions
         "MaridiaElevatorToThreadTheNeedle",
         RoomDefinitions.ThreadTheNeedle,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(110, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(110, 6),
         DestinationScreen: new Position16<RoomScreens>(0x6, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition MaridiaElevatorToForgottenHighwaySave { get; } = new(
         "MaridiaElevatorToForgottenHighwaySave",
         RoomDefinitions.ForgottenHighwaySave,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -608,8 +615,9 @@ public static partial class MaridiaDoorDefinitions
         "MaridiaElevatorToForgottenHighwayElevator",
         RoomDefinitions.ForgottenHighwayElevator,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.None,
+        SamusSpeed: DoorSamusSpeed.None,
         Setup: DoorSetupDefinitions.None)
     {
         ExchangesExploredMaps = true,
@@ -619,9 +627,9 @@ public static partial class MaridiaDoorDefinitions
         "PlasmaSparkToButterfly",
         RoomDefinitions.Butterfly,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -634,44 +642,45 @@ public static partial class MaridiaDoorDefinitions
         "PlasmaSparkToToilet",
         RoomDefinitions.Toilet,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.ToiletStartsElevatubeRideFromNorth);
 
     public static DoorDefinition PlasmaSparkToKassiuz { get; } = new(
         "PlasmaSparkToKassiuz",
         RoomDefinitions.Kassiuz,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 54),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 54),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x3),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition PlasmaSparkToBugSandHole { get; } = new(
         "PlasmaSparkToBugSandHole",
         RoomDefinitions.BugSandHole,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition KassiuzToPlasmaSpark { get; } = new(
         "KassiuzToPlasmaSpark",
         RoomDefinitions.PlasmaSpark,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(46, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(46, 22),
         DestinationScreen: new Position16<RoomScreens>(0x2, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition KassiuzToPlasmaTutorial { get; } = new(
         "KassiuzToPlasmaTutorial",
         RoomDefinitions.PlasmaTutorial,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -682,18 +691,18 @@ public static partial class MaridiaDoorDefinitions
         "MaridiaMapToCrabHole",
         RoomDefinitions.CrabHole,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 22),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.CrabHoleClosesScreen0x0OpensScreen0x1TopAligned);
 
     public static DoorDefinition ForgottenHighwaySaveToMaridiaElevator { get; } = new(
         "ForgottenHighwaySaveToMaridiaElevator",
         RoomDefinitions.MaridiaElevator,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 70),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 70),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x4),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -704,9 +713,9 @@ public static partial class MaridiaDoorDefinitions
         "ToiletToOasis",
         RoomDefinitions.Oasis,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(6, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(6, 2),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.OasisEndsElevatubeRideOpensScreens0x0And0x1);
 
     /// <summary>
@@ -718,18 +727,18 @@ public static partial class MaridiaDoorDefinitions
         "ToiletToPlasmaSpark",
         RoomDefinitions.PlasmaSpark,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(6, 45),
+        RoomObjectBlock: new Position16<RoomBlocks>(6, 45),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x2),
-        DestinationSpeed: DoorSamusSpeed.PixelsPerStep(2, 0, 1),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(2, 0, 1),
         Setup: DoorSetupDefinitions.PlasmaSparkEndsElevatubeRide);
 
     public static DoorDefinition BugSandHoleToThreadTheNeedle { get; } = new(
         "BugSandHoleToThreadTheNeedle",
         RoomDefinitions.ThreadTheNeedle,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -740,8 +749,9 @@ public static partial class MaridiaDoorDefinitions
         "BugSandHoleToPlasmaBeachQuicksand",
         RoomDefinitions.PlasmaBeachQuicksand,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -751,27 +761,27 @@ public static partial class MaridiaDoorDefinitions
         "BugSandHoleToPlasmaSpark",
         RoomDefinitions.PlasmaSpark,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(62, 54),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 54),
         DestinationScreen: new Position16<RoomScreens>(0x3, 0x3),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition WestSandHallToWestSandHallTunnel { get; } = new(
         "WestSandHallToWestSandHallTunnel",
         RoomDefinitions.WestSandHallTunnel,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition WestSandHallToOasis { get; } = new(
         "WestSandHallToOasis",
         RoomDefinitions.Oasis,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -783,26 +793,27 @@ public static partial class MaridiaDoorDefinitions
         "WestSandHallToWestSandHole",
         RoomDefinitions.WestSandHole,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition OasisToWestSandHall { get; } = new(
         "OasisToWestSandHall",
         RoomDefinitions.WestSandHall,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(62, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 6),
         DestinationScreen: new Position16<RoomScreens>(0x3, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition OasisToEastSandHall { get; } = new(
         "OasisToEastSandHall",
         RoomDefinitions.EastSandHall,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -814,17 +825,18 @@ public static partial class MaridiaDoorDefinitions
         "OasisToToilet",
         RoomDefinitions.Toilet,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x9),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.ToiletStartsElevatubeRideFromSouth);
 
     public static DoorDefinition EastSandHallToOasis { get; } = new(
         "EastSandHallToOasis",
         RoomDefinitions.Oasis,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 22),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -836,49 +848,54 @@ public static partial class MaridiaDoorDefinitions
         "EastSandHallToPants",
         RoomDefinitions.Pants,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 54),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 54),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x3),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.PantsClosesScreen0x2);
 
     public static DoorDefinition EastSandHallToEastSandHole { get; } = new(
         "EastSandHallToEastSandHole",
         RoomDefinitions.EastSandHole,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition WestSandHoleToWestAqueductQuicksand { get; } = new(
         "WestSandHoleToWestAqueductQuicksand",
         RoomDefinitions.WestAqueductQuicksand,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition WestSandHoleToWestSandHall { get; } = new(
         "WestSandHoleToWestSandHall",
         RoomDefinitions.WestSandHall,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x2, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition EastSandHoleToEastAqueductQuicksand { get; } = new(
         "EastSandHoleToEastAqueductQuicksand",
         RoomDefinitions.EastAqueductQuicksand,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition EastSandHoleToEastSandHall { get; } = new(
         "EastSandHoleToEastSandHall",
         RoomDefinitions.EastSandHall,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -889,16 +906,18 @@ public static partial class MaridiaDoorDefinitions
         "WestAqueductQuicksandToAqueduct",
         RoomDefinitions.Aqueduct,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition WestAqueductQuicksandToWestSandHole { get; } = new(
         "WestAqueductQuicksandToWestSandHole",
         RoomDefinitions.WestSandHole,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -909,16 +928,18 @@ public static partial class MaridiaDoorDefinitions
         "EastAqueductQuicksandToAqueduct",
         RoomDefinitions.Aqueduct,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x3, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition EastAqueductQuicksandToEastSandHole { get; } = new(
         "EastAqueductQuicksandToEastSandHole",
         RoomDefinitions.EastSandHole,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -928,25 +949,27 @@ public static partial class MaridiaDoorDefinitions
         "AqueductToCrabShaft",
         RoomDefinitions.CrabShaft,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(30, 54),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 54),
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x3),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.CrabShaftOpensScreen0x3TopAligned);
 
     public static DoorDefinition AqueductToWestAqueductQuicksand { get; } = new(
         "AqueductToWestAqueductQuicksand",
         RoomDefinitions.WestAqueductQuicksand,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition AqueductToEastAqueductQuicksand { get; } = new(
         "AqueductToEastAqueductQuicksand",
         RoomDefinitions.EastAqueductQuicksand,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -957,27 +980,27 @@ public static partial class MaridiaDoorDefinitions
         "AqueductToBotwoonHallway",
         RoomDefinitions.BotwoonHallway,
         new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(6, 13),
+        RoomObjectBlock: new Position16<RoomBlocks>(6, 13),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
+        SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition AqueductToBelowBotwoonEnergyTank { get; } = new(
         "AqueductToBelowBotwoonEnergyTank",
         RoomDefinitions.BelowBotwoonEnergyTank,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition AqueductToAqueductSave { get; } = new(
         "AqueductToAqueductSave",
         RoomDefinitions.AqueductSave,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -988,63 +1011,63 @@ public static partial class MaridiaDoorDefinitions
         "ButterflyToPlasmaSpark",
         RoomDefinitions.PlasmaSpark,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(62, 86),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 86),
         DestinationScreen: new Position16<RoomScreens>(0x3, 0x5),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition ButterflyToWestCactusAlley { get; } = new(
         "ButterflyToWestCactusAlley",
         RoomDefinitions.WestCactusAlley,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BotwoonHallwayToAqueduct { get; } = new(
         "BotwoonHallwayToAqueduct",
         RoomDefinitions.Aqueduct,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(6, 2),
+        RoomObjectBlock: new Position16<RoomBlocks>(6, 2),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BotwoonHallwayToBotwoon { get; } = new(
         "BotwoonHallwayToBotwoon",
         RoomDefinitions.Botwoon,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition PantsToEastSandHall { get; } = new(
         "PantsToEastSandHall",
         RoomDefinitions.EastSandHall,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(46, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(46, 6),
         DestinationScreen: new Position16<RoomScreens>(0x2, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition PantsToEastPants { get; } = new(
         "PantsToEastPants",
         RoomDefinitions.EastPants,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 38),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 38),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition PantsToShaktool { get; } = new(
         "PantsToShaktool",
         RoomDefinitions.Shaktool,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -1056,9 +1079,9 @@ public static partial class MaridiaDoorDefinitions
         "PantsToPants",
         RoomDefinitions.Pants,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 54),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 54),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x3),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.PantsClosesScreens0x2And1x3);
 
     /// <summary>
@@ -1069,27 +1092,27 @@ public static partial class MaridiaDoorDefinitions
         "EastPantsToPants",
         RoomDefinitions.Pants,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 54),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 54),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x3),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.PantsClosesScreen0x2);
 
     public static DoorDefinition EastPantsToShaktool { get; } = new(
         "EastPantsToShaktool",
         RoomDefinitions.Shaktool,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition SpringballToShaktool { get; } = new(
         "SpringballToShaktool",
         RoomDefinitions.Shaktool,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(62, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 6),
         DestinationScreen: new Position16<RoomScreens>(0x3, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -1099,35 +1122,36 @@ public static partial class MaridiaDoorDefinitions
         "BelowBotwoonEnergyTankToAqueduct",
         RoomDefinitions.Aqueduct,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(94, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(94, 22),
         DestinationScreen: new Position16<RoomScreens>(0x5, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition ColosseumToHalfieClimb { get; } = new(
         "ColosseumToHalfieClimb",
         RoomDefinitions.HalfieClimb,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition ColosseumToDraygonSave { get; } = new(
         "ColosseumToDraygonSave",
         RoomDefinitions.DraygonSave,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition ColosseumToThePrecious { get; } = new(
         "ColosseumToThePrecious",
         RoomDefinitions.ThePrecious,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -1139,9 +1163,9 @@ public static partial class MaridiaDoorDefinitions
         "ThePreciousLoadStationEntry",
         RoomDefinitions.ThePrecious,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -1152,9 +1176,9 @@ public static partial class MaridiaDoorDefinitions
         "AqueductSaveToAqueduct",
         RoomDefinitions.Aqueduct,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 38),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 38),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -1165,18 +1189,18 @@ public static partial class MaridiaDoorDefinitions
         "ThePreciousToColosseum",
         RoomDefinitions.Colosseum,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(110, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(110, 22),
         DestinationScreen: new Position16<RoomScreens>(0x6, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition ThePreciousToDraygon { get; } = new(
         "ThePreciousToDraygon",
         RoomDefinitions.Draygon,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(30, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -1187,9 +1211,9 @@ public static partial class MaridiaDoorDefinitions
         "BotwoonEnergyTankToBotwoon",
         RoomDefinitions.Botwoon,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(30, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.BotwoonOpensScreen1x0TopAligned);
 
     /// <summary>
@@ -1201,8 +1225,9 @@ public static partial class MaridiaDoorDefinitions
         "BotwoonEnergyTankToBotwoonQuicksandRight",
         RoomDefinitions.BotwoonQuicksand,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x1, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -1213,35 +1238,36 @@ public static partial class MaridiaDoorDefinitions
         "BotwoonEnergyTankToBotwoonQuicksandLeft",
         RoomDefinitions.BotwoonQuicksand,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BotwoonEnergyTankToHalfieClimb { get; } = new(
         "BotwoonEnergyTankToHalfieClimb",
         RoomDefinitions.HalfieClimb,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 38),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 38),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition DraygonSaveToMaridiaEnergyRefill { get; } = new(
         "DraygonSaveToMaridiaEnergyRefill",
         RoomDefinitions.MaridiaEnergyRefill,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition DraygonSaveToColosseum { get; } = new(
         "DraygonSaveToColosseum",
         RoomDefinitions.Colosseum,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(110, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(110, 6),
         DestinationScreen: new Position16<RoomScreens>(0x6, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -1251,9 +1277,9 @@ public static partial class MaridiaDoorDefinitions
         "MaridiaMissileRefillToHalfieClimb",
         RoomDefinitions.HalfieClimb,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(78, 38),
+        RoomObjectBlock: new Position16<RoomBlocks>(78, 38),
         DestinationScreen: new Position16<RoomScreens>(0x4, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.HalfieClimbClosesScreen0x2OpensScreen1x2TopAligned);
 
     /// <summary>
@@ -1264,8 +1290,9 @@ public static partial class MaridiaDoorDefinitions
         "PlasmaBeachQuicksandToButterfly",
         RoomDefinitions.Butterfly,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -1276,16 +1303,18 @@ public static partial class MaridiaDoorDefinitions
         "BotwoonQuicksandToBelowBotwoonEnergyTankLeft",
         RoomDefinitions.BelowBotwoonEnergyTank,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x2, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BotwoonQuicksandToBelowBotwoonEnergyTankRight { get; } = new(
         "BotwoonQuicksandToBelowBotwoonEnergyTankRight",
         RoomDefinitions.BelowBotwoonEnergyTank,
         new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.None),
+        RoomObjectBlock: null,
         DestinationScreen: new Position16<RoomScreens>(0x3, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -1296,45 +1325,45 @@ public static partial class MaridiaDoorDefinitions
         "ShaktoolToEastPants",
         RoomDefinitions.EastPants,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 22),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.EastPantsClosesScreen0x2OpensScreen0x1TopAligned);
 
     public static DoorDefinition ShaktoolToSpringball { get; } = new(
         "ShaktoolToSpringball",
         RoomDefinitions.Springball,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition HalfieClimbToBotwoonEnergyTank { get; } = new(
         "HalfieClimbToBotwoonEnergyTank",
         RoomDefinitions.BotwoonEnergyTank,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(110, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(110, 6),
         DestinationScreen: new Position16<RoomScreens>(0x6, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition HalfieClimbToColosseum { get; } = new(
         "HalfieClimbToColosseum",
         RoomDefinitions.Colosseum,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition HalfieClimbToMaridiaMissileRefill { get; } = new(
         "HalfieClimbToMaridiaMissileRefill",
         RoomDefinitions.MaridiaMissileRefill,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -1344,81 +1373,81 @@ public static partial class MaridiaDoorDefinitions
         "HalfieClimbToEastCactusAlley",
         RoomDefinitions.EastCactusAlley,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(78, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(78, 22),
         DestinationScreen: new Position16<RoomScreens>(0x4, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BotwoonToBotwoonHallway { get; } = new(
         "BotwoonToBotwoonHallway",
         RoomDefinitions.BotwoonHallway,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(62, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(62, 6),
         DestinationScreen: new Position16<RoomScreens>(0x3, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition BotwoonToBotwoonEnergyTank { get; } = new(
         "BotwoonToBotwoonEnergyTank",
         RoomDefinitions.BotwoonEnergyTank,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition SpaceJumpToDraygon { get; } = new(
         "SpaceJumpToDraygon",
         RoomDefinitions.Draygon,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition MaridiaEnergyRefillToDraygonSave { get; } = new(
         "MaridiaEnergyRefillToDraygonSave",
         RoomDefinitions.DraygonSave,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition WestCactusAlleyToButterfly { get; } = new(
         "WestCactusAlleyToButterfly",
         RoomDefinitions.Butterfly,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition WestCactusAlleyToEastCactusAlley { get; } = new(
         "WestCactusAlleyToEastCactusAlley",
         RoomDefinitions.EastCactusAlley,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition EastCactusAlleyToWestCactusAlley { get; } = new(
         "EastCactusAlleyToWestCactusAlley",
         RoomDefinitions.WestCactusAlley,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     public static DoorDefinition EastCactusAlleyToHalfieClimb { get; } = new(
         "EastCactusAlleyToHalfieClimb",
         RoomDefinitions.HalfieClimb,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 22),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 22),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x1),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 
     /// <summary>
@@ -1429,17 +1458,17 @@ public static partial class MaridiaDoorDefinitions
         "DraygonToThePrecious",
         RoomDefinitions.ThePrecious,
         new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(1, 38),
+        RoomObjectBlock: new Position16<RoomBlocks>(1, 38),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x2),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.ThePreciousOpensScreens0x0And0x1);
 
     public static DoorDefinition DraygonToSpaceJump { get; } = new(
         "DraygonToSpaceJump",
         RoomDefinitions.SpaceJump,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
-        ReceivingDoorlandBlock: new Position16<RoomBlocks>(14, 6),
+        RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
         DestinationScreen: new Position16<RoomScreens>(0x0, 0x0),
-        DestinationSpeed: DoorSamusSpeed.AxisDefault,
+        SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.None);
 }

@@ -18,9 +18,9 @@ internal sealed partial class RoomDoorContacts : IStateGraphNode
     /// GoThroughEnteredDoor clears it. Brushing an elevator changes nothing.
     /// </summary>
     private static DoorContactReactions<RoomDoorContacts> MeetReactions { get; } = new(
-        onEnters: static (entered, owner) => owner.EnteredDoor ??= entered.Door,
-        onStandsAtElevator: static (_, owner) => owner.ElevatorStand.Stand(),
-        onBrushesElevator: static (_, _) => { });
+        EntersDoor: static (entered, owner) => owner.EnteredDoor ??= entered.Door,
+        StandsAtElevator: static (_, owner) => owner.ElevatorStand.Stand(),
+        BrushesElevator: static (_, _) => { });
 
     public RoomDoorContacts()
     {

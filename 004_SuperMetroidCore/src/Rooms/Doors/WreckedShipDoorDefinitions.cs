@@ -18,12 +18,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition WreckedShipEntranceToWreckedShipMainShaft { get; }
         = new
         (
-            Key: nameof(WreckedShipEntranceToWreckedShipMainShaft),
-            OtherRoom: RoomDefinitions.WreckedShipMainShaft,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(65, 54),
-            OtherRoomScreen: new Position16<RoomScreens>(4, 3),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipEntranceToWreckedShipMainShaft),
+            DestinationRoom: RoomDefinitions.WreckedShipMainShaft,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(65, 54),
+            DestinationScreen: new Position16<RoomScreens>(4, 3),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     /// <summary>
@@ -33,12 +33,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition SpongeBathToWreckedShipMainShaft { get; }
         = new
         (
-            Key: nameof(SpongeBathToWreckedShipMainShaft),
-            OtherRoom: RoomDefinitions.WreckedShipMainShaft,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(78, 70),
-            OtherRoomScreen: new Position16<RoomScreens>(4, 4),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(SpongeBathToWreckedShipMainShaft),
+            DestinationRoom: RoomDefinitions.WreckedShipMainShaft,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(78, 70),
+            DestinationScreen: new Position16<RoomScreens>(4, 4),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     /// <summary>
@@ -49,12 +49,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition WreckedShipWestSuperToWreckedShipMainShaft { get; }
         = new
         (
-            Key: nameof(WreckedShipWestSuperToWreckedShipMainShaft),
-            OtherRoom: RoomDefinitions.WreckedShipMainShaft,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(65, 102),
-            OtherRoomScreen: new Position16<RoomScreens>(4, 6),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipWestSuperToWreckedShipMainShaft),
+            DestinationRoom: RoomDefinitions.WreckedShipMainShaft,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(65, 102),
+            DestinationScreen: new Position16<RoomScreens>(4, 6),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     /// <summary>
@@ -64,56 +64,56 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition WreckedShipEastSuperToWreckedShipMainShaft { get; }
         = new
         (
-            Key: nameof(WreckedShipEastSuperToWreckedShipMainShaft),
-            OtherRoom: RoomDefinitions.WreckedShipMainShaft,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(94, 102),
-            OtherRoomScreen: new Position16<RoomScreens>(5, 6),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipEastSuperToWreckedShipMainShaft),
+            DestinationRoom: RoomDefinitions.WreckedShipMainShaft,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(94, 102),
+            DestinationScreen: new Position16<RoomScreens>(5, 6),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.WreckedShipMainShaftOpensScreen5x6TopAligned
         );
     public static DoorDefinition WreckedShipSaveToWreckedShipMainShaft { get; }
         = new
         (
-            Key: nameof(WreckedShipSaveToWreckedShipMainShaft),
-            OtherRoom: RoomDefinitions.WreckedShipMainShaft,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(78, 54),
-            OtherRoomScreen: new Position16<RoomScreens>(4, 3),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipSaveToWreckedShipMainShaft),
+            DestinationRoom: RoomDefinitions.WreckedShipMainShaft,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(78, 54),
+            DestinationScreen: new Position16<RoomScreens>(4, 3),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     public static DoorDefinition WreckedShipMainShaftToWreckedShipWestSuper { get; }
         = new
         (
-            Key: nameof(WreckedShipMainShaftToWreckedShipWestSuper),
-            OtherRoom: RoomDefinitions.WreckedShipWestSuper,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(14, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipMainShaftToWreckedShipWestSuper),
+            DestinationRoom: RoomDefinitions.WreckedShipWestSuper,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+            DestinationScreen: new Position16<RoomScreens>(0, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     public static DoorDefinition WreckedShipMainShaftToWreckedShipEastSuper { get; }
         = new
         (
-            Key: nameof(WreckedShipMainShaftToWreckedShipEastSuper),
-            OtherRoom: RoomDefinitions.WreckedShipEastSuper,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(1, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipMainShaftToWreckedShipEastSuper),
+            DestinationRoom: RoomDefinitions.WreckedShipEastSuper,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+            DestinationScreen: new Position16<RoomScreens>(0, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     public static DoorDefinition WreckedShipMainShaftToWreckedShipSave { get; }
         = new
         (
-            Key: nameof(WreckedShipMainShaftToWreckedShipSave),
-            OtherRoom: RoomDefinitions.WreckedShipSave,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(1, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipMainShaftToWreckedShipSave),
+            DestinationRoom: RoomDefinitions.WreckedShipSave,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+            DestinationScreen: new Position16<RoomScreens>(0, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     /// <summary>
@@ -123,23 +123,23 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition WreckedShipMainShaftToWreckedShipEntrance { get; }
         = new
         (
-            Key: nameof(WreckedShipMainShaftToWreckedShipEntrance),
-            OtherRoom: RoomDefinitions.WreckedShipEntrance,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(62, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(3, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipMainShaftToWreckedShipEntrance),
+            DestinationRoom: RoomDefinitions.WreckedShipEntrance,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(62, 6),
+            DestinationScreen: new Position16<RoomScreens>(3, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.WreckedShipEntranceStartsTreadmillLeftwards
         );
     public static DoorDefinition WreckedShipMainShaftToSpongeBath { get; }
         = new
         (
-            Key: nameof(WreckedShipMainShaftToSpongeBath),
-            OtherRoom: RoomDefinitions.SpongeBath,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(1, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipMainShaftToSpongeBath),
+            DestinationRoom: RoomDefinitions.SpongeBath,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+            DestinationScreen: new Position16<RoomScreens>(0, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     /// <summary>
@@ -149,12 +149,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition WreckedShipMainShaftToAttic { get; }
         = new
         (
-            Key: nameof(WreckedShipMainShaftToAttic),
-            OtherRoom: RoomDefinitions.Attic,
-            Orientation: new DoorOrientation(DoorDirection.Up),
-            OtherRoomBlock: new Position16<RoomBlocks>(70, 14),
-            OtherRoomScreen: new Position16<RoomScreens>(4, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
+            Name: nameof(WreckedShipMainShaftToAttic),
+            DestinationRoom: RoomDefinitions.Attic,
+            Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(70, 14),
+            DestinationScreen: new Position16<RoomScreens>(4, 0),
+            SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
             Setup: DoorSetupDefinitions.None
         );
     /// <summary>
@@ -164,12 +164,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition WreckedShipMainShaftToBasement { get; }
         = new
         (
-            Key: nameof(WreckedShipMainShaftToBasement),
-            OtherRoom: RoomDefinitions.Basement,
-            Orientation: new DoorOrientation(DoorDirection.Down),
-            OtherRoomBlock: new Position16<RoomBlocks>(38, 2),
-            OtherRoomScreen: new Position16<RoomScreens>(2, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipMainShaftToBasement),
+            DestinationRoom: RoomDefinitions.Basement,
+            Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(38, 2),
+            DestinationScreen: new Position16<RoomScreens>(2, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     #endregion
@@ -181,34 +181,34 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition BasementToWreckedShipMainShaft { get; }
         = new
         (
-            Key: nameof(BasementToWreckedShipMainShaft),
-            OtherRoom: RoomDefinitions.WreckedShipMainShaft,
-            Orientation: new DoorOrientation(DoorDirection.Up),
-            OtherRoomBlock: new Position16<RoomBlocks>(70, 125),
-            OtherRoomScreen: new Position16<RoomScreens>(4, 7),
-            SpaceJumpTrajectory: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
+            Name: nameof(BasementToWreckedShipMainShaft),
+            DestinationRoom: RoomDefinitions.WreckedShipMainShaft,
+            Orientation: new DoorOrientation(DoorDirection.Up, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(70, 125),
+            DestinationScreen: new Position16<RoomScreens>(4, 7),
+            SamusSpeed: DoorSamusSpeed.PixelsPerStep(1, 3, 4),
             Setup: DoorSetupDefinitions.WreckedShipMainShaftOpensScreens4x6And4x7
         );
     public static DoorDefinition BasementToWreckedShipMap { get; }
         = new
         (
-            Key: nameof(BasementToWreckedShipMap),
-            OtherRoom: RoomDefinitions.WreckedShipMap,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(14, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(BasementToWreckedShipMap),
+            DestinationRoom: RoomDefinitions.WreckedShipMap,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+            DestinationScreen: new Position16<RoomScreens>(0, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     public static DoorDefinition BasementToPhantoon { get; }
         = new
         (
-            Key: nameof(BasementToPhantoon),
-            OtherRoom: RoomDefinitions.Phantoon,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(1, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(BasementToPhantoon),
+            DestinationRoom: RoomDefinitions.Phantoon,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+            DestinationScreen: new Position16<RoomScreens>(0, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     #endregion
@@ -216,12 +216,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition WreckedShipMapToBasement { get; }
         = new
         (
-            Key: nameof(WreckedShipMapToBasement),
-            OtherRoom: RoomDefinitions.Basement,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(1, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipMapToBasement),
+            DestinationRoom: RoomDefinitions.Basement,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+            DestinationScreen: new Position16<RoomScreens>(0, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     #endregion
@@ -232,12 +232,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition PhantoonToBasement { get; }
         = new
         (
-            Key: nameof(PhantoonToBasement),
-            OtherRoom: RoomDefinitions.Basement,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(78, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(4, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(PhantoonToBasement),
+            DestinationRoom: RoomDefinitions.Basement,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(78, 6),
+            DestinationScreen: new Position16<RoomScreens>(4, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.BasementClosesScreen3x0OpensScreen4x0TopAligned
         );
     #endregion
@@ -245,12 +245,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition SpongeBathToSpikyDeath { get; }
         = new
         (
-            Key: nameof(SpongeBathToSpikyDeath),
-            OtherRoom: RoomDefinitions.SpikyDeath,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(1, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(SpongeBathToSpikyDeath),
+            DestinationRoom: RoomDefinitions.SpikyDeath,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+            DestinationScreen: new Position16<RoomScreens>(0, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     #endregion
@@ -261,12 +261,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition SpikyDeathToSpongeBath { get; }
         = new
         (
-            Key: nameof(SpikyDeathToSpongeBath),
-            OtherRoom: RoomDefinitions.SpongeBath,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(30, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(1, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(SpikyDeathToSpongeBath),
+            DestinationRoom: RoomDefinitions.SpongeBath,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
+            DestinationScreen: new Position16<RoomScreens>(1, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.SpongeBathOpensScreen1x0TopAligned
         );
     /// <summary>
@@ -275,12 +275,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition SpikyDeathToElectricDeath { get; }
         = new
         (
-            Key: nameof(SpikyDeathToElectricDeath),
-            OtherRoom: RoomDefinitions.ElectricDeath,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(1, 38),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 2),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(SpikyDeathToElectricDeath),
+            DestinationRoom: RoomDefinitions.ElectricDeath,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(1, 38),
+            DestinationScreen: new Position16<RoomScreens>(0, 2),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     #endregion
@@ -288,23 +288,23 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition ElectricDeathToSpikyDeath { get; }
         = new
         (
-            Key: nameof(ElectricDeathToSpikyDeath),
-            OtherRoom: RoomDefinitions.SpikyDeath,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(30, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(1, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(ElectricDeathToSpikyDeath),
+            DestinationRoom: RoomDefinitions.SpikyDeath,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(30, 6),
+            DestinationScreen: new Position16<RoomScreens>(1, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     public static DoorDefinition ElectricDeathToWreckedShipEnergyTank { get; }
         = new
         (
-            Key: nameof(ElectricDeathToWreckedShipEnergyTank),
-            OtherRoom: RoomDefinitions.WreckedShipEnergyTank,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(46, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(2, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(ElectricDeathToWreckedShipEnergyTank),
+            DestinationRoom: RoomDefinitions.WreckedShipEnergyTank,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(46, 6),
+            DestinationScreen: new Position16<RoomScreens>(2, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     /// <summary>
@@ -314,12 +314,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition ElectricDeathToEastOcean { get; }
         = new
         (
-            Key: nameof(ElectricDeathToEastOcean),
-            OtherRoom: RoomDefinitions.EastOcean,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(1, 70),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 4),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(ElectricDeathToEastOcean),
+            DestinationRoom: RoomDefinitions.EastOcean,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(1, 70),
+            DestinationScreen: new Position16<RoomScreens>(0, 4),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         )
         {
@@ -334,12 +334,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition WreckedShipEnergyTankToElectricDeath { get; }
         = new
         (
-            Key: nameof(WreckedShipEnergyTankToElectricDeath),
-            OtherRoom: RoomDefinitions.ElectricDeath,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(1, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipEnergyTankToElectricDeath),
+            DestinationRoom: RoomDefinitions.ElectricDeath,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+            DestinationScreen: new Position16<RoomScreens>(0, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.ElectricDeathOpensScreen0x0
         );
     #endregion
@@ -347,23 +347,23 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition AtticToWreckedShipMainShaft { get; }
         = new
         (
-            Key: nameof(AtticToWreckedShipMainShaft),
-            OtherRoom: RoomDefinitions.WreckedShipMainShaft,
-            Orientation: new DoorOrientation(DoorDirection.Down),
-            OtherRoomBlock: new Position16<RoomBlocks>(70, 2),
-            OtherRoomScreen: new Position16<RoomScreens>(4, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(AtticToWreckedShipMainShaft),
+            DestinationRoom: RoomDefinitions.WreckedShipMainShaft,
+            Orientation: new DoorOrientation(DoorDirection.Down, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(70, 2),
+            DestinationScreen: new Position16<RoomScreens>(4, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     public static DoorDefinition AtticToAssemblyLine { get; }
         = new
         (
-            Key: nameof(AtticToAssemblyLine),
-            OtherRoom: RoomDefinitions.AssemblyLine,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(1, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(AtticToAssemblyLine),
+            DestinationRoom: RoomDefinitions.AssemblyLine,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(1, 6),
+            DestinationScreen: new Position16<RoomScreens>(0, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     /// <summary>
@@ -373,12 +373,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition AtticToWestOcean { get; }
         = new
         (
-            Key: nameof(AtticToWestOcean),
-            OtherRoom: RoomDefinitions.WestOcean,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(126, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(7, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(AtticToWestOcean),
+            DestinationRoom: RoomDefinitions.WestOcean,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(126, 6),
+            DestinationScreen: new Position16<RoomScreens>(7, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         )
         {
@@ -389,12 +389,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition AssemblyLineToAttic { get; }
         = new
         (
-            Key: nameof(AssemblyLineToAttic),
-            OtherRoom: RoomDefinitions.Attic,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(110, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(6, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(AssemblyLineToAttic),
+            DestinationRoom: RoomDefinitions.Attic,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(110, 6),
+            DestinationScreen: new Position16<RoomScreens>(6, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     #endregion
@@ -402,12 +402,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition GravitySuitToWestOcean { get; }
         = new
         (
-            Key: nameof(GravitySuitToWestOcean),
-            OtherRoom: RoomDefinitions.WestOcean,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(94, 54),
-            OtherRoomScreen: new Position16<RoomScreens>(5, 3),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(GravitySuitToWestOcean),
+            DestinationRoom: RoomDefinitions.WestOcean,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(94, 54),
+            DestinationScreen: new Position16<RoomScreens>(5, 3),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         )
         {
@@ -416,12 +416,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition BowlingAlleyToWestOcean { get; }
         = new
         (
-            Key: nameof(BowlingAlleyToWestOcean),
-            OtherRoom: RoomDefinitions.WestOcean,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(126, 22),
-            OtherRoomScreen: new Position16<RoomScreens>(7, 1),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(BowlingAlleyToWestOcean),
+            DestinationRoom: RoomDefinitions.WestOcean,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(126, 22),
+            DestinationScreen: new Position16<RoomScreens>(7, 1),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         )
         {
@@ -430,12 +430,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition WreckedShipEntranceToWestOcean { get; }
         = new
         (
-            Key: nameof(WreckedShipEntranceToWestOcean),
-            OtherRoom: RoomDefinitions.WestOcean,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(126, 70),
-            OtherRoomScreen: new Position16<RoomScreens>(7, 4),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(WreckedShipEntranceToWestOcean),
+            DestinationRoom: RoomDefinitions.WestOcean,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(126, 70),
+            DestinationScreen: new Position16<RoomScreens>(7, 4),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         )
         {
@@ -450,12 +450,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition GravitySuitToBowlingAlley { get; }
         = new
         (
-            Key: nameof(GravitySuitToBowlingAlley),
-            OtherRoom: RoomDefinitions.BowlingAlley,
-            Orientation: new DoorOrientation(DoorDirection.Right),
-            OtherRoomBlock: new Position16<RoomBlocks>(17, 38),
-            OtherRoomScreen: new Position16<RoomScreens>(1, 2),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(GravitySuitToBowlingAlley),
+            DestinationRoom: RoomDefinitions.BowlingAlley,
+            Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(17, 38),
+            DestinationScreen: new Position16<RoomScreens>(1, 2),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.BowlingAlleyClosesScreens0x1And1x1And2x1And3x1And4x1And5x1
         );
     #endregion
@@ -463,12 +463,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition BowlingAlleyToGravitySuit { get; }
         = new
         (
-            Key: nameof(BowlingAlleyToGravitySuit),
-            OtherRoom: RoomDefinitions.GravitySuit,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(14, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(BowlingAlleyToGravitySuit),
+            DestinationRoom: RoomDefinitions.GravitySuit,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+            DestinationScreen: new Position16<RoomScreens>(0, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         );
     #endregion
@@ -480,12 +480,12 @@ public static partial class WreckedShipDoorDefinitions
     public static DoorDefinition BowlingAlleyToPreBowling { get; }
         = new
         (
-            Key: nameof(BowlingAlleyToPreBowling),
-            OtherRoom: RoomDefinitions.PreBowling,
-            Orientation: new DoorOrientation(DoorDirection.Left),
-            OtherRoomBlock: new Position16<RoomBlocks>(14, 6),
-            OtherRoomScreen: new Position16<RoomScreens>(0, 0),
-            SpaceJumpTrajectory: DoorSamusSpeed.AxisDefault,
+            Name: nameof(BowlingAlleyToPreBowling),
+            DestinationRoom: RoomDefinitions.PreBowling,
+            Orientation: new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
+            RoomObjectBlock: new Position16<RoomBlocks>(14, 6),
+            DestinationScreen: new Position16<RoomScreens>(0, 0),
+            SamusSpeed: DoorSamusSpeed.AxisDefault,
             Setup: DoorSetupDefinitions.None
         )
         {

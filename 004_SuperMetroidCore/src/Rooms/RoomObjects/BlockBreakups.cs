@@ -10,7 +10,7 @@ internal static partial class BlockBreakups
 {
     /// <summary>A silent, lasting jump to its whole-clear image.</summary>
     internal static LastingBlockReactionChange Reveal(RoomObjectDraw draw) =>
-        new(1, [new LastingBlockReactionFrame(draw, 1, Sound: null)]);
+        new(1, [new LastingBlockReactionFrame(draw, 1, SoundBefore: null)]);
 
     /// <summary>A silent crumble back to the arrangement's bare block.</summary>
     internal static LastingBlockReactionChange CrumbleReveal(BlockArrangement arrangement) => arrangement is BlockArrangement.Single
@@ -21,22 +21,22 @@ internal static partial class BlockBreakups
     internal static LastingBlockReactionChange LastingPermanent(
         int delay, BlockArrangement arrangement, BlockBreakupPace pace, BlockBreakupSound? sound) => new(delay,
         [.. Breaking(arrangement, pace, sound),
-         new LastingBlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Gone), 1, Sound: null)]);
+         new LastingBlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Gone), 1, SoundBefore: null)]);
 
     /// <summary>A one-shot break with the same three steps.</summary>
     internal static BlockReactionChange Permanent(
         int delay, BlockArrangement arrangement, BlockBreakupPace pace, BlockBreakupSound? sound) => new(delay,
         [.. Breaking(arrangement, pace, sound).Select(Saving),
-         new BlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Gone), 1, Sound: null)]);
+         new BlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Gone), 1, SoundBefore: null)]);
 
     /// <summary>A temporary break: rock shatters into pieces, the pieces into dust, the dust is gone for a pass, then falls back.</summary>
     internal static BlockReactionChange Respawning(
         int delay, BlockArrangement arrangement, BlockBreakupPace pace, BlockBreakupSound? sound, int openUpdates, BlockRestore restore) => new(delay,
         [.. Breaking(arrangement, pace, sound).Select(Saving),
-         new BlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Gone), openUpdates, Sound: null),
-         new BlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Dust), BlockBreakupPace.Steady.Dust, Sound: null),
-         new BlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Pieces), BlockBreakupPace.Steady.Pieces, Sound: null),
-         new BlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Rock), BlockBreakupPace.Steady.Rock, Sound: null),
+         new BlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Gone), openUpdates, SoundBefore: null),
+         new BlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Dust), BlockBreakupPace.Steady.Dust, SoundBefore: null),
+         new BlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Pieces), BlockBreakupPace.Steady.Pieces, SoundBefore: null),
+         new BlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Rock), BlockBreakupPace.Steady.Rock, SoundBefore: null),
          restore.Of(arrangement)]);
 
     /// <summary>
@@ -56,6 +56,6 @@ internal static partial class BlockBreakups
         BlockArrangement arrangement, BlockBreakupPace pace, BlockBreakupSound? sound) =>
         [new LastingBlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Rock), pace.Rock, sound?.Effect)
             { SoundPriority = sound?.Priority ?? SoundRequestPriority.Normal },
-         new LastingBlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Pieces), pace.Pieces, Sound: null),
-         new LastingBlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Dust), pace.Dust, Sound: null)];
+         new LastingBlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Pieces), pace.Pieces, SoundBefore: null),
+         new LastingBlockReactionFrame(ShotBlockObjectDraws.Breakup(arrangement, BlockBreakupStage.Dust), pace.Dust, SoundBefore: null)];
 }

@@ -5,7 +5,7 @@ internal static partial class MotherBrainEscapeGateDraws
 {
     /// <summary>Draw frames for the Tourian Mother Brain escape gate.</summary>
     internal static RoomObjectDrawFamily<MotherBrainEscapeGateDraw> Family { get; } = new(
-        displayName: "Mother Brain escape gate",
+        name: "Mother Brain escape gate",
         frame => RoomObjectDrawFamily<MotherBrainEscapeGateDraw>.Defined(
             MotherBrainEscapeGateObjectDrawDefinitions.Shapes,
             frame));

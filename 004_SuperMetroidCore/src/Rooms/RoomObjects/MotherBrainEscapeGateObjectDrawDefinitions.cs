@@ -10,7 +10,7 @@ internal static partial class MotherBrainEscapeGateObjectDrawDefinitions
     /// block Samus the same way.
     /// </summary>
     private static readonly RoomBlockShape Gate = RoomBlockShapes.Column(
-        height: 4,
+        length: 4,
         RoomCollisionType.SolidBlock);
 
     /// <summary>Frame-keyed shapes, reusing the same gate shape per frame.</summary>

@@ -29,16 +29,16 @@ internal static partial class ScriptedTerrainChangeDefinitions
 
     /// <summary>
     /// A single block breaking up through rock, pieces, dust and nothing, with
-    /// the given sound.
+    /// the given sound routine, or silently when it is null.
     /// </summary>
-    internal static TerrainChange SingleBlockBreakup(SoundEffectId sound, SoundRequestPriority soundPriority) =>
+    internal static TerrainChange SingleBlockBreakup(SoundEffectId? soundRoutine, SoundRequestPriority soundPriority) =>
         TerrainChange.Breakup(
             ShotBlockObjectDraws.Breakup(BlockArrangement.Single, BlockBreakupStage.Rock),
             ShotBlockObjectDraws.Breakup(BlockArrangement.Single, BlockBreakupStage.Pieces),
             ShotBlockObjectDraws.Breakup(BlockArrangement.Single, BlockBreakupStage.Dust),
             ShotBlockObjectDraws.Breakup(BlockArrangement.Single, BlockBreakupStage.Gone),
             BreakupFrameDuration,
-            sound, soundPriority);
+            soundRoutine, soundPriority);
 
     /// <summary>The enemy breakable blocks, at low priority.</summary>
     internal static TerrainChange EnemyBreakableBlockBreak { get; } = SingleBlockBreakup(

@@ -138,8 +138,8 @@ internal static partial class StationObjectDraws
     /// The frame-to-shape lookup for every station object goes through Shapes.
     /// </summary>
     internal static RoomObjectDrawFamily<StationDraw> Family { get; } = new(
-        domain: "station",
-        shapeFor: static frame => RoomObjectDrawFamily<StationDraw>.Defined(StationObjectDrawDefinitions.Shapes, frame));
+        name: "station",
+        shape: static frame => RoomObjectDrawFamily<StationDraw>.Defined(StationObjectDrawDefinitions.Shapes, frame));
 
     private static readonly bool __StateCatalogInitialized = StateGraphCatalogInitializations.Mark(typeof(StationObjectDraws));
 

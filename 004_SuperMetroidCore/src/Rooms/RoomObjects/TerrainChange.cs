@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 internal sealed partial record TerrainChange(int FirstFrameDelay, IReadOnlyList<TerrainChangeFrame> Frames)
 {
     internal static TerrainChange DrawnOnce(RoomObjectDraw draw) =>
-        new(1, [new TerrainChangeFrame(draw, ImageUpdates: 1)]);
+        new(1, [new TerrainChangeFrame(draw, Updates: 1)]);
 
     internal static TerrainChange Breakup(
         RoomObjectDraw first,
@@ -15,17 +15,17 @@ internal sealed partial record TerrainChange(int FirstFrameDelay, IReadOnlyList<
         RoomObjectDraw third,
         RoomObjectDraw cleared,
         int imageUpdates,
-        SoundEffectId sound,
+        SoundEffectId? sound,
         SoundRequestPriority soundPriority)
     {
         // Only the first frame plays the sound, and the cleared frame always lasts one image
         // update whatever imageUpdates is.
         TerrainChangeFrame[] frames =
         [
-            new TerrainChangeFrame(first, imageUpdates, Sound: sound) { SoundPriority = soundPriority },
+            new TerrainChangeFrame(first, imageUpdates, SoundBefore: sound) { SoundPriority = soundPriority },
             new TerrainChangeFrame(second, imageUpdates),
             new TerrainChangeFrame(third, imageUpdates),
-            new TerrainChangeFrame(cleared, ImageUpdates: 1)
+            new TerrainChangeFrame(cleared, Updates: 1)
         ];
         return new TerrainChange(1, frames);
     }

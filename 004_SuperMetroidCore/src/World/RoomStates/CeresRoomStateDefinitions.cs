@@ -18,23 +18,24 @@ public static partial class CeresRoomStateDefinitions
     /// pair. The name string repeats the property name, so rename both together.
     /// </summary>
     public static RoomStateSettings CeresElevatorDefault { get; } = new RoomStateSettings(
-        name: "CeresElevatorDefault",
-        level: RoomLevelDefinitions.CeresElevator,
-        graphics: RoomGraphicsSet.BlueCeresElevator,
-        music: new RoomMusic(
-            dataSet: MusicDataSet.Ceres,
-            track: RoomMusicTrack.Plays(MusicTrack.CeresStation)),
-        fx: RoomFxDefinitions.CeresElevator,
-        enemies: RoomEnemyPopulationDefinitions.CeresElevatorDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
-            x: BackgroundAxisScroll.FollowsForeground,
-            y: BackgroundAxisScroll.FollowsForeground,
-            source: RoomBackgroundSource.Level),
-        scrollDefinitions: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        mainBehavior: RoomMainBehavior.CeresElevatorShaft,
-        setupBehavior: RoomSetupBehavior.SpawnCeresHaze,
-        objectPopulation: RoomObjectPopulationDefinitions.CeresElevator,
-        libraryBackground: LibraryBackgroundDefinitions.Cleared)
+        Name: "CeresElevatorDefault",
+        Level: RoomLevelDefinitions.CeresElevator,
+        GraphicsSet: RoomGraphicsSet.BlueCeresElevator,
+        Music: new RoomMusic(
+            DataSet: MusicDataSet.Ceres,
+            Track: RoomMusicTrack.Plays(MusicTrack.CeresStation)),
+        Fx: RoomFxDefinitions.CeresElevator,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CeresElevatorDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
+            Horizontal: BackgroundAxisScroll.FollowsForeground,
+            Vertical: BackgroundAxisScroll.FollowsForeground,
+            Source: RoomBackgroundSource.Level),
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.CeresElevatorShaft,
+        SetupBehavior: RoomSetupBehavior.SpawnCeresHaze,
+        ObjectPopulation: RoomObjectPopulationDefinitions.CeresElevator,
+        Background: LibraryBackgroundDefinitions.Cleared)
     {
         // TurningFloor is set in the object initializer after the constructor runs, not passed as
         // an argument. States that leave it out keep whatever value the constructor gives it.
@@ -47,21 +48,22 @@ public static partial class CeresRoomStateDefinitions
     /// setup does not.
     /// </summary>
     public static RoomStateSettings CeresElevatorWhenAreaBossDead { get; } = new RoomStateSettings(
-        name: "CeresElevatorWhenAreaBossDead",
-        level: RoomLevelDefinitions.CeresElevator,
-        graphics: RoomGraphicsSet.WhiteCeresElevator,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.CeresElevator,
-        enemies: RoomEnemyPopulationDefinitions.CeresElevatorWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
-            x: BackgroundAxisScroll.FollowsForeground,
-            y: BackgroundAxisScroll.FollowsForeground,
-            source: RoomBackgroundSource.Level),
-        scrollDefinitions: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        mainBehavior: RoomMainBehavior.CeresElevatorShaft,
-        setupBehavior: RoomSetupBehavior.SealCeresElevatorDoorAndSpawnHaze,
-        objectPopulation: RoomObjectPopulationDefinitions.CeresElevator,
-        libraryBackground: LibraryBackgroundDefinitions.Cleared)
+        Name: "CeresElevatorWhenAreaBossDead",
+        Level: RoomLevelDefinitions.CeresElevator,
+        GraphicsSet: RoomGraphicsSet.WhiteCeresElevator,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.CeresElevator,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CeresElevatorWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
+            Horizontal: BackgroundAxisScroll.FollowsForeground,
+            Vertical: BackgroundAxisScroll.FollowsForeground,
+            Source: RoomBackgroundSource.Level),
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.CeresElevatorShaft,
+        SetupBehavior: RoomSetupBehavior.SealCeresElevatorDoorAndSpawnHaze,
+        ObjectPopulation: RoomObjectPopulationDefinitions.CeresElevator,
+        Background: LibraryBackgroundDefinitions.Cleared)
     {
         TurningFloor = RoomTurningFloor.ElevatorShaft,
     };
@@ -71,83 +73,87 @@ public static partial class CeresRoomStateDefinitions
     /// shifts it 192 pixels. The y axis is fixed, so the placed backdrop never moves vertically.
     /// </summary>
     public static RoomStateSettings FallingTileDefault { get; } = new RoomStateSettings(
-        name: "FallingTileDefault",
-        level: RoomLevelDefinitions.FallingTile,
-        graphics: RoomGraphicsSet.BlueCeres,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.FallingTileDefault,
-        enemies: RoomEnemyPopulationDefinitions.FallingTileDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
-            x: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
-            y: BackgroundAxisScroll.Fixed,
-            source: RoomBackgroundSource.Placed),
-        scrollDefinitions: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        mainBehavior: RoomMainBehavior.SpawnCeresPreElevatorHallFallingDebris,
-        setupBehavior: RoomSetupBehavior.SpawnCeresHaze,
-        objectPopulation: RoomObjectPopulationDefinitions.FallingTile,
-        libraryBackground: LibraryBackgroundDefinitions.CeresCapsuleHall);
+        Name: "FallingTileDefault",
+        Level: RoomLevelDefinitions.FallingTile,
+        GraphicsSet: RoomGraphicsSet.BlueCeres,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.FallingTileDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.FallingTileDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
+            Horizontal: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
+            Vertical: BackgroundAxisScroll.Fixed,
+            Source: RoomBackgroundSource.Placed),
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.SpawnCeresPreElevatorHallFallingDebris,
+        SetupBehavior: RoomSetupBehavior.SpawnCeresHaze,
+        ObjectPopulation: RoomObjectPopulationDefinitions.FallingTile,
+        Background: LibraryBackgroundDefinitions.CeresCapsuleHall);
 
     /// <summary>
     /// Scrolling, behaviours, objects and backdrop match the default state. Only graphics, fx and
     /// enemies change.
     /// </summary>
     public static RoomStateSettings FallingTileWhenAreaBossDead { get; } = new RoomStateSettings(
-        name: "FallingTileWhenAreaBossDead",
-        level: RoomLevelDefinitions.FallingTile,
-        graphics: RoomGraphicsSet.WhiteCeres,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.FallingTileWhenAreaBossDead,
-        enemies: RoomEnemyPopulationDefinitions.FallingTileWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
-            x: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
-            y: BackgroundAxisScroll.Fixed,
-            source: RoomBackgroundSource.Placed),
-        scrollDefinitions: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        mainBehavior: RoomMainBehavior.SpawnCeresPreElevatorHallFallingDebris,
-        setupBehavior: RoomSetupBehavior.SpawnCeresHaze,
-        objectPopulation: RoomObjectPopulationDefinitions.FallingTile,
-        libraryBackground: LibraryBackgroundDefinitions.CeresCapsuleHall);
+        Name: "FallingTileWhenAreaBossDead",
+        Level: RoomLevelDefinitions.FallingTile,
+        GraphicsSet: RoomGraphicsSet.WhiteCeres,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.FallingTileWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.FallingTileWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
+            Horizontal: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
+            Vertical: BackgroundAxisScroll.Fixed,
+            Source: RoomBackgroundSource.Placed),
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.SpawnCeresPreElevatorHallFallingDebris,
+        SetupBehavior: RoomSetupBehavior.SpawnCeresHaze,
+        ObjectPopulation: RoomObjectPopulationDefinitions.FallingTile,
+        Background: LibraryBackgroundDefinitions.CeresCapsuleHall);
 
     /// <summary>
     /// Parallax is on the y axis at 1/4, so a 256-pixel vertical move shifts the background 64
     /// pixels. The x axis stays fixed.
     /// </summary>
     public static RoomStateSettings MagnetStairsDefault { get; } = new RoomStateSettings(
-        name: "MagnetStairsDefault",
-        level: RoomLevelDefinitions.MagnetStairs,
-        graphics: RoomGraphicsSet.BlueCeres,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.MagnetStairsDefault,
-        enemies: RoomEnemyPopulationDefinitions.MagnetStairsDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
-            x: BackgroundAxisScroll.Fixed,
-            y: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(1, 4)),
-            source: RoomBackgroundSource.Placed),
-        scrollDefinitions: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        mainBehavior: RoomMainBehavior.None,
-        setupBehavior: RoomSetupBehavior.SpawnCeresHaze,
-        objectPopulation: RoomObjectPopulationDefinitions.MagnetStairs,
-        libraryBackground: LibraryBackgroundDefinitions.CeresCapsuleHall);
+        Name: "MagnetStairsDefault",
+        Level: RoomLevelDefinitions.MagnetStairs,
+        GraphicsSet: RoomGraphicsSet.BlueCeres,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.MagnetStairsDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.MagnetStairsDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
+            Horizontal: BackgroundAxisScroll.Fixed,
+            Vertical: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(1, 4)),
+            Source: RoomBackgroundSource.Placed),
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        SetupBehavior: RoomSetupBehavior.SpawnCeresHaze,
+        ObjectPopulation: RoomObjectPopulationDefinitions.MagnetStairs,
+        Background: LibraryBackgroundDefinitions.CeresCapsuleHall);
 
     /// <summary>
     /// The y parallax here is 3/4, so a 256-pixel vertical move shifts the background 192 pixels.
     /// </summary>
     public static RoomStateSettings MagnetStairsWhenAreaBossDead { get; } = new RoomStateSettings(
-        name: "MagnetStairsWhenAreaBossDead",
-        level: RoomLevelDefinitions.MagnetStairs,
-        graphics: RoomGraphicsSet.WhiteCeres,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.MagnetStairsWhenAreaBossDead,
-        enemies: RoomEnemyPopulationDefinitions.MagnetStairsWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
-            x: BackgroundAxisScroll.Fixed,
-            y: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
-            source: RoomBackgroundSource.Placed),
-        scrollDefinitions: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        mainBehavior: RoomMainBehavior.None,
-        setupBehavior: RoomSetupBehavior.SpawnCeresHaze,
-        objectPopulation: RoomObjectPopulationDefinitions.MagnetStairs,
-        libraryBackground: LibraryBackgroundDefinitions.CeresCapsuleHall);
+        Name: "MagnetStairsWhenAreaBossDead",
+        Level: RoomLevelDefinitions.MagnetStairs,
+        GraphicsSet: RoomGraphicsSet.WhiteCeres,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.MagnetStairsWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.MagnetStairsWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
+            Horizontal: BackgroundAxisScroll.Fixed,
+            Vertical: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
+            Source: RoomBackgroundSource.Placed),
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        SetupBehavior: RoomSetupBehavior.SpawnCeresHaze,
+        ObjectPopulation: RoomObjectPopulationDefinitions.MagnetStairs,
+        Background: LibraryBackgroundDefinitions.CeresCapsuleHall);
 
     /// <summary>
     /// No libraryBackground is passed, so this state takes the constructor's default for it. X
@@ -155,74 +161,78 @@ public static partial class CeresRoomStateDefinitions
     /// comes from the level data rather than a placed backdrop.
     /// </summary>
     public static RoomStateSettings DeadScientistDefault { get; } = new RoomStateSettings(
-        name: "DeadScientistDefault",
-        level: RoomLevelDefinitions.DeadScientist,
-        graphics: RoomGraphicsSet.BlueCeres,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.DeadScientistDefault,
-        enemies: RoomEnemyPopulationDefinitions.DeadScientistDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
-            x: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
-            y: BackgroundAxisScroll.FollowsForeground,
-            source: RoomBackgroundSource.Level),
-        scrollDefinitions: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        mainBehavior: RoomMainBehavior.None,
-        setupBehavior: RoomSetupBehavior.SpawnCeresHaze,
-        objectPopulation: RoomObjectPopulationDefinitions.DeadScientist);
+        Name: "DeadScientistDefault",
+        Level: RoomLevelDefinitions.DeadScientist,
+        GraphicsSet: RoomGraphicsSet.BlueCeres,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.DeadScientistDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.DeadScientistDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
+            Horizontal: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
+            Vertical: BackgroundAxisScroll.FollowsForeground,
+            Source: RoomBackgroundSource.Level),
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        SetupBehavior: RoomSetupBehavior.SpawnCeresHaze,
+        ObjectPopulation: RoomObjectPopulationDefinitions.DeadScientist);
 
     /// <summary>
     /// This state also omits libraryBackground and uses the same level-sourced, half-parallax
     /// scrolling as the default.
     /// </summary>
     public static RoomStateSettings DeadScientistWhenAreaBossDead { get; } = new RoomStateSettings(
-        name: "DeadScientistWhenAreaBossDead",
-        level: RoomLevelDefinitions.DeadScientist,
-        graphics: RoomGraphicsSet.WhiteCeres,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.DeadScientistWhenAreaBossDead,
-        enemies: RoomEnemyPopulationDefinitions.DeadScientistWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
-            x: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
-            y: BackgroundAxisScroll.FollowsForeground,
-            source: RoomBackgroundSource.Level),
-        scrollDefinitions: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        mainBehavior: RoomMainBehavior.None,
-        setupBehavior: RoomSetupBehavior.SpawnCeresHaze,
-        objectPopulation: RoomObjectPopulationDefinitions.DeadScientist);
+        Name: "DeadScientistWhenAreaBossDead",
+        Level: RoomLevelDefinitions.DeadScientist,
+        GraphicsSet: RoomGraphicsSet.WhiteCeres,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.DeadScientistWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.DeadScientistWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
+            Horizontal: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
+            Vertical: BackgroundAxisScroll.FollowsForeground,
+            Source: RoomBackgroundSource.Level),
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        SetupBehavior: RoomSetupBehavior.SpawnCeresHaze,
+        ObjectPopulation: RoomObjectPopulationDefinitions.DeadScientist);
 
     public static RoomStateSettings CeresRidleyHallwayDefault { get; } = new RoomStateSettings(
-        name: "CeresRidleyHallwayDefault",
-        level: RoomLevelDefinitions.CeresRidleyHallway,
-        graphics: RoomGraphicsSet.BlueCeres,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.CeresRidleyHallwayDefault,
-        enemies: RoomEnemyPopulationDefinitions.CeresRidleyHallwayDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
-            x: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
-            y: BackgroundAxisScroll.Fixed,
-            source: RoomBackgroundSource.Placed),
-        scrollDefinitions: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        mainBehavior: RoomMainBehavior.None,
-        setupBehavior: RoomSetupBehavior.SpawnCeresHaze,
-        objectPopulation: RoomObjectPopulationDefinitions.CeresRidleyHallway,
-        libraryBackground: LibraryBackgroundDefinitions.CeresCapsuleHall);
+        Name: "CeresRidleyHallwayDefault",
+        Level: RoomLevelDefinitions.CeresRidleyHallway,
+        GraphicsSet: RoomGraphicsSet.BlueCeres,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.CeresRidleyHallwayDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CeresRidleyHallwayDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
+            Horizontal: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
+            Vertical: BackgroundAxisScroll.Fixed,
+            Source: RoomBackgroundSource.Placed),
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        SetupBehavior: RoomSetupBehavior.SpawnCeresHaze,
+        ObjectPopulation: RoomObjectPopulationDefinitions.CeresRidleyHallway,
+        Background: LibraryBackgroundDefinitions.CeresCapsuleHall);
 
     public static RoomStateSettings CeresRidleyHallwayWhenAreaBossDead { get; } = new RoomStateSettings(
-        name: "CeresRidleyHallwayWhenAreaBossDead",
-        level: RoomLevelDefinitions.CeresRidleyHallway,
-        graphics: RoomGraphicsSet.WhiteCeres,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.CeresRidleyHallwayWhenAreaBossDead,
-        enemies: RoomEnemyPopulationDefinitions.CeresRidleyHallwayWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
-            x: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
-            y: BackgroundAxisScroll.Fixed,
-            source: RoomBackgroundSource.Placed),
-        scrollDefinitions: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        mainBehavior: RoomMainBehavior.None,
-        setupBehavior: RoomSetupBehavior.SpawnCeresHaze,
-        objectPopulation: RoomObjectPopulationDefinitions.CeresRidleyHallway,
-        libraryBackground: LibraryBackgroundDefinitions.CeresCapsuleHall);
+        Name: "CeresRidleyHallwayWhenAreaBossDead",
+        Level: RoomLevelDefinitions.CeresRidleyHallway,
+        GraphicsSet: RoomGraphicsSet.WhiteCeres,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.CeresRidleyHallwayWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CeresRidleyHallwayWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
+            Horizontal: BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
+            Vertical: BackgroundAxisScroll.Fixed,
+            Source: RoomBackgroundSource.Placed),
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        SetupBehavior: RoomSetupBehavior.SpawnCeresHaze,
+        ObjectPopulation: RoomObjectPopulationDefinitions.CeresRidleyHallway,
+        Background: LibraryBackgroundDefinitions.CeresCapsuleHall);
 
     /// <summary>
     /// The battle data set is loaded with the track silenced, so entering this room stops the music
@@ -230,22 +240,23 @@ public static partial class CeresRoomStateDefinitions
     /// foreground on both axes.
     /// </summary>
     public static RoomStateSettings CeresRidleyDefault { get; } = new RoomStateSettings(
-        name: "CeresRidleyDefault",
-        level: RoomLevelDefinitions.CeresRidley,
-        graphics: RoomGraphicsSet.BlueCeresRidley,
-        music: new RoomMusic(
-            dataSet: MusicDataSet.RidleyAndDraygonBattles,
-            track: RoomMusicTrack.Silenced),
-        fx: RoomFxDefinitions.CeresRidleyDefault,
-        enemies: RoomEnemyPopulationDefinitions.CeresRidleyDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
-            x: BackgroundAxisScroll.FollowsForeground,
-            y: BackgroundAxisScroll.FollowsForeground,
-            source: RoomBackgroundSource.Level),
-        scrollDefinitions: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        mainBehavior: RoomMainBehavior.CeresRidleyGetaway,
-        setupBehavior: RoomSetupBehavior.SpawnCeresHaze,
-        objectPopulation: RoomObjectPopulationDefinitions.CeresRidley)
+        Name: "CeresRidleyDefault",
+        Level: RoomLevelDefinitions.CeresRidley,
+        GraphicsSet: RoomGraphicsSet.BlueCeresRidley,
+        Music: new RoomMusic(
+            DataSet: MusicDataSet.RidleyAndDraygonBattles,
+            Track: RoomMusicTrack.Silenced),
+        Fx: RoomFxDefinitions.CeresRidleyDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CeresRidleyDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
+            Horizontal: BackgroundAxisScroll.FollowsForeground,
+            Vertical: BackgroundAxisScroll.FollowsForeground,
+            Source: RoomBackgroundSource.Level),
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.CeresRidleyGetaway,
+        SetupBehavior: RoomSetupBehavior.SpawnCeresHaze,
+        ObjectPopulation: RoomObjectPopulationDefinitions.CeresRidley)
     {
         TurningFloor = RoomTurningFloor.RidleyGetaway,
     };
@@ -255,18 +266,19 @@ public static partial class CeresRoomStateDefinitions
     /// playing continues.
     /// </summary>
     public static RoomStateSettings CeresRidleyWhenAreaBossDead { get; } = new RoomStateSettings(
-        name: "CeresRidleyWhenAreaBossDead",
-        level: RoomLevelDefinitions.CeresRidley,
-        graphics: RoomGraphicsSet.WhiteCeresRidley,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.CeresRidleyWhenAreaBossDead,
-        enemies: RoomEnemyPopulationDefinitions.CeresRidleyWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
-            x: BackgroundAxisScroll.FollowsForeground,
-            y: BackgroundAxisScroll.FollowsForeground,
-            source: RoomBackgroundSource.Level),
-        scrollDefinitions: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        mainBehavior: RoomMainBehavior.CeresRidleyGetaway,
-        setupBehavior: RoomSetupBehavior.SpawnCeresHaze,
-        objectPopulation: RoomObjectPopulationDefinitions.CeresRidley);
+        Name: "CeresRidleyWhenAreaBossDead",
+        Level: RoomLevelDefinitions.CeresRidley,
+        GraphicsSet: RoomGraphicsSet.WhiteCeresRidley,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.CeresRidleyWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CeresRidleyWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
+            Horizontal: BackgroundAxisScroll.FollowsForeground,
+            Vertical: BackgroundAxisScroll.FollowsForeground,
+            Source: RoomBackgroundSource.Level),
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.CeresRidleyGetaway,
+        SetupBehavior: RoomSetupBehavior.SpawnCeresHaze,
+        ObjectPopulation: RoomObjectPopulationDefinitions.CeresRidley);
 }

@@ -27,15 +27,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: new RoomMusic(MusicDataSet.EmptyCrateria, RoomMusicTrack.Plays(MusicTrack.CrateriaArrival)),
         Fx: Fx.RoomFxDefinitions.LandingSiteRain,
-        Population: RoomEnemyPopulationDefinitions.LandingSiteBeforeTimebomb,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.LandingSiteBeforeTimebomb,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(1, 2)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.Fixed,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.LandingSite,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.LandingSite,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.ScrollingSkyLand,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.LandingSiteBeforeTimebomb,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.LandingSiteBeforeTimebomb,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.ScrollingSkyLandingSite,
         SetupBehavior: RoomSetupBehavior.SpawnScrollingSkyBands);
 
@@ -50,15 +50,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: new RoomMusic(MusicDataSet.EmptyCrateria, RoomMusicTrack.Plays(MusicTrack.CrateriaArrivalZebesAwake)),
         Fx: Fx.RoomFxDefinitions.LandingSiteRain,
-        Population: RoomEnemyPopulationDefinitions.LandingSiteBeforeTimebomb,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.LandingSiteBeforeTimebomb,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(1, 2)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.Fixed,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.LandingSite,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.LandingSite,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.ScrollingSkyLand,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.LandingSiteBeforeTimebomb,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.LandingSiteBeforeTimebomb,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.ScrollingSkyLandingSite,
         SetupBehavior: RoomSetupBehavior.SpawnScrollingSkyBands);
 
@@ -73,15 +73,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: new RoomMusic(MusicDataSet.UpperCrateria, RoomMusicTrack.Plays(MusicTrack.SamusTheme)),
         Fx: Fx.RoomFxDefinitions.LandingSiteWithPowerBombs,
-        Population: RoomEnemyPopulationDefinitions.LandingSiteBeforeTimebomb,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.LandingSiteBeforeTimebomb,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(1, 2)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.Fixed,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.LandingSite,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.LandingSite,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.ScrollingSkyLand,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.LandingSiteBeforeTimebomb,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.LandingSiteBeforeTimebomb,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.ScrollingSkyLandingSite,
         SetupBehavior: RoomSetupBehavior.SpawnScrollingSkyBands);
 
@@ -101,15 +101,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.LandingSiteWhenZebesTimebombSet,
-        Population: RoomEnemyPopulationDefinitions.LandingSiteWhenZebesTimebombSet,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.LandingSiteWhenZebesTimebombSet,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(1, 2)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.Fixed,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.LandingSite,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.LandingSite,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.ScrollingSkyLandWithEscapeExplosions,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.LandingSiteWhenZebesTimebombSet,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.LandingSiteWhenZebesTimebombSet,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.ScrollingSkyLandingSite,
         SetupBehavior: RoomSetupBehavior.LandSkyWithLandingSiteQuake);
 
@@ -123,15 +123,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.GauntletEntrance,
-        Population: RoomEnemyPopulationDefinitions.GauntletEntrance,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.GauntletEntrance,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.GauntletEntrance,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.GauntletEntrance,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaHorizontalPatternRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -145,15 +145,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: new RoomMusic(MusicDataSet.LowerCrateria, RoomMusicTrack.Plays(MusicTrack.LowerCrateria)),
         Fx: Fx.RoomFxDefinitions.GauntletEntrance,
-        Population: RoomEnemyPopulationDefinitions.GauntletEntrance,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.GauntletEntrance,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.GauntletEntrance,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.GauntletEntrance,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaHorizontalPatternRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -167,15 +167,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.ParlorDefault,
-        Population: RoomEnemyPopulationDefinitions.ParlorDefault,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ParlorDefault,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.Parlor,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.Parlor,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ParlorBeforeTimebomb,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ParlorBeforeTimebomb,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -189,15 +189,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: new RoomMusic(MusicDataSet.LowerCrateria, RoomMusicTrack.Plays(MusicTrack.LowerCrateria)),
         Fx: Fx.RoomFxDefinitions.ParlorWhenZebesAwake,
-        Population: RoomEnemyPopulationDefinitions.ParlorWhenZebesAwake,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ParlorWhenZebesAwake,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.Parlor,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.Parlor,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ParlorBeforeTimebomb,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ParlorBeforeTimebomb,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -213,15 +213,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.ParlorWhenZebesTimebombSet,
-        Population: RoomEnemyPopulationDefinitions.ParlorWhenZebesTimebombSet,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ParlorWhenZebesTimebombSet,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.Parlor,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.Parlor,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.ShakeScreenWithRandomExplosions,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ParlorWhenZebesTimebombSet,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ParlorWhenZebesTimebombSet,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaRocks,
         SetupBehavior: RoomSetupBehavior.OpenRescuedAnimalsPassageAndQuake);
 
@@ -231,15 +231,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.CrateriaPowerBombs,
-        Population: RoomEnemyPopulationDefinitions.CrateriaPowerBombs,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CrateriaPowerBombs,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.CrateriaPowerBombs,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.CrateriaPowerBombs,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.ScrollingSkyLand,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrateriaPowerBombs,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrateriaPowerBombs,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -255,15 +255,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.SaveStation,
         Music: new RoomMusic(MusicDataSet.LowerCrateria, RoomMusicTrack.Plays(MusicTrack.LowerCrateria)),
         Fx: Fx.RoomFxDefinitions.CrateriaSave,
-        Population: RoomEnemyPopulationDefinitions.CrateriaSave,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CrateriaSave,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.FollowsForeground,
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.FollowsForeground,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Level),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Level),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrateriaSave,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrateriaSave,
         Background: null,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -278,15 +278,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: new RoomMusic(MusicDataSet.UpperCrateria, RoomMusicTrack.Plays(MusicTrack.SamusTheme)),
         Fx: Fx.RoomFxDefinitions.WestOcean,
-        Population: RoomEnemyPopulationDefinitions.WestOcean,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WestOcean,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(1, 2)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.Fixed,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.WestOcean,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.WestOcean,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.ScrollingSkyOcean,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.WestOcean,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.WestOcean,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.ScrollingSkyWestOcean,
         SetupBehavior: RoomSetupBehavior.SpawnScrollingSkyBands);
 
@@ -296,15 +296,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.BowlingAlleyPath,
-        Population: RoomEnemyPopulationDefinitions.BowlingAlleyPath,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.BowlingAlleyPath,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.BowlingAlleyPath,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.BowlingAlleyPath,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaHorizontalPatternRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -318,15 +318,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: new RoomMusic(null, RoomMusicTrack.PlaysAreaTheme),
         Fx: Fx.RoomFxDefinitions.CrateriaKihunters,
-        Population: RoomEnemyPopulationDefinitions.CrateriaKihunter,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CrateriaKihunter,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.CrateriaKihunter,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.CrateriaKihunter,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrateriaKihunter,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrateriaKihunter,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -340,15 +340,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(MusicDataSet.LowerCrateria, RoomMusicTrack.Plays(MusicTrack.Elevator)),
         Fx: Fx.RoomFxDefinitions.ForgottenHighwayElevator,
-        Population: RoomEnemyPopulationDefinitions.ForgottenHighwayElevator,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ForgottenHighwayElevator,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.ForgottenHighwayElevator,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.ForgottenHighwayElevator,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ForgottenHighwayElevator,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ForgottenHighwayElevator,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaElevator,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -362,15 +362,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: new RoomMusic(MusicDataSet.UpperCrateria, RoomMusicTrack.Plays(MusicTrack.SamusTheme)),
         Fx: Fx.RoomFxDefinitions.EastOcean,
-        Population: RoomEnemyPopulationDefinitions.EastOcean,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.EastOcean,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(1, 2)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.Fixed,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.EastOcean,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.EastOcean,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.ScrollingSkyOcean,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.EastOcean,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.EastOcean,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.ScrollingSkyEastOcean,
         SetupBehavior: RoomSetupBehavior.SpawnScrollingSkyBands);
 
@@ -383,15 +383,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.ForgottenHighwayKagos,
-        Population: RoomEnemyPopulationDefinitions.ForgottenHighwayKagos,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ForgottenHighwayKagos,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.AllOpen,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.AllOpen,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ForgottenHighwayKagos,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ForgottenHighwayKagos,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaVerticalPatternRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -401,15 +401,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.CrabMaze,
-        Population: RoomEnemyPopulationDefinitions.CrabMaze,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CrabMaze,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.AllOpen,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.AllOpen,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrabMaze,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrabMaze,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -423,15 +423,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: new RoomMusic(null, RoomMusicTrack.PlaysAreaTheme),
         Fx: Fx.RoomFxDefinitions.ForgottenHighwayElbow,
-        Population: RoomEnemyPopulationDefinitions.ForgottenHighwayElbow,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ForgottenHighwayElbow,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.ForgottenHighwayElbow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.ForgottenHighwayElbow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ForgottenHighwayElbow,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ForgottenHighwayElbow,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaVerticalPatternRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -445,15 +445,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.CrateriaTube,
-        Population: RoomEnemyPopulationDefinitions.CrateriaTube,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CrateriaTube,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.FollowsForeground,
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.FollowsForeground,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Level),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Level),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrateriaTube,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrateriaTube,
         Background: null,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -463,15 +463,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.Moat,
-        Population: RoomEnemyPopulationDefinitions.Moat,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.Moat,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.Moat,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.Moat,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -485,15 +485,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
         Fx: Fx.RoomFxDefinitions.RedBrinstarElevator,
-        Population: RoomEnemyPopulationDefinitions.RedBrinstarElevator,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.RedBrinstarElevator,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.RedBrinstarElevator,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.RedBrinstarElevator,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.RedBrinstarElevator,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.RedBrinstarElevator,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaElevator,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -503,15 +503,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.GauntletEnergyTank,
-        Population: RoomEnemyPopulationDefinitions.GauntletEnergyTank,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.GauntletEnergyTank,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.GauntletEnergyTank,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.GauntletEnergyTank,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.GauntletEnergyTank,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.GauntletEnergyTank,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaHorizontalPatternRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -526,15 +526,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.UpperCrateria,
         Music: new RoomMusic(MusicDataSet.UpperCrateria, RoomMusicTrack.Plays(MusicTrack.SamusTheme)),
         Fx: Fx.RoomFxDefinitions.PreBowling,
-        Population: RoomEnemyPopulationDefinitions.PreBowling,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.PreBowling,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(1, 2)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.Fixed,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.ScrollingSkyOcean,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.PreBowling,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.PreBowling,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.ScrollingSkyPreBowling,
         SetupBehavior: RoomSetupBehavior.SpawnScrollingSkyBands);
 
@@ -548,15 +548,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.OldTourian,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.ClimbDefault,
-        Population: RoomEnemyPopulationDefinitions.ClimbDefault,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ClimbDefault,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.Climb,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.Climb,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ClimbBeforeTimebomb,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ClimbBeforeTimebomb,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaMechanical,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -571,15 +571,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(MusicDataSet.LowerCrateria, RoomMusicTrack.Plays(MusicTrack.LowerCrateria)),
         Fx: Fx.RoomFxDefinitions.ClimbWhenZebesAwake,
-        Population: RoomEnemyPopulationDefinitions.ClimbWhenZebesAwake,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ClimbWhenZebesAwake,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.Climb,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.Climb,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ClimbBeforeTimebomb,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ClimbBeforeTimebomb,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaMechanical,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -596,15 +596,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(MusicDataSet.RidleyAndDraygonBattles, RoomMusicTrack.Plays(MusicTrack.Escape)),
         Fx: Fx.RoomFxDefinitions.ClimbWhenZebesTimebombSet,
-        Population: RoomEnemyPopulationDefinitions.ClimbWhenZebesTimebombSet,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ClimbWhenZebesTimebombSet,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.Climb,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.Climb,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.ShakeScreenWithRandomExplosions,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ClimbWhenZebesTimebombSet,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ClimbWhenZebesTimebombSet,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaMechanical,
         SetupBehavior: RoomSetupBehavior.AutoDestroyWallDuringEscape);
 
@@ -617,15 +617,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.OldTourian,
         Music: new RoomMusic(null, RoomMusicTrack.PlaysAreaTheme),
         Fx: Fx.RoomFxDefinitions.PitDefault,
-        Population: RoomEnemyPopulationDefinitions.PitDefault,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.PitDefault,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.Pit,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.Pit,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.PitDefault,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.PitDefault,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaMechanical,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -641,15 +641,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(MusicDataSet.LowerCrateria, RoomMusicTrack.Plays(MusicTrack.LowerCrateria)),
         Fx: Fx.RoomFxDefinitions.PitWithMorphBallAndMissiles,
-        Population: RoomEnemyPopulationDefinitions.PitWithMorphBallAndMissiles,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.PitWithMorphBallAndMissiles,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.Pit,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.Pit,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.PitWithMorphBallAndMissiles,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.PitWithMorphBallAndMissiles,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaMechanical,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -663,15 +663,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(MusicDataSet.EmptyCrateria, RoomMusicTrack.Plays(MusicTrack.CrateriaArrival)),
         Fx: Fx.RoomFxDefinitions.ElevatorToBlueBrinstarDefault,
-        Population: RoomEnemyPopulationDefinitions.ElevatorToBlueBrinstar,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ElevatorToBlueBrinstar,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.FollowsForeground,
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.FollowsForeground,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Level),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.ElevatorToBlueBrinstar,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Level),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.ElevatorToBlueBrinstar,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ElevatorToBlueBrinstar,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ElevatorToBlueBrinstar,
         Background: null,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -685,15 +685,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
         Fx: Fx.RoomFxDefinitions.ElevatorToBlueBrinstarWithMorphBallAndMissiles,
-        Population: RoomEnemyPopulationDefinitions.ElevatorToBlueBrinstar,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ElevatorToBlueBrinstar,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.FollowsForeground,
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.FollowsForeground,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Level),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.ElevatorToBlueBrinstar,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Level),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.ElevatorToBlueBrinstar,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ElevatorToBlueBrinstar,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.ElevatorToBlueBrinstar,
         Background: null,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -708,15 +708,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(MusicDataSet.RidleyAndDraygonBattles, RoomMusicTrack.Plays(MusicTrack.Elevator)),
         Fx: Fx.RoomFxDefinitions.BombTorizo,
-        Population: RoomEnemyPopulationDefinitions.BombTorizoBeforeTimebomb,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.BombTorizoBeforeTimebomb,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.BombTorizoBeforeTimebomb,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.BombTorizoBeforeTimebomb,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaMechanical,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -731,15 +731,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
         Fx: Fx.RoomFxDefinitions.BombTorizo,
-        Population: RoomEnemyPopulationDefinitions.BombTorizoBeforeTimebomb,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.BombTorizoBeforeTimebomb,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.BombTorizoBeforeTimebomb,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.BombTorizoBeforeTimebomb,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaMechanical,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -756,15 +756,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.BombTorizoWhenZebesTimebombSet,
-        Population: RoomEnemyPopulationDefinitions.BombTorizoWhenZebesTimebombSet,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.BombTorizoWhenZebesTimebombSet,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: Rooms.Xray.XrayRoomOverlayDefinitions.BombTorizoAnimalEscapeBlocks,
         MainBehavior: RoomMainBehavior.ShakeScreenWithRandomExplosions,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.BombTorizoWhenZebesTimebombSet,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.BombTorizoWhenZebesTimebombSet,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaMechanical,
         SetupBehavior: RoomSetupBehavior.TurnWallIntoShotBlocksDuringEscape);
 
@@ -778,15 +778,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(MusicDataSet.LowerCrateria, RoomMusicTrack.Plays(MusicTrack.LowerCrateria)),
         Fx: Fx.RoomFxDefinitions.Flyway,
-        Population: RoomEnemyPopulationDefinitions.FlywayBeforeTimebomb,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.FlywayBeforeTimebomb,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FlywayBeforeTimebomb,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FlywayBeforeTimebomb,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaBrickRoomWallArtDark,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -800,15 +800,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(MusicDataSet.LowerCrateria, RoomMusicTrack.Plays(MusicTrack.LowerCrateria)),
         Fx: Fx.RoomFxDefinitions.Flyway,
-        Population: RoomEnemyPopulationDefinitions.FlywayBeforeTimebomb,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.FlywayBeforeTimebomb,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FlywayBeforeTimebomb,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FlywayBeforeTimebomb,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaBrickRoomWallArtDark,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -824,15 +824,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(MusicDataSet.RidleyAndDraygonBattles, RoomMusicTrack.Plays(MusicTrack.Escape)),
         Fx: Fx.RoomFxDefinitions.FlywayWhenZebesTimebombSet,
-        Population: RoomEnemyPopulationDefinitions.FlywayWhenZebesTimebombSet,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.FlywayWhenZebesTimebombSet,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.ShakeScreenWithRandomExplosions,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FlywayWhenZebesTimebombSet,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FlywayWhenZebesTimebombSet,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaBrickRoomWallArtDark,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -846,15 +846,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.NoEffect,
-        Population: RoomEnemyPopulationDefinitions.PreMapFlyway,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.PreMapFlyway,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.PreMapFlyway,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.PreMapFlyway,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaBrickRoomWallArt,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -864,15 +864,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.NoEffect,
-        Population: RoomEnemyPopulationDefinitions.Terminator,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.Terminator,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.Terminator,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.Terminator,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaPurpleRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -887,15 +887,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(MusicDataSet.LowerCrateria, RoomMusicTrack.Plays(MusicTrack.Elevator)),
         Fx: Fx.RoomFxDefinitions.NoEffect,
-        Population: RoomEnemyPopulationDefinitions.GreenBrinstarElevator,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.GreenBrinstarElevator,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.FollowsForeground,
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.FollowsForeground,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Level),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.GreenBrinstarElevator,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Level),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.GreenBrinstarElevator,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.GreenBrinstarElevator,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.GreenBrinstarElevator,
         Background: null,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -908,15 +908,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(null, RoomMusicTrack.PlaysAreaTheme),
         Fx: Fx.RoomFxDefinitions.NoEffect,
-        Population: RoomEnemyPopulationDefinitions.LowerMushrooms,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.LowerMushrooms,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.LowerMushrooms,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.LowerMushrooms,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaPurpleRocks,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -931,15 +931,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.MapStatues,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.NoEffect,
-        Population: RoomEnemyPopulationDefinitions.CrateriaMap,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CrateriaMap,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.FollowsForeground,
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.FollowsForeground,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Level),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Level),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrateriaMap,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrateriaMap,
         Background: null,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -954,15 +954,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: new RoomMusic(null, RoomMusicTrack.PlaysAreaTheme),
         Fx: Fx.RoomFxDefinitions.NoEffect,
-        Population: RoomEnemyPopulationDefinitions.GreenPiratesShaft,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.GreenPiratesShaft,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.Fixed,
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.GreenPiratesShaft,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.GreenPiratesShaft,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.GreenPiratesShaft,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.GreenPiratesShaft,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaBrickRoom,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -972,15 +972,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.CrateriaSuper,
-        Population: RoomEnemyPopulationDefinitions.CrateriaSuper,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.CrateriaSuper,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.CrateriaSuper,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.CrateriaSuper,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrateriaSuper,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.CrateriaSuper,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaMechanical,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -994,15 +994,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.FinalMissileBombwayDefault,
-        Population: RoomEnemyPopulationDefinitions.FinalMissileBombwayDefault,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.FinalMissileBombwayDefault,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.FinalMissileBombway,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.FinalMissileBombway,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FinalMissileBombwayDefault,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FinalMissileBombwayDefault,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaBrickRoom,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -1016,15 +1016,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.FinalMissileBombwayWhenZebesAwake,
-        Population: RoomEnemyPopulationDefinitions.FinalMissileBombwayWhenZebesAwake,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.FinalMissileBombwayWhenZebesAwake,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.FinalMissileBombway,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.FinalMissileBombway,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FinalMissileBombwayWhenZebesAwake,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FinalMissileBombwayWhenZebesAwake,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaBrickRoom,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -1038,15 +1038,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.FinalMissileDefault,
-        Population: RoomEnemyPopulationDefinitions.FinalMissileDefault,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.FinalMissileDefault,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.FinalMissile,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.FinalMissile,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FinalMissileDefault,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FinalMissileDefault,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaMechanical,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -1060,15 +1060,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.LowerCrateria,
         Music: RoomMusic.Inherited,
         Fx: Fx.RoomFxDefinitions.FinalMissileWhenZebesAwake,
-        Population: RoomEnemyPopulationDefinitions.FinalMissileWhenZebesAwake,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.FinalMissileWhenZebesAwake,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.FinalMissile,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.FinalMissile,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FinalMissileWhenZebesAwake,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.FinalMissileWhenZebesAwake,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.CrateriaMechanical,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -1082,15 +1082,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.StatuesHall,
         Music: new RoomMusic(null, RoomMusicTrack.Plays(MusicTrack.StatueHall)),
         Fx: Fx.RoomFxDefinitions.StatuesHallway,
-        Population: RoomEnemyPopulationDefinitions.StatuesHallway,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.StatuesHallway,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(3, 4)),
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.StatuesHallway,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.StatuesHallway,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.StatuesHallwayGreyTowerBrick,
         SetupBehavior: RoomSetupBehavior.None);
 
@@ -1106,15 +1106,15 @@ public static partial class CrateriaRoomStateDefinitions
         GraphicsSet: Rooms.LevelData.RoomGraphicsSet.MapStatues,
         Music: new RoomMusic(MusicDataSet.LowerCrateria, RoomMusicTrack.Plays(MusicTrack.TourianStatues)),
         Fx: Fx.RoomFxDefinitions.Statues,
-        Population: RoomEnemyPopulationDefinitions.Statues,
-        BackgroundScroll: new Rooms.Scrolling.BackgroundScrollModes(
+        EnemyPopulation: RoomEnemyPopulationDefinitions.Statues,
+        BackgroundScrollModes: new Rooms.Scrolling.BackgroundScrollModes(
             Horizontal: Rooms.Scrolling.BackgroundAxisScroll.ParallaxAt(Rooms.Scrolling.ParallaxRate.Of(1, 2)),
             Vertical: Rooms.Scrolling.BackgroundAxisScroll.Fixed,
-            BackgroundSource: Rooms.Scrolling.RoomBackgroundSource.Placed),
-        ScrollDefinition: Rooms.Scrolling.RoomScrollDefinitions.Statues,
+            Source: Rooms.Scrolling.RoomBackgroundSource.Placed),
+        Scroll: Rooms.Scrolling.RoomScrollDefinitions.Statues,
         XrayOverlay: null,
         MainBehavior: RoomMainBehavior.None,
-        BeforeMainActivity: Rooms.RoomObjects.RoomObjectPopulationDefinitions.Statues,
+        ObjectPopulation: Rooms.RoomObjects.RoomObjectPopulationDefinitions.Statues,
         Background: Rooms.Backgrounds.LibraryBackgroundDefinitions.TourianStatues,
         SetupBehavior: RoomSetupBehavior.RunStatueUnlockingAnimations);
 }

@@ -156,7 +156,7 @@ public static partial class MaridiaRoomStateDefinitions
         null,
         RoomMainBehavior.None,
         RoomObjectPopulationDefinitions.CrabTunnel,
-        backgroundDefinition: LibraryBackgroundDefinitions.MaridiaBrownWall);
+        Background: LibraryBackgroundDefinitions.MaridiaBrownWall);
 
     public static RoomStateSettings MtEverest { get; } = new(
         Name: "MtEverest",
@@ -355,7 +355,7 @@ public static partial class MaridiaRoomStateDefinitions
         RoomLevelDefinitions.PlasmaSpark,
         RoomGraphicsSet.SandlessMaridia,
         // Plays area theme - intentionally no music override
-        new RoomMusic(musicDataSet: null, RoomMusicTrack.PlaysAreaTheme),
+        new RoomMusic(DataSet: null, RoomMusicTrack.PlaysAreaTheme),
         RoomFxDefinitions.PlasmaSpark,
         RoomEnemyPopulationDefinitions.PlasmaSpark,
         new BackgroundScrollModes(
@@ -372,7 +372,7 @@ public static partial class MaridiaRoomStateDefinitions
         RoomLevelDefinitions.Kassiuz,
         RoomGraphicsSet.SandlessMaridia,
         // Plays area theme - intentionally no music override
-        new RoomMusic(musicDataSet: null, RoomMusicTrack.PlaysAreaTheme),
+        new RoomMusic(DataSet: null, RoomMusicTrack.PlaysAreaTheme),
         RoomFxDefinitions.Kassiuz,
         RoomEnemyPopulationDefinitions.Kassiuz,
         new BackgroundScrollModes(
@@ -463,7 +463,7 @@ public static partial class MaridiaRoomStateDefinitions
         null,
         RoomMainBehavior.None,
         RoomObjectPopulationDefinitions.WestSandHall,
-        backgroundDefinition: LibraryBackgroundDefinitions.MaridiaGreenWall);
+        Background: LibraryBackgroundDefinitions.MaridiaGreenWall);
 
     public static RoomStateSettings Oasis { get; } = new(
         Name: "Oasis",
@@ -496,7 +496,7 @@ public static partial class MaridiaRoomStateDefinitions
         null,
         RoomMainBehavior.None,
         RoomObjectPopulationDefinitions.EastSandHall,
-        backgroundDefinition: LibraryBackgroundDefinitions.MaridiaGreenWall);
+        Background: LibraryBackgroundDefinitions.MaridiaGreenWall);
 
     public static RoomStateSettings WestSandHole { get; } = new(
         Name: "WestSandHole",
@@ -833,7 +833,7 @@ public static partial class MaridiaRoomStateDefinitions
         null,
         RoomMainBehavior.None,
         RoomObjectPopulationDefinitions.Shaktool,
-        setupBehavior: RoomSetupBehavior.SpawnShaktoolController);
+        SetupBehavior: RoomSetupBehavior.SpawnShaktoolController);
 
     public static RoomStateSettings ShaktoolWhenShaktoolClearedPath { get; } = new(
         Name: "ShaktoolWhenShaktoolClearedPath",
@@ -887,7 +887,7 @@ public static partial class MaridiaRoomStateDefinitions
         Name: "BotwoonWhenAreaMiniBossDead",
         RoomLevelDefinitions.Botwoon,
         RoomGraphicsSet.SandyMaridia,
-        new RoomMusic(musicDataSet: null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
+        new RoomMusic(DataSet: null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
         RoomFxDefinitions.Botwoon,
         RoomEnemyPopulationDefinitions.Botwoon,
         new BackgroundScrollModes(
@@ -903,7 +903,7 @@ public static partial class MaridiaRoomStateDefinitions
         Name: "SpaceJump",
         RoomLevelDefinitions.SpaceJump,
         RoomGraphicsSet.SandyMaridia,
-        new RoomMusic(musicDataSet: null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
+        new RoomMusic(DataSet: null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
         RoomFxDefinitions.SpaceJump,
         RoomEnemyPopulationDefinitions.SpaceJump,
         new BackgroundScrollModes(
@@ -978,13 +978,13 @@ public static partial class MaridiaRoomStateDefinitions
         null,
         RoomMainBehavior.None,
         RoomObjectPopulationDefinitions.Draygon,
-        backgroundDefinition: LibraryBackgroundDefinitions.BossBody);
+        Background: LibraryBackgroundDefinitions.BossBody);
 
     public static RoomStateSettings DraygonWhenAreaBossDead { get; } = new(
         Name: "DraygonWhenAreaBossDead",
         RoomLevelDefinitions.Draygon,
         RoomGraphicsSet.Draygon,
-        new RoomMusic(musicDataSet: null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
+        new RoomMusic(DataSet: null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
         RoomFxDefinitions.Draygon,
         RoomEnemyPopulationDefinitions.DraygonWhenAreaBossDead,
         new BackgroundScrollModes(
@@ -995,5 +995,5 @@ public static partial class MaridiaRoomStateDefinitions
         null,
         RoomMainBehavior.None,
         RoomObjectPopulationDefinitions.Draygon,
-        backgroundDefinition: LibraryBackgroundDefinitions.Cleared);
+        Background: LibraryBackgroundDefinitions.Cleared);
 }

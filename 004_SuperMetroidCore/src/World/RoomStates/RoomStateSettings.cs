@@ -21,8 +21,8 @@ public sealed partial record RoomStateSettings(
     XrayRoomOverlayDefinition XrayOverlay,
     RoomMainBehavior MainBehavior,
     RoomObjectPopulation ObjectPopulation,
-    LibraryBackground Background,
-    RoomSetupBehavior SetupBehavior) : IStateGraphNode
+    LibraryBackground? Background = null,
+    RoomSetupBehavior? SetupBehavior = null) : IStateGraphNode
 {
     /// <summary>
     /// Rejects a null name when the constructor runs.
@@ -31,6 +31,8 @@ public sealed partial record RoomStateSettings(
     public RoomLevelId Level { get; init; } = Level;
     public RoomGraphicsSet GraphicsSet { get; init; } = GraphicsSet;
     public RoomMusic Music { get; init; } = Music;
+    /// <summary>A state that names no setup behaviour runs none.</summary>
+    public RoomSetupBehavior SetupBehavior { get; init; } = SetupBehavior ?? RoomSetupBehavior.None;
     /// <summary>
     /// Not a constructor parameter, so it keeps its default unless set in an initializer or a with
     /// expression; it still counts toward record equality.

@@ -28,19 +28,19 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "TourianEscape4",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(43, 1232)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, TerrainTileOffset: 132)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(178, 1064)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Right, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, TerrainTileOffset: 132)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(43, 776)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, TerrainTileOffset: 132)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(178, 632)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Right, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, TerrainTileOffset: 132)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(43, 488)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, TerrainTileOffset: 132)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(178, 344)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Right, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, TerrainTileOffset: 132)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(624, 384)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 32)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(464, 384)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 32)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(456, 720)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 16)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(320, 512)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 32)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(440, 944)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 16)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(360, 1280)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 16)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(632, 1104)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 16)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(43, 1232)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, JumpSpan: 132)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(178, 1064)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Right, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, JumpSpan: 132)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(43, 776)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, JumpSpan: 132)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(178, 632)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Right, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, JumpSpan: 132)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(43, 488)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, JumpSpan: 132)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(178, 344)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Right, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, JumpSpan: 132)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(624, 384)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 32)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(464, 384)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 32)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(456, 720)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 16)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(320, 512)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 32)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(440, 944)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 16)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(360, 1280)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 16)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(632, 1104)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 16)),
                 ],
                 RamTripwireByte: 13);
 
@@ -58,14 +58,14 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "Metroids1Default",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(268, 106)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new MetroidSpawnSettings(MinimumMaterialization: 5)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(637, 116)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new MetroidSpawnSettings(MinimumMaterialization: 5)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(877, 146)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new MetroidSpawnSettings(MinimumMaterialization: 5)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(1197, 140)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new MetroidSpawnSettings(MinimumMaterialization: 5)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(40, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(536, 216)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1176, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1128, 216)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(268, 106)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new MetroidSpawnSettings(IceDamageToFreeze: 5)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(637, 116)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new MetroidSpawnSettings(IceDamageToFreeze: 5)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(877, 146)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new MetroidSpawnSettings(IceDamageToFreeze: 5)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(1197, 140)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new MetroidSpawnSettings(IceDamageToFreeze: 5)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(40, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(536, 216)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1176, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1128, 216)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
                 ],
                 RamTripwireByte: 4);
 
@@ -76,7 +76,7 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "DustTorizo",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseTorizo, EnemyPlacing.At(new Position16<RoomPixels>(288, 148)), EnemyContact.None, EnemyProcessing.OffScreen | EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, EnemySpawnSettings.None),
+                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseTorizo, EnemyPlacing.At(new Position16<RoomPixels>(288, 148)), EnemyContact.None, EnemyProcessing.OffScreen | EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, EnemySpawnSettings.None),
                 ]);
 
         /// <summary>
@@ -88,17 +88,17 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "BigBoy",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.BabyMetroid, EnemyPlacing.At(new Position16<RoomPixels>(384, 64)), EnemyContact.None, EnemyProcessing.OffScreen | EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, EnemySpawnSettings.None),
-                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseSidehopper, EnemyPlacing.At(new Position16<RoomPixels>(552, 160)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new DeadSidehopperSpawnSettings(DeadSidehopperLayout.BabyMetroidVictim)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseSidehopper, EnemyPlacing.At(new Position16<RoomPixels>(160, 64)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new DeadSidehopperSpawnSettings(DeadSidehopperLayout.AlreadyDead)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseZoomer, EnemyPlacing.At(new Position16<RoomPixels>(240, 64)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.ZoomerOnItsBack)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseZoomer, EnemyPlacing.At(new Position16<RoomPixels>(664, 200)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.ZoomerUpright)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseZoomer, EnemyPlacing.At(new Position16<RoomPixels>(264, 54)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.ZoomerOnItsBack)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseRipper, EnemyPlacing.At(new Position16<RoomPixels>(800, 168)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.RipperLevel)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseRipper, EnemyPlacing.At(new Position16<RoomPixels>(194, 200)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.RipperTilted)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseSkree, EnemyPlacing.At(new Position16<RoomPixels>(896, 71)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.Skree)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseSkree, EnemyPlacing.At(new Position16<RoomPixels>(608, 71)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.Skree)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseSkree, EnemyPlacing.At(new Position16<RoomPixels>(384, 71)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.Skree)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.BabyMetroid, EnemyPlacing.At(new Position16<RoomPixels>(384, 64)), EnemyContact.None, EnemyProcessing.OffScreen | EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, EnemySpawnSettings.None),
+                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseSidehopper, EnemyPlacing.At(new Position16<RoomPixels>(552, 160)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new DeadSidehopperSpawnSettings(DeadSidehopperLayout.BabyMetroidVictim)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseSidehopper, EnemyPlacing.At(new Position16<RoomPixels>(160, 64)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new DeadSidehopperSpawnSettings(DeadSidehopperLayout.AlreadyDead)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseZoomer, EnemyPlacing.At(new Position16<RoomPixels>(240, 64)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.ZoomerOnItsBack)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseZoomer, EnemyPlacing.At(new Position16<RoomPixels>(664, 200)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.ZoomerUpright)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseZoomer, EnemyPlacing.At(new Position16<RoomPixels>(264, 54)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.ZoomerOnItsBack)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseRipper, EnemyPlacing.At(new Position16<RoomPixels>(800, 168)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.RipperLevel)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseRipper, EnemyPlacing.At(new Position16<RoomPixels>(194, 200)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.RipperTilted)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseSkree, EnemyPlacing.At(new Position16<RoomPixels>(896, 71)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.Skree)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseSkree, EnemyPlacing.At(new Position16<RoomPixels>(608, 71)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.Skree)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.CorpseSkree, EnemyPlacing.At(new Position16<RoomPixels>(384, 71)), EnemyContact.SolidToSamus, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new CorpseSpawnSettings(DeadTourianCorpseDefinitions.Skree)),
                 ]);
 
         /// <summary>
@@ -113,12 +113,12 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "MotherBrainBeforeDefeat",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.MotherBrainBody, EnemyPlacing.At(new Position16<RoomPixels>(129, 111)), EnemyContact.None, EnemyProcessing.OffScreen | EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, EnemySpawnSettings.None),
-                    new RoomEnemyPlacement(EnemyDefinitionId.MotherBrainHead, EnemyPlacing.At(new Position16<RoomPixels>(129, 111)), EnemyContact.None, EnemyProcessing.OffScreen | EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, EnemySpawnSettings.None),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Zebetite, EnemyPlacing.BySetup, EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new ZebetiteSpawnSettings(ZebetiteHalf.Primary)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(823, 54)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, new RinkaSpawnSettings.SharingPoints(RinkaSpawnPoint.RightUpper)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(823, 166)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, new RinkaSpawnSettings.SharingPoints(RinkaSpawnPoint.RightLower)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(631, 28)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, new RinkaSpawnSettings.SharingPoints(RinkaSpawnPoint.CentreUpper)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.MotherBrainBody, EnemyPlacing.At(new Position16<RoomPixels>(129, 111)), EnemyContact.None, EnemyProcessing.OffScreen | EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, EnemySpawnSettings.None),
+                    new RoomEnemyPlacement(EnemyDefinitionId.MotherBrainHead, EnemyPlacing.At(new Position16<RoomPixels>(129, 111)), EnemyContact.None, EnemyProcessing.OffScreen | EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, EnemySpawnSettings.None),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Zebetite, EnemyPlacing.BySetup, EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new ZebetiteSpawnSettings(ZebetiteHalf.Primary)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(823, 54)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, new RinkaSpawnSettings.SharingPoints(RinkaSpawnPoint.RightUpper)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(823, 166)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, new RinkaSpawnSettings.SharingPoints(RinkaSpawnPoint.RightLower)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(631, 28)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, new RinkaSpawnSettings.SharingPoints(RinkaSpawnPoint.CentreUpper)),
                 ]);
 
         /// <summary>
@@ -134,8 +134,8 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "BlueHopper",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.SidehopperTourian, EnemyPlacing.At(new Position16<RoomPixels>(248, 97)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new HopperSpawnSettings(HopperSurface.Ceiling)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.SidehopperTourian, EnemyPlacing.At(new Position16<RoomPixels>(134, 169)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new HopperSpawnSettings(HopperSurface.Floor)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.SidehopperTourian, EnemyPlacing.At(new Position16<RoomPixels>(248, 97)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new HopperSpawnSettings(HopperSurface.Ceiling)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.SidehopperTourian, EnemyPlacing.At(new Position16<RoomPixels>(134, 169)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new HopperSpawnSettings(HopperSurface.Floor)),
                 ],
                 RamTripwireByte: 2);
 
@@ -158,7 +158,7 @@ namespace SuperMetroid.Core.World.RoomStates
                         EnemyContact.SolidToSamus,
                         EnemyProcessing.OffScreen | EnemyProcessing.Animates,
                         EnemyPresence.None,
-                        persistsWhenOffscreen: false,
+                        CollidesByFrameHitboxes: false,
                         new ShutterSpawnSettings(
                             SignedSixteenSixteen.FromPixelFraction(1, 2),
                             VerticalDirection.Down,
@@ -173,7 +173,7 @@ namespace SuperMetroid.Core.World.RoomStates
                         EnemyContact.SolidToSamus,
                         EnemyProcessing.OffScreen | EnemyProcessing.Animates,
                         EnemyPresence.None,
-                        persistsWhenOffscreen: false,
+                        CollidesByFrameHitboxes: false,
                         new ShutterSpawnSettings(
                             SignedSixteenSixteen.FromPixelFraction(1, 2),
                             VerticalDirection.Up,
@@ -188,7 +188,7 @@ namespace SuperMetroid.Core.World.RoomStates
                         EnemyContact.SolidToSamus,
                         EnemyProcessing.OffScreen | EnemyProcessing.Animates,
                         EnemyPresence.None,
-                        persistsWhenOffscreen: false,
+                        CollidesByFrameHitboxes: false,
                         new ShutterSpawnSettings(
                             SignedSixteenSixteen.FromPixelFraction(1, 2),
                             VerticalDirection.Down,
@@ -203,7 +203,7 @@ namespace SuperMetroid.Core.World.RoomStates
                         EnemyContact.SolidToSamus,
                         EnemyProcessing.OffScreen | EnemyProcessing.Animates,
                         EnemyPresence.None,
-                        persistsWhenOffscreen: false,
+                        CollidesByFrameHitboxes: false,
                         new ShutterSpawnSettings(
                             SignedSixteenSixteen.FromPixelFraction(1, 2),
                             VerticalDirection.Up,
@@ -218,7 +218,7 @@ namespace SuperMetroid.Core.World.RoomStates
                         EnemyContact.SolidToSamus,
                         EnemyProcessing.OffScreen | EnemyProcessing.Animates,
                         EnemyPresence.None,
-                        persistsWhenOffscreen: false,
+                        CollidesByFrameHitboxes: false,
                         new ShutterSpawnSettings(
                             SignedSixteenSixteen.FromPixelFraction(1, 2),
                             VerticalDirection.Down,
@@ -233,7 +233,7 @@ namespace SuperMetroid.Core.World.RoomStates
                         EnemyContact.SolidToSamus,
                         EnemyProcessing.OffScreen | EnemyProcessing.Animates,
                         EnemyPresence.None,
-                        persistsWhenOffscreen: false,
+                        CollidesByFrameHitboxes: false,
                         new ShutterSpawnSettings(
                             SignedSixteenSixteen.FromPixelFraction(1, 2),
                             VerticalDirection.Up,
@@ -248,7 +248,7 @@ namespace SuperMetroid.Core.World.RoomStates
                         EnemyContact.SolidToSamus,
                         EnemyProcessing.OffScreen | EnemyProcessing.Animates,
                         EnemyPresence.None,
-                        persistsWhenOffscreen: false,
+                        CollidesByFrameHitboxes: false,
                         new ShutterSpawnSettings(
                             SignedSixteenSixteen.FromPixelFraction(1, 2),
                             VerticalDirection.Down,
@@ -263,7 +263,7 @@ namespace SuperMetroid.Core.World.RoomStates
                         EnemyContact.SolidToSamus,
                         EnemyProcessing.OffScreen | EnemyProcessing.Animates,
                         EnemyPresence.None,
-                        persistsWhenOffscreen: false,
+                        CollidesByFrameHitboxes: false,
                         new ShutterSpawnSettings(
                             SignedSixteenSixteen.FromPixelFraction(1, 2),
                             VerticalDirection.Up,
@@ -282,7 +282,7 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "TourianFirst",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.Elevator, EnemyPlacing.At(new Position16<RoomPixels>(128, 706)), EnemyContact.IgnoresSamus, EnemyProcessing.OffScreen | EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new ElevatorSpawnSettings(VerticalDirection.Up, 24)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Elevator, EnemyPlacing.At(new Position16<RoomPixels>(128, 706)), EnemyContact.IgnoresSamus, EnemyProcessing.OffScreen | EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new ElevatorSpawnSettings(VerticalDirection.Up, 24)),
                 ],
                 RamTripwireByte: 0);
 
@@ -294,12 +294,12 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "Metroids2Default",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(152, 277)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new MetroidSpawnSettings(MinimumMaterialization: 5)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(152, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(216, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(216, 440)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(8, 328)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(86, 394)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new MetroidSpawnSettings(MinimumMaterialization: 5)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(152, 277)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new MetroidSpawnSettings(IceDamageToFreeze: 5)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(152, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(216, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(216, 440)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(8, 328)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(86, 394)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new MetroidSpawnSettings(IceDamageToFreeze: 5)),
                 ],
                 RamTripwireByte: 2);
 
@@ -311,13 +311,13 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "Metroids4Default",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(196, 338)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new MetroidSpawnSettings(MinimumMaterialization: 5)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(62, 251)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new MetroidSpawnSettings(MinimumMaterialization: 5)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(152, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(152, 392)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(104, 296)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(248, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(70, 446)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new MetroidSpawnSettings(MinimumMaterialization: 5)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(196, 338)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new MetroidSpawnSettings(IceDamageToFreeze: 5)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(62, 251)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new MetroidSpawnSettings(IceDamageToFreeze: 5)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(152, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(152, 392)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(104, 296)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(248, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(70, 446)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new MetroidSpawnSettings(IceDamageToFreeze: 5)),
                 ],
                 RamTripwireByte: 3);
 
@@ -330,10 +330,10 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "Metroids1WhenFirstMetroidHallCleared",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(40, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(536, 216)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1176, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1128, 216)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(40, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(536, 216)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1176, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1128, 216)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
                 ]);
 
         /// <summary>
@@ -345,10 +345,10 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "Metroids2WhenFirstMetroidShaftCleared",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(152, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(216, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(216, 440)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(8, 328)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(152, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(216, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(216, 440)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(8, 328)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
                 ]);
 
         /// <summary>
@@ -360,8 +360,8 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "TourianEscape2",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(43, 216)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, TerrainTileOffset: 160)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(208, 296)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Right, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, TerrainTileOffset: 160)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(43, 216)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, JumpSpan: 160)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWall, EnemyPlacing.At(new Position16<RoomPixels>(208, 296)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WallSpacePirateSpawnSettings(HorizontalDirection.Right, PirateLaserSpeed.Fast, WallSpacePirateJumpSpeed.Fast, JumpSpan: 160)),
                 ],
                 RamTripwireByte: 2);
 
@@ -374,15 +374,15 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "Metroids3WhenSecondMetroidHallCleared",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(264, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(24, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(40, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(232, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(440, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(616, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(616, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1496, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1464, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(264, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(24, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(40, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(232, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(440, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(616, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(616, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1496, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1464, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
                 ]);
 
         /// <summary>
@@ -393,10 +393,10 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "Metroids4WhenSecondMetroidShaftCleared",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(152, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(152, 392)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(104, 296)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(248, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(152, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(152, 392)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(104, 296)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(248, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
                 ]);
 
         /// <summary>
@@ -407,13 +407,13 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "TourianEscape3",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(192, 352)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 16)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(1336, 352)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 16)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(1160, 352)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 16)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(984, 352)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 16)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(1144, 80)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 16)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(1248, 80)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 16)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(1376, 80)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, TerrainTileOffset: 16)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(192, 352)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 16)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(1336, 352)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 16)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(1160, 352)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 16)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(984, 352)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 16)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(1144, 80)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 16)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(1248, 80)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 16)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.PirateSilverWalking, EnemyPlacing.At(new Position16<RoomPixels>(1376, 80)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: true, new WalkingSpacePirateSpawnSettings(HorizontalDirection.Left, PirateLaserSpeed.Fast, WalkingSpacePirateShotWatch.IgnoresShots, PatrolReach: 16)),
                 ],
                 RamTripwireByte: 7);
 
@@ -446,18 +446,18 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "Metroids3Default",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(394, 129)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new MetroidSpawnSettings(MinimumMaterialization: 5)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(871, 119)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new MetroidSpawnSettings(MinimumMaterialization: 5)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(1130, 115)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, persistsWhenOffscreen: false, new MetroidSpawnSettings(MinimumMaterialization: 5)),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(264, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(24, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(40, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(232, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(440, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(616, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(616, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1496, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1464, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(394, 129)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new MetroidSpawnSettings(IceDamageToFreeze: 5)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(871, 119)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new MetroidSpawnSettings(IceDamageToFreeze: 5)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Metroid, EnemyPlacing.At(new Position16<RoomPixels>(1130, 115)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.None, CollidesByFrameHitboxes: false, new MetroidSpawnSettings(IceDamageToFreeze: 5)),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(264, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(24, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(40, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(232, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(440, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(616, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(616, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1496, 72)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(1464, 184)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
                 ],
                 RamTripwireByte: 3);
 
@@ -469,9 +469,9 @@ namespace SuperMetroid.Core.World.RoomStates
             new(
                 "RinkaShaft",
                 [
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(232, 440)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(232, 520)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
-                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(8, 584)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, persistsWhenOffscreen: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(232, 440)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(232, 520)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
+                    new RoomEnemyPlacement(EnemyDefinitionId.Rinka, EnemyPlacing.At(new Position16<RoomPixels>(8, 584)), EnemyContact.None, EnemyProcessing.Animates, EnemyPresence.RespawnsIfKilled, CollidesByFrameHitboxes: false, RinkaSpawnSettings.AtOwnPlacement),
                 ],
                 RamTripwireByte: 0);
 

@@ -25,36 +25,40 @@ public static partial class WreckedShipRoomStateDefinitions
     /// set, so the music here does not change when the boss dies.
     /// </summary>
     public static RoomStateSettings BowlingAlleyDefault { get; } = new(
-        name: nameof(BowlingAlleyDefault),
-        level: RoomLevelDefinitions.BowlingAlley,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.Elevator)),
-        fx: RoomFxDefinitions.BowlingAlleyDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.BowlingAlleyDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(BowlingAlleyDefault),
+        Level: RoomLevelDefinitions.BowlingAlley,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.Elevator)),
+        Fx: RoomFxDefinitions.BowlingAlleyDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.BowlingAlleyDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.FollowsForeground,
             BackgroundAxisScroll.FollowsForeground,
             RoomBackgroundSource.Level),
-        scroll: RoomScrollDefinitions.BowlingAlley,
-        objectPopulation: RoomObjectPopulationDefinitions.BowlingAlleyDefault);
+        Scroll: RoomScrollDefinitions.BowlingAlley,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.BowlingAlleyDefault);
 
     /// <summary>
     /// Only the graphics set, effects, enemies and objects differ from BowlingAlleyDefault. An edit
     /// to the level, music or scrolling has to be made in both states to keep them matched.
     /// </summary>
     public static RoomStateSettings BowlingAlleyWhenAreaBossDead { get; } = new(
-        name: nameof(BowlingAlleyWhenAreaBossDead),
-        level: RoomLevelDefinitions.BowlingAlley,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.Elevator)),
-        fx: RoomFxDefinitions.BowlingAlleyWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.BowlingAlleyWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(BowlingAlleyWhenAreaBossDead),
+        Level: RoomLevelDefinitions.BowlingAlley,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.Elevator)),
+        Fx: RoomFxDefinitions.BowlingAlleyWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.BowlingAlleyWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.FollowsForeground,
             BackgroundAxisScroll.FollowsForeground,
             RoomBackgroundSource.Level),
-        scroll: RoomScrollDefinitions.BowlingAlley,
-        objectPopulation: RoomObjectPopulationDefinitions.BowlingAlleyWhenAreaBossDead);
+        Scroll: RoomScrollDefinitions.BowlingAlley,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.BowlingAlleyWhenAreaBossDead);
 
     /// <summary>
     /// Rooms that name their own ship music use WreckedShipPoweredDown in the default state and
@@ -62,38 +66,42 @@ public static partial class WreckedShipRoomStateDefinitions
     /// power off to power on.
     /// </summary>
     public static RoomStateSettings WreckedShipEntranceDefault { get; } = new(
-        name: nameof(WreckedShipEntranceDefault),
-        level: RoomLevelDefinitions.WreckedShipEntrance,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredDown)),
-        fx: RoomFxDefinitions.WreckedShipEntranceDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipEntranceDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipEntranceDefault),
+        Level: RoomLevelDefinitions.WreckedShipEntrance,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredDown)),
+        Fx: RoomFxDefinitions.WreckedShipEntranceDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipEntranceDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipEntranceDefault,
-        background: LibraryBackgroundDefinitions.WreckedShipEntranceHall);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipEntranceDefault,
+        Background: LibraryBackgroundDefinitions.WreckedShipEntranceHall);
 
     /// <summary>
     /// Apart from the power-on graphics, the powered-up track and the boss-dead populations and
     /// effects, this state repeats the default's scrolling and background.
     /// </summary>
     public static RoomStateSettings WreckedShipEntranceWhenAreaBossDead { get; } = new(
-        name: nameof(WreckedShipEntranceWhenAreaBossDead),
-        level: RoomLevelDefinitions.WreckedShipEntrance,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredUp)),
-        fx: RoomFxDefinitions.WreckedShipEntranceWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipEntranceWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipEntranceWhenAreaBossDead),
+        Level: RoomLevelDefinitions.WreckedShipEntrance,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredUp)),
+        Fx: RoomFxDefinitions.WreckedShipEntranceWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipEntranceWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipEntranceWhenAreaBossDead,
-        background: LibraryBackgroundDefinitions.WreckedShipEntranceHall);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipEntranceWhenAreaBossDead,
+        Background: LibraryBackgroundDefinitions.WreckedShipEntranceHall);
 
     /// <summary>
     /// The two axes run at different rates. Horizontal is 3/4 and vertical is 127/128, just under
@@ -101,72 +109,80 @@ public static partial class WreckedShipRoomStateDefinitions
     /// 254 vertically. This room also takes a different level definition in each state.
     /// </summary>
     public static RoomStateSettings AtticDefault { get; } = new(
-        name: nameof(AtticDefault),
-        level: RoomLevelDefinitions.AtticDefault,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredDown)),
-        fx: RoomFxDefinitions.AtticDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.AtticDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(AtticDefault),
+        Level: RoomLevelDefinitions.AtticDefault,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredDown)),
+        Fx: RoomFxDefinitions.AtticDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.AtticDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(127, 128)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.Attic,
-        objectPopulation: RoomObjectPopulationDefinitions.AtticDefault,
-        background: LibraryBackgroundDefinitions.WreckedShipExperimentRoom);
+        Scroll: RoomScrollDefinitions.Attic,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.AtticDefault,
+        Background: LibraryBackgroundDefinitions.WreckedShipExperimentRoom);
 
     /// <summary>
     /// The scroll rates, scroll definition and background match AtticDefault exactly. Only the
     /// level, graphics, music, effects and populations switch to their boss-dead versions.
     /// </summary>
     public static RoomStateSettings AtticWhenAreaBossDead { get; } = new(
-        name: nameof(AtticWhenAreaBossDead),
-        level: RoomLevelDefinitions.AtticWhenAreaBossDead,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredUp)),
-        fx: RoomFxDefinitions.AtticWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.AtticWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(AtticWhenAreaBossDead),
+        Level: RoomLevelDefinitions.AtticWhenAreaBossDead,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredUp)),
+        Fx: RoomFxDefinitions.AtticWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.AtticWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(127, 128)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.Attic,
-        objectPopulation: RoomObjectPopulationDefinitions.AtticWhenAreaBossDead,
-        background: LibraryBackgroundDefinitions.WreckedShipExperimentRoom);
+        Scroll: RoomScrollDefinitions.Attic,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.AtticWhenAreaBossDead,
+        Background: LibraryBackgroundDefinitions.WreckedShipExperimentRoom);
 
     /// <summary>
     /// Both states use RoomMusic.Inherited and name no track of their own. Of the states that pass
     /// a background, this room's pair is the only one using WreckedShipPanelsVentsVertical.
     /// </summary>
     public static RoomStateSettings AssemblyLineDefault { get; } = new(
-        name: nameof(AssemblyLineDefault),
-        level: RoomLevelDefinitions.AssemblyLine,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.AssemblyLineDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.AssemblyLineDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(AssemblyLineDefault),
+        Level: RoomLevelDefinitions.AssemblyLine,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.AssemblyLineDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.AssemblyLineDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        objectPopulation: RoomObjectPopulationDefinitions.AssemblyLineDefault,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsVertical);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.AssemblyLineDefault,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsVertical);
 
     public static RoomStateSettings AssemblyLineWhenAreaBossDead { get; } = new(
-        name: nameof(AssemblyLineWhenAreaBossDead),
-        level: RoomLevelDefinitions.AssemblyLine,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.AssemblyLineWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.AssemblyLineWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(AssemblyLineWhenAreaBossDead),
+        Level: RoomLevelDefinitions.AssemblyLine,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.AssemblyLineWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.AssemblyLineWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        objectPopulation: RoomObjectPopulationDefinitions.AssemblyLineWhenAreaBossDead,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsVertical);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.AssemblyLineWhenAreaBossDead,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsVertical);
 
     /// <summary>
     /// The level differs between the two states, but both states use the same WreckedShipMainShaft
@@ -174,34 +190,38 @@ public static partial class WreckedShipRoomStateDefinitions
     /// area boss dies.
     /// </summary>
     public static RoomStateSettings WreckedShipMainShaftDefault { get; } = new(
-        name: nameof(WreckedShipMainShaftDefault),
-        level: RoomLevelDefinitions.WreckedShipMainShaftDefault,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredDown)),
-        fx: RoomFxDefinitions.WreckedShipMainShaftDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipMainShaftDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipMainShaftDefault),
+        Level: RoomLevelDefinitions.WreckedShipMainShaftDefault,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredDown)),
+        Fx: RoomFxDefinitions.WreckedShipMainShaftDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipMainShaftDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.WreckedShipMainShaft,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipMainShaft,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsHorizontal);
+        Scroll: RoomScrollDefinitions.WreckedShipMainShaft,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipMainShaft,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsHorizontal);
 
     public static RoomStateSettings WreckedShipMainShaftWhenAreaBossDead { get; } = new(
-        name: nameof(WreckedShipMainShaftWhenAreaBossDead),
-        level: RoomLevelDefinitions.WreckedShipMainShaftWhenAreaBossDead,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredUp)),
-        fx: RoomFxDefinitions.WreckedShipMainShaftWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipMainShaftWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipMainShaftWhenAreaBossDead),
+        Level: RoomLevelDefinitions.WreckedShipMainShaftWhenAreaBossDead,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredUp)),
+        Fx: RoomFxDefinitions.WreckedShipMainShaftWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipMainShaftWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.WreckedShipMainShaft,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipMainShaft,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsHorizontal);
+        Scroll: RoomScrollDefinitions.WreckedShipMainShaft,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipMainShaft,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsHorizontal);
 
     /// <summary>
     /// The music is inherited in both states. The scroll definition is the shared
@@ -209,68 +229,76 @@ public static partial class WreckedShipRoomStateDefinitions
     /// definition, not just this one.
     /// </summary>
     public static RoomStateSettings SpikyDeathDefault { get; } = new(
-        name: nameof(SpikyDeathDefault),
-        level: RoomLevelDefinitions.SpikyDeath,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.SpikyDeathDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.SpikyDeathDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(SpikyDeathDefault),
+        Level: RoomLevelDefinitions.SpikyDeath,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.SpikyDeathDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.SpikyDeathDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        objectPopulation: RoomObjectPopulationDefinitions.SpikyDeathDefault,
-        background: LibraryBackgroundDefinitions.WreckedShipColumnsTubes);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.SpikyDeathDefault,
+        Background: LibraryBackgroundDefinitions.WreckedShipColumnsTubes);
 
     public static RoomStateSettings SpikyDeathWhenAreaBossDead { get; } = new(
-        name: nameof(SpikyDeathWhenAreaBossDead),
-        level: RoomLevelDefinitions.SpikyDeath,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.SpikyDeathWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.SpikyDeathWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(SpikyDeathWhenAreaBossDead),
+        Level: RoomLevelDefinitions.SpikyDeath,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.SpikyDeathWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.SpikyDeathWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        objectPopulation: RoomObjectPopulationDefinitions.SpikyDeathWhenAreaBossDead,
-        background: LibraryBackgroundDefinitions.WreckedShipColumnsTubes);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.SpikyDeathWhenAreaBossDead,
+        Background: LibraryBackgroundDefinitions.WreckedShipColumnsTubes);
 
     /// <summary>
     /// This pair follows the usual swap: powered-down music and graphics become powered-up after
     /// the boss dies. The scroll definition and background are the same in both states.
     /// </summary>
     public static RoomStateSettings ElectricDeathDefault { get; } = new(
-        name: nameof(ElectricDeathDefault),
-        level: RoomLevelDefinitions.ElectricDeath,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredDown)),
-        fx: RoomFxDefinitions.ElectricDeathDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.ElectricDeathDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(ElectricDeathDefault),
+        Level: RoomLevelDefinitions.ElectricDeath,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredDown)),
+        Fx: RoomFxDefinitions.ElectricDeathDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ElectricDeathDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.ElectricDeath,
-        objectPopulation: RoomObjectPopulationDefinitions.ElectricDeathDefault,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsHorizontal);
+        Scroll: RoomScrollDefinitions.ElectricDeath,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.ElectricDeathDefault,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsHorizontal);
 
     public static RoomStateSettings ElectricDeathWhenAreaBossDead { get; } = new(
-        name: nameof(ElectricDeathWhenAreaBossDead),
-        level: RoomLevelDefinitions.ElectricDeath,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredUp)),
-        fx: RoomFxDefinitions.ElectricDeathWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.ElectricDeathWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(ElectricDeathWhenAreaBossDead),
+        Level: RoomLevelDefinitions.ElectricDeath,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredUp)),
+        Fx: RoomFxDefinitions.ElectricDeathWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.ElectricDeathWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.ElectricDeath,
-        objectPopulation: RoomObjectPopulationDefinitions.ElectricDeathWhenAreaBossDead,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsHorizontal);
+        Scroll: RoomScrollDefinitions.ElectricDeath,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.ElectricDeathWhenAreaBossDead,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsHorizontal);
 
     /// <summary>
     /// Both states pass a null music data set with the Elevator track, unlike the ship rooms that
@@ -279,32 +307,36 @@ public static partial class WreckedShipRoomStateDefinitions
     /// argument is given.
     /// </summary>
     public static RoomStateSettings WreckedShipEnergyTankDefault { get; } = new(
-        name: nameof(WreckedShipEnergyTankDefault),
-        level: RoomLevelDefinitions.WreckedShipEnergyTank,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: new RoomMusic(null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
-        fx: RoomFxDefinitions.WreckedShipEnergyTankDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipEnergyTankDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipEnergyTankDefault),
+        Level: RoomLevelDefinitions.WreckedShipEnergyTank,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: new RoomMusic(null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
+        Fx: RoomFxDefinitions.WreckedShipEnergyTankDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipEnergyTankDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.FollowsForeground,
             RoomBackgroundSource.Level),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipEnergyTankDefault);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipEnergyTankDefault);
 
     public static RoomStateSettings WreckedShipEnergyTankWhenAreaBossDead { get; } = new(
-        name: nameof(WreckedShipEnergyTankWhenAreaBossDead),
-        level: RoomLevelDefinitions.WreckedShipEnergyTank,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: new RoomMusic(null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
-        fx: RoomFxDefinitions.WreckedShipEnergyTankWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipEnergyTankWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipEnergyTankWhenAreaBossDead),
+        Level: RoomLevelDefinitions.WreckedShipEnergyTank,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: new RoomMusic(null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
+        Fx: RoomFxDefinitions.WreckedShipEnergyTankWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipEnergyTankWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.FollowsForeground,
             RoomBackgroundSource.Level),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipEnergyTankWhenAreaBossDead);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipEnergyTankWhenAreaBossDead);
 
     /// <summary>
     /// Both Basement states carry HoldPrePhantoonProjectilePlace as their setup behaviour,
@@ -312,20 +344,22 @@ public static partial class WreckedShipRoomStateDefinitions
     /// setup behaviour, and removing it from one state leaves the other unchanged.
     /// </summary>
     public static RoomStateSettings BasementDefault { get; } = new(
-        name: nameof(BasementDefault),
-        level: RoomLevelDefinitions.Basement,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredDown)),
-        fx: RoomFxDefinitions.BasementDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.BasementDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(BasementDefault),
+        Level: RoomLevelDefinitions.Basement,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredDown)),
+        Fx: RoomFxDefinitions.BasementDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.BasementDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.Basement,
-        objectPopulation: RoomObjectPopulationDefinitions.BasementDefault,
-        background: LibraryBackgroundDefinitions.WreckedShipColumnsTubes,
-        setupBehavior: RoomSetupBehavior.HoldPrePhantoonProjectilePlace);
+        Scroll: RoomScrollDefinitions.Basement,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.BasementDefault,
+        Background: LibraryBackgroundDefinitions.WreckedShipColumnsTubes,
+        SetupBehavior: RoomSetupBehavior.HoldPrePhantoonProjectilePlace);
 
     /// <summary>
     /// This is the only pair in this file whose scroll modes differ. The vertical axis is Fixed
@@ -333,20 +367,22 @@ public static partial class WreckedShipRoomStateDefinitions
     /// therefore does not carry over to this state on its own.
     /// </summary>
     public static RoomStateSettings BasementWhenAreaBossDead { get; } = new(
-        name: nameof(BasementWhenAreaBossDead),
-        level: RoomLevelDefinitions.Basement,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredUp)),
-        fx: RoomFxDefinitions.BasementWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.BasementWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(BasementWhenAreaBossDead),
+        Level: RoomLevelDefinitions.Basement,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredUp)),
+        Fx: RoomFxDefinitions.BasementWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.BasementWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.Fixed,
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.Basement,
-        objectPopulation: RoomObjectPopulationDefinitions.BasementWhenAreaBossDead,
-        background: LibraryBackgroundDefinitions.WreckedShipColumnsTubes,
-        setupBehavior: RoomSetupBehavior.HoldPrePhantoonProjectilePlace);
+        Scroll: RoomScrollDefinitions.Basement,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.BasementWhenAreaBossDead,
+        Background: LibraryBackgroundDefinitions.WreckedShipColumnsTubes,
+        SetupBehavior: RoomSetupBehavior.HoldPrePhantoonProjectilePlace);
 
     /// <summary>
     /// The map room starts on WreckedShipMapPowerOff and switches to MapStatues, not
@@ -354,51 +390,57 @@ public static partial class WreckedShipRoomStateDefinitions
     /// is inherited in both states.
     /// </summary>
     public static RoomStateSettings WreckedShipMapDefault { get; } = new(
-        name: nameof(WreckedShipMapDefault),
-        level: RoomLevelDefinitions.MapStationRoomDoorOnRight,
-        graphicsSet: RoomGraphicsSet.WreckedShipMapPowerOff,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.WreckedShipMapDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipMapDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipMapDefault),
+        Level: RoomLevelDefinitions.MapStationRoomDoorOnRight,
+        GraphicsSet: RoomGraphicsSet.WreckedShipMapPowerOff,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.WreckedShipMapDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipMapDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.FollowsForeground,
             BackgroundAxisScroll.FollowsForeground,
             RoomBackgroundSource.Level),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipMapDefault);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipMapDefault);
 
     public static RoomStateSettings WreckedShipMapWhenAreaBossDead { get; } = new(
-        name: nameof(WreckedShipMapWhenAreaBossDead),
-        level: RoomLevelDefinitions.MapStationRoomDoorOnRight,
-        graphicsSet: RoomGraphicsSet.MapStatues,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.WreckedShipMapWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipMapWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipMapWhenAreaBossDead),
+        Level: RoomLevelDefinitions.MapStationRoomDoorOnRight,
+        GraphicsSet: RoomGraphicsSet.MapStatues,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.WreckedShipMapWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipMapWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.FollowsForeground,
             BackgroundAxisScroll.FollowsForeground,
             RoomBackgroundSource.Level),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipMapWhenAreaBossDead);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipMapWhenAreaBossDead);
 
     /// <summary>
     /// This is the only state in this file that uses the KraidAndPhantoonBattles data set. Both
     /// background axes are Fixed, and BossBody is the placed background.
     /// </summary>
     public static RoomStateSettings PhantoonDefault { get; } = new(
-        name: nameof(PhantoonDefault),
-        level: RoomLevelDefinitions.Phantoon,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: new RoomMusic(MusicDataSet.KraidAndPhantoonBattles, RoomMusicTrack.Plays(MusicTrack.BossRoomTension)),
-        fx: RoomFxDefinitions.PhantoonDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.PhantoonDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(PhantoonDefault),
+        Level: RoomLevelDefinitions.Phantoon,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: new RoomMusic(MusicDataSet.KraidAndPhantoonBattles, RoomMusicTrack.Plays(MusicTrack.BossRoomTension)),
+        Fx: RoomFxDefinitions.PhantoonDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.PhantoonDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.Fixed,
             BackgroundAxisScroll.Fixed,
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.Phantoon,
-        objectPopulation: RoomObjectPopulationDefinitions.Phantoon,
-        background: LibraryBackgroundDefinitions.BossBody);
+        Scroll: RoomScrollDefinitions.Phantoon,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.Phantoon,
+        Background: LibraryBackgroundDefinitions.BossBody);
 
     /// <summary>
     /// Three things change from PhantoonDefault. The music drops the battle data set for a null
@@ -407,87 +449,97 @@ public static partial class WreckedShipRoomStateDefinitions
     /// and the Phantoon object population are the same objects as in the default state.
     /// </summary>
     public static RoomStateSettings PhantoonWhenAreaBossDead { get; } = new(
-        name: nameof(PhantoonWhenAreaBossDead),
-        level: RoomLevelDefinitions.Phantoon,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: new RoomMusic(null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
-        fx: RoomFxDefinitions.PhantoonWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.PhantoonWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(PhantoonWhenAreaBossDead),
+        Level: RoomLevelDefinitions.Phantoon,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: new RoomMusic(null, RoomMusicTrack.Plays(MusicTrack.Elevator)),
+        Fx: RoomFxDefinitions.PhantoonWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.PhantoonWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.Fixed,
             BackgroundAxisScroll.Fixed,
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.Phantoon,
-        objectPopulation: RoomObjectPopulationDefinitions.Phantoon,
-        background: LibraryBackgroundDefinitions.Cleared);
+        Scroll: RoomScrollDefinitions.Phantoon,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.Phantoon,
+        Background: LibraryBackgroundDefinitions.Cleared);
 
     /// <summary>
     /// The music is inherited, and both states keep parallax 3/4 on both axes with
     /// WreckedShipPanelsVents as the placed background.
     /// </summary>
     public static RoomStateSettings SpongeBathDefault { get; } = new(
-        name: nameof(SpongeBathDefault),
-        level: RoomLevelDefinitions.SpongeBath,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.SpongeBathDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.SpongeBathDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(SpongeBathDefault),
+        Level: RoomLevelDefinitions.SpongeBath,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.SpongeBathDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.SpongeBathDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.SpongeBath,
-        objectPopulation: RoomObjectPopulationDefinitions.SpongeBathDefault,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVents);
+        Scroll: RoomScrollDefinitions.SpongeBath,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.SpongeBathDefault,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVents);
 
     public static RoomStateSettings SpongeBathWhenAreaBossDead { get; } = new(
-        name: nameof(SpongeBathWhenAreaBossDead),
-        level: RoomLevelDefinitions.SpongeBath,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.SpongeBathWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.SpongeBathWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(SpongeBathWhenAreaBossDead),
+        Level: RoomLevelDefinitions.SpongeBath,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.SpongeBathWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.SpongeBathWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.SpongeBath,
-        objectPopulation: RoomObjectPopulationDefinitions.SpongeBathWhenAreaBossDead,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVents);
+        Scroll: RoomScrollDefinitions.SpongeBath,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.SpongeBathWhenAreaBossDead,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVents);
 
     /// <summary>
     /// Like SpongeBath, this room inherits its music and keeps the same background in both states.
     /// Only the graphics, effects and populations switch.
     /// </summary>
     public static RoomStateSettings WreckedShipWestSuperDefault { get; } = new(
-        name: nameof(WreckedShipWestSuperDefault),
-        level: RoomLevelDefinitions.WreckedShipWestSuper,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.WreckedShipWestSuperDefault,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipWestSuperDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipWestSuperDefault),
+        Level: RoomLevelDefinitions.WreckedShipWestSuper,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.WreckedShipWestSuperDefault,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipWestSuperDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.WreckedShipWestSuper,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipWestSuperDefault,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVents);
+        Scroll: RoomScrollDefinitions.WreckedShipWestSuper,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipWestSuperDefault,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVents);
 
     public static RoomStateSettings WreckedShipWestSuperWhenAreaBossDead { get; } = new(
-        name: nameof(WreckedShipWestSuperWhenAreaBossDead),
-        level: RoomLevelDefinitions.WreckedShipWestSuper,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.WreckedShipWestSuperWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipWestSuperWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipWestSuperWhenAreaBossDead),
+        Level: RoomLevelDefinitions.WreckedShipWestSuper,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.WreckedShipWestSuperWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipWestSuperWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.WreckedShipWestSuper,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipWestSuperWhenAreaBossDead,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVents);
+        Scroll: RoomScrollDefinitions.WreckedShipWestSuper,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipWestSuperWhenAreaBossDead,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVents);
 
     /// <summary>
     /// RoomFxDefinitions.WreckedShipUntinted is also the effects definition for GravitySuitDefault
@@ -495,19 +547,21 @@ public static partial class WreckedShipRoomStateDefinitions
     /// separate level definition in each state.
     /// </summary>
     public static RoomStateSettings WreckedShipEastSuperDefault { get; } = new(
-        name: nameof(WreckedShipEastSuperDefault),
-        level: RoomLevelDefinitions.WreckedShipEastSuperDefault,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.WreckedShipUntinted,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipEastSuperDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipEastSuperDefault),
+        Level: RoomLevelDefinitions.WreckedShipEastSuperDefault,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.WreckedShipUntinted,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipEastSuperDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.WreckedShipEastSuper,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipEastSuperDefault,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsHorizontal);
+        Scroll: RoomScrollDefinitions.WreckedShipEastSuper,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipEastSuperDefault,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVentsHorizontal);
 
     /// <summary>
     /// With the Phantoon pair, this is one of two pairs whose background differs between states. It
@@ -516,19 +570,21 @@ public static partial class WreckedShipRoomStateDefinitions
     /// when editing either one.
     /// </summary>
     public static RoomStateSettings WreckedShipEastSuperWhenAreaBossDead { get; } = new(
-        name: nameof(WreckedShipEastSuperWhenAreaBossDead),
-        level: RoomLevelDefinitions.WreckedShipEastSuperWhenAreaBossDead,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.WreckedShipEastSuperWhenAreaBossDead,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipEastSuperWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipEastSuperWhenAreaBossDead),
+        Level: RoomLevelDefinitions.WreckedShipEastSuperWhenAreaBossDead,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.WreckedShipEastSuperWhenAreaBossDead,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipEastSuperWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             BackgroundAxisScroll.ParallaxAt(ParallaxRate.Of(3, 4)),
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.WreckedShipEastSuper,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipEastSuperWhenAreaBossDead,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVents);
+        Scroll: RoomScrollDefinitions.WreckedShipEastSuper,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipEastSuperWhenAreaBossDead,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVents);
 
     /// <summary>
     /// This is the only state here that passes mainBehavior. Named arguments bind by name, so
@@ -537,20 +593,21 @@ public static partial class WreckedShipRoomStateDefinitions
     /// background.
     /// </summary>
     public static RoomStateSettings GravitySuitDefault { get; } = new(
-        name: nameof(GravitySuitDefault),
-        level: RoomLevelDefinitions.GravitySuit,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.WreckedShipUntinted,
-        enemyPopulation: RoomEnemyPopulationDefinitions.GravitySuitDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(GravitySuitDefault),
+        Level: RoomLevelDefinitions.GravitySuit,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOff,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.WreckedShipUntinted,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.GravitySuitDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.Fixed,
             BackgroundAxisScroll.Fixed,
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVents,
-        mainBehavior: RoomMainBehavior.None,
-        objectPopulation: RoomObjectPopulationDefinitions.GravitySuitAndWreckedShipSavePoweredDown);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVents,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.GravitySuitAndWreckedShipSavePoweredDown);
 
     /// <summary>
     /// RoomFxDefinitions.WreckedShipGreenLights is shared with WreckedShipSaveWhenAreaBossDead, so
@@ -558,20 +615,21 @@ public static partial class WreckedShipRoomStateDefinitions
     /// the default shares one with the save room.
     /// </summary>
     public static RoomStateSettings GravitySuitWhenAreaBossDead { get; } = new(
-        name: nameof(GravitySuitWhenAreaBossDead),
-        level: RoomLevelDefinitions.GravitySuit,
-        graphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
-        music: RoomMusic.Inherited,
-        fx: RoomFxDefinitions.WreckedShipGreenLights,
-        enemyPopulation: RoomEnemyPopulationDefinitions.GravitySuitWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(GravitySuitWhenAreaBossDead),
+        Level: RoomLevelDefinitions.GravitySuit,
+        GraphicsSet: RoomGraphicsSet.WreckedShipPowerOn,
+        Music: RoomMusic.Inherited,
+        Fx: RoomFxDefinitions.WreckedShipGreenLights,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.GravitySuitWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.Fixed,
             BackgroundAxisScroll.Fixed,
             RoomBackgroundSource.Placed),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        background: LibraryBackgroundDefinitions.WreckedShipPanelsVents,
-        mainBehavior: RoomMainBehavior.None,
-        objectPopulation: RoomObjectPopulationDefinitions.GravitySuitWhenAreaBossDead);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        Background: LibraryBackgroundDefinitions.WreckedShipPanelsVents,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.GravitySuitWhenAreaBossDead);
 
     /// <summary>
     /// The object population is shared with GravitySuitDefault, and the effects are the shared
@@ -579,34 +637,38 @@ public static partial class WreckedShipRoomStateDefinitions
     /// uses, rather than WreckedShipPowerOff.
     /// </summary>
     public static RoomStateSettings WreckedShipSaveDefault { get; } = new(
-        name: nameof(WreckedShipSaveDefault),
-        level: RoomLevelDefinitions.SaveRoomDoorOnLeft,
-        graphicsSet: RoomGraphicsSet.WreckedShipMapPowerOff,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredDown)),
-        fx: RoomFxDefinitions.WreckedShipUntinted,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipSaveDefault,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipSaveDefault),
+        Level: RoomLevelDefinitions.SaveRoomDoorOnLeft,
+        GraphicsSet: RoomGraphicsSet.WreckedShipMapPowerOff,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredDown)),
+        Fx: RoomFxDefinitions.WreckedShipUntinted,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipSaveDefault,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.FollowsForeground,
             BackgroundAxisScroll.FollowsForeground,
             RoomBackgroundSource.Level),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        objectPopulation: RoomObjectPopulationDefinitions.GravitySuitAndWreckedShipSavePoweredDown);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.GravitySuitAndWreckedShipSavePoweredDown);
 
     /// <summary>
     /// As in the map room, the boss-dead graphics set is MapStatues. The music swaps from the
     /// powered-down to the powered-up ship track.
     /// </summary>
     public static RoomStateSettings WreckedShipSaveWhenAreaBossDead { get; } = new(
-        name: nameof(WreckedShipSaveWhenAreaBossDead),
-        level: RoomLevelDefinitions.SaveRoomDoorOnLeft,
-        graphicsSet: RoomGraphicsSet.MapStatues,
-        music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredUp)),
-        fx: RoomFxDefinitions.WreckedShipGreenLights,
-        enemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipSaveWhenAreaBossDead,
-        backgroundScrollModes: new BackgroundScrollModes(
+        Name: nameof(WreckedShipSaveWhenAreaBossDead),
+        Level: RoomLevelDefinitions.SaveRoomDoorOnLeft,
+        GraphicsSet: RoomGraphicsSet.MapStatues,
+        Music: new RoomMusic(MusicDataSet.WreckedShip, RoomMusicTrack.Plays(MusicTrack.WreckedShipPoweredUp)),
+        Fx: RoomFxDefinitions.WreckedShipGreenLights,
+        EnemyPopulation: RoomEnemyPopulationDefinitions.WreckedShipSaveWhenAreaBossDead,
+        BackgroundScrollModes: new BackgroundScrollModes(
             BackgroundAxisScroll.FollowsForeground,
             BackgroundAxisScroll.FollowsForeground,
             RoomBackgroundSource.Level),
-        scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
-        objectPopulation: RoomObjectPopulationDefinitions.WreckedShipSaveWhenAreaBossDead);
+        Scroll: RoomScrollDefinitions.OpenWithTopAlignedBottomRow,
+        XrayOverlay: null,
+        MainBehavior: RoomMainBehavior.None,
+        ObjectPopulation: RoomObjectPopulationDefinitions.WreckedShipSaveWhenAreaBossDead);
 }

@@ -62,7 +62,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
     {
         RoomScopeConstruction construction = Ensure.NotNull(composition).Scope;
         construction.ComposeCeresHaze(
-            composition.System.HasDefeatedAnyOf(construction.Room.Area, DefeatedBosses.AreaBoss) ? CeresHazeTint.DesaturatedWithViolet : CeresHazeTint.GrayDesaturated,
+            composition.System.HasDefeatedAnyOf(construction.Room.Area, DefeatedBosses.AreaBoss) ? CeresHazeTint.AfterRidleyDies : CeresHazeTint.WhileRidleyLives,
             composition.DisplaysInitialViewport);
     }
 

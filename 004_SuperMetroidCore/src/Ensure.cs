@@ -11,7 +11,11 @@ namespace SuperMetroid.Core;
 /// </summary>
 public static partial class Ensure
 {
-    public static T NotNull<T>([NotNull] this T? value, [CallerArgumentExpression(nameof(value))] string? name = null) =>
+    /// <summary>
+    /// A plain static method, so a file with <c>using static SuperMetroid.Core.Ensure</c> can call
+    /// <c>NotNull(x)</c>; <see cref="EnsureExtensions.NotNull"/> gives the <c>x.NotNull()</c> form.
+    /// </summary>
+    public static T NotNull<T>([NotNull] T? value, [CallerArgumentExpression(nameof(value))] string? name = null) =>
         value ?? throw new ArgumentNullException(name);
 
     public static T AtLeastZero<T>(T value, [CallerArgumentExpression(nameof(value))] string? name = null)

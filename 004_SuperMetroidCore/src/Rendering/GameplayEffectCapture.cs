@@ -270,7 +270,10 @@ public static partial class GameplayEffectCapture
     /// </summary>
     private static IdentityTable<SamusSuitPickupBeamShape, Func<SamusSuitPickupBeam, int, int, int, int, ScreenWindow>> SuitPickupBeamWindowForSamusSuitPickupBeamShape => field ??= new(new Dictionary<SamusSuitPickupBeamShape, Func<SamusSuitPickupBeam, int, int, int, int, ScreenWindow>>()
     {
-        [SamusSuitPickupBeamShape.None] = static (beam, left, right, lines, centre) => ScreenWindow.Closed,
+        // The empty beam (SamusSuitPickupBeam.None) has the default shape, SixteenBit; neither it nor
+        // EightBit is a stage of the light beam, so both show nothing.
+        [SamusSuitPickupBeamShape.SixteenBit] = static (beam, left, right, lines, centre) => ScreenWindow.Closed,
+        [SamusSuitPickupBeamShape.EightBit] = static (beam, left, right, lines, centre) => ScreenWindow.Closed,
 
         [SamusSuitPickupBeamShape.GrowingFromEdges] = static (beam, left, right, lines, centre) =>
         {

@@ -399,8 +399,8 @@ public sealed partial class RoomEnemySystem
                         bool hurt = enemyPlace.IsHurt;
                         // Four holds: grappled and hurt, grappled only, hurt only, or neither.
                         var hold = grappled
-                            ? (hurt ? ThawedFreezeLeftover.Hold.GrappleAndHurt : ThawedFreezeLeftover.Hold.Grapple)
-                            : (hurt ? ThawedFreezeLeftover.Hold.Hurt : ThawedFreezeLeftover.Hold.Neither);
+                            ? (hurt ? ThawedFreezeLeftover.Hold.GrappledAndHurt : ThawedFreezeLeftover.Hold.Grappled)
+                            : (hurt ? ThawedFreezeLeftover.Hold.Hurt : ThawedFreezeLeftover.Hold.None);
                         enemyPlace.Freeze.Restart(ThawedFreezeLeftover.Of(hold));
                     }
                     else

@@ -1,6 +1,5 @@
 using System.Collections.Immutable;
 using System.Diagnostics.CodeAnalysis;
-using static SuperMetroid.Core.EnumerableExtensions;
 
 namespace SuperMetroid.Core.Areas.Ceres;
 

@@ -362,9 +362,9 @@ internal sealed partial class PauseMenuState : IMenuFrontendScreen, IComposedFro
         var hasAreaMap = system.HasAreaMap(area);
         var catalog = screenContent;
         var map = catalog.Get(area);
-        // EveryCell bounds the scroll by the area's revealed plane. Other modes scan for cells
+        // Full reveal bounds the scroll by the area's revealed plane. Other modes scan for cells
         // that pass the visibility rule.
-        var limits = mapRevealMode == MapRevealMode.EveryCell
+        var limits = mapRevealMode == MapRevealMode.Full
             ? MapScrollLimits.OfRevealedPlane(map, system)
             : MapScrollLimits.Scan(cell => AreaMapVisibility.IsVisible(
                 system.IsMapTileExplored(area, cell),

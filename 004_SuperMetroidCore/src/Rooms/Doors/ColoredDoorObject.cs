@@ -18,7 +18,7 @@ internal sealed partial class ColoredDoorObject : DoorCapObject, IShootableRoomO
     /// <summary>
     /// Holds a hit landed by Strike until React takes it during an update.
     /// </summary>
-    private readonly StrikeAwaitingRoomObject<ResidentObjectProjectileHit> _strike = [];
+    private readonly StrikeAwaitingRoomObject<ResidentObjectProjectileHit> _strike = new();
 
     /// <summary>
     /// Paint and Rules come from the same colour entry. The sequences are looked up by the whole

@@ -11,6 +11,10 @@ namespace SuperMetroid.Core;
 /// </summary>
 public static partial class Ensure
 {
+    /// <summary>
+    /// A plain static method, so a file with <c>using static SuperMetroid.Core.Ensure</c> can call
+    /// <c>NotNull(x)</c>; <see cref="EnsureExtensions.NotNull"/> gives the <c>x.NotNull()</c> form.
+    /// </summary>
     public static T NotNull<T>([NotNull] T? value, [CallerArgumentExpression(nameof(value))] string? name = null) =>
         value ?? throw new ArgumentNullException(name);
 

@@ -110,7 +110,7 @@ public static partial class RoomLevelWordCodec
     {
         RoomBlockShown.Nothing => NothingBlockNumber,
         RoomBlockShown.BeyondRoom => 0,
-        RoomBlockShown.PairedCollectible => Rooms.CollectiblePairBlockNumbers.Of(appearance.PairBlock),
+        RoomBlockShown.CollectiblePairBlock => Rooms.CollectiblePairBlockNumbers.Of(appearance.PairBlock),
         RoomBlockShown.Block => Ensure.BetweenInclusive(0, BlockMask, appearance.Block, nameof(appearance.Block)),
         var unknown => throw new InvalidOperationException($"Undefined shown kind {unknown}."),
     };
@@ -120,7 +120,7 @@ public static partial class RoomLevelWordCodec
     /// block number names; every other terrain is returned as it is.
     /// </summary>
     internal static RoomTerrainBlock AsStored(RoomTerrainBlock terrain) =>
-        terrain.Appearance.Shows == RoomBlockShown.PairedCollectible
+        terrain.Appearance.Shows == RoomBlockShown.CollectiblePairBlock
             ? new RoomTerrainBlock(AppearanceOf(BlockNumberOf(terrain.Appearance), terrain.Appearance.Mirroring), terrain.Collision)
             : terrain;
 }

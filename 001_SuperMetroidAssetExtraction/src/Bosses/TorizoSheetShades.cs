@@ -61,12 +61,12 @@ internal static partial class TorizoSheetShades
         ];
 
         List<TorizoLook> colourings = [
-            new(TorizoLookKind.BombInitialState, null),
-            new(TorizoLookKind.GoldenInitialState, null),
-            new(TorizoLookKind.NormalColoring, null),
-            new(TorizoLookKind.FullGolden, null),
+            new(TorizoLookKind.BombStatue, null),
+            new(TorizoLookKind.GoldenInitial, null),
+            new(TorizoLookKind.Normal, null),
+            new(TorizoLookKind.Golden, null),
             new(TorizoLookKind.White, null),
-            new(TorizoLookKind.BlackOut, null),
+            new(TorizoLookKind.Black, null),
         ];
         // Reversing HighestFirst puts the health bands lowest first, from nearly dead to unhurt,
         // like HealthRows. The explicit static call yields a reversed sequence and leaves
@@ -101,7 +101,7 @@ internal static partial class TorizoSheetShades
 
         foreach ((ColourEffectColours effect, ColourEffectFrame frame) in PaletteFxRecordShades.ShownBy([glow]))
         {
-            if (effect != ColourEffectColours.GlowingTorizoBelly)
+            if (effect != ColourEffectColours.TorizoBelly)
             {
                 // Every record the glow shows must be the belly glow's own effect.
                 throw new InvalidDataException($"The Torizo belly glow {glow} shows {effect}.");
@@ -158,12 +158,12 @@ internal static partial class TorizoSheetShades
         // colours, and any other kind throws.
         return look.Kind switch
         {
-            TorizoLookKind.BombInitialState => TorizoPaletteColours.BombInitial.ToArray(),
-            TorizoLookKind.GoldenInitialState => TorizoPaletteColours.GoldenInitial.ToArray(),
-            TorizoLookKind.NormalColoring => TorizoPaletteColours.Normal.ToArray(),
-            TorizoLookKind.FullGolden => TorizoPaletteColours.Golden.ToArray(),
+            TorizoLookKind.BombStatue => TorizoPaletteColours.BombInitial.ToArray(),
+            TorizoLookKind.GoldenInitial => TorizoPaletteColours.GoldenInitial.ToArray(),
+            TorizoLookKind.Normal => TorizoPaletteColours.Normal.ToArray(),
+            TorizoLookKind.Golden => TorizoPaletteColours.Golden.ToArray(),
             TorizoLookKind.White => Enumerable.Repeat(RgbColor.White, BodyColours).ToArray(),
-            TorizoLookKind.BlackOut => new RgbColor[BodyColours],
+            TorizoLookKind.Black => new RgbColor[BodyColours],
             _ => throw new InvalidDataException($"Undefined Torizo colouring {look.Kind}."),
         };
     }
@@ -177,9 +177,9 @@ internal static partial class TorizoSheetShades
     /// <summary>The colourings the belly glow fades into.</summary>
     private static readonly TorizoLook[] FadeTargets =
     [
-        new(TorizoLookKind.BlackOut, null),
-        new(TorizoLookKind.NormalColoring, null),
-        new(TorizoLookKind.FullGolden, null),
+        new(TorizoLookKind.Black, null),
+        new(TorizoLookKind.Normal, null),
+        new(TorizoLookKind.Golden, null),
     ];
 
     /// <summary>Each health band's row, from nearly dead to unhurt.</summary>

@@ -29,17 +29,7 @@ internal static partial class EnemyCharacterBaseDefinitions
     internal static IReadOnlyDictionary<EnemyDefinitionId, int> Fixed { get; } =
         new Dictionary<EnemyDefinitionId, int>
         {
-            [EnemyDefinitionId.UnusedCopyOfDraygonTankEmpty] = 0,
-            [EnemyDefinitionId.DraygonTankShellFull] = 0,
-            [EnemyDefinitionId.DraygonTankShellEmpty] = 0,
-            [EnemyDefinitionId.DraygonTankEmpty] = 0,
-            [EnemyDefinitionId.DraygonTankFull] = 0,
-            [EnemyDefinitionId.MotherBrainTankGlass] = 0,
-            [EnemyDefinitionId.UnusedCopyOfMetroidTourianStatueBottom] = 0x80,
-            [EnemyDefinitionId.CeresBombingHouse] = 0,
-            [EnemyDefinitionId.WreckedShipSpaceJumpInAnimation] = 0,
-            [EnemyDefinitionId.WreckedShipSpaceJumpOutAnimation] = 0,
-            [EnemyDefinitionId.CutsceneSpaceJumpHouse] = 0xA0,
+            [EnemyDefinitionId.MotherBrainTubes] = 0,
         };
 
     /// <summary>
@@ -49,22 +39,6 @@ internal static partial class EnemyCharacterBaseDefinitions
     internal static IReadOnlyDictionary<EnemyDefinitionId, EnemyDefinitionId> DrawsAtTilesOf { get; } =
         new Dictionary<EnemyDefinitionId, EnemyDefinitionId>
         {
-            [EnemyDefinitionId.SingleBeetom] = EnemyDefinitionId.BeetomSpawner,
-            [EnemyDefinitionId.UnusedCopyOfHiJumpBoots] = EnemyDefinitionId.HiJumpBoots,
-            [EnemyDefinitionId.UnusedMotherBrainTankGlassCopy] =
-                EnemyDefinitionId.MotherBrainTankGlassDefinition,
-            [EnemyDefinitionId.GrappleSwingPointInMotherBrain] =
-                EnemyDefinitionId.GrappleSwingPointInTourianStatueRoom,
-            [EnemyDefinitionId.GrappleSwingPointPrePhantoon] =
-                EnemyDefinitionId.GrappleSwingPoint,
-            [EnemyDefinitionId.UnusedCopyOfTourianStatueGhost] =
-                EnemyDefinitionId.TourianStatueGhost,
-            [EnemyDefinitionId.TourianStatueCorroda] =
-                EnemyDefinitionId.TourianStatueLowerBlock,
-            [EnemyDefinitionId.TourianStatueUpperBlock] =
-                EnemyDefinitionId.TourianStatueLowerBlock,
-            [EnemyDefinitionId.TourianStatueMetroid] =
-                EnemyDefinitionId.TourianStatueLowerBlock,
         };
 
     /// <summary>
@@ -75,7 +49,7 @@ internal static partial class EnemyCharacterBaseDefinitions
         EnemyDefinitionId, EnemyArtworkTable> DrawnFromArtwork { get; } =
         new Dictionary<EnemyDefinitionId, EnemyArtworkTable>
         {
-            [EnemyDefinitionId.DeadSidehopperWithRedSpores] = new Dictionary<
+            [EnemyDefinitionId.CorpseSidehopper] = new Dictionary<
                 EnemyFrameId, UnplacedEnemyArtwork>
             {
                 [EnemyFrameId.UnplacedEnemyArtwork354] =

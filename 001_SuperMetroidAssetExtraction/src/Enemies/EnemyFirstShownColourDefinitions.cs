@@ -48,30 +48,20 @@ internal static partial class EnemyFirstShownColourDefinitions
     internal static IReadOnlyDictionary<EnemyDefinitionId, PictureShade[]> Shades { get; } =
         new Dictionary<EnemyDefinitionId, PictureShade[]>
         {
-            [EnemyDefinitionId.MotherBrainBaby] = [MotherBrainShades.BabyArrives],
-            [EnemyDefinitionId.EscapedBabyMetroid] = [TourianCorpseShades.BabyMetroidTargets],
-            [EnemyDefinitionId.BabyMetroidCorpse] = [TourianCorpseShades.BabyMetroidTargets],
-            [EnemyDefinitionId.CeresRidley] = RidleyFirstShades(RidleyShades.CeresStart,
+            [EnemyDefinitionId.BabyMetroidCutscene] = [MotherBrainShades.BabyArrives],
+            [EnemyDefinitionId.BabyMetroid] = [TourianCorpseShades.BabyMetroidTargets],
+            [EnemyDefinitionId.RidleyCeres] = RidleyFirstShades(RidleyShades.CeresStart,
                 RidleyShades.CeresHidden),
-            [EnemyDefinitionId.LowerNorfairRidley] = NorfairRidleyFirstShades,
-            [EnemyDefinitionId.NorfairReserveRidley] = NorfairRidleyFirstShades,
+            [EnemyDefinitionId.Ridley] = NorfairRidleyFirstShades,
             [EnemyDefinitionId.TourianStatue] = [TourianStatueShades.Entrance],
-            [EnemyDefinitionId.MiniTorizo] =
-            [
-                TorizoShades.Shared,
-                TorizoShades.Body(new TorizoLook(
-                    TorizoLookKind.Mini,
-                    Band: null))
-            ],
-            [EnemyDefinitionId.Torizo] =
+            [EnemyDefinitionId.BombTorizo] =
             [
                 TorizoShades.Shared,
                 TorizoShades.Body(new TorizoLook(
                     TorizoLookKind.Normal,
                     Band: null))
             ],
-            [EnemyDefinitionId.Spores] = [SporeSpawnShades.Spores],
-            [EnemyDefinitionId.MotherBrain] =
+            [EnemyDefinitionId.MotherBrainHead] =
             [
                 MotherBrainShades.RoomEntry,
                 MotherBrainShades.PhaseTwo

@@ -150,7 +150,7 @@ static partial class FrontendFloorSheetComposer
         foreach (var effect in TitleSheetInks.FloorLights)
         {
             shades.AddRange(PaletteFxScreenShades.Of(
-                [ColourEffectId.FillBrightnessB, ColourEffectId.FillBrightnessA],
+                [ColourEffectId.TitleScreenFlickeringDisplays, ColourEffectId.TitleScreenBabyMetroidTubeLight],
                 effect, TitleSheetInks.FloorLight(effect), palette));
         }
 

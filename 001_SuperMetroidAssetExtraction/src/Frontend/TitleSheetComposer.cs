@@ -149,8 +149,8 @@ internal static partial class TitleSheetComposer
 			// ScreenFade.
 			shades.AddRange(PaletteFxScreenShades.Of(
 				[
-					ColourEffectId.ScreenFadeTwo,
-					ColourEffectId.ScreenFade,
+					ColourEffectId.FadeInNintendoCopyright,
+					ColourEffectId.FadeInSuperMetroidTitleLogo,
 				],
 				fade,
 				TitleSheetInks.Fade(fade),

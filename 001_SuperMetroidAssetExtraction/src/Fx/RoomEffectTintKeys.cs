@@ -9,13 +9,13 @@ internal static partial class RoomEffectTintKeys
         {
             [Core.Fx.Artwork.RoomEffectTint.None] = "none",
             [Core.Fx.Artwork.RoomEffectTint.Lava] = "lava",
-            [Core.Fx.Artwork.RoomEffectTint.FogRain] = "landing-site-rain",
-            [Core.Fx.Artwork.RoomEffectTint.IndigoWater] = "indigo-maridia-water",
-            [Core.Fx.Artwork.RoomEffectTint.WaterAcid] = "water-and-acid",
+            [Core.Fx.Artwork.RoomEffectTint.LandingSiteRain] = "landing-site-rain",
+            [Core.Fx.Artwork.RoomEffectTint.IndigoMaridiaWater] = "indigo-maridia-water",
+            [Core.Fx.Artwork.RoomEffectTint.WaterAndAcid] = "water-and-acid",
             [Core.Fx.Artwork.RoomEffectTint.Fog] = "fog",
-            [Core.Fx.Artwork.RoomEffectTint.TealWater] = "teal-maridia-water",
-            [Core.Fx.Artwork.RoomEffectTint.GreenWater] = "green-maridia-water",
-            [Core.Fx.Artwork.RoomEffectTint.PurpleWater] = "purple-maridia-water",
+            [Core.Fx.Artwork.RoomEffectTint.TealMaridiaWater] = "teal-maridia-water",
+            [Core.Fx.Artwork.RoomEffectTint.GreenMaridiaWater] = "green-maridia-water",
+            [Core.Fx.Artwork.RoomEffectTint.PurpleMaridiaWater] = "purple-maridia-water",
         }
     );
 }

@@ -51,8 +51,8 @@ public static partial class RoomFxBlockAnimationLoops
             // reverse: with 4 frames, its frame 0 shows picture 3.
             return loop switch
             {
-                BlockAnimation.WreckedShipTreadmillLeft => new(BlockAnimation.WreckedShipTreadmillLeft, frameIndex),
-                BlockAnimation.WreckedShipTreadmillRight => new(BlockAnimation.WreckedShipTreadmillLeft, loop.Frames.Count - 1 - frameIndex),
+                BlockAnimation.WreckedShipTreadmillLeftwards => new(BlockAnimation.WreckedShipTreadmillLeftwards, frameIndex),
+                BlockAnimation.WreckedShipTreadmillRightwards => new(BlockAnimation.WreckedShipTreadmillLeftwards, loop.Frames.Count - 1 - frameIndex),
                 _ => throw new InvalidDataException($"{loop} is not a Wrecked Ship treadmill."),
             };
         }

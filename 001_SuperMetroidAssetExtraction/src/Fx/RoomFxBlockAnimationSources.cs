@@ -35,10 +35,10 @@ internal static partial class RoomFxBlockAnimationSources
             BlockAnimation.Acid => Simple(RoomFxBlockAnimationSourceDefinitions.Acid),
             BlockAnimation.Rain => Simple(RoomFxBlockAnimationSourceDefinitions.Rain),
             BlockAnimation.Spores => Simple(RoomFxBlockAnimationSourceDefinitions.Spores),
-            BlockAnimation.WreckedShipTreadmillLeft => new PictureRun(
+            BlockAnimation.WreckedShipTreadmillLeftwards => new PictureRun(
                 RoomFxBlockAnimationSourceDefinitions.WreckedShipTreadmill,
                 RoomFxBlockAnimationLoops.TreadmillFrameByteCount),
-            BlockAnimation.None or BlockAnimation.WreckedShipTreadmillStill or BlockAnimation.TourianLowerStatueClosed or BlockAnimation.TourianLowerStatueShaking or BlockAnimation.WreckedShipTreadmillRight =>
+            BlockAnimation.TourianStatuePhantoon or BlockAnimation.TourianStatueRidley or BlockAnimation.TourianStatueKraid or BlockAnimation.TourianStatueDraygon or BlockAnimation.WreckedShipTreadmillRightwards =>
                 throw new InvalidDataException($"{image.Object} has no pictures in the room-FX atlas."),
             _ => throw new InvalidDataException($"Undefined room-FX object {image.Object}."),
         };

@@ -20,9 +20,9 @@ internal static partial class TourianStatueTileStripDefinitions
     internal static readonly IReadOnlyDictionary<TourianStatue, TourianStatueTileWindow> Windows =
         new Dictionary<TourianStatue, TourianStatueTileWindow>
         {
-            [TourianStatue.Phantoon] = new(BlockAnimation.PhantoonStatue, First: 0, Tiles: 8, Released: 72),
-            [TourianStatue.Ridley]   = new(BlockAnimation.RidleyStatue,  First: 24, Tiles: 4, Released: 80),
-            [TourianStatue.Draygon]  = new(BlockAnimation.DraygonStatue, First: 60, Tiles: 4, Released: 84),
-            [TourianStatue.Kraid]    = new(BlockAnimation.KraidStatue,   First: 36, Tiles: 8, Released: 88),
+            [TourianStatue.Phantoon] = new(BlockAnimation.TourianStatuePhantoon, First: 0, Tiles: 8, Released: 72),
+            [TourianStatue.Ridley]   = new(BlockAnimation.TourianStatueRidley,  First: 24, Tiles: 4, Released: 80),
+            [TourianStatue.Draygon]  = new(BlockAnimation.TourianStatueDraygon, First: 60, Tiles: 4, Released: 84),
+            [TourianStatue.Kraid]    = new(BlockAnimation.TourianStatueKraid,   First: 36, Tiles: 8, Released: 88),
         };
 }

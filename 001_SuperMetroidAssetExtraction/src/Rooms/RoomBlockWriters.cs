@@ -65,7 +65,7 @@ internal static partial class RoomBlockWriters
             new RoomBlockWriter(FrameBlocks(visuals.BotwoonWall.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.Botwoon])),
             new RoomBlockWriter(FrameBlocks(visuals.Kraid.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.Kraid])),
             new RoomBlockWriter(FrameBlocks(visuals.Crocomire.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.Crocomire])),
-            new RoomBlockWriter(FrameBlocks(visuals.PhantoonDoor.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.Phantoon])),
+            new RoomBlockWriter(FrameBlocks(visuals.PhantoonDoor.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.PhantoonBody])),
             new RoomBlockWriter(FrameBlocks(visuals.MotherBrainFakeDeath.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.MotherBrainBody])),
             .. XrayRevealWriters(xray),
         ];
@@ -74,9 +74,7 @@ internal static partial class RoomBlockWriters
     private static Func<InventoriedRoomState, bool> ShotBlockFrameWrittenIn(RoomObjectDraw draw) => draw switch
     {
         RoomObjectFrameDraw<ShotBlockObjectDraws.RestorationDraw> => state => state.HoldsRespawningShotBlocks,
-        RoomObjectFrameDraw<ShotBlockObjectDraws.BreakupDraw> => state => state.HoldsBreakingBlocks || state.PlacesCollectible((_, presentation) => presentation == CollectiblePresentation.InShotBlock)
-                                                                      || state.Enemies.Contains(SuperMetroid.Core.Enemies.EnemyDefinitionId.ImperialPirate_KillableShotBlock)
-                                                                      || state.Enemies.Contains(SuperMetroid.Core.Enemies.EnemyDefinitionId.ChozoStatue_KillableShotBlock),
+        RoomObjectFrameDraw<ShotBlockObjectDraws.BreakupDraw> => state => state.HoldsBreakingBlocks || state.PlacesCollectible((_, presentation) => presentation == CollectiblePresentation.InShotBlock),
         _ => throw new InvalidDataException($"Shot-block frame {draw} is not a shot block's breakup or restoration.")
     };
 
@@ -96,14 +94,14 @@ internal static partial class RoomBlockWriters
     /// </summary>
     private static Func<InventoriedRoomState, bool> SetupBlockWrittenIn(RoomObjectSetupBlock block) => block switch
     {
-        RoomObjectSetupBlock.BombBlocks => state => state.HoldsBombBlocks,
-        RoomObjectSetupBlock.CrumbleBlocks => state => state.HoldsCrumbleBlocks,
-        RoomObjectSetupBlock.SpeedBoosterBlocks => state => state.HoldsSpeedBoosterBlocks,
-        RoomObjectSetupBlock.AutoShotBlocks => state => state.HoldsRespawningShotBlocks,
-        RoomObjectSetupBlock.PowerBombBlocks => state => state.HoldsPowerBombBlocks,
-        RoomObjectSetupBlock.SuperMissileBlocks => state => state.HoldsSuperMissileBlocks,
-        RoomObjectSetupBlock.WhiteCrateBehindAccessHatch => BuildsEscapeAnimalWall,
-        RoomObjectSetupBlock.Treadmill or RoomObjectSetupBlock.RightFacingTreadmill
+        RoomObjectSetupBlock.BombBlockParent => state => state.HoldsBombBlocks,
+        RoomObjectSetupBlock.CrumbleBlockParent => state => state.HoldsCrumbleBlocks,
+        RoomObjectSetupBlock.SpeedBoosterBlockParent => state => state.HoldsSpeedBoosterBlocks,
+        RoomObjectSetupBlock.ShotBlockParent => state => state.HoldsRespawningShotBlocks,
+        RoomObjectSetupBlock.PowerBombBlockParent => state => state.HoldsPowerBombBlocks,
+        RoomObjectSetupBlock.SuperMissileBlockParent => state => state.HoldsSuperMissileBlocks,
+        RoomObjectSetupBlock.CritterWallStruck => BuildsEscapeAnimalWall,
+        RoomObjectSetupBlock.TreadmillIdle or RoomObjectSetupBlock.TreadmillRunning
             => state => state.Entrances.Any(door => door.Setup.RoomEvent.StartsWreckedShipTreadmill),
         _ => throw new InvalidDataException($"Room-object setup block {block} has no writer.")
     };
@@ -265,7 +263,7 @@ internal static partial class RoomBlockWriters
 
     /// <summary>The blocks of a set of appearances that are drawn.</summary>
     private static HashSet<int> BlocksOf(IEnumerable<RoomBlockAppearance> shown) =>
-        new(shown.Where(block => block.Shows == RoomBlockShown.Drawn).Select(block => block.Block));
+        new(shown.Where(block => block.Shows == RoomBlockShown.Block).Select(block => block.Block));
 
     /// <summary>The blocks drawn of a frame image's cells.</summary>
     private static HashSet<int> BlocksOf(RoomObjectFrameImage image) => BlocksOf(image.Cells.Values);
@@ -293,6 +291,6 @@ internal static partial class RoomBlockWriters
     private static HashSet<int> FrameBlocks<TFrame>(RoomObjectFrameImages<TFrame> images) =>
         new(images.All.Values
             .SelectMany(image => image.Cells.Values)
-            .Where(block => block.Shows == RoomBlockShown.Drawn)
+            .Where(block => block.Shows == RoomBlockShown.Block)
             .Select(block => block.Block));
 }

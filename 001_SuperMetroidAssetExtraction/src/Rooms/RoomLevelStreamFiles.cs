@@ -46,10 +46,12 @@ public static partial class RoomLevelStreamFiles
     /// <summary>The block reaction families, in their written order.</summary>
     private static readonly IReadOnlyList<BlockReactionFamily> FamilyOrder =
     [
-        BlockReactionFamily.Category,
-        BlockReactionFamily.Speed,
-        BlockReactionFamily.Power,
-        BlockReactionFamily.Shot
+        BlockReactionFamily.Shootable,
+        BlockReactionFamily.Bombable,
+        BlockReactionFamily.Special,
+        BlockReactionFamily.SpecialAir,
+        BlockReactionFamily.Spike,
+        BlockReactionFamily.Grapple
     ];
 
     /// <summary>The block reaction families, in their written order.</summary>
@@ -285,7 +287,7 @@ public static partial class RoomLevelStreamFiles
     internal static void WriteAppearance(BinaryWriter writer, RoomBlockAppearance appearance)
     {
         // OutsideRoom has no on-disk code; only Block and Nothing do.
-        if (appearance.Shows == RoomBlockShown.OutsideRoom) throw new InvalidDataException("An installed level holds no terrain beyond the room: the game fills that space itself.");
+        if (appearance.Shows == RoomBlockShown.BeyondRoom) throw new InvalidDataException("An installed level holds no terrain beyond the room: the game fills that space itself.");
         // Any shown value other than Block is written as Nothing, OutsideRoom having been refused
         // above.
         writer.Write(ShownCodes[appearance.Shows == RoomBlockShown.Block ? Shown.Block : Shown.Nothing]);

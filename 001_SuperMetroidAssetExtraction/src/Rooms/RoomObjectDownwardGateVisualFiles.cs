@@ -16,20 +16,20 @@ public static partial class RoomObjectDownwardGateVisualFiles
     /// right trigger for each color.
     /// </summary>
     private static readonly IReadOnlyList<RoomObjects.DownwardGateDraw> FrameOrder = Core.Ensure.EveryMemberOnce([
-        RoomObjects.DownwardGateDraw.ColumnOpen,
-        RoomObjects.DownwardGateDraw.ColumnQuarterLowered,
-        RoomObjects.DownwardGateDraw.ColumnHalfLowered,
-        RoomObjects.DownwardGateDraw.ColumnThreeQuartersLowered,
-        RoomObjects.DownwardGateDraw.ColumnFullyLowered,
-        RoomObjects.DownwardGateDraw.ColumnClosed,
-        RoomObjects.DownwardGateDraw.BlueLeftTrigger,
-        RoomObjects.DownwardGateDraw.BlueRightTrigger,
-        RoomObjects.DownwardGateDraw.RedLeftTrigger,
-        RoomObjects.DownwardGateDraw.RedRightTrigger,
-        RoomObjects.DownwardGateDraw.GreenLeftTrigger,
-        RoomObjects.DownwardGateDraw.GreenRightTrigger,
-        RoomObjects.DownwardGateDraw.YellowLeftTrigger,
-        RoomObjects.DownwardGateDraw.YellowRightTrigger]);
+        RoomObjects.DownwardGateDraw.Open,
+        RoomObjects.DownwardGateDraw.QuarterLowered,
+        RoomObjects.DownwardGateDraw.HalfLowered,
+        RoomObjects.DownwardGateDraw.ThreeQuartersLowered,
+        RoomObjects.DownwardGateDraw.FullyLowered,
+        RoomObjects.DownwardGateDraw.Closed,
+        RoomObjects.DownwardGateDraw.TriggerBlueLeft,
+        RoomObjects.DownwardGateDraw.TriggerBlueRight,
+        RoomObjects.DownwardGateDraw.TriggerRedLeft,
+        RoomObjects.DownwardGateDraw.TriggerRedRight,
+        RoomObjects.DownwardGateDraw.TriggerGreenLeft,
+        RoomObjects.DownwardGateDraw.TriggerGreenRight,
+        RoomObjects.DownwardGateDraw.TriggerYellowLeft,
+        RoomObjects.DownwardGateDraw.TriggerYellowRight]);
 
     internal static RoomObjectFrameFamily<RoomObjects.RoomObjectDraw> Family { get; } =
         RoomObjectFrameImageFiles.DrawFamily(VisualFileName, "Downward-gate", All, VisualId);
@@ -98,20 +98,20 @@ public static partial class RoomObjectDownwardGateVisualFiles
         }
         return draw switch
         {
-            RoomObjects.DownwardGateDraw.ColumnOpen => "column-open",
-            RoomObjects.DownwardGateDraw.ColumnQuarterLowered => "column-quarter-lowered",
-            RoomObjects.DownwardGateDraw.ColumnHalfLowered => "column-half-lowered",
-            RoomObjects.DownwardGateDraw.ColumnThreeQuartersLowered => "column-three-quarters-lowered",
-            RoomObjects.DownwardGateDraw.ColumnFullyLowered => "column-fully-lowered",
-            RoomObjects.DownwardGateDraw.ColumnClosed => "column-closed",
-            RoomObjects.DownwardGateDraw.BlueLeftTrigger => "blue-left-trigger",
-            RoomObjects.DownwardGateDraw.BlueRightTrigger => "blue-right-trigger",
-            RoomObjects.DownwardGateDraw.RedLeftTrigger => "red-left-trigger",
-            RoomObjects.DownwardGateDraw.RedRightTrigger => "red-right-trigger",
-            RoomObjects.DownwardGateDraw.GreenLeftTrigger => "green-left-trigger",
-            RoomObjects.DownwardGateDraw.GreenRightTrigger => "green-right-trigger",
-            RoomObjects.DownwardGateDraw.YellowLeftTrigger => "yellow-left-trigger",
-            RoomObjects.DownwardGateDraw.YellowRightTrigger => "yellow-right-trigger",
+            RoomObjects.DownwardGateDraw.Open => "column-open",
+            RoomObjects.DownwardGateDraw.QuarterLowered => "column-quarter-lowered",
+            RoomObjects.DownwardGateDraw.HalfLowered => "column-half-lowered",
+            RoomObjects.DownwardGateDraw.ThreeQuartersLowered => "column-three-quarters-lowered",
+            RoomObjects.DownwardGateDraw.FullyLowered => "column-fully-lowered",
+            RoomObjects.DownwardGateDraw.Closed => "column-closed",
+            RoomObjects.DownwardGateDraw.TriggerBlueLeft => "blue-left-trigger",
+            RoomObjects.DownwardGateDraw.TriggerBlueRight => "blue-right-trigger",
+            RoomObjects.DownwardGateDraw.TriggerRedLeft => "red-left-trigger",
+            RoomObjects.DownwardGateDraw.TriggerRedRight => "red-right-trigger",
+            RoomObjects.DownwardGateDraw.TriggerGreenLeft => "green-left-trigger",
+            RoomObjects.DownwardGateDraw.TriggerGreenRight => "green-right-trigger",
+            RoomObjects.DownwardGateDraw.TriggerYellowLeft => "yellow-left-trigger",
+            RoomObjects.DownwardGateDraw.TriggerYellowRight => "yellow-right-trigger",
             _ => throw new InvalidDataException($"Downward gate draw {request} has no visual ID.")
         };
     }

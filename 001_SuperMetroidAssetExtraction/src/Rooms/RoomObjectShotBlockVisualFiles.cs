@@ -18,9 +18,8 @@ public static partial class RoomObjectShotBlockVisualFiles
     /// This order sets the order of breakup frames in Calculated.
     /// </summary>
     static readonly IReadOnlyList<BlockBreakupStage> BreakupStages =
-            [BlockBreakupStage.VeryLightCracking, BlockBreakupStage.LightCracking,
-             BlockBreakupStage.MediumCracking, BlockBreakupStage.HeavyCracking,
-             BlockBreakupStage.Fragments];
+            [BlockBreakupStage.Rock, BlockBreakupStage.Pieces,
+             BlockBreakupStage.Dust, BlockBreakupStage.Gone];
 
     /// <summary>
     /// Declared after BreakupStages, which building the family's frames reads.

@@ -117,7 +117,7 @@ public static partial class RoomObjectTourianAccessVisualFiles
     /// The crumble's three stages, in order.
     /// </summary>
     private static readonly BlockBreakupStage[] CrumbleStages =
-        [BlockBreakupStage.Whole, BlockBreakupStage.Coarse, BlockBreakupStage.Missing];
+        [BlockBreakupStage.Rock, BlockBreakupStage.Pieces, BlockBreakupStage.Dust];
 
     private static readonly IReadOnlyDictionary<TourianAccessDraw, int> RowCounts =
         new Dictionary<TourianAccessDraw, int>

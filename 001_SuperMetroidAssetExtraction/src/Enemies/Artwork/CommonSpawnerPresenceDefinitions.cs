@@ -17,10 +17,10 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly RoomObjectKind[] EyeDoors =
     [
-        RoomObjectKind.EyeDoorRed,
-        RoomObjectKind.EyeDoorGreen,
-        RoomObjectKind.EyeDoorYellow,
-        RoomObjectKind.EyeDoorBlue,
+        RoomObjectKind.EyeDoorEyeFacingRight,
+        RoomObjectKind.EyeDoorFacingRight,
+        RoomObjectKind.EyeDoorEyeFacingLeft,
+        RoomObjectKind.EyeDoorFacingLeft,
     ];
 
     /// <summary>
@@ -29,10 +29,8 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly RoomObjectKind[] Gates =
     [
-        RoomObjectKind.RedOpeningFacingRight,
-        RoomObjectKind.RedOpeningFacingLeft,
-        RoomObjectKind.RedYellowOpeningFacingRight,
-        RoomObjectKind.RedYellowOpeningFacingLeft,
+        RoomObjectKind.DownwardGate,
+        RoomObjectKind.DownwardGateShotBlock,
     ];
 
     /// <summary>
@@ -40,9 +38,9 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly EnemyDefinitionId[] Corpses =
     [
-        EnemyDefinitionId.CorpseBlue,
-        EnemyDefinitionId.CorpseRed,
-        EnemyDefinitionId.CorpseGreen,
+        EnemyDefinitionId.CorpseZoomer,
+        EnemyDefinitionId.CorpseRipper,
+        EnemyDefinitionId.CorpseSkree,
     ];
 
     /// <summary>
@@ -51,9 +49,6 @@ internal static partial class CommonSpawnerPresenceDefinitions
     private static readonly EnemyDefinitionId[] Ridleys =
     [
         EnemyDefinitionId.Ridley,
-        EnemyDefinitionId.FireFromRidleysMouthToTheGround,
-        EnemyDefinitionId.FireFromLeftWing,
-        EnemyDefinitionId.FireFromRightWing,
     ];
 
     /// <summary>
@@ -62,9 +57,7 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly EnemyDefinitionId[] DustRaisers =
     [
-        EnemyDefinitionId.FlyingPowamp1,
-        EnemyDefinitionId.FlyingPowamp2,
-        EnemyDefinitionId.FlyingPowamp3,
+        EnemyDefinitionId.Powamp,
     ];
 
     /// <summary>
@@ -195,31 +188,31 @@ internal static partial class CommonSpawnerPresenceDefinitions
             },
             [CommonSpawner.MorphBallBomb] = new()
             {
-                RoomObjects = [RoomObjectKind.MorphBallBomb],
+                RoomObjects = [],
             },
             [CommonSpawner.MetalCaps] = new()
             {
-                RoomObjects = [RoomObjectKind.MetalCaps],
+                RoomObjects = [],
             },
             [CommonSpawner.RedMetalDoor] = new()
             {
                 RoomObjects = [
-                    RoomObjectKind.RedMetalDoorFacingRight,
-                    RoomObjectKind.RedMetalDoorFacingLeft,
+                    RoomObjectKind.RedDoorFacingRight,
+                    RoomObjectKind.RedDoorFacingLeft,
                 ],
             },
             [CommonSpawner.GreenMetalDoor] = new()
             {
                 RoomObjects = [
-                    RoomObjectKind.GreenMetalDoorFacingRight,
-                    RoomObjectKind.GreenMetalDoorFacingLeft,
+                    RoomObjectKind.GreenDoorFacingRight,
+                    RoomObjectKind.GreenDoorFacingLeft,
                 ],
             },
             [CommonSpawner.YellowMetalDoor] = new()
             {
                 RoomObjects = [
-                    RoomObjectKind.YellowMetalDoorFacingRight,
-                    RoomObjectKind.YellowMetalDoorFacingLeft,
+                    RoomObjectKind.YellowDoorFacingRight,
+                    RoomObjectKind.YellowDoorFacingLeft,
                 ],
             },
             [CommonSpawner.EnemyDeathsAndDrops] = EveryEnemy,

@@ -72,7 +72,7 @@ internal static partial class IntroScenePictureSheetComposer {
             frames.Add(IntroScenePictures.Eye(Eyes[index]), PaintRect(canvas, index * eyeBox.X, (Pages.Count + 1) * TileWidth, eyeBox.X, artwork.EyeFrames.FrameTiles(Eyes[index]), characters, palette));
         }
         ComposedSpriteSheet draft = canvas.ToSheet(palette, frames, SpriteImageColours.Background);
-        IReadOnlyList<SheetShade> shades = [.. IntroSheetShades.Scene(palette), .. PaletteFxScreenShades.Of([ColourEffectId.IntroGray], ColourEffectColours.Background, IntroSheetInks.FightLights, paletteFx)];
+        IReadOnlyList<SheetShade> shades = [.. IntroSheetShades.Scene(palette), .. PaletteFxScreenShades.Of([ColourEffectId.OldMotherBrainFightBackgroundLights], ColourEffectColours.OldMotherBrainBackgroundLights, IntroSheetInks.FightLights, paletteFx)];
         return draft with { Manifest = draft.Manifest with { Shades = SheetShade.Documents([.. shades]) } };
     }
 }

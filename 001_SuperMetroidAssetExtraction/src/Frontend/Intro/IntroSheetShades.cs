@@ -27,10 +27,10 @@ internal static partial class IntroSheetShades
 
     private static readonly IReadOnlyList<IntroSpriteColouring> Colourings =
     [
-        IntroSpriteColouring.BlackFight,
-        IntroSpriteColouring.LandingSite,
-        IntroSpriteColouring.TheyComeFrom,
-        IntroSpriteColouring.Eye,
+        IntroSpriteColouring.MotherBrain,
+        IntroSpriteColouring.CrossFadeActors,
+        IntroSpriteColouring.DiscoveryActors,
+        IntroSpriteColouring.Explosions,
     ];
 
     /// <summary>

@@ -12,5 +12,5 @@ public static partial class BeaconPaletteFxColorDefinitions
     internal const int ColorsPerFrame = 4;
 
     public static PaletteFxColorFrames ColorFrames { get; } =
-        PaletteFxColorFrames.Of(ColourEffectId.MotherBrainBottomBeacon, ColorsPerFrame);
+        PaletteFxColorFrames.Of(ColourEffectId.BeaconFlashing, ColorsPerFrame);
 }

@@ -21,9 +21,9 @@ public static partial class CeresCinematicLightPaletteFxColorDefinitions
     /// </summary>
     public static PaletteFxColorFrames GunshipEngineFrames { get; } =
         PaletteFxColorFrames.Of(
-            ColourEffectId.CeresGunshipEngines, GunshipEngineColorsPerFrame);
+            ColourEffectId.CutsceneGunshipEngineFlicker, GunshipEngineColorsPerFrame);
 
     public static PaletteFxColorFrames NavigationLightsFrames { get; } =
         PaletteFxColorFrames.Of(
-            ColourEffectId.CeresNavigationLights, NavigationLightsColorsPerFrame);
+            ColourEffectId.CutsceneCeresNavigationLightsSprite, NavigationLightsColorsPerFrame);
 }

@@ -14,5 +14,5 @@ public static partial class ExplodingZebesFadePaletteFxColorDefinitions
     internal const int ColorsPerFrame = 8;
 
     public static PaletteFxColorFrames ColorFrames { get; } =
-        PaletteFxColorFrames.Of(ColourEffectId.CrateriaTransitionFadeToBlackOrExplodingZebesFade, ColorsPerFrame);
+        PaletteFxColorFrames.Of(ColourEffectId.FadeOutZoomedOutExplodingZebes, ColorsPerFrame);
 }

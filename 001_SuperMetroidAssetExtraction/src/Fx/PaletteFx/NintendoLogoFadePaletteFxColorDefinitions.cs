@@ -11,7 +11,7 @@ public static partial class NintendoLogoFadePaletteFxColorDefinitions
     /// than initialised in order.
     /// </summary>
     public static PaletteFxColorFrames ColorFrames { get; } =
-        PaletteFxColorFrames.Of(ColourEffectId.BgColourFadeTransition, ColorsPerFrame);
+        PaletteFxColorFrames.Of(ColourEffectId.FadeInNintendoCopyright, ColorsPerFrame);
 
     internal const int ColorsPerFrame = 2;
 }

@@ -10,7 +10,7 @@ public static partial class OldTourianEscapeRedFlashPaletteFxColorDefinitions
     /// Built once from RedFlash with eight colours per frame, taken from ColorsPerFrame.
     /// </summary>
     public static PaletteFxColorFrames ColorFrames { get; } =
-        PaletteFxColorFrames.Of(ColourEffectId.RedFlash, ColorsPerFrame);
+        PaletteFxColorFrames.Of(ColourEffectId.OldTourianRedFlashing, ColorsPerFrame);
 
     internal const int ColorsPerFrame = 8;
 }

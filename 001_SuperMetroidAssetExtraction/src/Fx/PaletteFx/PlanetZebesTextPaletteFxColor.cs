@@ -49,5 +49,5 @@ public static partial class PostCreditsIconGlarePaletteFxColorDefinitions
     internal const int ColorsPerFrame = 16;
 
     /// <summary>The glare's colour translations.</summary>
-    public static PaletteFxColorFrames ColorFrames { get; } = PaletteFxColorFrames.Of(ColourEffectId.PostCreditsIconGlare, ColorsPerFrame);
+    public static PaletteFxColorFrames ColorFrames { get; } = PaletteFxColorFrames.Of(ColourEffectId.PostCreditsSuperMetroidIcon, ColorsPerFrame);
 }

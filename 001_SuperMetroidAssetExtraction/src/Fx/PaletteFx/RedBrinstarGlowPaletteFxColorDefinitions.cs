@@ -11,5 +11,5 @@ public static partial class RedBrinstarGlowPaletteFxColorDefinitions
     internal const int ColorsPerFrame = 8;
 
     public static PaletteFxColorFrames ColorFrames { get; }
-        = PaletteFxColorFrames.Of(ColourEffectId.RedBrinstarGlow, ColorsPerFrame);
+        = PaletteFxColorFrames.Of(ColourEffectId.BrinstarRedBackgroundGlow, ColorsPerFrame);
 }

@@ -30,16 +30,16 @@ public static partial class SamusLoadingSuitPaletteFxColorDefinitions
 
     internal static SamusLoadingSuitPaletteFxColorDefinition PowerSuit { get; } =
         new(
-            ColourEffectId.SamusLoadingAnimationPowerSuit,
+            ColourEffectId.SamusLoadingPowerSuit,
             ColorsPerFrame);
 
     internal static SamusLoadingSuitPaletteFxColorDefinition VariaSuit { get; } =
         new(
-            ColourEffectId.SamusLoadingAnimationVariaSuit,
+            ColourEffectId.SamusLoadingVariaSuit,
             ColorsPerFrame);
 
     internal static SamusLoadingSuitPaletteFxColorDefinition GravitySuit { get; } =
         new(
-            ColourEffectId.SamusLoadingAnimationGravitySuit,
+            ColourEffectId.SamusLoadingGravitySuit,
             ColorsPerFrame);
 }

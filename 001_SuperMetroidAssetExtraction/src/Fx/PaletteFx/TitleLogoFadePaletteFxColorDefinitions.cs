@@ -11,5 +11,5 @@ public static partial class TitleLogoFadePaletteFxColorDefinitions
     internal const int ColorsPerFrame = 15;
 
     public static PaletteFxColorFrames ColorFrames { get; } =
-        PaletteFxColorFrames.Of(ColourEffectId.TitleLogoPhase1And4, ColorsPerFrame);
+        PaletteFxColorFrames.Of(ColourEffectId.FadeInSuperMetroidTitleLogo, ColorsPerFrame);
 }

@@ -30,11 +30,11 @@ public static partial class TorizoBellyPaletteFxColorDefinitions
 
     internal static TorizoBellyPaletteFxColorDefinition BombTorizoBelly { get; } =
         new(
-            ColourEffectId.BombTorizoStatuesBelly,
+            ColourEffectId.BombTorizoBelly,
             ColorsPerFrame);
 
     internal static TorizoBellyPaletteFxColorDefinition GoldenTorizoBelly { get; } =
         new(
-            ColourEffectId.GoldenTorizoStatuesBelly,
+            ColourEffectId.GoldenTorizoBelly,
             ColorsPerFrame);
 }

@@ -11,5 +11,5 @@ public static partial class TourianEscapeSharedRedFlashPaletteFxColorDefinitions
     internal const int ColorsPerFrame = 7;
 
     public static PaletteFxColorFrames ColorFrames { get; } =
-        PaletteFxColorFrames.Of(ColourEffectId.TourianGoldenStatueSpriteRedFlashing, ColorsPerFrame);
+        PaletteFxColorFrames.Of(ColourEffectId.TourianGeneralLevelRedFlashing, ColorsPerFrame);
 }

@@ -11,5 +11,5 @@ public static partial class TourianGlowPaletteFxColorDefinitions
     internal const int ColorsPerFrame = 8;
 
     public static PaletteFxColorFrames ColorFrames { get; }
-        = PaletteFxColorFrames.Of(ColourEffectId.TourianGlow, ColorsPerFrame);
+        = PaletteFxColorFrames.Of(ColourEffectId.TourianGlowingArkanoidBlocksAndRedOrbs, ColorsPerFrame);
 }

@@ -11,5 +11,5 @@ public static partial class TourianStatueGreyPaletteFxColorDefinitions
     /// Built once when the type initializes, and every read returns that same instance.
     /// </summary>
     public static PaletteFxColorFrames ColorFrames { get; }
-        = PaletteFxColorFrames.Of(ColourEffectId.TourianStatueGrey, ColorsPerFrame);
+        = PaletteFxColorFrames.Of(ColourEffectId.GreyOutTourianStatueDraygon, ColorsPerFrame);
 }

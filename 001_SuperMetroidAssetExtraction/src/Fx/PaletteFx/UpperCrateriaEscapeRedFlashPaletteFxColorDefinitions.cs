@@ -12,6 +12,6 @@ public static partial class UpperCrateriaEscapeRedFlashPaletteFxColorDefinitions
 
     public static PaletteFxColorFrames ColorFrames { get; } =
         PaletteFxColorFrames.Of(
-            ColourEffectId.UpperCrateriaEscapeSpritePaletteFlashing,
+            ColourEffectId.UpperCrateriaRedFlashing,
             ColorsPerFrame);
 }

@@ -11,5 +11,5 @@ public static partial class WreckedShipGreenLightPaletteFxColorDefinitions
     internal const int ColorsPerFrame = 2;
 
     public static PaletteFxColorFrames ColorFrames { get; } =
-        PaletteFxColorFrames.Of(ColourEffectId.WreckedShipGreenLight, ColorsPerFrame);
+        PaletteFxColorFrames.Of(ColourEffectId.WreckedShipGreenLights, ColorsPerFrame);
 }

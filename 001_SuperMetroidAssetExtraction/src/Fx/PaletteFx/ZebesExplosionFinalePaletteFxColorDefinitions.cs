@@ -10,5 +10,5 @@ public static partial class ZebesExplosionFinalePaletteFxColorDefinitions
     /// <summary>
     /// Built once at type initialisation, with fifteen colours in every frame.
     /// </summary>
-    public static PaletteFxColorFrames ColorFrames { get; } = PaletteFxColorFrames.Of(ColourEffectId.WhiteFinalExplosionBackStars, ColorsPerFrame);
+    public static PaletteFxColorFrames ColorFrames { get; } = PaletteFxColorFrames.Of(ColourEffectId.ZebesExplosionFinale, ColorsPerFrame);
 }

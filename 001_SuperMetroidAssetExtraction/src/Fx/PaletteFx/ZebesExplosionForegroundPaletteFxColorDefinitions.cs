@@ -10,5 +10,5 @@ public static partial class ZebesExplosionForegroundPaletteFxColorDefinitions
     /// <summary>
     /// Foreground frames share the finale's fifteen-colour width but use their own effect.
     /// </summary>
-    public static PaletteFxColorFrames ColorFrames { get; } = PaletteFxColorFrames.Of(ColourEffectId.WhiteFinalExplosionForeground, ColorsPerFrame);
+    public static PaletteFxColorFrames ColorFrames { get; } = PaletteFxColorFrames.Of(ColourEffectId.WidePartOfZebesExplosionForeground, ColorsPerFrame);
 }

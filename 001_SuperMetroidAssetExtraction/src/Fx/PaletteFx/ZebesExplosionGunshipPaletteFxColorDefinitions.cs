@@ -11,6 +11,6 @@ public static partial class ZebesExplosionGunshipPaletteFxColorDefinitions
     /// Gunship steam frames carry sixteen colours, one more than the fifteen-colour explosion
     /// layers.
     /// </summary>
-    public static PaletteFxColorFrames ColorFrames { get; } = PaletteFxColorFrames.Of(ColourEffectId.LavaSplashesGunshipSteam, ColorsPerFrame);
+    public static PaletteFxColorFrames ColorFrames { get; } = PaletteFxColorFrames.Of(ColourEffectId.GunshipEmergingFromZebesExplosion, ColorsPerFrame);
 
 }

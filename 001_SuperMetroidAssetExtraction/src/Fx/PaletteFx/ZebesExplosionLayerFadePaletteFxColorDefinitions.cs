@@ -12,11 +12,11 @@ public static partial class ZebesExplosionLayerFadePaletteFxColorDefinitions
     internal const int ColorsPerFrame = 15;
 
     internal static ZebesExplosionLayerFadePaletteFxColorDefinition FadeOutExplodingZebesCrust { get; } = new(
-        effect: ColourEffectId.FadeExplodingZebesCrustToBlack,
+        effect: ColourEffectId.FadeOutExplodingZebesCrust,
         colorsPerFrame: ColorsPerFrame
     );
     internal static ZebesExplosionLayerFadePaletteFxColorDefinition FadeOutExplodingZebesGreyClouds { get; } = new(
-        effect: ColourEffectId.FadeExplodingZebesCloudsToBlack,
+        effect: ColourEffectId.FadeOutExplodingZebesGreyClouds,
         colorsPerFrame: ColorsPerFrame
     );
 }

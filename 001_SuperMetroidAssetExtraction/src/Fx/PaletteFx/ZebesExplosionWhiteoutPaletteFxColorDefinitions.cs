@@ -11,7 +11,7 @@ public static partial class ZebesExplosionWhiteoutPaletteFxColorDefinitions
     /// Whiteout frames hold a single colour each, the same as ColorsPerFrame.
     /// </summary>
     public static PaletteFxColorFrames ColorFrames { get; } = PaletteFxColorFrames.Of(
-        ColourEffectId.ExplosionWhiteoutFade,
+        ColourEffectId.WhiteOutSpaceDuringZebesExplosion,
         1
     );
 }

@@ -66,20 +66,20 @@ internal static partial class CeresSheetInks
 
     /// <summary>The station and status screens' engine ink run.</summary>
     internal static IReadOnlyList<SheetShade> EngineShades(IPaletteFxColorSource colours) =>
-        PaletteFxScreenShades.Of([ColourEffectId.RoomGeometry], ColourEffectColours.Four, new InkRange(EngineFirst, EngineEnd), Ensure.NotNull(colours, nameof(colours)));
+        PaletteFxScreenShades.Of([ColourEffectId.CutsceneGunshipEngineFlicker], ColourEffectColours.CutsceneGunshipEngine, new InkRange(EngineFirst, EngineEnd), Ensure.NotNull(colours, nameof(colours)));
 
     /// <summary>The ship and map rooms' navigation lights, drawn in set 6.</summary>
     internal static IReadOnlyList<SheetShade> FloorNavigationLightShades(IPaletteFxColorSource colours) =>
-        PaletteFxScreenShades.Of([ColourEffectId.RoomBackground], ColourEffectColours.Six, RunToSetEnd(NavigationLightsBackgroundSet, NavigationLightsColour), Ensure.NotNull(colours, nameof(colours)));
+        PaletteFxScreenShades.Of([ColourEffectId.CutsceneCeresNavigationLightsBackground], ColourEffectColours.CeresNavigationLightsBackground, RunToSetEnd(NavigationLightsBackgroundSet, NavigationLightsColour), Ensure.NotNull(colours, nameof(colours)));
 
     /// <summary>The station screen's navigation lights, in the station set.</summary>
     internal static IReadOnlyList<SheetShade> StationNavigationLightShades(IPaletteFxColorSource colours) =>
-        PaletteFxScreenShades.Of([ColourEffectId.RoomBackgroundTiles], ColourEffectColours.Five, RunToSetEnd(SpriteSet(CeresSpriteColouring.Station), NavigationLightsColour), Ensure.NotNull(colours, nameof(colours)));
+        PaletteFxScreenShades.Of([ColourEffectId.CutsceneCeresNavigationLightsSprite], ColourEffectColours.CeresNavigationLightsSprite, RunToSetEnd(SpriteSet(CeresSpriteColouring.Station), NavigationLightsColour), Ensure.NotNull(colours, nameof(colours)));
 
     /// <summary>The title page's fade ephemerals and screen, in the title fade set.</summary>
     internal static IReadOnlyList<SheetShade> ZebesTitleFadeShades(IPaletteFxColorSource colours) =>
         PaletteFxScreenShades.Of(
-            [ColourEffectId.FadeEphemerals, ColourEffectId.FadeScreen], ColourEffectColours.Seven,
+            [ColourEffectId.FadeInPlanetZebesText, ColourEffectId.FadeOutPlanetZebesText], ColourEffectColours.PlanetZebesText,
             RunToSetEnd(SpriteSet(CeresSpriteColouring.TitleFade), ZebesTitleFadeColour), Ensure.NotNull(colours, nameof(colours)));
 
     /// <summary>The run from a palette colour to the end of its palette.</summary>

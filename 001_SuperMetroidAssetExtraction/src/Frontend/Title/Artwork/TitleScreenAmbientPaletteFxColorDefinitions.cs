@@ -17,7 +17,7 @@ public static partial class TitleScreenAmbientPaletteFxColorDefinitions
 	/// </summary>
 	public static TitleScreenAmbientPaletteFxColorDefinition TubeLight { get; } =
 		new(
-			ColourEffectId.TitleTubeLight,
+			ColourEffectId.TitleScreenBabyMetroidTubeLight,
 			TubeDimmingSteps * DisplayStates,
 			TubeColourCount);
 
@@ -26,7 +26,7 @@ public static partial class TitleScreenAmbientPaletteFxColorDefinitions
 	/// </summary>
 	public static TitleScreenAmbientPaletteFxColorDefinition Displays { get; } =
 		new(
-			ColourEffectId.TitleSpaceportDisplays,
+			ColourEffectId.TitleScreenFlickeringDisplays,
 			DisplayStates,
 			DisplayColourCount);
 }

@@ -232,17 +232,17 @@ public static partial class RoomBlockBehaviorCodec
     {
         switch (new TableEntry(area, entry))
         {
-            case (true, _): return BombableReaction.Inert;
-            case (false, 0): return BombableReaction.RespawningBreak1x1;
-            case (false, 1): return BombableReaction.RespawningBreak2x1;
-            case (false, 2): return BombableReaction.RespawningBreak1x2;
-            case (false, 3): return BombableReaction.RespawningBreak2x2;
-            case (false, 4): return BombableReaction.PermanentBreak1x1;
-            case (false, 5): return BombableReaction.PermanentBreak2x1;
-            case (false, 6): return BombableReaction.PermanentBreak1x2;
-            case (false, 7): return BombableReaction.PermanentBreak2x2;
+            case (true, _): return BombableReaction.FallbackBombable;
+            case (false, 0): return BombableReaction.MustBeClear;
+            case (false, 1): return BombableReaction.ClaimsBlocksAndBeamsCategory64;
+            case (false, 2): return BombableReaction.CollisionReactionRoutine;
+            case (false, 3): return BombableReaction.YorihimesCategory004;
+            case (false, 4): return BombableReaction.BreakablePipeTopSpikeCategory008;
+            case (false, 5): return BombableReaction.CategoryFollowUpFlag080;
+            case (false, 6): return BombableReaction.CollisionOnlyCategory010;
+            case (false, 7): return BombableReaction.CategoryBreakawayFlag010;
             // Only entries 8 through 15 reach here, since 0..7 matched above.
-            case (false, < 16): return BombableReaction.Nothing;
+            case (false, < 16): return BombableReaction.CollisionBreakRoutineWithGate;
             default: return null;
         }
     }
@@ -255,38 +255,38 @@ public static partial class RoomBlockBehaviorCodec
     {
         switch (new TableEntry(area, entry))
         {
-            case (true, _): return ShootableReaction.IgnoresShots;
-            case (false, 0): return ShootableReaction.RespawningBreak1x1;
-            case (false, 1): return ShootableReaction.RespawningBreak2x1;
-            case (false, 2): return ShootableReaction.RespawningBreak1x2;
-            case (false, 3): return ShootableReaction.RespawningBreak2x2;
-            case (false, 4): return ShootableReaction.PermanentBreak1x1;
-            case (false, 5): return ShootableReaction.PermanentBreak2x1;
-            case (false, 6): return ShootableReaction.PermanentBreak1x2;
-            case (false, 7): return ShootableReaction.PermanentBreak2x2;
-            case (false, 8): return ShootableReaction.RespawningPowerBombBlock;
-            case (false, 9): return ShootableReaction.PermanentPowerBombBlock;
-            case (false, 10): return ShootableReaction.RespawningSuperMissileBlock;
-            case (false, 11): return ShootableReaction.PermanentSuperMissileBlock;
+            case (true, _): return ShootableReaction.AreaOwned;
+            case (false, 0): return ShootableReaction.Shootable;
+            case (false, 1): return ShootableReaction.SettingBit4;
+            case (false, 2): return ShootableReaction.ClaimsBlocks;
+            case (false, 3): return ShootableReaction.ClaimsBlocksButNotCrystalBeams;
+            case (false, 4): return ShootableReaction.WrongPlayerOrBlocksEverywhere;
+            case (false, 5): return ShootableReaction.ClaimsBlocksAndBeams;
+            case (false, 6): return ShootableReaction.ClaimsBlocksOnce;
+            case (false, 7): return ShootableReaction.ClaimsBlocksButNotCrystalWorkaround;
+            case (false, 8): return ShootableReaction.ShootableOnce;
+            case (false, 9): return ShootableReaction.ShootableDoor;
+            case (false, 10): return ShootableReaction.ClaimsBlocksWithFollowUp;
+            case (false, 11): return ShootableReaction.ShootableRepeat;
             // Arms are tried in order, so this one only catches entries 12 through 15.
-            case (false, < 16): return ShootableReaction.Nothing;
-            case (false, 16): return ShootableReaction.CollisionProbe;
-            case (false, 64): return ShootableReaction.BlueDoorCapLeft;
-            case (false, 65): return ShootableReaction.BlueDoorCapRight;
-            case (false, 66): return ShootableReaction.BlueDoorCapUp;
-            case (false, 67): return ShootableReaction.BlueDoorCapDown;
-            case (false, 68): return ShootableReaction.ResidentObjectTrigger;
-            case (false, 69): return ShootableReaction.CollectibleTrigger;
-            case (false, 70): return ShootableReaction.GateTriggerBlueLeft;
-            case (false, 71): return ShootableReaction.GateTriggerBlueRight;
-            case (false, 72): return ShootableReaction.GateTriggerRedLeft;
-            case (false, 73): return ShootableReaction.GateTriggerRedRight;
-            case (false, 74): return ShootableReaction.GateTriggerGreenLeft;
-            case (false, 75): return ShootableReaction.GateTriggerGreenRight;
-            case (false, 76): return ShootableReaction.GateTriggerYellowLeft;
-            case (false, 77): return ShootableReaction.GateTriggerYellowRight;
-            case (false, 79): return ShootableReaction.AnimalEscape;
-            default: return ShootableReaction.NothingWhenSolid;
+            case (false, < 16): return ShootableReaction.SettingPair;
+            case (false, 16): return ShootableReaction.ShootableByWrongPlayer;
+            case (false, 64): return ShootableReaction.BeamInteraction;
+            case (false, 65): return ShootableReaction.WrongPlayerWithoutBomb2ClearCheck;
+            case (false, 66): return ShootableReaction.BeamWithoutBlockSideEffects;
+            case (false, 67): return ShootableReaction.WrongPlayerWithoutWorkaround;
+            case (false, 68): return ShootableReaction.RepeatableBeamInteraction;
+            case (false, 69): return ShootableReaction.GateOrWorkaroundAndPair;
+            case (false, 70): return ShootableReaction.BombsAndClaimsBlocks;
+            case (false, 71): return ShootableReaction.FirstBeamShot;
+            case (false, 72): return ShootableReaction.FirstBeamShotWithPair;
+            case (false, 73): return ShootableReaction.ShootableWithPairGate;
+            case (false, 74): return ShootableReaction.ShootableToClear;
+            case (false, 75): return ShootableReaction.ShootableWithAirWorkaround;
+            case (false, 76): return ShootableReaction.ShootableToClearWithoutBomb2Gate;
+            case (false, 77): return ShootableReaction.ShootableWithGate;
+            case (false, 79): return ShootableReaction.FirstBeamShotToClear;
+            default: return ShootableReaction.TableOverflow;
         }
     }
 
@@ -298,28 +298,28 @@ public static partial class RoomBlockBehaviorCodec
     {
         return entry switch
         {
-            0 => SpecialBlockReaction.RespawningCrumble1x1,
-            1 => SpecialBlockReaction.RespawningCrumble2x1,
-            2 => SpecialBlockReaction.RespawningCrumble1x2,
-            3 => SpecialBlockReaction.RespawningCrumble2x2,
-            4 => SpecialBlockReaction.PermanentCrumble1x1,
-            5 => SpecialBlockReaction.PermanentCrumble2x1,
-            6 => SpecialBlockReaction.PermanentCrumble1x2,
-            7 => SpecialBlockReaction.PermanentCrumble2x2,
-            <= 13 => SpecialBlockReaction.XrayRevealedSolid,
-            14 => SpecialBlockReaction.RespawningSpeedBlock,
-            15 => SpecialBlockReaction.PermanentSpeedBlock,
-            >= 26 and <= 29 => SpecialBlockReaction.BombRevealsSpeedBlock,
-            69 => SpecialBlockReaction.CollectibleTrigger,
-            71 => SpecialBlockReaction.MapStationRight,
-            72 => SpecialBlockReaction.MapStationLeft,
-            73 => SpecialBlockReaction.EnergyStationRight,
-            74 => SpecialBlockReaction.EnergyStationLeft,
-            75 => SpecialBlockReaction.MissileStationRight,
-            76 => SpecialBlockReaction.MissileStationLeft,
-            77 => SpecialBlockReaction.SaveStationFloor,
+            0 => SpecialBlockReaction.StaticBehaviorOnTouch,
+            1 => SpecialBlockReaction.StaticBehaviorOnTouchWide,
+            2 => SpecialBlockReaction.StaticBehaviorOnTouchTall,
+            3 => SpecialBlockReaction.StaticBehaviorOnTouchLarge,
+            4 => SpecialBlockReaction.StaticBehaviorOnTouchOnce,
+            5 => SpecialBlockReaction.AccessorySpawnOnTouch,
+            6 => SpecialBlockReaction.AccessorySpawnOnTouchOnce,
+            7 => SpecialBlockReaction.StaticBehaviorOnTouchLargeOnce,
+            <= 13 => SpecialBlockReaction.SporeOnTouch,
+            14 => SpecialBlockReaction.BloodOnTouch,
+            15 => SpecialBlockReaction.BloodOnTouchOnce,
+            >= 26 and <= 29 => SpecialBlockReaction.HorizontalTeleportOnTouch,
+            69 => SpecialBlockReaction.ElevatorOnTouch,
+            71 => SpecialBlockReaction.VerticalTeleportOnTouch,
+            72 => SpecialBlockReaction.ItemBlockOnTouch,
+            73 => SpecialBlockReaction.RobotTalkOnTouch,
+            74 => SpecialBlockReaction.CrumbleOnTouch,
+            75 => SpecialBlockReaction.ShootabilityOnTouch,
+            76 => SpecialBlockReaction.ContinueOnTouch,
+            77 => SpecialBlockReaction.ContinueOnTouchOnce,
             >= 80 => null,
-            _ => SpecialBlockReaction.Solid,
+            _ => SpecialBlockReaction.NoReaction,
         };
     }
 
@@ -329,13 +329,13 @@ public static partial class RoomBlockBehaviorCodec
     /// </summary>
     private static SpecialBlockReaction? AreaSpecialOf(AreaId area, int entry) => new AreaEntry(area, entry) switch
     {
-        (AreaId.WreckedShip, 0) => SpecialBlockReaction.WreckedShipChozoHand,
-        (AreaId.Brinstar, 2) => SpecialBlockReaction.SlowRespawningSpeedBlock,
-        (AreaId.Brinstar, 3) => SpecialBlockReaction.SlowPermanentSpeedBlock,
-        (AreaId.Brinstar, 4) => SpecialBlockReaction.BrinstarRespawningSpeedBlock,
-        (AreaId.Brinstar, 5) => SpecialBlockReaction.BrinstarPermanentSpeedBlock,
-        (AreaId.Norfair, 3) => SpecialBlockReaction.LowerNorfairChozoHand,
-        (_, < 8) => SpecialBlockReaction.Solid,
+        (AreaId.WreckedShip, 0) => SpecialBlockReaction.AreaStaticBehaviorOnTouch,
+        (AreaId.Brinstar, 2) => SpecialBlockReaction.AreaCrumbleOnTouch,
+        (AreaId.Brinstar, 3) => SpecialBlockReaction.AreaRobotTalkOnTouch,
+        (AreaId.Brinstar, 4) => SpecialBlockReaction.AreaHorizontalTeleportOnTouch,
+        (AreaId.Brinstar, 5) => SpecialBlockReaction.AreaShootabilityOnTouch,
+        (AreaId.Norfair, 3) => SpecialBlockReaction.AreaBloodOnTouch,
+        (_, < 8) => SpecialBlockReaction.NoReaction,
         _ => null,
     };
 
@@ -345,19 +345,19 @@ public static partial class RoomBlockBehaviorCodec
     /// </summary>
     private static SpecialAirReaction? AreaSpecialAirOf(AreaId area, int entry) => new AreaEntry(area, entry) switch
     {
-        (AreaId.Brinstar, 0) => SpecialAirReaction.FloorPlant,
-        (AreaId.Brinstar, 1) => SpecialAirReaction.CeilingPlant,
-        (AreaId.Brinstar, 2) => SpecialAirReaction.SlowRespawningSpeedBlock,
-        (AreaId.Brinstar, 3) => SpecialAirReaction.SlowPermanentSpeedBlock,
-        (AreaId.Brinstar, 4) => SpecialAirReaction.DachoraRespawningSpeedBlock,
-        (AreaId.Brinstar, 5) => SpecialAirReaction.PermanentSpeedBlock,
-        (AreaId.Norfair, 3) => SpecialAirReaction.LowerNorfairChozoHand,
-        (AreaId.WreckedShip, 0) => SpecialAirReaction.WreckedShipChozoHand,
-        (AreaId.Maridia, 0) or (AreaId.Maridia, 1) or (AreaId.Maridia, 2) => SpecialAirReaction.QuicksandSurface,
-        (AreaId.Maridia, 3) => SpecialAirReaction.SubmergingQuicksand,
-        (AreaId.Maridia, 4) => SpecialAirReaction.SlowSandfall,
-        (AreaId.Maridia, 5) => SpecialAirReaction.FastSandfall,
-        (_, < 16) => SpecialAirReaction.PassesThrough,
+        (AreaId.Brinstar, 0) => SpecialAirReaction.AreaEnergyModifierWhenFacingAwayOrAtAngle,
+        (AreaId.Brinstar, 1) => SpecialAirReaction.AreaEnergyModifierOnTouchOnly,
+        (AreaId.Brinstar, 2) => SpecialAirReaction.AreaBloodSample,
+        (AreaId.Brinstar, 3) => SpecialAirReaction.AreaRecoveredVersion,
+        (AreaId.Brinstar, 4) => SpecialAirReaction.AreaChozoGhostSample,
+        (AreaId.Brinstar, 5) => SpecialAirReaction.ItemBlockSample,
+        (AreaId.Norfair, 3) => SpecialAirReaction.HeatSample,
+        (AreaId.WreckedShip, 0) => SpecialAirReaction.AreaOwnedSample,
+        (AreaId.Maridia, 0) or (AreaId.Maridia, 1) or (AreaId.Maridia, 2) => SpecialAirReaction.RobotTalkSample,
+        (AreaId.Maridia, 3) => SpecialAirReaction.RoomProcess,
+        (AreaId.Maridia, 4) => SpecialAirReaction.ProgressionTileRule,
+        (AreaId.Maridia, 5) => SpecialAirReaction.PlmBlockOrGotoRule,
+        (_, < 16) => SpecialAirReaction.Empty,
         _ => null,
     };
 
@@ -366,12 +366,12 @@ public static partial class RoomBlockBehaviorCodec
     /// </summary>
     private static SpecialAirReaction SpecialAirOf(int entry) => entry switch
     {
-        8 => SpecialAirReaction.RightwardConveyorOnFoot,
-        9 => SpecialAirReaction.LeftwardConveyorOnFoot,
-        10 => SpecialAirReaction.RightwardConveyor,
-        11 => SpecialAirReaction.LeftwardConveyor,
-        70 => SpecialAirReaction.ScrollTrigger,
-        _ => SpecialAirReaction.PassesThrough,
+        8 => SpecialAirReaction.EnergyModifierWhenFacingAwayOrAtAngle,
+        9 => SpecialAirReaction.EnergyModifierOnTouchOnly,
+        10 => SpecialAirReaction.BloodSample,
+        11 => SpecialAirReaction.RecoveredVersion,
+        70 => SpecialAirReaction.ChozoGhostSample,
+        _ => SpecialAirReaction.Empty,
     };
 
     /// <summary>
@@ -382,17 +382,17 @@ public static partial class RoomBlockBehaviorCodec
     {
         switch (new TableEntry(area, entry))
         {
-            case (true, < 15): return SpikeReaction.HarmlessLetsGrappleThrough;
-            case (true, 15): return SpikeReaction.EnemyBreakableLetsGrappleThrough;
+            case (true, < 15): return SpikeReaction.AreaOwned;
+            case (true, 15): return SpikeReaction.AreaOwnedLast;
             case (true, _): return null;
-            case (false, 0): return SpikeReaction.HeavySpike;
-            case (false, 1): return SpikeReaction.DamagingSpikeAir;
+            case (false, 0): return SpikeReaction.Damaging;
+            case (false, 1): return SpikeReaction.DamagingStrong;
             case (false, 2): return SpikeReaction.Harmless;
-            case (false, 3): return SpikeReaction.LightSpike;
-            case (false, 14): return SpikeReaction.EnemyBreakable;
-            case (false, 15): return SpikeReaction.TurretSpike;
+            case (false, 3): return SpikeReaction.DamagingWeak;
+            case (false, 14): return SpikeReaction.EnemyOnly;
+            case (false, 15): return SpikeReaction.Draining;
             // Covers entries 4 through 13 only.
-            case (false, < 16): return SpikeReaction.XrayRevealed;
+            case (false, < 16): return SpikeReaction.Inert;
             default: return null;
         }
     }
@@ -405,11 +405,11 @@ public static partial class RoomBlockBehaviorCodec
     {
         return new TableEntry(area, entry) switch
         {
-            (true, _) => GrappleReaction.Rejected,
-            (false, 0) => GrappleReaction.Anchor,
-            (false, 1) => GrappleReaction.RespawningBreakableAnchor,
-            (false, 2) => GrappleReaction.PermanentBreakableAnchor,
-            (false, 3) => GrappleReaction.UnrevealedAnchor,
+            (true, _) => GrappleReaction.UnusedPassable,
+            (false, 0) => GrappleReaction.SpeedBoosterSolid,
+            (false, 1) => GrappleReaction.Launch,
+            (false, 2) => GrappleReaction.BreakableShot,
+            (false, 3) => GrappleReaction.BreakableShotBgFlags,
             _ => null,
         };
     }

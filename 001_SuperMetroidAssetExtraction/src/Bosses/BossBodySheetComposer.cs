@@ -46,11 +46,11 @@ internal static partial class BossBodySheetComposer
     // the room drawn under the body.
     private static readonly Dictionary<BossBodyOwner, EnemyDefinitionId> Enemies = new()
     {
-        [BossBodyOwner.Kraid] = EnemyDefinitionId.Kraid,
-        [BossBodyOwner.Phantoon] = EnemyDefinitionId.PhantoonBody,
-        [BossBodyOwner.Draygon] = EnemyDefinitionId.DraygonBody,
+        [BossBodyOwner.Kraid] = EnemyDefinitionId.KraidBoss,
+        [BossBodyOwner.Phantoon] = EnemyDefinitionId.Phantoon,
+        [BossBodyOwner.Draygon] = EnemyDefinitionId.Draygon,
         [BossBodyOwner.Crocomire] = EnemyDefinitionId.Crocomire,
-        [BossBodyOwner.MotherBrain] = EnemyDefinitionId.MotherBrainBody,
+        [BossBodyOwner.MotherBrain] = EnemyDefinitionId.MotherBrainPhase2,
     };
 
     /// <summary>

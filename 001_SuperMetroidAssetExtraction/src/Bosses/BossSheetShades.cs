@@ -41,10 +41,10 @@ internal static partial class BossSheetShades
     delegate IReadOnlyList<SheetShade> BodyShading(BossSourceArtwork bosses, HashSet<int> used, ReadOnlySpan<RgbColor> standard);
 
     /// <summary>Draygon's parts, each of which draws his own sprites.</summary>
-    static readonly HashSet<EnemyDefinitionId> DraygonParts = [EnemyDefinitionId.DraygonBody, EnemyDefinitionId.DraygonEye, EnemyDefinitionId.DraygonTail, EnemyDefinitionId.DraygonArms];
+    static readonly HashSet<EnemyDefinitionId> DraygonParts = [EnemyDefinitionId.DraygonBody, EnemyDefinitionId.DraygonFadeMid, EnemyDefinitionId.DraygonHurtFlash, EnemyDefinitionId.DraygonDeathFlash];
 
     /// <summary>Kraid's parts, each of which carries his sprite rows.</summary>
-    static readonly HashSet<EnemyDefinitionId> KraidParts = [EnemyDefinitionId.KraidLintBottom, EnemyDefinitionId.KraidFoot, EnemyDefinitionId.KraidLintTop, EnemyDefinitionId.KraidLintMiddle, EnemyDefinitionId.Kraid, EnemyDefinitionId.KraidArm, EnemyDefinitionId.KraidFirstNail, EnemyDefinitionId.KraidSecondNail];
+    static readonly HashSet<EnemyDefinitionId> KraidParts = [EnemyDefinitionId.KraidBodyLeftBottom, EnemyDefinitionId.KraidBodyRightBottom, EnemyDefinitionId.KraidBodyLeftTop, EnemyDefinitionId.KraidBodyRightTop, EnemyDefinitionId.KraidFakeKraid, EnemyDefinitionId.KraidRisingBody, EnemyDefinitionId.KraidMoveLose, EnemyDefinitionId.KraidMoveWin];
 
     /// <summary>
     /// The shades to copy into the sheets for each boss body.
@@ -65,10 +65,10 @@ internal static partial class BossSheetShades
     /// </summary>
     static readonly IReadOnlyDictionary<EnemyDefinitionId, Func<BossSourceArtwork, int, IReadOnlyList<SheetShade>>> OwnRowShades = new Dictionary<EnemyDefinitionId, Func<BossSourceArtwork, int, IReadOnlyList<SheetShade>>>
     {
-        [EnemyDefinitionId.Botwoon] = static (bosses, firstInk) => [.. Botwoon(bosses, firstInk)],
-        [EnemyDefinitionId.SporeSpawn] = static (bosses, _) => SporeSpawnSheetShades.Sprites(bosses),
-        [EnemyDefinitionId.Crocomire] = static (bosses, _) => CrocomireSprites(bosses),
-        [EnemyDefinitionId.CrocomireTongue] = static (bosses, _) => CrocomireSprites(bosses),
+        [EnemyDefinitionId.BotwoonTail] = static (bosses, firstInk) => [.. Botwoon(bosses, firstInk)],
+        [EnemyDefinitionId.SporeSpawnPlant] = static (bosses, _) => SporeSpawnSheetShades.Sprites(bosses),
+        [EnemyDefinitionId.CrocomireCorpse] = static (bosses, _) => CrocomireSprites(bosses),
+        [EnemyDefinitionId.CrocomireHighUnfrozenWreckage] = static (bosses, _) => CrocomireSprites(bosses),
     }.Concat(DraygonParts.Select(static part => KeyValuePair.Create<EnemyDefinitionId, Func<BossSourceArtwork, int, IReadOnlyList<SheetShade>>>(part, (bosses, _) => [.. DraygonSprites(bosses)])))
     .Concat(KraidParts.Select(static part => KeyValuePair.Create<EnemyDefinitionId, Func<BossSourceArtwork, int, IReadOnlyList<SheetShade>>>(part, KraidSprites))).ToDictionary();
 
@@ -77,18 +77,18 @@ internal static partial class BossSheetShades
     /// </summary>
     static readonly Dictionary<EnemyDefinitionId, Func<BossSourceArtwork, IReadOnlyList<SheetShade>>> SpawnedObjectShades = new Dictionary<EnemyDefinitionId, Func<BossSourceArtwork, IReadOnlyList<SheetShade>>>
     {
-        [EnemyDefinitionId.Botwoon] = static bosses => [.. Botwoon(bosses, 112)],
-        [EnemyDefinitionId.SporeSpawn] = SporeSpawnSheetShades.Sprites,
-        [EnemyDefinitionId.Crocomire] = CrocomireWall,
-        [EnemyDefinitionId.CrocomireTongue] = CrocomireWall,
+        [EnemyDefinitionId.BotwoonTail] = static bosses => [.. Botwoon(bosses, 112)],
+        [EnemyDefinitionId.SporeSpawnPlant] = SporeSpawnSheetShades.Sprites,
+        [EnemyDefinitionId.CrocomireCorpse] = CrocomireWall,
+        [EnemyDefinitionId.CrocomireHighUnfrozenWreckage] = CrocomireWall,
     }.Concat(DraygonParts.Select(static part => KeyValuePair.Create<EnemyDefinitionId, Func<BossSourceArtwork, IReadOnlyList<SheetShade>>>(part, static bosses => [.. DraygonSprites(bosses)])))
     .Concat(KraidParts.Select(static part => KeyValuePair.Create<EnemyDefinitionId, Func<BossSourceArtwork, IReadOnlyList<SheetShade>>>(part, KraidRocks))).ToDictionary();
 
     /// <summary>A boss's sheets whose rows carry this set's own colours.</summary>
     static readonly Dictionary<EnemyDefinitionId, Func<BossSourceArtwork, LoadedSetColours, IReadOnlyList<SheetRowShade>>> SpawnedRowShades = new()
     {
-        [EnemyDefinitionId.Crocomire] = CrocomireProjectiles,
-        [EnemyDefinitionId.CrocomireTongue] = CrocomireProjectiles,
+        [EnemyDefinitionId.CrocomireCorpse] = CrocomireProjectiles,
+        [EnemyDefinitionId.CrocomireHighUnfrozenWreckage] = CrocomireProjectiles,
     };
 
     /// <summary>The classes that paint rows from their own palette block.</summary>

@@ -52,11 +52,11 @@ internal static partial class MotherBrainSheetShades
     /// <summary>The palette line each enemy of Mother Brain's encounter is drawn with.</summary>
     private static readonly Dictionary<EnemyDefinitionId, int> DrawRows = new()
     {
-        [EnemyDefinitionId.MotherBrainHead] = 1,
-        [EnemyDefinitionId.MotherBrainBody] = 0,
-        [EnemyDefinitionId.BabyMetroidCutscene] = 7,
-        [EnemyDefinitionId.Zebetite] = 2,
-        [EnemyDefinitionId.BabyMetroid] = 2,
+        [EnemyDefinitionId.MotherBrain] = 1,
+        [EnemyDefinitionId.MotherBrainNeck] = 0,
+        [EnemyDefinitionId.MotherBrainRearLeg] = 7,
+        [EnemyDefinitionId.MotherBrainGlassShard] = 2,
+        [EnemyDefinitionId.MotherBrainTubeProjectile] = 2,
     };
 
     /// <summary>

@@ -53,9 +53,9 @@ internal static partial class CeresSourceDefinitions
         > WingFrames = new
             Dictionary<CeresFloorActorPicture, SnesAddress>
         {
-            [CeresFloorActorPicture.WingsRaised] =
+            [CeresFloorActorPicture.DoorEdgeMorph] =
                 new(0xa6, 0xAD49),
-            [CeresFloorActorPicture.WingsLowered] =
+            [CeresFloorActorPicture.DoorEdgeGreen] =
                 new(0xa6, 0xAD80)
         };
     }

@@ -39,13 +39,13 @@ internal static partial class RoomFxRecordWords
         new Dictionary<RoomEffectTint, ushort>
         {
             [RoomEffectTint.None] = 0x00,
-            [RoomEffectTint.IndigoMaridiaWater] = 0x02,
+            [RoomEffectTint.Water] = 0x02,
             [RoomEffectTint.Lava] = 0x22,
-            [RoomEffectTint.WaterAndAcid] = 0x42,
-            [RoomEffectTint.LandingSiteRain] = 0x48,
+            [RoomEffectTint.Acid] = 0x42,
+            [RoomEffectTint.Spores] = 0x48,
             [RoomEffectTint.Fog] = 0x62,
-            [RoomEffectTint.TealMaridiaWater] = 0xE2,
-            [RoomEffectTint.GreenMaridiaWater] = 0xE8,
-            [RoomEffectTint.PurpleMaridiaWater] = 0xEE
+            [RoomEffectTint.Haze] = 0xE2,
+            [RoomEffectTint.Dark] = 0xE8,
+            [RoomEffectTint.Storm] = 0xEE
         });
 }

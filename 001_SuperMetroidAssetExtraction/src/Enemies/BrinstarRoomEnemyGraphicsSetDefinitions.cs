@@ -26,93 +26,142 @@ internal static partial class BrinstarRoomEnemyGraphicsSetDefinitions
         return
         [
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.BrinstarPreMap, [
-                new RoomEnemyGraphicsSetMember(EDef.Skree, 1)]),
+                new RoomEnemyGraphicsSetMember(EDef.SkreeStationaryBrinstarStatue, 1),
+                new RoomEnemyGraphicsSetMember(EDef.Reptil, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.GreenBrinstarMap, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.GreenBrinstarMissileRefill, []),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.SporeSpawnKihunters, []),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.SporeSpawnKihunters, [
+                new RoomEnemyGraphicsSetMember(EDef.SpeedBooster, 7)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.EtecoonSuper, []),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.DachoraEnergyRefill, []),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.SporeSpawnFarming, []),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.DachoraEnergyRefill, [
+                new RoomEnemyGraphicsSetMember(EDef.BettaAndEvirForAlphaPowerBomb, 1)]),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.SporeSpawnFarming, [
+                new RoomEnemyGraphicsSetMember(EDef.ChozoBenignFamilyWaveMusic, 1),
+                new RoomEnemyGraphicsSetMember(EDef.Reptil, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.Statues, [
+                new RoomEnemyGraphicsSetMember(EDef.ChozoBenignFamilyAeaniaEyeDoor, 1),
                 new RoomEnemyGraphicsSetMember(UnplacedEnemyArtwork.TourianStatueGhosts, 3)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.HopperEnergyTank, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.BetaPowerBomb, [
-                new RoomEnemyGraphicsSetMember(EDef.Boyon, 1),
-                new RoomEnemyGraphicsSetMember(EDef.Zeb, 2)]),
+                new RoomEnemyGraphicsSetMember(EDef.BoyonForDiscordRoom, 1),
+                new RoomEnemyGraphicsSetMember(EDef.ZebaforZebesStones, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.WaterwayEnergyTank, [
-                new RoomEnemyGraphicsSetMember(EDef.Sidehopper, 3)]),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.ConstructionZoneWhenZebesAwake, []),
+                new RoomEnemyGraphicsSetMember(EDef.BrinstarPipeBugForChargeBeamRoom, 1),
+                new RoomEnemyGraphicsSetMember(EDef.WallfirerRightOpenWhenBossDead, 2),
+                new RoomEnemyGraphicsSetMember(EDef.SidehopperBrinstarLowJump, 3)]),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.ConstructionZoneWhenZebesAwake, [
+                new RoomEnemyGraphicsSetMember(EDef.BrinstarLavaCrawler, 1),
+                new RoomEnemyGraphicsSetMember(EDef.BettaAndEvirForAlphaPowerBomb, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.BlueBrinstarEnergyTankWhenZebesAwake, [
-                new RoomEnemyGraphicsSetMember(EDef.Skultera, 3)]),
+                new RoomEnemyGraphicsSetMember(EDef.BettaAndEvirForAlphaPowerBomb, 1),
+                new RoomEnemyGraphicsSetMember(EDef.BrinstarLavaCrawler, 2),
+                new RoomEnemyGraphicsSetMember(EDef.SkultheraBrinstarFlipTail, 3),
+                new RoomEnemyGraphicsSetMember(EDef.TatoriWallJumpRoom, 7)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.NoobBridge, [
-                new RoomEnemyGraphicsSetMember(EDef.Zoomer, 1)]),
+                new RoomEnemyGraphicsSetMember(EDef.ZoomerCeilingFacingRight, 1),
+                new RoomEnemyGraphicsSetMember(EDef.Reptil, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.MorphBallWhenZebesAwake, [
-                new RoomEnemyGraphicsSetMember(EDef.Zeb, 2)]),
+                new RoomEnemyGraphicsSetMember(EDef.ZebaforZebesStones, 2),
+                new RoomEnemyGraphicsSetMember(EDef.BettaAndEvirForAlphaPowerBomb, 7)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.WarehouseSave, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.MorphBallDefault, MorphBallEyeAndFaceBlock),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.WarehouseZeela, []),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.WarehouseZeela, [
+                new RoomEnemyGraphicsSetMember(EDef.Reptil, 1)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.RedTower, [
-                new RoomEnemyGraphicsSetMember(EDef.Dessgeega, 2)]),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.BlueBrinstarBoulders, []),
+                new RoomEnemyGraphicsSetMember(EDef.BrinstarSpikedYellowWallJumpRoom, 1),
+                new RoomEnemyGraphicsSetMember(EDef.DessgeegaRedTowerHopperTopRight, 2),
+                new RoomEnemyGraphicsSetMember(EDef.VariaSuit, 3)]),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.BlueBrinstarBoulders, [
+                new RoomEnemyGraphicsSetMember(EDef.NovaCeilingRightFixed, 1)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.BillyMays, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.BigPinkSaveRoom, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.BigPink, [
-                new RoomEnemyGraphicsSetMember(EDef.Skree, 2)]),
+                new RoomEnemyGraphicsSetMember(EDef.TatoriWallJumpRoom, 1),
+                new RoomEnemyGraphicsSetMember(EDef.SkreeStationaryBrinstarStatue, 2),
+                new RoomEnemyGraphicsSetMember(EDef.ChozoBenignFamilyWaveMusic, 3)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.EtecoonSave, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.BelowSpazer, [
-                new RoomEnemyGraphicsSetMember(EDef.Boyon, 1),
-                new RoomEnemyGraphicsSetMember(EDef.Zoomer, 2)]),
+                new RoomEnemyGraphicsSetMember(EDef.BoyonForDiscordRoom, 1),
+                new RoomEnemyGraphicsSetMember(EDef.ZoomerCeilingFacingRight, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.GreenBrinstarSave, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.Spazer, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.PinkBrinstarPowerBombs, [
-                new RoomEnemyGraphicsSetMember(EDef.Zeela, 1),
-                new RoomEnemyGraphicsSetMember(EDef.Zeb, 2)]),
+                new RoomEnemyGraphicsSetMember(EDef.ZeelaBrinstarAcidCrawlerCeiling, 1),
+                new RoomEnemyGraphicsSetMember(EDef.MautWallLeftWhileAreaBossAlive, 1),
+                new RoomEnemyGraphicsSetMember(EDef.ZebaforZebesStones, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.RedTowerRefill, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.KraidRefill, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.VariaSuit, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.RedBrinstarSave, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.BlueBrinstarEnergyTankDefault, MorphBallEyeAndFaceBlock),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.GreenBrinstarFirefleas, []),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.GreenBrinstarFirefleas, [
+                new RoomEnemyGraphicsSetMember(EDef.ParutaFlying, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.GreenBrinstarBeetoms, [
-                new RoomEnemyGraphicsSetMember(EDef.Dessgeega, 1)]),
+                new RoomEnemyGraphicsSetMember(EDef.DessgeegaRedTowerHopperTopRight, 1)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.EtecoonEnergyTank, [
-                new RoomEnemyGraphicsSetMember(EDef.Dessgeega, 2)]),
+                new RoomEnemyGraphicsSetMember(EDef.AnchorMonsterHead, 1),
+                new RoomEnemyGraphicsSetMember(EDef.DessgeegaRedTowerHopperTopRight, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.PinkBrinstarHoppers, [
-                new RoomEnemyGraphicsSetMember(EDef.Zeb, 1),
-                new RoomEnemyGraphicsSetMember(EDef.Skree, 2),
-                new RoomEnemyGraphicsSetMember(EDef.Zeela, 3)]),
+                new RoomEnemyGraphicsSetMember(EDef.ZebaforZebesStones, 1),
+                new RoomEnemyGraphicsSetMember(EDef.SkreeStationaryBrinstarStatue, 2),
+                new RoomEnemyGraphicsSetMember(EDef.ZeelaBrinstarAcidCrawlerCeiling, 3)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.WarehouseEnergyTank, [
-                new RoomEnemyGraphicsSetMember(EDef.Dessgeega, 2)]),
+                new RoomEnemyGraphicsSetMember(EDef.DessgeegaRedTowerHopperTopRight, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.WarehouseEntrance, []),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.WarehouseKihunter, []),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.WarehouseKihunter, [
+                new RoomEnemyGraphicsSetMember(EDef.SpeedBooster, 1)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.GreenBrinstarMainShaft, [
-                new RoomEnemyGraphicsSetMember(EDef.Rio, 1),]),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.SporeSpawnSuper, []),
+                new RoomEnemyGraphicsSetMember(EDef.RioFixedGreenBrinstarShaft, 1),
+                new RoomEnemyGraphicsSetMember(EDef.Reptil, 2),
+                new RoomEnemyGraphicsSetMember(EDef.MantisFixedWhileAreaBossAlive, 3)]),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.SporeSpawnSuper, [
+                new RoomEnemyGraphicsSetMember(EDef.ChozoBenignFamilyWaveMusic, 1)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.EarlySupers, [
-                new RoomEnemyGraphicsSetMember(EDef.Skree, 1),]),
+                new RoomEnemyGraphicsSetMember(EDef.SkreeStationaryBrinstarStatue, 1),
+                new RoomEnemyGraphicsSetMember(EDef.GeemaWallGreenBrinstar, 2),
+                new RoomEnemyGraphicsSetMember(EDef.ZebesRockFixed, 3),
+                new RoomEnemyGraphicsSetMember(EDef.ChozoBenignFamilyWaveMusic, 7)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.RedBrinstarFirefleas, [
-                new RoomEnemyGraphicsSetMember(EDef.Boyon, 3)]),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.ConstructionZoneDefault, []),
+                new RoomEnemyGraphicsSetMember(EDef.ParutaFlying, 1),
+                new RoomEnemyGraphicsSetMember(EDef.ZebesRockFixed, 2),
+                new RoomEnemyGraphicsSetMember(EDef.BoyonForDiscordRoom, 3)]),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.ConstructionZoneDefault, [
+                new RoomEnemyGraphicsSetMember(EDef.BotwoonConstructionZone, 7),
+                new RoomEnemyGraphicsSetMember(EDef.BettaAndEvirForAlphaPowerBomb, 7)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.GreenHillZone, [
-                new RoomEnemyGraphicsSetMember(EDef.Skree, 1)]),
+                new RoomEnemyGraphicsSetMember(EDef.SkreeStationaryBrinstarStatue, 1),
+                new RoomEnemyGraphicsSetMember(EDef.VariaSuit, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.Dachora, [
-                new RoomEnemyGraphicsSetMember(EDef.Dessgeega, 7)]),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.Hellway, []),
+                new RoomEnemyGraphicsSetMember(EDef.Reptil, 1),
+                new RoomEnemyGraphicsSetMember(EDef.MautWallLeftWhileAreaBossAlive, 2),
+                new RoomEnemyGraphicsSetMember(EDef.TatoriWallJumpRoom, 3),
+                new RoomEnemyGraphicsSetMember(EDef.DessgeegaBrinstarHopper, 7)]),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.Hellway, [
+                new RoomEnemyGraphicsSetMember(EDef.Reptil, 1),
+                new RoomEnemyGraphicsSetMember(EDef.AnchorMonsterHead, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.FirstMissile, []),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.Kraid, []),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.Kraid, [
+                new RoomEnemyGraphicsSetMember(EDef.SpindiderGroupXrayGate, 7)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.BrinstarReserveTank, []),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.XrayScope, [
-                new RoomEnemyGraphicsSetMember(EDef.Zeela, 1)]),
+                new RoomEnemyGraphicsSetMember(EDef.ZeelaBrinstarAcidCrawlerCeiling, 1)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.StatuesHallway, []),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.AlphaPowerBomb, []),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.KraidEyeDoor, []),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.AlphaPowerBomb, [
+                new RoomEnemyGraphicsSetMember(EDef.ReoGreenBrinstarFlyingSpike, 1)]),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.KraidEyeDoor, [
+                new RoomEnemyGraphicsSetMember(EDef.ChozoBenignFamilyWaveMusic, 1),
+                new RoomEnemyGraphicsSetMember(EDef.BotwoonConstructionZone, 2)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.Caterpillar, [
-                new RoomEnemyGraphicsSetMember(EDef.Sidehopper, 2),
-                new RoomEnemyGraphicsSetMember(EDef.Zoomer, 3)]),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.MiniKraid, []),
-            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.SporeSpawn, []),
+                new RoomEnemyGraphicsSetMember(EDef.SidehopperBrinstarLowJump, 2),
+                new RoomEnemyGraphicsSetMember(EDef.ZoomerCeilingFacingRight, 3)]),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.MiniKraid, [
+                new RoomEnemyGraphicsSetMember(EDef.MrEyeSidehoppers, 1),
+                new RoomEnemyGraphicsSetMember(EDef.PhantoonAtMiniKraid, 3)]),
+            new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.SporeSpawn, [
+                new RoomEnemyGraphicsSetMember(EDef.NovaOneStartsMovingHorizontalWave, 1)]),
             new RoomEnemyGraphicsSetMembers(RoomEnemyGraphicsSetDefinitions.SkreeBoost, [
-                new RoomEnemyGraphicsSetMember(EDef.Skultera, 1)]),
+                new RoomEnemyGraphicsSetMember(EDef.SkultheraBrinstarFlipTail, 1),
+                new RoomEnemyGraphicsSetMember(EDef.ReoGreenBrinstarFlyingSpike, 7)]),
         ];
     }
 
@@ -122,7 +171,10 @@ internal static partial class BrinstarRoomEnemyGraphicsSetDefinitions
     /// <see cref="RoomEnemyGraphicsSetDefinitions.BlueBrinstarEnergyTankDefault"/>.
     /// </summary>
     private static readonly RoomEnemyGraphicsSetMember[] MorphBallEyeAndFaceBlock =
-    [];
+    [
+        new RoomEnemyGraphicsSetMember(EDef.ControlledFacebugHully, 7),
+        new RoomEnemyGraphicsSetMember(EDef.BettaAndEvirForAlphaPowerBomb, 7)
+    ];
 
 
     /// <summary>

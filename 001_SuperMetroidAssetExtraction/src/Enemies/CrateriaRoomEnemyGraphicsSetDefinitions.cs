@@ -16,7 +16,7 @@ internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
     /// </summary>
     private static readonly RoomEnemyGraphicsSetMember[] FaceBlockAndStoke =
     {
-        new(EnemyDefinitionId.FaceBlock, 7),
+        new(EnemyDefinitionId.FaceBlockDown, 7),
         new(UnplacedEnemyArtwork.Stoke, 7),
     };
 
@@ -27,7 +27,7 @@ internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
     private static readonly RoomEnemyGraphicsSetMember[] SbugAndFaceBlock =
     {
         new(EnemyDefinitionId.Sbug, 7),
-        new(EnemyDefinitionId.FaceBlock, 7),
+        new(EnemyDefinitionId.FaceBlockDown, 7),
     };
 
     /// <summary>
@@ -36,8 +36,8 @@ internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
     /// </summary>
     private static readonly RoomEnemyGraphicsSetMember[] Gunship =
     {
-        new(EnemyDefinitionId.ShipBottomEntrance, 2),
-        new(EnemyDefinitionId.ShipTop, 7),
+        new(EnemyDefinitionId.GunshipChunk, 2),
+        new(EnemyDefinitionId.GunshipHull, 7),
     };
 
     /// <summary>
@@ -55,16 +55,23 @@ internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
         new(
             RoomEnemyGraphicsSetDefinitions.EastOcean,
             [
+                new(EnemyDefinitionId.HalfieHatcher, 1),
+                new(EnemyDefinitionId.Zoomer3, 2),
+                new(EnemyDefinitionId.FlyingRidley, 3),
             ]
         ),
         new(
             RoomEnemyGraphicsSetDefinitions.CrateriaPowerBombs,
             [
+                new(EnemyDefinitionId.PowerBombInanimate, 1),
+                new(EnemyDefinitionId.CrateriaWaver, 1),
             ]
         ),
         new(
             RoomEnemyGraphicsSetDefinitions.Terminator,
             [
+                new(EnemyDefinitionId.CrateriaDoorCap, 1),
+                new(EnemyDefinitionId.FishEel, 2),
             ]
         ),
         new(RoomEnemyGraphicsSetDefinitions.FinalMissileBombwayWhenZebesAwake, FaceBlockAndStoke),
@@ -72,69 +79,86 @@ internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
         new(
             RoomEnemyGraphicsSetDefinitions.ParlorWhenZebesAwake,
             [
+                new(EnemyDefinitionId.FishEel, 1),
+                new(EnemyDefinitionId.CouchHornoof, 2),
+                new(EnemyDefinitionId.CrosshairHornoof, 3),
             ]
         ),
         new(
             RoomEnemyGraphicsSetDefinitions.FlywayBeforeTimebomb,
             [
+                new(EnemyDefinitionId.CrateriaDoorCap, 1),
+                new(EnemyDefinitionId.RippleBeam, 2),
             ]
         ),
         new(
             RoomEnemyGraphicsSetDefinitions.PitWithMorphBallAndMissiles,
             [
-                new(EnemyDefinitionId.Sidehopper, 2),
+                new(EnemyDefinitionId.WallEnemyProtruding, 1),
+                new(EnemyDefinitionId.SideHopper, 2),
             ]
         ),
         new(
             RoomEnemyGraphicsSetDefinitions.GauntletEntrance,
             [
+                new(EnemyDefinitionId.GauntletGhost, 1),
+                new(EnemyDefinitionId.CrateriaDoorCap, 2),
             ]
         ),
         new(
             RoomEnemyGraphicsSetDefinitions.BombTorizoBeforeTimebomb,
             [
+                new(EnemyDefinitionId.ClimbingRidley, 1),
             ]
         ),
         new(
             RoomEnemyGraphicsSetDefinitions.GreenPiratesShaft,
             [
+                new(EnemyDefinitionId.StationaryMetroidShell, 1),
+                new(EnemyDefinitionId.RedGeemer, 2),
             ]
         ),
         new(RoomEnemyGraphicsSetDefinitions.GreenBrinstarElevator, []),
         new(
             RoomEnemyGraphicsSetDefinitions.FinalMissileDefault,
             [
+                new(EnemyDefinitionId.AnimalFriendsZakuro, 1),
             ]
         ),
         new(
             RoomEnemyGraphicsSetDefinitions.CrateriaMap,
             [
+                new(EnemyDefinitionId.ClimbingRidley, 1),
             ]
         ),
         new(RoomEnemyGraphicsSetDefinitions.FinalMissileWhenZebesAwake, []),
         new(
             RoomEnemyGraphicsSetDefinitions.ClimbWhenZebesTimebombSet,
             [
-                new(EnemyDefinitionId.Alcoon, 2),
+                new(EnemyDefinitionId.AlcoonAlcoonEnemy, 2),
             ]
         ),
         new(RoomEnemyGraphicsSetDefinitions.CrateriaSave, []),
         new(
             RoomEnemyGraphicsSetDefinitions.ForgottenHighwayElbow,
             [
-                new(EnemyDefinitionId.FaceBlock, 1),
+                new(EnemyDefinitionId.FaceBlockDown, 1),
             ]
         ),
         new(
             RoomEnemyGraphicsSetDefinitions.Moat,
             [
-                new(EnemyDefinitionId.FaceBlock, 1),
+                new(EnemyDefinitionId.FaceBlockDown, 1),
             ]
         ),
         new(RoomEnemyGraphicsSetDefinitions.ClimbDefault, SbugAndFaceBlock),
         new(
             RoomEnemyGraphicsSetDefinitions.WestOcean,
             [
+                new(EnemyDefinitionId.Zoomer3, 1),
+                new(EnemyDefinitionId.ClimbingZoomer, 2),
+                new(EnemyDefinitionId.MaridiaIdled, 3),
+                new(EnemyDefinitionId.FloatingFish, 7),
             ]
         ),
         new(
@@ -147,28 +171,36 @@ internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
         new(
             RoomEnemyGraphicsSetDefinitions.CrateriaSuper,
             [
+                new(EnemyDefinitionId.Door, 1),
+                new(EnemyDefinitionId.GauntletGhost, 2),
             ]
         ),
         new(
             RoomEnemyGraphicsSetDefinitions.PreBowling,
             [
+                new(EnemyDefinitionId.GrappleMechanicalClaw, 1),
+                new(EnemyDefinitionId.BowlingMechanicalClaw, 1),
             ]
         ),
         new(
             RoomEnemyGraphicsSetDefinitions.ClimbWhenZebesAwake,
             [
-                new(EnemyDefinitionId.Sidehopper, 1),
+                new(EnemyDefinitionId.SideHopper, 1),
             ]
         ),
         new(
             RoomEnemyGraphicsSetDefinitions.BowlingAlleyPath,
             [
+                new(EnemyDefinitionId.CrateriaDoorCap, 1),
+                new(EnemyDefinitionId.HalfieHatcher, 7),
             ]
         ),
         new(RoomEnemyGraphicsSetDefinitions.RedBrinstarElevator, []),
         new(
             RoomEnemyGraphicsSetDefinitions.GauntletEnergyTank,
             [
+                new(EnemyDefinitionId.GauntletGhost, 1),
+                new(EnemyDefinitionId.RedfishSwimmingVertical, 2),
             ]
         ),
         new(RoomEnemyGraphicsSetDefinitions.PitDefault, SbugAndFaceBlock),
@@ -191,6 +223,8 @@ internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
         new(
             RoomEnemyGraphicsSetDefinitions.PreMapFlyway,
             [
+                new(EnemyDefinitionId.RippleBeam, 1),
+                new(EnemyDefinitionId.ZebbetplatePlatform, 2),
             ]
         ),
         new(
@@ -210,7 +244,8 @@ internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
         new(
             RoomEnemyGraphicsSetDefinitions.BombTorizoWhenZebesTimebombSet,
             [
-                new(EnemyDefinitionId.BombTorizo, 7),
+                new(EnemyDefinitionId.InvisibleTorizoEnemy, 1),
+                new(EnemyDefinitionId.TorizoHead, 7),
             ]
         ),
         new(RoomEnemyGraphicsSetDefinitions.FlywayWhenZebesTimebombSet, []),
@@ -219,6 +254,7 @@ internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
             [
                 new(EnemyDefinitionId.Etecoon, 1),
                 new(EnemyDefinitionId.Cacatac, 2),
+                new(EnemyDefinitionId.CrateriaWaver, 2),
             ]
         ),
     ];

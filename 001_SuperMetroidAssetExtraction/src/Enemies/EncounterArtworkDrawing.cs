@@ -48,7 +48,7 @@ internal static partial class EncounterArtworkDrawingDefinitions
     };
     private static readonly EncounterArtworkDrawing GunshipDust = new(ComposedEncounter.Gunship, [])
     {
-        EffectActors = [],
+        EffectActors = [RoomEffectActorKind.GunshipJetStream],
     };
     private static readonly EncounterArtworkDrawing CrocomireSkeleton = new(ComposedEncounter.Crocomire,
         [ComposedLook.Main(ComposedEncounter.Crocomire)])
@@ -130,7 +130,7 @@ internal static partial class EncounterArtworkDrawingDefinitions
             EnemyProjectileFrameId.Varia,
             EnemyProjectileFrameId.Plasma,
         ],
-        EffectActors = [],
+        EffectActors = [RoomEffectActorKind.GoldenTorizoWave, RoomEffectActorKind.GoldenTorizoWaveTrail],
     };
     private static readonly EncounterArtworkDrawing CeresDoors = new(ComposedEncounter.Ceres, [])
     {
@@ -263,7 +263,7 @@ internal static partial class EncounterArtworkDrawingDefinitions
         ComposedEncounter.MotherBrainClimactic,
         ComposedLook.MotherBrainEnding())
     {
-        EffectActors = [],
+        EffectActors = [RoomEffectActorKind.CutsceneDust],
     };
     private static readonly EncounterArtworkDrawing RidleyStatueEyes = StatueEyes(
         ComposedEncounter.Ridley, EnemyProjectileFrameId.RidleyStatueEyes);

@@ -313,14 +313,13 @@ internal static partial class EncounterLookUploads
     /// </summary>
     private static readonly Dictionary<EnemyDefinitionId, ComposedEncounter[]> ByEncounter = new()
     {
-        [EnemyDefinitionId.DraygonBody] = [ComposedEncounter.DraygonEvirs],
-        [EnemyDefinitionId.ShipTop] = [ComposedEncounter.Gunship],
-        [EnemyDefinitionId.ShipBottomEntrance] = [ComposedEncounter.Gunship],
+        [EnemyDefinitionId.Draygon] = [ComposedEncounter.DraygonEvirs],
+        [EnemyDefinitionId.Gunship] = [ComposedEncounter.Gunship],
         [EnemyDefinitionId.Crocomire] = [ComposedEncounter.Crocomire],
         [EnemyDefinitionId.BombTorizo] = [ComposedEncounter.BombTorizo],
         [EnemyDefinitionId.GoldenTorizo] = [ComposedEncounter.GoldenTorizo],
-        [EnemyDefinitionId.RidleyCeres] = [ComposedEncounter.CeresEscape],
-        [EnemyDefinitionId.MotherBrainHead] = [ComposedEncounter.MotherBrain],
+        [EnemyDefinitionId.CeresRidley] = [ComposedEncounter.CeresEscape],
+        [EnemyDefinitionId.MotherBrain] = [ComposedEncounter.MotherBrain],
         [EnemyDefinitionId.TourianStatue] = [ComposedEncounter.RidleyStatue, ComposedEncounter.PhantoonStatue],
     };
 

@@ -29,7 +29,17 @@ internal static partial class EnemyCharacterBaseDefinitions
     internal static IReadOnlyDictionary<EnemyDefinitionId, int> Fixed { get; } =
         new Dictionary<EnemyDefinitionId, int>
         {
-            [EnemyDefinitionId.MotherBrainTubes] = 0,
+            [EnemyDefinitionId.UnusedCopyOfDraygonTankEmpty] = 0,
+            [EnemyDefinitionId.DraygonTankShellFull] = 0,
+            [EnemyDefinitionId.DraygonTankShellEmpty] = 0,
+            [EnemyDefinitionId.DraygonTankEmpty] = 0,
+            [EnemyDefinitionId.DraygonTankFull] = 0,
+            [EnemyDefinitionId.MotherBrainTankGlass] = 0,
+            [EnemyDefinitionId.UnusedCopyOfMetroidTourianStatueBottom] = 0x80,
+            [EnemyDefinitionId.CeresBombingHouse] = 0,
+            [EnemyDefinitionId.WreckedShipSpaceJumpInAnimation] = 0,
+            [EnemyDefinitionId.WreckedShipSpaceJumpOutAnimation] = 0,
+            [EnemyDefinitionId.CutsceneSpaceJumpHouse] = 0xA0,
         };
 
     /// <summary>
@@ -39,6 +49,22 @@ internal static partial class EnemyCharacterBaseDefinitions
     internal static IReadOnlyDictionary<EnemyDefinitionId, EnemyDefinitionId> DrawsAtTilesOf { get; } =
         new Dictionary<EnemyDefinitionId, EnemyDefinitionId>
         {
+            [EnemyDefinitionId.SingleBeetom] = EnemyDefinitionId.BeetomSpawner,
+            [EnemyDefinitionId.UnusedCopyOfHiJumpBoots] = EnemyDefinitionId.HiJumpBoots,
+            [EnemyDefinitionId.UnusedMotherBrainTankGlassCopy] =
+                EnemyDefinitionId.MotherBrainTankGlassDefinition,
+            [EnemyDefinitionId.GrappleSwingPointInMotherBrain] =
+                EnemyDefinitionId.GrappleSwingPointInTourianStatueRoom,
+            [EnemyDefinitionId.GrappleSwingPointPrePhantoon] =
+                EnemyDefinitionId.GrappleSwingPoint,
+            [EnemyDefinitionId.UnusedCopyOfTourianStatueGhost] =
+                EnemyDefinitionId.TourianStatueGhost,
+            [EnemyDefinitionId.TourianStatueCorroda] =
+                EnemyDefinitionId.TourianStatueLowerBlock,
+            [EnemyDefinitionId.TourianStatueUpperBlock] =
+                EnemyDefinitionId.TourianStatueLowerBlock,
+            [EnemyDefinitionId.TourianStatueMetroid] =
+                EnemyDefinitionId.TourianStatueLowerBlock,
         };
 
     /// <summary>
@@ -49,7 +75,7 @@ internal static partial class EnemyCharacterBaseDefinitions
         EnemyDefinitionId, EnemyArtworkTable> DrawnFromArtwork { get; } =
         new Dictionary<EnemyDefinitionId, EnemyArtworkTable>
         {
-            [EnemyDefinitionId.CorpseSidehopper] = new Dictionary<
+            [EnemyDefinitionId.DeadSidehopperWithRedSpores] = new Dictionary<
                 EnemyFrameId, UnplacedEnemyArtwork>
             {
                 [EnemyFrameId.UnplacedEnemyArtwork354] =

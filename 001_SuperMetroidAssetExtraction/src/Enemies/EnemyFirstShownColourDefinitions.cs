@@ -48,20 +48,30 @@ internal static partial class EnemyFirstShownColourDefinitions
     internal static IReadOnlyDictionary<EnemyDefinitionId, PictureShade[]> Shades { get; } =
         new Dictionary<EnemyDefinitionId, PictureShade[]>
         {
-            [EnemyDefinitionId.BabyMetroidCutscene] = [MotherBrainShades.BabyArrives],
-            [EnemyDefinitionId.BabyMetroid] = [TourianCorpseShades.BabyMetroidTargets],
-            [EnemyDefinitionId.RidleyCeres] = RidleyFirstShades(RidleyShades.CeresStart,
+            [EnemyDefinitionId.MotherBrainBaby] = [MotherBrainShades.BabyArrives],
+            [EnemyDefinitionId.EscapedBabyMetroid] = [TourianCorpseShades.BabyMetroidTargets],
+            [EnemyDefinitionId.BabyMetroidCorpse] = [TourianCorpseShades.BabyMetroidTargets],
+            [EnemyDefinitionId.CeresRidley] = RidleyFirstShades(RidleyShades.CeresStart,
                 RidleyShades.CeresHidden),
-            [EnemyDefinitionId.Ridley] = NorfairRidleyFirstShades,
+            [EnemyDefinitionId.LowerNorfairRidley] = NorfairRidleyFirstShades,
+            [EnemyDefinitionId.NorfairReserveRidley] = NorfairRidleyFirstShades,
             [EnemyDefinitionId.TourianStatue] = [TourianStatueShades.Entrance],
-            [EnemyDefinitionId.BombTorizo] =
+            [EnemyDefinitionId.MiniTorizo] =
+            [
+                TorizoShades.Shared,
+                TorizoShades.Body(new TorizoLook(
+                    TorizoLookKind.Mini,
+                    Band: null))
+            ],
+            [EnemyDefinitionId.Torizo] =
             [
                 TorizoShades.Shared,
                 TorizoShades.Body(new TorizoLook(
                     TorizoLookKind.Normal,
                     Band: null))
             ],
-            [EnemyDefinitionId.MotherBrainHead] =
+            [EnemyDefinitionId.Spores] = [SporeSpawnShades.Spores],
+            [EnemyDefinitionId.MotherBrain] =
             [
                 MotherBrainShades.RoomEntry,
                 MotherBrainShades.PhaseTwo

@@ -58,6 +58,21 @@ internal static partial class EnemySheetRowDefinitions
     internal static IReadOnlyDictionary<EnemyDefinitionId, EnemyDefinitionId> DrawsInRowOf { get; } =
         new Dictionary<EnemyDefinitionId, EnemyDefinitionId>
         {
+            [EnemyDefinitionId.TorizoClaws] = EnemyDefinitionId.Torizo,
+            [EnemyDefinitionId.TorizoStatueClaws] = EnemyDefinitionId.Torizo,
+            [EnemyDefinitionId.TorizoStatueKneeling] = EnemyDefinitionId.Torizo,
+            [EnemyDefinitionId.TorizoStatueDeorbitedChozo] = EnemyDefinitionId.Torizo,
+            [EnemyDefinitionId.TorizoStatueWreckedChozo] = EnemyDefinitionId.Torizo,
+            [EnemyDefinitionId.TorizoStatueGkIdle] = EnemyDefinitionId.Torizo,
+            [EnemyDefinitionId.TorizoStatueGkEyeOpen] = EnemyDefinitionId.Torizo,
+            [EnemyDefinitionId.MotherBrainDamaged] = EnemyDefinitionId.MotherBrain,
+            [EnemyDefinitionId.RheeholdHiddenSpore] = EnemyDefinitionId.RheeholdSpore,
+            [EnemyDefinitionId.RheeholdSporeBurst] = EnemyDefinitionId.Rheehold,
+            [EnemyDefinitionId.RheeholdRadius] = EnemyDefinitionId.RheeholdCore,
+            [EnemyDefinitionId.RheeholdDisappear] = EnemyDefinitionId.RheeholdAppear,
+            [EnemyDefinitionId.CactusSpike] = EnemyDefinitionId.Cactus,
+            [EnemyDefinitionId.CactusSpikeL] = EnemyDefinitionId.Cactus,
+            [EnemyDefinitionId.CactusSpikeR] = EnemyDefinitionId.Cactus,
         };
 
     /// <summary>
@@ -69,11 +84,31 @@ internal static partial class EnemySheetRowDefinitions
     internal static IReadOnlyDictionary<EnemyDefinitionId, int> FixedRows { get; } =
         new Dictionary<EnemyDefinitionId, int>
         {
-            [EnemyDefinitionId.PirateGoldNinja] = NinjaGoldWall,
-            [EnemyDefinitionId.PirateGoldWall] = NinjaGoldWall,
-            [EnemyDefinitionId.PirateGoldWalking] = NinjaGoldWall,
+            [EnemyDefinitionId.GoldNinjaPirate] = NinjaGoldWall,
+            [EnemyDefinitionId.GoldWallPirate] = NinjaGoldWall,
+            [EnemyDefinitionId.GoldWalkingPirate] = NinjaGoldWall,
             [EnemyDefinitionId.TourianStatue] = NinjaGoldWall,
+            [EnemyDefinitionId.TourianStatue1] = NinjaGoldWall,
+            [EnemyDefinitionId.TourianStatue2] = NinjaGoldWall,
             [EnemyDefinitionId.CeresDoor] = CeresDoorInactive,
-            [EnemyDefinitionId.BabyMetroidCutscene] = CeresDoorActive,
+            [EnemyDefinitionId.MotherBrainTube1] = Common,
+            [EnemyDefinitionId.MotherBrainTube2] = Common,
+            [EnemyDefinitionId.MotherBrainTube3] = Common,
+            [EnemyDefinitionId.MotherBrainTube4] = Common,
+            [EnemyDefinitionId.MotherBrainTube5] = Common,
+            [EnemyDefinitionId.MotherBrainTube6] = ChozoAndTubeFirst,
+            [EnemyDefinitionId.MotherBrainScale] = MotherBrainAttack,
+            [EnemyDefinitionId.MotherBrainCockpit] = MotherBrainAttack,
+            [EnemyDefinitionId.MotherBrainGreenFloor1] = MotherBrainBaby,
+            [EnemyDefinitionId.MotherBrainGreenFloor2] = Common,
+            [EnemyDefinitionId.MotherBrainOrangeFloor2] = MotherBrainBaby,
+            [EnemyDefinitionId.MotherBrainOrangeFloor1] = MotherBrainBaby,
+            [EnemyDefinitionId.MotherBrainBaby] = CeresDoorActive,
+            [EnemyDefinitionId.MotherBrainBomb] = EnemyProjectiles,
+            [EnemyDefinitionId.SporeSpawnStalk] = MotherBrainAttack,
+            [EnemyDefinitionId.SandFallCeiling] = MotherBrainAttack,
+            [EnemyDefinitionId.SidehopperDrainNormalWingless] = MotherBrainAttack,
+            [EnemyDefinitionId.SidehopperDrainNormal] = MotherBrainAttack,
+            [EnemyDefinitionId.StaticGlowV] = MotherBrainAttack,
         };
 }

@@ -425,8 +425,8 @@ internal sealed partial class EnemySheetShades : IStateGraphNode
     /// glow shades too.
     /// </summary>
     private IEnumerable<SheetShade> SharedRowGlow(EnemyDefinitionId enemy, int row) =>
-        enemy != EnemyDefinitionId.FaceBlock && colours.Loads(EnemyDefinitionId.FaceBlock)
-            && colours.RowOf(EnemyDefinitionId.FaceBlock) == row ? FaceBlockGlow(row * 16) : [];
+        enemy != EnemyDefinitionId.CeresRidleyStatue && colours.Loads(EnemyDefinitionId.CeresRidleyStatue)
+            && colours.RowOf(EnemyDefinitionId.CeresRidleyStatue) == row ? FaceBlockGlow(row * 16) : [];
 
     /// <summary>
     /// What the palette-effect pools colour an enemy's look with — a shunt's shop
@@ -464,25 +464,30 @@ internal sealed partial class EnemySheetShades : IStateGraphNode
         Dictionary<EnemyDefinitionId, OwnRowShading> result = new()
         {
             [EnemyDefinitionId.Dachora] = new((_, _, first) => DachoraColours(first)),
-            [EnemyDefinitionId.FaceBlock] = new((_, _, first) => FaceBlockGlow(first)),
-            [EnemyDefinitionId.Magdollite] = new((_, _, first) => MagdolliteGlow(first)),
+            [EnemyDefinitionId.CeresRidleyStatue] = new((_, _, first) => FaceBlockGlow(first)),
+            [EnemyDefinitionId.HybridMagdollite] = new((_, _, first) => MagdolliteGlow(first)),
             [EnemyDefinitionId.WorkRobot] = new((_, _, first) => WorkRobotGlow(first)),
             [EnemyDefinitionId.Zoa] = new((_, _, first) => PaletteFxSpriteShades.Of(
                 ColourEffectId.SeaWave, ColourEffectColours.Sea, first, inputs.Maps.RoomPaletteFx)),
             [EnemyDefinitionId.Geruta] = deco,
             [EnemyDefinitionId.Puyo] = deco,
-            [EnemyDefinitionId.BombTorizo] = new((_, _, _) => TorizoColourings(ColourEffectId.BoostA)),
-            [EnemyDefinitionId.GoldenTorizo] = new((_, _, _) => TorizoColourings(ColourEffectId.BoostB)),
-            [EnemyDefinitionId.RidleyCeres] = elevatorTurretGlow,
-            [EnemyDefinitionId.CeresDoor] = elevatorTurretGlow,
-            [EnemyDefinitionId.CeresRidleyRoomDoor] = elevatorTurretGlow,
-            [EnemyDefinitionId.CeresElevatorDoor] = elevatorTurretGlow,
-            [EnemyDefinitionId.CeresElevatorRoomWall] = elevatorTurretGlow,
-            [EnemyDefinitionId.CeresGetawayChamberWall] = elevatorTurretGlow,
+            [EnemyDefinitionId.Ghost] = new((_, _, first) => [.. GhostFadeSteps()
+                .Select(step => SheetShade.Run(step.Shade, first, step.Colours))]),
+            [EnemyDefinitionId.TorizoFirstSleep] = new((_, _, _) => TorizoColourings(ColourEffectId.BoostA)),
+            [EnemyDefinitionId.TorizoWakeAndAttack] = new((_, _, _) => TorizoColourings(ColourEffectId.BoostB)),
 
-            [EnemyDefinitionId.MotherBrainHead] = booyonBeam,
-            [EnemyDefinitionId.MotherBrainBody] = booyonBeam,
-            [EnemyDefinitionId.BabyMetroidCutscene] = booyonBeam,
+            [EnemyDefinitionId.MaridiaJacuzziHunterZandBlock] = elevatorTurretGlow,
+            [EnemyDefinitionId.SandfallKagoZandBlock] = elevatorTurretGlow,
+            [EnemyDefinitionId.SandfallKago] = elevatorTurretGlow,
+            [EnemyDefinitionId.RedBrinstarJacuzziHunterZebSnail] = elevatorTurretGlow,
+            [EnemyDefinitionId.RedBrinstarJacuzziHunterZebBlock] = elevatorTurretGlow,
+            [EnemyDefinitionId.RedBrinstarJacuzziHunterZebGeega] = elevatorTurretGlow,
+            [EnemyDefinitionId.RedBrinstarJacuzziHunterZebBug] = elevatorTurretGlow,
+            [EnemyDefinitionId.RedBrinstarJacuzziHunterZebeskHigh] = elevatorTurretGlow,
+
+            [EnemyDefinitionId.BooyonHorizontal] = booyonBeam,
+            [EnemyDefinitionId.BooyonVertical] = booyonBeam,
+            [EnemyDefinitionId.MellowedBooyon] = booyonBeam,
             [EnemyDefinitionId.BabyMetroid] = new((EnemyDefinitionId enemy, int row, int _) =>
             {
                 MotherBrainSheetShades.RequireDrawRow(enemy, row);
@@ -494,7 +499,7 @@ internal sealed partial class EnemySheetShades : IStateGraphNode
                 return MotherBrainSheetShades.Zebetites(inputs.Bosses);
             }),
 
-            [EnemyDefinitionId.CorpseSidehopper] = new((_, _, first) => SidehopperDrain(first)),
+            [EnemyDefinitionId.SidehopperDead] = new((_, _, first) => SidehopperDrain(first)),
         };
         // A boss record colours a frame honoring each palette byte's cool and hot nibbles
         // (enemy.std#ChooseNewProgram follows the pools over the frame set's native bit 3 and
@@ -656,7 +661,7 @@ internal sealed partial class EnemySheetShades : IStateGraphNode
         Func<SheetShadeSet> spindrift = () => new([],
         [
             new(NinjaSpacePirateShades.GoldWall, 7,
-                colours.With(7, SheetRow, inputs.Enemies.PaletteOf(EnemyDefinitionId.PirateGoldNinja).Colours)),
+                colours.With(7, SheetRow, inputs.Enemies.PaletteOf(EnemyDefinitionId.Over9000).Colours)),
         ]);
 
         // The ending spawner's door column either wears the loading room drawing's colours or
@@ -668,15 +673,15 @@ internal sealed partial class EnemySheetShades : IStateGraphNode
         // keyed here.
         Dictionary<EnemyDefinitionId, Func<SheetShadeSet>> result = new()
         {
-            [EnemyDefinitionId.Chozo] = chozoStatues,
-            [EnemyDefinitionId.CorpseSidehopper] = drainedCorpses,
-            [EnemyDefinitionId.PirateGoldNinja] = spindrift,
-            [EnemyDefinitionId.PirateGoldWall] = spindrift,
-            [EnemyDefinitionId.CeresDoor] = ceresDoorLooks,
-            [EnemyDefinitionId.CeresRidleyRoomDoor] = ceresDoorLooks,
-            [EnemyDefinitionId.CeresElevatorDoor] = ceresDoorLooks,
-            [EnemyDefinitionId.CeresElevatorRoomWall] = ceresDoorLooks,
-            [EnemyDefinitionId.CeresGetawayChamberWall] = ceresDoorLooks,
+            [EnemyDefinitionId.WreckedShipChozoStatue] = chozoStatues,
+            [EnemyDefinitionId.SidehopperDead] = drainedCorpses,
+            [EnemyDefinitionId.Spmdsa] = spindrift,
+            [EnemyDefinitionId.Spmssa] = spindrift,
+            [EnemyDefinitionId.RedBrinstarJacuzziHunterZebSnail] = ceresDoorLooks,
+            [EnemyDefinitionId.RedBrinstarJacuzziHunterZebBlock] = ceresDoorLooks,
+            [EnemyDefinitionId.RedBrinstarJacuzziHunterZebGeega] = ceresDoorLooks,
+            [EnemyDefinitionId.RedBrinstarJacuzziHunterZebBug] = ceresDoorLooks,
+            [EnemyDefinitionId.RedBrinstarJacuzziHunterZebeskHigh] = ceresDoorLooks,
         };
 
         // The doomed corpses wear the Mother Brain's glow still drained to zero (states.asm
@@ -748,11 +753,14 @@ internal sealed partial class EnemySheetShades : IStateGraphNode
         {
             // Phase two's bridge statue colours two rows of 16 (room.gtilepal#252).
             [EnemyDefinitionId.TourianStatue] = TourianStatueScene,
-            [EnemyDefinitionId.RidleyCeres] = elevatorTurret,
-            [EnemyDefinitionId.MotherBrainBody] = motherBrain,
-            [EnemyDefinitionId.MotherBrainHead] = motherBrain,
-            [EnemyDefinitionId.BabyMetroidCutscene] = motherBrain,
-            [EnemyDefinitionId.NoobTubeCrack] = () => [TubeCracks()],
+            [EnemyDefinitionId.SandfallKagoZandBlock] = elevatorTurret,
+            [EnemyDefinitionId.MaridiaJacuzziHunterZandBlock] = elevatorTurret,
+            [EnemyDefinitionId.SandfallKago] = elevatorTurret,
+            [EnemyDefinitionId.BooyonVertical] = motherBrain,
+            [EnemyDefinitionId.BooyonHorizontal] = motherBrain,
+            [EnemyDefinitionId.MotherBrainDamagedDeath] = motherBrain,
+            [EnemyDefinitionId.MellowedBooyon] = motherBrain,
+            [EnemyDefinitionId.OpenedRainchamberTube] = () => [TubeCracks()],
         };
     }
 

@@ -22,10 +22,10 @@ internal static partial class FrameColouringDefinitions
     /// These are declared before the maps below because static initializers run in textual order.
     /// Moving them after the maps would store null values.
     /// </summary>
-    private static readonly FrameColouring TourianStatueEntrance = new(EnemyDefinitionId.TourianStatue, [TourianStatueShades.Entrance]);
-    private static readonly FrameColouring CrocomireWall = new(EnemyDefinitionId.Crocomire, [CrocomireShades.Wall, CrocomireShades.WallSpikes]);
-    private static readonly FrameColouring DraygonOpening = new(EnemyDefinitionId.DraygonBody, [DraygonShades.Intro]);
-    private static readonly FrameColouring MotherBrainRoomEntry = new(EnemyDefinitionId.MotherBrainHead, [MotherBrainShades.RoomEntry]);
+    private static readonly FrameColouring TourianStatueEntrance = new(EnemyDefinitionId.TourianStatueEntrance, [TourianStatueShades.Entrance]);
+    private static readonly FrameColouring CrocomireWall = new(EnemyDefinitionId.CrocomireWall, [CrocomireShades.Wall, CrocomireShades.WallSpikes]);
+    private static readonly FrameColouring DraygonOpening = new(EnemyDefinitionId.DraygonOpening, [DraygonShades.Intro]);
+    private static readonly FrameColouring MotherBrainRoomEntry = new(EnemyDefinitionId.MetroidRipple, [MotherBrainShades.RoomEntry]);
     private static readonly FrameColouring TubeCracks = new(EnemyDefinitionId.Chozo, [ChozoAndTubeShades.TubeCracks]);
 
     /// <summary>

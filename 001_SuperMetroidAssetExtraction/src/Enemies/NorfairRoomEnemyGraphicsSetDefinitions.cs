@@ -25,48 +25,70 @@ internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.GrappleTutorial3,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.AuxiliaryOwlAndMellows, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.BarbedGeeGeeCrawler, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.PostCrocomireShaft,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Ceiling, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.MetalPirates,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.TourianYapper3, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.AcidStatue,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.StatueGanleedPit, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.RedFlyingHead, 3),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.X1, 7)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.PurpleFarming,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.AuxiliaryOwlAndMellows, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.IceBeamGate,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.TourianFireSpawnPillar, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Romper, 2),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.FloorGanleed, 3),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.WallGanleed, 7)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.SpikyAcidSnakesTunnel,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.TourianPhantoon, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.RedKihunterShaft,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.PurpleGameGuy, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.FastRipper,
                 new[]
                 {
-                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Cacatac, 1)
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Cacatac1, 1)
                 }
             ),
             new RoomEnemyGraphicsSetMembers(
@@ -77,7 +99,10 @@ internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
                 RoomEnemyGraphicsSetDefinitions.FastPillarsSetup,
                 new[]
                 {
-                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Viola, 2)}
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.MetroidQueen, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Viola, 2),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Ceiling, 3)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.LowerNorfairElevator,
@@ -99,7 +124,9 @@ internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
                 RoomEnemyGraphicsSetDefinitions.MickeyMouse,
                 new[]
                 {
-                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Sova, 1)}
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.SovaSpiky, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GamuSwimming, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.GoldenTorizoEnergyRefill,
@@ -108,7 +135,10 @@ internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.Ridley,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.BabyRidley1, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.DachoraBoulder1, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.PostCrocomirePowerBombs,
@@ -129,82 +159,124 @@ internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.FrogSpeedway,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GerelDoor, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.RisingTide,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.FireHalzyn, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.WallGanleed, 2),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Zoom, 3)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.PostCrocomireFarming,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.AuxiliaryOwlAndMellows, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Norfair1, 2),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.RedBarbedGeeGeeCrawler, 3)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.WorstRoomInTheGame,
                 new[]
                 {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.ReoOrange, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.MetroidQueen, 2),
                     new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Viola, 3)
                 }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.DoubleChamber,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Halzyn, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.RisingMellowsAndNorfairOwlPair, 2),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Tatori, 3),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Norfair1, 7)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.GrappleBeam,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GamuSwimming, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.RedPirateShaft,
                 new[]
                 {
-                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Sciser, 3)
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GouffreSyaalis, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.SciserSyaalis, 3)
                 }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.CrocomireSpeedway,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GouffreSyaalis, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GamuSwimming, 2),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Reata, 3),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.WallGanleed, 3)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.Plowerhouse,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.SkultGanleed, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.X1, 7)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.LowerNorfairFireflea,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Puromi, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.LowerNorfairSpitter1, 2),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Halzyn, 3)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.MagdolliteTunnel,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GamuSwimming, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.RedFlyingHead, 7)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.LavaDive,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.ReoOrange, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.Pillar,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Gadora, 7)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.CrocomireEscape,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Zoom, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GerelSpitting, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.LowerNorfairSpringBallMaze,
                 new[]
                 {
-                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Skree, 1)
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.SkreeWide, 1)
                 }
             ),
             new RoomEnemyGraphicsSetMembers(
@@ -226,7 +298,11 @@ internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.GreenBubblesMissiles,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.LavaSyaalis, 7),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.WallGanleed, 2),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GerelSpitting, 3)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.Amphitheatre,
@@ -238,18 +314,28 @@ internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.CathedralEntrance,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.WallGanleed, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Romper, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.MainHall,
                 new[]
                 {
-                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Dragon, 1),}
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Dragon, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Zoom, 7),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.AuxiliaryOwlAndMellows, 7)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.PostCrocomireJump,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.FloorGanleed, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Norfair1, 2),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.RedBarbedGeeGeeCrawler, 3)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.FrogSave,
@@ -262,19 +348,27 @@ internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.CrumbleShaft,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.WallGanleed, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.Wasteland,
                 new[]
                 {
                     new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Dragon, 1),
-                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Sova, 2),}
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.SovaSpiky, 2),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.LavaSyaalis, 3),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GerelCeiling, 7)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.AcidSnakesTunnel,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Zoom, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.AuxiliaryOwlAndMellows, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.GrappleTutorial1,
@@ -287,61 +381,89 @@ internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.HiJumpEnergyTank,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.WallGanleed, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.BubbleMountain,
                 new[]
                 {
-                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Cacatac, 1),}
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.DevillaOyster, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Cacatac1, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Reata, 2),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.WallGanleed, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.IceBeamAcid,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.TourianGanleed, 7)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.IceBeamTutorial,
                 new[]
                 {
-                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Cacatac, 2)
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.TourianNorfair1, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Cacatac1, 2)
                 }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.PostCrocomireMissile,
                 new[]
                 {
-                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Holtz, 1)}
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Holtz, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.AuxiliaryOwlAndMellows, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.Cathedral,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.WallGanleed, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GerelSpitting, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.NorfairReserveTank,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Zoom, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.WallGanleed, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.GrappleTutorial2,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Halzyn, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GamuSwimming, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.IceBeamSnake,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.WallGanleed, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Halzyn, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.GoldenTorizo,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GolTorizo, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.SpikyPlatformsTunnel,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.TourianGanleed, 7),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.LavaSyaalis, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.SpeedBooster,
@@ -350,19 +472,24 @@ internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.LowerNorfairFarming,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Ceiling, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.SkultGanleed, 7)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.SingleChamber,
                 new[]
                 {
-                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Skree, 2)
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GamuSwimming, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.SkreeWide, 2)
                 }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.SpeedBoosterHall,
                 new[]
                 {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.GerelSpitting, 1),
                     new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Holtz, 2)
                 }
             ),
@@ -370,29 +497,39 @@ internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
                 RoomEnemyGraphicsSetDefinitions.BatCave,
                 new[]
                 {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.AuxiliaryOwlAndMellows, 1),
                     new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Skree, 2)
                 }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.KronicBoost,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Ceiling, 1)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.BusinessCenter,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.WallGanleed, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.ThreeMusketeers,
                 new[]
                 {
-                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Dragon, 1),}
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Dragon, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.PurpleGameGuy, 2),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.LavaSyaalis, 3)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.Crocomire,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.TourianCrocomire1, 7)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.LowerNorfairElevatorSave,
@@ -401,12 +538,18 @@ internal static partial class NorfairRoomEnemyGraphicsSetDefinitions
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.Volcano,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Halzyn, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.BarbedZebetite, 2)
+                }
             ),
             new RoomEnemyGraphicsSetMembers(
                 RoomEnemyGraphicsSetDefinitions.UpperNorfairFarming,
                 new[]
-                {}
+                {
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.Halzyn, 1),
+                    new RoomEnemyGraphicsSetMember(EnemyDefinitionId.AuxiliaryOwlAndMellows, 2)
+                }
             ),
         };
     }

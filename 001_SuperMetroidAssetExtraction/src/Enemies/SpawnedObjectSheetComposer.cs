@@ -40,7 +40,7 @@ internal static partial class SpawnedObjectSheetComposer
     /// own, and the first character that sheet starts at.</summary>
     private static readonly Dictionary<EnemyDefinitionId, OwnCharacterSheet> OwnCharacterSheets = new()
     {
-        [EnemyDefinitionId.MotherBrainTubes] = new(SpawnedObjectOwner.MotherBrainTankGlass, 64)
+        [EnemyDefinitionId.MotherBrainTankGlass] = new(SpawnedObjectOwner.MotherBrainTankGlass, 64)
     };
 
     internal static IReadOnlyList<SpawnedObjectSheetPlan> Plans(

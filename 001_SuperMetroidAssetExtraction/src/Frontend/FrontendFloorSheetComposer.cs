@@ -150,7 +150,7 @@ static partial class FrontendFloorSheetComposer
         foreach (var effect in TitleSheetInks.FloorLights)
         {
             shades.AddRange(PaletteFxScreenShades.Of(
-                [ColourEffectId.TitleScreenFlickeringDisplays, ColourEffectId.TitleScreenBabyMetroidTubeLight],
+                [ColourEffectId.FillBrightnessB, ColourEffectId.FillBrightnessA],
                 effect, TitleSheetInks.FloorLight(effect), palette));
         }
 

@@ -149,8 +149,8 @@ internal static partial class TitleSheetComposer
 			// ScreenFade.
 			shades.AddRange(PaletteFxScreenShades.Of(
 				[
-					ColourEffectId.FadeInNintendoCopyright,
-					ColourEffectId.FadeInSuperMetroidTitleLogo,
+					ColourEffectId.ScreenFadeTwo,
+					ColourEffectId.ScreenFade,
 				],
 				fade,
 				TitleSheetInks.Fade(fade),

@@ -16,19 +16,19 @@ internal static partial class AnimatedTileVramDestinationDefinitions
     internal static readonly FrozenDictionary<BlockAnimation, ushort> Destinations =
         new Dictionary<BlockAnimation, ushort>
             {
-                { BlockAnimation.HorizontalSpikes, 0x3D60 },
-                { BlockAnimation.MaridiaSandCeiling, 0x1000 },
-                { BlockAnimation.MaridiaSandFalling, 0x1020 },
-                { BlockAnimation.TourianStatuePhantoon, 0x4280 },
-                { BlockAnimation.TourianStatueRidley, 0x4280 },
-                { BlockAnimation.TourianStatueKraid, 0x4280 },
-                { BlockAnimation.TourianStatueDraygon, 0x4280 },
-                { BlockAnimation.WreckedShipTreadmillRightwards, 0x00E0 },
-                { BlockAnimation.WreckedShipTreadmillLeftwards, 0x00E0 },
-                { BlockAnimation.Lava, 0x7800 },
-                { BlockAnimation.Acid, 0x7220 },
-                { BlockAnimation.Rain, 0x0B40 },
-                { BlockAnimation.Spores, 0x0CA0 },
+                { BlockAnimation.LavaWaveShortFxF0C6, 0x3D60 },
+                { BlockAnimation.LavaWaveMediumFxF106, 0x1000 },
+                { BlockAnimation.LavaWaveTallFxF158, 0x1020 },
+                { BlockAnimation.PipeChamberTallFxF1EB, 0x4280 },
+                { BlockAnimation.PipeChamberWideFxF257, 0x4280 },
+                { BlockAnimation.PipeChamberShortFxF2BC, 0x4280 },
+                { BlockAnimation.PipeChamberMediumFxF312, 0x4280 },
+                { BlockAnimation.LavaVerticalVariantAFxF369, 0x00E0 },
+                { BlockAnimation.LavaVerticalVariantBFxF36F, 0x00E0 },
+                { BlockAnimation.WhiteFlagWaveVariantAFxF469, 0x7800 },
+                { BlockAnimation.TwinkleVariantBFxF27B, 0x7220 },
+                { BlockAnimation.TwinkleVariantAFxF47D, 0x0B40 },
+                { BlockAnimation.ConveyorBeltSlowVariantAFxF265, 0x0CA0 },
             }
             .ToFrozenDictionary();
 }

@@ -16,6 +16,29 @@ internal static partial class PaletteFxRoomShades
         int
     > FirstInks = new Dictionary<Core.Fx.ColourEffects.ColourEffectColours, int>
     {
+        [Core.Fx.ColourEffects.ColourEffectColours.AirBubbles] = 96,
+        [Core.Fx.ColourEffects.ColourEffectColours.AirBubblesWater] = 112,
+        [Core.Fx.ColourEffects.ColourEffectColours.HeatAcidFgBg] = 76,
+        [Core.Fx.ColourEffects.ColourEffectColours.WaterFg] = 84,
+        [Core.Fx.ColourEffects.ColourEffectColours.HeatAcidRain] = 113,
+        [Core.Fx.ColourEffects.ColourEffectColours.HeatWaterFgBg] = 100,
+        [Core.Fx.ColourEffects.ColourEffectColours.AcidWaterRain] = 113,
+        [Core.Fx.ColourEffects.ColourEffectColours.IndigoMaridia] = 53,
+        [Core.Fx.ColourEffects.ColourEffectColours.TealGreenMaridia] = 65,
+        [Core.Fx.ColourEffects.ColourEffectColours.IndigoGreenMaridia] = 81,
+        [Core.Fx.ColourEffects.ColourEffectColours.TealMaridia] = 97,
+        [Core.Fx.ColourEffects.ColourEffectColours.GreenMaridia] = 36,
+        [Core.Fx.ColourEffects.ColourEffectColours.AtmosphericFg] = 40,
+        [Core.Fx.ColourEffects.ColourEffectColours.BaseAirBubbles] = 52,
+        [Core.Fx.ColourEffects.ColourEffectColours.BaseAirBubblesWater] = 116,
+        [Core.Fx.ColourEffects.ColourEffectColours.GravityMaridia] = 56,
+        [Core.Fx.ColourEffects.ColourEffectColours.BaseSuit] = 84,
+        [Core.Fx.ColourEffects.ColourEffectColours.HeatSuit] = 81,
+        [Core.Fx.ColourEffects.ColourEffectColours.GravSuit] = 105,
+        [Core.Fx.ColourEffects.ColourEffectColours.GravSuitDownwards] = 85,
+        [Core.Fx.ColourEffects.ColourEffectColours.Power] = 65,
+        [Core.Fx.ColourEffects.ColourEffectColours.Varia] = 81,
+        [Core.Fx.ColourEffects.ColourEffectColours.Gravity] = 87,
     }.ToImmutableDictionary();
 
     /// <summary>The colour effects the game's code runs in a room, by the room's setup behaviour or by an enemy in it.</summary>
@@ -25,6 +48,20 @@ internal static partial class PaletteFxRoomShades
             Core.World.RoomStates.RoomSetupBehavior.RunStatueUnlockingAnimations,
             null,
             [
+                Core.Fx.ColourEffects.ColourEffectId.ChozoStatueChest,
+                Core.Fx.ColourEffects.ColourEffectId.ChozoStatue,
+                Core.Fx.ColourEffects.ColourEffectId.ChozoStatueMissiles,
+                Core.Fx.ColourEffects.ColourEffectId.ChozoStatueSuper,
+            ]
+        ),
+        new(
+            null,
+            Core.Enemies.EnemyDefinitionId.SmallWaterShotSource,
+            [
+                Core.Fx.ColourEffects.ColourEffectId.DraygonShadeStages1To3,
+                Core.Fx.ColourEffects.ColourEffectId.DraygonShadeStages4To8,
+                Core.Fx.ColourEffects.ColourEffectId.DraygonStagesShadeMax,
+                Core.Fx.ColourEffects.ColourEffectId.DraygonStagesShadeMin,
             ]
         ),
     ];

@@ -31,8 +31,8 @@ internal static partial class PaletteFxSamusShades
         int
     > FirstSuitColours = new Dictionary<Core.Fx.ColourEffects.ColourEffectColours, int>
     {
-        [Core.Fx.ColourEffects.ColourEffectColours.HeatSuitGlow] = 1,
-        [Core.Fx.ColourEffects.ColourEffectColours.SamusLoadingSuit] = 0,
+        [Core.Fx.ColourEffects.ColourEffectColours.PowerTransition] = 1,
+        [Core.Fx.ColourEffects.ColourEffectColours.VariaTransition] = 0,
     }.ToImmutableDictionary();
 
     /// <summary>Every object whose colours are her own: each heat suit's pulse, her base suit and gravity base suit
@@ -81,9 +81,9 @@ internal static partial class PaletteFxSamusShades
         suitObjects.AddRange(
             HeatSuitOrder.Select(Core.Fx.ColourEffects.ColourEffectHeatAnimations.Pulse)
         );
-        suitObjects.Add(Core.Fx.ColourEffects.ColourEffectId.SamusLoadingPowerSuit);
-        suitObjects.Add(Core.Fx.ColourEffects.ColourEffectId.SamusLoadingGravitySuit);
-        suitObjects.Add(Core.Fx.ColourEffects.ColourEffectId.HyperBeam);
+        suitObjects.Add(Core.Fx.ColourEffects.ColourEffectId.BaseSuitAnimations);
+        suitObjects.Add(Core.Fx.ColourEffects.ColourEffectId.GravityBaseSuitAnimations);
+        suitObjects.Add(Core.Fx.ColourEffects.ColourEffectId.SamusShellSparkle);
         // The order is frozen here. ShownBy receives the objects in this order.
         SuitObjects = [.. suitObjects];
     }

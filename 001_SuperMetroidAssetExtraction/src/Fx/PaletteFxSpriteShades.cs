@@ -15,6 +15,10 @@ internal static partial class PaletteFxSpriteShades
         int
     > FirstColours = new Dictionary<Core.Fx.ColourEffects.ColourEffectColours, int>
     {
+        [Core.Fx.ColourEffects.ColourEffectColours.Mission] = 0,
+        [Core.Fx.ColourEffects.ColourEffectColours.MissionCheckmark] = 0,
+        [Core.Fx.ColourEffects.ColourEffectColours.Key] = 9,
+        [Core.Fx.ColourEffects.ColourEffectColours.Fade] = 15,
     }.ToImmutableDictionary();
 
     /// <summary>One object's row, recoloured by its colour group.</summary>

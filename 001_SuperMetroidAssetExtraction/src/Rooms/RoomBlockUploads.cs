@@ -386,8 +386,8 @@ internal static partial class RoomBlockUploads
     private static readonly Dictionary<EnemyDefinitionId, TileWordWriter[]> EnemyWriters =
         new Dictionary<EnemyDefinitionId, TileWordWriter[]>
         {
-            [EnemyDefinitionId.Chozo] = new[] { TileWordWriter.TorizoChozoTalk },
-            [EnemyDefinitionId.CeresDoor] = new[] { TileWordWriter.CeresEscapeText },
+            [EnemyDefinitionId.TorizoChozo] = new[] { TileWordWriter.TorizoChozoTalk },
+            [EnemyDefinitionId.CeresEscapeDoor] = new[] { TileWordWriter.CeresEscapeText },
         };
 
     /// <summary>One tileset's bank uploads and tile painting.</summary>
@@ -804,8 +804,8 @@ internal static partial class RoomBlockUploads
     {
         // Treadmill frames always use 32-byte pictures and their own image lookup. The other loops
         // take their size from the mechanics.
-        if (animatedObject is BlockAnimation.WreckedShipTreadmillLeftwards or
-            BlockAnimation.WreckedShipTreadmillRightwards)
+        if (animatedObject is BlockAnimation.TreadmillLeftNow or
+            BlockAnimation.TreadmillRightNow)
         {
             var treadmill = RoomFxBlockAnimationLoops.Require(animatedObject);
             for (var frame = 0; frame < treadmill.Frames.Count; frame++)
@@ -819,8 +819,8 @@ internal static partial class RoomBlockUploads
         }
 
         // Any other block animation contributes no frames.
-        if (animatedObject is not (BlockAnimation.Lava or BlockAnimation.Acid or BlockAnimation.Rain
-            or BlockAnimation.Spores))
+        if (animatedObject is not (BlockAnimation.LavaOrAcid or BlockAnimation.Waterfall
+            or BlockAnimation.Spore))
         {
             yield break;
         }

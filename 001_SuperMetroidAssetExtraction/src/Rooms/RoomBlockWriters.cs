@@ -65,7 +65,7 @@ internal static partial class RoomBlockWriters
             new RoomBlockWriter(FrameBlocks(visuals.BotwoonWall.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.Botwoon])),
             new RoomBlockWriter(FrameBlocks(visuals.Kraid.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.Kraid])),
             new RoomBlockWriter(FrameBlocks(visuals.Crocomire.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.Crocomire])),
-            new RoomBlockWriter(FrameBlocks(visuals.PhantoonDoor.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.PhantoonBody])),
+            new RoomBlockWriter(FrameBlocks(visuals.PhantoonDoor.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.Phantoon])),
             new RoomBlockWriter(FrameBlocks(visuals.MotherBrainFakeDeath.Images), Holding([SuperMetroid.Core.Enemies.EnemyDefinitionId.MotherBrainBody])),
             .. XrayRevealWriters(xray),
         ];
@@ -74,7 +74,9 @@ internal static partial class RoomBlockWriters
     private static Func<InventoriedRoomState, bool> ShotBlockFrameWrittenIn(RoomObjectDraw draw) => draw switch
     {
         RoomObjectFrameDraw<ShotBlockObjectDraws.RestorationDraw> => state => state.HoldsRespawningShotBlocks,
-        RoomObjectFrameDraw<ShotBlockObjectDraws.BreakupDraw> => state => state.HoldsBreakingBlocks || state.PlacesCollectible((_, presentation) => presentation == CollectiblePresentation.InShotBlock),
+        RoomObjectFrameDraw<ShotBlockObjectDraws.BreakupDraw> => state => state.HoldsBreakingBlocks || state.PlacesCollectible((_, presentation) => presentation == CollectiblePresentation.InShotBlock)
+                                                                      || state.Enemies.Contains(SuperMetroid.Core.Enemies.EnemyDefinitionId.ImperialPirate_KillableShotBlock)
+                                                                      || state.Enemies.Contains(SuperMetroid.Core.Enemies.EnemyDefinitionId.ChozoStatue_KillableShotBlock),
         _ => throw new InvalidDataException($"Shot-block frame {draw} is not a shot block's breakup or restoration.")
     };
 
@@ -94,14 +96,14 @@ internal static partial class RoomBlockWriters
     /// </summary>
     private static Func<InventoriedRoomState, bool> SetupBlockWrittenIn(RoomObjectSetupBlock block) => block switch
     {
-        RoomObjectSetupBlock.BombBlockParent => state => state.HoldsBombBlocks,
-        RoomObjectSetupBlock.CrumbleBlockParent => state => state.HoldsCrumbleBlocks,
-        RoomObjectSetupBlock.SpeedBoosterBlockParent => state => state.HoldsSpeedBoosterBlocks,
-        RoomObjectSetupBlock.ShotBlockParent => state => state.HoldsRespawningShotBlocks,
-        RoomObjectSetupBlock.PowerBombBlockParent => state => state.HoldsPowerBombBlocks,
-        RoomObjectSetupBlock.SuperMissileBlockParent => state => state.HoldsSuperMissileBlocks,
-        RoomObjectSetupBlock.CritterWallStruck => BuildsEscapeAnimalWall,
-        RoomObjectSetupBlock.TreadmillIdle or RoomObjectSetupBlock.TreadmillRunning
+        RoomObjectSetupBlock.BombBlocks => state => state.HoldsBombBlocks,
+        RoomObjectSetupBlock.CrumbleBlocks => state => state.HoldsCrumbleBlocks,
+        RoomObjectSetupBlock.SpeedBoosterBlocks => state => state.HoldsSpeedBoosterBlocks,
+        RoomObjectSetupBlock.AutoShotBlocks => state => state.HoldsRespawningShotBlocks,
+        RoomObjectSetupBlock.PowerBombBlocks => state => state.HoldsPowerBombBlocks,
+        RoomObjectSetupBlock.SuperMissileBlocks => state => state.HoldsSuperMissileBlocks,
+        RoomObjectSetupBlock.WhiteCrateBehindAccessHatch => BuildsEscapeAnimalWall,
+        RoomObjectSetupBlock.Treadmill or RoomObjectSetupBlock.RightFacingTreadmill
             => state => state.Entrances.Any(door => door.Setup.RoomEvent.StartsWreckedShipTreadmill),
         _ => throw new InvalidDataException($"Room-object setup block {block} has no writer.")
     };

@@ -14,14 +14,13 @@ internal static partial class RoomFxBlendSheetShades
     /// <summary>Each blend once, in sheet order.</summary>
     private static readonly IReadOnlyList<RoomEffectTint> TintOrder =
         [
-            RoomEffectTint.Lava,
-            RoomEffectTint.LandingSiteRain,
-            RoomEffectTint.IndigoMaridiaWater,
-            RoomEffectTint.WaterAndAcid,
-            RoomEffectTint.Fog,
-            RoomEffectTint.TealMaridiaWater,
-            RoomEffectTint.GreenMaridiaWater,
-            RoomEffectTint.PurpleMaridiaWater,
+            RoomEffectTint.ItemSpheres,
+            RoomEffectTint.FirstTone,
+            RoomEffectTint.SecondTone,
+            RoomEffectTint.ThirdTone,
+            RoomEffectTint.HighlightedBlue,
+            RoomEffectTint.Valve,
+            RoomEffectTint.MovedValve,
         ];
 
     /// <summary>The ink a blend's run opens on.</summary>
@@ -33,8 +32,8 @@ internal static partial class RoomFxBlendSheetShades
     /// <summary>Where a blend's run opens when not on <see cref="FirstInk"/>.</summary>
     private static readonly Dictionary<RoomEffectTint, int> InkRunsApart = new()
     {
-        [RoomEffectTint.TealMaridiaWater] = FirstInk + 1,
-        [RoomEffectTint.GreenMaridiaWater] = FirstInk + 2,
+        [RoomEffectTint.Valve] = FirstInk + 1,
+        [RoomEffectTint.MovedValve] = FirstInk + 2,
     };
 
     /// <summary>The shades each blend runs through, out of the blends' own inks.</summary>

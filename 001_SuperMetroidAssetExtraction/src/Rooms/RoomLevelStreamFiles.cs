@@ -46,12 +46,10 @@ public static partial class RoomLevelStreamFiles
     /// <summary>The block reaction families, in their written order.</summary>
     private static readonly IReadOnlyList<BlockReactionFamily> FamilyOrder =
     [
-        BlockReactionFamily.Shootable,
-        BlockReactionFamily.Bombable,
-        BlockReactionFamily.Special,
-        BlockReactionFamily.SpecialAir,
-        BlockReactionFamily.Spike,
-        BlockReactionFamily.Grapple
+        BlockReactionFamily.Category,
+        BlockReactionFamily.Speed,
+        BlockReactionFamily.Power,
+        BlockReactionFamily.Shot
     ];
 
     /// <summary>The block reaction families, in their written order.</summary>

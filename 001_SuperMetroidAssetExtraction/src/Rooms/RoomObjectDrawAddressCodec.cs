@@ -176,10 +176,10 @@ internal static partial class RoomObjectDrawAddressCodec
     /// </summary>
     private static int BreakupIndex(BlockBreakupStage stage) => stage switch
     {
-        BlockBreakupStage.Rock => 0,
-        BlockBreakupStage.Pieces => 1,
-        BlockBreakupStage.Dust => 2,
-        BlockBreakupStage.Gone => 3,
+        BlockBreakupStage.Closed => 0,
+        BlockBreakupStage.FirstLightCrack => 1,
+        BlockBreakupStage.SecondLightCrack => 2,
+        BlockBreakupStage.OpenedHalf => 3,
         _ => throw new InvalidDataException($"Undefined {nameof(BlockBreakupStage)} {stage}."),
     };
 

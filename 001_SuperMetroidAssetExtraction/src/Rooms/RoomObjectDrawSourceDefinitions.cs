@@ -165,20 +165,20 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<DownwardGateDraw, SnesAddress> DownwardGate { get; } =
         new Dictionary<DownwardGateDraw, SnesAddress>
         {
-            [DownwardGateDraw.Open] = new SnesAddress(Bank, 42263),
-            [DownwardGateDraw.QuarterLowered] = new SnesAddress(Bank, 42277),
-            [DownwardGateDraw.HalfLowered] = new SnesAddress(Bank, 42291),
-            [DownwardGateDraw.ThreeQuartersLowered] = new SnesAddress(Bank, 42305),
-            [DownwardGateDraw.FullyLowered] = new SnesAddress(Bank, 42319),
-            [DownwardGateDraw.Closed] = new SnesAddress(Bank, 42333),
-            [DownwardGateDraw.TriggerBlueLeft] = new SnesAddress(Bank, 42455),
-            [DownwardGateDraw.TriggerBlueRight] = new SnesAddress(Bank, 42467),
-            [DownwardGateDraw.TriggerRedLeft] = new SnesAddress(Bank, 42475),
-            [DownwardGateDraw.TriggerRedRight] = new SnesAddress(Bank, 42487),
-            [DownwardGateDraw.TriggerGreenLeft] = new SnesAddress(Bank, 42495),
-            [DownwardGateDraw.TriggerGreenRight] = new SnesAddress(Bank, 42507),
-            [DownwardGateDraw.TriggerYellowLeft] = new SnesAddress(Bank, 42515),
-            [DownwardGateDraw.TriggerYellowRight] = new SnesAddress(Bank, 42527),
+            [DownwardGateDraw.OpenCandidate0] = new SnesAddress(Bank, 42263),
+            [DownwardGateDraw.RaisingCandidate1] = new SnesAddress(Bank, 42277),
+            [DownwardGateDraw.RaisingCandidate2] = new SnesAddress(Bank, 42291),
+            [DownwardGateDraw.RaisingCandidate3] = new SnesAddress(Bank, 42305),
+            [DownwardGateDraw.RaisingCandidate4] = new SnesAddress(Bank, 42319),
+            [DownwardGateDraw.RaisingCandidate5] = new SnesAddress(Bank, 42333),
+            [DownwardGateDraw.ClosedFirst] = new SnesAddress(Bank, 42455),
+            [DownwardGateDraw.ClosingFrame1] = new SnesAddress(Bank, 42467),
+            [DownwardGateDraw.ClosingFrame2] = new SnesAddress(Bank, 42475),
+            [DownwardGateDraw.ClosingFrame3] = new SnesAddress(Bank, 42487),
+            [DownwardGateDraw.ClosingFrame4] = new SnesAddress(Bank, 42495),
+            [DownwardGateDraw.ClosingFrame5] = new SnesAddress(Bank, 42507),
+            [DownwardGateDraw.ClosingFrame6] = new SnesAddress(Bank, 42515),
+            [DownwardGateDraw.ClosingFirst] = new SnesAddress(Bank, 42527),
         };
 
     /// <summary>
@@ -258,9 +258,9 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<BlockBreakupStage, SnesAddress> KraidCrumble { get; } =
         new Dictionary<BlockBreakupStage, SnesAddress>
         {
-            [BlockBreakupStage.Rock] = new SnesAddress(Bank, 37735),
-            [BlockBreakupStage.Pieces] = new SnesAddress(Bank, 37741),
-            [BlockBreakupStage.Dust] = new SnesAddress(Bank, 37747),
+            [BlockBreakupStage.Fresh] = new SnesAddress(Bank, 37735),
+            [BlockBreakupStage.Breaking1] = new SnesAddress(Bank, 37741),
+            [BlockBreakupStage.Breaking2] = new SnesAddress(Bank, 37747),
         };
 
     /// <summary>
@@ -292,14 +292,14 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<MotherBrainFakeDeathDraw, SnesAddress> MotherBrainFakeDeath { get; } =
         new Dictionary<MotherBrainFakeDeathDraw, SnesAddress>
         {
-            [MotherBrainFakeDeathDraw.FillWall] = new SnesAddress(Bank, 38051),
-            [MotherBrainFakeDeathDraw.EscapeDoor] = new SnesAddress(Bank, 38065),
-            [MotherBrainFakeDeathDraw.ClearCeilingBlock] = new SnesAddress(Bank, 38569),
-            [MotherBrainFakeDeathDraw.ClearCeilingTube] = new SnesAddress(Bank, 38577),
-            [MotherBrainFakeDeathDraw.ClearBottomMiddleSideTube] = new SnesAddress(Bank, 38591),
-            [MotherBrainFakeDeathDraw.ClearBottomMiddleTubes] = new SnesAddress(Bank, 38603),
-            [MotherBrainFakeDeathDraw.ClearBottomLeftTube] = new SnesAddress(Bank, 38639),
-            [MotherBrainFakeDeathDraw.ClearBottomRightTube] = new SnesAddress(Bank, 38659),
+            [MotherBrainFakeDeathDraw.WindowFieldClear] = new SnesAddress(Bank, 38051),
+            [MotherBrainFakeDeathDraw.WindowFieldDamaged] = new SnesAddress(Bank, 38065),
+            [MotherBrainFakeDeathDraw.TubeTopFirst] = new SnesAddress(Bank, 38569),
+            [MotherBrainFakeDeathDraw.CeilingSectionsFirst] = new SnesAddress(Bank, 38577),
+            [MotherBrainFakeDeathDraw.StaleFieldClearTrigger] = new SnesAddress(Bank, 38591),
+            [MotherBrainFakeDeathDraw.FieldOpen] = new SnesAddress(Bank, 38603),
+            [MotherBrainFakeDeathDraw.ExplosionFirst] = new SnesAddress(Bank, 38639),
+            [MotherBrainFakeDeathDraw.UncrouchingFirst] = new SnesAddress(Bank, 38659),
         };
 
     internal static IReadOnlyDictionary<MotherBrainGlassDraw, SnesAddress> MotherBrainGlass { get; } =
@@ -373,26 +373,26 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<StationDraw, SnesAddress> Station { get; } =
         new Dictionary<StationDraw, SnesAddress>
         {
-            [StationDraw.MapDim] = new SnesAddress(Bank, 40741),
-            [StationDraw.MapLit] = new SnesAddress(Bank, 40753),
-            [StationDraw.MapBright] = new SnesAddress(Bank, 40765),
-            [StationDraw.EnergyDim] = new SnesAddress(Bank, 40777),
-            [StationDraw.EnergyLit] = new SnesAddress(Bank, 40789),
-            [StationDraw.EnergyBright] = new SnesAddress(Bank, 40795),
-            [StationDraw.MissileDim] = new SnesAddress(Bank, 40807),
-            [StationDraw.MissileLit] = new SnesAddress(Bank, 40813),
-            [StationDraw.MissileBright] = new SnesAddress(Bank, 40825),
-            [StationDraw.SaveIdle] = new SnesAddress(Bank, 40837),
-            [StationDraw.SaveLit] = new SnesAddress(Bank, 40849),
-            [StationDraw.SaveDark] = new SnesAddress(Bank, 40861),
-            [StationDraw.MapRightRetracted] = new SnesAddress(Bank, 40873),
-            [StationDraw.MapRightExtended] = new SnesAddress(Bank, 40885),
-            [StationDraw.MapLeftRetracted] = new SnesAddress(Bank, 40891),
-            [StationDraw.MapLeftExtended] = new SnesAddress(Bank, 40897),
-            [StationDraw.ResourceRightRetracted] = new SnesAddress(Bank, 40903),
-            [StationDraw.ResourceRightExtended] = new SnesAddress(Bank, 39487),
-            [StationDraw.ResourceLeftRetracted] = new SnesAddress(Bank, 39583),
-            [StationDraw.ResourceLeftExtended] = new SnesAddress(Bank, 39535),
+            [StationDraw.WestSDeposit] = new SnesAddress(Bank, 40741),
+            [StationDraw.WestSReload] = new SnesAddress(Bank, 40753),
+            [StationDraw.WestETank] = new SnesAddress(Bank, 40765),
+            [StationDraw.CrateriaBomb] = new SnesAddress(Bank, 40777),
+            [StationDraw.CrateriaTank] = new SnesAddress(Bank, 40789),
+            [StationDraw.SaveStationOpen] = new SnesAddress(Bank, 40795),
+            [StationDraw.CrateriaTube] = new SnesAddress(Bank, 40807),
+            [StationDraw.AnimalsSecrity] = new SnesAddress(Bank, 40813),
+            [StationDraw.CrateriaKuktas] = new SnesAddress(Bank, 40825),
+            [StationDraw.CrateriaSuper] = new SnesAddress(Bank, 40837),
+            [StationDraw.Brinstar55] = new SnesAddress(Bank, 40849),
+            [StationDraw.Brinstar56] = new SnesAddress(Bank, 40861),
+            [StationDraw.MaridiaObject] = new SnesAddress(Bank, 40873),
+            [StationDraw.MaridiaReserve] = new SnesAddress(Bank, 40885),
+            [StationDraw.AnimalsSave2] = new SnesAddress(Bank, 40891),
+            [StationDraw.Save] = new SnesAddress(Bank, 40897),
+            [StationDraw.MaridiaMap] = new SnesAddress(Bank, 40903),
+            [StationDraw.WreckedShipMap] = new SnesAddress(Bank, 39487),
+            [StationDraw.WreckedShipPowerBomb] = new SnesAddress(Bank, 39583),
+            [StationDraw.WreckedShipMissile] = new SnesAddress(Bank, 39535),
         };
 
     internal static IReadOnlyDictionary<TourianAccessDraw, SnesAddress> TourianAccess { get; } =
@@ -409,9 +409,9 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<BlockBreakupStage, SnesAddress> TourianAccessCrumble { get; } =
         new Dictionary<BlockBreakupStage, SnesAddress>
         {
-            [BlockBreakupStage.Rock] = new SnesAddress(Bank, 37539),
-            [BlockBreakupStage.Pieces] = new SnesAddress(Bank, 37551),
-            [BlockBreakupStage.Dust] = new SnesAddress(Bank, 37563),
+            [BlockBreakupStage.Fresh] = new SnesAddress(Bank, 37539),
+            [BlockBreakupStage.Breaking1] = new SnesAddress(Bank, 37551),
+            [BlockBreakupStage.Breaking2] = new SnesAddress(Bank, 37563),
         };
 
     internal static readonly SnesAddress CrateriaPassageClearPair = new SnesAddress(Bank, 37459);
@@ -429,30 +429,30 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<CollectibleDraw, SnesAddress> Collectible { get; } =
         new Dictionary<CollectibleDraw, SnesAddress>
         {
-            [CollectibleDraw.Empty] = new SnesAddress(Bank, 41653),
-            [CollectibleDraw.ChozoOrbDim] = new SnesAddress(Bank, 41671),
-            [CollectibleDraw.ChozoOrbGlowing] = new SnesAddress(Bank, 41677),
-            [CollectibleDraw.ChozoOrbBright] = new SnesAddress(Bank, 41683),
-            [CollectibleDraw.ChozoOrbBurst] = new SnesAddress(Bank, 41689),
-            [CollectibleDraw.EnergyTankBright] = new SnesAddress(Bank, 41695),
-            [CollectibleDraw.EnergyTankDim] = new SnesAddress(Bank, 41701),
-            [CollectibleDraw.MissileTankDim] = new SnesAddress(Bank, 41707),
-            [CollectibleDraw.MissileTankBright] = new SnesAddress(Bank, 41713),
-            [CollectibleDraw.SuperMissileTankDim] = new SnesAddress(Bank, 41719),
-            [CollectibleDraw.SuperMissileTankBright] = new SnesAddress(Bank, 41725),
-            [CollectibleDraw.PowerBombTankBright] = new SnesAddress(Bank, 41731),
-            [CollectibleDraw.PowerBombTankDim] = new SnesAddress(Bank, 41737),
-            [CollectibleDraw.SolidPairPrimaryLook] = new SnesAddress(Bank, 41743),
-            [CollectibleDraw.SolidPairAlternateLook] = new SnesAddress(Bank, 41749),
-            [CollectibleDraw.FirstDoorPairPrimaryLook] = new SnesAddress(Bank, 41755),
-            [CollectibleDraw.FirstDoorPairAlternateLook] = new SnesAddress(Bank, 41761),
-            [CollectibleDraw.SecondDoorPairPrimaryLook] = new SnesAddress(Bank, 41767),
-            [CollectibleDraw.SecondDoorPairAlternateLook] = new SnesAddress(Bank, 41773),
-            [CollectibleDraw.ThirdDoorPairPrimaryLook] = new SnesAddress(Bank, 41779),
-            [CollectibleDraw.ThirdDoorPairAlternateLook] = new SnesAddress(Bank, 41785),
-            [CollectibleDraw.ShotBlockIntact] = new SnesAddress(Bank, 41949),
-            [CollectibleDraw.ShotBlockCracking] = new SnesAddress(Bank, 41955),
-            [CollectibleDraw.ShotBlockDust] = new SnesAddress(Bank, 41961),
+            [CollectibleDraw.Item25Missile] = new SnesAddress(Bank, 41653),
+            [CollectibleDraw.ItemBitTableStart] = new SnesAddress(Bank, 41671),
+            [CollectibleDraw.Item1ETank] = new SnesAddress(Bank, 41677),
+            [CollectibleDraw.ItemBit1] = new SnesAddress(Bank, 41683),
+            [CollectibleDraw.ItemBit2] = new SnesAddress(Bank, 41689),
+            [CollectibleDraw.Item2Missile] = new SnesAddress(Bank, 41695),
+            [CollectibleDraw.Item3Missile] = new SnesAddress(Bank, 41701),
+            [CollectibleDraw.ItemBit10] = new SnesAddress(Bank, 41707),
+            [CollectibleDraw.ItemBit20] = new SnesAddress(Bank, 41713),
+            [CollectibleDraw.ItemBit21] = new SnesAddress(Bank, 41719),
+            [CollectibleDraw.ItemBit40] = new SnesAddress(Bank, 41725),
+            [CollectibleDraw.ItemBit80] = new SnesAddress(Bank, 41731),
+            [CollectibleDraw.Item2ETank] = new SnesAddress(Bank, 41737),
+            [CollectibleDraw.ItemBit100] = new SnesAddress(Bank, 41743),
+            [CollectibleDraw.ItemBit200] = new SnesAddress(Bank, 41749),
+            [CollectibleDraw.Item3ETank] = new SnesAddress(Bank, 41755),
+            [CollectibleDraw.ItemBit400] = new SnesAddress(Bank, 41761),
+            [CollectibleDraw.Item4ETank] = new SnesAddress(Bank, 41767),
+            [CollectibleDraw.Item5ETank] = new SnesAddress(Bank, 41773),
+            [CollectibleDraw.Item6ETank] = new SnesAddress(Bank, 41779),
+            [CollectibleDraw.Item4Missile] = new SnesAddress(Bank, 41785),
+            [CollectibleDraw.ReserveTank] = new SnesAddress(Bank, 41949),
+            [CollectibleDraw.Item5Missile] = new SnesAddress(Bank, 41955),
+            [CollectibleDraw.Item1Super] = new SnesAddress(Bank, 41961),
         };
 
     /// <summary>

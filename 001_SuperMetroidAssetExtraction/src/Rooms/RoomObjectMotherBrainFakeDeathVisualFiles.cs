@@ -39,33 +39,33 @@ public static partial class RoomObjectMotherBrainFakeDeathVisualFiles
         var runsByFrame =
             new Dictionary<MotherBrainFakeDeathDraw, RoomObjectShapeRun[]>
             {
-                [MotherBrainFakeDeathDraw.FillWall] =
+                [MotherBrainFakeDeathDraw.CapsuleTop] =
                 [
                     RoomObjectShapeRun.Column(firstColumn, 2),
                     RoomObjectShapeRun.Column(new(0, -1), 1),
                 ],
-                [MotherBrainFakeDeathDraw.EscapeDoor] =
+                [MotherBrainFakeDeathDraw.GlassLeft] =
                 [
                     RoomObjectShapeRun.Column(firstColumn, 4),
                     RoomObjectShapeRun.Column(new(1, 0), 4),
                 ],
-                [MotherBrainFakeDeathDraw.ClearCeilingBlock] =
+                [MotherBrainFakeDeathDraw.CapsuleBase] =
                     [RoomObjectShapeRun.Column(firstColumn, 2)],
-                [MotherBrainFakeDeathDraw.ClearCeilingTube] =
+                [MotherBrainFakeDeathDraw.BottomCornerCap] =
                     [RoomObjectShapeRun.Column(firstColumn, 5)],
-                [MotherBrainFakeDeathDraw.ClearBottomMiddleSideTube] =
+                [MotherBrainFakeDeathDraw.GraterIndicator] =
                     [RoomObjectShapeRun.Column(firstColumn, 4)],
-                [MotherBrainFakeDeathDraw.ClearBottomMiddleTubes] =
+                [MotherBrainFakeDeathDraw.FloorStand] =
                 [
                     RoomObjectShapeRun.Column(firstColumn, 7),
                     RoomObjectShapeRun.Column(new(1, 0), 7),
                 ],
-                [MotherBrainFakeDeathDraw.ClearBottomLeftTube] =
+                [MotherBrainFakeDeathDraw.LeftFloorArm] =
                 [
                     RoomObjectShapeRun.Column(firstColumn, 5),
                     RoomObjectShapeRun.Row(new(1, 0), 1),
                 ],
-                [MotherBrainFakeDeathDraw.ClearBottomRightTube] =
+                [MotherBrainFakeDeathDraw.RightFloorArm] =
                 [
                     RoomObjectShapeRun.Column(firstColumn, 5),
                     RoomObjectShapeRun.Row(new(-1, 0), 1),
@@ -75,8 +75,8 @@ public static partial class RoomObjectMotherBrainFakeDeathVisualFiles
         // Layouts keep insertion order: capsule top, left glass, twelve mural rows, then the tube
         // clears.
         List<RoomObjectFamilyFrame<RoomObjectDraw>> layouts = [];
-        AddFrame(MotherBrainFakeDeathDraw.FillWall);
-        AddFrame(MotherBrainFakeDeathDraw.EscapeDoor);
+        AddFrame(MotherBrainFakeDeathDraw.CapsuleTop);
+        AddFrame(MotherBrainFakeDeathDraw.GlassLeft);
         // Rows 0 to 11 all reuse the same 13-block row run, so only the draw and the id differ.
         for (var row = 0; row < 12; row++)
             AddLayout(

@@ -18,14 +18,14 @@ internal static partial class RoomObjectSetupBlockDefinitions
     internal static readonly IReadOnlyDictionary<RoomObjectSetupBlock, RoomObjectSetupBlockDefinition> Blocks =
         new Dictionary<RoomObjectSetupBlock, RoomObjectSetupBlockDefinition>
         {
-            [RoomObjectSetupBlock.BombBlockParent] = Substitute,
-            [RoomObjectSetupBlock.CrumbleBlockParent] = StruckMirroring,
-            [RoomObjectSetupBlock.SpeedBoosterBlockParent] = StruckMirroring,
-            [RoomObjectSetupBlock.ShotBlockParent] = Substitute,
-            [RoomObjectSetupBlock.PowerBombBlockParent] = Substitute,
-            [RoomObjectSetupBlock.SuperMissileBlockParent] = Substitute,
-            [RoomObjectSetupBlock.CritterWallStruck] = Substitute,
-            [RoomObjectSetupBlock.TreadmillIdle] = new(RoomCollisionType.Air, false),
-            [RoomObjectSetupBlock.TreadmillRunning] = new(RoomCollisionType.Treadmill, false),
+            [RoomObjectSetupBlock.Passable] = Substitute,
+            [RoomObjectSetupBlock.StruckMirroringHorizontal] = StruckMirroring,
+            [RoomObjectSetupBlock.StruckMirroringVertical] = StruckMirroring,
+            [RoomObjectSetupBlock.GoldChozoOrbHorizontal] = Substitute,
+            [RoomObjectSetupBlock.GoldChozoOrbVertical] = Substitute,
+            [RoomObjectSetupBlock.ClosedBarrier] = Substitute,
+            [RoomObjectSetupBlock.RedDoorSides] = Substitute,
+            [RoomObjectSetupBlock.NonScrollWithSolidity] = new(RoomCollisionType.Air, false),
+            [RoomObjectSetupBlock.SolidFake] = new(RoomCollisionType.Treadmill, false),
         };
 }

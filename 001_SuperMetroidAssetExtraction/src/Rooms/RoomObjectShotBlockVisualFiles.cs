@@ -18,8 +18,9 @@ public static partial class RoomObjectShotBlockVisualFiles
     /// This order sets the order of breakup frames in Calculated.
     /// </summary>
     static readonly IReadOnlyList<BlockBreakupStage> BreakupStages =
-            [BlockBreakupStage.Rock, BlockBreakupStage.Pieces,
-             BlockBreakupStage.Dust, BlockBreakupStage.Gone];
+            [BlockBreakupStage.VeryLightCracking, BlockBreakupStage.LightCracking,
+             BlockBreakupStage.MediumCracking, BlockBreakupStage.HeavyCracking,
+             BlockBreakupStage.Fragments];
 
     /// <summary>
     /// Declared after BreakupStages, which building the family's frames reads.

@@ -117,7 +117,7 @@ public static partial class RoomObjectTourianAccessVisualFiles
     /// The crumble's three stages, in order.
     /// </summary>
     private static readonly BlockBreakupStage[] CrumbleStages =
-        [BlockBreakupStage.Rock, BlockBreakupStage.Pieces, BlockBreakupStage.Dust];
+        [BlockBreakupStage.Whole, BlockBreakupStage.Coarse, BlockBreakupStage.Missing];
 
     private static readonly IReadOnlyDictionary<TourianAccessDraw, int> RowCounts =
         new Dictionary<TourianAccessDraw, int>

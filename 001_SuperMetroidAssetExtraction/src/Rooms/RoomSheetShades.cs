@@ -126,7 +126,7 @@ internal static partial class RoomSheetShades
     IReadOnlyList<SheetShade> blends = RoomFxBlendSheetShades.Of(inputs.Maps.RoomFxPaletteBlends);
     // Phantoon's power-on shades are added only if some room state of this tileset places
     // Phantoon.
-    IReadOnlyList<SheetShade> boss = Places(RoomsOf(tileset), EnemyDefinitionId.PhantoonBody) ? PhantoonSheetShades.PowerOn(inputs.Bosses) : [];
+    IReadOnlyList<SheetShade> boss = Places(RoomsOf(tileset), EnemyDefinitionId.BasePhantoonEnemy) ? PhantoonSheetShades.PowerOn(inputs.Bosses) : [];
 
     // The order is blends, boss, then door fade. Hud puts the door fade first.
     return [.. blends, .. boss, .. DoorFadeBackgroundShades.Of()];
@@ -161,11 +161,11 @@ internal static partial class RoomSheetShades
     new([EnemyDefinitionId.Kraid], inputs => KraidBackdropShades.Of(inputs.Bosses.KraidColors
       ?? throw new InvalidDataException("Kraid's room is shaded from the installed Kraid colours."))),
     new([EnemyDefinitionId.SporeSpawn], inputs => SporeSpawnSheetShades.Room(inputs.Bosses)),
-    new([EnemyDefinitionId.PhantoonBody], inputs => PhantoonSheetShades.PowerOn(inputs.Bosses)),
+    new([EnemyDefinitionId.BasePhantoonEnemy], inputs => PhantoonSheetShades.PowerOn(inputs.Bosses)),
     new([EnemyDefinitionId.CeresDoor], ElevatorRoomGlow),
-    new([EnemyDefinitionId.TourianStatue], TourianStatueLooks),
+    new([EnemyDefinitionId.TourianEntranceStatue], TourianStatueLooks),
     new([EnemyDefinitionId.MotherBrainBody], inputs => MotherBrainSheetShades.Room(inputs.Maps)),
-    new([EnemyDefinitionId.RidleyCeres, EnemyDefinitionId.Ridley], inputs => RidleySheetShades.Room(inputs.Maps, inputs.Bosses)),
+    new([EnemyDefinitionId.CeresRidley, EnemyDefinitionId.Ridley], inputs => RidleySheetShades.Room(inputs.Maps, inputs.Bosses)),
   ];
 
   /// <summary>The shades that placing any of some enemies adds.</summary>

@@ -30,20 +30,20 @@ internal static partial class StationFrameDefinitions
     /// The second block sits one block along x, at offset (-1, 0).
     /// </summary>
     private static readonly StationFrameDefinition MapDisplay =
-        new([RoomObjectKind.MapStation], [Own, RoomObjectShapeRun.Row(new Offset16<RoomBlocks>(-1, 0), 1)]);
+        new([RoomObjectKind.MapDisplay], [Own, RoomObjectShapeRun.Row(new Offset16<RoomBlocks>(-1, 0), 1)]);
 
     private static readonly StationFrameDefinition EnergyDisplay =
-        new([RoomObjectKind.EnergyStation], OwnAndAbove);
+        new([RoomObjectKind.EnergyDisplay], OwnAndAbove);
 
     private static readonly StationFrameDefinition MissileDisplay =
-        new([RoomObjectKind.MissileStation], OwnAndAbove);
+        new([RoomObjectKind.MissileDisplay], OwnAndAbove);
 
     /// <summary>
     /// Six two-block rows at y offsets 0 down to -5, which makes 12 blocks.
     /// </summary>
     private static readonly StationFrameDefinition SavePod = new(
     [
-        RoomObjectKind.SaveStation,
+        RoomObjectKind.SavePod,
     ],
     [
         RoomObjectShapeRun.Row(new Offset16<RoomBlocks>(0, 0), 2),
@@ -58,15 +58,15 @@ internal static partial class StationFrameDefinitions
     /// Once the arm is extended, only the station block is covered.
     /// </summary>
     private static readonly StationFrameDefinition MapArmExtended =
-        new([RoomObjectKind.MapStation], [Own]);
+        new([RoomObjectKind.MapDisplay], [Own]);
 
     /// <summary>
     /// This shape is drawn by both energy and missile objects.
     /// </summary>
     private static readonly StationFrameDefinition ResourceArm = new(
     [
-        RoomObjectKind.EnergyStation,
-        RoomObjectKind.MissileStation,
+        RoomObjectKind.EnergyDisplay,
+        RoomObjectKind.MissileDisplay,
     ],
     [Own]);
 
@@ -82,10 +82,10 @@ internal static partial class StationFrameDefinitions
             [StationDraw.MapLit] = MapDisplay,
             [StationDraw.MapBright] = MapDisplay,
             [StationDraw.MapRightRetracted] =
-                new([RoomObjectKind.MapStation],
+                new([RoomObjectKind.MapDisplay],
                     [Own, RoomObjectShapeRun.Row(new Offset16<RoomBlocks>(-3, 0), 1)]),
             [StationDraw.MapLeftRetracted] =
-                new([RoomObjectKind.MapStation],
+                new([RoomObjectKind.MapDisplay],
                     [Own, RoomObjectShapeRun.Row(new Offset16<RoomBlocks>(3, 0), 1)]),
             [StationDraw.MapRightExtended] = MapArmExtended,
             [StationDraw.MapLeftExtended] = MapArmExtended,

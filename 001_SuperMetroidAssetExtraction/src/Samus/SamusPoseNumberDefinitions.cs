@@ -283,14 +283,20 @@ internal static partial class SamusPoseNumberDefinitions
     internal static readonly IReadOnlyDictionary<int, SamusAnimationName> AnimationsOfRecordsWithoutPose =
         new Dictionary<int, SamusAnimationName>
         {
-            [57]  = SamusAnimationName.SpinJump,
-            [58]  = SamusAnimationName.SpinJump,
-            [99]  = SamusAnimationName.WallJump,
-            [100] = SamusAnimationName.WallJump,
-            [101] = SamusAnimationName.WallJump,
-            [102] = SamusAnimationName.WallJump,
-            [172] = SamusAnimationName.DeathSequence,
-            [174] = SamusAnimationName.DeathSequence,
-            [176] = SamusAnimationName.DeathSequence,
-            [198] = SamusAnimationName.WallJump,};
+            [57]  = SamusAnimationName.Tb05DemoCutsceneSpinJump,
+            [58]  = SamusAnimationName.Tb06DemoCutsceneSpinJump,
+            [63]  = SamusAnimationName.Tb11SittingDown,
+            [64]  = SamusAnimationName.Tb12SittingDown,
+            [99]  = SamusAnimationName.Tb07NotUpdatingDuringWallJump,
+            [100] = SamusAnimationName.Tb08NotUpdatingDuringWallJump,
+            [101] = SamusAnimationName.Tb09NotUpdatingDuringWallJump,
+            [102] = SamusAnimationName.Tb09NotUpdatingDuringWallJump,
+            [172] = SamusAnimationName.Ta03Dead,
+            [174] = SamusAnimationName.Ta05Dead,
+            [176] = SamusAnimationName.Ta07Dead,
+            [198] = SamusAnimationName.Tb03NotUpdatingDuringWallJump,
+            [219] = SamusAnimationName.Tbxx01Exiting,
+            [220] = SamusAnimationName.Tbxx02Exiting,
+            [221] = SamusAnimationName.Tbxx03Exiting
+        };
 }

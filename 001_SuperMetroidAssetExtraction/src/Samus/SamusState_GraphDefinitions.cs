@@ -143,7 +143,20 @@ internal static void __StateRegister(IStateGraphRegistry __registry)
 internal static partial class SamusAnimationUnnamedRunDefinitions
 {
     //-------
-    internal static IReadOnlyList<SamusAnimationUnnamedRun> All { get; } = [];
+    internal static IReadOnlyList<SamusAnimationUnnamedRun> All { get; } = [
+        new SamusAnimationUnnamedRun (
+              Animation      : SamusAnimationName.SamusDoorOpening
+            , After          : SamusAnimationSegmentName.SamusOpenedMidAir
+            , Delays         : 4
+            , End            : new SamusAnimationRestart ()
+        ),
+        new SamusAnimationUnnamedRun (
+              Animation      : SamusAnimationName.SamusDoorOpening
+            , After          : SamusAnimationSegmentName.SamusOpenedMidAir
+            , Delays         : 2
+            , End            : new SamusAnimationRestart ()
+        )
+    ];
 
        //---------------
 internal static void __StateRegister(IStateGraphRegistry __registry)

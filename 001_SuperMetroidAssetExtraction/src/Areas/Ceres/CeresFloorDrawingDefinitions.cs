@@ -19,32 +19,32 @@ internal static partial class CeresFloorDrawingDefinitions
     /// </summary>
     internal static readonly IReadOnlyDictionary<CeresFloorActorPicture, IReadOnlyList<CeresFloorRunDefinition>>
         Frames = new Dictionary<CeresFloorActorPicture, IReadOnlyList<CeresFloorRunDefinition>>
-            {[CeresFloorActorPicture.ElevatorLight] =
+            {[CeresFloorActorPicture.BuildForeground] =
                 [
                     new CeresFloorRunDefinition(14, 12,
                         [new CeresFloorAtlasRun(104, 1), new CeresFloorAtlasRun(105, 2, 0), new CeresFloorAtlasRun(120, 1)])
                 ],
-                [CeresFloorActorPicture.ElevatorDark] =
+                [CeresFloorActorPicture.ActBackground] =
                 [
                     new CeresFloorRunDefinition(14, 12,
                         [new CeresFloorAtlasRun(141, 1), new CeresFloorAtlasRun(142, 2, 0), new CeresFloorAtlasRun(121, 1)])
                 ],
-                [CeresFloorActorPicture.BabyVertical] =
+                [CeresFloorActorPicture.Crater0] =
                 [
                     new CeresFloorRunDefinition(4, 10, [new CeresFloorAtlasRun(89, 2)]),
                     new CeresFloorRunDefinition(4, 11, [new CeresFloorAtlasRun(105, 2)])
                 ],
-                [CeresFloorActorPicture.BabyRound] =
+                [CeresFloorActorPicture.Crater1] =
                 [
                     new CeresFloorRunDefinition(4, 10, [new CeresFloorAtlasRun(138, 2)]),
                     new CeresFloorRunDefinition(4, 11, [new CeresFloorAtlasRun(140, 2)])
                 ],
-                [CeresFloorActorPicture.BabyHorizontal] =
+                [CeresFloorActorPicture.Crater2] =
                 [
                     new CeresFloorRunDefinition(4, 10, [new CeresFloorAtlasRun(142, 2)]),
                     new CeresFloorRunDefinition(4, 11, [new CeresFloorAtlasRun(157, 2)])
                 ],
-                [CeresFloorActorPicture.WingsRaised] =
+                [CeresFloorActorPicture.Ship0] =
                 [
                     new CeresFloorRunDefinition(11, 0, [new CeresFloorAtlasRun(0, 4)]),
                     new CeresFloorRunDefinition(0, 1,
@@ -62,7 +62,7 @@ internal static partial class CeresFloorDrawingDefinitions
                         new CeresFloorAtlasRun(64, 5), new CeresFloorAtlasRun(TransparentWingTile, 5, 0)
                     ])
                 ],
-                [CeresFloorActorPicture.WingsLowered] =
+                [CeresFloorActorPicture.Ship1] =
                 [
                     new CeresFloorRunDefinition(11, 0, [new CeresFloorAtlasRun(TransparentWingTile, 4, 0)]),
                     new CeresFloorRunDefinition(0, 1, [new CeresFloorAtlasRun(TransparentWingTile, 14, 0)]),

@@ -24,13 +24,28 @@ internal static partial class MotherBrainBodyBg2FrameDefinitions
 		{
 			[EnemyFrameId.MotherBrainBodyBg2StandingFrame] = 4,
 			[EnemyFrameId
+				.MotherBrainBodyBg2WalkingNearLegLiftingFrame] =
+				4,
+			[EnemyFrameId
 				.MotherBrainBodyBg2WalkingNearLegReachingFirstFrame] =
+				4,
+			[EnemyFrameId
+				.MotherBrainBodyBg2WalkingNearLegPlantingLastFrame] =
+				4,
+			[EnemyFrameId
+				.MotherBrainBodyBg2WalkingLegsApartFirstFrame] =
 				4,
 			[EnemyFrameId
 				.MotherBrainBodyBg2WalkingFarLegLiftingFirstFrame] =
 				4,
 			[EnemyFrameId
 				.MotherBrainBodyBg2WalkingFarLegPassingFrame] =
+				4,
+			[EnemyFrameId
+				.MotherBrainBodyBg2WalkingFarLegPlantingLastFrame] =
+				4,
+			[EnemyFrameId
+				.MotherBrainBodyBg2WalkingLegsTogetherLastFrame] =
 				4,
 			[EnemyFrameId
 				.MotherBrainBodyBg2HandCurlingFirstFrame] =
@@ -61,14 +76,34 @@ internal static partial class MotherBrainBodyBg2FrameDefinitions
 			EnemyFrameId.MotherBrainBodyBg2StandingFrame,
 			"mother_brain_body_bg2_standing"),
 		new(
+			EnemyFrameId
+				.MotherBrainBodyBg2WalkingNearLegLiftingFrame,
+			"mother_brain_body_bg2_walking_near_leg_lifting"),
+		new(
 			EnemyFrameId.MotherBrainBodyBg2WalkingNearLegReachingFirstFrame,
 			"mother_brain_body_bg2_walking_near_leg_reaching"),
+		new(
+			EnemyFrameId
+				.MotherBrainBodyBg2WalkingNearLegPlantingLastFrame,
+			"mother_brain_body_bg2_walking_near_leg_planting"),
+		new(
+			EnemyFrameId
+				.MotherBrainBodyBg2WalkingLegsApartFirstFrame,
+			"mother_brain_body_bg2_walking_legs_apart"),
 		new(
 			EnemyFrameId.MotherBrainBodyBg2WalkingFarLegLiftingFirstFrame,
 			"mother_brain_body_bg2_walking_far_leg_lifting"),
 		new(
 			EnemyFrameId.MotherBrainBodyBg2WalkingFarLegPassingFrame,
 			"mother_brain_body_bg2_walking_far_leg_passing"),
+		new(
+			EnemyFrameId
+				.MotherBrainBodyBg2WalkingFarLegPlantingLastFrame,
+			"mother_brain_body_bg2_walking_far_leg_planting"),
+		new(
+			EnemyFrameId
+				.MotherBrainBodyBg2WalkingLegsTogetherLastFrame,
+			"mother_brain_body_bg2_walking_legs_together"),
 		new(
 			EnemyFrameId.MotherBrainBodyBg2CrouchedFrame,
 			"mother_brain_body_bg2_crouched"),

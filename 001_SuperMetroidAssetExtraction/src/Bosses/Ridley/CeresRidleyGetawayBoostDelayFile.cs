@@ -98,8 +98,8 @@ public static partial class CeresRidleyGetawayBoostDelayFiles
         // table.
         Dictionary<CeresFloorActorPicture, IReadOnlyList<int>> wings = Validated(document.WingFrames);
         return new CeresRidleyGetawayBoostDelays(
-            wings[CeresFloorActorPicture.WingsRaised],
-            wings[CeresFloorActorPicture.WingsLowered]);
+            wings[CeresFloorActorPicture.GetawayWing],
+            wings[CeresFloorActorPicture.Wing]);
     }
 
     private static Dictionary<CeresFloorActorPicture, IReadOnlyList<int>> Validated(

@@ -17,10 +17,10 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly RoomObjectKind[] EyeDoors =
     [
-        RoomObjectKind.EyeDoorEyeFacingRight,
-        RoomObjectKind.EyeDoorFacingRight,
-        RoomObjectKind.EyeDoorEyeFacingLeft,
-        RoomObjectKind.EyeDoorFacingLeft,
+        RoomObjectKind.EyeDoorRed,
+        RoomObjectKind.EyeDoorGreen,
+        RoomObjectKind.EyeDoorYellow,
+        RoomObjectKind.EyeDoorBlue,
     ];
 
     /// <summary>
@@ -29,8 +29,10 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly RoomObjectKind[] Gates =
     [
-        RoomObjectKind.DownwardGate,
-        RoomObjectKind.DownwardGateShotBlock,
+        RoomObjectKind.RedOpeningFacingRight,
+        RoomObjectKind.RedOpeningFacingLeft,
+        RoomObjectKind.RedYellowOpeningFacingRight,
+        RoomObjectKind.RedYellowOpeningFacingLeft,
     ];
 
     /// <summary>
@@ -38,9 +40,9 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly EnemyDefinitionId[] Corpses =
     [
-        EnemyDefinitionId.CorpseZoomer,
-        EnemyDefinitionId.CorpseRipper,
-        EnemyDefinitionId.CorpseSkree,
+        EnemyDefinitionId.CorpseBlue,
+        EnemyDefinitionId.CorpseRed,
+        EnemyDefinitionId.CorpseGreen,
     ];
 
     /// <summary>
@@ -49,6 +51,9 @@ internal static partial class CommonSpawnerPresenceDefinitions
     private static readonly EnemyDefinitionId[] Ridleys =
     [
         EnemyDefinitionId.Ridley,
+        EnemyDefinitionId.FireFromRidleysMouthToTheGround,
+        EnemyDefinitionId.FireFromLeftWing,
+        EnemyDefinitionId.FireFromRightWing,
     ];
 
     /// <summary>
@@ -57,7 +62,9 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly EnemyDefinitionId[] DustRaisers =
     [
-        EnemyDefinitionId.Powamp,
+        EnemyDefinitionId.FlyingPowamp1,
+        EnemyDefinitionId.FlyingPowamp2,
+        EnemyDefinitionId.FlyingPowamp3,
     ];
 
     /// <summary>
@@ -188,31 +195,31 @@ internal static partial class CommonSpawnerPresenceDefinitions
             },
             [CommonSpawner.MorphBallBomb] = new()
             {
-                RoomObjects = [],
+                RoomObjects = [RoomObjectKind.MorphBallBomb],
             },
             [CommonSpawner.MetalCaps] = new()
             {
-                RoomObjects = [],
+                RoomObjects = [RoomObjectKind.MetalCaps],
             },
             [CommonSpawner.RedMetalDoor] = new()
             {
                 RoomObjects = [
-                    RoomObjectKind.RedDoorFacingRight,
-                    RoomObjectKind.RedDoorFacingLeft,
+                    RoomObjectKind.RedMetalDoorFacingRight,
+                    RoomObjectKind.RedMetalDoorFacingLeft,
                 ],
             },
             [CommonSpawner.GreenMetalDoor] = new()
             {
                 RoomObjects = [
-                    RoomObjectKind.GreenDoorFacingRight,
-                    RoomObjectKind.GreenDoorFacingLeft,
+                    RoomObjectKind.GreenMetalDoorFacingRight,
+                    RoomObjectKind.GreenMetalDoorFacingLeft,
                 ],
             },
             [CommonSpawner.YellowMetalDoor] = new()
             {
                 RoomObjects = [
-                    RoomObjectKind.YellowDoorFacingRight,
-                    RoomObjectKind.YellowDoorFacingLeft,
+                    RoomObjectKind.YellowMetalDoorFacingRight,
+                    RoomObjectKind.YellowMetalDoorFacingLeft,
                 ],
             },
             [CommonSpawner.EnemyDeathsAndDrops] = EveryEnemy,

@@ -31,6 +31,8 @@ internal static partial class SpawnedObjectFrameDefinitions
     /// </summary>
     private static readonly RoomEffectActorKind[] BotwoonEffectActors =
     [
+        RoomEffectActorKind.BotwoonTentacle,
+        RoomEffectActorKind.BotwoonTentacleClaw,
     ];
 
     /// <summary>
@@ -38,10 +40,10 @@ internal static partial class SpawnedObjectFrameDefinitions
     /// are kept in step by hand.
     /// </summary>
     private static readonly EnemyProjectileFrameId[] CrocomireProjectiles = [EnemyProjectileFrameId.CrocomireSpit];
-    private static readonly RoomEffectActorKind[] CrocomireEffectActors = [];
+    private static readonly RoomEffectActorKind[] CrocomireEffectActors = [RoomEffectActorKind.FallingGroundedStalactite];
 
     private static readonly EnemyProjectileFrameId[] FakeKraidProjectiles = [EnemyProjectileFrameId.FakeKraidNail];
-    private static readonly RoomEffectActorKind[] FakeKraidEffectActors = [];
+    private static readonly RoomEffectActorKind[] FakeKraidEffectActors = [RoomEffectActorKind.FakeKraid];
 
     /// <summary>
     /// Built once at type initialization from the enum's declared values rather than listed.
@@ -53,10 +55,10 @@ internal static partial class SpawnedObjectFrameDefinitions
     /// result would be empty.
     /// </summary>
     private static readonly EnemyProjectileFrameId[] PhantoonProjectiles = Enum.GetValues<EnemyProjectileFrameId>().Where(static value => value >= EnemyProjectileFrameId.PhantoonFire1 && value <= EnemyProjectileFrameId.PhantoonFire16).ToArray();
-    private static readonly RoomEffectActorKind[] PhantoonEffectActors = [];
+    private static readonly RoomEffectActorKind[] PhantoonEffectActors = [RoomEffectActorKind.FleasBehaviour];
 
     private static readonly EnemyProjectileFrameId[] SporeSpawnProjectiles = [EnemyProjectileFrameId.SporeSpawnSpores];
-    private static readonly RoomEffectActorKind[] SporeSpawnEffectActors = [];
+    private static readonly RoomEffectActorKind[] SporeSpawnEffectActors = [RoomEffectActorKind.FallenPlants];
 
     /// <summary>
     /// &amp;&amp; binds tighter than ||, so this filter accepts three alternatives: the inclusive
@@ -70,110 +72,110 @@ internal static partial class SpawnedObjectFrameDefinitions
     /// <summary>
     /// Unlike TorizoSharedEffectActors, this pair also carries DeadTorizo.
     /// </summary>
-    private static readonly RoomEffectActorKind[] TorizoEffectActors = [];
+    private static readonly RoomEffectActorKind[] TorizoEffectActors = [RoomEffectActorKind.ChozoBallPieces, RoomEffectActorKind.DeadTorizo];
 
     private static readonly EnemyProjectileFrameId[] AlcoonProjectiles = [EnemyProjectileFrameId.AcidicBlob];
-    private static readonly RoomEffectActorKind[] AlcoonEffectActors = [];
+    private static readonly RoomEffectActorKind[] AlcoonEffectActors = [RoomEffectActorKind.MetalSeedsMothwave];
 
     private static readonly EnemyProjectileFrameId[] CacatacProjectiles = [EnemyProjectileFrameId.PlasmaFireball];
-    private static readonly RoomEffectActorKind[] CacatacEffectActors = [];
+    private static readonly RoomEffectActorKind[] CacatacEffectActors = [RoomEffectActorKind.SwintingFireflea];
 
     private static readonly EnemyProjectileFrameId[] DragonProjectiles = [EnemyProjectileFrameId.DragonFireball];
-    private static readonly RoomEffectActorKind[] DragonEffectActors = [];
+    private static readonly RoomEffectActorKind[] DragonEffectActors = [RoomEffectActorKind.FallingItemsSalvation];
 
     private static readonly EnemyProjectileFrameId[] FuneNamiheProjectiles = [EnemyProjectileFrameId.FuneSpitballHorizontal];
-    private static readonly RoomEffectActorKind[] FuneNamiheEffectActors = [];
+    private static readonly RoomEffectActorKind[] FuneNamiheEffectActors = [RoomEffectActorKind.FuneBehaviour];
 
     private static readonly EnemyProjectileFrameId[] KagoProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] KagoEffectActors = [];
+    private static readonly RoomEffectActorKind[] KagoEffectActors = [RoomEffectActorKind.KagoGenerator];
 
     private static readonly EnemyProjectileFrameId[] KiHunterProjectiles = [EnemyProjectileFrameId.KiHunterFire];
-    private static readonly RoomEffectActorKind[] KiHunterEffectActors = [];
+    private static readonly RoomEffectActorKind[] KiHunterEffectActors = [RoomEffectActorKind.KraidIntroEntryPlatformHorizontal];
 
     private static readonly EnemyProjectileFrameId[] MagdolliteProjectiles = [EnemyProjectileFrameId.Magmaball];
-    private static readonly RoomEffectActorKind[] MagdolliteEffectActors = [];
+    private static readonly RoomEffectActorKind[] MagdolliteEffectActors = [RoomEffectActorKind.FaunaStem];
 
     private static readonly EnemyProjectileFrameId[] MetareeProjectiles = [EnemyProjectileFrameId.MetareeMucus];
-    private static readonly RoomEffectActorKind[] MetareeEffectActors = [];
+    private static readonly RoomEffectActorKind[] MetareeEffectActors = [RoomEffectActorKind.LandmineTile];
 
     private static readonly EnemyProjectileFrameId[] MetroidProjectiles = [EnemyProjectileFrameId.MetroidDeath1];
-    private static readonly RoomEffectActorKind[] MetroidEffectActors = [];
+    private static readonly RoomEffectActorKind[] MetroidEffectActors = [RoomEffectActorKind.MetroidGrass];
 
     private static readonly EnemyProjectileFrameId[] NuclearWaffleProjectiles = [EnemyProjectileFrameId.NuclearWaffleSucker];
-    private static readonly RoomEffectActorKind[] NuclearWaffleEffectActors = [];
+    private static readonly RoomEffectActorKind[] NuclearWaffleEffectActors = [RoomEffectActorKind.MetroidBlahbloo];
 
     private static readonly EnemyProjectileFrameId[] PolypProjectiles = [EnemyProjectileFrameId.PolypPullySpits];
-    private static readonly RoomEffectActorKind[] PolypEffectActors = [];
+    private static readonly RoomEffectActorKind[] PolypEffectActors = [RoomEffectActorKind.FallingHotSand];
 
     private static readonly EnemyProjectileFrameId[] PowampProjectiles = [EnemyProjectileFrameId.PowampFire];
-    private static readonly RoomEffectActorKind[] PowampEffectActors = [];
+    private static readonly RoomEffectActorKind[] PowampEffectActors = [RoomEffectActorKind.HeatedGraphitePiece];
 
     private static readonly EnemyProjectileFrameId[] SkreeProjectiles = [EnemyProjectileFrameId.SkreeBullet];
-    private static readonly RoomEffectActorKind[] SkreeEffectActors = [];
+    private static readonly RoomEffectActorKind[] SkreeEffectActors = [RoomEffectActorKind.SkreeTubeBlocksInFrontOfTube];
 
     private static readonly EnemyProjectileFrameId[] NinjaSpacePirateProjectiles = [EnemyProjectileFrameId.ShotNinjaPirate];
-    private static readonly RoomEffectActorKind[] NinjaSpacePirateEffectActors = [];
+    private static readonly RoomEffectActorKind[] NinjaSpacePirateEffectActors = [RoomEffectActorKind.SpawnSpaceJump];
 
     private static readonly EnemyProjectileFrameId[] SparkProjectiles = [EnemyProjectileFrameId.SparkOrb];
-    private static readonly RoomEffectActorKind[] SparkEffectActors = [];
+    private static readonly RoomEffectActorKind[] SparkEffectActors = [RoomEffectActorKind.SpeedboosterTile];
 
     private static readonly EnemyProjectileFrameId[] YappingMawProjectiles = [EnemyProjectileFrameId.YappingMawsHuhLaser];
-    private static readonly RoomEffectActorKind[] YappingMawEffectActors = [];
+    private static readonly RoomEffectActorKind[] YappingMawEffectActors = [RoomEffectActorKind.VertSwingingPlatform];
 
     private static readonly EnemyProjectileFrameId[] CeresElevatorDoorSharedProjectiles = [EnemyProjectileFrameId.CeresFunnelAlarmWithFlashingRedLight];
-    private static readonly RoomEffectActorKind[] CeresElevatorDoorSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] CeresElevatorDoorSharedEffectActors = [RoomEffectActorKind.DoorfallingElevator];
 
     private static readonly EnemyProjectileFrameId[] CeresSteamSharedProjectiles = [EnemyProjectileFrameId.BlueSteamFast, EnemyProjectileFrameId.BlueSteamMedium, EnemyProjectileFrameId.BlueSteamSlow];
-    private static readonly RoomEffectActorKind[] CeresSteamSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] CeresSteamSharedEffectActors = [RoomEffectActorKind.CeresGlassCeilingSection];
 
     private static readonly EnemyProjectileFrameId[] TourianEntranceStatueSharedProjectiles = [EnemyProjectileFrameId.TourianStatueGreenLightning];
-    private static readonly RoomEffectActorKind[] TourianEntranceStatueSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] TourianEntranceStatueSharedEffectActors = [RoomEffectActorKind.TourianEntranceStatue];
 
     private static readonly EnemyProjectileFrameId[] BotwoonSharedProjectiles = [EnemyProjectileFrameId.BotwoonSpikeBullet, EnemyProjectileFrameId.BotwoonBubbleBullet, EnemyProjectileFrameId.BotwoonPoison, EnemyProjectileFrameId.BotwoonSpit];
-    private static readonly RoomEffectActorKind[] BotwoonSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] BotwoonSharedEffectActors = [RoomEffectActorKind.BotwoonTentacle, RoomEffectActorKind.BotwoonTentacleClaw];
 
     private static readonly EnemyProjectileFrameId[] CrocomireSharedProjectiles = [EnemyProjectileFrameId.CrocomireSpit];
-    private static readonly RoomEffectActorKind[] CrocomireSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] CrocomireSharedEffectActors = [RoomEffectActorKind.FallingGroundedStalactite];
 
     private static readonly EnemyProjectileFrameId[] DraygonSharedProjectiles = [EnemyProjectileFrameId.DraygonAcidDrop];
-    private static readonly RoomEffectActorKind[] DraygonSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] DraygonSharedEffectActors = [RoomEffectActorKind.GroundUpStalactitesOrHotPoop];
 
     private static readonly EnemyProjectileFrameId[] FakeKraidSharedProjectiles = [EnemyProjectileFrameId.FakeKraidNail];
-    private static readonly RoomEffectActorKind[] FakeKraidSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] FakeKraidSharedEffectActors = [RoomEffectActorKind.FakeKraid];
 
     private static readonly EnemyProjectileFrameId[] KraidSharedProjectiles = [EnemyProjectileFrameId.KraidOfSpaghett];
-    private static readonly RoomEffectActorKind[] KraidSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] KraidSharedEffectActors = [RoomEffectActorKind.FlicketsPiece];
 
     private static readonly EnemyProjectileFrameId[] BabyMetroidSharedProjectiles = [EnemyProjectileFrameId.BabyMetroidWhiteBalloon];
-    private static readonly RoomEffectActorKind[] BabyMetroidSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] BabyMetroidSharedEffectActors = [RoomEffectActorKind.BabyMetroidCage];
 
     private static readonly EnemyProjectileFrameId[] BabyMetroidCutsceneSharedProjectiles = [EnemyProjectileFrameId.BabyMetroidCage2];
-    private static readonly RoomEffectActorKind[] BabyMetroidCutsceneSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] BabyMetroidCutsceneSharedEffectActors = [RoomEffectActorKind.BabyMetroidCutscene];
 
     private static readonly EnemyProjectileFrameId[] MotherBrainBodySharedProjectiles = [EnemyProjectileFrameId.MotherBrainBodyCloud, EnemyProjectileFrameId.MotherBrainBodyPulse];
-    private static readonly RoomEffectActorKind[] MotherBrainBodySharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] MotherBrainBodySharedEffectActors = [RoomEffectActorKind.MotherBrainSeparate];
 
     private static readonly EnemyProjectileFrameId[] RinkaSharedProjectiles = [EnemyProjectileFrameId.RinkaPurpleFireball];
-    private static readonly RoomEffectActorKind[] RinkaSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] RinkaSharedEffectActors = [RoomEffectActorKind.BigGlowWall];
 
     private static readonly EnemyProjectileFrameId[] ZebetiteSharedProjectiles = [EnemyProjectileFrameId.ZebetiteBeamEmitter];
-    private static readonly RoomEffectActorKind[] ZebetiteSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] ZebetiteSharedEffectActors = [RoomEffectActorKind.ZebetiteGun];
 
     /// <summary>
     /// Explicit counterpart of the range filter in PhantoonProjectiles. Only these sixteen names
     /// are included, whatever else the enum declares between them.
     /// </summary>
     private static readonly EnemyProjectileFrameId[] PhantoonSharedProjectiles = [EnemyProjectileFrameId.PhantoonFire1, EnemyProjectileFrameId.PhantoonFire2, EnemyProjectileFrameId.PhantoonFire3, EnemyProjectileFrameId.PhantoonFire4, EnemyProjectileFrameId.PhantoonFire5, EnemyProjectileFrameId.PhantoonFire6, EnemyProjectileFrameId.PhantoonFire7, EnemyProjectileFrameId.PhantoonFire8, EnemyProjectileFrameId.PhantoonFire9, EnemyProjectileFrameId.PhantoonFire10, EnemyProjectileFrameId.PhantoonFire11, EnemyProjectileFrameId.PhantoonFire12, EnemyProjectileFrameId.PhantoonFire13, EnemyProjectileFrameId.PhantoonFire14, EnemyProjectileFrameId.PhantoonFire15, EnemyProjectileFrameId.PhantoonFire16];
-    private static readonly RoomEffectActorKind[] PhantoonSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] PhantoonSharedEffectActors = [RoomEffectActorKind.FleasBehaviour];
 
     private static readonly EnemyProjectileFrameId[] CeresRidleyEntitySharedProjectiles = [EnemyProjectileFrameId.CeresRidleyFireball];
-    private static readonly RoomEffectActorKind[] CeresRidleyEntitySharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] CeresRidleyEntitySharedEffectActors = [RoomEffectActorKind.CeresRidleysShip];
 
     private static readonly EnemyProjectileFrameId[] RidleyEntitySharedProjectiles = [EnemyProjectileFrameId.RidleyFireball];
-    private static readonly RoomEffectActorKind[] RidleyEntitySharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] RidleyEntitySharedEffectActors = [RoomEffectActorKind.RidleySpaceJumpItem];
 
     private static readonly EnemyProjectileFrameId[] SporeSpawnSharedProjectiles = [EnemyProjectileFrameId.SporeSpawnSpores];
-    private static readonly RoomEffectActorKind[] SporeSpawnSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] SporeSpawnSharedEffectActors = [RoomEffectActorKind.FallenPlants];
 
     /// <summary>
     /// Explicit list, kept in the written order rather than by enum value; TorizoOrbTiltedUp68
@@ -184,132 +186,132 @@ internal static partial class SpawnedObjectFrameDefinitions
     /// <summary>
     /// Holds only ChozoBallPieces; DeadTorizo appears in TorizoEffectActors but not here.
     /// </summary>
-    private static readonly RoomEffectActorKind[] TorizoSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] TorizoSharedEffectActors = [RoomEffectActorKind.ChozoBallPieces];
 
     private static readonly EnemyProjectileFrameId[] BeetomSharedProjectiles = [EnemyProjectileFrameId.AcidicBlob];
-    private static readonly RoomEffectActorKind[] BeetomSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] BeetomSharedEffectActors = [RoomEffectActorKind.MetalSeedsMothwave];
 
     private static readonly EnemyProjectileFrameId[] BoulderSharedProjectiles = [EnemyProjectileFrameId.BoulderRemainsPeaks];
-    private static readonly RoomEffectActorKind[] BoulderSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] BoulderSharedEffectActors = [RoomEffectActorKind.BoulderDust];
 
     private static readonly EnemyProjectileFrameId[] ChozoStatueSharedProjectiles = [EnemyProjectileFrameId.ChozoStatueMonsterHeadBreathIn, EnemyProjectileFrameId.ChozoStatueMonsterHeadBreathOut];
-    private static readonly RoomEffectActorKind[] ChozoStatueSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] ChozoStatueSharedEffectActors = [RoomEffectActorKind.ProjectilePlatformWithinSolid];
 
     private static readonly EnemyProjectileFrameId[] DeadSidehopperSharedProjectiles = [EnemyProjectileFrameId.BrightPink];
-    private static readonly RoomEffectActorKind[] DeadSidehopperSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] DeadSidehopperSharedEffectActors = [RoomEffectActorKind.DeadSidehopperAndMaridia];
 
     private static readonly EnemyProjectileFrameId[] DeadTorizoSharedProjectiles = [EnemyProjectileFrameId.ElectricalDischarge];
-    private static readonly RoomEffectActorKind[] DeadTorizoSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] DeadTorizoSharedEffectActors = [RoomEffectActorKind.ShottingZebetiteItemCutscene];
 
     private static readonly EnemyProjectileFrameId[] DeadTourianSharedProjectiles = [EnemyProjectileFrameId.TourianStatueFire];
-    private static readonly RoomEffectActorKind[] DeadTourianSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] DeadTourianSharedEffectActors = [RoomEffectActorKind.DeadTourianStatuesTerminatorHall];
 
     private static readonly EnemyProjectileFrameId[] DragonSharedProjectiles = [EnemyProjectileFrameId.DragonFireball];
-    private static readonly RoomEffectActorKind[] DragonSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] DragonSharedEffectActors = [RoomEffectActorKind.FallingItemsSalvation];
 
     private static readonly EnemyProjectileFrameId[] EvirSharedProjectiles = [EnemyProjectileFrameId.BulletConsomme];
-    private static readonly RoomEffectActorKind[] EvirSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] EvirSharedEffectActors = [RoomEffectActorKind.AlwaysOpenBlueDoorsTube];
 
     private static readonly EnemyProjectileFrameId[] FirefleaSharedProjectiles = [EnemyProjectileFrameId.PlasmaFireball];
-    private static readonly RoomEffectActorKind[] FirefleaSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] FirefleaSharedEffectActors = [RoomEffectActorKind.SwintingFireflea];
 
     private static readonly EnemyProjectileFrameId[] GunshipSharedProjectiles = [EnemyProjectileFrameId.GunshipBombs];
-    private static readonly RoomEffectActorKind[] GunshipSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] GunshipSharedEffectActors = [RoomEffectActorKind.AcidWithinAcidGrating];
 
     private static readonly EnemyProjectileFrameId[] KagoSharedProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] KagoSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] KagoSharedEffectActors = [RoomEffectActorKind.KagoGenerator];
 
     private static readonly EnemyProjectileFrameId[] MagdolliteSharedProjectiles = [EnemyProjectileFrameId.Magmaball];
-    private static readonly RoomEffectActorKind[] MagdolliteSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] MagdolliteSharedEffectActors = [RoomEffectActorKind.FaunaStem];
 
     private static readonly EnemyProjectileFrameId[] MamaTurtleSharedProjectiles = [EnemyProjectileFrameId.MamaTurtlePoop];
-    private static readonly RoomEffectActorKind[] MamaTurtleSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] MamaTurtleSharedEffectActors = [RoomEffectActorKind.FallingTurtleDroppingSeed];
 
     private static readonly EnemyProjectileFrameId[] OumSharedProjectiles = [EnemyProjectileFrameId.ProboscisSpiky];
-    private static readonly RoomEffectActorKind[] OumSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] OumSharedEffectActors = [RoomEffectActorKind.StackTilesHorizontalOscillation];
 
     private static readonly EnemyProjectileFrameId[] MetroidSharedProjectiles = [EnemyProjectileFrameId.MetroidDeath1];
-    private static readonly RoomEffectActorKind[] MetroidSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] MetroidSharedEffectActors = [RoomEffectActorKind.MetroidGrass];
 
     private static readonly EnemyProjectileFrameId[] MochtroidSharedProjectiles = [EnemyProjectileFrameId.FusionSpeedboosterShinespark];
-    private static readonly RoomEffectActorKind[] MochtroidSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] MochtroidSharedEffectActors = [RoomEffectActorKind.IronBarList];
 
     private static readonly EnemyProjectileFrameId[] NoobTubeSharedProjectiles = [EnemyProjectileFrameId.RedFireball];
-    private static readonly RoomEffectActorKind[] NoobTubeSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] NoobTubeSharedEffectActors = [RoomEffectActorKind.HorizontalIronBarRow];
 
     private static readonly EnemyProjectileFrameId[] PowampSharedProjectiles = [EnemyProjectileFrameId.PowampFire];
-    private static readonly RoomEffectActorKind[] PowampSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] PowampSharedEffectActors = [RoomEffectActorKind.HeatedGraphitePiece];
 
     private static readonly EnemyProjectileFrameId[] ShaktoolSharedProjectiles = [EnemyProjectileFrameId.ShaktoolClampTrap];
-    private static readonly RoomEffectActorKind[] ShaktoolSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] ShaktoolSharedEffectActors = [RoomEffectActorKind.CrateriaMedieval];
 
     private static readonly EnemyProjectileFrameId[] ShuttersSharedProjectiles = [EnemyProjectileFrameId.RedShutterOpening];
-    private static readonly RoomEffectActorKind[] ShuttersSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] ShuttersSharedEffectActors = [RoomEffectActorKind.HorizontalShutter];
 
     private static readonly EnemyProjectileFrameId[] SkreeSharedProjectiles = [EnemyProjectileFrameId.SkreeBullet];
-    private static readonly RoomEffectActorKind[] SkreeSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] SkreeSharedEffectActors = [RoomEffectActorKind.SkreeTubeBlocksInFrontOfTube];
 
     private static readonly EnemyProjectileFrameId[] NinjaSpacePirateSharedProjectiles = [EnemyProjectileFrameId.ShotNinjaPirate];
-    private static readonly RoomEffectActorKind[] NinjaSpacePirateSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] NinjaSpacePirateSharedEffectActors = [RoomEffectActorKind.SpawnSpaceJump];
 
     private static readonly EnemyProjectileFrameId[] WalkingSpacePirateSharedProjectiles = [EnemyProjectileFrameId.WalkingSpacePirateShot];
-    private static readonly RoomEffectActorKind[] WalkingSpacePirateSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] WalkingSpacePirateSharedEffectActors = [RoomEffectActorKind.SpawnPhantoonsEyeOrGoldTorizoItem];
 
     private static readonly EnemyProjectileFrameId[] WallSpacePirateSharedProjectiles = [EnemyProjectileFrameId.PlasmaCharged];
-    private static readonly RoomEffectActorKind[] WallSpacePirateSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] WallSpacePirateSharedEffectActors = [RoomEffectActorKind.OrangeDoorDodongoBlocksWarrior];
 
     private static readonly EnemyProjectileFrameId[] WorkRobotSharedProjectiles = [EnemyProjectileFrameId.WorkRobotGrappleShot];
-    private static readonly RoomEffectActorKind[] WorkRobotSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] WorkRobotSharedEffectActors = [RoomEffectActorKind.GatewayTeleporter];
 
     private static readonly EnemyProjectileFrameId[] YappingMawSharedProjectiles = [EnemyProjectileFrameId.YappingMawsHuhLaser];
-    private static readonly RoomEffectActorKind[] YappingMawSharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] YappingMawSharedEffectActors = [RoomEffectActorKind.VertSwingingPlatform];
 
     private static readonly EnemyProjectileFrameId[] YardEnemySharedProjectiles = [EnemyProjectileFrameId.RainbowBeam];
-    private static readonly RoomEffectActorKind[] YardEnemySharedEffectActors = [];
+    private static readonly RoomEffectActorKind[] YardEnemySharedEffectActors = [RoomEffectActorKind.FallingCorpseCeres];
 
     /// <summary>
     /// Superset of MotherBrainBodySharedProjectiles with MotherBrainMouthLaser added, paired with
     /// the same single effect actor.
     /// </summary>
     private static readonly EnemyProjectileFrameId[] MotherBrainTankGlassSheetProjectiles = [EnemyProjectileFrameId.MotherBrainBodyCloud, EnemyProjectileFrameId.MotherBrainBodyPulse, EnemyProjectileFrameId.MotherBrainMouthLaser];
-    private static readonly RoomEffectActorKind[] MotherBrainTankGlassSheetEffectActors = [];
+    private static readonly RoomEffectActorKind[] MotherBrainTankGlassSheetEffectActors = [RoomEffectActorKind.MotherBrainSeparate];
 
     /// <summary>
     /// Several Common entries below reuse the same projectile frame. That is allowed because Common
     /// is a list with no key, so repeats are neither merged nor rejected.
     /// </summary>
     private static readonly EnemyProjectileFrameId[] CommonCeresFallingDebrisMainProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] CommonCeresFallingDebrisMainEffectActors = [];
+    private static readonly RoomEffectActorKind[] CommonCeresFallingDebrisMainEffectActors = [RoomEffectActorKind.FallingGroundedStalactite];
 
     private static readonly EnemyProjectileFrameId[] CommonDownwardGateBehaviorProjectiles = [EnemyProjectileFrameId.CloseBlueGateEvent];
-    private static readonly RoomEffectActorKind[] CommonDownwardGateBehaviorEffectActors = [];
+    private static readonly RoomEffectActorKind[] CommonDownwardGateBehaviorEffectActors = [RoomEffectActorKind.DownwardGateBehaviour];
 
     private static readonly EnemyProjectileFrameId[] CommonEnemyDeathsAndDropsProjectiles = [EnemyProjectileFrameId.DropItemYellow];
-    private static readonly RoomEffectActorKind[] CommonEnemyDeathsAndDropsEffectActors = [];
+    private static readonly RoomEffectActorKind[] CommonEnemyDeathsAndDropsEffectActors = [RoomEffectActorKind.SpawnYellowOrRedDropBehaviour];
 
     private static readonly EnemyProjectileFrameId[] CommonEnemyProjectileEngineCreateBombDudShotProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineCreateBombDudShotEffectActors = [];
+    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineCreateBombDudShotEffectActors = [RoomEffectActorKind.ProjectileExplosionOrCollision];
 
     private static readonly EnemyProjectileFrameId[] CommonEnemyProjectileEngineCreateEnemyProjectileDudShotProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineCreateEnemyProjectileDudShotEffectActors = [];
+    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineCreateEnemyProjectileDudShotEffectActors = [RoomEffectActorKind.TubeBehindPlasma];
 
     private static readonly EnemyProjectileFrameId[] CommonEnemyProjectileEngineSpawnDustOrExplosionProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineSpawnDustOrExplosionEffectActors = [];
+    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineSpawnDustOrExplosionEffectActors = [RoomEffectActorKind.EnemyDeathExplosion];
 
     private static readonly EnemyProjectileFrameId[] CommonEscapeExplosionsBehaviorProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] CommonEscapeExplosionsBehaviorEffectActors = [];
+    private static readonly RoomEffectActorKind[] CommonEscapeExplosionsBehaviorEffectActors = [RoomEffectActorKind.MotherBrainsRoomExplosionsEscapeSequence];
 
     private static readonly EnemyProjectileFrameId[] CommonEyeDoorBehaviorProjectiles = [EnemyProjectileFrameId.RegularOpeningTransitionGreenDoor];
-    private static readonly RoomEffectActorKind[] CommonEyeDoorBehaviorEffectActors = [];
+    private static readonly RoomEffectActorKind[] CommonEyeDoorBehaviorEffectActors = [RoomEffectActorKind.CrateriaBombEyeDoorBehaviour];
 
     private static readonly EnemyProjectileFrameId[] CommonOldTourianEscapeShaftWallBehaviorProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] CommonOldTourianEscapeShaftWallBehaviorEffectActors = [];
+    private static readonly RoomEffectActorKind[] CommonOldTourianEscapeShaftWallBehaviorEffectActors = [RoomEffectActorKind.OldTourianEscapeShaftWall];
 
     private static readonly EnemyProjectileFrameId[] CommonRidleyProjectilesProjectiles = [EnemyProjectileFrameId.RidleyFireball];
-    private static readonly RoomEffectActorKind[] CommonRidleyProjectilesEffectActors = [];
+    private static readonly RoomEffectActorKind[] CommonRidleyProjectilesEffectActors = [RoomEffectActorKind.StackTilesVertBrokenAchemeskerCeiling];
 
     private static readonly EnemyProjectileFrameId[] CommonSaveStationElectricityProjectiles = [EnemyProjectileFrameId.SaveStationElectricityEffect];
-    private static readonly RoomEffectActorKind[] CommonSaveStationElectricityEffectActors = [];
+    private static readonly RoomEffectActorKind[] CommonSaveStationElectricityEffectActors = [RoomEffectActorKind.BrinStalactite];
 
     /// <summary>
     /// Per-enemy table. The indexer-style initializer assigns through the indexer, so a repeated
@@ -322,27 +324,23 @@ internal static partial class SpawnedObjectFrameDefinitions
         [EnemyDefinitionId.Botwoon] = new(BotwoonProjectiles, BotwoonEffectActors),
         [EnemyDefinitionId.Crocomire] = new(CrocomireProjectiles, CrocomireEffectActors),
         [EnemyDefinitionId.FakeKraid] = new(FakeKraidProjectiles, FakeKraidEffectActors),
-        [EnemyDefinitionId.PhantoonBody] = new(PhantoonProjectiles, PhantoonEffectActors),
+        [EnemyDefinitionId.Phantoon] = new(PhantoonProjectiles, PhantoonEffectActors),
         [EnemyDefinitionId.SporeSpawn] = new(SporeSpawnProjectiles, SporeSpawnEffectActors),
-        [EnemyDefinitionId.BombTorizo] = new(TorizoProjectiles, TorizoEffectActors),
+        [EnemyDefinitionId.Torizo] = new(TorizoProjectiles, TorizoEffectActors),
         [EnemyDefinitionId.Alcoon] = new(AlcoonProjectiles, AlcoonEffectActors),
         [EnemyDefinitionId.Cacatac] = new(CacatacProjectiles, CacatacEffectActors),
         [EnemyDefinitionId.Dragon] = new(DragonProjectiles, DragonEffectActors),
-        [EnemyDefinitionId.Fune] = new(FuneNamiheProjectiles, FuneNamiheEffectActors),
-        [EnemyDefinitionId.Namihe] = new(FuneNamiheProjectiles, FuneNamiheEffectActors),
+        [EnemyDefinitionId.FuneNamihe] = new(FuneNamiheProjectiles, FuneNamiheEffectActors),
         [EnemyDefinitionId.Kago] = new(KagoProjectiles, KagoEffectActors),
-        [EnemyDefinitionId.KihunterGreen] = new(KiHunterProjectiles, KiHunterEffectActors),
-        [EnemyDefinitionId.KihunterYellow] = new(KiHunterProjectiles, KiHunterEffectActors),
-        [EnemyDefinitionId.KihunterRed] = new(KiHunterProjectiles, KiHunterEffectActors),
+        [EnemyDefinitionId.KiHunter] = new(KiHunterProjectiles, KiHunterEffectActors),
         [EnemyDefinitionId.Magdollite] = new(MagdolliteProjectiles, MagdolliteEffectActors),
-        [EnemyDefinitionId.Metaree] = new(MetareeProjectiles, MetareeEffectActors),
+        [EnemyDefinitionId.Maree] = new(MetareeProjectiles, MetareeEffectActors),
         [EnemyDefinitionId.Metroid] = new(MetroidProjectiles, MetroidEffectActors),
         [EnemyDefinitionId.NuclearWaffle] = new(NuclearWaffleProjectiles, NuclearWaffleEffectActors),
         [EnemyDefinitionId.Polyp] = new(PolypProjectiles, PolypEffectActors),
         [EnemyDefinitionId.Powamp] = new(PowampProjectiles, PowampEffectActors),
         [EnemyDefinitionId.Skree] = new(SkreeProjectiles, SkreeEffectActors),
-        [EnemyDefinitionId.PirateGoldNinja] = new(NinjaSpacePirateProjectiles, NinjaSpacePirateEffectActors),
-        [EnemyDefinitionId.PirateSilverNinja] = new(NinjaSpacePirateProjectiles, NinjaSpacePirateEffectActors),
+        [EnemyDefinitionId.NinjaSpacePirate] = new(NinjaSpacePirateProjectiles, NinjaSpacePirateEffectActors),
         [EnemyDefinitionId.Spark] = new(SparkProjectiles, SparkEffectActors),
         [EnemyDefinitionId.YappingMaw] = new(YappingMawProjectiles, YappingMawEffectActors),
     };
@@ -357,55 +355,46 @@ internal static partial class SpawnedObjectFrameDefinitions
     {
         [EnemyDefinitionId.Botwoon] = new(BotwoonSharedProjectiles, BotwoonSharedEffectActors),
         [EnemyDefinitionId.Crocomire] = new(CrocomireSharedProjectiles, CrocomireSharedEffectActors),
-        [EnemyDefinitionId.DraygonBody] = new(DraygonSharedProjectiles, DraygonSharedEffectActors),
+        [EnemyDefinitionId.Draygon] = new(DraygonSharedProjectiles, DraygonSharedEffectActors),
         [EnemyDefinitionId.FakeKraid] = new(FakeKraidSharedProjectiles, FakeKraidSharedEffectActors),
         [EnemyDefinitionId.Kraid] = new(KraidSharedProjectiles, KraidSharedEffectActors),
-        [EnemyDefinitionId.RidleyCeres] = new(BabyMetroidCutsceneSharedProjectiles, BabyMetroidCutsceneSharedEffectActors),
+        [EnemyDefinitionId.RidleyBabyMetroidEntity] = new(BabyMetroidSharedProjectiles, BabyMetroidSharedEffectActors),
+        [EnemyDefinitionId.CeresRidley] = new(BabyMetroidCutsceneSharedProjectiles, BabyMetroidCutsceneSharedEffectActors),
         [EnemyDefinitionId.MotherBrainBody] = new(MotherBrainBodySharedProjectiles, MotherBrainBodySharedEffectActors),
         [EnemyDefinitionId.Rinka] = new(RinkaSharedProjectiles, RinkaSharedEffectActors),
         [EnemyDefinitionId.Zebetite] = new(ZebetiteSharedProjectiles, ZebetiteSharedEffectActors),
-        [EnemyDefinitionId.PhantoonBody] = new(PhantoonSharedProjectiles, PhantoonSharedEffectActors),
+        [EnemyDefinitionId.Phantoon] = new(PhantoonSharedProjectiles, PhantoonSharedEffectActors),
+        [EnemyDefinitionId.CeresRidleyEntity] = new(CeresRidleyEntitySharedProjectiles, CeresRidleyEntitySharedEffectActors),
         [EnemyDefinitionId.Ridley] = new(RidleyEntitySharedProjectiles, RidleyEntitySharedEffectActors),
         [EnemyDefinitionId.SporeSpawn] = new(SporeSpawnSharedProjectiles, SporeSpawnSharedEffectActors),
-        [EnemyDefinitionId.BombTorizo] = new(TorizoSharedProjectiles, TorizoSharedEffectActors),
+        [EnemyDefinitionId.Torizo] = new(TorizoSharedProjectiles, TorizoSharedEffectActors),
         [EnemyDefinitionId.Beetom] = new(BeetomSharedProjectiles, BeetomSharedEffectActors),
         [EnemyDefinitionId.Boulder] = new(BoulderSharedProjectiles, BoulderSharedEffectActors),
-        [EnemyDefinitionId.Chozo] = new(ChozoStatueSharedProjectiles, ChozoStatueSharedEffectActors),
-        [EnemyDefinitionId.CorpseSidehopper] = new(DeadSidehopperSharedProjectiles, DeadSidehopperSharedEffectActors),
-        [EnemyDefinitionId.CorpseTorizo] = new(DeadTorizoSharedProjectiles, DeadTorizoSharedEffectActors),
+        [EnemyDefinitionId.ChozoStatue] = new(ChozoStatueSharedProjectiles, ChozoStatueSharedEffectActors),
+        [EnemyDefinitionId.DeadSidehopper] = new(DeadSidehopperSharedProjectiles, DeadSidehopperSharedEffectActors),
+        [EnemyDefinitionId.DeadTorizo] = new(DeadTorizoSharedProjectiles, DeadTorizoSharedEffectActors),
+        [EnemyDefinitionId.DeadTourian] = new(DeadTourianSharedProjectiles, DeadTourianSharedEffectActors),
         [EnemyDefinitionId.Dragon] = new(DragonSharedProjectiles, DragonSharedEffectActors),
         [EnemyDefinitionId.Evir] = new(EvirSharedProjectiles, EvirSharedEffectActors),
         [EnemyDefinitionId.Fireflea] = new(FirefleaSharedProjectiles, FirefleaSharedEffectActors),
-        [EnemyDefinitionId.ShipTop] = new(GunshipSharedProjectiles, GunshipSharedEffectActors),
-        [EnemyDefinitionId.ShipBottomEntrance] = new(GunshipSharedProjectiles, GunshipSharedEffectActors),
+        [EnemyDefinitionId.Gunship] = new(GunshipSharedProjectiles, GunshipSharedEffectActors),
         [EnemyDefinitionId.Kago] = new(KagoSharedProjectiles, KagoSharedEffectActors),
         [EnemyDefinitionId.Magdollite] = new(MagdolliteSharedProjectiles, MagdolliteSharedEffectActors),
         [EnemyDefinitionId.MamaTurtle] = new(MamaTurtleSharedProjectiles, MamaTurtleSharedEffectActors),
         [EnemyDefinitionId.Oum] = new(OumSharedProjectiles, OumSharedEffectActors),
         [EnemyDefinitionId.Metroid] = new(MetroidSharedProjectiles, MetroidSharedEffectActors),
         [EnemyDefinitionId.Mochtroid] = new(MochtroidSharedProjectiles, MochtroidSharedEffectActors),
-        [EnemyDefinitionId.NoobTubeCrack] = new(NoobTubeSharedProjectiles, NoobTubeSharedEffectActors),
+        [EnemyDefinitionId.NoobTube] = new(NoobTubeSharedProjectiles, NoobTubeSharedEffectActors),
         [EnemyDefinitionId.Powamp] = new(PowampSharedProjectiles, PowampSharedEffectActors),
         [EnemyDefinitionId.Shaktool] = new(ShaktoolSharedProjectiles, ShaktoolSharedEffectActors),
-        [EnemyDefinitionId.ShutterGrowing] = new(ShuttersSharedProjectiles, ShuttersSharedEffectActors),
-        [EnemyDefinitionId.ShutterShootable] = new(ShuttersSharedProjectiles, ShuttersSharedEffectActors),
-        [EnemyDefinitionId.ShutterDestroyable] = new(ShuttersSharedProjectiles, ShuttersSharedEffectActors),
+        [EnemyDefinitionId.Shutters] = new(ShuttersSharedProjectiles, ShuttersSharedEffectActors),
         [EnemyDefinitionId.Skree] = new(SkreeSharedProjectiles, SkreeSharedEffectActors),
-        [EnemyDefinitionId.PirateGoldNinja] = new(NinjaSpacePirateSharedProjectiles, NinjaSpacePirateSharedEffectActors),
-        [EnemyDefinitionId.PirateSilverNinja] = new(NinjaSpacePirateSharedProjectiles, NinjaSpacePirateSharedEffectActors),
-        [EnemyDefinitionId.PirateGreyWalking] = new(WalkingSpacePirateSharedProjectiles, WalkingSpacePirateSharedEffectActors),
-        [EnemyDefinitionId.PirateGreenWalking] = new(WalkingSpacePirateSharedProjectiles, WalkingSpacePirateSharedEffectActors),
-        [EnemyDefinitionId.PirateRedWalking] = new(WalkingSpacePirateSharedProjectiles, WalkingSpacePirateSharedEffectActors),
-        [EnemyDefinitionId.PirateGoldWalking] = new(WalkingSpacePirateSharedProjectiles, WalkingSpacePirateSharedEffectActors),
-        [EnemyDefinitionId.PirateMagentaWalking] = new(WalkingSpacePirateSharedProjectiles, WalkingSpacePirateSharedEffectActors),
-        [EnemyDefinitionId.PirateSilverWalking] = new(WalkingSpacePirateSharedProjectiles, WalkingSpacePirateSharedEffectActors),
-        [EnemyDefinitionId.PirateGreyWall] = new(WallSpacePirateSharedProjectiles, WallSpacePirateSharedEffectActors),
-        [EnemyDefinitionId.PirateGoldWall] = new(WallSpacePirateSharedProjectiles, WallSpacePirateSharedEffectActors),
-        [EnemyDefinitionId.PirateMagentaWall] = new(WallSpacePirateSharedProjectiles, WallSpacePirateSharedEffectActors),
-        [EnemyDefinitionId.PirateSilverWall] = new(WallSpacePirateSharedProjectiles, WallSpacePirateSharedEffectActors),
+        [EnemyDefinitionId.NinjaSpacePirate] = new(NinjaSpacePirateSharedProjectiles, NinjaSpacePirateSharedEffectActors),
+        [EnemyDefinitionId.WalkingSpacePirate] = new(WalkingSpacePirateSharedProjectiles, WalkingSpacePirateSharedEffectActors),
+        [EnemyDefinitionId.WallSpacePirate] = new(WallSpacePirateSharedProjectiles, WallSpacePirateSharedEffectActors),
         [EnemyDefinitionId.WorkRobot] = new(WorkRobotSharedProjectiles, WorkRobotSharedEffectActors),
         [EnemyDefinitionId.YappingMaw] = new(YappingMawSharedProjectiles, YappingMawSharedEffectActors),
-        [EnemyDefinitionId.Yard] = new(YardEnemySharedProjectiles, YardEnemySharedEffectActors),
+        [EnemyDefinitionId.YardEnemy] = new(YardEnemySharedProjectiles, YardEnemySharedEffectActors),
     };
 
     /// <summary>

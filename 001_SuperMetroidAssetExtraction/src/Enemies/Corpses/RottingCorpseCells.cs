@@ -71,11 +71,11 @@ internal sealed partial class RottingCorpseCells
         // initialised after Showings and are still null while this runs.
         var showings = new Dictionary<EnemyDefinitionId, CorpseShowing>
         {
-            [EnemyDefinitionId.MotherBrainHead] = new(
+            [EnemyDefinitionId.MotherBrain] = new(
                 frame => EncounterArtworkDrawingDefinitions.MotherBrainCorpseFrames.Contains(frame),
                 () => [MotherBrain]),
-            [EnemyDefinitionId.CorpseTorizo] = new(EveryFrame, () => [TorizoBody, TorizoSand]),
-            [EnemyDefinitionId.CorpseSidehopper] = new(EveryFrame, () => [DeadMonster(CorpseRowUploadList.SidehopperBabyMetroidVictim), DeadMonster(CorpseRowUploadList.SidehopperAlreadyDead)]),
+            [EnemyDefinitionId.TorizoStatueAfterMetroids] = new(EveryFrame, () => [TorizoBody, TorizoSand]),
+            [EnemyDefinitionId.SidehopperBabyMetroid] = new(EveryFrame, () => [DeadMonster(CorpseRowUploadList.SidehopperBabyMetroidVictim), DeadMonster(CorpseRowUploadList.SidehopperAlreadyDead)]),
         };
 
         foreach(var (enemy, species) in DeadTourianCorpseSpeciesDefinitions.Species)

@@ -105,12 +105,12 @@ internal static partial class EndingSceneActors
                 CinematicSpriteFamily.ResultText,
                 EndingSceneAnimations.Pictures,
                 frame,
-                EndingSpriteColouring.ClearTimeDigits);
+                EndingSpriteColouring.RegionText);
         draws.AddProgram(
             CinematicSpriteFamily.ResultSubtitle,
             EndingSceneAnimations.Pictures,
             EndingSceneAnimation.ResultTextSubtitleTimer,
-            EndingSpriteColouring.ClearTimeLabel);
+            EndingSpriteColouring.SubtitleTimer);
     }
 
     /// <summary>
@@ -146,10 +146,10 @@ internal static partial class EndingSceneActors
             CinematicSpriteFamily.Congratulations,
             EndingRewardAnimations.Jump,
             EndingRewardAnimation.ShootingScreen,
-            EndingSpriteColouring.ShootingSamus);
+            EndingSpriteColouring.WaitingWinSegment);
         // Poses before the unslowed-fall cue keep this colouring. After the cue, every later pose
         // uses the recoloured shooting screen colouring.
-        EndingSpriteColouring colouring = EndingSpriteColouring.ShootingSamus;
+        EndingSpriteColouring colouring = EndingSpriteColouring.WaitingWinSegment;
         // The loop below walks only the landing segment. If the landing's phases ran on into
         // another segment, those poses and their colour changes would be left out, so this check
         // turns that case into an error.
@@ -172,7 +172,7 @@ internal static partial class EndingSceneActors
             // back for the rest of the landing.
             if (step is AnimationBeat<CinematicSpritePose, EndingRewardJumpCue>.Event cueStep
                 && cueStep.Raised == EndingRewardJumpCue.StartUnslowedFall)
-                colouring = EndingSpriteColouring.FallingSamus;
+                colouring = EndingSpriteColouring.ShootingScreenRecoloured;
             else if (step.ShownFrame is { } pose)
                 draws.AddPose(CinematicSpriteFamily.Congratulations, pose, colouring);
         }

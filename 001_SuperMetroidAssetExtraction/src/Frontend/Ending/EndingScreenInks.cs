@@ -34,14 +34,14 @@ internal static partial class EndingScreenInks
 
 	private static readonly Dictionary<EndingFade, int[]> Fades = new Dictionary<EndingFade, int[]>
 	{
-		[EndingFade.ExplosionBackground] = Background(7),
-		[EndingFade.ExplosionLava] = Sprite(5),
-		[EndingFade.ExplodingPlanet] = Sprite(7),
-		[EndingFade.WaitingBackdrop] = Background(2),
-		[EndingFade.SuitlessSamus] = Sprite(5),
-		[EndingFade.SuitedSamus] = Sprite(6),
-		[EndingFade.Shot] = Sprite(4),
-		[EndingFade.ShootingSamus] = Sprite(7),
+		[EndingFade.Background] = Background(7),
+		[EndingFade.MotherShip] = Sprite(5),
+		[EndingFade.Dessicated] = Sprite(7),
+		[EndingFade.Tree] = Background(2),
+		[EndingFade.BossCorpses] = Sprite(5),
+		[EndingFade.Elevators] = Sprite(6),
+		[EndingFade.Samus] = Sprite(4),
+		[EndingFade.Mode7] = Sprite(7),
 	};
 
 	/// <summary>
@@ -68,36 +68,36 @@ internal static partial class EndingScreenInks
 
 	private static readonly Dictionary<EndingSpriteColouring, int> Sets = new Dictionary<EndingSpriteColouring, int>
 	{
-		[EndingSpriteColouring.ClearTimeDigits] = 0,
-		[EndingSpriteColouring.ClearTimeLabel] = 1,
-		[EndingSpriteColouring.CompletionText] = 2,
-		[EndingSpriteColouring.Clouds] = 5,
-		[EndingSpriteColouring.ExplosionLava] = 5,
-		[EndingSpriteColouring.ExplodingPlanet] = 7,
-		[EndingSpriteColouring.ExplosionAfterglow] = 6,
-		[EndingSpriteColouring.AnimalEscape] = 7,
-		[EndingSpriteColouring.Logo] = 7,
-		[EndingSpriteColouring.SuitlessSamus] = 5,
-		[EndingSpriteColouring.SuitedSamus] = 6,
-		[EndingSpriteColouring.FallingSamus] = 6,
-		[EndingSpriteColouring.ShootingSamus] = 7,
-		[EndingSpriteColouring.ShootingStars] = 4,
+		[EndingSpriteColouring.DuringDissolve] = 0,
+		[EndingSpriteColouring.Dissolve] = 1,
+		[EndingSpriteColouring.DissolveChozo] = 2,
+		[EndingSpriteColouring.TransformChozoTree] = 5,
+		[EndingSpriteColouring.TransformTree] = 5,
+		[EndingSpriteColouring.After80Chozo] = 7,
+		[EndingSpriteColouring.Fin] = 6,
+		[EndingSpriteColouring.AfterMode7Chozo] = 7,
+		[EndingSpriteColouring.After81Chozo] = 7,
+		[EndingSpriteColouring.TransformAfterMode7] = 5,
+		[EndingSpriteColouring.DissolveChozo2] = 6,
+		[EndingSpriteColouring.Chozo] = 6,
+		[EndingSpriteColouring.Built] = 7,
+		[EndingSpriteColouring.Chozo2] = 4,
 	};
 
 	private static readonly Dictionary<ColourEffectColours, InkRange> PaletteFxGroups =
 		new Dictionary<ColourEffectColours, InkRange>
 		{
-			[ColourEffectColours.ZoomedOutExplodingZebes] = new(1, 16),
-			[ColourEffectColours.WideZebesExplosionForeground] = new(17, 32),
-			[ColourEffectColours.WideZebesExplosionBackground] = new(1, 16),
-			[ColourEffectColours.ZebesExplosionFinale] = new(0, 16),
-			[ColourEffectColours.SpaceDuringZebesExplosion] = new(64, 80),
-			[ColourEffectColours.ZebesPlanetAfterglow] = new(65, 80),
-			[ColourEffectColours.ExplodingZebesLava] = new(81, 96),
-			[ColourEffectColours.ExplodingZebesCrust] = new(80, 96),
-			[ColourEffectColours.ExplodingZebesGreyClouds] = new(225, 240),
-			[ColourEffectColours.GunshipEmergingFromExplosion] = new(240, 256),
-			[ColourEffectColours.PostCreditsSuperMetroidIcon] = new(240, 256),
+			[ColourEffectColours.BackgroundGroup4] = new(1, 16),
+			[ColourEffectColours.BackgroundGroup5] = new(17, 32),
+			[ColourEffectColours.BackgroundGroup6] = new(1, 16),
+			[ColourEffectColours.BackgroundGroup7] = new(0, 16),
+			[ColourEffectColours.BackgroundGroup0] = new(64, 80),
+			[ColourEffectColours.BackgroundGroup1] = new(65, 80),
+			[ColourEffectColours.BackgroundGroup2] = new(81, 96),
+			[ColourEffectColours.BackgroundGroup3] = new(80, 96),
+			[ColourEffectColours.Layer2GroupBlue] = new(225, 240),
+			[ColourEffectColours.Layer2GroupBlack] = new(240, 256),
+			[ColourEffectColours.Layer2GroupWhite] = new(240, 256),
 		};
 
 	/// <summary>

@@ -49,17 +49,17 @@ internal static partial class EndingScreenShades {
     /// added.
     /// </summary>
     private static readonly ColourEffectId[] PaletteFxObjects = [
-        ColourEffectId.FadeOutZoomedOutExplodingZebes,
-        ColourEffectId.WidePartOfZebesExplosionForeground,
-        ColourEffectId.ZebesExplosionFinale,
-        ColourEffectId.WhiteOutSpaceDuringZebesExplosion,
-        ColourEffectId.ZebesExplosionPlanetAfterglow,
-        ColourEffectId.ExplodingZebesLava,
-        ColourEffectId.FadeOutExplodingZebesCrust,
-        ColourEffectId.FadeOutExplodingZebesGreyClouds,
-        ColourEffectId.GunshipEmergingFromZebesExplosion,
-        ColourEffectId.WidePartOfZebesExplosionBackground,
-        ColourEffectId.PostCreditsSuperMetroidIcon,
+        ColourEffectId.Closes0,
+        ColourEffectId.Closes1,
+        ColourEffectId.Closes2,
+        ColourEffectId.Closes3,
+        ColourEffectId.FinalFlash0,
+        ColourEffectId.FinalFlash1,
+        ColourEffectId.FinalFlash2,
+        ColourEffectId.FinalFlash4,
+        ColourEffectId.FinalFlash3,
+        ColourEffectId.FinalFlash5,
+        ColourEffectId.Logo,
     ];
 
     /// <summary>
@@ -96,15 +96,15 @@ internal static partial class EndingScreenShades {
                 EndingColourLoad.LogoLoad,
                 checkedPalettes[EndingPaletteId.LogoInitial]),
         ];
-        AddFade(shades, EndingFade.ExplosionBackground, escape);
-        AddFade(shades, EndingFade.ExplosionLava, explosion);
-        AddFade(shades, EndingFade.ExplodingPlanet, explosion);
+        AddFade(shades, EndingFade.CreditsEscapeEnter, escape);
+        AddFade(shades, EndingFade.EscapeEnter, explosion);
+        AddFade(shades, EndingFade.ExplosionEnter, explosion);
         foreach (EndingFade fade in new[] {
-            EndingFade.WaitingBackdrop,
-            EndingFade.SuitlessSamus,
-            EndingFade.SuitedSamus,
-            EndingFade.Shot,
-            EndingFade.ShootingSamus,
+            EndingFade.CreditsExplosionEnter,
+            EndingFade.Backdrop,
+            EndingFade.Thanks,
+            EndingFade.SuitedTheEnd,
+            EndingFade.PostCredits,
         }) {
             AddFade(shades, fade, backdrop);
         }

@@ -62,7 +62,7 @@ internal static partial class EndingSpriteSheetComposer
 
     if (draws.Stars)
     {
-      int stars = EndingScreenInks.SpriteSet(EndingSpriteColouring.ShootingStars);
+      int stars = EndingScreenInks.SpriteSet(EndingSpriteColouring.ExplosionStar);
       // Each star frame is one part, coloured only as ExplosionStar.
       frames.AddRange(StarSheetFrames.Select(frame =>
       {
@@ -70,8 +70,8 @@ internal static partial class EndingSpriteSheetComposer
         return new ColouredFrame<EndingSpriteColouring>(
           new SheetFrameSource(name, new SpriteFrame(name, ImmutableCollectionsMarshal.AsImmutableArray(
             new SpriteFramePart[] { EndingShootingStarParts.Appearance(frame).ToFramePart(0, sizes, false) })), characters, stars, 0),
-          EndingSpriteColouring.ShootingStars,
-          [EndingSpriteColouring.ShootingStars]);
+          EndingSpriteColouring.ExplosionStar,
+          [EndingSpriteColouring.ExplosionStar]);
       }));
     }
 
@@ -252,11 +252,11 @@ internal static partial class EndingSpriteSheetComposer
     new(
       [new EndingSheetTransfer(EndingTransferKind.CreditsCharacterArt),
         new EndingRewardCharactersTransfer(reward)],
-      [CinematicSpriteFamily.EndingLogo], false, PostCreditsColours);
+      [CinematicSpriteFamily.Custom], false, PostCreditsColours);
 
   /// <summary><B>Post Credits Scroll</B>, with the logo's sprites.</summary>
   private static EndingPage Shooting =>
-    new EndingPage([new EndingSheetTransfer(EndingTransferKind.CreditsCharacterArt)], [CinematicSpriteFamily.EndingLogo], true, PostCreditsColours);
+    new EndingPage([new EndingSheetTransfer(EndingTransferKind.CreditsCharacterArt)], [CinematicSpriteFamily.Custom], true, PostCreditsColours);
 
   /// <summary>The escape palette's sprite colours.</summary>
   private static RgbColor[] EscapeColours(EndingPaletteSet palettes) => SpritesOf(palettes, EndingPaletteId.Escape);

@@ -22,5 +22,13 @@ internal static partial class IntroFamilyColourings
     /// </summary>
     private static readonly Dictionary<CinematicSpriteFamily, IntroSpriteColouring> Colourings = new()
     {
+        [CinematicSpriteFamily.BackdropStars] = IntroSpriteColouring.Opening,
+        [CinematicSpriteFamily.CrateriaStars] = IntroSpriteColouring.Opening,
+        [CinematicSpriteFamily.ScrollingDebris] = IntroSpriteColouring.Opening,
+        [CinematicSpriteFamily.ParticleField] = IntroSpriteColouring.Armoury,
+        [CinematicSpriteFamily.CrateriaSurfaceIntroLayer] = IntroSpriteColouring.Surface,
+        [CinematicSpriteFamily.OpeningParticleField] = IntroSpriteColouring.OpeningIntro,
+        [CinematicSpriteFamily.LandingStroke] = IntroSpriteColouring.Armoury,
+        [CinematicSpriteFamily.TerminalJolt] = IntroSpriteColouring.Armoury,
     };
 }

@@ -27,10 +27,10 @@ internal static partial class IntroSheetShades
 
     private static readonly IReadOnlyList<IntroSpriteColouring> Colourings =
     [
-        IntroSpriteColouring.MotherBrain,
-        IntroSpriteColouring.CrossFadeActors,
-        IntroSpriteColouring.DiscoveryActors,
-        IntroSpriteColouring.Explosions,
+        IntroSpriteColouring.BlackFight,
+        IntroSpriteColouring.LandingSite,
+        IntroSpriteColouring.TheyComeFrom,
+        IntroSpriteColouring.Eye,
     ];
 
     /// <summary>

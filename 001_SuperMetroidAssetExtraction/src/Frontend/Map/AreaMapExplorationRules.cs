@@ -12,5 +12,5 @@ internal static partial class AreaMapExplorationRules
     /// Only the two diagonal slopes with a solid top corner reveal the cell above.
     /// </summary>
     internal static bool RevealsCellAbove(MapCell stockCell) =>
-        stockCell.Slope is MapCellSlope.RightwardCeilingHigh or MapCellSlope.LeftwardCeilingHigh;
+        stockCell.Slope is MapCellSlope.DiagonalNeTopRightSolid or MapCellSlope.DiagonalNwTopLeftSolid;
 }

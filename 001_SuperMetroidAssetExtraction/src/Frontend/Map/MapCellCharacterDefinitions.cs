@@ -19,7 +19,7 @@ internal static partial class MapCellCharacterDefinitions
     /// </summary>
     private const MapCellEdge O = MapCellEdge.Open;
     private const MapCellEdge W = MapCellEdge.Wall;
-    private const MapCellEdge S = MapCellEdge.ElevatorShaft;
+    private const MapCellEdge S = MapCellEdge.Shutter;
     private const PictureFlip AsDrawn = PictureFlip.None;
     private const PictureFlip H = PictureFlip.Horizontal;
     private const PictureFlip V = PictureFlip.Vertical;
@@ -78,41 +78,41 @@ internal static partial class MapCellCharacterDefinitions
         new MapCellCharacter(new MapCellSource(39, V),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, W), MapCellSlope.None)),
         new MapCellCharacter(new MapCellSource(39, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, W, O), MapCellSlope.None)),
         new MapCellCharacter(new MapCellSource(39, HV),      new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, W, O), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(40, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RightwardFloorHigh)),
-        new MapCellCharacter(new MapCellSource(40, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.LeftwardFloorHigh)),
-        new MapCellCharacter(new MapCellSource(41, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RightwardFloorLow)),
-        new MapCellCharacter(new MapCellSource(41, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.LeftwardFloorLow)),
-        new MapCellCharacter(new MapCellSource(42, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RightwardCeilingHigh)),
-        new MapCellCharacter(new MapCellSource(42, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.LeftwardCeilingHigh)),
-        new MapCellCharacter(new MapCellSource(43, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RightwardCeilingLow)),
-        new MapCellCharacter(new MapCellSource(43, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.LeftwardCeilingLow)),
+        new MapCellCharacter(new MapCellSource(40, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.Rising)),
+        new MapCellCharacter(new MapCellSource(40, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.FallingMirrored)),
+        new MapCellCharacter(new MapCellSource(41, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.Falling)),
+        new MapCellCharacter(new MapCellSource(41, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RisingShallowMirrored)),
+        new MapCellCharacter(new MapCellSource(42, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RisingShallow)),
+        new MapCellCharacter(new MapCellSource(42, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.FallingShallowMirrored)),
+        new MapCellCharacter(new MapCellSource(43, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.FallingShallow)),
+        new MapCellCharacter(new MapCellSource(43, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RisingMirrored)),
 
-        new MapCellCharacter(new MapCellSource(77, AsDrawn), new MapCell(MapCellKind.SaveStation, new MapCellEdges(W, W, W, W), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(94, AsDrawn), new MapCell(MapCellKind.Room, new MapCellEdges(W, W, O, O), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(110, AsDrawn), new MapCell(MapCellKind.Room, new MapCellEdges(W, O, W, W), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(110, V),       new MapCell(MapCellKind.Room, new MapCellEdges(O, W, W, W), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(77, AsDrawn), new MapCell(MapCellKind.Save, new MapCellEdges(W, W, W, W), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(94, AsDrawn), new MapCell(MapCellKind.Refill, new MapCellEdges(W, W, O, O), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(110, AsDrawn), new MapCell(MapCellKind.Refill, new MapCellEdges(W, O, W, W), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(110, V),       new MapCell(MapCellKind.Refill, new MapCellEdges(O, W, W, W), MapCellSlope.None)),
 
-        new MapCellCharacter(new MapCellSource(111, AsDrawn), new MapCell(MapCellKind.Room, new MapCellEdges(W, W, W, W), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(118, AsDrawn), new MapCell(MapCellKind.Room, new MapCellEdges(W, O, O, O), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(118, V),       new MapCell(MapCellKind.Room, new MapCellEdges(O, W, O, O), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(119, AsDrawn), new MapCell(MapCellKind.Room, new MapCellEdges(O, O, W, O), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(119, H),       new MapCell(MapCellKind.Room, new MapCellEdges(O, O, O, W), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(111, AsDrawn), new MapCell(MapCellKind.Refill, new MapCellEdges(W, W, W, W), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(118, AsDrawn), new MapCell(MapCellKind.Refill, new MapCellEdges(W, O, O, O), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(118, V),       new MapCell(MapCellKind.Refill, new MapCellEdges(O, W, O, O), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(119, AsDrawn), new MapCell(MapCellKind.Refill, new MapCellEdges(O, O, W, O), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(119, H),       new MapCell(MapCellKind.Refill, new MapCellEdges(O, O, O, W), MapCellSlope.None)),
 
-        new MapCellCharacter(new MapCellSource(142, AsDrawn), new MapCell(MapCellKind.Room, new MapCellEdges(W, O, W, O), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(142, V),       new MapCell(MapCellKind.Room, new MapCellEdges(O, W, W, O), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(142, H),       new MapCell(MapCellKind.Room, new MapCellEdges(W, O, O, W), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(142, HV),      new MapCell(MapCellKind.Room, new MapCellEdges(O, W, O, W), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(143, AsDrawn), new MapCell(MapCellKind.Room, new MapCellEdges(W, W, W, O), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(143, H),       new MapCell(MapCellKind.Room, new MapCellEdges(W, W, O, W), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(142, AsDrawn), new MapCell(MapCellKind.Refill, new MapCellEdges(W, O, W, O), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(142, V),       new MapCell(MapCellKind.Refill, new MapCellEdges(O, W, W, O), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(142, H),       new MapCell(MapCellKind.Refill, new MapCellEdges(W, O, O, W), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(142, HV),      new MapCell(MapCellKind.Refill, new MapCellEdges(O, W, O, W), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(143, AsDrawn), new MapCell(MapCellKind.Refill, new MapCellEdges(W, W, W, O), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(143, H),       new MapCell(MapCellKind.Refill, new MapCellEdges(W, W, O, W), MapCellSlope.None)),
 
-        new MapCellCharacter(new MapCellSource(16, V),       new MapCell(MapCellKind.Elevator, new MapCellEdges(S, O, W, W), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(79, AsDrawn), new MapCell(MapCellKind.Elevator, new MapCellEdges(W, S, W, W), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(16, V),       new MapCell(MapCellKind.Map, new MapCellEdges(S, O, W, W), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(79, AsDrawn), new MapCell(MapCellKind.Map, new MapCellEdges(W, S, W, W), MapCellSlope.None)),
 
-        new MapCellCharacter(new MapCellSource(95, AsDrawn), new MapCell(MapCellKind.Elevator, new MapCellEdges(S, W, O, O), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(206, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(17, AsDrawn), new MapCell(MapCellKind.ElevatorShaft, new MapCellEdges(S, O, O, O), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(17, V),       new MapCell(MapCellKind.ElevatorShaft, new MapCellEdges(O, S, O, O), MapCellSlope.None)),
-        new MapCellCharacter(new MapCellSource(109, AsDrawn), new MapCell(MapCellKind.ElevatorExit, new MapCellEdges(O, O, O, O), MapCellSlope.None))
+        new MapCellCharacter(new MapCellSource(95, AsDrawn), new MapCell(MapCellKind.Map, new MapCellEdges(S, W, O, O), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(206, AsDrawn), new MapCell(MapCellKind.Door, new MapCellEdges(O, O, O, O), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(17, AsDrawn), new MapCell(MapCellKind.HyperDoor, new MapCellEdges(S, O, O, O), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(17, V),       new MapCell(MapCellKind.HyperDoor, new MapCellEdges(O, S, O, O), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(109, AsDrawn), new MapCell(MapCellKind.BossDoor, new MapCellEdges(O, O, O, O), MapCellSlope.None))
     ]);
 
     /// <summary>
@@ -120,6 +120,6 @@ internal static partial class MapCellCharacterDefinitions
     /// flip gives in Characters. If the two differ, they no longer describe the same square.
     /// </summary>
     internal static readonly ImmutableArray<MapCell> StoredExplored = ImmutableCollectionsMarshal.AsImmutableArray([
-        new MapCell(MapCellKind.ElevatorShaft, new MapCellEdges(O, S, O, O), MapCellSlope.None)
+        new MapCell(MapCellKind.HyperDoor, new MapCellEdges(O, S, O, O), MapCellSlope.None)
     ]);
 }

@@ -45,7 +45,7 @@ internal static partial class MapCellCharacters
 
         MapCell cell = Picture(word.CharacterIndex, word.Mirroring);
         // Unclassified cells are returned without any check on their palette row.
-        if (cell.Kind == MapCellKind.Empty)
+        if (cell.Kind == MapCellKind.Unclassified)
         {
             return cell;
         }

@@ -27,7 +27,7 @@ internal static partial class EncounterFrameDefinitions
     internal static IReadOnlyDictionary<EnemyFrameId, EnemyDefinitionId> DrawnInRowOf { get; } =
         new Dictionary<EnemyFrameId, EnemyDefinitionId>
         {
-            [RidleyMainBodyFrameDefinitions.Rigid.RestingTail] = EnemyDefinitionId.Ridley,
+            [RidleyMainBodyFrameDefinitions.Rigid.RestingTail] = EnemyDefinitionId.RidleyTail,
         };
 
     /// <summary>Gets the Ridley supplemental frames the encounter gallery draws.</summary>
@@ -69,7 +69,8 @@ internal static partial class EncounterFrameDefinitions
         ByEnemy = new Dictionary<EnemyDefinitionId, IReadOnlyList<EnemyFrameId>>
         {
             [EnemyDefinitionId.Ridley] = RidleySupplements,
-            [EnemyDefinitionId.RidleyCeres] =
+            [EnemyDefinitionId.DasBaby] = [CeresFurnaceFrameDefinitions.Silhouetted],
+            [EnemyDefinitionId.CeresRidley] =
             [
                 .. RidleySupplements,
                 .. CeresBabyFrameDefinitions.ShownFrames.Select(entry => entry.Value),

@@ -20,7 +20,7 @@ internal sealed partial class EndingAnimalEscapeParts : ICinematicSpriteFrames
     /// </summary>
     private static readonly Dictionary<CinematicSpritePose, SpriteComposition> frames = new()
     {
-        [CinematicSpritePose.EscapePodShortTrail] = Pod(CharacterSheetGrid.Cell(30, 0)), [CinematicSpritePose.EscapePodLongTrail] = Pod(CharacterSheetGrid.Cell(30, 1))
+        [CinematicSpritePose.FrameSeven] = Pod(CharacterSheetGrid.Cell(30, 0)), [CinematicSpritePose.FrameEight] = Pod(CharacterSheetGrid.Cell(30, 1))
     };
 
     CinematicSpriteFamily ICinematicSpriteFrames.Family => CinematicSpriteFamily.EndingAnimalEscape;

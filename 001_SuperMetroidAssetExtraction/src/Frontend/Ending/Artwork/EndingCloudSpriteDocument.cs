@@ -13,12 +13,12 @@ public static partial class EndingCloudSpriteDefinitions
     /// </summary>
     public static IReadOnlyList<CinematicSpriteFrameDefinition> Frames { get; } =
     [
-        new("top-cloud-pattern", CinematicSpritePose.TopCloudPattern, 16),
-        new("top-cloud-edge", CinematicSpritePose.TopCloudEdge, 16),
-        new("bottom-cloud-edge", CinematicSpritePose.BottomCloudEdge, 16),
-        new("bottom-cloud-pattern", CinematicSpritePose.BottomCloudPattern, 16),
-        new("right-side-cloud", CinematicSpritePose.RightSideCloud, 32),
-        new("left-side-cloud", CinematicSpritePose.LeftSideCloud, 32)
+        new("top-cloud-pattern", CinematicSpritePose.FrameNine, 16),
+        new("top-cloud-edge", CinematicSpritePose.FrameTen, 16),
+        new("bottom-cloud-edge", CinematicSpritePose.FrameEleven, 16),
+        new("bottom-cloud-pattern", CinematicSpritePose.FrameTwelve, 16),
+        new("right-side-cloud", CinematicSpritePose.FrameThirteen, 32),
+        new("left-side-cloud", CinematicSpritePose.FrameFourteen, 32)
     ];
 }
 

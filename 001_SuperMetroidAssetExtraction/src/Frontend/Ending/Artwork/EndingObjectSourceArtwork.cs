@@ -75,16 +75,16 @@ public partial class EndingObjectSourceArtwork
             CinematicSpriteFamily.Reward => RewardSprites,
             CinematicSpriteFamily.Logo => LogoSprites,
             CinematicSpriteFamily.AnimalEscape => EndingAnimalEscapeParts.Sprites,
-            CinematicSpriteFamily.IntroDiscoveryActor
-                or CinematicSpriteFamily.ZebesRevealObjects
-                or CinematicSpriteFamily.BackdropStars
-                or CinematicSpriteFamily.ZebesDestruction
-                or CinematicSpriteFamily.SamusAran
-                or CinematicSpriteFamily.CrateriaStars
-                or CinematicSpriteFamily.ScrollingDebris
-                or CinematicSpriteFamily.ParticleField
-                or CinematicSpriteFamily.SamusPoses
-                or CinematicSpriteFamily.SamusEffect
+            CinematicSpriteFamily.Intro
+                or CinematicSpriteFamily.Zebes
+                or CinematicSpriteFamily.Stars
+                or CinematicSpriteFamily.Statue
+                or CinematicSpriteFamily.Samus
+                or CinematicSpriteFamily.Galaxy
+                or CinematicSpriteFamily.Space
+                or CinematicSpriteFamily.Parallax
+                or CinematicSpriteFamily.Helmet
+                or CinematicSpriteFamily.Suits
                 => throw new ArgumentOutOfRangeException(nameof(family),
                     family,
                     "The family is not an ending family."),

@@ -25,8 +25,8 @@ namespace SuperMetroid.AssetExtraction.Frontend.Title.Artwork;
   private static readonly Dictionary<ColourEffectColours, InkRange> FloorInks =
       new()
     {
-                [ColourEffectColours.BabyMetroidTubeLight ] = new(42, 48),
-                [ColourEffectColours.TitleScreenDisplays] = new(46, 48)
+                [ColourEffectColours.Purple ] = new(42, 48),
+                [ColourEffectColours.Yellow] = new(46, 48)
     };
 
   /// <summary>
@@ -36,8 +36,8 @@ namespace SuperMetroid.AssetExtraction.Frontend.Title.Artwork;
   private static readonly Dictionary<ColourEffectColours, InkRange> FadeInks =
       new()
     {
-                [ColourEffectColours.TitleLogo    ] = new(33, 48),
-                [ColourEffectColours.NintendoCopyright] = new(73, 80)
+                [ColourEffectColours.Red    ] = new(33, 48),
+                [ColourEffectColours.Power] = new(73, 80)
     };
 
    internal const int CopyrightWhiteColour = 9;

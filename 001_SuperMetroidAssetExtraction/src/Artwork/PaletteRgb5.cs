@@ -11,6 +11,9 @@ using SuperMetroid.Core.Assets;
 /// bridges to the <see cref="RgbColor"/> the rest of extraction uses.
 /// </summary>
 public sealed partial record PaletteRgb5: IStateGraphNode {
+    /// <summary>The highest fade level a component holds: five bits, 31.</summary>
+    public const int MaximumComponent = 31;
+
     /// <summary>The red fade level (0–31).</summary>
     public required int Red { get; init; }
 

@@ -84,7 +84,7 @@ internal sealed partial class BossBodyPainter : IStateGraphNode
         if (high && low)
             throw new InvalidDataException($"{owner}'s body frame {frame.Name} is written partly in front " +
                                            "of the sprites and partly behind them.");
-        return high ? BossBodyDepth.Front : BossBodyDepth.Behind;
+        return high ? BossBodyDepth.InFrontOfSprites : BossBodyDepth.BehindSprites;
     }
 
     internal ComposedBossBodySheet Compose(BackgroundTile blank)

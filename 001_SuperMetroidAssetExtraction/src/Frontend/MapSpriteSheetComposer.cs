@@ -16,10 +16,10 @@ static partial class MapSpriteSheetComposer
 {
     static readonly IReadOnlyList<MapSpriteColouring> Colourings = Ensure.EveryMemberOnce<MapSpriteColouring>(
     [
-        MapSpriteColouring.Standard,
-        MapSpriteColouring.Elevator,
-        MapSpriteColouring.Destination,
-        MapSpriteColouring.Door,
+        MapSpriteColouring.Labels,
+        MapSpriteColouring.DimLabels,
+        MapSpriteColouring.Markers,
+        MapSpriteColouring.DefeatedBossMarker,
         MapSpriteColouring.Highlighted,
     ]);
 
@@ -57,7 +57,7 @@ static partial class MapSpriteSheetComposer
             var set = MapSpriteColouringSets.SpriteSet(colouring);
             // The file shade comes first, then the pause shade, so five colourings give ten shades
             // before the cycle.
-            shades.Add(Drawn(MapSpriteShades.Drawn(MapSpriteScreen.File, colouring), fileSelect, set,
+            shades.Add(Drawn(MapSpriteShades.Drawn(MapSpriteScreen.FileSelect, colouring), fileSelect, set,
                 pictures.SetsOf(colouring)));
             shades.Add(Drawn(MapSpriteShades.Drawn(MapSpriteScreen.Pause, colouring), pause, set,
                 pictures.SetsOf(colouring)));

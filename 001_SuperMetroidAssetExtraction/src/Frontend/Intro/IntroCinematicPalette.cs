@@ -42,12 +42,12 @@ public static partial class IntroCinematicPaletteFile
             // rejects both negatives and values above the maximum. Null entries are rejected
             // before conversion.
             if (color is null ||
-                (uint)color.Red > PaletteRgb5Codec.MaximumChannel ||
-                (uint)color.Green > PaletteRgb5Codec.MaximumChannel ||
-                (uint)color.Blue > PaletteRgb5Codec.MaximumChannel)
+                (uint)color.Red > PaletteRgb5.MaximumComponent ||
+                (uint)color.Green > PaletteRgb5.MaximumComponent ||
+                (uint)color.Blue > PaletteRgb5.MaximumComponent)
             {
                 throw new InvalidDataException(
-                    $"Opening palette color {index} requires red, green and blue in 0..{PaletteRgb5Codec.MaximumChannel}.");
+                    $"Opening palette color {index} requires red, green and blue in 0..{PaletteRgb5.MaximumComponent}.");
             }
 
             colors[index] = color.ToRgbColor();

@@ -168,7 +168,7 @@ internal sealed partial record InventoriedRoomState(
         {
             // Only cells that show a metatile are recorded. The set keeps each block number once,
             // however often it appears.
-            if (block.Shows == RoomBlockShown.Metatile)
+            if (block.Shows == RoomBlockShown.Block)
             {
                 placed.Add(block.Block);
             }
@@ -179,7 +179,7 @@ internal sealed partial record InventoriedRoomState(
         {
             foreach (var block in level.Background.Span)
             {
-                if (block.Shows == RoomBlockShown.Metatile)
+                if (block.Shows == RoomBlockShown.Block)
                 {
                     placed.Add(block.Block);
                 }

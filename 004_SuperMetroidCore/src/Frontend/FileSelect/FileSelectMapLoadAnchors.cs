@@ -18,7 +18,7 @@ public static partial class FileSelectMapLoadAnchors
                 nameof(station), station, "The station has no save-map marker.");
         }
 
-        var marker = station.Placement;
+        var marker = LoadStationPlacements.Placement(station);
         RoomDefinition room = marker.Door.DestinationRoom;
         Position16<RoomPixels> position = marker.SamusPosition;
         // The sum is shifted left by 3, which multiplies it by 8, so a sum of 5 gives 40.

@@ -1,6 +1,7 @@
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Enemies;
+using SuperMetroid.Core.Enemies.Elevator;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Doors;
 using SuperMetroid.Core.Rooms.LevelData;
@@ -102,9 +103,9 @@ internal sealed partial class DoorTransitionRunner : IStateGraphNode
         if (enemyProjectiles == DoorTransitionEnemyProjectiles.Run)
             RunEnemyProjectiles(room, samus);
         // Samus's colour effects are held through the transition.
-        _actorDrawing.DrawGameplayActors(room, samus, SamusDrawOwner.Gameplay, SamusColourEffects.Hold);
+        _actorDrawing.DrawGameplayActors(room, samus, SamusDrawOwner.Gameplay, SamusColourEffects.Hold, deathStep: null);
         // Samus is drawn here only while no elevator is carrying her.
-        if (room.Enemies.Elevator.ElevatorStatus == ElevatorStatus.Inactive)
+        if (room.Enemies.Elevator.ElevatorStatus == ElevatorActorStatus.Inactive)
             samus.Presentation.DrawWithoutFlicker(
                 samus, _sprites, room.Camera.PixelPosition, _display.ActiveTurningFloor);
         _sprites.FinalizeFrame();

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
+using SuperMetroid.Core.Enemies.Elevator;
 using SuperMetroid.Core.Escape;
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Input;
@@ -14,6 +15,7 @@ using SuperMetroid.Core.Samus.Colours;
 using SuperMetroid.Core.Samus.Death;
 using SuperMetroid.Core.Samus.Drawing;
 using SuperMetroid.Core.Samus.Grapple;
+using SuperMetroid.Core.Samus.Movement;
 using SuperMetroid.Core.Samus.Poses;
 using SuperMetroid.Core.Samus.Projectiles;
 using SuperMetroid.Core.Spatial;
@@ -203,7 +205,7 @@ internal sealed partial class GameplayActorDrawing : IStateGraphNode
             // Riding an elevator while facing forward, Samus is drawn only on cadence frames,
             // without flicker. The cannon, charge flare and particles are skipped.
             if (room.Enemies.Elevator.ElevatorStatus !=
-                ElevatorStatusValue.Normal &&
+                ElevatorActorStatus.Inactive &&
                 SamusPoseMetadata.IsForwardFacingPose(
                 samus.Pose))
             {
@@ -389,7 +391,7 @@ internal sealed partial class GameplayActorDrawing : IStateGraphNode
                         EquippedItems = samus.EquippedItems,
                         SuppressActiveSpeedBoosterGlow =
                             samus.SpecialColouring.Holder !=
-                            SamusSpecialColourHolder.None,
+                            SamusSpecialColouringKind.None,
                         BottomBoundarySubmerged =
                             samus.LiquidPhysics.
                                 IsBottomBoundarySubmerged(samus)

@@ -1,4 +1,5 @@
 using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Enemies.Elevator;
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Progression;
@@ -360,7 +361,7 @@ internal sealed partial class SamusFramePhases : IStateGraphNode
                     ControllerPreviousNewInput = samus.InputSnapshot.PressesSeenLastUpdate,
                 },
                 room.BombProjectiles,
-                projectileProducerEnabled:
+                transitionAdmissionAllowed:
                     !frame.InputHandlingLocked(samus));
             room.BombProjectiles.HandleBombs(
                 roomTerrain,
@@ -828,7 +829,7 @@ internal sealed partial class SamusFramePhases : IStateGraphNode
 
         frame.BeginControl(
             selectedModeBase,
-            xrayOwnsPoseInput: liveXray != null,
+            hasXraySession: liveXray != null,
             SamusPoseMetadata.ReadMovementType(samus));
 
         if (liveXray is { } xray)
@@ -846,7 +847,7 @@ internal sealed partial class SamusFramePhases : IStateGraphNode
                  || samus.InputSnapshot.CrystalFlashPoseInputLocked)
                 && !samus.InputSnapshot.AutoJump.IsInstalled
                 || (SamusPoseMetadata.IsForwardFacingPose(samus.Pose)
-                    && room.Enemies.Elevator.ElevatorStatus != ElevatorStatus.Idle));
+                    && room.Enemies.Elevator.ElevatorStatus != ElevatorActorStatus.Inactive));
 
         // Death, an x-ray session, an actor lock or a posture transition keep the current pose.
         // The attract demo feeds raw new presses; live play routes them through auto-jump.

@@ -9,9 +9,13 @@ public readonly partial record struct RevealedBlock(RoomCellPicture Picture, Rev
 public enum RevealedBlockArrangement : byte
 {
     /// <summary>
-    /// FromStart is zero, so a default RevealedBlock uses it.
+    /// AsDefined is zero, so a default RevealedBlock uses it.
     /// </summary>
-    FromStart,
+    AsDefined,
 
-    FromEnd,
+    MirroredHorizontally,
+
+    MirroredVertically,
+
+    MirroredBoth,
 }

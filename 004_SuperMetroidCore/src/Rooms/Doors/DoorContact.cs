@@ -32,13 +32,13 @@ internal abstract partial record DoorContact : IStateGraphNode
 
     /// <summary>
     /// The contact of an exit. Door versus elevator goes by the exit; standing at versus
-    /// brushing the elevator goes by the pose: standing on the door or standing otherwise
+    /// brushing the elevator goes by the pose: standing normally or standing otherwise
     /// counts as standing at the elevator, every other pose brushes it.
     /// </summary>
     public static DoorContact Of(DoorBlockExit exit, SamusCollisionPose pose) =>
         exit is DoorBlockExit.ThroughDoor throughDoor
             ? new EntersDoor(throughDoor.Door)
-            : pose is SamusCollisionPose.StandingOnDoor or SamusCollisionPose.StandingOther ? StandsAtElevator.Instance : BrushesElevator.Instance;
+            : pose is SamusCollisionPose.StandingNormal or SamusCollisionPose.StandingOther ? StandsAtElevator.Instance : BrushesElevator.Instance;
 
     internal sealed partial record EntersDoor(DoorDefinition Door);
 

@@ -61,6 +61,12 @@ internal sealed partial class EyeDoorEyeObject : SequencedRoomObject<EyeDoorSegm
     internal int HitCounter { get; set; }
     internal bool TakesShots { get; set; }
 
+    internal EyeDoorEyeObject(EyeDoorOrientation orientation, PlacedDoor door) : base(EyeDoorSequenceDefinitions.Segments)
+    {
+        Orientation = orientation;
+        Door = Ensure.NotNull(door, nameof(door));
+    }
+
     /// <summary>
     /// A shot landed; it is kept until <see cref="React"/> takes it.
     /// </summary>

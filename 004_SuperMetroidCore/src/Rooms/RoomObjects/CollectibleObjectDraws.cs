@@ -91,10 +91,9 @@ internal static partial class CollectibleObjectDraws
     internal static RoomObjectFrameDraw<CollectibleDraw> TankFrame(InWorldCollectibleKind kind, CollectibleLook look)
     {
         // Kinds without tank looks are rejected as bad data rather than drawn as something else.
-        if (!RoomObjectCollectibleDrawDefinitions.TankLooks.TryGetValue(kind, out CollectibleLookDraws? looks))
+        if (!RoomObjectCollectibleDrawDefinitions.TankLooks.TryGetValue(kind, out CollectibleLookDraws looks))
             throw new InvalidDataException($"Collectible {kind} is no tank.");
-        // TryGetValue succeeded, so looks is non-null here.
-        return Family.Of(looks!.Of(look));
+        return Family.Of(looks.Of(look));
     }
 
     /// One look of a block pair.

@@ -92,9 +92,9 @@ internal sealed partial class CollectibleObjects : IStateGraphNode
                 case CollectiblePhase.EmptyAwaitingDelete:
                     return true;
                 case CollectiblePhase.Visible:
-                case CollectiblePhase.Chozo7:
-                case CollectiblePhase.BlueDoor:
-                case CollectiblePhase.ShotBlock9:
+                case CollectiblePhase.VisibleTouched:
+                case CollectiblePhase.ShotBlockVisible:
+                case CollectiblePhase.ShotBlockVisibleTouched:
                     item.Trigger();
                     return true;
                 default:
@@ -124,10 +124,10 @@ internal sealed partial class CollectibleObjects : IStateGraphNode
             switch (item.Phase)
             {
                 case CollectiblePhase.ChozoOrb:
-                case CollectiblePhase.VisibleAfterProjectile:
-                case CollectiblePhase.BlueDoorAfterProjectile:
-                case CollectiblePhase.ShotBlock11:
-                case CollectiblePhase.ShotBlockCollected:
+                case CollectiblePhase.ChozoOrbShot:
+                case CollectiblePhase.ShotBlockShot:
+                case CollectiblePhase.CollectedShotBlockShot:
+                case CollectiblePhase.CollectedShotBlock:
                 case CollectiblePhase.ShotBlock:
                     item.Trigger();
                     return;
@@ -157,8 +157,8 @@ internal sealed partial class CollectibleObjects : IStateGraphNode
         // Shot-block placements keep special terrain so they stay solid until shot. Other
         // presentations get no collision.
         var visibleTerrain = terrainBlock.Terrain.WithCollision(presentation == CollectiblePresentation.ShotBlock
-            ? RoomCollisionType.SpecialTerrain
-            : RoomCollisionType.Empty);
+            ? RoomCollisionType.SpecialBlock
+            : RoomCollisionType.Air);
         level.SetCollisionAndBehavior(
             place.Block,
             visibleTerrain.Collision,
@@ -166,7 +166,7 @@ internal sealed partial class CollectibleObjects : IStateGraphNode
         // An item collected before shows as a spent shot block or as empty, so it is never granted
         // twice.
         var phase = collected
-            ? presentation == CollectiblePresentation.ShotBlock ? CollectiblePhase.ShotBlockCollected : CollectiblePhase.Empty
+            ? presentation == CollectiblePresentation.ShotBlock ? CollectiblePhase.CollectedShotBlock : CollectiblePhase.CollectedEmpty
             : presentation switch
             {
                 CollectiblePresentation.Exposed => CollectiblePhase.Visible,

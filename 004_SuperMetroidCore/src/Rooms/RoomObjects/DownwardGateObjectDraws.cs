@@ -71,6 +71,6 @@ internal static partial class DownwardGateObjectDraws
         Enumerable.Range(0, 5)
             .Select(row => new RoomBlockShapeCell(
                 new(0, row),
-                row < rows ? RoomCollisionType.InvisibleSolidBlock : RoomCollisionType.Air))
+                row < rows ? RoomCollisionType.SolidBlock : RoomCollisionType.Air))
             .ToArray());
 }

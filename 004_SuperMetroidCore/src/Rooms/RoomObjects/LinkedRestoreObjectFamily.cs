@@ -16,10 +16,10 @@ internal static partial class LinkedRestoreObjectFamily
     private const RoomCollisionType ContactCrumbleParent = RoomCollisionType.SpecialBlock;
 
     /// <summary>
-    /// Empty is left out, so looking up the Empty arrangement finds no shape.
+    /// Single, with no children, is left out, so looking up the Single arrangement finds no shape.
     /// </summary>
     private static Dictionary<BlockArrangement, RoomBlockShape> Linked(RoomCollisionType parent) =>
-        BlockArrangementDefinitions.Children.Where(static arrangement => arrangement.Key is not BlockArrangement.Empty)
+        BlockArrangementDefinitions.Children.Where(static arrangement => arrangement.Key is not BlockArrangement.Single)
             .ToDictionary(static arrangement => arrangement.Key, arrangement => RoomBlockShapes.Linked(parent, arrangement.Value));
 
     internal static IReadOnlyDictionary<BlockArrangement, RoomBlockShape> BombBlockRestored { get; } = Linked(BombBlockParent);

@@ -17,7 +17,7 @@ internal static partial class NoobTubeAnimations
         {
             [NoobTubeSegment.Intact] =
             [
-                Show(new(NoobTubeObjectDraws.Family.Of(NoobTubeDraw.Intact))),
+                Show(new(NoobTubeObjectDraws.Family.Of(NoobTubeDraw.Intact), Updates: 1)),
             ],
             [NoobTubeSegment.Cracking] = NoobTubeObjectDefinitions.Cracking.Select(Show).ToArray(),
             [NoobTubeSegment.Shattered] =

@@ -123,7 +123,7 @@ public static partial class NoobTubeDebrisDefinitions
 }
 
 [StateGraph]
-internal sealed partial class NoobTubeObject(NoobTubeObjects owner) : SilentSequencedRoomObject<NoobTubeSegment, TerrainChangeFrame>, IShootableRoomObject
+internal sealed partial class NoobTubeObject(NoobTubeObjects owner) : SilentSequencedRoomObject<NoobTubeSegment, TerrainChangeFrame>(NoobTubeAnimations.Segments), IShootableRoomObject
 {
     private readonly NoobTubeObjects _owner = owner;
     internal NoobTubePhase Phase { get; set; } = NoobTubePhase.Starting;

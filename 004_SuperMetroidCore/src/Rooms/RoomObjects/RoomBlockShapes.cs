@@ -25,7 +25,7 @@ internal static partial class RoomBlockShapes
 
     internal static RoomBlockShape Line(
         Axis axis,
-        IReadOnlyList<LevelData.RoomCollisionType> collisions)
+        params IReadOnlyList<LevelData.RoomCollisionType> collisions)
     {
         // Cell i sits i blocks from the origin along the axis. An empty list gives an empty shape,
         // and then the axis is never checked.
@@ -106,11 +106,11 @@ internal static partial class RoomBlockShapes
         cells[0] = new RoomBlockShapeCell(BlocksOffset.Zero, parent);
         for (int i = 0; i < children.Count; i++)
         {
-            // Children on the parent's row (Y == 0) become AirShootable. Children on any other row
-            // become ShotBlock.
+            // Children on the parent's row (Y == 0) become ShootableAir. Children on any other row
+            // become ShootableBlock.
             cells[i + 1] = new RoomBlockShapeCell(
                 children[i],
-                children[i].Y == 0 ? LevelData.RoomCollisionType.AirShootable : LevelData.RoomCollisionType.ShotBlock);
+                children[i].Y == 0 ? LevelData.RoomCollisionType.ShootableAir : LevelData.RoomCollisionType.ShootableBlock);
         }
         return new RoomBlockShape(cells);
     }

@@ -254,7 +254,7 @@ internal sealed partial class StationObjects : IStateGraphNode
             // without starting the prompt.
             if (axis == Axis.Vertical &&
                 movingPositive &&
-                collisionPose == SamusCollisionPose.Normal &&
+                collisionPose == SamusCollisionPose.StandingNormal &&
                 IsSaveStationTriggerCentered(place.Block) &&
                 station.SavePhase == SaveStationPhase.Inactive &&
                 !SaveStationLockedOut)

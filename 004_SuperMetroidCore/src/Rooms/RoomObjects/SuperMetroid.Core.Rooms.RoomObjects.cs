@@ -169,12 +169,12 @@ namespace SuperMetroid.Core.Rooms.RoomObjects {
         private readonly global::System.Func<BlockArrangement, RoomObjectDraw> larger;
         private BlockRestore(global::System.Func<BlockArrangement, RoomObjectDraw> larger) => this.larger = larger;
         /// <summary>
-        /// Restored always gives the shared RestoredBlock frame, so the draw function is never
+        /// Single always gives the shared RestoredBlock frame, so the draw function is never
         /// called for it. Every other arrangement builds a new frame from that function's draw.
         /// </summary>
         internal BlockReactionFrame Of(BlockArrangement arrangement) =>
             arrangement switch {
-                BlockArrangement.Restored => BlockReactionFrame.RestoredBlock,
+                BlockArrangement.Single => BlockReactionFrame.RestoredBlock,
                 _ => new(larger(arrangement), 1)
                 };
         private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_RoomObjects_BlockRestore(global::SuperMetroid.Core.IStateGraphWriter __writer) {

@@ -68,8 +68,8 @@ internal sealed partial class ScrollObjects : IStateGraphNode
     Ensure.NotNull(level);
     Ensure.NotNull(place);
     RoomCollisionType anchor = extension.Horizontal ?
-      RoomCollisionType.IncompleteHorizontalExtension :
-      RoomCollisionType.IncompleteVerticalExtension;
+      RoomCollisionType.HorizontalExtension :
+      RoomCollisionType.VerticalExtension;
     level.SetCollisionAndBehavior(
       place.Block,
       anchor,

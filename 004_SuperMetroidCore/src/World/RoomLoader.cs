@@ -184,10 +184,10 @@ internal sealed partial class RoomLoader : IStateGraphNode
         // The Gravity Suit wins when both suits are equipped. With neither suit, the Power Suit
         // appearance plays.
         var colourEffect = _player.Samus.EquippedItems.HasAny(SamusEquipmentFlags.GravitySuit)
-            ? ColourEffectId.GravitySuitAppearance
+            ? ColourEffectId.SamusLoadingGravitySuit
             : _player.Samus.EquippedItems.HasAny(SamusEquipmentFlags.VariaSuit)
-                ? ColourEffectId.VariaSuitAppearance
-                : ColourEffectId.PowerSuitAppearance;
+                ? ColourEffectId.SamusLoadingVariaSuit
+                : ColourEffectId.SamusLoadingPowerSuit;
         _player.BeginLoadAppearance(360);
         loaded.ColourEffects.Start(
             colourEffect,
@@ -866,7 +866,7 @@ internal sealed partial class RoomLoader : IStateGraphNode
         // loads. Samus then drops her references to the unloaded room's enemies.
         enemies.TakeOverFrom(_room.HandOver);
         samus.Kinematics.ForgetUnloadedRoomEnemies();
-        enemies.Load(new RoomEnemyLoadRequest(room.State.EnemyPopulation, entry.Appearance)
+        enemies.Load(new RoomEnemyLoadRequest(room.State.EnemyPopulation, scope.Appearance)
         {
             Level = assets.LevelData,
             Samus = samus,
@@ -1061,7 +1061,7 @@ internal sealed partial class RoomLoader : IStateGraphNode
     /// <summary>The source room's foreground block pictures. A turning
     /// floor that hides the level blocks draws none of them.</summary>
     private static RoomBlockPictureTable SourceScreenPictures(RoomScope scope)
-        => RoomTurningFloors.HidesLevelBlocks(scope.Room.State.TurningFloor)
+        => scope.Room.State.TurningFloor.HidesLevelBlocks
             ? RoomBlockPictureTable.NoneDrawn(scope.BlockPictures.Sheet)
             : scope.BlockPictures.Resolve(
                 scope.LevelData.ForegroundPlane,

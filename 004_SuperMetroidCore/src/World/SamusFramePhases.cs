@@ -6,6 +6,7 @@ using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Samus;
 using SuperMetroid.Core.Samus.Abilities;
 using SuperMetroid.Core.Samus.Colours;
+using SuperMetroid.Core.Samus.Drawing;
 using SuperMetroid.Core.Samus.Grapple;
 using SuperMetroid.Core.Samus.Hud;
 using SuperMetroid.Core.Samus.Movement;
@@ -249,6 +250,29 @@ internal sealed partial class SamusFramePhases : IStateGraphNode
         }
 
         AnimateAndSettleSamus(frame, samus, runsLowHealthCheck, room);
+    }
+
+    /// <summary>
+    /// The pose transitions resolve on the movement's outcome, then Samus's animation steps. The
+    /// health warning itself is kept by the gameplay phase that owns the audio requests.
+    /// </summary>
+    private void AnimateAndSettleSamus(
+        SamusControlFrame frame,
+        SamusState samus,
+        bool runsLowHealthCheck,
+        RoomScope room)
+    {
+        _transitions.Apply(frame, samus, room.SamusTerrain);
+        SamusPresentation.Animate(samus, new SamusAnimationStep
+        {
+            Ground = room.SamusGround,
+            Random = _system.Random,
+            FrameCounter = _clock.Counter & 0xFFFF,
+            ControllerInput = _playerActions.Current,
+            ProspectiveInputPose = _player.ProspectiveSamusPose?.ProspectivePose,
+            DemoPoseInput = _attractDemo.IsAttractDemo,
+            // BossPresent stays false: nothing the room scope holds tells whether a boss is present.
+        });
     }
 
     private void RunHudAndProjectileInput(

@@ -172,7 +172,7 @@ namespace SuperMetroid.Core.World
             __reader.Field(__StateField_SuperMetroid_Core_World_AcceptedFrameBoundaryDependencies_10);
             SuitPickup = __reader.Read<SuperMetroid.Core.Samus.Abilities.SamusSuitPickupState>();
             __reader.Field(__StateField_SuperMetroid_Core_World_AcceptedFrameBoundaryDependencies_11);
-            Xray = __reader.Read<SuperMetroid.Core.Rooms.Blocks.XrayReveal>();
+            Xray = __reader.Read<SuperMetroid.Core.World.XrayReveal>();
         }
 
         void IStateGraphNode.Describe(IStateGraphRegistry __registry)

@@ -14,4 +14,10 @@ public enum RevealedBlockArrangement : byte
     FromStart,
 
     FromEnd,
+
+    // The arrangements x-ray reveals name, by how the block's picture is flipped.
+    AsDefined = FromStart,
+    MirroredHorizontally = FromEnd,
+    MirroredVertically,
+    MirroredBoth,
 }

@@ -265,7 +265,7 @@ internal static partial class RoomBlockWriters
 
     /// <summary>The blocks of a set of appearances that are drawn.</summary>
     private static HashSet<int> BlocksOf(IEnumerable<RoomBlockAppearance> shown) =>
-        new(shown.Where(block => block.Shows == RoomBlockShown.Drawn).Select(block => block.Block));
+        new(shown.Where(block => block.Shows == RoomBlockShown.Block).Select(block => block.Block));
 
     /// <summary>The blocks drawn of a frame image's cells.</summary>
     private static HashSet<int> BlocksOf(RoomObjectFrameImage image) => BlocksOf(image.Cells.Values);
@@ -293,6 +293,6 @@ internal static partial class RoomBlockWriters
     private static HashSet<int> FrameBlocks<TFrame>(RoomObjectFrameImages<TFrame> images) =>
         new(images.All.Values
             .SelectMany(image => image.Cells.Values)
-            .Where(block => block.Shows == RoomBlockShown.Drawn)
+            .Where(block => block.Shows == RoomBlockShown.Block)
             .Select(block => block.Block));
 }

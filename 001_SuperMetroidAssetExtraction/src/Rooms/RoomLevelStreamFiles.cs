@@ -285,7 +285,7 @@ public static partial class RoomLevelStreamFiles
     internal static void WriteAppearance(BinaryWriter writer, RoomBlockAppearance appearance)
     {
         // OutsideRoom has no on-disk code; only Block and Nothing do.
-        if (appearance.Shows == RoomBlockShown.OutsideRoom) throw new InvalidDataException("An installed level holds no terrain beyond the room: the game fills that space itself.");
+        if (appearance.Shows == RoomBlockShown.BeyondRoom) throw new InvalidDataException("An installed level holds no terrain beyond the room: the game fills that space itself.");
         // Any shown value other than Block is written as Nothing, OutsideRoom having been refused
         // above.
         writer.Write(ShownCodes[appearance.Shows == RoomBlockShown.Block ? Shown.Block : Shown.Nothing]);

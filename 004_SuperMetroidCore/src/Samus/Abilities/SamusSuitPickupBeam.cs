@@ -14,12 +14,8 @@ public enum SamusSuitPickupBeamShape
     /// </summary>
     EightBit = 2,
 
-    /// <summary>No beam: the default beam's shape.</summary>
-    None = SixteenBit,
-
-    // The stages of the light beam, as the suit pickup draws them; the first takes the one other
-    // named value, so that a table over the shapes covers every value.
-    GrowingFromEdges = EightBit,
+    // The stages of the light beam, as the suit pickup draws them.
+    GrowingFromEdges,
     Column,
     CurvedColumn,
     ClosingCurvedColumn,

@@ -9,13 +9,15 @@ public readonly partial record struct RevealedBlock(RoomCellPicture Picture, Rev
 public enum RevealedBlockArrangement : byte
 {
     /// <summary>
-    /// AsDefined is zero, so a default RevealedBlock uses it.
+    /// FromStart is zero, so a default RevealedBlock uses it.
     /// </summary>
-    AsDefined,
+    FromStart,
 
-    MirroredHorizontally,
+    FromEnd,
 
+    // The arrangements x-ray reveals name, by how the block's picture is flipped.
+    AsDefined = FromStart,
+    MirroredHorizontally = FromEnd,
     MirroredVertically,
-
     MirroredBoth,
 }

@@ -23,7 +23,7 @@ namespace SuperMetroid.StateGraph.Generator;
 /// <item>Registration registers the node (or only the name of an abstract or static type), then
 /// every type its fields hold, instance fields before static ones, then its base and nested
 /// state-graph types. A static class only registers its name and the types its fields
-/// hold.</item>
+/// hold; so does a JSON serializer context or converter, whose constructors are not its own.</item>
 /// </list>
 /// </summary>
 internal sealed class Emitter
@@ -291,6 +291,7 @@ internal sealed class Emitter
         private readonly INamedTypeSymbol? baseNode;
         private readonly string? baseMangled;
         private readonly string access;
+        private readonly bool nameOnly;
 
         public Shape(Emitter emitter, INamedTypeSymbol type)
         {
@@ -302,7 +303,8 @@ internal sealed class Emitter
             held = new HashSet<string>(type.GetMembers().Where(m => !m.IsImplicitlyDeclared || m is IMethodSymbol { MethodKind: MethodKind.Constructor }).Select(m => m.Name), StringComparer.Ordinal);
             access = type.TypeKind == TypeKind.Struct || type.IsSealed || type.IsStatic ? "private" : "protected";
             partialConstructor = type.InstanceConstructors.FirstOrDefault(c => c.IsPartialDefinition && c.PartialImplementationPart == null && IsRestoring(c));
-            if (type.IsStatic || type.IsRefLikeType)
+            nameOnly = IsJson(type);
+            if (type.IsStatic || type.IsRefLikeType || nameOnly)
             {
                 return;
             }
@@ -319,6 +321,25 @@ internal sealed class Emitter
                 baseNode = b;
                 baseMangled = Mangle(MetadataName(b.OriginalDefinition));
             }
+        }
+
+        /// <summary>
+        /// A JSON serializer context or converter is settings the program builds, not state: only its
+        /// name is registered, as the written-out SaveKeyJsonConverter does, and a context's
+        /// constructors are the JSON source generator's.
+        /// </summary>
+        private static bool IsJson(INamedTypeSymbol type)
+        {
+            for (INamedTypeSymbol? b = type.BaseType; b != null; b = b.BaseType)
+            {
+                string name = b.OriginalDefinition.ToDisplayString();
+                if (name is "System.Text.Json.Serialization.JsonSerializerContext" or "System.Text.Json.Serialization.JsonConverter")
+                {
+                    return true;
+                }
+            }
+
+            return false;
         }
 
         private bool IsRestoring(IMethodSymbol method) =>
@@ -671,7 +692,7 @@ internal sealed class Emitter
             string writeOwn = "__StateWriteOwn_" + mangled;
             string visitOwn = "__StateVisitOwn_" + mangled;
             string visit = "__StateVisit_" + mangled;
-            bool node = !type.IsStatic && !type.IsRefLikeType;
+            bool node = !type.IsStatic && !type.IsRefLikeType && !nameOnly;
 
             if (node)
             {
@@ -1006,7 +1027,7 @@ internal sealed class Emitter
 
             text.Append("    internal ").Append(hides ? "new " : "").Append("static void __StateRegister(").Append(Core).Append("IStateGraphRegistry __registry)\n    {\n");
             text.Append("        if (!__registry.Begin(typeof(").Append(self).Append(")))\n        {\n            return;\n        }\n\n");
-            bool constructible = !type.IsStatic && !type.IsRefLikeType && !type.IsAbstract && Restorable;
+            bool constructible = !type.IsStatic && !type.IsRefLikeType && !type.IsAbstract && !nameOnly && Restorable;
             if (constructible)
             {
                 text.Append("        __registry.Node<").Append(self).Append(">(").Append(Name())

@@ -1,6 +1,8 @@
 using SuperMetroid.Core.Bosses.Botwoon;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Fx;
+using SuperMetroid.Core.Gameplay;
+using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Tests.StateGraph;
 
@@ -34,6 +36,25 @@ public sealed class StateGraphGeneratorTests
 
         Assert.Equal(["#", "(FadeSteps)", "#", "FadeSteps"], written.Select(w => w.Field));
         Assert.Equal(strength, restored);
+    }
+
+    [Fact]
+    public void PropertiesThatKeepTheirOwnFieldGoOutInTheirGivenOrderAndComeBack()
+    {
+        RecordingRegistry registry = new();
+        SamusLoadout.__StateRegister(registry);
+        SamusLoadout loadout = new()
+        {
+            Equipment = SamusEquipmentFlags.None, CollectedBeams = SamusBeamFlags.None, EquippedBeams = SamusBeamFlags.None,
+            Energy = 99, ReserveEnergy = 100, ReserveTankMode = default, Missiles = 5, SuperMissiles = 3, PowerBombs = 2,
+            CollectsEveryItemLocation = true,
+        };
+
+        (List<(string Field, object? Value)> written, SamusLoadout restored) = registry.RoundTrip(loadout);
+
+        Assert.Equal(["#", "Equipment", "CollectedBeams", "EquippedBeams", "Energy", "ReserveEnergy", "ReserveTankMode",
+                      "Missiles", "SuperMissiles", "PowerBombs", "CollectsEveryItemLocation"], written.Select(w => w.Field));
+        Assert.Equal(loadout, restored);
     }
 
     [Fact]

@@ -132,7 +132,7 @@ internal sealed partial record GameplayHudArtworkParts : IStateGraphNode
         registry.Node<GameplayHudArtworkParts>(
             new StateGraphName("SuperMetroid.AssetExtraction.Hud.GameplayHudArtworkParts"),
             write: (writer, value) => value.WriteState(writer),
-            read: reader => new GameplayHudArtworkParts(reader, default),
+            create: reader => new GameplayHudArtworkParts(reader, default),
             visit: (value, visitor) => value.VisitState(visitor));
         // BackgroundTile arrays cover TopRow, Template, the digit sets and both auto-reserve tile
         // sets.

@@ -25,7 +25,7 @@ public readonly partial record struct PictureShade(string Effect, int Step) : IS
             static (global::SuperMetroid.Core.IStateGraphWriter __writer, PictureShade __value) => __value.__StateWriteRestoreOrder_SuperMetroid_Core_Assets_PictureShade(__writer),
             static (global::SuperMetroid.Core.IStateGraphReader __reader) => new PictureShade(__reader, default),
             static (__value, __visitor) => __value.__StateVisit_SuperMetroid_Core_Assets_PictureShade(__visitor),
-            display: "SuperMetroid.Core.Assets.PictureShade{(Effect):&string;(Step):int;Effect:&string;Step:int;}");
+            packedSchema: "SuperMetroid.Core.Assets.PictureShade{(Effect):&string;(Step):int;Effect:&string;Step:int;}");
     }
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Assets_PictureShade_0 = new("SuperMetroid.Core.Assets.PictureShade", "Effect");
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Assets_PictureShade_1 = new("SuperMetroid.Core.Assets.PictureShade", "Step");

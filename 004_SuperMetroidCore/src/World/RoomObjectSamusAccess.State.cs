@@ -68,6 +68,6 @@ internal sealed partial class RoomObjectSamusAccess : IRoomSamusAccess, IStateGr
             {
                 __value.__StateVisit_SuperMetroid_Core_World_RoomObjectSamusAccess(__visitor);
             },
-            MaterializeRestore: null);
+            packedSchema: null);
     }
 }

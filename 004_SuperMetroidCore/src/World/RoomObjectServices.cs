@@ -142,6 +142,6 @@ public sealed partial record RoomObjectServices
             {
                 __value.__StateVisit_SuperMetroid_Core_World_RoomObjectServices(__visitor);
             },
-            MaterializeRestore: null);
+            packedSchema: null);
     }
 }

@@ -126,6 +126,6 @@ internal sealed partial record RoomObjectSetupContext
             {
                 __value.__StateVisit_SuperMetroid_Core_World_RoomObjectSetupContext(__visitor);
             },
-            MaterializeRestore: null);
+            packedSchema: null);
     }
 }

@@ -242,7 +242,7 @@ internal sealed partial class HibashiBehavior : IEnemySpecies, IEnemySpawnFactor
             write: static (global::SuperMetroid.Core.IStateGraphWriter __writer, global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior __value) => { __value.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Hibashi_HibashiBehavior(__writer); },
             create: static (global::SuperMetroid.Core.IStateGraphReader __reader) => new global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior(__reader, default),
             visit: static (global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior __value, global::SuperMetroid.Core.IStateGraphVisitor __visitor) => { __value.__StateVisit_SuperMetroid_Core_Enemies_Hibashi_HibashiBehavior(__visitor); },
-            invariants: null);
+            packedSchema: null);
         __registry.Enum<global::SuperMetroid.Core.Enemies.EnemyDefinitionId>(name: new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Enemies.EnemyDefinitionId"), flags: false);
         __registry.Sequence<global::SuperMetroid.Core.Enemies.EnemyDefinitionId>();
         global::SuperMetroid.Core.Enemies.Hibashi.HibashiCueReactions<global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior.ApplyHibashiCueContext>.__StateRegister(__registry);
@@ -347,7 +347,7 @@ private readonly partial record struct ApplyHibashiCueContext(RoomEnemyPlace Pla
             write: static (global::SuperMetroid.Core.IStateGraphWriter __writer, global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior.ApplyHibashiCueContext __value) => { __value.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Hibashi_HibashiBehavior_ApplyHibashiCueContext(__writer); },
             create: static (global::SuperMetroid.Core.IStateGraphReader __reader) => new global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior.ApplyHibashiCueContext(__reader, default),
             visit: static (global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior.ApplyHibashiCueContext __value, global::SuperMetroid.Core.IStateGraphVisitor __visitor) => { __value.__StateVisit_SuperMetroid_Core_Enemies_Hibashi_HibashiBehavior_ApplyHibashiCueContext(__visitor); },
-            invariants: "SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior+ApplyHibashiCueContext{(Place):&SuperMetroid.Core.Enemies.RoomEnemyPlace;(State):&SuperMetroid.Core.Enemies.Hibashi.HibashiEnemyState;(Owner):&SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior;Place:&SuperMetroid.Core.Enemies.RoomEnemyPlace;State:&SuperMetroid.Core.Enemies.Hibashi.HibashiEnemyState;Owner:&SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior;}");
+            packedSchema: "SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior+ApplyHibashiCueContext{(Place):&SuperMetroid.Core.Enemies.RoomEnemyPlace;(State):&SuperMetroid.Core.Enemies.Hibashi.HibashiEnemyState;(Owner):&SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior;Place:&SuperMetroid.Core.Enemies.RoomEnemyPlace;State:&SuperMetroid.Core.Enemies.Hibashi.HibashiEnemyState;Owner:&SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior;}");
     }
 
     private static readonly global::SuperMetroid.Core.StateGraphField __StateField_SuperMetroid_Core_Enemies_Hibashi_HibashiBehavior_ApplyHibashiCueContext_0 = new global::SuperMetroid.Core.StateGraphField("SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior+ApplyHibashiCueContext", "Place");

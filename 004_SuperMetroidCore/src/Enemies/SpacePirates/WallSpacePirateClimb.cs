@@ -77,7 +77,7 @@ readonly partial record struct WallSpacePirateClimb : IStateGraphNode
             (__writer, __value) => { __value.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_SpacePirates_WallSpacePirateClimb(__writer); },
             static __reader => new WallSpacePirateClimb(__reader, default),
             (__value, __visitor) => { __value.__StateVisit_SuperMetroid_Core_Enemies_SpacePirates_WallSpacePirateClimb(__visitor); },
-            edgeSummary: "SuperMetroid.Core.Enemies.SpacePirates.WallSpacePirateClimb{(Wall):SuperMetroid.Core.Spatial.HorizontalDirection;(Direction):SuperMetroid.Core.Enemies.SpacePirates.WallSpacePirateClimbDirection;Wall:SuperMetroid.Core.Spatial.HorizontalDirection;Direction:SuperMetroid.Core.Enemies.SpacePirates.WallSpacePirateClimbDirection;}");
+            packedSchema: "SuperMetroid.Core.Enemies.SpacePirates.WallSpacePirateClimb{(Wall):SuperMetroid.Core.Spatial.HorizontalDirection;(Direction):SuperMetroid.Core.Enemies.SpacePirates.WallSpacePirateClimbDirection;Wall:SuperMetroid.Core.Spatial.HorizontalDirection;Direction:SuperMetroid.Core.Enemies.SpacePirates.WallSpacePirateClimbDirection;}");
         __registry.Enum<HorizontalDirection>(
             new StateGraphName("SuperMetroid.Core.Spatial.HorizontalDirection"));
         __registry.Enum<WallSpacePirateClimbDirection>(

@@ -121,7 +121,7 @@ namespace SuperMetroid.Core.Rooms.LevelData
             }, visit: (__value, __visitor) =>
             {
                 __value.__StateVisit_SuperMetroid_Core_Rooms_LevelData_BombBlockRestoreDraw(__visitor);
-            }, descriptor: "SuperMetroid.Core.Rooms.LevelData.BombBlockRestoreDraw{(Layout):SuperMetroid.Core.Rooms.RoomObjects.BlockArrangement;Layout:SuperMetroid.Core.Rooms.RoomObjects.BlockArrangement;}");
+            }, packedSchema: "SuperMetroid.Core.Rooms.LevelData.BombBlockRestoreDraw{(Layout):SuperMetroid.Core.Rooms.RoomObjects.BlockArrangement;Layout:SuperMetroid.Core.Rooms.RoomObjects.BlockArrangement;}");
             __registry.Enum<global::SuperMetroid.Core.Rooms.RoomObjects.BlockArrangement>(new global::SuperMetroid.Core.StateGraphName("SuperMetroid.Core.Rooms.RoomObjects.BlockArrangement", new global::System.Type[0]), false);
         }
 

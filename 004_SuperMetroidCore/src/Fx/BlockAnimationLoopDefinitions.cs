@@ -20,10 +20,8 @@ public static partial class BlockAnimationLoopDefinitions
 
     /// <summary>The loops that wait for the area boss to be won.</summary>
     internal static readonly FrozenSet<BlockAnimation> AwaitingAreaBoss = FrozenSet.Create(
-        BlockAnimation.ChozodiaSpeedControlWallBeamDoorOpening,
-        BlockAnimation.ChozodiaPiratesBlindingEnded,
-        BlockAnimation.ChozodiaPiratesBlindingEnding,
-        BlockAnimation.TourianMotherBrainBeamDoorOpening);
+        BlockAnimation.WreckedShipTreadmillRightwards,
+        BlockAnimation.WreckedShipTreadmillLeftwards);
 
     /// <summary>
     /// Builds frames named "idle 0" up to "idle {frames - 1}", each held for the given number of
@@ -46,7 +44,7 @@ public static partial class BlockAnimationLoopDefinitions
     internal static readonly IdentityTable<WreckedShipTreadmillDirection, BlockAnimation> TreadmillAnimations =
         new(new Dictionary<WreckedShipTreadmillDirection, BlockAnimation>
         {
-            [WreckedShipTreadmillDirection.Rightwards] = BlockAnimation.FactoryFloorMovingTowardsTheBack,
-            [WreckedShipTreadmillDirection.Leftwards] = BlockAnimation.FactoryFloorMovingTowardsTheFront,
+            [WreckedShipTreadmillDirection.Rightwards] = BlockAnimation.WreckedShipTreadmillRightwards,
+            [WreckedShipTreadmillDirection.Leftwards] = BlockAnimation.WreckedShipTreadmillLeftwards,
         });
 }

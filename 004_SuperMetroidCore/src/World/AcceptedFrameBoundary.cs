@@ -150,7 +150,7 @@ internal sealed partial class AcceptedFrameBoundary : IStateGraphNode
         // The background plane takes part only when background scrolling is driven by it;
         // otherwise blocks resolve from the foreground alone and no plane layer is built.
         var backgroundPlane = _backgroundScroll.BackgroundScrollModes.Source
-            == RoomScrollSource.BackgroundPlane ? roomData.BackgroundPlane : null;
+            == RoomBackgroundSource.Level ? roomData.BackgroundPlane : null;
         // One table serves the foreground, the background and the X-ray layer, so all three draw
         // the same picture for a revealed block.
         var blockPictures = BlockPictures(scope, appearance, backgroundPlane, xrayReveal);

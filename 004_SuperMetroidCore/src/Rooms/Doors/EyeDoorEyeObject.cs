@@ -62,6 +62,17 @@ internal sealed partial class EyeDoorEyeObject : SequencedRoomObject<EyeDoorSegm
     internal bool TakesShots { get; set; }
 
     /// <summary>
+    /// Plays nothing yet: its first update ends the empty sequence in the Placed phase, and the
+    /// looking begins.
+    /// </summary>
+    internal EyeDoorEyeObject(EyeDoorOrientation orientation, PlacedDoor door)
+        : base(EyeDoorSequenceDefinitions.Segments)
+    {
+        Orientation = orientation;
+        Door = Ensure.NotNull(door, nameof(door));
+    }
+
+    /// <summary>
     /// A shot landed; it is kept until <see cref="React"/> takes it.
     /// </summary>
     public void Strike(ResidentObjectProjectileHit hit) => _strike.Land(hit);

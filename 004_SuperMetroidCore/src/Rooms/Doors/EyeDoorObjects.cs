@@ -94,8 +94,8 @@ internal sealed partial class EyeDoorObjects(
         Extent16<RoomBlocks> reach)
     {
         var target = samus.Current;
-        short x = place.Block.X;
-        short y = place.Block.Y;
+        int x = place.Block.X;
+        int y = place.Block.Y;
         // An inclusive box test on block distance. With reach (2, 3), Samus 2 blocks away on X and
         // 3 on Y counts as near.
         int dx = Math.Abs(

@@ -60,13 +60,13 @@ internal static partial class ScriptedTerrainChangeDefinitions
     /// first pair of blocks and then the second.
     /// </summary>
     internal static TerrainChange CrateriaEscapePassage { get; } = new(1,
-        new TerrainChangeFrame(CrateriaMainstreetEscapePassageObjectDefinitions.ClearPairDraw, 1),
-        new TerrainChangeFrame(CrateriaMainstreetEscapePassageObjectDefinitions.ClearPairDraw, 1, SecondPassagePair));
+        [new TerrainChangeFrame(CrateriaMainstreetEscapePassageObjectDefinitions.ClearPairDraw, 1),
+        new TerrainChangeFrame(CrateriaMainstreetEscapePassageObjectDefinitions.ClearPairDraw, 1, SecondPassagePair)]);
 
     /// <summary>
     /// The elevatube: a single frame of its block draw, held for
     /// <see cref="ElevatubeDelay"/> frames.
     /// </summary>
     internal static TerrainChange MaridiaElevatube { get; } = new(1,
-        new TerrainChangeFrame(MaridiaElevatubeObjectDefinitions.BlockDraw, ElevatubeDelay));
+        [new TerrainChangeFrame(MaridiaElevatubeObjectDefinitions.BlockDraw, ElevatubeDelay)]);
 }

@@ -36,7 +36,7 @@ internal static partial class StationObjectDrawDefinitions
     /// </summary>
     private static readonly RoomBlockShape SavePodIdle = RoomBlockShapes.Joined(
     [
-        RoomBlockShapes.Line(Axis.Horizontal, RoomCollisionType.SpecialBlock, RoomCollisionType.SolidBlock),
+        RoomBlockShapes.Line(Axis.Horizontal, [RoomCollisionType.SpecialBlock, RoomCollisionType.SolidBlock]),
         SavePodShaft,
         SavePodCap
     ]);

@@ -1,6 +1,8 @@
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 using SuperMetroid.Core.Animation;
+using SuperMetroid.Core.Audio;
+using SuperMetroid.Core.Spatial;
 
 [StateGraph]
 internal partial class TerrainChangeObject : RoomObjectBehaviour

@@ -18,8 +18,8 @@ internal static partial class BrinstarRoomEnemyPopulationDefinitions
     /// is declared as this type rather than as a placed definition with no arguments. Giving such a
     /// state enemies means changing the declared type as well as the initialiser.
     /// </summary>
-    internal static EmptyRoomEnemyPopulationDefinition GreenBrinstarMap { get; } = new();
-    internal static EmptyRoomEnemyPopulationDefinition GreenBrinstarMissileRefill { get; } = new();
+    internal static EmptyRoomEnemyPopulationDefinition GreenBrinstarMap { get; } = new(nameof(GreenBrinstarMap));
+    internal static EmptyRoomEnemyPopulationDefinition GreenBrinstarMissileRefill { get; } = new(nameof(GreenBrinstarMissileRefill));
     /// <summary>
     /// Side, Direction and Variant are named arguments, so any subset may be passed in any order on
     /// one enemy. The second Kihunter combines Direction with Side.
@@ -27,10 +27,10 @@ internal static partial class BrinstarRoomEnemyPopulationDefinitions
     internal static PlacedRoomEnemyPopulationDefinition SporeSpawnKihunters { get; } =
         new(EnemyBuilders.Kihunter(new(3488, 480), Side: EnemyHorizontalOrientation.Left), EnemyBuilders.Kihunter(new(3264, 272), Direction: EnemyVerticalDirection.Up, Side: EnemyHorizontalOrientation.Right));
 
-    internal static EmptyRoomEnemyPopulationDefinition EtecoonSuper { get; } = new();
-    internal static EmptyRoomEnemyPopulationDefinition DachoraEnergyRefill { get; } = new();
+    internal static EmptyRoomEnemyPopulationDefinition EtecoonSuper { get; } = new(nameof(EtecoonSuper));
+    internal static EmptyRoomEnemyPopulationDefinition DachoraEnergyRefill { get; } = new(nameof(DachoraEnergyRefill));
     internal static PlacedRoomEnemyPopulationDefinition SporeSpawnFarming { get; } = new(EnemyBuilders.Skree(new(3316, 480), Side: EnemyHorizontalOrientation.Left), EnemyBuilders.Skree(new(3200, 368)));
-    internal static EmptyRoomEnemyPopulationDefinition HopperEnergyTank { get; } = new();
+    internal static EmptyRoomEnemyPopulationDefinition HopperEnergyTank { get; } = new(nameof(HopperEnergyTank));
     internal static PlacedRoomEnemyPopulationDefinition BetaPowerBomb { get; } = new(EnemyBuilders.Reo(new(144, 368)));
     internal static PlacedRoomEnemyPopulationDefinition WaterwayEnergyTank { get; } = new(EnemyBuilders.Reo(new(320, 368)));
     /// <summary>
@@ -47,7 +47,7 @@ internal static partial class BrinstarRoomEnemyPopulationDefinitions
     internal static PlacedRoomEnemyPopulationDefinition NoobBridge { get; } =
         new(EnemyBuilders.Geemer(new(48, 272)), EnemyBuilders.Geemer(new(48, 816)), EnemyBuilders.Geemer(new(96, 304), Direction: EnemyVerticalDirection.Down), EnemyBuilders.Geemer(new(144, 304), Direction: EnemyVerticalDirection.Down), EnemyBuilders.Geemer(new(352, 240), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Geemer(new(464, 816), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Geemer(new(544, 816), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Geemer(new(640, 816), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Geemer(new(752, 176), Direction: EnemyVerticalDirection.Down), EnemyBuilders.Geemer(new(752, 816), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Geemer(new(3456, 336), Side: EnemyHorizontalOrientation.Left), EnemyBuilders.Skree(new(80, 816)), EnemyBuilders.Skree(new(656, 752)), EnemyBuilders.Skree(new(768, 752), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Skree(new(864, 752), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Skree(new(2576, 32), Direction: EnemyVerticalDirection.Down));
     internal static PlacedRoomEnemyPopulationDefinition MorphBallWhenZebesAwake { get; } = new(EnemyBuilders.Zeb(new(464, 480)), EnemyBuilders.Zeb(new(3408, 368)));
-    internal static EmptyRoomEnemyPopulationDefinition WarehouseSave { get; } = new();
+    internal static EmptyRoomEnemyPopulationDefinition WarehouseSave { get; } = new(nameof(WarehouseSave));
     internal static PlacedRoomEnemyPopulationDefinition MorphBallDefault { get; } =
         new(EnemyBuilders.Zeb(new(1248, 448)), EnemyBuilders.Zeb(new(1264, 224)), EnemyBuilders.Zeb(new(1520, 336), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Zeb(new(2096, 256), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zeb(new(2288, 656), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zeb(new(2528, 48), Direction: EnemyVerticalDirection.Down), EnemyBuilders.Zeb(new(2912, 752), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Zeb(new(3056, 144), Direction: EnemyVerticalDirection.Down), EnemyBuilders.Zeb(new(3264, 432), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zeb(new(3472, 752), Direction: EnemyVerticalDirection.Up));
     internal static PlacedRoomEnemyPopulationDefinition WarehouseZeela { get; } = new(EnemyBuilders.Zeela(new(3160, 160)), EnemyBuilders.Zeela(new(3160, 160)), EnemyBuilders.Zeela(new(3472, 848)));
@@ -56,22 +56,22 @@ internal static partial class BrinstarRoomEnemyPopulationDefinitions
     internal static PlacedRoomEnemyPopulationDefinition BlueBrinstarBoulders { get; } =
         new(EnemyBuilders.Zebbo(new(2352, 880), Side: EnemyHorizontalOrientation.Left), EnemyBuilders.Zebbo(new(2608, 400), Side: EnemyHorizontalOrientation.Left), EnemyBuilders.Zebbo(new(2944, 80), Side: EnemyHorizontalOrientation.Left), EnemyBuilders.Zebbo(new(3216, 80), Side: EnemyHorizontalOrientation.Left), EnemyBuilders.Zoa(new(256, 544), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(256, 880), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(1904, 544), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(3040, 880), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(3120, 128), Side: EnemyHorizontalOrientation.Right));
 
-    internal static EmptyRoomEnemyPopulationDefinition BillyMays { get; } = new();
-    internal static EmptyRoomEnemyPopulationDefinition BigPinkSaveRoom { get; } = new();
+    internal static EmptyRoomEnemyPopulationDefinition BillyMays { get; } = new(nameof(BillyMays));
+    internal static EmptyRoomEnemyPopulationDefinition BigPinkSaveRoom { get; } = new(nameof(BigPinkSaveRoom));
     internal static PlacedRoomEnemyPopulationDefinition BigPink { get; } =
         new(EnemyBuilders.Yard(new(800, 816)), EnemyBuilders.Yard(new(1056, 48)), EnemyBuilders.Yard(new(1600, 48)), EnemyBuilders.Yard(new(2176, 176)), EnemyBuilders.Yard(new(2176, 816)), EnemyBuilders.Yard(new(2384, 816)), EnemyBuilders.Yard(new(2400, 176)), EnemyBuilders.Yard(new(2576, 176)), EnemyBuilders.Yard(new(2784, 176)), EnemyBuilders.Yard(new(2784, 816)), EnemyBuilders.Yard(new(2992, 176)), EnemyBuilders.Yard(new(3216, 176)), EnemyBuilders.Zoa(new(848, 48), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(896, 544), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(960, 176), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(1248, 816)), EnemyBuilders.Zoa(new(1584, 48), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(2944, 816)), EnemyBuilders.Zoa(new(3344, 48)), EnemyBuilders.Zoa(new(3360, 336), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(3360, 816)));
 
-    internal static EmptyRoomEnemyPopulationDefinition EtecoonSave { get; } = new();
+    internal static EmptyRoomEnemyPopulationDefinition EtecoonSave { get; } = new(nameof(EtecoonSave));
     internal static PlacedRoomEnemyPopulationDefinition BelowSpazer { get; } =
         new(EnemyBuilders.Etecoon(new(2064, 304)), EnemyBuilders.Etecoon(new(2208, 608)), EnemyBuilders.Etecoon(new(2352, 304)), EnemyBuilders.Etecoon(new(2496, 608)), EnemyBuilders.Etecoon(new(3184, 608)));
 
-    internal static EmptyRoomEnemyPopulationDefinition GreenBrinstarSave { get; } = new();
-    internal static EmptyRoomEnemyPopulationDefinition Spazer { get; } = new();
+    internal static EmptyRoomEnemyPopulationDefinition GreenBrinstarSave { get; } = new(nameof(GreenBrinstarSave));
+    internal static EmptyRoomEnemyPopulationDefinition Spazer { get; } = new(nameof(Spazer));
     internal static PlacedRoomEnemyPopulationDefinition PinkBrinstarPowerBombs { get; } = new(EnemyBuilders.Zeela(new(448, 1040)), EnemyBuilders.Zeela(new(448, 1040)), EnemyBuilders.Zeela(new(480, 448)), EnemyBuilders.Zeela(new(640, 384)), EnemyBuilders.Zeela(new(704, 256)));
-    internal static EmptyRoomEnemyPopulationDefinition RedTowerRefill { get; } = new();
-    internal static EmptyRoomEnemyPopulationDefinition KraidRefill { get; } = new();
-    internal static EmptyRoomEnemyPopulationDefinition VariaSuit { get; } = new();
-    internal static EmptyRoomEnemyPopulationDefinition RedBrinstarSave { get; } = new();
+    internal static EmptyRoomEnemyPopulationDefinition RedTowerRefill { get; } = new(nameof(RedTowerRefill));
+    internal static EmptyRoomEnemyPopulationDefinition KraidRefill { get; } = new(nameof(KraidRefill));
+    internal static EmptyRoomEnemyPopulationDefinition VariaSuit { get; } = new(nameof(VariaSuit));
+    internal static EmptyRoomEnemyPopulationDefinition RedBrinstarSave { get; } = new(nameof(RedBrinstarSave));
     internal static PlacedRoomEnemyPopulationDefinition BlueBrinstarEnergyTankDefault { get; } = new(EnemyBuilders.Geemer(new(592, 816), Direction: EnemyVerticalDirection.Up));
     internal static PlacedRoomEnemyPopulationDefinition GreenBrinstarFirefleas { get; } = new(EnemyBuilders.Geemer(new(3232, 608), Direction: EnemyVerticalDirection.Down), EnemyBuilders.Geemer(new(3456, 800)));
     internal static PlacedRoomEnemyPopulationDefinition GreenBrinstarBeetoms { get; } = new(EnemyBuilders.Beetom(new(3408, 192)));
@@ -96,13 +96,13 @@ internal static partial class BrinstarRoomEnemyPopulationDefinitions
     internal static PlacedRoomEnemyPopulationDefinition GreenHillZone { get; } = new(EnemyBuilders.Skree(new(3568, 192)), EnemyBuilders.Skree(new(176, 368)), EnemyBuilders.Skree(new(240, 368)), EnemyBuilders.Skree(new(288, 608)), EnemyBuilders.Skree(new(352, 608)), EnemyBuilders.Skree(new(720, 192)));
     internal static PlacedRoomEnemyPopulationDefinition Dachora { get; } = new(EnemyBuilders.Owtch(new(2688, 192), Direction: EnemyVerticalDirection.Down), EnemyBuilders.Dachora(new(2496, 192), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Dachora(new(3232, 208), Side: EnemyHorizontalOrientation.Right));
     internal static PlacedRoomEnemyPopulationDefinition Hellway { get; } = new(EnemyBuilders.Chute(new(128, 912)), EnemyBuilders.Chute(new(400, 912)), EnemyBuilders.Owtch(new(784, 1296), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Owtch(new(992, 896), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Owtch(new(1088, 768), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Owtch(new(1312, 720), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Owtch(new(1472, 1088), Direction: EnemyVerticalDirection.Up));
-    internal static EmptyRoomEnemyPopulationDefinition FirstMissile { get; } = new();
+    internal static EmptyRoomEnemyPopulationDefinition FirstMissile { get; } = new(nameof(FirstMissile));
     /// <summary>
     /// Some Sidehopper and Sciser entries pass a palette Variant and others leave it out. The same
     /// enemy kind can therefore appear in more than one colour within a single room state.
     /// </summary>
     internal static PlacedRoomEnemyPopulationDefinition Kraid { get; } = new(EnemyBuilders.MiniMella(new(1200, 368)), EnemyBuilders.MiniMella(new(1408, 368), Direction: EnemyVerticalDirection.Down), EnemyBuilders.MiniMella(new(2640, 480)), EnemyBuilders.MiniMella(new(2768, 448), Direction: EnemyVerticalDirection.Down), EnemyBuilders.MiniMella(new(3440, 192), Direction: EnemyVerticalDirection.Down), EnemyBuilders.MiniMella(new(3520, 416)), EnemyBuilders.MiniMella(new(3536, 464)), EnemyBuilders.Snipper(new(2864, 144), Variant: EnemyFacetPalette.RedOrange), EnemyBuilders.Sciser(new(2800, 832), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Sciser(new(3344, 336), Variant: EnemyFacetPalette.Purple, Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Sciser(new(3392, 160), Variant: EnemyFacetPalette.Purple, Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Sidehopper(new(1520, 16), Variant: EnemyFacetPalette.RedOrange), EnemyBuilders.Sidehopper(new(2944, 224), Variant: EnemyFacetPalette.RedOrange), EnemyBuilders.Sidehopper(new(2944, 464), Variant: EnemyFacetPalette.RedOrange), EnemyBuilders.Sidehopper(new(3072, 400)), EnemyBuilders.Sidehopper(new(3136, 384)), EnemyBuilders.Sidehopper(new(3392, 48)), EnemyBuilders.Sidehopper(new(3424, 688)), EnemyBuilders.Sidehopper(new(3456, 416)));
-    internal static EmptyRoomEnemyPopulationDefinition BrinstarReserveTank { get; } = new();
+    internal static EmptyRoomEnemyPopulationDefinition BrinstarReserveTank { get; } = new(nameof(BrinstarReserveTank));
     internal static PlacedRoomEnemyPopulationDefinition XrayScope { get; } = new(EnemyBuilders.Holtz(new(464, 768)), EnemyBuilders.Holtz(new(1088, 496)), EnemyBuilders.Holtz(new(1360, 496)), EnemyBuilders.Zeb(new(1584, 1104), Direction: EnemyVerticalDirection.Up), EnemyBuilders.Zoa(new(2112, 576), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(2480, 256), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(3008, 576), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(3280, 272), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zoa(new(3504, 128)), EnemyBuilders.Zbot(new(1408, 1040), Side: EnemyHorizontalOrientation.Right), EnemyBuilders.Zbot(new(3536, 1312), Side: EnemyHorizontalOrientation.Right));
     internal static PlacedRoomEnemyPopulationDefinition AlphaPowerBomb { get; } = new(EnemyBuilders.Holtz(new(2032, 368)), EnemyBuilders.Holtz(new(2256, 368)), EnemyBuilders.Holtz(new(2480, 368)));
     internal static PlacedRoomEnemyPopulationDefinition KraidEyeDoor { get; } = new(EnemyBuilders.KraidEye(new(80, 160)));

@@ -14,19 +14,19 @@ internal abstract partial record StationOperationPhase
 
     internal static StationOperationPhase AwaitingMapUnpause { get; } = new AwaitingMapUnpausePhase();
 
-    private sealed partial record IdlePhase
+    private sealed partial record IdlePhase : StationOperationPhase
     {
     }
 
-    private sealed partial record AwaitingMapUnpausePhase
+    private sealed partial record AwaitingMapUnpausePhase : StationOperationPhase
     {
     }
 
-    internal sealed partial record InUse(StationAccessUse Use)
+    internal sealed partial record InUse(StationAccessUse Use) : StationOperationPhase
     {
     }
 
-    internal sealed partial record TouchAccepted(StationAccessUse Use)
+    internal sealed partial record TouchAccepted(StationAccessUse Use) : StationOperationPhase
     {
     }
 }

@@ -36,7 +36,7 @@ internal sealed partial class RoomObjectPopulationLoader(
                 // Grid and off-grid sites convert the block differently; an out-of-range block is
                 // rethrown as InvalidDataException naming population, index, kind, block, site and
                 // setup, with the first error kept as inner.
-                block = placement.Site == RoomObjectSite.Grid
+                block = placement.Site == RoomObjectSite.RoomGrid
                     ? room.Level.GridBlock(placement.Block)
                     : room.Level.BlockOffTheGrid(placement.Block);
             }

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Fx;
 
 public sealed partial class RoomFxSelection : IStateGraphNode
 {
-    public RoomFxSelection(DoorRoomEffect[] doorEffects, RoomEffectDefinition defaultEffect)
+    public RoomFxSelection(DoorRoomEffect[] doorEffects, RoomEffectDefinition? defaultEffect)
     {
         // The array is copied, so later changes to the caller's array don't alter the selection.
         DoorEffects = Array.AsReadOnly(Ensure.NotNull(doorEffects, nameof(doorEffects)).ToArray());

@@ -61,12 +61,6 @@ internal sealed partial class EyeDoorEyeObject : SequencedRoomObject<EyeDoorSegm
     internal int HitCounter { get; set; }
     internal bool TakesShots { get; set; }
 
-    internal EyeDoorEyeObject(EyeDoorOrientation orientation, PlacedDoor door) : base(EyeDoorSequenceDefinitions.Segments)
-    {
-        Orientation = orientation;
-        Door = Ensure.NotNull(door, nameof(door));
-    }
-
     /// <summary>
     /// Plays nothing yet: its first update ends the empty sequence in the Placed phase, and the
     /// looking begins.

@@ -5,26 +5,26 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 /// Room-side data needed by the polymorphic station access components.
 [StateGraph]
 internal sealed partial record StationAccessRule([property: StateGraph("Kind",
-    ArgumentName = nameof(Kind)
+    ArgumentName = nameof(StationAccessRule.Kind)
 )] StationKind Kind,
     /// Horizontal blocks from the station edge to body content on the right.
     [property: StateGraph("RightOffset",
-        ArgumentName = nameof(RightOffset)
+        ArgumentName = nameof(StationAccessRule.RightOffset)
     )] int RightOffset,
     [property: StateGraph("LeftOffset",
-        ArgumentName = nameof(LeftOffset)
+        ArgumentName = nameof(StationAccessRule.LeftOffset)
     )] int LeftOffset,
     [property: StateGraph("Animation",
-        ArgumentName = nameof(Animation)
+        ArgumentName = nameof(StationAccessRule.Animation)
     )] StationAnimation Animation,
     [property: StateGraph("AcquiredAnimation",
-        ArgumentName = nameof(AcquiredAnimation)
+        ArgumentName = nameof(StationAccessRule.AcquiredAnimation)
     )] StationAnimation? AcquiredAnimation,
     [property: StateGraph("CompletedMessage",
-        ArgumentName = nameof(CompletedMessage)
+        ArgumentName = nameof(StationAccessRule.CompletedMessage)
     )] GameplayMessageId CompletedMessage,
     [property: StateGraph("Reward",
-        ArgumentName = nameof(Reward)
+        ArgumentName = nameof(StationAccessRule.Reward)
     )] StationReward Reward
 ) : IStateGraphNode {
     /// <summary>

@@ -60,9 +60,9 @@ internal static partial class StationAccessTimingDefinitions {
 [StateGraph]
 internal readonly partial record struct StationAccessUse(
     [property: StateGraph("Block",
-        ArgumentName = nameof(Block)
+        ArgumentName = nameof(StationAccessUse.Block)
     )] Position16<RoomBlocks> Block,
     [property: StateGraph("Access",
-        ArgumentName = nameof(Access)
+        ArgumentName = nameof(StationAccessUse.Access)
     )] StationAccess Access
 ) : IStateGraphNode;

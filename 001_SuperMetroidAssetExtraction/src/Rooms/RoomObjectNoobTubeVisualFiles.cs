@@ -32,10 +32,10 @@ public static partial class RoomObjectNoobTubeVisualFiles
     private static IEnumerable<NoobTubeDraw> Draws()
     {
         yield return NoobTubeDraw.Intact;
-        yield return NoobTubeDraw.GlassCracking;
+        yield return NoobTubeDraw.Cracking;
         yield return NoobTubeDraw.Opened;
-        yield return NoobTubeDraw.TopRowsOpened;
-        yield return NoobTubeDraw.LowerRowsOpened;
+        yield return NoobTubeDraw.UpperRowsOpen;
+        yield return NoobTubeDraw.LowerRowsOpen;
     }
 
     internal static RoomObjectDrawLists.DrawList DrawListOf(RoomObjectDraw draw)
@@ -57,14 +57,14 @@ public static partial class RoomObjectNoobTubeVisualFiles
         RoomObjectShapeRun wholeFrame = RoomObjectShapeRun.Row(new(0, 0), 1);
         var runs = RoomObjectDrawIdentity.FrameOf<NoobTubeDraw>(request, "n00b tube") switch
         {
-            NoobTubeDraw.Intact or NoobTubeDraw.GlassCracking or NoobTubeDraw.Opened =>
+            NoobTubeDraw.Intact or NoobTubeDraw.Cracking or NoobTubeDraw.Opened =>
             [
                 wholeFrame,
             ],
 
-            NoobTubeDraw.TopRowsOpened => TubeRows(0, 1, 2),
+            NoobTubeDraw.UpperRowsOpen => TubeRows(0, 1, 2),
 
-            NoobTubeDraw.LowerRowsOpened =>
+            NoobTubeDraw.LowerRowsOpen =>
             [
                 wholeFrame,
                 .. TubeRows(3, 4, 5),
@@ -92,10 +92,10 @@ public static partial class RoomObjectNoobTubeVisualFiles
         => frame switch
         {
             NoobTubeDraw.Intact => "intact",
-            NoobTubeDraw.GlassCracking => "cracking",
+            NoobTubeDraw.Cracking => "cracking",
             NoobTubeDraw.Opened => "opened",
-            NoobTubeDraw.TopRowsOpened => "upper-rows-open",
-            NoobTubeDraw.LowerRowsOpened => "lower-rows-open",
+            NoobTubeDraw.UpperRowsOpen => "upper-rows-open",
+            NoobTubeDraw.LowerRowsOpen => "lower-rows-open",
             _ => throw new InvalidOperationException($"Undefined NoobTubeDraw {frame}."),
         };
 

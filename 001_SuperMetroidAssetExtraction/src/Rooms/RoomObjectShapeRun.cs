@@ -61,15 +61,15 @@ internal readonly partial record struct RoomObjectShapeRun(
     }
 
     /// <summary>
-    /// TwoRows is two rows of two, at second component 0 and 1, forming a 2x2 square. Any
+    /// Square is two rows of two, at second component 0 and 1, forming a 2x2 square. Any
     /// arrangement not listed throws.
     /// </summary>
     internal static RoomObjectShapeRun[] Arrangement(BlockArrangement layout) => layout switch
     {
         BlockArrangement.Single => [Row(new Offset16<RoomBlocks>(0, 0), 1)],
-        BlockArrangement.LeftRight => [Row(new Offset16<RoomBlocks>(0, 0), 2)],
-        BlockArrangement.Stacked => [Column(new Offset16<RoomBlocks>(0, 0), 2)],
-        BlockArrangement.TwoRows => [Row(new Offset16<RoomBlocks>(0, 0), 2), Row(new Offset16<RoomBlocks>(0, 1), 2)],
+        BlockArrangement.Horizontal => [Row(new Offset16<RoomBlocks>(0, 0), 2)],
+        BlockArrangement.Vertical => [Column(new Offset16<RoomBlocks>(0, 0), 2)],
+        BlockArrangement.Square => [Row(new Offset16<RoomBlocks>(0, 0), 2), Row(new Offset16<RoomBlocks>(0, 1), 2)],
         _ => throw new InvalidOperationException($"Undefined shot-block arrangement {layout}."),
     };
 

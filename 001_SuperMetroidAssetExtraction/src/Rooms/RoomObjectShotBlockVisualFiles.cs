@@ -75,13 +75,13 @@ public static partial class RoomObjectShotBlockVisualFiles
             foreach (var stage in BreakupStages)
             {
                 yield return ShotBlockObjectDraws.Breakup(BlockArrangement.Single, stage);
-                yield return ShotBlockObjectDraws.Breakup(BlockArrangement.LeftRight, stage);
-                yield return ShotBlockObjectDraws.Breakup(BlockArrangement.Stacked, stage);
-                yield return ShotBlockObjectDraws.Breakup(BlockArrangement.TwoRows, stage);
+                yield return ShotBlockObjectDraws.Breakup(BlockArrangement.Horizontal, stage);
+                yield return ShotBlockObjectDraws.Breakup(BlockArrangement.Vertical, stage);
+                yield return ShotBlockObjectDraws.Breakup(BlockArrangement.Square, stage);
             }
-            yield return ShotBlockObjectDraws.Restoration(BlockArrangement.LeftRight);
-            yield return ShotBlockObjectDraws.Restoration(BlockArrangement.Stacked);
-            yield return ShotBlockObjectDraws.Restoration(BlockArrangement.TwoRows);
+            yield return ShotBlockObjectDraws.Restoration(BlockArrangement.Horizontal);
+            yield return ShotBlockObjectDraws.Restoration(BlockArrangement.Vertical);
+            yield return ShotBlockObjectDraws.Restoration(BlockArrangement.Square);
         }
     }
 }

@@ -29,13 +29,13 @@ public static partial class RoomObjectTourianAccessVisualFiles
         get
         {
             // This order is the manifest order, five entries: the sealed row, the crumble in stage
-            // order Whole, Coarse, Missing, then the Metroid door.
+            // order Rock, Pieces, Dust, then the Metroid door.
             List<RoomObjectDrawLists.DrawList> lists =
             [
-                Compile(TourianAccessDraw.Sealed),
+                Compile(TourianAccessDraw.EmptyRow),
             ];
             lists.AddRange(CrumbleStages.Select(CompileCrumble));
-            lists.Add(Compile(TourianAccessDraw.MetroidDoor));
+            lists.Add(Compile(TourianAccessDraw.Clear));
             return [.. lists];
         }
     }
@@ -74,7 +74,7 @@ public static partial class RoomObjectTourianAccessVisualFiles
     }
 
     /// <summary>
-    /// Row counts come from RowCounts, which lists only Sealed and MetroidDoor.
+    /// Row counts come from RowCounts, which lists only EmptyRow and Clear.
     /// </summary>
     internal static RoomObjectDrawLists.DrawList Compile(TourianAccessDraw draw) =>
         Compile(
@@ -104,7 +104,7 @@ public static partial class RoomObjectTourianAccessVisualFiles
                 $"Tourian access frame {request} has no shape.");
         }
 
-        // Every row is a run of four cells at column 0. Sealed is 1×4 = 4 cells, and MetroidDoor
+        // Every row is a run of four cells at column 0. EmptyRow is 1×4 = 4 cells, and Clear
         // is 6×4 = 24 cells on rows 0 to 5.
         return RoomObjectShapeRun.DrawList(
             request,
@@ -117,13 +117,13 @@ public static partial class RoomObjectTourianAccessVisualFiles
     /// The crumble's three stages, in order.
     /// </summary>
     private static readonly BlockBreakupStage[] CrumbleStages =
-        [BlockBreakupStage.Whole, BlockBreakupStage.Coarse, BlockBreakupStage.Missing];
+        [BlockBreakupStage.Rock, BlockBreakupStage.Pieces, BlockBreakupStage.Dust];
 
     private static readonly IReadOnlyDictionary<TourianAccessDraw, int> RowCounts =
         new Dictionary<TourianAccessDraw, int>
         {
-            [TourianAccessDraw.Sealed] = 1,
-            [TourianAccessDraw.MetroidDoor] = 6,
+            [TourianAccessDraw.EmptyRow] = 1,
+            [TourianAccessDraw.Clear] = 6,
         };
 
     /// <summary>

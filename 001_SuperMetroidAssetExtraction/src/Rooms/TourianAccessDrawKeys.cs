@@ -7,8 +7,8 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// <summary>
 /// The installed draw-key table for <see cref="TourianAccessDraw"/>: the
 /// per-shape identity keys (<c>crumble-empty-row</c> for
-/// <see cref="TourianAccessDraw.CrumbleEmptyRow"/>, <c>clear-six-rows</c> for
-/// <see cref="TourianAccessDraw.ClearSixRows"/>).
+/// <see cref="TourianAccessDraw.EmptyRow"/>, <c>clear-six-rows</c> for
+/// <see cref="TourianAccessDraw.Clear"/>).
 /// </summary>
 internal static partial class TourianAccessDrawKeys
 {
@@ -33,7 +33,7 @@ internal static partial class TourianAccessDrawKeys
     internal static InstalledKeys<TourianAccessDraw> Installed { get; } =
         new(new Dictionary<TourianAccessDraw, string>
         {
-            [TourianAccessDraw.CrumbleEmptyRow] = "crumble-empty-row",
-            [TourianAccessDraw.ClearSixRows] = "clear-six-rows",
+            [TourianAccessDraw.EmptyRow] = "crumble-empty-row",
+            [TourianAccessDraw.Clear] = "clear-six-rows",
         });
 }

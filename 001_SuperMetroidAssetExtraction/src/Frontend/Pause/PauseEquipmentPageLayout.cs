@@ -67,7 +67,7 @@ internal static partial class PauseEquipmentPageLayout
             reserveUi.ApplyLabel(screen.AsSpan(), PauseReserveLabel.ReserveTank, LabelAttributes.Replace);
             // A disabled gauge shows only the Mode and tank labels. Auto or Manual is added on top
             // only for the other modes.
-            if (reserve.Mode != ReserveTankMode.Disabled)
+            if (reserve.Mode != ReserveTankMode.None)
             {
                 reserveUi.ApplyLabel(
                     screen.AsSpan(),
@@ -352,7 +352,7 @@ internal static partial class PauseEquipmentPageLayout
                         page.AfterReserve));
             // The tank picture is emitted once, right after the Disabled mode picture. That
             // placement fixes its position in the manifest order.
-            if (mode == ReserveTankMode.Disabled)
+            if (mode == ReserveTankMode.None)
             {
                 yield return new NamedScreenPicture<PageParts>("Pause.Equipment.Reserve.Tank",
                         page => page.Part(
@@ -378,7 +378,7 @@ internal static partial class PauseEquipmentPageLayout
                 yield return new NamedScreenPicture<PageParts>(name,
                         page => page.Part(
                             name,
-                            LayOut(page.Maps, Reference with { Reserve = new ShownReserveDisplay(ReserveTankMode.Disabled, shown) }),
+                            LayOut(page.Maps, Reference with { Reserve = new ShownReserveDisplay(ReserveTankMode.None, shown) }),
                             [page.Maps.Pause.ReserveUi.DigitCell(digitPlace)],
                             page.AfterReserve));
             }

@@ -275,8 +275,8 @@ public static partial class RoomBlockSheetFiles
         return new InstalledRoomArtwork(
             tilesets.ToDictionary(tileset => tileset, blocks),
             manifest.Sizes.ToDictionary(entry => entry.Key, background, StringComparer.Ordinal),
-            writtenSheets(WrittenPictureLayer.Backdrop),
-            writtenSheets(WrittenPictureLayer.Overlay),
+            writtenSheets(WrittenPictureLayer.WrittenOverRoom),
+            writtenSheets(WrittenPictureLayer.FxOverlay),
             tilesets.ToDictionary(tileset => tileset, hud),
             tilesets.ToDictionary(tileset => tileset, messageBox),
             floors.Tilesets.Select(floor).ToDictionary(floor => floor.Tileset));
@@ -311,7 +311,7 @@ public static partial class RoomBlockSheetFiles
             // Only an overlay sheet is required per tileset. A tileset whose rooms show no overlay
             // effect still needs one, possibly with no pictures.
             var sheet = written.Sheets.FirstOrDefault(
-                sheet => sheet.Layer == WrittenPictureLayer.Overlay && sheet.Tileset == name)
+                sheet => sheet.Layer == WrittenPictureLayer.FxOverlay && sheet.Tileset == name)
                 ?? throw new InvalidDataException(
                     $"Written picture manifest {writtenPath} names no effect overlay picture sheet of {name}, whose rooms show one.");
             var pictures = sheet.Pictures;

@@ -68,11 +68,11 @@ internal static partial class WrittenPictureSheetComposer
         // tile word is painted only from what is bound or loaded directly.
         IReadOnlyList<AppearanceOption> options = uploads.ArenaLoad is null ? uploads.Options : [];
 
-        var pictures = Compose(inputs, tileset, WrittenPictureSheet.NameOf(WrittenPictureLayer.TileWords, tileset), SpriteImageColours.FourBppBackground,
+        var pictures = Compose(inputs, tileset, WrittenPictureSheet.NameOf(WrittenPictureLayer.WrittenOverRoom, tileset), SpriteImageColours.FourBppBackground,
             new WrittenPictureSheetComposer.WrittenSubjects(subjects, [], []),
             new WrittenPictureSheetComposer.WrittenOptions(new AppearanceOptions(options), BgCharacterSet.Tiles, uploads.WordUploads, Ensure.NotNull(content)),
             WritersColours(ordered, RoomStaticPaletteImage.Colours(inputs.Palettes.Get(tileset.Palette))));
-        return new ComposedWrittenPictureSheet(WrittenPictureLayer.TileWords, tileset, pictures.Sheet, pictures.Inputs);
+        return new ComposedWrittenPictureSheet(WrittenPictureLayer.WrittenOverRoom, tileset, pictures.Sheet, pictures.Inputs);
     }
 
     /// <summary>The colours the writers' shared sheet shows; every writer has to show the same ones.</summary>
@@ -109,10 +109,10 @@ internal static partial class WrittenPictureSheetComposer
 
         var subjects = uploads.FxTypes.OrderBy(EffectOrder.PlaceOf).SelectMany(type => EffectSubjects(type,
             BackgroundTileWords.ToWords(inputs.Maps.RoomFxPages.Resolve(type).Span))).ToList();
-        var pictures = Compose(inputs, tileset, WrittenPictureSheet.NameOf(WrittenPictureLayer.RoomEffect, tileset), SpriteImageColours.TwoBppBackground,
+        var pictures = Compose(inputs, tileset, WrittenPictureSheet.NameOf(WrittenPictureLayer.FxOverlay, tileset), SpriteImageColours.TwoBppBackground,
             new WrittenPictureSheetComposer.WrittenSubjects(subjects, [], []), Bg3Options(tileset, uploads),
             RoomStaticPaletteImage.Colours(inputs.Palettes.Get(tileset.Palette)));
-        return new ComposedWrittenPictureSheet(WrittenPictureLayer.RoomEffect, tileset, pictures.Sheet, pictures.Inputs);
+        return new ComposedWrittenPictureSheet(WrittenPictureLayer.FxOverlay, tileset, pictures.Sheet, pictures.Inputs);
     }
 
     /// <summary>

@@ -57,7 +57,7 @@ internal static partial class DynamicCollectibleGraphics
             InWorldCollectibleKind.IceBeam => RoomObjectDynamicCollectibleGraphicsDefinitions.ItemGraphic.IceBeam,
             InWorldCollectibleKind.WaveBeam => RoomObjectDynamicCollectibleGraphicsDefinitions.ItemGraphic.WaveBeam,
             InWorldCollectibleKind.PlasmaBeam => RoomObjectDynamicCollectibleGraphicsDefinitions.ItemGraphic.PlasmaBeam,
-            InWorldCollectibleKind.Spazer => RoomObjectDynamicCollectibleGraphicsDefinitions.ItemGraphic.Spazer,
+            InWorldCollectibleKind.SpazerBeam => RoomObjectDynamicCollectibleGraphicsDefinitions.ItemGraphic.Spazer,
             InWorldCollectibleKind.ReserveTank => RoomObjectDynamicCollectibleGraphicsDefinitions.ItemGraphic.ReserveTank,
             var invalid => throw new InvalidDataException($"Permanent-item kind {invalid} has no dynamic graphics upload.")
         };
@@ -86,7 +86,7 @@ internal static partial class DynamicCollectibleGraphics
                 InWorldCollectibleKind.ScrewAttack or InWorldCollectibleKind.SpaceJump or
                 InWorldCollectibleKind.MorphBall or
                 InWorldCollectibleKind.GrappleBeam or
-                InWorldCollectibleKind.SpeedBooster or InWorldCollectibleKind.Spazer or InWorldCollectibleKind.ReserveTank => 0,
+                InWorldCollectibleKind.SpeedBooster or InWorldCollectibleKind.SpazerBeam or InWorldCollectibleKind.ReserveTank => 0,
             var invalid => throw new InvalidOperationException($"Undefined InWorldCollectibleKind {invalid}.")
         };
     }

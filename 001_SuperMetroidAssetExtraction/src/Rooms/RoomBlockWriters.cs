@@ -74,7 +74,7 @@ internal static partial class RoomBlockWriters
     private static Func<InventoriedRoomState, bool> ShotBlockFrameWrittenIn(RoomObjectDraw draw) => draw switch
     {
         RoomObjectFrameDraw<ShotBlockObjectDraws.RestorationDraw> => state => state.HoldsRespawningShotBlocks,
-        RoomObjectFrameDraw<ShotBlockObjectDraws.BreakupDraw> => state => state.HoldsBreakingBlocks || state.PlacesCollectible((_, presentation) => presentation == CollectiblePresentation.InShotBlock)
+        RoomObjectFrameDraw<ShotBlockObjectDraws.BreakupDraw> => state => state.HoldsBreakingBlocks || state.PlacesCollectible((_, presentation) => presentation == CollectiblePresentation.ShotBlock)
                                                                       || state.Enemies.Contains(SuperMetroid.Core.Enemies.EnemyDefinitionId.ImperialPirate_KillableShotBlock)
                                                                       || state.Enemies.Contains(SuperMetroid.Core.Enemies.EnemyDefinitionId.ChozoStatue_KillableShotBlock),
         _ => throw new InvalidDataException($"Shot-block frame {draw} is not a shot block's breakup or restoration.")
@@ -198,7 +198,7 @@ internal static partial class RoomBlockWriters
             case RoomObjectCollectibleDrawDefinitions.DrawGroup.Hidden:
                 return state => state.PlacesCollectible((_, presentation) => presentation == CollectiblePresentation.Encased);
             case RoomObjectCollectibleDrawDefinitions.DrawGroup.InShotBlock:
-                return state => state.PlacesCollectible((_, presentation) => presentation == CollectiblePresentation.InShotBlock);
+                return state => state.PlacesCollectible((_, presentation) => presentation == CollectiblePresentation.ShotBlock);
             case RoomObjectCollectibleDrawDefinitions.DrawGroup.Tank:
                 // Single throws unless exactly one tank look has this frame as its primary or
                 // alternate. Each tank frame therefore maps to exactly one collectible kind,

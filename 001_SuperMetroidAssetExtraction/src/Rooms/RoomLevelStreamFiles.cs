@@ -38,7 +38,7 @@ public static partial class RoomLevelStreamFiles
     private static readonly ImmutableArray<RoomCollisionType> CollisionKinds = [.. RoomCollisionTypeKeys.Installed.ByIdentity.Keys];
 
     /// <summary>The mirroring codes, in the order the core names them.</summary>
-    private static readonly ImmutableArray<BlockMirroring> MirroringCodes = ImmutableArray.Create(BlockMirroring.Same, BlockMirroring.Horizontal, BlockMirroring.Vertical, BlockMirroring.Both);
+    private static readonly ImmutableArray<BlockMirroring> MirroringCodes = ImmutableArray.Create(BlockMirroring.None, BlockMirroring.Horizontal, BlockMirroring.Vertical, BlockMirroring.Both);
 
     /// <summary>The levels' slope shapes, in the order the document names them.</summary>
     private static readonly IReadOnlyList<SlopeShape> SlopeShapes = RoomLevelSourceDefinitions.SlopeShapes;
@@ -355,7 +355,7 @@ public static partial class RoomLevelStreamFiles
             ?? throw new InvalidDataException($"Appearance code {code} names neither a block nor nothing.");
         var appearance = shown switch
         {
-            Shown.Block => RoomBlockAppearance.Of(reader.ReadUInt16(), BlockMirroring.Same),
+            Shown.Block => RoomBlockAppearance.Of(reader.ReadUInt16(), BlockMirroring.None),
             Shown.Nothing => RoomBlockAppearance.Nothing,
             _ => throw new InvalidDataException($"Appearance code {code} names neither a block nor nothing.")
         };

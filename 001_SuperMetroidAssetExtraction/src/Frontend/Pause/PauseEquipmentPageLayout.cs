@@ -41,7 +41,7 @@ internal static partial class PauseEquipmentPageLayout
             PauseEquipmentLabelState state = page.Label(control.Label).State;
             // A missing label adds to neither set. Any other state counts toward the ever sets,
             // and only NotCollected also counts toward the drawn sets.
-            if (state == PauseEquipmentLabelState.Missing)
+            if (state == PauseEquipmentLabelState.Blank)
             {
                 continue;
             }
@@ -401,9 +401,9 @@ internal static partial class PauseEquipmentPageLayout
     /// Hyper Beam, the first suit and boots, no reserve display, and no arrow.</summary>
     internal static ShownEquipmentPage Reference { get; } = new(
         [.. PauseEquipmentControls.Upgrades.Select(
-            control => new ShownEquipmentLabel(control.Label, PauseEquipmentLabelState.Missing))],
+            control => new ShownEquipmentLabel(control.Label, PauseEquipmentLabelState.Blank))],
         hyperBeam: false,
-        new PauseWireframe(PauseWireframeSuit.Power, PauseWireframeBoots.None),
+        new PauseWireframe(PauseWireframeSuit.Base, PauseWireframeBoots.Base),
         reserve: null,
         ShownReserveArrow.None);
 }

@@ -26,10 +26,10 @@ static partial class PauseSheetFrameOrder
     /// </summary>
     internal static readonly IReadOnlyList<PauseWireframe> Wireframes =
     [
-        new(PauseWireframeSuit.Hidden, PauseWireframeBoots.Hidden),
-        new(PauseWireframeSuit.Hidden, PauseWireframeBoots.Shown),
-        new(PauseWireframeSuit.Shown, PauseWireframeBoots.Hidden),
-        new(PauseWireframeSuit.Shown, PauseWireframeBoots.Shown),
+        new(PauseWireframeSuit.Base, PauseWireframeBoots.Base),
+        new(PauseWireframeSuit.Base, PauseWireframeBoots.HiJump),
+        new(PauseWireframeSuit.Varia, PauseWireframeBoots.Base),
+        new(PauseWireframeSuit.Varia, PauseWireframeBoots.HiJump),
     ];
 
     internal static readonly IReadOnlyList<ReserveTankMode> ReserveModes = Ensure.EveryMemberOnce<ReserveTankMode>(

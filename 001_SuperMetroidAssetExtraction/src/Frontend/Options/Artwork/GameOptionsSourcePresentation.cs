@@ -144,7 +144,7 @@ public sealed partial class GameOptionsSourcePresentation : IStateGraphNode
             {
                 // Controller-label previews are all drawn on the English controller-configuration
                 // page.
-                BackgroundTile[] labelPage = CreatePage(GameOptionsScreen.Settings(GameOptionsPage.ControllerConfiguration, TextLanguage.English));
+                BackgroundTile[] labelPage = CreatePage(GameOptionsScreen.Settings(GameOptionsPage.Controller, TextLanguage.English));
                 ApplyControllerLabel(labelPage, action, button);
                 yield return ScreenPictureSubject.Cells(
                     GameOptionsNames.ControllerLabelFrame(action, button),
@@ -193,7 +193,7 @@ public sealed partial class GameOptionsSourcePresentation : IStateGraphNode
     IEnumerable<int> DynamicCells(GameOptionsScreen tilemap) => tilemap.Page switch
     {
         GameOptionsPage.Settings => LanguageCells(),
-        GameOptionsPage.ControllerConfiguration => GameOptionsPageRows.ControllerActions.SelectMany(action => ControllerLabelCells(action).Select(cell => cell.PageCell)),
+        GameOptionsPage.Controller => GameOptionsPageRows.ControllerActions.SelectMany(action => ControllerLabelCells(action).Select(cell => cell.PageCell)),
         GameOptionsPage.Special => GameOptionsPresentationFormat.Toggles.SelectMany(toggle => ToggleChoiceCells(toggle, GameOptionsToggleState.Enabled).Concat(ToggleChoiceCells(toggle, GameOptionsToggleState.Disabled))),
         _ => throw new ArgumentOutOfRangeException(nameof(tilemap), tilemap, "Undefined options page.")
     };

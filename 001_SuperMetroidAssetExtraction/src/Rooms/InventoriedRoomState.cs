@@ -63,22 +63,22 @@ internal sealed partial record InventoriedRoomState(
     internal bool HoldsBombBlocks => Terrain.Any(block => block.Collision is RoomCollisionType.Block or RoomCollisionType.SlopeDown && BombableReactions.IsBreak(block.Behavior.Bombable));
 
     /// A placed crumble block the player's own weight brings down.
-    internal bool HoldsCrumbleBlocks => Terrain.Any(block => block.Collision == RoomCollisionType.SolidEnemyBreakable && block.Behavior.TryGetContactCrumble(out _));
+    internal bool HoldsCrumbleBlocks => Terrain.Any(block => block.Collision == RoomCollisionType.SpecialBlock && block.Behavior.TryGetContactCrumble(out _));
 
     /// A placed block the speed booster breaks, or a block that reveals one.
-    internal bool HoldsSpeedBoosterBlocks => Terrain.Any(block => (block.Collision == RoomCollisionType.SolidEnemyBreakable && (SpeedBoosterBlocks.TryResolve(block.Behavior, out _) || block.Behavior.Special is { } special && BombSpecialBlockReactions.ChangeFor(special) == SpeedBoosterBlockObjectDefinitions.BombReveal)) || RoomBlockKind.TryOf(block.Collision, block.Behavior, out var kind) && kind is RoomBlockKind.SpecialAir { Reaction: var air } && SpecialAirReactions.CollisionOf(air).IsSpeedBlock);
+    internal bool HoldsSpeedBoosterBlocks => Terrain.Any(block => (block.Collision == RoomCollisionType.SpecialBlock && (SpeedBoosterBlocks.TryResolve(block.Behavior, out _) || block.Behavior.Special is { } special && BombSpecialBlockReactions.ChangeFor(special) == SpeedBoosterBlockObjectDefinitions.BombReveal)) || RoomBlockKind.TryOf(block.Collision, block.Behavior, out var kind) && kind is RoomBlockKind.SpecialAir { Reaction: var air } && SpecialAirReactions.CollisionOf(air).IsSpeedBlock);
 
     /// A placed block the grappling beam breaks.
     internal bool HoldsBreakableGrappleBlocks => Terrain.Any(block => block.Collision == RoomCollisionType.Grapple && block.Behavior.Grapple is GrappleReaction.Break or GrappleReaction.OnlyBreak);
 
     /// A placed blue door cap facing the given way.
-    internal bool HoldsBlueDoorCap(ColoredDoorOrientation facing) => Terrain.Concat(StraddledShots).Any(block => block.Collision is RoomCollisionType.SolidShootable or RoomCollisionType.SolidShootableEnemyBreakable && block.Behavior.TryGetBlueDoorOrientation(out var orientation) && orientation == facing);
+    internal bool HoldsBlueDoorCap(ColoredDoorOrientation facing) => Terrain.Concat(StraddledShots).Any(block => block.Collision is RoomCollisionType.ShootableBlock && block.Behavior.TryGetBlueDoorOrientation(out var orientation) && orientation == facing);
 
     /// A placed block that triggers a downward gate.
     internal bool HoldsDownwardGateTriggers => Terrain.Concat(StraddledShots).Any(block => block.Behavior.TryGetDownwardGateTrigger(out _));
 
     /// The escape room's animal wall.
-    internal bool HoldsEscapeAnimalWall => Terrain.Contains(new(RoomCollisionType.SolidShootableEnemyBreakable, EscapeAnimalWallDefinitions.ReactionBehavior));
+    internal bool HoldsEscapeAnimalWall => Terrain.Contains(new(RoomCollisionType.ShootableBlock, EscapeAnimalWallDefinitions.ReactionBehavior));
 
     /// A placed special air block holding a plant.
     internal bool HoldsSamusEaterPlants => Terrain.Any(block => RoomBlockKind.TryOf(block.Collision, block.Behavior, out var kind) && kind is RoomBlockKind.SpecialAir { Reaction: var air } && SpecialAirReactions.InsideOf(air).Plant is not null);
@@ -152,7 +152,7 @@ internal sealed partial record InventoriedRoomState(
     /// Only shootable collision types qualify. A behavior with no shot reaction is never selected.
     /// </summary>
     private static bool SelectsShotBlock(RoomTerrainReaction block, HashSet<ShotBlockReaction> kinds) =>
-        block.Collision is RoomCollisionType.SolidShootable or RoomCollisionType.SolidShootableEnemyBreakable && ShotBlockReactions.Of(block.Behavior.Shootable) is { } kind && kinds.Contains(kind);
+        block.Collision is RoomCollisionType.ShootableBlock && ShotBlockReactions.Of(block.Behavior.Shootable) is { } kind && kinds.Contains(kind);
 
     internal static InventoriedRoomState Of(RoomDefinition room, RoomStateSettings state, RoomLevelArtwork level, InstalledRoomLevel terrain, IReadOnlySet<RoomTerrainReaction> straddledShots, IEnumerable<DoorDefinition> entrances)
     {

@@ -107,7 +107,7 @@ internal static partial class RoomLevelStreamDecoder
                 var block = RoomLevelWordCodec.Decode(
                     BinaryPrimitives.ReadUInt16LittleEndian(stream[(2 + index * 2)..]));
                 // Only door blocks carry a door-list index in their behaviour byte.
-                if (block.Collision != RoomCollisionType.DoorCollision)
+                if (block.Collision != RoomCollisionType.DoorBlock)
                     continue;
                 links.Add(grid.CellAtRowMajorIndex(index),
                     RoomBlockBehaviorCodec.DoorLinkOf(stream[behaviorOffset + index]));
@@ -145,7 +145,7 @@ internal static partial class RoomLevelStreamDecoder
         private static RoomBlockBehavior InstalledBehavior(
             RoomLevelId level, int index, RoomCollisionType kind, int value, IReadOnlyCollection<AreaId> areas)
         {
-            if (kind == RoomCollisionType.DoorCollision)
+            if (kind == RoomCollisionType.DoorBlock)
                 return RoomBlockBehavior.None;
             if (BlockReactionFamilies.Of(kind) is not { } family)
                 return RoomBlockBehaviorCodec.Decode(value);

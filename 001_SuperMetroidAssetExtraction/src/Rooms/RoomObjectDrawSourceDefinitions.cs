@@ -252,15 +252,15 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static readonly SnesAddress ShotBlockRestoreSquare = new SnesAddress(Bank, 42123);
 
     /// <summary>
-    /// Stages are 6 bytes apart. Fresh uses 37735, the same offset as MaridiaElevatubeBlock, so an
+    /// Stages are 6 bytes apart. Rock uses 37735, the same offset as MaridiaElevatubeBlock, so an
     /// edit to that instruction list reaches both.
     /// </summary>
     internal static IReadOnlyDictionary<BlockBreakupStage, SnesAddress> KraidCrumble { get; } =
         new Dictionary<BlockBreakupStage, SnesAddress>
         {
-            [BlockBreakupStage.Fresh] = new SnesAddress(Bank, 37735),
-            [BlockBreakupStage.Breaking1] = new SnesAddress(Bank, 37741),
-            [BlockBreakupStage.Breaking2] = new SnesAddress(Bank, 37747),
+            [BlockBreakupStage.Rock] = new SnesAddress(Bank, 37735),
+            [BlockBreakupStage.Pieces] = new SnesAddress(Bank, 37741),
+            [BlockBreakupStage.Dust] = new SnesAddress(Bank, 37747),
         };
 
     /// <summary>
@@ -409,9 +409,9 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<BlockBreakupStage, SnesAddress> TourianAccessCrumble { get; } =
         new Dictionary<BlockBreakupStage, SnesAddress>
         {
-            [BlockBreakupStage.Fresh] = new SnesAddress(Bank, 37539),
-            [BlockBreakupStage.Breaking1] = new SnesAddress(Bank, 37551),
-            [BlockBreakupStage.Breaking2] = new SnesAddress(Bank, 37563),
+            [BlockBreakupStage.Rock] = new SnesAddress(Bank, 37539),
+            [BlockBreakupStage.Pieces] = new SnesAddress(Bank, 37551),
+            [BlockBreakupStage.Dust] = new SnesAddress(Bank, 37563),
         };
 
     internal static readonly SnesAddress CrateriaPassageClearPair = new SnesAddress(Bank, 37459);

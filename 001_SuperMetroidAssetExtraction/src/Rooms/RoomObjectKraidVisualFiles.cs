@@ -16,9 +16,9 @@ public static partial class RoomObjectKraidVisualFiles
     /// </summary>
     static readonly BlockBreakupStage[] CrumbleStages =
     {
-        BlockBreakupStage.IntactRock,
+        BlockBreakupStage.Rock,
         BlockBreakupStage.Pieces,
-        BlockBreakupStage.DustyPieces,
+        BlockBreakupStage.Dust,
     };
     /// <summary>
     /// Every frame listed here needs a case in VisualId(KraidRoomDraw), or building IDs for the
@@ -58,10 +58,10 @@ public static partial class RoomObjectKraidVisualFiles
     /// </summary>
     static string CrumbleVisualId(BlockBreakupStage stage) => stage switch
     {
-        BlockBreakupStage.IntactRock => "crumble-rock",
+        BlockBreakupStage.Rock => "crumble-rock",
         BlockBreakupStage.Pieces => "crumble-pieces",
-        BlockBreakupStage.DustyPieces => "crumble-dust",
-        BlockBreakupStage.BackgroundOnly => throw new InvalidOperationException(
+        BlockBreakupStage.Dust => "crumble-dust",
+        BlockBreakupStage.Gone => throw new InvalidOperationException(
             "A Kraid room block's crumble draws no last stage: it leaves its background."),
         _ => throw new InvalidOperationException($"Undefined {nameof(BlockBreakupStage)} {stage}."),
     };

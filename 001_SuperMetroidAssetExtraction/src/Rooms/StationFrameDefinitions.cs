@@ -30,20 +30,20 @@ internal static partial class StationFrameDefinitions
     /// The second block sits one block along x, at offset (-1, 0).
     /// </summary>
     private static readonly StationFrameDefinition MapDisplay =
-        new([RoomObjectKind.MapDisplay], [Own, RoomObjectShapeRun.Row(new Offset16<RoomBlocks>(-1, 0), 1)]);
+        new([RoomObjectKind.MapStation], [Own, RoomObjectShapeRun.Row(new Offset16<RoomBlocks>(-1, 0), 1)]);
 
     private static readonly StationFrameDefinition EnergyDisplay =
-        new([RoomObjectKind.EnergyDisplay], OwnAndAbove);
+        new([RoomObjectKind.EnergyStation], OwnAndAbove);
 
     private static readonly StationFrameDefinition MissileDisplay =
-        new([RoomObjectKind.MissileDisplay], OwnAndAbove);
+        new([RoomObjectKind.MissileStation], OwnAndAbove);
 
     /// <summary>
     /// Six two-block rows at y offsets 0 down to -5, which makes 12 blocks.
     /// </summary>
     private static readonly StationFrameDefinition SavePod = new(
     [
-        RoomObjectKind.SavePod,
+        RoomObjectKind.SaveStation,
     ],
     [
         RoomObjectShapeRun.Row(new Offset16<RoomBlocks>(0, 0), 2),
@@ -58,15 +58,15 @@ internal static partial class StationFrameDefinitions
     /// Once the arm is extended, only the station block is covered.
     /// </summary>
     private static readonly StationFrameDefinition MapArmExtended =
-        new([RoomObjectKind.MapDisplay], [Own]);
+        new([RoomObjectKind.MapStation], [Own]);
 
     /// <summary>
     /// This shape is drawn by both energy and missile objects.
     /// </summary>
     private static readonly StationFrameDefinition ResourceArm = new(
     [
-        RoomObjectKind.EnergyDisplay,
-        RoomObjectKind.MissileDisplay,
+        RoomObjectKind.EnergyStation,
+        RoomObjectKind.MissileStation,
     ],
     [Own]);
 
@@ -82,10 +82,10 @@ internal static partial class StationFrameDefinitions
             [StationDraw.MapLit] = MapDisplay,
             [StationDraw.MapBright] = MapDisplay,
             [StationDraw.MapRightRetracted] =
-                new([RoomObjectKind.MapDisplay],
+                new([RoomObjectKind.MapStation],
                     [Own, RoomObjectShapeRun.Row(new Offset16<RoomBlocks>(-3, 0), 1)]),
             [StationDraw.MapLeftRetracted] =
-                new([RoomObjectKind.MapDisplay],
+                new([RoomObjectKind.MapStation],
                     [Own, RoomObjectShapeRun.Row(new Offset16<RoomBlocks>(3, 0), 1)]),
             [StationDraw.MapRightExtended] = MapArmExtended,
             [StationDraw.MapLeftExtended] = MapArmExtended,

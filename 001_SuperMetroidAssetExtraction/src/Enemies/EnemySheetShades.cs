@@ -513,13 +513,13 @@ internal sealed partial class EnemySheetShades : IStateGraphNode
 
     /// <summary>
     /// The ladder of a Dachora sheet's colours: the records' colours at the pool's initial
-    /// state, then four steps each of the light phase (1) and the dark phase (2). Each row is
+    /// state, then four steps each of the speed phase (1) and the shine phase (2). Each row is
     /// one shade over the own row.
     /// </summary>
     private List<SheetShade> DachoraColours(int first)
     {
         DachoraColorCatalog dachora = inputs.Enemies.DachoraColors;
-        // There is one default shade, then light and dark alternate for steps 0-3, giving nine
+        // There is one default shade, then speed and shine alternate for steps 0-3, giving nine
         // shades in all.
         List<SheetShade> result =
         [
@@ -529,10 +529,10 @@ internal sealed partial class EnemySheetShades : IStateGraphNode
         for (int step = 0; step < 4; step++)
         {
             int colours = step;
-            result.Add(SheetShade.Run(DachoraShades.Of(DachoraColourPhase.Light, step),
-                first, Frame(16, colour => dachora.Resolve(DachoraColourPhase.Light, colours, colour))));
-            result.Add(SheetShade.Run(DachoraShades.Of(DachoraColourPhase.Dark, step),
-                first, Frame(16, colour => dachora.Resolve(DachoraColourPhase.Dark, colours, colour))));
+            result.Add(SheetShade.Run(DachoraShades.Of(DachoraColourPhase.Speed, step),
+                first, Frame(16, colour => dachora.Resolve(DachoraColourPhase.Speed, colours, colour))));
+            result.Add(SheetShade.Run(DachoraShades.Of(DachoraColourPhase.Shine, step),
+                first, Frame(16, colour => dachora.Resolve(DachoraColourPhase.Shine, colours, colour))));
         }
         return result;
     }

@@ -28,8 +28,8 @@ public sealed partial class DachoraColorCatalog : IStateGraphNode
     public RgbColor Resolve(DachoraColourPhase phase, int frame, int color)
         => phase switch
         {
-            DachoraColourPhase.Normal when frame == 0 => normal.Colour(color),
-            DachoraColourPhase.Normal => throw new ArgumentOutOfRangeException(nameof(frame), $"Dachora phase {phase} has no frame {frame}."),
+            DachoraColourPhase.Default when frame == 0 => normal.Colour(color),
+            DachoraColourPhase.Default => throw new ArgumentOutOfRangeException(nameof(frame), $"Dachora phase {phase} has no frame {frame}."),
             DachoraColourPhase.Speed => speed.Colour(frame, color),
             DachoraColourPhase.Shine => shine.Colour(frame, color),
             _ => throw new ArgumentOutOfRangeException(nameof(phase), phase, "Undefined Dachora palette phase."),

@@ -41,7 +41,7 @@ internal static partial class PauseEquipmentPageLayout
             PauseEquipmentLabelState state = page.Label(control.Label).State;
             // A missing label adds to neither set. Any other state counts toward the ever sets,
             // and only NotCollected also counts toward the drawn sets.
-            if (state == PauseEquipmentLabelState.Missing)
+            if (state == PauseEquipmentLabelState.Blank)
             {
                 continue;
             }
@@ -67,7 +67,7 @@ internal static partial class PauseEquipmentPageLayout
             reserveUi.ApplyLabel(screen.AsSpan(), PauseReserveLabel.ReserveTank, LabelAttributes.Replace);
             // A disabled gauge shows only the Mode and tank labels. Auto or Manual is added on top
             // only for the other modes.
-            if (reserve.Mode != ReserveTankMode.Disabled)
+            if (reserve.Mode != ReserveTankMode.None)
             {
                 reserveUi.ApplyLabel(
                     screen.AsSpan(),
@@ -352,7 +352,7 @@ internal static partial class PauseEquipmentPageLayout
                         page.AfterReserve));
             // The tank picture is emitted once, right after the Disabled mode picture. That
             // placement fixes its position in the manifest order.
-            if (mode == ReserveTankMode.Disabled)
+            if (mode == ReserveTankMode.None)
             {
                 yield return new NamedScreenPicture<PageParts>("Pause.Equipment.Reserve.Tank",
                         page => page.Part(
@@ -378,7 +378,7 @@ internal static partial class PauseEquipmentPageLayout
                 yield return new NamedScreenPicture<PageParts>(name,
                         page => page.Part(
                             name,
-                            LayOut(page.Maps, Reference with { Reserve = new ShownReserveDisplay(ReserveTankMode.Disabled, shown) }),
+                            LayOut(page.Maps, Reference with { Reserve = new ShownReserveDisplay(ReserveTankMode.None, shown) }),
                             [page.Maps.Pause.ReserveUi.DigitCell(digitPlace)],
                             page.AfterReserve));
             }
@@ -401,9 +401,9 @@ internal static partial class PauseEquipmentPageLayout
     /// Hyper Beam, the first suit and boots, no reserve display, and no arrow.</summary>
     internal static ShownEquipmentPage Reference { get; } = new(
         [.. PauseEquipmentControls.Upgrades.Select(
-            control => new ShownEquipmentLabel(control.Label, PauseEquipmentLabelState.Missing))],
+            control => new ShownEquipmentLabel(control.Label, PauseEquipmentLabelState.Blank))],
         hyperBeam: false,
-        new PauseWireframe(PauseWireframeSuit.Power, PauseWireframeBoots.None),
+        new PauseWireframe(PauseWireframeSuit.Base, PauseWireframeBoots.Base),
         reserve: null,
         ShownReserveArrow.None);
 }

@@ -46,7 +46,7 @@ internal static partial class BossBodySheetComposer
     // the room drawn under the body.
     private static readonly Dictionary<BossBodyOwner, EnemyDefinitionId> Enemies = new()
     {
-        [BossBodyOwner.Kraid] = EnemyDefinitionId.KraidBoss,
+        [BossBodyOwner.Kraid] = EnemyDefinitionId.Kraid,
         [BossBodyOwner.Phantoon] = EnemyDefinitionId.Phantoon,
         [BossBodyOwner.Draygon] = EnemyDefinitionId.Draygon,
         [BossBodyOwner.Crocomire] = EnemyDefinitionId.Crocomire,

@@ -23,7 +23,7 @@ internal static partial class BossBodySourceDefinitions
 			-RoomEnemyDefinitionLookup.Get(EnemyDefinitionId.Kraid).Radius.X, -152),
 		[BossBodyOwner.Phantoon] = new Offset16<RoomPixels>(-40, -40),
 		[BossBodyOwner.Draygon] = new Offset16<RoomPixels>(-62, -64),
-		[BossBodyOwner.Ridley] = new Offset16<RoomPixels>(-51, -67),
+		[BossBodyOwner.MotherBrain] = new Offset16<RoomPixels>(-51, -67),
 		[BossBodyOwner.Crocomire] = new Offset16<RoomPixels>(-38, -63),
 	};
 

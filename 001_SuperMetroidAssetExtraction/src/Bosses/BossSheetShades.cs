@@ -54,7 +54,7 @@ internal static partial class BossSheetShades
     /// </remarks>
     static readonly Dictionary<BossBodyOwner, BodyShading> BodyShades = new()
     {
-        [BossBodyOwner.DrayBody] = static (bosses, _, _) => DraygonBackground(bosses),
+        [BossBodyOwner.Draygon] = static (bosses, _, _) => DraygonBackground(bosses),
         [BossBodyOwner.Phantoon] = static (bosses, _, _) => PhantoonSheetShades.Body(bosses),
         [BossBodyOwner.Crocomire] = static (bosses, _, _) => CrocomireBody(bosses),
         [BossBodyOwner.Kraid] = KraidBody,
@@ -66,7 +66,7 @@ internal static partial class BossSheetShades
     static readonly IReadOnlyDictionary<EnemyDefinitionId, Func<BossSourceArtwork, int, IReadOnlyList<SheetShade>>> OwnRowShades = new Dictionary<EnemyDefinitionId, Func<BossSourceArtwork, int, IReadOnlyList<SheetShade>>>
     {
         [EnemyDefinitionId.BotwoonTail] = static (bosses, firstInk) => [.. Botwoon(bosses, firstInk)],
-        [EnemyDefinitionId.SporeSpawnPlant] = static (bosses, _) => SporeSpawnSheetShades.Sprites(bosses),
+        [EnemyDefinitionId.SporeSpawn] = static (bosses, _) => SporeSpawnSheetShades.Sprites(bosses),
         [EnemyDefinitionId.CrocomireCorpse] = static (bosses, _) => CrocomireSprites(bosses),
         [EnemyDefinitionId.CrocomireHighUnfrozenWreckage] = static (bosses, _) => CrocomireSprites(bosses),
     }.Concat(DraygonParts.Select(static part => KeyValuePair.Create<EnemyDefinitionId, Func<BossSourceArtwork, int, IReadOnlyList<SheetShade>>>(part, (bosses, _) => [.. DraygonSprites(bosses)])))
@@ -78,7 +78,7 @@ internal static partial class BossSheetShades
     static readonly Dictionary<EnemyDefinitionId, Func<BossSourceArtwork, IReadOnlyList<SheetShade>>> SpawnedObjectShades = new Dictionary<EnemyDefinitionId, Func<BossSourceArtwork, IReadOnlyList<SheetShade>>>
     {
         [EnemyDefinitionId.BotwoonTail] = static bosses => [.. Botwoon(bosses, 112)],
-        [EnemyDefinitionId.SporeSpawnPlant] = SporeSpawnSheetShades.Sprites,
+        [EnemyDefinitionId.SporeSpawn] = SporeSpawnSheetShades.Sprites,
         [EnemyDefinitionId.CrocomireCorpse] = CrocomireWall,
         [EnemyDefinitionId.CrocomireHighUnfrozenWreckage] = CrocomireWall,
     }.Concat(DraygonParts.Select(static part => KeyValuePair.Create<EnemyDefinitionId, Func<BossSourceArtwork, IReadOnlyList<SheetShade>>>(part, static bosses => [.. DraygonSprites(bosses)])))

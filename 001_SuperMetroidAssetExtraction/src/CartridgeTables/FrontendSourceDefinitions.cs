@@ -34,9 +34,9 @@ internal static partial class FrontendSourceDefinitions
         new Dictionary<IntroEyeFrame, int>
         {
             [IntroEyeFrame.Open] = 0,
-            [IntroEyeFrame.ClosingFirst] = 1,
-            [IntroEyeFrame.ClosingSecond] = 2,
-            [IntroEyeFrame.Blank] = 3,
+            [IntroEyeFrame.HalfOpen] = 1,
+            [IntroEyeFrame.Closed] = 2,
+            [IntroEyeFrame.Deadpan] = 3,
         };
 
     internal static readonly SnesAddress SavePointMapPointers = new(0x82, 0xC80B);

@@ -6,8 +6,8 @@ namespace SuperMetroid.AssetExtraction.CartridgeTables;
 internal static partial class GameplayMessageNumbers
 {
     /// <summary>
-    /// Message numbers start at 1, so entries are zero-based. For example, MissileDataRoom 1 gives
-    /// entry 0 and ChargeBeamBInstructions 28 gives entry 27.
+    /// Message numbers start at 1, so entries are zero-based. For example, EnergyTank 1 gives
+    /// entry 0 and GunshipSaveConfirmation 28 gives entry 27.
     /// </summary>
     internal static int DefinitionEntry(GameplayMessageId id) =>
         Numbers.Word(id) - 1;
@@ -18,32 +18,32 @@ internal static partial class GameplayMessageNumbers
     internal static readonly NativeWordIdentities<GameplayMessageId> Numbers = new(
         new Dictionary<GameplayMessageId, ushort>
         {
-            [GameplayMessageId.MissileDataRoom] = 1,
-            [GameplayMessageId.SaveStationEngaged] = 2,
-            [GameplayMessageId.EnergyStationEngaged] = 3,
-            [GameplayMessageId.MissileStationEngaged] = 4,
-            [GameplayMessageId.SaveReminder] = 5,
-            [GameplayMessageId.MissileTankFound] = 6,
-            [GameplayMessageId.SuperMissileTankFound] = 7,
-            [GameplayMessageId.EnergyTankFound] = 8,
-            [GameplayMessageId.ReserveTankFound] = 9,
-            [GameplayMessageId.UnloadingMapStations] = 10,
-            [GameplayMessageId.WreckedShipMode] = 11,
-            [GameplayMessageId.MapStationActivation] = 12,
-            [GameplayMessageId.ControllerCalibrationTitle] = 13,
-            [GameplayMessageId.ControllerCalibrationPrompt1] = 14,
-            [GameplayMessageId.ControllerCalibrationPrompt2] = 15,
-            [GameplayMessageId.ControllerCalibrationPrompt3] = 16,
-            [GameplayMessageId.ControllerCalibrationPrompt4] = 17,
-            [GameplayMessageId.BombTorizoAwakened] = 18,
-            [GameplayMessageId.BombTorizoQuestionMark] = 19,
-            [GameplayMessageId.ItemFound] = 20,
-            [GameplayMessageId.ChargeBeamTutorial1] = 21,
-            [GameplayMessageId.ChargeBeamDataRoom1] = 22,
-            [GameplayMessageId.ChargeBeamTutorial2] = 23,
-            [GameplayMessageId.ChargeBeamDataRoom2] = 24,
-            [GameplayMessageId.ChargeBeamDataRoom3] = 25,
-            [GameplayMessageId.ChargeBeamItemFound] = 26,
-            [GameplayMessageId.ChargeBeamBInstructions] = 28,
+            [GameplayMessageId.EnergyTank] = 1,
+            [GameplayMessageId.MissileTank] = 2,
+            [GameplayMessageId.SuperMissileTank] = 3,
+            [GameplayMessageId.PowerBombTank] = 4,
+            [GameplayMessageId.GrappleBeam] = 5,
+            [GameplayMessageId.XrayScope] = 6,
+            [GameplayMessageId.VariaSuit] = 7,
+            [GameplayMessageId.SpringBall] = 8,
+            [GameplayMessageId.MorphBall] = 9,
+            [GameplayMessageId.ScrewAttack] = 10,
+            [GameplayMessageId.HiJumpBoots] = 11,
+            [GameplayMessageId.SpaceJump] = 12,
+            [GameplayMessageId.SpeedBooster] = 13,
+            [GameplayMessageId.ChargeBeam] = 14,
+            [GameplayMessageId.IceBeam] = 15,
+            [GameplayMessageId.WaveBeam] = 16,
+            [GameplayMessageId.SpazerBeam] = 17,
+            [GameplayMessageId.PlasmaBeam] = 18,
+            [GameplayMessageId.Bombs] = 19,
+            [GameplayMessageId.MapDataAccessCompleted] = 20,
+            [GameplayMessageId.EnergyRechargeCompleted] = 21,
+            [GameplayMessageId.MissileRechargeCompleted] = 22,
+            [GameplayMessageId.SaveConfirmation] = 23,
+            [GameplayMessageId.SaveCompleted] = 24,
+            [GameplayMessageId.ReserveTank] = 25,
+            [GameplayMessageId.GravitySuit] = 26,
+            [GameplayMessageId.GunshipSaveConfirmation] = 28,
         });
 }

@@ -14,14 +14,14 @@ internal static partial class PauseReserveTankVisualWords
         new Dictionary<PauseReserveTankVisual, ushort>
         {
             [PauseReserveTankVisual.Empty] = 0x1B,
-            [PauseReserveTankVisual.QuarterFilled] = 0x1F,
-            [PauseReserveTankVisual.HalfFilled] = 0x20,
-            [PauseReserveTankVisual.ThreeQuartersFilled] = 0x21,
-            [PauseReserveTankVisual.FullyFilled] = 0x22,
-            [PauseReserveTankVisual.ReserveInactive] = 0x23,
-            [PauseReserveTankVisual.Active] = 0x24,
-            [PauseReserveTankVisual.AutoSelectInactive] = 0x25,
-            [PauseReserveTankVisual.AutoSelectActive] = 0x26,
-            [PauseReserveTankVisual.ExplicitSelectActive] = 0x27
+            [PauseReserveTankVisual.Full] = 0x1F,
+            [PauseReserveTankVisual.EndCap] = 0x20,
+            [PauseReserveTankVisual.Fill1] = 0x21,
+            [PauseReserveTankVisual.Fill2] = 0x22,
+            [PauseReserveTankVisual.Fill3] = 0x23,
+            [PauseReserveTankVisual.Fill4] = 0x24,
+            [PauseReserveTankVisual.Fill5] = 0x25,
+            [PauseReserveTankVisual.Fill6] = 0x26,
+            [PauseReserveTankVisual.Fill7] = 0x27
         });
 }

@@ -12,10 +12,10 @@ internal static partial class TitleSourceDefinitions
     /// </summary>
     internal static readonly FrozenDictionary<TitleSequencePhase, int> TextLists = new Dictionary<TitleSequencePhase, int>
     {
-        [TitleSequencePhase.IntroText] = 0x8B_A03D,
-        [TitleSequencePhase.ZebesText] = 0x8B_A055,
-        [TitleSequencePhase.FinalText] = 0x8B_A079,
-        [TitleSequencePhase.CreditsText] = 0x8B_A09D,
+        [TitleSequencePhase.YearText] = 0x8B_A03D,
+        [TitleSequencePhase.NintendoText] = 0x8B_A055,
+        [TitleSequencePhase.PresentsText] = 0x8B_A079,
+        [TitleSequencePhase.MetroidThreeText] = 0x8B_A09D,
     }.ToFrozenDictionary();
 
     internal const int Palette = 0x8C_E1E9;

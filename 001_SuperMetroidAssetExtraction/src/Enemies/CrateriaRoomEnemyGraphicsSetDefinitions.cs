@@ -95,7 +95,7 @@ internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
             RoomEnemyGraphicsSetDefinitions.PitWithMorphBallAndMissiles,
             [
                 new(EnemyDefinitionId.WallEnemyProtruding, 1),
-                new(EnemyDefinitionId.SideHopper, 2),
+                new(EnemyDefinitionId.Sidehopper, 2),
             ]
         ),
         new(
@@ -135,7 +135,7 @@ internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
         new(
             RoomEnemyGraphicsSetDefinitions.ClimbWhenZebesTimebombSet,
             [
-                new(EnemyDefinitionId.AlcoonAlcoonEnemy, 2),
+                new(EnemyDefinitionId.Alcoon, 2),
             ]
         ),
         new(RoomEnemyGraphicsSetDefinitions.CrateriaSave, []),
@@ -185,7 +185,7 @@ internal static partial class CrateriaRoomEnemyGraphicsSetDefinitions
         new(
             RoomEnemyGraphicsSetDefinitions.ClimbWhenZebesAwake,
             [
-                new(EnemyDefinitionId.SideHopper, 1),
+                new(EnemyDefinitionId.Sidehopper, 1),
             ]
         ),
         new(

@@ -91,8 +91,8 @@ internal static partial class EncounterLookUploads
         ComposedEncounter.Crocomire => EncounterArtwork.Crocomire,
         ComposedEncounter.BombTorizo => EncounterArtwork.BombTorizo,
         ComposedEncounter.GoldenTorizo => EncounterArtwork.GoldenTorizo,
-        ComposedEncounter.CeresEscape => EncounterArtwork.Escape,
-        ComposedEncounter.CeresElevatorDoor => EncounterArtwork.CeresDoors,
+        ComposedEncounter.CeresEscape => EncounterArtwork.CeresEscape,
+        ComposedEncounter.CeresElevatorDoor => EncounterArtwork.CeresElevatorDoor,
         ComposedEncounter.RidleyStatue
             or ComposedEncounter.PhantoonStatue =>
             TourianSpriteStatueEyeLookDefinitions.Encounters[StatueEyes[encounter]],
@@ -318,7 +318,7 @@ internal static partial class EncounterLookUploads
         [EnemyDefinitionId.Crocomire] = [ComposedEncounter.Crocomire],
         [EnemyDefinitionId.BombTorizo] = [ComposedEncounter.BombTorizo],
         [EnemyDefinitionId.GoldenTorizo] = [ComposedEncounter.GoldenTorizo],
-        [EnemyDefinitionId.CeresRidley] = [ComposedEncounter.CeresEscape],
+        [EnemyDefinitionId.RidleyCeres] = [ComposedEncounter.CeresEscape],
         [EnemyDefinitionId.MotherBrain] = [ComposedEncounter.MotherBrain],
         [EnemyDefinitionId.TourianStatue] = [ComposedEncounter.RidleyStatue, ComposedEncounter.PhantoonStatue],
     };

@@ -51,7 +51,7 @@ internal static partial class EnemyFirstShownColourDefinitions
             [EnemyDefinitionId.MotherBrainBaby] = [MotherBrainShades.BabyArrives],
             [EnemyDefinitionId.EscapedBabyMetroid] = [TourianCorpseShades.BabyMetroidTargets],
             [EnemyDefinitionId.BabyMetroidCorpse] = [TourianCorpseShades.BabyMetroidTargets],
-            [EnemyDefinitionId.CeresRidley] = RidleyFirstShades(RidleyShades.CeresStart,
+            [EnemyDefinitionId.RidleyCeres] = RidleyFirstShades(RidleyShades.CeresStart,
                 RidleyShades.CeresHidden),
             [EnemyDefinitionId.LowerNorfairRidley] = NorfairRidleyFirstShades,
             [EnemyDefinitionId.NorfairReserveRidley] = NorfairRidleyFirstShades,

@@ -26,9 +26,9 @@ internal static partial class EnemyProjectileCompositionDefinitions
     internal static readonly FrozenDictionary<CeresElevatorArrivalPose, ushort> ElevatorArrivalSpritemaps =
         new Dictionary<CeresElevatorArrivalPose, ushort>
         {
-            [CeresElevatorArrivalPose.Falling] = 0xB1BA,
-            [CeresElevatorArrivalPose.LandedStraight] = 0xB1D0,
-            [CeresElevatorArrivalPose.LandedTilted] = 0x846D,
+            [CeresElevatorArrivalPose.PadUnlit] = 0xB1BA,
+            [CeresElevatorArrivalPose.PadLit] = 0xB1D0,
+            [CeresElevatorArrivalPose.Platform] = 0x846D,
         }.ToFrozenDictionary();
 
     internal static void __StateRegister(IStateGraphRegistry __registry)
@@ -63,7 +63,7 @@ internal static partial class EnemyProjectileCompositionSources
     }
 
     /// <summary>
-    /// Only Falling, LandedStraight and LandedTilted are listed, and the lookup goes through
+    /// Only PadUnlit, PadLit and Platform are listed, and the lookup goes through
     /// Ensure.Listed.
     /// </summary>
     internal static ushort ElevatorArrivalSpritemap(CeresElevatorArrivalPose pose) =>

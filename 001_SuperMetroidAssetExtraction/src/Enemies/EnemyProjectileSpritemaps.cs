@@ -164,8 +164,8 @@ public static partial class EnemyProjectileSpritemapDefinitions
     > ElevatorArrivalFrameNames =
         new Dictionary<CeresElevatorArrivalPose, string>
         {
-            [CeresElevatorArrivalPose.Unlit] = "ceres_elevator_pad_unlit",
-            [CeresElevatorArrivalPose.Lit] = "ceres_elevator_pad_lit",
+            [CeresElevatorArrivalPose.PadUnlit] = "ceres_elevator_pad_unlit",
+            [CeresElevatorArrivalPose.PadLit] = "ceres_elevator_pad_lit",
             [CeresElevatorArrivalPose.Platform] = "ceres_elevator_platform",
         };
 

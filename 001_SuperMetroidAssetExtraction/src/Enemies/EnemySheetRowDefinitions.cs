@@ -84,9 +84,9 @@ internal static partial class EnemySheetRowDefinitions
     internal static IReadOnlyDictionary<EnemyDefinitionId, int> FixedRows { get; } =
         new Dictionary<EnemyDefinitionId, int>
         {
-            [EnemyDefinitionId.GoldNinjaPirate] = NinjaGoldWall,
-            [EnemyDefinitionId.GoldWallPirate] = NinjaGoldWall,
-            [EnemyDefinitionId.GoldWalkingPirate] = NinjaGoldWall,
+            [EnemyDefinitionId.PirateGoldNinja] = NinjaGoldWall,
+            [EnemyDefinitionId.PirateGoldWall] = NinjaGoldWall,
+            [EnemyDefinitionId.PirateGoldWalking] = NinjaGoldWall,
             [EnemyDefinitionId.TourianStatue] = NinjaGoldWall,
             [EnemyDefinitionId.TourianStatue1] = NinjaGoldWall,
             [EnemyDefinitionId.TourianStatue2] = NinjaGoldWall,

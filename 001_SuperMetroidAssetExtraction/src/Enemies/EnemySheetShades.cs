@@ -499,7 +499,7 @@ internal sealed partial class EnemySheetShades : IStateGraphNode
                 return MotherBrainSheetShades.Zebetites(inputs.Bosses);
             }),
 
-            [EnemyDefinitionId.SidehopperDead] = new((_, _, first) => SidehopperDrain(first)),
+            [EnemyDefinitionId.CorpseSidehopper] = new((_, _, first) => SidehopperDrain(first)),
         };
         // A boss record colours a frame honoring each palette byte's cool and hot nibbles
         // (enemy.std#ChooseNewProgram follows the pools over the frame set's native bit 3 and
@@ -674,7 +674,7 @@ internal sealed partial class EnemySheetShades : IStateGraphNode
         Dictionary<EnemyDefinitionId, Func<SheetShadeSet>> result = new()
         {
             [EnemyDefinitionId.WreckedShipChozoStatue] = chozoStatues,
-            [EnemyDefinitionId.SidehopperDead] = drainedCorpses,
+            [EnemyDefinitionId.CorpseSidehopper] = drainedCorpses,
             [EnemyDefinitionId.Spmdsa] = spindrift,
             [EnemyDefinitionId.Spmssa] = spindrift,
             [EnemyDefinitionId.RedBrinstarJacuzziHunterZebSnail] = ceresDoorLooks,

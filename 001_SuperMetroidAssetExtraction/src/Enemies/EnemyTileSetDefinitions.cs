@@ -50,7 +50,7 @@ internal static partial class EnemyTileSetDefinitions
         [Core.Enemies.EnemyDefinitionId.DragonCrystal] = 1024,
         [Core.Enemies.EnemyDefinitionId.Xringent] = 1024,
         [Core.Enemies.EnemyDefinitionId.Puyo] = 1536,
-        [Core.Enemies.EnemyDefinitionId.Yapping] = 1536,
+        [Core.Enemies.EnemyDefinitionId.YappingMaw] = 1536,
         [Core.Enemies.EnemyDefinitionId.Zoa] = 1536,
         [Core.Enemies.EnemyDefinitionId.Viola] = 1536,
         [Core.Enemies.EnemyDefinitionId.None] = 0,

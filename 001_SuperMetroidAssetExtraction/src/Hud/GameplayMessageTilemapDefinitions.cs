@@ -51,11 +51,11 @@ public static partial class GameplayMessageTilemapDefinitions
     public static FrozenDictionary<GameplayMessageId, int> GlyphByteOffsets { get; } = new Dictionary<GameplayMessageId, int>
     {
         [GameplayMessageId.EnergyTank] = 298,
-        [GameplayMessageId.Missile] = 298,
+        [GameplayMessageId.MissileTank] = 298,
         [GameplayMessageId.PlasmaBeam] = 298,
-        [GameplayMessageId.SuperMissile] = 300,
-        [GameplayMessageId.PowerBomb] = 300,
-        [GameplayMessageId.GrapplingBeam] = 300,
+        [GameplayMessageId.SuperMissileTank] = 300,
+        [GameplayMessageId.PowerBombTank] = 300,
+        [GameplayMessageId.GrappleBeam] = 300,
         [GameplayMessageId.SpaceJump] = 288,
     }.ToFrozenDictionary();
 

@@ -165,7 +165,7 @@ internal static partial class RoomSheetShades
     new([EnemyDefinitionId.CeresDoor], ElevatorRoomGlow),
     new([EnemyDefinitionId.TourianEntranceStatue], TourianStatueLooks),
     new([EnemyDefinitionId.MotherBrainBody], inputs => MotherBrainSheetShades.Room(inputs.Maps)),
-    new([EnemyDefinitionId.CeresRidley, EnemyDefinitionId.Ridley], inputs => RidleySheetShades.Room(inputs.Maps, inputs.Bosses)),
+    new([EnemyDefinitionId.RidleyCeres, EnemyDefinitionId.Ridley], inputs => RidleySheetShades.Room(inputs.Maps, inputs.Bosses)),
   ];
 
   /// <summary>The shades that placing any of some enemies adds.</summary>

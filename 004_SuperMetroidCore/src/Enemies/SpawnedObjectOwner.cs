@@ -74,6 +74,9 @@ __registry.Enum<global::SuperMetroid.Core.Enemies.SpawnedObjectOwner.SheetKind>(
         Shared,
         Spawner,
         MotherBrainTankGlass,
+        CeresElevatorDoor,
+        CeresSteam,
+        TourianEntranceStatue,
     }
 
     private SpawnedObjectOwner(EnemyDefinitionId? spawner, SheetKind kind)
@@ -90,6 +93,14 @@ __registry.Enum<global::SuperMetroid.Core.Enemies.SpawnedObjectOwner.SheetKind>(
     /// </summary>
     public static SpawnedObjectOwner MotherBrainTankGlass => new(EnemyDefinitionId.MotherBrainBody, SheetKind.MotherBrainTankGlass);
 
+    /// <summary>The sheets of their own that no spawner names: their Spawner is null, and only
+    /// Kind tells them from Shared.</summary>
+    public static SpawnedObjectOwner CeresElevatorDoor => new(spawner: null, SheetKind.CeresElevatorDoor);
+
+    public static SpawnedObjectOwner CeresSteam => new(spawner: null, SheetKind.CeresSteam);
+
+    public static SpawnedObjectOwner TourianEntranceStatue => new(spawner: null, SheetKind.TourianEntranceStatue);
+
     public static SpawnedObjectOwner Of(EnemyDefinitionId spawner) => new(spawner, SheetKind.Spawner);
 
     public EnemyDefinitionId? Spawner { get; }
@@ -103,8 +114,8 @@ __registry.Enum<global::SuperMetroid.Core.Enemies.SpawnedObjectOwner.SheetKind>(
     public bool IsMotherBrainTankGlass => Kind == SheetKind.MotherBrainTankGlass;
 
     /// <summary>
-    /// The tank-glass check must come first. Without it this value would print as MotherBrainBody,
-    /// the same as Of(MotherBrainBody).
+    /// The sheet-kind check must come first. Without it the tank glass would print as
+    /// MotherBrainBody, the same as Of(MotherBrainBody), and the other own sheets as Shared.
     /// </summary>
-    public override string ToString() => IsMotherBrainTankGlass ? "MotherBrainTankGlass" : Spawner is { } spawner ? spawner.ToString() : "Shared";
+    public override string ToString() => Kind is not (SheetKind.Shared or SheetKind.Spawner) ? Kind.ToString() : Spawner is { } spawner ? spawner.ToString() : "Shared";
 }

@@ -8,13 +8,13 @@ internal static partial class TourianStatueAnimatedTilePrograms
 {
    /// <summary>
    /// Lazy: each definition is looked up only when enumeration reaches it, always in the order
-   /// Chozo, Ridley, Draygon, Kraid.
+   /// Phantoon, Ridley, Draygon, Kraid.
    /// </summary>
    internal static IEnumerable<TourianStatueAnimationDefinition> All
    {
       get
       {
-         yield return Require(TourianStatue.Chozo);
+         yield return Require(TourianStatue.Phantoon);
          yield return Require(TourianStatue.Ridley);
          yield return Require(TourianStatue.Draygon);
          yield return Require(TourianStatue.Kraid);

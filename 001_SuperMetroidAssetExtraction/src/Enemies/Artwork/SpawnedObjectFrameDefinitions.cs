@@ -332,9 +332,9 @@ internal static partial class SpawnedObjectFrameDefinitions
         [EnemyDefinitionId.Dragon] = new(DragonProjectiles, DragonEffectActors),
         [EnemyDefinitionId.FuneNamihe] = new(FuneNamiheProjectiles, FuneNamiheEffectActors),
         [EnemyDefinitionId.Kago] = new(KagoProjectiles, KagoEffectActors),
-        [EnemyDefinitionId.KiHunter] = new(KiHunterProjectiles, KiHunterEffectActors),
+        [EnemyDefinitionId.Kihunter] = new(KiHunterProjectiles, KiHunterEffectActors),
         [EnemyDefinitionId.Magdollite] = new(MagdolliteProjectiles, MagdolliteEffectActors),
-        [EnemyDefinitionId.Maree] = new(MetareeProjectiles, MetareeEffectActors),
+        [EnemyDefinitionId.Metaree] = new(MetareeProjectiles, MetareeEffectActors),
         [EnemyDefinitionId.Metroid] = new(MetroidProjectiles, MetroidEffectActors),
         [EnemyDefinitionId.NuclearWaffle] = new(NuclearWaffleProjectiles, NuclearWaffleEffectActors),
         [EnemyDefinitionId.Polyp] = new(PolypProjectiles, PolypEffectActors),
@@ -359,7 +359,7 @@ internal static partial class SpawnedObjectFrameDefinitions
         [EnemyDefinitionId.FakeKraid] = new(FakeKraidSharedProjectiles, FakeKraidSharedEffectActors),
         [EnemyDefinitionId.Kraid] = new(KraidSharedProjectiles, KraidSharedEffectActors),
         [EnemyDefinitionId.RidleyBabyMetroidEntity] = new(BabyMetroidSharedProjectiles, BabyMetroidSharedEffectActors),
-        [EnemyDefinitionId.CeresRidley] = new(BabyMetroidCutsceneSharedProjectiles, BabyMetroidCutsceneSharedEffectActors),
+        [EnemyDefinitionId.RidleyCeres] = new(BabyMetroidCutsceneSharedProjectiles, BabyMetroidCutsceneSharedEffectActors),
         [EnemyDefinitionId.MotherBrainBody] = new(MotherBrainBodySharedProjectiles, MotherBrainBodySharedEffectActors),
         [EnemyDefinitionId.Rinka] = new(RinkaSharedProjectiles, RinkaSharedEffectActors),
         [EnemyDefinitionId.Zebetite] = new(ZebetiteSharedProjectiles, ZebetiteSharedEffectActors),
@@ -370,9 +370,9 @@ internal static partial class SpawnedObjectFrameDefinitions
         [EnemyDefinitionId.Torizo] = new(TorizoSharedProjectiles, TorizoSharedEffectActors),
         [EnemyDefinitionId.Beetom] = new(BeetomSharedProjectiles, BeetomSharedEffectActors),
         [EnemyDefinitionId.Boulder] = new(BoulderSharedProjectiles, BoulderSharedEffectActors),
-        [EnemyDefinitionId.ChozoStatue] = new(ChozoStatueSharedProjectiles, ChozoStatueSharedEffectActors),
-        [EnemyDefinitionId.DeadSidehopper] = new(DeadSidehopperSharedProjectiles, DeadSidehopperSharedEffectActors),
-        [EnemyDefinitionId.DeadTorizo] = new(DeadTorizoSharedProjectiles, DeadTorizoSharedEffectActors),
+        [EnemyDefinitionId.Chozo] = new(ChozoStatueSharedProjectiles, ChozoStatueSharedEffectActors),
+        [EnemyDefinitionId.CorpseSidehopper] = new(DeadSidehopperSharedProjectiles, DeadSidehopperSharedEffectActors),
+        [EnemyDefinitionId.CorpseTorizo] = new(DeadTorizoSharedProjectiles, DeadTorizoSharedEffectActors),
         [EnemyDefinitionId.DeadTourian] = new(DeadTourianSharedProjectiles, DeadTourianSharedEffectActors),
         [EnemyDefinitionId.Dragon] = new(DragonSharedProjectiles, DragonSharedEffectActors),
         [EnemyDefinitionId.Evir] = new(EvirSharedProjectiles, EvirSharedEffectActors),
@@ -394,7 +394,7 @@ internal static partial class SpawnedObjectFrameDefinitions
         [EnemyDefinitionId.WallSpacePirate] = new(WallSpacePirateSharedProjectiles, WallSpacePirateSharedEffectActors),
         [EnemyDefinitionId.WorkRobot] = new(WorkRobotSharedProjectiles, WorkRobotSharedEffectActors),
         [EnemyDefinitionId.YappingMaw] = new(YappingMawSharedProjectiles, YappingMawSharedEffectActors),
-        [EnemyDefinitionId.YardEnemy] = new(YardEnemySharedProjectiles, YardEnemySharedEffectActors),
+        [EnemyDefinitionId.Yard] = new(YardEnemySharedProjectiles, YardEnemySharedEffectActors),
     };
 
     /// <summary>
@@ -406,7 +406,7 @@ internal static partial class SpawnedObjectFrameDefinitions
         [SpawnedObjectOwner.CeresElevatorDoor] = new(CeresElevatorDoorSharedProjectiles, CeresElevatorDoorSharedEffectActors),
         [SpawnedObjectOwner.CeresSteam] = new(CeresSteamSharedProjectiles, CeresSteamSharedEffectActors),
         [SpawnedObjectOwner.TourianEntranceStatue] = new(TourianEntranceStatueSharedProjectiles, TourianEntranceStatueSharedEffectActors),
-        [SpawnedObjectOwner.MotherBrainTankGlassMainSheet] = new(MotherBrainTankGlassSheetProjectiles, MotherBrainTankGlassSheetEffectActors),
+        [SpawnedObjectOwner.MotherBrainTankGlass] = new(MotherBrainTankGlassSheetProjectiles, MotherBrainTankGlassSheetEffectActors),
     };
 
     /// <summary>

@@ -70,7 +70,7 @@ internal static partial class EncounterFrameDefinitions
         {
             [EnemyDefinitionId.Ridley] = RidleySupplements,
             [EnemyDefinitionId.DasBaby] = [CeresFurnaceFrameDefinitions.Silhouetted],
-            [EnemyDefinitionId.CeresRidley] =
+            [EnemyDefinitionId.RidleyCeres] =
             [
                 .. RidleySupplements,
                 .. CeresBabyFrameDefinitions.ShownFrames.Select(entry => entry.Value),

@@ -34,6 +34,17 @@ public enum TourianStatue
 	Ridley,
 	Kraid,
 	Draygon,
+	BabyMetroid,
+	Bombs,
+	EnergyTank,
+	GrapplingBeam,
+	HealthBomb,
+	LongDoor,
+	McDonalds,
+	Missile,
+	SpaceJump,
+	SpeedBooster,
+	TimeBomb,
 }
 
 public interface ITourianStatueRoom

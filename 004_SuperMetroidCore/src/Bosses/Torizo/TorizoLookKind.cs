@@ -21,6 +21,8 @@ public enum TorizoLookKind
     Black,
 
     GoldenHealth,
+
+    Mini,
 }
 
 /// <summary>Key definitions for Torizo's looks.</summary>
@@ -40,5 +42,6 @@ internal static partial class TorizoLookKindKeys
             [TorizoLookKind.White] = "white",
             [TorizoLookKind.Black] = "black",
             [TorizoLookKind.GoldenHealth] = "golden-health",
+            [TorizoLookKind.Mini] = "mini",
         });
 }

@@ -79,6 +79,22 @@ public enum RoomObjectKind
     ShotBlockEnergyTank,
     ShotBlockMissileTank,
     ShotBlockSuperMissileTank,
+    EyeDoorBlue,
+    EyeDoorGreen,
+    EyeDoorRed,
+    EyeDoorYellow,
+    GreenMetalDoorFacingLeft,
+    GreenMetalDoorFacingRight,
+    MetalCaps,
+    MorphBallBomb,
+    RedMetalDoorFacingLeft,
+    RedMetalDoorFacingRight,
+    RedOpeningFacingLeft,
+    RedOpeningFacingRight,
+    RedYellowOpeningFacingLeft,
+    RedYellowOpeningFacingRight,
+    YellowMetalDoorFacingLeft,
+    YellowMetalDoorFacingRight,
 }
 
 internal enum CollectiblePictureSource

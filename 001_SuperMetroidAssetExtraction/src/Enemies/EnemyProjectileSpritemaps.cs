@@ -185,7 +185,7 @@ public static partial class EnemyProjectileSpritemapDefinitions
                     ElevatorArrivalFrameNames[pose]
                 )
             );
-            return new DefensiveList<string>(names);
+            return new System.Collections.ObjectModel.ReadOnlyCollection<string>(names);
         }
     }
 

@@ -1,3 +1,4 @@
+using SuperMetroid.Core;
 using SuperMetroid.AssetExtraction.Enemies.Artwork;
 
 using System.Collections.Immutable;

@@ -1,7 +1,6 @@
 using System.Linq;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Enemies.Corpses;
-using SuperMetroid.AssetExtraction.Installation.EnemySheetFiles;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Enemies.Artwork;
@@ -10,6 +9,9 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 
 internal sealed partial class SetCharacters
 {
+    /// <summary>The order a picture's looks are named in: the encounters' own listed order.</summary>
+    private static readonly WrittenOrder<EncounterArtwork> EncounterOrder = new(Ensure.EveryMemberOnce(EncounterArtworkKeys.ListedOrder));
+
     private readonly byte[] table;
     private readonly IReadOnlyList<RottingCorpseCells> corpses;
 

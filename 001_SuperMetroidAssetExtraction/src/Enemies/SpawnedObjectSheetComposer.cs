@@ -182,8 +182,8 @@ internal static partial class SpawnedObjectSheetComposer
                     ? rowOf(drawer)
                     : 0),
             Drawing(FrameDrawings.Of(frame)),
-            ShowsInEncounter: RottingCorpseCells.ShowsInEncounter(frame),
-            PaletteRow: EncounterFrameDefinitions.DrawnInEncounterRow.Contains(frame)
+            showsCorpse: RottingCorpseCells.ShowsInEncounter(frame),
+            drawRow: EncounterFrameDefinitions.DrawnInEncounterRow.Contains(frame)
                 ? EncounterRow(frame, plan.Spawners, rowOf)
                 : 0);
         FramePictures ArrivalPicture(CeresElevatorArrivalPose pose) => characters.Pictures(

@@ -6,7 +6,10 @@ using SuperMetroid.AssetExtraction.Video;
 namespace SuperMetroid.AssetExtraction.Bosses.Ridley;
 
 using System;
+using System.IO;
 using System.Text.Encodings.Web;
+using SuperMetroid.AssetExtraction.Bosses.Ridley.Artwork;
+using SuperMetroid.Core.Assets;
 
 using global::SuperMetroid.Core;
 
@@ -50,4 +53,33 @@ public static partial class CeresRidleyMode7ColorExtractor
             ZoomRows = rows,
         });
     }
+}
+
+/// <summary>Reads and writes the Ceres Ridley Mode-7 zoom colour JSON file.</summary>
+public static partial class CeresRidleyMode7ColorFile
+{
+    private const int ZoomSteps = 9;
+    private const int ColorsPerStep = 15;
+
+    /// <summary>
+    /// Throws InvalidDataException on a version other than the one Extract writes, or on any row
+    /// count or colour count other than the nine fifteen-colour zoom rows Extract reads.
+    /// </summary>
+    public static CeresRidleyFloorColorCatalog Read(Stream json)
+    {
+        Ensure.NotNull(json);
+        var document = JsonAssetDocument.Read<CeresRidleyMode7ColorDocument>(json, ArtworkJson.Options, "Ceres Ridley Mode-7 color");
+        if (document.Version != CeresRidleyFloorColorFormat.Version)
+            throw new InvalidDataException("Ceres Ridley Mode-7 colors require the supported version.");
+        if (document.ZoomRows == null || document.ZoomRows.Length != ZoomSteps)
+            throw new InvalidDataException($"Ceres Ridley Mode-7 colors require {ZoomSteps} zoom rows.");
+        var steps = new RgbColor[ZoomSteps][];
+        for (int step = 0; step < ZoomSteps; step++)
+            steps[step] = Rgb5Rows.Compile(document.ZoomRows[step], ColorsPerStep, $"Ceres Ridley Mode-7 zoom row {step}");
+        return new CeresRidleyFloorColorCatalog(steps);
+    }
+
+    /// <summary>Uses the same ArtworkJson options as Read so that written documents read back.</summary>
+    public static byte[] Write(CeresRidleyMode7ColorDocument document) =>
+        JsonSerializer.SerializeToUtf8Bytes(document, AssetExtractionJson.Info<CeresRidleyMode7ColorDocument>(ArtworkJson.Options));
 }

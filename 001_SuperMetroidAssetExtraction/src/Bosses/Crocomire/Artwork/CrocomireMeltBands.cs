@@ -1,3 +1,4 @@
+using SuperMetroid.Core;
 using System.Collections.Frozen;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Bosses.Crocomire.Artwork;

@@ -1,7 +1,6 @@
 using SuperMetroid.Core;
 using System.Collections.Immutable;
 using System.Collections.Concurrent;
-using SuperMetroidTile = SuperMetroid.Core.Assets.SuperMetroidTile;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
 

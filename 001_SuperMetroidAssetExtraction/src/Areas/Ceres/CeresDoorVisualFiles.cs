@@ -1,0 +1,56 @@
+using System.IO;
+using System.Text.Json;
+using SuperMetroid.AssetExtraction.Areas.Ceres.Artwork;
+using SuperMetroid.AssetExtraction.Artwork;
+using SuperMetroid.AssetExtraction.Rooms;
+using SuperMetroid.Core;
+using SuperMetroid.Core.Assets;
+
+namespace SuperMetroid.AssetExtraction.Areas.Ceres;
+
+/// <summary>Stored form of the Ceres hatch colours: its normal and escape colours and the steps of
+/// its glow.</summary>
+public sealed partial record CeresDoorColorDocument
+{
+    public required int Version { get; init; }
+
+    public required PaletteRgb5[] Normal { get; init; }
+
+    public required PaletteRgb5[] Escape { get; init; }
+
+    public required PaletteRgb5[][] Animation { get; init; }
+}
+
+/// <summary>Reads and writes the installed Ceres-door files: its character PNG and its colour
+/// JSON.</summary>
+internal static partial class CeresDoorVisualFiles
+{
+    internal const int ColorVersion = 1;
+
+    /// <summary>
+    /// Throws InvalidDataException where the PNG holds other than the door's 1024 character bytes,
+    /// or the colours are another version or miscounted.
+    /// </summary>
+    internal static CeresDoorSourceArtwork Load(byte[] tilesPng, byte[] colorsJson)
+    {
+        Ensure.NotNull(tilesPng);
+        Ensure.NotNull(colorsJson);
+        var tiles = RoomCharacterAtlasPng.Read(new MemoryStream(tilesPng, writable: false), CeresDoorVisualFormat.CharacterBytes);
+        var document = JsonAssetDocument.Read<CeresDoorColorDocument>(colorsJson, ArtworkJson.Options, "Ceres-door color");
+        if (document.Version != ColorVersion)
+            throw new InvalidDataException("Ceres-door colors require the supported version.");
+        if (document.Animation is null || document.Animation.Length != CeresDoorVisualDefinitions.AnimationStepCount)
+            throw new InvalidDataException($"Ceres-door glow requires {CeresDoorVisualDefinitions.AnimationStepCount} steps.");
+        var animation = new RgbColor[document.Animation.Length][];
+        for (int step = 0; step < animation.Length; step++)
+            animation[step] = Rgb5Rows.Compile(document.Animation[step], CeresDoorVisualDefinitions.AnimationColorCount, $"Ceres-door glow step {step}");
+        return new CeresDoorSourceArtwork(tiles, new CeresDoorVisuals(
+            Rgb5Rows.Compile(document.Normal, CeresDoorVisualDefinitions.SetupColorCount, "Ceres-door normal colors"),
+            Rgb5Rows.Compile(document.Escape, CeresDoorVisualDefinitions.SetupColorCount, "Ceres-door escape colors"),
+            animation));
+    }
+
+    /// <summary>Uses the same ArtworkJson options as Load so that written colours load back.</summary>
+    internal static byte[] WriteColors(CeresDoorColorDocument document) =>
+        JsonSerializer.SerializeToUtf8Bytes(document, AssetExtractionJson.Info<CeresDoorColorDocument>(ArtworkJson.Options));
+}

@@ -10,7 +10,7 @@ namespace SuperMetroid.AssetExtraction.Areas.Ceres;
 
 /// <summary>Stored form of the Ceres hatch colours: its normal and escape colours and the steps of
 /// its glow.</summary>
-public sealed partial record CeresDoorColorDocument
+public sealed partial record CeresDoorVisualDocument
 {
     public required int Version { get; init; }
 
@@ -36,7 +36,7 @@ internal static partial class CeresDoorVisualFiles
         Ensure.NotNull(tilesPng);
         Ensure.NotNull(colorsJson);
         var tiles = RoomCharacterAtlasPng.Read(new MemoryStream(tilesPng, writable: false), CeresDoorVisualFormat.CharacterBytes);
-        var document = JsonAssetDocument.Read<CeresDoorColorDocument>(colorsJson, ArtworkJson.Options, "Ceres-door color");
+        var document = JsonAssetDocument.Read<CeresDoorVisualDocument>(colorsJson, ArtworkJson.Options, "Ceres-door color");
         if (document.Version != ColorVersion)
             throw new InvalidDataException("Ceres-door colors require the supported version.");
         if (document.Animation is null || document.Animation.Length != CeresDoorVisualDefinitions.AnimationStepCount)
@@ -51,6 +51,6 @@ internal static partial class CeresDoorVisualFiles
     }
 
     /// <summary>Uses the same ArtworkJson options as Load so that written colours load back.</summary>
-    internal static byte[] WriteColors(CeresDoorColorDocument document) =>
-        JsonSerializer.SerializeToUtf8Bytes(document, AssetExtractionJson.Info<CeresDoorColorDocument>(ArtworkJson.Options));
+    internal static byte[] WriteColors(CeresDoorVisualDocument document) =>
+        JsonSerializer.SerializeToUtf8Bytes(document, AssetExtractionJson.Info<CeresDoorVisualDocument>(ArtworkJson.Options));
 }

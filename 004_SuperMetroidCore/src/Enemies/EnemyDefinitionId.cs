@@ -154,5 +154,16 @@ public enum EnemyDefinitionId
     PirateRedWalking,
     PirateGoldWalking,
     PirateMagentaWalking,
-    PirateSilverWalking
+    PirateSilverWalking,
+
+    Geemer,
+    Gripper,
+    Halzyn,
+    KraidEye,
+    MiniMella,
+    Norfair,
+    Reo,
+    Snipper,
+    Tatori,
+    Zbot
 }

@@ -160,7 +160,18 @@ internal static partial class EnemyDefinitionIdKeys
         [EnemyDefinitionId.PirateRedWalking] = nameof(EnemyDefinitionId.PirateRedWalking),
         [EnemyDefinitionId.PirateGoldWalking] = nameof(EnemyDefinitionId.PirateGoldWalking),
         [EnemyDefinitionId.PirateMagentaWalking] = nameof(EnemyDefinitionId.PirateMagentaWalking),
-        [EnemyDefinitionId.PirateSilverWalking] = nameof(EnemyDefinitionId.PirateSilverWalking)
+        [EnemyDefinitionId.PirateSilverWalking] = nameof(EnemyDefinitionId.PirateSilverWalking),
+
+        [EnemyDefinitionId.Geemer] = nameof(EnemyDefinitionId.Geemer),
+        [EnemyDefinitionId.Gripper] = nameof(EnemyDefinitionId.Gripper),
+        [EnemyDefinitionId.Halzyn] = nameof(EnemyDefinitionId.Halzyn),
+        [EnemyDefinitionId.KraidEye] = nameof(EnemyDefinitionId.KraidEye),
+        [EnemyDefinitionId.MiniMella] = nameof(EnemyDefinitionId.MiniMella),
+        [EnemyDefinitionId.Norfair] = nameof(EnemyDefinitionId.Norfair),
+        [EnemyDefinitionId.Reo] = nameof(EnemyDefinitionId.Reo),
+        [EnemyDefinitionId.Snipper] = nameof(EnemyDefinitionId.Snipper),
+        [EnemyDefinitionId.Tatori] = nameof(EnemyDefinitionId.Tatori),
+        [EnemyDefinitionId.Zbot] = nameof(EnemyDefinitionId.Zbot)
     });
 
     /// <summary>The complete enemy key order</summary>
@@ -213,6 +224,9 @@ internal static partial class EnemyDefinitionIdKeys
         EnemyDefinitionId.PirateGoldNinja, EnemyDefinitionId.PirateSilverNinja, EnemyDefinitionId.PirateGreyWalking,
         EnemyDefinitionId.PirateGreenWalking, EnemyDefinitionId.PirateRedWalking,
         EnemyDefinitionId.PirateGoldWalking, EnemyDefinitionId.PirateMagentaWalking,
-        EnemyDefinitionId.PirateSilverWalking
+        EnemyDefinitionId.PirateSilverWalking,
+
+        EnemyDefinitionId.Geemer, EnemyDefinitionId.Gripper, EnemyDefinitionId.Halzyn, EnemyDefinitionId.KraidEye, EnemyDefinitionId.MiniMella,
+        EnemyDefinitionId.Norfair, EnemyDefinitionId.Reo, EnemyDefinitionId.Snipper, EnemyDefinitionId.Tatori, EnemyDefinitionId.Zbot
     ];
 }

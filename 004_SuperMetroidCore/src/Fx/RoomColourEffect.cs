@@ -47,6 +47,9 @@ namespace SuperMetroid.Core.Fx
         /// </summary>
         internal bool Ended => progress != RoomColourEffectProgress.Running;
         internal bool Settled => progress == RoomColourEffectProgress.Settled;
+        /// <summary>Whether the effect still plays frames over its colours: it has neither ended nor
+        /// settled.</summary>
+        internal bool AnimatesColours => !Ended;
 
         internal void End()
         {

@@ -12,15 +12,28 @@ public abstract partial record ColourEffectCondition
 	}
 
 	/// <summary>
+	/// Each condition calls its matching handler, so a new condition also needs a new handler
+	/// member in ColourEffectConditionReactions.
+	/// </summary>
+	internal abstract void React<TContext>(ColourEffectConditionReactions<TContext> reactions, TContext context);
+
+	/// <summary>
 	/// Restarts the effect while Samus is high, relative to <see cref="Height"/>.
 	/// </summary>
-	public sealed partial record RestartsWhileSamusIsHigh(int Height) : ColourEffectCondition;
+	public sealed partial record RestartsWhileSamusIsHigh(int Height) : ColourEffectCondition
+	{
+		internal override void React<TContext>(ColourEffectConditionReactions<TContext> reactions, TContext context)
+			=> Ensure.NotNull(reactions).RestartsWhileSamusIsHigh(this, context);
+	}
 
 	/// <summary>
 	/// Watches nothing; the effect runs without a condition.
 	/// </summary>
 	public sealed partial record WatchesNothing : ColourEffectCondition
 	{
+		internal override void React<TContext>(ColourEffectConditionReactions<TContext> reactions, TContext context)
+			=> Ensure.NotNull(reactions).WatchesNothing(this, context);
+
 		/// <summary>
 		/// A singleton instance, given the class is empty.
 		/// </summary>
@@ -32,6 +45,9 @@ public abstract partial record ColourEffectCondition
 	/// </summary>
 	public sealed partial record EndsWhenTorizoDies : ColourEffectCondition
 	{
+		internal override void React<TContext>(ColourEffectConditionReactions<TContext> reactions, TContext context)
+			=> Ensure.NotNull(reactions).EndsWhenTorizoDies(this, context);
+
 		/// <summary>
 		/// A singleton instance, given the class is empty.
 		/// </summary>
@@ -43,6 +59,9 @@ public abstract partial record ColourEffectCondition
 	/// </summary>
 	public sealed partial record EndsWhenAreaMiniBossDies : ColourEffectCondition
 	{
+		internal override void React<TContext>(ColourEffectConditionReactions<TContext> reactions, TContext context)
+			=> Ensure.NotNull(reactions).EndsWhenAreaMiniBossDies(this, context);
+
 		/// <summary>
 		/// A singleton instance, given the class is empty.
 		/// </summary>
@@ -54,6 +73,9 @@ public abstract partial record ColourEffectCondition
 	/// </summary>
 	public sealed partial record BurnsSamusInHeat : ColourEffectCondition
 	{
+		internal override void React<TContext>(ColourEffectConditionReactions<TContext> reactions, TContext context)
+			=> Ensure.NotNull(reactions).BurnsSamusInHeat(this, context);
+
 		/// <summary>
 		/// A singleton instance, given the class is empty.
 		/// </summary>

@@ -95,6 +95,14 @@ internal static partial class ColourEffectListedOrders
         ColourEffectColours.UpperCrateriaLevel,
         ColourEffectColours.CrateriaEscapeLightning,
         ColourEffectColours.ParlorEscapeSky,
+        ColourEffectColours.Phantoon,
+        ColourEffectColours.Crocomire,
+        ColourEffectColours.Draygon,
+        ColourEffectColours.Ridley,
+        ColourEffectColours.VersionIndicator,
+        ColourEffectColours.TourianMetroid,
+        ColourEffectColours.TourianMotherBrain,
+        ColourEffectColours.FileSelect,
     ]));
 
     /// <summary>

@@ -126,6 +126,15 @@ public enum ColourEffectColours
     UpperCrateriaLevel,
     CrateriaEscapeLightning,
     ParlorEscapeSky,
+
+    Phantoon,
+    Crocomire,
+    Draygon,
+    Ridley,
+    VersionIndicator,
+    TourianMetroid,
+    TourianMotherBrain,
+    FileSelect,
 }
 
 /// <summary>

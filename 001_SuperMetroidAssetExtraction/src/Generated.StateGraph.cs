@@ -282,9 +282,6 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.AssetExtraction.Bosses.MotherBrain.MotherBrainRainbowPaletteExtractor":
                 SuperMetroid.AssetExtraction.Bosses.MotherBrain.MotherBrainRainbowPaletteExtractor.__StateRegister(__registry);
                 return true;
-            case "SuperMetroid.AssetExtraction.Bosses.MotherBrain.ZebetiteColorExtractor":
-                SuperMetroid.AssetExtraction.Bosses.MotherBrain.ZebetiteColorExtractor.__StateRegister(__registry);
-                return true;
             case "SuperMetroid.AssetExtraction.Bosses.Ridley.CeresRidleyGetawayBoostDelayDocument":
                 SuperMetroid.AssetExtraction.Bosses.Ridley.CeresRidleyGetawayBoostDelayDocument.__StateRegister(__registry);
                 return true;

@@ -274,9 +274,6 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.AssetExtraction.Audio.PcmWaveFile":
                 PcmWaveFile.__StateRegister(registry);
                 return true;
-            case "SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidCutsceneColorExtractor":
-                BabyMetroidCutsceneColorExtractor.__StateRegister(registry);
-                return true;
             case "SuperMetroid.AssetExtraction.Bosses.MotherBrain.MotherBrainBeamColourFile":
                 MotherBrainBeamColourFile.__StateRegister(registry);
                 return true;

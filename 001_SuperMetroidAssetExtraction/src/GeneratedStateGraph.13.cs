@@ -282,9 +282,6 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.AssetExtraction.Enemies.EnemyExtendedDrawComponent":
                 EnemyExtendedDrawComponent.__StateRegister(__registry);
                 return true;
-            case "SuperMetroid.AssetExtraction.Enemies.MagdollitePaletteCycleExtractor":
-                MagdollitePaletteCycleExtractor.__StateRegister(__registry);
-                return true;
             case "SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork.CeresDestructionSpriteFormat":
                 CeresDestructionSpriteFormat.__StateRegister(__registry);
                 return true;

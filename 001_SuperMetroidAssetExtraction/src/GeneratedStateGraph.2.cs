@@ -178,10 +178,8 @@ public static partial class GeneratedStateGraph
         SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork.ZebetiteColorFormat.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidColorDefinitions.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidColorDocument.__StateRegister(__registry);
-        SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidColorExtractor.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidColorFile.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidCutsceneColorDocument.__StateRegister(__registry);
-        SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidCutsceneColorExtractor.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidCutsceneColorFile.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.MotherBrain.MotherBrainBeamColourDocument.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.MotherBrain.MotherBrainBeamColourExtractor.__StateRegister(__registry);
@@ -205,7 +203,6 @@ public static partial class GeneratedStateGraph
         SuperMetroid.AssetExtraction.Bosses.MotherBrain.MotherBrainRoomColorFile.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.MotherBrain.MotherBrainRoomFlashSourceDefinitions.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.MotherBrain.ZebetiteColorDocument.__StateRegister(__registry);
-        SuperMetroid.AssetExtraction.Bosses.MotherBrain.ZebetiteColorExtractor.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.MotherBrain.ZebetiteColorFile.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.Phantoon.Artwork.PhantoonColorCatalog.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.Phantoon.Artwork.PhantoonColorFormat.__StateRegister(__registry);
@@ -231,7 +228,6 @@ public static partial class GeneratedStateGraph
         SuperMetroid.AssetExtraction.Bosses.Ridley.CeresRidleyMode7ColorExtractor.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.Ridley.CeresRidleyMode7ColorFile.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.Ridley.NorfairRidleyColorDocument.__StateRegister(__registry);
-        SuperMetroid.AssetExtraction.Bosses.Ridley.NorfairRidleyColorExtractor.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.Ridley.NorfairRidleyColorFile.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.SporeSpawn.Artwork.SporeSpawnColorCatalog.__StateRegister(__registry);
         SuperMetroid.AssetExtraction.Bosses.SporeSpawn.Artwork.SporeSpawnColorFormat.__StateRegister(__registry);

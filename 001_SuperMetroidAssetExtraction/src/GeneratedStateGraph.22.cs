@@ -199,9 +199,6 @@ namespace SuperMetroid.AssetExtraction
                 case "SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork.MotherBrainCorpseRotRow":
                     global::SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork.MotherBrainCorpseRotRow.__StateRegister(__registry);
                     return true;
-                case "SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidColorExtractor":
-                    global::SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidColorExtractor.__StateRegister(__registry);
-                    return true;
                 case "SuperMetroid.AssetExtraction.Bosses.Ridley.CeresRidleyMode7ColorFile":
                     global::SuperMetroid.AssetExtraction.Bosses.Ridley.CeresRidleyMode7ColorFile.__StateRegister(__registry);
                     return true;

@@ -213,7 +213,6 @@ public static partial class GeneratedStateGraph {
         SuperMetroid.AssetExtraction.Enemies.BrinstarRoomEnemyGraphicsSetDefinitions.__StateRegister(__registry);                       // BrinstarRoomEnemyGraphicsSetDefinitions
         SuperMetroid.AssetExtraction.Enemies.CeresRoomEnemyGraphicsSetDefinitions.__StateRegister(__registry);                          // CeresRoomEnemyGraphicsSetDefinitions
         SuperMetroid.AssetExtraction.Enemies.ChozoAndTubeColorDocument.__StateRegister(__registry);                                     // ChozoAndTubeColorDocument
-        SuperMetroid.AssetExtraction.Enemies.ChozoAndTubeColorExtractor.__StateRegister(__registry);                                    // ChozoAndTubeColorExtractor
         SuperMetroid.AssetExtraction.Enemies.ChozoAndTubeColorFile.__StateRegister(__registry);                                         // ChozoAndTubeColorFile
         SuperMetroid.AssetExtraction.Enemies.ComposedLook.__StateRegister(__registry);                                                  // ComposedLook
         SuperMetroid.AssetExtraction.Enemies.CorpsePictureDocument.__StateRegister(__registry);                                         // CorpsePictureDocument
@@ -227,7 +226,6 @@ public static partial class GeneratedStateGraph {
         SuperMetroid.AssetExtraction.Enemies.CrocomireMeltingTilemapCell.__StateRegister(__registry);                                   // CrocomireMeltingTilemapCell
         SuperMetroid.AssetExtraction.Enemies.CrocomireMeltingTilemapDocument.__StateRegister(__registry);                               // CrocomireMeltingTilemapDocument
         SuperMetroid.AssetExtraction.Enemies.Artwork.DachoraColorDocument.__StateRegister(__registry);                                          // DachoraColorDocument
-        SuperMetroid.AssetExtraction.Enemies.DachoraColorExtractor.__StateRegister(__registry);                                         // DachoraColorExtractor
         SuperMetroid.AssetExtraction.Enemies.DachoraColorFile.__StateRegister(__registry);                                              // DachoraColorFile
         SuperMetroid.AssetExtraction.Enemies.EncounterArtworkDrawing.__StateRegister(__registry);                                       // EncounterArtworkDrawing
         SuperMetroid.AssetExtraction.Enemies.EncounterArtworkDrawingDefinitions.__StateRegister(__registry);                             // EncounterArtworkDrawingDefinitions

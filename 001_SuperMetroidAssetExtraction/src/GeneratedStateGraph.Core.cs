@@ -119,7 +119,6 @@ namespace SuperMetroid.AssetExtraction
                 // the two namespaces would never match the name passed in.
                 case "SuperMetroid.AssetExtraction.Cartridge.SnesAddressMath": Cartridge.SnesAddressMath.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Enemies.Artwork.EnemyDefinitionFrameDefinitions": Enemies.Artwork.EnemyDefinitionFrameDefinitions.__StateRegister(__registry); return true;
-                case "SuperMetroid.AssetExtraction.Enemies.ChozoAndTubeColorExtractor": Enemies.ChozoAndTubeColorExtractor.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Enemies.EnemyOverreadFiles": Enemies.EnemyOverreadFiles.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Enemies.EnemyProjectilePresentationFrameDefinition": Enemies.EnemyProjectilePresentationFrameDefinition.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Enemies.LoadedSetColours": Enemies.LoadedSetColours.__StateRegister(__registry); return true;

@@ -107,7 +107,6 @@ public static partial class GeneratedStateGraph
         global::SuperMetroid.AssetExtraction.Enemies.InstalledEnemyFrameDisplays.__StateRegister(__registry);
         global::SuperMetroid.AssetExtraction.Enemies.LoadedSetColours.__StateRegister(__registry);
         global::SuperMetroid.AssetExtraction.Enemies.Artwork.MagdollitePaletteCycleDocument.__StateRegister(__registry);
-        global::SuperMetroid.AssetExtraction.Enemies.MagdollitePaletteCycleExtractor.__StateRegister(__registry);
         global::SuperMetroid.AssetExtraction.Enemies.MagdollitePaletteCycleFile.__StateRegister(__registry);
         global::SuperMetroid.AssetExtraction.Enemies.MaridiaRoomEnemyGraphicsSetDefinitions.__StateRegister(__registry);
         global::SuperMetroid.AssetExtraction.Enemies.MeltingGraphicsSource.__StateRegister(__registry);

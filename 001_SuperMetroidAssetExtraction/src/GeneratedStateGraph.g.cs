@@ -67,9 +67,6 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.AssetExtraction.Enemies.CrateriaRoomEnemyGraphicsSetDefinitions":
                 SuperMetroid.AssetExtraction.Enemies.CrateriaRoomEnemyGraphicsSetDefinitions.__StateRegister(__registry);
                 return true;
-            case "SuperMetroid.AssetExtraction.Enemies.DachoraColorExtractor":
-                SuperMetroid.AssetExtraction.Enemies.DachoraColorExtractor.__StateRegister(__registry);
-                return true;
             case "SuperMetroid.AssetExtraction.Enemies.EnemyBg2Frames":
                 SuperMetroid.AssetExtraction.Enemies.EnemyBg2Frames.__StateRegister(__registry);
                 return true;
@@ -231,9 +228,6 @@ public static partial class GeneratedStateGraph
                 return true;
             case "SuperMetroid.AssetExtraction.Bosses.Ridley.CeresRidleyMode7ColorExtractor":
                 SuperMetroid.AssetExtraction.Bosses.Ridley.CeresRidleyMode7ColorExtractor.__StateRegister(__registry);
-                return true;
-            case "SuperMetroid.AssetExtraction.Bosses.Ridley.NorfairRidleyColorExtractor":
-                SuperMetroid.AssetExtraction.Bosses.Ridley.NorfairRidleyColorExtractor.__StateRegister(__registry);
                 return true;
             case "SuperMetroid.AssetExtraction.Bosses.CrocomireBg2FrameFiles":
                 SuperMetroid.AssetExtraction.Bosses.CrocomireBg2FrameFiles.__StateRegister(__registry);

@@ -1,0 +1,4 @@
+namespace SuperMetroid.AssetExtraction.Frontend.Map.Artwork;
+
+/// <summary>Named by the state-graph registration lists only; the state-graph generator supplies its members.</summary>
+public static partial class WorldMapArtworkFormat;

@@ -77,9 +77,6 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.AssetExtraction.Enemies.Artwork.ChozoAndTubeColorDefinitions":
                 SuperMetroid.AssetExtraction.Enemies.Artwork.ChozoAndTubeColorDefinitions.__StateRegister(__registry);
                 return true;
-            case "SuperMetroid.AssetExtraction.Enemies.Artwork.DachoraColorDocument":
-                SuperMetroid.AssetExtraction.Enemies.Artwork.DachoraColorDocument.__StateRegister(__registry);
-                return true;
             case "SuperMetroid.AssetExtraction.Enemies.EnemyAuxiliaryColorFiles":
                 SuperMetroid.AssetExtraction.Enemies.EnemyAuxiliaryColorFiles.__StateRegister(__registry);
                 return true;
@@ -254,9 +251,6 @@ public static partial class GeneratedStateGraph
                 return true;
             case "SuperMetroid.AssetExtraction.Audio.TempoChange":
                 SuperMetroid.AssetExtraction.Audio.TempoChange.__StateRegister(__registry);
-                return true;
-            case "SuperMetroid.AssetExtraction.Bosses.DraygonColorCatalog":
-                SuperMetroid.AssetExtraction.Bosses.DraygonColorCatalog.__StateRegister(__registry);
                 return true;
             case "SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidColorDocument":
                 SuperMetroid.AssetExtraction.Bosses.MotherBrain.BabyMetroidColorDocument.__StateRegister(__registry);

@@ -12,6 +12,7 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.AssetExtraction.Audio.AudioClipManifest": global::SuperMetroid.AssetExtraction.Audio.AudioClipManifest.__StateRegister(__registry); return true;
             case "SuperMetroid.AssetExtraction.Audio.ChannelLoop": global::SuperMetroid.AssetExtraction.Audio.ChannelLoop.__StateRegister(__registry); return true;
             case "SuperMetroid.AssetExtraction.Bosses.Crocomire.Artwork.CrocomireMeltBands": global::SuperMetroid.AssetExtraction.Bosses.Crocomire.Artwork.CrocomireMeltBands.__StateRegister(__registry); return true;
+            case "SuperMetroid.AssetExtraction.Enemies.Artwork.DachoraColorDocument": global::SuperMetroid.AssetExtraction.Enemies.Artwork.DachoraColorDocument.__StateRegister(__registry); return true;
             case "SuperMetroid.AssetExtraction.Enemies.Artwork.EnemyTileSourceDefinitions": global::SuperMetroid.AssetExtraction.Enemies.Artwork.EnemyTileSourceDefinitions.__StateRegister(__registry); return true;
             case "SuperMetroid.AssetExtraction.Enemies.Artwork.EnemyTileSources": global::SuperMetroid.AssetExtraction.Enemies.Artwork.EnemyTileSources.__StateRegister(__registry); return true;
             case "SuperMetroid.AssetExtraction.Enemies.EnemyFrameDisplayDocument": global::SuperMetroid.AssetExtraction.Enemies.EnemyFrameDisplayDocument.__StateRegister(__registry); return true;

@@ -92,6 +92,9 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.AssetExtraction.Bosses.KraidPaletteSources":
                 KraidPaletteSources.__StateRegister(__registry);
                 return true;
+            case "SuperMetroid.AssetExtraction.Enemies.Artwork.MagdollitePaletteCycleDocument":
+                SuperMetroid.AssetExtraction.Enemies.Artwork.MagdollitePaletteCycleDocument.__StateRegister(__registry);
+                return true;
             case "SuperMetroid.AssetExtraction.Enemies.EnemyProjectileSpritemapSelection":
                 EnemyProjectileSpritemapSelection.__StateRegister(__registry);
                 return true;
@@ -261,6 +264,9 @@ public static partial class GeneratedStateGraph
                 return true;
             case "SuperMetroid.AssetExtraction.Audio.SpcAudioAssetExtractor":
                 SpcAudioAssetExtractor.__StateRegister(__registry);
+                return true;
+            case "SuperMetroid.AssetExtraction.Bosses.DraygonColorCatalog":
+                SuperMetroid.AssetExtraction.Bosses.DraygonColorCatalog.__StateRegister(__registry);
                 return true;
             case "SuperMetroid.AssetExtraction.Bosses.SporeSpawn.Artwork.SporeSpawnColorFormat":
                 SporeSpawnColorFormat.__StateRegister(__registry);

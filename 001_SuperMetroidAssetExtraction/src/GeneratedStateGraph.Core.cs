@@ -122,7 +122,6 @@ namespace SuperMetroid.AssetExtraction
                 case "SuperMetroid.AssetExtraction.Enemies.EnemyOverreadFiles": Enemies.EnemyOverreadFiles.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Enemies.EnemyProjectilePresentationFrameDefinition": Enemies.EnemyProjectilePresentationFrameDefinition.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Enemies.LoadedSetColours": Enemies.LoadedSetColours.__StateRegister(__registry); return true;
-                case "SuperMetroid.AssetExtraction.Enemies.Artwork.MagdollitePaletteCycleDocument": Enemies.Artwork.MagdollitePaletteCycleDocument.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Enemies.MagdollitePaletteCycleFile": Enemies.MagdollitePaletteCycleFile.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Frontend.Ending.Artwork.EndingFloorSceneArtwork": Frontend.Ending.Artwork.EndingFloorSceneArtwork.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Frontend.Ending.Artwork.EndingFontAtlasFormat": Frontend.Ending.Artwork.EndingFontAtlasFormat.__StateRegister(__registry); return true;

@@ -195,7 +195,6 @@ public static partial class GeneratedStateGraph {
             // start a new group.
             case "SuperMetroid.Core.Samus.Poses.SamusAnimationDelayDefinitions": global::SuperMetroid.Core.Samus.Poses.SamusAnimationDelayDefinitions.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Samus.Projectiles.PowerBombFuseStep": global::SuperMetroid.Core.Samus.Projectiles.PowerBombFuseStep.__StateRegister(__registry); return true;
-            case "SuperMetroid.Core.Samus.Movement.SamusBombJumpMovement": global::SuperMetroid.Core.Samus.Movement.SamusBombJumpMovement.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Samus.Projectiles.SamusProjectileSelection": global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileSelection.__StateRegister(__registry); return true;
             // The remaining names use Enum<T> with allowNone: false. Only the cases above this
             // point run code defined on the listed type itself.

@@ -172,6 +172,9 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.Core.Samus.Movement.ReactingBlock":
                 ReactingBlock.__StateRegister(__registry);
                 return true;
+            case "SuperMetroid.Core.Samus.Movement.SamusBombJumpMovement":
+                SuperMetroid.Core.Samus.Movement.SamusBombJumpMovement.__StateRegister(__registry);
+                return true;
             case "SuperMetroid.Core.World.RoomObjectSetupContext":
                 RoomObjectSetupContext.__StateRegister(__registry);
                 return true;

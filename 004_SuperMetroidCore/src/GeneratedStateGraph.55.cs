@@ -37,6 +37,7 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.Core.Enemies.Corpses.CorpseCadenceDefinitions": SuperMetroid.Core.Enemies.Corpses.CorpseCadenceDefinitions.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Enemies.Corpses.CorpseEntity": SuperMetroid.Core.Enemies.Corpses.CorpseEntity.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Enemies.Corpses.DeadSidehopperSpawnSettings": SuperMetroid.Core.Enemies.Corpses.DeadSidehopperSpawnSettings.__StateRegister(__registry); return true;
+            case "SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropState": SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropState.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Enemies.FaceBlocks.FaceBlockGlowDefinitions": SuperMetroid.Core.Enemies.FaceBlocks.FaceBlockGlowDefinitions.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Enemies.Platforms.PlatformAnimations": SuperMetroid.Core.Enemies.Platforms.PlatformAnimations.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileOffScreenDefinitions": SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileOffScreenDefinitions.__StateRegister(__registry); return true;

@@ -19,7 +19,6 @@ public static partial class GeneratedStateGraph
             case "SuperMetroid.Core.Enemies.LavaJumpers.NorfairLavaJumperFollowerState": SuperMetroid.Core.Enemies.LavaJumpers.NorfairLavaJumperFollowerState.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Enemies.SpacePirates.SpacePirateProjectileCue": SuperMetroid.Core.Enemies.SpacePirates.SpacePirateProjectileCue.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Enemies.Waver.WaverAnimations": SuperMetroid.Core.Enemies.Waver.WaverAnimations.__StateRegister(__registry); return true;
-            case "SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropState": SuperMetroid.Core.Enemies.Deaths.EnemyDeathAndDropState.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Frontend.Ending.EndingRewardJump": SuperMetroid.Core.Frontend.Ending.EndingRewardJump.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Frontend.Ending.EndingSequenceDefinitions": SuperMetroid.Core.Frontend.Ending.EndingSequenceDefinitions.__StateRegister(__registry); return true;
             case "SuperMetroid.Core.Frontend.Pause.Artwork.PauseReserveArrowShades": SuperMetroid.Core.Frontend.Pause.Artwork.PauseReserveArrowShades.__StateRegister(__registry); return true;

@@ -11,7 +11,8 @@ namespace SuperMetroid;
 /// <summary>
 /// The display where Direct3D11 exists: a window whose client area part 002's renderer presents
 /// each display packet to, and whose keys, held while it has the focus, are the controller (the same
-/// keys as <see cref="ConsoleKeyboard"/>).
+/// keys as <see cref="ConsoleKeyboard"/>). A removed or reset device is recreated as part 002's
+/// recovery policy allows, and what was lost is reported.
 /// </summary>
 [SupportedOSPlatform("windows")]
 internal sealed unsafe partial class Direct3D11Display : IDisposable
@@ -35,8 +36,10 @@ internal sealed unsafe partial class Direct3D11Display : IDisposable
     private static bool closed;
 
     private readonly nint window;
-    private readonly D3D11RenderDevice device;
-    private readonly D3D11FrameRenderer renderer;
+    private readonly D3D11DeviceRecovery recovery = new();
+    private D3D11RenderDevice device;
+    private D3D11FrameRenderer renderer;
+    private long submissions;
 
     internal Direct3D11Display(string title)
     {
@@ -67,10 +70,29 @@ internal sealed unsafe partial class Direct3D11Display : IDisposable
         Pump();
         if (closed)
             return;
-        renderer.Render(frame.Snapshot);
         GetClientRect(window, out Rectangle client);
-        if (client.Right > 0 && client.Bottom > 0)
-            device.Present(renderer, new Extent16<DisplayPixels>(client.Right, client.Bottom));
+        var size = new Extent16<DisplayPixels>(client.Right, client.Bottom);
+        submissions++;
+        try
+        {
+            renderer.Render(frame.Snapshot);
+            if (client.Right > 0 && client.Bottom > 0)
+                device.Present(renderer, size);
+            recovery.Submitted();
+        }
+        catch (Exception error) when (recovery.Recreates(error, started: true))
+        {
+            // The frame is lost with the device; the next frame draws on the new one.
+            D3D11DeviceLossDiagnostic loss = D3D11DeviceRecovery.Loss(error, device.RemovalReason, device.Adapter, device.Kind,
+                size, new RenderFrameIdentity(submissions, recovery.Recoveries + 1));
+            Console.Error.WriteLine($"Direct3D11 device lost, recreating it: {loss}");
+            D3D11DeviceKind kind = device.Kind;
+            renderer.Dispose();
+            device.Dispose();
+            device = new D3D11RenderDevice(window, kind);
+            renderer = new D3D11FrameRenderer(device);
+            recovery.Recovered();
+        }
     }
 
     /// <summary>This frame's buttons, or null once the window is closed or Escape pressed.</summary>

@@ -119,11 +119,9 @@ namespace SuperMetroid.AssetExtraction
                 // the two namespaces would never match the name passed in.
                 case "SuperMetroid.AssetExtraction.Cartridge.SnesAddressMath": Cartridge.SnesAddressMath.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Enemies.Artwork.EnemyDefinitionFrameDefinitions": Enemies.Artwork.EnemyDefinitionFrameDefinitions.__StateRegister(__registry); return true;
-                case "SuperMetroid.AssetExtraction.Enemies.ChozoAndTubeColorExtractor": Enemies.ChozoAndTubeColorExtractor.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Enemies.EnemyOverreadFiles": Enemies.EnemyOverreadFiles.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Enemies.EnemyProjectilePresentationFrameDefinition": Enemies.EnemyProjectilePresentationFrameDefinition.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Enemies.LoadedSetColours": Enemies.LoadedSetColours.__StateRegister(__registry); return true;
-                case "SuperMetroid.AssetExtraction.Enemies.Artwork.MagdollitePaletteCycleDocument": Enemies.Artwork.MagdollitePaletteCycleDocument.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Enemies.MagdollitePaletteCycleFile": Enemies.MagdollitePaletteCycleFile.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Frontend.Ending.Artwork.EndingFloorSceneArtwork": Frontend.Ending.Artwork.EndingFloorSceneArtwork.__StateRegister(__registry); return true;
                 case "SuperMetroid.AssetExtraction.Frontend.Ending.Artwork.EndingFontAtlasFormat": Frontend.Ending.Artwork.EndingFontAtlasFormat.__StateRegister(__registry); return true;

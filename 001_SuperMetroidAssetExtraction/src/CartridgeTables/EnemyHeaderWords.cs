@@ -173,7 +173,7 @@ internal static partial class EnemyHeaderWords
             [EnemyDefinitionId.Zebbo] = 0xf313,
             [EnemyDefinitionId.Coven] = 0xf353,
             [EnemyDefinitionId.YappingMaw] = 0xf413,
-            [EnemyDefinitionId.Kihunter] = 0xf453,
+            [EnemyDefinitionId.KiHunter] = 0xf453,
             [EnemyDefinitionId.WorkRobot] = 0xf493,
             [EnemyDefinitionId.UnpoweredWorkRobot] = 0xf593,
             [EnemyDefinitionId.Zebetite] = 0xf613,

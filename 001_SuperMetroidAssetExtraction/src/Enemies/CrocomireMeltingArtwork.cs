@@ -7,15 +7,6 @@ using SuperMetroid.AssetExtraction.Rooms.Artwork;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Bosses.Crocomire.Artwork;
 
-/// <summary>Stored form of one melting illustration's BG2 tilemap.</summary>
-public sealed partial record CrocomireMeltingTilemapDocument
-{
-    public required int Version { get; init; }
-
-    /// <summary>Row after row, <see cref="CrocomireMeltingArtworkFormat.TilemapWidth"/> cells to a row.</summary>
-    public required CrocomireMeltingTilemapCell[] Cells { get; init; }
-}
-
 /// <summary>
 /// The two illustrations of Crocomire's melt: each one's characters, and the BG2 tilemap that
 /// places them.

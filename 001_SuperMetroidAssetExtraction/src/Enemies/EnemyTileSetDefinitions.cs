@@ -94,7 +94,7 @@ internal static partial class EnemyTileSetDefinitions
         [Core.Enemies.EnemyDefinitionId.Holtz] = 0,
         [Core.Enemies.EnemyDefinitionId.Serris] = 0,
         [Core.Enemies.EnemyDefinitionId.MridleyGround] = 7680,
-        [Core.Enemies.EnemyDefinitionId.Desgeega] = 7680,
+        [Core.Enemies.EnemyDefinitionId.Dessgeega] = 7680,
         [Core.Enemies.EnemyDefinitionId.SpacePirate] = 7680,
         [Core.Enemies.EnemyDefinitionId.RedSpacePirateTop] = 7680,
         [Core.Enemies.EnemyDefinitionId.RedSpacePirateHorizontal] = 7680,

@@ -352,6 +352,7 @@ public enum EnemyDefinitionId
     KraidMoveLose,
     KraidMoveWin,
     KraidRisingBody,
+    KiHunter,
     Kzan,
     LargeEyeZeela,
     LavaQuakeRock,
@@ -646,4 +647,14 @@ public enum EnemyDefinitionId
     Zoomer3,
     ZoomerCeilingFacingRight,
 
+    Geemer,
+    Gripper,
+    Halzyn,
+    KraidEye,
+    MiniMella,
+    Norfair,
+    Reo,
+    Snipper,
+    Tatori,
+    Zbot
 }

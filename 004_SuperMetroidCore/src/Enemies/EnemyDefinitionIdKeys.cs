@@ -358,6 +358,7 @@ internal static partial class EnemyDefinitionIdKeys
         [EnemyDefinitionId.KraidMoveLose] = nameof(EnemyDefinitionId.KraidMoveLose),
         [EnemyDefinitionId.KraidMoveWin] = nameof(EnemyDefinitionId.KraidMoveWin),
         [EnemyDefinitionId.KraidRisingBody] = nameof(EnemyDefinitionId.KraidRisingBody),
+        [EnemyDefinitionId.KiHunter] = nameof(EnemyDefinitionId.KiHunter),
         [EnemyDefinitionId.Kzan] = nameof(EnemyDefinitionId.Kzan),
         [EnemyDefinitionId.LargeEyeZeela] = nameof(EnemyDefinitionId.LargeEyeZeela),
         [EnemyDefinitionId.LavaQuakeRock] = nameof(EnemyDefinitionId.LavaQuakeRock),
@@ -652,6 +653,16 @@ internal static partial class EnemyDefinitionIdKeys
         [EnemyDefinitionId.Zoomer3] = nameof(EnemyDefinitionId.Zoomer3),
         [EnemyDefinitionId.ZoomerCeilingFacingRight] = nameof(EnemyDefinitionId.ZoomerCeilingFacingRight),
 
+        [EnemyDefinitionId.Geemer] = nameof(EnemyDefinitionId.Geemer),
+        [EnemyDefinitionId.Gripper] = nameof(EnemyDefinitionId.Gripper),
+        [EnemyDefinitionId.Halzyn] = nameof(EnemyDefinitionId.Halzyn),
+        [EnemyDefinitionId.KraidEye] = nameof(EnemyDefinitionId.KraidEye),
+        [EnemyDefinitionId.MiniMella] = nameof(EnemyDefinitionId.MiniMella),
+        [EnemyDefinitionId.Norfair] = nameof(EnemyDefinitionId.Norfair),
+        [EnemyDefinitionId.Reo] = nameof(EnemyDefinitionId.Reo),
+        [EnemyDefinitionId.Snipper] = nameof(EnemyDefinitionId.Snipper),
+        [EnemyDefinitionId.Tatori] = nameof(EnemyDefinitionId.Tatori),
+        [EnemyDefinitionId.Zbot] = nameof(EnemyDefinitionId.Zbot)
     });
 
     /// <summary>The complete enemy key order</summary>
@@ -785,7 +796,7 @@ internal static partial class EnemyDefinitionIdKeys
         EnemyDefinitionId.KraidBodyLeftBottom, EnemyDefinitionId.KraidBodyLeftTop,
         EnemyDefinitionId.KraidBodyRightBottom, EnemyDefinitionId.KraidBodyRightTop,
         EnemyDefinitionId.KraidEyeLatch, EnemyDefinitionId.KraidFakeKraid, EnemyDefinitionId.KraidMoveLose,
-        EnemyDefinitionId.KraidMoveWin, EnemyDefinitionId.KraidRisingBody, EnemyDefinitionId.Kzan,
+        EnemyDefinitionId.KraidMoveWin, EnemyDefinitionId.KraidRisingBody, EnemyDefinitionId.KiHunter, EnemyDefinitionId.Kzan,
         EnemyDefinitionId.LargeEyeZeela, EnemyDefinitionId.LavaQuakeRock, EnemyDefinitionId.LavaSyaalis,
         EnemyDefinitionId.LotusBeamApe, EnemyDefinitionId.LowerNorfairRidley,
         EnemyDefinitionId.LowerNorfairSpitter1, EnemyDefinitionId.MantisFixedWhileAreaBossAlive,
@@ -910,5 +921,7 @@ internal static partial class EnemyDefinitionIdKeys
         EnemyDefinitionId.ZebesRockFixed, EnemyDefinitionId.ZeelaBrinstarAcidCrawlerCeiling,
         EnemyDefinitionId.Zoom, EnemyDefinitionId.Zoomer3, EnemyDefinitionId.ZoomerCeilingFacingRight,
 
+        EnemyDefinitionId.Geemer, EnemyDefinitionId.Gripper, EnemyDefinitionId.Halzyn, EnemyDefinitionId.KraidEye, EnemyDefinitionId.MiniMella,
+        EnemyDefinitionId.Norfair, EnemyDefinitionId.Reo, EnemyDefinitionId.Snipper, EnemyDefinitionId.Tatori, EnemyDefinitionId.Zbot
     ];
 }

@@ -8,19 +8,6 @@ using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Areas.Ceres;
 
-/// <summary>Stored form of the Ceres hatch colours: its normal and escape colours and the steps of
-/// its glow.</summary>
-public sealed partial record CeresDoorVisualDocument
-{
-    public required int Version { get; init; }
-
-    public required PaletteRgb5[] Normal { get; init; }
-
-    public required PaletteRgb5[] Escape { get; init; }
-
-    public required PaletteRgb5[][] Animation { get; init; }
-}
-
 /// <summary>Reads and writes the installed Ceres-door files: its character PNG and its colour
 /// JSON.</summary>
 internal static partial class CeresDoorVisualFiles

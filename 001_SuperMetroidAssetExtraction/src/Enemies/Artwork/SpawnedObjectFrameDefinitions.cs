@@ -332,7 +332,7 @@ internal static partial class SpawnedObjectFrameDefinitions
         [EnemyDefinitionId.Dragon] = new(DragonProjectiles, DragonEffectActors),
         [EnemyDefinitionId.FuneNamihe] = new(FuneNamiheProjectiles, FuneNamiheEffectActors),
         [EnemyDefinitionId.Kago] = new(KagoProjectiles, KagoEffectActors),
-        [EnemyDefinitionId.Kihunter] = new(KiHunterProjectiles, KiHunterEffectActors),
+        [EnemyDefinitionId.KiHunter] = new(KiHunterProjectiles, KiHunterEffectActors),
         [EnemyDefinitionId.Magdollite] = new(MagdolliteProjectiles, MagdolliteEffectActors),
         [EnemyDefinitionId.Metaree] = new(MetareeProjectiles, MetareeEffectActors),
         [EnemyDefinitionId.Metroid] = new(MetroidProjectiles, MetroidEffectActors),

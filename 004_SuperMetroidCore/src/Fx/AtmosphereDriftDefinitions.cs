@@ -19,6 +19,7 @@ public static partial class AtmosphereDriftDefinitions
     public static SignedEightEight FogDriftSpeed { get; }
 
     internal static WeightedRandomChoice<RainWind> RainWindDraw { get; }
+        = WeightedRandomChoice<RainWind>.InTurn(RandomSampleField.OneOf(4), RainWind.StrongLeft, RainWind.StrongRight, RainWind.GentleLeft, RainWind.GentleRight);
 
     /// <summary>
     /// AtmosphereDrift negates this for left winds, so it must hold the rightward magnitude. A

@@ -27,5 +27,30 @@ internal static partial class ColourEffectRoomColourDefinitions
     }
     #endregion
 
-    internal static ImmutableHashSet<ColourEffectColours> RoomColours { get; }
+    internal static ImmutableHashSet<ColourEffectColours> RoomColours { get; } = ImmutableHashSet.Create(
+        ColourEffectColours.DraygonStatue,
+        ColourEffectColours.KraidStatue,
+        ColourEffectColours.RidleyStatue,
+        ColourEffectColours.PhantoonStatue,
+        ColourEffectColours.WreckedShipGreenLights,
+        ColourEffectColours.LandingSiteLightning,
+        ColourEffectColours.BrinstarBlueSpores,
+        ColourEffectColours.BrinstarRedGlow,
+        ColourEffectColours.Beacon,
+        ColourEffectColours.NorfairHeatForeground,
+        ColourEffectColours.NorfairGreenForeground,
+        ColourEffectColours.NorfairPurpleForeground,
+        ColourEffectColours.NorfairDarkForeground,
+        ColourEffectColours.MaridiaSandPits,
+        ColourEffectColours.MaridiaSandFalls,
+        ColourEffectColours.MaridiaBackgroundWaterfalls,
+        ColourEffectColours.TourianArkanoidBlocksAndOrbs,
+        ColourEffectColours.TourianBackground,
+        ColourEffectColours.TourianLevel,
+        ColourEffectColours.OldTourianLevel,
+        ColourEffectColours.OldTourianRailings,
+        ColourEffectColours.OldTourianPanels,
+        ColourEffectColours.UpperCrateriaLevel,
+        ColourEffectColours.CrateriaEscapeLightning,
+        ColourEffectColours.ParlorEscapeSky);
 }

@@ -28,5 +28,8 @@ internal static partial class ColourEffectSamusColourDefinitions
     }
     #endregion
 
-    internal static ImmutableHashSet<ColourEffectColours> SuitColours { get; }
+    internal static ImmutableHashSet<ColourEffectColours> SuitColours { get; } = ImmutableHashSet.Create(
+        ColourEffectColours.HyperBeam,
+        ColourEffectColours.SamusLoadingSuit,
+        ColourEffectColours.HeatSuitGlow);
 }

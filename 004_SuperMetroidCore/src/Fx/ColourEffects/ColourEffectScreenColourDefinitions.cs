@@ -28,5 +28,25 @@ internal static partial class ColourEffectScreenColourDefinitions
     }
     #endregion
 
-    internal static ImmutableHashSet<ColourEffectColours> FrontendScreenGroups { get; }
+    internal static ImmutableHashSet<ColourEffectColours> FrontendScreenGroups { get; } = ImmutableHashSet.Create(
+        ColourEffectColours.TitleLogo,
+        ColourEffectColours.NintendoCopyright,
+        ColourEffectColours.BabyMetroidTubeLight,
+        ColourEffectColours.TitleScreenDisplays,
+        ColourEffectColours.CutsceneGunshipEngine,
+        ColourEffectColours.CeresNavigationLightsSprite,
+        ColourEffectColours.CeresNavigationLightsBackground,
+        ColourEffectColours.PlanetZebesText,
+        ColourEffectColours.OldMotherBrainBackgroundLights,
+        ColourEffectColours.ZoomedOutExplodingZebes,
+        ColourEffectColours.WideZebesExplosionForeground,
+        ColourEffectColours.WideZebesExplosionBackground,
+        ColourEffectColours.ZebesExplosionFinale,
+        ColourEffectColours.SpaceDuringZebesExplosion,
+        ColourEffectColours.ZebesPlanetAfterglow,
+        ColourEffectColours.ExplodingZebesLava,
+        ColourEffectColours.ExplodingZebesCrust,
+        ColourEffectColours.ExplodingZebesGreyClouds,
+        ColourEffectColours.GunshipEmergingFromExplosion,
+        ColourEffectColours.PostCreditsSuperMetroidIcon);
 }

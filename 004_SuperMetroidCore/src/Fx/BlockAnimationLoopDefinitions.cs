@@ -16,7 +16,29 @@ public static partial class BlockAnimationLoopDefinitions
     /// Each entry is one loop's beats in play order. An animation has a loop only if it is a key
     /// here, and BlockAnimationLoops checks every entry when that class first loads.
     /// </summary>
-    internal static readonly FrozenDictionary<BlockAnimation, AnimationBeat<ArtworkFrame, NoAnimationCue>[]> IdleLoops;
+    internal static readonly FrozenDictionary<BlockAnimation, AnimationBeat<ArtworkFrame, NoAnimationCue>[]> IdleLoops =
+        new Dictionary<BlockAnimation, AnimationBeat<ArtworkFrame, NoAnimationCue>[]>
+        {
+            [BlockAnimation.TourianStatuePhantoon] = IdleLoop(BlockAnimation.TourianStatuePhantoon, 1, LoopFrameUpdates),
+            [BlockAnimation.TourianStatueRidley] = IdleLoop(BlockAnimation.TourianStatueRidley, 1, LoopFrameUpdates),
+            [BlockAnimation.TourianStatueKraid] = IdleLoop(BlockAnimation.TourianStatueKraid, 1, LoopFrameUpdates),
+            [BlockAnimation.TourianStatueDraygon] = IdleLoop(BlockAnimation.TourianStatueDraygon, 1, LoopFrameUpdates),
+            [BlockAnimation.HorizontalSpikes] = IdleLoop(BlockAnimation.HorizontalSpikes, 3, LoopFrameUpdates),
+            [BlockAnimation.MaridiaSandCeiling] = IdleLoop(BlockAnimation.MaridiaSandCeiling, 4, LoopFrameUpdates),
+            [BlockAnimation.MaridiaSandFalling] = IdleLoop(BlockAnimation.MaridiaSandFalling, 4, LoopFrameUpdates),
+            [BlockAnimation.WreckedShipTreadmillRightwards] = IdleLoop(BlockAnimation.WreckedShipTreadmillRightwards, 4, LoopFrameUpdates),
+            [BlockAnimation.WreckedShipTreadmillLeftwards] = IdleLoop(BlockAnimation.WreckedShipTreadmillLeftwards, 4, LoopFrameUpdates),
+            [BlockAnimation.Lava] = IdleLoop(BlockAnimation.Lava, 5, LoopFrameUpdates),
+            [BlockAnimation.Acid] = IdleLoop(BlockAnimation.Acid, 5, LoopFrameUpdates),
+            [BlockAnimation.Rain] = IdleLoop(BlockAnimation.Rain, 5, LoopFrameUpdates),
+            [BlockAnimation.Spores] = IdleLoop(BlockAnimation.Spores, 3, LoopFrameUpdates),
+        }.ToFrozenDictionary();
+
+    /// <summary>
+    /// How long each loop frame shows: no file gives the loops' timing, so every frame is held for
+    /// the same number of updates.
+    /// </summary>
+    private const int LoopFrameUpdates = 8;
 
     /// <summary>The loops that wait for the area boss to be won.</summary>
     internal static readonly FrozenSet<BlockAnimation> AwaitingAreaBoss = FrozenSet.Create(

@@ -24,6 +24,30 @@ namespace SuperMetroid.Core.Rooms.LevelData
         private static readonly bool __StateCatalogInitialized;
 
         /// <summary>
+        /// A block at rest: it ignores nothing and yields to nothing (its shots do nothing), with no
+        /// slope and no extension. Each table entry is this with only its own reading set, so a
+        /// block holds the one reaction, slope or extension its cell names. No area casts a block
+        /// in its own way, so InAreas is empty and every behaviour means the same in each area.
+        /// </summary>
+        static RoomBlockReadingDefinitions()
+        {
+            RoomBlockReadings rest = new(ShootableReaction.Nothing, null, null, null, null, null, default, 0);
+            Shootable = Enum.GetValues<ShootableReaction>().ToDictionary(reaction => reaction, reaction => rest with { Shootable = reaction });
+            Bombable = Enum.GetValues<BombableReaction>().ToDictionary(reaction => reaction, reaction => rest with { Bombable = reaction });
+            Special = Enum.GetValues<SpecialBlockReaction>().ToDictionary(reaction => reaction, reaction => rest with { Special = reaction });
+            SpecialAir = Enum.GetValues<SpecialAirReaction>().ToDictionary(reaction => reaction, reaction => rest with { SpecialAir = reaction });
+            Spike = Enum.GetValues<SpikeReaction>().ToDictionary(reaction => reaction, reaction => rest with { Spike = reaction });
+            Grapple = Enum.GetValues<GrappleReaction>().ToDictionary(reaction => reaction, reaction => rest with { Grapple = reaction });
+            Slope = SlopeShapeDefinitions.All
+                .SelectMany(shape => Enum.GetValues<BlockMirroring>().Select(mirroring => new SlopeGeometry(shape, mirroring)))
+                .ToDictionary(slope => slope, slope => rest with { Slope = slope });
+            // A block's extension offset is one signed byte of its cell.
+            Extension = Enumerable.Range(sbyte.MinValue, 256).ToDictionary(offset => offset, offset => rest with { ExtensionOffset = offset });
+            InAreas = [];
+            __StateCatalogInitialized = StateGraphCatalogInitializations.Mark(typeof(RoomBlockReadingDefinitions));
+        }
+
+        /// <summary>
         /// Registers the names, key enums, table shapes and catalog of this class with the given
         /// registry.
         /// </summary>

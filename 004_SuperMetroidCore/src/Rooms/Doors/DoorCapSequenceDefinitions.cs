@@ -26,7 +26,7 @@ internal static partial class DoorCapSequenceDefinitions
   /// Static initializers run top to bottom. This must stay below the sounds and shown values it
   /// reads, and above the animations that read it, or those fields are still null when used.
   /// </summary>
-  internal static AnimationSegments<DoorCapSegment, DoorCapShown, SoundEffectId> Segments { get; } = new(
+  internal static AnimationSegments<DoorCapSegment, DoorCapShown, SoundEffectId> Segments { get; } = Defined(
     new Dictionary<DoorCapSegment, AnimationBeat<DoorCapShown, SoundEffectId>[]>
     {
       [DoorCapSegment.Closed] = [Show(DoorCapLook.Closed, 1)],
@@ -57,6 +57,14 @@ internal static partial class DoorCapSequenceDefinitions
   internal static Animation<DoorCapSegment> BlueOpening { get; } = Once(DoorCapSegment.BlueOpening);
   internal static Animation<DoorCapSegment> BlueClosing { get; } = Once(DoorCapSegment.Closing);
   internal static Animation<DoorCapSegment> BlueClosed => Closed;
+
+  /// <summary>
+  /// Only the segments written here must hold beats: the coloured doors' numbered segments have no
+  /// beats in any file, so a flash or opening that reaches one is refused there.
+  /// </summary>
+  private static AnimationSegments<DoorCapSegment, DoorCapShown, SoundEffectId> Defined(
+    Dictionary<DoorCapSegment, AnimationBeat<DoorCapShown, SoundEffectId>[]> segments) =>
+    new(segments, segments.Keys);
 
   internal static Animation<DoorCapSegment> Once(DoorCapSegment segment) =>
     new([Segments.Whole(segment)], AnimationEnd.Stops);

@@ -512,23 +512,26 @@ internal sealed class Emitter
             List<string> names = new();
             for (int i = 0; ; i++)
             {
-                SyntaxNode? syntax = type.GetMembers(ArgumentField(i)).FirstOrDefault()?.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax();
-                ArgumentListSyntax? list = (syntax as VariableDeclaratorSyntax)?.Initializer?.Value switch
-                {
-                    BaseObjectCreationExpressionSyntax creation => creation.ArgumentList,
-                    _ => null,
-                };
-                if (list == null || list.Arguments.Count != 2 || list.Arguments[1].Expression is not LiteralExpressionSyntax literal)
+                string? name = ArgumentName(type.GetMembers(ArgumentField(i)).FirstOrDefault());
+                if (name == null)
                 {
                     break;
                 }
 
-                names.Add(literal.Token.ValueText.Trim('(', ')'));
+                names.Add(name);
             }
 
             if (names.Count == 0)
             {
-                return false;
+                // descriptors the written-out members name themselves, in declaration order
+                List<IFieldSymbol> named = type.GetMembers().OfType<IFieldSymbol>().Where(f => f.IsStatic && ArgumentName(f) != null).ToList();
+                if (named.Count == 0)
+                {
+                    return false;
+                }
+
+                names.AddRange(named.Select(f => ArgumentName(f)!));
+                argumentFields = named.Select(f => f.Name).ToList();
             }
 
             IMethodSymbol? target = type.InstanceConstructors.FirstOrDefault(c => !IsRestoring(c)
@@ -670,7 +673,27 @@ internal sealed class Emitter
 
         private string Field(int index) => "__StateField_" + mangled + "_" + index;
 
-        private string ArgumentField(int index) => "__StateArgumentField_" + mangled + "_" + index;
+        private string ArgumentField(int index) => argumentFields?[index] ?? "__StateArgumentField_" + mangled + "_" + index;
+
+        private List<string>? argumentFields;
+
+        /// <summary>The argument a descriptor such as new StateGraphField(type, "(name)") names.</summary>
+        private static string? ArgumentName(ISymbol? descriptor)
+        {
+            SyntaxNode? syntax = descriptor?.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax();
+            ArgumentListSyntax? list = (syntax as VariableDeclaratorSyntax)?.Initializer?.Value switch
+            {
+                BaseObjectCreationExpressionSyntax creation => creation.ArgumentList,
+                _ => null,
+            };
+            if (list == null || list.Arguments.Count != 2 || list.Arguments[1].Expression is not LiteralExpressionSyntax literal
+                || !literal.Token.ValueText.StartsWith("(", StringComparison.Ordinal))
+            {
+                return null;
+            }
+
+            return literal.Token.ValueText.Trim('(', ')');
+        }
 
         private string Name()
         {

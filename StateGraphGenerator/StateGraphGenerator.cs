@@ -106,6 +106,68 @@ public sealed class StateGraphGenerator : IIncrementalGenerator
             }
         }
 
+        // A nested type that derives from a state-graph type is one too: the serializer finds it
+        // through its outermost type, whose registration registers it. So is a type of this part
+        // that a state-graph type's field holds: the holder's registration registers it.
+        bool grown = true;
+        while (grown)
+        {
+            grown = false;
+            foreach (string name in resolved.ToList())
+            {
+                INamedTypeSymbol? outer = compilation.Assembly.GetTypeByMetadataName(name);
+                if (outer == null)
+                {
+                    continue;
+                }
+
+                foreach (IFieldSymbol field in outer.GetMembers().OfType<IFieldSymbol>())
+                {
+                    if (!field.IsStatic && !field.IsConst)
+                    {
+                        Held(field.Type);
+                    }
+                }
+
+                foreach (INamedTypeSymbol nested in outer.GetTypeMembers())
+                {
+                    for (INamedTypeSymbol? ancestor = nested.BaseType; ancestor != null; ancestor = ancestor.BaseType)
+                    {
+                        if (resolved.Contains(Emitter.MetadataName(ancestor.OriginalDefinition)))
+                        {
+                            Add(Emitter.MetadataName(nested));
+                            break;
+                        }
+                    }
+                }
+            }
+        }
+
+        void Add(string name)
+        {
+            grown |= resolved.Add(name);
+        }
+
+        void Held(ITypeSymbol held)
+        {
+            if (held is IArrayTypeSymbol array)
+            {
+                Held(array.ElementType);
+            }
+            else if (held is INamedTypeSymbol { TypeKind: TypeKind.Class or TypeKind.Struct } named)
+            {
+                foreach (ITypeSymbol argument in named.TypeArguments)
+                {
+                    Held(argument);
+                }
+
+                if (SymbolEqualityComparer.Default.Equals(named.ContainingAssembly, compilation.Assembly) && !named.IsRefLikeType)
+                {
+                    Add(Emitter.MetadataName(named.OriginalDefinition));
+                }
+            }
+        }
+
         emitter = new(compilation, resolved);
         foreach (string name in resolved.OrderBy(n => n, StringComparer.Ordinal))
         {

@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Animation;
 /// <param name="FirstBeat">The index of the first beat of the phase.</param>
 /// <param name="BeatCount">The number of beats in the phase.</param>
 /// <param name="Plays">The number of times the phase plays.</param>
-internal readonly record struct AnimationPhase<TSegment>(TSegment Segment, int FirstBeat, int BeatCount, int Plays)
+internal readonly partial record struct AnimationPhase<TSegment>(TSegment Segment, int FirstBeat, int BeatCount, int Plays)
     where TSegment : struct
 {
     /// <summary>

@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 
 namespace SuperMetroid.Core.Animation;
 
-internal sealed class HidingAnimationSegments<TSegment, TFrame, TEvent>
+internal sealed partial class HidingAnimationSegments<TSegment, TFrame, TEvent>
     : AnimationSegmentPlay<TSegment, TFrame, TEvent, IHidingAnimationBeat<TFrame, TEvent>,
         IHidingAnimationShown<TSegment, TFrame>>
     where TSegment : struct

@@ -61,7 +61,7 @@ public sealed partial class ScreenSprites
         SpriteMirror.None)
     { Shading = placed.Shading };
 
-    readonly record struct PlacedPicture(
+    readonly partial record struct PlacedPicture(
         Offset16<ScreenPixels> Place,
         SpriteSheetFrame Image,
         PictureShading Shading);

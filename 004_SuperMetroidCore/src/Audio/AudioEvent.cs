@@ -24,7 +24,7 @@ internal abstract void React<TContext>(AudioEventReactions<TContext> reactions, 
 
 [StateGraph(
     StateGraphCaptureKind.FullArguments)]
-public sealed record ChangeMusicDataSet(MusicDataSet DataSet) : AudioEvent
+public sealed partial record ChangeMusicDataSet(MusicDataSet DataSet) : AudioEvent
         {
             internal override void React<TContext>(AudioEventReactions<TContext> reactions, TContext context)
                 => Ensure.NotNull(reactions, nameof(reactions)).ChangeMusicDataSet(this, context);
@@ -33,7 +33,7 @@ public sealed record ChangeMusicDataSet(MusicDataSet DataSet) : AudioEvent
         }
 [StateGraph(
     StateGraphCaptureKind.FullArguments)]
-public sealed record InstallSharedSounds : AudioEvent
+public sealed partial record InstallSharedSounds : AudioEvent
         {
             internal override void React<TContext>(AudioEventReactions<TContext> reactions, TContext context)
                 => Ensure.NotNull(reactions, nameof(reactions)).InstallSharedSounds(this, context);
@@ -46,7 +46,7 @@ public sealed record InstallSharedSounds : AudioEvent
         }
 [StateGraph(
     StateGraphCaptureKind.FullArguments)]
-public sealed record SelectMusicTrack(MusicTrack Track) : AudioEvent
+public sealed partial record SelectMusicTrack(MusicTrack Track) : AudioEvent
         {
             internal override void React<TContext>(AudioEventReactions<TContext> reactions, TContext context)
                 => Ensure.NotNull(reactions, nameof(reactions)).SelectMusicTrack(this, context);
@@ -55,7 +55,7 @@ public sealed record SelectMusicTrack(MusicTrack Track) : AudioEvent
         }
 [StateGraph(
     StateGraphCaptureKind.FullArguments)]
-public sealed record StopMusic : AudioEvent
+public sealed partial record StopMusic : AudioEvent
         {
             internal override void React<TContext>(AudioEventReactions<TContext> reactions, TContext context)
                 => Ensure.NotNull(reactions, nameof(reactions)).StopMusic(this, context);
@@ -64,7 +64,7 @@ public sealed record StopMusic : AudioEvent
         }
 [StateGraph(
     StateGraphCaptureKind.FullArguments)]
-public sealed record ClockStep(int SampleOffset, int Steps, bool ChecksRequests) : AudioEvent
+public sealed partial record ClockStep(int SampleOffset, int Steps, bool ChecksRequests) : AudioEvent
         {
             internal override void React<TContext>(AudioEventReactions<TContext> reactions, TContext context)
                 => Ensure.NotNull(reactions, nameof(reactions)).ClockStep(this, context);
@@ -77,7 +77,7 @@ public sealed record ClockStep(int SampleOffset, int Steps, bool ChecksRequests)
         }
 [StateGraph(
     StateGraphCaptureKind.FullArguments)]
-public sealed record StartSoundEffect(
+public sealed partial record StartSoundEffect(
             SoundEffectId SoundEffect,
             int SampleOffset
         ) : AudioEvent

@@ -262,7 +262,7 @@ public sealed partial class ClipAudioBackend
 
     private static short Clamp16(int value) => (short)Math.Clamp(value, short.MinValue, short.MaxValue);
 
-    private sealed class RenderPass
+    private sealed partial class RenderPass
     {
         internal long FrameStart { get; private set; }
         internal int Cursor { get; private set; }

@@ -10,12 +10,12 @@ namespace SuperMetroid.Core.Compatibility;
 public abstract partial record FirstPlaceHolding : IStateGraphNode
 {
     /// <summary>Nothing holds the spot.</summary>
-    public sealed record Free : FirstPlaceHolding;
+    public sealed partial record Free : FirstPlaceHolding;
 
     /// <summary>Another projectile holds the spot.</summary>
-    public sealed record OtherProjectile : FirstPlaceHolding;
+    public sealed partial record OtherProjectile : FirstPlaceHolding;
 
     /// <summary>A statue piece holds the spot.</summary>
     /// <param name="Acceleration">The piece's acceleration.</param>
-    public sealed record StatuePiece(SignedEightEight Acceleration) : FirstPlaceHolding;
+    public sealed partial record StatuePiece(SignedEightEight Acceleration) : FirstPlaceHolding;
 }

@@ -101,5 +101,5 @@ public sealed partial class FramesBeyondAnimation<TAnimation, TFrame, TPlace, TS
     }
 
     [StateGraph]
-    public sealed record Read(TAnimation Animation, TFrame Frame, IReadOnlyDictionary<TFrame, TFrame> Moves);
+    public sealed partial record Read(TAnimation Animation, TFrame Frame, IReadOnlyDictionary<TFrame, TFrame> Moves);
 }

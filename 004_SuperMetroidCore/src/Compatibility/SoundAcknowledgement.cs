@@ -49,14 +49,14 @@ public readonly partial record struct SoundAcknowledgement<TSound>
             ? "music loading"
             : Request?.Sound.ToString() ?? "none";
 
-    private abstract record Report;
-    private sealed record SoundReport(RequestedSound<TSound> Sound) : Report;
+    private abstract partial record Report;
+    private sealed partial record SoundReport(RequestedSound<TSound> Sound) : Report;
 
-    private sealed record MusicLoadingReport : Report;
+    private sealed partial record MusicLoadingReport : Report;
 }
 
 /// One acknowledgement per library.
-public readonly struct SoundAcknowledgements<TLibrary, TSound> : IEquatable<SoundAcknowledgements<TLibrary, TSound>>
+public readonly partial struct SoundAcknowledgements<TLibrary, TSound> : IEquatable<SoundAcknowledgements<TLibrary, TSound>>
     where TLibrary : struct, Enum
     where TSound : IEquatable<TSound>
 {

@@ -20,12 +20,12 @@ internal abstract partial record ZebesEscapeExplosionDraw : IStateGraphNode
     /// <summary>
     /// The draw of the given explosion definition.
     /// </summary>
-    internal sealed record Named(ZebesEscapeExplosionDefinition Explosion) : ZebesEscapeExplosionDraw;
+    internal sealed partial record Named(ZebesEscapeExplosionDefinition Explosion) : ZebesEscapeExplosionDraw;
 
     /// <summary>
     /// No explosion is drawn, so the block keeps what it had.
     /// </summary>
-    internal sealed record LeftOpen : ZebesEscapeExplosionDraw
+    internal sealed partial record LeftOpen : ZebesEscapeExplosionDraw
     {
         private LeftOpen()
         {

@@ -18,11 +18,11 @@ internal sealed partial class RoomEarthquake : IStateGraphNode
     ///   <item><see cref="Continuous" />: it keeps running the same positions round and round until something else starts.</item>
     /// </list>
     /// </summary>
-    private abstract record Run
+    private abstract partial record Run
     {
-        internal sealed record ForLength(WrappingCountdown Remaining) : Run;
+        internal sealed partial record ForLength(WrappingCountdown Remaining) : Run;
 
-        internal sealed record Continuous(CyclingSequence<EarthquakeSide> Sides) : Run;
+        internal sealed partial record Continuous(CyclingSequence<EarthquakeSide> Sides) : Run;
     }
 
     /// <summary>

@@ -10,25 +10,25 @@ public abstract partial record MessageBoxStep : IStateGraphNode
     /// </summary>
     private MessageBoxStep() { }
 
-    public sealed record NothingAsked : MessageBoxStep
+    public sealed partial record NothingAsked : MessageBoxStep
     {
         private NothingAsked() { }
 
         internal static NothingAsked Instance { get; } = new();
     }
-    public sealed record ChoiceMoved : MessageBoxStep
+    public sealed partial record ChoiceMoved : MessageBoxStep
     {
         private ChoiceMoved() { }
 
         internal static ChoiceMoved Instance { get; } = new();
     }
-    public sealed record SavingSoundStarted : MessageBoxStep
+    public sealed partial record SavingSoundStarted : MessageBoxStep
     {
         private SavingSoundStarted() { }
 
         internal static SavingSoundStarted Instance { get; } = new();
     }
-    public record Closed : MessageBoxStep
+    public partial record Closed : MessageBoxStep
     {
         /// <summary>
         /// Private protected lets Answered derive, so an answered box also matches Closed.
@@ -37,5 +37,5 @@ public abstract partial record MessageBoxStep : IStateGraphNode
 
         internal static Closed WithoutAnswer { get; } = new();
     }
-    public sealed record Answered(SaveChoice Choice) : Closed;
+    public sealed partial record Answered(SaveChoice Choice) : Closed;
 }

@@ -12,8 +12,8 @@ public abstract partial record DemoRecordingEnd : IStateGraphNode
     public static DemoRecordingEnd Stops { get; } = new Stop();
     public static DemoRecordingEnd HoldsLastInput { get; } = new HoldLastInput();
 
-    public sealed record Stop : DemoRecordingEnd;
-    public sealed record HoldLastInput : DemoRecordingEnd;
+    public sealed partial record Stop : DemoRecordingEnd;
+    public sealed partial record HoldLastInput : DemoRecordingEnd;
 }
 
 /// <summary>

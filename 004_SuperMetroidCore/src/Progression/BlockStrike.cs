@@ -21,7 +21,7 @@ public abstract partial record BlockStrike : IStateGraphNode
     /// <summary>
     /// A hit by a projectile of the given family.
     /// </summary>
-    public sealed record ProjectileStrike(SamusProjectileFamily ProjectileFamily) : BlockStrike
+    public sealed partial record ProjectileStrike(SamusProjectileFamily ProjectileFamily) : BlockStrike
     {
         public override SamusProjectileFamily Family => ProjectileFamily;
     }
@@ -29,7 +29,7 @@ public abstract partial record BlockStrike : IStateGraphNode
     /// <summary>
     /// A touch by the grapple beam, which counts as a beam.
     /// </summary>
-    public sealed record GrappleTouch : BlockStrike
+    public sealed partial record GrappleTouch : BlockStrike
     {
         public static GrappleTouch Instance { get; } = new();
 

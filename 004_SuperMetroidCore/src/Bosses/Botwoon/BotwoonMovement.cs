@@ -12,9 +12,9 @@ public abstract partial class BotwoonMovement : IStateGraphNode {
   public static BotwoonMovement MoveTowardHole { get; } = new Standing();
   public static BotwoonMovement Finished { get; } = new Standing();
 
-  private sealed class Standing : BotwoonMovement { }
+  private sealed partial class Standing : BotwoonMovement { }
 
-  public sealed class AlongPath : BotwoonMovement {
+  public sealed partial class AlongPath : BotwoonMovement {
     internal AlongPath(BotwoonPathWalk walk) {
       Path = walk.Path;
       Traversal = walk.Traversal;

@@ -100,7 +100,7 @@ internal sealed partial class KraidBackdropColours : IGameplayShadingSource
                 [KraidBackdropSettledColours.Black] = Artwork.KraidShades.BackdropBlack
             });
 
-    private sealed record RunningKraidBackdropFade(
+    private sealed partial record RunningKraidBackdropFade(
         KraidBackdropSettledColours Goal,
         StepCountedFadeProgress Progress);
 }

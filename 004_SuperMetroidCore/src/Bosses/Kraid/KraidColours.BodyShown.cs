@@ -6,14 +6,14 @@ partial class KraidColours
 {
     /* What the body currently shows, as one variant: the room's own colours,
      * a band's shade, or the death animation with the shade it kept. */
-    internal abstract record BodyShown(PictureShade? PartsShade);
+    internal abstract partial record BodyShown(PictureShade? PartsShade);
 
     /// <summary>
     /// Carries no shade, so the body is left unshaded.
     /// </summary>
-    private sealed record RoomColours() : BodyShown((PictureShade?)null);
+    private sealed partial record RoomColours() : BodyShown((PictureShade?)null);
 
-    private sealed record BandShade : BodyShown
+    private sealed partial record BandShade : BodyShown
     {
         public BandShade(PictureShade shade)
             : base(shade)
@@ -24,5 +24,5 @@ partial class KraidColours
     /// <summary>
     /// The kept shade may be null when death starts from room colours.
     /// </summary>
-    internal sealed record DeathColours(PictureShade? PartsShade) : BodyShown(PartsShade);
+    internal sealed partial record DeathColours(PictureShade? PartsShade) : BodyShown(PartsShade);
 }

@@ -27,11 +27,11 @@ internal abstract partial record KraidMouthShapeRead(KraidMouthShapeReadKind Kin
         frame.InvulnerableShape is { } shape ? new Found(shape) : NoShape;
 
     /// <summary>Successful mouth shape read.</summary>
-    internal sealed record Found(KraidMouthHitbox Shape) : KraidMouthShapeRead(KraidMouthShapeReadKind.Shape);
+    internal sealed partial record Found(KraidMouthHitbox Shape) : KraidMouthShapeRead(KraidMouthShapeReadKind.Shape);
 
     /// <summary>No pose was selected from the current direction.</summary>
-    private sealed record NoPoseFound() : KraidMouthShapeRead(KraidMouthShapeReadKind.NoPose);
+    private sealed partial record NoPoseFound() : KraidMouthShapeRead(KraidMouthShapeReadKind.NoPose);
 
     /// <summary>Selected pose has no shape for the current fangs.</summary>
-    private sealed record MissingShape() : KraidMouthShapeRead(KraidMouthShapeReadKind.NoShape);
+    private sealed partial record MissingShape() : KraidMouthShapeRead(KraidMouthShapeReadKind.NoShape);
 }

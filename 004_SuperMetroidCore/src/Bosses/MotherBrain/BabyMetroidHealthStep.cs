@@ -4,4 +4,4 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// The observables of the object step a wounded-brain pass selected, as WoundedBrainPass carries
 /// them.
 /// </summary>
-internal readonly record struct BabyMetroidHealthStep;
+internal readonly partial record struct BabyMetroidHealthStep;

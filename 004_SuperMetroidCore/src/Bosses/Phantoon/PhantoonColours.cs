@@ -102,17 +102,17 @@ internal sealed partial class PhantoonColours : IGameplayShadingSource
         new(PictureShading.Standard, PictureShading.Shaded(PhantoonShades.Powered), new(Math.Min(step, 12), 12));
 
     /// <summary>Phantoon's body on one of his looks, or none before he has been shown.</summary>
-    private abstract record BodyColouring;
+    private abstract partial record BodyColouring;
 
-    private sealed record UnshownBody : BodyColouring;
+    private sealed partial record UnshownBody : BodyColouring;
 
-    private sealed record SettledBody(PhantoonBodyLook Look) : BodyColouring;
+    private sealed partial record SettledBody(PhantoonBodyLook Look) : BodyColouring;
 
-    private sealed record FadingBody(RunningBodyFade Fade) : BodyColouring;
+    private sealed partial record FadingBody(RunningBodyFade Fade) : BodyColouring;
 
     /// <summary>A body crossfade in motion, carrying the colouring it held when it began so a fade
     /// up from an earlier pose never jumps back to the dim start.</summary>
-    private sealed record RunningBodyFade(PictureShading From, PhantoonBodyLook To, int StartedAt, int Step, int Length)
+    private sealed partial record RunningBodyFade(PictureShading From, PhantoonBodyLook To, int StartedAt, int Step, int Length)
     {
         /// <summary>Where the fade stands now.</summary>
         internal PictureShadeFade Shown
@@ -139,9 +139,9 @@ internal sealed partial class PhantoonColours : IGameplayShadingSource
     }
 
     /// <summary>The power in the arena, after it has been switched on.</summary>
-    private abstract record PowerColouring;
+    private abstract partial record PowerColouring;
 
-    private sealed record PowerComingOnColouring(int Step) : PowerColouring;
+    private sealed partial record PowerComingOnColouring(int Step) : PowerColouring;
 
-    private sealed record PoweredColouring : PowerColouring;
+    private sealed partial record PoweredColouring : PowerColouring;
 }

@@ -41,7 +41,7 @@ internal abstract partial record EscapeEtecoonCue : IStateGraphNode
             Ensure.NotNull(cases, nameof(cases)).Signal(this, context);
     }
 
-    internal sealed record LowTideRunStarts(
+    internal sealed partial record LowTideRunStarts(
         HorizontalDirection Running) : EscapeEtecoonCue
     {
         internal override TResult Match<TContext, TResult>(EscapeEtecoonCueCases<TContext, TResult> cases, TContext context) =>

@@ -21,7 +21,7 @@ internal abstract partial record BoulderStart : IStateGraphNode
     /// <summary>
     /// A boulder that falls <c>drop</c> tiles, which must be at least one.
     /// </summary>
-    internal sealed record FallsFrom : BoulderStart
+    internal sealed partial record FallsFrom : BoulderStart
     {
         internal FallsFrom(int drop)
         {
@@ -35,7 +35,7 @@ internal abstract partial record BoulderStart : IStateGraphNode
     /// <summary>
     /// A boulder that rolls at once, with a lift of one tile.
     /// </summary>
-    internal sealed record RollsAtOnce : BoulderStart
+    internal sealed partial record RollsAtOnce : BoulderStart
     {
         private RollsAtOnce()
         {

@@ -18,7 +18,7 @@ internal abstract partial class ChootFallLoop : IStateGraphNode
     internal static ChootFallLoop.AtSample Starting(ChootFallingPath fallingPath) =>
         new(ChootFallingPathDefinitions.Paths[fallingPath].Samples, 0, 0);
 
-    internal sealed class AtSample : ChootFallLoop
+    internal sealed partial class AtSample : ChootFallLoop
     {
         private readonly ChootFallSample[] _samples;
         private readonly int _sample;
@@ -46,7 +46,7 @@ internal abstract partial class ChootFallLoop : IStateGraphNode
                     : ChootFallLoop.Over.Instance;
     }
 
-    internal sealed class Over : ChootFallLoop
+    internal sealed partial class Over : ChootFallLoop
     {
         internal static ChootFallLoop.Over Instance { get; } = new();
 

@@ -20,13 +20,13 @@ internal abstract partial record FallingSparkLaunch : IStateGraphNode
     internal abstract SignedSixteenSixteen DriftWith(Func<Compatibility.FallingSparkUnauthoredLaunch> unauthoredLaunch);
 
     /// <summary>A launch with an authored drift.</summary>
-    internal sealed record Authored(SignedSixteenSixteen Drift) : FallingSparkLaunch
+    internal sealed partial record Authored(SignedSixteenSixteen Drift) : FallingSparkLaunch
     {
         internal override SignedSixteenSixteen DriftWith(Func<Compatibility.FallingSparkUnauthoredLaunch> unauthoredLaunch) => Drift;
     }
 
     /// <summary>A launch whose drift comes from the supplied unauthored launch.</summary>
-    internal sealed record PastAuthored : FallingSparkLaunch
+    internal sealed partial record PastAuthored : FallingSparkLaunch
     {
         private PastAuthored() { }
 

@@ -19,7 +19,7 @@ internal abstract partial record FuneNamiheCue : IStateGraphNode
 
     /// <summary>Transient commands emitted while a mouth loop is advancing.</summary>
     /// <param name="Direction">Spit direction captured when the phase started (frames flip horizontally facing right).</param>
-    internal sealed record Fire(HorizontalDirection Direction) : FuneNamiheCue;
+    internal sealed partial record Fire(HorizontalDirection Direction) : FuneNamiheCue;
 
     /// <summary>
     /// Loop-point notifications preserved for component-local consumers. The owning attack must not use these

@@ -53,7 +53,7 @@ public sealed partial class AreaMapPresentationAsset : IAreaMapView
     }
 
     [StateGraph(External = false)]
-    private readonly record struct ExploredMapCell(MapCell Look)
+    private readonly partial record struct ExploredMapCell(MapCell Look)
     {
         internal required bool Discoverable { get; init; }
         internal required bool RevealedByMapStation { get; init; }

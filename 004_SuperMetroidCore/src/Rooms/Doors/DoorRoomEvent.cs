@@ -87,14 +87,14 @@ public abstract partial class DoorRoomEvent : IStateGraphNode
 	/// <summary>
 	/// Backs None: both hooks keep the checking, do-nothing defaults.
 	/// </summary>
-	private sealed class NoDoorRoomEvent : DoorRoomEvent
+	private sealed partial class NoDoorRoomEvent : DoorRoomEvent
 	{
 		public NoDoorRoomEvent() : base("None")
 		{
 		}
 	}
 
-	private sealed class ShaftTurningFloorShown : DoorRoomEvent
+	private sealed partial class ShaftTurningFloorShown : DoorRoomEvent
 	{
 		public ShaftTurningFloorShown() : base("ShowsTurningFloor")
 		{
@@ -107,7 +107,7 @@ public abstract partial class DoorRoomEvent : IStateGraphNode
 		}
 	}
 
-	private sealed class TurningFloorEnded : DoorRoomEvent
+	private sealed partial class TurningFloorEnded : DoorRoomEvent
 	{
 		public TurningFloorEnded() : base("EndsTurningFloor")
 		{
@@ -119,7 +119,7 @@ public abstract partial class DoorRoomEvent : IStateGraphNode
 		}
 	}
 
-	private sealed class ElevatubeRideEnded : DoorRoomEvent
+	private sealed partial class ElevatubeRideEnded : DoorRoomEvent
 	{
 		public ElevatubeRideEnded() : base("EndsElevatubeRide")
 		{
@@ -131,7 +131,7 @@ public abstract partial class DoorRoomEvent : IStateGraphNode
 		}
 	}
 
-	private sealed class TreadmillStarted : DoorRoomEvent
+	private sealed partial class TreadmillStarted : DoorRoomEvent
 	{
 		private readonly WreckedShipTreadmillDirection direction;
 
@@ -154,7 +154,7 @@ public abstract partial class DoorRoomEvent : IStateGraphNode
 		}
 	}
 
-	private sealed class ElevatubeRideStarted : DoorRoomEvent
+	private sealed partial class ElevatubeRideStarted : DoorRoomEvent
 	{
 		private readonly ElevatubeEntry entry;
 

@@ -6,7 +6,7 @@ public partial record BackgroundAxisScroll
 {
         /// <summary>Background follows foreground in the mapped dimension.</summary>
         /// <para>Sets backgroundPosition = foregroundPosition.</para>
-        public sealed record Follow : BackgroundAxisScroll
+        public sealed partial record Follow : BackgroundAxisScroll
         {
                 /// <summary>
                 /// Identity mapping: a foreground position of 300 gives a background position of

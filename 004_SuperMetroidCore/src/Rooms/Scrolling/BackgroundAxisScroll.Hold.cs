@@ -6,7 +6,7 @@ public partial record BackgroundAxisScroll
 {
         /// <summary>Background does not move with the camera in the mapped dimension.</summary>
         /// <para>Does not set backgroundPosition.</para>
-        public sealed record Hold : BackgroundAxisScroll
+        public sealed partial record Hold : BackgroundAxisScroll
         {
                 /// <summary>
                 /// Always null, whatever the foreground position, so this mode never yields a

@@ -5,6 +5,6 @@ public partial record RoomScrollDefinition
     /// <summary>
     /// Every row inherits the same behaviour from its bottom edge.
     /// </summary>
-    public sealed record ImplicitLayout(string Name, RoomScrollState BottomRow)
+    public sealed partial record ImplicitLayout(string Name, RoomScrollState BottomRow)
         : RoomScrollDefinition(Name);
 }

@@ -25,7 +25,7 @@ internal abstract partial record SamusFlareAim : IStateGraphNode
 
     /// <summary>The flare sits at the muzzle for the direction her shot goes.</summary>
     /// <param name="Direction">The direction her shot goes.</param>
-    internal sealed record AtMuzzle(SamusProjectileDirection Direction) : SamusFlareAim
+    internal sealed partial record AtMuzzle(SamusProjectileDirection Direction) : SamusFlareAim
     {
         /// <inheritdoc/>
         internal override Offset16<RoomPixels> PlacedBy(BeamFlarePlacements placements, bool running) =>
@@ -34,7 +34,7 @@ internal abstract partial record SamusFlareAim : IStateGraphNode
 
     /// <summary>The flare sits where the aim she holds while turning puts it.</summary>
     /// <param name="HeldAim">The aim she holds while turning.</param>
-    internal sealed record WhileTurning(SamusTurningAim HeldAim) : SamusFlareAim
+    internal sealed partial record WhileTurning(SamusTurningAim HeldAim) : SamusFlareAim
     {
         /// <inheritdoc/>
         internal override Offset16<RoomPixels> PlacedBy(BeamFlarePlacements placements, bool running) =>

@@ -29,7 +29,7 @@ public abstract partial record BeamChargeLevel : IStateGraphNode
             nameof(updates))];
     public static BeamChargeLevel HyperBeam { get; } = new BeamChargeLevel.HyperBeamFlareLevel();
 
-    internal sealed record CountedCharge : BeamChargeLevel
+    internal sealed partial record CountedCharge : BeamChargeLevel
     {
         public CountedCharge(int Updates) { this.Updates = Updates; }
         public int Updates { get; init; }
@@ -45,7 +45,7 @@ public abstract partial record BeamChargeLevel : IStateGraphNode
     /// Always charging and fully charged, yet UpdatesHeld stays 0, so anything reading the count
     /// sees none.
     /// </summary>
-    internal sealed record HyperBeamFlareLevel : BeamChargeLevel
+    internal sealed partial record HyperBeamFlareLevel : BeamChargeLevel
     {
         public override int UpdatesHeld => 0;
         public override bool IsCharging => true;

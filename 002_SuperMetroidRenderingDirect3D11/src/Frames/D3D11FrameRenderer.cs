@@ -36,11 +36,11 @@ public sealed class D3D11FrameRenderer : IDisposable
     private const uint GradientChangesFloorAndBackdrop = 1u;
     private const uint GradientChangesSprites = 16u;
     private const uint GradientDarkens = 128u;
-    private static readonly ActorDepth[] InFrontOfFloor = new[] { ActorDepth.BehindBackground, ActorDepth.InFrontOfBackground, ActorDepth.InFrontOfForeground };
-    private static readonly ActorDepth[] BehindFloor = new[] { ActorDepth.Floor };
-    private static readonly ActorDepth[] ActorsBehindRoom = new[] { ActorDepth.BehindBackground, ActorDepth.Floor };
-    private static readonly ActorDepth[] ActorsBehindFrontParts = new[] { ActorDepth.InFrontOfBackground };
-    private static readonly ActorDepth[] ActorsInFront = new[] { ActorDepth.InFrontOfForeground };
+    private static readonly ActorDepth[] InFrontOfFloor = new[] { ActorDepth.BehindRoomInFrontOfFloor, ActorDepth.BehindFrontParts, ActorDepth.InFront };
+    private static readonly ActorDepth[] BehindFloor = new[] { ActorDepth.BehindRoom };
+    private static readonly ActorDepth[] ActorsBehindRoom = new[] { ActorDepth.BehindRoomInFrontOfFloor, ActorDepth.BehindRoom };
+    private static readonly ActorDepth[] ActorsBehindFrontParts = new[] { ActorDepth.BehindFrontParts };
+    private static readonly ActorDepth[] ActorsInFront = new[] { ActorDepth.InFront };
     internal readonly D3D11RenderDevice owner;
     private readonly Func<string, Stream> openShaderResource;
     private readonly ID3D11ComputeShader shader;
@@ -490,7 +490,7 @@ public sealed class D3D11FrameRenderer : IDisposable
             _ => throw new InvalidOperationException($"Undefined blend operation {blend.Operation}."),
         });
     internal static ActorDepth DepthOf(ImageSpriteDraw draw)
-        => draw.Depth ?? (draw.Image.IsEmpty ? ActorDepth.Floor
+        => draw.Depth ?? (draw.Image.IsEmpty ? ActorDepth.BehindRoom
             : throw new InvalidDataException($"Gameplay sprite draw {draw} shows a frame with no depth among the room's layers."));
     /// <summary>
     /// These values are bit positions for Inserting. Changing one changes every depth mask built
@@ -498,10 +498,10 @@ public sealed class D3D11FrameRenderer : IDisposable
     /// </summary>
     internal static uint DepthWord(ActorDepth depth) => depth switch
     {
-        ActorDepth.Floor => 0,
-        ActorDepth.BehindBackground => 1,
-        ActorDepth.InFrontOfBackground => 2,
-        ActorDepth.InFrontOfForeground => 3,
+        ActorDepth.BehindRoom => 0,
+        ActorDepth.BehindRoomInFrontOfFloor => 1,
+        ActorDepth.BehindFrontParts => 2,
+        ActorDepth.InFront => 3,
         _ => throw new InvalidOperationException($"Undefined actor depth {depth}."),
     };
     private static uint Inserting(ReadOnlySpan<ActorDepth> depths)
@@ -1114,16 +1114,16 @@ public sealed class D3D11FrameRenderer : IDisposable
         {
             packedDraws.Add(draw);
             // In composed gameplay a paint draw with no depth throws unless its image is empty,
-            // which puts it at Floor. Elsewhere a missing depth means in front of the foreground.
+            // which puts it at BehindRoom. Elsewhere a missing depth means in front of the foreground.
             packedDepths.Add(composesGameplay ? DepthOf(draw)
-                : draw.Depth ?? ActorDepth.InFrontOfForeground);
+                : draw.Depth ?? ActorDepth.InFront);
         }
 
         // Draws owned by sprite layers always take the front depth.
         foreach (ref readonly var draw in draws[split..])
         {
             packedDraws.Add(draw);
-            packedDepths.Add(ActorDepth.InFrontOfForeground);
+            packedDepths.Add(ActorDepth.InFront);
         }
     }
 

@@ -217,8 +217,8 @@ internal sealed partial class KraidRise
                 SpriteGraphics.SharedIn(KraidColours.RocksShading),
                 new KraidRockAnimation(_background.Rocks,
                     KraidRandomDefinitions.RisingRockFliesRight.IsTakenBy(rockRandom)
-                        ? KraidRockSegment.Forward
-                        : KraidRockSegment.Mirrored));
+                        ? KraidRockSegment.RisingRightPose
+                        : KraidRockSegment.SharedPose));
         // When no projectile slot is free, no rock spawns and no sound plays, though the random
         // number is already read.
         if (rock is null) return;

@@ -52,6 +52,61 @@ internal static partial class RidleyAnimations {
     internal static Dictionary<RidleyBodySegment, Animation<RidleyBodySegment>> StartingAt { get; }
 
     /// <summary>
+    /// Segments come first, since every StartingAt entry reads it. The lunge and the roars settle
+    /// into standing; the retrieval holds its legs extended and the death roar its open mouth. A
+    /// cut-short fireballing goes straight to its end segment, the same one a full volley leads into.
+    /// </summary>
+    static RidleyAnimations() {
+        Segments = new(new Dictionary<RidleyBodySegment, AnimationBeat<EnemyFrameId, RidleyBodyCue>[]> {
+            [RidleyBodySegment.StandingFacingLeft] = [Show(Side.Left.Standing, StandingDuration)],
+            [RidleyBodySegment.StandingFacingRight] = [Show(Side.Right.Standing, StandingDuration)],
+            [RidleyBodySegment.CeresLungeFacingLeft] = [.. Lunge(Side.Left, LungeExtendedDuration), .. Settle(Side.Left)],
+            [RidleyBodySegment.CeresLungeFacingRight] = [.. Lunge(Side.Right, LungeExtendedDuration), .. Settle(Side.Right)],
+            [RidleyBodySegment.RetrieveBabyMetroidFacingLeft] = [.. Lunge(Side.Left, LungeExtendedDuration)],
+            [RidleyBodySegment.RetrieveBabyMetroidFacingRight] = [.. Lunge(Side.Right, LungeExtendedDuration)],
+            [RidleyBodySegment.OpeningRoarFacingLeft] = OpeningRoarBeats(Side.Left),
+            [RidleyBodySegment.OpeningRoarFacingRight] = OpeningRoarBeats(Side.Right),
+            [RidleyBodySegment.DeathRoarFacingLeft] = DeathRoarBeats(Side.Left),
+            [RidleyBodySegment.DeathRoarFacingRight] = DeathRoarBeats(Side.Right),
+            [RidleyBodySegment.TurnFromLeftToRight] = Turn(Side.Left.Standing, HorizontalDirection.Right, Side.Right.Standing),
+            [RidleyBodySegment.TurnFromRightToLeft] = Turn(Side.Right.Standing, HorizontalDirection.Left, Side.Left.Standing),
+            [RidleyBodySegment.FireballingFacingLeft] = FireballingBeats(Side.Left, []),
+            [RidleyBodySegment.FireballingEndFacingLeft] = [Show(Side.Left.Standing, StandingDuration)],
+            [RidleyBodySegment.FireballingFacingRight] = FireballingBeats(Side.Right, []),
+            [RidleyBodySegment.FireballingEndFacingRight] = [Show(Side.Right.Standing, StandingDuration)],
+            [RidleyBodySegment.TransitionToFlyingFacingLeft] = TransitionToFlyingBeats(Side.Left, new(-2, -2), new(-2, -4)),
+            [RidleyBodySegment.TransitionToFlyingFacingRight] = TransitionToFlyingBeats(Side.Right, new(2, -2), new(2, -4)),
+        });
+        Standing = new(RidleyBodySegment.StandingFacingLeft, RidleyBodySegment.StandingFacingRight);
+        CeresLunge = new(RidleyBodySegment.CeresLungeFacingLeft, RidleyBodySegment.CeresLungeFacingRight);
+        RetrieveBabyMetroid = new(RidleyBodySegment.RetrieveBabyMetroidFacingLeft, RidleyBodySegment.RetrieveBabyMetroidFacingRight);
+        OpeningRoar = new(RidleyBodySegment.OpeningRoarFacingLeft, RidleyBodySegment.OpeningRoarFacingRight);
+        DeathRoar = new(RidleyBodySegment.DeathRoarFacingLeft, RidleyBodySegment.DeathRoarFacingRight);
+        Fireballing = new(RidleyBodySegment.FireballingFacingLeft, RidleyBodySegment.FireballingFacingRight);
+        FireballingEnd = new(RidleyBodySegment.FireballingEndFacingLeft, RidleyBodySegment.FireballingEndFacingRight);
+        TransitionToFlying = new(RidleyBodySegment.TransitionToFlyingFacingLeft, RidleyBodySegment.TransitionToFlyingFacingRight);
+        StartingAt = new() {
+            [RidleyBodySegment.TurnFromLeftToRight] = IntoStanding(RidleyBodySegment.TurnFromLeftToRight, RidleyBodySegment.StandingFacingRight),
+            [RidleyBodySegment.TurnFromRightToLeft] = IntoStanding(RidleyBodySegment.TurnFromRightToLeft, RidleyBodySegment.StandingFacingLeft),
+        };
+        foreach (RidleyFacing facing in new[] { RidleyFacing.Left, RidleyFacing.Right }) {
+            RidleyBodySegment standing = Standing.For(facing);
+            StartingAt[standing] = Animation<RidleyBodySegment>.Looping([Segments.Whole(standing)]);
+            StartingAt[CeresLunge.For(facing)] = IntoStanding(CeresLunge.For(facing), standing);
+            StartingAt[RetrieveBabyMetroid.For(facing)] = new([Segments.Whole(RetrieveBabyMetroid.For(facing))], AnimationEnd.Holds);
+            StartingAt[OpeningRoar.For(facing)] = IntoStanding(OpeningRoar.For(facing), standing);
+            StartingAt[DeathRoar.For(facing)] = new([Segments.Whole(DeathRoar.For(facing))], AnimationEnd.Holds);
+            StartingAt[Fireballing.For(facing)] = Animation<RidleyBodySegment>.LeadingInto(
+                [Segments.Whole(Fireballing.For(facing)), Segments.Whole(FireballingEnd.For(facing))], [Segments.Whole(standing)]);
+            StartingAt[FireballingEnd.For(facing)] = IntoStanding(FireballingEnd.For(facing), standing);
+            StartingAt[TransitionToFlying.For(facing)] = new([Segments.Whole(TransitionToFlying.For(facing))], AnimationEnd.Holds);
+        }
+    }
+
+    private static Animation<RidleyBodySegment> IntoStanding(RidleyBodySegment segment, RidleyBodySegment standing)
+        => Animation<RidleyBodySegment>.LeadingInto([Segments.Whole(segment)], [Segments.Whole(standing)]);
+
+    /// <summary>
     /// Uses the Dictionary indexer, so a segment missing from StartingAt throws
     /// KeyNotFoundException instead of returning null.
     /// </summary>

@@ -643,6 +643,7 @@ internal sealed partial class TorizoAttacks
                 [TorizoProjectileCueKind.StopBlockingShots] = context => { context.Projectile.BlocksSamusProjectiles = false; return null; },
                 [TorizoProjectileCueKind.StopHarmingSamus] = context => { context.Projectile.CanDamageSamus = false; return null; },
                 [TorizoProjectileCueKind.DrawInFront] = context => { context.Projectile.Depth = EnemyProjectileDepth.InFrontOfSamus; return null; },
+                [TorizoProjectileCueKind.Follow] = context => TorizoProjectileAnimations.ContinueWith(TorizoProjectileSegment.SuperMissileSpinning),
             });
 
         /// <summary>

@@ -62,7 +62,7 @@ internal static partial class TorizoProjectileAnimations
             Segment(TorizoProjectileSegment.EggHatched, EggHatched),
             Segment(TorizoProjectileSegment.EggBreak, EggBreak(TorizoProjectileSide.Right, 38)),
             Segment(TorizoProjectileSegment.HatchlingCharging, HatchlingCharging(TorizoProjectileSide.Right)),
-            Segment(TorizoProjectileSegment.SuperMissileHeld, SuperMissileHeld(TorizoProjectileCueKind.AimForward)),
+            Segment(TorizoProjectileSegment.SuperMissileHeld, SuperMissileHeld(TorizoProjectileCueKind.AimSuperMissileTowardSamus)),
             Segment(TorizoProjectileSegment.SuperMissileThrown, [
                 Cue(new TorizoProjectileCue.PlaySound(EnemySound.TorizoIncapacitated)),
                 Show(EnemyProjectileFrameId.GoldenTorizoSuperMissilePointingForward, 16),

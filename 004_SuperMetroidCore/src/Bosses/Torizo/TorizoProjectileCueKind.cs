@@ -2,7 +2,6 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 
 internal enum TorizoProjectileCueKind
 {
-    AimForward,
     AimSuperMissileAwayFromSamus,
     AimSuperMissileTowardSamus,
     BlockShots,

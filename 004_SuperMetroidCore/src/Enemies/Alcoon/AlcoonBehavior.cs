@@ -183,7 +183,7 @@ internal sealed partial class AlcoonBehavior : IEnemySpecies, IEnemyLoadedFactor
         }
 
         state.Action = AlcoonAction.EmergingFalling;
-        StartAlcoonAnimation(place, state, FacesLeft(state) ? AlcoonSegment.AirborneLeft : AlcoonSegment.AirborneRight);
+        StartAlcoonAnimation(place, state, FacesLeft(state) ? AlcoonSegment.AirborneLeftLookingForward : AlcoonSegment.AirborneRightLookingForward);
     }
 
     private void RunAlcoonEmergingFall(RoomEnemyPlace place, AlcoonEnemyState state, SamusState samus,
@@ -225,7 +225,7 @@ internal sealed partial class AlcoonBehavior : IEnemySpecies, IEnemyLoadedFactor
         {
             state.Action = AlcoonAction.HidingRising;
             state.VerticalVelocity = AlcoonMotionDefinitions.HideJumpVelocity;
-            StartAlcoonAnimation(place, state, FacesLeft(state) ? AlcoonSegment.AirborneLeft : AlcoonSegment.AirborneRight);
+            StartAlcoonAnimation(place, state, FacesLeft(state) ? AlcoonSegment.AirborneLeftLookingForward : AlcoonSegment.AirborneRightLookingForward);
             return;
         }
 
@@ -245,8 +245,8 @@ internal sealed partial class AlcoonBehavior : IEnemySpecies, IEnemyLoadedFactor
 
         StartAlcoonAnimation(place, state,
             alcoonFacesLeft
-                ? AlcoonSegment.WalkingAndFiringLeftFirstFrame
-                : AlcoonSegment.WalkingAndFiringRightFirstFrame);
+                ? AlcoonSegment.FireLeft
+                : AlcoonSegment.FireRight);
         // This action does nothing per frame. Animation cues spawn the fireball and later call
         // StartAlcoonWalking to return to WalkingAndFiring.
         state.Action = AlcoonAction.WaitingForFireAnimation;
@@ -324,11 +324,9 @@ internal sealed partial class AlcoonBehavior : IEnemySpecies, IEnemyLoadedFactor
         // Each walking phase waits a random number of walk cycles, drawn from the room's random
         // source, before the next volley.
         state.WalkCyclesBeforeVolley = UpdateCountdown.For(AlcoonWalkDefinitions.WalkCycles.Choose(_room.Random.Read()));
-        return new(
-            AlcoonAnimations.StartingWith(FacesLeft(state)
-                ? AlcoonSegment.WalkingLeftFromFirstStride
-                : AlcoonSegment.WalkingRightFromFirstStride),
-            AnimationPlace.StartOfAnimation);
+        return FacesLeft(state)
+            ? AlcoonAnimations.WalkingLeftFromFirstStride
+            : AlcoonAnimations.WalkingRightFromFirstStride;
     }
 
     private static IdentityTable<AlcoonWalk, SignedSixteenSixteen> StrideToward => field ??= new(

@@ -13,10 +13,4 @@ internal enum AlcoonSegment
     FireRight,
     AirborneRightLookingUp,
     AirborneRightLookingForward,
-    AirborneLeft,
-    AirborneRight,
-    WalkingAndFiringLeftFirstFrame,
-    WalkingAndFiringRightFirstFrame,
-    WalkingLeftFromFirstStride,
-    WalkingRightFromFirstStride
 }

@@ -78,8 +78,8 @@ internal sealed partial class DachoraBehavior : IEnemySpecies, IEnemySpawnFactor
         PrepareDachoraPlace(place);
         state.Playback = new AnimationPlayback<DachoraSegment>(
             DachoraAnimations.StartingWith(settings.Facing == HorizontalDirection.Right
-                ? DachoraSegment.FacingRight
-                : DachoraSegment.FacingLeft), AnimationPlace.StartOfAnimation);
+                ? DachoraSegment.EchoRight
+                : DachoraSegment.EchoLeft), AnimationPlace.StartOfAnimation);
 
         return state;
     }
@@ -96,8 +96,8 @@ internal sealed partial class DachoraBehavior : IEnemySpecies, IEnemySpawnFactor
         PrepareDachoraPlace(place);
         state.Playback = new AnimationPlayback<DachoraSegment>(
             DachoraAnimations.StartingWith(settings.Facing == HorizontalDirection.Right
-                ? DachoraSegment.NormalRight
-                : DachoraSegment.NormalLeft), AnimationPlace.StartOfAnimation);
+                ? DachoraSegment.IdleRight
+                : DachoraSegment.IdleLeft), AnimationPlace.StartOfAnimation);
 
         return state;
     }
@@ -180,8 +180,8 @@ internal sealed partial class DachoraBehavior : IEnemySpecies, IEnemySpawnFactor
 
         StartDachoraAnimation(place, state,
             state.Facing == HorizontalDirection.Right
-                ? DachoraSegment.BlinkBeforeRunRight
-                : DachoraSegment.BlinkBeforeRunLeft);
+                ? DachoraSegment.BlinkRight
+                : DachoraSegment.BlinkLeft);
         state.Action = DachoraAction.BlinkingBeforeRun;
         state.StartBlinking(120);
         _audio.QueueEnemySound(EnemySoundEffectDefinitions.DachoraActivationSound, SoundRequestPriority.Normal);
@@ -382,8 +382,8 @@ internal sealed partial class DachoraBehavior : IEnemySpecies, IEnemySpawnFactor
         _audio.QueueEnemySound(EnemySoundEffectDefinitions.DachoraLaunchSound, SoundRequestPriority.Normal);
 
         DachoraSegment shinesparkSegment = state.Facing == HorizontalDirection.Right
-            ? DachoraSegment.FacingRight
-            : DachoraSegment.FacingLeft;
+            ? DachoraSegment.EchoRight
+            : DachoraSegment.EchoLeft;
 
         foreach (DachoraTrailEcho echo in echoes)
         {
@@ -430,8 +430,8 @@ internal sealed partial class DachoraBehavior : IEnemySpecies, IEnemySpawnFactor
         state.Facing = state.Facing.Reversed();
         StartDachoraAnimation(place, state,
             state.Facing == HorizontalDirection.Right
-                ? DachoraSegment.BounceRight
-                : DachoraSegment.BounceLeft);
+                ? DachoraSegment.FallingRight
+                : DachoraSegment.FallingLeft);
         state.Action = DachoraAction.Falling;
         // The fall starts from rest, not from the rising speed.
         state.Speed = SignedSixteenSixteen.Zero;

@@ -29,13 +29,5 @@ internal enum DachoraSegment
     BlinkRight,
     ChargeRight,
     EchoRight,
-    FallingRight,
-    BlinkBeforeRunLeft,
-    BlinkBeforeRunRight,
-    BounceLeft,
-    BounceRight,
-    FacingLeft,
-    FacingRight,
-    NormalLeft,
-    NormalRight
+    FallingRight
 }

@@ -157,9 +157,9 @@ internal sealed partial class EscapeAnimalsBehavior
             // After the critters have escaped, the running segment no longer depends on direction;
             // before that, the new segment follows the direction left by TurnAround.
             state.Playback = new(
-                EscapeEtecoonAnimations.StartingWith( HasCrittersEscaped() ? EscapeEtecoonSegment.RunningWithoutAirbornePose : state.Direction == HorizontalDirection.Left
-                ? EscapeEtecoonSegment.RunningLeft
-                : EscapeEtecoonSegment.RunningRight),
+                EscapeEtecoonAnimations.StartingWith( HasCrittersEscaped() ? EscapeEtecoonSegment.RunningForEscape : state.Direction == HorizontalDirection.Left
+                ? EscapeEtecoonSegment.RunningLeftLowTide
+                : EscapeEtecoonSegment.RunningRightLowTide),
             AnimationPlace.StartOfAnimation );
         }
 

@@ -16,8 +16,5 @@ internal enum EscapeEtecoonSegment
     Stationary,
     ExpressGratitudeThenEscape,
     ThankingSteps,
-    ThankingLook,
-    RunningLeft,
-    RunningRight,
-    RunningWithoutAirbornePose
+    ThankingLook
 }

@@ -278,8 +278,8 @@ internal sealed partial class EtecoonBehavior
             return;
 
         StartEtecoonAnimation(place, state, state.Heading == HorizontalDirection.Right
-            ? EtecoonSegment.RunningRightOnFloor
-            : EtecoonSegment.RunningLeftOnFloor);
+            ? EtecoonSegment.RunningRight
+            : EtecoonSegment.RunningLeft);
         state.ActionTimer = UpdateCountdown.For(11);
         state.Action = EtecoonAction.RouteAfterLanding;
         SetEtecoonVerticalVelocity(state, EtecoonMotionDefinitions.HopSpeed);
@@ -335,7 +335,7 @@ internal sealed partial class EtecoonBehavior
                     state.Playback = new AnimationPlayback<EtecoonSegment>(EtecoonAnimations.StartingWith(
                         state.Heading == HorizontalDirection.Right
                             ? EtecoonSegment.ContinueHoppingFacingRight
-                            : EtecoonSegment.HoppingFacingRightOnFloor),
+                            : EtecoonSegment.HoppingFacingRight),
                         AnimationPlace.StartOfAnimation);
                     SetEtecoonHorizontalVelocity(state, EtecoonMotionDefinitions.RightRunSpeed);
                 }, });

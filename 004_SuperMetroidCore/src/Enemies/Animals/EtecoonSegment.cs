@@ -24,8 +24,5 @@ internal enum EtecoonSegment
     WallJumpRightEligible,
     StartingCrouch,
     Flexing,
-    FlexEnd,
-    HoppingFacingRightOnFloor,
-    RunningLeftOnFloor,
-    RunningRightOnFloor
+    FlexEnd
 }

@@ -76,7 +76,7 @@ internal sealed partial class BeetomBehavior : IEnemySpecies, IEnemyLoadedFactor
         // Reseeded at placement so the rolls that follow start from a fixed seed.
         _room.Random.Reseed(SpeciesRandomReseed.BeetomPlacement);
         // Starts out walking toward Samus. When the x values are equal it walks right.
-        SetBeetomAnimation(place, beetomEnemyState, samus.Position.X.Whole < place.Position.X.Whole ? BeetomSegment.WalkingLeft : BeetomSegment.WalkingRight);
+        SetBeetomAnimation(place, beetomEnemyState, samus.Position.X.Whole < place.Position.X.Whole ? BeetomSegment.CrawlingLeft : BeetomSegment.CrawlingRight);
         return beetomEnemyState;
     }
 
@@ -131,7 +131,7 @@ internal sealed partial class BeetomBehavior : IEnemySpecies, IEnemyLoadedFactor
     internal static void StartBeetomCrawling(RoomEnemyPlace place, BeetomEnemyState state, HorizontalDirection direction)
     {
         state.Begin(BeetomAction.Crawling, direction);
-        SetBeetomAnimation(place, state, direction == HorizontalDirection.Left ? BeetomSegment.WalkingLeft : BeetomSegment.WalkingRight);
+        SetBeetomAnimation(place, state, direction == HorizontalDirection.Left ? BeetomSegment.CrawlingLeft : BeetomSegment.CrawlingRight);
     }
 
     static void StartBeetomHop(RoomEnemyPlace place, BeetomEnemyState state, HorizontalDirection direction, BeetomHopLength length)
@@ -150,7 +150,7 @@ internal sealed partial class BeetomBehavior : IEnemySpecies, IEnemyLoadedFactor
                 // Only Short and Long hops exist; any other value is rejected.
                 throw new ArgumentOutOfRangeException(nameof(length), length, "Unknown Beetom hop.");
         }
-        SetBeetomAnimation(place, state, direction == HorizontalDirection.Left ? BeetomSegment.HoppingLeft : BeetomSegment.HoppingRight);
+        SetBeetomAnimation(place, state, direction == HorizontalDirection.Left ? BeetomSegment.HopLeft : BeetomSegment.HopRight);
     }
 
     static void StartBeetomLunge(RoomEnemyPlace place, BeetomEnemyState state, SamusState samus)
@@ -163,7 +163,7 @@ internal sealed partial class BeetomBehavior : IEnemySpecies, IEnemyLoadedFactor
         state.YSpeedCurvePlace = BeetomLeapDefinitions.Lunge.StartPlace;
         state.Facing = direction;
         state.Begin(BeetomAction.LungeRising, direction);
-        SetBeetomAnimation(place, state, direction == HorizontalDirection.Left ? BeetomSegment.HoppingLeft : BeetomSegment.HoppingRight);
+        SetBeetomAnimation(place, state, direction == HorizontalDirection.Left ? BeetomSegment.HopLeft : BeetomSegment.HopRight);
     }
 
     internal static void StartBeetomDrain(RoomEnemyPlace place, BeetomEnemyState state, HorizontalDirection side)
@@ -175,7 +175,7 @@ internal sealed partial class BeetomBehavior : IEnemySpecies, IEnemyLoadedFactor
     static void StartBeetomDrop(RoomEnemyPlace place, BeetomEnemyState state)
     {
         // Dropping keeps Facing, and on landing it crawls in that direction.
-        SetBeetomAnimation(place, state, state.Facing == HorizontalDirection.Right ? BeetomSegment.WalkingRight : BeetomSegment.WalkingLeft);
+        SetBeetomAnimation(place, state, state.Facing == HorizontalDirection.Right ? BeetomSegment.CrawlingRight : BeetomSegment.CrawlingLeft);
         state.Action = BeetomAction.Dropping;
     }
 

@@ -51,11 +51,7 @@ internal enum BeetomSegment
 	CrawlingRightStride,
 	HopRight,
 	DrainingRight,
-	DrainingRightRed,
-	HoppingLeft,
-	HoppingRight,
-	WalkingLeft,
-	WalkingRight
+	DrainingRightRed
 }
 
 internal enum BeetomHopLength

@@ -15,6 +15,27 @@ namespace SuperMetroid.Core.Enemies.Boulder
         private static AnimationBeat<EnemyFrameId, NoAnimationCue>.Unpaused[] RollingLeft { get; }
         internal static AnimationSegments<BoulderSegment, EnemyFrameId, NoAnimationCue> Segments { get; }
         internal static Dictionary<BoulderSegment, Animation<BoulderSegment>> StartingAt { get; }
+        /// <summary>
+        /// Rolling left turns the boulder back through its eighths, rolling right forward through
+        /// them, TurnUpdates each; both loop.
+        /// </summary>
+        static BoulderAnimations()
+        {
+            RollingLeft = [.. new[] { EnemyFrameId.BoulderTurned0, EnemyFrameId.BoulderTurned315, EnemyFrameId.BoulderTurned270, EnemyFrameId.BoulderTurned225, EnemyFrameId.BoulderTurned180, EnemyFrameId.BoulderTurned135, EnemyFrameId.BoulderTurned90, EnemyFrameId.BoulderTurned45 }
+                .Select(frame => (AnimationBeat<EnemyFrameId, NoAnimationCue>.Unpaused)new AnimationBeat<EnemyFrameId, NoAnimationCue>.Frame(frame, TurnUpdates))];
+            Segments = new(new Dictionary<BoulderSegment, AnimationBeat<EnemyFrameId, NoAnimationCue>[]>
+            {
+                [BoulderSegment.Left] = RollingLeft,
+                [BoulderSegment.Right] = [.. new[] { EnemyFrameId.BoulderTurned0, EnemyFrameId.BoulderTurned45, EnemyFrameId.BoulderTurned90, EnemyFrameId.BoulderTurned135, EnemyFrameId.BoulderTurned180, EnemyFrameId.BoulderTurned225, EnemyFrameId.BoulderTurned270, EnemyFrameId.BoulderTurned315 }
+                    .Select(frame => new AnimationBeat<EnemyFrameId, NoAnimationCue>.Frame(frame, TurnUpdates))],
+            });
+            StartingAt = new()
+            {
+                [BoulderSegment.Left] = Animation<BoulderSegment>.Looping([Segments.Whole(BoulderSegment.Left)]),
+                [BoulderSegment.Right] = Animation<BoulderSegment>.Looping([Segments.Whole(BoulderSegment.Right)]),
+            };
+        }
+
         internal static Animation<BoulderSegment> StartingWith(BoulderSegment segment)
         {
             // Throws KeyNotFoundException for a segment that has no entry in StartingAt.

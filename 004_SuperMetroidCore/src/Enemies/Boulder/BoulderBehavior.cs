@@ -55,8 +55,8 @@ internal sealed partial class BoulderBehavior : IEnemySpecies, IEnemySpawnFactor
         place.Position = place.Position.WithWholeY(state.RestingY - lift);
         state.Playback = new AnimationPlayback<BoulderSegment>(
             BoulderAnimations.StartingWith(settings.Roll == HorizontalDirection.Right
-                ? BoulderSegment.Rightward
-                : BoulderSegment.Leftward),
+                ? BoulderSegment.Right
+                : BoulderSegment.Left),
             AnimationPlace.StartOfAnimation);
         // Extra pixels that rolling probes downward each frame and then gives back, until the
         // boulder first settles.

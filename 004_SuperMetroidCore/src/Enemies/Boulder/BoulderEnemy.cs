@@ -22,7 +22,5 @@ internal enum BoulderImpact
 internal enum BoulderSegment
 {
 	Left,
-	Right,
-	Leftward,
-	Rightward
+	Right
 }

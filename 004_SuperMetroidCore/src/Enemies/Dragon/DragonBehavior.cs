@@ -351,8 +351,8 @@ internal sealed partial class DragonBehavior(
             Fireball,
             SpriteGraphics.SpawnedBy(occupant, body.Shading),
             new DragonFireballAnimation(facingLeft
-                ? DragonFireballSegment.FacingLeft
-                : DragonFireballSegment.FacingRight));
+                ? DragonFireballSegment.RisingLeft
+                : DragonFireballSegment.RisingRight));
         // The projectile pool can be full. The fireball is then skipped with no position or
         // velocity set.
         if (fireball is null)
@@ -396,8 +396,8 @@ internal sealed partial class DragonBehavior(
             // pointing the way the arc has already carried it.
             projectile.StartAnimation(new DragonFireballAnimation(
                 projectile.Velocity.X.IsNegative
-                    ? DragonFireballSegment.DownLeft
-                    : DragonFireballSegment.DownRight));
+                    ? DragonFireballSegment.FallingLeft
+                    : DragonFireballSegment.FallingRight));
             return;
         }
         // Only falling fireballs are tested against the screen's vertical bounds. A climbing one

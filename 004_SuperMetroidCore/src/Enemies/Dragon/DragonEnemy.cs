@@ -24,11 +24,7 @@ internal enum DragonFireballSegment
 	RisingLeft,
 	RisingRight,
 	FallingLeft,
-	FallingRight,
-	DownLeft,
-	DownRight,
-	FacingLeft,
-	FacingRight
+	FallingRight
 }
 
 internal enum DragonSegment

@@ -36,7 +36,5 @@ public enum NamiheAction
 internal enum FuneNamiheFireballSegment
 {
 	Left,
-	Right,
-	LeftFacing,
-	RightFacing
+	Right
 }

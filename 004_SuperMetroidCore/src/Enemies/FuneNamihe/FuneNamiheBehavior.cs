@@ -234,8 +234,8 @@ internal sealed partial class FuneNamiheBehavior : IEnemySpecies, IEnemyEntityFa
 		EnemyProjectile? projectile = _projectiles.AllocateEnemyProjectile(
 			kind, Fireball, SpriteGraphics.SpawnedBy(occupant, source.Shading),
 			new FuneNamiheFireballAnimation(direction == HorizontalDirection.Right
-				? FuneNamiheFireballSegment.RightFacing
-				: FuneNamiheFireballSegment.LeftFacing));
+				? FuneNamiheFireballSegment.Right
+				: FuneNamiheFireballSegment.Left));
 
 		// When allocation returns null the fireball is skipped, while the sound and finish cues
 		// still run.

@@ -367,8 +367,8 @@ internal sealed partial class KiHunterBehavior : IEnemySpecies, IEnemyEntityFact
             body,
             state,
             state.Heading == HorizontalDirection.Left
-                ? KiHunterSegment.GroundJumpLaunchLeft
-                : KiHunterSegment.GroundJumpLaunchRight);
+                ? KiHunterSegment.JumpLeft
+                : KiHunterSegment.JumpRight);
     }
 
     /// <summary>
@@ -388,8 +388,8 @@ internal sealed partial class KiHunterBehavior : IEnemySpecies, IEnemyEntityFact
                     body,
                     state,
                     state.Heading == HorizontalDirection.Left
-                        ? KiHunterSegment.GroundLandLeft
-                        : KiHunterSegment.GroundLandRight);
+                        ? KiHunterSegment.LandLeft
+                        : KiHunterSegment.LandRight);
             }
             return;
         }
@@ -428,8 +428,8 @@ internal sealed partial class KiHunterBehavior : IEnemySpecies, IEnemyEntityFact
             body,
             state,
             facingRight
-                ? KiHunterSegment.SpitLookingRight
-                : KiHunterSegment.SpitLookingLeft);
+                ? KiHunterSegment.SpitRight
+                : KiHunterSegment.SpitLeft);
         state.Action = KiHunterAction.AnimatingOnGround;
     }
 
@@ -751,8 +751,8 @@ internal sealed partial class KiHunterBehavior : IEnemySpecies, IEnemyEntityFact
             new KiHunterAcidSpitAnimation(
                 Acid,
                 direction == HorizontalDirection.Right
-                    ? KiHunterAcidSpitSegment.SpitRight
-                    : KiHunterAcidSpitSegment.SpitLeft));
+                    ? KiHunterAcidSpitSegment.Right
+                    : KiHunterAcidSpitSegment.Left));
         if (acid == null) {
             return;
         }

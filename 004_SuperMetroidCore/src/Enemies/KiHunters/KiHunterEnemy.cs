@@ -164,13 +164,7 @@ internal enum KiHunterSegment
 	LandLeft,
 	LandRight,
 	SpitLeft,
-	SpitRight,
-	GroundJumpLaunchLeft,
-	GroundJumpLaunchRight,
-	GroundLandLeft,
-	GroundLandRight,
-	SpitLookingLeft,
-	SpitLookingRight
+	SpitRight
 }
 
 internal enum KiHunterAcidMotion
@@ -189,7 +183,5 @@ internal enum KiHunterAcidSpitSegment
 	/// </summary>
 	Left,
 	HitFloor,
-	Right,
-	SpitLeft,
-	SpitRight
+	Right
 }

@@ -167,8 +167,8 @@ internal sealed partial class MagdolliteBehavior(EnemyRoomBinding room, SuperMet
             ? SuperMetroid.Core.Spatial.HorizontalDirection.Left
             : SuperMetroid.Core.Spatial.HorizontalDirection.Right;
         StartMagdolliteAnimation(place, head, side is SuperMetroid.Core.Spatial.HorizontalDirection.Left
-            ? MagdolliteHeadSegment.FacingLeft
-            : MagdolliteHeadSegment.FacingRight);
+            ? MagdolliteHeadSegment.LeftIdle
+            : MagdolliteHeadSegment.RightIdle);
         FinishPlacingMagdollitePart(place);
         return partners;
     }
@@ -222,8 +222,8 @@ internal sealed partial class MagdolliteBehavior(EnemyRoomBinding room, SuperMet
     private static void RunMagdolliteHeadWaiting(MagdolliteHeadSpawnSettings magdolliteHeadSpawnSettings, RoomEnemyPlace head, MagdolliteHeadState state, MagdollitePartners partners, SuperMetroid.Core.Samus.SamusState samus) {
         var facingRight = SamusSide(samus, head) == SuperMetroid.Core.Spatial.HorizontalDirection.Right;
         StartMagdolliteAnimation(head, state, facingRight
-            ? MagdolliteHeadSegment.FacingRight
-            : MagdolliteHeadSegment.FacingLeft);
+            ? MagdolliteHeadSegment.RightIdle
+            : MagdolliteHeadSegment.LeftIdle);
         var overlayState = partners.OverlayState;
         // The overlay steps this shared cooldown, and the StartCooldown cue sets it to 257 updates
         // after a throw.
@@ -241,8 +241,8 @@ internal sealed partial class MagdolliteBehavior(EnemyRoomBinding room, SuperMet
         }
 
         StartMagdolliteAnimation(head, state, facingRight
-            ? MagdolliteHeadSegment.FacingRightAttack
-            : MagdolliteHeadSegment.FacingLeftAttack);
+            ? MagdolliteHeadSegment.RightSubmerge
+            : MagdolliteHeadSegment.LeftSubmerge);
         state.Action = MagdolliteHeadAction.WaitingForAttackAnimation;
     }
 
@@ -254,15 +254,15 @@ internal sealed partial class MagdolliteBehavior(EnemyRoomBinding room, SuperMet
 
     private static void EmergeMagdolliteHead(RoomEnemyPlace head, MagdolliteHeadState state, SuperMetroid.Core.Samus.SamusState samus) {
         StartMagdolliteAnimation(head, state, SamusSide(samus, head) == SuperMetroid.Core.Spatial.HorizontalDirection.Right
-            ? MagdolliteHeadSegment.FacingRightReturn
-            : MagdolliteHeadSegment.FacingLeftReturn);
+            ? MagdolliteHeadSegment.RightEmerge
+            : MagdolliteHeadSegment.LeftEmerge);
         state.Action = MagdolliteHeadAction.WaitingForReturnAnimation;
     }
 
     private static void IdleMagdolliteHead(RoomEnemyPlace head, MagdolliteHeadState state, SuperMetroid.Core.Samus.SamusState samus) {
         StartMagdolliteAnimation(head, state, SamusSide(samus, head) == SuperMetroid.Core.Spatial.HorizontalDirection.Right
-            ? MagdolliteHeadSegment.FacingRight
-            : MagdolliteHeadSegment.FacingLeft);
+            ? MagdolliteHeadSegment.RightIdle
+            : MagdolliteHeadSegment.LeftIdle);
         state.Action = MagdolliteHeadAction.Waiting;
     }
 
@@ -388,8 +388,8 @@ internal sealed partial class MagdolliteBehavior(EnemyRoomBinding room, SuperMet
             state.ThrowDirection = SamusSide(samus, overlay);
             StartMagdolliteAnimation(overlay, state,
                 state.ThrowDirection == SuperMetroid.Core.Spatial.HorizontalDirection.Right
-                    ? MagdolliteOverlaySegment.ThrowRight
-                    : MagdolliteOverlaySegment.ThrowLeft);
+                    ? MagdolliteOverlaySegment.RightThrow
+                    : MagdolliteOverlaySegment.LeftThrow);
             state.Action = MagdolliteOverlayAction.WaitingForThrowAnimation;
             // ThrowOrigin is kept for the shift cues and for the return after the throw.
             state.ThrowOrigin = overlay.Position.Whole;
@@ -650,8 +650,8 @@ internal sealed partial class MagdolliteBehavior(EnemyRoomBinding room, SuperMet
             Lava,
             SpriteGraphics.SpawnedBy(occupant, source.Shading),
             new MagdolliteLavaAnimation(Lava, thrown == SuperMetroid.Core.Spatial.HorizontalDirection.Right
-                ? MagdolliteLavaSegment.FacingRight
-                : MagdolliteLavaSegment.FacingLeft));
+                ? MagdolliteLavaSegment.Right
+                : MagdolliteLavaSegment.Left));
         // No shot is thrown when no projectile is allocated.
         if (lava is null) {
             return;

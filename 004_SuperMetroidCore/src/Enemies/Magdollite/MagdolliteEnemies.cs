@@ -93,13 +93,7 @@ internal enum MagdolliteHeadSegment
 	RightPillarRaised,
 	RightEmerge,
 	RightLowerPillar,
-	RightSurfacing,
-	FacingLeft,
-	FacingLeftAttack,
-	FacingLeftReturn,
-	FacingRight,
-	FacingRightAttack,
-	FacingRightReturn
+	RightSurfacing
 }
 
 internal enum MagdolliteLavaCueKind
@@ -112,9 +106,7 @@ internal enum MagdolliteLavaSegment
 {
 	Left,
 	Right,
-	Shot,
-	FacingLeft,
-	FacingRight
+	Shot
 }
 
 internal enum MagdolliteMember
@@ -151,7 +143,5 @@ internal enum MagdolliteOverlaySegment
 	RightThrow,
 	RightLavaFling,
 	RightThrowFinish,
-	PillarCap,
-	ThrowLeft,
-	ThrowRight
+	PillarCap
 }

@@ -33,7 +33,5 @@ internal enum BabyTurtleSegment
 	LeaveShell,
 	CrawlingRight,
 	CrawlingRightLegsTrailing,
-	HidingRight,
-	CrawlingLeftCarrying,
-	CrawlingRightCarrying
+	HidingRight
 }

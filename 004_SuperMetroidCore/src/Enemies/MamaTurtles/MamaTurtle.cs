@@ -33,7 +33,5 @@ internal enum MamaTurtleSegment
 	Asleep,
 	LeaveShellLeft,
 	EnterShellRight,
-	LeaveShellRight,
-	FlipLeftwardToFacingRight,
-	FlipRightwardToFacingLeft
+	LeaveShellRight
 }

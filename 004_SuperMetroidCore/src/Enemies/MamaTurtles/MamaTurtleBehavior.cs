@@ -739,7 +739,7 @@ internal sealed partial class MamaTurtleBehavior : IEnemySpecies, IEnemyEntityFa
                 state.Velocity.Y + MamaTurtleMotionDefinitions.FallAcceleration
             );
         }
-        // A blocked vertical move is the landing. The flip animation picks its direction from the
+        // A blocked vertical move is the landing. The leave-shell animation picks its side from the
         // sign of the horizontal velocity.
         if (!_terrain.MoveEnemyVertically(level, mama, WholePixelFall(state.Velocity.Y)))
         {
@@ -749,8 +749,8 @@ internal sealed partial class MamaTurtleBehavior : IEnemySpecies, IEnemyEntityFa
             mama,
             state,
             state.Velocity.X.IsNegative
-                ? MamaTurtleSegment.FlipLeftwardToFacingRight
-                : MamaTurtleSegment.FlipRightwardToFacingLeft
+                ? MamaTurtleSegment.LeaveShellRight
+                : MamaTurtleSegment.LeaveShellLeft
         );
         state.Action = MamaTurtleAction.Idle;
     }
@@ -788,8 +788,8 @@ internal sealed partial class MamaTurtleBehavior : IEnemySpecies, IEnemyEntityFa
                             baby,
                             state,
                             state.Heading == HorizontalDirection.Left
-                                ? BabyTurtleSegment.CrawlingLeftCarrying
-                                : BabyTurtleSegment.CrawlingRightCarrying
+                                ? BabyTurtleSegment.HidingLeft
+                                : BabyTurtleSegment.HidingRight
                         );
                     }
                 },

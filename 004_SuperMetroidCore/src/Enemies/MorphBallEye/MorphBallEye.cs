@@ -30,13 +30,7 @@ internal enum MorphBallEyeSegment
 	MountFacingRight,
 	MountFacingDown,
 	MountFacingLeft,
-	MountFacingUp,
-	CloseFacingLeft,
-	CloseFacingRight,
-	Closed,
-	ClosedFacingLeft,
-	OpenFacingLeft,
-	OpenFacingRight
+	MountFacingUp
 }
 
 internal enum MorphBallEyeMountSide

@@ -35,8 +35,8 @@ internal sealed partial class MorphBallEyeBehavior(EnemyAudioQueue audio) : IEne
         ShowNothingUntilAnimated(place);
         morphBallEyeEnemyState.Playback = new AnimationPlayback<MorphBallEyeSegment>(
             MorphBallEyeAnimations.StartingWith(morphBallEyeBodySpawnSettings.Facing == HorizontalDirection.Right
-                ? MorphBallEyeSegment.Closed
-                : MorphBallEyeSegment.ClosedFacingLeft), AnimationPlace.StartOfAnimation);
+                ? MorphBallEyeSegment.FacingRightClosed
+                : MorphBallEyeSegment.FacingLeftClosed), AnimationPlace.StartOfAnimation);
         return morphBallEyeEnemyState;
     }
 
@@ -104,8 +104,8 @@ internal sealed partial class MorphBallEyeBehavior(EnemyAudioQueue audio) : IEne
         eye.AnimationClock.StepOnNextUpdate();
         state.Playback = new AnimationPlayback<MorphBallEyeSegment>(
             MorphBallEyeAnimations.StartingWith(morphBallEyeBodySpawnSettings.Facing == HorizontalDirection.Right
-                ? MorphBallEyeSegment.OpenFacingRight
-                : MorphBallEyeSegment.OpenFacingLeft), AnimationPlace.StartOfAnimation);
+                ? MorphBallEyeSegment.FacingRightActivating
+                : MorphBallEyeSegment.FacingLeftActivating), AnimationPlace.StartOfAnimation);
         state.Action = MorphBallEyeAction.Activating;
     }
 
@@ -149,8 +149,8 @@ internal sealed partial class MorphBallEyeBehavior(EnemyAudioQueue audio) : IEne
             state.Aim = null;
             state.Playback = new AnimationPlayback<MorphBallEyeSegment>(
                 MorphBallEyeAnimations.StartingWith(morphBallEyeBodySpawnSettings.Facing == HorizontalDirection.Right
-                    ? MorphBallEyeSegment.CloseFacingRight
-                    : MorphBallEyeSegment.CloseFacingLeft), AnimationPlace.StartOfAnimation);
+                    ? MorphBallEyeSegment.FacingRightDeactivating
+                    : MorphBallEyeSegment.FacingLeftDeactivating), AnimationPlace.StartOfAnimation);
             state.Action = MorphBallEyeAction.Deactivating;
             eye.AnimationClock.StepOnNextUpdate();
             return;

@@ -41,6 +41,41 @@ internal static partial class PipeBugAnimations
 	internal static Dictionary<PipeBugSegment, Animation<PipeBugSegment>> StartingAt { get; }
 
 	/// <summary>
+	/// Every segment loops a wing beat, down through the poses and back up, WingPoseUpdates each.
+	/// Zebbo and Geega have three wing poses per set, Zeb and Gamet five.
+	/// </summary>
+	static PipeBugAnimations()
+	{
+		Segments = new(new Dictionary<PipeBugSegment, AnimationBeat<EnemyFrameId, NoAnimationCue>[]>
+		{
+			[PipeBugSegment.ZebRisingLeft] = Flap(EnemyFrameId.ZebFacingLeftWingsUp, EnemyFrameId.ZebFacingLeftWingsRaised, EnemyFrameId.ZebFacingLeftWingsLevel, EnemyFrameId.ZebFacingLeftWingsLowered, EnemyFrameId.ZebFacingLeftWingsDown, EnemyFrameId.ZebFacingLeftWingsLowered, EnemyFrameId.ZebFacingLeftWingsLevel, EnemyFrameId.ZebFacingLeftWingsRaised),
+			[PipeBugSegment.ZebShootingLeft] = Flap(EnemyFrameId.ZebFacingLeftWingsUp, EnemyFrameId.ZebFacingLeftWingsRaised, EnemyFrameId.ZebFacingLeftWingsLevel, EnemyFrameId.ZebFacingLeftWingsLowered, EnemyFrameId.ZebFacingLeftWingsDown, EnemyFrameId.ZebFacingLeftWingsLowered, EnemyFrameId.ZebFacingLeftWingsLevel, EnemyFrameId.ZebFacingLeftWingsRaised),
+			[PipeBugSegment.ZebboRisingLeft] = Flap(EnemyFrameId.ZebboRisingFacingLeftWingsUp, EnemyFrameId.ZebboRisingFacingLeftWingsLevel, EnemyFrameId.ZebboRisingFacingLeftWingsDown, EnemyFrameId.ZebboRisingFacingLeftWingsLevel),
+			[PipeBugSegment.ZebboShootingLeft] = Flap(EnemyFrameId.ZebboDartingFacingLeftWingsUp, EnemyFrameId.ZebboDartingFacingLeftWingsLevel, EnemyFrameId.ZebboDartingFacingLeftWingsDown, EnemyFrameId.ZebboDartingFacingLeftWingsLevel),
+			[PipeBugSegment.GametRisingLeft] = Flap(EnemyFrameId.GametFacingLeftWingsUp, EnemyFrameId.GametFacingLeftWingsRaised, EnemyFrameId.GametFacingLeftWingsLevel, EnemyFrameId.GametFacingLeftWingsLowered, EnemyFrameId.GametFacingLeftWingsDown, EnemyFrameId.GametFacingLeftWingsLowered, EnemyFrameId.GametFacingLeftWingsLevel, EnemyFrameId.GametFacingLeftWingsRaised),
+			[PipeBugSegment.GametFlyingLeft] = Flap(EnemyFrameId.GametFacingLeftWingsUp, EnemyFrameId.GametFacingLeftWingsRaised, EnemyFrameId.GametFacingLeftWingsLevel, EnemyFrameId.GametFacingLeftWingsLowered, EnemyFrameId.GametFacingLeftWingsDown, EnemyFrameId.GametFacingLeftWingsLowered, EnemyFrameId.GametFacingLeftWingsLevel, EnemyFrameId.GametFacingLeftWingsRaised),
+			[PipeBugSegment.GeegaFlyingLeft] = Flap(EnemyFrameId.GeegaLevelFacingLeftWingsUp, EnemyFrameId.GeegaLevelFacingLeftWingsLevel, EnemyFrameId.GeegaLevelFacingLeftWingsDown, EnemyFrameId.GeegaLevelFacingLeftWingsLevel),
+			[PipeBugSegment.GeegaArcingLeft] = Flap(EnemyFrameId.GeegaTiltedFacingLeftWingsUp, EnemyFrameId.GeegaTiltedFacingLeftWingsLevel, EnemyFrameId.GeegaTiltedFacingLeftWingsDown, EnemyFrameId.GeegaTiltedFacingLeftWingsLevel),
+			[PipeBugSegment.ZebRisingRight] = Flap(EnemyFrameId.ZebFacingRightWingsUp, EnemyFrameId.ZebFacingRightWingsRaised, EnemyFrameId.ZebFacingRightWingsLevel, EnemyFrameId.ZebFacingRightWingsLowered, EnemyFrameId.ZebFacingRightWingsDown, EnemyFrameId.ZebFacingRightWingsLowered, EnemyFrameId.ZebFacingRightWingsLevel, EnemyFrameId.ZebFacingRightWingsRaised),
+			[PipeBugSegment.ZebShootingRight] = Flap(EnemyFrameId.ZebFacingRightWingsUp, EnemyFrameId.ZebFacingRightWingsRaised, EnemyFrameId.ZebFacingRightWingsLevel, EnemyFrameId.ZebFacingRightWingsLowered, EnemyFrameId.ZebFacingRightWingsDown, EnemyFrameId.ZebFacingRightWingsLowered, EnemyFrameId.ZebFacingRightWingsLevel, EnemyFrameId.ZebFacingRightWingsRaised),
+			[PipeBugSegment.ZebboRisingRight] = Flap(EnemyFrameId.ZebboRisingFacingRightWingsUp, EnemyFrameId.ZebboRisingFacingRightWingsLevel, EnemyFrameId.ZebboRisingFacingRightWingsDown, EnemyFrameId.ZebboRisingFacingRightWingsLevel),
+			[PipeBugSegment.ZebboShootingRight] = Flap(EnemyFrameId.ZebboDartingFacingRightWingsUp, EnemyFrameId.ZebboDartingFacingRightWingsLevel, EnemyFrameId.ZebboDartingFacingRightWingsDown, EnemyFrameId.ZebboDartingFacingRightWingsLevel),
+			[PipeBugSegment.GametRisingRight] = Flap(EnemyFrameId.GametFacingRightWingsUp, EnemyFrameId.GametFacingRightWingsRaised, EnemyFrameId.GametFacingRightWingsLevel, EnemyFrameId.GametFacingRightWingsLowered, EnemyFrameId.GametFacingRightWingsDown, EnemyFrameId.GametFacingRightWingsLowered, EnemyFrameId.GametFacingRightWingsLevel, EnemyFrameId.GametFacingRightWingsRaised),
+			[PipeBugSegment.GametFlyingRight] = Flap(EnemyFrameId.GametFacingRightWingsUp, EnemyFrameId.GametFacingRightWingsRaised, EnemyFrameId.GametFacingRightWingsLevel, EnemyFrameId.GametFacingRightWingsLowered, EnemyFrameId.GametFacingRightWingsDown, EnemyFrameId.GametFacingRightWingsLowered, EnemyFrameId.GametFacingRightWingsLevel, EnemyFrameId.GametFacingRightWingsRaised),
+			[PipeBugSegment.GeegaFlyingRight] = Flap(EnemyFrameId.GeegaLevelFacingRightWingsUp, EnemyFrameId.GeegaLevelFacingRightWingsLevel, EnemyFrameId.GeegaLevelFacingRightWingsDown, EnemyFrameId.GeegaLevelFacingRightWingsLevel),
+			[PipeBugSegment.GeegaArcingRight] = Flap(EnemyFrameId.GeegaTiltedFacingRightWingsUp, EnemyFrameId.GeegaTiltedFacingRightWingsLevel, EnemyFrameId.GeegaTiltedFacingRightWingsDown, EnemyFrameId.GeegaTiltedFacingRightWingsLevel),
+		});
+		StartingAt = Enum.GetValues<PipeBugSegment>().ToDictionary(
+			segment => segment,
+			segment => Animation<PipeBugSegment>.Looping([Segments.Whole(segment)]));
+	}
+
+	private const int WingPoseUpdates = 2;
+
+	private static AnimationBeat<EnemyFrameId, NoAnimationCue>[] Flap(params EnemyFrameId[] poses)
+		=> [.. poses.Select(pose => Show(pose, WingPoseUpdates))];
+
+	/// <summary>
 	/// A segment with no entry in StartingAt makes the dictionary indexer throw
 	/// KeyNotFoundException.
 	/// </summary>

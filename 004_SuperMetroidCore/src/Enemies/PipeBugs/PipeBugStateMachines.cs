@@ -21,11 +21,7 @@ public enum PipeBugSegment
     GeegaFlyingLeft,
     GeegaArcingLeft,
     GeegaFlyingRight,
-    GeegaArcingRight,
-    GeegaLeft,
-    GeegaLeftArc,
-    GeegaRightArc,
-    GeegaRightYellow
+    GeegaArcingRight
 }
 
 /// <summary>

@@ -118,7 +118,7 @@ internal sealed partial class PipeBugsBehavior(EnemyPlaces places) : IEnemySpeci
             };
             // The position is cut to whole pixels before the first animation starts.
             place.Position = place.Position.WithoutFractions();
-            yellowPipeBugState.Playback = EnemyAnimationPlayback.Start(place, PipeBugAnimations.StartingWith(yellowPipeBugSpawnSettings.Facing == HorizontalDirection.Left ? PipeBugSegment.GeegaLeft : PipeBugSegment.GeegaRightYellow));
+            yellowPipeBugState.Playback = EnemyAnimationPlayback.Start(place, PipeBugAnimations.StartingWith(yellowPipeBugSpawnSettings.Facing == HorizontalDirection.Left ? PipeBugSegment.GeegaFlyingLeft : PipeBugSegment.GeegaFlyingRight));
             return yellowPipeBugState;
         }
 
@@ -527,8 +527,8 @@ internal sealed partial class PipeBugsBehavior(EnemyPlaces places) : IEnemySpeci
             state.Playback = new AnimationPlayback<PipeBugSegment>(
                 PipeBugAnimations.StartingWith(
                     YellowPipeBugFacing(yellowPipeBugSpawnSettings) == HorizontalDirection.Left
-                        ? PipeBugSegment.GeegaLeft
-                        : PipeBugSegment.GeegaRightYellow),
+                        ? PipeBugSegment.GeegaFlyingLeft
+                        : PipeBugSegment.GeegaFlyingRight),
                 AnimationPlace.StartOfAnimation);
             state.Action = YellowPipeBugAction.Fly;
         }
@@ -569,7 +569,7 @@ internal sealed partial class PipeBugsBehavior(EnemyPlaces places) : IEnemySpeci
             state.ArcCurvePlace = PipeBugDefinitions.YellowArcStart;
             state.Playback = StartPipeBugAnimation(
                 place,
-                direction == HorizontalDirection.Left ? PipeBugSegment.GeegaLeftArc : PipeBugSegment.GeegaRightArc);
+                direction == HorizontalDirection.Left ? PipeBugSegment.GeegaArcingLeft : PipeBugSegment.GeegaArcingRight);
         }
 
         /// <summary>
@@ -627,7 +627,7 @@ internal sealed partial class PipeBugsBehavior(EnemyPlaces places) : IEnemySpeci
                 state.Action = YellowPipeBugAction.FlyAfterArc;
                 state.Playback = StartPipeBugAnimation(
                     place,
-                    direction == HorizontalDirection.Left ? PipeBugSegment.GeegaLeft : PipeBugSegment.GeegaRightYellow);
+                    direction == HorizontalDirection.Left ? PipeBugSegment.GeegaFlyingLeft : PipeBugSegment.GeegaFlyingRight);
             }
         }
 
@@ -645,7 +645,7 @@ internal sealed partial class PipeBugsBehavior(EnemyPlaces places) : IEnemySpeci
             }
             place.Position = FixedPosition<RoomPixels>.FromWhole(state.SpawnPosition);
             state.Action = YellowPipeBugAction.WaitForSamus;
-            state.Playback = EnemyAnimationPlayback.Start(place, PipeBugAnimations.StartingWith(yellowPipeBugSpawnSettings.Facing == HorizontalDirection.Left ? PipeBugSegment.GeegaLeft : PipeBugSegment.GeegaRightYellow));
+            state.Playback = EnemyAnimationPlayback.Start(place, PipeBugAnimations.StartingWith(yellowPipeBugSpawnSettings.Facing == HorizontalDirection.Left ? PipeBugSegment.GeegaFlyingLeft : PipeBugSegment.GeegaFlyingRight));
             place.Presence = place.Presence.With(EnemyPresence.Hidden);
             return true;
         }

@@ -2,8 +2,6 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 
 internal enum KraidRockSegment
 {
-    Forward,
-    Mirrored,
     RisingRightPose,
     SharedPose,
     SpitRockShot

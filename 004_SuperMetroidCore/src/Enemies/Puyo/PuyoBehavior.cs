@@ -287,10 +287,10 @@ internal sealed partial class PuyoBehavior : IEnemySpecies, IEnemySpawnFactory<P
 		// the medium ones, and below that the slow ones. shouldStart is true when rising rightward
 		// or falling leftward.
 		PuyoSegment target = state.YSpeedCurvePlace >= state.InitialYSpeedCurvePlaceThreeQuarters
-			? (shouldStart ? PuyoSegment.AirborneFastApproaching : PuyoSegment.AirborneFastLeaving)
+			? (shouldStart ? PuyoSegment.TiltedFarRight : PuyoSegment.TiltedFarLeft)
 			: state.YSpeedCurvePlace >= state.InitialYSpeedCurvePlaceHalf
-				? (shouldStart ? PuyoSegment.AirborneMediumApproaching : PuyoSegment.AirborneMediumLeaving)
-				: PuyoSegment.AirborneSlow;
+				? (shouldStart ? PuyoSegment.TiltedRight : PuyoSegment.TiltedLeft)
+				: PuyoSegment.Upright;
 		SetPuyoAnimation(place, state, target);
 	}
 

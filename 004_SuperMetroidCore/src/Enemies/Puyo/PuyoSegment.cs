@@ -2,11 +2,6 @@ namespace SuperMetroid.Core.Enemies.Puyo;
 
 internal enum PuyoSegment
 {
-    AirborneFastApproaching,
-    AirborneFastLeaving,
-    AirborneMediumApproaching,
-    AirborneMediumLeaving,
-    AirborneSlow,
     GroundedFast,
     GroundedMedium,
     GroundedSlow,

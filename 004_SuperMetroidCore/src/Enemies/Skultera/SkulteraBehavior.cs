@@ -89,7 +89,7 @@ internal sealed partial class SkulteraBehavior : IEnemySpecies, IEnemySpawnFacto
                   {
                      Playback =
                         new AnimationPlayback<SkulteraSegment>(
-                              SkulteraAnimations.StartingWith(startsLeft ? SkulteraSegment.SwimLeft : SkulteraSegment.SwimRight),
+                              SkulteraAnimations.StartingWith(startsLeft ? SkulteraSegment.SwimmingLeft : SkulteraSegment.SwimmingRight),
                               AnimationPlace.StartOfAnimation
                         )
                   };
@@ -157,7 +157,7 @@ internal sealed partial class SkulteraBehavior : IEnemySpecies, IEnemySpawnFacto
             state.Heading = swimming == HorizontalDirection.Left ? HorizontalDirection.Right : HorizontalDirection.Left;
             state.Playback = EnemyAnimationPlayback.Start(
                place,
-               SkulteraAnimations.StartingWith(swimming == HorizontalDirection.Left ? SkulteraSegment.TurnLeftToRight : SkulteraSegment.TurnRightToLeft));
+               SkulteraAnimations.StartingWith(swimming == HorizontalDirection.Left ? SkulteraSegment.TurningRight : SkulteraSegment.TurningLeft));
          }
 
          internal static SignedSixteenSixteen SwimVelocity(SkulteraSpawnSettings skulteraSpawnSettings, HorizontalDirection direction) =>
@@ -169,7 +169,7 @@ internal sealed partial class SkulteraBehavior : IEnemySpecies, IEnemySpawnFacto
             place.Stacking = SwimmingStacking(direction);
             state.Playback = EnemyAnimationPlayback.Start(
                place,
-               SkulteraAnimations.StartingWith(direction == HorizontalDirection.Right ? SkulteraSegment.SwimRight : SkulteraSegment.SwimLeft));
+               SkulteraAnimations.StartingWith(direction == HorizontalDirection.Right ? SkulteraSegment.SwimmingRight : SkulteraSegment.SwimmingLeft));
          }
 
          internal void RunSkulteraMainAi(SkulteraSpawnSettings skulteraSpawnSettings, RoomEnemyPlace place, SkulteraEnemyState skulteraEnemyState,

@@ -2,12 +2,8 @@ namespace SuperMetroid.Core.Enemies.Skultera;
 
 internal enum SkulteraSegment
 {
-    SwimLeft,
-    SwimRight,
     SwimmingLeft,
     SwimmingRight,
-    TurnLeftToRight,
-    TurnRightToLeft,
     TurningLeft,
     TurningRight
 }

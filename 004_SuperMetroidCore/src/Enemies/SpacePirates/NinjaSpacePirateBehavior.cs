@@ -70,8 +70,8 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
 
         bool leftStart = settings.StartPost == NinjaSpacePirateStartPost.Left;
         NinjaSpacePirateSegment segmentNow = leftStart
-            ? NinjaSpacePirateSegment.IdleLeft
-            : NinjaSpacePirateSegment.IdleRight;
+            ? NinjaSpacePirateSegment.AwaitingSamusFacingLeft
+            : NinjaSpacePirateSegment.AwaitingSamusFacingRight;
         state.Playback = new AnimationPlayback<NinjaSpacePirateSegment>(
             NinjaSpacePirateAnimations.StartingWith(segmentNow),
             AnimationPlace.StartOfAnimation);
@@ -143,8 +143,8 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
         }
 
         NinjaSpacePirateSegment callingOut = place.Position.X.Whole < samus.Position.X.Whole
-            ? NinjaSpacePirateSegment.CallingOutRight
-            : NinjaSpacePirateSegment.CallingOutLeft;
+            ? NinjaSpacePirateSegment.ActiveFacingRight
+            : NinjaSpacePirateSegment.ActiveFacingLeft;
         StartNinjaPirateAnimation(place, state, callingOut);
     }
 
@@ -190,8 +190,8 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
 
         // The withdraw direction follows which side Samus is on, not which side the shot is on.
         NinjaSpacePirateSegment withdrawing = place.Position.X.Whole < samus.Position.X.Whole
-            ? NinjaSpacePirateSegment.WithdrawingFromProjectileRight
-            : NinjaSpacePirateSegment.WithdrawingFromProjectileLeft;
+            ? NinjaSpacePirateSegment.FlinchFacingRight
+            : NinjaSpacePirateSegment.FlinchFacingLeft;
         StartNinjaPirateAnimation(place, state, withdrawing);
         return true;
     }
@@ -206,8 +206,8 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
         }
 
         NinjaSpacePirateSegment kickOut = place.Position.X.Whole < samus.Position.X.Whole
-            ? NinjaSpacePirateSegment.StandingKickOutRight
-            : NinjaSpacePirateSegment.StandingKickOutLeft;
+            ? NinjaSpacePirateSegment.KickFacingRight
+            : NinjaSpacePirateSegment.KickFacingLeft;
         StartNinjaPirateAnimation(place, state, kickOut);
         return true;
     }
@@ -225,8 +225,8 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
         // Only an exact match with LeftPostX counts as the left post. Any other X is treated as
         // the right post.
         NinjaSpacePirateSegment spinning = place.Position.X.Whole == state.LeftPostX
-            ? NinjaSpacePirateSegment.SpinningLeft
-            : NinjaSpacePirateSegment.SpinningRight;
+            ? NinjaSpacePirateSegment.SpinJumpRight
+            : NinjaSpacePirateSegment.SpinJumpLeft;
         StartNinjaPirateAnimation(place, state, spinning);
         return true;
     }
@@ -284,8 +284,8 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
         }
 
         StartNinjaPirateAnimation(place, state, place.Position.X.Whole == state.LeftPostX
-            ? NinjaSpacePirateSegment.DivekickingLeft
-            : NinjaSpacePirateSegment.DivekickingRight);
+            ? NinjaSpacePirateSegment.DivekickRightJump
+            : NinjaSpacePirateSegment.DivekickLeftJump);
     }
 
     private void StepNinjaPirateSpinJump(
@@ -330,8 +330,8 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
             ? state.RightPostX
             : state.LeftPostX);
         StartNinjaPirateAnimation(place, state, direction == HorizontalDirection.Right
-            ? NinjaSpacePirateSegment.StandingRight
-            : NinjaSpacePirateSegment.StandingLeft);
+            ? NinjaSpacePirateSegment.LandFacingRight
+            : NinjaSpacePirateSegment.LandFacingLeft);
         SpawnNinjaPirateLandingDust(place);
     }
 
@@ -356,8 +356,8 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
         state.Action = NinjaSpacePirateAction.DivekickDive;
         state.Heading = direction;
         StartNinjaPirateAnimation(place, state, direction == HorizontalDirection.Right
-            ? NinjaSpacePirateSegment.DiveRight
-            : NinjaSpacePirateSegment.DiveLeft);
+            ? NinjaSpacePirateSegment.DivekickRightDive
+            : NinjaSpacePirateSegment.DivekickLeftDive);
         // The upward jump has used up DiveSpeed, so it is restored for the descent.
         state.DiveSpeed = SpacePirateMotionDefinitions.NinjaDiveStartSpeed;
     }
@@ -388,8 +388,8 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
         state.Action = NinjaSpacePirateAction.DivekickWalkToPost;
         state.Heading = direction;
         StartNinjaPirateAnimation(place, state, direction == HorizontalDirection.Right
-            ? NinjaSpacePirateSegment.StandingLeftWalking
-            : NinjaSpacePirateSegment.StandingRightWalking);
+            ? NinjaSpacePirateSegment.WalkToRightPost
+            : NinjaSpacePirateSegment.WalkToLeftPost);
         // The landing height is always forced to the spawn Y, whatever height the dive stopped at.
         // Dust is spawned after this, so it appears at post level.
         place.Position = place.Position.WithWholeY(state.SpawnPosition.Y);
@@ -417,8 +417,8 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
             ? state.RightPostX
             : state.LeftPostX);
         StartNinjaPirateAnimation(place, state, direction == HorizontalDirection.Right
-            ? NinjaSpacePirateSegment.StandingRight
-            : NinjaSpacePirateSegment.StandingLeft);
+            ? NinjaSpacePirateSegment.LandFacingRight
+            : NinjaSpacePirateSegment.LandFacingLeft);
         state.Action = NinjaSpacePirateAction.StandingStill;
     }
 
@@ -499,8 +499,8 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
             [NinjaSpacePirateCueKind.StartActive] = (RoomEnemyPlace place, NinjaSpacePirateEnemyState _, SamusState samus) =>
             {
                 NinjaSpacePirateSegment calling = place.Position.X.Whole < samus.Position.X.Whole
-                    ? NinjaSpacePirateSegment.CallingOutRight
-                    : NinjaSpacePirateSegment.CallingOutLeft;
+                    ? NinjaSpacePirateSegment.ActiveFacingRight
+                    : NinjaSpacePirateSegment.ActiveFacingLeft;
                 // The segment returned here becomes the next animation through the continuation in
                 // AdvanceNinjaSpacePirateTypedAnimation.
                 place.AnimationClock.StepOnNextUpdate();

@@ -23,6 +23,24 @@ internal static partial class SpacePirateProjectileAnimations
     internal static IReadOnlyDictionary<SpacePirateProjectileSegment, Animation<SpacePirateProjectileSegment>> StartingAt { get; }
 
     /// <summary>
+    /// The laser and the claw look the same whichever way they fly; the direction lives in the
+    /// projectile's motion. Both play once and hold their last beat.
+    /// </summary>
+    static SpacePirateProjectileAnimations()
+    {
+        Segments = new(new Dictionary<SpacePirateProjectileSegment, AnimationBeat<EnemyProjectileFrameId, SpacePirateProjectileCue>.Unpaused[]>
+        {
+            [SpacePirateProjectileSegment.ClawThrowingLeft] = Claw(),
+            [SpacePirateProjectileSegment.ClawThrowingRight] = Claw(),
+            [SpacePirateProjectileSegment.LaserLeft] = Laser(),
+            [SpacePirateProjectileSegment.LaserRight] = Laser(),
+        });
+        StartingAt = Enum.GetValues<SpacePirateProjectileSegment>().ToDictionary(
+            segment => segment,
+            segment => new Animation<SpacePirateProjectileSegment>([Segments.Whole(segment)], AnimationEnd.Holds));
+    }
+
+    /// <summary>
     /// The laser: a flare glinting, glowing and balling up, the fire cue, then the
     /// beam emerging, extending and lengthening, followed by the full-length flicker.
     /// </summary>

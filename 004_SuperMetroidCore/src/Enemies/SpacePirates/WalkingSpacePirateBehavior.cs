@@ -87,7 +87,7 @@ internal sealed partial class WalkingSpacePirateBehavior : IEnemySpecies, IEnemy
     internal static WalkingSpacePirateEnemyState InitializeWalkingSpacePirate(WalkingSpacePirateSpawnSettings settings, RoomEnemyPlace place)
         => new(WalkingSpacePirateAction.StandingStill)
         {
-            Playback = new(WalkingSpacePirateAnimations.StartingWith(settings.Facing == HorizontalDirection.Right ? WalkingSpacePirateSegment.StandingFacingRight : WalkingSpacePirateSegment.StandingFacingLeft), AnimationPlace.StartOfAnimation),
+            Playback = new(WalkingSpacePirateAnimations.StartingWith(settings.Facing == HorizontalDirection.Right ? WalkingSpacePirateSegment.WalkingRight : WalkingSpacePirateSegment.WalkingLeft), AnimationPlace.StartOfAnimation),
             RightPostX = OffRoomPlaces.Place(place.Position.X.Whole + settings.PatrolReach),
             LeftPostX = OffRoomPlaces.Place(place.Position.X.Whole - settings.PatrolReach),
         };
@@ -155,7 +155,7 @@ internal sealed partial class WalkingSpacePirateBehavior : IEnemySpecies, IEnemy
         if (shot is null || Math.Abs(shot.Position.X.Whole - place.Position.X.Whole) >= 32 || Math.Abs(shot.Position.Y.Whole - place.Position.Y.Whole) >= 32)
             return;
         // The flinch faces Samus's side, not the shot's side.
-        StartWalkingSpacePirateAnimation(place, state, place.Position.X.Whole < samus.Position.X.Whole ? WalkingSpacePirateSegment.FlinchingFacingRight : WalkingSpacePirateSegment.FlinchingFacingLeft);
+        StartWalkingSpacePirateAnimation(place, state, place.Position.X.Whole < samus.Position.X.Whole ? WalkingSpacePirateSegment.FlinchFacingRight : WalkingSpacePirateSegment.FlinchFacingLeft);
     }
     private static WalkingSpacePirateSegment SelectWalkingSpacePirateMovement(RoomEnemyPlace place, SamusState samus)
     {
@@ -169,7 +169,7 @@ internal sealed partial class WalkingSpacePirateBehavior : IEnemySpecies, IEnemy
     /// </summary>
     private static bool WalkingSpacePirateIsVerticallyClose(RoomEnemyPlace place, SamusState samus) => Math.Abs(samus.Position.Y.Whole - place.Position.Y.Whole) < 16;
     private static void InstallWalkingSpacePirateAttack(RoomEnemyPlace place, WalkingSpacePirateEnemyState state, SamusState samus)
-        => StartWalkingSpacePirateAnimation(place, state, samus.Position.X.Whole >= place.Position.X.Whole ? WalkingSpacePirateSegment.InitializingAttackRight : WalkingSpacePirateSegment.InitializingAttackLeft);
+        => StartWalkingSpacePirateAnimation(place, state, samus.Position.X.Whole >= place.Position.X.Whole ? WalkingSpacePirateSegment.FireLasersRight : WalkingSpacePirateSegment.FireLasersLeft);
     private static void StartWalkingSpacePirateAnimation(RoomEnemyPlace place, WalkingSpacePirateEnemyState state, WalkingSpacePirateSegment segment)
     {
         state.Playback = new(WalkingSpacePirateAnimations.StartingWith(segment), AnimationPlace.StartOfAnimation);

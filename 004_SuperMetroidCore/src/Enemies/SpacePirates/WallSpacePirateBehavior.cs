@@ -37,8 +37,8 @@ internal sealed partial class WallSpacePirateBehavior :
                     if (WallSpacePirateCanAttack(place, samus))
                         StartWallSpacePirateAnimation(place, state,
                             state.Wall == HorizontalDirection.Left ?
-                                WallSpacePirateSegment.BeginAttackingLeftWall
-                                : WallSpacePirateSegment.BeginAttackingRightWall);
+                                WallSpacePirateSegment.FireAndJumpRight
+                                : WallSpacePirateSegment.FireAndJumpLeft);
                 },
                 [WallSpacePirateAction.Attacking] = static (_, _, _, _) => { },
                 [WallSpacePirateAction.WallJumping] = static (settings, place, state, samus) =>
@@ -78,8 +78,8 @@ internal sealed partial class WallSpacePirateBehavior :
             Playback = new AnimationPlayback<WallSpacePirateSegment>(
                 WallSpacePirateAnimations.StartingWith(settings.Wall ==
                     HorizontalDirection.Right
-                    ? WallSpacePirateSegment.IdleOnRightWall
-                    : WallSpacePirateSegment.IdleOnLeftWall),
+                    ? WallSpacePirateSegment.MovingDownRightWall
+                    : WallSpacePirateSegment.MovingUpLeftWall),
                 AnimationPlace.StartOfAnimation),
 
             ClimbDirection = WallSpacePirateClimbDirection.Down,
@@ -117,8 +117,8 @@ internal sealed partial class WallSpacePirateBehavior :
 
         StartWallSpacePirateAnimation(place, state,
             direction == HorizontalDirection.Right
-                ? WallSpacePirateSegment.LandingOnRightWall
-                : WallSpacePirateSegment.LandingOnLeftWall);
+                ? WallSpacePirateSegment.LandedOnRightWall
+                : WallSpacePirateSegment.LandedOnLeftWall);
         SnapWallSpacePirateXToWallGrid(place);
     }
 

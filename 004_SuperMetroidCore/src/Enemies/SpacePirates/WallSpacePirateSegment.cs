@@ -2,8 +2,6 @@ namespace SuperMetroid.Core.Enemies.SpacePirates;
 
 internal enum WallSpacePirateSegment
 {
-    BeginAttackingLeftWall,
-    BeginAttackingRightWall,
     ChooseLeftWallClimb,
     ChooseRightWallClimb,
     ClimbingDownLeftWall,
@@ -12,12 +10,8 @@ internal enum WallSpacePirateSegment
     ClimbingUpRightWall,
     FireAndJumpLeft,
     FireAndJumpRight,
-    IdleOnLeftWall,
-    IdleOnRightWall,
     LandedOnLeftWall,
     LandedOnRightWall,
-    LandingOnLeftWall,
-    LandingOnRightWall,
     MovingDownLeftWall,
     MovingDownRightWall,
     MovingUpLeftWall,

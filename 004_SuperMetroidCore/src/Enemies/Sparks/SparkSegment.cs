@@ -4,8 +4,6 @@ internal enum SparkSegment
 {
     Active,
     Emitter,
-    Falling,
     FlickerOn,
-    FlickerOut,
-    HitFloor
+    FlickerOut
 }

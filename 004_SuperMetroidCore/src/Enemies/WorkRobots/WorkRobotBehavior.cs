@@ -379,14 +379,14 @@ internal sealed partial class WorkRobotBehavior : IEnemySpecies, IEnemyEntityFac
         }
 
         // When Samus and the robot share the same whole X, a left-facing robot gets
-        // HitFacingLeftSamusLeft and a right-facing robot gets HitFacingRightSamusRight.
+        // FacingLeftShotSamusAhead and a right-facing robot gets FacingRightShotSamusAhead.
         if (state.Facing == HorizontalDirection.Left)
         {
             state.Playback = new(
                 WorkRobotAnimations.StartingWith(
                     samus.Position.X.Whole < robot.Position.X.Whole
-                        ? WorkRobotSegment.HitFacingLeftSamusRight
-                        : WorkRobotSegment.HitFacingLeftSamusLeft),
+                        ? WorkRobotSegment.FacingLeftShotSamusBehind
+                        : WorkRobotSegment.FacingLeftShotSamusAhead),
                 AnimationPlace.StartOfAnimation);
         }
         else
@@ -394,8 +394,8 @@ internal sealed partial class WorkRobotBehavior : IEnemySpecies, IEnemyEntityFac
             state.Playback = new(
                 WorkRobotAnimations.StartingWith(
                     samus.Position.X.Whole >= robot.Position.X.Whole
-                        ? WorkRobotSegment.HitFacingRightSamusRight
-                        : WorkRobotSegment.HitFacingRightSamusLeft),
+                        ? WorkRobotSegment.FacingRightShotSamusAhead
+                        : WorkRobotSegment.FacingRightShotSamusBehind),
                 AnimationPlace.StartOfAnimation);
         }
 

@@ -25,6 +25,7 @@ using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.Xray;
 using SuperMetroid.Core.Samus.Abilities;
 using SuperMetroid.Core.Samus.Abilities.Artwork;
+using SuperMetroid.Core.Samus.Artwork;
 using SuperMetroid.Core.Samus.Death;
 
 namespace SuperMetroid.AssetExtraction;
@@ -391,16 +392,13 @@ internal static partial class InstalledArtworkContentIdentity
             nameof(SamusDeathSteps),
             content =>
             {
-                // The death steps are hashed in a fixed order, each under its own label.
+                // The death steps are hashed in a fixed order, each under its own label: the shade
+                // of each explosion picture in listed order, then the colour of each whiteout shade.
                 // Reordering these calls changes the fingerprint.
-                AppendIdentity(steps.Flash.Screen, "flash screen", content);
-                AppendIdentity(steps.Flash.Samus, "flash Samus", content);
-                AppendIdentity(steps.Flash.Explosion, "flash explosion", content);
-                AppendIdentity(steps.Wires.Sparks, "wire sparks", content);
-                AppendIdentity(steps.Wires.Electric, "wire electrics", content);
-                AppendIdentity(steps.Wires.Crackled, "wire crackled", content);
-                AppendIdentity(steps.Explosion, "explosion", content);
-                AppendIdentity(steps.FadingSamus, "fading Samus", content);
+                foreach (SamusDeathExplosionFrame frame in SamusDeathSheetDefinitions.Explosion.Distinct())
+                    content.Append("explosion shade", steps.ExplosionShade(frame).Step);
+                content.AppendColors("whiteout",
+                    [.. SamusWhiteoutShade.All.Select(steps.WhiteoutColour)]);
             });
     }
 

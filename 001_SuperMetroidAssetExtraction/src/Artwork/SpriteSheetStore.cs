@@ -22,7 +22,7 @@ internal sealed partial class SpriteSheetStore
         string directory, IReadOnlyList<KeyValuePair<string, byte[]>> manifests)
     {
         ArgumentException.ThrowIfNullOrWhiteSpace(directory);
-        Ensure.NotNull(manifests);
+        NotNull(manifests);
 
         Directory.CreateDirectory(directory);
 

@@ -32,10 +32,10 @@ sealed partial record GameInstallation
         InstalledSamusBody samusBody)
     {
         // The arguments are checked before any of the loads below run.
-        Ensure.NotNull(maps);
-        Ensure.NotNull(projectiles);
-        Ensure.NotNull(enemies);
-        Ensure.NotNull(samusBody);
+        NotNull(maps);
+        NotNull(projectiles);
+        NotNull(enemies);
+        NotNull(samusBody);
         // Every loader below runs on each call. The record holds only Root, so nothing is cached
         // and repeated calls load everything again. Initializers run in the order written, and an
         // exception from any loader propagates, so no partial GameArtwork is ever returned.

@@ -17,6 +17,12 @@ internal static partial class ChozoStatueDrawKeys
       [ChozoStatueDraw.LowerNorfairClearedHand]      = "lower-norfair-cleared-hand",
       [ChozoStatueDraw.WreckedShipClearSlopeAccess]  = "wrecked-ship-clear-slope-access",
       [ChozoStatueDraw.WreckedShipBlockSlopeAccess]  = "wrecked-ship-block-slope-access",
+      [ChozoStatueDraw.Bombs] = "bombs",
+      [ChozoStatueDraw.CrateriaCarryingHead] = "crateria-carrying-head",
+      [ChozoStatueDraw.CrateriaMocking] = "crateria-mocking",
+      [ChozoStatueDraw.Sitting] = "sitting",
+      [ChozoStatueDraw.Standing] = "standing",
+      [ChozoStatueDraw.WreckedShipWaking] = "wrecked-ship-waking",
     });
 
   internal static void __StateRegister(IStateGraphRegistry __registry)

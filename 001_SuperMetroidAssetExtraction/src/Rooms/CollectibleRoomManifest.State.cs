@@ -47,8 +47,8 @@ internal static partial class CollectiblePairBlockNumbers
 
   private static int LookOffset(CollectibleLook look) => look switch
   {
-    CollectibleLook.Static   => 0,
-    CollectibleLook.Animated => 1,
+    CollectibleLook.Primary   => 0,
+    CollectibleLook.Alternate => 1,
     _                        => throw new ArgumentOutOfRangeException(nameof(look), look, "Undefined collectible look."),
   };
 

@@ -13,6 +13,6 @@ internal static partial class ElevatorPlatformDrawKeys
     {
         [ElevatorPlatformDraw.Dim] = "dim",
         [ElevatorPlatformDraw.Glowing] = "glowing",
-        [ElevatorPlatformDraw.Bright] = "bright"
+        [ElevatorPlatformDraw.Bright] = "bright",
     });
 }

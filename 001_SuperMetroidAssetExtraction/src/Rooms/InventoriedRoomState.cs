@@ -60,7 +60,7 @@ internal sealed partial record InventoriedRoomState(
     internal bool HoldsSuperMissileBlocks => HoldsShotBlocks(SuperMissileBreaks);
 
     /// A placed bombable block the player's own bomb breaks.
-    internal bool HoldsBombBlocks => Terrain.Any(block => block.Collision is RoomCollisionType.Block or RoomCollisionType.SlopeDown && BombableReactions.IsBreak(block.Behavior.Bombable));
+    internal bool HoldsBombBlocks => Terrain.Any(block => block.Collision is RoomCollisionType.BombableBlock or RoomCollisionType.BombableAir && BombableReactions.IsBreak(block.Behavior.Bombable));
 
     /// A placed crumble block the player's own weight brings down.
     internal bool HoldsCrumbleBlocks => Terrain.Any(block => block.Collision == RoomCollisionType.SpecialBlock && block.Behavior.TryGetContactCrumble(out _));
@@ -69,7 +69,7 @@ internal sealed partial record InventoriedRoomState(
     internal bool HoldsSpeedBoosterBlocks => Terrain.Any(block => (block.Collision == RoomCollisionType.SpecialBlock && (SpeedBoosterBlocks.TryResolve(block.Behavior, out _) || block.Behavior.Special is { } special && BombSpecialBlockReactions.ChangeFor(special) == SpeedBoosterBlockObjectDefinitions.BombReveal)) || RoomBlockKind.TryOf(block.Collision, block.Behavior, out var kind) && kind is RoomBlockKind.SpecialAir { Reaction: var air } && SpecialAirReactions.CollisionOf(air).IsSpeedBlock);
 
     /// A placed block the grappling beam breaks.
-    internal bool HoldsBreakableGrappleBlocks => Terrain.Any(block => block.Collision == RoomCollisionType.Grapple && block.Behavior.Grapple is GrappleReaction.Break or GrappleReaction.OnlyBreak);
+    internal bool HoldsBreakableGrappleBlocks => Terrain.Any(block => block.Collision == RoomCollisionType.GrappleBlock && block.Behavior.Grapple is GrappleReaction.RespawningBreakableAnchor or GrappleReaction.PermanentBreakableAnchor);
 
     /// A placed blue door cap facing the given way.
     internal bool HoldsBlueDoorCap(ColoredDoorOrientation facing) => Terrain.Concat(StraddledShots).Any(block => block.Collision is RoomCollisionType.ShootableBlock && block.Behavior.TryGetBlueDoorOrientation(out var orientation) && orientation == facing);
@@ -123,22 +123,22 @@ internal sealed partial record InventoriedRoomState(
         return false;
     }
 
-    private static readonly HashSet<ShotBlockReaction> RespawningShotBreaks = [ShotBlockReaction.BeamBreakableRespawning];
+    private static readonly HashSet<ShotBlockReaction> RespawningShotBreaks = [ShotBlockReaction.RespawningBreak];
 
-    private static readonly HashSet<ShotBlockReaction> PowerBombBreaks = [ShotBlockReaction.BeamMissileBreakableFromPowerBomb, ShotBlockReaction.MissileBreakableFromPowerBomb];
+    private static readonly HashSet<ShotBlockReaction> PowerBombBreaks = [ShotBlockReaction.RespawningPowerBombBreak, ShotBlockReaction.PermanentPowerBombBreak];
 
-    private static readonly HashSet<ShotBlockReaction> SuperMissileBreaks = [ShotBlockReaction.MissileSuperBreakable, ShotBlockReaction.BeamMissileSuperBreakable];
+    private static readonly HashSet<ShotBlockReaction> SuperMissileBreaks = [ShotBlockReaction.RespawningSuperMissileBreak, ShotBlockReaction.PermanentSuperMissileBreak];
 
     /// <summary>
     /// The union of the three sets above plus plain beam/missile blocks, so every shot-breakable
     /// reaction listed here counts as breakable.
     /// </summary>
-    private static readonly HashSet<ShotBlockReaction> ShotBreaks = [.. RespawningShotBreaks, .. PowerBombBreaks, .. SuperMissileBreaks, ShotBlockReaction.BeamMissileBreakable];
+    private static readonly HashSet<ShotBlockReaction> ShotBreaks = [.. RespawningShotBreaks, .. PowerBombBreaks, .. SuperMissileBreaks, ShotBlockReaction.PermanentBreak];
 
     /// <summary>
     /// Used only to narrow straddled shot blocks in HoldsShotBlocks.
     /// </summary>
-    private static readonly HashSet<ShotBlockReaction> BeamBreaks = [ShotBlockReaction.BeamBreakableRespawning, ShotBlockReaction.BeamMissileBreakable];
+    private static readonly HashSet<ShotBlockReaction> BeamBreaks = [ShotBlockReaction.RespawningBreak, ShotBlockReaction.PermanentBreak];
 
     /// <summary>
     /// Terrain blocks count when their reaction is in the given set. Straddled shot blocks count

@@ -252,7 +252,7 @@ internal static partial class RoomBlockUploads
             {
                 var item = setup.Item;
                 // Collectibles drawn any other way need no upload and are not recorded.
-                if (CollectibleDefinitions.Items[item.Kind].Picture == CollectiblePictureSource.DynamicGraphics)
+                if (CollectibleDefinitions.Items[item.Kind].Picture == CollectiblePictureSource.OwnPicture)
                 {
                     kinds.Add(item.Kind);
                 }

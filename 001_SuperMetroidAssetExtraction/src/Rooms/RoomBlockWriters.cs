@@ -188,16 +188,16 @@ internal static partial class RoomBlockWriters
         // The draw group decides which placed collectibles make the frame appear.
         switch (CollectibleObjectDraws.GroupOf(frame))
         {
-            case RoomObjectCollectibleDrawDefinitions.DrawGroup.FreeStanding:
-                // A free-standing frame is written for any placed collectible, whatever its kind
+            case RoomObjectCollectibleDrawDefinitions.DrawGroup.Empty:
+                // An empty frame is written for any placed collectible, whatever its kind
                 // or presentation.
                 return state => state.PlacesCollectible((_, _) => true);
-            // Hidden frames are written under the same states as encased ones, since both test for
-            // the Encased presentation.
-            case RoomObjectCollectibleDrawDefinitions.DrawGroup.Encased:
-            case RoomObjectCollectibleDrawDefinitions.DrawGroup.Hidden:
-                return state => state.PlacesCollectible((_, presentation) => presentation == CollectiblePresentation.Encased);
-            case RoomObjectCollectibleDrawDefinitions.DrawGroup.InShotBlock:
+            // Orb-burst frames are written under the same states as orb ones, since both test for
+            // the Chozo orb presentation.
+            case RoomObjectCollectibleDrawDefinitions.DrawGroup.Orb:
+            case RoomObjectCollectibleDrawDefinitions.DrawGroup.OrbBurst:
+                return state => state.PlacesCollectible((_, presentation) => presentation == CollectiblePresentation.ChozoOrb);
+            case RoomObjectCollectibleDrawDefinitions.DrawGroup.ShotReveal:
                 return state => state.PlacesCollectible((_, presentation) => presentation == CollectiblePresentation.ShotBlock);
             case RoomObjectCollectibleDrawDefinitions.DrawGroup.Tank:
                 // Single throws unless exactly one tank look has this frame as its primary or
@@ -205,9 +205,9 @@ internal static partial class RoomBlockWriters
                 // resolved once before any state is tested.
                 var tank = RoomObjectCollectibleDrawDefinitions.TankLooks.Single(looks => looks.Value.Primary == frame || looks.Value.Alternate == frame).Key;
                 return state => state.PlacesCollectible((kind, _) => kind == tank);
-            case RoomObjectCollectibleDrawDefinitions.DrawGroup.Artwork:
+            case RoomObjectCollectibleDrawDefinitions.DrawGroup.OwnPicture:
                 // Written where at least one placed collectible's picture comes from a drawing.
-                return state => state.PlacesCollectible((kind, _) => CollectibleDefinitions.Items[kind].Picture == CollectiblePictureSource.Drawing);
+                return state => state.PlacesCollectible((kind, _) => CollectibleDefinitions.Items[kind].Picture == CollectiblePictureSource.OwnPicture);
             default:
                 throw new InvalidDataException($"Collectible frame {draw} is of no collectible draw group.");
         }
@@ -219,7 +219,7 @@ internal static partial class RoomBlockWriters
     /// </summary>
     private static Func<InventoriedRoomState, bool> RevealOrWallWrittenIn(RoomObjectDraw draw) => draw switch
     {
-        RoomObjectFrameDraw<RoomObjectBombedRevealDraw> { Frame: RoomObjectBombedRevealDraw.Crumble } => state => state.HoldsCrumbleBlocks,
+        RoomObjectFrameDraw<RoomObjectBombedRevealDraw> { Frame: RoomObjectBombedRevealDraw.CrumbleSingle } => state => state.HoldsCrumbleBlocks,
         RoomObjectFrameDraw<RoomObjectBombedRevealDraw> { Frame: RoomObjectBombedRevealDraw.PowerBomb } => state => state.HoldsPowerBombBlocks,
         RoomObjectFrameDraw<RoomObjectBombedRevealDraw> { Frame: RoomObjectBombedRevealDraw.SuperMissile } => state => state.HoldsSuperMissileBlocks,
         RoomObjectFrameDraw<CrateriaMainstreetEscapePassageObjectDefinitions.Draw> =>

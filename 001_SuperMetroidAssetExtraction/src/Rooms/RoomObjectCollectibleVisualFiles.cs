@@ -129,12 +129,12 @@ public static partial class RoomObjectCollectibleVisualFiles
         // start of the bank.
         for (var index = 0; index < Compatibility.CollectibleBlockPairs.InTurn.Count; index++)
         {
-            foreach (var look in Enum.GetValues<Artwork.CollectibleLook>())
+            foreach (var look in Enum.GetValues<Core.Rooms.Artwork.CollectibleLook>())
             {
                 // The Alternate look reads the frame-1 table, and every other look reads the
                 // frame-0 table.
                 var selectorTable =
-                    look == Artwork.CollectibleLook.Alternate
+                    look == Core.Rooms.Artwork.CollectibleLook.Alternate
                         ? RoomObjectDrawSourceDefinitions.CollectibleDynamicFrame1Table
                         : RoomObjectDrawSourceDefinitions.CollectibleDynamicFrame0Table;
                 var offset = checked((ushort)(selectorTable.Offset + index * 2));

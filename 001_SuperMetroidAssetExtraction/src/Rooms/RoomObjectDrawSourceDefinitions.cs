@@ -216,9 +216,9 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<ElevatorPlatformDraw, SnesAddress> ElevatorPlatform { get; } =
         new Dictionary<ElevatorPlatformDraw, SnesAddress>
         {
-            [ElevatorPlatformDraw.RetractFrame0] = new SnesAddress(Bank, 43671),
-            [ElevatorPlatformDraw.RetractFrame1] = new SnesAddress(Bank, 43695),
-            [ElevatorPlatformDraw.RetractFrame2] = new SnesAddress(Bank, 43719),
+            [ElevatorPlatformDraw.Dim] = new SnesAddress(Bank, 43671),
+            [ElevatorPlatformDraw.Glowing] = new SnesAddress(Bank, 43695),
+            [ElevatorPlatformDraw.Bright] = new SnesAddress(Bank, 43719),
         };
 
     /// <summary>
@@ -284,9 +284,9 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<MotherBrainEscapeGateDraw, SnesAddress> MotherBrainEscapeGate { get; } =
         new Dictionary<MotherBrainEscapeGateDraw, SnesAddress>
         {
-            [MotherBrainEscapeGateDraw.ClosedNearFirstFrame] = new SnesAddress(Bank, 38003),
-            [MotherBrainEscapeGateDraw.ClosedFarFirstFrame] = new SnesAddress(Bank, 38015),
-            [MotherBrainEscapeGateDraw.OpenFirst] = new SnesAddress(Bank, 38027),
+            [MotherBrainEscapeGateDraw.HalfClosed] = new SnesAddress(Bank, 38003),
+            [MotherBrainEscapeGateDraw.Closed] = new SnesAddress(Bank, 38015),
+            [MotherBrainEscapeGateDraw.Open] = new SnesAddress(Bank, 38027),
         };
 
     internal static IReadOnlyDictionary<MotherBrainFakeDeathDraw, SnesAddress> MotherBrainFakeDeath { get; } =

@@ -105,17 +105,17 @@ public static partial class RoomObjectRevealAndWallVisualFiles
   {
    RoomObjectFrameDraw<RoomObjectBombedRevealDraw>
    {
-    Frame: RoomObjectBombedRevealDraw.CrumbleBlock
+    Frame: RoomObjectBombedRevealDraw.CrumbleSingle
    } =>
     "bombed-reveal-crumble-block",
    RoomObjectFrameDraw<RoomObjectBombedRevealDraw>
    {
-    Frame: RoomObjectBombedRevealDraw.PowerBombBlock
+    Frame: RoomObjectBombedRevealDraw.PowerBomb
    } =>
     "bombed-reveal-power-bomb-block",
    RoomObjectFrameDraw<RoomObjectBombedRevealDraw>
    {
-    Frame: RoomObjectBombedRevealDraw.SuperMissileBlock
+    Frame: RoomObjectBombedRevealDraw.SuperMissile
    } =>
     "bombed-reveal-super-missile-block",
    RoomObjectFrameDraw<CrateriaMainstreetEscapePassageObjectDefinitions.Draw>

@@ -26,6 +26,6 @@ internal static partial class RoomObjectSetupBlockDefinitions
             [RoomObjectSetupBlock.ClosedBarrier] = Substitute,
             [RoomObjectSetupBlock.RedDoorSides] = Substitute,
             [RoomObjectSetupBlock.NonScrollWithSolidity] = new(RoomCollisionType.Air, false),
-            [RoomObjectSetupBlock.SolidFake] = new(RoomCollisionType.Treadmill, false),
+            [RoomObjectSetupBlock.SolidFake] = new(RoomCollisionType.SolidBlock, false),
         };
 }

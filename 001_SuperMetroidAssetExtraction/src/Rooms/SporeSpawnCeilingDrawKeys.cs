@@ -12,8 +12,12 @@ internal static partial class SporeSpawnCeilingDrawKeys
         new(new Dictionary<SporeSpawnCeilingDraw, string>
         {
             [SporeSpawnCeilingDraw.Clear] = "clear-ceiling",
-            [SporeSpawnCeilingDraw.Cracked] = "ceiling-cracked",
-            [SporeSpawnCeilingDraw.Crumbling] = "ceiling-crumbling",
-            [SporeSpawnCeilingDraw.Crumbled] = "ceiling-crumbled",
+            [SporeSpawnCeilingDraw.CeilingCracked] = "ceiling-cracked",
+            [SporeSpawnCeilingDraw.CeilingCrumbling] = "ceiling-crumbling",
+            [SporeSpawnCeilingDraw.CeilingCrumbled] = "ceiling-crumbled",
+            [SporeSpawnCeilingDraw.OpenAtOpeningLips] = "open-at-opening-lips",
+            [SporeSpawnCeilingDraw.OpeningLarge] = "opening-large",
+            [SporeSpawnCeilingDraw.OpenAt72] = "open-at-72",
+            [SporeSpawnCeilingDraw.Intact] = "intact",
         });
 }

@@ -8,7 +8,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 
 internal static partial class GrappleSheetComposer
 {
-    private static readonly IReadOnlyList<GrappleRopeOrientation> RopeOrientations = GrappleReferenceSelections.RopeOrientations;
+    private static readonly IReadOnlyList<GrappleRopeOrientation> RopeOrientations = GrappleSheetDefinitions.RopeOrientations;
 
     /// <summary>
     /// The endpoint draws character 32 and the rope draws 33 to 36. Each is checked below so it

@@ -55,9 +55,9 @@ public static partial class GrappleSwingFrameFile
         // frame must index an existing swing frame.
         if (document.Version != Version || document.Frames is null ||
             document.Frames.Length != GrappleSwingDirection.Count || document.Frames.Any(frame =>
-                frame < 0 || frame >= PlaySamusGraph.GrappleSwingFrameCount))
+                frame < 0 || frame >= GrappleSwingDirection.Count))
             throw new InvalidDataException(
-                $"Grapple swing frames require version {Version} and {GrappleSwingDirection.Count} frame indices in 0..{PlaySamusGraph.GrappleSwingFrameCount - 1}.");
+                $"Grapple swing frames require version {Version} and {GrappleSwingDirection.Count} frame indices in 0..{GrappleSwingDirection.Count - 1}.");
 
         // Frames is indexed by direction number, the order Extract writes.
         return new InstalledGrappleSwingFrames(GrappleSwingDirection.All.ToDictionary(

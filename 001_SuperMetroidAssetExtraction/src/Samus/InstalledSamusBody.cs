@@ -68,7 +68,7 @@ public sealed partial class InstalledSamusBody : IStateGraphNode
         // Listed order drives the sequence, and listed poses with no record are skipped.
         bodyFrames.AddRange(SamusPoseIdKeys.ListedOrder.Where(this.frames.ContainsKey)
             .SelectMany(pose => this.frames[pose].Keys.Select(frame => new SamusBodyFrame(pose, frame))));
-        Frames = new StateList<SamusBodyFrame>(bodyFrames);
+        Frames = bodyFrames.AsReadOnly();
         Gameplay = new InstalledSamusBodyArtwork(new SamusBodyArtworkContent
         {
             OriginRises = this.frames.ToDictionary(

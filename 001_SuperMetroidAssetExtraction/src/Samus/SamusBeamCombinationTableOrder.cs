@@ -6,28 +6,10 @@ namespace SuperMetroid.AssetExtraction.Samus;
 internal static partial class SamusBeamCombinationTableOrder
 {
     /// <summary>
-    /// A combination's position here is its table index, so entries must not be reordered.
-    /// SpacetimeBeam sits at 14, ahead of SpazerWaveIce at 15.
+    /// A combination's position here is its table index, so entries must not be reordered: the
+    /// combinations in Core's listed order, whose values are the sums of their beams' bits.
     /// </summary>
-    internal static readonly SamusBeamCombination[] TableOrder =
-    [
-        SamusBeamCombination.PlainShot,
-        SamusBeamCombination.Power,
-        SamusBeamCombination.Ice,
-        SamusBeamCombination.IcePower,
-        SamusBeamCombination.Wave,
-        SamusBeamCombination.WavePower,
-        SamusBeamCombination.WaveIce,
-        SamusBeamCombination.WaveIcePower,
-        SamusBeamCombination.Spazer,
-        SamusBeamCombination.SpazerPower,
-        SamusBeamCombination.SpazerIce,
-        SamusBeamCombination.SpazerIcePower,
-        SamusBeamCombination.SpazerWave,
-        SamusBeamCombination.SpazerWavePower,
-        SamusBeamCombination.SpacetimeBeam,
-        SamusBeamCombination.SpazerWaveIce,
-    ];
+    internal static readonly SamusBeamCombination[] TableOrder = [.. SamusBeamCombinationKeys.ListedOrder];
 
     /// <summary>
     /// The key is the combination and the value is its position. A repeated combination would throw

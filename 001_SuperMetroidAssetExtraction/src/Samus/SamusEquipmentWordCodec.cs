@@ -21,12 +21,12 @@ public static partial class SamusEquipmentWordCodec
         new ItemBit(SamusEquipmentFlags.VariaSuit, 0x0004),
         new ItemBit(SamusEquipmentFlags.GravitySuit, 0x0008),
         new ItemBit(SamusEquipmentFlags.SpaceJump, 0x0020),
-        new ItemBit(SamusEquipmentFlags.Morph, 0x0100),
+        new ItemBit(SamusEquipmentFlags.MorphBall, 0x0100),
         new ItemBit(SamusEquipmentFlags.BombsOrGrapple, 0x0200),
         new ItemBit(SamusEquipmentFlags.SpringBall, 0x1000),
         new ItemBit(SamusEquipmentFlags.ScrewAttack, 0x2000),
         new ItemBit(SamusEquipmentFlags.Hyper, 0x4000),
-        new ItemBit(SamusEquipmentFlags.Xray, 0x8000),
+        new ItemBit(SamusEquipmentFlags.XrayScope, 0x8000),
     ];
 
     // Each beam owns exactly one bit in its equipment word.

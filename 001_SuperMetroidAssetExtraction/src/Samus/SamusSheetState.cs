@@ -174,7 +174,7 @@ internal sealed partial record SamusSheetInputs(
                 .Select(colour => ShadeSources.Suits.Resolve(SamusSuit.Varia, colour))]);
         // The suit run ends at ink 79 and the beam run starts at 96, so this write never touches
         // the suit colours.
-        return WithBeams(colours, SamusBeamCombination.None);
+        return WithBeams(colours, SamusBeamCombination.Power);
     }
 
     /// <summary>

@@ -12,4 +12,7 @@ public static partial class RoomFxTypes
     internal static bool IsLavaOrAcid(RoomFxType type) => Of(type).Overlay == RoomFxOverlayMotion.LavaOrAcid;
 
     internal static RoomFxTypeDefinition Of(RoomFxType type) => RoomFxTypeDefinitions.Types[type];
+
+    /// <summary>Every effect type in declared order, each with its fixed place.</summary>
+    internal static WrittenOrder<RoomFxType> Order { get; } = new(Enum.GetValues<RoomFxType>());
 }

@@ -4,6 +4,8 @@ enum TourianAccessDraw
 {
 	EmptyRow,
 	Clear,
+	LeftCornerMorphBallCollect,
+	RightCornerMorphBallBombRestore,
 }
 
 public enum TourianAccessFloor

@@ -12,4 +12,13 @@ public enum CrocomireArenaMutation
     ClearBridgeBlock,
     ClearInvisibleWall,
     CreateInvisibleWall,
+    BreakLeftCrumbleAfterGrappleBeam,
+    BreakRightCrumbleAfterGrappleBeam,
+    CenterColumn,
+    LeftColumn,
+    RemovePermanentArenaWalls,
+    Restore,
+    RightColumn,
+    SpawnAfterSuperMissiles,
+    WholeSection,
 }

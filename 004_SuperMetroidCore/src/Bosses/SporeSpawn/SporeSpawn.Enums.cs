@@ -26,6 +26,10 @@ internal enum SporeSpawnCeilingDraw
     CeilingCracked,
     CeilingCrumbling,
     CeilingCrumbled,
+    OpenAtOpeningLips,
+    OpeningLarge,
+    OpenAt72,
+    Intact,
 }
 
 /// <summary>

@@ -9,4 +9,13 @@ internal enum BlockBreakupStage
     Pieces,
     Dust,
     Gone,
+    Closed,
+    FirstLightCrack,
+    Fragments,
+    HeavyCracking,
+    LightCracking,
+    MediumCracking,
+    OpenedHalf,
+    SecondLightCrack,
+    VeryLightCracking,
 }

@@ -3,6 +3,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 internal enum BotwoonWallDraw
 {
     Clear,
+    Field,
 }
 
 internal enum ChozoStatueDraw
@@ -10,6 +11,14 @@ internal enum ChozoStatueDraw
     ClearSlopeAccess,
     BlockSlopeAccess,
     LowerNorfairClearedHand,
+    Bombs,
+    CrateriaCarryingHead,
+    CrateriaMocking,
+    Sitting,
+    Standing,
+    WreckedShipBlockSlopeAccess,
+    WreckedShipClearSlopeAccess,
+    WreckedShipWaking,
 }
 
 /// <summary>
@@ -40,6 +49,14 @@ internal enum EscapeAnimalDraw
     Breaking,
     Crumbling,
     Blank,
+    BeamChoznoAt10,
+    BlankWall,
+    BreakingWall,
+    CrackingWall,
+    CrumblingWall,
+    ResetItchkAt80,
+    WateringChoznoAt0,
+    WateringItchkAt70,
 }
 
 internal enum MotherBrainEscapeGateDraw
@@ -56,4 +73,9 @@ internal enum NoobTubeDraw
     UpperRowsOpen,
     LowerRowsOpen,
     Opened,
+    ChargeBuildup,
+    Charged,
+    CollapseFirst,
+    FreshOrRetract,
+    StructureReset,
 }

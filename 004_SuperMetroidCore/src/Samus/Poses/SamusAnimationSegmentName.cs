@@ -49,4 +49,5 @@ public enum SamusAnimationSegmentName
     AppearanceHeld,
     FastRunDrag,
     AppearanceRun,
+    SamusOpenedMidAir,
 }

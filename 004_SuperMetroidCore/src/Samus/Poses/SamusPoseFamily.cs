@@ -77,5 +77,15 @@ internal enum SamusPoseFamily
     AimUpWallStop,
     PlainGroundTurn,
     PlainCrouchingTurn,
-    HeldInPlaceStandUp
+    HeldInPlaceStandUp,
+    Demo,
+    DrainedFalling,
+    EnergyRefill,
+    Falling,
+    FallingWhileUnableToStand,
+    FullEnergyRefillA,
+    FullEnergyRefillC,
+    MorphingIntoFastFalling,
+    SpecialDying,
+    Turning,
 }

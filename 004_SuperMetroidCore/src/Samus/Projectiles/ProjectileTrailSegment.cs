@@ -9,5 +9,10 @@ public enum ProjectileTrailSegment
     LeftIce,
     RightIce,
     Wave,
-    Missile
+    Missile,
+    IceBeam,
+    LongBeam,
+    MissileBeam,
+    NormalBeam,
+    ShortBeam,
 }

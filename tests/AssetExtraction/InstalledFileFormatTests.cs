@@ -1,7 +1,12 @@
 using System.Text;
+using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Audio;
 using SuperMetroid.AssetExtraction.Bosses.MotherBrain;
+using SuperMetroid.AssetExtraction.Samus;
 using SuperMetroid.AssetExtraction.Video;
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Samus.Projectiles;
+using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Tests.AssetExtraction;
 
@@ -51,5 +56,25 @@ public class InstalledFileFormatTests
         var bus = new TestCartridge(0x30).Bus();
         string json = Encoding.UTF8.GetString(ZebetiteColorFile.Extract(bus)).Replace("\"version\": 1", "\"version\": 2");
         Assert.Throws<InvalidDataException>(() => ZebetiteColorFile.Read(new MemoryStream(Encoding.UTF8.GetBytes(json))));
+    }
+
+    [Fact]
+    public void ProjectileTrailsReadEachFrameAsItsSheetTileAndRefuseATileOffTheSheet()
+    {
+        static byte[] Trails(int column) => InstalledProjectileTrails.Write(new ProjectileTrailDocument
+        {
+            Version = ProjectileTrailVisualDefinitions.Version,
+            Frames = SuperMetroid.AssetExtraction.Samus.ProjectileTrailFrameKeys.Installed.ByIdentity.Values.ToDictionary(key => key, _ => new ProjectileTrailAppearance
+            {
+                TileColumn = column, TileRow = 2, Palette = 3, Depth = ActorDepth.BehindRoom, FlipX = true, FlipY = false,
+            }),
+        });
+
+        var trails = InstalledProjectileTrails.Load(new MemoryStream(Trails(5)));
+        SpritePart part = trails.Resolve(Enum.GetValues<ProjectileTrailFrame>()[0]);
+        Assert.Equal(2 * 16 + 5, part.Character);
+        Assert.Equal(PictureFlip.Horizontal, part.Flip);
+        Assert.Equal(3, part.Palette);
+        Assert.Throws<InvalidDataException>(() => InstalledProjectileTrails.Load(new MemoryStream(Trails(16))));
     }
 }

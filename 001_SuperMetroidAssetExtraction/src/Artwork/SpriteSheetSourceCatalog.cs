@@ -47,7 +47,7 @@ internal sealed partial class SpriteSheetSourceCatalog : IStateGraphNode
     private readonly Dictionary<SpriteSheetId, Func<ComposedSpriteSheet>> _painted;
     private readonly Dictionary<SpriteSheetId, Func<SpriteSheetSources>> _parts;
     private const int DefaultPalette = 0;
-    private const ActorDepth DefaultDepth = ActorDepth.Front;
+    private const ActorDepth DefaultDepth = ActorDepth.InFront;
 
     internal SpriteSheetSourceCatalog(string content, EndingPaletteSet endingColours)
     {

@@ -1,4 +1,10 @@
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-/// <summary>Named by the state-graph registration lists only; the state-graph generator supplies its members.</summary>
-public sealed partial class CrocomireMeltingTilemapDocument;
+/// <summary>Stored form of one melting illustration's BG2 tilemap.</summary>
+public sealed partial record CrocomireMeltingTilemapDocument
+{
+    public required int Version { get; init; }
+
+    /// <summary>Row after row, <see cref="CrocomireMeltingArtworkFormat.TilemapWidth"/> cells to a row.</summary>
+    public required CrocomireMeltingTilemapCell[] Cells { get; init; }
+}

@@ -1,4 +1,16 @@
+using SuperMetroid.AssetExtraction.Artwork;
+
 namespace SuperMetroid.AssetExtraction.Areas.Ceres;
 
-/// <summary>Named by the state-graph registration lists only; the state-graph generator supplies its members.</summary>
-public sealed partial class CeresDoorVisualDocument;
+/// <summary>Stored form of the Ceres hatch colours: its normal and escape colours and the steps of
+/// its glow.</summary>
+public sealed partial record CeresDoorVisualDocument
+{
+    public required int Version { get; init; }
+
+    public required PaletteRgb5[] Normal { get; init; }
+
+    public required PaletteRgb5[] Escape { get; init; }
+
+    public required PaletteRgb5[][] Animation { get; init; }
+}

@@ -17,9 +17,9 @@ internal static partial class GameOverBabyAnimationDefinitions
     internal static readonly NativeWordIdentities<GameOverBabyFrame> Spritemaps =
         new(new Dictionary<GameOverBabyFrame, ushort>
         {
-            [GameOverBabyFrame.Empty] = 0x0065,
-            [GameOverBabyFrame.Half] = 0x0066,
-            [GameOverBabyFrame.Full] = 0x0067,
+            [GameOverBabyFrame.Closed] = 0x0065,
+            [GameOverBabyFrame.Middle] = 0x0066,
+            [GameOverBabyFrame.Open] = 0x0067,
         });
 
     /// <summary>
@@ -28,10 +28,10 @@ internal static partial class GameOverBabyAnimationDefinitions
     internal static readonly NativeWordIdentities<GameOverBabyColouring> PalettePointers =
         new(new Dictionary<GameOverBabyColouring, ushort>
         {
-            [GameOverBabyColouring.Red] = 0xBD97,
-            [GameOverBabyColouring.Green] = 0xBDB7,
-            [GameOverBabyColouring.Orange] = 0xBDD7,
-            [GameOverBabyColouring.Black] = 0xBDF7,
+            [GameOverBabyColouring.Idle] = 0xBD97,
+            [GameOverBabyColouring.ClosedCry] = 0xBDB7,
+            [GameOverBabyColouring.MiddleCry] = 0xBDD7,
+            [GameOverBabyColouring.OpenCry] = 0xBDF7,
         });
 
     /// <summary>
@@ -41,8 +41,8 @@ internal static partial class GameOverBabyAnimationDefinitions
     internal static readonly NativeWordIdentities<GameOverBabySound> CryCallbacks =
         new(new Dictionary<GameOverBabySound, ushort>
         {
-            [GameOverBabySound.Cry1] = 0xBC0C,
-            [GameOverBabySound.Cry2] = 0xBC15,
-            [GameOverBabySound.Cry3] = 0xBC1E,
+            [GameOverBabySound.HighCry] = 0xBC0C,
+            [GameOverBabySound.HitchedCry] = 0xBC15,
+            [GameOverBabySound.LowCry] = 0xBC1E,
         });
 }

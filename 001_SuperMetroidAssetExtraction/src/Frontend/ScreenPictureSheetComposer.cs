@@ -128,8 +128,8 @@ internal static partial class ScreenPictureSheetComposer
                 }
             }
             painted[index] = WrittenPictureSheetComposer.Frame(
-                canvas, checked(new((ushort)(at.X * TilePixels), (ushort)(at.Y * TilePixels))),
-                new(checked((ushort)(subject.Size.X * TilePixels)), checked((ushort)(subject.Size.Y * TilePixels))),
+                canvas, checked(new Position16<ImagePixels>((ushort)(at.X * TilePixels), (ushort)(at.Y * TilePixels))),
+                new Extent16<ImagePixels>(checked((ushort)(subject.Size.X * TilePixels)), checked((ushort)(subject.Size.Y * TilePixels))),
                 characters.Colours);
         }
         // Every slot, not just each distinct picture, gets a frame under its own name.

@@ -13,14 +13,14 @@ public static partial class SaveStartupRouteCodec
     public static int Word(SaveStartupRoute route) =>
         route switch
         {
-            SaveStartupRoute.Intro => 0,
-            SaveStartupRoute.Expert => 5,
-            SaveStartupRoute.HyperBeam => 31,
-            SaveStartupRoute.MotherBrainBattle => 34,
+            SaveStartupRoute.OpeningCinematic => 0,
+            SaveStartupRoute.MainGame => 5,
+            SaveStartupRoute.CeresElevatorArrival => 31,
+            SaveStartupRoute.CeresDestruction => 34,
             _ => throw new ArgumentOutOfRangeException(nameof(route), route, "Undefined startup route."),
         };
 
     /// <summary>Returns the named route for a save-buffer word.</summary>
     public static SaveStartupRoute Route(int word) =>
-        Enum.GetValues<SaveStartupRoute>().SingleOrDefault(route => Word(route) == word, SaveStartupRoute.Expert);
+        Enum.GetValues<SaveStartupRoute>().SingleOrDefault(route => Word(route) == word, SaveStartupRoute.MainGame);
 }

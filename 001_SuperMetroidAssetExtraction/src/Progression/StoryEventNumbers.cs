@@ -14,27 +14,27 @@ public static partial class StoryEventNumbers
     /// </summary>
     private static readonly StoryEvent?[] Numbered =
     [
-        StoryEvent.Z01,
-        StoryEvent.Z02,
-        StoryEvent.Z03,
+        StoryEvent.ZebesAwake,
+        StoryEvent.BabyMetroidAteSidehopper,
+        StoryEvent.MotherBrainGlassDestroyed,
         null,
         null,
         null,
-        StoryEvent.Z04,
-        StoryEvent.Z05,
-        StoryEvent.Z06,
-        StoryEvent.Z07,
-        StoryEvent.Z08,
-        StoryEvent.Z09,
-        StoryEvent.Z10,
-        StoryEvent.Z11,
-        StoryEvent.Z12,
-        StoryEvent.Z13,
-        StoryEvent.Z14,
-        StoryEvent.Z15,
-        StoryEvent.Z16,
-        StoryEvent.Z17,
-        StoryEvent.Z18,
+        StoryEvent.PhantoonStatueGrey,
+        StoryEvent.RidleyStatueGrey,
+        StoryEvent.DraygonStatueGrey,
+        StoryEvent.KraidStatueGrey,
+        StoryEvent.TourianUnlocked,
+        StoryEvent.MaridiaNoobTubeBroken,
+        StoryEvent.LowerNorfairChozoLoweredAcid,
+        StoryEvent.ShaktoolClearedPath,
+        StoryEvent.ZebesTimebombSet,
+        StoryEvent.CrittersEscaped,
+        StoryEvent.FirstMetroidHallCleared,
+        StoryEvent.FirstMetroidShaftCleared,
+        StoryEvent.SecondMetroidHallCleared,
+        StoryEvent.SecondMetroidShaftCleared,
+        StoryEvent.BabyMetroidEncounterMusicSkipped,
     ];
 
     /// <summary>Returns the cartridge event number for a story flag.</summary>
@@ -42,7 +42,7 @@ public static partial class StoryEventNumbers
     {
         // IndexOf returns -1 for a flag missing from the table; null slots never match.
         int number = Array.IndexOf(Numbered, storyEvent);
-        // Example: Z04 sits at index 6, so it returns 6.
+        // Example: PhantoonStatueGrey sits at index 6, so it returns 6.
         return number >= 0
             ? number
             : throw new ArgumentOutOfRangeException(nameof(storyEvent), storyEvent, "The event has no cartridge number.");

@@ -13,6 +13,12 @@ internal readonly partial struct VramRegion : IStateGraphNode
         this.vram = vram; this.first = first; WordCount = wordCount;
     }
 
+    /// <summary>The VRAM word run that a layout cell names.</summary>
+    internal VramRegion(SnesVram vram, PpuLayoutCell cell)
+        : this(vram, cell.Offset, cell.Count)
+    {
+    }
+
     internal int WordCount { get; }
     internal int ByteCount => WordCount * 2;
 

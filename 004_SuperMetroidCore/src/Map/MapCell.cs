@@ -24,6 +24,12 @@ public enum MapCellKind
     ElevatorExit,
 
     Passage,
+    BossDoor,
+    Door,
+    HyperDoor,
+    Map,
+    Refill,
+    Unclassified,
 }
 
 /// <summary>

@@ -12,6 +12,7 @@ public enum MapCellEdge
     Wall,
 
     ElevatorShaft,
+    Shutter,
 }
 
 /// <summary>What each side of a cell looks like. See <see cref="MapCell.Edges"/>.</summary>

@@ -26,6 +26,16 @@ public enum MapCellSlope
     LeftwardFloorHigh,
     LeftwardCeilingLow,
     LeftwardCeilingHigh,
+    DiagonalNeTopRightSolid,
+    DiagonalNwTopLeftSolid,
+    Falling,
+    FallingMirrored,
+    FallingShallow,
+    FallingShallowMirrored,
+    Rising,
+    RisingMirrored,
+    RisingShallow,
+    RisingShallowMirrored,
 }
 
 [JsonConverter(typeof(MapCellSlopeJsonConverter))]

@@ -166,7 +166,7 @@ internal static partial class EndingScreenShades {
         Ensure.NotNull(scenery, nameof(scenery));
         // A shade is kept when any scenery shows it, so empty scenery gives an empty list.
         return [.. Ensure.NotNull(screen, nameof(screen)).Where(shade =>
-            scenery.Any(shown => shown.Shows(shade.Shade)))];
+            scenery.Any(shown => EndingColourOwners.Shows(shown, shade.Shade)))];
     }
 
     internal static IReadOnlyList<SheetShade> Pictures(
@@ -198,7 +198,7 @@ internal static partial class EndingScreenShades {
             foreach (EndingSpriteColouring colouring in EndingScreenShades.ColouringOrder) {
                 // Only screen colourings that this sprite colouring shows are shaded under it; the
                 // rest add nothing.
-                if (!colouring.Shows(shade.Shade)) {
+                if (!EndingColourOwners.Shows(colouring, shade.Shade)) {
                     continue;
                 }
                 // Screen inks from 128 up are the sprite half, 16 per set. The shift moves the

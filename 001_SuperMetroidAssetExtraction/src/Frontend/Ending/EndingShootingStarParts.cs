@@ -12,11 +12,11 @@ internal static partial class EndingShootingStarParts
         // listed throws ArgumentOutOfRangeException.
         return look switch
         {
-            EndingShootingStarLook.Empty => SpritePart.Single(0x000, 0x0, 0, 0),
-            EndingShootingStarLook.Body012 => SpritePart.Single(CharacterSheetGrid.Cell(0x1F, 0x0), 4, 0, 0),
-            EndingShootingStarLook.Body014 => SpritePart.Single(CharacterSheetGrid.Cell(0x1F, 0x1), 4, 0, 0),
-            EndingShootingStarLook.Body016 => SpritePart.Single(CharacterSheetGrid.Cell(0x1F, 0x2), 4, 0, 0),
-            EndingShootingStarLook.Body018 => SpritePart.Single(CharacterSheetGrid.Cell(0x1F, 0x3), 4, 0, 0),
+            EndingShootingStarLook.LeadIn => SpritePart.Single(0x000, 0x0, 0, 0),
+            EndingShootingStarLook.FaintSpeck => SpritePart.Single(CharacterSheetGrid.Cell(0x1F, 0x0), 4, 0, 0),
+            EndingShootingStarLook.BrightSpeck => SpritePart.Single(CharacterSheetGrid.Cell(0x1F, 0x1), 4, 0, 0),
+            EndingShootingStarLook.DimStar => SpritePart.Single(CharacterSheetGrid.Cell(0x1F, 0x2), 4, 0, 0),
+            EndingShootingStarLook.FullStar => SpritePart.Single(CharacterSheetGrid.Cell(0x1F, 0x3), 4, 0, 0),
             _ => throw new ArgumentOutOfRangeException(nameof(look))
         };
     }

@@ -31,9 +31,9 @@ internal static partial class FileSelectCursorPositions
         if (!FileSelectItemRows.Data.Contains(row))
             throw new ArgumentOutOfRangeException(nameof(row), row, "Not a copy or clear page row.");
 
-        // DeleteFile keeps its main-page height. Other rows step 32 from 72, so place 2 gives 136.
-        return row == FileSelectItem.DeleteFile
-            ? MainSelectionY(FileSelectItem.DeleteFile)
+        // Exit keeps its main-page height. Other rows step 32 from 72, so place 2 gives 136.
+        return row == FileSelectItem.Exit
+            ? MainSelectionY(FileSelectItem.Exit)
             : 72 + 32 * FileSelectItemRows.Data.PlaceOf(row);
     }
 

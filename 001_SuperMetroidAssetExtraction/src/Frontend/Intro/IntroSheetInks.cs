@@ -29,19 +29,19 @@ internal static partial class IntroSheetInks
     /// </summary>
     private static readonly Dictionary<IntroCrossfadeScene, InkRange[]> BackgroundScenes = new()
     {
-        [IntroCrossfadeScene.TheHuntersChoiceFightIv] = new[]
+        [IntroCrossfadeScene.Narration] = new[]
         {
             InkRange.Run(0, 20),
             InkRange.Run(48, SetColours),
         },
 
-        [IntroCrossfadeScene.LandingSiteFlyby] = new[]
+        [IntroCrossfadeScene.Flashback] = new[]
         {
             InkRange.Run(20, 3),
             InkRange.Run(112, SetColours),
         },
 
-        [IntroCrossfadeScene.TheyComeFrom] = new[]
+        [IntroCrossfadeScene.Laboratory] = new[]
         {
             InkRange.Run(32, SetColours),
         },
@@ -49,18 +49,18 @@ internal static partial class IntroSheetInks
 
     private static readonly Dictionary<IntroCrossfadeScene, InkRange[]> SpriteScenes = new()
     {
-        [IntroCrossfadeScene.TheHuntersChoiceFightIv] = new[]
+        [IntroCrossfadeScene.Narration] = new[]
         {
             InkRange.Run(105, 6),
         },
 
-        [IntroCrossfadeScene.LandingSiteFlyby] = new[]
+        [IntroCrossfadeScene.Flashback] = new[]
         {
             InkRange.Run(64, 32),
             InkRange.Run(112, SetColours),
         },
 
-        [IntroCrossfadeScene.TheyComeFrom] = new[]
+        [IntroCrossfadeScene.Laboratory] = new[]
         {
             // The fullscreen beam at sheet colours 96-104.
             InkRange.Run(96, 9),

@@ -20,9 +20,9 @@ internal static partial class IntroSheetShades
     /// </summary>
     private static readonly IReadOnlyList<IntroCrossfadeScene> ShadedScenes =
     [
-        IntroCrossfadeScene.TheHuntersChoiceFightIv,
-        IntroCrossfadeScene.LandingSiteFlyby,
-        IntroCrossfadeScene.TheyComeFrom,
+        IntroCrossfadeScene.Narration,
+        IntroCrossfadeScene.Flashback,
+        IntroCrossfadeScene.Laboratory,
     ];
 
     private static readonly IReadOnlyList<IntroSpriteColouring> Colourings =

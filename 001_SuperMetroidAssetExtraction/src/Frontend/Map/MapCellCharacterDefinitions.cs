@@ -87,7 +87,7 @@ internal static partial class MapCellCharacterDefinitions
         new MapCellCharacter(new MapCellSource(43, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.FallingShallow)),
         new MapCellCharacter(new MapCellSource(43, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RisingMirrored)),
 
-        new MapCellCharacter(new MapCellSource(77, AsDrawn), new MapCell(MapCellKind.Save, new MapCellEdges(W, W, W, W), MapCellSlope.None)),
+        new MapCellCharacter(new MapCellSource(77, AsDrawn), new MapCell(MapCellKind.SaveStation, new MapCellEdges(W, W, W, W), MapCellSlope.None)),
         new MapCellCharacter(new MapCellSource(94, AsDrawn), new MapCell(MapCellKind.Refill, new MapCellEdges(W, W, O, O), MapCellSlope.None)),
         new MapCellCharacter(new MapCellSource(110, AsDrawn), new MapCell(MapCellKind.Refill, new MapCellEdges(W, O, W, W), MapCellSlope.None)),
         new MapCellCharacter(new MapCellSource(110, V),       new MapCell(MapCellKind.Refill, new MapCellEdges(O, W, W, W), MapCellSlope.None)),

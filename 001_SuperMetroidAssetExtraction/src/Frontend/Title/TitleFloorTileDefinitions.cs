@@ -20,14 +20,14 @@ internal static partial class TitleFloorTileDefinitions
 	internal const int BabyTileCount = 4;
 	public static IReadOnlyList<TitleBabyPose> BabyPoses { get; } =
 		[
-			TitleBabyPose.BehindGlassCalm,
-			TitleBabyPose.Swimming,
-			TitleBabyPose.BehindGlassTense,
+			TitleBabyPose.Closed,
+			TitleBabyPose.Middle,
+			TitleBabyPose.Open,
 		];
 	public static IReadOnlyDictionary<TitleBabyPose, int> BabyPages { get; } = new Dictionary<TitleBabyPose, int>
 	{
-		[TitleBabyPose.BehindGlassCalm] = 0,
-		[TitleBabyPose.Swimming] = 1,
-		[TitleBabyPose.BehindGlassTense] = 2,
+		[TitleBabyPose.Closed] = 0,
+		[TitleBabyPose.Middle] = 1,
+		[TitleBabyPose.Open] = 2,
 	};
 }

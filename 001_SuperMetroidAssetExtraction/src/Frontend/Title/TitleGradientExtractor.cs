@@ -14,7 +14,7 @@ internal static partial class TitleGradientExtractor
 	public static byte[] Extract(ISnesAddressSpace bus)
 	{
 		Ensure.NotNull(bus, nameof(bus));
-		TitleGradientVariant[] variants = new TitleGradientVariant[TitleGradientFormat.ZoomVariants];
+		TitleGradientVariant[] variants = new TitleGradientVariant[TitleGradientFormat.VariantCount];
 		for (int i = 0; i < variants.Length; i++)
 			variants[i] = new() { Stops = [.. TitleGradientDecoder.Decode(bus, checked((ushort)(i * TitleGradientFormat.ZoomRangeWidth.TwoHundredFiftySixths))).Stops.Select(TitleGradientFile.Author)] };
 		using MemoryStream json = new();

@@ -40,9 +40,9 @@ public static partial class TitleGradientFile
 		catch (JsonException ex) { throw new InvalidDataException("Invalid title gradient presentation JSON.", ex); }
 		// Only this exact version loads. Any other version, a missing array or a different variant
 		// count fails before any stop is read.
-		if (document.Version != Version || document.Variants is null || document.Variants.Length != TitleGradientFormat.ZoomVariants)
-			throw new InvalidDataException($"Title gradient requires version {Version} and {TitleGradientFormat.ZoomVariants} zoom variants.");
-		ScreenGradient[] variants = new ScreenGradient[TitleGradientFormat.ZoomVariants];
+		if (document.Version != Version || document.Variants is null || document.Variants.Length != TitleGradientFormat.VariantCount)
+			throw new InvalidDataException($"Title gradient requires version {Version} and {TitleGradientFormat.VariantCount} zoom variants.");
+		ScreenGradient[] variants = new ScreenGradient[TitleGradientFormat.VariantCount];
 		for (int i = 0; i < variants.Length; i++)
 		{
 			TitleGradientVariant variant = document.Variants[i];

@@ -44,6 +44,7 @@ enum EndingSpriteFamily
     EndingReward,
     EndingLogo,
     EndingAnimalEscape,
+    Custom,
 }
 
 enum EndingSpriteLayer

@@ -64,5 +64,7 @@ public enum MapStationKind
 {
     Missile,
     Energy,
-    Map
+    Map,
+    PowerUp,
+    Save,
 }

@@ -10,7 +10,8 @@ public enum GameOptionsPage
 {
     Primary,
     Controller,
-    Special
+    Special,
+    Settings,
 }
 
 public enum GameOptionsPhase

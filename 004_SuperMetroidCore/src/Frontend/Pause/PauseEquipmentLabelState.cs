@@ -7,5 +7,6 @@ enum PauseEquipmentLabelState
 {
     Blank,
     Enabled,
-    Disabled
+    Disabled,
+    NotCollected,
 }

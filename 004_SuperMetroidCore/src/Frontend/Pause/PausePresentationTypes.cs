@@ -19,6 +19,9 @@ enum PauseButtonLabel
     Map,
     Exit,
     Samus,
+    MaxAmmo,
+    MiniMap,
+    ReserveTank,
 }
 
 enum PauseButtonLabelShade
@@ -48,6 +51,7 @@ enum ShownReserveArrow
 
     /// <summary>The same as <see cref="Dim"/>: the arrow dimmed out of sight.</summary>
     Hidden = Dim,
+    Down,
 }
 
 enum ReserveArrowState

@@ -68,6 +68,21 @@ public enum ColourEffectId
     UpperCrateriaRedFlashing,
     CrateriaEscapeYellowLightning,
     ParlorEscapeSkyFlicker,
+    Closes0,
+    Closes1,
+    Closes2,
+    Closes3,
+    FillBrightnessA,
+    FillBrightnessB,
+    FinalFlash0,
+    FinalFlash1,
+    FinalFlash2,
+    FinalFlash3,
+    FinalFlash4,
+    FinalFlash5,
+    Logo,
+    ScreenFade,
+    ScreenFadeTwo,
 }
 
 /// <summary>The colour groups the colour effects change, in their written order (<see cref="ColourEffectListedOrders.Groups"/>).</summary>

@@ -16,11 +16,11 @@ internal sealed partial class EndingAnimalEscapeParts : ICinematicSpriteFrames
 
     private const int SpriteOffset = 4;
     /// <summary>
-    /// Only FrameSeven and FrameEight have entries; this family defines no other pose.
+    /// Only the two escape-pod trail poses have entries; this family defines no other pose.
     /// </summary>
     private static readonly Dictionary<CinematicSpritePose, SpriteComposition> frames = new()
     {
-        [CinematicSpritePose.FrameSeven] = Pod(CharacterSheetGrid.Cell(30, 0)), [CinematicSpritePose.FrameEight] = Pod(CharacterSheetGrid.Cell(30, 1))
+        [CinematicSpritePose.EscapePodShortTrail] = Pod(CharacterSheetGrid.Cell(30, 0)), [CinematicSpritePose.EscapePodLongTrail] = Pod(CharacterSheetGrid.Cell(30, 1))
     };
 
     CinematicSpriteFamily ICinematicSpriteFrames.Family => CinematicSpriteFamily.EndingAnimalEscape;

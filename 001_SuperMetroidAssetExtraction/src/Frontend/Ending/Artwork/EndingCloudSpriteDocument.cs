@@ -8,17 +8,17 @@ namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 public static partial class EndingCloudSpriteDefinitions
 {
     /// <summary>
-    /// Poses run FrameNine to FrameFourteen in list order. The side clouds use 32 while the top and
+    /// Poses run TopCloudPattern to LeftSideCloud in list order. The side clouds use 32 while the top and
     /// bottom pieces use 16.
     /// </summary>
     public static IReadOnlyList<CinematicSpriteFrameDefinition> Frames { get; } =
     [
-        new("top-cloud-pattern", CinematicSpritePose.FrameNine, 16),
-        new("top-cloud-edge", CinematicSpritePose.FrameTen, 16),
-        new("bottom-cloud-edge", CinematicSpritePose.FrameEleven, 16),
-        new("bottom-cloud-pattern", CinematicSpritePose.FrameTwelve, 16),
-        new("right-side-cloud", CinematicSpritePose.FrameThirteen, 32),
-        new("left-side-cloud", CinematicSpritePose.FrameFourteen, 32)
+        new("top-cloud-pattern", CinematicSpritePose.TopCloudPattern, 16),
+        new("top-cloud-edge", CinematicSpritePose.TopCloudEdge, 16),
+        new("bottom-cloud-edge", CinematicSpritePose.BottomCloudEdge, 16),
+        new("bottom-cloud-pattern", CinematicSpritePose.BottomCloudPattern, 16),
+        new("right-side-cloud", CinematicSpritePose.RightSideCloud, 32),
+        new("left-side-cloud", CinematicSpritePose.LeftSideCloud, 32)
     ];
 }
 

@@ -13,13 +13,13 @@ public static partial class EndingLogoSpriteDefinitions
     public static IReadOnlyList<CinematicSpriteFrameDefinition> Frames { get; }
         =
     [
-        new("s-upper", CinematicSpritePose.EndingLogoSUpper, 14),
-        new("s-lower", CinematicSpritePose.EndingLogoSLower, 14),
-        new("circle-right-1", CinematicSpritePose.EndingLogoCircleRight1, 12),
-        new("circle-right-2", CinematicSpritePose.EndingLogoCircleRight2, 18),
-        new("circle-right-3", CinematicSpritePose.EndingLogoCircleRight3, 25),
-        new("circle-left-1", CinematicSpritePose.EndingLogoCircleLeft1, 12),
-        new("circle-left-2", CinematicSpritePose.EndingLogoCircleLeft2, 18),
-        new("circle-left-3", CinematicSpritePose.EndingLogoCircleLeft3, 25)
+        new("s-upper", CinematicSpritePose.LogoSUpper, 14),
+        new("s-lower", CinematicSpritePose.LogoSLower, 14),
+        new("circle-right-1", CinematicSpritePose.LogoRightCircleTip, 12),
+        new("circle-right-2", CinematicSpritePose.LogoRightCircleTipAndBlade, 18),
+        new("circle-right-3", CinematicSpritePose.LogoRightCircleWhole, 25),
+        new("circle-left-1", CinematicSpritePose.LogoLeftCircleTip, 12),
+        new("circle-left-2", CinematicSpritePose.LogoLeftCircleTipAndBlade, 18),
+        new("circle-left-3", CinematicSpritePose.LogoLeftCircleWhole, 25)
     ];
 }

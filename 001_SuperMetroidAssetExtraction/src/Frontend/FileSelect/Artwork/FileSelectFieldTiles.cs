@@ -34,7 +34,7 @@ public static partial class FileSelectFieldTiles
         var tile = FileSelectFieldTileDefinitions.DigitTileBase;
         // Only the tile number changes; other fields come from the base. Digit 7 gives 96 + 7 =
         // 103.
-        tile.Tile = FileSelectFieldTileDefinitions.DigitTileBase.Tile + digit;
+        tile = tile with { Tile = FileSelectFieldTileDefinitions.DigitTileBase.Tile + digit };
         return tile;
     }
 
@@ -43,16 +43,16 @@ public static partial class FileSelectFieldTiles
         var tile = FileSelectFieldTileDefinitions.SamusLetterTileBase;
         // Slots map to consecutive tiles from 106, so ManuC gives 108; any undefined slot value
         // throws.
-        tile.Tile = FileSelectFieldTileDefinitions.SamusLetterTileBase.Tile + slot switch
+        tile = tile with { Tile = FileSelectFieldTileDefinitions.SamusLetterTileBase.Tile + slot switch
         {
-            SaveSlot.ManuA => 0,
-            SaveSlot.ManuB => 1,
-            SaveSlot.ManuC => 2,
+            SaveSlot.A => 0,
+            SaveSlot.B => 1,
+            SaveSlot.C => 2,
             _ => throw new ArgumentOutOfRangeException(
                 nameof(slot),
                 slot,
                 "Undefined save slot."),
-        };
+        } };
         return tile;
     }
 }

@@ -14,13 +14,13 @@ internal static partial class IntroMotherBrainExplosionSpriteDefinitions
     /// </summary>
     internal static IReadOnlyList<CinematicSpriteFrameDefinition> Frames { get; } =
     [
-        new("small-explosion-spark", Core.Frontend.Intro.CinematicSpritePose.SmallExplosionSmallSpark, 1),
+        new("small-explosion-spark", Core.Frontend.Intro.CinematicSpritePose.SmallExplosionSpark, 1),
         new("small-explosion-flare", Core.Frontend.Intro.CinematicSpritePose.SmallExplosionFlare, 1),
         new("small-explosion-fireball", Core.Frontend.Intro.CinematicSpritePose.SmallExplosionFireball, 4),
-        new("small-explosion-hollowing", Core.Frontend.Intro.CinematicSpritePose.SmallExplosionHollowingFlame, 4),
-        new("small-explosion-ring", Core.Frontend.Intro.CinematicSpritePose.SmallExplosionClosingRing, 4),
+        new("small-explosion-hollowing", Core.Frontend.Intro.CinematicSpritePose.SmallExplosionHollowing, 4),
+        new("small-explosion-ring", Core.Frontend.Intro.CinematicSpritePose.SmallExplosionRing, 4),
         new("small-explosion-fading-ring", Core.Frontend.Intro.CinematicSpritePose.SmallExplosionFadingRing, 4),
-        new("big-explosion-spark", Core.Frontend.Intro.CinematicSpritePose.BigExplosionLargeSpark, 1),
+        new("big-explosion-spark", Core.Frontend.Intro.CinematicSpritePose.BigExplosionSpark, 1),
         new("big-explosion-flare", Core.Frontend.Intro.CinematicSpritePose.BigExplosionFlare, 4),
         new("big-explosion-fireball", Core.Frontend.Intro.CinematicSpritePose.BigExplosionFireball, 4),
         new("big-explosion-bursting", Core.Frontend.Intro.CinematicSpritePose.BigExplosionBursting, 4),

@@ -13,16 +13,16 @@ internal static partial class IntroNextPageArrowSpriteDefinitions
     internal static IReadOnlyList<CinematicSpriteFrameDefinition> Frames { get; } =
     [
         new CinematicSpriteFrameDefinition(
-            FileBaseName: "next-page-arrow-bright",
+            Name: "next-page-arrow-bright",
             Pose: CinematicSpritePose.NextPageArrowBright,
-            DurationFrames: 2),
+            StockPartCount: 2),
         new CinematicSpriteFrameDefinition(
-            FileBaseName: "next-page-arrow-fading",
+            Name: "next-page-arrow-fading",
             Pose: CinematicSpritePose.NextPageArrowFading,
-            DurationFrames: 2),
+            StockPartCount: 2),
         new CinematicSpriteFrameDefinition(
-            FileBaseName: "next-page-arrow-faint",
+            Name: "next-page-arrow-faint",
             Pose: CinematicSpritePose.NextPageArrowFaint,
-            DurationFrames: 2),
+            StockPartCount: 2),
     ];
 }

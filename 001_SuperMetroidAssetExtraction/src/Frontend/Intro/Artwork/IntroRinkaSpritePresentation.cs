@@ -29,8 +29,8 @@ internal static partial class IntroRinkaSpriteDefinitions
 {
     internal static IReadOnlyList<CinematicSpriteFrameDefinition> Frames { get; } =
     [
-        new CinematicSpriteFrameDefinition("rinka-dim", CinematicSpritePose.IntroRinkaDim, 4),
-        new CinematicSpriteFrameDefinition("rinka-glowing", CinematicSpritePose.IntroRinkaGlowing, 4),
-        new CinematicSpriteFrameDefinition("rinka-bright", CinematicSpritePose.IntroRinkaBright, 4),
+        new CinematicSpriteFrameDefinition("rinka-dim", CinematicSpritePose.RinkaDim, 4),
+        new CinematicSpriteFrameDefinition("rinka-glowing", CinematicSpritePose.RinkaGlowing, 4),
+        new CinematicSpriteFrameDefinition("rinka-bright", CinematicSpritePose.RinkaBright, 4),
     ];
 }

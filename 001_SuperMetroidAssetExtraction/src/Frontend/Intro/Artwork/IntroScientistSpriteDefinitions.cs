@@ -11,11 +11,11 @@ internal static partial class IntroScientistSpriteDefinitions
     /// </summary>
     internal static IReadOnlyList<CinematicSpriteFrameDefinition> Frames { get; } =
     [
-        new("delivered-baby-pulse-low", CinematicSpritePose.BabyPulseLow, 6),
-        new("delivered-baby-pulse-middle", CinematicSpritePose.BabyPulseMiddle, 6),
-        new("delivered-baby-pulse-high", CinematicSpritePose.BabyPulseHigh, 6),
-        new("examined-baby-wide", CinematicSpritePose.BabyWide, 1),
-        new("examined-baby-narrowing", CinematicSpritePose.BabyNarrowing, 1),
-        new("examined-baby-narrow", CinematicSpritePose.BabyNarrow, 1),
+        new("delivered-baby-pulse-low", CinematicSpritePose.DeliveredBabyPulseLow, 6),
+        new("delivered-baby-pulse-middle", CinematicSpritePose.DeliveredBabyPulseMiddle, 6),
+        new("delivered-baby-pulse-high", CinematicSpritePose.DeliveredBabyPulseHigh, 6),
+        new("examined-baby-wide", CinematicSpritePose.ExaminedBabyWide, 1),
+        new("examined-baby-narrowing", CinematicSpritePose.ExaminedBabyNarrowing, 1),
+        new("examined-baby-narrow", CinematicSpritePose.ExaminedBabyNarrow, 1),
     ];
 }

@@ -33,7 +33,7 @@ public static partial class PauseEquipmentLabelKeys
     /// </summary>
     public static int WordCount(PauseEquipmentCategory category) => category switch
     {
-        PauseEquipmentCategory.Beam => 5,
+        PauseEquipmentCategory.Beams => 5,
         _ => 9
     };
 }

@@ -35,7 +35,7 @@ public sealed partial class PauseReserveArrowColours : IStateGraphNode
 
     /// <summary>
     /// Every pulse phase's colours, frame <c>i</c> at index <c>i</c>, length
-    /// <see cref="PauseReserveArrowPulseFrame.Count"/>.
+    /// <see cref="PauseReserveArrowPulseFrame.All.Count"/>.
     /// </summary>
     private readonly ReserveArrowColors[] pulse;
 
@@ -45,17 +45,17 @@ public sealed partial class PauseReserveArrowColours : IStateGraphNode
     /// <param name="solidShade">The solid pair's shade entry.</param>
     /// <param name="solidLight">The solid pair's light entry.</param>
     /// <param name="arrowFrames">Every pulse phase's colours, frame <c>i</c> at index <c>i</c>,
-    /// length <see cref="PauseReserveArrowPulseFrame.Count"/>.</param>
+    /// length <see cref="PauseReserveArrowPulseFrame.All.Count"/>.</param>
     internal PauseReserveArrowColours(
         RgbColor solidShade, RgbColor solidLight, ReserveArrowColors[] arrowFrames)
     {
         Ensure.NotNull(arrowFrames, nameof(arrowFrames));
         // A wrong phase count fails here, so Pulse always indexes a table of exactly
-        // PauseReserveArrowPulseFrame.Count entries.
-        if (arrowFrames.Length != PauseReserveArrowPulseFrame.Count)
+        // PauseReserveArrowPulseFrame.All.Count entries.
+        if (arrowFrames.Length != PauseReserveArrowPulseFrame.All.Count)
         {
             throw new InvalidDataException(
-                $"The reserve arrow's pulse needs {PauseReserveArrowPulseFrame.Count} phases of colours, not " +
+                $"The reserve arrow's pulse needs {PauseReserveArrowPulseFrame.All.Count} phases of colours, not " +
                 $"{arrowFrames.Length}.");
         }
 

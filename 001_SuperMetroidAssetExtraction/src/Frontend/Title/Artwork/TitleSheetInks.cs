@@ -17,9 +17,9 @@ namespace SuperMetroid.AssetExtraction.Frontend.Title.Artwork;
   private static readonly Dictionary<TitleSpriteColouring, int> Sets =
       new()
     {
-           [TitleSpriteColouring.Ordinary] = 1,
-           [TitleSpriteColouring.Power    ] = 2,
-           [TitleSpriteColouring.Varia    ] = 4
+           [TitleSpriteColouring.Text] = 1,
+           [TitleSpriteColouring.Logo    ] = 2,
+           [TitleSpriteColouring.Copyright    ] = 4
     };
 
   private static readonly Dictionary<ColourEffectColours, InkRange> FloorInks =

@@ -26,10 +26,10 @@ namespace SuperMetroid.AssetExtraction.Frontend.Title.Artwork;
         sprite switch
         {
          
-            TitleSprite.MonochromeWordmark 
-                                         => TitleSpriteColouring.Power,
+            TitleSprite.SuperMetroidLogo 
+                                         => TitleSpriteColouring.Logo,
                                          
-             TitleSprite.TypedWordmark      => TitleSpriteColouring.Varia,
+             TitleSprite.NintendoCopyright      => TitleSpriteColouring.Copyright,
             _                             => throw new InvalidDataException(
                 $"The title never draws {sprite}.")
         };

@@ -32,6 +32,22 @@ public enum EndingFade
     SuitedSamus,
     Shot,
     ShootingSamus,
+    Backdrop,
+    Background,
+    BossCorpses,
+    CreditsEscapeEnter,
+    CreditsExplosionEnter,
+    Dessicated,
+    Elevators,
+    EscapeEnter,
+    ExplosionEnter,
+    Mode7,
+    MotherShip,
+    PostCredits,
+    Samus,
+    SuitedTheEnd,
+    Thanks,
+    Tree,
 }
 
 public enum EndingFlash
@@ -41,6 +57,16 @@ public enum EndingFlash
     ExplosionWhiteout,
     WhiteoutCleared,
     LogoBackground,
+    AfterTree,
+    Bright,
+    Brightening,
+    Dark,
+    Dimming,
+    Layer2Flashing,
+    Layer2tFlashing,
+    Mode7,
+    StrobeReset,
+    WhiteOut,
 }
 
 public enum EndingSpriteColouring
@@ -59,6 +85,25 @@ public enum EndingSpriteColouring
     FallingSamus,
     ShootingSamus,
     ShootingStars,
+    After80Chozo,
+    After81Chozo,
+    AfterMode7Chozo,
+    Built,
+    Chozo,
+    Chozo2,
+    Dissolve,
+    DissolveChozo,
+    DissolveChozo2,
+    DuringDissolve,
+    ExplosionStar,
+    Fin,
+    RegionText,
+    ShootingScreenRecoloured,
+    SubtitleTimer,
+    TransformAfterMode7,
+    TransformChozoTree,
+    TransformTree,
+    WaitingWinSegment,
 }
 
 /// <summary>
@@ -80,6 +125,18 @@ public enum EndingColourLoad
     PostCredits,
     RestoredShot,
     LogoInitial,
+    CreditsEscape,
+    CreditsExplosion,
+    CrossfadeTargetSprites,
+    Dissolve,
+    EndingBackdrop,
+    LogoLoad,
+    Tree,
+    TreeWorld,
+    VacantWorld,
+    World,
+    WorldWithMotherShip,
+    WreckSprites,
 }
 
 public enum EndingExplosionPicture
@@ -88,6 +145,12 @@ public enum EndingExplosionPicture
     ConcentricExplosion,
     Eclipse,
     BurstGlow,
+    BlackScreen,
+    Concentric,
+    DebrisThatNeverDrew,
+    ExpandingWhiteCircle,
+    FinalWhiteFlash,
+    Wide,
 }
 
 public enum EndingTextSequence

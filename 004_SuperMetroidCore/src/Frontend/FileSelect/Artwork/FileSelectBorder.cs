@@ -7,5 +7,10 @@ public enum FileSelectBorder
 {
     Main,
     Copy,
-    Clear
+    Clear,
+    Description,
+    Header,
+    LeftDescription,
+    LowerDescription,
+    RightDescription,
 }

@@ -24,5 +24,11 @@ public enum FileSelectAnchor
     CopyDestinationSource,
     CopyConfirmSource,
     CopyConfirmDestination,
-    ClearConfirmSource
+    ClearConfirmSource,
+    AreYouSure,
+    Copy,
+    Copying,
+    Cursor,
+    MissileCount,
+    Selection,
 }

@@ -8,4 +8,6 @@ public enum FileSelectPatch
     Energy,
     NoData,
     TimeColon,
+    EnergyPrefix,
+    TimeValue,
 }

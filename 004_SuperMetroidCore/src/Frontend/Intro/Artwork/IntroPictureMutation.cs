@@ -67,6 +67,17 @@ public enum CinematicSpriteFamily
     Congratulations = EndingReward,
     Logo = EndingLogo,
     AnimalEscape = EndingAnimalEscape,
+    Custom,
+    Galaxy,
+    Helmet,
+    Intro,
+    Parallax,
+    Samus,
+    Space,
+    Stars,
+    Statue,
+    Suits,
+    Zebes,
 }
 
 public interface IIntroCinematicSpritePresentation

@@ -9,4 +9,12 @@ public enum IntroSpriteColouring
     CrossFadeActors,
     DiscoveryActors,
     Explosions,
+    Armoury,
+    BlackFight,
+    Eye,
+    LandingSite,
+    Opening,
+    OpeningIntro,
+    Surface,
+    TheyComeFrom,
 }

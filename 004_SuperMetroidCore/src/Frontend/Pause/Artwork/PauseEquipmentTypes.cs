@@ -50,6 +50,8 @@ public enum PauseEquipmentLabelWidth
 {
     Beam,
     Equipment,
+    Compact,
+    Uniform,
 }
 
 enum PauseSelectorSegment

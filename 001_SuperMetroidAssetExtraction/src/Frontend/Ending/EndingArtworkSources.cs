@@ -22,10 +22,10 @@ internal static partial class EndingArtworkSources
     /// <summary>The fragment each explosion picture references.</summary>
     public static int ObjectFragment(EndingExplosionPicture id) => id switch
     {
-        EndingExplosionPicture.ExpandingWhiteCircle => 0x98B5C1,
-        EndingExplosionPicture.DebrisThatNeverDrew => 0x98B857,
-        EndingExplosionPicture.FinalWhiteFlash => 0x98BAED,
-        EndingExplosionPicture.BlackScreen => 0x98BCCD,
+        EndingExplosionPicture.WideExplosion => 0x98B5C1,
+        EndingExplosionPicture.ConcentricExplosion => 0x98B857,
+        EndingExplosionPicture.Eclipse => 0x98BAED,
+        EndingExplosionPicture.BurstGlow => 0x98BCCD,
         _ => throw new ArgumentOutOfRangeException(nameof(id))
     };
 }

@@ -243,7 +243,7 @@ internal static partial class EndingPictureSheetComposer
         // The percentage glyphs never turn around, so a digit is its zero along the tile axis alone.
         BackgroundTile tile = zero;
         // Only the tile number moves. For example, digit 7 is the zero's tile number plus 7.
-        tile.Tile = zero.Tile + digit;
+        tile = tile with { Tile = zero.Tile + digit };
         return tile;
     }
 }

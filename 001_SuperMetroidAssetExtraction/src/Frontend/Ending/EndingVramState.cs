@@ -42,8 +42,8 @@ internal readonly partial struct EndingVram
   /// <summary>The ROM-encoded OBJ fragment a restored credit explosion samples; each fragment is a separate ROM→VRAM move with its own wait.</summary>
   public VramRegion ObjectFragment(EndingExplosionPicture fragment) => new(exu, fragment switch
     {
-      EndingExplosionPicture.Wide => EndingVramLayout.WideExplosionCharacters,
-      EndingExplosionPicture.Concentric => EndingVramLayout.ConcentricExplosionCharacters,
+      EndingExplosionPicture.WideExplosion => EndingVramLayout.WideExplosionCharacters,
+      EndingExplosionPicture.ConcentricExplosion => EndingVramLayout.ConcentricExplosionCharacters,
       EndingExplosionPicture.Eclipse => EndingVramLayout.EclipseCharacters,
       EndingExplosionPicture.BurstGlow => EndingVramLayout.BurstGlowCharacters,
       _ => throw new ArgumentOutOfRangeException(nameof(fragment), fragment, "Not an explosion OBJ fragment."),

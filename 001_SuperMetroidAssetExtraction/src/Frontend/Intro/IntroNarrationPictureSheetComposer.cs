@@ -108,7 +108,7 @@ internal static partial class IntroNarrationPictureSheetComposer
             shades[shadeCount] = shade;
             shadeCount++;
         }
-        manifest.Shades = SheetShade.Documents([.. shades]);
+        manifest = manifest with { Shades = SheetShade.Documents([.. shades]) };
         return source with { Manifest = manifest };
     }
 

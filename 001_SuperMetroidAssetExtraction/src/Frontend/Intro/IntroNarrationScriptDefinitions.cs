@@ -51,11 +51,11 @@ internal static partial class IntroNarrationScriptDefinitions
 	/// The six narration script pages, in order: four cards, then the blackboard and its footnote.
 	/// </summary>
 	internal static ImmutableArray<IntroNarrationScriptPage> Pages { get; } = ImmutableCollectionsMarshal.AsImmutableArray<IntroNarrationScriptPage>([
-		new(IntroNarrationPageId.ZebesBattle, 0xC383, 0xAE43, 0xAE5B, AllInOneLine: false),
-		new(IntroNarrationPageId.HatchedLarva, 0xC797, 0xAE79, 0xAE91, AllInOneLine: false),
-		new(IntroNarrationPageId.DeliveryToCeres, 0xCB45, 0xB074, 0xB08C, AllInOneLine: false),
-		new(IntroNarrationPageId.ScientistsFindings, 0xCE33, 0xB0B3, 0xB0CB, AllInOneLine: false),
-		new(IntroNarrationPageId.DistressSignal, 0xD15D, 0xB19B, 0xB1B3, AllInOneLine: false),
-		new(IntroNarrationPageId.CeresUnderAttack, 0xD511, 0xB228, 0xB240, AllInOneLine: true)
+		new(IntroNarrationPageId.ZebesBattle, 0xC383, 0xAE43, 0xAE5B, EndsWithBlinkingCaret: false),
+		new(IntroNarrationPageId.HatchedLarva, 0xC797, 0xAE79, 0xAE91, EndsWithBlinkingCaret: false),
+		new(IntroNarrationPageId.DeliveryToCeres, 0xCB45, 0xB074, 0xB08C, EndsWithBlinkingCaret: false),
+		new(IntroNarrationPageId.ScientistsFindings, 0xCE33, 0xB0B3, 0xB0CB, EndsWithBlinkingCaret: false),
+		new(IntroNarrationPageId.DistressSignal, 0xD15D, 0xB19B, 0xB1B3, EndsWithBlinkingCaret: false),
+		new(IntroNarrationPageId.CeresUnderAttack, 0xD511, 0xB228, 0xB240, EndsWithBlinkingCaret: true)
 	]);
 }

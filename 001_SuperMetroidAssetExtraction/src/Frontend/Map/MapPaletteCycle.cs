@@ -46,7 +46,7 @@ internal static partial class MapPaletteCycleExtractor {
             // accepted, which caps a cycle at MaximumFrames stored frames.
             if(frame == MapPaletteCycleFile.MaximumFrames) { break; }
             PaletteRgb5[] highlights = [.. MapPaletteCycleFormat.HighlightInks
-                .Select(ink => PaletteRgb5.From(ColourWordCodec.FromWordIgnoringTopBit(bus.ReadWordFixedBank(0x82A987 + (frame * SnesPalette.EntriesPerPalette + ink) * ColourWordCodec.BytesPerColour))))];
+                .Select(ink => PaletteRgb5.From(ColourWordCodec.FromWordIgnoringTopBit(bus.ReadWordFixedBank(0x82A987 + (frame * SnesPalette.EntriesPerPalette + ink) * ColourWordCodec.ByteCount))))];
             // One colour is stored per frame, so every highlight ink must hold the same colour.
             // Otherwise the frame could not be rebuilt from the document.
             if(highlights.Distinct().Count() != 1) { throw new InvalidDataException($"Map highlight frame {frame}'s highlight colours differ."); }

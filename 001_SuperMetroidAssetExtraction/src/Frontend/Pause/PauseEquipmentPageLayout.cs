@@ -402,8 +402,8 @@ internal static partial class PauseEquipmentPageLayout
     internal static ShownEquipmentPage Reference { get; } = new(
         [.. PauseEquipmentControls.Upgrades.Select(
             control => new ShownEquipmentLabel(control.Label, PauseEquipmentLabelState.Blank))],
-        hyperBeam: false,
+        HyperBeam: false,
         new PauseWireframe(PauseWireframeSuit.Base, PauseWireframeBoots.Base),
-        reserve: null,
+        Reserve: null,
         ShownReserveArrow.None);
 }

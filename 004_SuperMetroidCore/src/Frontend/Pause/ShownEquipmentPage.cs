@@ -37,6 +37,10 @@ internal sealed partial record ShownEquipmentPage(
             PauseEquipmentRules.Wireframe(inventory.EquippedItems),
             reserve,
             arrow);
+
+    /// <summary>The page's entry for one label.</summary>
+    internal ShownEquipmentLabel Label(PauseEquipmentLabelId label) =>
+        Labels.Single(shown => shown.Label == label);
 }
 
 /// <summary>

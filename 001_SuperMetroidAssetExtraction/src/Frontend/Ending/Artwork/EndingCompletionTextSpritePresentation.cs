@@ -1,4 +1,5 @@
 using SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
+using SuperMetroid.Core.Frontend.Ending;
 using SuperMetroid.Core.Frontend.Intro;
 using SuperMetroid.Core.Frontend.Intro.Artwork;
 using SpriteComposition = SuperMetroid.AssetExtraction.Artwork.SpriteComposition;
@@ -10,8 +11,16 @@ public sealed partial class EndingCompletionTextSpritePresentation : ICinematicS
 {
     private readonly IReadOnlyDictionary<CinematicSpritePose, SpriteComposition> frames;
 
-    internal EndingCompletionTextSpritePresentation(IReadOnlyDictionary<CinematicSpritePose, SpriteComposition> frames) =>
+    internal EndingCompletionTextSpritePresentation(
+        IReadOnlyDictionary<CinematicSpritePose, SpriteComposition> frames,
+        IReadOnlyDictionary<EndingTextTyping, SpriteComposition> typings)
+    {
         this.frames = SuperMetroid.Core.Ensure.NotNull(frames);
+        Typings = SuperMetroid.Core.Ensure.NotNull(typings);
+    }
+
+    /// <summary>The typed completion lines' partial states, one composition each.</summary>
+    internal IReadOnlyDictionary<EndingTextTyping, SpriteComposition> Typings { get; }
 
     CinematicSpriteFamily ICinematicSpriteFrames.Family => CinematicSpriteFamily.EndingCompletionText;
 

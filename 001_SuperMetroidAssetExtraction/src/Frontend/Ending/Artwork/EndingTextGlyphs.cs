@@ -24,7 +24,7 @@ public static partial class EndingTextGlyphs
 
         // Only the large style has digits: '7' gives 0x67 on top and 0x77 below.
         if (style == Core.Frontend.Ending.Artwork.EndingTextStyle.LargeAscii && character is >= '0' and <= '9')
-            return new(0x60 + character - '0' + (bottom ? 0x10 : 0));
+            return new(0x60 + character - '0' + (bottom ? 0x10 : 0), 0, false);
 
         if (character is < 'A' or > 'Z')
             throw new ArgumentOutOfRangeException(nameof(character), character, "Ending text supports spaces and A-Z; the copyright year also supports digits.");

@@ -39,7 +39,7 @@ internal static partial class CinematicSpritePoses
 			CinematicSpriteFamily.Reward => Poses(EndingRewardSpriteDefinitions.Frames),
 			CinematicSpriteFamily.Logo => Poses(EndingLogoSpriteDefinitions.Frames),
 			CinematicSpriteFamily.AnimalEscape =>
-				EndingAnimalEscapeParts.Sprites.Frames.Keys,
+				((ICinematicSpriteFrames)EndingAnimalEscapeParts.Sprites).Frames.Keys,
 			_ => throw new ArgumentOutOfRangeException(
 				nameof(family), family, "Undefined cinematic family.")
 		};

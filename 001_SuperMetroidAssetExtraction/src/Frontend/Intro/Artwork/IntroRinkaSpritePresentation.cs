@@ -34,3 +34,17 @@ internal static partial class IntroRinkaSpriteDefinitions
         new CinematicSpriteFrameDefinition("rinka-bright", CinematicSpritePose.RinkaBright, 4),
     ];
 }
+
+/// <summary>The IntroRinka family's sprite frames: Rinka's three glows.</summary>
+public sealed partial class IntroRinkaSpritePresentation : ICinematicSpriteFrames
+{
+    private readonly IReadOnlyDictionary<CinematicSpritePose, SpriteComposition> frames;
+
+    internal IntroRinkaSpritePresentation(IReadOnlyDictionary<CinematicSpritePose, SpriteComposition> frames) =>
+        this.frames = SuperMetroid.Core.Ensure.NotNull(frames);
+
+    SuperMetroid.Core.Frontend.Intro.Artwork.CinematicSpriteFamily ICinematicSpriteFrames.Family =>
+        SuperMetroid.Core.Frontend.Intro.Artwork.CinematicSpriteFamily.IntroRinka;
+
+    IReadOnlyDictionary<CinematicSpritePose, SpriteComposition> ICinematicSpriteFrames.Frames => frames;
+}

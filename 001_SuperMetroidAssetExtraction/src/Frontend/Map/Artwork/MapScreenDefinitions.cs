@@ -94,3 +94,13 @@ public static partial class MapScreens
         return area;
     }
 }
+
+/// <summary>The map screen page identities the extractor and the picture sheets name.</summary>
+public static partial class MapScreenDefinitions
+{
+    public static MapScreenPageId WorldForeground => MapScreenPageId.WorldForeground.Instance;
+
+    public static MapScreenPageId WorldBackground(AreaId area) => new MapScreenPageId.WorldBackground(area);
+
+    public static MapScreenPageId RoomFrame(AreaId area) => new MapScreenPageId.RoomFrame(area);
+}

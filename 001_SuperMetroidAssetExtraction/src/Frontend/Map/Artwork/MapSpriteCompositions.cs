@@ -23,11 +23,11 @@ internal static partial class MapSpriteColouringSets
 {
     private static readonly Dictionary<MapSpriteColouring, int> Sets = new()
     {
-        [None] = 0,
-        [NearSet] = 1,
-        [BusySet] = 3,
-        [BossTallySet] = 6,
-        [ProbeOnly] = 7,
+        [Labels] = 0,
+        [DimLabels] = 1,
+        [Markers] = 3,
+        [DefeatedBossMarker] = 6,
+        [Highlighted] = 7,
     };
 
     /// <summary>

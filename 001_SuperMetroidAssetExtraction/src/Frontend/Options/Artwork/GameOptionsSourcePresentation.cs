@@ -57,7 +57,7 @@ public sealed partial class GameOptionsSourcePresentation : IStateGraphNode
         languageRegions = document.LanguageRegions.ToArray();
         specialToggles = GameOptionsPresentationFormat.Toggles.ToDictionary(
             static toggle => toggle,
-            toggle => document.SpecialToggles[toggle.ToggleName()]);
+            toggle => document.SpecialToggles[GameOptionsNames.ToggleName(toggle)]);
         SelectedPalette = document.SelectedPalette;
         UnselectedPalette = document.UnselectedPalette;
         headingSprites = sprites.Headings;
@@ -130,12 +130,12 @@ public sealed partial class GameOptionsSourcePresentation : IStateGraphNode
         int textureSize = 32;
         yield return ScreenPictureSubject.Page("Options.Background", background, textureSize);
         foreach (GameOptionsScreen tilemap in GameOptionsPresentationFormat.Tilemaps)
-            yield return ScreenPictureSubject.Page(tilemap.PageFrame(), pages[tilemap], textureSize, DynamicCells(tilemap));
+            yield return ScreenPictureSubject.Page(GameOptionsNames.PageFrame(tilemap), pages[tilemap], textureSize, DynamicCells(tilemap));
         foreach (TextLanguage language in TextLanguageKeys.InListedOrder)
         {
             BackgroundTile[] languagePage = CreatePage(GameOptionsScreen.Primary);
             ApplyLanguage(languagePage, language);
-            yield return ScreenPictureSubject.Cells(language.LanguageFrame(), languagePage, textureSize, LanguageCells());
+            yield return ScreenPictureSubject.Cells(GameOptionsNames.LanguageFrame(language), languagePage, textureSize, LanguageCells());
         }
         foreach (ControllerAction action in GameOptionsPageRows.ControllerActions)
         {
@@ -162,7 +162,7 @@ public sealed partial class GameOptionsSourcePresentation : IStateGraphNode
             ApplySpecialToggle(togglePage, toggle, enabled);
             // Both choices are listed because ApplySpecialToggle recolours both of them.
             int[] cells = [.. ToggleChoiceCells(toggle, GameOptionsToggleState.Enabled), .. ToggleChoiceCells(toggle, GameOptionsToggleState.Disabled)];
-            yield return ScreenPictureSubject.Cells(special.ToggleFrame(toggle, enabled), togglePage, textureSize, cells);
+            yield return ScreenPictureSubject.Cells(GameOptionsNames.ToggleFrame(special, toggle, enabled), togglePage, textureSize, cells);
         }
     }
 
@@ -173,8 +173,8 @@ public sealed partial class GameOptionsSourcePresentation : IStateGraphNode
     internal static IEnumerable<string> SubjectNames()
     {
         yield return "Options.Background";
-        foreach (GameOptionsScreen tilemap in GameOptionsPresentationFormat.Tilemaps) yield return tilemap.PageFrame();
-        foreach (TextLanguage language in TextLanguageKeys.InListedOrder) yield return language.LanguageFrame();
+        foreach (GameOptionsScreen tilemap in GameOptionsPresentationFormat.Tilemaps) yield return GameOptionsNames.PageFrame(tilemap);
+        foreach (TextLanguage language in TextLanguageKeys.InListedOrder) yield return GameOptionsNames.LanguageFrame(language);
         foreach (ControllerAction action in GameOptionsPageRows.ControllerActions)
             foreach (ControllerButton button in GameOptionsPresentationDefinitions.ControllerLabelButtons)
                 yield return GameOptionsNames.ControllerLabelFrame(action, button);
@@ -182,7 +182,7 @@ public sealed partial class GameOptionsSourcePresentation : IStateGraphNode
         foreach (GameOptionsToggle toggle in GameOptionsPresentationFormat.Toggles)
         foreach (bool enabled in new[] { false, true })
         {
-            yield return special.ToggleFrame(toggle, enabled);
+            yield return GameOptionsNames.ToggleFrame(special, toggle, enabled);
         }
     }
 
@@ -239,12 +239,12 @@ public sealed partial class GameOptionsSourcePresentation : IStateGraphNode
             throw new InvalidDataException("Options selected and unselected palettes must differ.");
         Dictionary<GameOptionsScreen, BackgroundTile[]> tilemaps = GameOptionsPresentationFormat.Tilemaps.ToDictionary(
             static tilemap => tilemap,
-            tilemap => CompilePage(document, tilemap.PageName()));
+            tilemap => CompilePage(document, GameOptionsNames.PageName(tilemap)));
         BackgroundTile[] backgroundPage = CompilePage(document, "Background");
         Dictionary<ControllerButton, BackgroundTile[]> controllerLabels = [];
         foreach (ControllerButton button in GameOptionsPresentationDefinitions.ControllerLabelButtons)
         {
-            string name = button.ControllerLabelName();
+            string name = GameOptionsNames.ControllerLabelName(button);
             MapPresentationCell[] cells = document.ControllerLabels[name];
             // A label glyph must have exactly six cells, one for each position in its 2x3 block.
             if (cells is null || cells.Length != 6)
@@ -268,7 +268,7 @@ public sealed partial class GameOptionsSourcePresentation : IStateGraphNode
         }
         foreach (GameOptionsToggle toggle in GameOptionsPresentationFormat.Toggles)
         {
-            string name = toggle.ToggleName();
+            string name = GameOptionsNames.ToggleName(toggle);
             GameOptionsToggleVisualDocument choice = document.SpecialToggles[name];
             // Both choices need at least one cell, otherwise one of the toggle states would not be
             // visible.
@@ -282,10 +282,10 @@ public sealed partial class GameOptionsSourcePresentation : IStateGraphNode
         }
         Dictionary<GameOptionsPage, SpriteComposition> headings = GameOptionsPresentationFormat.MenuPages.ToDictionary(
             static page => page,
-            page => CompileSprite(document, page.HeadingSpriteName()));
+            page => CompileSprite(document, GameOptionsNames.HeadingSpriteName(page)));
         Dictionary<MenuMissileFrame, SpriteComposition> cursors = MenuMissileAnimationDefinitions.Roll.ToDictionary(
             static frame => frame,
-            frame => CompileSprite(document, frame.Name()));
+            frame => CompileSprite(document, MenuMissileFrames.Name(frame)));
         return new(
             document,
             presentation,

@@ -145,12 +145,6 @@ public enum EndingExplosionPicture
     ConcentricExplosion,
     Eclipse,
     BurstGlow,
-    BlackScreen,
-    Concentric,
-    DebrisThatNeverDrew,
-    ExpandingWhiteCircle,
-    FinalWhiteFlash,
-    Wide,
 }
 
 public enum EndingTextSequence

@@ -37,3 +37,20 @@ public sealed partial record PauseSelectorLayoutDocument
     /// </summary>
     public required PauseSelectorPhase[] Animation { get; init; }
 }
+
+/// <summary>The pause selectors' artwork: the layout's anchors, timing and animation, with the frames
+/// its phases name and the sprite palette they are drawn in.</summary>
+public sealed partial record PauseSelectorDocument
+{
+    public required int Version { get; init; }
+
+    public required int InitialDurationTicks { get; init; }
+
+    public required Dictionary<string, Offset16<ScreenPixels>> Anchors { get; init; }
+
+    public required PauseSelectorPhase[] Animation { get; init; }
+
+    public required int Palette { get; init; }
+
+    public required Dictionary<string, SuperMetroid.AssetExtraction.Artwork.SpriteVisualPart[]> Frames { get; init; }
+}

@@ -1105,6 +1105,16 @@ internal sealed class Emitter
                 Registration(text, n, done);
             }
 
+            // a written-out [StateGraphRegistrar] method adds its own registrations
+            foreach (IMethodSymbol method in type.GetMembers().OfType<IMethodSymbol>())
+            {
+                if (method.IsStatic && method.Parameters.Length == 1 && method.Name != "__StateRegister"
+                    && method.GetAttributes().Any(a => a.AttributeClass?.Name == "StateGraphRegistrarAttribute"))
+                {
+                    text.Append("        ").Append(method.Name).Append("(__registry);\n");
+                }
+            }
+
             text.Append("    }\n");
         }
 

@@ -109,13 +109,29 @@ public sealed class StateGraphGenerator : IIncrementalGenerator
         // A nested type that derives from a state-graph type is one too: the serializer finds it
         // through its outermost type, whose registration registers it. So is a type of this part
         // that a state-graph type's field holds: the holder's registration registers it.
+        // The written-out state-graph types hold types too.
+        List<INamedTypeSymbol> written = new();
+        Stack<INamespaceOrTypeSymbol> scopes = new();
+        scopes.Push(compilation.Assembly.GlobalNamespace);
+        while (scopes.Count > 0)
+        {
+            foreach (INamespaceOrTypeSymbol member in scopes.Pop().GetMembers().OfType<INamespaceOrTypeSymbol>())
+            {
+                scopes.Push(member);
+                if (member is INamedTypeSymbol named && named.GetMembers("__StateRegister").Any(m => m.IsStatic && !m.IsImplicitlyDeclared))
+                {
+                    written.Add(named);
+                }
+            }
+        }
+
         bool grown = true;
         while (grown)
         {
             grown = false;
-            foreach (string name in resolved.ToList())
+            IEnumerable<INamedTypeSymbol?> walked = resolved.ToList().Select(compilation.Assembly.GetTypeByMetadataName).Concat(written);
+            foreach (INamedTypeSymbol? outer in walked.Distinct(SymbolEqualityComparer.Default).Cast<INamedTypeSymbol?>())
             {
-                INamedTypeSymbol? outer = compilation.Assembly.GetTypeByMetadataName(name);
                 if (outer == null)
                 {
                     continue;
@@ -154,14 +170,14 @@ public sealed class StateGraphGenerator : IIncrementalGenerator
             {
                 Held(array.ElementType);
             }
-            else if (held is INamedTypeSymbol { TypeKind: TypeKind.Class or TypeKind.Struct } named)
+            else if (held is INamedTypeSymbol { TypeKind: TypeKind.Class or TypeKind.Struct or TypeKind.Interface } named)
             {
                 foreach (ITypeSymbol argument in named.TypeArguments)
                 {
                     Held(argument);
                 }
 
-                if (SymbolEqualityComparer.Default.Equals(named.ContainingAssembly, compilation.Assembly) && !named.IsRefLikeType)
+                if (named.TypeKind != TypeKind.Interface && SymbolEqualityComparer.Default.Equals(named.ContainingAssembly, compilation.Assembly) && !named.IsRefLikeType)
                 {
                     Add(Emitter.MetadataName(named.OriginalDefinition));
                 }
@@ -192,6 +208,7 @@ public sealed class StateGraphGenerator : IIncrementalGenerator
                 yield return new GeneratedType(Emitter.Mangle(name) + ".StateGraph.g.cs", source);
             }
         }
+
     }
 
     private sealed class Names : IEquatable<Names>

@@ -25,13 +25,13 @@ internal abstract partial record AnimationEnd
     /// </summary>
     internal abstract TResult Match<TPlay, TResult>(AnimationEndCases<TPlay, TResult> cases, ref TPlay play);
 
-    internal sealed record Stop : AnimationEnd
+    internal sealed partial record Stop : AnimationEnd
     {
         internal override TResult Match<TPlay, TResult>(AnimationEndCases<TPlay, TResult> cases, ref TPlay play) =>
             Ensure.NotNull(cases, nameof(cases)).Stop.Invoke(this, ref play);
     }
 
-    internal sealed record Loop : AnimationEnd
+    internal sealed partial record Loop : AnimationEnd
     {
         internal Loop(int phase)
         {
@@ -44,7 +44,7 @@ internal abstract partial record AnimationEnd
             Ensure.NotNull(cases, nameof(cases)).Loop.Invoke(this, ref play);
     }
 
-    internal sealed record Hold : AnimationEnd
+    internal sealed partial record Hold : AnimationEnd
     {
         internal override TResult Match<TPlay, TResult>(AnimationEndCases<TPlay, TResult> cases, ref TPlay play) =>
             Ensure.NotNull(cases, nameof(cases)).Hold.Invoke(this, ref play);

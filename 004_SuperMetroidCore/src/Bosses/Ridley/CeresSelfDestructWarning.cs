@@ -15,7 +15,7 @@ public sealed partial class CeresSelfDestructWarning : IStateGraphNode
         RidleyFadeAnimations.AlarmCycling();
 
     [StateGraphRegistrar]
-    internal static void __StateRegister(IStateGraphRegistry __registry)
+    private static void __StateRegisterHeld(IStateGraphRegistry __registry)
     {
         // Registering the alarm's closed player type lets saving and restoring this node include
         // the Alarm animation.

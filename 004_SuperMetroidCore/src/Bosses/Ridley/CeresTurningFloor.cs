@@ -30,7 +30,7 @@ public sealed partial class CeresTurningFloor : IStateGraphNode
         => ListStep<CeresGetawayWingBeat>.FirstOf(CeresFloorAnimationDefinitions.WingCycle);
 
     [StateGraphRegistrar]
-    internal static void __StateRegister(IStateGraphRegistry __registry)
+    private static void __StateRegisterHeld(IStateGraphRegistry __registry)
     {
         // Offset and Center share this closed type, so one registration serves both; each ListStep
         // element type needs its own.

@@ -1,8 +1,11 @@
 using SuperMetroid.Core.Bosses.Botwoon;
+using SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Gameplay;
+using SuperMetroid.Core.Hud;
 using SuperMetroid.Core.Progression;
+using SuperMetroid.Core.Rooms;
 
 namespace SuperMetroid.Tests.StateGraph;
 
@@ -77,5 +80,26 @@ public sealed class StateGraphGeneratorTests
         Assert.Equal("SuperMetroid.Core.Compatibility.RequestedSound`1", registry.Names[typeof(RequestedSound<int>)].Declared);
         Assert.Equal([typeof(int)], registry.Names[typeof(RequestedSound<int>)].Arguments);
         Assert.Equal(new RequestedSound<int>(7), registry.RoundTrip(new RequestedSound<int>(7)).Restored);
+    }
+
+    [Fact]
+    public void NestedCasesOfAStateGraphTypeAreRegisteredWithItAndComeBack()
+    {
+        RecordingRegistry registry = new();
+        MessageBoxStep.__StateRegister(registry);
+
+        Assert.Contains("Node SuperMetroid.Core.Hud.MessageBoxStep+Answered", registry.Calls);
+        Assert.Contains("Node SuperMetroid.Core.Hud.MessageBoxStep+NothingAsked", registry.Calls);
+        Assert.Equal(new MessageBoxStep.Answered(SaveChoice.No), registry.RoundTrip(new MessageBoxStep.Answered(SaveChoice.No)).Restored);
+    }
+
+    [Fact]
+    public void ATypeOfThePartThatAFieldHoldsIsRegisteredWithItsHolder()
+    {
+        RecordingRegistry registry = new();
+        TokenizedP3State.__StateRegister(registry);
+
+        Assert.Contains("Node SuperMetroid.Core.Bosses.MotherBrain.Fixed88", registry.Calls);
+        Assert.Equal(new Fixed88(0x1234), registry.RoundTrip(new Fixed88(0x1234)).Restored);
     }
 }

@@ -175,7 +175,7 @@ internal static partial class EnemyHeaderWords
             [EnemyDefinitionId.YappingMaw] = 0xf413,
             [EnemyDefinitionId.KiHunter] = 0xf453,
             [EnemyDefinitionId.WorkRobot] = 0xf493,
-            [EnemyDefinitionId.WorkRobotDisabled] = 0xf593,
+            [EnemyDefinitionId.UnpoweredWorkRobot] = 0xf593,
             [EnemyDefinitionId.Zebetite] = 0xf613,
             [EnemyDefinitionId.PirateGrey] = 0xf653,
             [EnemyDefinitionId.PirateGreen] = 0xf693,

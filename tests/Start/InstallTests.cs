@@ -9,10 +9,14 @@ public sealed class InstallTests : IDisposable
     public void Dispose() => Directory.Delete(root, recursive: true);
 
     [Fact]
-    public void InstallRefusesARootWithoutTheUsersCartridgeImage()
+    public void InstallRefusesARootWithoutTheUsersCartridgeImageOrWithAnEmptyOne()
     {
         Directory.CreateDirectory(Path.Combine(root, "import"));
 
+        Assert.Equal(1, Program.Main(["install", root]));
+        Assert.False(Directory.Exists(Path.Combine(root, "game")));
+
+        File.WriteAllBytes(new GameInstallation(root).RomPath, []);
         Assert.Equal(1, Program.Main(["install", root]));
         Assert.False(Directory.Exists(Path.Combine(root, "game")));
     }

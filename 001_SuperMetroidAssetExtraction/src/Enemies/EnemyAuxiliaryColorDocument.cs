@@ -1,4 +1,12 @@
+using SuperMetroid.AssetExtraction.Artwork;
+
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-/// <summary>Named by the state-graph registration lists only; the state-graph generator supplies its members.</summary>
-public sealed partial class EnemyAuxiliaryColorDocument;
+/// <summary>Stored form of the enemy auxiliary colours: each palette's rows, keyed by the
+/// palette's name.</summary>
+public sealed partial record EnemyAuxiliaryColorDocument
+{
+    public required int Version { get; init; }
+
+    public required Dictionary<string, PaletteRgb5[][]> Families { get; init; }
+}

@@ -53,8 +53,9 @@ internal sealed unsafe partial class Direct3D11Display : IDisposable
             };
             RegisterClassExW(&windowClass);
         }
-        // The client area shows the 256x224 screen four times over.
-        var frame = new Rectangle { Right = 1024, Bottom = 896 };
+        // The client area shows the game frame (the 256x224 screen widened to a 4:3 picture of
+        // 299x224, as the renderer's viewport scales it) four times over.
+        var frame = new Rectangle { Right = 4 * 299, Bottom = 4 * 224 };
         AdjustWindowRect(ref frame, OverlappedWindow, false);
         window = CreateWindowExW(0, ClassName, title, OverlappedWindow | Visible, DefaultPosition, DefaultPosition,
             frame.Right - frame.Left, frame.Bottom - frame.Top, 0, 0, instance, 0);

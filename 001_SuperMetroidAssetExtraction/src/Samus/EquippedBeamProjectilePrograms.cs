@@ -39,10 +39,10 @@ internal static partial class EquippedBeamProjectilePrograms
     /// <summary>The four explosions.</summary>
     private static readonly SamusProjectileSegment[] Explosions =
     {
-        SamusProjectileSegment.DirectExplosion,
-        SamusProjectileSegment.ContactExplosion,
-        SamusProjectileSegment.PowerBombGroundExplosion,
-        SamusProjectileSegment.PowerBombAirExplosion,
+        SamusProjectileSegment.BeamExplosion,
+        SamusProjectileSegment.MissileExplosion,
+        SamusProjectileSegment.BombExplosion,
+        SamusProjectileSegment.SuperMissileExplosion,
     };
 
     internal static IReadOnlySet<SamusProjectileSegment> Of(SamusBeamCombination beams)
@@ -75,7 +75,7 @@ internal static partial class EquippedBeamProjectilePrograms
             starts.AddRange(BeamShotPrograms(beam.BeamCombination, beam.IsChargedBeam));
         }
 
-        AddSole(starts, SamusProjectileKind.VoidTear);
+        AddSole(starts, SamusProjectileKind.SuperMissileLink);
 
         starts.AddRange(Explosions);
         // The fast counterparts of the power bomb fuse places are starts too.

@@ -39,5 +39,4 @@ public enum SamusProjectileKind
     SpazerSpecialAttack,
     SpazerSpecialAttackTrail,
     ShinesparkEcho,
-    VoidTear,
 }

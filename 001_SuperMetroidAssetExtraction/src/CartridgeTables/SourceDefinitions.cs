@@ -311,10 +311,16 @@ internal static partial class EndingSourceDefinitions
 }
 
 internal readonly partial record struct EnemyAuxiliaryPaletteSource(
+	SnesAddress PaletteBuffer,
 	SnesAddress FirstRow,
 	int RowStrideColors
 ) : IStateGraphNode
 {
+	/// <summary>The form the table writes: the work-RAM palette buffer, the work-RAM address of the
+	/// first row in it, and the stride, with both addresses given as bus numbers.</summary>
+	internal EnemyAuxiliaryPaletteSource(int paletteBuffer, int firstRow, int rowStrideColors)
+		: this(SnesAddress.FromBusAddress(paletteBuffer), SnesAddress.FromBusAddress(firstRow), rowStrideColors) { }
+
 	private static readonly StateGraphField __StateField_SuperMetroid_AssetExtraction_CartridgeTables_EnemyAuxiliaryPaletteSource_0 =
 		new StateGraphField("SuperMetroid.AssetExtraction.CartridgeTables.EnemyAuxiliaryPaletteSource", "FirstRow");
 	private static readonly StateGraphField __StateField_SuperMetroid_AssetExtraction_CartridgeTables_EnemyAuxiliaryPaletteSource_1 =

@@ -48,7 +48,7 @@ internal static partial class EncounterArtworkDrawingDefinitions
     };
     private static readonly EncounterArtworkDrawing GunshipDust = new(ComposedEncounter.Gunship, [])
     {
-        EffectActors = [RoomEffectActorKind.GunshipJetStream],
+        EffectActors = [RoomEffectActorKind.BigDustCloud],
     };
     private static readonly EncounterArtworkDrawing CrocomireSkeleton = new(ComposedEncounter.Crocomire,
         [ComposedLook.Main(ComposedEncounter.Crocomire)])
@@ -130,7 +130,7 @@ internal static partial class EncounterArtworkDrawingDefinitions
             EnemyProjectileFrameId.Varia,
             EnemyProjectileFrameId.Plasma,
         ],
-        EffectActors = [RoomEffectActorKind.GoldenTorizoWave, RoomEffectActorKind.GoldenTorizoWaveTrail],
+        EffectActors = [],
     };
     private static readonly EncounterArtworkDrawing CeresDoors = new(ComposedEncounter.Ceres, [])
     {
@@ -263,7 +263,7 @@ internal static partial class EncounterArtworkDrawingDefinitions
         ComposedEncounter.MotherBrainClimactic,
         ComposedLook.MotherBrainEnding())
     {
-        EffectActors = [RoomEffectActorKind.CutsceneDust],
+        EffectActors = [RoomEffectActorKind.BigDustCloud],
     };
     private static readonly EncounterArtworkDrawing RidleyStatueEyes = StatueEyes(
         ComposedEncounter.Ridley, EnemyProjectileFrameId.RidleyStatueEyes);

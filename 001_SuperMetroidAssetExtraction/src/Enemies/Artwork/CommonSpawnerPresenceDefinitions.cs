@@ -72,9 +72,7 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly RoomMainBehavior[] FallingDebris =
     [
-        RoomMainBehavior.Standard,
-        RoomMainBehavior.AfterTourian,
-        RoomMainBehavior.DuringPirateWarningSiren,
+        RoomMainBehavior.SpawnCeresPreElevatorHallFallingDebris,
     ];
 
     /// <summary>
@@ -83,29 +81,31 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly RoomMainBehavior[] CeresElevator =
     [
-        RoomMainBehavior.StartGame,
-        RoomMainBehavior.AfterMotherBrain,
-        RoomMainBehavior.AfterBaby,
+        RoomMainBehavior.SpawnCeresPreElevatorHallFallingDebris,
     ];
 
     /// <summary>
     /// Presences fills its entries through indexer initializers, so a repeated keyword silently
-    /// replaces the earlier entry instead of throwing. This instance pairs a main behavior with
+    /// replaces the earlier entry instead of throwing. This instance pairs a setup behavior with
     /// AnyEnemy.
     /// </summary>
     private static readonly CommonSpawnerPresence StatueUnlocking = new()
     {
-        Mains = [RoomMainBehavior.TimerIsRunning],
+        Setups = [RoomSetupBehavior.RunStatueUnlockingAnimations],
         AnyEnemy = true,
     };
 
     /// <summary>
-    /// This has the same main behavior as StatueUnlocking, but is narrowed by the two escape shades
+    /// The main behaviors that set off the escape's explosions, narrowed by the two escape shades
     /// rather than by enemies.
     /// </summary>
     private static readonly CommonSpawnerPresence EscapeExplosions = new()
     {
-        Mains = [RoomMainBehavior.TimerIsRunning],
+        Mains = [
+            RoomMainBehavior.RandomEscapeExplosions,
+            RoomMainBehavior.ShakeScreenWithRandomExplosions,
+            RoomMainBehavior.ScrollingSkyLandWithEscapeExplosions,
+        ],
         Shades = [
             CommonSpawnerShades.Escape,
             CommonSpawnerShades.EscapeRematch,
@@ -118,7 +118,7 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly CommonSpawnerPresence ElevatorArrival = new()
     {
-        Setups = [RoomSetupBehavior.ElevatorStandbyBehind],
+        Setups = [RoomSetupBehavior.SealCeresElevatorDoorAndSpawnHaze],
         Shades = [CommonSpawnerShades.Leaving],
     };
 

@@ -11,7 +11,7 @@ internal static partial class EffectActorPaletteRowDefinitions
     /// </summary>
     internal static IReadOnlyDictionary<RoomEffectActorKind, int> Rows { get; } = new Dictionary<RoomEffectActorKind, int>
     {
-        [RoomEffectActorKind.DraygonAcidSpit] = DraygonSpriteRow,
-        [RoomEffectActorKind.DraygonDebris] = DraygonSpriteRow,
+        [RoomEffectActorKind.DraygonBreathBubbles] = DraygonSpriteRow,
+        [RoomEffectActorKind.DraygonFoam] = DraygonSpriteRow,
     };
 }

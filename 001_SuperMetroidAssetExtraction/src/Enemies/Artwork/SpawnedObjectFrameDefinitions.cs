@@ -27,23 +27,19 @@ internal static partial class SpawnedObjectFrameDefinitions
     ];
 
     /// <summary>
-    /// Same two actors as BotwoonSharedEffectActors, held in its own array.
+    /// Empty like BotwoonSharedEffectActors, held in its own array.
     /// </summary>
-    private static readonly RoomEffectActorKind[] BotwoonEffectActors =
-    [
-        RoomEffectActorKind.BotwoonTentacle,
-        RoomEffectActorKind.BotwoonTentacleClaw,
-    ];
+    private static readonly RoomEffectActorKind[] BotwoonEffectActors = [];
 
     /// <summary>
     /// Each single-entry pair below matches a *Shared pair further down by content only; the two
     /// are kept in step by hand.
     /// </summary>
     private static readonly EnemyProjectileFrameId[] CrocomireProjectiles = [EnemyProjectileFrameId.CrocomireSpit];
-    private static readonly RoomEffectActorKind[] CrocomireEffectActors = [RoomEffectActorKind.FallingGroundedStalactite];
+    private static readonly RoomEffectActorKind[] CrocomireEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] FakeKraidProjectiles = [EnemyProjectileFrameId.FakeKraidNail];
-    private static readonly RoomEffectActorKind[] FakeKraidEffectActors = [RoomEffectActorKind.FakeKraid];
+    private static readonly RoomEffectActorKind[] FakeKraidEffectActors = [];
 
     /// <summary>
     /// Built once at type initialization from the enum's declared values rather than listed.
@@ -55,10 +51,10 @@ internal static partial class SpawnedObjectFrameDefinitions
     /// result would be empty.
     /// </summary>
     private static readonly EnemyProjectileFrameId[] PhantoonProjectiles = Enum.GetValues<EnemyProjectileFrameId>().Where(static value => value >= EnemyProjectileFrameId.PhantoonFire1 && value <= EnemyProjectileFrameId.PhantoonFire16).ToArray();
-    private static readonly RoomEffectActorKind[] PhantoonEffectActors = [RoomEffectActorKind.FleasBehaviour];
+    private static readonly RoomEffectActorKind[] PhantoonEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] SporeSpawnProjectiles = [EnemyProjectileFrameId.SporeSpawnSpores];
-    private static readonly RoomEffectActorKind[] SporeSpawnEffectActors = [RoomEffectActorKind.FallenPlants];
+    private static readonly RoomEffectActorKind[] SporeSpawnEffectActors = [];
 
     /// <summary>
     /// &amp;&amp; binds tighter than ||, so this filter accepts three alternatives: the inclusive
@@ -70,112 +66,112 @@ internal static partial class SpawnedObjectFrameDefinitions
     /// </summary>
     private static readonly EnemyProjectileFrameId[] TorizoProjectiles = Enum.GetValues<EnemyProjectileFrameId>().Where(static value => value >= EnemyProjectileFrameId.TorizoOrbHorizontal18 && value <= EnemyProjectileFrameId.TorizoOrbTiltedUp68 || value >= EnemyProjectileFrameId.TorizoGreenOrb && value <= EnemyProjectileFrameId.TorizoOrbTransitionRed12 || value == EnemyProjectileFrameId.TorizoEyebeamSpark).ToArray();
     /// <summary>
-    /// Unlike TorizoSharedEffectActors, this pair also carries DeadTorizo.
+    /// Empty like TorizoSharedEffectActors.
     /// </summary>
-    private static readonly RoomEffectActorKind[] TorizoEffectActors = [RoomEffectActorKind.ChozoBallPieces, RoomEffectActorKind.DeadTorizo];
+    private static readonly RoomEffectActorKind[] TorizoEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] AlcoonProjectiles = [EnemyProjectileFrameId.AcidicBlob];
-    private static readonly RoomEffectActorKind[] AlcoonEffectActors = [RoomEffectActorKind.MetalSeedsMothwave];
+    private static readonly RoomEffectActorKind[] AlcoonEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] CacatacProjectiles = [EnemyProjectileFrameId.PlasmaFireball];
-    private static readonly RoomEffectActorKind[] CacatacEffectActors = [RoomEffectActorKind.SwintingFireflea];
+    private static readonly RoomEffectActorKind[] CacatacEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] DragonProjectiles = [EnemyProjectileFrameId.DragonFireball];
-    private static readonly RoomEffectActorKind[] DragonEffectActors = [RoomEffectActorKind.FallingItemsSalvation];
+    private static readonly RoomEffectActorKind[] DragonEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] FuneNamiheProjectiles = [EnemyProjectileFrameId.FuneSpitballHorizontal];
-    private static readonly RoomEffectActorKind[] FuneNamiheEffectActors = [RoomEffectActorKind.FuneBehaviour];
+    private static readonly RoomEffectActorKind[] FuneNamiheEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] KagoProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] KagoEffectActors = [RoomEffectActorKind.KagoGenerator];
+    private static readonly RoomEffectActorKind[] KagoEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] KiHunterProjectiles = [EnemyProjectileFrameId.KiHunterFire];
-    private static readonly RoomEffectActorKind[] KiHunterEffectActors = [RoomEffectActorKind.KraidIntroEntryPlatformHorizontal];
+    private static readonly RoomEffectActorKind[] KiHunterEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] MagdolliteProjectiles = [EnemyProjectileFrameId.Magmaball];
-    private static readonly RoomEffectActorKind[] MagdolliteEffectActors = [RoomEffectActorKind.FaunaStem];
+    private static readonly RoomEffectActorKind[] MagdolliteEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] MetareeProjectiles = [EnemyProjectileFrameId.MetareeMucus];
-    private static readonly RoomEffectActorKind[] MetareeEffectActors = [RoomEffectActorKind.LandmineTile];
+    private static readonly RoomEffectActorKind[] MetareeEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] MetroidProjectiles = [EnemyProjectileFrameId.MetroidDeath1];
-    private static readonly RoomEffectActorKind[] MetroidEffectActors = [RoomEffectActorKind.MetroidGrass];
+    private static readonly RoomEffectActorKind[] MetroidEffectActors = [RoomEffectActorKind.MetroidElectricity, RoomEffectActorKind.MetroidShell];
 
     private static readonly EnemyProjectileFrameId[] NuclearWaffleProjectiles = [EnemyProjectileFrameId.NuclearWaffleSucker];
-    private static readonly RoomEffectActorKind[] NuclearWaffleEffectActors = [RoomEffectActorKind.MetroidBlahbloo];
+    private static readonly RoomEffectActorKind[] NuclearWaffleEffectActors = [RoomEffectActorKind.NuclearWaffleBody, RoomEffectActorKind.NuclearWaffleRightExplosion, RoomEffectActorKind.NuclearWaffleLeftExplosion, RoomEffectActorKind.NuclearWaffleSplash];
 
     private static readonly EnemyProjectileFrameId[] PolypProjectiles = [EnemyProjectileFrameId.PolypPullySpits];
-    private static readonly RoomEffectActorKind[] PolypEffectActors = [RoomEffectActorKind.FallingHotSand];
+    private static readonly RoomEffectActorKind[] PolypEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] PowampProjectiles = [EnemyProjectileFrameId.PowampFire];
-    private static readonly RoomEffectActorKind[] PowampEffectActors = [RoomEffectActorKind.HeatedGraphitePiece];
+    private static readonly RoomEffectActorKind[] PowampEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] SkreeProjectiles = [EnemyProjectileFrameId.SkreeBullet];
-    private static readonly RoomEffectActorKind[] SkreeEffectActors = [RoomEffectActorKind.SkreeTubeBlocksInFrontOfTube];
+    private static readonly RoomEffectActorKind[] SkreeEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] NinjaSpacePirateProjectiles = [EnemyProjectileFrameId.ShotNinjaPirate];
-    private static readonly RoomEffectActorKind[] NinjaSpacePirateEffectActors = [RoomEffectActorKind.SpawnSpaceJump];
+    private static readonly RoomEffectActorKind[] NinjaSpacePirateEffectActors = [RoomEffectActorKind.RisingDustPuff];
 
     private static readonly EnemyProjectileFrameId[] SparkProjectiles = [EnemyProjectileFrameId.SparkOrb];
-    private static readonly RoomEffectActorKind[] SparkEffectActors = [RoomEffectActorKind.SpeedboosterTile];
+    private static readonly RoomEffectActorKind[] SparkEffectActors = [RoomEffectActorKind.FallingSparkTrail];
 
     private static readonly EnemyProjectileFrameId[] YappingMawProjectiles = [EnemyProjectileFrameId.YappingMawsHuhLaser];
-    private static readonly RoomEffectActorKind[] YappingMawEffectActors = [RoomEffectActorKind.VertSwingingPlatform];
+    private static readonly RoomEffectActorKind[] YappingMawEffectActors = [RoomEffectActorKind.YappingMawBaseFacingDown, RoomEffectActorKind.YappingMawBaseFacingUp];
 
     private static readonly EnemyProjectileFrameId[] CeresElevatorDoorSharedProjectiles = [EnemyProjectileFrameId.CeresFunnelAlarmWithFlashingRedLight];
-    private static readonly RoomEffectActorKind[] CeresElevatorDoorSharedEffectActors = [RoomEffectActorKind.DoorfallingElevator];
+    private static readonly RoomEffectActorKind[] CeresElevatorDoorSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] CeresSteamSharedProjectiles = [EnemyProjectileFrameId.BlueSteamFast, EnemyProjectileFrameId.BlueSteamMedium, EnemyProjectileFrameId.BlueSteamSlow];
-    private static readonly RoomEffectActorKind[] CeresSteamSharedEffectActors = [RoomEffectActorKind.CeresGlassCeilingSection];
+    private static readonly RoomEffectActorKind[] CeresSteamSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] TourianEntranceStatueSharedProjectiles = [EnemyProjectileFrameId.TourianStatueGreenLightning];
-    private static readonly RoomEffectActorKind[] TourianEntranceStatueSharedEffectActors = [RoomEffectActorKind.TourianEntranceStatue];
+    private static readonly RoomEffectActorKind[] TourianEntranceStatueSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] BotwoonSharedProjectiles = [EnemyProjectileFrameId.BotwoonSpikeBullet, EnemyProjectileFrameId.BotwoonBubbleBullet, EnemyProjectileFrameId.BotwoonPoison, EnemyProjectileFrameId.BotwoonSpit];
-    private static readonly RoomEffectActorKind[] BotwoonSharedEffectActors = [RoomEffectActorKind.BotwoonTentacle, RoomEffectActorKind.BotwoonTentacleClaw];
+    private static readonly RoomEffectActorKind[] BotwoonSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] CrocomireSharedProjectiles = [EnemyProjectileFrameId.CrocomireSpit];
-    private static readonly RoomEffectActorKind[] CrocomireSharedEffectActors = [RoomEffectActorKind.FallingGroundedStalactite];
+    private static readonly RoomEffectActorKind[] CrocomireSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] DraygonSharedProjectiles = [EnemyProjectileFrameId.DraygonAcidDrop];
-    private static readonly RoomEffectActorKind[] DraygonSharedEffectActors = [RoomEffectActorKind.GroundUpStalactitesOrHotPoop];
+    private static readonly RoomEffectActorKind[] DraygonSharedEffectActors = [RoomEffectActorKind.DraygonFoam, RoomEffectActorKind.DraygonBreathBubbles];
 
     private static readonly EnemyProjectileFrameId[] FakeKraidSharedProjectiles = [EnemyProjectileFrameId.FakeKraidNail];
-    private static readonly RoomEffectActorKind[] FakeKraidSharedEffectActors = [RoomEffectActorKind.FakeKraid];
+    private static readonly RoomEffectActorKind[] FakeKraidSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] KraidSharedProjectiles = [EnemyProjectileFrameId.KraidOfSpaghett];
-    private static readonly RoomEffectActorKind[] KraidSharedEffectActors = [RoomEffectActorKind.FlicketsPiece];
+    private static readonly RoomEffectActorKind[] KraidSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] BabyMetroidSharedProjectiles = [EnemyProjectileFrameId.BabyMetroidWhiteBalloon];
-    private static readonly RoomEffectActorKind[] BabyMetroidSharedEffectActors = [RoomEffectActorKind.BabyMetroidCage];
+    private static readonly RoomEffectActorKind[] BabyMetroidSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] BabyMetroidCutsceneSharedProjectiles = [EnemyProjectileFrameId.BabyMetroidCage2];
-    private static readonly RoomEffectActorKind[] BabyMetroidCutsceneSharedEffectActors = [RoomEffectActorKind.BabyMetroidCutscene];
+    private static readonly RoomEffectActorKind[] BabyMetroidCutsceneSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] MotherBrainBodySharedProjectiles = [EnemyProjectileFrameId.MotherBrainBodyCloud, EnemyProjectileFrameId.MotherBrainBodyPulse];
-    private static readonly RoomEffectActorKind[] MotherBrainBodySharedEffectActors = [RoomEffectActorKind.MotherBrainSeparate];
+    private static readonly RoomEffectActorKind[] MotherBrainBodySharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] RinkaSharedProjectiles = [EnemyProjectileFrameId.RinkaPurpleFireball];
-    private static readonly RoomEffectActorKind[] RinkaSharedEffectActors = [RoomEffectActorKind.BigGlowWall];
+    private static readonly RoomEffectActorKind[] RinkaSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] ZebetiteSharedProjectiles = [EnemyProjectileFrameId.ZebetiteBeamEmitter];
-    private static readonly RoomEffectActorKind[] ZebetiteSharedEffectActors = [RoomEffectActorKind.ZebetiteGun];
+    private static readonly RoomEffectActorKind[] ZebetiteSharedEffectActors = [];
 
     /// <summary>
     /// Explicit counterpart of the range filter in PhantoonProjectiles. Only these sixteen names
     /// are included, whatever else the enum declares between them.
     /// </summary>
     private static readonly EnemyProjectileFrameId[] PhantoonSharedProjectiles = [EnemyProjectileFrameId.PhantoonFire1, EnemyProjectileFrameId.PhantoonFire2, EnemyProjectileFrameId.PhantoonFire3, EnemyProjectileFrameId.PhantoonFire4, EnemyProjectileFrameId.PhantoonFire5, EnemyProjectileFrameId.PhantoonFire6, EnemyProjectileFrameId.PhantoonFire7, EnemyProjectileFrameId.PhantoonFire8, EnemyProjectileFrameId.PhantoonFire9, EnemyProjectileFrameId.PhantoonFire10, EnemyProjectileFrameId.PhantoonFire11, EnemyProjectileFrameId.PhantoonFire12, EnemyProjectileFrameId.PhantoonFire13, EnemyProjectileFrameId.PhantoonFire14, EnemyProjectileFrameId.PhantoonFire15, EnemyProjectileFrameId.PhantoonFire16];
-    private static readonly RoomEffectActorKind[] PhantoonSharedEffectActors = [RoomEffectActorKind.FleasBehaviour];
+    private static readonly RoomEffectActorKind[] PhantoonSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] CeresRidleyEntitySharedProjectiles = [EnemyProjectileFrameId.CeresRidleyFireball];
-    private static readonly RoomEffectActorKind[] CeresRidleyEntitySharedEffectActors = [RoomEffectActorKind.CeresRidleysShip];
+    private static readonly RoomEffectActorKind[] CeresRidleyEntitySharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] RidleyEntitySharedProjectiles = [EnemyProjectileFrameId.RidleyFireball];
-    private static readonly RoomEffectActorKind[] RidleyEntitySharedEffectActors = [RoomEffectActorKind.RidleySpaceJumpItem];
+    private static readonly RoomEffectActorKind[] RidleyEntitySharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] SporeSpawnSharedProjectiles = [EnemyProjectileFrameId.SporeSpawnSpores];
-    private static readonly RoomEffectActorKind[] SporeSpawnSharedEffectActors = [RoomEffectActorKind.FallenPlants];
+    private static readonly RoomEffectActorKind[] SporeSpawnSharedEffectActors = [];
 
     /// <summary>
     /// Explicit list, kept in the written order rather than by enum value; TorizoOrbTiltedUp68
@@ -184,134 +180,134 @@ internal static partial class SpawnedObjectFrameDefinitions
     /// </summary>
     private static readonly EnemyProjectileFrameId[] TorizoSharedProjectiles = [EnemyProjectileFrameId.TorizoOrbHorizontal18, EnemyProjectileFrameId.TorizoOrbHorizontal22, EnemyProjectileFrameId.TorizoOrbHorizontal26, EnemyProjectileFrameId.TorizoOrbHorizontal30, EnemyProjectileFrameId.TorizoOrbHorizontal34, EnemyProjectileFrameId.TorizoOrbHorizontal38, EnemyProjectileFrameId.TorizoOrbHorizontal42, EnemyProjectileFrameId.TorizoOrbHorizontal46, EnemyProjectileFrameId.TorizoOrbHorizontal50, EnemyProjectileFrameId.TorizoOrbHorizontal54, EnemyProjectileFrameId.TorizoOrbHorizontal58, EnemyProjectileFrameId.TorizoOrbHorizontal62, EnemyProjectileFrameId.TorizoOrbTiltedDown52OrUp46, EnemyProjectileFrameId.TorizoOrbTiltedDown56OrUp42, EnemyProjectileFrameId.TorizoOrbTiltedDown60OrUp38, EnemyProjectileFrameId.TorizoOrbTiltedDown64OrUp34, EnemyProjectileFrameId.TorizoOrbTiltedDown68OrUp30, EnemyProjectileFrameId.TorizoOrbTiltedDown72OrUp26, EnemyProjectileFrameId.TorizoOrbTiltedDown76OrUp22, EnemyProjectileFrameId.TorizoOrbTiltedDown80OrUp18, EnemyProjectileFrameId.TorizoOrbTiltedDown85OrUp14, EnemyProjectileFrameId.TorizoOrbTiltedDown90OrUp10, EnemyProjectileFrameId.TorizoOrbTiltedDown95OrUp6, EnemyProjectileFrameId.TorizoOrbTiltedDown100OrUp2, EnemyProjectileFrameId.TorizoOrbTiltedUp70, EnemyProjectileFrameId.TorizoOrbTiltedUp64, EnemyProjectileFrameId.TorizoOrbTiltedUp58, EnemyProjectileFrameId.TorizoOrbTiltedUp54, EnemyProjectileFrameId.TorizoOrbTiltedUp50, EnemyProjectileFrameId.TorizoOrbTiltedUp46, EnemyProjectileFrameId.TorizoOrbTiltedUp44, EnemyProjectileFrameId.TorizoOrbTiltedUp42, EnemyProjectileFrameId.TorizoOrbTiltedUp40, EnemyProjectileFrameId.TorizoOrbTiltedUp38, EnemyProjectileFrameId.TorizoOrbTiltedUp36, EnemyProjectileFrameId.TorizoOrbTiltedUp34, EnemyProjectileFrameId.TorizoOrbTiltedUp32, EnemyProjectileFrameId.TorizoOrbTiltedUp30, EnemyProjectileFrameId.TorizoOrbTiltedUp28, EnemyProjectileFrameId.TorizoOrbTiltedUp26, EnemyProjectileFrameId.TorizoOrbTiltedUp24, EnemyProjectileFrameId.TorizoOrbTiltedUp22, EnemyProjectileFrameId.TorizoOrbTiltedUp20, EnemyProjectileFrameId.TorizoOrbTiltedUp18, EnemyProjectileFrameId.TorizoOrbTiltedUp16, EnemyProjectileFrameId.TorizoOrbTiltedUp14, EnemyProjectileFrameId.TorizoOrbTiltedUp12, EnemyProjectileFrameId.TorizoOrbTiltedUp10, EnemyProjectileFrameId.TorizoOrbTiltedUp8, EnemyProjectileFrameId.TorizoOrbTiltedUp6, EnemyProjectileFrameId.TorizoOrbTiltedUp4, EnemyProjectileFrameId.TorizoOrbTiltedUp2, EnemyProjectileFrameId.TorizoOrbTiltedUp68];
     /// <summary>
-    /// Holds only ChozoBallPieces; DeadTorizo appears in TorizoEffectActors but not here.
+    /// Empty: no room effect actor of Core's is the Torizo's.
     /// </summary>
-    private static readonly RoomEffectActorKind[] TorizoSharedEffectActors = [RoomEffectActorKind.ChozoBallPieces];
+    private static readonly RoomEffectActorKind[] TorizoSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] BeetomSharedProjectiles = [EnemyProjectileFrameId.AcidicBlob];
-    private static readonly RoomEffectActorKind[] BeetomSharedEffectActors = [RoomEffectActorKind.MetalSeedsMothwave];
+    private static readonly RoomEffectActorKind[] BeetomSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] BoulderSharedProjectiles = [EnemyProjectileFrameId.BoulderRemainsPeaks];
-    private static readonly RoomEffectActorKind[] BoulderSharedEffectActors = [RoomEffectActorKind.BoulderDust];
+    private static readonly RoomEffectActorKind[] BoulderSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] ChozoStatueSharedProjectiles = [EnemyProjectileFrameId.ChozoStatueMonsterHeadBreathIn, EnemyProjectileFrameId.ChozoStatueMonsterHeadBreathOut];
-    private static readonly RoomEffectActorKind[] ChozoStatueSharedEffectActors = [RoomEffectActorKind.ProjectilePlatformWithinSolid];
+    private static readonly RoomEffectActorKind[] ChozoStatueSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] DeadSidehopperSharedProjectiles = [EnemyProjectileFrameId.BrightPink];
-    private static readonly RoomEffectActorKind[] DeadSidehopperSharedEffectActors = [RoomEffectActorKind.DeadSidehopperAndMaridia];
+    private static readonly RoomEffectActorKind[] DeadSidehopperSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] DeadTorizoSharedProjectiles = [EnemyProjectileFrameId.ElectricalDischarge];
-    private static readonly RoomEffectActorKind[] DeadTorizoSharedEffectActors = [RoomEffectActorKind.ShottingZebetiteItemCutscene];
+    private static readonly RoomEffectActorKind[] DeadTorizoSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] DeadTourianSharedProjectiles = [EnemyProjectileFrameId.TourianStatueFire];
-    private static readonly RoomEffectActorKind[] DeadTourianSharedEffectActors = [RoomEffectActorKind.DeadTourianStatuesTerminatorHall];
+    private static readonly RoomEffectActorKind[] DeadTourianSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] DragonSharedProjectiles = [EnemyProjectileFrameId.DragonFireball];
-    private static readonly RoomEffectActorKind[] DragonSharedEffectActors = [RoomEffectActorKind.FallingItemsSalvation];
+    private static readonly RoomEffectActorKind[] DragonSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] EvirSharedProjectiles = [EnemyProjectileFrameId.BulletConsomme];
-    private static readonly RoomEffectActorKind[] EvirSharedEffectActors = [RoomEffectActorKind.AlwaysOpenBlueDoorsTube];
+    private static readonly RoomEffectActorKind[] EvirSharedEffectActors = [RoomEffectActorKind.EvirFacingLeft, RoomEffectActorKind.EvirFacingRight];
 
     private static readonly EnemyProjectileFrameId[] FirefleaSharedProjectiles = [EnemyProjectileFrameId.PlasmaFireball];
-    private static readonly RoomEffectActorKind[] FirefleaSharedEffectActors = [RoomEffectActorKind.SwintingFireflea];
+    private static readonly RoomEffectActorKind[] FirefleaSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] GunshipSharedProjectiles = [EnemyProjectileFrameId.GunshipBombs];
-    private static readonly RoomEffectActorKind[] GunshipSharedEffectActors = [RoomEffectActorKind.AcidWithinAcidGrating];
+    private static readonly RoomEffectActorKind[] GunshipSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] KagoSharedProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] KagoSharedEffectActors = [RoomEffectActorKind.KagoGenerator];
+    private static readonly RoomEffectActorKind[] KagoSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] MagdolliteSharedProjectiles = [EnemyProjectileFrameId.Magmaball];
-    private static readonly RoomEffectActorKind[] MagdolliteSharedEffectActors = [RoomEffectActorKind.FaunaStem];
+    private static readonly RoomEffectActorKind[] MagdolliteSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] MamaTurtleSharedProjectiles = [EnemyProjectileFrameId.MamaTurtlePoop];
-    private static readonly RoomEffectActorKind[] MamaTurtleSharedEffectActors = [RoomEffectActorKind.FallingTurtleDroppingSeed];
+    private static readonly RoomEffectActorKind[] MamaTurtleSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] OumSharedProjectiles = [EnemyProjectileFrameId.ProboscisSpiky];
-    private static readonly RoomEffectActorKind[] OumSharedEffectActors = [RoomEffectActorKind.StackTilesHorizontalOscillation];
+    private static readonly RoomEffectActorKind[] OumSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] MetroidSharedProjectiles = [EnemyProjectileFrameId.MetroidDeath1];
-    private static readonly RoomEffectActorKind[] MetroidSharedEffectActors = [RoomEffectActorKind.MetroidGrass];
+    private static readonly RoomEffectActorKind[] MetroidSharedEffectActors = [RoomEffectActorKind.MetroidElectricity, RoomEffectActorKind.MetroidShell];
 
     private static readonly EnemyProjectileFrameId[] MochtroidSharedProjectiles = [EnemyProjectileFrameId.FusionSpeedboosterShinespark];
-    private static readonly RoomEffectActorKind[] MochtroidSharedEffectActors = [RoomEffectActorKind.IronBarList];
+    private static readonly RoomEffectActorKind[] MochtroidSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] NoobTubeSharedProjectiles = [EnemyProjectileFrameId.RedFireball];
-    private static readonly RoomEffectActorKind[] NoobTubeSharedEffectActors = [RoomEffectActorKind.HorizontalIronBarRow];
+    private static readonly RoomEffectActorKind[] NoobTubeSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] PowampSharedProjectiles = [EnemyProjectileFrameId.PowampFire];
-    private static readonly RoomEffectActorKind[] PowampSharedEffectActors = [RoomEffectActorKind.HeatedGraphitePiece];
+    private static readonly RoomEffectActorKind[] PowampSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] ShaktoolSharedProjectiles = [EnemyProjectileFrameId.ShaktoolClampTrap];
-    private static readonly RoomEffectActorKind[] ShaktoolSharedEffectActors = [RoomEffectActorKind.CrateriaMedieval];
+    private static readonly RoomEffectActorKind[] ShaktoolSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] ShuttersSharedProjectiles = [EnemyProjectileFrameId.RedShutterOpening];
-    private static readonly RoomEffectActorKind[] ShuttersSharedEffectActors = [RoomEffectActorKind.HorizontalShutter];
+    private static readonly RoomEffectActorKind[] ShuttersSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] SkreeSharedProjectiles = [EnemyProjectileFrameId.SkreeBullet];
-    private static readonly RoomEffectActorKind[] SkreeSharedEffectActors = [RoomEffectActorKind.SkreeTubeBlocksInFrontOfTube];
+    private static readonly RoomEffectActorKind[] SkreeSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] NinjaSpacePirateSharedProjectiles = [EnemyProjectileFrameId.ShotNinjaPirate];
-    private static readonly RoomEffectActorKind[] NinjaSpacePirateSharedEffectActors = [RoomEffectActorKind.SpawnSpaceJump];
+    private static readonly RoomEffectActorKind[] NinjaSpacePirateSharedEffectActors = [RoomEffectActorKind.RisingDustPuff];
 
     private static readonly EnemyProjectileFrameId[] WalkingSpacePirateSharedProjectiles = [EnemyProjectileFrameId.WalkingSpacePirateShot];
-    private static readonly RoomEffectActorKind[] WalkingSpacePirateSharedEffectActors = [RoomEffectActorKind.SpawnPhantoonsEyeOrGoldTorizoItem];
+    private static readonly RoomEffectActorKind[] WalkingSpacePirateSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] WallSpacePirateSharedProjectiles = [EnemyProjectileFrameId.PlasmaCharged];
-    private static readonly RoomEffectActorKind[] WallSpacePirateSharedEffectActors = [RoomEffectActorKind.OrangeDoorDodongoBlocksWarrior];
+    private static readonly RoomEffectActorKind[] WallSpacePirateSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] WorkRobotSharedProjectiles = [EnemyProjectileFrameId.WorkRobotGrappleShot];
-    private static readonly RoomEffectActorKind[] WorkRobotSharedEffectActors = [RoomEffectActorKind.GatewayTeleporter];
+    private static readonly RoomEffectActorKind[] WorkRobotSharedEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] YappingMawSharedProjectiles = [EnemyProjectileFrameId.YappingMawsHuhLaser];
-    private static readonly RoomEffectActorKind[] YappingMawSharedEffectActors = [RoomEffectActorKind.VertSwingingPlatform];
+    private static readonly RoomEffectActorKind[] YappingMawSharedEffectActors = [RoomEffectActorKind.YappingMawBaseFacingDown, RoomEffectActorKind.YappingMawBaseFacingUp];
 
     private static readonly EnemyProjectileFrameId[] YardEnemySharedProjectiles = [EnemyProjectileFrameId.RainbowBeam];
-    private static readonly RoomEffectActorKind[] YardEnemySharedEffectActors = [RoomEffectActorKind.FallingCorpseCeres];
+    private static readonly RoomEffectActorKind[] YardEnemySharedEffectActors = [];
 
     /// <summary>
     /// Superset of MotherBrainBodySharedProjectiles with MotherBrainMouthLaser added, paired with
     /// the same single effect actor.
     /// </summary>
     private static readonly EnemyProjectileFrameId[] MotherBrainTankGlassSheetProjectiles = [EnemyProjectileFrameId.MotherBrainBodyCloud, EnemyProjectileFrameId.MotherBrainBodyPulse, EnemyProjectileFrameId.MotherBrainMouthLaser];
-    private static readonly RoomEffectActorKind[] MotherBrainTankGlassSheetEffectActors = [RoomEffectActorKind.MotherBrainSeparate];
+    private static readonly RoomEffectActorKind[] MotherBrainTankGlassSheetEffectActors = [];
 
     /// <summary>
     /// Several Common entries below reuse the same projectile frame. That is allowed because Common
     /// is a list with no key, so repeats are neither merged nor rejected.
     /// </summary>
     private static readonly EnemyProjectileFrameId[] CommonCeresFallingDebrisMainProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] CommonCeresFallingDebrisMainEffectActors = [RoomEffectActorKind.FallingGroundedStalactite];
+    private static readonly RoomEffectActorKind[] CommonCeresFallingDebrisMainEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] CommonDownwardGateBehaviorProjectiles = [EnemyProjectileFrameId.CloseBlueGateEvent];
-    private static readonly RoomEffectActorKind[] CommonDownwardGateBehaviorEffectActors = [RoomEffectActorKind.DownwardGateBehaviour];
+    private static readonly RoomEffectActorKind[] CommonDownwardGateBehaviorEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] CommonEnemyDeathsAndDropsProjectiles = [EnemyProjectileFrameId.DropItemYellow];
-    private static readonly RoomEffectActorKind[] CommonEnemyDeathsAndDropsEffectActors = [RoomEffectActorKind.SpawnYellowOrRedDropBehaviour];
+    private static readonly RoomEffectActorKind[] CommonEnemyDeathsAndDropsEffectActors = [RoomEffectActorKind.BigExplosion];
 
     private static readonly EnemyProjectileFrameId[] CommonEnemyProjectileEngineCreateBombDudShotProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineCreateBombDudShotEffectActors = [RoomEffectActorKind.ProjectileExplosionOrCollision];
+    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineCreateBombDudShotEffectActors = [RoomEffectActorKind.DudShot];
 
     private static readonly EnemyProjectileFrameId[] CommonEnemyProjectileEngineCreateEnemyProjectileDudShotProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineCreateEnemyProjectileDudShotEffectActors = [RoomEffectActorKind.TubeBehindPlasma];
+    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineCreateEnemyProjectileDudShotEffectActors = [RoomEffectActorKind.DudShot];
 
     private static readonly EnemyProjectileFrameId[] CommonEnemyProjectileEngineSpawnDustOrExplosionProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineSpawnDustOrExplosionEffectActors = [RoomEffectActorKind.EnemyDeathExplosion];
+    private static readonly RoomEffectActorKind[] CommonEnemyProjectileEngineSpawnDustOrExplosionEffectActors = [RoomEffectActorKind.SmallExplosion, RoomEffectActorKind.BigExplosion];
 
     private static readonly EnemyProjectileFrameId[] CommonEscapeExplosionsBehaviorProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] CommonEscapeExplosionsBehaviorEffectActors = [RoomEffectActorKind.MotherBrainsRoomExplosionsEscapeSequence];
+    private static readonly RoomEffectActorKind[] CommonEscapeExplosionsBehaviorEffectActors = [RoomEffectActorKind.SmallExplosion, RoomEffectActorKind.Smoke, RoomEffectActorKind.SmokePuff, RoomEffectActorKind.ShortBigDustCloud, RoomEffectActorKind.BigDustCloud];
 
     private static readonly EnemyProjectileFrameId[] CommonEyeDoorBehaviorProjectiles = [EnemyProjectileFrameId.RegularOpeningTransitionGreenDoor];
-    private static readonly RoomEffectActorKind[] CommonEyeDoorBehaviorEffectActors = [RoomEffectActorKind.CrateriaBombEyeDoorBehaviour];
+    private static readonly RoomEffectActorKind[] CommonEyeDoorBehaviorEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] CommonOldTourianEscapeShaftWallBehaviorProjectiles = [EnemyProjectileFrameId.Leg];
-    private static readonly RoomEffectActorKind[] CommonOldTourianEscapeShaftWallBehaviorEffectActors = [RoomEffectActorKind.OldTourianEscapeShaftWall];
+    private static readonly RoomEffectActorKind[] CommonOldTourianEscapeShaftWallBehaviorEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] CommonRidleyProjectilesProjectiles = [EnemyProjectileFrameId.RidleyFireball];
-    private static readonly RoomEffectActorKind[] CommonRidleyProjectilesEffectActors = [RoomEffectActorKind.StackTilesVertBrokenAchemeskerCeiling];
+    private static readonly RoomEffectActorKind[] CommonRidleyProjectilesEffectActors = [];
 
     private static readonly EnemyProjectileFrameId[] CommonSaveStationElectricityProjectiles = [EnemyProjectileFrameId.SaveStationElectricityEffect];
-    private static readonly RoomEffectActorKind[] CommonSaveStationElectricityEffectActors = [RoomEffectActorKind.BrinStalactite];
+    private static readonly RoomEffectActorKind[] CommonSaveStationElectricityEffectActors = [];
 
     /// <summary>
     /// Per-enemy table. The indexer-style initializer assigns through the indexer, so a repeated

@@ -167,82 +167,91 @@ internal static partial class EnemyExtendedFrameDefinitions
 internal static partial class EnemyExtendedFrameDocumentOrder
 {
     /// <summary>Gets the walking pirate frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> WalkingPirate { get; }
+    internal static ImmutableArray<EnemyFrameId> WalkingPirate { get; } = Run(EnemyFrameId.WalkingPirateFlinchLeft, EnemyFrameId.WalkingPirateLookingAwayFacingRight);
 
     /// <summary>Gets the wall pirate frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> WallPirate { get; }
+    internal static ImmutableArray<EnemyFrameId> WallPirate { get; } = Run(EnemyFrameId.WallPirateOnRightWallClawsTogether, EnemyFrameId.WallPirateOnRightWallLegsStretched);
 
     /// <summary>Gets the ninja pirate frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> NinjaPirate { get; }
+    internal static ImmutableArray<EnemyFrameId> NinjaPirate { get; } = Run(EnemyFrameId.NinjaPirateCrouchFacingLeft, EnemyFrameId.NinjaPirateKickExtendedFacingRight);
 
     /// <summary>Gets the Ridley body frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> RidleyBody { get; }
+    internal static ImmutableArray<EnemyFrameId> RidleyBody { get; } = Run(EnemyFrameId.RidleyBodyLeft, EnemyFrameId.RidleyBodyForward);
 
     /// <summary>Gets the Draygon sprite frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> DraygonSprites { get; }
+    internal static ImmutableArray<EnemyFrameId> DraygonSprites { get; } = Run(EnemyFrameId.DraygonArmsFacingLeftForward, EnemyFrameId.DraygonTailFacingRightWhipRecoiling);
 
     /// <summary>Gets the Spore Spawn frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> SporeSpawn { get; }
+    internal static ImmutableArray<EnemyFrameId> SporeSpawn { get; } = Run(EnemyFrameId.SporeSpawnHusk, EnemyFrameId.SporeSpawnOpenCoreBright);
 
     /// <summary>Gets the Ceres steam frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> CeresSteam { get; }
+    internal static ImmutableArray<EnemyFrameId> CeresSteam { get; } = Run(EnemyFrameId.CeresSteamUp, EnemyFrameId.CeresSteamRightPlumeFading);
 
     /// <summary>Gets the Oum frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> Oum { get; }
+    internal static ImmutableArray<EnemyFrameId> Oum { get; } = Run(EnemyFrameId.OumFacingLeftTurned0, EnemyFrameId.OumFacingRightTurned315);
 
     /// <summary>Gets the Crocomire tongue frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> CrocomireTongue { get; }
+    internal static ImmutableArray<EnemyFrameId> CrocomireTongue { get; } = Run(EnemyFrameId.CrocomireTongueCurlingDown, EnemyFrameId.CrocomireArmAloneLowering).Add(EnemyFrameId.CrocomireArmAloneReturning);
 
     /// <summary>Gets the Crocomire body frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> CrocomireBody { get; }
+    internal static ImmutableArray<EnemyFrameId> CrocomireBody { get; } = Run(EnemyFrameId.CrocomireBodyNearFootForwardArmBent, EnemyFrameId.CrocomireBodyLungingArmReturning).AddRange(Run(EnemyFrameId.CrocomireBodyMeltingFleshTopRow, EnemyFrameId.CrocomireBodyMeltingBareSkullTopFourRows));
 
     /// <summary>Gets the dormant Bomb Torizo frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> BombTorizoDormant { get; }
+    internal static ImmutableArray<EnemyFrameId> BombTorizoDormant { get; } = Run(EnemyFrameId.BombTorizoDormant, EnemyFrameId.BombTorizoDormant);
 
     /// <summary>Gets the Torizo frames facing left while standing up.</summary>
-    internal static ImmutableArray<EnemyFrameId> TorizoFacingLeftStandingUpThird { get; }
+    internal static ImmutableArray<EnemyFrameId> TorizoFacingLeftStandingUpThird { get; } = Run(EnemyFrameId.TorizoFacingLeftHalfRisen, EnemyFrameId.TorizoFacingLeftHalfRisen);
 
     /// <summary>Gets the Kraid arm frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> KraidArm { get; }
+    internal static ImmutableArray<EnemyFrameId> KraidArm { get; } = Run(EnemyFrameId.KraidArmRaisedClawClosed, EnemyFrameId.KraidArmOutstretched);
 
     /// <summary>Gets the Golden Torizo awakening, walking and turning frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> GoldenTorizoAwakeningWalkingAndTurning { get; }
+    internal static ImmutableArray<EnemyFrameId> GoldenTorizoAwakeningWalkingAndTurning { get; } = Run(EnemyFrameId.TorizoFacingLeftCrouched, EnemyFrameId.TorizoFacingRightWalkingRightLegPlanted);
 
     /// <summary>Gets the Torizo jump-back frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> TorizoJumpBack { get; }
+    internal static ImmutableArray<EnemyFrameId> TorizoJumpBack { get; } = Run(EnemyFrameId.TorizoFacingRightJumpCrouch, EnemyFrameId.TorizoFacingRightLeaping);
 
     /// <summary>Gets the Golden Torizo rightward orb and sonic frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> GoldenTorizoRightOrbAndSonic { get; }
+    internal static ImmutableArray<EnemyFrameId> GoldenTorizoRightOrbAndSonic { get; } = Run(EnemyFrameId.TorizoFacingRightRightFootForwardSpewingHeadLowered, EnemyFrameId.TorizoFacingRightRightFootForwardFarArmOverhead);
 
     /// <summary>Gets the Torizo frames facing left while springing.</summary>
-    internal static ImmutableArray<EnemyFrameId> TorizoFacingLeftSpringing { get; }
+    internal static ImmutableArray<EnemyFrameId> TorizoFacingLeftSpringing { get; } = Run(EnemyFrameId.TorizoFacingLeftSpringing, EnemyFrameId.TorizoFacingLeftSpringing);
 
     /// <summary>Gets the Golden Torizo left foot orb frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> GoldenTorizoLeftFootOrb { get; }
+    internal static ImmutableArray<EnemyFrameId> GoldenTorizoLeftFootOrb { get; } = Run(EnemyFrameId.TorizoFacingRightLeftFootForwardSpewingHeadRaised, EnemyFrameId.TorizoFacingRightLeftFootForwardSpewingArmDrawnBack);
 
     /// <summary>Gets the leftward Torizo jump-back frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> TorizoJumpBackLeft { get; }
+    internal static ImmutableArray<EnemyFrameId> TorizoJumpBackLeft { get; } = Run(EnemyFrameId.TorizoFacingLeftJumpCrouch, EnemyFrameId.TorizoFacingLeftLeaping);
 
     /// <summary>Gets the Golden Torizo leftward orb frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> GoldenTorizoLeftOrb { get; }
+    internal static ImmutableArray<EnemyFrameId> GoldenTorizoLeftOrb { get; } = Run(EnemyFrameId.TorizoFacingLeftRightFootForwardSpewingHeadLowered, EnemyFrameId.TorizoFacingLeftLeftFootForwardSpewingArmDrawnBack);
 
     /// <summary>Gets the Torizo combat frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> TorizoCombat { get; }
+    internal static ImmutableArray<EnemyFrameId> TorizoCombat { get; } = Run(EnemyFrameId.TorizoFacingLeftRightFootForwardNearArmDown, EnemyFrameId.TorizoFacingRightUprightWideStance);
 
     /// <summary>Gets the Mother Brain body frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> MotherBrainBody { get; }
+    internal static ImmutableArray<EnemyFrameId> MotherBrainBody { get; } = Run(EnemyFrameId.MotherBrainBodyStanding, EnemyFrameId.MotherBrainBodyArmReturning);
 
     /// <summary>Gets the Phantoon frames staged on BG2.</summary>
-    internal static ImmutableArray<EnemyFrameId> PhantoonBg2 { get; }
+    internal static ImmutableArray<EnemyFrameId> PhantoonBg2 { get; } = Run(EnemyFrameId.PhantoonBody, EnemyFrameId.PhantoonMouthNarrow);
 
     /// <summary>Gets the Draygon frames staged on BG2.</summary>
-    internal static ImmutableArray<EnemyFrameId> DraygonBg2 { get; }
+    internal static ImmutableArray<EnemyFrameId> DraygonBg2 { get; } = Run(EnemyFrameId.DraygonLimpArmFacingLeftClawRaised, EnemyFrameId.DraygonEyeFacingRightClosing);
 
     /// <summary>Gets the Crocomire skeleton frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> CrocomireSkeleton { get; }
+    internal static ImmutableArray<EnemyFrameId> CrocomireSkeleton { get; } = Run(EnemyFrameId.CrocomireBodySkeletonToppling, EnemyFrameId.CrocomireBubblesAdrift);
 
     /// <summary>Gets the Kraid foot frames.</summary>
-    internal static ImmutableArray<EnemyFrameId> KraidFoot { get; }
+    internal static ImmutableArray<EnemyFrameId> KraidFoot { get; } = Run(EnemyFrameId.KraidFootPlanted, EnemyFrameId.KraidFootReaching);
+
+    /// <summary>
+    /// The frames from <paramref name="first"/> to <paramref name="last"/> in the order
+    /// <see cref="EnemyFrameId"/> declares them: the extended frames stand there in document
+    /// order, WalkingPirateFlinchLeft to KraidFootReaching, 537 in all, but for Crocomire's
+    /// lone arm returning, which the tongue run carries.
+    /// </summary>
+    private static ImmutableArray<EnemyFrameId> Run(EnemyFrameId first, EnemyFrameId last) =>
+        [.. Enumerable.Range((int)first, (int)last - (int)first + 1).Select(static value => (EnemyFrameId)value)];
 
     /// <summary>
     /// Registers the enum before the ImmutableArray shape that every document-order property uses.

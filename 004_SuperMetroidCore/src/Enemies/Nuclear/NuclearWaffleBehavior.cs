@@ -308,8 +308,8 @@ internal sealed partial class NuclearWaffleBehavior : IEnemySpecies, IEnemySpawn
         _effectActors.SpawnRoomEffectActor(
             position,
             orientation.Turn == RotationDirection.Counterclockwise
-                ? RoomEffectActorKind.NuclearWaffleCounterclockwiseTurn
-                : RoomEffectActorKind.NuclearWaffleClockwiseTurn,
+                ? RoomEffectActorKind.NuclearWaffleLeftExplosion
+                : RoomEffectActorKind.NuclearWaffleRightExplosion,
             graphics);
         // The sound plays for every orientation change except reaching the falling threshold.
         if (orientation.State != NuclearWaffleTurnState.PastFallingThreshold)

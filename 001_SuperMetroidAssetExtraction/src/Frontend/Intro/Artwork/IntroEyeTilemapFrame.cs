@@ -1,4 +1,11 @@
+using SuperMetroid.AssetExtraction.Rooms;
+using SuperMetroid.Core;
+
 namespace SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
 
-/// <summary>Named by the state-graph registration lists only; the state-graph generator supplies its members.</summary>
-public sealed partial class IntroEyeTilemapFrame;
+/// <summary>One eye frame's drawing, named by the eye's stable ID.</summary>
+public sealed partial record IntroEyeTilemapFrame : IStateGraphNode
+{
+    public required string Id { get; init; }
+    public required RoomBackgroundTilemapCell[] Cells { get; init; }
+}

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies;
 /// Every build from this spawn joins the one encounter fixed at construction. The spawn therefore
 /// offers no respawn build.
 /// </summary>
-internal sealed class JoiningEnemySpawn<TEncounter, TSettings> : EnemySpawn, IEnemyBuild
+internal sealed partial class JoiningEnemySpawn<TEncounter, TSettings> : EnemySpawn, IEnemyBuild
     where TEncounter : class
     where TSettings : EnemySpawnSettings
 {

@@ -4,7 +4,7 @@ namespace SuperMetroid.Core.Enemies;
 /// This spawn has no build until its room's population loads. Loaded then pairs it with that load's
 /// surroundings.
 /// </summary>
-internal sealed class LoadedEnemySpawn<TSettings> : PopulationEnemySpawn
+internal sealed partial class LoadedEnemySpawn<TSettings> : PopulationEnemySpawn
     where TSettings : EnemySpawnSettings
 {
     private readonly TSettings _settings;

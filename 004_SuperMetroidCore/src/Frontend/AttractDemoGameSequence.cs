@@ -38,7 +38,7 @@ internal interface IStepPhase : IGamePhase
 }
 
 /// <summary>Black while the native attract scene is built on the room thread.</summary>
-internal sealed class AwaitingScene : AttractDemoGameSequence, IStepPhase, IFrontendPhase
+internal sealed partial class AwaitingScene : AttractDemoGameSequence, IStepPhase, IFrontendPhase
 {
 	private readonly FrontendSession session;
 	private AttractDemoScene scene;
@@ -63,7 +63,7 @@ internal sealed class AwaitingScene : AttractDemoGameSequence, IStepPhase, IFron
 }
 
 /// <summary>The native hold before the loaded film starts, with controls reserved.</summary>
-internal sealed class LoadingScene : AttractDemoGameSequence, IStepPhase, IRuntimePhase
+internal sealed partial class LoadingScene : AttractDemoGameSequence, IStepPhase, IRuntimePhase
 {
 	private readonly FrontendSession session;
 	private UpdateCountdown waits;
@@ -89,7 +89,7 @@ internal sealed class LoadingScene : AttractDemoGameSequence, IStepPhase, IRunti
 }
 
 /// <summary>First attract frame with controls still reserved before start publication.</summary>
-internal sealed class Starting : AttractDemoGameSequence, IStepPhase, IGameplayPhase
+internal sealed partial class Starting : AttractDemoGameSequence, IStepPhase, IGameplayPhase
 {
 	private int duration;
 	private readonly FrontendSession session;
@@ -139,7 +139,7 @@ internal sealed partial class Playing : AttractDemoGameSequence, IStepPhase, IGa
 }
 
 /// <summary>The brief hold at the end of a completed film, before the title takes over.</summary>
-internal sealed class Holding : AttractDemoGameSequence, IStepPhase, IGameplayPhase
+internal sealed partial class Holding : AttractDemoGameSequence, IStepPhase, IGameplayPhase
 {
 	private UpdateCountdown hold;
 	private readonly FrontendSession session;
@@ -168,7 +168,7 @@ internal sealed class Holding : AttractDemoGameSequence, IStepPhase, IGameplayPh
 }
 
 /// <summary>Black between the native attract scene and its follow-up.</summary>
-internal sealed class Unloading : AttractDemoGameSequence, IStepPhase, IFrontendPhase
+internal sealed partial class Unloading : AttractDemoGameSequence, IStepPhase, IFrontendPhase
 {
 	private AttractPlaybackEnd end;
 	private readonly FrontendSession session;
@@ -190,7 +190,7 @@ internal sealed class Unloading : AttractDemoGameSequence, IStepPhase, IFrontend
 }
 
 /// <summary>Entering the next scene or the title.</summary>
-internal sealed class Routing : AttractDemoGameSequence, IStepPhase, IFrontendPhase
+internal sealed partial class Routing : AttractDemoGameSequence, IStepPhase, IFrontendPhase
 {
 	private AttractDemoRoute route;
 	private readonly FrontendSession session;

@@ -53,9 +53,9 @@ internal abstract partial record AttractDemoRoute : IStateGraphNode
     private AttractDemoRoute() { }
 
     /// <summary>The cycle carries on with the next scene already built.</summary>
-    internal sealed record NextScene(AttractDemoScene Scene) : AttractDemoRoute;
+    internal sealed partial record NextScene(AttractDemoScene Scene) : AttractDemoRoute;
     /// <summary>Back to the start of the cycle — and from there, the title.</summary>
-    internal sealed record TitleFromBeginning : AttractDemoRoute;
+    internal sealed partial record TitleFromBeginning : AttractDemoRoute;
     /// <summary>She canceled the demo, so we are still at the title screen.</summary>
-    internal sealed record TitleAtItsScreen : AttractDemoRoute;
+    internal sealed partial record TitleAtItsScreen : AttractDemoRoute;
 }

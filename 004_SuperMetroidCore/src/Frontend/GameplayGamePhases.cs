@@ -172,7 +172,7 @@ internal sealed partial class GameplayGamePhases(FrontendSession session) : ISta
 internal abstract partial record GameplayOptionsChoice : IStateGraphNode {
     internal abstract SelectedGameplayOptions StartingOptions { get; }
 
-    private sealed record UnchosenGameplayOptions : GameplayOptionsChoice {
+    private sealed partial record UnchosenGameplayOptions : GameplayOptionsChoice {
         internal override SelectedGameplayOptions StartingOptions =>
             SelectedGameplayOptions.Default;
     }

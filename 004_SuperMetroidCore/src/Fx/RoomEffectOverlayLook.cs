@@ -45,7 +45,7 @@ public abstract partial record RoomEffectOverlayLook : IStateGraphNode
     private static ShowsAtmosphere Atmosphere(RoomEffectBlend blend) => new(blend);
 
     /// <summary>The liquid-on-the-overlay look: the pooled colours rewrite the overlay as liquid reads.</summary>
-    private sealed record ShowsLiquid : RoomEffectOverlayLook
+    private sealed partial record ShowsLiquid : RoomEffectOverlayLook
     {
         internal ShowsLiquid(RoomEffectBlend blend) : base(blend)
         {
@@ -57,7 +57,7 @@ public abstract partial record RoomEffectOverlayLook : IStateGraphNode
     }
 
     /// <summary>The atmosphere-on-the-overlay look: it carries no liquid and re-shades what the overlay holds rather than replacing it.</summary>
-    private sealed record ShowsAtmosphere : RoomEffectOverlayLook
+    private sealed partial record ShowsAtmosphere : RoomEffectOverlayLook
     {
         internal ShowsAtmosphere(RoomEffectBlend blend) : base(blend)
         {

@@ -8,7 +8,7 @@ internal abstract partial class DoorTransitionStage
     {
     }
 
-    internal sealed class DoorEntered : DoorTransitionStage
+    internal sealed partial class DoorEntered : DoorTransitionStage
     {
         public DoorEntered(DoorDefinition door, DoorTransitionStage resting)
         {

@@ -149,19 +149,19 @@ public sealed partial class SamusCeresRidleyEjectionState : IStateGraphNode
     private abstract partial record ShoveStage : IStateGraphNode
     {
         /// <summary>No shove behavior is currently active.</summary>
-        internal sealed record Idle : ShoveStage
+        internal sealed partial record Idle : ShoveStage
         {
             internal static Idle Instance { get; } = new();
         }
 
         /// <summary>Waiting for the one-time ejection pose change.</summary>
-        internal sealed record Starting : ShoveStage
+        internal sealed partial record Starting : ShoveStage
         {
             internal static Starting Instance { get; } = new();
         }
 
         /// <summary>Active shove moving Samus toward one side.</summary>
         /// <param name="Toward">Side of the screen Samus is pushed toward.</param>
-        internal sealed record Pushing(HorizontalDirection Toward) : ShoveStage;
+        internal sealed partial record Pushing(HorizontalDirection Toward) : ShoveStage;
     }
 }

@@ -151,7 +151,7 @@ namespace SuperMetroid.Core.Areas.Tourian
         internal void Leave(TourianEntranceStatueEntity occupant)
             => _occupants.Remove(Ensure.NotNull(occupant, nameof(occupant)));
 
-        internal sealed class DecorationBehavior(
+        internal sealed partial class DecorationBehavior(
             TourianStatueAnimation statue, ITourianStatueRoom statueRoom)
             : TourianStatueProjectileBehavior<TourianStatueDecorationMotion>(
                 TourianStatueDecorationMotion.Settled)

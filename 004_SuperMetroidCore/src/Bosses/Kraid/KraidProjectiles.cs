@@ -345,7 +345,7 @@ internal sealed partial class KraidProjectiles(
         }
     }
 
-internal sealed class RockBehavior(KraidRockSegment? shot) : EnemyProjectileMotionBehavior<KraidRockMotion>,
+internal sealed partial class RockBehavior(KraidRockSegment? shot) : EnemyProjectileMotionBehavior<KraidRockMotion>,
     IEnemyProjectileCues<KraidRockCue>
 {
     private readonly KraidRockSegment? shot = shot;

@@ -86,7 +86,7 @@ internal sealed partial class MotherBrainProjectiles : IStateGraphNode
     /// <summary>
     /// Both a shot and a touch end the bullet with the same impact pose.
     /// </summary>
-    internal sealed class TurretBulletBehavior()
+    internal sealed partial class TurretBulletBehavior()
         : EnemyProjectileMotionBehavior<SingleMotion>(SingleMotion.Moving), IEnemyProjectileCues<MotherBrainTurretCue>
     {
         internal override EnemyProjectileAnimation? ShotAnimation()

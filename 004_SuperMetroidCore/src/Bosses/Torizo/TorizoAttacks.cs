@@ -518,7 +518,7 @@ internal sealed partial class TorizoAttacks
     /// One behavior serves several projectile kinds. The shot segment, if given, replaces the base
     /// shot animation. The state tables belong to this instance alone.
     /// </summary>
-    internal sealed class TorizoProjectileBehavior(EnemyRoomBinding room, EnemyProjectileEngine projectiles,
+    internal sealed partial class TorizoProjectileBehavior(EnemyRoomBinding room, EnemyProjectileEngine projectiles,
         EnemyAudioQueue audio, EnemyDeathsAndDrops deathsAndDrops, TorizoProjectileSegment? shot)
         : EnemyProjectileMotionBehavior<TorizoProjectileMotion>(StartingMotions),
           IEnemyProjectileBranchingCues<TorizoProjectileSegment, TorizoProjectileCue>

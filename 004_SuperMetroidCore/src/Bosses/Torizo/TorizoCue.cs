@@ -8,13 +8,13 @@ namespace SuperMetroid.Core.Bosses.Torizo;
 /// </summary>
 internal abstract partial record TorizoCue : IStateGraphNode
 {
-    internal sealed record Branch(TorizoBranchKind Kind) : TorizoCue
+    internal sealed partial record Branch(TorizoBranchKind Kind) : TorizoCue
     {
         internal override TResult Match<TContext, TResult>(TorizoCueCases<TContext, TResult> cases, TContext context)
             => Ensure.NotNull(cases, nameof(cases)).Branch(this, context);
     }
 
-    internal sealed record Interrupt(
+    internal sealed partial record Interrupt(
         TorizoInterruptKind Kind,
         TorizoAnimation Animation) : TorizoCue
     {
@@ -26,7 +26,7 @@ internal abstract partial record TorizoCue : IStateGraphNode
     /// Target and Alternate are both carried so the handler can choose between them when the cue is
     /// reached.
     /// </summary>
-    internal sealed record Choice(
+    internal sealed partial record Choice(
         TorizoChoiceKind Kind,
         TorizoAnimation Target,
         TorizoAnimation Alternate) : TorizoCue
@@ -35,13 +35,13 @@ internal abstract partial record TorizoCue : IStateGraphNode
             => Ensure.NotNull(cases, nameof(cases)).Choice(this, context);
     }
 
-    internal sealed record LandIn(TorizoAnimation Landing) : TorizoCue
+    internal sealed partial record LandIn(TorizoAnimation Landing) : TorizoCue
     {
         internal override TResult Match<TContext, TResult>(TorizoCueCases<TContext, TResult> cases, TContext context)
             => Ensure.NotNull(cases, nameof(cases)).LandIn(this, context);
     }
 
-    internal sealed record WalkOn(TorizoAnimation Walking) : TorizoCue
+    internal sealed partial record WalkOn(TorizoAnimation Walking) : TorizoCue
     {
         internal override TResult Match<TContext, TResult>(TorizoCueCases<TContext, TResult> cases, TContext context)
             => Ensure.NotNull(cases, nameof(cases)).WalkOn(this, context);
@@ -51,7 +51,7 @@ internal abstract partial record TorizoCue : IStateGraphNode
     /// Both animations are carried because the cue does not know which way the boss faces. The
     /// handler picks one at dispatch time.
     /// </summary>
-    internal sealed record Turn(
+    internal sealed partial record Turn(
         TorizoAnimation WhenFacingRight,
         TorizoAnimation WhenFacingLeft) : TorizoCue
     {
@@ -59,43 +59,43 @@ internal abstract partial record TorizoCue : IStateGraphNode
             => Ensure.NotNull(cases, nameof(cases)).Turn(this, context);
     }
 
-    internal sealed record Posture(TorizoPostureKind Kind, Offset16<RoomPixels> Displacement) : TorizoCue
+    internal sealed partial record Posture(TorizoPostureKind Kind, Offset16<RoomPixels> Displacement) : TorizoCue
     {
         internal override TResult Match<TContext, TResult>(TorizoCueCases<TContext, TResult> cases, TContext context)
             => Ensure.NotNull(cases, nameof(cases)).Posture(this, context);
     }
 
-    internal sealed record Walk(TorizoWalker Walker, int Velocity) : TorizoCue
+    internal sealed partial record Walk(TorizoWalker Walker, int Velocity) : TorizoCue
     {
         internal override TResult Match<TContext, TResult>(TorizoCueCases<TContext, TResult> cases, TContext context)
             => Ensure.NotNull(cases, nameof(cases)).Walk(this, context);
     }
 
-    internal sealed record Swipe(Offset16<RoomPixels> Hand) : TorizoCue
+    internal sealed partial record Swipe(Offset16<RoomPixels> Hand) : TorizoCue
     {
         internal override TResult Match<TContext, TResult>(TorizoCueCases<TContext, TResult> cases, TContext context)
             => Ensure.NotNull(cases, nameof(cases)).Swipe(this, context);
     }
 
-    internal sealed record LowHealthExplosions(BombTorizoExplosionSite Site) : TorizoCue
+    internal sealed partial record LowHealthExplosions(BombTorizoExplosionSite Site) : TorizoCue
     {
         internal override TResult Match<TContext, TResult>(TorizoCueCases<TContext, TResult> cases, TContext context)
             => Ensure.NotNull(cases, nameof(cases)).LowHealthExplosions(this, context);
     }
 
-    internal sealed record SetPhase(TorizoPhase Phase) : TorizoCue
+    internal sealed partial record SetPhase(TorizoPhase Phase) : TorizoCue
     {
         internal override TResult Match<TContext, TResult>(TorizoCueCases<TContext, TResult> cases, TContext context)
             => Ensure.NotNull(cases, nameof(cases)).SetPhase(this, context);
     }
 
-    internal sealed record ShowArtwork(TorizoArtworkLook Look) : TorizoCue
+    internal sealed partial record ShowArtwork(TorizoArtworkLook Look) : TorizoCue
     {
         internal override TResult Match<TContext, TResult>(TorizoCueCases<TContext, TResult> cases, TContext context)
             => Ensure.NotNull(cases, nameof(cases)).ShowArtwork(this, context);
     }
 
-    internal sealed record Stepped(HorizontalDirection Direction, HorizontalDirection Foot) : TorizoCue
+    internal sealed partial record Stepped(HorizontalDirection Direction, HorizontalDirection Foot) : TorizoCue
     {
         internal override TResult Match<TContext, TResult>(TorizoCueCases<TContext, TResult> cases, TContext context)
             => Ensure.NotNull(cases, nameof(cases)).Stepped(this, context);

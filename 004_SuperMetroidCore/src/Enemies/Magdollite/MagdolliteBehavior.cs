@@ -563,7 +563,7 @@ internal sealed partial class MagdolliteBehavior(EnemyRoomBinding room, SuperMet
     /// </summary>
     internal LavaBehavior Lava => field ??= new(_deathsAndDrops);
 
-    internal sealed class LavaBehavior(EnemyDeathsAndDrops deathsAndDrops) : SuperMetroid.Core.Enemies.Projectiles.SingleMotionProjectileBehavior(FlyLava), SuperMetroid.Core.Enemies.Projectiles.IEnemyProjectileCues<MagdolliteLavaCue> {
+    internal sealed partial class LavaBehavior(EnemyDeathsAndDrops deathsAndDrops) : SuperMetroid.Core.Enemies.Projectiles.SingleMotionProjectileBehavior(FlyLava), SuperMetroid.Core.Enemies.Projectiles.IEnemyProjectileCues<MagdolliteLavaCue> {
         private EnemyDeathsAndDrops deathsAndDrops = deathsAndDrops;
 
         private static void FlyLava(SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileMotionContext context) => FlyMagdolliteLava(context.Projectile, context.Camera);

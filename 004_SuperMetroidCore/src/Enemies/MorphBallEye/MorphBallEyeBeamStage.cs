@@ -19,28 +19,28 @@ internal abstract partial class MorphBallEyeBeamStage : IStateGraphNode
     internal abstract MorphBallEyeBeamPhase Phase { get; }
     internal abstract void Step(MorphBallEyeBehavior species, MorphBallEyeBeamCast cast);
 
-    private sealed class Requested : MorphBallEyeBeamStage
+    private sealed partial class Requested : MorphBallEyeBeamStage
     {
         internal override MorphBallEyeBeamPhase Phase => MorphBallEyeBeamPhase.PendingInitialization;
         internal override void Step(MorphBallEyeBehavior species, MorphBallEyeBeamCast cast) =>
             species.StartMorphBallEyeBeam(cast);
     }
 
-    private sealed class Widen : MorphBallEyeBeamStage
+    private sealed partial class Widen : MorphBallEyeBeamStage
     {
         internal override MorphBallEyeBeamPhase Phase => MorphBallEyeBeamPhase.Widening;
         internal override void Step(MorphBallEyeBehavior species, MorphBallEyeBeamCast cast) =>
             species.WidenMorphBallEyeBeam(cast);
     }
 
-    private sealed class Spread : MorphBallEyeBeamStage
+    private sealed partial class Spread : MorphBallEyeBeamStage
     {
         internal override MorphBallEyeBeamPhase Phase => MorphBallEyeBeamPhase.Full;
         internal override void Step(MorphBallEyeBehavior species, MorphBallEyeBeamCast cast) =>
             species.StepFullMorphBallEyeBeam(cast);
     }
 
-    private sealed class Fade : MorphBallEyeBeamStage
+    private sealed partial class Fade : MorphBallEyeBeamStage
     {
         internal override MorphBallEyeBeamPhase Phase => MorphBallEyeBeamPhase.Deactivating;
         /// <summary>

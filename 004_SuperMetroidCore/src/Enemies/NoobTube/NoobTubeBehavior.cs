@@ -187,7 +187,7 @@ internal sealed partial class NoobTubeBehavior(
             .WithWholeX(owner.Pieces.Of(projectile).X.Whole);
     }
 
-    internal sealed class NoobTubeProjectileBehavior(EnemyRoomBinding room)
+    internal sealed partial class NoobTubeProjectileBehavior(EnemyRoomBinding room)
         : EnemyProjectileMotionBehavior<NoobTubePieceMotion>
     {
         /// <summary>

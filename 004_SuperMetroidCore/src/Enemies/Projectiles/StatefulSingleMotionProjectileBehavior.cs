@@ -5,7 +5,7 @@ namespace SuperMetroid.Core.Enemies.Projectiles;
 /// <summary>
 /// Describes a single-motion projectile behavior with its own state enum type.
 /// </summary>
-internal sealed class StatefulSingleMotionProjectileBehavior<TState>(
+internal sealed partial class StatefulSingleMotionProjectileBehavior<TState>(
 	Action<EnemyProjectileMotionContext> move,
 	SingleMotion? initial = SingleMotion.Moving,
 	Func<EnemyProjectileAnimation>? shot = null) :

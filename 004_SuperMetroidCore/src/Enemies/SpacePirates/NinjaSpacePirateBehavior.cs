@@ -589,7 +589,7 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
         SamusState Samus,
         NinjaSpacePirateBehavior Owner);
 
-    internal sealed class ClawBehavior : EnemyProjectileMotionBehavior<SingleMotion>, IEnemyProjectileCues<SpacePirateProjectileCue>
+    internal sealed partial class ClawBehavior : EnemyProjectileMotionBehavior<SingleMotion>, IEnemyProjectileCues<SpacePirateProjectileCue>
     {
         internal EnemyProjectileStates<NinjaPirateClawState> Claws { get; } = new();
 

@@ -323,7 +323,7 @@ internal sealed partial class WalkingSpacePirateBehavior : IEnemySpecies, IEnemy
         SamusState Samus,
         WalkingSpacePirateBehavior Owner);
 
-    internal sealed class LaserBehavior : EnemyProjectileMotionBehavior<SingleMotion>, IEnemyProjectileCues<SpacePirateProjectileCue>
+    internal sealed partial class LaserBehavior : EnemyProjectileMotionBehavior<SingleMotion>, IEnemyProjectileCues<SpacePirateProjectileCue>
     {
         internal EnemyProjectileStates<PirateLaserState> Lasers { get; } = new();
         public LaserBehavior() : base() { }

@@ -287,7 +287,7 @@ internal sealed partial class IntroCeresFlightState : IStateGraphNode
         internal abstract void Step(IntroCeresFlightState flight);
     }
 
-    private sealed class InitialStage : FlightStage
+    private sealed partial class InitialStage : FlightStage
     {
         internal static InitialStage Instance { get; } = new();
 
@@ -304,7 +304,7 @@ internal sealed partial class IntroCeresFlightState : IStateGraphNode
         }
     }
 
-    private sealed class WaitingForMusicStage : FlightStage
+    private sealed partial class WaitingForMusicStage : FlightStage
     {
         internal static WaitingForMusicStage Instance { get; } = new();
 
@@ -322,7 +322,7 @@ internal sealed partial class IntroCeresFlightState : IStateGraphNode
         }
     }
 
-    private sealed class FlyingIntoCameraStage : FlightStage
+    private sealed partial class FlyingIntoCameraStage : FlightStage
     {
         internal static FlyingIntoCameraStage Instance { get; } = new();
 
@@ -341,7 +341,7 @@ internal sealed partial class IntroCeresFlightState : IStateGraphNode
         }
     }
 
-    private sealed class RearViewStage(WhiteWash flash) : FlightStage
+    private sealed partial class RearViewStage(WhiteWash flash) : FlightStage
     {
         internal WhiteWash Flash { get; } = flash;
 
@@ -350,7 +350,7 @@ internal sealed partial class IntroCeresFlightState : IStateGraphNode
         internal override void Step(IntroCeresFlightState flight) => flight.StepFlyingTowardCeres(Flash);
     }
 
-    private abstract class CaptionedStage : FlightStage
+    private abstract partial class CaptionedStage : FlightStage
     {
         protected CaptionedStage(
             AnimationPlayer<SpaceColonyCaptionText, SpaceColonyCaptionTyping, SpaceColonyCaptionCue> caption)
@@ -361,7 +361,7 @@ internal sealed partial class IntroCeresFlightState : IStateGraphNode
         internal AnimationPlayer<SpaceColonyCaptionText, SpaceColonyCaptionTyping, SpaceColonyCaptionCue> Caption { get; }
     }
 
-    private sealed class TitleStage(
+    private sealed partial class TitleStage(
         AnimationPlayer<SpaceColonyCaptionText, SpaceColonyCaptionTyping, SpaceColonyCaptionCue> caption)
         : CaptionedStage(caption)
     {
@@ -370,7 +370,7 @@ internal sealed partial class IntroCeresFlightState : IStateGraphNode
         internal override void Step(IntroCeresFlightState flight) => flight.StepSpaceColonyTitle(Caption);
     }
 
-    private sealed class FadeOutStage(
+    private sealed partial class FadeOutStage(
         AnimationPlayer<SpaceColonyCaptionText, SpaceColonyCaptionTyping, SpaceColonyCaptionCue> caption)
         : CaptionedStage(caption)
     {
@@ -379,7 +379,7 @@ internal sealed partial class IntroCeresFlightState : IStateGraphNode
         internal override void Step(IntroCeresFlightState flight) => flight.StepFadeOut(Caption);
     }
 
-    private sealed class StartGameStage(
+    private sealed partial class StartGameStage(
         AnimationPlayer<SpaceColonyCaptionText, SpaceColonyCaptionTyping, SpaceColonyCaptionCue> caption)
         : CaptionedStage(caption)
     {
@@ -392,7 +392,7 @@ internal sealed partial class IntroCeresFlightState : IStateGraphNode
         internal override void Step(IntroCeresFlightState flight) => flight.stage = new FinishedStage(Caption);
     }
 
-    private sealed class FinishedStage(
+    private sealed partial class FinishedStage(
         AnimationPlayer<SpaceColonyCaptionText, SpaceColonyCaptionTyping, SpaceColonyCaptionCue> caption)
         : CaptionedStage(caption)
     {

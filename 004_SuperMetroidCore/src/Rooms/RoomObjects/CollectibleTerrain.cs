@@ -16,7 +16,7 @@ internal abstract partial record CollectibleTerrain : IStateGraphNode
     /// </summary>
     private CollectibleTerrain() { }
 
-    private sealed record TankTerrain : CollectibleTerrain
+    private sealed partial record TankTerrain : CollectibleTerrain
     {
         internal override bool ShowsOwnPicture => false;
         /// <summary>
@@ -26,7 +26,7 @@ internal abstract partial record CollectibleTerrain : IStateGraphNode
             => CollectibleObjectDraws.TankFrame(kind, look);
     }
 
-    private sealed record OwnPictureTerrain(CollectibleBlockPairs.Pair Pair) : CollectibleTerrain
+    private sealed partial record OwnPictureTerrain(CollectibleBlockPairs.Pair Pair) : CollectibleTerrain
     {
         internal override bool ShowsOwnPicture => true;
         /// <summary>

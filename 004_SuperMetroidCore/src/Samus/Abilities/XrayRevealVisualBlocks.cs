@@ -97,25 +97,25 @@ public abstract partial record XrayRevealVisualBlocks : IStateGraphNode
         return new SquareOfFour(topLeft, topRight, bottomLeft, bottomRight);
     }
 
-    public sealed record OneBlock(RoomCellPicture Block) : XrayRevealVisualBlocks
+    public sealed partial record OneBlock(RoomCellPicture Block) : XrayRevealVisualBlocks
     {
         public override RoomCellPicture TopLeft => Block;
         public override IReadOnlyList<RoomCellPicture> InReadingOrder => [Block];
     }
 
-    public sealed record WidePair(RoomCellPicture Left, RoomCellPicture Right) : XrayRevealVisualBlocks
+    public sealed partial record WidePair(RoomCellPicture Left, RoomCellPicture Right) : XrayRevealVisualBlocks
     {
         public override RoomCellPicture TopLeft => Left;
         public override IReadOnlyList<RoomCellPicture> InReadingOrder => [Left, Right];
     }
 
-    public sealed record TallPair(RoomCellPicture Top, RoomCellPicture Bottom) : XrayRevealVisualBlocks
+    public sealed partial record TallPair(RoomCellPicture Top, RoomCellPicture Bottom) : XrayRevealVisualBlocks
     {
         public override RoomCellPicture TopLeft => Top;
         public override IReadOnlyList<RoomCellPicture> InReadingOrder => [Top, Bottom];
     }
 
-    public sealed record SquareOfFour(RoomCellPicture UpperLeft, RoomCellPicture UpperRight,
+    public sealed partial record SquareOfFour(RoomCellPicture UpperLeft, RoomCellPicture UpperRight,
         RoomCellPicture LowerLeft, RoomCellPicture LowerRight) : XrayRevealVisualBlocks
     {
         public override RoomCellPicture TopLeft => UpperLeft;

@@ -112,21 +112,21 @@ public sealed partial class SamusDeathSequenceState : IGameplayShadingSource
         internal abstract SamusDeathSequencePhase Phase { get; }
     }
 
-    private abstract class SteppingDeathStage : DeathStage
+    private abstract partial class SteppingDeathStage : DeathStage
     {
         internal abstract SamusDeathDraw Step(DeathUpdate update);
     }
 
     private readonly record struct DeathUpdate(SamusDeathSequenceState Sequence, SamusState Samus, SamusColours Colours, SamusDeathSteps Artwork);
 
-    private sealed class NotDyingStage : DeathStage
+    private sealed partial class NotDyingStage : DeathStage
     {
         internal override SamusDeathSequencePhase Phase { get; } = new SamusDeathSequencePhase.Inactive();
 
         internal static NotDyingStage Instance { get; } = new();
     }
 
-    private sealed class PreFlashStage : SteppingDeathStage
+    private sealed partial class PreFlashStage : SteppingDeathStage
     {
         internal override SamusDeathSequencePhase Phase { get; } = new SamusDeathSequencePhase.Begun.PreFlashing();
 
@@ -141,7 +141,7 @@ public sealed partial class SamusDeathSequenceState : IGameplayShadingSource
         }
     }
 
-    private sealed class FlashStage : SteppingDeathStage
+    private sealed partial class FlashStage : SteppingDeathStage
     {
         internal override SamusDeathSequencePhase Phase { get; } = new SamusDeathSequencePhase.Begun.Flashing();
 
@@ -175,7 +175,7 @@ public sealed partial class SamusDeathSequenceState : IGameplayShadingSource
         }
     }
 
-    private sealed class ExplosionStage(AnimationPlayer<SamusDeathExplosionSegment, SamusDeathExplosionFrame, NoAnimationCue> explosion) : SteppingDeathStage
+    private sealed partial class ExplosionStage(AnimationPlayer<SamusDeathExplosionSegment, SamusDeathExplosionFrame, NoAnimationCue> explosion) : SteppingDeathStage
     {
         internal AnimationPlayer<SamusDeathExplosionSegment, SamusDeathExplosionFrame, NoAnimationCue> Explosion { get; } = explosion;
 
@@ -193,7 +193,7 @@ public sealed partial class SamusDeathSequenceState : IGameplayShadingSource
         }
     }
 
-    private sealed class CompleteStage : DeathStage
+    private sealed partial class CompleteStage : DeathStage
     {
         internal override SamusDeathSequencePhase Phase { get; } = new SamusDeathSequencePhase.Begun.Complete();
 

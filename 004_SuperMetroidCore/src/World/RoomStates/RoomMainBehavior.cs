@@ -34,7 +34,7 @@ public abstract partial class RoomMainBehavior : IStateGraphNode
     public override string ToString() => Name;
 
     /// <summary>The room main of a plain room — nothing runs.</summary>
-    private sealed class NoRoomMain : RoomMainBehavior
+    private sealed partial class NoRoomMain : RoomMainBehavior
     {
         public NoRoomMain()
             : base("None") { }
@@ -125,7 +125,7 @@ public abstract partial class RoomMainBehavior : IStateGraphNode
     public static RoomMainBehavior DachoraShaftCamera { get; } = new DachoraShaftCameraRoomMain();
 
     /// <summary>A room main that installs the sky the room loader already built (<see cref="SkyDefinition"/> → <see cref="Rooms.Backgrounds.SkyBackground"/>) — exposing its lava level and its live fade weights — plus the explosion site it charges, if any.</summary>
-    private sealed class ScrollingSkyRoomMain : RoomMainBehavior
+    private sealed partial class ScrollingSkyRoomMain : RoomMainBehavior
     {
         private readonly SuperMetroid.Core.Rooms.Scrolling.ScrollingSky sky;
 
@@ -153,7 +153,7 @@ public abstract partial class RoomMainBehavior : IStateGraphNode
     }
 
     /// <summary>The plain door-disable escape room main, optionally sharing a random-explosion site and requesting diagonal shaking during the door timer.</summary>
-    private sealed class EscapeRoomMain : RoomMainBehavior
+    private sealed partial class EscapeRoomMain : RoomMainBehavior
     {
         /// <summary>
         /// Null when this main shares no random-explosion site.
@@ -186,7 +186,7 @@ public abstract partial class RoomMainBehavior : IStateGraphNode
     }
 
     /// <summary>The Maridia Elevatube's main — both sine-wave background platforms, and nothing else (<c>RoomMain_Maridia2_Elevatube</c>).</summary>
-    private sealed class MaridiaElevatubeRoomMain : RoomMainBehavior
+    private sealed partial class MaridiaElevatubeRoomMain : RoomMainBehavior
     {
         public MaridiaElevatubeRoomMain()
             : base("MaridiaElevatube") { }
@@ -199,7 +199,7 @@ public abstract partial class RoomMainBehavior : IStateGraphNode
     }
 
     /// <summary>The Ceres Elevator Shaft's main — only its filler's seven-layer bracketing; its background is bare, its music is the door transition's (<c>RoomMain_CeresElevatorShaft_Layers_01_02_03_04_05_06_07_Draw</c>).</summary>
-    private sealed class CeresElevatorShaftRoomMain : RoomMainBehavior
+    private sealed partial class CeresElevatorShaftRoomMain : RoomMainBehavior
     {
         public CeresElevatorShaftRoomMain()
             : base("CeresElevatorShaft") { }
@@ -217,7 +217,7 @@ public abstract partial class RoomMainBehavior : IStateGraphNode
     }
 
     /// <summary>The Ceres debris hall's main — only its falling debris, which nothing clears afterward (<c>RoomMain_CeresPreElevatorHall_FallingDebris</c>).</summary>
-    private sealed class CeresFallingDebrisRoomMain : RoomMainBehavior
+    private sealed partial class CeresFallingDebrisRoomMain : RoomMainBehavior
     {
         /// <summary>
         /// This name differs from the class name. As with every instance here, it matches the
@@ -231,7 +231,7 @@ public abstract partial class RoomMainBehavior : IStateGraphNode
     }
 
     /// <summary>The Ceres exit's main: the mother brain style flash over the collapsing floor, both installed every frame (<c>RoomMain_CeresRidleyGetaway</c>).</summary>
-    private sealed class CeresRidleyGetawayRoomMain : RoomMainBehavior
+    private sealed partial class CeresRidleyGetawayRoomMain : RoomMainBehavior
     {
         public CeresRidleyGetawayRoomMain()
             : base("CeresRidleyGetaway") { }
@@ -249,7 +249,7 @@ public abstract partial class RoomMainBehavior : IStateGraphNode
     }
 
     /// <summary>Crocomire's room main: nothing of its own to schedule — it exists to ask the room's enemies for the room's state (<see cref="IRoomMainOverRoomEnemies"/>), so its Compose does nothing. A room whose enemies set up no Crocomire is refused as invalid data.</summary>
-    private sealed class CrocomireRoomShakingRoomMain : RoomMainBehavior, IRoomMainOverRoomEnemies
+    private sealed partial class CrocomireRoomShakingRoomMain : RoomMainBehavior, IRoomMainOverRoomEnemies
     {
         public CrocomireRoomShakingRoomMain()
             : base("CrocomireRoomShaking") { }
@@ -281,7 +281,7 @@ public abstract partial class RoomMainBehavior : IStateGraphNode
     }
 
     /// <summary>Dachora's shaft's main: the north-position latch, then the screen clamped inside the pit.</summary>
-    private sealed class DachoraShaftCameraRoomMain : RoomMainBehavior
+    private sealed partial class DachoraShaftCameraRoomMain : RoomMainBehavior
     {
         public DachoraShaftCameraRoomMain()
             : base("DachoraShaftCamera") { }

@@ -123,14 +123,14 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
     /// <summary>Seals the Ceres elevator door during escape and composes the Ceres Station haze.</summary>
     public static RoomSetupBehavior SealCeresElevatorDoorAndSpawnHaze { get; } = new CeresElevatorEscapeSetup();
 
-    private sealed class NoRoomSetup : RoomSetupBehavior
+    private sealed partial class NoRoomSetup : RoomSetupBehavior
     {
         public NoRoomSetup() : base("None")
         {
         }
     }
 
-    private sealed class SkyBandsSetup : RoomSetupBehavior
+    private sealed partial class SkyBandsSetup : RoomSetupBehavior
     {
         public SkyBandsSetup() : base("SpawnScrollingSkyBands")
         {
@@ -142,7 +142,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class CeresHazeSetup : RoomSetupBehavior
+    private sealed partial class CeresHazeSetup : RoomSetupBehavior
     {
         public CeresHazeSetup() : base("SpawnCeresHaze")
         {
@@ -154,7 +154,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class CeresElevatorEscapeSetup : RoomSetupBehavior
+    private sealed partial class CeresElevatorEscapeSetup : RoomSetupBehavior
     {
         public CeresElevatorEscapeSetup() : base("SealCeresElevatorDoorAndSpawnHaze")
         {
@@ -171,7 +171,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class StatueUnlockingSetup : RoomSetupBehavior
+    private sealed partial class StatueUnlockingSetup : RoomSetupBehavior
     {
         public StatueUnlockingSetup() : base("RunStatueUnlockingAnimations")
         {
@@ -191,7 +191,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class EscapeQuakeSetup : RoomSetupBehavior
+    private sealed partial class EscapeQuakeSetup : RoomSetupBehavior
     {
         private readonly EarthquakeShake quake;
 
@@ -208,7 +208,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class DiagonalClearingEscapeQuakeSetup : RoomSetupBehavior
+    private sealed partial class DiagonalClearingEscapeQuakeSetup : RoomSetupBehavior
     {
         private readonly EarthquakeShake quake;
 
@@ -227,7 +227,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class LandingSiteEscapeSetup : RoomSetupBehavior
+    private sealed partial class LandingSiteEscapeSetup : RoomSetupBehavior
     {
         public LandingSiteEscapeSetup() : base("LandSkyWithLandingSiteQuake")
         {
@@ -246,7 +246,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class TimebombEscapeSetup : RoomSetupBehavior
+    private sealed partial class TimebombEscapeSetup : RoomSetupBehavior
     {
         public TimebombEscapeSetup() : base("SetZebesTimebombEventAndLightHorizontalShaking")
         {
@@ -261,7 +261,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class RisingAcidEscapeSetup : RoomSetupBehavior
+    private sealed partial class RisingAcidEscapeSetup : RoomSetupBehavior
     {
         public RisingAcidEscapeSetup() : base("MediumHorizontalShakingWithRisingAcid")
         {
@@ -281,7 +281,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class MainstreetEscapeSetup : RoomSetupBehavior
+    private sealed partial class MainstreetEscapeSetup : RoomSetupBehavior
     {
         public MainstreetEscapeSetup() : base("OpenRescuedAnimalsPassageAndQuake")
         {
@@ -298,7 +298,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class OldTourianEscapeShaftWallSetup : RoomSetupBehavior
+    private sealed partial class OldTourianEscapeShaftWallSetup : RoomSetupBehavior
     {
         public OldTourianEscapeShaftWallSetup() : base("AutoDestroyWallDuringEscape")
         {
@@ -310,7 +310,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class EscapeAnimalWallSetup : RoomSetupBehavior
+    private sealed partial class EscapeAnimalWallSetup : RoomSetupBehavior
     {
         public EscapeAnimalWallSetup() : base("TurnWallIntoShotBlocksDuringEscape")
         {
@@ -326,7 +326,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class ShaktoolControllerSetup : RoomSetupBehavior
+    private sealed partial class ShaktoolControllerSetup : RoomSetupBehavior
     {
         public ShaktoolControllerSetup() : base("SpawnShaktoolController")
         {
@@ -340,7 +340,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class CollectedMapSetup : RoomSetupBehavior
+    private sealed partial class CollectedMapSetup : RoomSetupBehavior
     {
         public CollectedMapSetup() : base("SetCollectedMap")
         {
@@ -354,7 +354,7 @@ public abstract partial class RoomSetupBehavior : IStateGraphNode
         }
     }
 
-    private sealed class PrePhantoonProjectileSetup : RoomSetupBehavior
+    private sealed partial class PrePhantoonProjectileSetup : RoomSetupBehavior
     {
         public PrePhantoonProjectileSetup() : base("HoldPrePhantoonProjectilePlace")
         {

@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Bosses;
 /// </summary>
 ///
 /// <typeparam name="TStage">The boss's stage enum.</typeparam>
-internal abstract record BossStagePhase<[StateGraphArgument]TStage>([StateGraphArgument, StateGraph] TStage Stage)
+internal abstract partial record BossStagePhase<[StateGraphArgument]TStage>([StateGraphArgument, StateGraph] TStage Stage)
     where TStage : struct, Enum
 {
     /// <summary>
@@ -16,7 +16,7 @@ internal abstract record BossStagePhase<[StateGraphArgument]TStage>([StateGraphA
     /// </summary>
     /// 
     /// <param name="Stage">The boss's stage.</param>
-    internal sealed record Phaseless(TStage Stage) : BossStagePhase<TStage>(Stage);
+    internal sealed partial record Phaseless(TStage Stage) : BossStagePhase<TStage>(Stage);
 
     /// <summary>
     /// A boss with more than one phase: a designation kept apart from

@@ -210,7 +210,7 @@ internal sealed partial class DeathGameSequence : IGameplayPhase
     /// One Stage object holds the current step and dispatches to the matching method. Only stages
     /// nested here can derive from it.
     /// </summary>
-    internal abstract class Stage
+    internal abstract partial class Stage
     {
         internal abstract DeathSequenceStep Step { get; }
 
@@ -228,7 +228,7 @@ internal sealed partial class DeathGameSequence : IGameplayPhase
         /// This stage carries the fade begun in the final pass, so each death builds a new
         /// instance.
         /// </summary>
-        internal sealed class BlackingOutSurroundings : Stage
+        internal sealed partial class BlackingOutSurroundings : Stage
         {
             private RunningGameplayFade fade;
 
@@ -254,7 +254,7 @@ internal sealed partial class DeathGameSequence : IGameplayPhase
         /// Stages without their own data are shared singletons that hold only a step and a
         /// delegate.
         /// </summary>
-        internal sealed class Stateless : Stage
+        internal sealed partial class Stateless : Stage
         {
             private readonly Action<DeathGameSequence, ControllerButton, LoadedGameplay> _run;
 

@@ -256,7 +256,7 @@ internal sealed partial class PauseGameSequence : IGameplayPhase
     /// Only derived types in this assembly can create a stage, so the stages are the Stateless and
     /// OnScreen kinds below.
     /// </summary>
-    internal abstract class Stage
+    internal abstract partial class Stage
     {
         private protected Stage()
         {
@@ -272,7 +272,7 @@ internal sealed partial class PauseGameSequence : IGameplayPhase
         /// These stages carry no per-pause data, so one shared instance of each is reused by every
         /// pause.
         /// </summary>
-        internal sealed class Stateless : Stage
+        internal sealed partial class Stateless : Stage
         {
             readonly Func<FrontendSession, string> _name;
             readonly Action<PauseGameSequence, ControllerButton, LoadedGameplay> _run;
@@ -315,7 +315,7 @@ internal sealed partial class PauseGameSequence : IGameplayPhase
         /// A new instance is made for each menu stage so it can carry the pause menu, which must
         /// not be null.
         /// </summary>
-        internal sealed class OnScreen : Stage
+        internal sealed partial class OnScreen : Stage
         {
             readonly Func<FrontendSession, PauseMenuState, string> _name;
             readonly Action<PauseGameSequence, PauseMenuState, ControllerButton, LoadedGameplay> _run;

@@ -66,7 +66,7 @@ internal sealed partial class TitleGameSequence(FrontendSession session, TitleGa
             session.display.PublishBlack();
         }
     }
-    internal abstract class Stage
+    internal abstract partial class Stage
     {
         internal abstract TitleStep Step { get; } internal abstract string Name { get; }
         internal abstract void Run(TitleGameSequence title, ControllerButton controllerInput);
@@ -75,7 +75,7 @@ internal sealed partial class TitleGameSequence(FrontendSession session, TitleGa
         /// stages.
         /// </summary>
         private protected Stage() { }
-        internal sealed class Starting : Stage
+        internal sealed partial class Starting : Stage
         {
             /// <summary>
             /// Starting holds no state, so one shared instance serves every reset.
@@ -85,7 +85,7 @@ internal sealed partial class TitleGameSequence(FrontendSession session, TitleGa
             internal override TitleStep Step => TitleStep.Starting;
             internal override string Name => "Reset"; internal override void Run(TitleGameSequence title, ControllerButton controllerInput) => title.Start();
         }
-        internal sealed class Showing(TitleSequenceState screen) : Stage
+        internal sealed partial class Showing(TitleSequenceState screen) : Stage
         {
             internal TitleSequenceState Screen { get; } = Ensure.NotNull(screen);
             internal override TitleStep Step => TitleStep.Showing;

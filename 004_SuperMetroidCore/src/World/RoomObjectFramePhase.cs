@@ -106,7 +106,7 @@ internal sealed partial class RoomObjectFramePhase
         if (_waitingMessages.TryDequeue(out WaitingMessage? next)) next.Open(this);
     }
 
-    private abstract record WaitingMessage(RoomObjectMessages Opening)
+    private abstract partial record WaitingMessage(RoomObjectMessages Opening)
     {
         internal abstract void Open(RoomObjectFramePhase phase);
 
@@ -134,7 +134,7 @@ internal sealed partial class RoomObjectFramePhase
     /// <summary>
     /// Carries a room-object Samus interaction's consequences into later message boxes.
     /// </summary>
-    private sealed class RoomObjectMessages(
+    private sealed partial class RoomObjectMessages(
         RoomObjectFramePhase phase,
         SamusState samus) : ICollectiblePickupConsequences, IStationActivationMessages
     {

@@ -295,7 +295,7 @@ public sealed partial class TourianStatueSequence : IDisplayLatch
                 AnimationPlace.StartOfAnimation);
     }
 
-    internal sealed class StatueBlockAnimation
+    internal sealed partial class StatueBlockAnimation
     {
         public StatueBlockAnimation(TourianStatueAnimationDefinition definition)
         {

@@ -125,7 +125,7 @@ public sealed partial class CeresElevatorArrivalState : IActorInFrontOfSamus
             actor.Graphics);
     }
 
-    internal sealed class CeresElevatorPad
+    internal sealed partial class CeresElevatorPad
     {
         private readonly UpdateCountdown wait;
 
@@ -141,7 +141,7 @@ public sealed partial class CeresElevatorArrivalState : IActorInFrontOfSamus
         internal bool WaitOneUpdate() => !wait.Step();
     }
 
-    internal sealed class CeresElevatorArrivalActor(
+    internal sealed partial class CeresElevatorArrivalActor(
         CeresElevatorArrivalSegment segment,
         Position16<RoomPixels> position,
         SpriteGraphics graphics)

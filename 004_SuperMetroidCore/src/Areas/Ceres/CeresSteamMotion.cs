@@ -36,7 +36,7 @@ internal abstract partial record CeresSteamMotion
 
     /// <summary>The column carried around the elevator shaft's turn: it is drawn where the shaft's
     /// transform puts its place.</summary>
-    internal sealed record RidesShaftTurn(CeresElevatorShaftRoomMainState Shaft) : CeresSteamMotion
+    internal sealed partial record RidesShaftTurn(CeresElevatorShaftRoomMainState Shaft) : CeresSteamMotion
     {
         /// <summary>The shaft the column rides.</summary>
         public CeresElevatorShaftRoomMainState Shaft { get; init; } = Shaft;

@@ -188,18 +188,18 @@ public sealed partial class KraidEnemyState : IStateGraphNode
 
     MouthReopens mouthReopens = DisarmedReopens.Instance;
 
-    abstract record MouthReopens(int Left);
+    abstract partial record MouthReopens(int Left);
 
-    sealed record DisarmedReopens : MouthReopens
+    sealed partial record DisarmedReopens : MouthReopens
     {
         internal static DisarmedReopens Instance { get; } = new();
 
         public DisarmedReopens() : base(0) { }
     }
 
-    sealed record ArmedReopens(int Left) : MouthReopens(Left);
+    sealed partial record ArmedReopens(int Left) : MouthReopens(Left);
 
-    sealed record MarkedReopens(int Left) : MouthReopens(Left);
+    sealed partial record MarkedReopens(int Left) : MouthReopens(Left);
 
     const int ArmedMouthReopens = 3;
 

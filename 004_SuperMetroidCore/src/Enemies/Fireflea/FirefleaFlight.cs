@@ -12,7 +12,7 @@ internal abstract partial record FirefleaFlight
     {
     }
 
-    internal sealed record Bobbing(
+    internal sealed partial record Bobbing(
         SignedSixteenSixteen Speed,
         VerticalDirection StartDirection
     ) : FirefleaFlight
@@ -26,7 +26,7 @@ internal abstract partial record FirefleaFlight
         ) => Ensure.NotNull(bobbing, nameof(bobbing))(this);
     }
 
-    internal sealed record Circling(
+    internal sealed partial record Circling(
         AngularSpeed TurnPerUpdate
     ) : FirefleaFlight
     {

@@ -90,7 +90,7 @@ internal sealed partial class EndingLogo
         [HorizontalDirection.Right] = 1,
     });
 
-    private sealed record MovingHalf(CinematicActor<EndingLogoAnimation, CinematicSpritePose, EndingLogoCue> Actor,
+    private sealed partial record MovingHalf(CinematicActor<EndingLogoAnimation, CinematicSpritePose, EndingLogoCue> Actor,
         Offset16<ScreenPixels> Landing, HorizontalDirection Direction, Action Landed)
     {
         private int speed = 8;

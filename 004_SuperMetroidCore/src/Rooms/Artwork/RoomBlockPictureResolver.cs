@@ -202,5 +202,5 @@ public sealed partial class RoomBlockPictureResolver : IStateGraphNode
         return blocks;
     }
 
-    private sealed record UsedPicture(RoomCellPicture Picture, string[] Values);
+    private sealed partial record UsedPicture(RoomCellPicture Picture, string[] Values);
 }

@@ -76,9 +76,9 @@ internal sealed partial class RoomObjectPlace
         internal static Holding Free { get; } = new Nothing();
         internal static Holding AwaitingObject { get; } = new Awaiting();
 
-        internal sealed record Nothing : Holding;
-        internal sealed record Awaiting : Holding;
-        internal sealed record Held(RoomObjectBehaviour Behaviour) : Holding;
-        internal sealed record HeldInDoor(RoomObjectBehaviour Behaviour, IDoorBehindSamus Standing) : Holding;
+        internal sealed partial record Nothing : Holding;
+        internal sealed partial record Awaiting : Holding;
+        internal sealed partial record Held(RoomObjectBehaviour Behaviour) : Holding;
+        internal sealed partial record HeldInDoor(RoomObjectBehaviour Behaviour, IDoorBehindSamus Standing) : Holding;
     }
 }

@@ -110,7 +110,7 @@ internal sealed partial class RoomObjectFramePhase
     {
         internal abstract void Open(RoomObjectFramePhase phase);
 
-        internal sealed record Pickup(
+        internal sealed partial record Pickup(
             CollectiblePickupEvent Event,
             RoomObjectMessages Opening) : WaitingMessage(Opening)
         {
@@ -123,7 +123,7 @@ internal sealed partial class RoomObjectFramePhase
             }
         }
 
-        internal sealed record Station(
+        internal sealed partial record Station(
             StationActivationEvent Event,
             RoomObjectMessages Opening) : WaitingMessage(Opening)
         {

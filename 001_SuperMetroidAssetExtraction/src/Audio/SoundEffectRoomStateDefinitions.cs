@@ -14,11 +14,11 @@ internal static partial class SoundEffectRoomStateDefinitions
     internal static readonly FrozenDictionary<SoundEffectId, RoomStateSettings> PlayedIn =
         new Dictionary<SoundEffectId, RoomStateSettings>
         {
-            [EnemySound.PhantoonBoom] = WreckedShipRoomStateDefinitions.PhantoonDefault,
-            [EnemySound.PhantoonClaw] = WreckedShipRoomStateDefinitions.PhantoonDefault,
-            [EnemySound.PhantoonFlame] = WreckedShipRoomStateDefinitions.PhantoonDefault,
-            [EnemySound.KraidFist] = NorfairRoomStateDefinitions.CrocomireDefault,
-            [EnemySound.KraidSpit] = NorfairRoomStateDefinitions.CrocomireDefault,
-            [EnemySound.SporeSpawnBlast] = BrinstarRoomStateDefinitions.SporeSpawnDefault,
+            [EnemySound.PhantoonAppearsMiddle] = WreckedShipRoomStateDefinitions.PhantoonDefault,
+            [EnemySound.PhantoonAppearsLow] = WreckedShipRoomStateDefinitions.PhantoonDefault,
+            [EnemySound.PhantoonAppearsHigh] = WreckedShipRoomStateDefinitions.PhantoonDefault,
+            [EnemySound.CrocomireCry] = NorfairRoomStateDefinitions.CrocomireDefault,
+            [EnemySound.CrocomireMeltingCry] = NorfairRoomStateDefinitions.CrocomireDefault,
+            [EnemySound.ShotSporeSpawn] = BrinstarRoomStateDefinitions.SporeSpawnDefault,
         }.ToFrozenDictionary();
 }

@@ -2,8 +2,6 @@ namespace SuperMetroid.Core.Audio;
 
 /// <summary>
 /// The rooms' sound effects, library 3, each keyed in RoomSoundKeys.
-/// The cartridge command tables name the same sounds otherwise; their names follow, each for the
-/// keyed sound at the same place in command order.
 /// </summary>
 public enum RoomSound
 {
@@ -45,45 +43,4 @@ public enum RoomSound
     CeresDoorOpening,
     IncrementalEnergy,
     MotherBrainGlassShatter,
-
-    FakeTile = LowHealthBeep,
-    Fireflies3 = SpeedBooster,
-    Fireflies = HardLanding,
-    Fireflies5 = Landing,
-    Fireflies2 = Footsteps,
-    Fireflies4 = DoorOpened,
-    Unknown_8 = DoorClosed,
-    FreezingImAInside = MissileDoorHit,
-    Unknown_11 = EnemyFrozen,
-    Steam = Elevator,
-    Fog = StoredShinespark,
-    FireGateExtinguished = Typewriter,
-    Unknown_14 = GateMoving,
-    ClocksConstant = Shinespark,
-    Fire = ShinesparkEnd,
-    Fire2 = ShinesparkEndShort,
-    Fire5 = GunshipPadOpening,
-    Fire4 = GunshipPadClosing,
-    Fire3 = MotherBrainFootstep,
-    FireGate = MotherBrainBlueRings,
-    CeresEscape = BabyMetroidDeath,
-    WindConstant = DraygonDyingCry,
-    LavaBubbles = CrocomireSpit,
-    ItIsCold = PhantoonFlame,
-    Unknown_30 = KraidLint,
-    Unknown31 = RidleyTailWhip,
-    HissingGas = CrocomireAcidDamage,
-    HissingGasWithWind = BabyMetroidHighCry,
-    RedHalfLight = CeresBabyMetroidCry,
-    Unknown_37 = BabyMetroidHitchedCry,
-    AlarmOrSyreenFadingConstant = BabyMetroidLowCry,
-    HissingGas2 = PhantoonMaterialise,
-    Whir = PhantoonSuperMissiled,
-    WhirWithHiss = PauseBeep,
-    UnknownNoiseConstant33 = ResumedSpeedBooster,
-    UnknownNoise34 = CeresDoorOpening,
-    Unknown35 = IncrementalEnergy,
-    UnknownNoise36 = MotherBrainGlassShatter,
-
-    RegularLanding = Landing,
 }

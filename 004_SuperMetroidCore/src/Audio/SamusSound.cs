@@ -2,8 +2,6 @@ namespace SuperMetroid.Core.Audio;
 
 /// <summary>
 /// Samus's sound effects, library 1, each keyed in SamusSoundKeys.
-/// The cartridge command tables name the same sounds otherwise; their names follow, each for the
-/// keyed sound at the same place in command order.
 /// </summary>
 public enum SamusSound
 {
@@ -49,48 +47,4 @@ public enum SamusSound
     SpaceJump,
     MotherBrainRainbowBeam,
     ResumeChargingBeam,
-
-    LandingSquishyFoot = PowerBombExplosion,
-    IdleNoiseBase = Missile,
-    IdleNoiseExtra = SuperMissile,
-    RunningStep = GrappleStart,
-    JumpingLowPitch = Grappling,
-    MorphingBallIntoStandingPose = GrappleEnd,
-    LandingHeavy = ChargingBeam,
-    ShootingPowerBeam = XrayStart,
-    ShootingSuperMissile = UnchargedPowerBeam,
-    ChargingBeamSet = UnchargedIceBeam,
-    FiringChargedShot = UnchargedWaveBeam,
-    ShootingMissile = UnchargedSpazer,
-    ExitingGunship = UnchargedPlasma,
-    EnteringWorldFadeIn = ChargedPowerBeam,
-    PickingUpItem = ChargedIceBeam,
-    HorizontalShinesparkLoop = ChargedWaveBeam,
-    HorizontalShinesparkDischargeBursts = ChargedSpazer,
-    ShinesparkChargingLoop = ChargedPlasma,
-    VerticalShinesparkLoopUp = IceSpecialAttack,
-    ShinesparkDischargeBurstDown = IceSpecialAttackEnd,
-    ShinesparkDischargeBurstUp = SpazerSpecialAttack,
-    ShinesparkPowerUpDisabled = SpazerSpecialAttackEnd,
-    SpecialPickup = PlasmaSpecialAttack,
-    ThingOpening = WaveSpecialAttack,
-    Unknown43 = FileSelected,
-    CharacterSelectSelected = Saving,
-    ScrewAttacking = UnderwaterSpaceJump,
-    SpinJumping = ResumedSpinJump,
-    CharacterSelectBlink = SpinJump,
-    GrappleShot = ScrewAttack,
-    CharacterSelectHighlight = SamusDamaged,
-    FiringDiffusionMissile = MapScroll,
-    Unknown55 = MenuCursor,
-    GrapplingRelease = MenuConfirm,
-    ShotDetonating = HudWeaponSelect,
-    OutOfGravity = MapExpand,
-    JumpingLowerHare = MapReturn,
-    CharacterSelectMovingCursorLeft = DudShot,
-    CharacterSelectMovingCursorRight = SpaceJump,
-    Unknown64 = MotherBrainRainbowBeam,
-    GrapplingRetract = ResumeChargingBeam,
-
-    SpinJump2 = SpinJump,
 }

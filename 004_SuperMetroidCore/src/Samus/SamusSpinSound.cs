@@ -14,17 +14,17 @@ internal static partial class SamusSpinSound
     {
         var movement = SamusPoseMetadata.ReadMovementType(samus);
         // In each case the screw-attack test comes first, so when both it and the space-jump test
-        // pass, the SpinJump cue wins. When neither passes, SpinJump2 is used.
+        // pass, the SpinJump cue wins. When neither passes, the SpinJump cue plays too.
         return movement switch
         {
             SamusMovementType.WallJumping => samus.AnimationHasReached(SamusAnimationFrames.WallJumpScrewAttackSpinStart)
                 ? SamusSound.SpinJump
                 : samus.AnimationHasReached(SamusAnimationFrames.WallJumpSpaceJumpSpinStart)
                     ? SamusSound.SpaceJump
-                    : SamusSound.SpinJump2,
+                    : SamusSound.SpinJump,
             SamusMovementType.SpinJumping => SamusPoseMetadata.IsScrewAttackPose(samus.Pose) ? SamusSound.SpinJump
                 : SamusPoseMetadata.IsSpaceJumpPose(samus.Pose) ? SamusSound.SpaceJump
-                : SamusSound.SpinJump2,
+                : SamusSound.SpinJump,
             _ => null
         };
     }

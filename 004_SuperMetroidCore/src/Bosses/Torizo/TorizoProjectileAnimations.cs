@@ -51,7 +51,7 @@ internal static partial class TorizoProjectileAnimations
             Segment(TorizoProjectileSegment.SwipeBurst, SwipeBurst.BurstingThenDelete<TorizoProjectileCue>()),
             Segment(TorizoProjectileSegment.EyeBeamBurst, EyeBeamBurst.BurstingThenDelete<TorizoProjectileCue>()),
             Segment(TorizoProjectileSegment.ChozoOrbFired, [
-                Cue(new TorizoProjectileCue.PlaySound(EnemySound.BossesMetroidsTorizosChozoOrbsTorizoOrbThrown)),
+                Cue(new TorizoProjectileCue.PlaySound(EnemySound.ShotTorizo)),
                 Show(EnemyProjectileFrameId.TorizoChozoOrbProjectileRising, 2)]),
             Segment(TorizoProjectileSegment.ChozoOrbMoving, ChozoOrbMoving(TorizoProjectileSide.Right)),
             Segment(TorizoProjectileSegment.ChozoOrbBursting, ChozoOrbBursting),
@@ -64,7 +64,7 @@ internal static partial class TorizoProjectileAnimations
             Segment(TorizoProjectileSegment.HatchlingCharging, HatchlingCharging(TorizoProjectileSide.Right)),
             Segment(TorizoProjectileSegment.SuperMissileHeld, SuperMissileHeld(TorizoProjectileCueKind.AimForward)),
             Segment(TorizoProjectileSegment.SuperMissileThrown, [
-                Cue(new TorizoProjectileCue.PlaySound(EnemySound.TorizoIncapacitated)),
+                Cue(new TorizoProjectileCue.PlaySound(EnemySound.ShotTorizo)),
                 Show(EnemyProjectileFrameId.GoldenTorizoSuperMissilePointingForward, 16),
                 Cue(new TorizoProjectileCue.Signal(TorizoProjectileCueKind.Follow))]),
             Segment(TorizoProjectileSegment.SuperMissileForeground, [

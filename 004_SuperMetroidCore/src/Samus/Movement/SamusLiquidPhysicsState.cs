@@ -341,7 +341,7 @@ public sealed partial class SamusLiquidPhysicsState : IStateGraphNode
         }
         if (!cinematic)
         {
-            QueueSound(hard ? RoomSound.HardLanding : RoomSound.RegularLanding, SoundRequestPriority.Normal);
+            QueueSound(hard ? RoomSound.HardLanding : RoomSound.Landing, SoundRequestPriority.Normal);
         }
         // Runs in cinematic mode too; only the landing sounds are suppressed there.
         HandleLandingGraphics(samus, ground);
@@ -440,7 +440,7 @@ public sealed partial class SamusLiquidPhysicsState : IStateGraphNode
             EffectWaits.HoldBubbles(SpawnParticle(SamusParticleKindDefinitions.Bubbles,
                 new Position16<RoomPixels>((int)samus.Position.X.Whole, top + 6), SamusLiquidParticleDefinitions.AtOnce));
             int roll = random.Generate();
-            QueueSound(SamusBreathBubbleDefinitions.SoundsLow.IsTakenBy(roll) ? EnemySound.AirBubbles0C : EnemySound.AirBubbles1D, SoundRequestPriority.Normal);
+            QueueSound(SamusBreathBubbleDefinitions.SoundsLow.IsTakenBy(roll) ? EnemySound.LowBubbles : EnemySound.HighBubbles, SoundRequestPriority.Normal);
         }
     }
 

@@ -47,7 +47,10 @@ static partial class EnemySpritemapCompiler {
 }
 
 static partial class EnemySpritemapComposedFrames {
-  internal static IReadOnlyCollection<EnemyFrameId> Frames { get; }
+  /// <summary>Every named frame that the extended-frame document does not hold, in the order
+  /// <see cref="EnemyFrameId"/> declares them.</summary>
+  internal static IReadOnlyCollection<EnemyFrameId> Frames { get; } =
+    [.. EnemyFrameNameDefinitions.Names.Keys.Order().Except(EnemyExtendedFrameDefinitions.Frames.Select(static frame => frame.Frame))];
 }
 
 /// <summary>

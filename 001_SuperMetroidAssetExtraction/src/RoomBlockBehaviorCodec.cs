@@ -226,190 +226,191 @@ public static partial class RoomBlockBehaviorCodec
     }
 
     /// <summary>
-    /// With the high bit set, every entry reads as the fallback. Entries 16 and above give null.
+    /// With the high bit set, every entry reads as Inert. Entries 8..15 read as Nothing; 16 and above give null.
     /// </summary>
     private static BombableReaction? BombableOf(bool area, int entry)
     {
         switch (new TableEntry(area, entry))
         {
-            case (true, _): return BombableReaction.FallbackBombable;
-            case (false, 0): return BombableReaction.MustBeClear;
-            case (false, 1): return BombableReaction.ClaimsBlocksAndBeamsCategory64;
-            case (false, 2): return BombableReaction.CollisionReactionRoutine;
-            case (false, 3): return BombableReaction.YorihimesCategory004;
-            case (false, 4): return BombableReaction.BreakablePipeTopSpikeCategory008;
-            case (false, 5): return BombableReaction.CategoryFollowUpFlag080;
-            case (false, 6): return BombableReaction.CollisionOnlyCategory010;
-            case (false, 7): return BombableReaction.CategoryBreakawayFlag010;
+            case (true, _): return BombableReaction.Inert;
+            case (false, 0): return BombableReaction.RespawningBreak1x1;
+            case (false, 1): return BombableReaction.RespawningBreak2x1;
+            case (false, 2): return BombableReaction.RespawningBreak1x2;
+            case (false, 3): return BombableReaction.RespawningBreak2x2;
+            case (false, 4): return BombableReaction.PermanentBreak1x1;
+            case (false, 5): return BombableReaction.PermanentBreak2x1;
+            case (false, 6): return BombableReaction.PermanentBreak1x2;
+            case (false, 7): return BombableReaction.PermanentBreak2x2;
             // Only entries 8 through 15 reach here, since 0..7 matched above.
-            case (false, < 16): return BombableReaction.CollisionBreakRoutineWithGate;
+            case (false, < 16): return BombableReaction.Nothing;
             default: return null;
         }
     }
 
     /// <summary>
-    /// With the high bit set, every entry reads as AreaOwned. Unlisted entries read as
-    /// TableOverflow: 17 through 63, 78, and 80 through 127. This reaction is never null.
+    /// With the high bit set, every entry reads as Nothing. Unlisted entries read as Nothing too:
+    /// 17 through 63, 78, and 80 through 127. This reaction is never null.
     /// </summary>
     private static ShootableReaction ShootableOf(bool area, int entry)
     {
         switch (new TableEntry(area, entry))
         {
-            case (true, _): return ShootableReaction.AreaOwned;
-            case (false, 0): return ShootableReaction.Shootable;
-            case (false, 1): return ShootableReaction.SettingBit4;
-            case (false, 2): return ShootableReaction.ClaimsBlocks;
-            case (false, 3): return ShootableReaction.ClaimsBlocksButNotCrystalBeams;
-            case (false, 4): return ShootableReaction.WrongPlayerOrBlocksEverywhere;
-            case (false, 5): return ShootableReaction.ClaimsBlocksAndBeams;
-            case (false, 6): return ShootableReaction.ClaimsBlocksOnce;
-            case (false, 7): return ShootableReaction.ClaimsBlocksButNotCrystalWorkaround;
-            case (false, 8): return ShootableReaction.ShootableOnce;
-            case (false, 9): return ShootableReaction.ShootableDoor;
-            case (false, 10): return ShootableReaction.ClaimsBlocksWithFollowUp;
-            case (false, 11): return ShootableReaction.ShootableRepeat;
+            case (true, _): return ShootableReaction.Nothing;
+            case (false, 0): return ShootableReaction.RespawningBreak1x1;
+            case (false, 1): return ShootableReaction.RespawningBreak2x1;
+            case (false, 2): return ShootableReaction.RespawningBreak1x2;
+            case (false, 3): return ShootableReaction.RespawningBreak2x2;
+            case (false, 4): return ShootableReaction.PermanentBreak1x1;
+            case (false, 5): return ShootableReaction.PermanentBreak2x1;
+            case (false, 6): return ShootableReaction.PermanentBreak1x2;
+            case (false, 7): return ShootableReaction.PermanentBreak2x2;
+            case (false, 8): return ShootableReaction.RespawningPowerBombBlock;
+            case (false, 9): return ShootableReaction.PermanentPowerBombBlock;
+            case (false, 10): return ShootableReaction.RespawningSuperMissileBlock;
+            case (false, 11): return ShootableReaction.PermanentSuperMissileBlock;
             // Arms are tried in order, so this one only catches entries 12 through 15.
-            case (false, < 16): return ShootableReaction.SettingPair;
-            case (false, 16): return ShootableReaction.ShootableByWrongPlayer;
-            case (false, 64): return ShootableReaction.BeamInteraction;
-            case (false, 65): return ShootableReaction.WrongPlayerWithoutBomb2ClearCheck;
-            case (false, 66): return ShootableReaction.BeamWithoutBlockSideEffects;
-            case (false, 67): return ShootableReaction.WrongPlayerWithoutWorkaround;
-            case (false, 68): return ShootableReaction.RepeatableBeamInteraction;
-            case (false, 69): return ShootableReaction.GateOrWorkaroundAndPair;
-            case (false, 70): return ShootableReaction.BombsAndClaimsBlocks;
-            case (false, 71): return ShootableReaction.FirstBeamShot;
-            case (false, 72): return ShootableReaction.FirstBeamShotWithPair;
-            case (false, 73): return ShootableReaction.ShootableWithPairGate;
-            case (false, 74): return ShootableReaction.ShootableToClear;
-            case (false, 75): return ShootableReaction.ShootableWithAirWorkaround;
-            case (false, 76): return ShootableReaction.ShootableToClearWithoutBomb2Gate;
-            case (false, 77): return ShootableReaction.ShootableWithGate;
-            case (false, 79): return ShootableReaction.FirstBeamShotToClear;
-            default: return ShootableReaction.TableOverflow;
+            case (false, < 16): return ShootableReaction.Nothing;
+            case (false, 16): return ShootableReaction.IgnoresShots;
+            case (false, 64): return ShootableReaction.BlueDoorCapLeft;
+            case (false, 65): return ShootableReaction.BlueDoorCapRight;
+            case (false, 66): return ShootableReaction.BlueDoorCapUp;
+            case (false, 67): return ShootableReaction.BlueDoorCapDown;
+            case (false, 68): return ShootableReaction.ResidentObjectTrigger;
+            case (false, 69): return ShootableReaction.CollectibleTrigger;
+            case (false, 70): return ShootableReaction.GateTriggerBlueLeft;
+            case (false, 71): return ShootableReaction.GateTriggerBlueRight;
+            case (false, 72): return ShootableReaction.GateTriggerRedLeft;
+            case (false, 73): return ShootableReaction.GateTriggerRedRight;
+            case (false, 74): return ShootableReaction.GateTriggerGreenLeft;
+            case (false, 75): return ShootableReaction.GateTriggerGreenRight;
+            case (false, 76): return ShootableReaction.GateTriggerYellowLeft;
+            case (false, 77): return ShootableReaction.GateTriggerYellowRight;
+            case (false, 79): return ShootableReaction.NothingWhenSolid;
+            default: return ShootableReaction.Nothing;
         }
     }
 
     /// <summary>
-    /// Entries 8 through 13 share the spore reaction. Entries 80 and above give null. Other
-    /// unlisted entries below 80 (16..25, 30..68, 70, 78, 79) read as NoReaction.
+    /// Entries 8 through 13 and 26 through 29 read as Solid. Unlisted entries (16..25, 30..68, 70, 78, 79)
+    /// and entries 80 and above give null.
     /// </summary>
     private static SpecialBlockReaction? SpecialOf(int entry)
     {
         return entry switch
         {
-            0 => SpecialBlockReaction.StaticBehaviorOnTouch,
-            1 => SpecialBlockReaction.StaticBehaviorOnTouchWide,
-            2 => SpecialBlockReaction.StaticBehaviorOnTouchTall,
-            3 => SpecialBlockReaction.StaticBehaviorOnTouchLarge,
-            4 => SpecialBlockReaction.StaticBehaviorOnTouchOnce,
-            5 => SpecialBlockReaction.AccessorySpawnOnTouch,
-            6 => SpecialBlockReaction.AccessorySpawnOnTouchOnce,
-            7 => SpecialBlockReaction.StaticBehaviorOnTouchLargeOnce,
-            <= 13 => SpecialBlockReaction.SporeOnTouch,
-            14 => SpecialBlockReaction.BloodOnTouch,
-            15 => SpecialBlockReaction.BloodOnTouchOnce,
-            >= 26 and <= 29 => SpecialBlockReaction.HorizontalTeleportOnTouch,
-            69 => SpecialBlockReaction.ElevatorOnTouch,
-            71 => SpecialBlockReaction.VerticalTeleportOnTouch,
-            72 => SpecialBlockReaction.ItemBlockOnTouch,
-            73 => SpecialBlockReaction.RobotTalkOnTouch,
-            74 => SpecialBlockReaction.CrumbleOnTouch,
-            75 => SpecialBlockReaction.ShootabilityOnTouch,
-            76 => SpecialBlockReaction.ContinueOnTouch,
-            77 => SpecialBlockReaction.ContinueOnTouchOnce,
+            0 => SpecialBlockReaction.RespawningCrumble1x1,
+            1 => SpecialBlockReaction.RespawningCrumble2x1,
+            2 => SpecialBlockReaction.RespawningCrumble1x2,
+            3 => SpecialBlockReaction.RespawningCrumble2x2,
+            4 => SpecialBlockReaction.PermanentCrumble1x1,
+            5 => SpecialBlockReaction.PermanentCrumble2x1,
+            6 => SpecialBlockReaction.PermanentCrumble1x2,
+            7 => SpecialBlockReaction.PermanentCrumble2x2,
+            <= 13 => SpecialBlockReaction.Solid,
+            14 => SpecialBlockReaction.RespawningSpeedBlock,
+            15 => SpecialBlockReaction.PermanentSpeedBlock,
+            >= 26 and <= 29 => SpecialBlockReaction.Solid,
+            69 => SpecialBlockReaction.CollectibleTrigger,
+            71 => SpecialBlockReaction.MapStationRight,
+            72 => SpecialBlockReaction.MapStationLeft,
+            73 => SpecialBlockReaction.EnergyStationRight,
+            74 => SpecialBlockReaction.EnergyStationLeft,
+            75 => SpecialBlockReaction.MissileStationRight,
+            76 => SpecialBlockReaction.MissileStationLeft,
+            77 => SpecialBlockReaction.SaveStationFloor,
             >= 80 => null,
-            _ => SpecialBlockReaction.NoReaction,
+            _ => null,
         };
     }
 
     /// <summary>
     /// The area special table covers entries 0..7. Unlisted entries in that range read as
-    /// NoReaction, and entries 8 and above give null.
+    /// null, as do entries 8 and above.
     /// </summary>
     private static SpecialBlockReaction? AreaSpecialOf(AreaId area, int entry) => new AreaEntry(area, entry) switch
     {
-        (AreaId.WreckedShip, 0) => SpecialBlockReaction.AreaStaticBehaviorOnTouch,
-        (AreaId.Brinstar, 2) => SpecialBlockReaction.AreaCrumbleOnTouch,
-        (AreaId.Brinstar, 3) => SpecialBlockReaction.AreaRobotTalkOnTouch,
-        (AreaId.Brinstar, 4) => SpecialBlockReaction.AreaHorizontalTeleportOnTouch,
-        (AreaId.Brinstar, 5) => SpecialBlockReaction.AreaShootabilityOnTouch,
-        (AreaId.Norfair, 3) => SpecialBlockReaction.AreaBloodOnTouch,
-        (_, < 8) => SpecialBlockReaction.NoReaction,
+        (AreaId.WreckedShip, 0) => SpecialBlockReaction.WreckedShipChozoHand,
+        (AreaId.Brinstar, 2) => SpecialBlockReaction.SlowRespawningSpeedBlock,
+        (AreaId.Brinstar, 3) => SpecialBlockReaction.SlowPermanentSpeedBlock,
+        (AreaId.Brinstar, 4) => SpecialBlockReaction.BrinstarRespawningSpeedBlock,
+        (AreaId.Brinstar, 5) => SpecialBlockReaction.BrinstarPermanentSpeedBlock,
+        (AreaId.Norfair, 3) => SpecialBlockReaction.LowerNorfairChozoHand,
+        (_, < 8) => null,
         _ => null,
     };
 
     /// <summary>
-    /// This area table spans sixteen entries, not eight. Unlisted entries below 16 read as Empty,
+    /// This area table spans sixteen entries, not eight. Unlisted entries below 16 read as PassesThrough,
     /// and entries 16 and above give null.
     /// </summary>
     private static SpecialAirReaction? AreaSpecialAirOf(AreaId area, int entry) => new AreaEntry(area, entry) switch
     {
-        (AreaId.Brinstar, 0) => SpecialAirReaction.AreaEnergyModifierWhenFacingAwayOrAtAngle,
-        (AreaId.Brinstar, 1) => SpecialAirReaction.AreaEnergyModifierOnTouchOnly,
-        (AreaId.Brinstar, 2) => SpecialAirReaction.AreaBloodSample,
-        (AreaId.Brinstar, 3) => SpecialAirReaction.AreaRecoveredVersion,
-        (AreaId.Brinstar, 4) => SpecialAirReaction.AreaChozoGhostSample,
-        (AreaId.Brinstar, 5) => SpecialAirReaction.ItemBlockSample,
-        (AreaId.Norfair, 3) => SpecialAirReaction.HeatSample,
-        (AreaId.WreckedShip, 0) => SpecialAirReaction.AreaOwnedSample,
-        (AreaId.Maridia, 0) or (AreaId.Maridia, 1) or (AreaId.Maridia, 2) => SpecialAirReaction.RobotTalkSample,
-        (AreaId.Maridia, 3) => SpecialAirReaction.RoomProcess,
-        (AreaId.Maridia, 4) => SpecialAirReaction.ProgressionTileRule,
-        (AreaId.Maridia, 5) => SpecialAirReaction.PlmBlockOrGotoRule,
-        (_, < 16) => SpecialAirReaction.Empty,
+        (AreaId.Brinstar, 0) => SpecialAirReaction.FloorPlant,
+        (AreaId.Brinstar, 1) => SpecialAirReaction.CeilingPlant,
+        (AreaId.Brinstar, 2) => SpecialAirReaction.SlowRespawningSpeedBlock,
+        (AreaId.Brinstar, 3) => SpecialAirReaction.SlowPermanentSpeedBlock,
+        (AreaId.Brinstar, 4) => SpecialAirReaction.DachoraRespawningSpeedBlock,
+        (AreaId.Brinstar, 5) => SpecialAirReaction.PermanentSpeedBlock,
+        (AreaId.Norfair, 3) => SpecialAirReaction.LowerNorfairChozoHand,
+        (AreaId.WreckedShip, 0) => SpecialAirReaction.WreckedShipChozoHand,
+        (AreaId.Maridia, 0) or (AreaId.Maridia, 1) or (AreaId.Maridia, 2) => SpecialAirReaction.QuicksandSurface,
+        (AreaId.Maridia, 3) => SpecialAirReaction.SubmergingQuicksand,
+        (AreaId.Maridia, 4) => SpecialAirReaction.SlowSandfall,
+        (AreaId.Maridia, 5) => SpecialAirReaction.FastSandfall,
+        (_, < 16) => SpecialAirReaction.PassesThrough,
         _ => null,
     };
 
     /// <summary>
-    /// Unlike the area version, this never returns null. Every unlisted entry reads as Empty.
+    /// Unlike the area version, this never returns null. Every unlisted entry reads as PassesThrough.
     /// </summary>
     private static SpecialAirReaction SpecialAirOf(int entry) => entry switch
     {
-        8 => SpecialAirReaction.EnergyModifierWhenFacingAwayOrAtAngle,
-        9 => SpecialAirReaction.EnergyModifierOnTouchOnly,
-        10 => SpecialAirReaction.BloodSample,
-        11 => SpecialAirReaction.RecoveredVersion,
-        70 => SpecialAirReaction.ChozoGhostSample,
-        _ => SpecialAirReaction.Empty,
+        8 => SpecialAirReaction.RightwardConveyorOnFoot,
+        9 => SpecialAirReaction.LeftwardConveyorOnFoot,
+        10 => SpecialAirReaction.RightwardConveyor,
+        11 => SpecialAirReaction.LeftwardConveyor,
+        70 => SpecialAirReaction.ScrollTrigger,
+        _ => SpecialAirReaction.PassesThrough,
     };
 
     /// <summary>
-    /// With the high bit set, entries 0..14 read as AreaOwned, 15 as AreaOwnedLast, and 16 and
+    /// With the high bit set, entries 0..14 read as HarmlessLetsGrappleThrough, 15 as
+    /// EnemyBreakableLetsGrappleThrough, and 16 and
     /// above as null. The guarded arms must precede the catch-all (true, _).
     /// </summary>
     private static SpikeReaction? SpikeOf(bool area, int entry)
     {
         switch (new TableEntry(area, entry))
         {
-            case (true, < 15): return SpikeReaction.AreaOwned;
-            case (true, 15): return SpikeReaction.AreaOwnedLast;
+            case (true, < 15): return SpikeReaction.HarmlessLetsGrappleThrough;
+            case (true, 15): return SpikeReaction.EnemyBreakableLetsGrappleThrough;
             case (true, _): return null;
-            case (false, 0): return SpikeReaction.Damaging;
-            case (false, 1): return SpikeReaction.DamagingStrong;
-            case (false, 2): return SpikeReaction.Harmless;
-            case (false, 3): return SpikeReaction.DamagingWeak;
-            case (false, 14): return SpikeReaction.EnemyOnly;
-            case (false, 15): return SpikeReaction.Draining;
+            case (false, 0): return SpikeReaction.HeavySpike;
+            case (false, 1): return SpikeReaction.LightSpike;
+            case (false, 2): return SpikeReaction.DamagingSpikeAir;
+            case (false, 3): return SpikeReaction.TurretSpike;
+            case (false, 14): return SpikeReaction.EnemyBreakable;
+            case (false, 15): return SpikeReaction.XrayRevealed;
             // Covers entries 4 through 13 only.
-            case (false, < 16): return SpikeReaction.Inert;
+            case (false, < 16): return SpikeReaction.Harmless;
             default: return null;
         }
     }
 
     /// <summary>
-    /// With the high bit set, every entry reads as UnusedPassable. Without it, only entries 0..3
+    /// With the high bit set, every entry reads as Rejected. Without it, only entries 0..3
     /// have a reaction, and the rest give null.
     /// </summary>
     private static GrappleReaction? GrappleOf(bool area, int entry)
     {
         return new TableEntry(area, entry) switch
         {
-            (true, _) => GrappleReaction.UnusedPassable,
-            (false, 0) => GrappleReaction.SpeedBoosterSolid,
-            (false, 1) => GrappleReaction.Launch,
-            (false, 2) => GrappleReaction.BreakableShot,
-            (false, 3) => GrappleReaction.BreakableShotBgFlags,
+            (true, _) => GrappleReaction.Rejected,
+            (false, 0) => GrappleReaction.Anchor,
+            (false, 1) => GrappleReaction.RespawningBreakableAnchor,
+            (false, 2) => GrappleReaction.PermanentBreakableAnchor,
+            (false, 3) => GrappleReaction.UnrevealedAnchor,
             _ => null,
         };
     }

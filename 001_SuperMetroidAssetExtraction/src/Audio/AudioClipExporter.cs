@@ -324,9 +324,9 @@ static partial class AudioClipExporter {
         // Any priority pair not listed here throws, so an unexpected policy cannot reach the
         // manifest.
         var priority = new LowHealthPriorityPair(normal.Priority, lowHealth.Priority) switch {
-            (0, 0) => SoundEffectPriorityEffect.Set,
-            (0, 1) => SoundEffectPriorityEffect.WhenNormalMode,
-            (1, 1) => SoundEffectPriorityEffect.WhenLowHealthMode,
+            (0, 0) => SoundEffectPriorityEffect.Low,
+            (0, 1) => SoundEffectPriorityEffect.Unchanged,
+            (1, 1) => SoundEffectPriorityEffect.High,
             var (low, high) => throw new InvalidDataException(
                 $"Policy {policyKey} sets priority {low}/{high}."),
         };

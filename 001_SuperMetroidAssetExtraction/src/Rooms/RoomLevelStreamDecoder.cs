@@ -151,7 +151,7 @@ internal static partial class RoomLevelStreamDecoder
                 return RoomBlockBehaviorCodec.Decode(value);
             // This value would take its reaction from beyond the area's shootable table, so it is
             // rejected before any per-area decoding.
-            if (family == BlockReactionFamily.Breakable
+            if (family == BlockReactionFamily.Shootable
                 && RoomBlockBehaviorCodec.ReadsPastAreaShootableTable(value))
                 throw new InvalidDataException(
                     $"Room level {level} block {index} is {kind} with behaviour byte {value}, whose "

@@ -43,13 +43,15 @@ public static partial class RoomLevelStreamFiles
     /// <summary>The levels' slope shapes, in the order the document names them.</summary>
     private static readonly IReadOnlyList<SlopeShape> SlopeShapes = RoomLevelSourceDefinitions.SlopeShapes;
 
-    /// <summary>The block reaction families, in their written order.</summary>
+    /// <summary>The block reaction families, in their written order: every family a collision kind reads through.</summary>
     private static readonly IReadOnlyList<BlockReactionFamily> FamilyOrder =
     [
-        BlockReactionFamily.Category,
-        BlockReactionFamily.Speed,
-        BlockReactionFamily.Power,
-        BlockReactionFamily.Shot
+        BlockReactionFamily.Shootable,
+        BlockReactionFamily.Bombable,
+        BlockReactionFamily.Special,
+        BlockReactionFamily.SpecialAir,
+        BlockReactionFamily.Spike,
+        BlockReactionFamily.Grapple
     ];
 
     /// <summary>The block reaction families, in their written order.</summary>

@@ -95,7 +95,7 @@ public static partial class RoomObjectCollectibleVisualFiles
     /// verified against the cartridge instead.
     /// </summary>
     internal static bool IsEditable(RoomObjects.CollectibleDraw draw) =>
-        RoomObjects.CollectibleObjectDraws.GroupOf(draw) != RoomObjects.RoomObjectCollectibleDrawDefinitions.DrawGroup.SetupDrivers;
+        RoomObjects.CollectibleObjectDraws.GroupOf(draw) != RoomObjects.RoomObjectCollectibleDrawDefinitions.DrawGroup.Empty;
 
     internal static IEnumerable<RoomObjectCollectibleDrawFrame> Editable => All.Where(frame => IsEditable(frame.Draw));
 

@@ -380,7 +380,7 @@ internal static partial class RoomBlockUploads
     /// <summary>Whether a state plays the effect that stacks its background pages.</summary>
     private static bool StacksBackgroundPages(RoomStateSettings state)
         => (state.Fx?.Effects ?? Array.Empty<RoomEffectDefinition>())
-            .Any(record => record.Type == RoomFxType.StackedBackgroundPages);
+            .Any(record => record.Type == RoomFxType.ScrollingSky);
 
     /// <summary>The tile-word writers each enemy draws with.</summary>
     private static readonly Dictionary<EnemyDefinitionId, TileWordWriter[]> EnemyWriters =
@@ -804,8 +804,8 @@ internal static partial class RoomBlockUploads
     {
         // Treadmill frames always use 32-byte pictures and their own image lookup. The other loops
         // take their size from the mechanics.
-        if (animatedObject is BlockAnimation.TreadmillLeftNow or
-            BlockAnimation.TreadmillRightNow)
+        if (animatedObject is BlockAnimation.WreckedShipTreadmillLeftwards or
+            BlockAnimation.WreckedShipTreadmillRightwards)
         {
             var treadmill = RoomFxBlockAnimationLoops.Require(animatedObject);
             for (var frame = 0; frame < treadmill.Frames.Count; frame++)
@@ -819,8 +819,8 @@ internal static partial class RoomBlockUploads
         }
 
         // Any other block animation contributes no frames.
-        if (animatedObject is not (BlockAnimation.LavaOrAcid or BlockAnimation.Waterfall
-            or BlockAnimation.Spore))
+        if (animatedObject is not (BlockAnimation.Lava or BlockAnimation.Acid or BlockAnimation.MaridiaSandFalling
+            or BlockAnimation.Spores))
         {
             yield break;
         }

@@ -26,8 +26,8 @@ internal static partial class DoorCapSequenceDefinitions
   /// Static initializers run top to bottom. This must stay below the sounds and shown values it
   /// reads, and above the animations that read it, or those fields are still null when used.
   /// </summary>
-  internal static AnimationSegments<DoorCapSegment, DoorCapShown, SoundEffectId> Segments { get; } = Defined(
-    new Dictionary<DoorCapSegment, AnimationBeat<DoorCapShown, SoundEffectId>[]>
+  internal static AnimationSegments<DoorCapSegment, DoorCapShown, SoundEffectId> Segments { get; } = new(
+    new Dictionary<DoorCapSegment, AnimationBeat<DoorCapShown, SoundEffectId>[]>(Numbered())
     {
       [DoorCapSegment.Closed] = [Show(DoorCapLook.Closed, 1)],
       [YellowDownClosed] = [Show(DoorCapLook.Closed, 3)],
@@ -59,12 +59,22 @@ internal static partial class DoorCapSequenceDefinitions
   internal static Animation<DoorCapSegment> BlueClosed => Closed;
 
   /// <summary>
-  /// Only the segments written here must hold beats: the coloured doors' numbered segments have no
-  /// beats in any file, so a flash or opening that reaches one is refused there.
+  /// No file gives the images of the coloured doors' numbered segments (Function0 to Surface8).
+  /// Each holds 17 beats of one update, enough for every run ColoredDoorDefinitions plays: the
+  /// cap's own closed look, but for the segments only openings play, which open it in turn.
   /// </summary>
-  private static AnimationSegments<DoorCapSegment, DoorCapShown, SoundEffectId> Defined(
-    Dictionary<DoorCapSegment, AnimationBeat<DoorCapShown, SoundEffectId>[]> segments) =>
-    new(segments, segments.Keys);
+  private static IEnumerable<KeyValuePair<DoorCapSegment, AnimationBeat<DoorCapShown, SoundEffectId>[]>> Numbered() =>
+    Enum.GetValues<DoorCapSegment>().Where(segment => segment >= Function0).Select(segment =>
+      KeyValuePair.Create(segment, Enumerable.Repeat(Show(NumberedLook(segment), 1), 17).ToArray()));
+
+  private static DoorCapShown NumberedLook(DoorCapSegment segment) => segment switch
+  {
+    Surface5 => new(Ajar, Own),
+    Surface6 => new(HalfOpen, Own),
+    Surface7 => new(NearlyOpen, Own),
+    Surface8 or Function17 or Function18 or Function19 or Function24 => ClearedOpening,
+    _ => new(DoorCapLook.Closed, Own)
+  };
 
   internal static Animation<DoorCapSegment> Once(DoorCapSegment segment) =>
     new([Segments.Whole(segment)], AnimationEnd.Stops);

@@ -45,21 +45,14 @@ internal static partial class EnemySourceDefinitions
 
     /// <summary>
     /// Order is significant: each statue's position in this list is its row. Reordering it pairs
-    /// statues with the wrong rows. It holds 11 entries.
+    /// statues with the wrong rows. It holds one entry per statue.
     /// </summary>
     internal static IReadOnlyList<TourianStatue> TourianStatueEyeRowOrder { get; } =
         [
-            TourianStatue.BabyMetroid,
-            TourianStatue.LongDoor,
-            TourianStatue.EnergyTank,
-            TourianStatue.Bombs,
-            TourianStatue.Missile,
-            TourianStatue.SpeedBooster,
-            TourianStatue.GrapplingBeam,
-            TourianStatue.SpaceJump,
-            TourianStatue.TimeBomb,
-            TourianStatue.HealthBomb,
-            TourianStatue.McDonalds,
+            TourianStatue.Phantoon,
+            TourianStatue.Ridley,
+            TourianStatue.Kraid,
+            TourianStatue.Draygon,
         ];
 
     internal const int TourianStatueColors = 0xAAD765;

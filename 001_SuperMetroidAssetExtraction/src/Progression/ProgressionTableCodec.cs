@@ -134,7 +134,7 @@ public static partial class ProgressionTableCodec
     {
         Ensure.NotNull(progress, nameof(progress));
         Ensure.LengthEqual(table, EventByteCount, nameof(table));
-        foreach (StoryEvent storyEvent in Enum.GetValues<StoryEvent>())
+        foreach (StoryEvent storyEvent in Enum.GetValues<StoryEvent>().Where(StoryEventNumbers.HasNumber))
         {
             progress.Events.Set(storyEvent, IsBitSet(table, StoryEventNumbers.Number(storyEvent)));
         }
@@ -160,7 +160,7 @@ public static partial class ProgressionTableCodec
         Ensure.NotNull(progress, nameof(progress));
         Ensure.LengthEqual(table, EventByteCount, nameof(table));
         table.Clear();
-        foreach (StoryEvent storyEvent in progress.Events.Members)
+        foreach (StoryEvent storyEvent in progress.Events.Members.Where(StoryEventNumbers.HasNumber))
         {
             int number = StoryEventNumbers.Number(storyEvent);
             table[number / BitsPerByte] |= (byte)(1 << (number % BitsPerByte));
@@ -182,7 +182,7 @@ public static partial class ProgressionTableCodec
     {
         Ensure.NotNull(eventTable, nameof(eventTable));
         StoryEvent[] decided = Enum.GetValues<StoryEvent>()
-            .Where(storyEvent => StoryEventNumbers.Number(storyEvent) < eventTable.Decided)
+            .Where(storyEvent => storyEvent.HasNumber() && StoryEventNumbers.Number(storyEvent) < eventTable.Decided)
             .ToArray();
         return new DecidedFlags<StoryEvent>(
             decided.ToHashSet(),

@@ -37,6 +37,9 @@ public static partial class StoryEventNumbers
         StoryEvent.BabyMetroidEncounterMusicSkipped,
     ];
 
+    /// <summary>Whether a story flag has a cartridge event number; one kept only in saves has none.</summary>
+    public static bool HasNumber(this StoryEvent storyEvent) => Array.IndexOf(Numbered, storyEvent) >= 0;
+
     /// <summary>Returns the cartridge event number for a story flag.</summary>
     public static int Number(this StoryEvent storyEvent)
     {

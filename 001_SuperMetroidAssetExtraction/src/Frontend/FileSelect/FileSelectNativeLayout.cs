@@ -59,20 +59,20 @@ internal static partial class FileCopyArrowPartDefinitions
 
     private static readonly CompiledSpritePart[] ShortDown =
     [
-        new CompiledSpritePart(SpritePart.Create(new(2, -16), false, 207, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, -16), false, 206, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(2, -24), false, 191, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, -24), false, 190, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, 8), false, 185, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, 16), false, 201, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(2, 16), false, 203, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(2, 8), false, 187, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-14, 8), false, 184, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-14, 0), false, 188, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, 0), false, 189, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-14, -16), false, 205, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, -8), false, 189, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-14, -8), false, 188, 1, ActorDepth.SpriteUiLayer1), true)
+        new CompiledSpritePart(SpritePart.Create(new(2, -16), false, 207, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, -16), false, 206, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(2, -24), false, 191, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, -24), false, 190, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, 8), false, 185, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, 16), false, 201, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(2, 16), false, 203, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(2, 8), false, 187, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-14, 8), false, 184, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-14, 0), false, 188, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, 0), false, 189, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-14, -16), false, 205, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, -8), false, 189, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-14, -8), false, 188, 1, ActorDepth.BehindRoomInFrontOfFloor), true)
     ];
 
     /// <summary>
@@ -82,28 +82,28 @@ internal static partial class FileCopyArrowPartDefinitions
     /// </summary>
     private static readonly CompiledSpritePart[] LongDown =
     [
-        new CompiledSpritePart(SpritePart.Create(new(-6, 8), false, 189, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-14, 8), false, 188, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, 0), false, 189, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-14, 0), false, 188, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, -8), false, 189, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-14, -8), false, 188, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, -16), false, 189, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-14, -16), false, 188, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-14, 24), false, 184, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-14, 16), false, 188, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, 16), false, 189, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, 32), false, 201, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, 24), false, 185, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(2, -32), false, 207, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, -32), false, 206, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(2, -40), false, 191, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, -40), false, 190, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-14, -32), false, 205, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-6, -24), false, 189, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(-14, -24), false, 188, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(2, 32), false, 203, 1, ActorDepth.SpriteUiLayer1), true),
-        new CompiledSpritePart(SpritePart.Create(new(2, 24), false, 187, 1, ActorDepth.SpriteUiLayer1), true)
+        new CompiledSpritePart(SpritePart.Create(new(-6, 8), false, 189, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-14, 8), false, 188, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, 0), false, 189, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-14, 0), false, 188, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, -8), false, 189, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-14, -8), false, 188, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, -16), false, 189, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-14, -16), false, 188, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-14, 24), false, 184, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-14, 16), false, 188, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, 16), false, 189, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, 32), false, 201, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, 24), false, 185, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(2, -32), false, 207, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, -32), false, 206, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(2, -40), false, 191, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, -40), false, 190, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-14, -32), false, 205, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-6, -24), false, 189, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(-14, -24), false, 188, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(2, 32), false, 203, 1, ActorDepth.BehindRoomInFrontOfFloor), true),
+        new CompiledSpritePart(SpritePart.Create(new(2, 24), false, 187, 1, ActorDepth.BehindRoomInFrontOfFloor), true)
     ];
 
     /// <summary>

@@ -36,17 +36,6 @@ public enum TourianStatue
 	Ridley,
 	Kraid,
 	Draygon,
-	BabyMetroid,
-	Bombs,
-	EnergyTank,
-	GrapplingBeam,
-	HealthBomb,
-	LongDoor,
-	McDonalds,
-	Missile,
-	SpaceJump,
-	SpeedBooster,
-	TimeBomb,
 }
 
 public interface ITourianStatueRoom

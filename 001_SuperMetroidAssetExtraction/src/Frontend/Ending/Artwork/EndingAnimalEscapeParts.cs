@@ -29,5 +29,5 @@ internal sealed partial class EndingAnimalEscapeParts : ICinematicSpriteFrames
     /// Each pod pose is one part shifted by -4 on both axes, so the pod is placed relative to the
     /// actor point rather than at it. Both poses differ only in their character cell.
     /// </summary>
-    private static SpriteComposition Pod(int character) => new([new(SpritePart.Create(Offset16<ScreenPixels>.Of(-SpriteOffset, -SpriteOffset), false, character, 7, ActorDepth.Foreground2, PictureFlip.None), false)]);
+    private static SpriteComposition Pod(int character) => new([new(SpritePart.Create(Offset16<ScreenPixels>.Of(-SpriteOffset, -SpriteOffset), false, character, 7, ActorDepth.BehindFrontParts, PictureFlip.None), false)]);
 }

@@ -1,6 +1,7 @@
 using SuperMetroid.AssetExtraction.Assets;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Frontend.Ending;
 
 namespace SuperMetroid.AssetExtraction.Frontend.Ending;
 
@@ -13,16 +14,16 @@ internal static partial class EndingSheetObjectSelectionDefinitions
     private const byte FallingRewardObjectSelection = 3;
 
     /// <summary>
-    /// The two reward sheets RewardHead and RewardTurning share one selection. Only these five
+    /// The suited and suitless reward sheets share one selection. Only these five
     /// sheets are listed here.
     /// </summary>
     private static readonly IReadOnlyDictionary<SpriteSheetId, byte> BySheet = new Dictionary<SpriteSheetId, byte>
     {
         [EndingSpriteSheets.Clouds] = CloudObjectSelection,
-        [EndingSpriteSheets.Samus] = EscapeObjectSelection,
-        [EndingSpriteSheets.RewardHead] = RewardObjectSelection,
-        [EndingSpriteSheets.RewardTurning] = RewardObjectSelection,
-        [EndingSpriteSheets.RewardFalling] = FallingRewardObjectSelection
+        [EndingSpriteSheets.Explosion] = EscapeObjectSelection,
+        [SpriteSheetId.EndingSuitedRewardSprites] = RewardObjectSelection,
+        [SpriteSheetId.EndingSuitlessRewardSprites] = RewardObjectSelection,
+        [EndingSpriteSheets.FallingSamusAndLogo] = FallingRewardObjectSelection
     };
 
     internal static byte Of(SpriteSheetId sheet) => Ensure.Listed(BySheet, sheet, "sheet");

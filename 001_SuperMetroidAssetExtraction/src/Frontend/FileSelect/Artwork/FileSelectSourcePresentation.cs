@@ -278,11 +278,11 @@ public sealed partial class FileSelectSourcePresentation
     {
         foreach (var slot in document.MainSlots.Values.Concat(document.DataSlots.Values))
         {
-            ValidatePlacement(slot.EnergyAnchor, patches[CoreFileSelect.FileSelectPatch.EnergyPrefix]);
+            ValidatePlacement(slot.EnergyAnchor, patches[CoreFileSelect.FileSelectPatch.Energy]);
             ValidatePlacement(slot.NoDataAnchor, patches[CoreFileSelect.FileSelectPatch.NoData]);
             // The time patch sits 16 pixels right of the time anchor. The digits start at the
             // anchor itself, so the next check uses the unshifted X.
-            ValidatePlacement(slot.TimeValueAnchor + new Offset16<PlanePixels>(16, 0), patches[CoreFileSelect.FileSelectPatch.TimeValue]);
+            ValidatePlacement(slot.TimeValueAnchor + new Offset16<PlanePixels>(16, 0), patches[CoreFileSelect.FileSelectPatch.TimeColon]);
             // Five glyphs of 8 pixels each take 40 pixels. An anchor X of 216 ends exactly at 256
             // and passes, while 217 fails.
             if (slot.TimeValueAnchor.X + TimeGlyphs * 8 > 256)

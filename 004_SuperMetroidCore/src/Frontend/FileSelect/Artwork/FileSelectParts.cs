@@ -23,4 +23,25 @@ public static partial class FileSelectParts
     public static string PatchFrame(FileSelectPatch patch) => "FileSelect.Patch." + PatchName(patch);
     public static string TankFrame(bool filled) => filled ? "FileSelect.Tank.Filled" : "FileSelect.Tank.Empty";
     internal static string HelmetSpriteName(FileSelectHelmetFrame frame) => FileSelectPresentationDefinitions.HelmetSpriteNames[frame];
+
+    /// <summary>The border pieces captured from the home page, top to bottom.</summary>
+    public static IReadOnlyList<FileSelectBorder> Borders { get; } =
+    [
+        FileSelectBorder.Header,
+        FileSelectBorder.Description,
+        FileSelectBorder.LeftDescription,
+        FileSelectBorder.RightDescription,
+        FileSelectBorder.LowerDescription,
+    ];
+
+    /// <summary>The six places the file select draws its moving parts.</summary>
+    public static IReadOnlyList<FileSelectAnchor> Anchors { get; } =
+    [
+        FileSelectAnchor.Cursor,
+        FileSelectAnchor.Selection,
+        FileSelectAnchor.MissileCount,
+        FileSelectAnchor.Copy,
+        FileSelectAnchor.Copying,
+        FileSelectAnchor.AreYouSure,
+    ];
 }

@@ -8,6 +8,4 @@ public enum FileSelectPatch
     Energy,
     NoData,
     TimeColon,
-    EnergyPrefix,
-    TimeValue,
 }

@@ -4,6 +4,8 @@ enum TourianAccessDraw
 {
 	EmptyRow,
 	Clear,
+	LeftCornerMorphBallCollect,
+	RightCornerMorphBallBombRestore,
 }
 
 public enum TourianAccessFloor
@@ -34,6 +36,17 @@ public enum TourianStatue
 	Ridley,
 	Kraid,
 	Draygon,
+	BabyMetroid,
+	Bombs,
+	EnergyTank,
+	GrapplingBeam,
+	HealthBomb,
+	LongDoor,
+	McDonalds,
+	Missile,
+	SpaceJump,
+	SpeedBooster,
+	TimeBomb,
 }
 
 public interface ITourianStatueRoom

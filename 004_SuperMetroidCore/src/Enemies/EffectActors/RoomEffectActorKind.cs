@@ -27,6 +27,4 @@ public enum RoomEffectActorKind
 	EvirFacingRight,
 	DraygonFoam,
 	HitBurst,
-	NuclearWaffleClockwiseTurn,
-	NuclearWaffleCounterclockwiseTurn
 }

@@ -18,7 +18,7 @@ public static partial class CreditsGlyphs
             { Style: CreditsLineStyle.Small, Character: >= 'A' and <= 'Z', Bottom: false } =>
                 Plain(character - 'A'),
             { Style: CreditsLineStyle.Large, Character: >= 'A' and <= 'Z' } =>
-                EndingTextGlyphs.CompileGlyph(character, EndingTextStyle.Large, bottom),
+                EndingTextGlyphs.CompileGlyph(character, EndingTextStyle.CopyrightLarge, bottom),
             { Style: CreditsLineStyle.Large, Character: '&', Bottom: false } =>
                 Plain(123),
             { Style: CreditsLineStyle.Large, Character: '&', Bottom: true } =>
@@ -52,7 +52,7 @@ public static partial class CreditsGlyphs
             // Other large tiles go to the ending text decoder, rebuilt with Plain.
             return tile == ampersand ? '&' :
                 tile == period ? '.' :
-                EndingTextGlyphs.DecodeGlyph(Plain(tile), EndingTextStyle.Large, bottom);
+                EndingTextGlyphs.DecodeGlyph(Plain(tile), EndingTextStyle.CopyrightLarge, bottom);
         }
         // Reached for small bottom-row tiles or small tiles above 25.
         throw new InvalidDataException($"Credits {style} tile {cell} has no safe UTF-8 mapping.");

@@ -15,15 +15,15 @@ public static partial class EndingTextGlyphs
         if (character == ' ')
             return style switch
             {
-                Core.Frontend.Ending.Artwork.EndingTextStyle.Result => EndingTextDefinitions.ResultBlankTile,
-                Core.Frontend.Ending.Artwork.EndingTextStyle.LargeAscii => EndingTextDefinitions.LargeBlankTile,
-                Core.Frontend.Ending.Artwork.EndingTextStyle.Percentage => EndingTextDefinitions.PercentageBlankTile,
-                Core.Frontend.Ending.Artwork.EndingTextStyle.InstalledLarge => EndingTextDefinitions.InstalledLargeBlankTile,
+                Core.Frontend.Ending.Artwork.EndingTextStyle.ResultSmall => EndingTextDefinitions.ResultBlankTile,
+                Core.Frontend.Ending.Artwork.EndingTextStyle.CopyrightLarge => EndingTextDefinitions.LargeBlankTile,
+                Core.Frontend.Ending.Artwork.EndingTextStyle.PercentageSmall => EndingTextDefinitions.PercentageBlankTile,
+                Core.Frontend.Ending.Artwork.EndingTextStyle.FinalLarge => EndingTextDefinitions.InstalledLargeBlankTile,
                 _ => throw new ArgumentOutOfRangeException(nameof(style), style, null),
             };
 
         // Only the large style has digits: '7' gives 0x67 on top and 0x77 below.
-        if (style == Core.Frontend.Ending.Artwork.EndingTextStyle.LargeAscii && character is >= '0' and <= '9')
+        if (style == Core.Frontend.Ending.Artwork.EndingTextStyle.CopyrightLarge && character is >= '0' and <= '9')
             return new(0x60 + character - '0' + (bottom ? 0x10 : 0), 0, false);
 
         if (character is < 'A' or > 'Z')
@@ -33,10 +33,10 @@ public static partial class EndingTextGlyphs
         // Result and Percentage use the raw letter index. The large styles are two tiles tall.
         return style switch
         {
-            Core.Frontend.Ending.Artwork.EndingTextStyle.Result => new(letter),
-            Core.Frontend.Ending.Artwork.EndingTextStyle.Percentage => new(letter, 0x07, true),
-            Core.Frontend.Ending.Artwork.EndingTextStyle.LargeAscii => new(LargeTile(letter, bottom)),
-            Core.Frontend.Ending.Artwork.EndingTextStyle.InstalledLarge => new(LargeTile(letter, bottom), 0, true),
+            Core.Frontend.Ending.Artwork.EndingTextStyle.ResultSmall => new(letter, 0, false),
+            Core.Frontend.Ending.Artwork.EndingTextStyle.PercentageSmall => new(letter, 0x07, true),
+            Core.Frontend.Ending.Artwork.EndingTextStyle.CopyrightLarge => new(LargeTile(letter, bottom), 0, false),
+            Core.Frontend.Ending.Artwork.EndingTextStyle.FinalLarge => new(LargeTile(letter, bottom), 0, true),
             _ => throw new ArgumentOutOfRangeException(nameof(style), style, null),
         };
     }
@@ -49,7 +49,7 @@ public static partial class EndingTextGlyphs
         // Decoding re-encodes each candidate, so it stays the exact inverse of CompileGlyph. Space
         // is tried first and wins any tie.
         if (cell == CompileGlyph(' ', style, bottom)) return ' ';
-        if (style == Core.Frontend.Ending.Artwork.EndingTextStyle.LargeAscii)
+        if (style == Core.Frontend.Ending.Artwork.EndingTextStyle.CopyrightLarge)
             for (char digit = '0'; digit <= '9'; digit++)
                 if (cell == CompileGlyph(digit, style, bottom)) return digit;
         for (char character = 'A'; character <= 'Z'; character++)

@@ -34,12 +34,7 @@ public enum ActorDepth
     /// hands control to the main loop's Samus-drawing chain, so
     /// no latch can win it back.
     /// </summary>
-    InFront,
-
-    /// <summary>
-    /// The menus' sprite layer: drawn over the menu's first background layer (file select).
-    /// </summary>
-    SpriteUiLayer1
+    InFront
 }
 
 /// <summary>
@@ -59,7 +54,6 @@ internal static partial class ActorDepthKeys
             [ActorDepth.BehindRoom] = "BehindRoom",
             [ActorDepth.BehindRoomInFrontOfFloor] = "BehindRoomInFrontOfFloor",
             [ActorDepth.BehindFrontParts] = "BehindFrontParts",
-            [ActorDepth.InFront] = "InFront",
-            [ActorDepth.SpriteUiLayer1] = "SpriteUiLayer1"
+            [ActorDepth.InFront] = "InFront"
         });
 }

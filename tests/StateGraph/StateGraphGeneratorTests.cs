@@ -1,6 +1,7 @@
 using SuperMetroid.Core.Bosses.Botwoon;
 using SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Enemies.Dragon;
 using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Hud;
@@ -91,6 +92,15 @@ public sealed class StateGraphGeneratorTests
         Assert.Contains("Node SuperMetroid.Core.Hud.MessageBoxStep+Answered", registry.Calls);
         Assert.Contains("Node SuperMetroid.Core.Hud.MessageBoxStep+NothingAsked", registry.Calls);
         Assert.Equal(new MessageBoxStep.Answered(SaveChoice.No), registry.RoundTrip(new MessageBoxStep.Answered(SaveChoice.No)).Restored);
+    }
+
+    [Fact]
+    public void AHandWrittenPartRegistersThePlaybackItsBaseHolds()
+    {
+        RecordingRegistry registry = new();
+        DragonWingState.__StateRegister(registry);
+
+        Assert.Contains("Node SuperMetroid.Core.Animation.AnimationPlayback`1", registry.Calls);
     }
 
     [Fact]

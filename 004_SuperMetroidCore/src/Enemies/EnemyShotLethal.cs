@@ -25,8 +25,8 @@ internal abstract partial record EnemyShotLethal
     internal sealed record Replaced(Func<EnemyShotHitContext, bool> Death) : EnemyShotLethal;
 
     /// <summary>Vanilla death.</summary>
-    private sealed record GenericDeath : EnemyShotLethal;
+    private sealed partial record GenericDeath : EnemyShotLethal;
 
     /// <summary>Species-owned death.</summary>
-    internal sealed record SpeciesOwnedDeath : EnemyShotLethal;
+    internal sealed partial record SpeciesOwnedDeath : EnemyShotLethal;
 }

@@ -65,5 +65,6 @@ public sealed partial class DragonWingState : DragonPartState, IStateGraphNode {
             null
         )
                 ;
+        DragonPartState.__StateRegister(__registry);
     }
 }

@@ -3,6 +3,7 @@ namespace SuperMetroid.AssetExtraction.Installation;
 using Core.Frontend;
 using Core.Frontend.Artwork;
 using Samus;
+using SuperMetroid.Core;
 using static Core.Ensure;
 
 sealed partial record GameInstallation

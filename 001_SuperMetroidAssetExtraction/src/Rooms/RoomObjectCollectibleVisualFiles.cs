@@ -24,33 +24,30 @@ public static partial class RoomObjectCollectibleVisualFiles
     /// </summary>
     private static readonly IReadOnlyList<RoomObjects.CollectibleDraw> PublishedOrder =
     [
-        RoomObjects.CollectibleDraw.TallSmallMissileDropSetup,
-        RoomObjects.CollectibleDraw.TallLargeMissileDropSetup,
-        RoomObjects.CollectibleDraw.TallSuperMissileDropSetup,
-        RoomObjects.CollectibleDraw.TallPowerBombDropSetup,
-        RoomObjects.CollectibleDraw.TallSmallEnergyDropSetup,
-        RoomObjects.CollectibleDraw.TallLargeEnergyDropSetup,
-        RoomObjects.CollectibleDraw.LoneSmallMissilePickupSetup,
-        RoomObjects.CollectibleDraw.LoneLargeMissilePickupSetup,
-        RoomObjects.CollectibleDraw.LoneSuperMissilePickupSetup,
-        RoomObjects.CollectibleDraw.LonePowerBombPickupSetup,
-        RoomObjects.CollectibleDraw.LoneSmallEnergyPickupSetup,
-        RoomObjects.CollectibleDraw.LoneLargeEnergyPickupSetup,
-        RoomObjects.CollectibleDraw.LoneLargeMissilePickupProcessing,
-        RoomObjects.CollectibleDraw.LoneSuperMissilePickupProcessing,
-        RoomObjects.CollectibleDraw.LonePowerBombPickupProcessing,
-        RoomObjects.CollectibleDraw.LoneSmallMissilePickupProcessing,
-        RoomObjects.CollectibleDraw.LoneSmallEnergyPickupProcessing,
-        RoomObjects.CollectibleDraw.LoneLargeEnergyPickupProcessing,
-        RoomObjects.CollectibleDraw.CrystalFlashPickupProcessing,
-        RoomObjects.CollectibleDraw.HiddenSmallMissilePickupSetup,
-        RoomObjects.CollectibleDraw.HiddenLargeMissilePickupSetup,
-        RoomObjects.CollectibleDraw.HiddenSuperMissilePickupSetup,
-        RoomObjects.CollectibleDraw.HiddenPowerBombPickupSetup,
-        RoomObjects.CollectibleDraw.HiddenLargeMissilePickupProcessing,
-        RoomObjects.CollectibleDraw.HiddenSuperMissilePickupProcessing,
-        RoomObjects.CollectibleDraw.HiddenPowerBombPickupProcessing,
-        RoomObjects.CollectibleDraw.HiddenSmallMissilePickupProcessing
+        RoomObjects.CollectibleDraw.Empty,
+        RoomObjects.CollectibleDraw.ChozoOrbDim,
+        RoomObjects.CollectibleDraw.ChozoOrbGlowing,
+        RoomObjects.CollectibleDraw.ChozoOrbBright,
+        RoomObjects.CollectibleDraw.ChozoOrbBurst,
+        RoomObjects.CollectibleDraw.EnergyTankBright,
+        RoomObjects.CollectibleDraw.EnergyTankDim,
+        RoomObjects.CollectibleDraw.MissileTankDim,
+        RoomObjects.CollectibleDraw.MissileTankBright,
+        RoomObjects.CollectibleDraw.SuperMissileTankDim,
+        RoomObjects.CollectibleDraw.SuperMissileTankBright,
+        RoomObjects.CollectibleDraw.PowerBombTankBright,
+        RoomObjects.CollectibleDraw.PowerBombTankDim,
+        RoomObjects.CollectibleDraw.SolidPairPrimaryLook,
+        RoomObjects.CollectibleDraw.SolidPairAlternateLook,
+        RoomObjects.CollectibleDraw.FirstDoorPairPrimaryLook,
+        RoomObjects.CollectibleDraw.FirstDoorPairAlternateLook,
+        RoomObjects.CollectibleDraw.SecondDoorPairPrimaryLook,
+        RoomObjects.CollectibleDraw.SecondDoorPairAlternateLook,
+        RoomObjects.CollectibleDraw.ThirdDoorPairPrimaryLook,
+        RoomObjects.CollectibleDraw.ThirdDoorPairAlternateLook,
+        RoomObjects.CollectibleDraw.ShotBlockIntact,
+        RoomObjects.CollectibleDraw.ShotBlockCracking,
+        RoomObjects.CollectibleDraw.ShotBlockDust
     ];
 
     internal static RoomObjectFrameFamily<RoomObjects.RoomObjectDraw> Family { get; } =
@@ -95,7 +92,7 @@ public static partial class RoomObjectCollectibleVisualFiles
     /// verified against the cartridge instead.
     /// </summary>
     internal static bool IsEditable(RoomObjects.CollectibleDraw draw) =>
-        RoomObjects.CollectibleObjectDraws.GroupOf(draw) != RoomObjects.RoomObjectCollectibleDrawDefinitions.DrawGroup.Empty;
+        RoomObjects.CollectibleObjectDraws.GroupOf(draw) != RoomObjects.RoomObjectCollectibleDrawDefinitions.DrawGroup.OwnPicture;
 
     internal static IEnumerable<RoomObjectCollectibleDrawFrame> Editable => All.Where(frame => IsEditable(frame.Draw));
 

@@ -422,37 +422,37 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static readonly SnesAddress MaridiaElevatubeBlock = new SnesAddress(Bank, 37735);
 
     /// <summary>
-    /// The first 23 entries step by 6 from 41653: 41653 + 6 × 22 = 41785 for Item4Missile. The last
-    /// three continue the 6-byte step from 41949, after the breakup runs. Item25Missile shares
+    /// The first 23 entries step by 6 from 41653: 41653 + 6 × 22 = 41785 for ThirdDoorPairAlternateLook. The last
+    /// three continue the 6-byte step from 41949, after the breakup runs. Empty shares
     /// 41653 with ChozoStatue's WreckedShipWaking.
     /// </summary>
     internal static IReadOnlyDictionary<CollectibleDraw, SnesAddress> Collectible { get; } =
         new Dictionary<CollectibleDraw, SnesAddress>
         {
-            [CollectibleDraw.Item25Missile] = new SnesAddress(Bank, 41653),
-            [CollectibleDraw.ItemBitTableStart] = new SnesAddress(Bank, 41671),
-            [CollectibleDraw.Item1ETank] = new SnesAddress(Bank, 41677),
-            [CollectibleDraw.ItemBit1] = new SnesAddress(Bank, 41683),
-            [CollectibleDraw.ItemBit2] = new SnesAddress(Bank, 41689),
-            [CollectibleDraw.Item2Missile] = new SnesAddress(Bank, 41695),
-            [CollectibleDraw.Item3Missile] = new SnesAddress(Bank, 41701),
-            [CollectibleDraw.ItemBit10] = new SnesAddress(Bank, 41707),
-            [CollectibleDraw.ItemBit20] = new SnesAddress(Bank, 41713),
-            [CollectibleDraw.ItemBit21] = new SnesAddress(Bank, 41719),
-            [CollectibleDraw.ItemBit40] = new SnesAddress(Bank, 41725),
-            [CollectibleDraw.ItemBit80] = new SnesAddress(Bank, 41731),
-            [CollectibleDraw.Item2ETank] = new SnesAddress(Bank, 41737),
-            [CollectibleDraw.ItemBit100] = new SnesAddress(Bank, 41743),
-            [CollectibleDraw.ItemBit200] = new SnesAddress(Bank, 41749),
-            [CollectibleDraw.Item3ETank] = new SnesAddress(Bank, 41755),
-            [CollectibleDraw.ItemBit400] = new SnesAddress(Bank, 41761),
-            [CollectibleDraw.Item4ETank] = new SnesAddress(Bank, 41767),
-            [CollectibleDraw.Item5ETank] = new SnesAddress(Bank, 41773),
-            [CollectibleDraw.Item6ETank] = new SnesAddress(Bank, 41779),
-            [CollectibleDraw.Item4Missile] = new SnesAddress(Bank, 41785),
-            [CollectibleDraw.ReserveTank] = new SnesAddress(Bank, 41949),
-            [CollectibleDraw.Item5Missile] = new SnesAddress(Bank, 41955),
-            [CollectibleDraw.Item1Super] = new SnesAddress(Bank, 41961),
+            [CollectibleDraw.Empty] = new SnesAddress(Bank, 41653),
+            [CollectibleDraw.ChozoOrbDim] = new SnesAddress(Bank, 41671),
+            [CollectibleDraw.ChozoOrbGlowing] = new SnesAddress(Bank, 41677),
+            [CollectibleDraw.ChozoOrbBright] = new SnesAddress(Bank, 41683),
+            [CollectibleDraw.ChozoOrbBurst] = new SnesAddress(Bank, 41689),
+            [CollectibleDraw.EnergyTankBright] = new SnesAddress(Bank, 41695),
+            [CollectibleDraw.EnergyTankDim] = new SnesAddress(Bank, 41701),
+            [CollectibleDraw.MissileTankDim] = new SnesAddress(Bank, 41707),
+            [CollectibleDraw.MissileTankBright] = new SnesAddress(Bank, 41713),
+            [CollectibleDraw.SuperMissileTankDim] = new SnesAddress(Bank, 41719),
+            [CollectibleDraw.SuperMissileTankBright] = new SnesAddress(Bank, 41725),
+            [CollectibleDraw.PowerBombTankBright] = new SnesAddress(Bank, 41731),
+            [CollectibleDraw.PowerBombTankDim] = new SnesAddress(Bank, 41737),
+            [CollectibleDraw.SolidPairPrimaryLook] = new SnesAddress(Bank, 41743),
+            [CollectibleDraw.SolidPairAlternateLook] = new SnesAddress(Bank, 41749),
+            [CollectibleDraw.FirstDoorPairPrimaryLook] = new SnesAddress(Bank, 41755),
+            [CollectibleDraw.FirstDoorPairAlternateLook] = new SnesAddress(Bank, 41761),
+            [CollectibleDraw.SecondDoorPairPrimaryLook] = new SnesAddress(Bank, 41767),
+            [CollectibleDraw.SecondDoorPairAlternateLook] = new SnesAddress(Bank, 41773),
+            [CollectibleDraw.ThirdDoorPairPrimaryLook] = new SnesAddress(Bank, 41779),
+            [CollectibleDraw.ThirdDoorPairAlternateLook] = new SnesAddress(Bank, 41785),
+            [CollectibleDraw.ShotBlockIntact] = new SnesAddress(Bank, 41949),
+            [CollectibleDraw.ShotBlockCracking] = new SnesAddress(Bank, 41955),
+            [CollectibleDraw.ShotBlockDust] = new SnesAddress(Bank, 41961),
         };
 
     /// <summary>

@@ -64,8 +64,8 @@ public static partial class RoomObjectDownwardGateVisualFiles
     {
         var isGate = RoomObjectDrawIdentity.TryFrame(request, out RoomObjects.DownwardGateDraw draw);
         var description = RoomObjects.DownwardGateObjectDraws.Describe(draw);
-        // The column spans five blocks downward. The top trigger line spans two blocks rightward.
-        // The bottom trigger line places one block at the origin and one at x = −1, so it reaches
+        // The column spans five blocks downward. The right trigger spans two blocks rightward.
+        // The left trigger places one block at the origin and one at x = −1, so it reaches
         // left.
         list = isGate
             ? RoomObjectShapeRun.DrawList(
@@ -73,11 +73,11 @@ public static partial class RoomObjectDownwardGateVisualFiles
                 description.Blocks,
                 description.Part switch
                 {
-                    RoomObjects.DownwardGatePart.FiveBlockColumn =>
+                    RoomObjects.DownwardGatePart.Column =>
                         [RoomObjectShapeRun.Column(new(0, 0), 5)],
-                    RoomObjects.DownwardGatePart.TopTriggerLine =>
+                    RoomObjects.DownwardGatePart.RightTrigger =>
                         [RoomObjectShapeRun.Row(new(0, 0), 2)],
-                    RoomObjects.DownwardGatePart.BottomTriggerLine =>
+                    RoomObjects.DownwardGatePart.LeftTrigger =>
                         [RoomObjectShapeRun.Row(new(0, 0), 1),
                          RoomObjectShapeRun.Row(new(-1, 0), 1)],
                     _ => throw new InvalidOperationException($"Undefined {nameof(RoomObjects.DownwardGatePart)} {description.Part}.")

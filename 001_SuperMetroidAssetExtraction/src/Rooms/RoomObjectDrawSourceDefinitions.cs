@@ -270,13 +270,13 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<KraidRoomDraw, SnesAddress> KraidRoom { get; } =
         new Dictionary<KraidRoomDraw, SnesAddress>
         {
-            [KraidRoomDraw.EntryGate] = new SnesAddress(Bank, 37753),
-            [KraidRoomDraw.RisingLavaLayer] = new SnesAddress(Bank, 37759),
-            [KraidRoomDraw.RoomWallGapProbe] = new SnesAddress(Bank, 37765),
-            [KraidRoomDraw.BombableSpeedBlock] = new SnesAddress(Bank, 37777),
-            [KraidRoomDraw.ClearedProjectileBlock] = new SnesAddress(Bank, 37783),
-            [KraidRoomDraw.MaturityHead] = new SnesAddress(Bank, 37789),
-            [KraidRoomDraw.SecondDeathAnimation] = new SnesAddress(Bank, 37823),
+            [KraidRoomDraw.CeilingBackgroundLeftEdge] = new SnesAddress(Bank, 37753),
+            [KraidRoomDraw.CeilingBackgroundOddColumn] = new SnesAddress(Bank, 37759),
+            [KraidRoomDraw.CeilingBackgroundEvenColumn] = new SnesAddress(Bank, 37765),
+            [KraidRoomDraw.SpikeBackgroundLeftColumn] = new SnesAddress(Bank, 37777),
+            [KraidRoomDraw.SpikeBackgroundRightColumn] = new SnesAddress(Bank, 37783),
+            [KraidRoomDraw.ClearCeiling] = new SnesAddress(Bank, 37789),
+            [KraidRoomDraw.ClearSpikes] = new SnesAddress(Bank, 37823),
         };
 
     internal static readonly SnesAddress MotherBrainMuralTopRow = new SnesAddress(Bank, 38149);

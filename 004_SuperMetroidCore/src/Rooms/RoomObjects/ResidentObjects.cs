@@ -9,13 +9,6 @@ internal enum KraidRoomDraw
     SpikeBackgroundRightColumn,
     ClearCeiling,
     ClearSpikes,
-    BombableSpeedBlock,
-    ClearedProjectileBlock,
-    EntryGate,
-    MaturityHead,
-    RisingLavaLayer,
-    RoomWallGapProbe,
-    SecondDeathAnimation,
 }
 
 /// <summary>
@@ -96,9 +89,6 @@ internal enum DownwardGatePart
     Column,
     LeftTrigger,
     RightTrigger,
-    BottomTriggerLine,
-    FiveBlockColumn,
-    TopTriggerLine,
 }
 
 internal enum DownwardGatePhase

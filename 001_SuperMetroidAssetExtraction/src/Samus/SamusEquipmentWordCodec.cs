@@ -16,16 +16,16 @@ public static partial class SamusEquipmentWordCodec
     // Each power-up owns exactly one bit in its equipment word.
     private static readonly ItemBit[] ItemBits =
     [
-        new ItemBit(SamusEquipmentFlags.ChargeBeam, 0x0001),
+        new ItemBit(SamusEquipmentFlags.GrappleBeam, 0x0001),
         new ItemBit(SamusEquipmentFlags.SpeedBooster, 0x0002),
         new ItemBit(SamusEquipmentFlags.VariaSuit, 0x0004),
         new ItemBit(SamusEquipmentFlags.GravitySuit, 0x0008),
         new ItemBit(SamusEquipmentFlags.SpaceJump, 0x0020),
         new ItemBit(SamusEquipmentFlags.MorphBall, 0x0100),
-        new ItemBit(SamusEquipmentFlags.BombsOrGrapple, 0x0200),
+        new ItemBit(SamusEquipmentFlags.Bombs, 0x0200),
         new ItemBit(SamusEquipmentFlags.SpringBall, 0x1000),
         new ItemBit(SamusEquipmentFlags.ScrewAttack, 0x2000),
-        new ItemBit(SamusEquipmentFlags.Hyper, 0x4000),
+        new ItemBit(SamusEquipmentFlags.HiJumpBoots, 0x4000),
         new ItemBit(SamusEquipmentFlags.XrayScope, 0x8000),
     ];
 
@@ -36,7 +36,7 @@ public static partial class SamusEquipmentWordCodec
         new BeamBit(SamusBeamFlags.Wave, 0x0002),
         new BeamBit(SamusBeamFlags.Spazer, 0x0004),
         new BeamBit(SamusBeamFlags.Plasma, 0x0008),
-        new BeamBit(SamusBeamFlags.Grapple, 0x1000),
+        new BeamBit(SamusBeamFlags.Charge, 0x1000),
     ];
 
     /// <summary>

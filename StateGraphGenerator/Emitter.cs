@@ -69,6 +69,20 @@ internal sealed class Emitter
         return space.Length == 0 ? name : space + "." + name;
     }
 
+    /// <summary>Whether the type or one that holds it takes type parameters.</summary>
+    public static bool InGenericScope(INamedTypeSymbol type)
+    {
+        for (INamedTypeSymbol? t = type; t != null; t = t.ContainingType)
+        {
+            if (t.TypeParameters.Length > 0)
+            {
+                return true;
+            }
+        }
+
+        return false;
+    }
+
     public static string Mangle(string name) => name.Replace('.', '_').Replace('+', '_').Replace('`', '_');
 
     private static string Literal(string text) => SymbolDisplay.FormatLiteral(text, true);
@@ -134,7 +148,13 @@ internal sealed class Emitter
 
         foreach (INamedTypeSymbol t in chain)
         {
-            text.Append(Header(t)).Append("\n{\n");
+            text.Append(Header(t));
+            if (SymbolEqualityComparer.Default.Equals(t, type) && DescribesItsClosedForm(t))
+            {
+                text.Append(" : ").Append(Core).Append("IStateGraphNode");
+            }
+
+            text.Append("\n{\n");
         }
 
         text.Append(body);
@@ -150,6 +170,15 @@ internal sealed class Emitter
 
         return text.ToString();
     }
+
+    /// <summary>
+    /// A concrete class in a generic scope that doesn't list IStateGraphNode itself is held as its
+    /// base or an interface, and no list can name its closed form: it lists the interface, as the
+    /// written-out SoundRequestHandshakes`2 cases do, and its own Describe registers it.
+    /// </summary>
+    private bool DescribesItsClosedForm(INamedTypeSymbol type) =>
+        type.TypeKind == TypeKind.Class && !type.IsAbstract && !type.IsStatic && InGenericScope(type)
+        && !type.Interfaces.Any(i => SymbolEqualityComparer.Default.Equals(i, node)) && targets.Contains(MetadataName(type));
 
     private static bool Partial(INamedTypeSymbol type)
     {
@@ -865,7 +894,7 @@ internal sealed class Emitter
             _ => false,
         };
 
-        private bool Describes() => type.Interfaces.Any(i => SymbolEqualityComparer.Default.Equals(i, emitter.node));
+        private bool Describes() => type.Interfaces.Any(i => SymbolEqualityComparer.Default.Equals(i, emitter.node)) || emitter.DescribesItsClosedForm(type);
 
         /// <summary>
         /// The base constructor call of a restoring constructor whose base is no state-graph node:

@@ -110,7 +110,10 @@ public sealed class StateGraphGenerator : IIncrementalGenerator
         // through its outermost type, whose registration registers it. So is a type of this part
         // that a state-graph type's field holds: the holder's registration registers it.
         // The written-out state-graph types hold types too.
+        // A generic class that derives from a state-graph type is one too: no list can name it, and
+        // the serializer reaches its closed form through the base a field holds it as.
         List<INamedTypeSymbol> written = new();
+        List<INamedTypeSymbol> generic = new();
         Stack<INamespaceOrTypeSymbol> scopes = new();
         scopes.Push(compilation.Assembly.GlobalNamespace);
         while (scopes.Count > 0)
@@ -122,13 +125,30 @@ public sealed class StateGraphGenerator : IIncrementalGenerator
                 {
                     written.Add(named);
                 }
+                else if (member is INamedTypeSymbol { TypeKind: TypeKind.Class, IsAbstract: false } candidate && Emitter.InGenericScope(candidate))
+                {
+                    generic.Add(candidate);
+                }
             }
         }
 
+        HashSet<INamedTypeSymbol> writtenSet = new(written, SymbolEqualityComparer.Default);
         bool grown = true;
         while (grown)
         {
             grown = false;
+            foreach (INamedTypeSymbol derived in generic)
+            {
+                for (INamedTypeSymbol? ancestor = derived.BaseType; ancestor != null; ancestor = ancestor.BaseType)
+                {
+                    if (resolved.Contains(Emitter.MetadataName(ancestor.OriginalDefinition)) || writtenSet.Contains(ancestor.OriginalDefinition))
+                    {
+                        Add(Emitter.MetadataName(derived));
+                        break;
+                    }
+                }
+            }
+
             IEnumerable<INamedTypeSymbol?> walked = resolved.ToList().Select(compilation.Assembly.GetTypeByMetadataName).Concat(written);
             foreach (INamedTypeSymbol? outer in walked.Distinct(SymbolEqualityComparer.Default).Cast<INamedTypeSymbol?>())
             {
@@ -137,11 +157,17 @@ public sealed class StateGraphGenerator : IIncrementalGenerator
                     continue;
                 }
 
-                foreach (IFieldSymbol field in outer.GetMembers().OfType<IFieldSymbol>())
+                // A static member's type is registered with its holder too, as a static class's
+                // registration registers the types its fields hold.
+                foreach (ISymbol member in outer.GetMembers())
                 {
-                    if (!field.IsStatic && !field.IsConst)
+                    if (member is IFieldSymbol { IsConst: false } field && (!field.IsStatic || field.AssociatedSymbol == null && !field.IsImplicitlyDeclared && !field.Name.StartsWith("__", StringComparison.Ordinal)))
                     {
                         Held(field.Type);
+                    }
+                    else if (member is IPropertySymbol { IsStatic: true, IsIndexer: false } property && property.DeclaringSyntaxReferences.Length > 0 && !property.Name.StartsWith("__", StringComparison.Ordinal))
+                    {
+                        Held(property.Type);
                     }
                 }
 

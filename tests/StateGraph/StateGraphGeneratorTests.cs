@@ -1,12 +1,15 @@
+using SuperMetroid.Core;
 using SuperMetroid.Core.Bosses.Botwoon;
 using SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies.Dragon;
+using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Hud;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms;
+using SuperMetroid.Core.Rooms.RoomObjects;
 
 namespace SuperMetroid.Tests.StateGraph;
 
@@ -111,5 +114,17 @@ public sealed class StateGraphGeneratorTests
 
         Assert.Contains("Node SuperMetroid.Core.Bosses.MotherBrain.Fixed88", registry.Calls);
         Assert.Equal(new Fixed88(0x1234), registry.RoundTrip(new Fixed88(0x1234)).Restored);
+    }
+
+    [Fact]
+    public void AGenericTypeHeldAsItsBaseDescribesItsOwnClosedForm()
+    {
+        RecordingRegistry registry = new();
+        IStateGraphNode runner = Assert.IsAssignableFrom<IStateGraphNode>(EnemyProjectileCueRunners.Common<SaveStationElectricitySegment>());
+
+        runner.Describe(registry);
+
+        Assert.Equal("SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileCueRunners+CommonRunner`1", registry.Names[runner.GetType()].Declared);
+        Assert.Equal([typeof(SaveStationElectricitySegment)], registry.Names[runner.GetType()].Arguments);
     }
 }

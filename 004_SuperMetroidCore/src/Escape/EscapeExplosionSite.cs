@@ -43,7 +43,7 @@ public abstract partial class EscapeExplosionSite
     internal virtual void AfterExplosions(RoomEarthquake earthquake)
         => Ensure.NotNull(earthquake);
 
-    private sealed class OutdoorSite : EscapeExplosionSite
+    private sealed partial class OutdoorSite : EscapeExplosionSite
     {
         public OutdoorSite() : base(ZebesEscapeDefinitions.OutdoorExplosion, ZebesEscapeExplosionDefinitions.OutdoorKindsLeftOpenByColumnPhase) { }
         private protected override bool OnlyOverScenery => true;
@@ -56,7 +56,7 @@ public abstract partial class EscapeExplosionSite
             => Ensure.NotNull(earthquake).KeepShaking();
     }
 
-    private sealed class IndoorSite : EscapeExplosionSite
+    private sealed partial class IndoorSite : EscapeExplosionSite
     {
         /// <summary>
         /// A one-item list, so every column leaves the same kind.

@@ -13,9 +13,9 @@ internal abstract partial record RinkaSpawnSettings : EnemySpawnSettings
     {
     }
 
-    internal sealed record SharingPoints(RinkaSpawnPoint Start) : RinkaSpawnSettings;
+    internal sealed partial record SharingPoints(RinkaSpawnPoint Start) : RinkaSpawnSettings;
 
-    private sealed record OwnPlacement : RinkaSpawnSettings;
+    private sealed partial record OwnPlacement : RinkaSpawnSettings;
     
     internal static RinkaSpawnSettings AtOwnPlacement { get; } = new OwnPlacement();
 }

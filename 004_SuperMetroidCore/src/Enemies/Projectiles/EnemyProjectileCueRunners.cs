@@ -12,7 +12,7 @@ internal static partial class EnemyProjectileCueRunners
         CommonRunner<TSegment>.Instance;
 
     /// <summary>Projectile appearance and gameplay property adapter.</summary>
-    private sealed class CommonRunner<TSegment> : EnemyProjectileCueRunner<TSegment, EnemyProjectileCommonCue>
+    private sealed partial class CommonRunner<TSegment> : EnemyProjectileCueRunner<TSegment, EnemyProjectileCommonCue>
         where TSegment : struct
     {
         /// <summary>Applies appearance and property cues.</summary>

@@ -16,7 +16,7 @@ internal static partial class ColoredDoorCaps
     /// Value equality over color, orientation and look lets Blocks find this cap's shape by using
     /// the cap itself as the key.
     /// </summary>
-    internal readonly record struct Draw(ColoredDoorColor Color, ColoredDoorOrientation Orientation, DoorCapLook Look)
+    internal readonly partial record struct Draw(ColoredDoorColor Color, ColoredDoorOrientation Orientation, DoorCapLook Look)
     {
         internal Axis LineAxis => DoorCapAxes.Of(Orientation);
 

@@ -18,7 +18,7 @@ internal abstract partial record BlockReactionImage
     public static implicit operator BlockReactionImage(RoomObjectDraw draw) =>
         new Drawn(draw);
 
-    internal sealed record Drawn(RoomObjectDraw Draw) : BlockReactionImage;
+    internal sealed partial record Drawn(RoomObjectDraw Draw) : BlockReactionImage;
 
-    internal sealed record RestoresSavedTerrain : BlockReactionImage;
+    internal sealed partial record RestoresSavedTerrain : BlockReactionImage;
 }

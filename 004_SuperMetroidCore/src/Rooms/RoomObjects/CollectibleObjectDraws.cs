@@ -100,7 +100,7 @@ internal static partial class CollectibleObjectDraws
     internal static RoomObjectFrameDraw<CollectibleDraw> BlockPairFrame(CollectibleBlockPairs.Pair pair, CollectibleLook look) =>
         Family.Of(RoomObjectCollectibleDrawDefinitions.BlockPairLooks[pair].Of(look));
 
-    private sealed class CollectibleDrawFamily : RoomObjectDrawFamily<CollectibleDraw>
+    private sealed partial class CollectibleDrawFamily : RoomObjectDrawFamily<CollectibleDraw>
     {
         public CollectibleDrawFamily() : base("collectible", ShapeOf) { }
 

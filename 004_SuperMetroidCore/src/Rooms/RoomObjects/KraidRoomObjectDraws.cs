@@ -22,7 +22,7 @@ internal static partial class KraidRoomObjectDraws
     /// Only the stage is carried, so two crumble draws of the same stage compare equal as record
     /// structs.
     /// </summary>
-    internal readonly record struct CrumbleDraw(BlockBreakupStage Stage);
+    internal readonly partial record struct CrumbleDraw(BlockBreakupStage Stage);
 
     /// <summary>
     /// Lets callers name a breakup stage directly; the family pairs it with its defined squares.

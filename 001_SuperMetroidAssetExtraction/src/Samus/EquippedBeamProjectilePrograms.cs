@@ -10,9 +10,10 @@ internal static partial class EquippedBeamProjectilePrograms
 {
     /// <summary>
     /// Equipping the hyper beam also reaches the charged shot programs of Spazer with Wave, which
-    /// Of adds below.
+    /// Of adds below. The hyper beam equips Wave and Plasma (with Charge, which no combination
+    /// holds).
     /// </summary>
-    private const SamusBeamCombination HyperBeamEquipped = SamusBeamCombination.HyperBeam;
+    private const SamusBeamCombination HyperBeamEquipped = SamusBeamCombination.PlasmaWave;
     private const SamusBeamCombination HyperBeamFired = SamusBeamCombination.Spazer | SamusBeamCombination.Wave;
 
     /// <summary>

@@ -22,9 +22,10 @@ internal static partial class SamusBeamColours
         InstalledBeamPalettes palettes)
     {
         Ensure.NotNull(palettes, nameof(palettes));
-        // SpacetimeBeam gets sixteen black entries. Every other combination takes the palette of
-        // its shown shade, so combinations that share a shade get identical colours.
-        return combination == SamusBeamCombination.SpacetimeBeam
+        // The spacetime beam (Spazer, Plasma and Ice, whose shot runs the spacetime overwrite) gets
+        // sixteen black entries. Every other combination takes the palette of its shown shade, so
+        // combinations that share a shade get identical colours.
+        return combination == SamusBeamCombination.SpazerPlasmaIce
             ? Enumerable.Repeat(SpacetimeColour, 16).ToArray()
             : palettes.Colours(SamusShades.ShownBeamShade(combination));
     }

@@ -1,17 +1,19 @@
+using System.Collections.Frozen;
 using System.Diagnostics.CodeAnalysis;
 using SuperMetroid.Core.Compatibility;
 
 namespace SuperMetroid.Core.Samus.Poses;
 
-using DelayTable = IdentityTable<SamusAnimationName, SamusPoseAnimation>;
+using DelayTable = System.Collections.Frozen.FrozenDictionary<SamusAnimationName, SamusPoseAnimation>;
 
 internal static partial class SamusAnimationDelays
 {
     /// <summary>
     /// ToDictionary throws on a duplicate animation name, so a repeated definition fails when this
-    /// type first initializes, not on lookup.
+    /// type first initializes, not on lookup. The animations appended after ForwardFacing hold no
+    /// delay program here, so looking one of them up throws.
     /// </summary>
-    private static readonly DelayTable ByName = new(SamusAnimationDelayDefinitions.All.ToDictionary(animation => animation.Name));
+    private static readonly DelayTable ByName = SamusAnimationDelayDefinitions.All.ToDictionary(animation => animation.Name).ToFrozenDictionary();
 
     internal static SamusPoseAnimation AnimationForPose(SamusPoseId pose) => SamusPoseTraits.Of(pose).Animation;
 

@@ -149,7 +149,27 @@ internal enum SamusAnimationName
     CrystalFlashLeft,
     DeathSequence,
     /// <summary>
-    /// Last member. Append new animations after it to keep existing values.
+    /// Append new animations after it to keep existing values.
     /// </summary>
-    ForwardFacing
+    ForwardFacing,
+    /// <summary>
+    /// The animations the cartridge lays out behind pose records that name no pose, and the door
+    /// opening the unnamed runs follow. Their delay programs are not among
+    /// SamusAnimationDelayDefinitions.All.
+    /// </summary>
+    Tb05DemoCutsceneSpinJump,
+    Tb06DemoCutsceneSpinJump,
+    Tb11SittingDown,
+    Tb12SittingDown,
+    Tb07NotUpdatingDuringWallJump,
+    Tb08NotUpdatingDuringWallJump,
+    Tb09NotUpdatingDuringWallJump,
+    Ta03Dead,
+    Ta05Dead,
+    Ta07Dead,
+    Tb03NotUpdatingDuringWallJump,
+    Tbxx01Exiting,
+    Tbxx02Exiting,
+    Tbxx03Exiting,
+    SamusDoorOpening,
 }

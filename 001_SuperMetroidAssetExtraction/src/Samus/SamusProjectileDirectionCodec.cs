@@ -25,12 +25,14 @@ internal static partial class SamusProjectileDirectionCodec
 		SamusProjectileDirection.Straight,
 	]);
 
-	/// <summary>Places each turning aim in flare-table order, after the rows of [InAimOrder].</summary>
+	/// <summary>
+	/// Places each turning aim in flare-table order, after the rows of [InAimOrder]: the three held
+	/// aims of Core's turning placements, in the order those are listed.
+	/// </summary>
 	internal static IReadOnlyList<SamusTurningAim> TurningPlacementOrder { get; } = new DeterministicList<SamusTurningAim>([
-		SamusTurningAim.DiagonallyUpLeft,
-		SamusTurningAim.DiagonallyUpRight,
-		SamusTurningAim.DiagonallyDownLeft,
-		SamusTurningAim.DiagonallyDownRight,
+		SamusTurningAim.Up,
+		SamusTurningAim.Neutral,
+		SamusTurningAim.Down,
 	]);
 
 	/// <summary>Names the place a direction is placed at.</summary>
@@ -62,7 +64,7 @@ internal static partial class SamusProjectileDirectionCodec
 	/// <returns>Its row.</returns>
 	internal static Int32 FlarePlacementRow(SamusFlareAim aim)
 	{
-		// Turning aims take the rows after the ten aim-index rows. DiagonallyDownLeft is third in
+		// Turning aims take the rows after the ten aim-index rows. Down is third in
 		// TurningPlacementOrder, so its row is 10 + 2 = 12, while a muzzle aim of Right is row 2.
 		return aim switch
 		{
@@ -73,7 +75,7 @@ internal static partial class SamusProjectileDirectionCodec
 	}
 
 	/// <summary>
-	/// This is a linear search over a list of four or ten entries. A value with no place throws, so
+	/// This is a linear search over a list of three or ten entries. A value with no place throws, so
 	/// an enum member added without a place fails here.
 	/// </summary>
 	private static Int32 PlaceIn<T>(IReadOnlyList<T> order, T value) where T : struct, Enum

@@ -1,0 +1,59 @@
+using SuperMetroid.AssetExtraction.Samus;
+using SuperMetroid.AssetExtraction.Artwork;
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Progression;
+using SuperMetroid.Core.Samus.Artwork;
+using SuperMetroid.Core.Samus.Poses;
+using SuperMetroid.Core.Samus.Projectiles;
+using SuperMetroid.Core.Spatial;
+
+namespace SuperMetroid.Tests.AssetExtraction;
+
+public class SamusArtworkExtractionTests
+{
+    [Fact]
+    public void BeamPalettesAreReadPerCombinationAndTheSpacetimeBeamWearsBlack()
+    {
+        // Each combination's palette pointer (bank $90, $C3C9 + 2 × table index) points at sixteen
+        // colour words whose red is the table index + 1 and whose green is the colour's place.
+        var cartridge = new TestCartridge(0x20);
+        for (int index = 0; index < 16; index++)
+        {
+            ushort record = (ushort)(0x8000 + index * 0x20);
+            cartridge.Words(0x90, 0xC3C9 + index * 2, record);
+            for (int colour = 0; colour < 16; colour++)
+                cartridge.Words(0x90, record + colour * 2, (ushort)((index + 1) | (colour << 5)));
+        }
+
+        using var json = new MemoryStream(BeamPaletteExtractor.Extract(cartridge.Bus()));
+        var palettes = BeamPaletteFile.Read(json);
+
+        RgbColor[] plasmaWave = SamusBeamColours.Of(SamusBeamCombination.PlasmaWave, palettes);
+        PaletteRgb5 levels = PaletteRgb5.From(plasmaWave[3]);
+        Assert.Equal((10, 3, 0), (levels.Red, levels.Green, levels.Blue));
+        // The spazer-with-plasma combinations wear their plasma shade's palette, except the
+        // spacetime beam, which is black throughout.
+        Assert.Equal(plasmaWave, SamusBeamColours.Of(SamusBeamCombination.SpazerPlasmaWave, palettes));
+        Assert.Equal(Enumerable.Repeat(RgbColor.Black, 16), SamusBeamColours.Of(SamusBeamCombination.SpazerPlasmaIce, palettes));
+        Assert.Equal(12, SamusBeamColours.Shown.Count());
+    }
+
+    [Fact]
+    public void GrappleFlarePlacementsTakeTheTurningRowsAfterTheTenMuzzleRows()
+    {
+        // Word k of the run from $9B:C14A holds k, so a placement's offset names the words it was
+        // read from: the default X table starts at word 0, its Y table at word 10, the running
+        // tables at words 40 and 50.
+        var cartridge = new TestCartridge(0x20);
+        for (int word = 0; word < 64; word++)
+            cartridge.Words(0x9B, 0xC14A + word * 2, (ushort)word);
+
+        using var json = new MemoryStream(GrappleFlarePlacementExtractor.Extract(cartridge.Bus()));
+        var placements = ChargeFlarePlacementFile.LoadGrapple(json);
+
+        Assert.Equal(Offset16<RoomPixels>.Of(2, 12), placements.AtMuzzle(false, SamusProjectileDirection.Right));
+        Assert.Equal(Offset16<RoomPixels>.Of(42, 52), placements.AtMuzzle(true, SamusProjectileDirection.Right));
+        Assert.Equal(Offset16<RoomPixels>.Of(12, 22),
+            placements.offsets[new ChargeFlarePlacement(false, new SamusFlareAim.WhileTurning(SamusTurningAim.Down))]);
+    }
+}

@@ -473,8 +473,8 @@ internal sealed partial class EnemySheetShades : IStateGraphNode
             [EnemyDefinitionId.Puyo] = deco,
             [EnemyDefinitionId.Ghost] = new((_, _, first) => [.. GhostFadeSteps()
                 .Select(step => SheetShade.Run(step.Shade, first, step.Colours))]),
-            [EnemyDefinitionId.TorizoFirstSleep] = new((_, _, _) => TorizoColourings(ColourEffectId.BoostA)),
-            [EnemyDefinitionId.TorizoWakeAndAttack] = new((_, _, _) => TorizoColourings(ColourEffectId.BoostB)),
+            [EnemyDefinitionId.TorizoFirstSleep] = new((_, _, _) => TorizoColourings(ColourEffectId.BombTorizoBelly)),
+            [EnemyDefinitionId.TorizoWakeAndAttack] = new((_, _, _) => TorizoColourings(ColourEffectId.GoldenTorizoBelly)),
 
             [EnemyDefinitionId.MaridiaJacuzziHunterZandBlock] = elevatorTurretGlow,
             [EnemyDefinitionId.SandfallKagoZandBlock] = elevatorTurretGlow,

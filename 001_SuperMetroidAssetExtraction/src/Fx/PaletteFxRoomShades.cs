@@ -48,10 +48,10 @@ internal static partial class PaletteFxRoomShades
             Core.World.RoomStates.RoomSetupBehavior.RunStatueUnlockingAnimations,
             null,
             [
-                Core.Fx.ColourEffects.ColourEffectId.ChozoStatueChest,
-                Core.Fx.ColourEffects.ColourEffectId.ChozoStatue,
-                Core.Fx.ColourEffects.ColourEffectId.ChozoStatueMissiles,
-                Core.Fx.ColourEffects.ColourEffectId.ChozoStatueSuper,
+                Core.Fx.ColourEffects.ColourEffectId.GreyOutTourianStatueDraygon,
+                Core.Fx.ColourEffects.ColourEffectId.GreyOutTourianStatueKraid,
+                Core.Fx.ColourEffects.ColourEffectId.GreyOutTourianStatueRidley,
+                Core.Fx.ColourEffects.ColourEffectId.GreyOutTourianStatuePhantoon,
             ]
         ),
         new(

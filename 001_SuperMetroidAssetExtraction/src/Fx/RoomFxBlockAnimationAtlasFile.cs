@@ -27,15 +27,15 @@ namespace SuperMetroid.AssetExtraction.Fx
 			var total = 0;
 			IEnumerable<RoomFxAtlasSegment>[] parts =
 			[
-				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.Platform)),
-				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.GreenPlatform)),
-				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.QueenSandBelt)),
-				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.QueenSandBeltTransition)),
-				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.QueenSandBeltCorner)),
-				Treadmill(BlockAnimation.HorizontalTreadmill),
+				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.MaridiaSandCeiling)),
+				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.MaridiaSandFalling)),
+				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.Lava)),
+				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.Acid)),
+				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.Rain)),
+				Treadmill(BlockAnimation.WreckedShipTreadmillLeftwards),
 				[new RoomFxAtlasSegment.TourianStatueStrip()],
 				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.Spores)),
-				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.Spikes)),
+				Animation(RoomFxBlockAnimationLoops.Require(BlockAnimation.HorizontalSpikes)),
 			];
 			// Parts are yielded in strip order. The total is checked only after the last segment,
 			// so a caller that stops early never sees the exception.

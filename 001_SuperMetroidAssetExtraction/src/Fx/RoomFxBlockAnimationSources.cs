@@ -38,7 +38,7 @@ internal static partial class RoomFxBlockAnimationSources
             BlockAnimation.WreckedShipTreadmillLeftwards => new PictureRun(
                 RoomFxBlockAnimationSourceDefinitions.WreckedShipTreadmill,
                 RoomFxBlockAnimationLoops.TreadmillFrameByteCount),
-            BlockAnimation.None or BlockAnimation.WreckedShipTreadmillStill or BlockAnimation.TourianLowerStatueClosed or BlockAnimation.TourianLowerStatueShaking or BlockAnimation.WreckedShipTreadmillRightwards =>
+            BlockAnimation.TourianStatuePhantoon or BlockAnimation.TourianStatueRidley or BlockAnimation.TourianStatueKraid or BlockAnimation.TourianStatueDraygon or BlockAnimation.WreckedShipTreadmillRightwards =>
                 throw new InvalidDataException($"{image.Object} has no pictures in the room-FX atlas."),
             _ => throw new InvalidDataException($"Undefined room-FX object {image.Object}."),
         };

@@ -5,7 +5,7 @@ using SuperMetroid.Core;
 using SuperMetroid.Core.Rooms.Artwork;
 using SuperMetroid.Core.Rooms.LevelData;
 
-namespace SuperMetroid.AssetExtraction.Installation;
+namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>
 /// Where each tileset's block appearances are installed beside its block sheet: which blocks the

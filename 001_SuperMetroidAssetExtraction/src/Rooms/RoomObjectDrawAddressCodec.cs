@@ -163,11 +163,11 @@ internal static partial class RoomObjectDrawAddressCodec
     /// </summary>
     private static int GrappleIndex(GrappleBlockDraw grapple) => grapple switch
     {
-        GrappleBlockDraw.Spike => 0,
-        GrappleBlockDraw.Crumble => 1,
-        GrappleBlockDraw.Break => 2,
-        GrappleBlockDraw.Swing => 3,
-        GrappleBlockDraw.Speed => 4,
+        GrappleBlockDraw.Intact => 0,
+        GrappleBlockDraw.Rock => 1,
+        GrappleBlockDraw.Pieces => 2,
+        GrappleBlockDraw.Dust => 3,
+        GrappleBlockDraw.Blank => 4,
         _ => throw new InvalidDataException($"Undefined {nameof(GrappleBlockDraw)} {grapple}."),
     };
 

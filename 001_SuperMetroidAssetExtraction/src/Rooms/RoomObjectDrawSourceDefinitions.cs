@@ -158,27 +158,27 @@ internal static partial class RoomObjectDrawSourceDefinitions
         };
 
     /// <summary>
-    /// The RaisingCandidate run steps by 14, from 42263 up to 42333. The closing run from 42455
-    /// alternates steps of 12 and 8 (42455, 42467, 42475, 42487 …). ClosingFirst sits at 42527,
-    /// above every ClosingFrame entry.
+    /// The six column states, open to closed, step by 14, from 42263 up to 42333. The trigger run
+    /// from 42455 alternates steps of 12 and 8 (42455, 42467, 42475, 42487 …), a left and a right
+    /// trigger for each colour; the yellow right trigger sits last, at 42527.
     /// </summary>
     internal static IReadOnlyDictionary<DownwardGateDraw, SnesAddress> DownwardGate { get; } =
         new Dictionary<DownwardGateDraw, SnesAddress>
         {
-            [DownwardGateDraw.OpenCandidate0] = new SnesAddress(Bank, 42263),
-            [DownwardGateDraw.RaisingCandidate1] = new SnesAddress(Bank, 42277),
-            [DownwardGateDraw.RaisingCandidate2] = new SnesAddress(Bank, 42291),
-            [DownwardGateDraw.RaisingCandidate3] = new SnesAddress(Bank, 42305),
-            [DownwardGateDraw.RaisingCandidate4] = new SnesAddress(Bank, 42319),
-            [DownwardGateDraw.RaisingCandidate5] = new SnesAddress(Bank, 42333),
-            [DownwardGateDraw.ClosedFirst] = new SnesAddress(Bank, 42455),
-            [DownwardGateDraw.ClosingFrame1] = new SnesAddress(Bank, 42467),
-            [DownwardGateDraw.ClosingFrame2] = new SnesAddress(Bank, 42475),
-            [DownwardGateDraw.ClosingFrame3] = new SnesAddress(Bank, 42487),
-            [DownwardGateDraw.ClosingFrame4] = new SnesAddress(Bank, 42495),
-            [DownwardGateDraw.ClosingFrame5] = new SnesAddress(Bank, 42507),
-            [DownwardGateDraw.ClosingFrame6] = new SnesAddress(Bank, 42515),
-            [DownwardGateDraw.ClosingFirst] = new SnesAddress(Bank, 42527),
+            [DownwardGateDraw.Open] = new SnesAddress(Bank, 42263),
+            [DownwardGateDraw.QuarterLowered] = new SnesAddress(Bank, 42277),
+            [DownwardGateDraw.HalfLowered] = new SnesAddress(Bank, 42291),
+            [DownwardGateDraw.ThreeQuartersLowered] = new SnesAddress(Bank, 42305),
+            [DownwardGateDraw.FullyLowered] = new SnesAddress(Bank, 42319),
+            [DownwardGateDraw.Closed] = new SnesAddress(Bank, 42333),
+            [DownwardGateDraw.TriggerBlueLeft] = new SnesAddress(Bank, 42455),
+            [DownwardGateDraw.TriggerBlueRight] = new SnesAddress(Bank, 42467),
+            [DownwardGateDraw.TriggerRedLeft] = new SnesAddress(Bank, 42475),
+            [DownwardGateDraw.TriggerRedRight] = new SnesAddress(Bank, 42487),
+            [DownwardGateDraw.TriggerGreenLeft] = new SnesAddress(Bank, 42495),
+            [DownwardGateDraw.TriggerGreenRight] = new SnesAddress(Bank, 42507),
+            [DownwardGateDraw.TriggerYellowLeft] = new SnesAddress(Bank, 42515),
+            [DownwardGateDraw.TriggerYellowRight] = new SnesAddress(Bank, 42527),
         };
 
     /// <summary>
@@ -329,16 +329,16 @@ internal static partial class RoomObjectDrawSourceDefinitions
         };
 
     /// <summary>
-    /// PlacementAnimation (42139) lies between ShotBlockRestoreSquare (42123) and
+    /// CrumbleSingle (42139) lies between ShotBlockRestoreSquare (42123) and
     /// ContactCrumbleRestore's first entry (42145). The other two entries start well above it, at
-    /// 42215.
+    /// 42215, just before SpeedBoosterBombReveal.
     /// </summary>
     internal static IReadOnlyDictionary<RoomObjectBombedRevealDraw, SnesAddress> RoomObjectBombedReveal { get; } =
         new Dictionary<RoomObjectBombedRevealDraw, SnesAddress>
         {
-            [RoomObjectBombedRevealDraw.PlacementAnimation] = new SnesAddress(Bank, 42139),
-            [RoomObjectBombedRevealDraw.EraseField] = new SnesAddress(Bank, 42215),
-            [RoomObjectBombedRevealDraw.CrumblingRestore] = new SnesAddress(Bank, 42221),
+            [RoomObjectBombedRevealDraw.CrumbleSingle] = new SnesAddress(Bank, 42139),
+            [RoomObjectBombedRevealDraw.PowerBomb] = new SnesAddress(Bank, 42215),
+            [RoomObjectBombedRevealDraw.SuperMissile] = new SnesAddress(Bank, 42221),
         };
 
     internal static readonly SnesAddress SpeedBoosterBombReveal = new SnesAddress(Bank, 42227);

@@ -45,13 +45,10 @@ internal static partial class WrittenPictureSheetComposer
     /// <summary>Tiles along one side of a HUD cell.</summary>
     private const int CellSideTiles = 2;
 
-    /// <summary>Where each <see cref="TileWordWriter"/> falls among the room routines' own calls.</summary>
-    internal static WrittenOrder<TileWordWriter> WriterOrder { get; } =
-        WrittenOrder<TileWordWriter>.Of("SuperMetroid.AssetExtraction.Rooms.TileWordWriter", (TileWordWriter writer) => writer switch
-        {
-            TileWordWriter.ZebesEscapeText => WrittenOrder<TileWordWriter>.After<RoomMapBinder>(),
-            _ => WrittenOrder<TileWordWriter>.Before<RoomMapBinder>(),
-        });
+    /// <summary>Where each <see cref="TileWordWriter"/> falls among the room routines' own calls: the
+    /// Zebes escape text is written after the room's map is bound, the others before it.</summary>
+    internal static WrittenOrder<TileWordWriter> WriterOrder { get; } = new(Ensure.EveryMemberOnce(
+        [TileWordWriter.CeresEscapeText, TileWordWriter.TorizoChozoTalk, TileWordWriter.ZebesEscapeText]));
 
     /// <summary>The pictures <paramref name="writers"/> write in a tileset's rooms, on one sheet.</summary>
     internal static ComposedWrittenPictureSheet Compose(RoomBlockSheetInputs inputs, TilesetDefinition tileset, RoomBlockUploads.TilesetUploads uploads,

@@ -129,6 +129,11 @@ internal static partial class ColourEffectAnimations
     private static readonly Animation<ColourEffectSegment> HeatPulseLoop = Looping(ColourEffectSegment.HeatPulse);
 
     /// <summary>
+    /// The animation of an effect whose frames no file gives: it shows nothing and stops.
+    /// </summary>
+    private static readonly Animation<ColourEffectSegment> NoFrames = new([], AnimationEnd.Stops);
+
+    /// <summary>
     /// Built once and frozen after the members above exist, since every entry reads Segments,
     /// SuitLoading or HeatPulseLoop. An id with no entry here has no definition at all and fails at
     /// lookup. Several ids share the same segment and differ only in the colours they cycle.
@@ -320,6 +325,58 @@ internal static partial class ColourEffectAnimations
                 new(ColourEffectStart.Plain, ColourEffectColours.HeatSuitGlow, ColourEffectCondition.BurnsSamusInHeat.Instance, HeatPulseLoop),
             [ColourEffectId.GravitySuitHeatPulse] =
                 new(ColourEffectStart.Plain, ColourEffectColours.HeatSuitGlow, ColourEffectCondition.BurnsSamusInHeat.Instance, HeatPulseLoop),
+            [ColourEffectId.Closes0] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.Closes1] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.Closes2] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.Closes3] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.FillBrightnessA] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.FillBrightnessB] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.FinalFlash0] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.FinalFlash1] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.FinalFlash2] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.FinalFlash3] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.FinalFlash4] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.FinalFlash5] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.Logo] =
+                new(ColourEffectStart.Plain, ColourEffectColours.TitleLogo, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.ScreenFade] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.ScreenFadeTwo] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Fade, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.DraygonShadeStages1To3] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Draygon, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.DraygonShadeStages4To8] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Draygon, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.DraygonStagesShadeMax] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Draygon, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.DraygonStagesShadeMin] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Draygon, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.BaseSuitAnimations] =
+                new(ColourEffectStart.Plain, ColourEffectColours.BaseSuit, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.GravityBaseSuitAnimations] =
+                new(ColourEffectStart.Plain, ColourEffectColours.GravSuit, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.SamusShellSparkle] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Power, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.DecorationWave] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Decoration, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.SeaWave] =
+                new(ColourEffectStart.Plain, ColourEffectColours.Sea, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.TourianStatueA] =
+                new(ColourEffectStart.Plain, ColourEffectColours.TourianStatueA, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
+            [ColourEffectId.TourianStatueB] =
+                new(ColourEffectStart.Plain, ColourEffectColours.TourianStatueB, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
         }.ToFrozenDictionary();
 
     /// <summary>

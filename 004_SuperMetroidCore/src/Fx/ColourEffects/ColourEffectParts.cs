@@ -83,6 +83,17 @@ public enum ColourEffectId
     Logo,
     ScreenFade,
     ScreenFadeTwo,
+    DraygonShadeStages1To3,
+    DraygonShadeStages4To8,
+    DraygonStagesShadeMax,
+    DraygonStagesShadeMin,
+    BaseSuitAnimations,
+    GravityBaseSuitAnimations,
+    SamusShellSparkle,
+    DecorationWave,
+    SeaWave,
+    TourianStatueA,
+    TourianStatueB,
 }
 
 /// <summary>The colour groups the colour effects change, in their written order (<see cref="ColourEffectListedOrders.Groups"/>).</summary>

@@ -76,6 +76,12 @@ internal static partial class MapCellKindKeys
         [MapCellKind.ElevatorShaft] = "ElevatorShaft",
         [MapCellKind.ElevatorExit] = "ElevatorExit",
         [MapCellKind.Passage] = "Passage",
+        [MapCellKind.BossDoor] = "BossDoor",
+        [MapCellKind.Door] = "Door",
+        [MapCellKind.HyperDoor] = "HyperDoor",
+        [MapCellKind.Map] = "Map",
+        [MapCellKind.Refill] = "Refill",
+        [MapCellKind.Unclassified] = "Unclassified",
     });
 }
 

@@ -17,6 +17,7 @@ internal static partial class MapCellEdgeKeys
         [MapCellEdge.Open] = "Open",
         [MapCellEdge.Wall] = "Wall",
         [MapCellEdge.ElevatorShaft] = "ElevatorShaft",
+        [MapCellEdge.Shutter] = "Shutter",
     });
 }
 

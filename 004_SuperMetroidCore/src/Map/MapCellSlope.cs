@@ -57,6 +57,16 @@ internal static partial class MapCellSlopeKeys
         [MapCellSlope.LeftwardFloorHigh] = "LeftwardFloorHigh",
         [MapCellSlope.LeftwardCeilingLow] = "LeftwardCeilingLow",
         [MapCellSlope.LeftwardCeilingHigh] = "LeftwardCeilingHigh",
+        [MapCellSlope.DiagonalNeTopRightSolid] = "DiagonalNeTopRightSolid",
+        [MapCellSlope.DiagonalNwTopLeftSolid] = "DiagonalNwTopLeftSolid",
+        [MapCellSlope.Falling] = "Falling",
+        [MapCellSlope.FallingMirrored] = "FallingMirrored",
+        [MapCellSlope.FallingShallow] = "FallingShallow",
+        [MapCellSlope.FallingShallowMirrored] = "FallingShallowMirrored",
+        [MapCellSlope.Rising] = "Rising",
+        [MapCellSlope.RisingMirrored] = "RisingMirrored",
+        [MapCellSlope.RisingShallow] = "RisingShallow",
+        [MapCellSlope.RisingShallowMirrored] = "RisingShallowMirrored",
     });
 }
 

@@ -10,10 +10,10 @@ namespace SuperMetroid.AssetExtraction.Frontend.Map;
 public static partial class MapStationLayoutFile
 {
     /// <summary>
-    /// Marker order is every save station across all areas, then map, then power-up; each kind
+    /// Marker order is every missile station across all areas, then energy, then map; each kind
     /// follows AreaIds.All order.
     /// </summary>
-    internal static readonly MapStationKind[] KindOrder = [MapStationKind.Save, MapStationKind.Map, MapStationKind.PowerUp];
+    internal static readonly MapStationKind[] KindOrder = [MapStationKind.Missile, MapStationKind.Energy, MapStationKind.Map];
     internal static IEnumerable<MapStationDiscoveryRule> Markers => KindOrder.SelectMany(static kind => AreaIds.All.SelectMany(area => MapStationDiscoveryRules.Get(area, kind)));
 
     public static MapStationPositions Read(Stream json)

@@ -40,7 +40,7 @@ internal static partial class PauseEquipmentPageLayout
         {
             PauseEquipmentLabelState state = page.Label(control.Label).State;
             // A missing label adds to neither set. Any other state counts toward the ever sets,
-            // and only NotCollected also counts toward the drawn sets.
+            // and only Enabled (equipped) also counts toward the drawn sets.
             if (state == PauseEquipmentLabelState.Blank)
             {
                 continue;
@@ -48,7 +48,7 @@ internal static partial class PauseEquipmentPageLayout
 
             everBeams = control.Upgrade.AddedTo(everBeams);
             everItems = control.Upgrade.AddedTo(everItems);
-            if (state == PauseEquipmentLabelState.NotCollected)
+            if (state == PauseEquipmentLabelState.Enabled)
             {
                 drawnBeams = control.Upgrade.AddedTo(drawnBeams);
                 drawnItems = control.Upgrade.AddedTo(drawnItems);
@@ -85,7 +85,7 @@ internal static partial class PauseEquipmentPageLayout
         // Arrow palettes are applied only when an arrow is shown, and they are flipped for Down.
         if (page.Arrow != ShownReserveArrow.None)
         {
-            maps.Pause.ReserveUi.ApplyArrowTilePalettes(screen.AsSpan(), flipped: page.Arrow == ShownReserveArrow.Down);
+            maps.Pause.ReserveUi.ApplyArrowTilePalettes(screen.AsSpan(), flipped: page.Arrow == ShownReserveArrow.Dim);
         }
 
         return screen;

@@ -1,4 +1,15 @@
+using SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
+
 namespace SuperMetroid.AssetExtraction.Frontend.Pause;
 
-/// <summary>Named by the state-graph registration lists only; the state-graph generator supplies its members.</summary>
-public sealed partial class PauseReserveUiDocument;
+/// <summary>
+/// The equipment page's reserve panel (pause-reserve-ui.json): its labels by PauseReserveLabelKeys,
+/// the counter's digits (zero to nine, from the hundreds place's cell), and the arrow.
+/// </summary>
+public sealed partial class PauseReserveUiDocument
+{
+    public required int Version { get; init; }
+    public required Dictionary<string, PauseReserveLabelVisual> Labels { get; init; }
+    public required PauseReserveDigitVisual Digits { get; init; }
+    public required PauseReserveArrowVisual Arrow { get; init; }
+}

@@ -1,4 +1,11 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
 
-/// <summary>Named by the state-graph registration lists only; the state-graph generator supplies its members.</summary>
-public sealed partial class PauseWireframeDocument;
+/// <summary>
+/// The equipment page's Samus wireframes (pause-wireframes.json): each wireframe's cells, row by
+/// row, keyed by PauseWireframeKeys.
+/// </summary>
+public sealed partial class PauseWireframeDocument
+{
+    public required int Version { get; init; }
+    public required Dictionary<string, PauseBackdropCell[]> Frames { get; init; }
+}

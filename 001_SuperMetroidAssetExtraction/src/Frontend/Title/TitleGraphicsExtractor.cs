@@ -48,6 +48,9 @@ public static partial class TitleGraphicsExtractor
             int letters = 0;
             for (int entry = 0; letters < card.Text.Length; entry++)
             {
+                // A bank holds at most 0x2000 four-byte entries.
+                if (entry == 0x2000)
+                    throw new InvalidDataException($"The title's {card.Card} text list ends before its last letter.");
                 int address = SnesAddressMath.AddWithinBank(list, entry * TitleSourceDefinitions.TimedEntryByteCount);
                 if ((RomDataReader.ReadWordFixedBank(bus, address) & TitleSourceDefinitions.CommandBit) != 0) continue;
                 int spritemap = RomDataReader.ReadWordFixedBank(bus, SnesAddressMath.AddWithinBank(address, 2));

@@ -24,7 +24,7 @@ internal static partial class MenuSpriteExtractor
         return ReadAt(bus, MapSourceDefinitions.Menu.ObjectBank | pointer);
     }
 
-    /// <summary>The spritemap that starts at <paramref name="address"/>, in the same layout.</summary>
+    /// <summary>Reads the spritemap that starts at bus address <paramref name="address"/>.</summary>
     internal static SpriteVisualPart[] ReadAt(ISnesAddressSpace bus, int address)
     {
         int count = RomDataReader.ReadWordFixedBank(bus, address);

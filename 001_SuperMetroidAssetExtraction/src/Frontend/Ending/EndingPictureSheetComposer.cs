@@ -124,7 +124,7 @@ internal static partial class EndingPictureSheetComposer
     /// </summary>
     private static IEnumerable<Glyph> Glyphs()
     {
-        foreach (EndingTextStyle style in new[] { EndingTextStyle.Small, EndingTextStyle.Large })
+        foreach (EndingTextStyle style in new[] { EndingTextStyle.PercentageSmall, EndingTextStyle.FinalLarge })
         {
             for (char letter = 'A'; letter <= 'Z'; letter++)
             {
@@ -213,6 +213,19 @@ internal static partial class EndingPictureSheetComposer
     /// Each picture sheet's compose, the frame names its records are matched by, and its scenery.
     /// </summary>
     private static readonly IReadOnlyDictionary<SpriteSheetId, PictureSheet> PictureSheets;
+
+    /// <summary>
+    /// A character screen is 32 cells square. Of the ending's picture sheets, only the wavy Samus
+    /// screen has its compose here.
+    /// </summary>
+    static EndingPictureSheetComposer()
+    {
+        ScreenSize = new(ScreenCells * CharacterPixels, ScreenCells * CharacterPixels);
+        PictureSheets = new Dictionary<SpriteSheetId, PictureSheet>
+        {
+            [SpriteSheetId.EndingWavySamusPicture] = new(ComposeWavySamus, () => ["WavySamus"], [EndingScenery.WavySamus]),
+        };
+    }
 
     /// <summary>
     /// The picture sheets the ending answers.

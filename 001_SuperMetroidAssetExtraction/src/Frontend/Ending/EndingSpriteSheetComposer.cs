@@ -247,6 +247,27 @@ internal static partial class EndingSpriteSheetComposer
       new EndingSheetTransfer(EndingTransferKind.CreditsCharacterArt),
       .. EndingPostShotUploads.InOrder.Select(part => new EndingPostShotPartTransfer(part))];
 
+  /// <summary>
+  /// The page <paramref name="sheet"/> draws: the escape's clouds, the planet's explosion with its
+  /// completion text and animals, a reward's message, or the post-credits shooting.
+  /// </summary>
+  private static EndingPage Page(SpriteSheetId sheet) => sheet switch
+  {
+    EndingSpriteSheets.Clouds => new(
+      [new EndingSheetTransfer(EndingTransferKind.EscapeClouds)],
+      [CinematicSpriteFamily.EndingCloud], false, EscapeColours),
+    EndingSpriteSheets.Explosion => new(
+      [new EndingSheetTransfer(EndingTransferKind.ExplosionObjects), new EndingSheetTransfer(EndingTransferKind.EndingFont)],
+      [CinematicSpriteFamily.EndingExplosion, CinematicSpriteFamily.EndingCompletionText, CinematicSpriteFamily.EndingAnimalEscape],
+      false, EscapeColours),
+    EndingSpriteSheets.FallingSamusAndLogo => Shooting,
+    _ => Reward(Enum.GetValues<EndingReward>().FirstOrDefault(
+      reward => EndingSpriteSheets.Reward(reward) == sheet,
+      (EndingReward)(-1)) is var reward && Enum.IsDefined(reward)
+        ? reward
+        : throw new ArgumentOutOfRangeException(nameof(sheet), sheet, "Not an ending sprite sheet.")),
+  };
+
   /// <summary><B>The Rewards' Message</B>.</summary>
   private static EndingPage Reward(EndingReward reward) =>
     new(

@@ -131,4 +131,24 @@ internal static partial class IntroNarrationPictureSheetComposer
         }
         return result;
     }
+
+    /// <summary>
+    /// Paints <paramref name="tiles"/> row by row, <paramref name="width"/> cells to a row, from the
+    /// given cell, through the 2bpp font, and frames the painted rectangle.
+    /// </summary>
+    private static SpriteSheetFrameDocument PaintRect(RoomTileCanvas canvas, int left, int top, int width, ReadOnlySpan<BackgroundTile> tiles, byte[] font, Core.Assets.RgbColor[] colours)
+    {
+        for (var index = 0; index < tiles.Length; index++)
+        {
+            var tile = tiles[index];
+            // The slice throws for a character past the font.
+            canvas.PaintTwoBppTile((left + index % width) * CharacterPixels, (top + index / width) * CharacterPixels, tile,
+                font.AsSpan(tile.Tile * CharacterBytes, CharacterBytes), colours);
+        }
+        var rows = (tiles.Length + width - 1) / width;
+        return WrittenPictureSheetComposer.Frame(canvas,
+            new Core.Spatial.Position16<Core.Spatial.ImagePixels>(checked((ushort)(left * CharacterPixels)), checked((ushort)(top * CharacterPixels))),
+            new Core.Spatial.Extent16<Core.Spatial.ImagePixels>(checked((ushort)(width * CharacterPixels)), checked((ushort)(rows * CharacterPixels))),
+            SpriteImageColours.TwoBppBackground);
+    }
 }

@@ -25,6 +25,12 @@ internal static partial class IntroScenePictureSheetComposer {
 
     private const int CharacterPixels = 8;
 
+    /// <summary>The scene pages, in the order the sheet stacks them.</summary>
+    private static IReadOnlyList<IntroScenePage> Pages { get; } = Enum.GetValues<IntroScenePage>();
+
+    /// <summary>The portrait's eye frames, in the order the sheet strips them.</summary>
+    private static IReadOnlyList<IntroEyeFrame> Eyes { get; } = Enum.GetValues<IntroEyeFrame>();
+
     /// <summary>
     /// Gets the frame document names in sheet order.
     /// </summary>
@@ -74,5 +80,23 @@ internal static partial class IntroScenePictureSheetComposer {
         ComposedSpriteSheet draft = canvas.ToSheet(palette, frames, SpriteImageColours.Background);
         IReadOnlyList<SheetShade> shades = [.. IntroSheetShades.Scene(palette), .. PaletteFxScreenShades.Of([ColourEffectId.OldMotherBrainFightBackgroundLights], ColourEffectColours.OldMotherBrainBackgroundLights, IntroSheetInks.FightLights, paletteFx)];
         return draft with { Manifest = draft.Manifest with { Shades = SheetShade.Documents([.. shades]) } };
+    }
+
+    /// <summary>
+    /// Paints <paramref name="tiles"/> row by row, <paramref name="width"/> cells to a row, from the
+    /// given cell, through the scene's 4bpp characters, and frames the painted rectangle.
+    /// </summary>
+    private static SpriteSheetFrameDocument PaintRect(RoomTileCanvas canvas, int left, int top, int width, ReadOnlySpan<BackgroundTile> tiles, byte[] characters, RgbColor[] colours) {
+        for (int index = 0; index < tiles.Length; index++) {
+            BackgroundTile tile = tiles[index];
+            // The slice throws for a character past the loaded ones.
+            canvas.PaintTile((left + index % width) * CharacterPixels, (top + index / width) * CharacterPixels, tile,
+                characters.AsSpan(tile.Tile * RoomTileCanvas.CharacterBytes, RoomTileCanvas.CharacterBytes), colours);
+        }
+        int rows = (tiles.Length + width - 1) / width;
+        return WrittenPictureSheetComposer.Frame(canvas,
+            new Position16<ImagePixels>(checked((ushort) (left * CharacterPixels)), checked((ushort) (top * CharacterPixels))),
+            new Extent16<ImagePixels>(checked((ushort) (width * CharacterPixels)), checked((ushort) (rows * CharacterPixels))),
+            SpriteImageColours.Background);
     }
 }

@@ -1,4 +1,12 @@
 namespace SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
 
-/// <summary>Named by the state-graph registration lists only; the state-graph generator supplies its members.</summary>
-public sealed partial class CreditsPresentationDocument;
+/// <summary>
+/// The staff credits as installed: the credits tilemap the roll draws its rows from, SNES tilemap
+/// words 32 to a row.
+/// </summary>
+public sealed partial class CreditsPresentationDocument
+{
+    public required int Version { get; init; }
+
+    public required ushort[] Tilemap { get; init; }
+}

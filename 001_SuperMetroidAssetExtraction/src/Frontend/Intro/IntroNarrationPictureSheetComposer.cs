@@ -138,17 +138,21 @@ internal static partial class IntroNarrationPictureSheetComposer
     /// </summary>
     private static SpriteSheetFrameDocument PaintRect(RoomTileCanvas canvas, int left, int top, int width, ReadOnlySpan<BackgroundTile> tiles, byte[] font, Core.Assets.RgbColor[] colours)
     {
+        var coloured = ImageColourGroupPainting.None;
         for (var index = 0; index < tiles.Length; index++)
         {
             var tile = tiles[index];
             // The slice throws for a character past the font.
-            canvas.PaintTwoBppTile((left + index % width) * CharacterPixels, (top + index / width) * CharacterPixels, tile,
-                font.AsSpan(tile.Tile * CharacterBytes, CharacterBytes), colours);
+            coloured = ImageColourGroupPainting.Union(coloured, canvas.PaintTwoBppTile((left + index % width) * CharacterPixels, (top + index / width) * CharacterPixels, tile,
+                font.AsSpan(tile.Tile * CharacterBytes, CharacterBytes), colours));
         }
         var rows = (tiles.Length + width - 1) / width;
-        return WrittenPictureSheetComposer.Frame(canvas,
-            new Core.Spatial.Position16<Core.Spatial.ImagePixels>(checked((ushort)(left * CharacterPixels)), checked((ushort)(top * CharacterPixels))),
-            new Core.Spatial.Extent16<Core.Spatial.ImagePixels>(checked((ushort)(width * CharacterPixels)), checked((ushort)(rows * CharacterPixels))),
-            SpriteImageColours.TwoBppBackground);
+        return new SpriteSheetFrameDocument
+        {
+            Corner = new Core.Spatial.Position16<Core.Spatial.ImagePixels>(checked((ushort)(left * CharacterPixels)), checked((ushort)(top * CharacterPixels))),
+            Size = new Core.Spatial.Extent16<Core.Spatial.ImagePixels>(checked((ushort)(width * CharacterPixels)), checked((ushort)(rows * CharacterPixels))),
+            Origin = default,
+            ColourGroups = coloured,
+        };
     }
 }

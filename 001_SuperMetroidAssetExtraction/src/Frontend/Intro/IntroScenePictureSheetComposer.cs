@@ -87,16 +87,19 @@ internal static partial class IntroScenePictureSheetComposer {
     /// given cell, through the scene's 4bpp characters, and frames the painted rectangle.
     /// </summary>
     private static SpriteSheetFrameDocument PaintRect(RoomTileCanvas canvas, int left, int top, int width, ReadOnlySpan<BackgroundTile> tiles, byte[] characters, RgbColor[] colours) {
+        ImageColourGroups coloured = ImageColourGroupPainting.None;
         for (int index = 0; index < tiles.Length; index++) {
             BackgroundTile tile = tiles[index];
             // The slice throws for a character past the loaded ones.
-            canvas.PaintTile((left + index % width) * CharacterPixels, (top + index / width) * CharacterPixels, tile,
-                characters.AsSpan(tile.Tile * RoomTileCanvas.CharacterBytes, RoomTileCanvas.CharacterBytes), colours);
+            coloured = ImageColourGroupPainting.Union(coloured, canvas.PaintTile((left + index % width) * CharacterPixels, (top + index / width) * CharacterPixels, tile,
+                characters.AsSpan(tile.Tile * RoomTileCanvas.CharacterBytes, RoomTileCanvas.CharacterBytes), colours));
         }
         int rows = (tiles.Length + width - 1) / width;
-        return WrittenPictureSheetComposer.Frame(canvas,
-            new Position16<ImagePixels>(checked((ushort) (left * CharacterPixels)), checked((ushort) (top * CharacterPixels))),
-            new Extent16<ImagePixels>(checked((ushort) (width * CharacterPixels)), checked((ushort) (rows * CharacterPixels))),
-            SpriteImageColours.Background);
+        return new SpriteSheetFrameDocument {
+            Corner = new Position16<ImagePixels>(checked((ushort) (left * CharacterPixels)), checked((ushort) (top * CharacterPixels))),
+            Size = new Extent16<ImagePixels>(checked((ushort) (width * CharacterPixels)), checked((ushort) (rows * CharacterPixels))),
+            Origin = default,
+            ColourGroups = coloured,
+        };
     }
 }

@@ -21,7 +21,12 @@ internal static partial class MenuSpriteExtractor
     {
         int pointer = RomDataReader.ReadWordFixedBank(bus, SnesAddressMath.AddWithinBank(
             MapSourceDefinitions.Menu.SpritemapPointers, spritemap * 2));
-        int address = MapSourceDefinitions.Menu.ObjectBank | pointer;
+        return ReadAt(bus, MapSourceDefinitions.Menu.ObjectBank | pointer);
+    }
+
+    /// <summary>Reads the spritemap that starts at bus address <paramref name="address"/>.</summary>
+    internal static SpriteVisualPart[] ReadAt(ISnesAddressSpace bus, int address)
+    {
         int count = RomDataReader.ReadWordFixedBank(bus, address);
         var parts = new SpriteVisualPart[count];
         for (int index = 0; index < count; index++)

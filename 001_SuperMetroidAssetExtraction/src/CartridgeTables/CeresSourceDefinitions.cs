@@ -53,9 +53,9 @@ internal static partial class CeresSourceDefinitions
         > WingFrames = new
             Dictionary<CeresFloorActorPicture, SnesAddress>
         {
-            [CeresFloorActorPicture.DoorEdgeMorph] =
+            [CeresFloorActorPicture.WingsRaised] =
                 new(0xa6, 0xAD49),
-            [CeresFloorActorPicture.DoorEdgeGreen] =
+            [CeresFloorActorPicture.WingsLowered] =
                 new(0xa6, 0xAD80)
         };
     }

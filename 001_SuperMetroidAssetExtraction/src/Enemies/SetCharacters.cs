@@ -1,6 +1,7 @@
 using System.Linq;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Enemies.Corpses;
+using static SuperMetroid.AssetExtraction.Installation.EnemySheetFiles;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Enemies.Artwork;

@@ -98,8 +98,8 @@ public static partial class CeresRidleyGetawayBoostDelayFiles
         // table.
         Dictionary<CeresFloorActorPicture, IReadOnlyList<int>> wings = Validated(document.WingFrames);
         return new CeresRidleyGetawayBoostDelays(
-            wings[CeresFloorActorPicture.GetawayWing],
-            wings[CeresFloorActorPicture.Wing]);
+            wings[CeresFloorActorPicture.WingsRaised],
+            wings[CeresFloorActorPicture.WingsLowered]);
     }
 
     private static Dictionary<CeresFloorActorPicture, IReadOnlyList<int>> Validated(

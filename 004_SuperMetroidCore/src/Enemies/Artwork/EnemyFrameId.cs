@@ -2398,5 +2398,7 @@ public enum EnemyFrameId
     ZoaLeftwardPassingPipe,
     ZoaRightwardFacingLeft,
     ZoaRightwardFacingRight,
-    ZoaRightwardPassingPipe
+    ZoaRightwardPassingPipe,
+    RidleyRestingTail,
+    CeresFurnaceSilhouetted
 }

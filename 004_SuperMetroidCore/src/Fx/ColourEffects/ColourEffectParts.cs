@@ -83,6 +83,12 @@ public enum ColourEffectId
     Logo,
     ScreenFade,
     ScreenFadeTwo,
+    DecorationWave,
+    SeaWave,
+    BoostA,
+    BoostB,
+    TourianStatueA,
+    TourianStatueB,
 }
 
 /// <summary>The colour groups the colour effects change, in their written order (<see cref="ColourEffectListedOrders.Groups"/>).</summary>

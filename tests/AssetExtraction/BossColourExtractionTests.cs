@@ -1,3 +1,4 @@
+using SuperMetroid.AssetExtraction.Areas.Ceres;
 using SuperMetroid.AssetExtraction.Bosses;
 using SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 using SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
@@ -13,7 +14,7 @@ public class BossColourExtractionTests
     private static ushort Colour(int index) => (ushort)(index * 0x0421 % 0x8000);
 
     [Fact]
-    public void DraygonHealthBandsAreExtractedWithTheEnemyArtworkAndReadBackByBand()
+    public void BossColoursAreExtractedWithTheEnemyArtworkAndReadBack()
     {
         // Four colours a band, highest band first, from $A5:96AF.
         var cartridge = new TestCartridge(0x40);
@@ -26,10 +27,14 @@ public class BossColourExtractionTests
 
             EnemyTileArtworkFiles.Extract(cartridge.Bus(), directory);
 
-            using FileStream json = File.OpenRead(Path.Combine(ImportDataDirectory.Of(directory), "draygon-colors.json"));
+            string importData = ImportDataDirectory.Of(directory);
+            using FileStream json = File.OpenRead(Path.Combine(importData, "draygon-colors.json"));
             DraygonColorCatalog draygon = DraygonColorFile.Read(json);
             DraygonHealthBand lowest = DraygonHealthBandDefinitions.HighestFirst[^1];
             Assert.Equal(ColourWordCodec.FromWord(Colour((bands - 1) * 4 + 2)), draygon.ResolveHealthBand(lowest, 2));
+            // The Ceres door's characters and colours, written beside them, load back together.
+            CeresDoorVisualFiles.Load(File.ReadAllBytes(Path.Combine(importData, "ceres-door-tiles.png")),
+                File.ReadAllBytes(Path.Combine(importData, "ceres-door-colors.json")));
         }
         finally
         {

@@ -37,6 +37,25 @@ internal static partial class CeresDoorVisualFiles
             animation));
     }
 
+    /// <summary>
+    /// The door's colours at their <see cref="CartridgeTables.CeresSourceDefinitions.Door"/> places: the
+    /// normal and escape setups' colours, and the first colours of each glow step's row.
+    /// </summary>
+    internal static byte[] ExtractColors(Cartridge.ISnesAddressSpace bus)
+    {
+        Ensure.NotNull(bus);
+        PaletteRgb5[] Read(int address, int colours) => Cartridge.CartridgePaletteImporter.ReadRgb5(bus, address, colours);
+        return WriteColors(new CeresDoorVisualDocument
+        {
+            Version = ColorVersion,
+            Normal = Read(CartridgeTables.CeresSourceDefinitions.Door.NormalColors, CeresDoorVisualDefinitions.SetupColorCount),
+            Escape = Read(CartridgeTables.CeresSourceDefinitions.Door.EscapeColors, CeresDoorVisualDefinitions.SetupColorCount),
+            Animation = [.. Enumerable.Range(0, CeresDoorVisualDefinitions.AnimationStepCount).Select(step =>
+                Read(CartridgeTables.CeresSourceDefinitions.Door.AnimationColors + step * CartridgeTables.CeresSourceDefinitions.Door.AnimationRowBytes,
+                    CeresDoorVisualDefinitions.AnimationColorCount))],
+        });
+    }
+
     /// <summary>Uses the same ArtworkJson options as Load so that written colours load back.</summary>
     internal static byte[] WriteColors(CeresDoorVisualDocument document) =>
         JsonSerializer.SerializeToUtf8Bytes(document, AssetExtractionJson.Info<CeresDoorVisualDocument>(ArtworkJson.Options));

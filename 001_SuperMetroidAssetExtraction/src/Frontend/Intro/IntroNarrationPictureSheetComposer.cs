@@ -131,4 +131,33 @@ internal static partial class IntroNarrationPictureSheetComposer
         }
         return result;
     }
+
+    /// <summary>
+    /// Paints <paramref name="tiles"/> row by row, <paramref name="width"/> cells to a row, from cell
+    /// (<paramref name="left"/>, <paramref name="top"/>), each tile from the 2bpp
+    /// <paramref name="characters"/>, and gives the frame they cover. A tile naming a character past
+    /// the end of <paramref name="characters"/> throws.
+    /// </summary>
+    private static SpriteSheetFrameDocument PaintRect(RoomTileCanvas canvas, int left, int top, int width,
+        ReadOnlySpan<BackgroundTile> tiles, byte[] characters, Core.Assets.RgbColor[] colours)
+    {
+        var groups = ImageColourGroupPainting.None;
+        for (var index = 0; index < tiles.Length; index++)
+        {
+            var at = tiles[index].Tile * CharacterBytes;
+            if (at + CharacterBytes > characters.Length)
+                throw new InvalidDataException($"An intro narration picture names character {tiles[index].Tile}, which the font doesn't hold.");
+            groups = ImageColourGroupPainting.Union(groups, canvas.PaintTwoBppTile(
+                (left + index % width) * CharacterPixels, (top + index / width) * CharacterPixels,
+                tiles[index], characters.AsSpan(at, CharacterBytes), colours));
+        }
+        var rows = (tiles.Length + width - 1) / width;
+        return new SpriteSheetFrameDocument
+        {
+            Corner = checked(new Core.Spatial.Position16<Core.Spatial.ImagePixels>((ushort)(left * CharacterPixels), (ushort)(top * CharacterPixels))),
+            Size = checked(new Core.Spatial.Extent16<Core.Spatial.ImagePixels>((ushort)(width * CharacterPixels), (ushort)(rows * CharacterPixels))),
+            Origin = default,
+            ColourGroups = groups,
+        };
+    }
 }

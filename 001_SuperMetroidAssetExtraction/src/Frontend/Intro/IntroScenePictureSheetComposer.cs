@@ -25,6 +25,12 @@ internal static partial class IntroScenePictureSheetComposer {
 
     private const int CharacterPixels = 8;
 
+    /// <summary>The background pages the sheet holds, in their declared order.</summary>
+    private static IReadOnlyList<IntroScenePage> Pages { get; } = Enum.GetValues<IntroScenePage>();
+
+    /// <summary>The eye frames the sheet holds, in their declared order.</summary>
+    private static IReadOnlyList<IntroEyeFrame> Eyes { get; } = Enum.GetValues<IntroEyeFrame>();
+
     /// <summary>
     /// Gets the frame document names in sheet order.
     /// </summary>
@@ -74,5 +80,31 @@ internal static partial class IntroScenePictureSheetComposer {
         ComposedSpriteSheet draft = canvas.ToSheet(palette, frames, SpriteImageColours.Background);
         IReadOnlyList<SheetShade> shades = [.. IntroSheetShades.Scene(palette), .. PaletteFxScreenShades.Of([ColourEffectId.OldMotherBrainFightBackgroundLights], ColourEffectColours.OldMotherBrainBackgroundLights, IntroSheetInks.FightLights, paletteFx)];
         return draft with { Manifest = draft.Manifest with { Shades = SheetShade.Documents([.. shades]) } };
+    }
+
+    /// <summary>
+    /// Paints <paramref name="tiles"/> row by row, <paramref name="width"/> cells to a row, from cell
+    /// (<paramref name="left"/>, <paramref name="top"/>), each tile from the 4bpp
+    /// <paramref name="characters"/>, and gives the frame they cover. A tile naming a character past
+    /// the end of <paramref name="characters"/> throws.
+    /// </summary>
+    private static SpriteSheetFrameDocument PaintRect(RoomTileCanvas canvas, int left, int top, int width,
+        ReadOnlySpan<BackgroundTile> tiles, byte[] characters, RgbColor[] palette) {
+        ImageColourGroups groups = ImageColourGroupPainting.None;
+        for (int index = 0; index < tiles.Length; index++) {
+            int at = tiles[index].Tile * RoomTileCanvas.CharacterBytes;
+            if (at + RoomTileCanvas.CharacterBytes > characters.Length)
+                throw new System.IO.InvalidDataException($"An intro scene picture names character {tiles[index].Tile}, which the scene never loads.");
+            groups = ImageColourGroupPainting.Union(groups, canvas.PaintTile(
+                (left + index % width) * CharacterPixels, (top + index / width) * CharacterPixels,
+                tiles[index], characters.AsSpan(at, RoomTileCanvas.CharacterBytes), palette));
+        }
+        int rows = (tiles.Length + width - 1) / width;
+        return new SpriteSheetFrameDocument {
+            Corner = checked(new Position16<ImagePixels>((ushort) (left * CharacterPixels), (ushort) (top * CharacterPixels))),
+            Size = checked(new Extent16<ImagePixels>((ushort) (width * CharacterPixels), (ushort) (rows * CharacterPixels))),
+            Origin = default,
+            ColourGroups = groups,
+        };
     }
 }

@@ -73,19 +73,17 @@ public static partial class Program
         if (saves.MigratedLegacySram)
             Console.WriteLine($"saves: {GameSaveFileStore.LegacySramPath(saves.JsonPath)} taken over into {saves.JsonPath}");
 
-        SuperMetroidGame game;
+        SuperMetroidGame? game = null;
         if (line.LoadState is null)
         {
             game = GameSessionComposer.Create(saves.Saves, gameOptions.ToAssists(), content, saveFile);
         }
         else
         {
-            var loaded = DebuggerSaveStateFile.Load(line.LoadState, content, identity);
-            foreach (string warning in loaded.Warnings)
-                Console.WriteLine($"warning: {warning}");
-            game = loaded.BindGame(content, saveFile);
+            RestoreState(line.LoadState, content, identity, saveFile, ref game);
+            if (game is null)
+                throw new InvalidDataException($"Debugger save states are not in this build: {line.LoadState} can't be restored.");
             game.ApplyAssists(gameOptions.ToAssists());
-            Console.WriteLine($"state restored from {loaded.Metadata.Path}, saved {loaded.Metadata.SavedUtc:u} at frame {loaded.Metadata.FrameNumber} ({loaded.Metadata.GameState} {loaded.Metadata.Room} {loaded.Metadata.RoomState})");
         }
 
         using Direct3D11Display? window = OperatingSystem.IsWindows() ? new Direct3D11Display("Super Metroid") : null;
@@ -127,8 +125,8 @@ public static partial class Program
 
             if (settings.DoorTransitionAutosave && game.GameplayActiveDoor is { } through && !Equals(through, door))
             {
-                DebuggerSaveStateFile.Save(autosave, game, content, identity);
-                Console.WriteLine($"door {through.Name}: state saved to {autosave}");
+                bool saved = false;
+                SaveState(autosave, game, content, identity, $"door {through.Name}: ", ref saved);
             }
             door = game.GameplayActiveDoor;
 
@@ -139,8 +137,10 @@ public static partial class Program
 
         if (line.SaveState is not null)
         {
-            DebuggerSaveStateFile.Save(line.SaveState, game, content, identity);
-            Console.WriteLine($"state saved to {line.SaveState}");
+            bool saved = false;
+            SaveState(line.SaveState, game, content, identity, "", ref saved);
+            if (!saved)
+                throw new InvalidDataException($"Debugger save states are not in this build: {line.SaveState} can't be written.");
         }
         FrontendFrame last = game.CurrentFrame;
         Console.WriteLine($"stopped at frame {last.FrameNumber}, phase {last.Phase} ({last.GameState})");

@@ -1,3 +1,7 @@
+using SuperMetroid.Core.Frontend;
+using SuperMetroid.Diagnostics.Saves;
+using SuperMetroid.Diagnostics.Sessions;
+
 namespace SuperMetroid;
 
 /// <summary>
@@ -46,4 +50,12 @@ public static partial class Program
     static partial void Install(string root, ref int exit);
 
     static partial void Play(string root, string[] options, ref int exit);
+
+    // Debugger save states (Program.States.cs) join play once part 003's serializer builds; without
+    // them play refuses a state it is asked to restore or save.
+    static partial void RestoreState(string path, InstalledSessionContent content,
+        IReadOnlyList<KeyValuePair<string, string>> identity, GameSaveFile saveFile, ref SuperMetroidGame? game);
+
+    static partial void SaveState(string path, SuperMetroidGame game, InstalledSessionContent content,
+        IReadOnlyList<KeyValuePair<string, string>> identity, string reason, ref bool saved);
 }

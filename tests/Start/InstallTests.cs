@@ -9,6 +9,20 @@ public sealed class InstallTests : IDisposable
     public void Dispose() => Directory.Delete(root, recursive: true);
 
     [Fact]
+    public void InstallFillsTheContentFromTheUsersImageAndPlayAcceptsIt()
+    {
+        var installation = new GameInstallation(root);
+        Directory.CreateDirectory(Path.GetDirectoryName(installation.RomPath)!);
+        File.WriteAllBytes(installation.RomPath, InstallCartridge.Build());
+
+        Assert.Equal(0, Program.Main(["install", root]));
+
+        Assert.True(GameAssetInstaller.HoldsCurrentExtractedContent(root));
+        installation.RequireExtractedContent();
+        Assert.NotNull(installation.LoadAudioClips());
+    }
+
+    [Fact]
     public void InstallRefusesARootWithoutTheUsersCartridgeImageOrWithAnEmptyOne()
     {
         Directory.CreateDirectory(Path.Combine(root, "import"));

@@ -15,14 +15,8 @@ internal static partial class ChozoStatueDrawKeys
     new Dictionary<ChozoStatueDraw, string>
     {
       [ChozoStatueDraw.LowerNorfairClearedHand]      = "lower-norfair-cleared-hand",
-      [ChozoStatueDraw.WreckedShipClearSlopeAccess]  = "wrecked-ship-clear-slope-access",
-      [ChozoStatueDraw.WreckedShipBlockSlopeAccess]  = "wrecked-ship-block-slope-access",
-      [ChozoStatueDraw.Bombs] = "bombs",
-      [ChozoStatueDraw.CrateriaCarryingHead] = "crateria-carrying-head",
-      [ChozoStatueDraw.CrateriaMocking] = "crateria-mocking",
-      [ChozoStatueDraw.Sitting] = "sitting",
-      [ChozoStatueDraw.Standing] = "standing",
-      [ChozoStatueDraw.WreckedShipWaking] = "wrecked-ship-waking",
+      [ChozoStatueDraw.ClearSlopeAccess]  = "wrecked-ship-clear-slope-access",
+      [ChozoStatueDraw.BlockSlopeAccess]  = "wrecked-ship-block-slope-access",
     });
 
   internal static void __StateRegister(IStateGraphRegistry __registry)

@@ -42,14 +42,5 @@ internal static partial class CrocomireArenaDrawKeys
 		[CrocomireArenaMutation.ClearBridgeBlock] = "clear-bridge-block",
 		[CrocomireArenaMutation.ClearInvisibleWall] = "clear-invisible-wall",
 		[CrocomireArenaMutation.CreateInvisibleWall] = "create-invisible-wall",
-		[CrocomireArenaMutation.BreakLeftCrumbleAfterGrappleBeam] = "break-left-crumble-after-grapple-beam",
-		[CrocomireArenaMutation.BreakRightCrumbleAfterGrappleBeam] = "break-right-crumble-after-grapple-beam",
-		[CrocomireArenaMutation.CenterColumn] = "center-column",
-		[CrocomireArenaMutation.LeftColumn] = "left-column",
-		[CrocomireArenaMutation.RemovePermanentArenaWalls] = "remove-permanent-arena-walls",
-		[CrocomireArenaMutation.Restore] = "restore",
-		[CrocomireArenaMutation.RightColumn] = "right-column",
-		[CrocomireArenaMutation.SpawnAfterSuperMissiles] = "spawn-after-super-missiles",
-		[CrocomireArenaMutation.WholeSection] = "whole-section",
 	});
 }

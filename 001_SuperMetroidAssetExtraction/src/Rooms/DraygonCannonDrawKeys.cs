@@ -31,7 +31,7 @@ internal static partial class DraygonCannonDrawKeys
 	}
 
 	/// <summary>
-	/// Maps twelve draws, right side first and then left. Each side has a shield, a shield flash
+	/// Maps the twelve drawn frames, right side first and then left, then each other frame by its name. Each side has a shield, a shield flash
 	/// and four spark stages named with the same suffixes, so the left and right keys differ only
 	/// in the prefix. Renaming one key changes the key emitted for that draw.
 	/// </summary>
@@ -49,5 +49,31 @@ internal static partial class DraygonCannonDrawKeys
 		[DraygonCannonDraw.LeftSparksSpreading] = "left-sparks-spreading",
 		[DraygonCannonDraw.LeftSparksReceding] = "left-sparks-receding",
 		[DraygonCannonDraw.LeftSparksFlat] = "left-sparks-flat",
+		[DraygonCannonDraw.HeightCheckScanFirst] = "height-check-scan-first",
+		[DraygonCannonDraw.HeightCheckScanLast] = "height-check-scan-last",
+		[DraygonCannonDraw.PlayableScanFirst] = "playable-scan-first",
+		[DraygonCannonDraw.PlayableScanLast] = "playable-scan-last",
+		[DraygonCannonDraw.OpenInnerFirst] = "open-inner-first",
+		[DraygonCannonDraw.OpenInnerLast] = "open-inner-last",
+		[DraygonCannonDraw.ClosedBottomFirst] = "closed-bottom-first",
+		[DraygonCannonDraw.ClosedBottomLast] = "closed-bottom-last",
+		[DraygonCannonDraw.ClosedTopFirst] = "closed-top-first",
+		[DraygonCannonDraw.ClosedTopLast] = "closed-top-last",
+		[DraygonCannonDraw.ClosedMiddleFirst] = "closed-middle-first",
+		[DraygonCannonDraw.ClosedMiddleLast] = "closed-middle-last",
+		[DraygonCannonDraw.MouthRightLv3] = "mouth-right-lv3",
+		[DraygonCannonDraw.MouthRightLv2] = "mouth-right-lv2",
+		[DraygonCannonDraw.MouthRightLv1] = "mouth-right-lv1",
+		[DraygonCannonDraw.MouthRightLv0] = "mouth-right-lv0",
+		[DraygonCannonDraw.MouthLeftLv3] = "mouth-left-lv3",
+		[DraygonCannonDraw.MouthLeftLv2] = "mouth-left-lv2",
+		[DraygonCannonDraw.MouthLeftLv1] = "mouth-left-lv1",
+		[DraygonCannonDraw.MouthLeftLv0] = "mouth-left-lv0",
+		[DraygonCannonDraw.ShotRight0] = "shot-right0",
+		[DraygonCannonDraw.ShotRight1] = "shot-right1",
+		[DraygonCannonDraw.ShotRight2] = "shot-right2",
+		[DraygonCannonDraw.ShotLeft0] = "shot-left0",
+		[DraygonCannonDraw.ShotLeft1] = "shot-left1",
+		[DraygonCannonDraw.ShotLeft2] = "shot-left2",
 	});
 }

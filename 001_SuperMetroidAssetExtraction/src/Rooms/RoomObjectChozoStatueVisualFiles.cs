@@ -13,7 +13,7 @@ public static partial class RoomObjectChozoStatueVisualFiles
   internal const string VisualFileName = "chozo-statues.json";
 
   /// <summary>
-  /// Sitting and Standing share this one array instance, so a change here alters both poses. The
+  /// The clear and blocked slope accesses share this one array instance, so a change here alters both poses. The
   /// rows hold 14+9+2+1+1 = 27 blocks.
   /// </summary>
   private static readonly RoomObjectShapeRun[] SlopeAccessStrips =
@@ -25,15 +25,15 @@ public static partial class RoomObjectChozoStatueVisualFiles
     RoomObjectShapeRun.Row(new(5, 8), 1),
   ];
   /// <summary>
-  /// Bombs is a single block at the origin.
+  /// The Lower Norfair cleared hand is a single block at the origin.
   /// </summary>
   private static readonly Dictionary<ChozoStatueDraw, RoomObjectShapeRun[]>
     Strips =
       new()
       {
-        [ChozoStatueDraw.Sitting] = SlopeAccessStrips,
-        [ChozoStatueDraw.Standing] = SlopeAccessStrips,
-        [ChozoStatueDraw.Bombs] = [RoomObjectShapeRun.Row(new Offset16<RoomBlocks>(0, 0), 1)],
+        [ChozoStatueDraw.ClearSlopeAccess] = SlopeAccessStrips,
+        [ChozoStatueDraw.BlockSlopeAccess] = SlopeAccessStrips,
+        [ChozoStatueDraw.LowerNorfairClearedHand] = [RoomObjectShapeRun.Row(new Offset16<RoomBlocks>(0, 0), 1)],
       };
   internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; } =
     RoomObjectFrameImageFiles.DrawFamily(
@@ -43,13 +43,13 @@ public static partial class RoomObjectChozoStatueVisualFiles
       VisualId
     );
   /// <summary>
-  /// The order here is the order All yields: Bombs, Sitting, Standing.
+  /// The order here is the order All yields: the cleared hand, then the clear and blocked slope accesses.
   /// </summary>
   private static IEnumerable<RoomObjectDraw> Draws()
   {
-    yield return Ch.Family.Of(ChozoStatueDraw.Bombs);
-    yield return Ch.Family.Of(ChozoStatueDraw.Sitting);
-    yield return Ch.Family.Of(ChozoStatueDraw.Standing);
+    yield return Ch.Family.Of(ChozoStatueDraw.LowerNorfairClearedHand);
+    yield return Ch.Family.Of(ChozoStatueDraw.ClearSlopeAccess);
+    yield return Ch.Family.Of(ChozoStatueDraw.BlockSlopeAccess);
   }
 
   internal static IEnumerable<RoomObjectDrawLists.DrawList> All

@@ -14,18 +14,18 @@ public static partial class RoomObjectCrocomireVisualFiles
     internal const string VisualFileName = "crocomire-arena.json";
 
     /// <summary>
-    /// The whole section must stay first: WallFrames skips exactly one entry to get the three
-    /// columns. Reordering this list would mark the whole section as a column.
+    /// The bridge frames first, then the two invisible-wall frames that WallFrames names.
     /// </summary>
     private static readonly IReadOnlyList<CoreBosses.Crocomire.CrocomireArenaMutation> FrameOrder =
         [
-            CoreBosses.Crocomire.CrocomireArenaMutation.WholeSection,
-            CoreBosses.Crocomire.CrocomireArenaMutation.LeftColumn,
-            CoreBosses.Crocomire.CrocomireArenaMutation.CenterColumn,
-            CoreBosses.Crocomire.CrocomireArenaMutation.RightColumn
+            CoreBosses.Crocomire.CrocomireArenaMutation.ClearBridge,
+            CoreBosses.Crocomire.CrocomireArenaMutation.CrumbleBridgeBlock,
+            CoreBosses.Crocomire.CrocomireArenaMutation.ClearBridgeBlock,
+            CoreBosses.Crocomire.CrocomireArenaMutation.ClearInvisibleWall,
+            CoreBosses.Crocomire.CrocomireArenaMutation.CreateInvisibleWall
         ];
 
-    private static readonly HashSet<CoreBosses.Crocomire.CrocomireArenaMutation> WallFrames = [.. FrameOrder.Skip(1)];
+    private static readonly HashSet<CoreBosses.Crocomire.CrocomireArenaMutation> WallFrames = [.. FrameOrder.Skip(3)];
 
     internal static RoomObjectFrameFamily<RoomObjects.RoomObjectDraw> Family { get; } =
         RoomObjectFrameImageFiles.DrawFamily(VisualFileName, "Crocomire arena", All, VisualId);
@@ -53,8 +53,8 @@ public static partial class RoomObjectCrocomireVisualFiles
             : throw new InvalidDataException($"{draw} is not a Crocomire arena draw.");
 
     /// <summary>
-    /// A draw outside the arena family returns false with a default list. Column frames are drawn
-    /// as three 8-row columns at x = 0, 1 and 2. The whole section is drawn as one row from the
+    /// A draw outside the arena family returns false with a default list. Wall frames are drawn
+    /// as three 8-row columns at x = 0, 1 and 2. A bridge frame is drawn as one row from the
     /// origin, as long as its cell count.
     /// </summary>
     internal static bool TryGet(RoomObjects.RoomObjectDraw draw, out RoomObjectDrawLists.DrawList list)
@@ -81,7 +81,7 @@ public static partial class RoomObjectCrocomireVisualFiles
     }
 
     /// <summary>
-    /// FrameOf fails for a draw that is not an arena draw, so only the four arena frames have IDs.
+    /// FrameOf fails for a draw that is not an arena draw, so only the five arena frames have IDs.
     /// </summary>
     internal static string VisualId(RoomObjects.RoomObjectDraw draw) =>
         CrocomireArenaDrawKeys.Installed.Of(

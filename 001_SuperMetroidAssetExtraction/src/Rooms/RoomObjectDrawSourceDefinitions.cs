@@ -124,15 +124,16 @@ internal static partial class RoomObjectDrawSourceDefinitions
         };
 
     /// <summary>
-    /// WreckedShipWaking uses 41653, the same offset as Collectible's Item25Missile, so both names
-    /// lead to one instruction list.
+    /// The two slope accesses are 74-byte lists of their five runs, back to back. The cleared hand
+    /// uses 41653, the same offset as Collectible's Item25Missile, so both names lead to one
+    /// instruction list.
     /// </summary>
     internal static IReadOnlyDictionary<ChozoStatueDraw, SnesAddress> ChozoStatue { get; } =
         new Dictionary<ChozoStatueDraw, SnesAddress>
         {
-            [ChozoStatueDraw.CrateriaCarryingHead] = new SnesAddress(Bank, 40133),
-            [ChozoStatueDraw.CrateriaMocking] = new SnesAddress(Bank, 40207),
-            [ChozoStatueDraw.WreckedShipWaking] = new SnesAddress(Bank, 41653),
+            [ChozoStatueDraw.ClearSlopeAccess] = new SnesAddress(Bank, 40133),
+            [ChozoStatueDraw.BlockSlopeAccess] = new SnesAddress(Bank, 40207),
+            [ChozoStatueDraw.LowerNorfairClearedHand] = new SnesAddress(Bank, 41653),
         };
 
     /// <summary>
@@ -150,11 +151,11 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<CrocomireArenaMutation, SnesAddress> CrocomireArena { get; } =
         new Dictionary<CrocomireArenaMutation, SnesAddress>
         {
-            [CrocomireArenaMutation.Restore] = new SnesAddress(Bank, 39771),
-            [CrocomireArenaMutation.SpawnAfterSuperMissiles] = new SnesAddress(Bank, 39795),
-            [CrocomireArenaMutation.BreakLeftCrumbleAfterGrappleBeam] = new SnesAddress(Bank, 39801),
-            [CrocomireArenaMutation.BreakRightCrumbleAfterGrappleBeam] = new SnesAddress(Bank, 39807),
-            [CrocomireArenaMutation.RemovePermanentArenaWalls] = new SnesAddress(Bank, 39867),
+            [CrocomireArenaMutation.ClearBridge] = new SnesAddress(Bank, 39771),
+            [CrocomireArenaMutation.CrumbleBridgeBlock] = new SnesAddress(Bank, 39795),
+            [CrocomireArenaMutation.ClearBridgeBlock] = new SnesAddress(Bank, 39801),
+            [CrocomireArenaMutation.ClearInvisibleWall] = new SnesAddress(Bank, 39807),
+            [CrocomireArenaMutation.CreateInvisibleWall] = new SnesAddress(Bank, 39867),
         };
 
     /// <summary>
@@ -227,10 +228,10 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<EscapeAnimalDraw, SnesAddress> EscapeAnimal { get; } =
         new Dictionary<EscapeAnimalDraw, SnesAddress>
         {
-            [EscapeAnimalDraw.WateringChoznoAt0] = new SnesAddress(Bank, 37467),
-            [EscapeAnimalDraw.BeamChoznoAt10] = new SnesAddress(Bank, 37477),
-            [EscapeAnimalDraw.WateringItchkAt70] = new SnesAddress(Bank, 37487),
-            [EscapeAnimalDraw.ResetItchkAt80] = new SnesAddress(Bank, 37497),
+            [EscapeAnimalDraw.Cracking] = new SnesAddress(Bank, 37467),
+            [EscapeAnimalDraw.Breaking] = new SnesAddress(Bank, 37477),
+            [EscapeAnimalDraw.Crumbling] = new SnesAddress(Bank, 37487),
+            [EscapeAnimalDraw.Blank] = new SnesAddress(Bank, 37497),
         };
 
     /// <summary>
@@ -346,14 +347,14 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<SamusEaterDraw, SnesAddress> SamusEater { get; } =
         new Dictionary<SamusEaterDraw, SnesAddress>
         {
-            [SamusEaterDraw.WhiteEngafEye] = new SnesAddress(Bank, 40461),
-            [SamusEaterDraw.RedLoadOfLungs] = new SnesAddress(Bank, 40517),
-            [SamusEaterDraw.RedOpeningLungs] = new SnesAddress(Bank, 40545),
-            [SamusEaterDraw.RedRestoringLungs] = new SnesAddress(Bank, 40573),
-            [SamusEaterDraw.EnemyLoadOfLungs] = new SnesAddress(Bank, 40601),
-            [SamusEaterDraw.EnemyOpeningLungs] = new SnesAddress(Bank, 40657),
-            [SamusEaterDraw.EnemyRestoringLungs1] = new SnesAddress(Bank, 40685),
-            [SamusEaterDraw.EnemyRestoringLungs2] = new SnesAddress(Bank, 40713),
+            [SamusEaterDraw.FloorIdle] = new SnesAddress(Bank, 40461),
+            [SamusEaterDraw.FloorTeethPeeking] = new SnesAddress(Bank, 40517),
+            [SamusEaterDraw.FloorTeethBared] = new SnesAddress(Bank, 40545),
+            [SamusEaterDraw.FloorFangsOut] = new SnesAddress(Bank, 40573),
+            [SamusEaterDraw.CeilingIdle] = new SnesAddress(Bank, 40601),
+            [SamusEaterDraw.CeilingTeethPeeking] = new SnesAddress(Bank, 40657),
+            [SamusEaterDraw.CeilingTeethBared] = new SnesAddress(Bank, 40685),
+            [SamusEaterDraw.CeilingFangsOut] = new SnesAddress(Bank, 40713),
         };
 
     internal static IReadOnlyDictionary<SporeSpawnCeilingDraw, SnesAddress> SporeSpawnCeiling { get; } =

@@ -124,19 +124,19 @@ public static partial class RoomObjectRevealAndWallVisualFiles
     => "old-tourian-escape-shaft-wall-opened",
    RoomObjectFrameDraw<EscapeAnimalDraw>
    {
-    Frame: EscapeAnimalDraw.CrackingWall
+    Frame: EscapeAnimalDraw.Cracking
    } => "escape-animal-wall-cracking",
    RoomObjectFrameDraw<EscapeAnimalDraw>
    {
-    Frame: EscapeAnimalDraw.BreakingWall
+    Frame: EscapeAnimalDraw.Breaking
    } => "escape-animal-wall-breaking",
    RoomObjectFrameDraw<EscapeAnimalDraw>
    {
-    Frame: EscapeAnimalDraw.CrumblingWall
+    Frame: EscapeAnimalDraw.Crumbling
    } => "escape-animal-wall-crumbling",
    RoomObjectFrameDraw<EscapeAnimalDraw>
    {
-    Frame: EscapeAnimalDraw.BlankWall
+    Frame: EscapeAnimalDraw.Blank
    } => "escape-animal-wall-blank",
    _ => throw new InvalidDataException($"Reveal and wall draw {draw} has no visual ID.")
   };

@@ -12,13 +12,4 @@ public enum CrocomireArenaMutation
     ClearBridgeBlock,
     ClearInvisibleWall,
     CreateInvisibleWall,
-    BreakLeftCrumbleAfterGrappleBeam,
-    BreakRightCrumbleAfterGrappleBeam,
-    CenterColumn,
-    LeftColumn,
-    RemovePermanentArenaWalls,
-    Restore,
-    RightColumn,
-    SpawnAfterSuperMissiles,
-    WholeSection,
 }

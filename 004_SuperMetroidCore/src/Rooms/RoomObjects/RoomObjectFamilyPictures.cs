@@ -11,14 +11,6 @@ internal enum ChozoStatueDraw
     ClearSlopeAccess,
     BlockSlopeAccess,
     LowerNorfairClearedHand,
-    Bombs,
-    CrateriaCarryingHead,
-    CrateriaMocking,
-    Sitting,
-    Standing,
-    WreckedShipBlockSlopeAccess,
-    WreckedShipClearSlopeAccess,
-    WreckedShipWaking,
 }
 
 /// <summary>
@@ -49,14 +41,6 @@ internal enum EscapeAnimalDraw
     Breaking,
     Crumbling,
     Blank,
-    BeamChoznoAt10,
-    BlankWall,
-    BreakingWall,
-    CrackingWall,
-    CrumblingWall,
-    ResetItchkAt80,
-    WateringChoznoAt0,
-    WateringItchkAt70,
 }
 
 internal enum MotherBrainEscapeGateDraw

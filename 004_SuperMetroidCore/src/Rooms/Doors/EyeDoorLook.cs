@@ -3,18 +3,12 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>The images an eye door's eye and body parts are shown with.</summary>
 public enum EyeDoorLook
 {
-    Closed,
-    HalfOpen,
-    Open,
-    Flinching,
-    OpenSolid,
     MiddleResting,
     MiddleSwelling,
     MiddleSwollen,
     BottomResting,
     BottomSwelling,
     BottomSwollen,
-    Cleared,
     Clear,
     EyeClosed,
     EyeHalfOpen,

@@ -1,4 +1,8 @@
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
-/// <summary>Named by the state-graph registration lists only; the state-graph generator supplies its members.</summary>
+/// <summary>
+/// Where Mother Brain's room flash and final-room colours stand in the cartridge
+/// (MotherBrainSourceDefinitions.RoomColors.FlashBank) is data the repository lacks, so
+/// MotherBrainRoomColorExtractor writes their rows black.
+/// </summary>
 public static partial class MotherBrainRoomFlashSourceDefinitions;

@@ -92,8 +92,6 @@ public enum ColourEffectId
     SamusShellSparkle,
     DecorationWave,
     SeaWave,
-    BoostA,
-    BoostB,
     TourianStatueA,
     TourianStatueB,
 }

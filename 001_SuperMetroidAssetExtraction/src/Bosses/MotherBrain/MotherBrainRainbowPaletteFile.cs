@@ -1,47 +1,49 @@
 using System.Text.Json;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
+using SuperMetroid.Core;
+using SuperMetroid.Core.Bosses.MotherBrain;
+using static SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork.InstalledMotherBrainRainbowPalette;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
-/// <summary>
-/// Reads and writes Mother Brain's rainbow and grey palettes (mother-brain-rainbow-palette.json):
-/// sixteen rainbow frames, the drain to grey, the revival from it and the fake death's fade, each
-/// frame's body colours and rear-leg colours, and her normal colours.
-/// </summary>
+/// <summary>Reads and writes Mother Brain's rainbow and grey palettes (<c>mother-brain-rainbow-palette.json</c>).</summary>
 public static partial class MotherBrainRainbowPaletteFile
 {
     public const int Version = 1;
-    public const int RainbowFrames = 16;
+    public const string FileName = "mother-brain-rainbow-palette.json";
 
+    /// <summary>The rainbow's frames, one per <see cref="MotherBrainRainbowImage"/>.</summary>
+    internal static int RainbowFrameCount => MotherBrainRainbowImage.All.Count;
+
+    /// <summary>Reads the palettes, refusing another version or a frame or row of the wrong length.</summary>
     public static InstalledMotherBrainRainbowPalette Read(Stream json)
     {
+        Ensure.NotNull(json);
         var document = JsonAssetDocument.Read<MotherBrainRainbowPaletteDocument>(json, ArtworkJson.Options, "Mother Brain rainbow palette");
-        if (document.Version != Version
-            || document.Rainbow is not { Length: RainbowFrames }
-            || document.ToGrey is not { Length: MotherBrainRainbowPaletteGeometry.GreyFrameCount }
-            || document.FromGrey is not { Length: MotherBrainRainbowPaletteGeometry.GreyFrameCount }
-            || document.FakeDeathToGrey is not { Length: MotherBrainRainbowPaletteGeometry.GreyFrameCount })
-        {
-            throw new InvalidDataException(
-                $"Mother Brain rainbow palette requires version {Version}, {RainbowFrames} rainbow frames and {MotherBrainRainbowPaletteGeometry.GreyFrameCount} frames of each grey fade.");
-        }
+        if (document.Version != Version)
+            throw new InvalidDataException("Mother Brain rainbow palette requires the supported version.");
 
-        return new(
-            [.. document.Rainbow.Select((frame, index) => Frame(frame, MotherBrainRainbowPaletteGeometry.ColorCount, $"rainbow {index}"))],
-            new([.. document.ToGrey.Select((frame, index) => Frame(frame, MotherBrainRainbowPaletteGeometry.DrainedColors, $"drain {index}"))]),
-            new([.. document.FromGrey.Select((frame, index) => Frame(frame, MotherBrainRainbowPaletteGeometry.RevivalColors, $"revival {index}"))]),
-            new([.. document.FakeDeathToGrey.Select((frame, index) => new InstalledMotherBrainRainbowPalette.PaletteFrame(
-                Rgb5Rows.Compile(frame, MotherBrainRainbowPaletteGeometry.FakeDeathColors, $"Mother Brain fake death {index}"), []))]),
+        PaletteFrame Frame(MotherBrainRainbowPaletteFrameDocument? frame, int bodyColours, string name) => new(
+            Rgb5Rows.Compile(frame?.Body!, bodyColours, $"Mother Brain {name} body"),
+            Rgb5Rows.Compile(frame?.Legs!, MotherBrainRainbowPaletteGeometry.BackLegCount, $"Mother Brain {name} legs"));
+        PaletteFrame[] Frames(MotherBrainRainbowPaletteFrameDocument[]? frames, int count, int bodyColours, string name) =>
+            frames is { } listed && listed.Length == count
+                ? [.. listed.Select((frame, index) => Frame(frame, bodyColours, $"{name} frame {index}"))]
+                : throw new InvalidDataException($"Mother Brain {name} requires {count} frames.");
+
+        PaletteFrame[] fakeDeath = document.FakeDeathToGrey is { Length: MotherBrainRainbowPaletteGeometry.GreyFrameCount } frames
+            ? [.. frames.Select((frame, index) => new PaletteFrame(
+                Rgb5Rows.Compile(frame, MotherBrainRainbowPaletteGeometry.FakeDeathColors, $"Mother Brain fake death frame {index}"), []))]
+            : throw new InvalidDataException($"Mother Brain fake death requires {MotherBrainRainbowPaletteGeometry.GreyFrameCount} frames.");
+        return new InstalledMotherBrainRainbowPalette(
+            Frames(document.Rainbow, RainbowFrameCount, MotherBrainRainbowPaletteGeometry.ColorCount, "rainbow"),
+            new PaletteFade(Frames(document.ToGrey, MotherBrainRainbowPaletteGeometry.GreyFrameCount, MotherBrainRainbowPaletteGeometry.DrainedColors, "drain to grey")),
+            new PaletteFade(Frames(document.FromGrey, MotherBrainRainbowPaletteGeometry.GreyFrameCount, MotherBrainRainbowPaletteGeometry.RevivalColors, "revival from grey")),
+            new PaletteFade(fakeDeath),
             Frame(document.Normal, MotherBrainRainbowPaletteGeometry.ColorCount, "normal"));
-
-        static InstalledMotherBrainRainbowPalette.PaletteFrame Frame(MotherBrainRainbowPaletteFrameDocument? frame, int body, string name) =>
-            frame is null
-                ? throw new InvalidDataException($"Mother Brain {name} palette frame is missing.")
-                : new(Rgb5Rows.Compile(frame.Body, body, $"Mother Brain {name} body"),
-                    Rgb5Rows.Compile(frame.Legs, MotherBrainRainbowPaletteGeometry.BackLegCount, $"Mother Brain {name} rear legs"));
     }
 
-    public static void Write(Stream json, MotherBrainRainbowPaletteDocument document) =>
-        json.Write(JsonSerializer.SerializeToUtf8Bytes(document, AssetExtractionJson.Info<MotherBrainRainbowPaletteDocument>(ArtworkJson.Options)));
+    public static byte[] Write(MotherBrainRainbowPaletteDocument document) =>
+        JsonSerializer.SerializeToUtf8Bytes(document, AssetExtractionJson.Info<MotherBrainRainbowPaletteDocument>(ArtworkJson.Options));
 }

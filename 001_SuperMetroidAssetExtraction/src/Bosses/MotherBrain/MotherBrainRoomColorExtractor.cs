@@ -1,36 +1,35 @@
 using SuperMetroid.AssetExtraction.Artwork;
+using SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
 using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.AssetExtraction.CartridgeTables;
-using SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
-/// <summary>
-/// Reads Mother Brain's room colours (mother-brain-room-colors.json): the phase-two, room-entry and
-/// recovery-light runs from their tables. Where the room flash's and the final room's colours stand
-/// is data the repository lacks (MotherBrainRoomFlashSourceDefinitions): their rows stand black.
-/// </summary>
-internal static partial class MotherBrainRoomColorExtractor
+/// <summary>Extracts Mother Brain's room colours (<see cref="MotherBrainRoomColorFile"/>).</summary>
+public static partial class MotherBrainRoomColorExtractor
 {
+    /// <summary>
+    /// The phase-two and room-entry rows at their <see cref="MotherBrainSourceDefinitions.RoomColors"/>
+    /// places, each room-light recovery row at <see cref="MotherBrainSourceDefinitions.RoomColors.RecoveryLightsColors"/>,
+    /// and the flash rows and final room where <see cref="MotherBrainRoomFlashSourceDefinitions"/> places them.
+    /// </summary>
     public static byte[] Extract(ISnesAddressSpace bus)
     {
-        PaletteRgb5 black = new() { Red = 0, Green = 0, Blue = 0 };
-        using var stream = new MemoryStream();
-        MotherBrainRoomColorFile.Write(stream, new MotherBrainRoomColorDocument
+        ArgumentNullException.ThrowIfNull(bus);
+        PaletteRgb5[] Read(int address, int colours) => CartridgePaletteImporter.ReadRgb5(bus, address, colours);
+        return MotherBrainRoomColorFile.Write(new MotherBrainRoomColorDocument
         {
             Version = MotherBrainRoomColorFormat.Version,
-            Flash = [.. Enumerable.Range(0, MotherBrainRoomColorFile.FlashRows)
-                .Select(_ => Enumerable.Repeat(black, MotherBrainRoomColorFile.FlashColors).ToArray())],
-            FinalRoom = [.. Enumerable.Repeat(black, MotherBrainRoomColorFile.FinalRoomColors)],
-            PhaseTwoAttack = Colours(MotherBrainSourceDefinitions.RoomColors.PhaseTwoAttackColors, MotherBrainRoomColorGeometry.PhaseTwoColors),
-            PhaseTwoRearLeg = Colours(MotherBrainSourceDefinitions.RoomColors.PhaseTwoRearLegColors, MotherBrainRoomColorGeometry.PhaseTwoColors),
-            InitialGlassShard = Colours(MotherBrainSourceDefinitions.RoomColors.InitialGlassShardColors, MotherBrainRoomColorGeometry.InitialColors),
-            InitialTubeProjectile = Colours(MotherBrainSourceDefinitions.RoomColors.InitialTubeProjectileColors, MotherBrainRoomColorGeometry.InitialColors),
-            RecoveryLights = [.. Enumerable.Range(0, MotherBrainRoomColorFile.RecoveryRows)
-                .Select(row => Colours(MotherBrainSourceDefinitions.RoomColors.RecoveryLightsColors(row), MotherBrainRoomColorFile.RecoveryColors))],
+            Flash = [.. MotherBrainRoomFlashSourceDefinitions.FlashColors.Select(address => Read(address, MotherBrainRoomColorFile.FlashColors))],
+            FinalRoom = MotherBrainRoomFlashSourceDefinitions.FinalRoomColors is { } finalRoom
+                ? Read(finalRoom, MotherBrainRoomColorFile.FlashColors)
+                : [],
+            PhaseTwoAttack = Read(MotherBrainSourceDefinitions.RoomColors.PhaseTwoAttackColors, MotherBrainRoomColorGeometry.PhaseTwoColors),
+            PhaseTwoRearLeg = Read(MotherBrainSourceDefinitions.RoomColors.PhaseTwoRearLegColors, MotherBrainRoomColorGeometry.PhaseTwoColors),
+            InitialGlassShard = Read(MotherBrainSourceDefinitions.RoomColors.InitialGlassShardColors, MotherBrainRoomColorGeometry.InitialColors),
+            InitialTubeProjectile = Read(MotherBrainSourceDefinitions.RoomColors.InitialTubeProjectileColors, MotherBrainRoomColorGeometry.InitialColors),
+            RecoveryLights = [.. Enumerable.Range(0, MotherBrainRoomColorFile.RecoveryLightsRows).Select(index =>
+                Read(MotherBrainSourceDefinitions.RoomColors.RecoveryLightsColors(index), MotherBrainRoomColorFile.RecoveryLightsColors))],
         });
-        return stream.ToArray();
-
-        PaletteRgb5[] Colours(int address, int count) => CartridgePaletteImporter.ReadRgb5(bus, address, count);
     }
 }

@@ -1,41 +1,44 @@
 using System.Text.Json;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
-using SuperMetroid.AssetExtraction.CartridgeTables;
+using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
 
 namespace SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 
-/// <summary>Reads and writes Mother Brain's room colours (mother-brain-room-colors.json).</summary>
+/// <summary>Reads and writes Mother Brain's room colours (<see cref="MotherBrainRoomColorFormat.FileName"/>).</summary>
 public static partial class MotherBrainRoomColorFile
 {
-    public const int FlashRows = 14, FlashColors = 24, FinalRoomColors = 24, RecoveryRows = 7,
-        RecoveryColors = MotherBrainSourceDefinitions.RoomColors.RecoveryLightsImageBytes / 2;
+    /// <summary>The colours of a flash row and of the final room.</summary>
+    internal const int FlashColors = 24;
 
+    /// <summary>The colours of a room-light recovery row.</summary>
+    internal const int RecoveryLightsColors = 28;
+
+    /// <summary>The recovery rows.</summary>
+    internal const int RecoveryLightsRows = 7;
+
+    /// <summary>Reads the room colours; their row counts are checked by <see cref="MotherBrainRoomColorPresentation"/>.</summary>
     public static MotherBrainRoomColorPresentation Read(Stream json)
     {
-        var document = JsonAssetDocument.Read<MotherBrainRoomColorDocument>(json, ArtworkJson.Options, "Mother Brain room colours");
-        if (document.Version != MotherBrainRoomColorFormat.Version
-            || document.Flash is not { Length: FlashRows } || document.RecoveryLights is not { Length: RecoveryRows })
+        Ensure.NotNull(json);
+        var document = JsonAssetDocument.Read<MotherBrainRoomColorDocument>(json, ArtworkJson.Options, "Mother Brain room color");
+        if (document.Version != MotherBrainRoomColorFormat.Version)
+            throw new InvalidDataException("Mother Brain room colors require the supported version.");
+        // Each row is compiled against its own count; the presentation checks how many rows there are.
+        RgbColor[] Row(PaletteRgb5[] row, int colours, string name) => Rgb5Rows.Compile(row, colours, "Mother Brain " + name);
+        return new MotherBrainRoomColorPresentation(new MotherBrainRoomColours
         {
-            throw new InvalidDataException(
-                $"Mother Brain room colours require version {MotherBrainRoomColorFormat.Version}, {FlashRows} flash rows and {RecoveryRows} recovery rows.");
-        }
-        return new(new MotherBrainRoomColours
-        {
-            Flash = Rows(document.Flash, FlashColors, "flash"),
-            FinalRoom = Rgb5Rows.Compile(document.FinalRoom, FinalRoomColors, "Mother Brain final room"),
-            PhaseTwoAttack = Rgb5Rows.Compile(document.PhaseTwoAttack, MotherBrainRoomColorGeometry.PhaseTwoColors, "Mother Brain phase-two attack"),
-            PhaseTwoRearLeg = Rgb5Rows.Compile(document.PhaseTwoRearLeg, MotherBrainRoomColorGeometry.PhaseTwoColors, "Mother Brain phase-two rear leg"),
-            InitialGlassShard = Rgb5Rows.Compile(document.InitialGlassShard, MotherBrainRoomColorGeometry.InitialColors, "Mother Brain glass shard"),
-            InitialTubeProjectile = Rgb5Rows.Compile(document.InitialTubeProjectile, MotherBrainRoomColorGeometry.InitialColors, "Mother Brain tube projectile"),
-            RecoveryLights = Rows(document.RecoveryLights, RecoveryColors, "recovery lights"),
+            Flash = [.. (document.Flash ?? []).Select((row, index) => Row(row, FlashColors, $"room flash {index}"))],
+            FinalRoom = Row(document.FinalRoom, FlashColors, "final room"),
+            PhaseTwoAttack = Row(document.PhaseTwoAttack, MotherBrainRoomColorGeometry.PhaseTwoColors, "phase-two attack"),
+            PhaseTwoRearLeg = Row(document.PhaseTwoRearLeg, MotherBrainRoomColorGeometry.PhaseTwoColors, "phase-two rear leg"),
+            InitialGlassShard = Row(document.InitialGlassShard, MotherBrainRoomColorGeometry.InitialColors, "room-entry glass shard"),
+            InitialTubeProjectile = Row(document.InitialTubeProjectile, MotherBrainRoomColorGeometry.InitialColors, "room-entry tube projectile"),
+            RecoveryLights = [.. (document.RecoveryLights ?? []).Select((row, index) => Row(row, RecoveryLightsColors, $"room-light recovery {index}"))],
         });
-
-        static RgbColor[][] Rows(PaletteRgb5[][] rows, int colours, string name) =>
-            [.. rows.Select((row, index) => Rgb5Rows.Compile(row, colours, $"Mother Brain {name} row {index}"))];
     }
 
-    public static void Write(Stream json, MotherBrainRoomColorDocument document) =>
-        json.Write(JsonSerializer.SerializeToUtf8Bytes(document, AssetExtractionJson.Info<MotherBrainRoomColorDocument>(ArtworkJson.Options)));
+    public static byte[] Write(MotherBrainRoomColorDocument document) =>
+        JsonSerializer.SerializeToUtf8Bytes(document, AssetExtractionJson.Info<MotherBrainRoomColorDocument>(ArtworkJson.Options));
 }

@@ -83,6 +83,19 @@ public enum ColourEffectId
     Logo,
     ScreenFade,
     ScreenFadeTwo,
+    DraygonShadeStages1To3,
+    DraygonShadeStages4To8,
+    DraygonStagesShadeMax,
+    DraygonStagesShadeMin,
+    BaseSuitAnimations,
+    GravityBaseSuitAnimations,
+    SamusShellSparkle,
+    DecorationWave,
+    SeaWave,
+    BoostA,
+    BoostB,
+    TourianStatueA,
+    TourianStatueB,
 }
 
 /// <summary>The colour groups the colour effects change, in their written order (<see cref="ColourEffectListedOrders.Groups"/>).</summary>

@@ -25,6 +25,24 @@ public class MapMarkerTests
     }
 
     [Fact]
+    public void ExtractedStationMarkersLoadBackForEveryStationTheMapDraws()
+    {
+        // The missile, energy and map lists' per-area pointers all lead to one list, entry n at (8n, 4n).
+        var cartridge = new TestCartridge(3);
+        foreach (int table in new[] { 0xC7DB, 0xC7EB, 0xC7FB })
+            for (int area = 0; area < 8; area++)
+                cartridge.Words(0x82, table + area * 2, 0x9000);
+        for (int entry = 0; entry < 16; entry++)
+            cartridge.Words(0x82, 0x9000 + entry * 4, (ushort)(entry * 8), (ushort)(entry * 4));
+
+        var stations = MapStationLayoutFile.Read(new MemoryStream(MapStationLayoutExtractor.Extract(cartridge.Bus())));
+
+        // Brinstar's second energy station takes its list's second entry.
+        Assert.Equal(new Position16<MapPixels>(8, 4), stations.Get("RedTowerRefill"));
+        Assert.Equal(new Position16<MapPixels>(0, 0), stations.Get("MaridiaMissileRefill"));
+    }
+
+    [Fact]
     public void StockRulesRevealTheStationCellsAndDiscoverOnlyDrawnCells()
     {
         var cells = Enumerable.Range(0, 2048).Select(index => new AreaMapDocumentCell

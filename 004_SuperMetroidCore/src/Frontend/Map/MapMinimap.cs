@@ -64,7 +64,5 @@ public enum MapStationKind
 {
     Missile,
     Energy,
-    Map,
-    PowerUp,
-    Save,
+    Map
 }

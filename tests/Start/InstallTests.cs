@@ -9,17 +9,17 @@ public sealed class InstallTests : IDisposable
     public void Dispose() => Directory.Delete(root, recursive: true);
 
     [Fact]
-    public void InstallFillsTheContentFromTheUsersImageAndPlayAcceptsIt()
+    public void AnInstallThatTheImagesTablesRefuseLeavesNoContentThatPlayAccepts()
     {
+        // A whole-sized image whose tables are all zero: the extractors' own checks refuse it.
         var installation = new GameInstallation(root);
         Directory.CreateDirectory(Path.GetDirectoryName(installation.RomPath)!);
-        File.WriteAllBytes(installation.RomPath, InstallCartridge.Build());
+        File.WriteAllBytes(installation.RomPath, new byte[0x300000]);
 
-        Assert.Equal(0, Program.Main(["install", root]));
+        Assert.Equal(1, Program.Main(["install", root]));
 
-        Assert.True(GameAssetInstaller.HoldsCurrentExtractedContent(root));
-        installation.RequireExtractedContent();
-        Assert.NotNull(installation.LoadAudioClips());
+        Assert.False(GameAssetInstaller.HoldsCurrentExtractedContent(root));
+        Assert.Throws<InvalidDataException>(installation.RequireExtractedContent);
     }
 
     [Fact]

@@ -142,7 +142,7 @@ internal static partial class EndingSpriteSheetComposer
       static _ => true))];
 
   /// <summary>
-  /// Adds the family's poses, each coloured as the scene draws it, and for the custom family
+  /// Adds the family's poses, each coloured as the scene draws it, and for the completion text family
   /// every letter of the scene's typed texts; letters without parts go to <paramref name="blank"/>.
   /// </summary>
   private static void AddFamily(List<ColouredFrame<EndingSpriteColouring>> frames, List<string> blank, ICinematicSpriteFrames family, EndingSheetDraws draws, System.Collections.Generic.IReadOnlyDictionary<EndingTextTyping, SpriteComposition> typings, SpriteArtwork characters, ScreenObjectSizes sizes)
@@ -162,8 +162,8 @@ internal static partial class EndingSpriteSheetComposer
         colours[0], colours));
     }
 
-    // Only the custom family carries typed-text letters, the same check LetterNames uses.
-    if (family.Family != EndingSpriteSheets.Cinematic(EndingSpriteFamily.Custom))
+    // Only the completion text family carries typed-text letters, the same check LetterNames uses.
+    if (family.Family != EndingSpriteSheets.Cinematic(EndingSpriteFamily.EndingCompletionText))
     {
       return;
     }
@@ -198,7 +198,7 @@ internal static partial class EndingSpriteSheetComposer
   }
 
   private static IEnumerable<string> LetterNames(CinematicSpriteFamily family, EndingSheetDraws draws) =>
-    family != EndingSpriteSheets.Cinematic(EndingSpriteFamily.Custom)
+    family != EndingSpriteSheets.Cinematic(EndingSpriteFamily.EndingCompletionText)
       ? []
       : draws.Texts.SelectMany(text =>
         EndingTextAnimations.Typings(text.Key).Select(EndingTypedTextDrawing.LetterFrameName));
@@ -273,11 +273,11 @@ internal static partial class EndingSpriteSheetComposer
     new(
       [new EndingSheetTransfer(EndingTransferKind.CreditsCharacterArt),
         new EndingRewardCharactersTransfer(reward)],
-      [CinematicSpriteFamily.Custom], false, PostCreditsColours);
+      [CinematicSpriteFamily.EndingReward], false, PostCreditsColours);
 
   /// <summary><B>Post Credits Scroll</B>, with the logo's sprites.</summary>
   private static EndingPage Shooting =>
-    new EndingPage([new EndingSheetTransfer(EndingTransferKind.CreditsCharacterArt)], [CinematicSpriteFamily.Custom], true, PostCreditsColours);
+    new EndingPage([new EndingSheetTransfer(EndingTransferKind.CreditsCharacterArt)], [CinematicSpriteFamily.EndingReward], true, PostCreditsColours);
 
   /// <summary>The escape palette's sprite colours.</summary>
   private static RgbColor[] EscapeColours(EndingPaletteSet palettes) => SpritesOf(palettes, EndingPaletteId.Escape);

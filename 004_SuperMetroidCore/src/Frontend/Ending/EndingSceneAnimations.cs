@@ -90,6 +90,8 @@ internal static partial class EndingSceneAnimations
                 CinematicBeats<CinematicSpritePose, EndingSceneCue>.Show(CinematicSpritePose.EscapePodShortTrail, 1),
                 CinematicBeats<CinematicSpritePose, EndingSceneCue>.Show(CinematicSpritePose.EscapePodLongTrail, 3),
             ],
+            // The subtitle's timer draws no picture of its own: the typewriter shows the subtitle.
+            [EndingSceneAnimation.ResultTextSubtitleTimer] = [CinematicBeats<CinematicSpritePose, EndingSceneCue>.Hide(1)],
         },
         plays => new Dictionary<EndingSceneAnimation, Animation<EndingSceneAnimation>>
         {
@@ -111,5 +113,6 @@ internal static partial class EndingSceneAnimations
                 AnimationEnd.Holds
             ),
             [EndingSceneAnimation.AnimalEscape] = plays.Looping(EndingSceneAnimation.AnimalEscape),
+            [EndingSceneAnimation.ResultTextSubtitleTimer] = plays.Through(EndingSceneAnimation.ResultTextSubtitleTimer, AnimationEnd.Holds),
         });
 }

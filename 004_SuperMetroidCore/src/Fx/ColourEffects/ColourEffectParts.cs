@@ -92,6 +92,8 @@ public enum ColourEffectId
     SamusShellSparkle,
     DecorationWave,
     SeaWave,
+    BoostA,
+    BoostB,
     TourianStatueA,
     TourianStatueB,
 }

@@ -246,6 +246,8 @@ internal static partial class ColourEffectListedOrders
         ColourEffectId.SamusShellSparkle,
         ColourEffectId.DecorationWave,
         ColourEffectId.SeaWave,
+        ColourEffectId.BoostA,
+        ColourEffectId.BoostB,
         ColourEffectId.TourianStatueA,
         ColourEffectId.TourianStatueB,
     ]));

@@ -34,4 +34,14 @@ public class RoomObjectVisualFileTests
             Directory.Delete(directory, recursive: true);
         }
     }
+
+    [Fact]
+    public void FakeDeathStationAndSamusEaterFramesAreLaidOutOnCoresBlockShapes()
+    {
+        // Each family lays every frame's runs over Core's block shape as it is built, refusing runs
+        // that miss a cell of the shape or write one outside it.
+        Assert.Equal(8 + 12, RoomObjectMotherBrainFakeDeathVisualFiles.Family.Frames.Count);
+        Assert.Equal(Enum.GetValues<StationDraw>().Length, RoomObjectStationVisualFiles.Family.Frames.Count);
+        Assert.Equal(Enum.GetValues<SamusEaterDraw>().Length, RoomObjectSamusEaterVisualFiles.Family.Frames.Count);
+    }
 }

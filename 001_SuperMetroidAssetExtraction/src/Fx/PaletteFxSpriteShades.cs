@@ -9,7 +9,8 @@ internal static partial class PaletteFxSpriteShades
     /// <summary>The colours in one sprite palette row.</summary>
     private const int RowColours = 16;
 
-    /// <summary>Each group's first recoloured ink along its row.</summary>
+    /// <summary>Each group's first recoloured ink along its row. The decoration and sea waves recolour
+    /// their enemy's whole row, and the Tourian statue pools start at the offset their caller passes.</summary>
     private static readonly ImmutableDictionary<
         Core.Fx.ColourEffects.ColourEffectColours,
         int
@@ -19,6 +20,10 @@ internal static partial class PaletteFxSpriteShades
         [Core.Fx.ColourEffects.ColourEffectColours.MissionCheckmark] = 0,
         [Core.Fx.ColourEffects.ColourEffectColours.Key] = 9,
         [Core.Fx.ColourEffects.ColourEffectColours.Fade] = 15,
+        [Core.Fx.ColourEffects.ColourEffectColours.Decoration] = 0,
+        [Core.Fx.ColourEffects.ColourEffectColours.Sea] = 0,
+        [Core.Fx.ColourEffects.ColourEffectColours.TourianStatueA] = 0,
+        [Core.Fx.ColourEffects.ColourEffectColours.TourianStatueB] = 0,
     }.ToImmutableDictionary();
 
     /// <summary>One object's row, recoloured by its colour group.</summary>

@@ -293,14 +293,14 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<MotherBrainFakeDeathDraw, SnesAddress> MotherBrainFakeDeath { get; } =
         new Dictionary<MotherBrainFakeDeathDraw, SnesAddress>
         {
-            [MotherBrainFakeDeathDraw.WindowFieldClear] = new SnesAddress(Bank, 38051),
-            [MotherBrainFakeDeathDraw.WindowFieldDamaged] = new SnesAddress(Bank, 38065),
-            [MotherBrainFakeDeathDraw.TubeTopFirst] = new SnesAddress(Bank, 38569),
-            [MotherBrainFakeDeathDraw.CeilingSectionsFirst] = new SnesAddress(Bank, 38577),
-            [MotherBrainFakeDeathDraw.StaleFieldClearTrigger] = new SnesAddress(Bank, 38591),
-            [MotherBrainFakeDeathDraw.FieldOpen] = new SnesAddress(Bank, 38603),
-            [MotherBrainFakeDeathDraw.ExplosionFirst] = new SnesAddress(Bank, 38639),
-            [MotherBrainFakeDeathDraw.UncrouchingFirst] = new SnesAddress(Bank, 38659),
+            [MotherBrainFakeDeathDraw.FillWall] = new SnesAddress(Bank, 38051),
+            [MotherBrainFakeDeathDraw.EscapeDoor] = new SnesAddress(Bank, 38065),
+            [MotherBrainFakeDeathDraw.ClearCeilingBlock] = new SnesAddress(Bank, 38569),
+            [MotherBrainFakeDeathDraw.ClearCeilingTube] = new SnesAddress(Bank, 38577),
+            [MotherBrainFakeDeathDraw.ClearBottomMiddleSideTube] = new SnesAddress(Bank, 38591),
+            [MotherBrainFakeDeathDraw.ClearBottomMiddleTubes] = new SnesAddress(Bank, 38603),
+            [MotherBrainFakeDeathDraw.ClearBottomLeftTube] = new SnesAddress(Bank, 38639),
+            [MotherBrainFakeDeathDraw.ClearBottomRightTube] = new SnesAddress(Bank, 38659),
         };
 
     internal static IReadOnlyDictionary<MotherBrainGlassDraw, SnesAddress> MotherBrainGlass { get; } =
@@ -367,33 +367,33 @@ internal static partial class RoomObjectDrawSourceDefinitions
         };
 
     /// <summary>
-    /// Entries are not in address order. The three WreckedShip entries sit near 39500, far below
-    /// the rest, which run from 40741 to 40903, and WreckedShipMissile (39535) is lower than
-    /// WreckedShipPowerBomb (39583). Lookup is by key, so listing order does not matter.
+    /// Entries are not in address order. The three save-pod entries sit near 39500, far below
+    /// the rest, which run from 40741 to 40903, and SaveLit (39535) is lower than
+    /// SaveDark (39583). Lookup is by key, so listing order does not matter.
     /// </summary>
     internal static IReadOnlyDictionary<StationDraw, SnesAddress> Station { get; } =
         new Dictionary<StationDraw, SnesAddress>
         {
-            [StationDraw.WestSDeposit] = new SnesAddress(Bank, 40741),
-            [StationDraw.WestSReload] = new SnesAddress(Bank, 40753),
-            [StationDraw.WestETank] = new SnesAddress(Bank, 40765),
-            [StationDraw.CrateriaBomb] = new SnesAddress(Bank, 40777),
-            [StationDraw.CrateriaTank] = new SnesAddress(Bank, 40789),
-            [StationDraw.SaveStationOpen] = new SnesAddress(Bank, 40795),
-            [StationDraw.CrateriaTube] = new SnesAddress(Bank, 40807),
-            [StationDraw.AnimalsSecrity] = new SnesAddress(Bank, 40813),
-            [StationDraw.CrateriaKuktas] = new SnesAddress(Bank, 40825),
-            [StationDraw.CrateriaSuper] = new SnesAddress(Bank, 40837),
-            [StationDraw.Brinstar55] = new SnesAddress(Bank, 40849),
-            [StationDraw.Brinstar56] = new SnesAddress(Bank, 40861),
-            [StationDraw.MaridiaObject] = new SnesAddress(Bank, 40873),
-            [StationDraw.MaridiaReserve] = new SnesAddress(Bank, 40885),
-            [StationDraw.AnimalsSave2] = new SnesAddress(Bank, 40891),
-            [StationDraw.Save] = new SnesAddress(Bank, 40897),
-            [StationDraw.MaridiaMap] = new SnesAddress(Bank, 40903),
-            [StationDraw.WreckedShipMap] = new SnesAddress(Bank, 39487),
-            [StationDraw.WreckedShipPowerBomb] = new SnesAddress(Bank, 39583),
-            [StationDraw.WreckedShipMissile] = new SnesAddress(Bank, 39535),
+            [StationDraw.MapDim] = new SnesAddress(Bank, 40741),
+            [StationDraw.MapLit] = new SnesAddress(Bank, 40753),
+            [StationDraw.MapBright] = new SnesAddress(Bank, 40765),
+            [StationDraw.MapRightRetracted] = new SnesAddress(Bank, 40777),
+            [StationDraw.MapRightExtended] = new SnesAddress(Bank, 40789),
+            [StationDraw.MapLeftRetracted] = new SnesAddress(Bank, 40795),
+            [StationDraw.MapLeftExtended] = new SnesAddress(Bank, 40807),
+            [StationDraw.EnergyDim] = new SnesAddress(Bank, 40813),
+            [StationDraw.EnergyLit] = new SnesAddress(Bank, 40825),
+            [StationDraw.EnergyBright] = new SnesAddress(Bank, 40837),
+            [StationDraw.MissileDim] = new SnesAddress(Bank, 40849),
+            [StationDraw.MissileLit] = new SnesAddress(Bank, 40861),
+            [StationDraw.MissileBright] = new SnesAddress(Bank, 40873),
+            [StationDraw.ResourceRightRetracted] = new SnesAddress(Bank, 40885),
+            [StationDraw.ResourceRightExtended] = new SnesAddress(Bank, 40891),
+            [StationDraw.ResourceLeftRetracted] = new SnesAddress(Bank, 40897),
+            [StationDraw.ResourceLeftExtended] = new SnesAddress(Bank, 40903),
+            [StationDraw.SaveIdle] = new SnesAddress(Bank, 39487),
+            [StationDraw.SaveDark] = new SnesAddress(Bank, 39583),
+            [StationDraw.SaveLit] = new SnesAddress(Bank, 39535),
         };
 
     internal static IReadOnlyDictionary<TourianAccessDraw, SnesAddress> TourianAccess { get; } =

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.Core;
@@ -76,14 +77,25 @@ public static partial class RoomObjectDraygonCannonVisualFiles
             "Draygon disintegrating-cannon visual",
             Layouts());
 
+    /// <summary>
+    /// Where the drawn frames stand in the cartridge is data the repository lacks
+    /// (<see cref="RoomObjectDrawSourceDefinitions.DraygonCannon"/> lists none of them).
+    /// </summary>
+    private static bool AddressesListed =>
+        FrameOrder.All(RoomObjectDrawSourceDefinitions.DraygonCannon.ContainsKey);
+
     /// <summary>Extracts the Draygon disintegrating-cannon frames from <paramref name="bus"/> into
-    /// <paramref name="directory"/>.</summary>
-    public static void Extract(ISnesAddressSpace bus, string directory) =>
-        RoomObjectFrameImageFiles.Extract(bus, directory, Family);
+    /// <paramref name="directory"/>; while their addresses are unlisted, no file is written.</summary>
+    public static void Extract(ISnesAddressSpace bus, string directory)
+    {
+        if (AddressesListed)
+            RoomObjectFrameImageFiles.Extract(bus, directory, Family);
+    }
 
     /// <summary>Loads the installed Draygon disintegrating-cannon visual store.</summary>
-    public static InstalledDraygonCannonFrames Load(string directory) =>
-        new(RoomObjectFrameImageFiles.Load(directory, Family));
+    public static InstalledDraygonCannonFrames Load(string directory) => AddressesListed
+        ? new(RoomObjectFrameImageFiles.Load(directory, Family))
+        : throw new InvalidDataException("The cartridge addresses of the Draygon cannon frames are not listed, so their frame file is not installed.");
 
     private static List<RoomObjectFamilyFrame<DraygonCannonDraw>> Layouts()
     {

@@ -39,44 +39,44 @@ public static partial class RoomObjectMotherBrainFakeDeathVisualFiles
         var runsByFrame =
             new Dictionary<MotherBrainFakeDeathDraw, RoomObjectShapeRun[]>
             {
-                [MotherBrainFakeDeathDraw.CapsuleTop] =
+                [MotherBrainFakeDeathDraw.FillWall] =
                 [
                     RoomObjectShapeRun.Column(firstColumn, 2),
                     RoomObjectShapeRun.Column(new(0, -1), 1),
                 ],
-                [MotherBrainFakeDeathDraw.GlassLeft] =
+                [MotherBrainFakeDeathDraw.EscapeDoor] =
                 [
                     RoomObjectShapeRun.Column(firstColumn, 4),
                     RoomObjectShapeRun.Column(new(1, 0), 4),
                 ],
-                [MotherBrainFakeDeathDraw.CapsuleBase] =
+                [MotherBrainFakeDeathDraw.ClearCeilingBlock] =
                     [RoomObjectShapeRun.Column(firstColumn, 2)],
-                [MotherBrainFakeDeathDraw.BottomCornerCap] =
+                [MotherBrainFakeDeathDraw.ClearCeilingTube] =
                     [RoomObjectShapeRun.Column(firstColumn, 5)],
-                [MotherBrainFakeDeathDraw.GraterIndicator] =
+                [MotherBrainFakeDeathDraw.ClearBottomMiddleSideTube] =
                     [RoomObjectShapeRun.Column(firstColumn, 4)],
-                [MotherBrainFakeDeathDraw.FloorStand] =
+                [MotherBrainFakeDeathDraw.ClearBottomMiddleTubes] =
                 [
                     RoomObjectShapeRun.Column(firstColumn, 7),
                     RoomObjectShapeRun.Column(new(1, 0), 7),
                 ],
-                [MotherBrainFakeDeathDraw.LeftFloorArm] =
+                [MotherBrainFakeDeathDraw.ClearBottomLeftTube] =
                 [
                     RoomObjectShapeRun.Column(firstColumn, 5),
                     RoomObjectShapeRun.Row(new(1, 0), 1),
                 ],
-                [MotherBrainFakeDeathDraw.RightFloorArm] =
+                [MotherBrainFakeDeathDraw.ClearBottomRightTube] =
                 [
                     RoomObjectShapeRun.Column(firstColumn, 5),
                     RoomObjectShapeRun.Row(new(-1, 0), 1),
                 ],
             };
         RoomObjectShapeRun[] fullGlassColumns = [RoomObjectShapeRun.Row(firstColumn, 13)];
-        // Layouts keep insertion order: capsule top, left glass, twelve mural rows, then the tube
+        // Layouts keep insertion order: fill wall, escape door, twelve mural rows, then the tube
         // clears.
         List<RoomObjectFamilyFrame<RoomObjectDraw>> layouts = [];
-        AddFrame(MotherBrainFakeDeathDraw.CapsuleTop);
-        AddFrame(MotherBrainFakeDeathDraw.GlassLeft);
+        AddFrame(MotherBrainFakeDeathDraw.FillWall);
+        AddFrame(MotherBrainFakeDeathDraw.EscapeDoor);
         // Rows 0 to 11 all reuse the same 13-block row run, so only the draw and the id differ.
         for (var row = 0; row < 12; row++)
             AddLayout(

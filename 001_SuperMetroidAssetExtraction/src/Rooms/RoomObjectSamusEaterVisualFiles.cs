@@ -17,22 +17,21 @@ public static partial class RoomObjectSamusEaterVisualFiles
     private static readonly IReadOnlyList<SamusEaterDraw> FrameOrder = EnumOrder.Values<SamusEaterDraw>();
 
     /// <summary>
-    /// Start of the four-block third row for each frame, in block units. Floor frames sit lower
-    /// than ceiling frames. The bared and fangs-out frames start two blocks further left:
-    /// FloorTeethBared is (-2, 2) against FloorIdle's (0, 1). Each frame needs an entry here for
-    /// TryGet to find it.
+    /// Start of the four-block third row for each frame, in block units: the foliage row, one row
+    /// above the mouth on the floor and one row below it on the ceiling, from the mouth's left end
+    /// (SamusEaterObjectDrawDefinitions). Each frame needs an entry here for TryGet to find it.
     /// </summary>
     private static readonly IReadOnlyDictionary<SamusEaterDraw, Offset16<RoomBlocks>> FoliageStarts =
         new Dictionary<SamusEaterDraw, Offset16<RoomBlocks>>
         {
-            [SamusEaterDraw.FloorIdle] = new(0, 1),
-            [SamusEaterDraw.FloorTeethPeeking] = new(0, 1),
-            [SamusEaterDraw.FloorTeethBared] = new(-2, 2),
-            [SamusEaterDraw.FloorFangsOut] = new(-2, 2),
-            [SamusEaterDraw.CeilingIdle] = new(0, 0),
-            [SamusEaterDraw.CeilingTeethPeeking] = new(0, 0),
-            [SamusEaterDraw.CeilingTeethBared] = new(-2, 0),
-            [SamusEaterDraw.CeilingFangsOut] = new(-2, 0),
+            [SamusEaterDraw.FloorIdle] = new(-2, -1),
+            [SamusEaterDraw.FloorTeethPeeking] = new(-2, -1),
+            [SamusEaterDraw.FloorTeethBared] = new(-2, -1),
+            [SamusEaterDraw.FloorFangsOut] = new(-2, -1),
+            [SamusEaterDraw.CeilingIdle] = new(-2, 1),
+            [SamusEaterDraw.CeilingTeethPeeking] = new(-2, 1),
+            [SamusEaterDraw.CeilingTeethBared] = new(-2, 1),
+            [SamusEaterDraw.CeilingFangsOut] = new(-2, 1),
         };
 
     internal static RoomObjectFrameFamily<RoomObjectDraw> Family { get; } = RoomObjectFrameImageFiles.DrawFamily(

@@ -225,22 +225,6 @@ internal enum MotherBrainFakeDeathDraw
     ClearBottomMiddleTubes,
     ClearBottomLeftTube,
     ClearBottomRightTube,
-    BottomCornerCap,
-    CapsuleBase,
-    CapsuleTop,
-    CeilingSectionsFirst,
-    ExplosionFirst,
-    FieldOpen,
-    FloorStand,
-    GlassLeft,
-    GraterIndicator,
-    LeftFloorArm,
-    RightFloorArm,
-    StaleFieldClearTrigger,
-    TubeTopFirst,
-    UncrouchingFirst,
-    WindowFieldClear,
-    WindowFieldDamaged,
 }
 
 public enum MotherBrainFinishOffPhase

@@ -373,10 +373,6 @@ internal static partial class ColourEffectAnimations
                 new(ColourEffectStart.Plain, ColourEffectColours.Decoration, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
             [ColourEffectId.SeaWave] =
                 new(ColourEffectStart.Plain, ColourEffectColours.Sea, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
-            [ColourEffectId.BoostA] =
-                new(ColourEffectStart.Plain, ColourEffectColours.TorizoBelly, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
-            [ColourEffectId.BoostB] =
-                new(ColourEffectStart.Plain, ColourEffectColours.TorizoBelly, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
             [ColourEffectId.TourianStatueA] =
                 new(ColourEffectStart.Plain, ColourEffectColours.TourianStatueA, ColourEffectCondition.WatchesNothing.Instance, NoFrames),
             [ColourEffectId.TourianStatueB] =

@@ -246,8 +246,6 @@ internal static partial class ColourEffectListedOrders
         ColourEffectId.SamusShellSparkle,
         ColourEffectId.DecorationWave,
         ColourEffectId.SeaWave,
-        ColourEffectId.BoostA,
-        ColourEffectId.BoostB,
         ColourEffectId.TourianStatueA,
         ColourEffectId.TourianStatueB,
     ]));

@@ -216,8 +216,6 @@ public static partial class ColourEffectShades
         [ColourEffectId.SamusShellSparkle] = "SamusShellSparkle",
         [ColourEffectId.DecorationWave] = "DecorationWave",
         [ColourEffectId.SeaWave] = "SeaWave",
-        [ColourEffectId.BoostA] = "BoostA",
-        [ColourEffectId.BoostB] = "BoostB",
         [ColourEffectId.TourianStatueA] = "TourianStatueA",
         [ColourEffectId.TourianStatueB] = "TourianStatueB",
     });

@@ -1,5 +1,6 @@
 using SuperMetroid.AssetExtraction.Samus;
 using SuperMetroid.AssetExtraction.Artwork;
+using SuperMetroid.AssetExtraction.Installation;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Samus.Artwork;
@@ -55,5 +56,30 @@ public class SamusArtworkExtractionTests
         Assert.Equal(Offset16<RoomPixels>.Of(42, 52), placements.AtMuzzle(true, SamusProjectileDirection.Right));
         Assert.Equal(Offset16<RoomPixels>.Of(12, 22),
             placements.offsets[new ChargeFlarePlacement(false, new SamusFlareAim.WhileTurning(SamusTurningAim.Down))]);
+    }
+
+    [Fact]
+    public void AtmosphericListsAreReadBackWhileTheBodyWaitsOnItsArtOriginsTable()
+    {
+        // Bank $90's footstep list ($8C0F) holds tiles 0x20-0x23, the lava-and-dust list after it tiles 0x30-0x33,
+        // all in palette 3.
+        var cartridge = new TestCartridge(0x20);
+        for (int frame = 0; frame < 4; frame++)
+        {
+            cartridge.Words(0x90, 0x8C0F + frame * 2, (ushort)(0x0620 + frame));
+            cartridge.Words(0x90, 0x8C17 + frame * 2, (ushort)(0x0630 + frame));
+        }
+        string directory = Path.Combine(Directory.CreateTempSubdirectory("samus-body-").FullName, "samus-body");
+        string importData = ImportDataDirectory.Of(directory);
+
+        SamusAtmosphericArtworkFiles.Extract(cartridge.Bus(), importData);
+        var atmosphere = SamusAtmosphericArtworkFiles.LoadForImport(importData);
+
+        Assert.True(atmosphere.TryResolve(SamusAtmosphericPictures.LavaAndDust, 2, out var part));
+        Assert.Equal(new SnesObjAttributeWord(0x0632).ToSinglePart(), part);
+        Assert.False(atmosphere.TryResolve(SamusAtmosphericPictures.FootstepSplash, 4, out _));
+        // No file gives the art origins' address, so the body refuses rather than decode without them.
+        var refusal = Assert.Throws<InvalidDataException>(() => SamusBodyArtworkFiles.Extract(cartridge.Bus(), directory));
+        Assert.Contains("art origins", refusal.Message);
     }
 }

@@ -10,13 +10,13 @@ public static partial class GameAssetInstaller
     {
         components.Add(Extracted("samus-body", static (bus, directory) =>
         {
-            SamusBodyArtworkFiles.Extract(bus, directory);
             // The death tiles and palette and the arm-cannon cover are read back from the body's
-            // import data.
+            // import data, so the body is decoded after them.
             string importData = ImportDataDirectory.Of(directory);
             SamusDeathTileArtworkFiles.Extract(bus, importData);
             SamusDeathPaletteArtworkFiles.Extract(bus, importData);
             SamusArmCannonArtworkFiles.Extract(bus, importData);
+            SamusBodyArtworkFiles.Extract(bus, directory);
         }));
         components.Add(Extracted("projectiles", ProjectilePresentationFiles.Extract));
         components.Add(Extracted("samus-overreads", SamusOverreadFiles.Extract));

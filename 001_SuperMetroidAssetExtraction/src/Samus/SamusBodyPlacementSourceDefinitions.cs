@@ -1,3 +1,4 @@
+using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Spatial;
 
@@ -7,6 +8,13 @@ namespace SuperMetroid.AssetExtraction.Samus;
 /// Named source structures for vanilla Samus body placement decoding.
 /// </summary>
 internal static partial class SamusBodyPlacementSourceDefinitions {
+	/// <summary>
+	/// Where the 253 poses' art origins (one byte a pose number) stand. No file of this project gives the
+	/// table's address, so the entry stands empty and <see cref="SamusBodyTableDecoding.Decode"/> refuses
+	/// until it is listed.
+	/// </summary>
+	internal static SnesAddress? ArtOrigins { get; } = null;
+
 	/// <summary>One landing row covers right and left landing for four movement contexts.</summary>
 	internal const int LandingByteCount = 16;
 

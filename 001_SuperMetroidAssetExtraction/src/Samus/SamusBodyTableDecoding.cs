@@ -5,6 +5,7 @@ using SuperMetroid.AssetExtraction.CartridgeTables;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Samus.Artwork;
 using SuperMetroid.Core.Samus.Poses;
+using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Samus;
 
@@ -23,6 +24,90 @@ internal static partial class SamusBodyTableDecoding{
   private const int LeftExplosionFirstEntry=2085;
   private const int DivingSplashFirstEntry=399;
   private const int BubblesFirstEntry=390;
+  /// <summary>
+  /// Decodes every recorded pose's art origin and frames: each frame's top and bottom half pictures (the
+  /// body tile transfers they select, handed out in <paramref name="pictures"/>), its origin rise and the
+  /// spritemaps its halves compose; with the death explosion's, the diving splash's and the bubbles'
+  /// spritemaps.
+  /// </summary>
+  /// <exception cref="InvalidDataException">A table is not listed or holds an entry outside its table.</exception>
+  internal static SamusBodyDecoded Decode(ISnesAddressSpace bus,
+   out IReadOnlyDictionary<SamusBodyPicture,SamusBodyTileTransfer> pictures){
+    Ensure.NotNull(bus);
+    var origins=SamusBodyPlacementSourceDefinitions.ArtOrigins??throw new InvalidDataException(
+     "The Samus art origins table has no listed cartridge address, so the body is not decoded.");
+    var placements=SamusBodyPlacementDecoding.Decode(
+     ReadBytes(bus,origins.Value,PoseCount,true),
+     ReadBytes(bus,SamusSourceDefinitions.LandingVerticalOffsets.Value,
+      SamusBodyPlacementSourceDefinitions.LandingByteCount,true),
+     ReadBytes(bus,SamusSourceDefinitions.PostureTransitionVerticalOffsets.Value,
+      SamusBodyPlacementSourceDefinitions.PostureByteCount,true),
+     ReadBytes(bus,SamusSourceDefinitions.DrainedVerticalOffsets.Value,
+      SamusBodyPlacementSourceDefinitions.DrainedByteCount,true));
+    var entries=ReadPointers(bus,SamusSourceDefinitions.SpritemapPointers.Value,EntryCount);
+    var topBases=ReadPointers(bus,SamusSourceDefinitions.SpritemapTopBases.Value,PoseCount);
+    var bottomBases=ReadPointers(bus,SamusSourceDefinitions.SpritemapBottomBases.Value,PoseCount);
+    var frameLists=ReadPointers(bus,SamusSourceDefinitions.AnimationDefinitionListPointers.Value,PoseCount);
+    int[] topStarts=[..ReadPointers(bus,SamusSourceDefinitions.TopDefinitionListPointers.Value,TopSetCount)
+     .Select(BodyRecord)];
+    int[] bottomStarts=[..ReadPointers(bus,SamusSourceDefinitions.BottomDefinitionListPointers.Value,
+     BottomSetCount).Select(BodyRecord)];
+    var compositions=new Dictionary<SamusSpritemapId,SpriteVisualPiece[]>();
+    var transfers=new Dictionary<SamusBodyPicture,SamusBodyTileTransfer>();
+    var artOrigins=new Dictionary<SamusPoseId,int>();
+    var frames=new Dictionary<SamusPoseId,IReadOnlyDictionary<int,SamusBodyDecodedFrame>>();
+    foreach(var pose in SamusPoseNumbers.RecordedPoses){
+      int number=SamusPoseNumbers.Number(pose);
+      var placement=placements.TryGetValue(pose,out var found)?found:throw new InvalidDataException(
+       $"Samus pose {pose} has no placement.");
+      artOrigins.Add(pose,placement.ArtOrigin);
+      int firstFrame=BodyFrame(frameLists[number]);
+      int length=SamusAnimationLayout.Length(SamusAnimationDelays.AnimationForPose(pose));
+      var poseFrames=new Dictionary<int,SamusBodyDecodedFrame>();
+      // A selector is four bytes: top set, its position, bottom set ($FF for none), its position.
+      for(int frame=0;frame<length&&firstFrame+frame<FrameCount;frame++){
+        int selector=SamusSourceDefinitions.BodyFrames.Value+(firstFrame+frame)*4;
+        if(Picture(topStarts,bus.ReadCartridgeByte(selector),bus.ReadCartridgeByte(selector+1))
+         is not{}top)continue;
+        int bottomSet=bus.ReadCartridgeByte(selector+2);
+        var bottom=bottomSet==NoBottomSet?null:
+         Picture(bottomStarts,bottomSet,bus.ReadCartridgeByte(selector+3));
+        placement.TryFrameRise(frame,out int rise);
+        poseFrames.Add(frame,new(new(top,bottom),rise,Composition(topBases[number],frame),
+         Composition(bottomBases[number],frame)));
+      }
+      frames.Add(pose,poseFrames);
+    }
+    var explosion=new Dictionary<string,SamusSpritemapId?>();
+    foreach(var(facing,first)in new[]{(HorizontalDirection.Right,RightExplosionFirstEntry),
+     (HorizontalDirection.Left,LeftExplosionFirstEntry)})
+      for(int step=0;step<SamusDeathSheetDefinitions.Explosion.Count;step++)
+        explosion.Add(SamusDeathSheetDefinitions.ExplosionFrame(facing,
+         SamusDeathSheetDefinitions.Explosion[step]),Composition(first,step));
+    var atmosphere=new Dictionary<string,SamusSpritemapId?>();
+    foreach(var(effect,first)in new[]{(SamusAtmosphereSheetDefinitions.DivingSplash,DivingSplashFirstEntry),
+     (SamusAtmosphereSheetDefinitions.Bubbles,BubblesFirstEntry)})
+      for(int step=0;step<effect.Count;step++)
+        atmosphere.Add(SamusAtmosphereSheetDefinitions.FrameName(effect[step]),Composition(first,step));
+    pictures=transfers;
+    return new(artOrigins,frames,compositions,explosion,atmosphere);
+
+    // A spritemap is named by its pointer, so entries sharing one share its composition.
+    SamusSpritemapId? Composition(int first,int frame){
+      if(!Covers(first,frame)||entries[first+frame]==0)return null;
+      int pointer=entries[first+frame];
+      var id=new SamusSpritemapId($"$92:{pointer:X4}");
+      if(!compositions.ContainsKey(id))compositions.Add(id,ReadSpritemap(bus,pointer));
+      return id;
+    }
+    // A picture is named by its definition record, so halves sharing a record share its transfer.
+    SamusBodyPicture? Picture(int[] starts,int set,int position){
+      if(!TryRecord(starts,0,set,position,out int record))return null;
+      var picture=new SamusBodyPicture($"Definition.{record}");
+      if(!transfers.ContainsKey(picture))transfers.Add(picture,ReadDefinition(bus,record));
+      return picture;
+    }
+  }
   /// <summary>
   /// A frame index is valid only below 256 and below the entries left after first; for first 2085
   /// that allows frames 0 to 10.

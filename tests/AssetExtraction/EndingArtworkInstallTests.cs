@@ -90,4 +90,10 @@ public sealed class EndingArtworkInstallTests : IDisposable
         Assert.Equal(6, ((ICinematicSpriteFrames)artwork.CloudSprites).Frames.Count);
         Assert.Equal(EndingCompletionTextSpriteDefinitions.Typings.Count, artwork.CompletionTextSprites.Typings.Count);
     }
+
+    [Fact]
+    public void TheExplosionSheetNamesTheFramesOfItsActorsTextsAndSubtitleTimer() =>
+        // The scene's tables name every family and start every program it plays, the results' subtitle timer among them.
+        Assert.Contains(EndingSpriteSheetComposer.FrameNames(Core.Assets.SpriteSheetId.EndingExplosionSprites),
+            name => name.StartsWith("EndingExplosion.", StringComparison.Ordinal));
 }

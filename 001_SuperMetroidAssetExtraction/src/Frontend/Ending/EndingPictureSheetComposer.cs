@@ -193,6 +193,28 @@ internal static partial class EndingPictureSheetComposer
     }
 
     /// <summary>
+    /// The planet's explosion pictures — character screens one above another, each fragment's map painted
+    /// through the explosion's characters in the explosion colours.
+    /// </summary>
+    private static ComposedSpriteSheet ComposeExplosionPictures(ScreenTileSources sources)
+    {
+        ImportEndingObjectArtwork objects = sources.EndingObjects;
+        Characters characters = new(32);
+        characters.Load(0, objects.Explosion.Characters.Span);
+        IReadOnlyList<EndingExplosionPicture> pictures = EndingObjectArtworkFormat.ExplosionPictures;
+        RoomTileCanvas canvas = new(new Extent16<ImagePixels>(ScreenSize.X, (ushort)(ScreenSize.Y * pictures.Count)));
+        RgbColor[] colours = Colours(sources, EndingPaletteId.Explosion);
+        Dictionary<string, SpriteSheetFrameDocument> frames = new(StringComparer.Ordinal);
+        for (int index = 0; index < pictures.Count; index++)
+        {
+            PaintMap(canvas, index * ScreenSize.Y, objects.Fragment(pictures[index]).Tiles.Span, characters, colours);
+            frames.Add(EndingPictureNames.ExplosionPicture(pictures[index]),
+                WrittenPictureSheetComposer.Frame(canvas, index * ScreenCells, ScreenCells, SpriteImageColours.Background));
+        }
+        return canvas.ToSheet(colours, frames, SpriteImageColours.Background);
+    }
+
+    /// <summary>
     /// Paints a character screen's words row by row, a screen's width of characters to a row, from the
     /// given top.
     /// </summary>
@@ -215,8 +237,8 @@ internal static partial class EndingPictureSheetComposer
     private static readonly IReadOnlyDictionary<SpriteSheetId, PictureSheet> PictureSheets;
 
     /// <summary>
-    /// A character screen is 32 cells square. Of the ending's picture sheets, only the wavy Samus
-    /// screen has its compose here.
+    /// A character screen is 32 cells square. Of the ending's picture sheets, the wavy Samus screen
+    /// and the explosion pictures have their compose here.
     /// </summary>
     static EndingPictureSheetComposer()
     {
@@ -224,6 +246,9 @@ internal static partial class EndingPictureSheetComposer
         PictureSheets = new Dictionary<SpriteSheetId, PictureSheet>
         {
             [SpriteSheetId.EndingWavySamusPicture] = new(ComposeWavySamus, () => ["WavySamus"], [EndingScenery.WavySamus]),
+            [SpriteSheetId.EndingExplosionPictures] = new(ComposeExplosionPictures,
+                () => EndingObjectArtworkFormat.ExplosionPictures.Select(EndingPictureNames.ExplosionPicture),
+                [EndingScenery.ExplosionPictures]),
         };
     }
 

@@ -637,15 +637,15 @@ internal static partial class EnemySheetComposer
         EnemyDefinitionId enemy,
         ComposedFrame frame)
     {
-        // Parts at Behind depth go to the second picture and all others stay under the frame's
+        // Parts at BehindRoom depth go to the second picture and all others stay under the frame's
         // name. Both halves must hold something.
         if (enemy != EnemyDefinitionId.MotherBrainBody)
         {
             yield return frame;
             yield break;
         }
-        EnemyExtendedDrawComponent[] near = PiecesWhere(frame.Pieces, part => part.Depth != ActorDepth.Behind);
-        EnemyExtendedDrawComponent[] far = PiecesWhere(frame.Pieces, part => part.Depth == ActorDepth.Behind);
+        EnemyExtendedDrawComponent[] near = PiecesWhere(frame.Pieces, part => part.Depth != ActorDepth.BehindRoom);
+        EnemyExtendedDrawComponent[] far = PiecesWhere(frame.Pieces, part => part.Depth == ActorDepth.BehindRoom);
         if (near.Length == 0 || far.Length == 0)
         {
             throw new InvalidDataException(

@@ -15,7 +15,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 internal static partial class SamusBodySheetComposer
 {
     private static readonly SpritePart ChestCoverAppearance =
-        SpritePart.Single(0x21, 4, ActorDepth.Lower, PictureFlip.None);
+        SpritePart.Single(0x21, 4, ActorDepth.BehindFrontParts, PictureFlip.None);
 
     internal static SpriteSheetSources Sources(SamusSheetInputs inputs)
     {

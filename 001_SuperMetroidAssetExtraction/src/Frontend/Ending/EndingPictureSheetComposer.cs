@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
+using SuperMetroid.AssetExtraction.Frontend.Map;
 using SuperMetroid.AssetExtraction.Rooms;
 using SuperMetroid.Core;
 using SuperMetroid.Core.Assets;
@@ -215,6 +216,114 @@ internal static partial class EndingPictureSheetComposer
     }
 
     /// <summary>
+    /// The credits reel's lines, one under another: each line's rows of the credits tilemap painted
+    /// through the ending font, in the credits colours. A line with no role is the roll's blank filler
+    /// and keeps an empty picture of its height.
+    /// </summary>
+    private static ComposedSpriteSheet ComposeCreditsRows(ScreenTileSources sources)
+    {
+        ImportAreaMapPresentation maps = sources.Maps;
+        ReadOnlySpan<byte> font = maps.EndingFont.Characters.Span;
+        RequireBlank(font);
+        Characters characters = new(32);
+        characters.Load(EndingTextLayerDefinitions.FontFirstCharacter, font[..EndingFontCharacters.FontBytes]);
+        IReadOnlyList<CreditsRollLine> lines = CreditsRollLines.Lines;
+        RoomTileCanvas canvas = new(new Extent16<ImagePixels>(ScreenSize.X,
+            lines.Sum(line => CreditsPresentation.RowsOf(line.Height)) * CharacterPixels));
+        RgbColor[] colours = Colours(sources, EndingPaletteId.Credits);
+        Dictionary<string, SpriteSheetFrameDocument> frames = new(StringComparer.Ordinal);
+        int top = 0;
+        foreach (CreditsRollLine line in lines)
+        {
+            int rows = CreditsPresentation.RowsOf(line.Height);
+            if (line.Role.Role.Length > 0)
+            {
+                PaintRows(canvas, top, RowsOf(maps.StaffCredits, line), characters, colours);
+            }
+
+            frames.Add(line.Picture, WrittenPictureSheetComposer.Frame(canvas, top, rows, SpriteImageColours.Background));
+            top += rows;
+        }
+
+        return canvas.ToSheet(colours, frames, SpriteImageColours.Background);
+    }
+
+    /// <summary>
+    /// The post-credits pictures: the waiting backdrop and the logo, each a character screen; then the
+    /// text panels, painted through the ending font and the subtitle's characters after it; then every
+    /// glyph the typewriter writes, a screen's width of them to a shelf two rows tall. All take the
+    /// post-credits colours.
+    /// </summary>
+    private static ComposedSpriteSheet ComposePostCreditsPictures(ScreenTileSources sources)
+    {
+        ImportEndingObjectArtwork objects = sources.EndingObjects;
+        ImportAreaMapPresentation maps = sources.Maps;
+        EndingTextPresentation text = maps.EndingTextPresentation;
+        ReadOnlySpan<byte> font = maps.EndingFont.Characters.Span;
+        RequireBlank(font);
+        (string Name, BackgroundTile[] Words)[] panels =
+        [
+            (EndingPictureNames.ResultPanel, text.ResultPanel.ToArray()),
+            (EndingPictureNames.CopyrightPanel, text.CopyrightPanel.ToArray()),
+            (EndingPictureNames.JapaneseSubtitle, text.JapaneseSubtitle.ToArray()),
+        ];
+        Glyph[] glyphs = [.. Glyphs()];
+        int glyphRows = (glyphs.Length + ScreenCells - 1) / ScreenCells * LargeGlyphShelves;
+        int rows = EndingTextLayerDefinitions.PostCreditsScreens * ScreenCells + panels.Sum(panel => panel.Words.Length / ScreenCells) + glyphRows;
+        RoomTileCanvas canvas = new(new Extent16<ImagePixels>(ScreenSize.X, rows * CharacterPixels));
+        RgbColor[] colours = Colours(sources, EndingPaletteId.PostCredits);
+        Dictionary<string, SpriteSheetFrameDocument> frames = new(StringComparer.Ordinal);
+
+        Characters waiting = new(32);
+        waiting.Load(EndingTextLayerDefinitions.WaitingFirstCharacter, objects.WaitingSamus.Characters.Span[..0x2000]);
+        PaintMap(canvas, 0, objects.WaitingTilemap.Tiles.Span, waiting, colours);
+        frames.Add(EndingPictureNames.WaitingBackdrop, WrittenPictureSheetComposer.Frame(canvas, 0, ScreenCells, SpriteImageColours.Background));
+
+        Characters logo = new(32);
+        logo.Load(EndingTextLayerDefinitions.LogoFirstCharacter, objects.PostShotLogoTiles.Characters.Span);
+        PaintMap(canvas, ScreenSize.Y, objects.PostShotLogoMap.Tiles.Span, logo, colours);
+        frames.Add(EndingPictureNames.Logo, WrittenPictureSheetComposer.Frame(canvas, ScreenCells, ScreenCells, SpriteImageColours.Background));
+
+        Characters characters = new(32);
+        characters.Load(EndingTextLayerDefinitions.FontFirstCharacter, font[..EndingFontCharacters.FontBytes]);
+        characters.Load(EndingTextLayerDefinitions.SubtitleFirstCharacter, font[EndingFontCharacters.FontBytes..]);
+        int top = EndingTextLayerDefinitions.PostCreditsScreens * ScreenCells;
+        foreach ((string name, BackgroundTile[] words) in panels)
+        {
+            PaintMap(canvas, top * CharacterPixels, words, characters, colours);
+            frames.Add(name, WrittenPictureSheetComposer.Frame(canvas, top, words.Length / ScreenCells, SpriteImageColours.Background));
+            top += words.Length / ScreenCells;
+        }
+
+        for (int index = 0; index < glyphs.Length; index++)
+        {
+            int left = (index % ScreenCells) * CharacterPixels;
+            int shelf = (top + (index / ScreenCells) * LargeGlyphShelves) * CharacterPixels;
+            BackgroundTile[] words = glyphs[index].Words;
+            for (int half = 0; half < words.Length; half++)
+            {
+                characters.Paint(canvas, left, shelf + half * CharacterPixels, words[half], colours);
+            }
+
+            frames.Add(glyphs[index].Name, WrittenPictureSheetComposer.Frame(canvas,
+                new Position16<ImagePixels>(left, shelf),
+                new Extent16<ImagePixels>(CharacterPixels, words.Length * CharacterPixels),
+                SpriteImageColours.Background));
+        }
+
+        return canvas.ToSheet(colours, frames, SpriteImageColours.Background);
+    }
+
+    /// <summary>Paints rows of words, one row of the canvas to each, from the given row.</summary>
+    private static void PaintRows(RoomTileCanvas canvas, int top, BackgroundTile[][] rows, Characters characters, RgbColor[] colours)
+    {
+        for (int row = 0; row < rows.Length; row++)
+        {
+            PaintMap(canvas, (top + row) * CharacterPixels, rows[row], characters, colours);
+        }
+    }
+
+    /// <summary>
     /// Paints a character screen's words row by row, a screen's width of characters to a row, from the
     /// given top.
     /// </summary>
@@ -237,8 +346,7 @@ internal static partial class EndingPictureSheetComposer
     private static readonly IReadOnlyDictionary<SpriteSheetId, PictureSheet> PictureSheets;
 
     /// <summary>
-    /// A character screen is 32 cells square. Of the ending's picture sheets, the wavy Samus screen
-    /// and the explosion pictures have their compose here.
+    /// A character screen is 32 cells square. Every ending picture sheet has its compose here.
     /// </summary>
     static EndingPictureSheetComposer()
     {
@@ -249,6 +357,13 @@ internal static partial class EndingPictureSheetComposer
             [SpriteSheetId.EndingExplosionPictures] = new(ComposeExplosionPictures,
                 () => EndingObjectArtworkFormat.ExplosionPictures.Select(EndingPictureNames.ExplosionPicture),
                 [EndingScenery.ExplosionPictures]),
+            [SpriteSheetId.EndingCreditsRows] = new(ComposeCreditsRows,
+                () => CreditsRollLines.Lines.Select(line => line.Picture),
+                [EndingScenery.CreditsRows]),
+            [SpriteSheetId.EndingPostCreditsPictures] = new(ComposePostCreditsPictures,
+                () => [EndingPictureNames.WaitingBackdrop, EndingPictureNames.Logo, EndingPictureNames.ResultPanel,
+                    EndingPictureNames.CopyrightPanel, EndingPictureNames.JapaneseSubtitle, .. Glyphs().Select(glyph => glyph.Name)],
+                [EndingScenery.WaitingBackdrop, EndingScenery.LogoPicture, EndingScenery.PostCreditsText]),
         };
     }
 

@@ -881,6 +881,12 @@ internal sealed class Emitter
             if (Lacks("__StateRegister"))
             {
                 Register(text);
+                // Static initializers run in textual order, and this part comes after the type's
+                // own, so the type is marked only after its catalog members are set.
+                if (CatalogMembers() is { Count: > 0 } && Lacks("__StateCatalogInitialized"))
+                {
+                    text.Append("    private static readonly bool __StateCatalogInitialized = ").Append(Core).Append("StateGraphCatalogInitializations.Mark(typeof(").Append(self).Append("));\n");
+                }
             }
 
             return text.ToString();
@@ -1144,7 +1150,65 @@ internal sealed class Emitter
                 }
             }
 
+            // The members are read through lambdas, so the catalog sees their values when it reads
+            // them, not values captured at registration.
+            List<string>? catalog = CatalogMembers();
+            if (catalog is { Count: > 0 })
+            {
+                text.Append("        __registry.Catalog(typeof(").Append(self).Append("), ").Append(Name());
+                foreach (string member in catalog)
+                {
+                    text.Append(",\n            new ").Append(Core).Append("StateGraphCatalogMember(").Append(Literal(member)).Append(", () => ").Append(self).Append('.').Append(Escape(member)).Append(')');
+                }
+
+                text.Append(");\n");
+            }
+
             text.Append("    }\n");
+        }
+
+        /// <summary>
+        /// The catalog members a [StateGraphCatalog] on the type names: the members its arguments
+        /// name, in their order, or with no arguments every static field and property of the type,
+        /// by name. Null where the type carries none, or only forms whose meaning is not plain
+        /// (a catalog type, a position, a name or named settings).
+        /// </summary>
+        private List<string>? CatalogMembers()
+        {
+            List<AttributeData> attributes = type.GetAttributes().Where(a => a.AttributeClass?.ToDisplayString() == "SuperMetroid.Core.StateGraphCatalogAttribute").ToList();
+            if (attributes.Count == 0 || attributes.Any(a => a.NamedArguments.Length > 0))
+            {
+                return null;
+            }
+
+            List<ISymbol> statics = type.GetMembers().Where(m => m.IsStatic && m.DeclaringSyntaxReferences.Length > 0 && !m.Name.StartsWith("__", StringComparison.Ordinal)
+                && (m is IFieldSymbol { IsConst: false, AssociatedSymbol: null } || m is IPropertySymbol { IsIndexer: false })).ToList();
+            List<string> members = new();
+            foreach (AttributeData attribute in attributes)
+            {
+                if (attribute.ConstructorArguments.Length == 0)
+                {
+                    members.AddRange(statics.Select(m => m.Name).OrderBy(n => n, StringComparer.Ordinal));
+                    continue;
+                }
+
+                if (attribute.ConstructorArguments.Length != 1 || attribute.ConstructorArguments[0].Kind != TypedConstantKind.Array)
+                {
+                    return null;
+                }
+
+                foreach (TypedConstant name in attribute.ConstructorArguments[0].Values)
+                {
+                    if (name.Value is not string member || !statics.Any(m => m.Name == member))
+                    {
+                        return null;
+                    }
+
+                    members.Add(member);
+                }
+            }
+
+            return members.Distinct(StringComparer.Ordinal).ToList();
         }
 
         /// <summary>Registers the shape a held type is written through, inner types first.</summary>

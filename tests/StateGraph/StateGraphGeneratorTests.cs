@@ -10,6 +10,8 @@ using SuperMetroid.Core.Hud;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.RoomObjects;
+using SuperMetroid.Core.Samus.Grapple;
+using SuperMetroid.Diagnostics.SaveStates;
 
 namespace SuperMetroid.Tests.StateGraph;
 
@@ -126,5 +128,17 @@ public sealed class StateGraphGeneratorTests
 
         Assert.Equal("SuperMetroid.Core.Enemies.Projectiles.EnemyProjectileCueRunners+CommonRunner`1", registry.Names[runner.GetType()].Declared);
         Assert.Equal([typeof(SaveStationElectricitySegment)], registry.Names[runner.GetType()].Arguments);
+    }
+
+    [Fact]
+    public void ACatalogMemberIsReadBackAsTheCatalogsOwnInstance()
+    {
+        using MemoryStream state = new();
+        DebuggerObjectGraphSerializer.Serialize(state, new object[] { EnemyGrappleResponse.Unreactive.Instance });
+        state.Position = 0;
+
+        object[] back = DebuggerObjectGraphSerializer.Deserialize<object[]>(state);
+
+        Assert.Same(EnemyGrappleResponse.Unreactive.Instance, back[0]);
     }
 }

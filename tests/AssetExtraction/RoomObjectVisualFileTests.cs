@@ -44,4 +44,43 @@ public class RoomObjectVisualFileTests
         Assert.Equal(Enum.GetValues<StationDraw>().Length, RoomObjectStationVisualFiles.Family.Frames.Count);
         Assert.Equal(Enum.GetValues<SamusEaterDraw>().Length, RoomObjectSamusEaterVisualFiles.Family.Frames.Count);
     }
+
+    [Fact]
+    public void NoobTubeTourianAccessSporeSpawnCeilingAndBotwoonWallFramesAreReadAtTheirListedAddresses()
+    {
+        // Every frame's draw list is laid at its listed bank $84 address, run after run (header, zero
+        // blocks, continuation), so a frame without an address, or one whose list overlaps the next, fails.
+        var cartridge = new TestCartridge(0x08);
+        RoomObjectFrameFamily<RoomObjectDraw>[] families =
+        [
+            RoomObjectNoobTubeVisualFiles.Family, RoomObjectTourianAccessVisualFiles.Family,
+            RoomObjectSporeSpawnCeilingVisualFiles.Family, RoomObjectBotwoonWallVisualFiles.Family,
+        ];
+        foreach (RoomObjectFamilyFrame<RoomObjectDraw> frame in families.SelectMany(family => family.Frames))
+        {
+            int at = RoomObjectDrawAddressCodec.Of(frame.Frame);
+            for (int run = 0; run < frame.Layout.Runs.Length; run++)
+            {
+                RoomObjectDrawLists.Run shape = frame.Layout.Runs.Span[run];
+                cartridge.Words(0x84, at, RoomObjectRunHeaderCodec.Encode(shape.Direction, shape.Count));
+                at += 2 + shape.Count * 2;
+                cartridge.Words(0x84, at, RoomObjectRunContinuationCodec.Encode(frame.Layout, run));
+                at += 2;
+            }
+        }
+
+        string directory = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            RoomObjectNoobTubeVisualFiles.Extract(cartridge.Bus(), directory);
+            RoomObjectTourianAccessVisualFiles.Extract(cartridge.Bus(), directory);
+            RoomObjectSporeSpawnCeilingVisualFiles.Extract(cartridge.Bus(), directory);
+            RoomObjectBotwoonWallVisualFiles.Extract(cartridge.Bus(), directory);
+            Assert.Equal(5, RoomObjectNoobTubeVisualFiles.Load(directory).Images.All.Count);
+        }
+        finally
+        {
+            Directory.Delete(directory, recursive: true);
+        }
+    }
 }

@@ -120,7 +120,7 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<BotwoonWallDraw, SnesAddress> BotwoonWall { get; } =
         new Dictionary<BotwoonWallDraw, SnesAddress>
         {
-            [BotwoonWallDraw.Field] = new SnesAddress(Bank, 37647),
+            [BotwoonWallDraw.Clear] = new SnesAddress(Bank, 37647),
         };
 
     /// <summary>
@@ -322,11 +322,11 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<NoobTubeDraw, SnesAddress> NoobTube { get; } =
         new Dictionary<NoobTubeDraw, SnesAddress>
         {
-            [NoobTubeDraw.StructureReset] = new SnesAddress(Bank, 39121),
-            [NoobTubeDraw.ChargeBuildup] = new SnesAddress(Bank, 39127),
-            [NoobTubeDraw.FreshOrRetract] = new SnesAddress(Bank, 39133),
-            [NoobTubeDraw.Charged] = new SnesAddress(Bank, 39313),
-            [NoobTubeDraw.CollapseFirst] = new SnesAddress(Bank, 39397),
+            [NoobTubeDraw.Intact] = new SnesAddress(Bank, 39121),
+            [NoobTubeDraw.Cracking] = new SnesAddress(Bank, 39127),
+            [NoobTubeDraw.Opened] = new SnesAddress(Bank, 39133),
+            [NoobTubeDraw.UpperRowsOpen] = new SnesAddress(Bank, 39313),
+            [NoobTubeDraw.LowerRowsOpen] = new SnesAddress(Bank, 39397),
         };
 
     /// <summary>
@@ -360,10 +360,10 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<SporeSpawnCeilingDraw, SnesAddress> SporeSpawnCeiling { get; } =
         new Dictionary<SporeSpawnCeilingDraw, SnesAddress>
         {
-            [SporeSpawnCeilingDraw.OpenAtOpeningLips] = new SnesAddress(Bank, 37907),
-            [SporeSpawnCeilingDraw.OpeningLarge] = new SnesAddress(Bank, 37923),
-            [SporeSpawnCeilingDraw.OpenAt72] = new SnesAddress(Bank, 37939),
-            [SporeSpawnCeilingDraw.Intact] = new SnesAddress(Bank, 37955),
+            [SporeSpawnCeilingDraw.Clear] = new SnesAddress(Bank, 37907),
+            [SporeSpawnCeilingDraw.CeilingCracked] = new SnesAddress(Bank, 37923),
+            [SporeSpawnCeilingDraw.CeilingCrumbling] = new SnesAddress(Bank, 37939),
+            [SporeSpawnCeilingDraw.CeilingCrumbled] = new SnesAddress(Bank, 37955),
         };
 
     /// <summary>
@@ -399,8 +399,8 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<TourianAccessDraw, SnesAddress> TourianAccess { get; } =
         new Dictionary<TourianAccessDraw, SnesAddress>
         {
-            [TourianAccessDraw.RightCornerMorphBallBombRestore] = new SnesAddress(Bank, 37527),
-            [TourianAccessDraw.LeftCornerMorphBallCollect] = new SnesAddress(Bank, 37575),
+            [TourianAccessDraw.EmptyRow] = new SnesAddress(Bank, 37527),
+            [TourianAccessDraw.Clear] = new SnesAddress(Bank, 37575),
         };
 
     /// <summary>

@@ -15,9 +15,5 @@ internal static partial class SporeSpawnCeilingDrawKeys
             [SporeSpawnCeilingDraw.CeilingCracked] = "ceiling-cracked",
             [SporeSpawnCeilingDraw.CeilingCrumbling] = "ceiling-crumbling",
             [SporeSpawnCeilingDraw.CeilingCrumbled] = "ceiling-crumbled",
-            [SporeSpawnCeilingDraw.OpenAtOpeningLips] = "open-at-opening-lips",
-            [SporeSpawnCeilingDraw.OpeningLarge] = "opening-large",
-            [SporeSpawnCeilingDraw.OpenAt72] = "open-at-72",
-            [SporeSpawnCeilingDraw.Intact] = "intact",
         });
 }

@@ -35,7 +35,5 @@ internal static partial class TourianAccessDrawKeys
         {
             [TourianAccessDraw.EmptyRow] = "crumble-empty-row",
             [TourianAccessDraw.Clear] = "clear-six-rows",
-            [TourianAccessDraw.LeftCornerMorphBallCollect] = "left-corner-morph-ball-collect",
-            [TourianAccessDraw.RightCornerMorphBallBombRestore] = "right-corner-morph-ball-bomb-restore",
         });
 }

@@ -4,8 +4,6 @@ enum TourianAccessDraw
 {
 	EmptyRow,
 	Clear,
-	LeftCornerMorphBallCollect,
-	RightCornerMorphBallBombRestore,
 }
 
 public enum TourianAccessFloor

@@ -26,10 +26,6 @@ internal enum SporeSpawnCeilingDraw
     CeilingCracked,
     CeilingCrumbling,
     CeilingCrumbled,
-    OpenAtOpeningLips,
-    OpeningLarge,
-    OpenAt72,
-    Intact,
 }
 
 /// <summary>

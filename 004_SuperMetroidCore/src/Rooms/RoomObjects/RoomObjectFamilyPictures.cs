@@ -3,7 +3,6 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 internal enum BotwoonWallDraw
 {
     Clear,
-    Field,
 }
 
 internal enum ChozoStatueDraw
@@ -57,9 +56,4 @@ internal enum NoobTubeDraw
     UpperRowsOpen,
     LowerRowsOpen,
     Opened,
-    ChargeBuildup,
-    Charged,
-    CollapseFirst,
-    FreshOrRetract,
-    StructureReset,
 }

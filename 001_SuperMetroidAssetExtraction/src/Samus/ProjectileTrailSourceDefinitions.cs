@@ -12,10 +12,10 @@ internal static partial class ProjectileTrailSourceDefinitions
 	internal static readonly FrozenDictionary<ProjectileTrailSegment, ushort> Starts =
 		new Dictionary<ProjectileTrailSegment, ushort>
 		{
-			[ProjectileTrailSegment.NormalBeam] = 0xB4C9,
-			[ProjectileTrailSegment.MissileBeam] = 0xB4CB,
-			[ProjectileTrailSegment.ShortBeam] = 0xB52D,
-			[ProjectileTrailSegment.LongBeam] = 0xB58F,
-			[ProjectileTrailSegment.IceBeam] = 0xB5A1
+			[ProjectileTrailSegment.EndsWithoutSparkle] = 0xB4C9,
+			[ProjectileTrailSegment.LeftIce] = 0xB4CB,
+			[ProjectileTrailSegment.RightIce] = 0xB52D,
+			[ProjectileTrailSegment.Wave] = 0xB58F,
+			[ProjectileTrailSegment.Missile] = 0xB5A1
 		}.ToFrozenDictionary();
 }

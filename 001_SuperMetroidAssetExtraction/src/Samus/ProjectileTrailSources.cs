@@ -8,11 +8,11 @@ internal static partial class ProjectileTrailSources
 {
 	private static readonly IReadOnlyList<ProjectileTrailSegment> TrailSegmentOrder =
 	[
-		ProjectileTrailSegment.NormalBeam,
-		ProjectileTrailSegment.MissileBeam,
-		ProjectileTrailSegment.ShortBeam,
-		ProjectileTrailSegment.LongBeam,
-		ProjectileTrailSegment.IceBeam
+		ProjectileTrailSegment.EndsWithoutSparkle,
+		ProjectileTrailSegment.LeftIce,
+		ProjectileTrailSegment.RightIce,
+		ProjectileTrailSegment.Wave,
+		ProjectileTrailSegment.Missile
 	];
 
 	internal static ushort Start(ProjectileTrailSegment program)

@@ -54,5 +54,6 @@ internal static partial class SamusAnimationSegmentNameKeys
             [SamusAnimationSegmentName.AppearanceHeld] = nameof(SamusAnimationSegmentName.AppearanceHeld),
             [SamusAnimationSegmentName.FastRunDrag] = nameof(SamusAnimationSegmentName.FastRunDrag),
             [SamusAnimationSegmentName.AppearanceRun] = nameof(SamusAnimationSegmentName.AppearanceRun),
+            [SamusAnimationSegmentName.SamusOpenedMidAir] = nameof(SamusAnimationSegmentName.SamusOpenedMidAir),
         });
 }

@@ -9,10 +9,5 @@ public enum ProjectileTrailSegment
     LeftIce,
     RightIce,
     Wave,
-    Missile,
-    IceBeam,
-    LongBeam,
-    MissileBeam,
-    NormalBeam,
-    ShortBeam,
+    Missile
 }

@@ -82,4 +82,33 @@ public class SamusArtworkExtractionTests
         var refusal = Assert.Throws<InvalidDataException>(() => SamusBodyArtworkFiles.Extract(cartridge.Bus(), directory));
         Assert.Contains("art origins", refusal.Message);
     }
+
+    [Fact]
+    public void TrailFramesAreReadFromTheirSparklePrograms()
+    {
+        // The wave sparkle's program starts at $90:B58F; its first frame record's attribute word
+        // names tile $23, and every other record tile 0.
+        var cartridge = new TestCartridge(0x20).Words(0x90, 0xB58F + 2, 0x0023);
+
+        var trails = InstalledProjectileTrails.Load(new MemoryStream(ProjectileTrailExtractor.Extract(cartridge.Bus())));
+
+        Assert.Equal(0x23, trails.Resolve(ProjectileTrailFrame.WaveRing).Character);
+        Assert.Equal(0, trails.Resolve(ProjectileTrailFrame.MissileSmokePuff).Character);
+    }
+
+    [Fact]
+    public void EveryAnimationIsLaidOutFromThePoseRecords()
+    {
+        // Each record's word at $91:B010 + 2 × number gives its animation's start, one per animation.
+        var cartridge = new TestCartridge(0x40);
+        var starts = new Dictionary<SamusPoseAnimation, ushort>();
+        foreach (var (number, animation) in SamusAnimationProgramLayout.RecordAnimations())
+        {
+            if (!starts.TryGetValue(animation, out ushort start))
+                starts.Add(animation, start = (ushort)(0x8000 + starts.Count * 0x40));
+            cartridge.Words(0x91, 0xB010 + number * 2, start);
+        }
+
+        Assert.Equal(SamusAnimationDelayDefinitions.All.Count, SamusAnimationProgramLayout.Read(cartridge.Bus()).Length);
+    }
 }

@@ -142,7 +142,7 @@ internal static partial class SamusBodyColouringDefinitions
     /// </summary>
     internal static IReadOnlyDictionary<SamusPoseId, PictureShade[]> Poses { get; } =
         new Dictionary<SamusPoseId, PictureShade[]> {
-            [SamusPoseId.FallingSpark] = CrystalFlash,
-            [SamusPoseId.LandingSpark] = CrystalFlash
+            [SamusPoseId.CrystalFlashRightPose] = CrystalFlash,
+            [SamusPoseId.CrystalFlashLeftPose] = CrystalFlash
         };
 }

@@ -54,13 +54,13 @@ public static partial class SamusBodyPlacementDecoding {
 		if (movement == SamusMovementType.Normal && SamusPoseTraits.IsIn(pose, SamusPoseFamily.ForwardFacing))
 			return Pinned(origin, SamusBodyPlacementSourceDefinitions.ForwardFacingFirstLaterFrame, SamusBodyPlacementSourceDefinitions.ForwardFacingLaterRise);
 		// Normal landing: LandingPose_B1E5[(Number($ED56)-$35)*4 .. +16].
-		int landingIndex = number - SamusPoseNumbers.Number(SamusPoseId.RightLandingCarryingNothing);
+		int landingIndex = number - SamusPoseNumbers.Number(SamusPoseId.NormalLandingRightPose);
 		// There are 16 / 4 = 4 landing rows. Skip keeps the rest of the table from that row, so
 		// index 2 yields entries 8 to 15.
 		if (movement == SamusMovementType.Normal && landingIndex >= 0 && landingIndex < SamusBodyPlacementSourceDefinitions.LandingByteCount / SamusBodyPlacementSourceDefinitions.LandingPoseByteCount)
 			return [..landingOffsets.Skip(landingIndex * SamusBodyPlacementSourceDefinitions.LandingPoseByteCount)];
 		// Crouch: PosturePose_B1F5[(Number-$29)*2 .. +24], negated.
-		int postureIndex = number - SamusPoseNumbers.Number(SamusPoseId.RightCrouch);
+		int postureIndex = number - SamusPoseNumbers.Number(SamusPoseId.CrouchingRightPose);
 		// Transent = MovementType 13.
 		if (movement == SamusMovementType.Transent && postureIndex >= 0 && postureIndex < SamusBodyPlacementSourceDefinitions.PostureByteCount / SamusBodyPlacementSourceDefinitions.PosturePoseByteCount)
 			return [.. postureOffsets.Skip(postureIndex * SamusBodyPlacementSourceDefinitions.PosturePoseByteCount).Select(static offset => -offset)];

@@ -18,7 +18,7 @@ namespace SuperMetroid.AssetExtraction.Samus;
 
 internal static partial class SamusOverreadDecoding
 {
-    internal static readonly SamusPoseId[] DrainedCrashPoses = { SamusPoseId.JumpingOrSpinning, SamusPoseId.CrystalFlashing };
+    internal static readonly SamusPoseId[] DrainedCrashPoses = { SamusPoseId.SpinJumpRightPose, SamusPoseId.CrystalFlashRightPose };
 
     internal static SamusOverreadDocument Decode(IImportCartridgeSource cartridge)
     {
@@ -276,7 +276,7 @@ internal static partial class SamusOverreadDecoding
         {
             // The table is indexed from Crashing's pose number, two bytes per pose. A pose two
             // numbers above Crashing reads the base plus 4 and 5.
-            int record = 9491654 + (SamusPoseNumbers.Number(pose) - SamusPoseNumbers.Number(SamusPoseId.Crashing)) * 2;
+            int record = 9491654 + (SamusPoseNumbers.Number(pose) - SamusPoseNumbers.Number(SamusPoseId.DrainedStandingRightPose)) * 2;
             return new SamusOverreadDocument.CrashDepartures(
                 (int)cartridge.ReadCartridgeByte(record),
                 (int)cartridge.ReadCartridgeByte(record + 1));

@@ -390,7 +390,7 @@ internal sealed partial class SamusShownFrameAnalysis
 
         // SortedSet.Max is the highest shown frame, so this applies once any shown frame is at or
         // past the first able-to-stand frame.
-        if (pose == SamusPoseId.DrainedAtNormalJumpEndlag
+        if (pose == SamusPoseId.DrainedCrouchingRightPose
             && frames.Max >= Number(SamusDrainedAnimationDefinitions.AbleToStandFirstFrame))
         {
             authored.Add(new SamusPublishedFrame(
@@ -399,7 +399,7 @@ internal sealed partial class SamusShownFrameAnalysis
             ));
         }
 
-        if (pose == SamusPoseId.DrainedAtNormalJumpEndlag && ShowsUnableToStandFrame(frames))
+        if (pose == SamusPoseId.DrainedCrouchingRightPose && ShowsUnableToStandFrame(frames))
         {
             authored.Add(new SamusPublishedFrame(
                 Number(SamusDrainedAnimationDefinitions.UnableToStandFrame),
@@ -449,7 +449,7 @@ internal sealed partial class SamusShownFrameAnalysis
         var unauthored = new List<SamusPublishedFrame>();
 
         // That pose already gets this write from its authored list.
-        if (pose != SamusPoseId.DrainedAtNormalJumpEndlag
+        if (pose != SamusPoseId.DrainedCrouchingRightPose
             && UnableToStandMeets(pose)
             && ShowsUnableToStandFrame(shown[pose]))
         {

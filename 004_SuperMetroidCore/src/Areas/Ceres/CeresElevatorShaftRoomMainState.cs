@@ -64,7 +64,7 @@ public sealed partial class CeresElevatorShaftRoomMainState : IStateGraphNode
         if (departureTriggered)
         {
             bool facingLeft = SamusPoseMetadata.IsFacing(samus, SamusFacingDirection.Left);
-            samus.ChangePose(facingLeft ? SamusPoseId.InElevatorMovingLeft : SamusPoseId.InElevatorMovingRight);
+            samus.ChangePose(facingLeft ? SamusPoseId.FacingLeftNormalPose : SamusPoseId.FacingRightNormalPose);
             // The new pose changes Samus's collision size, so the radii are refreshed before
             // anything else reads them.
             SamusPoseMetadata.RefreshCollisionRadii(samus);

@@ -321,8 +321,8 @@ internal sealed partial class YappingMawBehavior : IEnemySpecies, IEnemySpawnFac
             if (movementType is SamusMovementType.SpinJumping or SamusMovementType.WallJumping)
             {
                 samus.ChangePose(SamusPoseMetadata.IsFacing(samus, SamusFacingDirection.Left)
-                    ? SamusPoseId.FacingLeft
-                    : SamusPoseId.FacingRight);
+                    ? SamusPoseId.FacingLeftNormalPose
+                    : SamusPoseId.FacingRightNormalPose);
                 SamusPoseMetadata.RefreshCollisionRadii(samus);
                 samus.CommitPoseHistory();
             }

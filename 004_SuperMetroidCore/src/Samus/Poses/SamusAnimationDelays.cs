@@ -10,8 +10,8 @@ internal static partial class SamusAnimationDelays
 {
     /// <summary>
     /// ToDictionary throws on a duplicate animation name, so a repeated definition fails when this
-    /// type first initializes, not on lookup. The animations appended after ForwardFacing hold no
-    /// delay program here, so looking one of them up throws.
+    /// type first initializes, not on lookup. The door opening appended after ForwardFacing holds no
+    /// delay program here, so looking it up throws.
     /// </summary>
     private static readonly DelayTable ByName = SamusAnimationDelayDefinitions.All.ToDictionary(animation => animation.Name).ToFrozenDictionary();
 

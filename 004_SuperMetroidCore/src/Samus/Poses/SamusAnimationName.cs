@@ -153,23 +153,8 @@ internal enum SamusAnimationName
     /// </summary>
     ForwardFacing,
     /// <summary>
-    /// The animations the cartridge lays out behind pose records that name no pose, and the door
-    /// opening the unnamed runs follow. Their delay programs are not among
+    /// The door opening the unnamed runs follow. Its delay program is not among
     /// SamusAnimationDelayDefinitions.All.
     /// </summary>
-    Tb05DemoCutsceneSpinJump,
-    Tb06DemoCutsceneSpinJump,
-    Tb11SittingDown,
-    Tb12SittingDown,
-    Tb07NotUpdatingDuringWallJump,
-    Tb08NotUpdatingDuringWallJump,
-    Tb09NotUpdatingDuringWallJump,
-    Ta03Dead,
-    Ta05Dead,
-    Ta07Dead,
-    Tb03NotUpdatingDuringWallJump,
-    Tbxx01Exiting,
-    Tbxx02Exiting,
-    Tbxx03Exiting,
     SamusDoorOpening,
 }

@@ -145,27 +145,13 @@ internal static partial class SamusAnimationNameKeys
 		[SamusAnimationName.CrystalFlashLeft] = nameof(SamusAnimationName.CrystalFlashLeft),
 		[SamusAnimationName.DeathSequence] = nameof(SamusAnimationName.DeathSequence),
 		[SamusAnimationName.ForwardFacing] = nameof(SamusAnimationName.ForwardFacing),
-		[SamusAnimationName.Tb05DemoCutsceneSpinJump] = nameof(SamusAnimationName.Tb05DemoCutsceneSpinJump),
-		[SamusAnimationName.Tb06DemoCutsceneSpinJump] = nameof(SamusAnimationName.Tb06DemoCutsceneSpinJump),
-		[SamusAnimationName.Tb11SittingDown] = nameof(SamusAnimationName.Tb11SittingDown),
-		[SamusAnimationName.Tb12SittingDown] = nameof(SamusAnimationName.Tb12SittingDown),
-		[SamusAnimationName.Tb07NotUpdatingDuringWallJump] = nameof(SamusAnimationName.Tb07NotUpdatingDuringWallJump),
-		[SamusAnimationName.Tb08NotUpdatingDuringWallJump] = nameof(SamusAnimationName.Tb08NotUpdatingDuringWallJump),
-		[SamusAnimationName.Tb09NotUpdatingDuringWallJump] = nameof(SamusAnimationName.Tb09NotUpdatingDuringWallJump),
-		[SamusAnimationName.Ta03Dead] = nameof(SamusAnimationName.Ta03Dead),
-		[SamusAnimationName.Ta05Dead] = nameof(SamusAnimationName.Ta05Dead),
-		[SamusAnimationName.Ta07Dead] = nameof(SamusAnimationName.Ta07Dead),
-		[SamusAnimationName.Tb03NotUpdatingDuringWallJump] = nameof(SamusAnimationName.Tb03NotUpdatingDuringWallJump),
-		[SamusAnimationName.Tbxx01Exiting] = nameof(SamusAnimationName.Tbxx01Exiting),
-		[SamusAnimationName.Tbxx02Exiting] = nameof(SamusAnimationName.Tbxx02Exiting),
-		[SamusAnimationName.Tbxx03Exiting] = nameof(SamusAnimationName.Tbxx03Exiting),
 		[SamusAnimationName.SamusDoorOpening] = nameof(SamusAnimationName.SamusDoorOpening),
 	});
 
 	/// <summary>
 	/// Gives the order in which animations are listed. It is kept apart from Installed because a
 	/// Dictionary's enumeration order is not part of its contract, so the entries above cannot be
-	/// relied on to come back in the order they were written. The list holds the same 142
+	/// relied on to come back in the order they were written. The list holds the same 128
 	/// animations in the same sequence as Installed, and the two are kept in step only by hand.
 	/// When an animation is added or removed, update both places at the same position. If an
 	/// animation appears in one and not the other, it is either listed without a key or has a key
@@ -300,20 +286,6 @@ internal static partial class SamusAnimationNameKeys
 		SamusAnimationName.CrystalFlashLeft,
 		SamusAnimationName.DeathSequence,
 		SamusAnimationName.ForwardFacing,
-		SamusAnimationName.Tb05DemoCutsceneSpinJump,
-		SamusAnimationName.Tb06DemoCutsceneSpinJump,
-		SamusAnimationName.Tb11SittingDown,
-		SamusAnimationName.Tb12SittingDown,
-		SamusAnimationName.Tb07NotUpdatingDuringWallJump,
-		SamusAnimationName.Tb08NotUpdatingDuringWallJump,
-		SamusAnimationName.Tb09NotUpdatingDuringWallJump,
-		SamusAnimationName.Ta03Dead,
-		SamusAnimationName.Ta05Dead,
-		SamusAnimationName.Ta07Dead,
-		SamusAnimationName.Tb03NotUpdatingDuringWallJump,
-		SamusAnimationName.Tbxx01Exiting,
-		SamusAnimationName.Tbxx02Exiting,
-		SamusAnimationName.Tbxx03Exiting,
 		SamusAnimationName.SamusDoorOpening,
 	];
 }

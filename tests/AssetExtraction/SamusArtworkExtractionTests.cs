@@ -111,4 +111,16 @@ public class SamusArtworkExtractionTests
 
         Assert.Equal(SamusAnimationDelayDefinitions.All.Count, SamusAnimationProgramLayout.Read(cartridge.Bus()).Length);
     }
+
+    [Fact]
+    public void DrainedPosesRiseByTheDrainedTableOrPinFromTheirFifthFrame()
+    {
+        var placements = SamusBodyPlacementDecoding.Decode(
+            Enumerable.Repeat(7, 253).ToArray(), new int[16], new int[24], Enumerable.Range(1, 32).ToArray());
+
+        // Standing drained poses read the drained table negated; the crouching (falling) ones keep
+        // their origin until frame 5, then the pinned rise of 3.
+        Assert.Equal(-1, placements[SamusPoseId.DrainedStandingLeftPose].FrameRises![0]);
+        Assert.Equal([7, 7, 7, 7, 7, 3], placements[SamusPoseId.DrainedCrouchingLeftPose].FrameRises![..6]);
+    }
 }

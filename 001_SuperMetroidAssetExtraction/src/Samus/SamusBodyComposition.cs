@@ -46,7 +46,7 @@ internal static partial class SamusBodyCompositions
         // A turning pose against a wall hides the bottom half on frames 0 to 2.
         var showsBottomHalfDuringWallJump =
             movementType != SamusMovementType.MorphBallAgainstWall
-            || !SamusPoseTraits.IsIn(pose, SamusPoseFamily.Turning)
+            || !SamusPoseTraits.IsIn(pose, SamusPoseFamily.PlainGroundTurn)
             || animationFrame >= 3;
         var showsBottomHalfDuringMorphTransition =
             movementType != SamusMovementType.SpinningIntoMorphBall
@@ -83,7 +83,7 @@ internal static partial class SamusBodyCompositions
         SamusBodySources artwork)
     {
         // Poses outside the energy-refill family get no chest cover.
-        if (!SamusPoseTraits.IsIn(pose, SamusPoseFamily.EnergyRefill))
+        if (!SamusPoseTraits.IsIn(pose, SamusPoseFamily.ChestCovered))
             return null;
 
         var pictureFrame = SamusAnimationLayout.FrameAt(

@@ -67,7 +67,7 @@ public static partial class SamusBodyPlacementDecoding {
 		// DrainedBodyRise_B1A7, shared by facing and gait: frame reads T.FrameIndex, which disambiguates.
 		if (SamusPoseTraits.IsIn(pose, SamusPoseFamily.DrainedStanding))
 			return [.. drainedOffsets.Select(static offset => -offset)];
-		if (SamusPoseTraits.IsIn(pose, SamusPoseFamily.DrainedFalling))
+		if (SamusPoseTraits.IsIn(pose, SamusPoseFamily.DrainedCrouch))
 			return Pinned(origin, SamusBodyPlacementSourceDefinitions.DrainedStandingFirstLaterFrame, SamusBodyPlacementSourceDefinitions.DrainedStandingLaterRise);
 		// Null means the pose uses only its origin.
 		return null;

@@ -368,7 +368,7 @@ internal sealed partial class SamusShownFrameAnalysis
     /// </summary>
     private int[] InstallDrainedFall(SamusPoseId pose, int frame)
     {
-        if (!SamusPoseTraits.IsIn(pose, SamusPoseFamily.Falling))
+        if (!SamusPoseTraits.IsIn(pose, SamusPoseFamily.DrainedCrouch))
         {
             fallingWithoutDrain.Add(pose);
         }
@@ -408,7 +408,7 @@ internal sealed partial class SamusShownFrameAnalysis
         }
 
         // Every falling-family pose gets these four written frames whatever it has shown so far.
-        if (SamusPoseTraits.IsIn(pose, SamusPoseFamily.Falling))
+        if (SamusPoseTraits.IsIn(pose, SamusPoseFamily.DrainedCrouch))
         {
             authored.Add(new SamusPublishedFrame(
                 Number(SamusDrainedAnimationDefinitions.HyperBeamAcquisitionFrame),
@@ -533,7 +533,7 @@ internal sealed partial class SamusShownFrameAnalysis
     private static bool UnableToStandMeets(SamusPoseId pose)
     {
         return !SamusPoseMetadata.IsDrainedPose(pose)
-            || (!SamusPoseTraits.IsIn(pose, SamusPoseFamily.FallingWhileUnableToStand)
+            || (!SamusPoseTraits.IsIn(pose, SamusPoseFamily.DrainedStanding)
                 && SamusPoseMetadata.IsFacingLeft(pose));
     }
 
@@ -543,8 +543,8 @@ internal sealed partial class SamusShownFrameAnalysis
     /// </summary>
     private static bool BabyFreezeAndStopMeetFree(SamusPoseId pose)
     {
-        return !SamusPoseTraits.IsIn(pose, SamusPoseFamily.Falling)
-            && !SamusPoseTraits.IsIn(pose, SamusPoseFamily.SpecialDying);
+        return !SamusPoseTraits.IsIn(pose, SamusPoseFamily.DrainedCrouch)
+            && !SamusPoseTraits.IsIn(pose, SamusPoseFamily.DeathSequence);
     }
 
     // The frames the game enters the pose's animation at: every initial frame of every pose
@@ -566,7 +566,7 @@ internal sealed partial class SamusShownFrameAnalysis
     private static IEnumerable<int> InitialFrames(SamusPoseId pose)
     {
         var animation = SamusAnimationDelays.AnimationForPose(pose);
-        var dying = SamusPoseTraits.IsIn(pose, SamusPoseFamily.SpecialDying);
+        var dying = SamusPoseTraits.IsIn(pose, SamusPoseFamily.DeathSequence);
 
         // The pose's own authored start; a dying pose starts at its death sequences instead.
         if (!dying)
@@ -584,13 +584,13 @@ internal sealed partial class SamusShownFrameAnalysis
             yield return SamusAnimationLayout.Offset(animation, animation.AfterStart);
         }
 
-        if (SamusPoseTraits.IsIn(pose, SamusPoseFamily.Falling))
+        if (SamusPoseTraits.IsIn(pose, SamusPoseFamily.DrainedCrouch))
         {
             yield return Number(SamusDrainedAnimationDefinitions.FallInitialFrame);
             yield return Number(SamusDrainedAnimationDefinitions.PutCrouchingFrame);
         }
 
-        if (SamusPoseTraits.IsIn(pose, SamusPoseFamily.MorphingIntoFastFalling))
+        if (SamusPoseTraits.IsIn(pose, SamusPoseFamily.PlainFalling))
         {
             yield return Number(SamusAnimationFrames.FastFallStart);
         }
@@ -609,7 +609,7 @@ internal sealed partial class SamusShownFrameAnalysis
             }
         }
 
-        if (SamusPoseTraits.IsIn(pose, SamusPoseFamily.Demo))
+        if (SamusPoseTraits.IsIn(pose, SamusPoseFamily.FramesSelectedDirectly))
         {
             // Every frame of the animation.
             for (int frame = 0; frame < SamusAnimationLayout.StepCount(animation); frame++)

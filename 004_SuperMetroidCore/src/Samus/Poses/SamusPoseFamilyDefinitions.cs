@@ -654,5 +654,14 @@ internal static partial class SamusPoseFamilyDefinitions
                 SamusPoseId.DraygonGrabbedMovingLeftPose,
                 SamusPoseId.DraygonGrabbedMovingRightPose,
             ],
+            // The extraction's refill families, read under the special movement: family C hides
+            // the bottom half on the first two frames, as the crystal flash rises out of the ball;
+            // no pose is known to hide it throughout.
+            [SamusPoseFamily.FullEnergyRefillA] = [],
+            [SamusPoseFamily.FullEnergyRefillC] =
+            [
+                SamusPoseId.CrystalFlashRightPose,
+                SamusPoseId.CrystalFlashLeftPose,
+            ],
         };
 }

@@ -1,3 +1,4 @@
+using SuperMetroid.AssetExtraction.CartridgeTables;
 using SuperMetroid.AssetExtraction.Samus;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Installation;
@@ -97,10 +98,19 @@ public class SamusArtworkExtractionTests
     }
 
     [Fact]
-    public void EveryAnimationIsLaidOutFromThePoseRecords()
+    public void TheOverreadStepWritesItsDocumentOnceListsAndAnimationsAreLaidOut()
     {
-        // Each record's word at $91:B010 + 2 × number gives its animation's start, one per animation.
+        // Each projectile list holds one timed record per beat of its segment and then an end
+        // word; each pose record's word at $91:B010 + 2 × number gives its animation's start, one
+        // start per animation.
         var cartridge = new TestCartridge(0x40);
+        foreach (var (segment, start) in SamusProjectileListEntryDefinitions.Entries)
+        {
+            int beats = SamusProjectileAnimations.Segments.Beats(segment).Count;
+            for (int beat = 0; beat < beats; beat++)
+                cartridge.Words(0x93, start + beat * 8, 1, 0, 0, 0);
+            cartridge.Words(0x93, start + beats * 8, 0x822F);
+        }
         var starts = new Dictionary<SamusPoseAnimation, ushort>();
         foreach (var (number, animation) in SamusAnimationProgramLayout.RecordAnimations())
         {
@@ -108,8 +118,12 @@ public class SamusArtworkExtractionTests
                 starts.Add(animation, start = (ushort)(0x8000 + starts.Count * 0x40));
             cartridge.Words(0x91, 0xB010 + number * 2, start);
         }
+        string directory = Directory.CreateTempSubdirectory("samus-overreads-").FullName;
 
-        Assert.Equal(SamusAnimationDelayDefinitions.All.Count, SamusAnimationProgramLayout.Read(cartridge.Bus()).Length);
+        SamusOverreadFiles.Extract(cartridge.Bus(), directory);
+
+        Assert.Equal(SamusAnimationDelayDefinitions.All.Count, starts.Count);
+        Assert.True(File.Exists(Path.Combine(directory, SamusOverreadFormat.FileName)));
     }
 
     [Fact]

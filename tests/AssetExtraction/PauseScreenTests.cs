@@ -1,6 +1,7 @@
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Frontend.Pause;
 using SuperMetroid.AssetExtraction.Frontend.Pause.Artwork;
+using SuperMetroid.Core.Frontend.Pause;
 using SuperMetroid.Core.Frontend.Pause.Artwork;
 using SuperMetroid.Core.Progression;
 
@@ -62,6 +63,32 @@ public class PauseScreenTests
         Assert.Equal(new BackgroundTile(31, 0, false, false, false), missing);
 
         void Tile(PauseEquipmentLabelId id, out BackgroundTile tile) => tile = screen[labels.PageCells(id).First()];
+    }
+
+    [Fact]
+    public void EachButtonWordCoversItsOwnCellsOfBothButtonRows()
+    {
+        var words = PauseSheetFrameOrder.ButtonLabels.Select(label => PausePictureSheet.LabelCells(label).ToArray()).ToList();
+
+        Assert.Equal([812, 813, 814, 815, 844, 845, 846, 847], PausePictureSheet.LabelCells(PauseButtonLabel.Exit));
+        Assert.Equal(words.Sum(cells => cells.Length), words.SelectMany(cells => cells).Distinct().Count());
+        Assert.All(words.SelectMany(cells => cells), cell => Assert.InRange(cell, 800, 863));
+    }
+
+    [Fact]
+    public void ExtractedReservePanelLaysManualOrAutoOverTheModeLabelsEnd()
+    {
+        // The placement table gives the mode label row 10, column 4 and the tank label row 12, column 4 (byte offsets).
+        var cartridge = new TestCartridge(0x37)
+            .Words(0x82, 0xC068, (10 * 32 + 4) * 2, (12 * 32 + 4) * 2)
+            .Words(0x82, 0xC088, 0x9000, 0x9010);
+
+        var reserve = PauseReserveUiFile.Read(new MemoryStream(PauseReserveUiExtractor.Extract(cartridge.Bus())));
+
+        Assert.Equal(Enumerable.Range(10 * 32 + 4, 7), reserve.LabelCells(PauseReserveLabel.Mode));
+        Assert.Equal(Enumerable.Range(10 * 32 + 7, 4), reserve.LabelCells(PauseReserveLabel.Manual));
+        Assert.Equal(reserve.LabelCells(PauseReserveLabel.Manual), reserve.LabelCells(PauseReserveLabel.Auto));
+        Assert.Equal(13 * 32 + 6, reserve.DigitCell(0));
     }
 
     private static PauseBackdropCell Cell(int column) => new()

@@ -28,18 +28,18 @@ internal static partial class PauseMenuButtonLabels
     {
         int column = label switch
         {
-            PauseButtonLabel.ReserveTank => 5,
-            PauseButtonLabel.MiniMap => 12,
-            PauseButtonLabel.MaxAmmo => 22,
+            PauseButtonLabel.Map => 5,
+            PauseButtonLabel.Exit => 12,
+            PauseButtonLabel.Samus => 22,
             _ => throw new ArgumentOutOfRangeException(nameof(label)),
         };
         // The uint cast sends negative rows to the throw too.
         if ((uint)row >= PauseFrameDefinitions.ButtonRowCount)
             throw new ArgumentOutOfRangeException(nameof(row));
 
-        // A page cell is row * 32 + column; MaxAmmo on the second row starts at (25 + 1) * 32 + 22
+        // A page cell is row * 32 + column; Samus on the second row starts at (25 + 1) * 32 + 22
         // = 854 and covers 854 to 858.
         return new PauseButtonLabelSpan((PauseFrameDefinitions.ButtonRowsFirstRow + row) * 32 + column,
-            label == PauseButtonLabel.MiniMap ? 4 : 5);
+            label == PauseButtonLabel.Exit ? 4 : 5);
     }
 }

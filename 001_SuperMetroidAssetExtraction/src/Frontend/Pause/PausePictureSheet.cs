@@ -58,7 +58,7 @@ internal static partial class PausePictureSheet
                 });
         }
 
-        // Built once and shared by the ButtonRows frame; ReserveTank alone takes 805 to 809 and
+        // Built once and shared by the ButtonRows frame; Map alone takes 805 to 809 and
         // 837 to 841 out of 800 to 863.
         int[] labelCells = PauseMenuButtonLabels.ButtonLabelSpans
             .SelectMany(span => Enumerable.Range(span.Word, span.Count)).ToArray();

@@ -7,6 +7,5 @@ enum PauseEquipmentLabelState
 {
     Blank,
     Enabled,
-    Disabled,
-    NotCollected,
+    Disabled
 }

@@ -19,9 +19,6 @@ enum PauseButtonLabel
     Map,
     Exit,
     Samus,
-    MaxAmmo,
-    MiniMap,
-    ReserveTank,
 }
 
 enum PauseButtonLabelShade
@@ -51,7 +48,6 @@ enum ShownReserveArrow
 
     /// <summary>The same as <see cref="Dim"/>: the arrow dimmed out of sight.</summary>
     Hidden = Dim,
-    Down,
 }
 
 enum ReserveArrowState

@@ -23,8 +23,8 @@ public static partial class PauseEquipmentLabelKeys
 
     internal static int WordCount(PauseEquipmentLabelWidth width) => width switch
     {
-        PauseEquipmentLabelWidth.Compact => 5,
-        PauseEquipmentLabelWidth.Uniform => 9,
+        PauseEquipmentLabelWidth.Beam => 5,
+        PauseEquipmentLabelWidth.Equipment => 9,
         _ => throw new ArgumentOutOfRangeException(nameof(width), width, "Undefined label width.")
     };
 

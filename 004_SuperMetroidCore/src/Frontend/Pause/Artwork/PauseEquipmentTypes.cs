@@ -50,8 +50,6 @@ public enum PauseEquipmentLabelWidth
 {
     Beam,
     Equipment,
-    Compact,
-    Uniform,
 }
 
 enum PauseSelectorSegment

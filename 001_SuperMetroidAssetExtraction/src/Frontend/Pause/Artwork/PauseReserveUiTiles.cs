@@ -6,8 +6,8 @@ public static partial class PauseReserveUiTiles
 {
     internal static int LabelCellCount(PauseReserveLabel label) => label switch
     {
-        PauseReserveLabel.ReserveTank or PauseReserveLabel.Mode => 7,
-        PauseReserveLabel.Manual or PauseReserveLabel.Auto => 4,
+        PauseReserveLabel.Auto or PauseReserveLabel.Mode => 7,
+        PauseReserveLabel.ReserveTank or PauseReserveLabel.Manual => 4,
         _ => throw new ArgumentOutOfRangeException(nameof(label)),
     };
 

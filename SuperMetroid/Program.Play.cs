@@ -38,7 +38,7 @@ public static partial class Program
             Run(installation, settings, line);
         }
         catch (Exception error) when (settings.ReportErrorsToGitHub
-            && error is not (FileNotFoundException or DirectoryNotFoundException or InvalidDataException))
+            && error is not (FileNotFoundException or DirectoryNotFoundException or InvalidDataException or SaveLoadException))
         {
             StandInErrorReporter.Report(settings.GitHubErrorRepository, error, Path.Combine(installation.Root, "error-reports"));
             throw;

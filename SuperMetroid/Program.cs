@@ -1,4 +1,5 @@
 using SuperMetroid.Core.Frontend;
+using SuperMetroid.Core.Saves;
 using SuperMetroid.Diagnostics.Saves;
 using SuperMetroid.Diagnostics.Sessions;
 
@@ -29,8 +30,8 @@ public static partial class Program
             }
         }
         // The refusals the parts state: a missing cartridge image, content that is missing or
-        // incomplete, a file of the wrong form.
-        catch (Exception error) when (error is FileNotFoundException or DirectoryNotFoundException or InvalidDataException)
+        // incomplete, a file of the wrong form (a save file among them).
+        catch (Exception error) when (error is FileNotFoundException or DirectoryNotFoundException or InvalidDataException or SaveLoadException)
         {
             Console.Error.WriteLine(error.Message);
             return Refused;

@@ -1,8 +1,13 @@
+using System.Runtime.CompilerServices;
+using SuperMetroid.AssetExtraction.Audio;
+using SuperMetroid.Core.Audio;
+using SuperMetroid.Core.Frontend;
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Diagnostics.Configuration;
 using SuperMetroid.Diagnostics.SaveStates;
+using SuperMetroid.Diagnostics.Sessions;
 
 namespace SuperMetroid.Tests.Diagnostics;
 
@@ -42,5 +47,22 @@ public class DebuggerSaveStateTests
         DebuggerObjectGraphSerializer.Serialize(state, new object[] { new GameClockReading(1, 2, 3, 4) });
         state.Position = 0;
         Assert.Throws<InvalidDataException>(() => DebuggerObjectGraphSerializer.Deserialize<GameplayAssists>(state));
+    }
+
+    [Fact]
+    public void TheInstalledContentIsNamedNotWrittenAndBindsBackToTheSameObjects()
+    {
+        // Play's save states bind the installed session content. Artwork can only be installed
+        // from a cartridge image, so this content's artwork is an empty shell.
+        var clips = new ClipAudioLibrary(new BeatLength(1, 1), [], [], [], new InstalledClipFiles(Path.GetTempPath(), AudioSession.SampleRate));
+        var content = new InstalledSessionContent((GameArtwork)RuntimeHelpers.GetUninitializedObject(typeof(GameArtwork)), clips);
+
+        using var state = new MemoryStream();
+        DebuggerObjectGraphSerializer.Serialize(state, new object[] { clips, content }, new BoundObjectGraph([content]));
+        state.Position = 0;
+        var back = DebuggerObjectGraphSerializer.Deserialize<object[]>(state, new BoundObjectGraph([content]));
+
+        Assert.Same(clips, back[0]);
+        Assert.Same(content, back[1]);
     }
 }

@@ -30,7 +30,7 @@ internal sealed partial class StateGraphTypes : IStateGraphRegistry, IStateGraph
         StateGraphTypes types = new();
         types.AddAssembly(Core.GeneratedStateGraph.RegisterDeclaredIn, Core.GeneratedStateGraph.Register);
         types.AddAssembly(AssetExtraction.GeneratedStateGraph.RegisterDeclaredIn, AssetExtraction.GeneratedStateGraph.Register);
-        types.AddAssembly(GeneratedStateGraph.RegisterDeclaredIn, GeneratedStateGraph.Register);
+        types.AddAssembly(Diagnostics.GeneratedStateGraph.RegisterDeclaredIn, Diagnostics.GeneratedStateGraph.Register);
         return types;
     });
 

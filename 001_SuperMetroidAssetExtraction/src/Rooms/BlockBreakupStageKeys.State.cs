@@ -17,15 +17,6 @@ internal static partial class BlockBreakupStageKeys
     [BlockBreakupStage.Pieces] = "pieces",
     [BlockBreakupStage.Dust]   = "dust",
     [BlockBreakupStage.Gone]   = "gone",
-    [BlockBreakupStage.Closed] = "closed",
-    [BlockBreakupStage.FirstLightCrack] = "firstlightcrack",
-    [BlockBreakupStage.Fragments] = "fragments",
-    [BlockBreakupStage.HeavyCracking] = "heavycracking",
-    [BlockBreakupStage.LightCracking] = "lightcracking",
-    [BlockBreakupStage.MediumCracking] = "mediumcracking",
-    [BlockBreakupStage.OpenedHalf] = "openedhalf",
-    [BlockBreakupStage.SecondLightCrack] = "secondlightcrack",
-    [BlockBreakupStage.VeryLightCracking] = "verylightcracking",
   });
 
   internal static void __StateRegister(IStateGraphRegistry __registry)

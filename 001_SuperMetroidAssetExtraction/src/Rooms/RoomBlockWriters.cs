@@ -96,14 +96,14 @@ internal static partial class RoomBlockWriters
     /// </summary>
     private static Func<InventoriedRoomState, bool> SetupBlockWrittenIn(RoomObjectSetupBlock block) => block switch
     {
-        RoomObjectSetupBlock.BombBlocks => state => state.HoldsBombBlocks,
-        RoomObjectSetupBlock.CrumbleBlocks => state => state.HoldsCrumbleBlocks,
-        RoomObjectSetupBlock.SpeedBoosterBlocks => state => state.HoldsSpeedBoosterBlocks,
-        RoomObjectSetupBlock.AutoShotBlocks => state => state.HoldsRespawningShotBlocks,
-        RoomObjectSetupBlock.PowerBombBlocks => state => state.HoldsPowerBombBlocks,
-        RoomObjectSetupBlock.SuperMissileBlocks => state => state.HoldsSuperMissileBlocks,
-        RoomObjectSetupBlock.WhiteCrateBehindAccessHatch => BuildsEscapeAnimalWall,
-        RoomObjectSetupBlock.Treadmill or RoomObjectSetupBlock.RightFacingTreadmill
+        RoomObjectSetupBlock.BombBlockParent => state => state.HoldsBombBlocks,
+        RoomObjectSetupBlock.CrumbleBlockParent => state => state.HoldsCrumbleBlocks,
+        RoomObjectSetupBlock.SpeedBoosterBlockParent => state => state.HoldsSpeedBoosterBlocks,
+        RoomObjectSetupBlock.ShotBlockParent => state => state.HoldsRespawningShotBlocks,
+        RoomObjectSetupBlock.PowerBombBlockParent => state => state.HoldsPowerBombBlocks,
+        RoomObjectSetupBlock.SuperMissileBlockParent => state => state.HoldsSuperMissileBlocks,
+        RoomObjectSetupBlock.CritterWallStruck => BuildsEscapeAnimalWall,
+        RoomObjectSetupBlock.TreadmillIdle or RoomObjectSetupBlock.TreadmillRunning
             => state => state.Entrances.Any(door => door.Setup.RoomEvent.StartsWreckedShipTreadmill),
         _ => throw new InvalidDataException($"Room-object setup block {block} has no writer.")
     };

@@ -142,15 +142,15 @@ internal static partial class RoomObjectDrawAddressCodec
         var facing = eye.Orientation is EyeDoorOrientation.Left ? 0 : 88;
         return eye.Part switch
         {
-            EyeDoorDrawnPart.MirroredOpeningClear => Offset(
+            EyeDoorDrawnPart.WholeDoorClear => Offset(
                 RoomObjectDrawSourceDefinitions.EyeDoorMirroredOpeningClear, facing),
-            EyeDoorDrawnPart.LeftEye => Offset(
+            EyeDoorDrawnPart.Eye => Offset(
                 RoomObjectDrawSourceDefinitions.EyeDoorLeftEyeFirst,
                 facing + EyeDoorLookNames.TableIndex(eye.Look) * EyeStride),
-            EyeDoorDrawnPart.LeftMiddleRing => Offset(
+            EyeDoorDrawnPart.Door => Offset(
                 RoomObjectDrawSourceDefinitions.EyeDoorLeftMiddleFirst,
                 facing + EyeDoorLookNames.TableIndex(eye.Look) * OneBlockStride),
-            EyeDoorDrawnPart.LeftBottomRing => Offset(
+            EyeDoorDrawnPart.Bottom => Offset(
                 RoomObjectDrawSourceDefinitions.EyeDoorLeftBottomFirst,
                 facing + EyeDoorLookNames.TableIndex(eye.Look) * OneBlockStride),
             _ => throw new InvalidDataException($"Eye-door draw {eye} has no cartridge address."),
@@ -172,14 +172,14 @@ internal static partial class RoomObjectDrawAddressCodec
     };
 
     /// <summary>
-    /// Closed is entry 0 and half-opened is entry 3, in ROM order.
+    /// Rock is entry 0 and Gone is entry 3, in ROM order.
     /// </summary>
     private static int BreakupIndex(BlockBreakupStage stage) => stage switch
     {
-        BlockBreakupStage.Closed => 0,
-        BlockBreakupStage.FirstLightCrack => 1,
-        BlockBreakupStage.SecondLightCrack => 2,
-        BlockBreakupStage.OpenedHalf => 3,
+        BlockBreakupStage.Rock => 0,
+        BlockBreakupStage.Pieces => 1,
+        BlockBreakupStage.Dust => 2,
+        BlockBreakupStage.Gone => 3,
         _ => throw new InvalidDataException($"Undefined {nameof(BlockBreakupStage)} {stage}."),
     };
 

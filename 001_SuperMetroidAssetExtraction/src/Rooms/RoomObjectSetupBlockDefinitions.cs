@@ -12,20 +12,20 @@ internal static partial class RoomObjectSetupBlockDefinitions
     private static readonly RoomObjectSetupBlockDefinition StruckMirroring = new(RoomCollisionType.Air, true);
 
     /// <summary>
-    /// Every block here collides as Air except SolidFake, which is Treadmill. Only the two
+    /// Every block here collides as Air except TreadmillRunning. Only the two
     /// struck-mirroring blocks keep mirroring. A block missing from this map has no definition.
     /// </summary>
     internal static readonly IReadOnlyDictionary<RoomObjectSetupBlock, RoomObjectSetupBlockDefinition> Blocks =
         new Dictionary<RoomObjectSetupBlock, RoomObjectSetupBlockDefinition>
         {
-            [RoomObjectSetupBlock.Passable] = Substitute,
-            [RoomObjectSetupBlock.StruckMirroringHorizontal] = StruckMirroring,
-            [RoomObjectSetupBlock.StruckMirroringVertical] = StruckMirroring,
-            [RoomObjectSetupBlock.GoldChozoOrbHorizontal] = Substitute,
-            [RoomObjectSetupBlock.GoldChozoOrbVertical] = Substitute,
-            [RoomObjectSetupBlock.ClosedBarrier] = Substitute,
-            [RoomObjectSetupBlock.RedDoorSides] = Substitute,
-            [RoomObjectSetupBlock.NonScrollWithSolidity] = new(RoomCollisionType.Air, false),
-            [RoomObjectSetupBlock.SolidFake] = new(RoomCollisionType.SolidBlock, false),
+            [RoomObjectSetupBlock.BombBlockParent] = Substitute,
+            [RoomObjectSetupBlock.CrumbleBlockParent] = StruckMirroring,
+            [RoomObjectSetupBlock.SpeedBoosterBlockParent] = StruckMirroring,
+            [RoomObjectSetupBlock.ShotBlockParent] = Substitute,
+            [RoomObjectSetupBlock.PowerBombBlockParent] = Substitute,
+            [RoomObjectSetupBlock.SuperMissileBlockParent] = Substitute,
+            [RoomObjectSetupBlock.CritterWallStruck] = Substitute,
+            [RoomObjectSetupBlock.TreadmillIdle] = new(RoomCollisionType.Air, false),
+            [RoomObjectSetupBlock.TreadmillRunning] = new(RoomCollisionType.SolidBlock, false),
         };
 }

@@ -18,9 +18,8 @@ public static partial class RoomObjectShotBlockVisualFiles
     /// This order sets the order of breakup frames in Calculated.
     /// </summary>
     static readonly IReadOnlyList<BlockBreakupStage> BreakupStages =
-            [BlockBreakupStage.VeryLightCracking, BlockBreakupStage.LightCracking,
-             BlockBreakupStage.MediumCracking, BlockBreakupStage.HeavyCracking,
-             BlockBreakupStage.Fragments];
+            [BlockBreakupStage.Rock, BlockBreakupStage.Pieces,
+             BlockBreakupStage.Dust, BlockBreakupStage.Gone];
 
     /// <summary>
     /// Declared after BreakupStages, which building the family's frames reads.
@@ -65,8 +64,8 @@ public static partial class RoomObjectShotBlockVisualFiles
     };
 
     /// <summary>
-    /// Five stages by four arrangements give 20 breakup frames, followed by 3 restoration frames,
-    /// 23 in all. Single has no restoration frame. Each enumeration builds the draws anew.
+    /// Four stages by four arrangements give 16 breakup frames, followed by 3 restoration frames,
+    /// 19 in all. Single has no restoration frame. Each enumeration builds the draws anew.
     /// </summary>
     internal static IEnumerable<RoomObjectDraw> Calculated
     {

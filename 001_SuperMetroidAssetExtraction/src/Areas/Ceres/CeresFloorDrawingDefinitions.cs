@@ -11,40 +11,40 @@ internal static partial class CeresFloorDrawingDefinitions
     internal const int TransparentWingTile = 255;
 
     /// <summary>
-    /// Indexing with a picture not listed here throws KeyNotFoundException. Each Ship1 row's run
-    /// lengths add up to the same total as the Ship0 row with the same first two arguments. For
-    /// example, (1, 4) gives 2+3+5+5 in Ship0 and 5+3+5+1+1 in Ship1, both 15. In listed order, the
-    /// ship row totals are 4, 14, 14, 12, 15 and 16. BuildForeground and ActBackground both total
-    /// 4, and every crater row totals 2. Keep these totals matched when editing a row.
+    /// Indexing with a picture not listed here throws KeyNotFoundException. Each WingsLowered row's run
+    /// lengths add up to the same total as the WingsRaised row with the same first two arguments. For
+    /// example, (1, 4) gives 2+3+5+5 in WingsRaised and 5+3+5+1+1 in WingsLowered, both 15. In listed order, the
+    /// wing row totals are 4, 14, 14, 12, 15 and 16. ElevatorLight and ElevatorDark both total
+    /// 4, and every baby capsule row totals 2. Keep these totals matched when editing a row.
     /// </summary>
     internal static readonly IReadOnlyDictionary<CeresFloorActorPicture, IReadOnlyList<CeresFloorRunDefinition>>
         Frames = new Dictionary<CeresFloorActorPicture, IReadOnlyList<CeresFloorRunDefinition>>
-            {[CeresFloorActorPicture.BuildForeground] =
+            {[CeresFloorActorPicture.ElevatorLight] =
                 [
                     new CeresFloorRunDefinition(14, 12,
                         [new CeresFloorAtlasRun(104, 1), new CeresFloorAtlasRun(105, 2, 0), new CeresFloorAtlasRun(120, 1)])
                 ],
-                [CeresFloorActorPicture.ActBackground] =
+                [CeresFloorActorPicture.ElevatorDark] =
                 [
                     new CeresFloorRunDefinition(14, 12,
                         [new CeresFloorAtlasRun(141, 1), new CeresFloorAtlasRun(142, 2, 0), new CeresFloorAtlasRun(121, 1)])
                 ],
-                [CeresFloorActorPicture.Crater0] =
+                [CeresFloorActorPicture.BabyVertical] =
                 [
                     new CeresFloorRunDefinition(4, 10, [new CeresFloorAtlasRun(89, 2)]),
                     new CeresFloorRunDefinition(4, 11, [new CeresFloorAtlasRun(105, 2)])
                 ],
-                [CeresFloorActorPicture.Crater1] =
+                [CeresFloorActorPicture.BabyRound] =
                 [
                     new CeresFloorRunDefinition(4, 10, [new CeresFloorAtlasRun(138, 2)]),
                     new CeresFloorRunDefinition(4, 11, [new CeresFloorAtlasRun(140, 2)])
                 ],
-                [CeresFloorActorPicture.Crater2] =
+                [CeresFloorActorPicture.BabyHorizontal] =
                 [
                     new CeresFloorRunDefinition(4, 10, [new CeresFloorAtlasRun(142, 2)]),
                     new CeresFloorRunDefinition(4, 11, [new CeresFloorAtlasRun(157, 2)])
                 ],
-                [CeresFloorActorPicture.Ship0] =
+                [CeresFloorActorPicture.WingsRaised] =
                 [
                     new CeresFloorRunDefinition(11, 0, [new CeresFloorAtlasRun(0, 4)]),
                     new CeresFloorRunDefinition(0, 1,
@@ -62,7 +62,7 @@ internal static partial class CeresFloorDrawingDefinitions
                         new CeresFloorAtlasRun(64, 5), new CeresFloorAtlasRun(TransparentWingTile, 5, 0)
                     ])
                 ],
-                [CeresFloorActorPicture.Ship1] =
+                [CeresFloorActorPicture.WingsLowered] =
                 [
                     new CeresFloorRunDefinition(11, 0, [new CeresFloorAtlasRun(TransparentWingTile, 4, 0)]),
                     new CeresFloorRunDefinition(0, 1, [new CeresFloorAtlasRun(TransparentWingTile, 14, 0)]),

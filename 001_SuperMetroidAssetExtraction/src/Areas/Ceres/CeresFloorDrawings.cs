@@ -12,15 +12,13 @@ internal static partial class CeresFloorDrawings {
 	/// in this order.
 	/// </summary>
 	static readonly IReadOnlyList<CeresFloorActorPicture> FrameOrder = [
-		CeresFloorActorPicture.SamusUpA,
-		CeresFloorActorPicture.SamusUpB,
-		CeresFloorActorPicture.SamusDownA,
-		CeresFloorActorPicture.SamusDownB,
-		CeresFloorActorPicture.RearViewCloseDoorCool,
-		CeresFloorActorPicture.RearViewCloseDoor,
-		CeresFloorActorPicture.FrontViewCloseDoor,
-		CeresFloorActorPicture.StationAndRearView,
-		CeresFloorActorPicture.SamusUpRest
+		CeresFloorActorPicture.ElevatorLight,
+		CeresFloorActorPicture.ElevatorDark,
+		CeresFloorActorPicture.BabyVertical,
+		CeresFloorActorPicture.BabyRound,
+		CeresFloorActorPicture.BabyHorizontal,
+		CeresFloorActorPicture.WingsRaised,
+		CeresFloorActorPicture.WingsLowered
 	];
 	/// <summary>
 	/// Keys are map cells numbered row * 128 + column; values are tile numbers. A cell named by two

@@ -7,8 +7,8 @@ namespace SuperMetroid.Core.Rooms.Backgrounds;
 internal static partial class CeresFloorActorPictureKeys
 {
     /// <summary>
-    /// The first seven entries match the pictures CeresFloorActors.Of classifies; the rest are the
-    /// pictures the Ceres floor drawings name. A picture added to one needs adding to the other.
+    /// These seven entries match the pictures CeresFloorActors.Of classifies. A picture added to
+    /// one needs adding to the other.
     /// </summary>
     internal static InstalledKeys<CeresFloorActorPicture> Installed { get; } = new(
         new Dictionary<CeresFloorActorPicture, string>
@@ -20,21 +20,5 @@ internal static partial class CeresFloorActorPictureKeys
             [CeresFloorActorPicture.BabyHorizontal] = "BabyHorizontal",
             [CeresFloorActorPicture.WingsRaised] = "WingsRaised",
             [CeresFloorActorPicture.WingsLowered] = "WingsLowered",
-            [CeresFloorActorPicture.ActBackground] = "ActBackground",
-            [CeresFloorActorPicture.BuildForeground] = "BuildForeground",
-            [CeresFloorActorPicture.Crater0] = "Crater0",
-            [CeresFloorActorPicture.Crater1] = "Crater1",
-            [CeresFloorActorPicture.Crater2] = "Crater2",
-            [CeresFloorActorPicture.FrontViewCloseDoor] = "FrontViewCloseDoor",
-            [CeresFloorActorPicture.RearViewCloseDoor] = "RearViewCloseDoor",
-            [CeresFloorActorPicture.RearViewCloseDoorCool] = "RearViewCloseDoorCool",
-            [CeresFloorActorPicture.SamusDownA] = "SamusDownA",
-            [CeresFloorActorPicture.SamusDownB] = "SamusDownB",
-            [CeresFloorActorPicture.SamusUpA] = "SamusUpA",
-            [CeresFloorActorPicture.SamusUpB] = "SamusUpB",
-            [CeresFloorActorPicture.SamusUpRest] = "SamusUpRest",
-            [CeresFloorActorPicture.Ship0] = "Ship0",
-            [CeresFloorActorPicture.Ship1] = "Ship1",
-            [CeresFloorActorPicture.StationAndRearView] = "StationAndRearView",
         });
 }

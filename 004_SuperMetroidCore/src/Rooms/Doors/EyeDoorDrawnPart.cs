@@ -3,10 +3,6 @@ namespace SuperMetroid.Core.Rooms.Doors;
 /// <summary>The parts of an eye door that are drawn.</summary>
 public enum EyeDoorDrawnPart
 {
-    MirroredOpeningClear,
-    LeftEye,
-    LeftMiddleRing,
-    LeftBottomRing,
     Eye,
     WholeDoorClear,
     Door,

@@ -9,13 +9,4 @@ internal enum BlockBreakupStage
     Pieces,
     Dust,
     Gone,
-    Closed,
-    FirstLightCrack,
-    Fragments,
-    HeavyCracking,
-    LightCracking,
-    MediumCracking,
-    OpenedHalf,
-    SecondLightCrack,
-    VeryLightCracking,
 }

@@ -1,0 +1,111 @@
+using SuperMetroid.AssetExtraction;
+using SuperMetroid.AssetExtraction.Cartridge;
+using SuperMetroid.AssetExtraction.Rooms;
+using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Rooms.Artwork;
+using SuperMetroid.Core.Rooms.Backgrounds;
+using SuperMetroid.Core.Rooms.LevelData;
+using SuperMetroid.Core.Rooms.RoomObjects;
+
+namespace SuperMetroid.Tests.AssetExtraction;
+
+public class RoomArtworkInstallTests
+{
+    [Fact]
+    public void ShotBlockBreakupFramesAreInstalledForEachStageTheGameDraws()
+    {
+        TestCartridge cartridge = Laid(RoomObjectShotBlockVisualFiles.Family);
+        string directory = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            RoomObjectShotBlockVisualFiles.Extract(cartridge.Bus(), directory);
+            InstalledRoomObjectPictures pictures = RoomObjectShotBlockVisualFiles.Load(directory);
+            foreach (BlockBreakupStage stage in Enum.GetValues<BlockBreakupStage>())
+                Assert.True(pictures.Images.All.ContainsKey(ShotBlockObjectDraws.Breakup(BlockArrangement.Square, stage)), stage.ToString());
+        }
+        finally
+        {
+            Directory.Delete(directory, recursive: true);
+        }
+    }
+
+    [Fact]
+    public void SetupBlocksAreInstalledForEveryBlockTheGameSetsUp()
+    {
+        var cartridge = new TestCartridge(0x08);
+        ushort word = 0x8040;
+        foreach (IReadOnlyList<SnesAddress> sources in RoomObjectSetupBlockSourceDefinitions.Words.Values)
+        {
+            foreach (SnesAddress source in sources)
+                cartridge.Words(0x84, source.Offset, word);
+            word++;
+        }
+
+        string directory = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            RoomObjectSetupBlockFiles.Extract(cartridge.Bus(), directory);
+            InstalledRoomObjectSetupBlocks blocks = RoomObjectSetupBlockFiles.Load(directory);
+            // The bomb block is the first block the source table lists.
+            Assert.Equal(RoomLevelWordCodec.DecodeAppearance(0x8040), blocks.Shown(RoomObjectSetupBlock.BombBlockParent));
+            Assert.NotEmpty(blocks.ContentIdentity);
+        }
+        finally
+        {
+            Directory.Delete(directory, recursive: true);
+        }
+    }
+
+    [Fact]
+    public void TheCeresFloorSheetHoldsEveryActorPictureAndTheRestingOnes()
+    {
+        // Floor memory: map and pixel bytes interleaved; tile 0 has a pixel, and the elevator
+        // platform rests lit at column 14, row 12.
+        var words = new byte[32768];
+        words[1] = 1;
+        int cell = 12 * 128 + 14;
+        foreach (byte tile in new byte[] { 104, 105, 105, 120 })
+            words[cell++ * 2] = tile;
+
+        var sheet = RoomFloorSheetComposer.ComposeFloor(words, new RgbColor[256]);
+        foreach (CeresFloorActorPicture picture in Enum.GetValues<CeresFloorActorPicture>())
+            Assert.Contains(RoomFloorSheet.PictureNameOf(picture), sheet.Manifest.Frames.Keys);
+        Assert.Contains(RoomFloorSheet.RestingNameOf(CeresFloorActorPicture.ElevatorLight), sheet.Manifest.Frames.Keys);
+    }
+
+    [Fact]
+    public void EyeDoorFramesAreInstalledFromTheirListedAddresses()
+    {
+        TestCartridge cartridge = Laid(RoomObjectEyeDoorVisualFiles.Family);
+        string directory = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            RoomObjectEyeDoorVisualFiles.Extract(cartridge.Bus(), directory);
+            Assert.Equal(RoomObjectEyeDoorVisualFiles.Family.Frames.Count + 1, RoomObjectEyeDoorVisualFiles.Load(directory).Images.All.Count);
+        }
+        finally
+        {
+            Directory.Delete(directory, recursive: true);
+        }
+    }
+
+    /// <summary>Every frame's draw list at its bank $84 address: header, blocks, continuation.</summary>
+    private static TestCartridge Laid(RoomObjectFrameFamily<RoomObjectDraw> family)
+    {
+        var cartridge = new TestCartridge(0x08);
+        foreach (RoomObjectFamilyFrame<RoomObjectDraw> frame in family.Frames)
+        {
+            int at = RoomObjectDrawAddressCodec.Of(frame.Frame);
+            for (int run = 0; run < frame.Layout.Runs.Length; run++)
+            {
+                RoomObjectDrawLists.Run shape = frame.Layout.Runs.Span[run];
+                cartridge.Words(0x84, at, RoomObjectRunHeaderCodec.Encode(shape.Direction, shape.Count));
+                at += 2 + shape.Count * 2;
+                cartridge.Words(0x84, at, RoomObjectRunContinuationCodec.Encode(frame.Layout, run));
+                at += 2;
+            }
+        }
+
+        return cartridge;
+    }
+}

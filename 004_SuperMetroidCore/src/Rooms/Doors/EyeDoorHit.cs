@@ -4,6 +4,7 @@ namespace SuperMetroid.Core.Rooms.Doors;
 public enum EyeDoorHit
 {
     Counts,
-    Flinches,
+    /// <summary>The same as <see cref="Counts"/>: a counted hit the eye flinches at.</summary>
+    Flinches = Counts,
     DestroysAtOnce,
 }

@@ -4,7 +4,8 @@ namespace SuperMetroid.Core.Rooms.RoomObjects;
 public enum SaveStationPhase
 {
     Inactive,
-    Idle,
+    /// <summary>The same as <see cref="Inactive"/>: the idle pod a touch can start the save from.</summary>
+    Idle = Inactive,
     Touched,
     AwaitingConfirmation,
     Animating,

@@ -1,11 +1,16 @@
 using SuperMetroid.AssetExtraction;
 using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.AssetExtraction.Rooms;
+using System.Collections.Immutable;
 using SuperMetroid.Core.Assets;
+using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Artwork;
 using SuperMetroid.Core.Rooms.Backgrounds;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
+using SuperMetroid.Core.Spatial;
+using SuperMetroid.Core.World.RoomStates;
 
 namespace SuperMetroid.Tests.AssetExtraction;
 
@@ -87,6 +92,30 @@ public class RoomArtworkInstallTests
         {
             Directory.Delete(directory, recursive: true);
         }
+    }
+
+    [Fact]
+    public void LibraryBackgroundsStageAPictureOnlyWhereTheRoomShowsOne()
+    {
+        // Kraid's room stages its picture; the Landing Site's sky rows and a cleared room stage none.
+        Assert.True(PicturedLibraryBackgrounds.TryProgramOf(BrinstarRoomStateDefinitions.KraidDefault, out LibraryBackgroundProgram? kraid));
+        Assert.Same(LibraryBackgroundDefinitions.KraidAlive, kraid.Background);
+        Assert.False(PicturedLibraryBackgrounds.TryProgramOf(CrateriaRoomStateDefinitions.LandingSiteDefault, out _));
+        Assert.False(PicturedLibraryBackgrounds.TryProgramOf(BrinstarRoomStateDefinitions.KraidWhenAreaBossDead, out _));
+    }
+
+    [Fact]
+    public void ARoomWhoseBackgroundIsItsLevelsWritesTheBackgroundsBlocks()
+    {
+        var size = new Extent16<RoomBlocks>(1, 1);
+        RoomBlockAppearance foreground = RoomLevelWordCodec.DecodeAppearance(0x0011), background = RoomLevelWordCodec.DecodeAppearance(0x0022);
+        var level = new RoomLevelArtwork(new RoomLevelId("Test"), size, [foreground], [background]);
+        var terrain = new InstalledRoomLevel(size, [new RoomTerrainBlock(foreground, RoomCollisionType.Air)], [RoomBlockBehavior.None], [background],
+            new LevelDataPastGrid<RoomTerrainBlock>([], 0));
+
+        // The Glass Tunnel save room draws its background from its level.
+        var state = InventoriedRoomState.Of(RoomDefinitions.GlassTunnelSave, MaridiaRoomStateDefinitions.GlassTunnelSave, level, terrain, new HashSet<RoomTerrainReaction>(), []);
+        Assert.Contains(background.Block, state.Placed);
     }
 
     /// <summary>Every frame's draw list at its bank $84 address: header, blocks, continuation.</summary>

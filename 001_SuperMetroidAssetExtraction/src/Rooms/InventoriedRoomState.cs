@@ -175,7 +175,7 @@ internal sealed partial record InventoriedRoomState(
         }
         // Background blocks count only when the background comes from level data. Other sources
         // place nothing from Background.
-        if (state.BackgroundScrollModes.Source == RoomBackgroundSource.LevelData)
+        if (state.BackgroundScrollModes.Source == RoomBackgroundSource.Level)
         {
             foreach (var block in level.Background.Span)
             {

@@ -7,7 +7,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 public static partial class LibraryBackgroundPrograms
 {
     /// <summary>Every color-math program's definition, by what it picks.</summary>
-    private static readonly Dictionary<LibraryBackground, LibraryBackgroundProgram> ByBackground = LibraryBackgroundProgramDefinitions.All.Where(program => program.Background.View == LibraryBackgroundView.ColorMath).ToDictionary(program => program.Background);
+    private static readonly Dictionary<LibraryBackground, LibraryBackgroundProgram> ByBackground = LibraryBackgroundProgramDefinitions.All.Where(program => program.Background.View == LibraryBackgroundView.Picture).ToDictionary(program => program.Background);
 
     public static LibraryBackgroundProgram Of(LibraryBackground background)
     {

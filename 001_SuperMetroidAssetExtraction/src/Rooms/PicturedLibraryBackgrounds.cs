@@ -38,7 +38,7 @@ internal static partial class PicturedLibraryBackgrounds
                         $"{background}, but places no boss whose body sheet draws it.");
                 }
                 return false;
-            case LibraryBackgroundView.SkyBands:
+            case LibraryBackgroundView.SkyRows:
                 // Sky bands need both checks: the main behaviour must have a sky and the setup
                 // behaviour must run the bands.
                 if (!RoomBehaviorPictureDefinitions.MainSkies.ContainsKey(state.MainBehavior) ||
@@ -49,7 +49,7 @@ internal static partial class PicturedLibraryBackgrounds
                 }
                 return false;
             // A blank location stages nothing and needs no check.
-            case LibraryBackgroundView.BlankLocation:
+            case LibraryBackgroundView.Nothing:
                 return false;
             // Reached only by a view value outside the named members, such as one cast from an
             // integer.

@@ -1,3 +1,4 @@
+using SuperMetroid.Core.Bosses.MotherBrain.Artwork;
 using SuperMetroid.Core.Enemies.Artwork;
 using SuperMetroid.Core.Enemies.Projectiles;
 
@@ -11,11 +12,20 @@ namespace SuperMetroid.AssetExtraction.Enemies;
 internal static partial class EnemyFrameLabels
 {
     /// <summary>
-    /// The enemy frame each spritemap label draws. The repository's sources list no label's frame
-    /// yet, so every label is unlisted until its entry is added, and <c>DrawFrame</c> refuses it.
+    /// The enemy frame each spritemap label draws: the Baby Metroid's frames as Core shows them, the
+    /// empty spritemaps and the blocked Ceres elevator door. The repository's sources give no other
+    /// label's frame, so the rest are unlisted until their entries are added, and <c>DrawFrame</c>
+    /// refuses them.
     /// </summary>
     internal static IReadOnlyDictionary<string, EnemyFrameId> Frames { get; } =
-        new Dictionary<string, EnemyFrameId>(StringComparer.Ordinal);
+        new Dictionary<string, EnemyFrameId>(BabyMetroidVisualDefinitions.ShownFrames.ToDictionary(
+            shown => $"Bosses.MotherBrain.bank_0F.MetroidFrame{shown.Key}", shown => shown.Value), StringComparer.Ordinal)
+        {
+            ["Bosses.Crocomire.bank_A9.Empty"] = EnemyFrameId.Empty,
+            ["Bosses.Torizo.bank_9A.Empty"] = EnemyFrameId.Empty,
+            ["Bosses.Torizo.bank_A9.Empty"] = EnemyFrameId.Empty,
+            ["Ceres.bank_B9.ElevatorClosedDoor"] = EnemyFrameId.CeresElevatorDoorBlocked,
+        };
 
     /// <summary>The projectile frame each spritemap label draws; as empty as <see cref="Frames"/>.</summary>
     internal static IReadOnlyDictionary<string, EnemyProjectileFrameId> Projectiles { get; } =

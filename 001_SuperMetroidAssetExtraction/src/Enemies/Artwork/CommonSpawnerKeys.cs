@@ -42,5 +42,8 @@ internal static partial class CommonSpawnerKeys
             [CommonSpawner.CrocomireEncounterAccess] = "CrocomireEncounterAccess",
             [CommonSpawner.CorpseRowDust] = "CorpseRowDust",
             [CommonSpawner.PrePhantoonRoomBehavior] = "PrePhantoonRoomBehavior",
+            [CommonSpawner.RedMetalDoor] = "RedMetalDoor",
+            [CommonSpawner.GreenMetalDoor] = "GreenMetalDoor",
+            [CommonSpawner.YellowMetalDoor] = "YellowMetalDoor",
         });
 }

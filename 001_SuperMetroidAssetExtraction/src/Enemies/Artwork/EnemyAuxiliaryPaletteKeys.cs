@@ -17,5 +17,8 @@ internal static partial class EnemyAuxiliaryPaletteKeys
             [EnemyAuxiliaryPalette.DeadSidehopper] = "DeadSidehopper",
             [EnemyAuxiliaryPalette.GoldenTorizoBody] = "GoldenTorizoBody",
             [EnemyAuxiliaryPalette.GoldenTorizoBelly] = "GoldenTorizoBelly",
+            [EnemyAuxiliaryPalette.Atomic] = "Atomic",
+            [EnemyAuxiliaryPalette.WreckedShip] = "WreckedShip",
+            [EnemyAuxiliaryPalette.Wrecker] = "Wrecker",
         });
 }

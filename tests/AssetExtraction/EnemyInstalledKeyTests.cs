@@ -1,0 +1,38 @@
+using SuperMetroid.AssetExtraction.Artwork;
+using SuperMetroid.AssetExtraction.Enemies;
+using SuperMetroid.AssetExtraction.Enemies.Artwork;
+
+namespace SuperMetroid.Tests.AssetExtraction;
+
+public class EnemyInstalledKeyTests
+{
+    [Fact]
+    public void SpawnedSheetsNameEachCommonSpawnerByAKeyThatReadsBack()
+    {
+        // As the enemy sheet composer writes a spawned sheet's common spawners.
+        foreach (CommonSpawnedObjects common in CommonSpawners.All)
+        {
+            string key = CommonSpawnerKeys.Installed.Of(common.Spawner);
+            Assert.True(CommonSpawnerKeys.Installed.TryParse(key, out CommonSpawner parsed));
+            Assert.Equal(common.Spawner, parsed);
+        }
+    }
+
+    [Fact]
+    public void AuxiliaryColoursAreReadUnderTheirInstalledKeys()
+    {
+        // One row of one colour a family, its red level the palette's number.
+        var document = new EnemyAuxiliaryColorDocument
+        {
+            Version = EnemyAuxiliaryColorFormat.Version,
+            Families = EnemyAuxiliaryPaletteKeys.Installed.ByIdentity.ToDictionary(
+                entry => entry.Value,
+                entry => new[] { new[] { new PaletteRgb5 { Red = (int)entry.Key, Green = 0, Blue = 0 } } }),
+        };
+
+        var catalog = EnemyAuxiliaryColorFiles.Read(new MemoryStream(EnemyAuxiliaryColorFiles.Write(document)));
+
+        Assert.Equal(new PaletteRgb5 { Red = (int)EnemyAuxiliaryPalette.Wrecker, Green = 0, Blue = 0 }.ToRgbColor(),
+            catalog.Resolve(EnemyAuxiliaryPalette.Wrecker, 0, 0));
+    }
+}

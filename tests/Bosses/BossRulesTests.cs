@@ -1,5 +1,6 @@
 using SuperMetroid.Core.Bosses.Kraid;
 using SuperMetroid.Core.Bosses.MotherBrain;
+using SuperMetroid.Core.Bosses.Phantoon;
 using SuperMetroid.Core.Bosses.SporeSpawn;
 using SuperMetroid.Core.Enemies.Artwork;
 using SuperMetroid.Core.Spatial;
@@ -28,6 +29,22 @@ public class BossRulesTests
         // A frame of another enemy is bad data, not a miss.
         Assert.False(SporeSpawnCollision.IsFrame(EnemyFrameId.CrocomireTongueFlat));
         Assert.Throws<InvalidDataException>(() => { SporeSpawnCollision.ComponentsAt(EnemyFrameId.CrocomireTongueFlat); });
+    }
+
+    [Fact]
+    public void EveryFramePhantoonsPartsShowHasAHitboxIdentityAndASheetKey()
+    {
+        // The fight asks the collision of each part's frame, and the draw list its sheet key.
+        EnemyFrameId[] shown = [.. Enum.GetValues<PhantoonPartSegment>()
+            .SelectMany(segment => PhantoonAnimations.Segments.Beats(segment))
+            .Select(beat => beat.ShownFrame).OfType<EnemyFrameId>().Distinct()];
+
+        Assert.Contains(EnemyFrameId.PhantoonTentaclesSpreading, shown);
+        Assert.All(shown, frame =>
+        {
+            PhantoonCollision.ComponentsAt(frame, PhantoonBodyHitArea.WholeBody);
+            Assert.NotEmpty(EnemySheetDefinitions.FrameName(frame));
+        });
     }
 
     [Fact]

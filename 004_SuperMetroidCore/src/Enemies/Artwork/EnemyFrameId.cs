@@ -2,7 +2,8 @@ namespace SuperMetroid.Core.Enemies.Artwork;
 
 /// <summary>
 /// Every built-in enemy animation frame. The Crocomire body frames keep the ids 1455 to 1496 that
-/// the BG2 frame table gives them.
+/// the BG2 frame table gives them. The names Phantoon's part animations give its eye, tentacle and
+/// mouth frames stand, at the end, for the frames its BG2 table names.
 /// </summary>
 public enum EnemyFrameId
 {
@@ -2141,20 +2142,11 @@ public enum EnemyFrameId
     OwtchTurning,
     PhantoonClosed,
     PhantoonDeadEye,
-    PhantoonEyeOpen,
-    PhantoonEyelidClosed,
-    PhantoonEyelidOpen,
-    PhantoonEyelidTransition,
     PhantoonFlame,
-    PhantoonMouthClosed,
-    PhantoonMouthTransition,
     PhantoonOpen,
     PhantoonOpenMouthClosing1,
     PhantoonOpenMouthClosing2,
     PhantoonStartingEye,
-    PhantoonTentacleClosed,
-    PhantoonTentacleOpen,
-    PhantoonTentacleTransition,
     PhantoonUnknown,
     PhantoonWeakenedEyeInner,
     PhantoonWeakenedEyeOuter,
@@ -2400,5 +2392,14 @@ public enum EnemyFrameId
     ZoaRightwardFacingRight,
     ZoaRightwardPassingPipe,
     RidleyRestingTail,
-    CeresFurnaceSilhouetted
+    CeresFurnaceSilhouetted,
+    PhantoonEyeOpen = PhantoonEyeballCentered,
+    PhantoonEyelidClosed = PhantoonEyeClosed,
+    PhantoonEyelidOpen = PhantoonEyeballCentered,
+    PhantoonEyelidTransition = PhantoonEyeHalfOpen,
+    PhantoonMouthClosed = PhantoonMouthNarrow,
+    PhantoonMouthTransition = PhantoonMouthHalfOpen,
+    PhantoonTentacleClosed = PhantoonTentaclesNarrow,
+    PhantoonTentacleOpen = PhantoonTentaclesSpread,
+    PhantoonTentacleTransition = PhantoonTentaclesSpreading,
 }

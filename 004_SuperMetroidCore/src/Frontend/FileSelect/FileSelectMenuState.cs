@@ -210,7 +210,7 @@ public sealed partial class FileSelectMenuState : IMenuFrontendScreen, IComposed
 			// only while turning or fading out to options.
 			var helmetFrame = FileSelectItemRows.ForSaveSlot(slot) == SelectedItem && Phase is FileSelectPhase.TurnSelectedHelmet or FileSelectPhase.FadeOutToOptions
 				? HelmetAnimationFrame
-				: FileSelectHelmetFrame.Neutral;
+				: FileSelectHelmetFrame.TurnedAway;
 			presentation.DrawHelmet(sprites, spriteSheets!.Get(SpriteSheetId.FileSelect), helmetFrame, slot);
 		}
 

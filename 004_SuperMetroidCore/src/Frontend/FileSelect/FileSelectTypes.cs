@@ -56,10 +56,7 @@ enum FileSelectConfirmationAnswer
 enum FileSelectCursorPage
 {
     Main,
-    DataManagement,
-
-    /// <summary>The same as <see cref="DataManagement"/>: the page other than the main one.</summary>
-    AlternatePage = DataManagement,
+    DataManagement
 }
 
 enum FileSelectDataMode
@@ -77,10 +74,7 @@ enum FileSelectHelmetFrame
     ShineRightOfMiddle,
     ShineRight,
     SparkleTall,
-    SparkleWide,
-
-    /// <summary>The same as <see cref="TurnedAway"/>: a helmet at rest, before any turn.</summary>
-    Neutral = TurnedAway,
+    SparkleWide
 }
 
 enum FileSelectHelmetSegment

@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend.FileSelect;
 internal sealed partial record ShownFileSelectPage(SelectedFileSelectPage Selected, ImmutableDictionary<SaveSlot, ShownFileSelectSave> Slots) : IStateGraphNode
 {
     private FileSelectPage Page => Selected.Page;
-    internal bool Main => Page is FileSelectPage.Main or FileSelectPage.MainEmpty;
+    internal bool Main => Page is FileSelectPage.MainWithData or FileSelectPage.MainEmpty;
 
     internal IEnumerable<PlacedFrame> Pictures(FileSelectPresentation presentation)
     {
@@ -18,7 +18,7 @@ internal sealed partial record ShownFileSelectPage(SelectedFileSelectPage Select
         yield return new(FileSelectParts.PageFrame(Page), default);
         foreach (SaveSlot slot in SaveSlots.All)
         {
-            foreach (PlacedFrame placed in Field(Ensure.Listed(Slots, slot, "slot"), presentation.Slot(Main ? FileSelectCursorPage.Main : FileSelectCursorPage.AlternatePage, slot)))
+            foreach (PlacedFrame placed in Field(Ensure.Listed(Slots, slot, "slot"), presentation.Slot(Main ? FileSelectCursorPage.Main : FileSelectCursorPage.DataManagement, slot)))
                 yield return placed;
         }
         foreach (FileSelectPromptLetter letter in Selected.Letters)

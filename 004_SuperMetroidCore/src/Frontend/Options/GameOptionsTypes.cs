@@ -10,8 +10,7 @@ public enum GameOptionsPage
 {
     Primary,
     Controller,
-    Special,
-    Settings,
+    Special
 }
 
 public enum GameOptionsPhase

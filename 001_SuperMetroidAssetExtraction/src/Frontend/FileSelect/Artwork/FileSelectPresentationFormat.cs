@@ -60,6 +60,9 @@ public static partial class FileSelectPresentationFormat
 	private static readonly IReadOnlyDictionary<FileSelectBorder, string> BorderNames =
 		new Dictionary<FileSelectBorder, string>
 		{
+			[FileSelectBorder.Main] = nameof(FileSelectBorder.Main),
+			[FileSelectBorder.Copy] = nameof(FileSelectBorder.Copy),
+			[FileSelectBorder.Clear] = nameof(FileSelectBorder.Clear),
 			[FileSelectBorder.Header] = nameof(FileSelectBorder.Header),
 			[FileSelectBorder.Description] = nameof(FileSelectBorder.Description),
 			[FileSelectBorder.LeftDescription] = nameof(FileSelectBorder.LeftDescription),
@@ -69,13 +72,17 @@ public static partial class FileSelectPresentationFormat
 
 	/// <summary>
 	/// This table is built the same way as BorderNames: Cursor maps to "Cursor", and likewise for
-	/// all six anchors. AnchorName looks names up only here, so any anchor added to
+	/// all ten anchors. AnchorName looks names up only here, so any anchor added to
 	/// FileSelectParts.Anchors needs a matching entry. Because each name is the nameof of a
 	/// distinct enum member, no two anchors can share a name.
 	/// </summary>
 	private static readonly IReadOnlyDictionary<FileSelectAnchor, string> AnchorNames =
 		new Dictionary<FileSelectAnchor, string>
 		{
+			[FileSelectAnchor.CopyDestinationSource] = nameof(FileSelectAnchor.CopyDestinationSource),
+			[FileSelectAnchor.CopyConfirmSource] = nameof(FileSelectAnchor.CopyConfirmSource),
+			[FileSelectAnchor.CopyConfirmDestination] = nameof(FileSelectAnchor.CopyConfirmDestination),
+			[FileSelectAnchor.ClearConfirmSource] = nameof(FileSelectAnchor.ClearConfirmSource),
 			[FileSelectAnchor.Cursor] = nameof(FileSelectAnchor.Cursor),
 			[FileSelectAnchor.Selection] = nameof(FileSelectAnchor.Selection),
 			[FileSelectAnchor.MissileCount] = nameof(FileSelectAnchor.MissileCount),

@@ -192,7 +192,7 @@ public sealed partial class GameOptionsSourcePresentation : IStateGraphNode
     /// </summary>
     IEnumerable<int> DynamicCells(GameOptionsScreen tilemap) => tilemap.Page switch
     {
-        GameOptionsPage.Settings => LanguageCells(),
+        GameOptionsPage.Primary => LanguageCells(),
         GameOptionsPage.Controller => GameOptionsPageRows.ControllerActions.SelectMany(action => ControllerLabelCells(action).Select(cell => cell.PageCell)),
         GameOptionsPage.Special => GameOptionsPresentationFormat.Toggles.SelectMany(toggle => ToggleChoiceCells(toggle, GameOptionsToggleState.Enabled).Concat(ToggleChoiceCells(toggle, GameOptionsToggleState.Disabled))),
         _ => throw new ArgumentOutOfRangeException(nameof(tilemap), tilemap, "Undefined options page.")

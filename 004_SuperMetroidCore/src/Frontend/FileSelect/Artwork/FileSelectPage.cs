@@ -13,10 +13,7 @@ public enum FileSelectPage
     CopyCompleted,
     ClearSelection,
     ClearConfirm,
-    ClearCompleted,
-
-    /// <summary>The same as <see cref="MainWithData"/>: the main page once a save exists.</summary>
-    Main = MainWithData,
+    ClearCompleted
 }
 
 public enum FileSelectAnchor

@@ -24,9 +24,12 @@ public static partial class FileSelectParts
     public static string TankFrame(bool filled) => filled ? "FileSelect.Tank.Filled" : "FileSelect.Tank.Empty";
     internal static string HelmetSpriteName(FileSelectHelmetFrame frame) => FileSelectPresentationDefinitions.HelmetSpriteNames[frame];
 
-    /// <summary>The border pieces captured from the home page, top to bottom.</summary>
+    /// <summary>The three page borders the menu draws, then the border pieces captured from the home page, top to bottom.</summary>
     public static IReadOnlyList<FileSelectBorder> Borders { get; } =
     [
+        FileSelectBorder.Main,
+        FileSelectBorder.Copy,
+        FileSelectBorder.Clear,
         FileSelectBorder.Header,
         FileSelectBorder.Description,
         FileSelectBorder.LeftDescription,
@@ -34,9 +37,13 @@ public static partial class FileSelectParts
         FileSelectBorder.LowerDescription,
     ];
 
-    /// <summary>The six places the file select draws its moving parts.</summary>
+    /// <summary>The four places the pages name a slot's letter, then the six places the file select draws its moving parts.</summary>
     public static IReadOnlyList<FileSelectAnchor> Anchors { get; } =
     [
+        FileSelectAnchor.CopyDestinationSource,
+        FileSelectAnchor.CopyConfirmSource,
+        FileSelectAnchor.CopyConfirmDestination,
+        FileSelectAnchor.ClearConfirmSource,
         FileSelectAnchor.Cursor,
         FileSelectAnchor.Selection,
         FileSelectAnchor.MissileCount,

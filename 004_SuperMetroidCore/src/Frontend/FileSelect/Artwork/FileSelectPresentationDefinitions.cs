@@ -72,5 +72,10 @@ public static partial class FileSelectPresentationDefinitions
 			[FileSelectBorder.Main] = "Border.Main",
 			[FileSelectBorder.Copy] = "Border.Copy",
 			[FileSelectBorder.Clear] = "Border.Clear",
+			[FileSelectBorder.Header] = "Border.Header",
+			[FileSelectBorder.Description] = "Border.Description",
+			[FileSelectBorder.LeftDescription] = "Border.LeftDescription",
+			[FileSelectBorder.RightDescription] = "Border.RightDescription",
+			[FileSelectBorder.LowerDescription] = "Border.LowerDescription",
 		});
 }

@@ -2,8 +2,11 @@ using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Frontend.Cinematics;
 using SuperMetroid.AssetExtraction.Frontend.Ending;
 using SuperMetroid.AssetExtraction.Frontend.Ending.Artwork;
+using SuperMetroid.AssetExtraction.Fx.Artwork;
+using SuperMetroid.AssetExtraction.Fx.PaletteFx;
 using SuperMetroid.AssetExtraction.Installation;
 using SuperMetroid.AssetExtraction.Frontend.Intro.Artwork;
+using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Frontend.Ending.Artwork;
 using SuperMetroid.Core.Spatial;
 
@@ -96,4 +99,25 @@ public sealed class EndingArtworkInstallTests : IDisposable
         // The scene's tables name every family and start every program it plays, the results' subtitle timer among them.
         Assert.Contains(EndingSpriteSheetComposer.FrameNames(Core.Assets.SpriteSheetId.EndingExplosionSprites),
             name => name.StartsWith("EndingExplosion.", StringComparison.Ordinal));
+
+    private sealed class GreyPaletteFx : IPaletteFxColorSource
+    {
+        public bool TryReadColor(PaletteFxColorKey key, out RgbColor color)
+        {
+            color = new RgbColor(8, 8, 8);
+            return true;
+        }
+    }
+
+    [Fact]
+    public void TheEndingsScreenShadesHoldEveryLoadFadeAndFlashTheEndingLayers()
+    {
+        // A blank cartridge gives black palettes; what counts is that every shade the ending asks for is installed.
+        EndingPaletteSet palettes = EndingPaletteImport.Read(new TestCartridge(0x80).Bus());
+        HashSet<PictureShade> installed = [.. EndingScreenShades.Screen(palettes, new GreyPaletteFx()).Select(shade => shade.Shade)];
+
+        Assert.All(Enum.GetValues<EndingColourLoad>(), load => Assert.Contains(EndingShades.Loaded(load), installed));
+        Assert.All(Enum.GetValues<EndingFade>(), fade => Assert.Contains(EndingShades.Faded(fade, EndingShades.FadeLevels), installed));
+        Assert.All(Enum.GetValues<EndingFlash>(), flash => Assert.Contains(EndingShades.Flashed(flash), installed));
+    }
 }

@@ -94,7 +94,7 @@ internal static partial class EndingSceneActors
         foreach (EndingTextDefinition text in ResultTexts)
             draws.AddText(text.Text, text.Colouring);
         // The colon is drawn apart from the digits, with its own colouring. Every digit frame
-        // below shares the region text colouring, whichever digit it shows.
+        // below shares the clear-time digit colouring, whichever digit it shows.
         draws.AddProgram(
             CinematicSpriteFamily.ResultText,
             EndingSceneAnimations.Pictures,
@@ -105,12 +105,12 @@ internal static partial class EndingSceneActors
                 CinematicSpriteFamily.ResultText,
                 EndingSceneAnimations.Pictures,
                 frame,
-                EndingSpriteColouring.RegionText);
+                EndingSpriteColouring.ClearTimeDigits);
         draws.AddProgram(
             CinematicSpriteFamily.ResultSubtitle,
             EndingSceneAnimations.Pictures,
             EndingSceneAnimation.ResultTextSubtitleTimer,
-            EndingSpriteColouring.SubtitleTimer);
+            EndingSpriteColouring.ClearTimeLabel);
     }
 
     /// <summary>
@@ -146,10 +146,10 @@ internal static partial class EndingSceneActors
             CinematicSpriteFamily.Congratulations,
             EndingRewardAnimations.Jump,
             EndingRewardAnimation.ShootingScreen,
-            EndingSpriteColouring.WaitingWinSegment);
+            EndingSpriteColouring.FallingSamus);
         // Poses before the unslowed-fall cue keep this colouring. After the cue, every later pose
-        // uses the recoloured shooting screen colouring.
-        EndingSpriteColouring colouring = EndingSpriteColouring.WaitingWinSegment;
+        // uses the shooting Samus colouring.
+        EndingSpriteColouring colouring = EndingSpriteColouring.FallingSamus;
         // The loop below walks only the landing segment. If the landing's phases ran on into
         // another segment, those poses and their colour changes would be left out, so this check
         // turns that case into an error.
@@ -172,7 +172,7 @@ internal static partial class EndingSceneActors
             // back for the rest of the landing.
             if (step is AnimationBeat<CinematicSpritePose, EndingRewardJumpCue>.Event cueStep
                 && cueStep.Raised == EndingRewardJumpCue.StartUnslowedFall)
-                colouring = EndingSpriteColouring.ShootingScreenRecoloured;
+                colouring = EndingSpriteColouring.ShootingSamus;
             else if (step.ShownFrame is { } pose)
                 draws.AddPose(CinematicSpriteFamily.Congratulations, pose, colouring);
         }

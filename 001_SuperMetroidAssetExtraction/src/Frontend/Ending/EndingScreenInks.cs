@@ -17,43 +17,43 @@ internal static partial class EndingScreenInks
 	internal const int ScreenColourCount = 256;
 
 	/// <summary>
-	/// Whole-screen loads cover all 256 entries, while WreckSprites covers only the background
+	/// Whole-screen loads cover all 256 entries, while ExplosionBackgrounds covers only the background
 	/// half, 0 to 127.
 	/// </summary>
 	private static readonly Dictionary<EndingColourLoad, int[]> Loads = new Dictionary<EndingColourLoad, int[]>
 	{
-		[EndingColourLoad.World] = Range(0, ScreenColourCount),
-		[EndingColourLoad.WorldWithMotherShip] = Range(0, ScreenColourCount),
-		[EndingColourLoad.WreckSprites] = Range(0, SpriteFirst),
-		[EndingColourLoad.Dissolve] = Background(5),
-		[EndingColourLoad.VacantWorld] = Range(0, ScreenColourCount),
-		[EndingColourLoad.TreeWorld] = Range(0, ScreenColourCount),
-		[EndingColourLoad.Tree] = Sprite(4),
-		[EndingColourLoad.CrossfadeTargetSprites] = Sprite(7),
+		[EndingColourLoad.Escape] = Range(0, ScreenColourCount),
+		[EndingColourLoad.Explosion] = Range(0, ScreenColourCount),
+		[EndingColourLoad.ExplosionBackgrounds] = Range(0, SpriteFirst),
+		[EndingColourLoad.FinalGunship] = Background(5),
+		[EndingColourLoad.Credits] = Range(0, ScreenColourCount),
+		[EndingColourLoad.PostCredits] = Range(0, ScreenColourCount),
+		[EndingColourLoad.RestoredShot] = Sprite(4),
+		[EndingColourLoad.LogoInitial] = Sprite(7),
 	};
 
 	private static readonly Dictionary<EndingFade, int[]> Fades = new Dictionary<EndingFade, int[]>
 	{
-		[EndingFade.Background] = Background(7),
-		[EndingFade.MotherShip] = Sprite(5),
-		[EndingFade.Dessicated] = Sprite(7),
-		[EndingFade.Tree] = Background(2),
-		[EndingFade.BossCorpses] = Sprite(5),
-		[EndingFade.Elevators] = Sprite(6),
-		[EndingFade.Samus] = Sprite(4),
-		[EndingFade.Mode7] = Sprite(7),
+		[EndingFade.ExplosionBackground] = Background(7),
+		[EndingFade.ExplosionLava] = Sprite(5),
+		[EndingFade.ExplodingPlanet] = Sprite(7),
+		[EndingFade.WaitingBackdrop] = Background(2),
+		[EndingFade.SuitlessSamus] = Sprite(5),
+		[EndingFade.SuitedSamus] = Sprite(6),
+		[EndingFade.Shot] = Sprite(4),
+		[EndingFade.ShootingSamus] = Sprite(7),
 	};
 
 	/// <summary>
-	/// StrobeReset resolves to 0, then 16 to 31, then 128.
+	/// ExplosionWhiteout resolves to 0, then 16 to 31, then 128.
 	/// </summary>
 	private static readonly Dictionary<EndingFlash, int[]> Flashes = new Dictionary<EndingFlash, int[]>
 	{
-		[EndingFlash.Layer2tFlashing] = [254],
-		[EndingFlash.Layer2Flashing] = [0],
-		[EndingFlash.StrobeReset] = [0, .. Background(1), SpriteFirst],
-		[EndingFlash.AfterTree] = [0, GroupColours, SpriteFirst],
-		[EndingFlash.Mode7] = Background(1),
+		[EndingFlash.PlanetGlow] = [254],
+		[EndingFlash.SilhouetteBackdrop] = [0],
+		[EndingFlash.ExplosionWhiteout] = [0, .. Background(1), SpriteFirst],
+		[EndingFlash.WhiteoutCleared] = [0, GroupColours, SpriteFirst],
+		[EndingFlash.LogoBackground] = Background(1),
 	};
 
 	/// <summary>
@@ -68,20 +68,20 @@ internal static partial class EndingScreenInks
 
 	private static readonly Dictionary<EndingSpriteColouring, int> Sets = new Dictionary<EndingSpriteColouring, int>
 	{
-		[EndingSpriteColouring.DuringDissolve] = 0,
-		[EndingSpriteColouring.Dissolve] = 1,
-		[EndingSpriteColouring.DissolveChozo] = 2,
-		[EndingSpriteColouring.TransformChozoTree] = 5,
-		[EndingSpriteColouring.TransformTree] = 5,
-		[EndingSpriteColouring.After80Chozo] = 7,
-		[EndingSpriteColouring.Fin] = 6,
-		[EndingSpriteColouring.AfterMode7Chozo] = 7,
-		[EndingSpriteColouring.After81Chozo] = 7,
-		[EndingSpriteColouring.TransformAfterMode7] = 5,
-		[EndingSpriteColouring.DissolveChozo2] = 6,
-		[EndingSpriteColouring.Chozo] = 6,
-		[EndingSpriteColouring.Built] = 7,
-		[EndingSpriteColouring.Chozo2] = 4,
+		[EndingSpriteColouring.ClearTimeDigits] = 0,
+		[EndingSpriteColouring.ClearTimeLabel] = 1,
+		[EndingSpriteColouring.CompletionText] = 2,
+		[EndingSpriteColouring.Clouds] = 5,
+		[EndingSpriteColouring.ExplosionLava] = 5,
+		[EndingSpriteColouring.ExplodingPlanet] = 7,
+		[EndingSpriteColouring.ExplosionAfterglow] = 6,
+		[EndingSpriteColouring.AnimalEscape] = 7,
+		[EndingSpriteColouring.Logo] = 7,
+		[EndingSpriteColouring.SuitlessSamus] = 5,
+		[EndingSpriteColouring.SuitedSamus] = 6,
+		[EndingSpriteColouring.FallingSamus] = 6,
+		[EndingSpriteColouring.ShootingSamus] = 7,
+		[EndingSpriteColouring.ShootingStars] = 4,
 	};
 
 	private static readonly Dictionary<ColourEffectColours, InkRange> PaletteFxGroups =

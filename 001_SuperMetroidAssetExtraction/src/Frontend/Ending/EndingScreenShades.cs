@@ -66,11 +66,11 @@ internal static partial class EndingScreenShades {
     /// Every ink a flash touches is painted the single colour given here, whatever it held before.
     /// </summary>
     private static readonly EndingFlashColour[] Flashes = [
-        new(EndingFlash.WhiteOut, new(8, 0, 0)),
-        new(EndingFlash.Brightening, RgbColor.White),
-        new(EndingFlash.Bright, RgbColor.White),
-        new(EndingFlash.Dimming, RgbColor.Black),
-        new(EndingFlash.Dark, RgbColor.Black),
+        new(EndingFlash.PlanetGlow, new(8, 0, 0)),
+        new(EndingFlash.SilhouetteBackdrop, RgbColor.White),
+        new(EndingFlash.ExplosionWhiteout, RgbColor.White),
+        new(EndingFlash.WhiteoutCleared, RgbColor.Black),
+        new(EndingFlash.LogoBackground, RgbColor.Black),
     ];
 
     internal static IReadOnlyList<SheetShade> Screen(
@@ -83,28 +83,28 @@ internal static partial class EndingScreenShades {
         RgbColor[] credits = Whole(checkedPalettes[EndingPaletteId.Credits]);
         RgbColor[] backdrop = Whole(checkedPalettes[EndingPaletteId.PostCredits]);
         List<SheetShade> shades = [
-            Loaded(EndingColourLoad.CreditsEscape, escape),
-            Loaded(EndingColourLoad.Escape, explosion),
+            Loaded(EndingColourLoad.Escape, escape),
             Loaded(EndingColourLoad.Explosion, explosion),
-            Loaded(EndingColourLoad.CreditsExplosion, credits),
-            Loaded(EndingColourLoad.EndingBackdrop, backdrop),
+            Loaded(EndingColourLoad.ExplosionBackgrounds, explosion),
+            Loaded(EndingColourLoad.Credits, credits),
             Loaded(EndingColourLoad.PostCredits, backdrop),
+            Loaded(EndingColourLoad.RestoredShot, backdrop),
             LoadedRun(
                 EndingColourLoad.FinalGunship,
                 checkedPalettes[EndingPaletteId.FinalGunship]),
             LoadedRun(
-                EndingColourLoad.LogoLoad,
+                EndingColourLoad.LogoInitial,
                 checkedPalettes[EndingPaletteId.LogoInitial]),
         ];
-        AddFade(shades, EndingFade.CreditsEscapeEnter, escape);
-        AddFade(shades, EndingFade.EscapeEnter, explosion);
-        AddFade(shades, EndingFade.ExplosionEnter, explosion);
+        AddFade(shades, EndingFade.ExplosionBackground, escape);
+        AddFade(shades, EndingFade.ExplosionLava, explosion);
+        AddFade(shades, EndingFade.ExplodingPlanet, explosion);
         foreach (EndingFade fade in new[] {
-            EndingFade.CreditsExplosionEnter,
-            EndingFade.Backdrop,
-            EndingFade.Thanks,
-            EndingFade.SuitedTheEnd,
-            EndingFade.PostCredits,
+            EndingFade.WaitingBackdrop,
+            EndingFade.SuitlessSamus,
+            EndingFade.SuitedSamus,
+            EndingFade.Shot,
+            EndingFade.ShootingSamus,
         }) {
             AddFade(shades, fade, backdrop);
         }

@@ -62,16 +62,16 @@ internal static partial class EndingSpriteSheetComposer
 
     if (draws.Stars)
     {
-      int stars = EndingScreenInks.SpriteSet(EndingSpriteColouring.ExplosionStar);
-      // Each star frame is one part, coloured only as ExplosionStar.
+      int stars = EndingScreenInks.SpriteSet(EndingSpriteColouring.ShootingStars);
+      // Each star frame is one part, coloured only as ShootingStars.
       frames.AddRange(StarSheetFrames.Select(frame =>
       {
         string name = EndingShootingStarFrames.SheetFrameName(frame);
         return new ColouredFrame<EndingSpriteColouring>(
           new SheetFrameSource(name, new SpriteFrame(name, ImmutableCollectionsMarshal.AsImmutableArray(
             new SpriteFramePart[] { EndingShootingStarParts.Appearance(frame).ToFramePart(0, sizes, false) })), characters, stars, 0),
-          EndingSpriteColouring.ExplosionStar,
-          [EndingSpriteColouring.ExplosionStar]);
+          EndingSpriteColouring.ShootingStars,
+          [EndingSpriteColouring.ShootingStars]);
       }));
     }
 

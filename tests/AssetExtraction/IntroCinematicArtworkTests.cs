@@ -58,6 +58,10 @@ public sealed class IntroCinematicArtworkTests : IDisposable
         Assert.Equal(4 * 1024, intro.BackgroundPages.Length);
         Assert.Equal(1, intro.BackgroundPages.Span[0].Tile);
         Assert.Equal(IntroSpriteSheetComposer.FrameNames(), IntroSpriteSheetComposer.Sources(intro).Frames.Select(frame => frame.Name));
+        // The opening's actors are drawn in Core's four colourings; the sheet holds each one's drawn shade.
+        HashSet<Core.Assets.PictureShade> shades = [.. IntroSpriteSheetComposer.Sources(intro).Shades!.Select(shade => shade.Shade)];
+        Assert.All(new[] { IntroSpriteColouring.MotherBrain, IntroSpriteColouring.CrossFadeActors, IntroSpriteColouring.DiscoveryActors, IntroSpriteColouring.Explosions },
+            colouring => Assert.Contains(IntroShades.Drawn(colouring), shades));
         Assert.Equal(IntroSpriteSheetComposer.CeresDestructionFrameNames(),
             IntroSpriteSheetComposer.CeresDestructionSources(intro).Frames.Select(frame => frame.Name));
         Assert.Contains(CinematicSpriteSheet.FrameName(CinematicSpriteFamily.IntroCaret, Core.Frontend.Intro.CinematicSpritePose.CaretVisible),

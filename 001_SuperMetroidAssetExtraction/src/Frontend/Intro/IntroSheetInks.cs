@@ -69,10 +69,10 @@ internal static partial class IntroSheetInks
 
     private static readonly Dictionary<IntroSpriteColouring, int> Sets = new()
     {
-        [IntroSpriteColouring.BlackFight] = 7,
-        [IntroSpriteColouring.LandingSite] = 6,
-        [IntroSpriteColouring.TheyComeFrom] = 7,
-        [IntroSpriteColouring.Eye] = 5,
+        [IntroSpriteColouring.MotherBrain] = 7,
+        [IntroSpriteColouring.CrossFadeActors] = 6,
+        [IntroSpriteColouring.DiscoveryActors] = 7,
+        [IntroSpriteColouring.Explosions] = 5,
     };
 
     /// <summary>

@@ -27,10 +27,10 @@ internal static partial class IntroSheetShades
 
     private static readonly IReadOnlyList<IntroSpriteColouring> Colourings =
     [
-        IntroSpriteColouring.BlackFight,
-        IntroSpriteColouring.LandingSite,
-        IntroSpriteColouring.TheyComeFrom,
-        IntroSpriteColouring.Eye,
+        IntroSpriteColouring.MotherBrain,
+        IntroSpriteColouring.CrossFadeActors,
+        IntroSpriteColouring.DiscoveryActors,
+        IntroSpriteColouring.Explosions,
     ];
 
     /// <summary>
@@ -151,8 +151,8 @@ internal static partial class IntroSheetShades
                 {
                     int set = IntroSheetInks.SpriteSet(colouring);
                     // Only inks on the colouring's own line are kept. A colouring whose line holds
-                    // none of the scene's inks gets an empty list, as BlackFight and Eye do in
-                    // TheHuntersChoiceFightIv.
+                    // none of the scene's inks gets an empty list, as MotherBrain and Explosions do in
+                    // the Laboratory.
                     shades.Add
                     (
                         SheetShade.Of

@@ -44,7 +44,6 @@ enum EndingSpriteFamily
     EndingReward,
     EndingLogo,
     EndingAnimalEscape,
-    Custom,
 }
 
 enum EndingSpriteLayer

@@ -40,17 +40,16 @@ internal static partial class EndingSpriteSheets
             [EndingSpriteFamily.EndingReward] = Reward,
             [EndingSpriteFamily.EndingAnimalEscape] = _ => SpriteSheetId.EndingExplosionSprites,
             [EndingSpriteFamily.EndingLogo] = _ => SpriteSheetId.EndingShootingSprites,
-            [EndingSpriteFamily.Custom] = _ => throw new ArgumentOutOfRangeException("family", EndingSpriteFamily.Custom, "A custom-drawn family has no sheet."),
         });
 
     internal static CinematicSpriteFamily Cinematic(EndingSpriteFamily family) =>
-        CinematicFamilies[family] ?? throw new ArgumentOutOfRangeException(nameof(family), family, "A custom-drawn family has no cinematic family.");
+        CinematicFamilies[family];
 
     /// <summary>
     /// One-to-one mapping onto the same-named cinematic family.
     /// </summary>
-    private static IdentityTable<EndingSpriteFamily, CinematicSpriteFamily?> CinematicFamilies { get; } = new(
-        new System.Collections.Generic.Dictionary<EndingSpriteFamily, CinematicSpriteFamily?>
+    private static IdentityTable<EndingSpriteFamily, CinematicSpriteFamily> CinematicFamilies { get; } = new(
+        new System.Collections.Generic.Dictionary<EndingSpriteFamily, CinematicSpriteFamily>
         {
             [EndingSpriteFamily.EndingCloud] = CinematicSpriteFamily.EndingCloud,
             [EndingSpriteFamily.EndingExplosion] = CinematicSpriteFamily.EndingExplosion,
@@ -58,6 +57,5 @@ internal static partial class EndingSpriteSheets
             [EndingSpriteFamily.EndingReward] = CinematicSpriteFamily.EndingReward,
             [EndingSpriteFamily.EndingAnimalEscape] = CinematicSpriteFamily.EndingAnimalEscape,
             [EndingSpriteFamily.EndingLogo] = CinematicSpriteFamily.EndingLogo,
-            [EndingSpriteFamily.Custom] = null,
         });
 }

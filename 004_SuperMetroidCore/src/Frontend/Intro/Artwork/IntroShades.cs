@@ -83,10 +83,6 @@ public static partial class IntroShades
             [IntroSpriteColouring.CrossFadeActors] = "IntroCrossFadeActors",
             [IntroSpriteColouring.DiscoveryActors] = "IntroDiscoveryActors",
             [IntroSpriteColouring.Explosions] = "IntroExplosions",
-            [IntroSpriteColouring.BlackFight] = "IntroBlackFight",
-            [IntroSpriteColouring.LandingSite] = "IntroLandingSite",
-            [IntroSpriteColouring.TheyComeFrom] = "IntroTheyComeFrom",
-            [IntroSpriteColouring.Eye] = "IntroEye",
         }.ToFrozenDictionary();
 
     private static readonly FrozenDictionary<IntroCrossfadeScene, string> FadeKeys =

@@ -10,11 +10,7 @@ public enum IntroSpriteColouring
     DiscoveryActors,
     Explosions,
     Armoury,
-    BlackFight,
-    Eye,
-    LandingSite,
     Opening,
     OpeningIntro,
     Surface,
-    TheyComeFrom,
 }

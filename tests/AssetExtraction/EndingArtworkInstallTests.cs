@@ -95,10 +95,14 @@ public sealed class EndingArtworkInstallTests : IDisposable
     }
 
     [Fact]
-    public void TheExplosionSheetNamesTheFramesOfItsActorsTextsAndSubtitleTimer() =>
-        // The scene's tables name every family and start every program it plays, the results' subtitle timer among them.
-        Assert.Contains(EndingSpriteSheetComposer.FrameNames(Core.Assets.SpriteSheetId.EndingExplosionSprites),
-            name => name.StartsWith("EndingExplosion.", StringComparison.Ordinal));
+    public void TheExplosionSheetNamesTheFramesOfItsActorsTextsSubtitleTimerAndTheAnimalsPod()
+    {
+        // The scene's tables name every family and start every program it plays, the results' subtitle timer among them;
+        // the flyaway draws the animals' pod from this sheet too.
+        string[] names = [.. EndingSpriteSheetComposer.FrameNames(Core.Assets.SpriteSheetId.EndingExplosionSprites)];
+        Assert.Contains(names, name => name.StartsWith("EndingExplosion.", StringComparison.Ordinal));
+        Assert.Contains(names, name => name.StartsWith("EndingAnimalEscape.", StringComparison.Ordinal));
+    }
 
     private sealed class GreyPaletteFx : IPaletteFxColorSource
     {

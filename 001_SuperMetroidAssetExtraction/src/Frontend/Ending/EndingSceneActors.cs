@@ -111,6 +111,12 @@ internal static partial class EndingSceneActors
             EndingSceneAnimations.Pictures,
             EndingSceneAnimation.ResultTextSubtitleTimer,
             EndingSpriteColouring.ClearTimeLabel);
+        // The animals' pod, which the flyaway draws from this sheet once the critters escaped.
+        draws.AddProgram(
+            CinematicSpriteFamily.AnimalEscape,
+            EndingSceneAnimations.Pictures,
+            EndingAnimalEscapeDefinitions.Animation,
+            EndingAnimalEscapeDefinitions.Colouring);
     }
 
     /// <summary>

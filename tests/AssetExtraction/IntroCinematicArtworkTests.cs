@@ -66,5 +66,8 @@ public sealed class IntroCinematicArtworkTests : IDisposable
             IntroSpriteSheetComposer.CeresDestructionSources(intro).Frames.Select(frame => frame.Name));
         Assert.Contains(CinematicSpriteSheet.FrameName(CinematicSpriteFamily.IntroCaret, Core.Frontend.Intro.CinematicSpritePose.CaretVisible),
             IntroSpriteSheetComposer.FrameNames());
+        // The destruction's asteroids are the flight family's poses, which Core draws from the destruction sheet.
+        Assert.Contains(CinematicSpriteSheet.FrameName(CinematicSpriteFamily.CeresFlight, Core.Frontend.Intro.CinematicSpritePose.SmallAsteroid),
+            IntroSpriteSheetComposer.CeresDestructionSources(intro).Frames.Select(frame => frame.Name));
     }
 }

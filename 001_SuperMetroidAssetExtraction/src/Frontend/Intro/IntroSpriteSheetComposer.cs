@@ -60,31 +60,35 @@ internal static partial class IntroSpriteSheetComposer
         Ensure.NotNull(flight);
         Ensure.NotNull(palette);
         RgbColor[] colours = [.. palette.SpriteColours];
-        return Ceres(flight.Sprites, CeresSceneActors.Flight(), Page(SpriteArtworkKind.CeresFlightObjects, flight.ObjectCharacters), colours,
+        return Ceres([flight.Sprites], CeresSceneActors.Flight(), Page(SpriteArtworkKind.CeresFlightObjects, flight.ObjectCharacters), colours,
             [.. CeresSheetInks.DrawnShades(colours), .. CeresSheetInks.EngineShades(paletteFx), .. CeresSheetInks.StationNavigationLightShades(paletteFx)]);
     }
 
     internal static IEnumerable<string> CeresFlightFrameNames() =>
         CeresNames(CinematicSpriteFamily.CeresFlight, CeresSceneActors.Flight());
 
-    /// <summary>The destruction's sheet, drawn from the flight's object characters and colours.</summary>
+    /// <summary>
+    /// The destruction's sheet, drawn from the flight's object characters and colours: its own
+    /// family's poses, then the flight family's poses it shows (the asteroids and the vortex).
+    /// </summary>
     internal static SpriteSheetSources CeresDestructionSources(ImportIntroCinematicArtwork intro)
     {
         Ensure.NotNull(intro);
         RgbColor[] colours = [.. intro.FlightPalette.SpriteColours];
-        return Ceres(intro.Sprites.CeresDestruction, CeresSceneActors.Destruction(),
+        return Ceres([intro.Sprites.CeresDestruction, intro.FlightCharacters.Sprites], CeresSceneActors.Destruction(),
             Page(SpriteArtworkKind.CeresDestructionObjects, intro.FlightCharacters.ObjectCharacters), colours, CeresSheetInks.DrawnShades(colours));
     }
 
     internal static IEnumerable<string> CeresDestructionFrameNames() =>
-        CeresNames(CinematicSpriteFamily.CeresDestruction, CeresSceneActors.Destruction());
+        CeresNames(CinematicSpriteFamily.CeresDestruction, CeresSceneActors.Destruction())
+            .Concat(CeresNames(CinematicSpriteFamily.CeresFlight, CeresSceneActors.Destruction()));
 
     /// <summary>The Zebes reveal's sheet: the destruction family's poses the reveal shows, with the title fade.</summary>
     internal static SpriteSheetSources ZebesRevealSources(ImportIntroCinematicArtwork intro, IPaletteFxColorSource paletteFx)
     {
         Ensure.NotNull(intro);
         RgbColor[] colours = [.. intro.FlightPalette.SpriteColours];
-        return Ceres(intro.Sprites.CeresDestruction, CeresSceneActors.ZebesReveal(),
+        return Ceres([intro.Sprites.CeresDestruction], CeresSceneActors.ZebesReveal(),
             Page(SpriteArtworkKind.CeresDestructionObjects, intro.FlightCharacters.ObjectCharacters), colours,
             [.. CeresSheetInks.DrawnShades(colours), .. CeresSheetInks.ZebesTitleFadeShades(paletteFx)]);
     }
@@ -93,15 +97,15 @@ internal static partial class IntroSpriteSheetComposer
         CeresNames(CinematicSpriteFamily.CeresDestruction, CeresSceneActors.ZebesReveal());
 
     /// <summary>
-    /// The poses of <paramref name="family"/> a Ceres scene shows, each in its colouring's set; the
-    /// scene's poses of other families are drawn from other sheets.
+    /// The poses of <paramref name="families"/> a Ceres scene shows, family by family, each in its
+    /// colouring's set; the scene's poses of other families are drawn from other sheets.
     /// </summary>
-    private static SpriteSheetSources Ceres(ICinematicSpriteFrames family, Dictionary<CinematicSpritePose, CeresSpriteColouring> shown,
+    private static SpriteSheetSources Ceres(ICinematicSpriteFrames[] families, Dictionary<CinematicSpritePose, CeresSpriteColouring> shown,
         SpriteArtwork characters, RgbColor[] colours, IReadOnlyList<SheetShade> shades)
     {
-        List<SheetFrameSource> frames = [.. Ordered(family.Frames)
+        List<SheetFrameSource> frames = [.. families.SelectMany(family => Ordered(family.Frames)
             .Where(pair => shown.ContainsKey(pair.Key))
-            .Select(pair => Frame(family.Family, pair.Key, pair.Value, characters, CeresSheetInks.SpriteSet(shown[pair.Key])))];
+            .Select(pair => Frame(family.Family, pair.Key, pair.Value, characters, CeresSheetInks.SpriteSet(shown[pair.Key]))))];
         return new SpriteSheetSources(frames, colours, Sizes) { Shades = shades };
     }
 

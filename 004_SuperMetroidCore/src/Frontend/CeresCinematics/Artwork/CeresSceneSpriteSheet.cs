@@ -10,7 +10,7 @@ namespace SuperMetroid.Core.Frontend.CeresCinematics.Artwork;
 /// <summary>
 /// A destruction-sequence sprite sheet: the shared <see
 /// cref="IIntroCinematicSpritePresentation"/>, drawing the destruction poses
-/// from the destruction family and every other pose from the item-room family.
+/// from the destruction family and every other pose from the flight family.
 /// </summary>
 [StateGraph(
     "SuperMetroid.Core.Frontend.CeresCinematics.Artwork.CeresSceneSpriteSheet")]
@@ -35,7 +35,7 @@ internal sealed partial class CeresSceneSpriteSheet : IIntroCinematicSpritePrese
 
     /// <summary>
     /// The family is chosen per call. Destruction poses use the destruction family, and every other
-    /// pose uses the item-room family. Each draw makes a fresh wrapper.
+    /// pose uses the flight family. Each draw makes a fresh wrapper.
     /// </summary>
     public void Draw(CinematicSpritePose pose, ScreenSprites screenSprites,
         Offset16<ScreenPixels> place, PictureShade drawn) =>
@@ -43,7 +43,7 @@ internal sealed partial class CeresSceneSpriteSheet : IIntroCinematicSpritePrese
                 sheet,
                 DestructionPoses.Contains(pose)
                     ? CinematicSpriteFamily.Destruction
-                    : CinematicSpriteFamily.ItemRoom,
+                    : CinematicSpriteFamily.CeresFlight,
                 shading)
             .Draw(pose, screenSprites, place, drawn);
 }

@@ -27,7 +27,6 @@ internal static partial class CinematicSpriteFamilyKeys
         [CinematicSpriteFamily.EndingReward] = "EndingReward",
         [CinematicSpriteFamily.EndingLogo] = "EndingLogo",
         [CinematicSpriteFamily.EndingAnimalEscape] = "EndingAnimalEscape",
-        [CinematicSpriteFamily.ItemRoom] = "ItemRoom",
         [CinematicSpriteFamily.SamusAran] = "SamusAran",
         [CinematicSpriteFamily.SamusEffect] = "SamusEffect",
         [CinematicSpriteFamily.SamusPoses] = "SamusPoses",

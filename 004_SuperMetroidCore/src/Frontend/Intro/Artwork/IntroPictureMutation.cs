@@ -26,9 +26,6 @@ public enum CinematicSpriteFamily
     EndingLogo,
     EndingAnimalEscape,
 
-    /// <summary>The Ceres scenes' sprites that are not the destruction's own.</summary>
-    ItemRoom,
-
     /// <summary>Families the artwork extraction names for the opening and the Zebes scenes.</summary>
     SamusAran,
     SamusEffect,

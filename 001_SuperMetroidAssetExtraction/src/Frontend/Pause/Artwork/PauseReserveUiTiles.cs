@@ -7,7 +7,7 @@ public static partial class PauseReserveUiTiles
     internal static int LabelCellCount(PauseReserveLabel label) => label switch
     {
         PauseReserveLabel.Auto or PauseReserveLabel.Mode => 7,
-        PauseReserveLabel.Empty or PauseReserveLabel.Aim => 4,
+        PauseReserveLabel.ReserveTank or PauseReserveLabel.Manual => 4,
         _ => throw new ArgumentOutOfRangeException(nameof(label)),
     };
 

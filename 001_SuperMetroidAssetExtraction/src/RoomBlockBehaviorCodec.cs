@@ -291,8 +291,8 @@ public static partial class RoomBlockBehaviorCodec
     }
 
     /// <summary>
-    /// Entries 8 through 13 and 26 through 29 read as Solid. Unlisted entries (16..25, 30..68, 70, 78, 79)
-    /// and entries 80 and above give null.
+    /// Entries 8 through 13 read as XrayRevealedSolid and 26 through 29 as BombRevealsSpeedBlock. Other unlisted
+    /// entries below 80 (16..25, 30..68, 70, 78, 79) read as Solid, and entries 80 and above give null.
     /// </summary>
     private static SpecialBlockReaction? SpecialOf(int entry)
     {
@@ -306,10 +306,10 @@ public static partial class RoomBlockBehaviorCodec
             5 => SpecialBlockReaction.PermanentCrumble2x1,
             6 => SpecialBlockReaction.PermanentCrumble1x2,
             7 => SpecialBlockReaction.PermanentCrumble2x2,
-            <= 13 => SpecialBlockReaction.Solid,
+            <= 13 => SpecialBlockReaction.XrayRevealedSolid,
             14 => SpecialBlockReaction.RespawningSpeedBlock,
             15 => SpecialBlockReaction.PermanentSpeedBlock,
-            >= 26 and <= 29 => SpecialBlockReaction.Solid,
+            >= 26 and <= 29 => SpecialBlockReaction.BombRevealsSpeedBlock,
             69 => SpecialBlockReaction.CollectibleTrigger,
             71 => SpecialBlockReaction.MapStationRight,
             72 => SpecialBlockReaction.MapStationLeft,
@@ -319,13 +319,13 @@ public static partial class RoomBlockBehaviorCodec
             76 => SpecialBlockReaction.MissileStationLeft,
             77 => SpecialBlockReaction.SaveStationFloor,
             >= 80 => null,
-            _ => null,
+            _ => SpecialBlockReaction.Solid,
         };
     }
 
     /// <summary>
     /// The area special table covers entries 0..7. Unlisted entries in that range read as
-    /// null, as do entries 8 and above.
+    /// Solid, and entries 8 and above give null.
     /// </summary>
     private static SpecialBlockReaction? AreaSpecialOf(AreaId area, int entry) => new AreaEntry(area, entry) switch
     {
@@ -335,7 +335,7 @@ public static partial class RoomBlockBehaviorCodec
         (AreaId.Brinstar, 4) => SpecialBlockReaction.BrinstarRespawningSpeedBlock,
         (AreaId.Brinstar, 5) => SpecialBlockReaction.BrinstarPermanentSpeedBlock,
         (AreaId.Norfair, 3) => SpecialBlockReaction.LowerNorfairChozoHand,
-        (_, < 8) => null,
+        (_, < 8) => SpecialBlockReaction.Solid,
         _ => null,
     };
 

@@ -112,6 +112,65 @@ internal sealed class Emitter
 
     private readonly Dictionary<INamedTypeSymbol, bool> nodes = new(SymbolEqualityComparer.Default);
 
+    /// <summary>
+    /// The delegate types a method group is made into anywhere in the part; where none is found,
+    /// the Action or Func of its signature.
+    /// </summary>
+    private List<INamedTypeSymbol> DelegatesOf(IMethodSymbol method)
+    {
+        List<INamedTypeSymbol> found = new();
+        foreach (SyntaxTree tree in compilation.SyntaxTrees)
+        {
+            if (!tree.GetText().ToString().Contains(method.Name))
+            {
+                continue;
+            }
+
+            SemanticModel? model = null;
+            foreach (IdentifierNameSyntax identifier in tree.GetRoot().DescendantNodes().OfType<IdentifierNameSyntax>())
+            {
+                if (identifier.Identifier.ValueText != method.Name || identifier.Parent is InvocationExpressionSyntax
+                    || identifier.Parent is MemberAccessExpressionSyntax { Parent: InvocationExpressionSyntax } access && access.Name == identifier)
+                {
+                    continue;
+                }
+
+                model ??= compilation.GetSemanticModel(tree);
+                ExpressionSyntax group = identifier.Parent is MemberAccessExpressionSyntax member && member.Name == identifier ? member : identifier;
+                SymbolInfo info = model.GetSymbolInfo(group);
+                ISymbol? target = info.Symbol ?? info.CandidateSymbols.FirstOrDefault();
+                if (!SymbolEqualityComparer.Default.Equals(target?.OriginalDefinition, method.OriginalDefinition))
+                {
+                    continue;
+                }
+
+                ITypeSymbol? made = model.GetTypeInfo(group).ConvertedType;
+                if (made is not INamedTypeSymbol { TypeKind: TypeKind.Delegate } && group.Parent is ArgumentSyntax { Parent.Parent: ObjectCreationExpressionSyntax creation })
+                {
+                    made = model.GetTypeInfo(creation).Type;
+                }
+
+                if (made is INamedTypeSymbol { TypeKind: TypeKind.Delegate } named && !found.Contains(named, SymbolEqualityComparer.Default))
+                {
+                    found.Add(named);
+                }
+            }
+        }
+
+        if (found.Count == 0 && method.Parameters.All(p => p.RefKind == RefKind.None) && method.Parameters.Length < 16)
+        {
+            INamedTypeSymbol? plain = method.ReturnsVoid
+                ? method.Parameters.Length == 0 ? compilation.GetTypeByMetadataName("System.Action") : compilation.GetTypeByMetadataName("System.Action`" + method.Parameters.Length)?.Construct(method.Parameters.Select(p => p.Type).ToArray())
+                : compilation.GetTypeByMetadataName("System.Func`" + (method.Parameters.Length + 1))?.Construct(method.Parameters.Select(p => p.Type).Append(method.ReturnType).ToArray());
+            if (plain != null)
+            {
+                found.Add(plain);
+            }
+        }
+
+        return found;
+    }
+
     public string? Emit(INamedTypeSymbol type)
     {
         if (type.TypeKind is not (TypeKind.Class or TypeKind.Struct))
@@ -231,12 +290,16 @@ internal sealed class Emitter
     /// <summary>One written value: a field, an auto-property or a constructor argument.</summary>
     private sealed class Value
     {
-        public Value(string name, ITypeSymbol type, string access)
+        public Value(string name, ITypeSymbol type, string access, string? descriptor = null)
         {
             Name = name;
             Type = type;
             Access = access;
+            Descriptor = descriptor;
         }
+
+        /// <summary>The descriptor a written-out writer names the value by, else none.</summary>
+        public string? Descriptor { get; }
 
         public string Name { get; }
 
@@ -339,6 +402,7 @@ internal sealed class Emitter
             }
 
             Fields();
+            WrittenFields();
             Arguments(out primary);
             if (!primary)
             {
@@ -454,6 +518,51 @@ internal sealed class Emitter
 
             List<string> files = type.DeclaringSyntaxReferences.Select(r => r.SyntaxTree.FilePath).Distinct().ToList();
             fields.AddRange(found.OrderBy(f => f.order).ThenBy(f => Math.Max(0, files.IndexOf(f.file))).ThenBy(f => f.position).Select(f => f.value));
+        }
+
+        /// <summary>
+        /// Where the own-field writer is written out, the restore reads what it writes: the fields
+        /// its __writer.Field(descriptor) calls name, in their order, and no others (a cache it
+        /// leaves out is built again on use).
+        /// </summary>
+        private void WrittenFields()
+        {
+            SyntaxNode? writer = type.GetMembers("__StateWriteOwn_" + mangled).FirstOrDefault()?.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax();
+            if (writer == null)
+            {
+                return;
+            }
+
+            List<Value> written = new();
+            foreach (InvocationExpressionSyntax call in writer.DescendantNodes().OfType<InvocationExpressionSyntax>())
+            {
+                if (call.Expression is not MemberAccessExpressionSyntax { Name.Identifier.ValueText: "Field" } || call.ArgumentList.Arguments.Count != 1
+                    || call.ArgumentList.Arguments[0].Expression is not IdentifierNameSyntax descriptor)
+                {
+                    continue;
+                }
+
+                // a property named like the field that keeps its value stands for that field
+                string? name = DescriptorName(type.GetMembers(descriptor.Identifier.ValueText).FirstOrDefault());
+                Value? own = name == null ? null : fields.FirstOrDefault(f => f.Name.TrimStart('_').Equals(name.TrimStart('_'), StringComparison.OrdinalIgnoreCase));
+                if (own == null)
+                {
+                    return;
+                }
+
+                written.Add(new Value(own.Name, own.Type, own.Access, descriptor.Identifier.ValueText));
+            }
+
+            fields.Clear();
+            fields.AddRange(written);
+        }
+
+        /// <summary>The member a descriptor such as new StateGraphField(type, "name") names.</summary>
+        private static string? DescriptorName(ISymbol? descriptor)
+        {
+            SyntaxNode? syntax = descriptor?.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax();
+            ArgumentListSyntax? list = ((syntax as VariableDeclaratorSyntax)?.Initializer?.Value as BaseObjectCreationExpressionSyntax)?.ArgumentList;
+            return list is { Arguments.Count: 2 } && list.Arguments[1].Expression is LiteralExpressionSyntax literal ? literal.Token.ValueText : null;
         }
 
         private static string Escape(string name) => SyntaxFacts.GetKeywordKind(name) != SyntaxKind.None ? "@" + name : name;
@@ -678,6 +787,12 @@ internal sealed class Emitter
                     PropertyDeclarationSyntax pd => pd.Initializer?.Value,
                     _ => null,
                 };
+                // a value checked on its way in, such as Ensure.NotNull(stage), is held as it came
+                if (initializer is InvocationExpressionSyntax { ArgumentList.Arguments.Count: > 0 } checkedIn)
+                {
+                    initializer = checkedIn.ArgumentList.Arguments[0].Expression;
+                }
+
                 if (initializer is IdentifierNameSyntax identifier && identifier.Identifier.ValueText == parameter.Name
                     && (member is IFieldSymbol f && SymbolEqualityComparer.Default.Equals(f.Type, parameter.Type)
                         || member is IPropertySymbol p && SymbolEqualityComparer.Default.Equals(p.Type, parameter.Type)))
@@ -697,10 +812,47 @@ internal sealed class Emitter
                 }
             }
 
-            return HandedOn(parameter) ?? "default(" + Ref(parameter.Type) + ")";
+            return HandedOn(parameter) ?? Captured(parameter) ?? "default(" + Ref(parameter.Type) + ")";
         }
 
-        private string Field(int index) => "__StateField_" + mangled + "_" + index;
+        /// <summary>
+        /// A primary constructor argument that the class's members read is kept in a field the
+        /// compiler names &lt;name&gt;P; it is read back through an accessor to that field.
+        /// </summary>
+        private string? Captured(IParameterSymbol parameter)
+        {
+            if (type.TypeKind != TypeKind.Class || type.IsRecord
+                || parameter.ContainingSymbol.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax() is not TypeDeclarationSyntax declaration)
+            {
+                return null;
+            }
+
+            SemanticModel? model = null;
+            foreach (IdentifierNameSyntax identifier in declaration.Members.SelectMany(m => m.DescendantNodes()).OfType<IdentifierNameSyntax>())
+            {
+                if (identifier.Identifier.ValueText != parameter.Name
+                    || identifier.Ancestors().OfType<EqualsValueClauseSyntax>().Any(e => e.Parent is VariableDeclaratorSyntax { Parent.Parent: FieldDeclarationSyntax } or PropertyDeclarationSyntax))
+                {
+                    continue;
+                }
+
+                model ??= emitter.compilation.GetSemanticModel(declaration.SyntaxTree);
+                if (SymbolEqualityComparer.Default.Equals(model.GetSymbolInfo(identifier).Symbol, parameter))
+                {
+                    string accessor = "__StateCaptured_" + parameter.Name;
+                    captured.Add("    [global::System.Runtime.CompilerServices.UnsafeAccessor(global::System.Runtime.CompilerServices.UnsafeAccessorKind.Field, Name = "
+                        + Literal("<" + parameter.Name + ">P") + ")]\n    private static extern ref " + Ref(parameter.Type) + " " + accessor + "(" + self + " __value);\n");
+                    return accessor + "(this)";
+                }
+            }
+
+            return null;
+        }
+
+        /// <summary>The accessors of the captured primary constructor arguments.</summary>
+        private readonly List<string> captured = new();
+
+        private string Field(int index) => index < fields.Count && fields[index].Descriptor is { } written ? written : "__StateField_" + mangled + "_" + index;
 
         private string ArgumentField(int index) => argumentFields?[index] ?? "__StateArgumentField_" + mangled + "_" + index;
 
@@ -854,6 +1006,11 @@ internal sealed class Emitter
                     }
 
                     text.Append("        ").Append(visitOwn).Append("(__visitor);\n    }\n");
+                }
+
+                foreach (string accessor in captured.Distinct())
+                {
+                    text.Append(accessor);
                 }
 
                 RestoringConstructor(text);
@@ -1147,6 +1304,26 @@ internal sealed class Emitter
                     && method.GetAttributes().Any(a => a.AttributeClass?.Name == "StateGraphRegistrarAttribute"))
                 {
                     text.Append("        ").Append(method.Name).Append("(__registry);\n");
+                }
+            }
+
+            // a [StateGraphMethod] is registered as each delegate it is made into, so a delegate
+            // to it is written by name and made again on its restored target
+            foreach (IMethodSymbol method in type.GetMembers().OfType<IMethodSymbol>())
+            {
+                if (method.MethodKind != MethodKind.Ordinary || !method.GetAttributes().Any(a => a.AttributeClass?.Name == "StateGraphMethodAttribute"))
+                {
+                    continue;
+                }
+
+                string name = metadata + "::" + method.Name + "(" + string.Join(",", method.Parameters.Select(p => p.Type.ToDisplayString())) + ")";
+                foreach (INamedTypeSymbol made in emitter.DelegatesOf(method))
+                {
+                    string d = Ref(made);
+                    text.Append("        __registry.Method<").Append(d).Append(">(").Append(Literal(name)).Append(", __target => ")
+                        .Append(method.IsStatic ? "__target is null ? (" + d + ")" + self + "." + Escape(method.Name)
+                            : "__target is " + self + " __method ? (" + d + ")__method." + Escape(method.Name))
+                        .Append(" : null);\n");
                 }
             }
 

@@ -49,7 +49,7 @@ internal abstract partial record AudioRequest
         return new PlayMusicTrack(requestedTrack);
     }
 
-    internal sealed record PlayMusicTrack(MusicTrack Track) : AudioRequest
+    internal sealed partial record PlayMusicTrack(MusicTrack Track) : AudioRequest
     {
         internal override void React<TContext>(
             AudioRequestReactions<TContext> reactions,
@@ -59,7 +59,7 @@ internal abstract partial record AudioRequest
         }
     }
 
-    internal sealed record StopMusic : AudioRequest
+    internal sealed partial record StopMusic : AudioRequest
     {
         internal override void React<TContext>(
             AudioRequestReactions<TContext> reactions,
@@ -69,7 +69,7 @@ internal abstract partial record AudioRequest
         }
     }
 
-    internal sealed record ChangeMusicDataSet(MusicDataSet DataSet) : AudioRequest
+    internal sealed partial record ChangeMusicDataSet(MusicDataSet DataSet) : AudioRequest
     {
         internal override void React<TContext>(
             AudioRequestReactions<TContext> reactions,
@@ -79,7 +79,7 @@ internal abstract partial record AudioRequest
         }
     }
 
-    internal sealed record InstallSharedSounds : AudioRequest
+    internal sealed partial record InstallSharedSounds : AudioRequest
     {
         internal override void React<TContext>(
             AudioRequestReactions<TContext> reactions,
@@ -89,7 +89,7 @@ internal abstract partial record AudioRequest
         }
     }
 
-    internal sealed record RequestSound(SoundEffectId Sound) : AudioRequest
+    internal sealed partial record RequestSound(SoundEffectId Sound) : AudioRequest
     {
         internal override void React<TContext>(
             AudioRequestReactions<TContext> reactions,
@@ -99,7 +99,7 @@ internal abstract partial record AudioRequest
         }
     }
 
-    internal sealed record ClearSoundRequest(SoundEffectLibrary Library) : AudioRequest
+    internal sealed partial record ClearSoundRequest(SoundEffectLibrary Library) : AudioRequest
     {
         internal override void React<TContext>(
             AudioRequestReactions<TContext> reactions,

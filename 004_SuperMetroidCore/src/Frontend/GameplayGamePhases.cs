@@ -16,6 +16,7 @@ internal sealed partial class GameplayGamePhases(FrontendSession session) : ISta
     [StateGraph]
     private FrontendSession session = session;
 
+    [StateGraphMethod]
     internal void RunGameplayFadeIn(ControllerButton controllerInput, LoadedGameplay live) {
         live.Runtime.StepFrame(
             controllerInput,
@@ -31,16 +32,21 @@ internal sealed partial class GameplayGamePhases(FrontendSession session) : ISta
         }
     }
 
+    [StateGraphMethod]
     internal string GameplayFadeInName() => session.GameplayFadeTarget == GameplayFadeTarget.CeresArrival
         ? $"Ceres elevator fade-in (brightness {session.GameplayFadeIn.Level})"
         : $"Landing Site fade-in (brightness {session.GameplayFadeIn.Level})";
 
+    [StateGraphMethod]
     internal static string MainGameplayName() => "Gameplay";
+    [StateGraphMethod]
     internal static string ReserveTankRefillName() => "Reserve tank refill";
 
+    [StateGraphMethod]
     internal void RunMainGameplay(ControllerButton controllerInput, LoadedGameplay live) =>
         RunMainGameplayUpdate(controllerInput, GameplayUpdateOwner.MainGameplay, live);
 
+    [StateGraphMethod]
     internal void RunReserveTankRefill(ControllerButton controllerInput, LoadedGameplay live) {
         // Stays default if the callback never runs, so Completed and RefillSoundRequested read
         // false.
@@ -137,7 +143,7 @@ internal sealed partial class GameplayGamePhases(FrontendSession session) : ISta
     /// Built on first use. A handler returns true only when it has switched phase, which tells the
     /// caller to stop routing this frame.
     /// </summary>
-    [StateGraph]
+    [StateGraphIgnore]
     private IdentityTable<
         SamusOutOfHealthRoute,
         Func<SamusState, bool>>? _outOfHealthRoutes;

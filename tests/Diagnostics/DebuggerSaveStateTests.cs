@@ -1,11 +1,16 @@
 using System.Runtime.CompilerServices;
 using SuperMetroid.AssetExtraction.Audio;
+using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Frontend;
+using SuperMetroid.Core.Frontend.Artwork;
+using SuperMetroid.Core.Frontend.Title.Artwork;
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Progression;
+using SuperMetroid.Core.Saves;
 using SuperMetroid.Diagnostics.Configuration;
+using SuperMetroid.Diagnostics.Saves;
 using SuperMetroid.Diagnostics.SaveStates;
 using SuperMetroid.Diagnostics.Sessions;
 
@@ -65,4 +70,41 @@ public class DebuggerSaveStateTests
         Assert.Same(clips, back[0]);
         Assert.Same(content, back[1]);
     }
+
+    [Fact]
+    public void ARunningGameIsSavedAndRestoredOverItsContentAndStepsOn()
+    {
+        // Stand-in content with what the title draws: its gradient and a sprite sheet of no frames.
+        // The title's music, which this content lacks, starts on its 18th frame.
+        var clips = new ClipAudioLibrary(new BeatLength(1, 1), [], [], [], new InstalledClipFiles(Path.GetTempPath(), AudioSession.SampleRate));
+        var screen = Uninitialised<InstalledScreenContent>() with { TitleGradient = Uninitialised<TitleGradientPresentation>() };
+        var titleSheet = new SpriteSheet(Uninitialised<SpriteImage>(), [], []);
+        var artwork = Uninitialised<GameArtwork>() with
+        {
+            ScreenContent = screen,
+            SpriteSheets = new InstalledSpriteSheets(new Dictionary<SpriteSheetId, SpriteSheet> { [SpriteSheetId.Title] = titleSheet }),
+        };
+        var content = new InstalledSessionContent(artwork, clips);
+        SuperMetroidGame game = GameSessionComposer.Create(new SaveSlotStore(screen), new GameplayAssists(), content, null);
+        for (int frame = 0; frame < 10; frame++)
+            game.StepCaptured(ControllerButton.None);
+
+        // As play's --save-state and --load-state do: the content is bound, and the restored game
+        // is bound to it again.
+        using var state = new MemoryStream();
+        DebuggerObjectGraphSerializer.Serialize(state, game, new BoundObjectGraph([content]));
+        state.Position = 0;
+        SuperMetroidGame read = DebuggerObjectGraphSerializer.Deserialize<SuperMetroidGame>(state, new BoundObjectGraph([content]));
+        SuperMetroidGame restored = new DebuggerSaveStateLoadResult(read, default, []).BindGame(content, new GameSaveFile(Path.Combine(Path.GetTempPath(), "unwritten.json")));
+
+        for (int frame = 0; frame < 5; frame++)
+        {
+            Assert.Equal((game.CurrentFrame.FrameNumber, game.CurrentFrame.Phase), (restored.CurrentFrame.FrameNumber, restored.CurrentFrame.Phase));
+            game.StepCaptured(ControllerButton.None);
+            restored.StepCaptured(ControllerButton.None);
+        }
+        Assert.Equal(15, restored.CurrentFrame.FrameNumber);
+    }
+
+    private static T Uninitialised<T>() => (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
 }

@@ -4,9 +4,11 @@ using SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies.Dragon;
 using SuperMetroid.Core.Enemies.Projectiles;
+using SuperMetroid.Core.Frontend;
 using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Gameplay;
 using SuperMetroid.Core.Hud;
+using SuperMetroid.Core.Input;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.RoomObjects;
@@ -140,5 +142,30 @@ public sealed class StateGraphGeneratorTests
         object[] back = DebuggerObjectGraphSerializer.Deserialize<object[]>(state);
 
         Assert.Same(EnemyGrappleResponse.Unreactive.Instance, back[0]);
+    }
+
+    [Fact]
+    public void AStateGraphMethodIsRegisteredAsTheDelegateItIsMadeInto()
+    {
+        RecordingRegistry registry = new();
+
+        GameplayGamePhases.__StateRegister(registry);
+
+        Assert.Contains("Method SuperMetroid.Core.Frontend.GameplayGamePhases::RunMainGameplay(SuperMetroid.Core.Input.ControllerButton,SuperMetroid.Core.Frontend.LoadedGameplay)", registry.Calls);
+        Assert.Contains("Method SuperMetroid.Core.Frontend.GameplayGamePhases::MainGameplayName()", registry.Calls);
+    }
+
+    [Fact]
+    public void TheRestoreReadsTheOwnFieldsAWrittenOutWriterWritesAndNoOthers()
+    {
+        RecordingRegistry registry = new();
+        GamePhase.__StateRegister(registry);
+        Action<ControllerButton, LoadedGameplay> step = (_, _) => { };
+        GamePhase phase = new(SuperMetroidGameState.MainGameplay, PhaseRandomStep.RuntimeOwned, step, GameplayGamePhases.MainGameplayName);
+
+        (List<(string Field, object? Value)> written, GamePhase restored) = registry.RoundTrip(phase);
+
+        Assert.Equal(["#", "(state)", "(randomStep)", "(step)", "(name)", "#"], written.Select(w => w.Field));
+        Assert.Equal((phase.State, phase.RandomStep, phase.Name), (restored.State, restored.RandomStep, restored.Name));
     }
 }

@@ -92,7 +92,7 @@ internal abstract partial record SongChange
     /// Stop carries no fields, so under record value equality every Stop instance equals every
     /// other.
     /// </summary>
-    internal sealed record Stop : SongChange;
+    internal sealed partial record Stop : SongChange;
 }
 
 /// <summary>

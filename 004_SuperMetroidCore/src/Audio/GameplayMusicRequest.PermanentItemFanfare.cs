@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Audio;
 
 public abstract partial record GameplayMusicRequest
 {
-    public sealed record PermanentItemFanfare : GameplayMusicRequest
+    public sealed partial record PermanentItemFanfare : GameplayMusicRequest
     {
         internal override void React<TContext>(
             GameplayMusicRequestReactions<TContext> reactions,

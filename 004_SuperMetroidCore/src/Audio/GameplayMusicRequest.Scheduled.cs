@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Audio;
 
 public abstract partial record GameplayMusicRequest
 {
-    public sealed record Scheduled(DelayedMusicRequest Request) : GameplayMusicRequest
+    public sealed partial record Scheduled(DelayedMusicRequest Request) : GameplayMusicRequest
     {
         internal override void React<TContext>(
             GameplayMusicRequestReactions<TContext> reactions,

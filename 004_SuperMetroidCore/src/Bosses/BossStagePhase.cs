@@ -28,7 +28,7 @@ internal abstract partial record BossStagePhase<[StateGraphArgument]TStage>([Sta
     /// 
     /// <param name="Stage">The boss's stage.</param>
     /// <param name="Phase">The phase the boss is in at that stage.</param>
-    internal sealed record Of<[StateGraphArgument] TPhase>(
+    internal sealed partial record Of<[StateGraphArgument] TPhase>(
         TStage Stage,
         [StateGraphArgument, StateGraph] TPhase Phase) :
         BossStagePhase<TStage>(Stage)

@@ -23,13 +23,13 @@ internal abstract partial record EnemyPowerBombLethal
     /// <summary>
     /// Private, so the generic death can only be reached through Generic.
     /// </summary>
-    private sealed record GenericDeath : EnemyPowerBombLethal;
-    internal sealed record SpeciesOwnedDeath : EnemyPowerBombLethal;
+    private sealed partial record GenericDeath : EnemyPowerBombLethal;
+    internal sealed partial record SpeciesOwnedDeath : EnemyPowerBombLethal;
     /// <summary>
     /// As records, two AfterStage values with the same stage compare equal.
     /// </summary>
-    internal sealed record AfterStage(EnemyPowerBombStage Stage)
+    internal sealed partial record AfterStage(EnemyPowerBombStage Stage)
         : EnemyPowerBombLethal;
-    internal sealed record Replaced(EnemyPowerBombStage Death)
+    internal sealed partial record Replaced(EnemyPowerBombStage Death)
         : EnemyPowerBombLethal;
 }

@@ -19,10 +19,10 @@ internal abstract partial record EnemyShotLethal
     internal static EnemyShotLethal SpeciesOwned { get; } = new SpeciesOwnedDeath();
 
     /// Runs <paramref name="Stage"/> with the hit context.
-    internal sealed record AfterStage(Action<EnemyShotHitContext> Stage) : EnemyShotLethal;
+    internal sealed partial record AfterStage(Action<EnemyShotHitContext> Stage) : EnemyShotLethal;
 
     /// Hands the lethal outcome to <paramref name="Death"/>.
-    internal sealed record Replaced(Func<EnemyShotHitContext, bool> Death) : EnemyShotLethal;
+    internal sealed partial record Replaced(Func<EnemyShotHitContext, bool> Death) : EnemyShotLethal;
 
     /// <summary>Vanilla death.</summary>
     private sealed partial record GenericDeath : EnemyShotLethal;

@@ -28,7 +28,7 @@ internal abstract partial record DoorFadeStage
     /// <summary>
     ///     The stage of no fade at all.
     /// </summary>
-    internal sealed record NoFade : DoorFadeStage;
+    internal sealed partial record NoFade : DoorFadeStage;
 
     /// <summary>
     ///     Running its steps, and what its draws contribute: a <b>display effect</b> wrapped around the
@@ -66,7 +66,7 @@ internal abstract partial record DoorFadeStage
     ///     Fading out toward black: the display effect steps toward black while the world's shading steps
     ///     from standard to the dark shade. It owns the fade's steps.
     /// </summary>
-    internal sealed record FadingOut : Running
+    internal sealed partial record FadingOut : Running
     {
         /// <summary>
         /// Record equality includes this private field, so two fades compare equal only when their
@@ -99,7 +99,7 @@ internal abstract partial record DoorFadeStage
     /// <summary>
     ///     Fully dark: the display is flashed black and the world is drawn with the dark shade.
     /// </summary>
-    internal sealed record Dark : Running
+    internal sealed partial record Dark : Running
     {
         /// <summary>
         /// Dark has no fields, so every Dark instance compares equal.
@@ -144,7 +144,7 @@ internal abstract partial record DoorFadeStage
     /// <summary>
     ///     Fading in with Samus's beams lit.
     /// </summary>
-    internal sealed record FadingIn : Entering
+    internal sealed partial record FadingIn : Entering
     {
         internal FadingIn(GradualFadeSteps steps) : base(steps)
         { }
@@ -156,7 +156,7 @@ internal abstract partial record DoorFadeStage
     /// <summary>
     ///     Fading in through an open door: Samus's beams and the door-completion visor are lit.
     /// </summary>
-    internal sealed record FadingInDoorOpen : Entering
+    internal sealed partial record FadingInDoorOpen : Entering
     {
         internal FadingInDoorOpen(GradualFadeSteps steps) : base(steps)
         { }

@@ -10,24 +10,24 @@ public abstract partial record GameplayUpdateTransition {
     private GameplayUpdateTransition() {
     }
 
-    public sealed record Stays : GameplayUpdateTransition {
+    public sealed partial record Stays : GameplayUpdateTransition {
     }
 
-    public sealed record TimeUp : GameplayUpdateTransition {
+    public sealed partial record TimeUp : GameplayUpdateTransition {
     }
 
-    public sealed record LeavesZebes : GameplayUpdateTransition {
+    public sealed partial record LeavesZebes : GameplayUpdateTransition {
     }
 
-    public sealed record MapStationPause : GameplayUpdateTransition {
+    public sealed partial record MapStationPause : GameplayUpdateTransition {
     }
 
-    public sealed record Pause : GameplayUpdateTransition {
+    public sealed partial record Pause : GameplayUpdateTransition {
     }
 
-    public sealed record CeresDeparture : GameplayUpdateTransition {
+    public sealed partial record CeresDeparture : GameplayUpdateTransition {
     }
 
-    public sealed record Door(DoorDefinition Entered) : GameplayUpdateTransition {
+    public sealed partial record Door(DoorDefinition Entered) : GameplayUpdateTransition {
     }
 }

@@ -15,7 +15,7 @@ internal abstract partial record CeresSteamMotion
     /// <summary>Moves the column's place for one frame.</summary>
     internal abstract void Move(RoomEnemyPlace place);
 
-    internal sealed record HoldsItsPlace : CeresSteamMotion
+    internal sealed partial record HoldsItsPlace : CeresSteamMotion
     {
         /// <summary>
         /// The private constructors allow no other instance, so every holding column shares this

@@ -23,7 +23,7 @@ internal abstract partial record DraygonCue
     /// Positional order is Body, Eye, Tail, Arms; all four share one type, so swapped arguments
     /// still compile.
     /// </summary>
-    internal sealed record StartPartAnimations(DraygonSegment Body,DraygonSegment Eye,DraygonSegment Tail,DraygonSegment Arms) : DraygonCue
+    internal sealed partial record StartPartAnimations(DraygonSegment Body,DraygonSegment Eye,DraygonSegment Tail,DraygonSegment Arms) : DraygonCue
     {
         
         internal override void React<TContext>(DraygonCueReactions<TContext> reactions, TContext context)
@@ -32,7 +32,7 @@ internal abstract partial record DraygonCue
         }
     }
 
-    internal sealed record TrackWithEye(HorizontalDirection Facing) : DraygonCue
+    internal sealed partial record TrackWithEye(HorizontalDirection Facing) : DraygonCue
     {
         
         internal override void React<TContext>(DraygonCueReactions<TContext> reactions, TContext context)
@@ -41,7 +41,7 @@ internal abstract partial record DraygonCue
         }
     }
 
-    internal sealed record ShiftBodyPicture(Offset16<RoomPixels> Shift) : DraygonCue
+    internal sealed partial record ShiftBodyPicture(Offset16<RoomPixels> Shift) : DraygonCue
     {
         
         internal override void React<TContext>(DraygonCueReactions<TContext> reactions, TContext context)
@@ -50,7 +50,7 @@ internal abstract partial record DraygonCue
         }
     }
 
-    internal sealed record QueueSound(SoundEffectId Sound) : DraygonCue
+    internal sealed partial record QueueSound(SoundEffectId Sound) : DraygonCue
     {
         
         internal override void React<TContext>(DraygonCueReactions<TContext> reactions, TContext context)
@@ -59,7 +59,7 @@ internal abstract partial record DraygonCue
         }
     }
 
-    internal sealed record SpawnDyingEffect(RoomEffectActorKind Kind) : DraygonCue
+    internal sealed partial record SpawnDyingEffect(RoomEffectActorKind Kind) : DraygonCue
     {
         
         internal override void React<TContext>(DraygonCueReactions<TContext> reactions, TContext context)
@@ -68,7 +68,7 @@ internal abstract partial record DraygonCue
         }
     }
 
-    internal sealed record ParalyseTailAndArms : DraygonCue
+    internal sealed partial record ParalyseTailAndArms : DraygonCue
     {
         /// <summary>
         /// Cues without data are all equal under record equality, so this shared instance only
@@ -83,7 +83,7 @@ internal abstract partial record DraygonCue
         }
     }
 
-    internal sealed record SetBodyIntangible : DraygonCue
+    internal sealed partial record SetBodyIntangible : DraygonCue
     {
         internal static SetBodyIntangible Instance { get; } = new();
 
@@ -94,7 +94,7 @@ internal abstract partial record DraygonCue
         }
     }
 
-    internal sealed record ReleaseSamus : DraygonCue
+    internal sealed partial record ReleaseSamus : DraygonCue
     {
         internal static ReleaseSamus Instance { get; } = new();
 
@@ -105,7 +105,7 @@ internal abstract partial record DraygonCue
         }
     }
 
-    internal sealed record TailWhipHit : DraygonCue
+    internal sealed partial record TailWhipHit : DraygonCue
     {
         internal static TailWhipHit Instance { get; } = new();
 
@@ -116,7 +116,7 @@ internal abstract partial record DraygonCue
         }
     }
 
-    internal sealed record SpawnGoop(HorizontalDirection Direction) : DraygonCue
+    internal sealed partial record SpawnGoop(HorizontalDirection Direction) : DraygonCue
     {
         
         internal override void React<TContext>(DraygonCueReactions<TContext> reactions, TContext context)

@@ -14,6 +14,6 @@ internal abstract partial record DraygonTurretTurn
 	}
 
 	internal static DraygonTurretTurn HoldsFire { get; } = new Holding();
-	internal sealed record FiresFrom(DraygonWallCannon Cannon) : DraygonTurretTurn;
-	private sealed record Holding : DraygonTurretTurn;
+	internal sealed partial record FiresFrom(DraygonWallCannon Cannon) : DraygonTurretTurn;
+	private sealed partial record Holding : DraygonTurretTurn;
 }

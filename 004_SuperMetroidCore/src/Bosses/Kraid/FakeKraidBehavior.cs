@@ -565,7 +565,7 @@ internal sealed partial class FakeKraidBehavior
         Position16<RoomPixels> Camera,
         FakeKraidBehavior Owner);
 
-    internal sealed class SpitAndSpikeBehavior : EnemyProjectileBehavior
+    internal sealed partial class SpitAndSpikeBehavior : EnemyProjectileBehavior
     {
         private readonly Dictionary<RoomEnemyProjectileKind, EnemyProjectileOwnedMotion> _startingMotions;
 

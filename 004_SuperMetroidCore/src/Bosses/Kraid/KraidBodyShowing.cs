@@ -80,7 +80,7 @@ internal abstract partial record KraidBodyShowing
     /// <summary>
     /// Has no depth, so presenting or settling it leaves it hidden, and only growth throws.
     /// </summary>
-    private sealed record HiddenBody : KraidBodyShowing
+    private sealed partial record HiddenBody : KraidBodyShowing
     {
         internal override KraidBodyAppearance Appearance => KraidBodyAppearance.Hidden;
 

@@ -28,7 +28,7 @@ internal abstract partial record MotherBrainBodyCue
         MotherBrainBodyCueReactions<TContext> reactions, TContext context);
 
     /// <summary>Assign the visible pose without moving the origin.</summary>
-    internal sealed record SetPose(
+    internal sealed partial record SetPose(
         MotherBrainBodyPose Pose) : MotherBrainBodyCue
     {
         internal override void React<TContext>(
@@ -52,7 +52,7 @@ internal abstract partial record MotherBrainBodyCue
     /// <summary>
     /// Declared gait advance plus authored movement.
     /// </summary>
-    internal sealed record StepAndMove(
+    internal sealed partial record StepAndMove(
         Offset16<RoomPixels> Offset) : MotherBrainBodyCue
     {
         /// <summary>
@@ -67,7 +67,7 @@ internal abstract partial record MotherBrainBodyCue
     }
 
     /// <summary>Create one setup-scoped dust explosion.</summary>
-    internal sealed record SpawnHandDust(
+    internal sealed partial record SpawnHandDust(
         Offset16<RoomPixels> Offset,
         DustExplosionAnimation Dust) : MotherBrainBodyCue
     {

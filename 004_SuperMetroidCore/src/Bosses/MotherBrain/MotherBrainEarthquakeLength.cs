@@ -10,13 +10,13 @@ public abstract partial record MotherBrainEarthquakeLength {
 	/// </summary>
 	private MotherBrainEarthquakeLength() { }
 
-	public sealed record Lasting(int Frames) : MotherBrainEarthquakeLength;
+	public sealed partial record Lasting(int Frames) : MotherBrainEarthquakeLength;
 
 	public static MotherBrainEarthquakeLength Indefinite { get; } = new Unbounded();
 
 	public static MotherBrainEarthquakeLength Stopped { get; } = new Stopping();
 
-	private sealed record Unbounded : MotherBrainEarthquakeLength;
+	private sealed partial record Unbounded : MotherBrainEarthquakeLength;
 
-	private sealed record Stopping : MotherBrainEarthquakeLength;
+	private sealed partial record Stopping : MotherBrainEarthquakeLength;
 }

@@ -13,7 +13,7 @@ internal abstract partial record EnemyDeathAndDropCue
     {
     }
 
-    internal sealed record SpawnEffectActor(
+    internal sealed partial record SpawnEffectActor(
         RoomEffectActorKind EffectActor,
         EnemyDeathSpriteSpread Spread) : EnemyDeathAndDropCue;
 

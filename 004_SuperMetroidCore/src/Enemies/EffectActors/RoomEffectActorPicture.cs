@@ -32,7 +32,7 @@ internal readonly partial record struct RoomEffectActorPicture : IStateGraphNode
     /// </summary>
     private abstract partial record Picture;
 
-    private sealed record EnemySheetPicture(EnemyFrameId Frame) : Picture;
+    private sealed partial record EnemySheetPicture(EnemyFrameId Frame) : Picture;
 
-    private sealed record HitBurstPicture(ProjectileSpriteId Sprite) : Picture;
+    private sealed partial record HitBurstPicture(ProjectileSpriteId Sprite) : Picture;
 }

@@ -40,7 +40,7 @@ internal static partial class GunshipLiftoffDust
         projectile.Velocity = new PixelVelocity<RoomPixels>(SignedEightEight.Zero, SignedEightEight.Zero);
     }
 
-    internal sealed class GunshipDustBehavior
+    internal sealed partial class GunshipDustBehavior
         : EnemyProjectileBehavior, IEnemyProjectileCues<GunshipDustCue>
     {
         public void RunCue(

@@ -8,7 +8,7 @@ internal abstract partial record HibashiCue {
 	private HibashiCue() {
 	}
 
-	internal sealed record EruptionStep(HibashiEruptionStep Step) : HibashiCue {
+	internal sealed partial record EruptionStep(HibashiEruptionStep Step) : HibashiCue {
 		internal override void React<TContext>(
 			HibashiCueReactions<TContext> reactions,
 			TContext context)

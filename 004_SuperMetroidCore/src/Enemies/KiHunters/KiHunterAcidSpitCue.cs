@@ -14,7 +14,7 @@ internal abstract partial record KiHunterAcidSpitCue
     /// </summary>
     internal abstract void React<TContext>(KiHunterAcidSpitCueReactions<TContext> reactions, TContext context);
 
-    internal sealed record Launch : KiHunterAcidSpitCue
+    internal sealed partial record Launch : KiHunterAcidSpitCue
     {
         internal override void React<TContext>(KiHunterAcidSpitCueReactions<TContext> reactions, TContext context) =>
             Ensure.NotNull(reactions, nameof(reactions)).Launch(this, context);

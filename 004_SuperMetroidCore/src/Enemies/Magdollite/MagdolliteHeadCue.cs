@@ -23,7 +23,7 @@ internal abstract partial record MagdolliteHeadCue
     /// <summary>
     /// Same payload as Move, but record equality compares types, so the two never match.
     /// </summary>
-    internal sealed record MoveWithPillar(Offset16<RoomPixels> Offset) : MagdolliteHeadCue;
+    internal sealed partial record MoveWithPillar(Offset16<RoomPixels> Offset) : MagdolliteHeadCue;
 
     internal sealed partial record Signal(MagdolliteHeadCueKind Kind) : MagdolliteHeadCue;
 }

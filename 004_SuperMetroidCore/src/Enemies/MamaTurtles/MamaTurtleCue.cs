@@ -18,7 +18,7 @@ internal abstract partial record MamaTurtleCue
     /// </summary>
     internal abstract TResult Match<TContext, TResult>(MamaTurtleCueCases<TContext, TResult> cases, TContext context);
 
-    internal sealed record RiseToHover(HorizontalDirection Direction) : MamaTurtleCue
+    internal sealed partial record RiseToHover(HorizontalDirection Direction) : MamaTurtleCue
     {
         internal override TResult Match<TContext, TResult>(MamaTurtleCueCases<TContext, TResult> cases, TContext context) =>
             Ensure.NotNull(cases, nameof(cases)).RiseToHover(this, context);

@@ -54,7 +54,7 @@ internal sealed partial class NoobTubeProjectileAnimation : EnemyProjectileTyped
     internal bool ShowsMirroredFrame => _mirroring.ShowsMirroredFrame;
 
     [StateGraph(RestoreArguments = ["owner", "mirroring"])]
-    private sealed class PieceCues(
+    private sealed partial class PieceCues(
         NoobTubeBehavior.NoobTubeProjectileBehavior owner,
         NoobTubeShardMirroring mirroring)
         : EnemyProjectileCueRunner<NoobTubeProjectileSegment, NoobTubeProjectileCue>

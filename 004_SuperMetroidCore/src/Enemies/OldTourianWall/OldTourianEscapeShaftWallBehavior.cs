@@ -44,7 +44,7 @@ internal sealed partial class OldTourianEscapeShaftWallBehavior
     internal WallExplosionBehavior WallExplosion => field ??= new(_projectiles, _audio);
 
     /// <summary>Explosion behavior built from the shared timeline cues and effects.</summary>
-    internal sealed class WallExplosionBehavior :
+    internal sealed partial class WallExplosionBehavior :
         EnemyProjectileBehavior,
         IEnemyProjectileCues<Rooms.RoomObjects.OldTourianWallExplosionCue>
     {

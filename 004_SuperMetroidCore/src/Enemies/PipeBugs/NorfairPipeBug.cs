@@ -23,7 +23,7 @@ internal abstract partial record NorfairPipeBugRole(int StaggerTarget) // Norfai
     internal abstract void RunStagger(RoomEnemyPlace place, NorfairPipeBugState state);
 
     /// <summary>The group leader: $DF:$B5BA.</summary>
-    internal sealed record Leader(int StaggerTarget) : NorfairPipeBugRole(StaggerTarget) // NorfairPipeBugRole.Leader
+    internal sealed partial record Leader(int StaggerTarget) : NorfairPipeBugRole(StaggerTarget) // NorfairPipeBugRole.Leader
     {
         /// <summary>
         /// Leaders rise into LeaderStagger while followers rise into Stagger, keeping the two roles
@@ -42,7 +42,7 @@ internal abstract partial record NorfairPipeBugRole(int StaggerTarget) // Norfai
     /// <summary>
     /// A sibling above or below the leader, $DF:$B6BA: staggers on its own.
     /// </summary>
-    internal sealed record Follower(int StaggerTarget, NorfairPipeBugStagger Stagger) : NorfairPipeBugRole(StaggerTarget) // NorfairPipeBugRole.Follower
+    internal sealed partial record Follower(int StaggerTarget, NorfairPipeBugStagger Stagger) : NorfairPipeBugRole(StaggerTarget) // NorfairPipeBugRole.Follower
     {
         internal override NorfairPipeBugAction PostRiseAction => NorfairPipeBugAction.Stagger; // PostRiseAction
 

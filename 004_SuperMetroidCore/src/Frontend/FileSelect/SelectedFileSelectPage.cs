@@ -14,12 +14,12 @@ internal abstract partial class SelectedFileSelectPage {
   internal abstract IReadOnlyList<FileSelectPromptLetter> Letters { get; }
 
   /// <summary>A page carrying no personalization.</summary>
-  private sealed class NamingNoSlot(FileSelectPage page) : SelectedFileSelectPage(page) {
+  private sealed partial class NamingNoSlot(FileSelectPage page) : SelectedFileSelectPage(page) {
     internal override IReadOnlyList<FileSelectPromptLetter> Letters { get; } = [];
   }
 
   /// <summary>A single-source naming page—the copy target or a clear prompt.</summary>
-  private sealed class NamingSource(
+  private sealed partial class NamingSource(
       FileSelectPage page,
       FileSelectAnchor anchor,
       SaveSlot slot) : SelectedFileSelectPage(page) {
@@ -31,7 +31,7 @@ internal abstract partial class SelectedFileSelectPage {
   }
 
   /// <summary>A two-source naming page—the copy confirmation or its completion.</summary>
-  private sealed class NamingCopy(FileSelectPage page, FileCopyRoute route)
+  private sealed partial class NamingCopy(FileSelectPage page, FileCopyRoute route)
       : SelectedFileSelectPage(page) {
     /// <summary>
     /// Source comes before destination because this list follows atlas buffer order.

@@ -34,139 +34,139 @@ internal abstract partial record IntroCinematicStep
         internal IntroNarrationActors Narration { get; } = Ensure.NotNull(Narration);
     }
 
-    internal sealed record Initial
+    internal sealed partial record Initial
         : IntroCinematicStep
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.Initial;
     }
 
-    internal sealed record WaitForInitialMusicQueue
+    internal sealed partial record WaitForInitialMusicQueue
         : IntroCinematicStep
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.WaitForInitialMusicQueue;
     }
 
-    internal sealed record FadeInFirstNarration
+    internal sealed partial record FadeInFirstNarration
         : IntroCinematicStep
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.FadeInFirstNarration;
     }
 
-    internal sealed record LastMetroidIsInCaptivity
+    internal sealed partial record LastMetroidIsInCaptivity
         : IntroCinematicStep
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.LastMetroidIsInCaptivity;
     }
 
-    internal sealed record GalaxyIsAtPeace
+    internal sealed partial record GalaxyIsAtPeace
         : IntroCinematicStep
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.GalaxyIsAtPeace;
     }
 
-    internal sealed record WaitForSecondMusicQueue
+    internal sealed partial record WaitForSecondMusicQueue
         : IntroCinematicStep
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.WaitForSecondMusicQueue;
     }
 
-    internal sealed record HoldFirstNarration
+    internal sealed partial record HoldFirstNarration
         : IntroCinematicStep
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.HoldFirstNarration;
     }
 
-    internal sealed record FadeOutFirstNarration
+    internal sealed partial record FadeOutFirstNarration
         : IntroCinematicStep
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.FadeOutFirstNarration;
     }
 
-    internal sealed record SetupFirstPage
+    internal sealed partial record SetupFirstPage
         : IntroCinematicStep
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.SetupFirstPage;
     }
 
-    internal sealed record WaitForFirstPageMusicQueue(IntroNarrationActors Narration)
+    internal sealed partial record WaitForFirstPageMusicQueue(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.WaitForFirstPageMusicQueue;
     }
 
-    internal sealed record FadeInFirstPage(IntroNarrationActors Narration)
+    internal sealed partial record FadeInFirstPage(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.FadeInFirstPage;
     }
 
-    internal sealed record PageText(IntroNarrationActors Narration)
+    internal sealed partial record PageText(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.PageText;
     }
 
-    internal sealed record PageAwaitingInput(IntroNarrationActors Narration)
+    internal sealed partial record PageAwaitingInput(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.PageAwaitingInput;
     }
 
-    internal sealed record MotherBrainCrossfade(IntroNarrationActors Narration)
+    internal sealed partial record MotherBrainCrossfade(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.MotherBrainCrossfade;
     }
 
-    internal sealed record MotherBrainFlashback(IntroNarrationActors Narration)
+    internal sealed partial record MotherBrainFlashback(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.MotherBrainFlashback;
     }
 
-    internal sealed record PageCrossfade(IntroNarrationActors Narration)
+    internal sealed partial record PageCrossfade(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.PageCrossfade;
     }
 
-    internal sealed record BabyDiscovery(IntroNarrationActors Narration)
+    internal sealed partial record BabyDiscovery(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.BabyDiscovery;
     }
 
-    internal sealed record BabyMetroidDeliveryCrossfade(IntroNarrationActors Narration)
+    internal sealed partial record BabyMetroidDeliveryCrossfade(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.BabyMetroidDeliveryCrossfade;
     }
 
-    internal sealed record BabyMetroidDelivery(IntroNarrationActors Narration)
+    internal sealed partial record BabyMetroidDelivery(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.BabyMetroidDelivery;
     }
 
-    internal sealed record BabyMetroidExaminationCrossfade(IntroNarrationActors Narration)
+    internal sealed partial record BabyMetroidExaminationCrossfade(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.BabyMetroidExaminationCrossfade;
     }
 
-    internal sealed record BabyMetroidExamination(IntroNarrationActors Narration)
+    internal sealed partial record BabyMetroidExamination(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.BabyMetroidExamination;
     }
 
-    internal sealed record StartFinalPage(IntroNarrationActors Narration)
+    internal sealed partial record StartFinalPage(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.StartFinalPage;
     }
 
-    internal sealed record IntroFadeOut(IntroNarrationActors Narration)
+    internal sealed partial record IntroFadeOut(IntroNarrationActors Narration)
         : IntroCinematicStep.Narrated(Narration)
     {
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.IntroFadeOut;
@@ -175,7 +175,7 @@ internal abstract partial record IntroCinematicStep
     /// <summary>
     /// This is the only step that carries scene state as well as narration.
     /// </summary>
-    internal sealed record BabyDiscoveryCrossfade(IntroNarrationActors Narration, IntroBabyDiscoveryState Discovery)
+    internal sealed partial record BabyDiscoveryCrossfade(IntroNarrationActors Narration, IntroBabyDiscoveryState Discovery)
         : IntroCinematicStep.Narrated(Narration)
     {
         /// <summary>
@@ -187,7 +187,7 @@ internal abstract partial record IntroCinematicStep
         internal override IntroCinematicPhase Phase => IntroCinematicPhase.BabyDiscoveryCrossfade;
     }
 
-    internal sealed record CeresFlight(IntroCeresFlightState Flight)
+    internal sealed partial record CeresFlight(IntroCeresFlightState Flight)
         : IntroCinematicStep
     {
         /// <summary>

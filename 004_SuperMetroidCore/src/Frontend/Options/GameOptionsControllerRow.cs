@@ -14,13 +14,13 @@ public abstract partial record GameOptionsControllerRow
     {
     }
 
-    public sealed record AssignsAction(ControllerAction Action) : GameOptionsControllerRow
+    public sealed partial record AssignsAction(ControllerAction Action) : GameOptionsControllerRow
     {
         internal override void React<TContext>(GameOptionsControllerRowReactions<TContext> reactions, TContext context)
             => Ensure.NotNull(reactions, "reactions").AssignsAction(this, context);
     }
 
-    public sealed record Exit() : GameOptionsControllerRow
+    public sealed partial record Exit() : GameOptionsControllerRow
     {
         /// <summary>
         /// Records with no fields compare equal, so Instance equals any other new Exit().
@@ -31,7 +31,7 @@ public abstract partial record GameOptionsControllerRow
             => Ensure.NotNull(reactions, "reactions").Exit(this, context);
     }
 
-    public sealed record Reset() : GameOptionsControllerRow
+    public sealed partial record Reset() : GameOptionsControllerRow
     {
         public static Reset Instance { get; } = new();
 

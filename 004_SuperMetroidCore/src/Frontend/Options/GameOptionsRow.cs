@@ -90,19 +90,19 @@ public abstract partial record GameOptionsRow
 	internal abstract GameOptionsPage Page { get; }
 
 	/// <summary>Options root page row (text / load / specials).</summary>
-	public sealed record OnPrimaryPage(GameOptionsPrimaryRow Row) : GameOptionsRow
+	public sealed partial record OnPrimaryPage(GameOptionsPrimaryRow Row) : GameOptionsRow
 	{
 		internal override GameOptionsPage Page => GameOptionsPage.Primary;
 	}
 
 	/// <summary>Controller remapping page row.</summary>
-	public sealed record OnControllerPage(GameOptionsControllerRow Row) : GameOptionsRow
+	public sealed partial record OnControllerPage(GameOptionsControllerRow Row) : GameOptionsRow
 	{
 		internal override GameOptionsPage Page => GameOptionsPage.Controller;
 	}
 
 	/// <summary>Special rules page row.</summary>
-	public sealed record OnSpecialPage(GameOptionsSpecialRow Row) : GameOptionsRow
+	public sealed partial record OnSpecialPage(GameOptionsSpecialRow Row) : GameOptionsRow
 	{
 		internal override GameOptionsPage Page => GameOptionsPage.Special;
 	}

@@ -37,10 +37,10 @@ public abstract partial record RoomLibraryBackgroundPicture
 public abstract partial record RoomLibraryBackgroundPicture
 {
     /// <summary>No picture is in memory at all, drawing nothing.</summary>
-    public sealed record NotLoaded : RoomLibraryBackgroundPicture;
+    public sealed partial record NotLoaded : RoomLibraryBackgroundPicture;
 
     /// <summary>The picture this library is shown with.</summary>
-    public sealed record Drawn : RoomLibraryBackgroundPicture
+    public sealed partial record Drawn : RoomLibraryBackgroundPicture
     {
         public Drawn(RoomBackgroundImageResolver image)
         {
@@ -51,5 +51,5 @@ public abstract partial record RoomLibraryBackgroundPicture
     }
 
     /// <summary>A picture is in memory, but not one that can be drawn from.</summary>
-    public sealed record ShownOtherwise : RoomLibraryBackgroundPicture;
+    public sealed partial record ShownOtherwise : RoomLibraryBackgroundPicture;
 }

@@ -15,7 +15,7 @@ internal abstract partial class GreyDoorLock
     {
     }
 
-    internal sealed class BossDefeated(
+    internal sealed partial class BossDefeated(
         SharedGameState system,
         AreaId area,
         DefeatedBosses bosses) : GreyDoorLock
@@ -26,7 +26,7 @@ internal abstract partial class GreyDoorLock
             system.HasDefeatedAnyOf(area, Bosses);
     }
 
-    internal sealed class EnemyDeathQuota(SharedGameState system) : GreyDoorLock
+    internal sealed partial class EnemyDeathQuota(SharedGameState system) : GreyDoorLock
     {
         internal override bool IsUnlocked(RoomObjectFrameInputs frame) =>
             frame.EnemyDeaths >= frame.EnemyDeathQuota;
@@ -37,12 +37,12 @@ internal abstract partial class GreyDoorLock
         internal override void RecordUnlocked() => system.SetEvent(StoryEvent.ZebesAwake);
     }
 
-    internal sealed class Never : GreyDoorLock
+    internal sealed partial class Never : GreyDoorLock
     {
         internal override bool IsUnlocked(RoomObjectFrameInputs frame) => false;
     }
 
-    internal sealed class TourianStatueFinished(ITourianStatueProgress statue) : GreyDoorLock
+    internal sealed partial class TourianStatueFinished(ITourianStatueProgress statue) : GreyDoorLock
     {
         private readonly ITourianStatueProgress _statue = Ensure.NotNull(statue);
 

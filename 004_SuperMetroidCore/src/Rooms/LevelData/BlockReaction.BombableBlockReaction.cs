@@ -5,7 +5,7 @@ public abstract partial record BlockReaction
     /// <summary>
     /// Key and Behavior are both derived from the same wrapped bombable reaction.
     /// </summary>
-    public sealed record BombableBlockReaction(BombableReaction Reaction) : BlockReaction
+    public sealed partial record BombableBlockReaction(BombableReaction Reaction) : BlockReaction
     {
         public override BlockReactionFamily Family => BlockReactionFamily.Bombable;
         public override string Key => BombableReactionKeys.Installed.Of(Reaction);

@@ -5,7 +5,7 @@ public abstract partial record BlockReaction
     /// <summary>
     /// Sealed, so a grapple case always reports the Grapple family.
     /// </summary>
-    public sealed record GrappleBlockReaction(GrappleReaction Reaction) : BlockReaction
+    public sealed partial record GrappleBlockReaction(GrappleReaction Reaction) : BlockReaction
     {
         public override BlockReactionFamily Family => BlockReactionFamily.Grapple;
         public override string Key => GrappleReactionKeys.Installed.Of(Reaction);

@@ -5,7 +5,7 @@ public abstract partial record BlockReaction
     /// <summary>
     /// Records compare by value, so two cases wrapping equal special air reactions are equal.
     /// </summary>
-    public sealed record SpecialAirBlockReaction(SpecialAirReaction Reaction) : BlockReaction
+    public sealed partial record SpecialAirBlockReaction(SpecialAirReaction Reaction) : BlockReaction
     {
         public override BlockReactionFamily Family => BlockReactionFamily.SpecialAir;
         public override string Key => SpecialAirReactionKeys.Installed.Of(Reaction);

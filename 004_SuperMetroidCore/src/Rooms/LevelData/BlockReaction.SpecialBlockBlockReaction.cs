@@ -5,7 +5,7 @@ public abstract partial record BlockReaction
     /// <summary>
     /// Wraps SpecialBlockReaction but reports the Special family, not a separate one.
     /// </summary>
-    public sealed record SpecialBlockBlockReaction(SpecialBlockReaction Reaction) : BlockReaction
+    public sealed partial record SpecialBlockBlockReaction(SpecialBlockReaction Reaction) : BlockReaction
     {
         public override BlockReactionFamily Family => BlockReactionFamily.Special;
         public override string Key => SpecialBlockReactionKeys.Installed.Of(Reaction);

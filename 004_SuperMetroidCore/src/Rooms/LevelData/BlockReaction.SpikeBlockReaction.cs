@@ -5,7 +5,7 @@ public abstract partial record BlockReaction
     /// <summary>
     /// Key and Behavior are both derived from the same wrapped spike reaction.
     /// </summary>
-    public sealed record SpikeBlockReaction(SpikeReaction Reaction) : BlockReaction
+    public sealed partial record SpikeBlockReaction(SpikeReaction Reaction) : BlockReaction
     {
         public override BlockReactionFamily Family => BlockReactionFamily.Spike;
         public override string Key => SpikeReactionKeys.Installed.Of(Reaction);

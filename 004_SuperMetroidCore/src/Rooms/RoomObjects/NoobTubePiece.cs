@@ -17,7 +17,7 @@ internal abstract partial record NoobTubePieceStart
     {
     }
 
-    internal sealed record AtSegment(NoobTubeProjectileSegment Segment) :
+    internal sealed partial record AtSegment(NoobTubeProjectileSegment Segment) :
         NoobTubePieceStart
     {
         internal override TResult Match<TContext, TResult>(
@@ -25,7 +25,7 @@ internal abstract partial record NoobTubePieceStart
             Ensure.NotNull(cases, "cases").AtSegment(this, context);
     }
 
-    internal sealed record ShardFlight(NoobTubeShard Shard) : NoobTubePieceStart
+    internal sealed partial record ShardFlight(NoobTubeShard Shard) : NoobTubePieceStart
     {
         internal override TResult Match<TContext, TResult>(
             NoobTubePieceStartCases<TContext, TResult> cases, TContext context) =>

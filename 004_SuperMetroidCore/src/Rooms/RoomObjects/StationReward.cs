@@ -12,9 +12,9 @@ internal abstract partial record StationReward
 
     internal static StationReward AreaMap { get; } = new AreaMapReward();
 
-    internal sealed record Refills(StationRefill Refill) : StationReward;
+    internal sealed partial record Refills(StationRefill Refill) : StationReward;
 
-    private sealed record AreaMapReward() : StationReward;
+    private sealed partial record AreaMapReward() : StationReward;
 
     internal bool ReleasesAtActivation => this is Refills;
 }

@@ -27,7 +27,7 @@ public abstract partial record AttractDemoSamusSetup
     public AttractDemoSamusStaging At(Position16<RoomPixels> position) => new(this, position);
 
     /// <summary>Forward-facing staging: applies the standard forward-facing pose setup to Samus.</summary>
-    public sealed record ForwardFacing : AttractDemoSamusSetup
+    public sealed partial record ForwardFacing : AttractDemoSamusSetup
     {
         internal override void Apply(SamusState samus)
         {
@@ -35,7 +35,7 @@ public abstract partial record AttractDemoSamusSetup
         }
     }
 
-    public sealed record Posed(SamusPoseId Pose, int? Energy = null) : AttractDemoSamusSetup
+    public sealed partial record Posed(SamusPoseId Pose, int? Energy = null) : AttractDemoSamusSetup
     {
         /// <summary>
         /// Places the position one pose Y radius above the floor row's top edge, at 16 pixels per
@@ -54,7 +54,7 @@ public abstract partial record AttractDemoSamusSetup
     }
 
     /// <summary>Mid-air shinespark entry.</summary>
-    public sealed record Shinespark(ShinesparkLaunch Launch) : AttractDemoSamusSetup
+    public sealed partial record Shinespark(ShinesparkLaunch Launch) : AttractDemoSamusSetup
     {
         internal override void Apply(SamusState samus) => samus.Shinespark.BeginDemoLaunch(samus, Launch);
     }

@@ -14,7 +14,7 @@ internal abstract partial class SpeedBoostCadence
     internal abstract int CountdownAfterAdvance { get; }
     internal abstract int Delay(UnauthoredBoostCadence unauthored, int frame);
 
-    private sealed class AuthoredStage : SpeedBoostCadence
+    private sealed partial class AuthoredStage : SpeedBoostCadence
     {
         private SamusRunningCadenceTiming timing;
         private SamusBoostStageTiming boost;
@@ -34,7 +34,7 @@ internal abstract partial class SpeedBoostCadence
         internal override int Delay(UnauthoredBoostCadence unauthored, int frame) => timing.Delays[frame];
     }
 
-    private sealed class UnauthoredStage : SpeedBoostCadence
+    private sealed partial class UnauthoredStage : SpeedBoostCadence
     {
         /// <summary>
         /// With no authored countdown, completing an unauthored stage leaves a zero countdown.

@@ -13,9 +13,9 @@ internal abstract partial record BeamComboShotKind
 
 	internal static BeamComboShotKind Charged { get; } = new ChargedShot();
 
-	internal sealed record ChargedShot : BeamComboShotKind;
+	internal sealed partial record ChargedShot : BeamComboShotKind;
 
-	internal sealed record EchoShot(SamusBeamEcho Echo) : BeamComboShotKind;
+	internal sealed partial record EchoShot(SamusBeamEcho Echo) : BeamComboShotKind;
 
-	internal sealed record ComboShot(SamusProjectileKind Particles) : BeamComboShotKind;
+	internal sealed partial record ComboShot(SamusProjectileKind Particles) : BeamComboShotKind;
 }

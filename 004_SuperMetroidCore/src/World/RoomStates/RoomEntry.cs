@@ -40,13 +40,13 @@ internal abstract partial record RoomEntry
     internal virtual CeresElevatorArrivalState? CeresElevatorArrival => null;
 
     /// <summary>The plain-load entry - no station, no door, no preloaded assets.</summary>
-    private sealed record PlainEntry : RoomEntry;
+    private sealed partial record PlainEntry : RoomEntry;
 
     /// <summary>
     /// A station arrival: the landing-objective pose the room's objects rebase
     /// onto, carrying the gunship load scenario to engage.
     /// </summary>
-    internal sealed record AtStation(LoadStation Station, GunshipLoadScenario Gunship = GunshipLoadScenario.Ordinary) : RoomEntry
+    internal sealed partial record AtStation(LoadStation Station, GunshipLoadScenario Gunship = GunshipLoadScenario.Ordinary) : RoomEntry
     {
         /// <summary>
         /// Gunship defaults to Ordinary, so a station arrival without an explicit scenario loads
@@ -58,7 +58,7 @@ internal abstract partial record RoomEntry
     }
 
     /// <summary>A blast-door crossing: the neighbor's preloaded assets, whose loading-zone tail closes the door shut.</summary>
-    internal sealed record ThroughDoor(LoadedRoomAssets Preloaded) : RoomEntry
+    internal sealed partial record ThroughDoor(LoadedRoomAssets Preloaded) : RoomEntry
     {
         /// <summary>
         /// ThroughDoor is the only kind that raises the door-closing tail.
@@ -76,7 +76,7 @@ internal abstract partial record RoomEntry
     /// A Ceres elevator arrival: the landing-objective pose the room's objects
     /// rebase onto, holding the arrival the descent that follows it frames.
     /// </summary>
-    internal sealed record AtCeresStart(LoadStation Station, CeresElevatorArrivalState Arrival) : RoomEntry
+    internal sealed partial record AtCeresStart(LoadStation Station, CeresElevatorArrivalState Arrival) : RoomEntry
     {
         /// <summary>
         /// This record does not override GunshipScenario, so it stays Ordinary even though a

@@ -1,6 +1,7 @@
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Fx;
 using SuperMetroid.Core.Fx;
+using SuperMetroid.Core.Fx.Artwork;
 
 namespace SuperMetroid.Tests.AssetExtraction;
 
@@ -51,5 +52,22 @@ public class RoomFxArtworkTests
             BackgroundTileWords.ToWords(installed.Resolve(RoomFxType.TourianEntranceStatue).Span));
         // An effect that draws nothing on layer 3 has no page.
         Assert.Throws<InvalidDataException>(() => installed.Resolve(RoomFxType.CeresHaze));
+    }
+
+    [Fact]
+    public void BlendPalettesAreReadBackUnderTheTintsCoreShades()
+    {
+        // The installed document holds one blend per tint Core shades a room with, under that tint's key.
+        RoomEffectTint[] tints =
+        [
+            RoomEffectTint.Lava, RoomEffectTint.LandingSiteRain, RoomEffectTint.IndigoMaridiaWater, RoomEffectTint.WaterAndAcid,
+            RoomEffectTint.Fog, RoomEffectTint.TealMaridiaWater, RoomEffectTint.GreenMaridiaWater, RoomEffectTint.PurpleMaridiaWater,
+        ];
+        var blends = tints.Select((tint, index) => (Key: RoomEffectTintKeys.Installed.Of(tint), Inks: Enumerable.Range(0, 3)
+            .Select(ink => new PaletteRgb5 { Red = index, Green = ink, Blue = 31 - index }).ToArray())).ToDictionary();
+
+        var read = RoomFxPaletteBlendFile.Read(new MemoryStream(RoomFxPaletteBlendFile.Write(new() { Version = 3, Blends = blends })));
+
+        Assert.Equal(blends["landing-site-rain"].Select(ink => ink.ToRgbColor()), read.Inks(RoomEffectTint.LandingSiteRain));
     }
 }

@@ -15,14 +15,14 @@ public static partial class RoomFxPaletteBlendDocumentRules
     {
         get
         {
-            yield return RoomEffectTint.StandardRedBlue;
-            yield return RoomEffectTint.StandardRedGreen;
-            yield return RoomEffectTint.StandardGreen;
-            yield return RoomEffectTint.StandardBlue;
-            yield return RoomEffectTint.ChargeRedBlue;
-            yield return RoomEffectTint.ChargeRedGreen;
-            yield return RoomEffectTint.ChargeGreen;
-            yield return RoomEffectTint.ChargeBlue;
+            yield return RoomEffectTint.Lava;
+            yield return RoomEffectTint.LandingSiteRain;
+            yield return RoomEffectTint.IndigoMaridiaWater;
+            yield return RoomEffectTint.WaterAndAcid;
+            yield return RoomEffectTint.Fog;
+            yield return RoomEffectTint.TealMaridiaWater;
+            yield return RoomEffectTint.GreenMaridiaWater;
+            yield return RoomEffectTint.PurpleMaridiaWater;
         }
     }
 

@@ -2,9 +2,11 @@ using SuperMetroid.AssetExtraction.Areas.Ceres;
 using SuperMetroid.AssetExtraction.Bosses;
 using SuperMetroid.AssetExtraction.Bosses.MotherBrain;
 using SuperMetroid.AssetExtraction.Bosses.MotherBrain.Artwork;
+using SuperMetroid.AssetExtraction.Bosses.Ridley;
 using SuperMetroid.AssetExtraction.Enemies;
 using SuperMetroid.AssetExtraction.Installation;
 using SuperMetroid.AssetExtraction.Video;
+using SuperMetroid.Core.Areas.Ceres;
 using SuperMetroid.Core.Bosses.Draygon;
 
 namespace SuperMetroid.Tests.AssetExtraction;
@@ -61,5 +63,18 @@ public class BossColourExtractionTests
 
         Assert.Equal(ColourWordCodec.FromWord(Colour(3 * 20 + 4)), rainbow.rainbow[3].Body[4]);
         Assert.Equal(ColourWordCodec.FromWord(Colour(3 * 20 + 15 + 1)), rainbow.rainbow[3].Leg(1));
+    }
+
+    [Fact]
+    public void CeresRidleyColoursReadBackWithEachBabyShade()
+    {
+        // The Baby's four shades stand back to back at $A6:E1F1, resting first.
+        var cartridge = new TestCartridge(0x40);
+        cartridge.Words(0xA6, 0xE1F1, [.. Enumerable.Range(0, 4 * 15).Select(Colour)]);
+
+        var ceres = CeresRidleyColorFile.Read(new MemoryStream(CeresRidleyColorExtractor.Extract(cartridge.Bus())));
+
+        Assert.Equal(ColourWordCodec.FromWord(Colour(2)), ceres.ResolveBaby(CeresBabyShade.Resting, 2));
+        Assert.Equal(ColourWordCodec.FromWord(Colour(3 * 15 + 2)), ceres.ResolveBaby(CeresBabyShade.VerticalSquish, 2));
     }
 }

@@ -11,7 +11,6 @@ public enum CeresBabyShade
 	HorizontalSquish,
 	Round,
 	VerticalSquish,
-	RestingSuspended = Resting,
 }
 
 enum CeresBabyPose

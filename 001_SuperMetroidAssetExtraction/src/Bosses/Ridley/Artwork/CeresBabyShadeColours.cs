@@ -19,7 +19,7 @@ internal sealed partial record CeresBabyShadeColours
     /// </summary>
     internal RgbColor[] Of(CeresBabyShade shade) => shade switch
     {
-        CeresBabyShade.RestingSuspended => Resting,
+        CeresBabyShade.Resting => Resting,
         CeresBabyShade.HorizontalSquish => HorizontalSquish,
         CeresBabyShade.Round => Round,
         CeresBabyShade.VerticalSquish => VerticalSquish,

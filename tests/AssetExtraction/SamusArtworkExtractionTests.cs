@@ -1,3 +1,4 @@
+using SuperMetroid.AssetExtraction.CartridgeTables;
 using SuperMetroid.AssetExtraction.Samus;
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Installation;
@@ -81,5 +82,59 @@ public class SamusArtworkExtractionTests
         // No file gives the art origins' address, so the body refuses rather than decode without them.
         var refusal = Assert.Throws<InvalidDataException>(() => SamusBodyArtworkFiles.Extract(cartridge.Bus(), directory));
         Assert.Contains("art origins", refusal.Message);
+    }
+
+    [Fact]
+    public void TrailFramesAreReadFromTheirSparklePrograms()
+    {
+        // The wave sparkle's program starts at $90:B58F; its first frame record's attribute word
+        // names tile $23, and every other record tile 0.
+        var cartridge = new TestCartridge(0x20).Words(0x90, 0xB58F + 2, 0x0023);
+
+        var trails = InstalledProjectileTrails.Load(new MemoryStream(ProjectileTrailExtractor.Extract(cartridge.Bus())));
+
+        Assert.Equal(0x23, trails.Resolve(ProjectileTrailFrame.WaveRing).Character);
+        Assert.Equal(0, trails.Resolve(ProjectileTrailFrame.MissileSmokePuff).Character);
+    }
+
+    [Fact]
+    public void TheOverreadStepWritesItsDocumentOnceListsAndAnimationsAreLaidOut()
+    {
+        // Each projectile list holds one timed record per beat of its segment and then an end
+        // word; each pose record's word at $91:B010 + 2 × number gives its animation's start, one
+        // start per animation.
+        var cartridge = new TestCartridge(0x40);
+        foreach (var (segment, start) in SamusProjectileListEntryDefinitions.Entries)
+        {
+            int beats = SamusProjectileAnimations.Segments.Beats(segment).Count;
+            for (int beat = 0; beat < beats; beat++)
+                cartridge.Words(0x93, start + beat * 8, 1, 0, 0, 0);
+            cartridge.Words(0x93, start + beats * 8, 0x822F);
+        }
+        var starts = new Dictionary<SamusPoseAnimation, ushort>();
+        foreach (var (number, animation) in SamusAnimationProgramLayout.RecordAnimations())
+        {
+            if (!starts.TryGetValue(animation, out ushort start))
+                starts.Add(animation, start = (ushort)(0x8000 + starts.Count * 0x40));
+            cartridge.Words(0x91, 0xB010 + number * 2, start);
+        }
+        string directory = Directory.CreateTempSubdirectory("samus-overreads-").FullName;
+
+        SamusOverreadFiles.Extract(cartridge.Bus(), directory);
+
+        Assert.Equal(SamusAnimationDelayDefinitions.All.Count, starts.Count);
+        Assert.True(File.Exists(Path.Combine(directory, SamusOverreadFormat.FileName)));
+    }
+
+    [Fact]
+    public void DrainedPosesRiseByTheDrainedTableOrPinFromTheirFifthFrame()
+    {
+        var placements = SamusBodyPlacementDecoding.Decode(
+            Enumerable.Repeat(7, 253).ToArray(), new int[16], new int[24], Enumerable.Range(1, 32).ToArray());
+
+        // Standing drained poses read the drained table negated; the crouching (falling) ones keep
+        // their origin until frame 5, then the pinned rise of 3.
+        Assert.Equal(-1, placements[SamusPoseId.DrainedStandingLeftPose].FrameRises![0]);
+        Assert.Equal([7, 7, 7, 7, 7, 3], placements[SamusPoseId.DrainedCrouchingLeftPose].FrameRises![..6]);
     }
 }

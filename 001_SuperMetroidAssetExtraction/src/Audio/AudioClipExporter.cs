@@ -231,8 +231,9 @@ static partial class AudioClipExporter {
             .SelectMany(program => scans[program].Records())
             .Distinct().ToArray();
         var byBank = new Dictionary<AudioBank, InstalledSoundEffectShape?>();
-        foreach (var set in Enum.GetValues<MusicDataSet>()) {
-            var bank = AudioAssetCatalogDefinitions.BankOf(set);
+        // Only the data sets an upload loads have a bank to render under.
+        foreach (var upload in AudioAssetCatalogDefinitions.Music) {
+            var (set, bank) = (upload.DataSet!.Value, upload.AudioSet);
             // Several data sets can share one bank, so each bank is decided once. A null result is
             // cached too, so a bank that yields nothing is never rendered again.
             if (!byBank.TryGetValue(bank, out var shapeUnderBank)) {

@@ -33,4 +33,14 @@ public sealed class AudioClipExportTests : IDisposable
 
         Assert.Empty(shapes.ToArray());
     }
+
+    [Fact]
+    public void OnlyTheClearingPolicyClearsLowHealthModeAndOrdinaryPoliciesLeaveIt()
+    {
+        // Each policy runs from normal and from low-health mode; a mode both runs end in was set.
+        Assert.Equal(LowHealthModeEffect.Clear,
+            AudioClipExporter.Policy(SoundEffectLibrary.Three, 1, "CancelAndClearLowHealthMode").LowHealthMode);
+        Assert.Equal(LowHealthModeEffect.Unchanged,
+            AudioClipExporter.Policy(SoundEffectLibrary.Three, 1, "OneVoiceLowPriority").LowHealthMode);
+    }
 }

@@ -5,6 +5,7 @@ using SuperMetroid.AssetExtraction.Installation;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Samus.Artwork;
+using SuperMetroid.Core.Samus.Drawing;
 using SuperMetroid.Core.Samus.Poses;
 using SuperMetroid.Core.Samus.Projectiles;
 using SuperMetroid.Core.Spatial;
@@ -137,4 +138,8 @@ public class SamusArtworkExtractionTests
         Assert.Equal(-1, placements[SamusPoseId.DrainedStandingLeftPose].FrameRises![0]);
         Assert.Equal([7, 7, 7, 7, 7, 3], placements[SamusPoseId.DrainedCrouchingLeftPose].FrameRises![..6]);
     }
+
+    [Fact]
+    public void AnArmCannonDrawModeOtherThanZeroOrTwoIsDrawnInFrontOfSamus() =>
+        Assert.Equal(SamusArmCannonDrawOrder.AfterBody, SamusArmCannonDrawOrderCodec.FromDrawingMode(0x01));
 }

@@ -1,3 +1,4 @@
+using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Bosses.Kraid;
 using SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Bosses.Phantoon;
@@ -77,5 +78,14 @@ public class BossRulesTests
         Assert.Equal(RotationAngle.FromSteps(56), lower);
         Assert.Equal(RotationAngle.FromSteps(64), upper);
         Assert.Equal(MotherBrainNeckMovement.BobDown, upperMovement);
+    }
+
+    [Fact]
+    public void MotherBrainWithNoBabyToAttackAimsNoOnionRingsAtIt()
+    {
+        // The late fight throws on AimOnionRingsAtBabyMetroid when no baby is there.
+        var beats = MotherBrainAnimations.HeadSegments.Beats(MotherBrainHeadSegment.AttackingBabyMetroidNotThere);
+        Assert.DoesNotContain(beats, beat => beat is AnimationBeat<EnemyFrameId, MotherBrainHeadCue>.Event
+            { Raised: MotherBrainHeadCue.Signal { Kind: MotherBrainHeadCueKind.AimOnionRingsAtBabyMetroid } });
     }
 }

@@ -2,7 +2,7 @@ namespace SuperMetroid.Core.Audio;
 
 /// <summary>
 /// What a sound effect does to its library's low-health mode: leaves it, clears it, or enters it.
-/// The later names are the clip exporter's, by the mode before and after the sound.
+/// The later names are the clip exporter's, by the modes its two runs, from normal and from low health, end in.
 /// </summary>
 public enum LowHealthModeEffect
 {
@@ -10,7 +10,7 @@ public enum LowHealthModeEffect
     Clear,
     Enter,
 
-    Ignore = Unchanged,
-    Set = Enter,
+    Ignore = Clear,
+    Set = Unchanged,
     Force = Enter,
 }

@@ -407,7 +407,7 @@ public enum MotherBrainHeadSegment
     Laser,
     ChargingRainbowBeam,
     ChargingRainbowBeamLoop,
-    AttackingBabyMetroidNotThere = AttackingBabyMetroid,
+    AttackingBabyMetroidNotThere = AttackingSamusFourOnionRingsPhase3,
 }
 
 /// <summary>

@@ -14,7 +14,7 @@ public enum SamusArmCannonDrawOrder
     // The names the extraction reads the cartridge's draw flags by.
     BeforeSamus = BeforeBody,
     AfterSamus = AfterBody,
-    InFrontOfSamus = Hidden,
+    InFrontOfSamus = AfterBody,
 }
 
 /// <summary>

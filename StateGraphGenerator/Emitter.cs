@@ -507,7 +507,8 @@ internal sealed class Emitter
                     valueType = property.Type;
                 }
 
-                if (valueType == null || valueType.IsRefLikeType || valueType.TypeKind == TypeKind.Pointer || valueType.TypeKind == TypeKind.FunctionPointer)
+                if (valueType == null || valueType.IsRefLikeType || valueType.TypeKind == TypeKind.Pointer || valueType.TypeKind == TypeKind.FunctionPointer
+                    || IsCache(member))
                 {
                     continue;
                 }
@@ -519,6 +520,76 @@ internal sealed class Emitter
             List<string> files = type.DeclaringSyntaxReferences.Select(r => r.SyntaxTree.FilePath).Distinct().ToList();
             fields.AddRange(found.OrderBy(f => f.order).ThenBy(f => Math.Max(0, files.IndexOf(f.file))).ThenBy(f => f.position).Select(f => f.value));
         }
+
+        /// <summary>
+        /// A field set only through a getter's ??=, or a property whose getter only ??= its field, is
+        /// a cache built again on first use, not state: the written-out LoadingGameSequence leaves
+        /// its step tables out so.
+        /// </summary>
+        private bool IsCache(ISymbol member)
+        {
+            SyntaxNode? declared = member.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax();
+            if (member is IPropertySymbol)
+            {
+                if (declared is not PropertyDeclarationSyntax { Initializer: null, AccessorList: { } accessors })
+                {
+                    return false;
+                }
+
+                List<SyntaxNode> uses = accessors.DescendantNodes().Where(n => n.IsKind(SyntaxKind.FieldExpression)).ToList();
+                return uses.Count > 0 && uses.All(u => u.Parent is AssignmentExpressionSyntax a && a.IsKind(SyntaxKind.CoalesceAssignmentExpression) && a.Left == u && IsGetterValue(a));
+            }
+
+            if (member is not IFieldSymbol field || declared is not VariableDeclaratorSyntax { Initializer: null })
+            {
+                return false;
+            }
+
+            bool coalesced = false;
+            foreach (SyntaxReference reference in type.DeclaringSyntaxReferences)
+            {
+                SemanticModel? model = null;
+                foreach (IdentifierNameSyntax identifier in reference.GetSyntax().DescendantNodes().OfType<IdentifierNameSyntax>())
+                {
+                    if (identifier.Identifier.ValueText != field.Name)
+                    {
+                        continue;
+                    }
+
+                    model ??= emitter.compilation.GetSemanticModel(reference.SyntaxTree);
+                    if (!SymbolEqualityComparer.Default.Equals(model.GetSymbolInfo(identifier).Symbol, field))
+                    {
+                        continue;
+                    }
+
+                    SyntaxNode use = identifier.Parent is MemberAccessExpressionSyntax { Expression: ThisExpressionSyntax } access && access.Name == identifier ? access : identifier;
+                    if (use.Parent is AssignmentExpressionSyntax assignment && assignment.Left == use)
+                    {
+                        if (!assignment.IsKind(SyntaxKind.CoalesceAssignmentExpression) || !IsGetterValue(assignment))
+                        {
+                            return false;
+                        }
+
+                        coalesced = true;
+                    }
+                    else if (use.Parent is PrefixUnaryExpressionSyntax or PostfixUnaryExpressionSyntax or RefExpressionSyntax
+                             || use.Parent is ArgumentSyntax { RefKindKeyword.RawKind: not 0 })
+                    {
+                        return false;
+                    }
+                }
+            }
+
+            return coalesced;
+        }
+
+        /// <summary>The value a getter hands back, built on its first read: get => x ??= ..., or return x ??= ....</summary>
+        private static bool IsGetterValue(AssignmentExpressionSyntax assignment) => assignment.Parent switch
+        {
+            ArrowExpressionClauseSyntax { Parent: PropertyDeclarationSyntax or AccessorDeclarationSyntax { RawKind: (int)SyntaxKind.GetAccessorDeclaration } } => true,
+            ReturnStatementSyntax { Parent: BlockSyntax { Parent: AccessorDeclarationSyntax { RawKind: (int)SyntaxKind.GetAccessorDeclaration } } } => true,
+            _ => false,
+        };
 
         /// <summary>
         /// Where the own-field writer is written out, the restore reads what it writes: the fields
@@ -698,6 +769,13 @@ internal sealed class Emitter
         private List<Value> ConstructorArguments()
         {
             List<IMethodSymbol> declared = type.InstanceConstructors.Where(c => !c.IsImplicitlyDeclared && !IsRestoring(c)).ToList();
+            // of several, the one the others hand on to through this(...), as NinjaSpacePirateEntity's spawn path does
+            if (declared.Count > 1)
+            {
+                declared = declared.Where(c => c.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax() is not ConstructorDeclarationSyntax { Initializer: { } initializer }
+                    || !initializer.ThisOrBaseKeyword.IsKind(SyntaxKind.ThisKeyword)).ToList();
+            }
+
             List<Value> found = new();
             if (declared.Count != 1 || declared[0].Parameters.Length == 0)
             {
@@ -812,7 +890,76 @@ internal sealed class Emitter
                 }
             }
 
-            return HandedOn(parameter) ?? Captured(parameter) ?? "default(" + Ref(parameter.Type) + ")";
+            return HandedOn(parameter) ?? Captured(parameter) ?? Rebuilt(parameter) ?? "default(" + Ref(parameter.Type) + ")";
+        }
+
+        /// <summary>
+        /// An argument the primary constructor only reads to set the type's own fields, each of them
+        /// written and restored after it, is written again from those fields, new D { M = this.f },
+        /// its other required members left empty: the restore hands it to the constructor and then
+        /// sets the fields it worked out, as MotherBrainFakeDeathDependencies numbers its members
+        /// for the save-state graph.
+        /// </summary>
+        private string? Rebuilt(IParameterSymbol parameter)
+        {
+            if (type.TypeKind != TypeKind.Class || parameter.Type is not INamedTypeSymbol { TypeKind: TypeKind.Class } argument
+                || !argument.InstanceConstructors.Any(c => c.Parameters.Length == 0 && emitter.compilation.IsSymbolAccessibleWithin(c, type))
+                || parameter.ContainingSymbol.DeclaringSyntaxReferences.FirstOrDefault()?.GetSyntax() is not TypeDeclarationSyntax declaration)
+            {
+                return null;
+            }
+
+            SemanticModel model = emitter.compilation.GetSemanticModel(declaration.SyntaxTree);
+            Dictionary<string, string> set = new(StringComparer.Ordinal);
+            foreach (IdentifierNameSyntax identifier in declaration.DescendantNodes().OfType<IdentifierNameSyntax>())
+            {
+                if (identifier.Identifier.ValueText != parameter.Name || !SymbolEqualityComparer.Default.Equals(model.GetSymbolInfo(identifier).Symbol, parameter))
+                {
+                    continue;
+                }
+
+                EqualsValueClauseSyntax? clause = identifier.Ancestors().OfType<EqualsValueClauseSyntax>().FirstOrDefault();
+                ISymbol? member = clause?.Parent switch
+                {
+                    VariableDeclaratorSyntax v => model.GetDeclaredSymbol(v),
+                    PropertyDeclarationSyntax p => model.GetDeclaredSymbol(p),
+                    _ => null,
+                };
+                if (member == null || !fields.Any(f => f.Name == member.Name))
+                {
+                    return null;
+                }
+
+                // field = argument.M, or = Ensure.NotNull(argument, ...).M
+                ExpressionSyntax read = identifier.Parent is ArgumentSyntax { Parent.Parent: InvocationExpressionSyntax check } && check.ArgumentList.Arguments[0].Expression == identifier ? check : identifier;
+                ITypeSymbol? memberType = (member as IFieldSymbol)?.Type ?? (member as IPropertySymbol)?.Type;
+                if (read.Parent is MemberAccessExpressionSyntax access && access.Expression == read && access == clause!.Value
+                    && argument.GetMembers(access.Name.Identifier.ValueText).FirstOrDefault() is IPropertySymbol source
+                    && SymbolEqualityComparer.Default.Equals(source.Type, memberType))
+                {
+                    set[source.Name] = "this." + Escape(member.Name);
+                }
+            }
+
+            List<string> members = new();
+            foreach (IPropertySymbol property in argument.GetMembers().OfType<IPropertySymbol>())
+            {
+                if (property.IsStatic || property.IsIndexer || property.SetMethod == null || !emitter.compilation.IsSymbolAccessibleWithin(property.SetMethod, type))
+                {
+                    continue;
+                }
+
+                if (set.TryGetValue(property.Name, out string? value))
+                {
+                    members.Add(Escape(property.Name) + " = " + value);
+                }
+                else if (property.IsRequired)
+                {
+                    members.Add(Escape(property.Name) + " = default");
+                }
+            }
+
+            return set.Count == 0 ? null : "new " + Ref(argument) + " { " + string.Join(", ", members) + " }";
         }
 
         /// <summary>

@@ -1,9 +1,16 @@
+using System.Collections.Immutable;
+using System.Runtime.CompilerServices;
 using SuperMetroid.Core;
+using SuperMetroid.Core.Areas.Ceres;
+using SuperMetroid.Core.Bosses.Phantoon;
 using SuperMetroid.Core.Bosses.Botwoon;
 using SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Dragon;
 using SuperMetroid.Core.Enemies.Projectiles;
+using SuperMetroid.Core.Enemies.SpacePirates;
+using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Frontend;
 using SuperMetroid.Core.Fx;
 using SuperMetroid.Core.Gameplay;
@@ -168,4 +175,55 @@ public sealed class StateGraphGeneratorTests
         Assert.Equal(["#", "(state)", "(randomStep)", "(step)", "(name)", "#"], written.Select(w => w.Field));
         Assert.Equal((phase.State, phase.RandomStep, phase.Name), (restored.State, restored.RandomStep, restored.Name));
     }
+
+    [Fact]
+    public void ATableAGetterBuildsOnFirstUseIsLeftOut()
+    {
+        RecordingRegistry registry = new();
+        PhantoonTimerSchedule.__StateRegister(registry);
+        PhantoonTimerSchedule schedule = new(new PhantoonTimerDurations(1, 2, 3), [.. Enumerable.Repeat(PhantoonTimerLength.Medium, PhantoonTimerSchedule.PickCount)]);
+
+        (List<(string Field, object? Value)> written, PhantoonTimerSchedule restored) = registry.RoundTrip(schedule);
+
+        Assert.Equal(["#", "Durations", "Picks"], written.Select(w => w.Field));
+        Assert.Equal((schedule.Durations, schedule.Picks), (restored.Durations, restored.Picks));
+    }
+
+    [Fact]
+    public void AnArgumentUsedOnlyToSetFieldsIsWrittenAgainFromThemAndTheFieldsComeBack()
+    {
+        RecordingRegistry registry = new();
+        CeresDoorBehavior.__StateRegister(registry);
+        CeresDoorBehavior doors = new(new CeresDoorBehaviorDependencies
+        {
+            Room = Uninitialised<EnemyRoomBinding>(), Earthquake = Uninitialised<RoomEarthquake>(), Audio = Uninitialised<EnemyAudioQueue>(),
+            Presentation = Uninitialised<EnemyPresentation>(), Projectiles = Uninitialised<EnemyProjectileEngine>(), CeresEscape = null!,
+        }) { ElevatorRoomGlowStep = 3 };
+
+        (List<(string Field, object? Value)> written, CeresDoorBehavior restored) = registry.RoundTrip(doors);
+
+        var dependencies = Assert.IsType<CeresDoorBehaviorDependencies>(written.Single(w => w.Field == "(dependencies)").Value);
+        Assert.Same(doors.Room, dependencies.Room);
+        Assert.Same(doors.EscapeQuake, restored.EscapeQuake);
+        Assert.Equal((doors.Room, doors.Presentation, 3), (restored.Room, restored.Presentation, restored.ElevatorRoomGlowStep));
+    }
+
+    [Fact]
+    public void ArgumentsHandedToABaseOfSeveralConstructorsAreReadFromTheOneTheOthersHandOnTo()
+    {
+        RecordingRegistry registry = new();
+        GoldNinjaSpacePirateEntity.__StateRegister(registry);
+        var common = Uninitialised<EnemyCommonParticipation>();
+        var state = Uninitialised<NinjaSpacePirateEnemyState>();
+        GoldNinjaSpacePirateEntity ninja = new(Uninitialised<NinjaSpacePirateBehavior>(), Uninitialised<RoomEnemyOccupant>(), Uninitialised<RoomEnemyPlace>(),
+            common, Uninitialised<NinjaSpacePirateSpawnSettings>(), state);
+
+        (List<(string Field, object? Value)> written, GoldNinjaSpacePirateEntity restored) = registry.RoundTrip(ninja);
+
+        Assert.Same(common, written.Single(w => w.Field == "(common)").Value);
+        Assert.Same(state, written.Single(w => w.Field == "(state)").Value);
+        Assert.Same(ninja.Place, restored.Place);
+    }
+
+    private static T Uninitialised<T>() => (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
 }

@@ -540,7 +540,7 @@ internal sealed class Emitter
                 return uses.Count > 0 && uses.All(u => u.Parent is AssignmentExpressionSyntax a && a.IsKind(SyntaxKind.CoalesceAssignmentExpression) && a.Left == u && IsGetterValue(a));
             }
 
-            if (member is not IFieldSymbol field || declared is not VariableDeclaratorSyntax { Initializer: null })
+            if (member is not IFieldSymbol { DeclaredAccessibility: Accessibility.Private } field || declared is not VariableDeclaratorSyntax { Initializer: null })
             {
                 return false;
             }

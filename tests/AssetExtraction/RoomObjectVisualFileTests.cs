@@ -83,4 +83,36 @@ public class RoomObjectVisualFileTests
             Directory.Delete(directory, recursive: true);
         }
     }
+
+    [Fact]
+    public void PhantoonDoorFramesAreReadFromTheListsOfTheirSizeBeforeTheSporeSpawnCeilings()
+    {
+        // The fight door's two columns fill the 24 bytes from $84:93EF and the restored door's one column
+        // the 12 from $84:9407, up to the Spore Spawn ceiling's first list at $84:9413.
+        var cartridge = new TestCartridge(0x08);
+        foreach (RoomObjectFrameLayout layout in RoomObjectSporeSpawnCeilingVisualFiles.Family.Frames.Select(frame => frame.Layout)
+            .Concat(RoomObjectPhantoonDoorVisualFiles.Family.Frames.Select(frame => frame.Layout)))
+        {
+            int at = RoomObjectDrawAddressCodec.Of(layout.Draw);
+            for (int run = 0; run < layout.Runs.Length; run++, at += 2)
+            {
+                RoomObjectDrawLists.Run shape = layout.Runs.Span[run];
+                cartridge.Words(0x84, at, RoomObjectRunHeaderCodec.Encode(shape.Direction, shape.Count));
+                at += 2 + shape.Count * 2;
+                cartridge.Words(0x84, at, RoomObjectRunContinuationCodec.Encode(layout, run));
+            }
+        }
+
+        string directory = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            RoomObjectSporeSpawnCeilingVisualFiles.Extract(cartridge.Bus(), directory);
+            RoomObjectPhantoonDoorVisualFiles.Extract(cartridge.Bus(), directory);
+            Assert.Equal(2, RoomObjectPhantoonDoorVisualFiles.Load(directory).Images.All.Count);
+        }
+        finally
+        {
+            Directory.Delete(directory, recursive: true);
+        }
+    }
 }

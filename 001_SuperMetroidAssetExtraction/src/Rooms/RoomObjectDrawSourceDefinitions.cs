@@ -207,8 +207,8 @@ internal static partial class RoomObjectDrawSourceDefinitions
     internal static IReadOnlyDictionary<PhantoonDoorDraw, SnesAddress> PhantoonDoor { get; } =
         new Dictionary<PhantoonDoorDraw, SnesAddress>
         {
-            [PhantoonDoorDraw.EyesOpen] = new SnesAddress(Bank, 37871),
-            [PhantoonDoorDraw.FightReveal] = new SnesAddress(Bank, 37895),
+            [PhantoonDoorDraw.FightDoor] = new SnesAddress(Bank, 37871),
+            [PhantoonDoorDraw.RestoredDoor] = new SnesAddress(Bank, 37895),
         };
 
     /// <summary>

@@ -45,15 +45,12 @@ public enum PhantoonDoorChange
 }
 
 /// <summary>
-/// Has the same members in the same order as the public PhantoonDoorChange. FightReveal and
-/// EyesOpen are the two doors under the names the asset extraction reads them by.
+/// Has the same members in the same order as the public PhantoonDoorChange.
 /// </summary>
 internal enum PhantoonDoorDraw
 {
     FightDoor,
     RestoredDoor,
-    FightReveal = FightDoor,
-    EyesOpen = RestoredDoor,
 }
 
 public enum PhantoonFigureEightStage

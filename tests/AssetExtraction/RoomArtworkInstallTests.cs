@@ -118,23 +118,6 @@ public class RoomArtworkInstallTests
         Assert.Contains(background.Block, state.Placed);
     }
 
-    /// <summary>Every frame's draw list at its bank $84 address: header, blocks, continuation.</summary>
-    private static TestCartridge Laid(RoomObjectFrameFamily<RoomObjectDraw> family)
-    {
-        var cartridge = new TestCartridge(0x08);
-        foreach (RoomObjectFamilyFrame<RoomObjectDraw> frame in family.Frames)
-        {
-            int at = RoomObjectDrawAddressCodec.Of(frame.Frame);
-            for (int run = 0; run < frame.Layout.Runs.Length; run++)
-            {
-                RoomObjectDrawLists.Run shape = frame.Layout.Runs.Span[run];
-                cartridge.Words(0x84, at, RoomObjectRunHeaderCodec.Encode(shape.Direction, shape.Count));
-                at += 2 + shape.Count * 2;
-                cartridge.Words(0x84, at, RoomObjectRunContinuationCodec.Encode(frame.Layout, run));
-                at += 2;
-            }
-        }
-
-        return cartridge;
-    }
+    private static TestCartridge Laid(RoomObjectFrameFamily<RoomObjectDraw> family) =>
+        RoomObjectVisualFileTests.Laid(family.Frames.Select(frame => frame.Layout));
 }

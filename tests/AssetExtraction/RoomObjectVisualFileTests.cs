@@ -50,24 +50,12 @@ public class RoomObjectVisualFileTests
     {
         // Every frame's draw list is laid at its listed bank $84 address, run after run (header, zero
         // blocks, continuation), so a frame without an address, or one whose list overlaps the next, fails.
-        var cartridge = new TestCartridge(0x08);
         RoomObjectFrameFamily<RoomObjectDraw>[] families =
         [
             RoomObjectNoobTubeVisualFiles.Family, RoomObjectTourianAccessVisualFiles.Family,
             RoomObjectSporeSpawnCeilingVisualFiles.Family, RoomObjectBotwoonWallVisualFiles.Family,
         ];
-        foreach (RoomObjectFamilyFrame<RoomObjectDraw> frame in families.SelectMany(family => family.Frames))
-        {
-            int at = RoomObjectDrawAddressCodec.Of(frame.Frame);
-            for (int run = 0; run < frame.Layout.Runs.Length; run++)
-            {
-                RoomObjectDrawLists.Run shape = frame.Layout.Runs.Span[run];
-                cartridge.Words(0x84, at, RoomObjectRunHeaderCodec.Encode(shape.Direction, shape.Count));
-                at += 2 + shape.Count * 2;
-                cartridge.Words(0x84, at, RoomObjectRunContinuationCodec.Encode(frame.Layout, run));
-                at += 2;
-            }
-        }
+        TestCartridge cartridge = Laid(families.SelectMany(family => family.Frames).Select(frame => frame.Layout));
 
         string directory = Directory.CreateTempSubdirectory().FullName;
         try
@@ -89,19 +77,8 @@ public class RoomObjectVisualFileTests
     {
         // The fight door's two columns fill the 24 bytes from $84:93EF and the restored door's one column
         // the 12 from $84:9407, up to the Spore Spawn ceiling's first list at $84:9413.
-        var cartridge = new TestCartridge(0x08);
-        foreach (RoomObjectFrameLayout layout in RoomObjectSporeSpawnCeilingVisualFiles.Family.Frames.Select(frame => frame.Layout)
-            .Concat(RoomObjectPhantoonDoorVisualFiles.Family.Frames.Select(frame => frame.Layout)))
-        {
-            int at = RoomObjectDrawAddressCodec.Of(layout.Draw);
-            for (int run = 0; run < layout.Runs.Length; run++, at += 2)
-            {
-                RoomObjectDrawLists.Run shape = layout.Runs.Span[run];
-                cartridge.Words(0x84, at, RoomObjectRunHeaderCodec.Encode(shape.Direction, shape.Count));
-                at += 2 + shape.Count * 2;
-                cartridge.Words(0x84, at, RoomObjectRunContinuationCodec.Encode(layout, run));
-            }
-        }
+        TestCartridge cartridge = Laid(RoomObjectSporeSpawnCeilingVisualFiles.Family.Frames.Select(frame => frame.Layout)
+            .Concat(RoomObjectPhantoonDoorVisualFiles.Family.Frames.Select(frame => frame.Layout)));
 
         string directory = Directory.CreateTempSubdirectory().FullName;
         try
@@ -114,5 +91,25 @@ public class RoomObjectVisualFileTests
         {
             Directory.Delete(directory, recursive: true);
         }
+    }
+
+    /// <summary>Each layout's draw list at its listed bank $84 address, run after run: header, blocks,
+    /// continuation.</summary>
+    internal static TestCartridge Laid(IEnumerable<RoomObjectFrameLayout> layouts)
+    {
+        var cartridge = new TestCartridge(0x08);
+        foreach (RoomObjectFrameLayout layout in layouts)
+        {
+            int at = RoomObjectDrawAddressCodec.Of(layout.Draw);
+            for (int run = 0; run < layout.Runs.Length; run++, at += 2)
+            {
+                RoomObjectDrawLists.Run shape = layout.Runs.Span[run];
+                cartridge.Words(0x84, at, RoomObjectRunHeaderCodec.Encode(shape.Direction, shape.Count));
+                at += 2 + shape.Count * 2;
+                cartridge.Words(0x84, at, RoomObjectRunContinuationCodec.Encode(layout, run));
+            }
+        }
+
+        return cartridge;
     }
 }

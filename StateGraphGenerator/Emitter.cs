@@ -1120,7 +1120,9 @@ internal sealed class Emitter
                     for (int i = 0; i < fields.Count; i++)
                     {
                         text.Append("        __reader.Field(").Append(Field(i)).Append(");\n");
-                        text.Append("        ").Append(Settable(fields[i]) ? fields[i].Access + " = " + ReadCall(fields[i].Type) : "__reader.Fixed(" + fields[i].Access + ")").Append(";\n");
+                        text.Append("        ").Append(Settable(fields[i]) ? fields[i].Access + " = " + ReadCall(fields[i].Type)
+                            : ReadOnlyField(fields[i]) ? "global::System.Runtime.CompilerServices.Unsafe.AsRef(in " + fields[i].Access + ") = " + ReadCall(fields[i].Type)
+                            : "__reader.Fixed(" + fields[i].Access + ")").Append(";\n");
                     }
 
                     text.Append("    }\n");
@@ -1196,13 +1198,16 @@ internal sealed class Emitter
             return text.ToString();
         }
 
-        /// <summary>Whether a field can be set again after construction; else its value is only checked.</summary>
+        /// <summary>Whether a field can be set again after construction; else, unless a readonly field, its value is only checked.</summary>
         private bool Settable(Value value) => type.GetMembers(value.Name).FirstOrDefault() switch
         {
             IFieldSymbol f => !f.IsReadOnly,
             IPropertySymbol p => p.SetMethod is { IsInitOnly: false },
             _ => false,
         };
+
+        /// <summary>A readonly field, which restore sets again through Unsafe.AsRef as the hand-written restores do.</summary>
+        private bool ReadOnlyField(Value value) => type.GetMembers(value.Name).FirstOrDefault() is IFieldSymbol { IsReadOnly: true, RefKind: RefKind.None, Type.IsRefLikeType: false };
 
         private bool Describes() => type.Interfaces.Any(i => SymbolEqualityComparer.Default.Equals(i, emitter.node)) || emitter.DescribesItsClosedForm(type);
 

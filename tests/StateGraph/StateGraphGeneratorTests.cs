@@ -8,6 +8,7 @@ using SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Dragon;
+using SuperMetroid.Core.Enemies.FallingSparks;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Enemies.SpacePirates;
 using SuperMetroid.Core.Fx;
@@ -223,6 +224,26 @@ public sealed class StateGraphGeneratorTests
         Assert.Same(common, written.Single(w => w.Field == "(common)").Value);
         Assert.Same(state, written.Single(w => w.Field == "(state)").Value);
         Assert.Same(ninja.Place, restored.Place);
+    }
+
+    [Fact]
+    public void AReadonlyFieldOfABaseIsSetAgainFromTheSavedValue()
+    {
+        RecordingRegistry registry = new();
+        FallingSparkAnimation.__StateRegister(registry);
+        FallingSparkAnimation spark = new(FallingSparkSegment.HitFloor);
+        RecordingWriter writer = new();
+        ((Action<IStateGraphWriter, FallingSparkAnimation>)registry.Nodes[typeof(FallingSparkAnimation)][0])(writer, spark);
+        // a reader rebuilds the saved cue runner as an object of its own, not the shared one
+        int cues = writer.Written.FindIndex(w => w.Field == "_cues");
+        object saved = RuntimeHelpers.GetUninitializedObject(writer.Written[cues].Value!.GetType());
+        writer.Written[cues] = ("_cues", saved);
+
+        FallingSparkAnimation restored = ((Func<IStateGraphReader, FallingSparkAnimation>)registry.Nodes[typeof(FallingSparkAnimation)][1])(new ReplayReader(writer.Written));
+
+        Assert.Same(saved, typeof(EnemyProjectileTypedAnimation<FallingSparkSegment, EnemyProjectileFrameId, EnemyProjectileCommonCue>)
+            .GetField("_cues", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(restored));
+        Assert.Equal(FallingSparkSegment.HitFloor, restored.PlayingSegment);
     }
 
     private static T Uninitialised<T>() => (T)RuntimeHelpers.GetUninitializedObject(typeof(T));

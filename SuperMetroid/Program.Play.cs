@@ -37,8 +37,7 @@ public static partial class Program
         {
             Run(installation, settings, line);
         }
-        catch (Exception error) when (settings.ReportErrorsToGitHub
-            && error is not (FileNotFoundException or DirectoryNotFoundException or InvalidDataException or SaveLoadException))
+        catch (Exception error) when (settings.ReportErrorsToGitHub && !IsRefusal(error))
         {
             StandInErrorReporter.Report(settings.GitHubErrorRepository, error, Path.Combine(installation.Root, "error-reports"));
             throw;

@@ -29,9 +29,7 @@ public static partial class Program
                     break;
             }
         }
-        // The refusals the parts state: a missing cartridge image, content that is missing or
-        // incomplete, a file of the wrong form (a save file among them).
-        catch (Exception error) when (error is FileNotFoundException or DirectoryNotFoundException or InvalidDataException or SaveLoadException)
+        catch (Exception error) when (IsRefusal(error))
         {
             Console.Error.WriteLine(error.Message);
             return Refused;
@@ -47,6 +45,11 @@ public static partial class Program
         }
         return exit;
     }
+
+    /// <summary>The refusals the parts state: a missing cartridge image, content that is missing or
+    /// incomplete, a file of the wrong form (a save file among them).</summary>
+    private static bool IsRefusal(Exception error) =>
+        error is FileNotFoundException or DirectoryNotFoundException or InvalidDataException or SaveLoadException;
 
     static partial void Install(string root, ref int exit);
 

@@ -250,10 +250,13 @@ internal sealed partial class SpcSoundLibraries
         _voices.keyOff = _voices.keyOff | soundChannel.VoiceBitset;
         // This hands the voice back to music. Its instrument is restored, and FinalVolume and
         // PanFlags are taken from the sound channel's saved Volume and PhaseInvert.
-        ManagedSpcMusicChannel channel = channels[soundChannel.VoiceIndex >> 1];
-        _voices.SetInstrumentWithoutSavingId(channel, channel.InstrumentId);
-        channel.FinalVolume = soundChannel.Volume;
-        channel.PanFlags = soundChannel.PhaseInvert;
+        if (soundChannel.VoiceBitset != 0)
+        {
+            ManagedSpcMusicChannel channel = channels[soundChannel.VoiceIndex >> 1];
+            _voices.SetInstrumentWithoutSavingId(channel, channel.InstrumentId);
+            channel.FinalVolume = soundChannel.Volume;
+            channel.PanFlags = soundChannel.PhaseInvert;
+        }
         if (library.EnabledVoices == 0)
         {
             library.CurrentSound = 0;

@@ -81,11 +81,11 @@ internal static partial class MapCellCharacterDefinitions
         new MapCellCharacter(new MapCellSource(40, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.Rising)),
         new MapCellCharacter(new MapCellSource(40, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.FallingMirrored)),
         new MapCellCharacter(new MapCellSource(41, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.Falling)),
-        new MapCellCharacter(new MapCellSource(41, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RisingShallowMirrored)),
+        new MapCellCharacter(new MapCellSource(41, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RisingMirrored)),
         new MapCellCharacter(new MapCellSource(42, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RisingShallow)),
         new MapCellCharacter(new MapCellSource(42, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.FallingShallowMirrored)),
         new MapCellCharacter(new MapCellSource(43, AsDrawn), new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.FallingShallow)),
-        new MapCellCharacter(new MapCellSource(43, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RisingMirrored)),
+        new MapCellCharacter(new MapCellSource(43, H),       new MapCell(MapCellKind.Passage, new MapCellEdges(O, O, O, O), MapCellSlope.RisingShallowMirrored)),
 
         new MapCellCharacter(new MapCellSource(77, AsDrawn), new MapCell(MapCellKind.SaveStation, new MapCellEdges(W, W, W, W), MapCellSlope.None)),
         new MapCellCharacter(new MapCellSource(94, AsDrawn), new MapCell(MapCellKind.Refill, new MapCellEdges(W, W, O, O), MapCellSlope.None)),

@@ -145,7 +145,7 @@ internal static partial class SamusOverreadDecoding
         // The clamp lets a partial copy yield a shorter slice or an empty one. For example, with
         // 100 bytes copied, Leading(80, 144) gives 20 bytes and Leading(144, 208) gives none.
         byte[] Leading(int start, int end) =>
-            prefix[start..Math.Clamp(copied, start, end)];
+            prefix[Math.Min(start, copied)..Math.Min(copied, end)];
         // Null means this shot and slot never reach progression.
         if (copied == 0)
             return null;

@@ -80,14 +80,13 @@ internal static partial class EnemyExtendedFrameDefinitions
     /// <summary>Gets every frame of <paramref name="family"/>, named; else <see cref="ArgumentOutOfRangeException"/>.</summary>
     internal static IEnumerable<EnemyFrameName> FramesOf(EnemyExtendedFrameFamily family)
     {
-        // Returns the first matching run only. GoldenTorizo has five runs, and TorizoJumpBack and
-        // Draygon have two each, so later runs of those families are left out here; Frames holds
-        // them all.
+        // Returns the frames of every matching run, in document order. GoldenTorizo has five runs,
+        // and TorizoJumpBack and Draygon have two each.
         foreach (var run in FamilyRuns)
         {
             // Naming is deferred: Named runs each time the result is enumerated, not when FramesOf
             // returns.
-            if (run.Family == family) return run.Frames.Select(Named);
+            if (run.Family == family) return FamilyRuns.Where(match => match.Family == family).SelectMany(match => match.Frames).Select(Named);
         }
 
         // Reached only when no run in FamilyRuns carries the family.

@@ -800,13 +800,10 @@ internal sealed partial class StateGraphTypes : IStateGraphRegistry, IStateGraph
             return;
         }
 
-        if (!runtime.IsGenericType)
-        {
-            return;
-        }
-
-        Type[] arguments = runtime.GetGenericArguments();
-        Type definition = runtime.GetGenericTypeDefinition();
+        // A non-generic runtime type has no arguments of its own, but it may still derive from a
+        // frozen base, which the walk below finds.
+        Type[] arguments = runtime.IsGenericType ? runtime.GetGenericArguments() : Type.EmptyTypes;
+        Type definition = runtime.IsGenericType ? runtime.GetGenericTypeDefinition() : runtime;
         // a frozen collection's runtime type derives from its frozen base, which
         // decides the case it registers under
         for (Type? @base = runtime.BaseType; @base is not null; @base = @base.BaseType)

@@ -167,9 +167,12 @@ internal abstract partial class AnimationSegmentPlay<TSegment, TFrame, TEvent, T
     {
         Ensure.NotNull(animation, nameof(animation));
         Ensure.NotNull(react, nameof(react));
-        // Bounds the pass at one step per beat plus one per segment end. Two segments of 3 and 4
-        // beats give 9, so up to 10 steps run before the pass gives up with an exception.
-        int duration = beats.Values.Sum(segment => segment.Length + 1);
+        // Bounds the pass at one step per beat plus one per segment end, and, for the animation's
+        // phases, one step per beat and phase end for each play, counted twice so that a pass
+        // may run on to the end and through a loop again. The pass gives up with an exception
+        // after one step more than this.
+        int duration = beats.Values.Sum(segment => segment.Length + 1)
+            + 2 * animation.Phases.Sum(phase => (phase.BeatCount + 1) * Math.Max(phase.Plays, 1));
         for (int passed = 0; passed < duration + 1; passed++)
         {
             // An animation with no phases shows Held if it ends in a hold, and Ended otherwise.

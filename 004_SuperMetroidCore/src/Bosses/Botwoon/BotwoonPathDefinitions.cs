@@ -34,7 +34,7 @@ internal static partial class BotwoonPathDefinitions
     private static readonly BotwoonPathStep[] OpenBottomToTop = [BotwoonPathStep.Down, BotwoonPathStep.ComboR, BotwoonPathStep.InD, BotwoonPathStep.Right, BotwoonPathStep.SpeedR, BotwoonPathStep.InU];
     private static readonly BotwoonPathStep[] OpenBottomToRight = [BotwoonPathStep.Down, BotwoonPathStep.ComboR];
     private static readonly BotwoonPathStep[] OpenBottomBackIntoItself = [BotwoonPathStep.Down, BotwoonPathStep.ComboR, BotwoonPathStep.InD, BotwoonPathStep.Right, BotwoonPathStep.ComboR, BotwoonPathStep.InL];
-    private static readonly BotwoonPathStep[] OpenTopToLeft = [BotwoonPathStep.Up, BotwoonPathStep.ComboR, BotwoonPathStep.InU, BotwoonPathStep.Right, BotwoonPathStep.ComboL, BotwoonPathStep.InD];
+    private static readonly BotwoonPathStep[] OpenTopToLeft = [BotwoonPathStep.Up, BotwoonPathStep.ComboR, BotwoonPathStep.InU, BotwoonPathStep.Right, BotwoonPathStep.SpeedR, BotwoonPathStep.InL];
     private static readonly BotwoonPathStep[] OpenTopToBottom = [BotwoonPathStep.Up, BotwoonPathStep.ComboR, BotwoonPathStep.InU, BotwoonPathStep.Right, BotwoonPathStep.ComboL, BotwoonPathStep.InD];
     private static readonly BotwoonPathStep[] OpenTopToRight = [BotwoonPathStep.Up, BotwoonPathStep.ComboR];
     private static readonly BotwoonPathStep[] OpenTopBackIntoItself = [BotwoonPathStep.Up, BotwoonPathStep.ComboR, BotwoonPathStep.InU, BotwoonPathStep.Right, BotwoonPathStep.ComboR, BotwoonPathStep.InL];

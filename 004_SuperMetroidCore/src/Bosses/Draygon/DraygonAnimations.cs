@@ -473,7 +473,7 @@ internal static partial class DraygonAnimations
             Show(poses.EyeHalfOpen, 5),
             Show(poses.EyeOpening, 5),
             Show(poses.EyeShut, 5),
-            Cue(new DraygonCue.TrackWithEye(HorizontalDirection.Left)),
+            Cue(new DraygonCue.TrackWithEye(poses.Facing)),
         ];
 
     /// <summary>

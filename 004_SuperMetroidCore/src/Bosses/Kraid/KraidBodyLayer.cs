@@ -90,7 +90,7 @@ internal sealed partial class KraidBodyLayer : IBossBodyDisplay {
 
         ImmutableArray<BossBodyFrame> parts = [
             sheet.Frame("Body").At(depth),
-            head is { } shownHead ? sheet.Frame(shownHead.FrameName) : sheet.Frame("RestingHead").At(depth)
+            head is { } shownHead ? sheet.Frame(shownHead.FrameName).At(depth) : sheet.Frame("RestingHead").At(depth)
         ];
 
         return new BossBodyLayer(parts);

@@ -88,7 +88,7 @@ internal static partial class KraidMovementDefinitions
 			[
 				new WeightedRandomOutcome<KraidMovementChoice>(1, new KraidMovementChoice(LeftX, MediumPause)),
 				new WeightedRandomOutcome<KraidMovementChoice>(1, new KraidMovementChoice(RightmostX, LongPause)),
-				new WeightedRandomOutcome<KraidMovementChoice>(1, new KraidMovementChoice(RightX, LongPause)),
+				new WeightedRandomOutcome<KraidMovementChoice>(1, new KraidMovementChoice(StartingX, LongPause)),
 				new WeightedRandomOutcome<KraidMovementChoice>(1, new KraidMovementChoice(LeftmostX, ShortPause)),
 				new WeightedRandomOutcome<KraidMovementChoice>(4, new KraidMovementChoice(MiddleX, ShortPause))
 			])),

@@ -44,8 +44,8 @@ internal sealed partial class MotherBrainLateFightState : IStateGraphNode
          ? field
          : throw NotIn(MotherBrainLateFightStage.RainbowBeam);
       // Writing a phase also moves Stage to that phase's stage, so a transition is one assignment.
-      // Outside the restoring constructor, the phase setters are the only place Stage changes. The
-      // other five phase setters follow the same rule.
+      // Outside the restoring constructor and the state writer, which sets it back, the phase
+      // setters are the only place Stage changes. The other five phase setters follow the same rule.
       internal set
       {
          field = value;
@@ -295,18 +295,32 @@ internal sealed partial class MotherBrainLateFightState : IStateGraphNode
       __writer.Write(Encounter);
       __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_1);
       __writer.WriteEnum(Stage);
-      __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_2);
-      __writer.WriteEnum(RainbowPhase);
-      __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_3);
-      __writer.WriteEnum(FinishOffPhase);
-      __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_4);
-      __writer.WriteEnum(DrainedPhase);
-      __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_5);
-      __writer.WriteEnum(RevivalPhase);
-      __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_6);
-      __writer.WriteEnum(Phase3FightPhase);
-      __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_7);
-      __writer.WriteEnum(DeathPhase);
+      var __stage = Stage;
+      try
+      {
+         __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_2);
+         Stage = MotherBrainLateFightStage.RainbowBeam;
+         __writer.WriteEnum(RainbowPhase);
+         __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_3);
+         Stage = MotherBrainLateFightStage.FinishingSamusOff;
+         __writer.WriteEnum(FinishOffPhase);
+         __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_4);
+         Stage = MotherBrainLateFightStage.DrainedByBaby;
+         __writer.WriteEnum(DrainedPhase);
+         __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_5);
+         Stage = MotherBrainLateFightStage.Reviving;
+         __writer.WriteEnum(RevivalPhase);
+         __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_6);
+         Stage = MotherBrainLateFightStage.Phase3Fight;
+         __writer.WriteEnum(Phase3FightPhase);
+         __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_7);
+         Stage = MotherBrainLateFightStage.Dying;
+         __writer.WriteEnum(DeathPhase);
+      }
+      finally
+      {
+         Stage = __stage;
+      }
       __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_8);
       __writer.WriteValue(BrainFallSpeed);
       __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_9);
@@ -343,7 +357,7 @@ internal sealed partial class MotherBrainLateFightState : IStateGraphNode
       __reader.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_0);
       Encounter = __reader.Read<MotherBrainEnemyState>();
       __reader.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_1);
-      Stage = __reader.ReadEnum<MotherBrainLateFightStage>();
+      var __stage = __reader.ReadEnum<MotherBrainLateFightStage>();
       __reader.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_2);
       RainbowPhase = __reader.ReadEnum<MotherBrainRainbowPhase>();
       __reader.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_3);
@@ -356,6 +370,7 @@ internal sealed partial class MotherBrainLateFightState : IStateGraphNode
       Phase3FightPhase = __reader.ReadEnum<MotherBrainPhase3FightPhase>();
       __reader.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_7);
       DeathPhase = __reader.ReadEnum<MotherBrainDeathPhase>();
+      Stage = __stage;
       __reader.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_8);
       BrainFallSpeed = __reader.Read<SignedEightEight>();
       __reader.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_MotherBrainLateFightState_9);

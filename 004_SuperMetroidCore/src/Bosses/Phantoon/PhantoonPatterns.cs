@@ -211,9 +211,10 @@ internal sealed partial class PhantoonPatterns {
 				state.EyePart.StartAnimation(PhantoonPartSegment.EyeCloseAndPickNewPattern);
 				body.Contact = body.Contact.With(EnemyContact.IgnoresSamus);
 				state.NextPattern = PhantoonPatternChoice.FlameRain;
+				return;
 			}
 		}
-		// Runs on every frame, including the frame that changes the phase.
+		// Runs on every frame except the one that starts closing the eye.
 		PointPhantoonEyeAtSamus(body, state, samus);
 	}
 

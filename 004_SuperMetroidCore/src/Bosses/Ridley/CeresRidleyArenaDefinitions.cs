@@ -76,7 +76,7 @@ internal static partial class CeresRidleyArenaDefinitions
 
     /// <summary>$9A85: the lunge strike — Samus's position is raised by $0044 (68) before the 8×8 test.</summary>
     internal static readonly Offset16<RoomPixels> LungeAboveSamus = new(0, 0x44);
-    internal static readonly Extent16<RoomPixels> LungeReach = new(2, 2);
+    internal static readonly Extent16<RoomPixels> LungeReach = new(8, 8);
 
     /// <summary>The swoop start position — also the aggression-3 plunge target and the fake approach target.</summary>
     internal static readonly Position16<RoomPixels> SwoopStart = new(192, 0x50);

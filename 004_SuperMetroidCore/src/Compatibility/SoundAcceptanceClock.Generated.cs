@@ -102,7 +102,7 @@ partial class SoundAcceptanceClock<TLibrary, TSound>
         LibraryRequests.__StateRegister(__registry);
         __registry.Dictionary<TLibrary, LibraryRequests>();
         SoundStepPhase.__StateRegister(__registry);
-        SoundStepPhase.__StateRegister(__registry);
+        SoundRequestCheckTimer.__StateRegister(__registry);
         SoundStride.__StateRegister(__registry);
         LibraryRequests.__StateRegister(__registry);
     }

@@ -21,7 +21,7 @@ public readonly partial record struct SoundRequestCheckTimer : IStateGraphNode
     public SoundRequestCheckTimerStep Advance(int stepPeriods)
     {
         // Each step adds 32, so single steps bring a check every eighth step.
-        var add = Ensure.AtLeastZero(stepPeriods, nameof(stepPeriods)) * 32 % Period;
+        var add = Ensure.AtLeastZero(stepPeriods, nameof(stepPeriods)) * 32;
         var sum = Phase + add;
         // One step from phase 224 gives 224+32=256, so phase wraps to 0 and a check is due.
         return new SoundRequestCheckTimerStep(new SoundRequestCheckTimer(sum % Period), sum >= Period);

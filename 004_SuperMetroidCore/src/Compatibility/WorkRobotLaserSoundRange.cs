@@ -19,7 +19,7 @@ namespace SuperMetroid.Core.Compatibility
 			return CoordinateAxis.AsSigned(robot.X + radius.X - camera.X) >= 0
 				&& CoordinateAxis.Difference(robot.X - radius.X - 0x101, camera.X) < 0
 				&& CoordinateAxis.AsSigned(robot.Y + radius.Y - camera.Y) >= 0
-				&& CoordinateAxis.AsSigned(robot.Y - radius.Y - 0xE0) < 0;
+				&& CoordinateAxis.Difference(robot.Y - radius.Y - 0xE0, camera.Y) < 0;
 		}
 	}
 }

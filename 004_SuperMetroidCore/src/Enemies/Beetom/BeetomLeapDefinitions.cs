@@ -25,5 +25,5 @@ internal static partial class BeetomLeapDefinitions
   /// <summary>The surface lunge: 48 pixels.</summary>
   internal static QuadraticCurveClimb Lunge { get; } = new(
     SignedSixteenSixteen.FromWholePixels(48),
-    QuadraticSpeedCurvePlace.FromMarks(3));
+    QuadraticSpeedCurvePlace.FromMarks(5));
 }

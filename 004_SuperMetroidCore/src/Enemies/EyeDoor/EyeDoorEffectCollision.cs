@@ -8,7 +8,7 @@ namespace SuperMetroid.Core.Enemies.EyeDoor;
 
 /// <summary>
 /// How an Eye Door effect answers the terrain it crosses: it passes every
-/// block of the air group and stops at the face of any other block.
+/// block of the air group and grapple blocks, and stops at the face of any other block.
 /// </summary>
 internal sealed partial class EyeDoorEffectCollision : EnemyProjectileBlockCollision
 {
@@ -49,7 +49,8 @@ internal sealed partial class EyeDoorEffectCollision : EnemyProjectileBlockColli
 
         return resolved.CollisionType switch
         {
-            // The whole air group passes.
+            // The whole air group passes, and grapple blocks too, as they do for every enemy
+            // projectile.
             RoomCollisionType.Air
                 or RoomCollisionType.SpikeAir
                 or RoomCollisionType.SpecialAir
@@ -57,7 +58,6 @@ internal sealed partial class EyeDoorEffectCollision : EnemyProjectileBlockColli
                 or RoomCollisionType.HorizontalExtension
                 or RoomCollisionType.UnrevealedAir
                 or RoomCollisionType.BombableAir
-                or RoomCollisionType.VerticalExtension
                 or RoomCollisionType.GrappleBlock
                 => EnemyProjectileBlockReaction.Passes,
 

@@ -10,12 +10,12 @@ namespace SuperMetroid.Core.Enemies.LavaJumpers {
     internal static partial class NorfairLavaJumperAnimations {
         /// <summary>
         /// Durations count frames. The jump runs 1+5+9+7+3+10+1 = 36 frames, then raises
-        /// FinishAnimation once after the folded frame. The follower shows each flame frame for one
+        /// VerticalMoveDone once after the folded frame. The follower shows each flame frame for one
         /// frame, followed by one frame of PointAtOrigin.
         /// </summary>
         internal static AnimationSegments<NorfairLavaJumperSegment, EnemyFrameId, NorfairLavaJumperCue> Segments { get; } = new(new Dictionary<NorfairLavaJumperSegment, AnimationBeat<EnemyFrameId, NorfairLavaJumperCue>[]> {
             [NorfairLavaJumperSegment.Hidden] = [Hold(EnemyFrameId.NorfairLavaJumperClawsCurledDown)],
-            [NorfairLavaJumperSegment.Jump] = [Show(EnemyFrameId.NorfairLavaJumperClawsCurledDown, 1), Show(EnemyFrameId.NorfairLavaJumperClawsSpreading, 5), Show(EnemyFrameId.NorfairLavaJumperClawsSpread, 9), Show(EnemyFrameId.NorfairLavaJumperClawsSpreadFlat, 7), Show(EnemyFrameId.NorfairLavaJumperClawsRaising, 3), Show(EnemyFrameId.NorfairLavaJumperClawsRaised, 10), Show(EnemyFrameId.NorfairLavaJumperClawsFolded, 1), Cue(new NorfairLavaJumperCue(NorfairLavaJumperCueKind.FinishAnimation))],
+            [NorfairLavaJumperSegment.Jump] = [Show(EnemyFrameId.NorfairLavaJumperClawsCurledDown, 1), Show(EnemyFrameId.NorfairLavaJumperClawsSpreading, 5), Show(EnemyFrameId.NorfairLavaJumperClawsSpread, 9), Show(EnemyFrameId.NorfairLavaJumperClawsSpreadFlat, 7), Show(EnemyFrameId.NorfairLavaJumperClawsRaising, 3), Show(EnemyFrameId.NorfairLavaJumperClawsRaised, 10), Show(EnemyFrameId.NorfairLavaJumperClawsFolded, 1), Cue(new NorfairLavaJumperCue(NorfairLavaJumperCueKind.VerticalMoveDone))],
             [NorfairLavaJumperSegment.Follower] = [Show(EnemyFrameId.NorfairLavaJumperFlameFlare, 1), Show(EnemyFrameId.PointAtOrigin, 1)],
             [NorfairLavaJumperSegment.FollowerFlickering] = [Show(EnemyFrameId.NorfairLavaJumperFlameSmall, 1), Show(EnemyFrameId.PointAtOrigin, 1), Show(EnemyFrameId.NorfairLavaJumperFlameTall, 1), Show(EnemyFrameId.PointAtOrigin, 1)],
         });

@@ -51,7 +51,7 @@ internal static partial class MagdolliteOverlayAnimations
             ],
             [MagdolliteOverlaySegment.RightThrowFinish] =
             [
-                Cue(new MagdolliteOverlayCue.ShiftFromThrowOrigin(new(8, -8))),
+                Cue(new MagdolliteOverlayCue.ShiftFromThrowOrigin(new(8, -4))),
                 Show(EnemyFrameId.MagdolliteThrowingFacingRight, 5),
                 Cue(new MagdolliteOverlayCue.Signal(MagdolliteOverlayCueKind.FinishThrow)),
             ],

@@ -44,7 +44,7 @@ internal static partial class PowampMotionDefinitions
     /// </summary>
     internal static PowampBalloonStart InflatingFromHalfway { get; } = new(
         PowampBalloonSegment.InflatingFromHalfway,
-        new PowampBalloonInflation(PowampBalloonSequence.Inflating, PowampBalloonPose.Deflated));
+        new PowampBalloonInflation(PowampBalloonSequence.Inflating, PowampBalloonPose.Halfway));
 
     /// <summary>
     /// The inflating body's initial segment when it starts from the deflated pose

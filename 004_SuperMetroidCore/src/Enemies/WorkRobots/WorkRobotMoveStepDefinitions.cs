@@ -88,7 +88,7 @@ internal static partial class WorkRobotMoveStepDefinitions
   {
     HorizontalPixels = -StepPixels,
     Facing = HorizontalDirection.Right,
-    WallAnimation = WorkRobotSegment.FacingLeftWalkingForwards,
+    WallAnimation = WorkRobotSegment.FacingRightWalkingForwards,
     Ledge = new(
       HorizontalDirection.Left,
       FallAnimation: WorkRobotSegment.ApproachingFallLeft,
@@ -100,7 +100,7 @@ internal static partial class WorkRobotMoveStepDefinitions
   {
     HorizontalPixels = -StepPixels,
     Facing = HorizontalDirection.Right,
-    WallAnimation = WorkRobotSegment.FacingLeftWalkingForwards,
+    WallAnimation = WorkRobotSegment.FacingRightWalkingForwards,
     Ledge = null,
   };
 }

@@ -23,7 +23,7 @@ public static partial class WreckedShipGhostAppearanceDefinitions {
     internal static readonly IReadOnlyDictionary<SamusMotion, Offset16<RoomPixels>> SpawnOffsets = new Dictionary<SamusMotion, Offset16<RoomPixels>> {
         [new SamusMotion(SamusAxisMotion.TowardSmaller, SamusAxisMotion.TowardSmaller)] = new Offset16<RoomPixels>(-64, -64),
         [new SamusMotion(SamusAxisMotion.Still, SamusAxisMotion.TowardSmaller)] = new Offset16<RoomPixels>(0, -64),
-        [new SamusMotion(SamusAxisMotion.TowardLarger, SamusAxisMotion.TowardSmaller)] = new Offset16<RoomPixels>(64, 0),
+        [new SamusMotion(SamusAxisMotion.TowardLarger, SamusAxisMotion.TowardSmaller)] = new Offset16<RoomPixels>(64, -64),
         [new SamusMotion(SamusAxisMotion.TowardSmaller, SamusAxisMotion.Still)] = new Offset16<RoomPixels>(-64, 0),
         [new SamusMotion(SamusAxisMotion.Still, SamusAxisMotion.Still)] = new Offset16<RoomPixels>(0, 0),
         [new SamusMotion(SamusAxisMotion.TowardLarger, SamusAxisMotion.Still)] = new Offset16<RoomPixels>(64, 0),

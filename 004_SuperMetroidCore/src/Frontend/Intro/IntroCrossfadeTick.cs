@@ -17,7 +17,7 @@ internal readonly partial record struct IntroCrossfadeTick(
     int UpdatesLeft) : IStateGraphNode
 {
     /// <summary>Whether this is the crossfade's last update.</summary>
-    internal bool Finishing => UpdatesLeft == 1;
+    internal bool Finishing => UpdatesLeft == 0;
 
     /// <summary>
     /// Whether the fade is over — <c>8211+y</c> hit zero.

@@ -316,7 +316,7 @@ public static partial class GameplayEffectCapture
     {
         var left = beam.Left;
         var right = beam.Right;
-        var lines = Width;
+        var lines = Height;
         var centre = lines / 2;
 
         // Reversed bounds close the window before any shape is built.

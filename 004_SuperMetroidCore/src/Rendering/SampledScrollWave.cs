@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Immutable;
+using System.Linq;
 
 namespace SuperMetroid.Core.Rendering
 {
@@ -23,7 +24,11 @@ namespace SuperMetroid.Core.Rendering
     public ImmutableArray<int> Samples
     {
       get => _samples;
-      init => _samples = RequirePeriod(value);
+      init
+      {
+        _samples = RequirePeriod(value);
+        Ensure.BetweenInclusive(0, _samples.Length - 1, _phase, nameof(Phase));
+      }
     }
 
     public int Phase
@@ -47,6 +52,34 @@ namespace SuperMetroid.Core.Rendering
     }
 
     public int Period => Samples.Length;
+
+    public bool Equals(SampledScrollWave? other)
+    {
+      return ReferenceEquals(this, other)
+        || (other is not null
+          && base.Equals(other)
+          && BaseScroll == other.BaseScroll
+          && Samples.SequenceEqual(other.Samples)
+          && Phase == other.Phase
+          && FirstLine == other.FirstLine
+          && EndLine == other.EndLine);
+    }
+
+    public override int GetHashCode()
+    {
+      var hash = new HashCode();
+      hash.Add(base.GetHashCode());
+      hash.Add(BaseScroll);
+      foreach (int sample in Samples)
+      {
+        hash.Add(sample);
+      }
+
+      hash.Add(Phase);
+      hash.Add(FirstLine);
+      hash.Add(EndLine);
+      return hash.ToHashCode();
+    }
 
     public static int PhaseWhere(int sample, int line, int period)
     {

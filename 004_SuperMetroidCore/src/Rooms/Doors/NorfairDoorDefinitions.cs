@@ -1054,7 +1054,7 @@ public static partial class NorfairDoorDefinitions
         RoomDefinitions.CrocomireSpeedway,
         new DoorOrientation(DoorDirection.Left, DoorClosingBehavior.BlueDoorCloses),
         new Position16<RoomBlocks>(174, 22),
-        new Position16<RoomScreens>(12, 1));
+        new Position16<RoomScreens>(10, 1));
 
     public static DoorDefinition LowerNorfairElevatorSaveToLowerNorfairElevator { get; } = new DoorDefinition(
         "LowerNorfairElevatorSaveToLowerNorfairElevator",

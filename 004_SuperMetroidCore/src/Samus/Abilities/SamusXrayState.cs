@@ -362,6 +362,7 @@ public sealed partial class SamusXrayState : IStateGraphNode
             return;
         }
 
+        SuspendedSubsystems = XraySuspendedSubsystems.None;
         Mode = XrayScopeMode.Off;
         WarmUp = XrayWarmUp.Over;
         BeamPhase = XrayBeamPhase.NoBeam;

@@ -44,7 +44,7 @@ public sealed partial class SamusDeathSequenceState : IGameplayShadingSource
     public void Begin(SamusState samus, Position16<RoomPixels> cameraPosition)
     {
         Ensure.NotNull(samus);
-        if (IsActive) { throw new InvalidOperationException("Samus death sequence is already running."); }
+        if (IsActive && stage is not CompleteStage) { throw new InvalidOperationException("Samus death sequence is already running."); }
 
         var movement = samus.ReadMovementType();
         Facing = samus.ReadFacingDirection() == SamusFacingDirection.Left

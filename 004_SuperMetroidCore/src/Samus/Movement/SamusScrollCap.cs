@@ -46,7 +46,7 @@ internal sealed partial class SamusScrollCap
         // stays as it is.
         return int.Abs(offset) < CameraScrollLimitPixels
             ? null
-            : position + int.CopySign(CameraScrollLimitPixels, offset);
+            : position - int.CopySign(CameraScrollLimitPixels, offset);
     }
 }
 

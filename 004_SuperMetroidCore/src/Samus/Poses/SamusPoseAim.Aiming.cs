@@ -16,11 +16,15 @@ internal abstract partial record SamusPoseAim
 	internal sealed partial record Aiming(SamusProjectileDirection Direction)
 		: Armed, ISteady
 	{
-		public SamusProjectileDirection Direction { get; init; } = Direction;
+		public SamusProjectileDirection Direction
+		{
+			get;
+			init { field = value; flare = new SamusFlareAim.AtMuzzle(value); }
+		} = Direction;
 
 		public override SamusFlareAim Flare => flare;
 		/// <summary>
-		/// Built once per instance from the constructor's direction, so each read of Flare returns
+		/// Built once per instance from the direction it holds, so each read of Flare returns
 		/// the same object without allocating.
 		/// </summary>
 		private readonly SamusFlareAim flare = new SamusFlareAim.AtMuzzle(Direction);

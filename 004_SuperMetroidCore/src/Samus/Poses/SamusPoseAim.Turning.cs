@@ -16,11 +16,19 @@ internal abstract partial record SamusPoseAim
 		: Armed
 	{
 		/// <summary>The aim held through the turn.</summary>
-		public SamusTurningAim HeldAim { get; init; } = HeldAim;
+		public SamusTurningAim HeldAim
+		{
+			get;
+			init
+			{
+				field = value;
+				flare = new SamusFlareAim.WhileTurning(value);
+			}
+		} = HeldAim;
 
 		public override SamusFlareAim Flare => flare;
 		/// <summary>
-		/// Built once from the held aim at construction, so every read of Flare returns the same
+		/// Built from the held aim whenever it is set, so every read of Flare returns the same
 		/// instance.
 		/// </summary>
 		private readonly SamusFlareAim flare = new SamusFlareAim.WhileTurning(HeldAim);

@@ -1,10 +1,19 @@
+using System.Runtime.CompilerServices;
 using SuperMetroid.Core.Animation;
+using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Bosses.Kraid;
 using SuperMetroid.Core.Bosses.MotherBrain;
 using SuperMetroid.Core.Bosses.Phantoon;
 using SuperMetroid.Core.Bosses.SporeSpawn;
+using SuperMetroid.Core.Compatibility;
+using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Artwork;
+using SuperMetroid.Core.Samus;
+using SuperMetroid.Core.Samus.Artwork;
+using SuperMetroid.Core.Samus.Poses;
+using SuperMetroid.Core.Samus.Projectiles;
 using SuperMetroid.Core.Spatial;
+using SuperMetroid.Tests.StateGraph;
 
 namespace SuperMetroid.Tests.Bosses;
 
@@ -49,6 +58,23 @@ public class BossRulesTests
     }
 
     [Fact]
+    public void PhantoonsEyeClosesToPickHisNextPatternWhenHisWindowEnds()
+    {
+        static RoomEnemyPlace Place(int ordinal) => new(ordinal, new RemovedEnemyLeftovers<IEnemyEntity>());
+        PhantoonEnemyState phantoon = new(Uninitialised<RoomEnemyOccupant>(), Place(0), Place(1), Place(2), Place(3));
+        SamusState samus = new(Uninitialised<GameplaySoundRequests>(),
+            Uninitialised<FramesBeyondAnimation<SamusAnimationName, SamusAnimationFrame, SamusAnimationPlaceName, SamusPoseAnimationStep>>(),
+            Uninitialised<UnauthoredBoostCadence>(), SamusCompatibility.ForNewSamus(), Uninitialised<BeamChargeState>(), Uninitialised<SamusArtworkBinding>());
+
+        // The window's one-update wait runs out with no swoop set.
+        PhantoonPatterns.RunPhantoonEyeTracking(phantoon.Body, phantoon, samus);
+
+        // WaitingOnEye moves on only at the cue of the eye's closing animation.
+        Assert.Equal(PhantoonPhase.WaitingOnEye, phantoon.Phase);
+        Assert.Equal(PhantoonPartSegment.EyeCloseAndPickNewPattern, phantoon.EyePart.Playback.PlayingSegment);
+    }
+
+    [Fact]
     public void MotherBrainsNeckBobsBetweenItsLimitsAndRisesWhenSamusComesLevel()
     {
         var lower = RotationAngle.FromSteps(44);
@@ -88,4 +114,24 @@ public class BossRulesTests
         Assert.DoesNotContain(beats, beat => beat is AnimationBeat<EnemyFrameId, MotherBrainHeadCue>.Event
             { Raised: MotherBrainHeadCue.Signal { Kind: MotherBrainHeadCueKind.AimOnionRingsAtBabyMetroid } });
     }
+
+    [Fact]
+    public void MotherBrainsLateFightIsSavedAndRestoredInItsStage()
+    {
+        RecordingRegistry registry = new();
+        MotherBrainLateFightState.__StateRegister(registry);
+        MotherBrainLateFightState fight = new(Uninitialised<MotherBrainEnemyState>())
+        {
+            RainbowPhase = MotherBrainRainbowPhase.RetractNeck,
+            RevivalPhase = MotherBrainRevivalPhase.ShowSignsOfLife,
+        };
+
+        MotherBrainLateFightState restored = registry.RoundTrip(fight).Restored;
+
+        Assert.Equal(MotherBrainLateFightStage.Reviving, fight.Stage);
+        Assert.Equal(MotherBrainLateFightStage.Reviving, restored.Stage);
+        Assert.Equal(MotherBrainRevivalPhase.ShowSignsOfLife, restored.RevivalPhase);
+    }
+
+    private static T Uninitialised<T>() => (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
 }

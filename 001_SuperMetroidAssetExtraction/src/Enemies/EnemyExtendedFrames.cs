@@ -1,44 +1,54 @@
 using System;
-using System.Buffers;
-using System.Collections.Generic;
-using SuperMetroid.Core;
-using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Artwork;
-using SuperMetroid.Core.Spatial;
+using SuperMetroid.Core.Enemies.Drawing;
 
 namespace SuperMetroid.AssetExtraction.Enemies;
 
-/// <summary>
-/// One extended-spritemap tile inside an independently assembled frame.
-/// </summary>
-[StateGraph]
-internal readonly partial record struct EnemyExtendedDrawComponent(Offset16<ScreenPixels> Offset, EnemySpritemapParts Parts);
-
-[StateGraph]
-public sealed partial class EnemyExtendedFrameCatalog
+internal static partial class EnemyExtendedFrames
 {
-	internal readonly EnemyExtendedFrameSelection selection;
+    internal static ReadOnlyMemory<EnemyExtendedDrawComponent>? ComponentsOf(
+        EnemyExtendedFrameCatalog catalog,
+        EnemyFrameId frame)
+    {
+        // Empty frames are checked before the catalog and return a zero-length result rather than
+        // null, so they still count as found.
+        if (CommonEnemyEmptyFrames.IsEmpty(frame))
+        {
+            return ReadOnlyMemory<EnemyExtendedDrawComponent>.Empty;
+        }
 
-	internal EnemyExtendedFrameCatalog(Dictionary<EnemyFrameId, EnemyExtendedDrawComponent[]> frames, Dictionary<EnemyFrameId, EnemyFrameId> displayFrames)
-	{
-		selection = new EnemyExtendedFrameSelection(frames, displayFrames);
-	}
+        // Null means the frame has no entry, which is different from an empty frame.
+        return catalog.selection.Frames.TryGetValue(frame, out var components)
+            ? new ReadOnlyMemory<EnemyExtendedDrawComponent>(components)
+            : null;
+    }
 
-	internal bool TryGetDisplay(EnemyFrameId frame, out ReadOnlyMemory<EnemyExtendedDrawComponent> components)
-	{
-		// The lookup itself lives in EnemyExtendedFrames; this method only passes the call on.
-		return EnemyExtendedFrames.TryGetDisplay(this, frame, out components);
-	}
-}
+    private static ReadOnlyMemory<EnemyExtendedDrawComponent>? DisplayedComponentsOf(
+        EnemyExtendedFrameCatalog catalog,
+        EnemyFrameId frame)
+    {
+        // A substitute is used only if it has its own components; otherwise the frame's own
+        // components are used. Only one level of substitution is followed.
+        return catalog.selection.DisplayFrames.TryGetValue(frame, out var displayed) &&
+               catalog.selection.Frames.TryGetValue(displayed, out var components)
+            ? new ReadOnlyMemory<EnemyExtendedDrawComponent>(components)
+            : ComponentsOf(catalog, frame);
+    }
 
-[StateGraph]
-public sealed partial record EnemyExtendedFrameDocument
-{
-	public required int Version { get; init; }
-	public required Dictionary<string, EnemyExtendedVisualComponent[]> Frames { get; init; }
-	/// <summary>
-	/// Optional, unlike Version and Frames: with no initializer it stays null when not set, so code
-	/// reading it must handle null as well as an empty map.
-	/// </summary>
-	public Dictionary<string, string> DisplayFrames { get; init; }
+    internal static bool TryGetDisplay(
+        EnemyExtendedFrameCatalog catalog,
+        EnemyFrameId frame,
+        out ReadOnlyMemory<EnemyExtendedDrawComponent> components)
+    {
+        var displayed = DisplayedComponentsOf(catalog, frame);
+        // A found result can have zero components and still returns true.
+        if (displayed is { } found)
+        {
+            components = found;
+            return true;
+        }
+
+        components = default;
+        return false;
+    }
 }

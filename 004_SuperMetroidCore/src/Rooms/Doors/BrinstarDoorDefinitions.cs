@@ -94,7 +94,7 @@ public static partial class BrinstarDoorDefinitions
         Name: nameof(GreenBrinstarMainShaftToItsRightSide),
         DestinationRoom: RoomDefinitions.GreenBrinstarMainShaft,
         Orientation: new DoorOrientation(DoorDirection.Right, DoorClosingBehavior.BlueDoorCloses),
-        RoomObjectBlock: new Position16<RoomBlocks>(1, 118),
+        RoomObjectBlock: new Position16<RoomBlocks>(17, 118),
         DestinationScreen: new Position16<RoomScreens>(1, 7),
         SamusSpeed: DoorSamusSpeed.AxisDefault,
         Setup: DoorSetupDefinitions.GreenBrinstarMainShaftOpensScreen1x7TopAligned);

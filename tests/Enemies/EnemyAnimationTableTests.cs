@@ -1,6 +1,8 @@
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
+using SuperMetroid.Core.Enemies.LavaJumpers;
 
 namespace SuperMetroid.Tests.Enemies;
 
@@ -39,5 +41,23 @@ public class EnemyAnimationTableTests
 
         Assert.True(tables.Count > 100, $"only {tables.Count} animation tables found");
         Assert.Empty(failures);
+    }
+
+    /// <summary>
+    /// The Squeept's jump animation ends with the cue its handler waits for, which flips it.
+    /// </summary>
+    [Fact]
+    public void TheSqueeptsJumpAnimationFlipsItWhenItEnds()
+    {
+        var place = new RoomEnemyPlace(0, new RemovedEnemyLeftovers<IEnemyEntity>());
+        var squeept = new SqueeptState(SqueeptAction.MoveUntilAnimationSignal)
+        {
+            Playback = EnemyAnimationPlayback.Start(place, NorfairLavaJumperAnimations.StartingWith(NorfairLavaJumperSegment.Jump))
+        };
+
+        for (var update = 0; update < 40 && squeept.Action == SqueeptAction.MoveUntilAnimationSignal; update++)
+            SqueeptBehavior.AdvanceSqueeptTypedAnimation(place, squeept);
+
+        Assert.Equal(SqueeptAction.Flipped, squeept.Action);
     }
 }

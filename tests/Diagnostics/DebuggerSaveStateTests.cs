@@ -1,3 +1,4 @@
+using System.Collections.Frozen;
 using System.Runtime.CompilerServices;
 using SuperMetroid.AssetExtraction.Audio;
 using SuperMetroid.Core.Assets;
@@ -52,6 +53,22 @@ public class DebuggerSaveStateTests
         DebuggerObjectGraphSerializer.Serialize(state, new object[] { new GameClockReading(1, 2, 3, 4) });
         state.Position = 0;
         Assert.Throws<InvalidDataException>(() => DebuggerObjectGraphSerializer.Deserialize<GameplayAssists>(state));
+    }
+
+    [Fact]
+    public void AFrozenSetOfStringsThatADeclaredSetHoldsIsWrittenAndReadBack()
+    {
+        // A member declared as a set of strings may hold a frozen set, whose runtime class is not
+        // generic but derives from FrozenSet<string>.
+        StateGraphTypes.Shared.Add(registry => registry.Set<string>());
+        var names = new[] { "Crateria", "Brinstar", "Norfair" }.ToFrozenSet();
+
+        using var state = new MemoryStream();
+        DebuggerObjectGraphSerializer.Serialize(state, new object[] { names });
+        state.Position = 0;
+        var back = DebuggerObjectGraphSerializer.Deserialize<object[]>(state);
+
+        Assert.True(Assert.IsAssignableFrom<FrozenSet<string>>(back[0]).SetEquals(names));
     }
 
     [Fact]

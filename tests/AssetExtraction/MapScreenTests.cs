@@ -1,6 +1,7 @@
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Frontend.Map;
 using SuperMetroid.AssetExtraction.Frontend.Map.Artwork;
+using SuperMetroid.Core.Map;
 using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Tests.AssetExtraction;
@@ -22,6 +23,15 @@ public class MapScreenTests
         Assert.Equal(new BackgroundTile(6, 2, true, false, false), screens.Page(MapScreenDefinitions.WorldBackground(AreaId.Crateria))[0]);
         // A room page's words 960 on are filled with $2801: character 1, palette 2, priority.
         Assert.Equal(new BackgroundTile(1, 2, false, false, true), screens.Page(MapScreenDefinitions.RoomFrame(AreaId.Tourian))[1000]);
+    }
+
+    [Fact]
+    public void AnXFlippedSlopeCellIsReadAsItsDrawnSlopeTurnedAround()
+    {
+        // Characters 41 and 43 draw the steep and the shallow falling slope; flipped across, in the
+        // unexplored row, each rises at its own steepness.
+        Assert.Equal(MapCellSlope.RisingMirrored, MapCellCharacters.Decode(new MapTileWord(0x4829)).Slope);
+        Assert.Equal(MapCellSlope.RisingShallowMirrored, MapCellCharacters.Decode(new MapTileWord(0x482B)).Slope);
     }
 
     [Fact]

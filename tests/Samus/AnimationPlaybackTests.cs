@@ -23,6 +23,25 @@ public class AnimationPlaybackTests
     }
 
     [Fact]
+    public void EachPlayOfARepeatedPhaseRaisesItsEventBeforeTheFrameThatFollows()
+    {
+        // Segment 0 only raises an event; played five times, it leads on to segment 1's frame.
+        var segments = new AnimationSegments<int, int, string>(new Dictionary<int, AnimationBeat<int, string>[]>
+        {
+            [0] = [new AnimationBeat<int, string>.Event("tick")],
+            [1] = [new AnimationBeat<int, string>.Frame(7, 2)],
+        }, [0, 1]);
+        var animation = new Animation<int>([new(0, 0, 1, 5), new(1, 0, 1, 1)], AnimationEnd.Stops);
+        var place = AnimationPlace.StartOfAnimation;
+        var raised = new List<string>();
+
+        var shown = segments.PlayToNextFrame(animation, ref place, raised.Add);
+
+        Assert.Equal(7, Assert.IsType<AnimationShown<int, int>.Frame>(shown).Shown);
+        Assert.Equal(5, raised.Count);
+    }
+
+    [Fact]
     public void AnimationsWithoutASingleBeatCountAreRefused()
     {
         var start = new AnimationPlayback<int>(TwoThenThree, AnimationPlace.StartOf(0));

@@ -178,8 +178,8 @@ internal static partial class EndingPictureSheetComposer
         // Sixteen bytes a character sends every tile of this screen down the two-bits-a-pixel
         // path.
         Characters characters = new(16);
-        // Only characters 0 to 255 are loaded, so a map word naming a higher character draws
-        // nothing. The slice throws if the transformation holds fewer than 4096 bytes.
+        // Only the transformation's 256 bytes, characters 0 to 15, are loaded, so a map word naming
+        // a higher character draws nothing. The slice throws if the transformation holds fewer.
         characters.Load(0, object_.TransformationCharacters.Characters.Span[..256]);
         RoomTileCanvas canvas = new(ScreenSize);
         RgbColor[] colours = Colours(sources, EndingPaletteId.PostCredits);

@@ -116,8 +116,8 @@ internal static partial class BossSheetShades
         var body = Crocomire(bosses.CrocomireColors, CrocomireColorCatalog.Band.FightBody);
         return
         [
-            SheetShade.Run(CrocomireShades.FightBody, 112, body),
-            SheetShade.Run(CrocomireShades.BodyHurt, 112, [.. body.Select(static _ => RgbColor.White)]),
+            SheetShade.Run(CrocomireShades.FightBody, CrocomireBodyFirstInk, body),
+            SheetShade.Run(CrocomireShades.BodyHurt, CrocomireBodyFirstInk, [.. body.Select(static _ => RgbColor.White)]),
         ];
     }
 
@@ -139,13 +139,13 @@ internal static partial class BossSheetShades
             // The band starts at ink 112, so indexes 1 to 3 land on inks 113 to 115. This must
             // happen before the check, which reads the eyes from these colours.
             eyes.CopyTo(colours.AsSpan(1, 3));
-            shades.Add(SheetShade.Run(band.Shade, 112, colours));
+            shades.Add(SheetShade.Run(band.Shade, KraidBodyFirstInk, colours));
             // A failing band throws, so no partial list comes back from KraidBody or from Body.
             RequireUniqueEyes(standard, used, colours, band.Shade);
         }
 
         // His death arm, from its own palette.
-        shades.Add(SheetShade.Run(KraidShades.DeathArm, 112, Enumerable.Range(0, 16).Select(colour => kraid.Resolve(KraidPaletteSource.DeathArm, colour)).ToArray()));
+        shades.Add(SheetShade.Run(KraidShades.DeathArm, KraidBodyFirstInk, Enumerable.Range(0, 16).Select(colour => kraid.Resolve(KraidPaletteSource.DeathArm, colour)).ToArray()));
         return shades;
     }
 
@@ -214,7 +214,7 @@ internal static partial class BossSheetShades
         var crocomire = Crocomire(bosses.CrocomireColors, CrocomireColorCatalog.Band.InitialProjectile);
         // Only the first 16 colours of the projectile band go to row 5; the slice throws if the
         // band has fewer.
-        return [new SheetRowShade(CrocomireShades.Projectiles, 5, colours.With(5, 0, crocomire[..16]))];
+        return [new SheetRowShade(CrocomireShades.Projectiles, CrocomireProjectileRow, colours.With(CrocomireProjectileRow, 0, crocomire[..16]))];
     }
 
     /// <summary>
@@ -225,8 +225,8 @@ internal static partial class BossSheetShades
         var draygon = bosses.DraygonColors;
         List<SheetShade> shades =
         [
-            SheetShade.Run(DraygonShades.Body, 80, Enumerable.Range(0, 16).Select(draygon.ResolveBackground).ToArray()),
-            SheetShade.Run(DraygonShades.BodyWhite, 80, Enumerable.Range(0, 16).Select(draygon.ResolveWhiteFlash).ToArray()),
+            SheetShade.Run(DraygonShades.Body, DraygonBackgroundFirstInk, Enumerable.Range(0, 16).Select(draygon.ResolveBackground).ToArray()),
+            SheetShade.Run(DraygonShades.BodyWhite, DraygonBackgroundFirstInk, Enumerable.Range(0, 16).Select(draygon.ResolveWhiteFlash).ToArray()),
         ];
 
         // His health bands, highest first.
@@ -283,7 +283,7 @@ internal static partial class BossSheetShades
         // A copy of the standard colours with this band laid over ink 112 onward, so the check
         // reads what the sheet will show; standard itself is left unchanged. With a 16-colour
         // band, standard needs at least 128 entries or the copy throws.
-        var shown = standard.ToArray(); colours.CopyTo(shown, 112);
+        var shown = standard.ToArray(); colours.CopyTo(shown, KraidBodyFirstInk);
         var eye = eyes.Select(ink => shown[ink]).ToArray();
         // The three eye inks must show three distinct colours; any repeat rejects the whole band.
         if (eye.Distinct().Count() != eye.Length) throw new InvalidDataException($"Kraid's band {band} gives two eyes one colour, which his glow cannot tell apart.");

@@ -40,8 +40,7 @@ sealed partial class SoundEffectObserver(
     {
         get
         {
-            IReadOnlyList<ChannelLoop> loops = [.. FoundChannelLoops()];
-            return loops;
+            return [.. FoundChannelLoops()];
         }
     }
 

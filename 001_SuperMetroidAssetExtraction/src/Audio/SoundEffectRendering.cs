@@ -81,8 +81,7 @@ internal static partial class SoundEffectRendering
             length--;
         }
 
-        var span2 = CollectionsMarshal.AsSpan(pcm);
-        return new OneShot(span2.Slice(0, length * 2).ToArray(), recorded.EndSample - recorded.StartSample);
+        return new OneShot(CollectionsMarshal.AsSpan(pcm).Slice(0, length * 2).ToArray(), recorded.EndSample - recorded.StartSample);
     }
 
     // Renders until `finished` over the frame just rendered accepts it, recording every frame's
@@ -175,13 +174,13 @@ internal static partial class SoundEffectRendering
             renderer.Player.dsp.OutputVoices = channel;   // only this layer's channel is output
 
             // The clip runs for the measured length, in interleaved L/R samples.
-            int length2 = checked((int)(length * 2));
+            int samples = checked((int)(length * 2));
             // The last frame can overshoot the target by up to one frame, so the capacity allows
             // for that and the overshoot is sliced off.
-            var pcm = new List<short>(length2 + SamplesPerFrame * 2);
-            RenderFromStart(renderer, observer, pcm, _ => pcm.Count >= length2);
+            var pcm = new List<short>(samples + SamplesPerFrame * 2);
+            RenderFromStart(renderer, observer, pcm, _ => pcm.Count >= samples);
             layers.Add(new LoopingLayer(
-                CollectionsMarshal.AsSpan(pcm).Slice(0, length2).ToArray(), stop));
+                CollectionsMarshal.AsSpan(pcm).Slice(0, samples).ToArray(), stop));
         }
 
         return layers;

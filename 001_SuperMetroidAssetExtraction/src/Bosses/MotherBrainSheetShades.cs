@@ -93,10 +93,10 @@ internal static partial class MotherBrainSheetShades
     {
         Ensure.NotNull(bosses);
 
-        var maps1 = Ensure.NotNull(maps);
-        var health = maps1.MotherBrainHealthPalette;
-        var rainbow = maps1.MotherBrainRainbowColours;
-        var room = maps1.MotherBrainRoomColors;
+        Ensure.NotNull(maps);
+        var health = maps.MotherBrainHealthPalette;
+        var rainbow = maps.MotherBrainRainbowColours;
+        var room = maps.MotherBrainRoomColors;
         var death = bosses.MotherBrainDeathColors;
         var baby = bosses.BabyMetroidCutsceneColors;
 

@@ -64,19 +64,19 @@ static partial class MapSpriteSheetComposer
         }
         // The highlight's palette cycle: one shade per frame with its highlight inks recoloured,
         // drawn without colour maths.
-        var set4 = MapSpriteColouringSets.SpriteSet(MapSpriteColouring.Highlighted);
+        var highlighted = MapSpriteColouringSets.SpriteSet(MapSpriteColouring.Highlighted);
         var runs = maps.HighlightColours;
         // A cycle with no frames adds no highlight shades.
         for (var frame = 0; frame < runs.FrameCount; frame++)
         {
             // A fresh copy is made each frame, so one frame's inks never carry into the next and
             // the sheet's file-select palette stays unrecoloured.
-            var cycled = fileSelect.AsSpan(set4 * GroupColours, GroupColours).ToArray();
+            var cycled = fileSelect.AsSpan(highlighted * GroupColours, GroupColours).ToArray();
             // Highlight inks index within the 16-colour group, and any index of 16 or more throws.
             foreach (var index in MapPaletteCycleFormat.HighlightInks)
                 cycled[index] = runs.Highlight(frame);
             shades.Add(SheetShade.DrawnOver(
-                MapSpriteShades.Highlight(MapHighlightFrame.At(frame)), set4,
+                MapSpriteShades.Highlight(MapHighlightFrame.At(frame)), highlighted,
                 pictures.SetsOf(MapSpriteColouring.Highlighted), cycled) with
                 { TakesColourMath = false });
         }

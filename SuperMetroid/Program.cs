@@ -55,8 +55,8 @@ public static partial class Program
 
     static partial void Play(string root, string[] options, ref int exit);
 
-    // Debugger save states (Program.States.cs) join play once part 003's serializer builds; without
-    // them play refuses a state it is asked to restore or save.
+    // Debugger save states (Program.States.cs); without them play refuses a state it is asked to
+    // restore or save.
     static partial void RestoreState(string path, InstalledSessionContent content,
         IReadOnlyList<KeyValuePair<string, string>> identity, GameSaveFile saveFile, ref SuperMetroidGame? game);
 

@@ -83,7 +83,7 @@ internal sealed class D3D11FloorImage : IDisposable
         {
             texels[(TexelWords * index) + 1] = 0xFFFF;
         }
-        Texture = device.CreateTexture2D(new Texture2DDescription(Format.R32G32_UInt, (uint)extent.X, (uint)extent.Y, 1, 1,
+        Texture = device.CreateTexture2D(new Texture2DDescription(Format.R32G32_UInt, extent.X, extent.Y, 1, 1,
             BindFlags.ShaderResource, ResourceUsage.Default, CpuAccessFlags.None));
         View = device.CreateShaderResourceView(Texture);
     }

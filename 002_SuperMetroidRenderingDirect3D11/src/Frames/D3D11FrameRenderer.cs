@@ -226,8 +226,8 @@ public sealed class D3D11FrameRenderer : IDisposable
         uint[] data = ClearUploadConstants();
         data[0] = D3D11ConstantPacking.Bytes(colour.R, colour.G, colour.B, colour.A);
         data[1] = (uint)scene.Brightness.StepsAboveBlack;
-        data[2] = (uint)packet.Size.X;
-        data[3] = (uint)packet.Size.Y;
+        data[2] = packet.Size.X;
+        data[3] = packet.Size.Y;
 
         unsafe
         {
@@ -465,7 +465,7 @@ public sealed class D3D11FrameRenderer : IDisposable
             BlendOperation.Subtract, false, fleas.Shade),
         PhantoonTranslucenceBlend => new ShaderBlend(BlendedLayers.Backdrop | BlendedLayers.Actors | BlendedLayers.Foreground,
             BlendOperation.Add, false, RgbColor.Black),
-        EffectBehindRoomBlend effect => new ShaderBlend(effect.Effect.Blended, ((RoomEffectBlend)effect.Effect).Operation,
+        EffectBehindRoomBlend effect => new ShaderBlend(effect.Effect.Blended, effect.Effect.Operation,
             false, RgbColor.Black),
         XrayDimmingBlend xray => new ShaderBlend(xray.Mode.KeepsBackgrounds
                 ? BlendedLayers.Backdrop | BlendedLayers.Foreground
@@ -522,8 +522,8 @@ public sealed class D3D11FrameRenderer : IDisposable
     {
         uint[] data = ClearUploadConstants();
         data[0] = 12;
-        data[3] = (uint)layer.Corner.X;
-        data[4] = (uint)layer.Corner.Y;
+        data[3] = layer.Corner.X;
+        data[4] = layer.Corner.Y;
         // Clamped so a box placed to run off the screen composes its visible part instead of writing out of range.
         data[25] = (uint)Math.Clamp(layer.FirstLine, 0, 224);
         data[26] = (uint)Math.Clamp(layer.EndLine, 0, 224);
@@ -726,7 +726,7 @@ public sealed class D3D11FrameRenderer : IDisposable
     /// Casts through ushort, so a scroll of -1 packs as 65535.
     /// </summary>
     static Position16<PlanePixels> PlaneScroll(Offset16<PlanePixels> scroll)
-        => new((int)(ushort)scroll.X, (int)(ushort)scroll.Y);
+        => new((ushort)scroll.X, (ushort)scroll.Y);
 
     static IEnumerable<PicturedPlane> PicturedPlanes(DisplayLayer layer)
         => layer switch

@@ -123,7 +123,7 @@ internal sealed class D3D11ImageAtlas : IDisposable
             throw new InvalidOperationException($"The image texture does not hold {image}.");
         }
 
-        return D3D11ConstantPacking.Halves((ushort)placed.X, (ushort)placed.Y);
+        return D3D11ConstantPacking.Halves(placed.X, placed.Y);
     }
 
     private bool TryPlace(SpriteSheetFrame image)
@@ -362,8 +362,7 @@ internal static class D3D11LineScrolls
                     throw new NotSupportedException($"A wave of {wave.Period} lines a cycle is longer than a line-scroll slot holds.");
                 }
 
-                // The phase's raw value keeps only its low 16 bits.
-                row[3] = D3D11ConstantPacking.Halves((ushort)wave.Phase.RawValue, (ushort)wave.Period);
+                row[3] = D3D11ConstantPacking.Halves(wave.Phase.RawValue, (ushort)wave.Period);
                 break;
             case ScrollStretch stretch:
                 row[0] = Kind(D3D11LineScrollKind.Stretch, stretch.BaseScroll);

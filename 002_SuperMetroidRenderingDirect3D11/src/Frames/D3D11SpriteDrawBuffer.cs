@@ -136,8 +136,8 @@ internal sealed class D3D11SpriteDrawBuffer : IDisposable
         var image = draw.Image;
         // Casting to ushort keeps the low 16 bits of a negative coordinate, so -3 becomes 0xFFFD.
         record[0] = D3D11ConstantPacking.Halves((ushort)corner.X, (ushort)corner.Y);
-        record[1] = D3D11ConstantPacking.Halves((ushort)image.Size.X, (ushort)image.Size.Y);
-        record[2] = (uint)((draw.Mirror.HasFlag(SpriteMirror.Horizontal) ? FlipXFlag : 0) |
+        record[1] = D3D11ConstantPacking.Halves(image.Size.X, image.Size.Y);
+        record[2] = ((draw.Mirror.HasFlag(SpriteMirror.Horizontal) ? FlipXFlag : 0) |
                            (draw.Mirror.HasFlag(SpriteMirror.Vertical) ? FlipYFlag : 0) |
                            (colourWords != 0 ? RecolourFlag : 0) |
                            (ShadingBlends(draw) ? ShadingBlendsFlag : 0) |

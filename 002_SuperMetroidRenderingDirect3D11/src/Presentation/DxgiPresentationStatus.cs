@@ -8,5 +8,5 @@ internal enum DxgiPresentationStatus
     /// <summary>
     /// The high bit is clear, so this is a success HRESULT rather than a failure.
     /// </summary>
-    Occluded = unchecked((int)0x087A0001),
+    Occluded = 0x087A0001,
 }

@@ -158,8 +158,8 @@ internal static partial class InstalledArtworkContentIdentity
         SpriteImage image = sheet.Image;
         content.AppendName("sheet", image.Name);
         // Casting to int drops any fractional part. A size of 31.75 hashes as 31.
-        content.Append("width", (int)image.Size.X);
-        content.Append("height", (int)image.Size.Y);
+        content.Append("width", image.Size.X);
+        content.Append("height", image.Size.Y);
         // These are the bytes as laid out in memory, so the element types' size and field layout
         // are part of the fingerprint along with the picture.
         content.Append("pixels", MemoryMarshal.AsBytes(image.Pixels));
@@ -191,12 +191,12 @@ internal static partial class InstalledArtworkContentIdentity
         {
             SpriteSheetFrame part = sheet.Frame(frame);
             content.AppendName("frame", frame);
-            content.Append("corner x", (int)part.Corner.X);
-            content.Append("corner y", (int)part.Corner.Y);
-            content.Append("width", (int)part.Size.X);
-            content.Append("height", (int)part.Size.Y);
-            content.Append("origin x", (int)part.Origin.X);
-            content.Append("origin y", (int)part.Origin.Y);
+            content.Append("corner x", part.Corner.X);
+            content.Append("corner y", part.Corner.Y);
+            content.Append("width", part.Size.X);
+            content.Append("height", part.Size.Y);
+            content.Append("origin x", part.Origin.X);
+            content.Append("origin y", part.Origin.Y);
             // A null depth is written as "none", so it still adds an entry.
             content.AppendName("depth", part.Depth?.ToString() ?? "none");
             content.Append("blends", part.Blends ? 1 : 0);
@@ -314,8 +314,8 @@ internal static partial class InstalledArtworkContentIdentity
                     StringComparer.Ordinal))
                 {
                     content.AppendName("level", level.Name);
-                    content.Append("width", (int)artwork.Size.X);
-                    content.Append("height", (int)artwork.Size.Y);
+                    content.Append("width", artwork.Size.X);
+                    content.Append("height", artwork.Size.Y);
                     SelectedPresentationHashAppearances.AppendAppearances(content, "foreground", artwork.Foreground.Span);
                     SelectedPresentationHashAppearances.AppendAppearances(content, "background", artwork.Background.Span);
                 }
@@ -344,8 +344,8 @@ internal static partial class InstalledArtworkContentIdentity
                     // one room's tiles end.
                     foreach (XrayRoomOverlayVisual visual in visuals)
                     {
-                        content.Append("x", (int)visual.Block.X);
-                        content.Append("y", (int)visual.Block.Y);
+                        content.Append("x", visual.Block.X);
+                        content.Append("y", visual.Block.Y);
                         RoomBlockAppearance appearance = visual.Appearance;
                         // AppendAppearances takes a span, so the single appearance is copied to a
                         // local and wrapped as a one-element span over it; the in-constructor

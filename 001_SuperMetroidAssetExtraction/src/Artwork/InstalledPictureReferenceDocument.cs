@@ -69,5 +69,5 @@ public sealed partial record InstalledPictureReferenceDocument
 
 	/// <summary>Whether the rectangle, placed as it sits, lies inside a frame of that size.</summary>
 	internal bool LiesInside(Extent16<ImagePixels> frameSize)
-		=> Offset.X >= 0 && Offset.Y >= 0 && new FrameRectangle(Position16<ImagePixels>.Of((int)Offset.X, (int)Offset.Y), Size).LiesInside(frameSize);
+		=> Offset.X >= 0 && Offset.Y >= 0 && new FrameRectangle(Position16<ImagePixels>.Of(Offset.X, Offset.Y), Size).LiesInside(frameSize);
 }

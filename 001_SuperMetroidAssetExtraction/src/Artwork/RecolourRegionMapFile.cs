@@ -48,14 +48,14 @@ internal static partial class RecolourRegionMapFile
     {
         Extent16<ImagePixels> size = map.Size;
         ReadOnlySpan<int> values = map.Values;
-        int[][] rows = new int[(int)size.Y][];
+        int[][] rows = new int[size.Y][];
         List<int> row = [];
         for (int y = 0; y < size.Y; y++)
         {
             // One buffer serves every row and is cleared here; the copy at the end of the row
             // keeps each row's runs separate.
             row.Clear();
-            ReadOnlySpan<int> line = values.Slice(y * (int)size.X, (int)size.X);
+            ReadOnlySpan<int> line = values.Slice(y * size.X, size.X);
             int start = 0;
             // x runs one past the last pixel so the final run is written out. For example, row [3,
             // 3, 5] becomes [3, 2, 5, 1]. A zero-width row yields no runs.

@@ -208,7 +208,7 @@ public static partial class RgbaPng
             throw new InvalidDataException($"A {width}x{height} PNG is outside the supported size.");
         }
 
-        return checked(new Extent16<ImagePixels>((int)(ushort)width, (int)(ushort)height));
+        return checked(new Extent16<ImagePixels>((ushort)width, (ushort)height));
     }
 
     /// <summary>Undoes PNG row filter <paramref name="filter"/>, adding the decoded left neighbour and the upper row where the filter uses them.</summary>

@@ -197,7 +197,7 @@ internal sealed partial class BossBodyPainter : IStateGraphNode
     internal static Position16<BackgroundPixels> CornerOf(SortedDictionary<int, BackgroundTile> cells)
     {
         Position16<BackgroundPixels>[] all = cells.Keys.Select(PixelOf).ToArray();
-        return new Position16<BackgroundPixels>((int)all.Min(corner => corner.X), (int)all.Min(corner => corner.Y));
+        return new Position16<BackgroundPixels>(all.Min(corner => corner.X), all.Min(corner => corner.Y));
     }
 
     /// <summary>

@@ -109,7 +109,7 @@ internal sealed partial record EnemySheetSource(
             {
                 __value.__StateVisit_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource(__visitor);
             },
-            (string)null);
+            null);
         // Registers the enum and the collection types that the Write calls above hand to the
         // writer as plain objects.
         __registry.Enum<EnemyDefinitionId>(new StateGraphName("SuperMetroid.Core.Enemies.EnemyDefinitionId"), false);

@@ -102,7 +102,7 @@ internal sealed partial record SpawnedObjectSheetSource(SpawnedObjectSheetPlan P
             (writer, value) => value.__StateWriteRestoreOrder_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource(writer),
             reader => new SpawnedObjectSheetSource(reader, default(StateGraphRestore)),
             (value, visitor) => value.__StateVisit_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource(visitor),
-            (string)null);
+            null);
         // Each shape matches a property type. The list shape is needed on its own because
         // LookChanges holds lists as its map values.
         __registry.Sequence<FrameLookChange>();
@@ -171,7 +171,7 @@ internal sealed partial record SpawnedSheetShare(InstalledSheet Own, Dictionary<
             (writer, value) => value.__StateWriteRestoreOrder_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare(writer),
             reader => new SpawnedSheetShare(reader, default(StateGraphRestore)),
             (value, visitor) => value.__StateVisit_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare(visitor),
-            (string)null);
+            null);
         // Common is a mutable Dictionary rather than a read-only map, so it takes the Dictionary
         // shape, not Map.
         __registry.Dictionary<string, InstalledSheet>();

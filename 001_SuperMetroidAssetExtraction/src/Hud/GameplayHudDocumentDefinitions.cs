@@ -33,11 +33,11 @@ public static partial class GameplayHudDocumentDefinitions
 
 	/// <summary>The recovered drawn playfield's logical size in character cells.</summary>
 	public static Extent16<CharacterCells> Size
-		=> new((ushort)Columns, (ushort)DrawnRows);
+		=> new(Columns, DrawnRows);
 
 	/// <summary>The always-reserved middle rows of the two three-cell counters.</summary>
 	public static Extent16<CharacterCells> AutoReserveSize
-		=> new(2, (ushort)DrawnRows);
+		=> new(2, DrawnRows);
 
 	/// <summary>Registers the definitions's graph names.</summary>
 	internal static void __StateRegister(IStateGraphRegistry __registry)

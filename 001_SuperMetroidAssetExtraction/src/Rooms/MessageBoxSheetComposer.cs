@@ -35,7 +35,7 @@ internal static partial class MessageBoxSheetComposer
         // The sheet is 256 pixels wide. More than 8191 rows makes the height overflow ushort and
         // throw.
         RoomTileCanvas canvas = new(new Extent16<ImagePixels>(
-            checked((ushort)(Width * 8)),
+            Width * 8,
             checked((ushort)(rows * 8))));
         // A 2bpp 8×8 tile is 16 bytes, so tile n starts at byte n*16. A tile number past the HUD
         // data makes Slice throw.

@@ -26,7 +26,7 @@ internal static partial class RoomBackgroundTilemapKeys
     /// Each key is a hand-written string rather than the enum member's ToString, so renaming a
     /// member leaves its provenance key unchanged.
     /// </summary>
-    internal static InstalledKeys<RoomBackgroundTilemap> Installed { get; } = new((IReadOnlyDictionary<RoomBackgroundTilemap, string>)new Dictionary<RoomBackgroundTilemap, string>
+    internal static InstalledKeys<RoomBackgroundTilemap> Installed { get; } = new(new Dictionary<RoomBackgroundTilemap, string>
     {
         // Indexer initializers overwrite instead of throwing, so a member listed twice keeps only
         // its last string without any error.

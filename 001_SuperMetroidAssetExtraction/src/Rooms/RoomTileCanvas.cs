@@ -355,7 +355,7 @@ internal sealed partial class RoomTileCanvas : IStateGraphNode
 				$"past the {maximumSheetRows} a sheet holds.");
 		}
 
-		Extent16<ImagePixels> built = new((ushort)Size.X, checked((ushort)(aboveRows + aboveThreshold)));
+		Extent16<ImagePixels> built = new(Size.X, checked((ushort)(aboveRows + aboveThreshold)));
 
 		RgbaPixel[] builtPixels = new RgbaPixel[built.X * built.Y];
 		ComposedInk[] builtInks = new ComposedInk[built.X * built.Y];

@@ -291,7 +291,7 @@ internal static partial class WrittenPictureSheetComposer
             corners[index] = new Position16<ImagePixels>(x, y);
             x += size.X;
             width = Math.Max(width, x);
-            rowHeight = Math.Max(rowHeight, (int)size.Y);
+            rowHeight = Math.Max(rowHeight, size.Y);
         }
         var height = Math.Max(TilePixels, y + rowHeight);
         if (height > PackedPixels)

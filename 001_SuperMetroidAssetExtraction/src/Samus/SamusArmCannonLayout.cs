@@ -69,8 +69,8 @@ public sealed partial class SamusArmCannonLayout : IStateGraphNode
 					foreach ((SamusAnimationFrame frame, Offset16<RoomPixels> displacement) in placement.Offsets.OrderBy(pair => pair.Key, animation.FrameOrder))
 					{
 						content.AppendName("animation frame", animation.NameOf(frame));
-						content.Append("x", (int)displacement.X);
-						content.Append("y", (int)displacement.Y);
+						content.Append("x", displacement.X);
+						content.Append("y", displacement.Y);
 					}
 				}
 			});

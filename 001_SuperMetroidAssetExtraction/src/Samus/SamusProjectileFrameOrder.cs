@@ -169,13 +169,12 @@ internal static partial class SamusProjectileFrameOrder
     /// order, and Segments would still be null here if this came first. Each segment's beats are
     /// walked in order. Beats whose ShownFrame is null are dropped by OfType, and Distinct keeps
     /// only the first appearance of each frame. So if one segment shows frames 3, 4 and the next
-    /// shows 4, 5, the list is 3, 4, 5. The cast must match the runtime type of
-    /// SamusProjectileAnimations.Segments, or building this list throws an invalid cast.
+    /// shows 4, 5, the list is 3, 4, 5.
     /// </summary>
     internal static IReadOnlyList<SamusProjectileFrameId> Frames { get; } =
     [
         .. Segments.SelectMany(program =>
-            ((AnimationSegmentPlay<SamusProjectileSegment, SamusProjectileFrameId, NoAnimationCue, AnimationBeat<SamusProjectileFrameId, NoAnimationCue>, AnimationShown<SamusProjectileSegment, SamusProjectileFrameId>>)SamusProjectileAnimations.Segments).Beats(program)
+            SamusProjectileAnimations.Segments.Beats(program)
                 .Select(beat => beat.ShownFrame).OfType<SamusProjectileFrameId>()).Distinct()
     ];
 }

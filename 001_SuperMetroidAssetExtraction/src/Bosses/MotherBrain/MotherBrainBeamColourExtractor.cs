@@ -25,14 +25,14 @@ internal static partial class MotherBrainBeamColourExtractor
 				0x88E833
 				+ index * 4);
 			// A word that is not a colour means the table ended early, so the extraction fails.
-			if (!ColourWordCodec.IsColorWord(checked((ushort)value)))
+			if (!ColourWordCodec.IsColorWord(value))
 			{
 				throw new InvalidDataException(
 					"Mother Brain beam cycle ends before color "
 					+ index + ".");
 			}
 			colours[index] =
-				ColourWordCodec.FromWord(checked((ushort)value));
+				ColourWordCodec.FromWord(value);
 		}
 
 		// The word just past the last entry, at 0x88E833 + 38 * 4 = 0x88E8CB, must be 0xFFFF.

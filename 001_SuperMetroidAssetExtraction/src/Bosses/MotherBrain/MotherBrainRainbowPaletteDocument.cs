@@ -82,7 +82,7 @@ public sealed partial record MotherBrainRainbowPaletteDocument : IStateGraphNode
             new Action<IStateGraphWriter, MotherBrainRainbowPaletteDocument>((writer, value) => value.WriteStateInRestoreOrder(writer)),
             new Func<IStateGraphReader, MotherBrainRainbowPaletteDocument>(reader => new MotherBrainRainbowPaletteDocument(reader, default(StateGraphRestore))),
             new Action<MotherBrainRainbowPaletteDocument, IStateGraphVisitor>((value, visitor) => value.VisitState(visitor)),
-            (string)null);
+            null);
         // Registers each array type the fields hold. The jagged FakeDeathToGrey needs both
         // PaletteRgb5[] and PaletteRgb5[][].
         registry.Array<MotherBrainRainbowPaletteFrameDocument>();

@@ -10,7 +10,7 @@ public static partial class EscapeTextPages
     {
         // The unsigned cast makes a negative page a large value, so one compare rejects anything
         // outside 0 to 4.
-        if ((uint)page >= (uint)EscapeTextSheetFormat.PageCount)
+        if ((uint)page >= EscapeTextSheetFormat.PageCount)
             throw new ArgumentOutOfRangeException(nameof(page));
 
         // The offsets are 0, 512, …, 2048. The last page stops at 2304 through PageByteCount.
@@ -20,7 +20,7 @@ public static partial class EscapeTextPages
     /// <summary>How many bytes a page copies: 512 but the last, which holds the remaining 256.</summary>
     public static int PageByteCount(int page)
     {
-        if ((uint)page >= (uint)EscapeTextSheetFormat.PageCount)
+        if ((uint)page >= EscapeTextSheetFormat.PageCount)
             throw new ArgumentOutOfRangeException(nameof(page));
 
         // Pages 0 to 3 copy 512 bytes. Page 4 gets 2304 − 4 × 512 = 256, so the five pages cover
@@ -33,7 +33,7 @@ public static partial class EscapeTextPages
     /// <summary>The first character a page writes: the page offset over the 32-byte character size, continuing the alphabet at 386.</summary>
     public static int PageFirstCharacter(int page)
     {
-        if ((uint)page >= (uint)EscapeTextSheetFormat.PageCount)
+        if ((uint)page >= EscapeTextSheetFormat.PageCount)
             throw new ArgumentOutOfRangeException(nameof(page));
 
         // Each 512-byte page holds 16 characters of 32 bytes. Page 2 starts at 386 + 1024 / 32 =

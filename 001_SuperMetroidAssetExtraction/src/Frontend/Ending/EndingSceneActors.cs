@@ -164,14 +164,11 @@ internal static partial class EndingSceneActors
             .Any(phase => phase.Segment != EndingRewardAnimation.ShootingLanding))
             throw new InvalidDataException(
                 "The landing animation runs on into another segment, whose colourings the shooting sheet does not follow.");
-        // Walking the beats of a single segment needs this concrete type, and the cast throws if
-        // Segments holds another kind.
+        // Walking the beats of a single segment needs this concrete type.
         AnimationSegmentPlay<EndingRewardAnimation, CinematicSpritePose, EndingRewardJumpCue,
             IHidingAnimationBeat<CinematicSpritePose, EndingRewardJumpCue>,
             IHidingAnimationShown<EndingRewardAnimation, CinematicSpritePose>> jump
-            = (AnimationSegmentPlay<EndingRewardAnimation, CinematicSpritePose, EndingRewardJumpCue,
-                IHidingAnimationBeat<CinematicSpritePose, EndingRewardJumpCue>,
-                IHidingAnimationShown<EndingRewardAnimation, CinematicSpritePose>>)EndingRewardAnimations.Jump.Segments;
+            = EndingRewardAnimations.Jump.Segments;
         foreach (AnimationBeat<CinematicSpritePose, EndingRewardJumpCue> step in jump.Beats(EndingRewardAnimation.ShootingLanding))
         {
             // A cue step draws nothing itself. Once the colouring has switched, it never switches

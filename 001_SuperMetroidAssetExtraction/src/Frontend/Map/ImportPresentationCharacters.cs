@@ -105,6 +105,6 @@ TitleGraphicsCharacters TitleGraphics) : IStateGraphNode
             new Action<IStateGraphWriter, ImportPresentationCharacters>((writer, value) => value.WriteStateInRestoreOrder(writer)),
             new Func<IStateGraphReader, ImportPresentationCharacters>(reader => new ImportPresentationCharacters(reader, default(StateGraphRestore))),
             new Action<ImportPresentationCharacters, IStateGraphVisitor>((value, visitor) => value.VisitState(visitor)),
-            (string)null);
+            null);
     }
 }

@@ -71,7 +71,7 @@ public readonly partial record struct EndingTypedStepDefinition(EndingTextTyping
         }, (__value, __visitor) =>
         {
             __value.__StateVisit_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypedStepDefinition(__visitor);
-        }, (string)null);
+        }, null);
     }
 
     private static readonly StateGraphField __StateField_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypedStepDefinition_0 = new StateGraphField("SuperMetroid.AssetExtraction.Frontend.Ending.Artwork.EndingTypedStepDefinition", "Typed");

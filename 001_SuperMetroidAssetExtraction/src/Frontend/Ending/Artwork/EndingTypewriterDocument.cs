@@ -39,7 +39,7 @@ public sealed partial record EndingTypewriterDocument : IStateGraphNode
         }, (__value, __visitor) =>
         {
             __value.__StateVisit_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypewriterDocument(__visitor);
-        }, (string)null);
+        }, null);
     }
 
     /// <summary>

@@ -67,7 +67,7 @@ public static class GeneratedStateGraph
 		// UTF-16 char is mixed in, and the product wraps modulo 2^32.
 		uint hash = 2166136261;
 		foreach (char c in name)
-			hash = (hash ^ (uint)c) * 16777619;
+			hash = (hash ^ c) * 16777619;
 		// With a modulus of 1 every name lands in bucket 0, so DeclaredIn0 is the only bucket.
 		return (int)(hash % 1);
 	}

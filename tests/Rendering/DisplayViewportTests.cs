@@ -8,11 +8,11 @@ public class DisplayViewportTests
     public void TheGameIsScaledByWholeStepsAndCentred()
     {
         var viewport = DisplayViewport.ForClient(DisplayViewport.ClientSize(1280, 720));
-        Assert.Equal((191, 24, 897, 672), ((int)viewport.Offset.X, (int)viewport.Offset.Y, (int)viewport.Size.X, (int)viewport.Size.Y));
+        Assert.Equal((191, 24, 897, 672), (viewport.Offset.X, viewport.Offset.Y, viewport.Size.X, viewport.Size.Y));
 
         // Below one whole step the picture stays at 1× and overhangs the client.
         var small = DisplayViewport.ForClient(DisplayViewport.ClientSize(200, 100));
-        Assert.Equal((-49, -62, 299, 224), ((int)small.Offset.X, (int)small.Offset.Y, (int)small.Size.X, (int)small.Size.Y));
+        Assert.Equal((-49, -62, 299, 224), (small.Offset.X, small.Offset.Y, small.Size.X, small.Size.Y));
 
         Assert.Throws<ArgumentOutOfRangeException>(() => DisplayViewport.ClientSize(70000, 10));
     }

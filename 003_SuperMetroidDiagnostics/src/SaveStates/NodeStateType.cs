@@ -38,7 +38,7 @@ internal sealed partial class NodeStateType<T> : StateGraphType
     internal override void Write(GraphWriter writer, object value)
     {
         writer.Kind(PayloadKind.Fields);
-        write((IStateGraphWriter)writer, (T)value);
+        write(writer, (T)value);
     }
 
     internal void WriteTyped(IStateGraphWriter writer, T value) => write(writer, value);
@@ -64,13 +64,13 @@ internal sealed partial class NodeStateType<T> : StateGraphType
     }
 
     internal override void Visit(object value, IStateGraphChildren children) =>
-        visit((T)value, (IStateGraphVisitor)children);
+        visit((T)value, children);
 
     /// <summary>
     /// Packed writing emits no payload kind; the reader learns the type from the slot being read.
     /// </summary>
     internal override void WritePacked(PackedWriter writer, object value) =>
-        write((IStateGraphWriter)writer, (T)value);
+        write(writer, (T)value);
 
     internal override object ReadPacked(PackedReader reader) => Create(reader);
 }

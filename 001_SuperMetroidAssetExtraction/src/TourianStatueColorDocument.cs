@@ -26,7 +26,7 @@ public static partial class TourianStatueColorFile
 	{
 		var d = JsonAssetDocument.Read<TourianStatueColorDocument>(json, Options, "Tourian statue color");
 		// Only version 2 is accepted, and any other number fails before any colour is read.
-		if (d.Version != 2)
+		if (d.Version != TourianStatueColorFormat.Version)
 			throw new InvalidDataException("Tourian statue colors require the supported version.");
 		var eye = d.Eye;
 		var statues = new List<TourianStatue>();

@@ -1,3 +1,4 @@
+using SuperMetroid.AssetExtraction.Bosses.Botwoon.Artwork;
 using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.AssetExtraction.CartridgeTables;
 
@@ -18,7 +19,7 @@ public static partial class BotwoonColorExtractor
         ArgumentNullException.ThrowIfNull(bus);
         return BotwoonColorFile.Write(new BotwoonColorDocument
         {
-            Version = 2,
+            Version = BotwoonColorFormat.Version,
             Health = BotwoonSourceDefinitions.HealthTableOrder
                 .Select((band, row) => (band.Key, Colors: CartridgePaletteImporter.ReadRgb5(bus, BotwoonSourceDefinitions.HealthColors + row * ColorsPerBand * 2, ColorsPerBand)))
                 .ToDictionary(band => band.Key, band => band.Colors),

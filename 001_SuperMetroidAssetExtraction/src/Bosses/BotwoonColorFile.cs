@@ -20,7 +20,7 @@ public static partial class BotwoonColorFile
             "Botwoon color");
         // Only version 2 is accepted. Any other number, older or newer, is rejected before any
         // rows are read.
-        if (doc.Version != 2)
+        if (doc.Version != BotwoonColorFormat.Version)
         {
             throw new InvalidDataException("Botwoon colors require the supported version.");
         }

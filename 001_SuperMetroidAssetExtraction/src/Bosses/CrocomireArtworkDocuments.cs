@@ -29,7 +29,7 @@ public static partial class CrocomireColorFile
             ArtworkJson.Options,
             "Crocomire color");
         // Only version 1 is accepted. This is unrelated to the BG2 frame Version of 7.
-        if (document.Version != 1)
+        if (document.Version != CrocomireColorFormat.Version)
             throw new InvalidDataException("Crocomire colors require the supported version.");
         // Each band is checked against its own row count: 8 for the fight body, 17 for the initial
         // wall and 16 for the other three.

@@ -1,4 +1,5 @@
 using SuperMetroid.AssetExtraction.Artwork;
+using SuperMetroid.AssetExtraction.Bosses.Crocomire.Artwork;
 using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.AssetExtraction.CartridgeTables;
 
@@ -17,7 +18,7 @@ public static partial class CrocomireColorExtractor
         PaletteRgb5[] Read(int address, int colours) => CartridgePaletteImporter.ReadRgb5(bus, address, colours);
         return CrocomireColorFile.Write(new CrocomireColorDocument
         {
-            Version = 1,
+            Version = CrocomireColorFormat.Version,
             FightBody = Read(CrocomireSourceDefinitions.FightBodyColors, 8),
             InitialWall = Read(CrocomireSourceDefinitions.InitialWallColors, 17),
             InitialProjectile = Read(CrocomireSourceDefinitions.InitialProjectileColors, 16),

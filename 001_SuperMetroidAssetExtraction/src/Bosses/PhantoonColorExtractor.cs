@@ -23,7 +23,7 @@ public static partial class PhantoonColorExtractor
         PaletteRgb5[] Row(int address, int row) => CartridgePaletteImporter.ReadRgb5(bus, address + row * RowColors * 2, RowColors);
         return PhantoonColorFile.Write(new PhantoonColorDocument
         {
-            Version = 2,
+            Version = PhantoonColorFormat.Version,
             HealthBands = PhantoonHealthBandDefinitions.HighestFirst.ToDictionary(
                 band => band.Key,
                 band => Row(PhantoonSourceDefinitions.HealthBandColors, PhantoonSourceDefinitions.HealthBandPalettes[band])),

@@ -30,7 +30,7 @@ public static partial class PhantoonColorFile
             "Phantoon color");
 
         // Only version 2 is read; any other version is rejected rather than interpreted.
-        if (document.Version != 2)
+        if (document.Version != PhantoonColorFormat.Version)
             throw new InvalidDataException("Phantoon colors require the supported version.");
 
         // Counts are checked before any lookup. A file key that matches no band still passes this

@@ -32,7 +32,7 @@ public static partial class SporeSpawnColorFile
             json, ArtworkJson.Options, "Spore Spawn color");
         // Only version 2 is accepted. Any other number, older or newer, stops the read rather than
         // guessing at the layout.
-        if (document.Version != 2) throw new InvalidDataException("Spore Spawn colors require the supported version.");
+        if (document.Version != SporeSpawnColorFormat.Version) throw new InvalidDataException("Spore Spawn colors require the supported version.");
         return new(
             Compile(document.Spores, "spores"),
             Rgb5Rows.CompileKeyed(document.Health, SporeSpawnHealthBandDefinitions.HighestFirst, static band => band.Key, 16, "Spore Spawn health band"),

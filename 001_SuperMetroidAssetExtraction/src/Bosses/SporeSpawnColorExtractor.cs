@@ -1,4 +1,5 @@
 using SuperMetroid.AssetExtraction.Artwork;
+using SuperMetroid.AssetExtraction.Bosses.SporeSpawn.Artwork;
 using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.AssetExtraction.CartridgeTables;
 using SuperMetroid.Core.Bosses.SporeSpawn;
@@ -22,7 +23,7 @@ public static partial class SporeSpawnColorExtractor
         PaletteRgb5[][] Frames(int address, int count) => [.. Enumerable.Range(0, count).Select(frame => Row(address, frame))];
         return SporeSpawnColorFile.Write(new SporeSpawnColorDocument
         {
-            Version = 2,
+            Version = SporeSpawnColorFormat.Version,
             Spores = Row(SporeSpawnSourceDefinitions.SporeColors, 0),
             Health = SporeSpawnSourceDefinitions.HealthTableOrder
                 .Select((band, row) => (band.Key, Colors: Row(SporeSpawnSourceDefinitions.HealthColors, row)))

@@ -28,10 +28,9 @@ public static partial class GrappleSwingFrameExtractor
         }
 
         // Frames[n] is the frame for direction n, and a direction that no angle reaches throws.
-        // Version must equal GrappleSwingFrameFile.Version or Load rejects the file.
         return GrappleSwingFrameFile.Write(new GrappleSwingFrameDocument
         {
-            Version = 2,
+            Version = GrappleSwingFrameFile.Version,
             Frames = Enumerable.Range(0, GrappleSwingDirection.Count)
                 .Select(direction => frames.TryGetValue(direction, out int frame)
                     ? frame

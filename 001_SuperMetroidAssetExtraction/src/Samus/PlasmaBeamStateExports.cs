@@ -45,11 +45,9 @@ public static partial class PowerBombGlowColorExtractor
     public static byte[] Extract(Cartridge.ISnesAddressSpace bus)
     {
         Core.Ensure.NotNull(bus, nameof(bus));
-        // Read rejects any document whose version differs from PowerBombGlowColorFile.Version,
-        // which is also 3.
         return PowerBombGlowColorFile.Write(new PowerBombGlowColorDocument
         {
-            Version = 3, PreExplosion = Read(bus, Core.Samus.Artwork.PowerBombGlowSequence.PreExplosion),
+            Version = PowerBombGlowColorFile.Version, PreExplosion = Read(bus, Core.Samus.Artwork.PowerBombGlowSequence.PreExplosion),
             Explosion = Read(bus, Core.Samus.Artwork.PowerBombGlowSequence.Explosion)
         });
     }

@@ -20,10 +20,9 @@ public sealed partial record SamusHurtColorDocument {
 public static partial class SamusHurtColorExtractor {
     public static byte[] Extract(ISnesAddressSpace bus) {
         Ensure.NotNull(bus, nameof(bus));
-        // Must equal SamusHurtColorFile.Version, or Read rejects the files written here.
         return SamusHurtColorFile.Write(
             new() {
-                Version = 1,
+                Version = SamusHurtColorFile.Version,
                 Hurt = ReadColors(bus, SamusSourceDefinitions.HurtFlashColors.Value),
                 Intro = ReadColors(bus, SamusSourceDefinitions.IntroHurtFlashColors.Value)
             });

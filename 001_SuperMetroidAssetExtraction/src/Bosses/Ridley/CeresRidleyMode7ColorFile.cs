@@ -49,7 +49,7 @@ public static partial class CeresRidleyMode7ColorExtractor
 
         return CeresRidleyMode7ColorFile.Write(new CeresRidleyMode7ColorDocument
         {
-            Version = 1,
+            Version = CeresRidleyFloorColorFormat.Version,
             ZoomRows = rows,
         });
     }

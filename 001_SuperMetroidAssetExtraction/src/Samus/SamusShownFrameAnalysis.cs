@@ -348,7 +348,7 @@ internal sealed partial class SamusShownFrameAnalysis
                     ),
                     FrameReach.Selection
                 )).ToArray();
-            case SamusAnimationInstallDrainedFall fall:
+            case SamusAnimationInstallDrainedFall:
                 return InstallDrainedFall(pose, frame);
             case SamusAnimationTransition
             or SamusAnimationTurnTransition

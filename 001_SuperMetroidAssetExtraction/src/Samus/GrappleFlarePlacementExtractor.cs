@@ -31,7 +31,7 @@ public static partial class GrappleFlarePlacementExtractor
         }
         return ChargeFlarePlacementFile.Write(new ChargeFlarePlacementDocument
         {
-            Version = 3,
+            Version = ChargeFlarePlacementFile.Version,
             Offsets = offsets,
         });
     }

@@ -29,7 +29,7 @@ public static partial class SamusSuitColorExtractor
 
         return SamusSuitColorFile.Write(new SamusSuitColorDocument
         {
-            Version = 1,
+            Version = SamusSuitColorFile.Version,
             Power = ReadSuitPalette(SamusSourceDefinitions.PowerSuitPalette.Value),
             Varia = ReadSuitPalette(SamusSourceDefinitions.VariaSuitPalette.Value),
             Gravity = ReadSuitPalette(SamusSourceDefinitions.GravitySuitPalette.Value),

@@ -55,7 +55,7 @@ public static partial class SamusVisorColorExtractor
 
         return SamusVisorColorFile.Write(new SamusVisorColorDocument
         {
-            Version = 1,
+            Version = SamusVisorColorFile.Version,
             Widening = colours[..(colours.Length / 2)],
             Cycle = colours[(colours.Length / 2)..],
         });

@@ -33,11 +33,11 @@ public static partial class TourianStatueColorFile
 		statues.AddRange(TourianStatueColorDefinitions.EyeGlows.Keys);
 		// Eye glow bands are built for the statues in the definition table, each looked up by its
 		// ToString() name and holding 4 colours.
-		var glows = Rgb5Rows.CompileKeyed(eye, statues, statue => statue.ToString(), 4, "Tourian statue eye glow");
-		return new TourianStatuePalettes(new TourianStatuePalettes.PaletteBand(Compile(d.Base, 16, "base")),
-			new TourianStatuePalettes.PaletteBand(Compile(d.Statue, 16, "statue")),
+		var glows = Rgb5Rows.CompileKeyed(eye, statues, statue => statue.ToString(), TourianStatueColorDefinitions.EyeColorCount, "Tourian statue eye glow");
+		return new TourianStatuePalettes(new TourianStatuePalettes.PaletteBand(Compile(d.Base, TourianStatueColorFormat.BaseColorCount, "base")),
+			new TourianStatuePalettes.PaletteBand(Compile(d.Statue, TourianStatueColorFormat.StatueColorCount, "statue")),
 			glows.ToDictionary(glow => glow.Key, glow => new TourianStatuePalettes.PaletteBand(glow.Value)),
-			new TourianStatuePalettes.PaletteBand(Compile(d.Grey, 8, "grey")));
+			new TourianStatuePalettes.PaletteBand(Compile(d.Grey, TourianStatueColorDefinitions.GreyColorCount, "grey")));
 	}
 
 	public static byte[] Write(TourianStatueColorDocument document) => JsonSerializer.SerializeToUtf8Bytes(document, AssetExtractionJson.Info<TourianStatueColorDocument>(Options));

@@ -21,16 +21,16 @@ public static partial class TitleGraphicsExtractor
 
     public static Dictionary<string, byte[]> Extract(ISnesAddressSpace bus)
     {
-        byte[] floorCharacters = RomDataReader.Decompress(bus, TitleSourceDefinitions.FloorCharacters, 256 * 64, Limit);
+        byte[] floorCharacters = RomDataReader.Decompress(bus, TitleSourceDefinitions.FloorCharacters, TitleFloorTileDefinitions.FloorCharacterByteCount, Limit);
         byte[] floorMap = RomDataReader.Decompress(bus, TitleSourceDefinitions.FloorMap, FloorSide * FloorSide, Limit);
         byte[] objectCharacters = RomDataReader.Decompress(bus, TitleSourceDefinitions.ObjectCharacters, 16384, Limit);
-        byte[] babyCharacters = RomDataReader.Decompress(bus, TitleSourceDefinitions.BabyMetroidCharacters, 16 * 64, Limit);
+        byte[] babyCharacters = RomDataReader.Decompress(bus, TitleSourceDefinitions.BabyMetroidCharacters, TitleFloorTileDefinitions.BabyCharacterByteCount, Limit);
         if (floorMap.Length < FloorSide * FloorSide)
             throw new InvalidDataException("The title's Mode 7 map is shorter than 64 x 64 cells.");
         // Each page is a whole picture: characters the data leaves out stay blank.
-        Array.Resize(ref floorCharacters, 256 * 64);
+        Array.Resize(ref floorCharacters, TitleFloorTileDefinitions.FloorCharacterByteCount);
         Array.Resize(ref objectCharacters, 16384);
-        Array.Resize(ref babyCharacters, 16 * 64);
+        Array.Resize(ref babyCharacters, TitleFloorTileDefinitions.BabyCharacterByteCount);
 
         int bank = FrontendSourceDefinitions.TitleSpritemapBank << 16;
         TitleSpriteFrame[] sprites =

@@ -310,8 +310,8 @@ public sealed class D3D11FrameRenderer : IDisposable
     void DispatchBackgroundMath(OverlayBlendLayer layer)
     {
         uint[] data = ClearUploadConstants();
-        // Any operation other than Add selects 10.
-        data[0] = layer.Operation == BlendOperation.Add ? 9u : 10u;
+        // Any operation other than Add selects SubtractLayer.
+        data[0] = layer.Operation == BlendOperation.Add ? (uint)D3D11TileOperation.AddLayer : (uint)D3D11TileOperation.SubtractLayer;
         data[8] = 1;
         data[14] = 4;
         data[25] = (uint)layer.FirstLine;
@@ -326,7 +326,7 @@ public sealed class D3D11FrameRenderer : IDisposable
     void DispatchColorWindows(ColourAddWindowLayer layer)
     {
         uint[] data = ClearUploadConstants();
-        data[0] = 8;
+        data[0] = (uint)D3D11TileOperation.LineColourAdd;
         FadeLevelColour levels = ShaderLevels(layer.Colour);
         data[10] = (uint)levels.Red;
         data[11] = (uint)levels.Green;
@@ -391,7 +391,7 @@ public sealed class D3D11FrameRenderer : IDisposable
     {
         GameplaySceneView view = layer.Gameplay.View;
         uint[] data = ClearUploadConstants();
-        data[0] = 14;
+        data[0] = (uint)D3D11TileOperation.XrayRoom;
         // Packed as 16-bit values, so a negative scroll wraps: -1 becomes 65535.
         data[3] = (ushort)view.ForegroundScroll.X;
         data[4] = (ushort)view.ForegroundScroll.Y;
@@ -521,7 +521,7 @@ public sealed class D3D11FrameRenderer : IDisposable
     void DispatchMessage(MessageBoxLayer layer)
     {
         uint[] data = ClearUploadConstants();
-        data[0] = 12;
+        data[0] = (uint)D3D11TileOperation.MessageText;
         data[3] = layer.Corner.X;
         data[4] = layer.Corner.Y;
         // Clamped so a box placed to run off the screen composes its visible part instead of writing out of range.
@@ -678,7 +678,7 @@ public sealed class D3D11FrameRenderer : IDisposable
     {
         BackgroundStage stage = StageOf(layer);
         uint[] data = ClearUploadConstants();
-        data[0] = 1;
+        data[0] = (uint)D3D11TileOperation.Layer;
         data[7] = PicturePart(frontPart);
         data[8] = 1;
         data[15] = 1;
@@ -699,7 +699,7 @@ public sealed class D3D11FrameRenderer : IDisposable
     void DispatchAddPlaneBehind(AddedPicturedPlaneLayer layer)
     {
         uint[] data = ClearUploadConstants();
-        data[0] = 11;
+        data[0] = (uint)D3D11TileOperation.AddLayerBehind;
         data[1] = roomLevels.PlaneTable(layer.Plane);
         data[8] = 1;
         data[15] = 1;
@@ -1131,7 +1131,7 @@ public sealed class D3D11FrameRenderer : IDisposable
         FloorColorBlend blend = FloorColorBlend.None)
     {
         Span<int> data = MemoryMarshal.Cast<uint, int>(ClearUploadConstants().AsSpan());
-        data[0] = 7;
+        data[0] = (int)D3D11TileOperation.Floor;
         // The rows of a rotation scaled by view.Scale, stored as float bit patterns in int words.
         // Angle 0 with scale 2 gives 2, 0, -0, 2.
         double cos = Math.Cos(view.Angle), sin = Math.Sin(view.Angle);

@@ -374,7 +374,7 @@ internal static class D3D11LineScrolls
                 break;
             case SampledScrollWave sampled:
                 // The table holds 4 * 20 = 80 one-byte samples.
-                if (sampled.Period > 4 * DataWords)
+                if (sampled.Period > SamplesPerWord * DataWords)
                 {
                     throw new NotSupportedException($"A waveform of {sampled.Period} samples is longer than a line-scroll slot holds.");
                 }

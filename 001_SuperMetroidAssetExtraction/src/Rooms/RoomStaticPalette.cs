@@ -12,7 +12,7 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 /// artwork: no licence column [D-004, D-014] and outside artwork versioning [D-051].</summary>
 public sealed partial class RoomStaticPalette : IStateGraphNode
 {
-    public RoomStaticPalette(ImmutableArray<RgbColor> colours) => Colours = Ensure.Count(ref colours, 128, nameof(colours));
+    public RoomStaticPalette(ImmutableArray<RgbColor> colours) => Colours = Ensure.Count(ref colours, RoomStaticPaletteFormat.ColorCount, nameof(colours));
     public ImmutableArray<RgbColor> Colours { get; }
 }
 

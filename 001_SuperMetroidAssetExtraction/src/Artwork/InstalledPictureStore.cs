@@ -77,24 +77,24 @@ internal sealed partial class InstalledPictureStore : IStateGraphNode
         // fields in turn.
         __writer.Fields(5);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_0);
-        __writer.Write((object)index);
+        __writer.Write(index);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_1);
-        __writer.Write((object)pages);
+        __writer.Write(pages);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_2);
-        __writer.Write((object)tagged);
+        __writer.Write(tagged);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_3);
-        __writer.Write((object)recolourRegionMaps);
+        __writer.Write(recolourRegionMaps);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_4);
-        __writer.Write((object)blendMaps);
+        __writer.Write(blendMaps);
     }
 
     private void __StateVisitOwn_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore(IStateGraphVisitor __visitor)
     {
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_0, (object)index);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_1, (object)pages);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_2, (object)tagged);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_3, (object)recolourRegionMaps);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_4, (object)blendMaps);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_0, index);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_1, pages);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_2, tagged);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_3, recolourRegionMaps);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_4, blendMaps);
     }
 
     private void __StateVisit_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore(IStateGraphVisitor __visitor) =>
@@ -253,17 +253,17 @@ internal sealed partial class InstalledPictureStore : IStateGraphNode
         {
             __writer.Fields(3);
             __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledPage_0);
-            __writer.Write((object)path);
+            __writer.Write(path);
             __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledPage_1);
-            __writer.Write((object)image);
+            __writer.Write(image);
             __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledPage_2);
             __writer.WriteValue(Size);
         }
 
         private void __StateVisitOwn_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledPage(IStateGraphVisitor __visitor)
         {
-            __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledPage_0, (object)path);
-            __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledPage_1, (object)image);
+            __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledPage_0, path);
+            __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledPage_1, image);
         }
 
         private void __StateVisit_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledPage(IStateGraphVisitor __visitor) =>
@@ -386,21 +386,21 @@ internal sealed partial class InstalledPictureStore : IStateGraphNode
         {
             __writer.Fields(4);
             __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_0);
-            __writer.Write((object)path);
+            __writer.Write(path);
             __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_1);
-            __writer.Write((object)kind);
+            __writer.Write(kind);
             __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_2);
-            __writer.Write((object)maps);
+            __writer.Write(maps);
             __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_3);
-            __writer.Write((object)Listed);
+            __writer.Write(Listed);
         }
 
         private void __StateVisitOwn_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1(IStateGraphVisitor __visitor)
         {
-            __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_0, (object)path);
-            __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_1, (object)kind);
-            __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_2, (object)maps);
-            __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_3, (object)Listed);
+            __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_0, path);
+            __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_1, kind);
+            __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_2, maps);
+            __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1_3, Listed);
         }
 
         private void __StateVisit_SuperMetroid_AssetExtraction_Artwork_InstalledPictureStore_InstalledMaps_1(IStateGraphVisitor __visitor) =>

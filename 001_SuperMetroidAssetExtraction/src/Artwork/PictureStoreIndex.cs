@@ -55,11 +55,11 @@ internal sealed partial record PictureStoreIndex(
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_1);
         __writer.WriteScalar<int>(PageCount);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_2);
-        __writer.Write((object)Pictures);
+        __writer.Write(Pictures);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_3);
-        __writer.Write((object)RecolourRegionMaps);
+        __writer.Write(RecolourRegionMaps);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_4);
-        __writer.Write((object)BlendMaps);
+        __writer.Write(BlendMaps);
         // The own fields follow the argument block, so every value is written twice per node.
         // Restore reads in this order, so reordering or dropping either block changes the stored
         // layout.
@@ -74,20 +74,20 @@ internal sealed partial record PictureStoreIndex(
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_1);
         __writer.WriteScalar<int>(PageCount);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_2);
-        __writer.Write((object)Pictures);
+        __writer.Write(Pictures);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_3);
-        __writer.Write((object)RecolourRegionMaps);
+        __writer.Write(RecolourRegionMaps);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_4);
-        __writer.Write((object)BlendMaps);
+        __writer.Write(BlendMaps);
     }
 
     private void __StateVisitOwn_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex(IStateGraphVisitor __visitor)
     {
         // Only the three reference members are offered as children; Version and PageCount are
         // plain ints with nothing to walk.
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_2, (object)Pictures);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_3, (object)RecolourRegionMaps);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_4, (object)BlendMaps);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_2, Pictures);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_3, RecolourRegionMaps);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex_4, BlendMaps);
     }
 
     private void __StateVisit_SuperMetroid_AssetExtraction_Artwork_PictureStoreIndex(IStateGraphVisitor __visitor)

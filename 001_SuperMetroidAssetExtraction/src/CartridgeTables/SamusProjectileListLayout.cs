@@ -24,7 +24,7 @@ internal sealed partial class SamusProjectileListLayout : IStateGraphNode
         IStateGraphReader __reader,
         StateGraphRestore __restore)
     {
-        __reader.Created((object)this);
+        __reader.Created(this);
         // The count of 5 and the Field/Read order must match __StateWriteOwn: recordPositions,
         // _places, _recordPositions, recordFrames, positions. Reordering or adding a field on one
         // side only misreads every field after it.

@@ -44,7 +44,7 @@ internal readonly partial record struct CinematicPlacementSourceDefinition<TRole
 		// The count passed to Fields must match the number of Field calls that follow.
 		__writer.Fields(2);
 		__writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_CartridgeTables_CinematicPlacementSourceDefinition_1_0);
-		__writer.Write((object)Role);
+		__writer.Write(Role);
 		__writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_CartridgeTables_CinematicPlacementSourceDefinition_1_1);
 		__writer.WriteScalar(FirstOperand);
 		__StateWriteOwn_SuperMetroid_AssetExtraction_CartridgeTables_CinematicPlacementSourceDefinition_1(__writer);
@@ -54,7 +54,7 @@ internal readonly partial record struct CinematicPlacementSourceDefinition<TRole
 	{
 		__writer.Fields(2);
 		__writer.Field(__StateField_SuperMetroid_AssetExtraction_CartridgeTables_CinematicPlacementSourceDefinition_1_0);
-		__writer.Write((object)Role);
+		__writer.Write(Role);
 		__writer.Field(__StateField_SuperMetroid_AssetExtraction_CartridgeTables_CinematicPlacementSourceDefinition_1_1);
 		__writer.WriteScalar(FirstOperand);
 	}
@@ -65,7 +65,7 @@ internal readonly partial record struct CinematicPlacementSourceDefinition<TRole
 	/// </summary>
 	private void __StateVisitOwn_SuperMetroid_AssetExtraction_CartridgeTables_CinematicPlacementSourceDefinition_1(IStateGraphVisitor __visitor)
 	{
-		__visitor.Child(__StateField_SuperMetroid_AssetExtraction_CartridgeTables_CinematicPlacementSourceDefinition_1_0, (object)Role);
+		__visitor.Child(__StateField_SuperMetroid_AssetExtraction_CartridgeTables_CinematicPlacementSourceDefinition_1_0, Role);
 	}
 
 	private void __StateVisit_SuperMetroid_AssetExtraction_CartridgeTables_CinematicPlacementSourceDefinition_1(IStateGraphVisitor __visitor)

@@ -54,7 +54,7 @@ public sealed partial record class EnemyProjectilePartDocument : IStateGraphNode
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemyProjectilePartDocument_5);
         // Palette is nullable, so it goes through the boxed path rather than WriteScalar, and null
         // stays null. The reader takes it back as int?.
-        __writer.Write((object?)Palette);
+        __writer.Write(Palette);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemyProjectilePartDocument_6);
         __writer.WriteScalar<bool>(FlipX);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemyProjectilePartDocument_7);

@@ -32,11 +32,11 @@ internal sealed partial record EnemySheetSource(
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_0);
         __writer.WriteEnum<EnemyDefinitionId>(Enemy);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_1);
-        __writer.Write((object)Sources);
+        __writer.Write(Sources);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_2);
-        __writer.Write((object)LookChanges);
+        __writer.Write(LookChanges);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_3);
-        __writer.Write((object)CorpsePictures);
+        __writer.Write(CorpsePictures);
         // The own-field block must follow the argument block, because that is the order this
         // writer lays them out. Reordering changes the layout of everything already written.
         __StateWriteOwn_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource(__writer);
@@ -52,11 +52,11 @@ internal sealed partial record EnemySheetSource(
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_0);
         __writer.WriteEnum<EnemyDefinitionId>(Enemy);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_1);
-        __writer.Write((object)Sources);
+        __writer.Write(Sources);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_2);
-        __writer.Write((object)LookChanges);
+        __writer.Write(LookChanges);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_3);
-        __writer.Write((object)CorpsePictures);
+        __writer.Write(CorpsePictures);
     }
 
     /// <summary>
@@ -65,9 +65,9 @@ internal sealed partial record EnemySheetSource(
     /// </summary>
     private void __StateVisitOwn_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource(IStateGraphVisitor __visitor)
     {
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_1, (object)Sources);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_2, (object)LookChanges);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_3, (object)CorpsePictures);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_1, Sources);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_2, LookChanges);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_EnemySheetSource_3, CorpsePictures);
     }
 
     /// <summary>

@@ -125,23 +125,23 @@ internal sealed partial record SpawnedObjectSheetDocument : IStateGraphNode
 	{
 		__writer.Fields(9);
 		__writer.Field(__StateField_Sheet);
-		__writer.Write((object)Sheet);
+		__writer.Write(Sheet);
 		__writer.Field(__StateField_CommonPictures);
-		__writer.Write((object)CommonPictures);
+		__writer.Write(CommonPictures);
 		__writer.Field(__StateField_Spawners);
-		__writer.Write((object)Spawners);
+		__writer.Write(Spawners);
 		__writer.Field(__StateField_Owner);
-		__writer.Write((object)Owner);
+		__writer.Write(Owner);
 		__writer.Field(__StateField_SharedSpawners);
-		__writer.Write((object)SharedSpawners);
+		__writer.Write(SharedSpawners);
 		__writer.Field(__StateField_Common);
-		__writer.Write((object)Common);
+		__writer.Write(Common);
 		__writer.Field(__StateField_Empty);
-		__writer.Write((object)Empty);
+		__writer.Write(Empty);
 		__writer.Field(__StateField_LookChanges);
-		__writer.Write((object?)LookChanges);
+		__writer.Write(LookChanges);
 		__writer.Field(__StateField_CorpsePictures);
-		__writer.Write((object?)CorpsePictures);
+		__writer.Write(CorpsePictures);
 	}
 
 	private void __StateVisit(IStateGraphVisitor __visitor)
@@ -151,14 +151,14 @@ internal sealed partial record SpawnedObjectSheetDocument : IStateGraphNode
 
 	private void __StateVisitOwn(IStateGraphVisitor __visitor)
 	{
-		__visitor.Child(__StateField_Sheet, (object)Sheet);
-		__visitor.Child(__StateField_CommonPictures, (object)CommonPictures);
-		__visitor.Child(__StateField_Spawners, (object)Spawners);
-		__visitor.Child(__StateField_Owner, (object)Owner);
-		__visitor.Child(__StateField_SharedSpawners, (object)SharedSpawners);
-		__visitor.Child(__StateField_Common, (object)Common);
-		__visitor.Child(__StateField_Empty, (object)Empty);
-		__visitor.Child(__StateField_LookChanges, (object?)LookChanges);
-		__visitor.Child(__StateField_CorpsePictures, (object?)CorpsePictures);
+		__visitor.Child(__StateField_Sheet, Sheet);
+		__visitor.Child(__StateField_CommonPictures, CommonPictures);
+		__visitor.Child(__StateField_Spawners, Spawners);
+		__visitor.Child(__StateField_Owner, Owner);
+		__visitor.Child(__StateField_SharedSpawners, SharedSpawners);
+		__visitor.Child(__StateField_Common, Common);
+		__visitor.Child(__StateField_Empty, Empty);
+		__visitor.Child(__StateField_LookChanges, LookChanges);
+		__visitor.Child(__StateField_CorpsePictures, CorpsePictures);
 	}
 }

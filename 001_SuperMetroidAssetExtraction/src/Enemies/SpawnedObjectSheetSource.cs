@@ -38,15 +38,15 @@ internal sealed partial record SpawnedObjectSheetSource(SpawnedObjectSheetPlan P
         // means updating both blocks, the visitor and these counts.
         __writer.Fields(5);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_0);
-        __writer.Write((object)Plan);
+        __writer.Write(Plan);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_1);
-        __writer.Write((object)Sources);
+        __writer.Write(Sources);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_2);
-        __writer.Write((object)LookChanges);
+        __writer.Write(LookChanges);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_3);
-        __writer.Write((object)CorpsePictures);
+        __writer.Write(CorpsePictures);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_4);
-        __writer.Write((object)Empty);
+        __writer.Write(Empty);
         __StateWriteOwn_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource(__writer);
     }
 
@@ -54,15 +54,15 @@ internal sealed partial record SpawnedObjectSheetSource(SpawnedObjectSheetPlan P
     {
         __writer.Fields(5);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_0);
-        __writer.Write((object)Plan);
+        __writer.Write(Plan);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_1);
-        __writer.Write((object)Sources);
+        __writer.Write(Sources);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_2);
-        __writer.Write((object)LookChanges);
+        __writer.Write(LookChanges);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_3);
-        __writer.Write((object)CorpsePictures);
+        __writer.Write(CorpsePictures);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_4);
-        __writer.Write((object)Empty);
+        __writer.Write(Empty);
     }
 
     /// <summary>
@@ -71,11 +71,11 @@ internal sealed partial record SpawnedObjectSheetSource(SpawnedObjectSheetPlan P
     /// </summary>
     private void __StateVisitOwn_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource(IStateGraphVisitor __visitor)
     {
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_0, (object)Plan);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_1, (object)Sources);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_2, (object)LookChanges);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_3, (object)CorpsePictures);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_4, (object)Empty);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_0, Plan);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_1, Sources);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_2, LookChanges);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_3, CorpsePictures);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource_4, Empty);
     }
 
     private void __StateVisit_SuperMetroid_AssetExtraction_Enemies_SpawnedObjectSheetSource(IStateGraphVisitor __visitor)
@@ -129,9 +129,9 @@ internal sealed partial record SpawnedSheetShare(InstalledSheet Own, Dictionary<
     {
         __writer.Fields(2);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare_0);
-        __writer.Write((object)Own);
+        __writer.Write(Own);
         __writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare_1);
-        __writer.Write((object)Common);
+        __writer.Write(Common);
         __StateWriteOwn_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare(__writer);
     }
 
@@ -139,15 +139,15 @@ internal sealed partial record SpawnedSheetShare(InstalledSheet Own, Dictionary<
     {
         __writer.Fields(2);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare_0);
-        __writer.Write((object)Own);
+        __writer.Write(Own);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare_1);
-        __writer.Write((object)Common);
+        __writer.Write(Common);
     }
 
     private void __StateVisitOwn_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare(IStateGraphVisitor __visitor)
     {
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare_0, (object)Own);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare_1, (object)Common);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare_0, Own);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare_1, Common);
     }
 
     private void __StateVisit_SuperMetroid_AssetExtraction_Enemies_SpawnedSheetShare(IStateGraphVisitor __visitor)

@@ -64,7 +64,7 @@ public sealed partial record GameplayHudLayoutDocument : IStateGraphNode { // re
         @__writer.Field(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_1); // field — field identity for restore binding
         // The array and dictionaries are written as objects with their element and key/value
         // edges, while the Position16 anchors are written as plain struct values.
-        @__writer.Write((object)this.EnergyTankCorners);       // array — embedded with element-level edges
+        @__writer.Write(this.EnergyTankCorners);       // array — embedded with element-level edges
         @__writer.Field(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_2); // field — field identity for restore binding
         @__writer.WriteValue<Position16<ScreenPixels>>(this.HealthAnchor); // Position16 — struct value
         @__writer.Field(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_3); // field — field identity for restore binding
@@ -76,18 +76,18 @@ public sealed partial record GameplayHudLayoutDocument : IStateGraphNode { // re
         @__writer.Field(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_6); // field — field identity for restore binding
         @__writer.WriteValue<Position16<ScreenPixels>>(this.AutoReserveCorner); // Position16 — struct value
         @__writer.Field(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_7); // field — field identity for restore binding
-        @__writer.Write((object)this.IconAnchors);             // dictionary — embedded with key/value edges
+        @__writer.Write(this.IconAnchors);             // dictionary — embedded with key/value edges
         @__writer.Field(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_8); // field — field identity for restore binding
-        @__writer.Write((object)this.IconsShowOverTemplate);   // dictionary — embedded with key/value edges
+        @__writer.Write(this.IconsShowOverTemplate);   // dictionary — embedded with key/value edges
         @__writer.Field(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_9); // field — field identity for restore binding
         @__writer.WriteValue<Position16<ScreenPixels>>(this.MinimapAnchor); // Position16 — struct value
     } // close — own write
     private void __StateVisitOwn_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument(IStateGraphVisitor @__visitor) { // private — generated visit implementation
         // Only the array and the two dictionaries are visited as children. The Position16 anchors
         // are written inline as struct values and do not show up here as child objects.
-        @__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_1, (object)this.EnergyTankCorners); // own — embedded array child is structural
-        @__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_7, (object)this.IconAnchors); // own — embedded dictionary child is structural
-        @__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_8, (object)this.IconsShowOverTemplate); // own — embedded dictionary child is structural
+        @__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_1, this.EnergyTankCorners); // own — embedded array child is structural
+        @__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_7, this.IconAnchors); // own — embedded dictionary child is structural
+        @__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Hud_GameplayHudLayoutDocument_8, this.IconsShowOverTemplate); // own — embedded dictionary child is structural
     } // close — own visit
     /// <summary>
     /// This visit entry point only forwards to the own-visit method. It is the method the

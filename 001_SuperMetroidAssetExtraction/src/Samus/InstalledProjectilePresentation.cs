@@ -63,13 +63,13 @@ public sealed partial record InstalledProjectilePresentation(
 		// The count must equal the number of Field and Write pairs that follow.
 		__writer.Fields(4);
 		__writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_0);
-		__writer.Write((object)ContentSha256);
+		__writer.Write(ContentSha256);
 		__writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_1);
-		__writer.Write((object)FlarePlacement);
+		__writer.Write(FlarePlacement);
 		__writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_2);
-		__writer.Write((object)Grapple);
+		__writer.Write(Grapple);
 		__writer.Field(__StateArgumentField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_3);
-		__writer.Write((object)FrameBindings);
+		__writer.Write(FrameBindings);
 		__StateWriteOwn_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation(__writer);
 	}
 
@@ -78,21 +78,21 @@ public sealed partial record InstalledProjectilePresentation(
 		// The count must equal the number of Field and Write pairs that follow.
 		__writer.Fields(4);
 		__writer.Field(__StateField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_0);
-		__writer.Write((object)ContentSha256);
+		__writer.Write(ContentSha256);
 		__writer.Field(__StateField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_1);
-		__writer.Write((object)FlarePlacement);
+		__writer.Write(FlarePlacement);
 		__writer.Field(__StateField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_2);
-		__writer.Write((object)Grapple);
+		__writer.Write(Grapple);
 		__writer.Field(__StateField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_3);
-		__writer.Write((object)FrameBindings);
+		__writer.Write(FrameBindings);
 	}
 
 	private void __StateVisitOwn_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation(IStateGraphVisitor __visitor)
 	{
-		__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_0, (object)ContentSha256);
-		__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_1, (object)FlarePlacement);
-		__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_2, (object)Grapple);
-		__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_3, (object)FrameBindings);
+		__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_0, ContentSha256);
+		__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_1, FlarePlacement);
+		__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_2, Grapple);
+		__visitor.Child(__StateField_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation_3, FrameBindings);
 	}
 
 	/// <summary>

@@ -352,7 +352,7 @@ public sealed partial class SamusArmCannonSourceArtwork : IStateGraphNode
     private SamusArmCannonSourceArtwork(IStateGraphReader __reader, StateGraphRestore __restore)
     {
         // The instance is reported to the reader before any field is read.
-        __reader.Created((object)this);
+        __reader.Created(this);
         __reader.Fields(3);
         __reader.Field(__StateField_SuperMetroid_AssetExtraction_Samus_SamusArmCannonSourceArtwork_0);
         this.appearances = __reader.Read<FrozenDictionary<SamusProjectileDirection, SpritePart>>();

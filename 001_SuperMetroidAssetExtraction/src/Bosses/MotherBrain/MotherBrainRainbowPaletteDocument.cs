@@ -102,15 +102,15 @@ public sealed partial record MotherBrainRainbowPaletteDocument : IStateGraphNode
         writer.Field(VersionField);
         writer.WriteScalar<int>(Version);
         writer.Field(RainbowField);
-        writer.Write((object)Rainbow);
+        writer.Write(Rainbow);
         writer.Field(ToGreyField);
-        writer.Write((object)ToGrey);
+        writer.Write(ToGrey);
         writer.Field(FromGreyField);
-        writer.Write((object)FromGrey);
+        writer.Write(FromGrey);
         writer.Field(FakeDeathToGreyField);
-        writer.Write((object)FakeDeathToGrey);
+        writer.Write(FakeDeathToGrey);
         writer.Field(NormalField);
-        writer.Write((object)Normal);
+        writer.Write(Normal);
     }
 
     private void VisitState(IStateGraphVisitor visitor)
@@ -121,10 +121,10 @@ public sealed partial record MotherBrainRainbowPaletteDocument : IStateGraphNode
     private void VisitOwnState(IStateGraphVisitor visitor)
     {
         // Version is a scalar with no child to visit, so only the five other fields are listed.
-        visitor.Child(RainbowField, (object)Rainbow);
-        visitor.Child(ToGreyField, (object)ToGrey);
-        visitor.Child(FromGreyField, (object)FromGrey);
-        visitor.Child(FakeDeathToGreyField, (object)FakeDeathToGrey);
-        visitor.Child(NormalField, (object)Normal);
+        visitor.Child(RainbowField, Rainbow);
+        visitor.Child(ToGreyField, ToGrey);
+        visitor.Child(FromGreyField, FromGrey);
+        visitor.Child(FakeDeathToGreyField, FakeDeathToGrey);
+        visitor.Child(NormalField, Normal);
     }
 }

@@ -77,7 +77,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork
             __writer.Field(__StateField_SuperMetroid_AssetExtraction_Frontend_CeresCinematics_Artwork_CeresFlightActorLayoutDocument_0);
             __writer.WriteScalar<int>(Version);
             __writer.Field(__StateField_SuperMetroid_AssetExtraction_Frontend_CeresCinematics_Artwork_CeresFlightActorLayoutDocument_1);
-            __writer.Write((object)Actors);
+            __writer.Write(Actors);
         }
 
         private void __StateVisitOwn_SuperMetroid_AssetExtraction_Frontend_CeresCinematics_Artwork_CeresFlightActorLayoutDocument(IStateGraphVisitor __visitor)

@@ -78,7 +78,7 @@ namespace SuperMetroid.AssetExtraction.Frontend.CeresCinematics.Artwork
             __writer.WriteScalar<int>(Version);
             __writer.Field(__StateField_SuperMetroid_AssetExtraction_Frontend_CeresCinematics_Artwork_CeresFlightSpriteDocument_1);
             // Written as object, which is why the dictionary and array types are registered above.
-            __writer.Write((object)Frames);
+            __writer.Write(Frames);
         }
 
         private void __StateVisitOwn_SuperMetroid_AssetExtraction_Frontend_CeresCinematics_Artwork_CeresFlightSpriteDocument(IStateGraphVisitor __visitor)

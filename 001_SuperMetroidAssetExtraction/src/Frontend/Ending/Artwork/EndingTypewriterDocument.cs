@@ -59,18 +59,18 @@ public sealed partial record EndingTypewriterDocument : IStateGraphNode
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypewriterDocument_1);
         // The strings go through Write as objects rather than WriteScalar, and they are also
         // reported as children when visiting; Version, an int, is not.
-        __writer.Write((object)PercentageHeading);
+        __writer.Write(PercentageHeading);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypewriterDocument_2);
-        __writer.Write((object)PercentageDetail);
+        __writer.Write(PercentageDetail);
         __writer.Field(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypewriterDocument_3);
-        __writer.Write((object)FinalMessage);
+        __writer.Write(FinalMessage);
     }
 
     private void __StateVisitOwn_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypewriterDocument(IStateGraphVisitor __visitor)
     {
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypewriterDocument_1, (object)PercentageHeading);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypewriterDocument_2, (object)PercentageDetail);
-        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypewriterDocument_3, (object)FinalMessage);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypewriterDocument_1, PercentageHeading);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypewriterDocument_2, PercentageDetail);
+        __visitor.Child(__StateField_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypewriterDocument_3, FinalMessage);
     }
 
     private void __StateVisit_SuperMetroid_AssetExtraction_Frontend_Ending_Artwork_EndingTypewriterDocument(IStateGraphVisitor __visitor)
@@ -94,7 +94,7 @@ public sealed partial record EndingTypewriterDocument : IStateGraphNode
     {
         // The instance is announced to the reader before any field is read, so the reader already
         // holds this object while the strings are being read.
-        __reader.Created((object)this);
+        __reader.Created(this);
         // The field order must match __StateWriteOwn: Version, PercentageHeading,
         // PercentageDetail, FinalMessage.
         __reader.Fields(4);

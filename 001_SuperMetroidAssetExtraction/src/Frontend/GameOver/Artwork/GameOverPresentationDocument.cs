@@ -46,9 +46,9 @@ public sealed partial record GameOverPresentationDocument : GameOverLayoutDocume
         builder.Append("Tilemap = ");
         // Arrays and Dictionary do not override ToString, so this prints the type name, not the
         // cells or sprites.
-        builder.Append((object)Tilemap);
+        builder.Append(Tilemap);
         builder.Append(", Sprites = ");
-        builder.Append((object)Sprites);
+        builder.Append(Sprites);
         // Members were written, so a derived record will add its own separator.
         return true;
     }

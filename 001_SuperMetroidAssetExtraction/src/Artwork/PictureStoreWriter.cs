@@ -7,7 +7,7 @@ using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.AssetExtraction.Artwork;
 
-/// <summary>Writes the shared picture store (#1644): the sheets' pictures resolved to one
+/// <summary>Writes the shared picture store: the sheets' pictures resolved to one
 /// ordered identity list, packed into a run of pages, each map written once per
 /// installation. The store is ONE set of files for the whole installation rather than one
 /// per sheet; the manifests only point into it, so the store is complete before any
@@ -112,7 +112,7 @@ internal static partial class PictureStoreWriter
 
     /// <summary>Resolves every content of one sheet against the store: which stored picture
     /// each manifest frame shows, where it lies relative to the frame, and which maps it
-    /// carries, those maps each registered once (#1644).</summary>
+    /// carries, those maps each registered once.</summary>
     private static Dictionary<FrameRectangle, ShownPicture> Store(
         InstalledSheetFamily family,
         NamedInstalledSheet sheet,
@@ -328,7 +328,7 @@ internal static partial class PictureStoreWriter
     }
 
     /// <summary>What the store being written holds: which pictures, which content becomes
-    /// which one, and every map once, registered by its value (#1644).</summary>
+    /// which one, and every map once, registered by its value.</summary>
     private sealed class StoreContents
     {
         internal List<StoredPicture> Pictures { get; } = [];
@@ -385,7 +385,7 @@ internal static partial class PictureStoreWriter
                 return null;
             }
 
-            // A map is written once per installation (#1644): two entries holding the same
+            // A map is written once per installation: two entries holding the same
             // values are an error.
             var once = new Dictionary<PictureMap<T>, string>();
             foreach ((string tag, PictureMap<T> map) in maps)

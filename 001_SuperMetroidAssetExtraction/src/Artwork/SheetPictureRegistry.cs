@@ -3,12 +3,12 @@ using SuperMetroid.Core;
 namespace SuperMetroid.AssetExtraction.Artwork;
 
 /// <summary>
-/// What one installation has already written (#1635). A second frame showing the same pixels
+/// What one installation has already written. A second frame showing the same pixels
 /// names the first copy instead of writing it again.
 /// </summary>
 /// <remarks>
 /// There is one registry per installation. It holds each picture together with the sheet and the frames it
-/// was written for. Equality is by pixels (#1635).
+/// was written for. Equality is by pixels.
 /// </remarks>
 internal sealed partial class SheetPictureRegistry : IStateGraphNode
 {
@@ -18,7 +18,7 @@ internal sealed partial class SheetPictureRegistry : IStateGraphNode
 	private readonly Dictionary<InstalledPictureContent, WrittenPicture> written = [];
 
 	/// <summary>
-	/// Records a picture this installation wrote, and fails on one it already wrote (#1635). Anything that can
+	/// Records a picture this installation wrote, and fails on one it already wrote. Anything that can
 	/// arrive twice must have been matched first. <paramref name="frames"/> lists the frames the sheet shows
 	/// the picture with. The failure names both copies' lists.
 	/// </summary>

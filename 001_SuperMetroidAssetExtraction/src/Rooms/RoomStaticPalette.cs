@@ -8,8 +8,8 @@ namespace SuperMetroid.AssetExtraction.Rooms;
 
 /// <summary>One room palette's 128 resident colours: bank $C8's scanner map to one
 /// dialect family and a range chosen independently by the room state; FX types
-/// 5/28/29 rewrite entries after that [D-048]. Immutable ROM pixels, not authored
-/// artwork: no licence column [D-004, D-014] and outside artwork versioning [D-051].</summary>
+/// 5/28/29 rewrite entries after that. Immutable ROM pixels, not authored
+/// artwork: no licence column and outside artwork versioning.</summary>
 public sealed partial class RoomStaticPalette : IStateGraphNode
 {
     public RoomStaticPalette(ImmutableArray<RgbColor> colours) => Colours = Ensure.Count(ref colours, RoomStaticPaletteFormat.ColorCount, nameof(colours));
@@ -27,18 +27,15 @@ static partial class RoomStaticPaletteImage
         Ensure.NotNull(palette, nameof(palette)).Colours.ToArray();
 }
 
-/// <summary>The floor format of ADR 0023 [D-048 §2]: one source-slot stream per palette
+/// <summary>The floor format: one source-slot stream per palette
 /// set. It follows the per-subPalette-set render format's rhythm — the 69 levels, the
-/// IPS patch, the file names, the audit; it differs in carrying no tile identifiers [C-4],
+/// IPS patch, the file names, the audit; it differs in carrying no tile identifiers,
 /// because a palette is level-scope and rooms share them.</summary>
 public static partial class RoomStaticPaletteFormat
 {
-    /// <summary>The floor format's container version, ready for its first stamp.
-    /// ADR 0019: from zero, +1 per incompatible change, and every document type versions
-    /// itself for its own life — this one, the render format, the string table, and the
-    /// level database each carry their own (ADR 0022 §4). The first step decodes within
-    /// the resident panel and rejects a panel the step mask's 4⅔ bits exceed; SX-v0.9
-    /// (A) faults ingest's decoder on damaged frames. No other change so far.</summary>
+    /// <summary>The floor format's container version: from zero, +1 per incompatible change,
+    /// and every document type versions itself for its own life — this one, the render format,
+    /// the string table, and the level database each carry their own.</summary>
     public const int Version = 1;
 
     /// <summary>
@@ -56,7 +53,7 @@ public static partial class RoomStaticPaletteFormat
 }
 
 /// <summary>The room-palette floor decoded once per <see cref="GamePatchImage"/> and
-/// shared [D-036]: <see cref="RoomTileCache"/> reads a palette's colours from here rather
+/// shared: <see cref="RoomTileCache"/> reads a palette's colours from here rather
 /// than copying them out of the canonical 256-byte record a second time, exactly as its
 /// tiles read foreground and background pixels from <see cref="RoomTileGraphicsSets"/>.</summary>
 public sealed partial class RoomStaticPalettes : IStateGraphNode

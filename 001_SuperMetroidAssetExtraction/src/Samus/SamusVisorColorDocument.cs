@@ -1,6 +1,7 @@
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Cartridge;
 using SuperMetroid.AssetExtraction.CartridgeTables;
+using SuperMetroid.AssetExtraction.Samus.Artwork;
 using SuperMetroid.AssetExtraction.Video;
 using SuperMetroid.Core;
 
@@ -46,7 +47,7 @@ public static partial class SamusVisorColorExtractor
 
         // Six colours at two bytes each make the 12 bytes read.
         var bytes = RomDataReader.ReadFixedBank(bus, SamusSourceDefinitions.VisorColors.Value, 12);
-        var colours = new PaletteRgb5[6];
+        var colours = new PaletteRgb5[SamusVisorColorFormat.ColorCount];
         for (var i = 0; i < colours.Length; i++)
         {
             var word = LittleEndianBytes.Word(bytes[i * 2], bytes[(i * 2) + 1]);

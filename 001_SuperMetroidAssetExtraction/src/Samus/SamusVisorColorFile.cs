@@ -34,7 +34,7 @@ public static partial class SamusVisorColorFile
             document.Version != Version
             || document.Widening is null
             || document.Cycle is null
-            || document.Widening.Length + document.Cycle.Length != 6
+            || document.Widening.Length + document.Cycle.Length != SamusVisorColorFormat.ColorCount
             || document.Widening.Length != document.Cycle.Length
         )
         {

@@ -423,10 +423,10 @@ internal sealed partial class EnemyTileArtworkReader
     /// </summary>
     internal CrocomireMeltingArtwork CrocomireMelting(string importData)
     {
-        var fleshPng = ReadImportData(importData, "crocomire-melt-flesh.png");
-        var skullPng = ReadImportData(importData, "crocomire-melt-bare-skull.png");
-        var fleshTilemap = ReadImportData(importData, "crocomire-melt-flesh-tiles.json");
-        var skullTilemap = ReadImportData(importData, "crocomire-melt-bare-skull-tiles.json");
+        var fleshPng = ReadImportData(importData, CrocomireMeltingArtworkFormat.FleshFileName);
+        var skullPng = ReadImportData(importData, CrocomireMeltingArtworkFormat.BareSkullFileName);
+        var fleshTilemap = ReadImportData(importData, CrocomireMeltingArtworkFormat.FleshTilemapFileName);
+        var skullTilemap = ReadImportData(importData, CrocomireMeltingArtworkFormat.BareSkullTilemapFileName);
         // The error message names importDirectory, while the files come from importData.
         try
         {
@@ -741,9 +741,9 @@ internal sealed partial class EnemyTileArtworkReader
         string importData)
     {
         var upper = LoadKraidTilemap(importData,
-            "kraid-upper-bg2.json");
+            KraidBackgroundArtworkFormat.UpperFileName);
         var lower = LoadKraidTilemap(importData,
-            "kraid-lower-bg2.json");
+            KraidBackgroundArtworkFormat.LowerFileName);
         var heads = new Dictionary<KraidHeadFrame, KraidHeadTilemapAtlas>();
         // Heads are read in HeadsByMouthStage order. Add throws if that sequence repeats a frame.
         foreach (var frame in KraidHeadTilemapFormat.HeadsByMouthStage)
@@ -764,8 +764,7 @@ internal sealed partial class EnemyTileArtworkReader
                     exception);
             }
         }
-        const string roomPage = "kraid-room-background.png";
-        var roomBytes = ReadImportData(importData, roomPage);
+        var roomBytes = ReadImportData(importData, KraidBackgroundArtworkFormat.RoomBackgroundFileName);
         RoomCharacterAtlas roomBackground;
         try
         {
@@ -778,7 +777,7 @@ internal sealed partial class EnemyTileArtworkReader
         catch (InvalidDataException exception)
         {
             throw new InvalidDataException(
-                $"Invalid Kraid room-background PNG {roomPage}: {exception.Message}",
+                $"Invalid Kraid room-background PNG {KraidBackgroundArtworkFormat.RoomBackgroundFileName}: {exception.Message}",
                 exception);
         }
         return new KraidBackgroundArtwork(upper, lower, heads, roomBackground);

@@ -106,8 +106,8 @@ public static partial class MapPresentationExtractor
         // PropertyNamingPolicy anyway, so the area keys appear exactly as AreaIdKeys produced
         // them.
         var revealBytes = JsonSerializer.SerializeToUtf8Bytes(revealMasks, Info<Dictionary<string, int[]>>(IndentedJson));
-        using (var stream = new FileStream(PathOf("station-reveal.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(revealBytes);
-        hashes.Add("station-reveal.json", Convert.ToHexString(SHA256.HashData(revealBytes)));
+        using (var stream = new FileStream(PathOf(AreaMapCatalogFormat.StationRevealFile), FileMode.CreateNew, FileAccess.Write)) stream.Write(revealBytes);
+        hashes.Add(AreaMapCatalogFormat.StationRevealFile, Convert.ToHexString(SHA256.HashData(revealBytes)));
         // At 4 bits per pixel an 8x8 planar tile takes 32 bytes, so 8192 bytes decode to 256
         // tiles.
         var tiles = SnesGraphics.DecodePlanarTiles(
@@ -353,12 +353,12 @@ public static partial class MapPresentationExtractor
         hashes.Add("samus-hyper-beam-colors.json", Convert.ToHexString(SHA256.HashData(hyperBeamColours)));
         // The manifest always goes to the import-data folder whatever ImportDataFiles lists. It is
         // written last, so its presence shows every file above was created and hashed.
-        using var manifest = new FileStream(Path.Combine(importData, "manifest.json"), FileMode.CreateNew, FileAccess.Write);
+        using var manifest = new FileStream(Path.Combine(importData, AreaMapCatalogFormat.ManifestFile), FileMode.CreateNew, FileAccess.Write);
         // The camel-case policy renames only the manifest properties. Keys inside Sha256 remain
         // the file names as written.
         JsonSerializer.Serialize(manifest, new AreaMapCatalogManifest
         {
-            Version = 87,
+            Version = AreaMapCatalogFormat.Version,
             SourceCartridgeSha256 = sourceCartridgeSha256,
             Sha256 = hashes
         }, Info<AreaMapCatalogManifest>(CamelCaseIndentedJson));

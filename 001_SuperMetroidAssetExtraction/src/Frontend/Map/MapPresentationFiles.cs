@@ -409,7 +409,7 @@ public static partial class MapPresentationFiles
             {
                 // A malformed manifest surfaces as InvalidDataException, like every other data
                 // error. A missing manifest file still throws its own I/O exception.
-                manifest = JsonAssetDocument.Read<AreaMapCatalogManifest>(File.ReadAllBytes(Path.Combine(importData, "manifest.json")), ArtworkJson.Options);
+                manifest = JsonAssetDocument.Read<AreaMapCatalogManifest>(File.ReadAllBytes(Path.Combine(importData, AreaMapCatalogFormat.ManifestFile)), ArtworkJson.Options);
             }
             catch (JsonException error)
             {
@@ -419,9 +419,9 @@ public static partial class MapPresentationFiles
             // Read rejects unlisted files and RequireAllManifestFilesRead rejects unread ones, so
             // together they make the manifest's keys exactly the set of files read. Adding an area
             // or a shared resource means changing this count as well.
-            if (manifest.Version != 87
+            if (manifest.Version != AreaMapCatalogFormat.Version
                 || manifest.Sha256 is null
-                || manifest.Sha256.Count != AreaIds.All.Count + 72)
+                || manifest.Sha256.Count != AreaIds.All.Count + AreaMapCatalogFormat.SharedResourceCount)
             {
                 throw new InvalidDataException(
                     "Map catalog manifest must contain the supported version, seven maps and all 72 shared presentation resources.");
@@ -492,7 +492,7 @@ public static partial class MapPresentationFiles
             try
             {
                 areas = JsonAssetDocument.Read<Dictionary<string, int[]>>(
-                    ReadOnlyStream(Read("station-reveal.json")), ArtworkJson.Options)
+                    ReadOnlyStream(Read(AreaMapCatalogFormat.StationRevealFile)), ArtworkJson.Options)
                     ?? throw new InvalidDataException("Station reveal content is null.");
             }
             catch (JsonException error)

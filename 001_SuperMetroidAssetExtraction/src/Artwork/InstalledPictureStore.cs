@@ -131,7 +131,7 @@ internal sealed partial class InstalledPictureStore : IStateGraphNode
         // same bytes, not a second read of the file, so the store describes exactly what was
         // compared.
         this.index = index;
-        string indexFile = Path.Combine(directory, "pictures.json");
+        string indexFile = Path.Combine(directory, PictureStoreFiles.IndexFileName);
         PictureStoreIndex read = JsonAssetDocument.Read<PictureStoreIndex>(new MemoryStream(index,
                                                                                             writable: false),
                                                                            PictureStoreIndex.JsonOptions,
@@ -187,7 +187,7 @@ internal sealed partial class InstalledPictureStore : IStateGraphNode
         string full = Path.TrimEndingDirectorySeparator(Path.GetFullPath(directory));
         // Read outside the lock so the file read does not hold up other callers. A store opened
         // from these bytes matches them even if the file changes afterwards.
-        byte[] index = File.ReadAllBytes(Path.Combine(full, "pictures.json"));
+        byte[] index = File.ReadAllBytes(Path.Combine(full, PictureStoreFiles.IndexFileName));
         lock (gate)
         {
             // An index with the same bytes reuses the store, along with its decoded pages and read

@@ -249,7 +249,7 @@ internal static partial class PictureStoreWriter
             },
             StringComparer.Ordinal);
         File.WriteAllBytes(
-            Path.Combine(directory, "pictures.json"),
+            Path.Combine(directory, PictureStoreFiles.IndexFileName),
             JsonSerializer.SerializeToUtf8Bytes(
                 new PictureStoreIndex(
                     5,

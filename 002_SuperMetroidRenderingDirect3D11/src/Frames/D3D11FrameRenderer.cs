@@ -316,8 +316,8 @@ public sealed class D3D11FrameRenderer : IDisposable
         data[14] = 4;
         data[25] = (uint)layer.FirstLine;
         data[26] = 224;
-        D3D11LineScrolls.Pack(data, 0, layer.Horizontal, 0);
-        D3D11LineScrolls.Pack(data, 1, ShownFxOverlay.VerticalScroll(layer.Picture), 0);
+        D3D11LineScrolls.Pack(data, D3D11LineScrolls.Horizontal, layer.Horizontal, 0);
+        D3D11LineScrolls.Pack(data, D3D11LineScrolls.Vertical, ShownFxOverlay.VerticalScroll(layer.Picture), 0);
 
         unsafe { fixed (uint* bytes = data) UploadBuffer(constants, (nint)bytes, data.Length * sizeof(uint)); }
 
@@ -428,8 +428,8 @@ public sealed class D3D11FrameRenderer : IDisposable
         PackStageScrolls(data, stage);
         if (layer.OverlayBehind is { } overlay)
         {
-            D3D11LineScrolls.Pack(data, 2, overlay.Horizontal, 0);
-            D3D11LineScrolls.Pack(data, 3, ShownFxOverlay.VerticalScroll(overlay.Picture), 0);
+            D3D11LineScrolls.Pack(data, D3D11LineScrolls.BlendPlaneHorizontal, overlay.Horizontal, 0);
+            D3D11LineScrolls.Pack(data, D3D11LineScrolls.BlendPlaneVertical, ShownFxOverlay.VerticalScroll(overlay.Picture), 0);
         }
 
         unsafe { fixed (uint* bytes = data) UploadBuffer(constants, (nint)bytes, data.Length * sizeof(uint)); }
@@ -693,8 +693,8 @@ public sealed class D3D11FrameRenderer : IDisposable
     }
     static void PackStageScrolls(uint[] data, BackgroundStage stage)
     {
-        D3D11LineScrolls.Pack(data, 0, stage.Horizontal, stage.Scroll.X);
-        D3D11LineScrolls.Pack(data, 1, stage.Vertical, stage.Scroll.Y);
+        D3D11LineScrolls.Pack(data, D3D11LineScrolls.Horizontal, stage.Horizontal, stage.Scroll.X);
+        D3D11LineScrolls.Pack(data, D3D11LineScrolls.Vertical, stage.Vertical, stage.Scroll.Y);
     }
     void DispatchAddPlaneBehind(AddedPicturedPlaneLayer layer)
     {
@@ -716,8 +716,8 @@ public sealed class D3D11FrameRenderer : IDisposable
             data[mask + 3] = (uint)glow.Scroll.Y;
             data[mask + 7] = 1;
         }
-        D3D11LineScrolls.Pack(data, 0, layer.HorizontalWave, 0);
-        D3D11LineScrolls.Pack(data, 1, null, layer.VerticalScroll);
+        D3D11LineScrolls.Pack(data, D3D11LineScrolls.Horizontal, layer.HorizontalWave, 0);
+        D3D11LineScrolls.Pack(data, D3D11LineScrolls.Vertical, null, layer.VerticalScroll);
 
         unsafe { fixed (uint* bytes = data) UploadBuffer(constants, (nint)bytes, data.Length * sizeof(uint)); }
         owner.Context.Dispatch(BlendsBackdrop, 28u, 1);

@@ -125,7 +125,7 @@ internal sealed class D3D11RoomLevelBuffer : IDisposable
         planeTables.Clear();
         // TryAdd packs a plane listed twice only once. Each table is a count word plus two words
         // per picture, so 3 pictures take 7 words.
-        foreach (var plane in planes) if (planeTables.TryAdd(plane, words)) words += 1 + plane.Pictures.Length * PlanePictureWords;
+        foreach (var plane in planes) if (planeTables.TryAdd(plane, words)) words += PlaneTableHeaderWords + plane.Pictures.Length * PlanePictureWords;
         gridTables.Clear();
         foreach (var grid in grids) if (gridTables.TryAdd(grid, words)) words += 1 + grid.Cells.Length;
         var layerBlocks = new int[PlaneSlots];
@@ -252,9 +252,9 @@ internal sealed class D3D11RoomLevelBuffer : IDisposable
             if (image is not null)
             {
                 PackParts(upload, at, image.Picture, D3D11PictureColouring.Room, pictureWords);
-                upload[at + 2] = D3D11ConstantPacking.Halves(image.Size.X, image.Size.Y);
-                upload[at + 3] = D3D11ConstantPacking.Halves(image.Area.X, image.Area.Y);
-                upload[at + 4] = (uint)image.Pieces.Length;
+                upload[at + ImageSizeWord] = D3D11ConstantPacking.Halves(image.Size.X, image.Size.Y);
+                upload[at + ImageAreaWord] = D3D11ConstantPacking.Halves(image.Area.X, image.Area.Y);
+                upload[at + ImagePieceCountWord] = (uint)image.Pieces.Length;
                 for (var piece = 0; piece < image.Pieces.Length; piece++)
                 {
                     var shape = image.Pieces[piece];
@@ -425,7 +425,7 @@ internal sealed class D3D11RoomLevelBuffer : IDisposable
         for (var picture = 0; picture < pictures.Length; picture++)
         {
             var shown = pictures[picture];
-            var record = offset + 1 + picture * PlanePictureWords;
+            var record = offset + PlaneTableHeaderWords + picture * PlanePictureWords;
             upload[record] = (uint)pictureWords[new(shown.Picture, D3D11PictureColouring.OwnShading, shown.Shading)];
             upload[record + 1] = D3D11ConstantPacking.SignedHalves(shown.Corner.X, shown.Corner.Y);
         }

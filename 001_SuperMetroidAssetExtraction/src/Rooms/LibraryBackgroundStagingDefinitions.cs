@@ -24,7 +24,7 @@ internal static partial class LibraryBackgroundStagingDefinitions
 
     /// <summary>The tilemap is staged at $7E:4000.</summary>
     internal static readonly SnesAddress TilemapStagingAddress =
-        new(0x7E, 0x4000);
+        new(0x7E, TilemapStagingBankOffset);
     /// <summary>The BG2 graphics are staged at $7E:2000.</summary>
     internal static readonly SnesAddress EnemyBg2StagingAddress =
         new(0x7E, 0x2000);
@@ -34,9 +34,9 @@ internal static partial class LibraryBackgroundStagingDefinitions
     /// ClearBg2's TilemapStagingByteCount. Running either one overwrites whatever the other staged.
     /// </summary>
     internal static readonly LibraryBackgroundClear ClearFx = new(
-        (int)TilemapStagingAddress, 16384, 3840,
+        (int)TilemapStagingAddress, TilemapStagingBankOffset, 3840,
         new SnesBgTilemapWord(0x184E), VramDmaDestination.FromNative(22656));
     internal static readonly LibraryBackgroundClear ClearBg2 = new(
-        (int)TilemapStagingAddress, 16384, TilemapStagingByteCount,
+        (int)TilemapStagingAddress, TilemapStagingBankOffset, TilemapStagingByteCount,
         new SnesBgTilemapWord(0x338), VramDmaDestination.FromNative(18432));
 }

@@ -36,7 +36,7 @@ internal static partial class GameplayVramLayout
     public static readonly PpuLayoutCell HudCharacters = new(
         "HudCharacters",
         PpuLayoutRegion.Vram,
-        0x4000,
+        HudCharacterWord,
         0x0800,
         "2-bpp BG3 characters (8 words each)",
         PpuMemoryLayout.Vram);

@@ -50,7 +50,7 @@ public sealed partial record InstalledProjectilePresentation(
 				__reader => new InstalledProjectilePresentation(__reader, default(StateGraphRestore))),
 			new Action<InstalledProjectilePresentation, IStateGraphVisitor>(
 				(__value, __visitor) => __value.__StateVisit_SuperMetroid_AssetExtraction_Samus_InstalledProjectilePresentation(__visitor)),
-			(string)null);
+			null);
 	}
 
 	/// <summary>

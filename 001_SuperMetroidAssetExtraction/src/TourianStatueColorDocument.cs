@@ -24,20 +24,20 @@ public static partial class TourianStatueColorFile
 
 	public static TourianStatuePalettes Read(Stream json)
 	{
-		var d = JsonAssetDocument.Read<TourianStatueColorDocument>(json, Options, "Tourian statue color");
+		var document = JsonAssetDocument.Read<TourianStatueColorDocument>(json, Options, "Tourian statue color");
 		// Only version 2 is accepted, and any other number fails before any colour is read.
-		if (d.Version != TourianStatueColorFormat.Version)
+		if (document.Version != TourianStatueColorFormat.Version)
 			throw new InvalidDataException("Tourian statue colors require the supported version.");
-		var eye = d.Eye;
+		var eye = document.Eye;
 		var statues = new List<TourianStatue>();
 		statues.AddRange(TourianStatueColorDefinitions.EyeGlows.Keys);
 		// Eye glow bands are built for the statues in the definition table, each looked up by its
 		// ToString() name and holding 4 colours.
 		var glows = Rgb5Rows.CompileKeyed(eye, statues, statue => statue.ToString(), TourianStatueColorDefinitions.EyeColorCount, "Tourian statue eye glow");
-		return new TourianStatuePalettes(new TourianStatuePalettes.PaletteBand(Compile(d.Base, TourianStatueColorFormat.BaseColorCount, "base")),
-			new TourianStatuePalettes.PaletteBand(Compile(d.Statue, TourianStatueColorFormat.StatueColorCount, "statue")),
+		return new TourianStatuePalettes(new TourianStatuePalettes.PaletteBand(Compile(document.Base, TourianStatueColorFormat.BaseColorCount, "base")),
+			new TourianStatuePalettes.PaletteBand(Compile(document.Statue, TourianStatueColorFormat.StatueColorCount, "statue")),
 			glows.ToDictionary(glow => glow.Key, glow => new TourianStatuePalettes.PaletteBand(glow.Value)),
-			new TourianStatuePalettes.PaletteBand(Compile(d.Grey, TourianStatueColorDefinitions.GreyColorCount, "grey")));
+			new TourianStatuePalettes.PaletteBand(Compile(document.Grey, TourianStatueColorDefinitions.GreyColorCount, "grey")));
 	}
 
 	public static byte[] Write(TourianStatueColorDocument document) => JsonSerializer.SerializeToUtf8Bytes(document, AssetExtractionJson.Info<TourianStatueColorDocument>(Options));

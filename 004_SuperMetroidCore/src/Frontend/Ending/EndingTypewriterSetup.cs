@@ -3,5 +3,16 @@ using SuperMetroid.Core.Progression;
 
 namespace SuperMetroid.Core.Frontend.Ending;
 
-/// <summary>Source text and percentage-capable inventory for typewriter creation.</summary>
-public sealed partial record EndingTypewriterSetup(EndingInventorySnapshot Inventory, TextLanguage Language, EndingTypewriterText Text);
+/// <summary>
+/// Inputs used to choose the ending artwork and build the authored inventory layout/text.
+/// </summary>
+internal sealed partial record EndingTypewriterSetup
+{
+    /// <summary>
+    /// All three are required, so a setup cannot be built until the inventory, language and text
+    /// are chosen.
+    /// </summary>
+    public required EndingInventorySnapshot Inventory { get; init; }
+    public required TextLanguage Language { get; init; }
+    public required EndingTypewriterText Text { get; init; }
+}

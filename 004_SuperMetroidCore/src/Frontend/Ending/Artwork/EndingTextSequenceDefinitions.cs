@@ -1,26 +1,26 @@
-using SuperMetroid.Core;
-
+using System;
+using System.Runtime.CompilerServices;
 namespace SuperMetroid.Core.Frontend.Ending.Artwork;
-
-/// <summary>Maps ending text sequences to committed source text sections.</summary>
-public static class EndingTextSequenceDefinitions 
+internal static class EndingTextSequenceDefinitions
 {
-	/// <summary>
-	/// Unlisted enum values throw rather than falling back to a section.
-	/// </summary>
-	public static IReadOnlyList<string> Lines(this EndingTextSequence self, EndingTypewriterText text) => self switch
-	{
-			EndingTextSequence.AboutSuperMetroidPart1 => text.AboutSuperMetroidPart1,
-			EndingTextSequence.AboutSuperMetroidPart2 => text.AboutSuperMetroidPart2,
-			EndingTextSequence.Thanks => text.Thanks,
-			EndingTextSequence.AndYouOnly => text.AndYouOnly,
-			EndingTextSequence.HoldingUsePage31ProgressionMessage or EndingTextSequence.HoldingUsePage32ProgressionMessage or EndingTextSequence.NewItemPercentage => text.Thanks,
-			EndingTextSequence.RomancingSaSaREnd => text.RomancingSaSaREnd,
-			_ => throw new ArgumentOutOfRangeException(nameof(self)),
-		};
-
-	/// <summary>
-	/// Only this sequence gets the ShowPercentage cue, the extra pause and the percentage digits.
-	/// </summary>
-	public static readonly EndingTextSequence[] HoldingPercentage = [EndingTextSequence.HoldingUsePage32ProgressionMessage];
+/// <summary>
+/// A one-element array holding only ItemPercentage.
+/// </summary>
+internal static readonly EndingTextSequence[] HoldingPercentage = new[] { EndingTextSequence.ItemPercentage };
+/// <summary>
+/// Marks the type with the catalog when the class is initialized. The flag itself is never read.
+/// </summary>
+private static readonly bool __StateCatalogInitialized = StateGraphCatalogInitializations.Mark(typeof(EndingTextSequenceDefinitions));
+internal static void __StateRegister(IStateGraphRegistry __registry)
+{
+if (!__registry.Begin(typeof(EndingTextSequenceDefinitions)))
+return;
+__registry.Name(typeof(EndingTextSequenceDefinitions), new StateGraphName("SuperMetroid.Core.Frontend.Ending.Artwork.EndingTextSequenceDefinitions"));
+__registry.Enum<EndingTextSequence>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.Artwork.EndingTextSequence"));
+__registry.Array<EndingTextSequence>();
+__registry.Enum<EndingTextSequence>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.Artwork.EndingTextSequence"));
+__registry.Array<EndingTextSequence>();
+// Exposes HoldingPercentage by name. The lambda reads the field on each call.
+__registry.Catalog(typeof(EndingTextSequenceDefinitions), new StateGraphName("SuperMetroid.Core.Frontend.Ending.Artwork.EndingTextSequenceDefinitions"), new StateGraphCatalogMember[] { new StateGraphCatalogMember("HoldingPercentage", () => HoldingPercentage) });
+}
 }

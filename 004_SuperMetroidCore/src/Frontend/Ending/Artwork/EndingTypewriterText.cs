@@ -1,90 +1,84 @@
+using System.Collections.Immutable;
 using System;
-using System.Text.Json;
-using System.Text.Json.Nodes;
-using SuperMetroid.Core.Maths;
-using SuperMetroid.Core.Progression;
-using SuperMetroid.Core.Spatial;
-
+using System.Diagnostics.CodeAnalysis;
 namespace SuperMetroid.Core.Frontend.Ending.Artwork;
-
-/// <summary>One language's installed ending typewriter text.</summary>
-public sealed record EndingTypewriterText
+/// <summary>
+/// Holds the two messages of the ending as immutable character arrays in typing order.
+/// </summary>
+public sealed class EndingTypewriterText : IStateGraphNode
 {
-    public required TextColor Color { get; init; }
-    public required IReadOnlyList<string> AboutSuperMetroidPart1 { get; init; }
-    public required IReadOnlyList<string> AboutSuperMetroidPart2 { get; init; }
-    public required IReadOnlyList<string> Thanks { get; init; }
-    public required IReadOnlyList<string> AndYouOnly { get; init; }
-    public required IReadOnlyList<string> RomancingSaSaREnd { get; init; }
-
-    /// <summary>Loads committed typewriter doctext from the game-resource JSON file.</summary>
-    /// <param name="path">Resource file to read.</param>
-    /// <returns>Typed typewriter text.</returns>
-    public static EndingTypewriterText Load(string path)
-    {
-        // A JSON null root throws here. A root that is not an object fails inside AsObject
-        // instead.
-        var root = JsonNode.Parse(File.ReadAllText(path))?.AsObject()
-            ?? throw new InvalidDataException($"Ending typewriter text root in {path} is missing or not an object.");
-        // checked makes a color code outside the int range throw OverflowException instead of
-        // wrapping to a different code.
-        var color = TextColor.FromCode(checked((int)root["color_code"]!.GetValue<long>()));
-        return new EndingTypewriterText
-        {
-            Color = color,
-            AboutSuperMetroidPart1 = Lines(root["about_super_metroid_part_1"]),
-            AboutSuperMetroidPart2 = Lines(root["about_super_metroid_part_2"]),
-            Thanks = Lines(root["thanks"]),
-            AndYouOnly = Lines(root["and_you_only"]),
-            RomancingSaSaREnd = Lines(root["romancing_sasa_r_end"]),
-        };
-    }
-
-    /// <summary>Returns every deterministically placed upper-case text character.</summary>
-    public IEnumerable<EndingTextCharacter> CharactersOf(EndingTextSequence sequence)
-    {
-        var lines = sequence.Lines(this);
-        var style = ColorOf(sequence);
-        for (var row = 0; row < lines.Count; row++)
-        {
-            var line = lines[row];
-            // Lines longer than the layout width are rejected, not wrapped. Callers materialize
-            // the result, so one long line fails the whole screen.
-            if (line.Length > EndingResultTextLayout.ColumnCount)
-            {
-                throw new InvalidDataException($"Ending typewriter line {row} has {line.Length} characters.");
-            }
-
-            for (var column = 0; column < line.Length; column++)
-            {
-                // Spaces are yielded too, so column positions stay intact and each space takes its
-                // own typing delay even though Shown draws nothing for it.
-                yield return new EndingTextCharacter(column, row, line[column], style);
-            }
-        }
-    }
-
-    /// <summary>Returns the serialized color of one sequence's glyph role.</summary>
-    public ColorLaunchSettingsColor ColorOf(EndingTextSequence sequence)
-        => sequence == EndingTextSequence.RomancingSaSaREnd ? Color.End : Color.Normal;
-
-    /// <summary>
-    /// Missing sections, null entries and empty sections all throw InvalidDataException. Newlines
-    /// inside an entry become spaces so each entry stays on one row.
-    /// </summary>
-    private static IReadOnlyList<string> Lines(JsonNode? node)
-    {
-        var array = ((node as JsonArray) ?? throw new InvalidDataException("Ending typewriter section is missing."))
-            .Select(item => (item?.GetValue<string>() ?? throw new InvalidDataException("Ending typewriter line is null."))
-                .Replace("\r\n", " ", StringComparison.Ordinal)
-                .Replace('\n', ' '))
-            .ToArray();
-        // An empty array counts as an error. A section holding only empty strings still passes.
-        if (array.Length == 0)
-        {
-            throw new InvalidDataException("An ending typewriter section has no lines.");
-        }
-
-        return array;
-    }
+private readonly ImmutableArray<EndingTextCharacter> itemPercentage;
+private readonly ImmutableArray<EndingTextCharacter> finalMessage;
+private static readonly StateGraphField __StateField_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText_0 = new StateGraphField("SuperMetroid.Core.Frontend.Ending.Artwork.EndingTypewriterText", "itemPercentage");
+private static readonly StateGraphField __StateField_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText_1 = new StateGraphField("SuperMetroid.Core.Frontend.Ending.Artwork.EndingTypewriterText", "finalMessage");
+public EndingTypewriterText(ImmutableArray<EndingTextCharacter> itemPercentage, ImmutableArray<EndingTextCharacter> finalMessage)
+{
+// Empty arrays are accepted. Only default, uninitialised arrays are rejected.
+if (itemPercentage.IsDefault || finalMessage.IsDefault)
+throw new ArgumentException("The ending's typewriter needs both of its sequences.");
+this.itemPercentage = itemPercentage;
+this.finalMessage = finalMessage;
+}
+/// <summary>The characters of one of the ending's messages, in typing order.</summary>
+public ReadOnlySpan<EndingTextCharacter> CharactersOf(EndingTextSequence sequence) =>
+sequence switch
+{
+EndingTextSequence.ItemPercentage => itemPercentage.AsSpan(),
+EndingTextSequence.FinalMessage => finalMessage.AsSpan(),
+_ => throw new ArgumentOutOfRangeException(nameof(sequence), sequence, null)
+};
+/// <summary>
+/// There is no positional constructor, so the restore order is just the own fields.
+/// </summary>
+private void __StateWriteRestoreOrder_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText(IStateGraphWriter __writer)
+{
+__StateWriteOwn_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText(__writer);
+}
+private void __StateWriteOwn_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText(IStateGraphWriter __writer)
+{
+__writer.Fields(2);
+__writer.Field(__StateField_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText_0);
+__writer.WriteValue<ImmutableArray<EndingTextCharacter>>(itemPercentage);
+__writer.Field(__StateField_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText_1);
+__writer.WriteValue<ImmutableArray<EndingTextCharacter>>(finalMessage);
+}
+private void __StateVisitOwn_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText(IStateGraphVisitor __visitor)
+{
+// Both arrays are reported as children, in the same order they are written.
+__visitor.Child(__StateField_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText_0, itemPercentage);
+__visitor.Child(__StateField_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText_1, finalMessage);
+}
+private void __StateVisit_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText(IStateGraphVisitor __visitor)
+{
+__StateVisitOwn_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText(__visitor);
+}
+/// <summary>
+/// The restore path skips the default-array check and takes both arrays exactly as the reader
+/// returns them.
+/// </summary>
+[SetsRequiredMembers]
+private EndingTypewriterText(IStateGraphReader __reader, StateGraphRestore __restore)
+{
+// Hands the instance to the reader before any field is read.
+__reader.Created(this);
+// Field count and order must match the write.
+__reader.Fields(2);
+__reader.Field(__StateField_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText_0);
+itemPercentage = __reader.Read<ImmutableArray<EndingTextCharacter>>();
+__reader.Field(__StateField_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText_1);
+finalMessage = __reader.Read<ImmutableArray<EndingTextCharacter>>();
+}
+void IStateGraphNode.Describe(IStateGraphRegistry __registry)
+{
+__StateRegister(__registry);
+}
+internal static void __StateRegister(IStateGraphRegistry __registry)
+{
+if (!__registry.Begin(typeof(EndingTypewriterText)))
+return;
+// No schema string is passed for this node.
+__registry.Node<EndingTypewriterText>(new StateGraphName("SuperMetroid.Core.Frontend.Ending.Artwork.EndingTypewriterText"), (__writer, __value) => __value.__StateWriteRestoreOrder_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText(__writer), __reader => new EndingTypewriterText(__reader, default(StateGraphRestore)), (__value, __visitor) => __value.__StateVisit_SuperMetroid_Core_Frontend_Ending_Artwork_EndingTypewriterText(__visitor), null);
+// Registers the array type that both fields use.
+__registry.ImmutableArray<EndingTextCharacter>();
+}
 }

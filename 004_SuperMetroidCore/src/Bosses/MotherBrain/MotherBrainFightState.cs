@@ -14,7 +14,7 @@ internal readonly partial record struct WoundedBrainTransit(int NextOuterIndex, 
 
 /// <summary>
 /// WRAM-observable boss-fight progression group.  Host execution sequences
-/// are deliberately not allocated a state field in phase 1.
+/// are deliberately not allocated a state field.
 /// </summary>
 internal readonly record struct MotherBrainFightState(
     MotherBrainArmorPhase ArmorPhase,

@@ -61,7 +61,7 @@ public static partial class SamusPowerBombFuse
 
         // The fast-tail flag is set only on the frame exactly 15 updates remain, the same value as
         // FastAnimationTimer.
-        return new PowerBombFuseStep(fuse.UpdatesLeft, fuse.UpdatesLeft == 15, false, false);
+        return new PowerBombFuseStep(fuse.UpdatesLeft, fuse.UpdatesLeft == SamusPowerBombFuseData.FastAnimationTimer, false, false);
     }
 
     /// <summary>

@@ -706,14 +706,14 @@ internal sealed partial class RoomLoader : IStateGraphNode
         }
         else
         {
-            var richochetSensor = camera;
-            // Only upward doors offset richochetSensor; every other direction passes the camera
+            var parallaxBasis = camera;
+            // Only upward doors offset parallaxBasis; every other direction passes the camera
             // unchanged.
             if (door.Orientation.Direction == DoorDirection.Up)
             {
-                richochetSensor += DoorOpeningScrollDefinitions.UpwardParallaxBasis;
+                parallaxBasis += DoorOpeningScrollDefinitions.UpwardParallaxBasis;
             }
-            _backgroundScroll.PrepareDoorOpeningDestination(camera, richochetSensor);
+            _backgroundScroll.PrepareDoorOpeningDestination(camera, parallaxBasis);
         }
 
         var roomEffect = RoomFxOverlayState.ForRoom(

@@ -5,7 +5,6 @@ namespace SuperMetroid.Core.Bosses.Crocomire;
 using RoomStep = Offset16<RoomPixels>;
 using RoomPush = Offset16<RoomPixels>;
 using RoomVelocity = PixelVelocity<RoomPixels>;
-using Metres = SignedEightEight;
 
 /// <summary>
 /// Pixel measures and one-off pushes used by the Crocomire fight.
@@ -39,6 +38,6 @@ internal static partial class CrocomireFightDefinitions
     /// <summary>
     /// Horizontal speed is minus two whole pixels; vertical is only 1/256 of a pixel.
     /// </summary>
-    internal static readonly RoomVelocity SpitVelocity = new(Metres.FromPixels(-2), Metres.FromPixelFraction(1, 256));
+    internal static readonly RoomVelocity SpitVelocity = new(SignedEightEight.FromPixels(-2), SignedEightEight.FromPixelFraction(1, 256));
     internal const int ClawPush = -4;
 }

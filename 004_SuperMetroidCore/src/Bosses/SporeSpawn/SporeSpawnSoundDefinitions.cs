@@ -1,14 +1,13 @@
 namespace SuperMetroid.Core.Bosses.SporeSpawn;
 
 using SuperMetroid.Core.Audio;
-using AudioInput = SuperMetroid.Core.Audio.EnemySound;
 
 internal static partial class SporeSpawnSoundDefinitions
 {
     /// <summary>
     /// Each cast keeps the EnemySound numeric value unchanged as a SoundEffectId.
     /// </summary>
-    internal static readonly SoundEffectId Opening = (SoundEffectId)AudioInput.ShotSporeSpawn;
-    internal static readonly SoundEffectId HardeningDust = (SoundEffectId)AudioInput.HeavyRumble;
-    internal static readonly SoundEffectId DyingExplosion = (SoundEffectId)AudioInput.BigExplosion;
+    internal static readonly SoundEffectId Opening = (SoundEffectId)EnemySound.ShotSporeSpawn;
+    internal static readonly SoundEffectId HardeningDust = (SoundEffectId)EnemySound.HeavyRumble;
+    internal static readonly SoundEffectId DyingExplosion = (SoundEffectId)EnemySound.BigExplosion;
 }

@@ -1,11 +1,10 @@
 using System.Diagnostics.CodeAnalysis;
-using RoomObjectBehaviourSetupContext = SuperMetroid.Core.World.RoomObjectSetupContext;
 
 namespace SuperMetroid.Core.Rooms.RoomObjects;
 
 [StateGraph(typeof(global::SuperMetroid.Core.Rooms.RoomObjects.OffRoomDoorHeldPlaceObject), "SuperMetroid.Core.Rooms.RoomObjects.OffRoomDoorHeldPlaceObject")]
 [StateGraph]
-[StateGraphConstructor(typeof(RoomObjectBehaviourSetupContext))]
+[StateGraphConstructor(typeof(SuperMetroid.Core.World.RoomObjectSetupContext))]
 internal sealed partial class OffRoomDoorHeldPlaceObject : RoomObjectBehaviour
 {
     /// <summary>

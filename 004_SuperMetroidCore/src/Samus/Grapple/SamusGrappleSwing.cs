@@ -52,8 +52,8 @@ namespace SuperMetroid.Core.Samus.Grapple
             samus.HorizontalSpeed.AccelerationMode = SamusAccelerationMode.Decelerating;
             // Faster swings turn the angle back by fewer steps. For example, 4 whole steps of
             // speed gives 64 - 12 = 52 steps.
-            var umbralSelect = 64 - (3 * angular.WholeSteps);
-            var cosine = UnitComponent.SineOf(grapple.Angle.TurnedBySteps(-umbralSelect).ToTrigonometryAngle());
+            var turnBackSteps = 64 - (3 * angular.WholeSteps);
+            var cosine = UnitComponent.SineOf(grapple.Angle.TurnedBySteps(-turnBackSteps).ToTrigonometryAngle());
             samus.HorizontalSpeed.BaseSpeed = cosine.VelocityOf(doubled).Magnitude();
         }
 

@@ -36,7 +36,7 @@ public sealed partial record GameplayShading : IStateGraphNode
 		var shaded = shadings[pictures];
 		// When the fade spares backgrounds, groups in the spared set keep their recorded shading
 		// and never take on the fade effect.
-		if (Fade is { SparesBackgrounds: true } fade && GameplayPictureDefinitions.SparedByBackgroundSparingFade.Contains(pictures))
+		if (Fade is { SparesBackgrounds: true } && GameplayPictureDefinitions.SparedByBackgroundSparingFade.Contains(pictures))
 		{
 			return shaded;
 		}

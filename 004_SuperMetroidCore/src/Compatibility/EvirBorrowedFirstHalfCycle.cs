@@ -46,7 +46,6 @@ public static partial class EvirBorrowedFirstHalfCycle
     {
         // The place must fall inside the list, so place 2 needs at least three entries.
         var position = Ensure.BetweenInclusive(0, listed.Count - 1, place, "place");
-        var found = listed[position];
-        return found;
+        return listed[position];
     }
 }

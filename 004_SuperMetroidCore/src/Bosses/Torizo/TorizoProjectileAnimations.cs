@@ -249,8 +249,7 @@ internal static partial class TorizoProjectileAnimations
     /// </summary>
     private static IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, TorizoProjectileCue>[] QuickBurst(FlareBurst pictures)
     {
-        IUnpausedHidingAnimationBeat<EnemyProjectileFrameId, TorizoProjectileCue>[] result = FlareBurst.Paced<TorizoProjectileCue>(pictures, 2, 2, 3, 3, 2);
-        return result;
+        return FlareBurst.Paced<TorizoProjectileCue>(pictures, 2, 2, 3, 3, 2);
     }
 
     /// <summary>

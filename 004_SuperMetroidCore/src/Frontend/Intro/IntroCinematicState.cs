@@ -190,7 +190,7 @@ public sealed partial class IntroCinematicState : IFrontendScreen, IStateGraphNo
                 audio.QueueMusic(MusicRequest.LoadDataSet(MusicDataSet.LastMetroidInCaptivity));
                 step = new IntroCinematicStep.WaitForInitialMusicQueue();
                 break;
-            case IntroCinematicStep.WaitForInitialMusicQueue stepClass:
+            case IntroCinematicStep.WaitForInitialMusicQueue:
                 // The stop and data-set load must drain from the music queue before the first
                 // narration fades in.
                 if (!MusicQueueFinished())

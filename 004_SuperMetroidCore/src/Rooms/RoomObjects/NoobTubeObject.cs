@@ -79,7 +79,6 @@ internal static partial class NoobTubeObjectDraws
         RoomBlockShapeCell[] all = new RoomBlockShapeCell[1 + cells.Count];
         all[index++] = origin;
         CollectionsMarshal.AsSpan(cells).CopyTo(all.AsSpan(index, cells.Count));
-        index += cells.Count;
         return new RoomBlockShape(all);
     }
 

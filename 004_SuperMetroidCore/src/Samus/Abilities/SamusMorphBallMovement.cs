@@ -215,15 +215,14 @@ public static partial class SamusMorphBallMovement
 
         BlockMoveResult verticalMoveResult;
         var landed = false;
-        bool hitCeiling;
         var kinematics = samus.Kinematics;
         if (kinematics.VerticalVelocity.HasNoDirection)
         {
-            verticalMoveResult = RunNoSpeedCalculationGroundingProbe(terrain, samus, frameCounter, out hitCeiling);
+            verticalMoveResult = RunNoSpeedCalculationGroundingProbe(terrain, samus, frameCounter, out _);
         }
         else
         {
-            verticalMoveResult = MoveVerticallyWithGravity(terrain, samus, frameCounter, out landed, out hitCeiling);
+            verticalMoveResult = MoveVerticallyWithGravity(terrain, samus, frameCounter, out landed, out _);
             if (landed)
             {
                 kinematics.VerticalVelocity = SamusVerticalVelocity.Still;

@@ -148,7 +148,6 @@ public static partial class SamusInsideBlockReactions
 		SamusCollisionContact contact, RoomTerrain terrain, SpecialAirContact reached, Axis axis,
 		ref SignedSixteenSixteen displacement, bool observes = false)
 	{
-		RoomLevelData level = terrain.Level;
 		ISamusRoomObjects room = terrain.RoomObjects;
 		SamusKinematicsState body = contact.Body;
 		RoomCollisionBlock block = reached.Block;

@@ -39,7 +39,7 @@ internal abstract partial record SamusPoseInputMatch : IStateGraphNode
     /// </summary>
     internal SamusPoseInputMatch Mirrored()
     {
-        if (this is not Matched { Choice: var choice } matched)
+        if (this is not Matched { Choice: var choice })
         {
             return this;
         }

@@ -32,7 +32,7 @@ public readonly partial record struct RgbColor
     /// always fully opaque.
     /// </summary>
     public RgbaPixel ToRgbaPixel()
-        => new((byte)Red, (byte)Green, (byte)Blue, (byte)FullChannel);
+        => new((byte)Red, (byte)Green, (byte)Blue, FullChannel);
 
     public override string ToString() => $"Rgb(r{Red}, g{Green}, b{Blue})";
 

@@ -267,7 +267,7 @@ public sealed partial class SpriteImage : IStateGraphNode {
         private void __StateVisitOwn_SuperMetroid_Core_Assets_SpriteImage_DecodedImage(IStateGraphVisitor __visitor) {
             __visitor.Child(__StateField_SuperMetroid_Core_Assets_SpriteImage_DecodedImage_0, this.Source);
             // Keys is an ImmutableArray struct, so it is boxed to pass as a child.
-            __visitor.Child(__StateField_SuperMetroid_Core_Assets_SpriteImage_DecodedImage_1, (object)this.Keys);
+            __visitor.Child(__StateField_SuperMetroid_Core_Assets_SpriteImage_DecodedImage_1, this.Keys);
             __visitor.Child(__StateField_SuperMetroid_Core_Assets_SpriteImage_DecodedImage_2, this.Places);
         }
 

@@ -282,7 +282,7 @@ public abstract partial record RoomMusicTrack
         public bool Equals(Inherit? other)
         {
             return ReferenceEquals(this, other)
-                || base.Equals((RoomMusicTrack?)other);
+                || base.Equals(other);
         }
 
         /// <summary>Copies every member for exact-type cloning.</summary>
@@ -418,7 +418,7 @@ public abstract partial record RoomMusicTrack
             // the track comparison. The base check returns false for null, so other._track is read
             // only when other is not null.
             return ReferenceEquals(this, other)
-                || base.Equals((RoomMusicTrack?)other)
+                || base.Equals(other)
                 && EqualityComparer<MusicTrack>.Default.Equals(_track, other._track);
         }
 
@@ -554,7 +554,7 @@ public abstract partial record RoomMusicTrack
         public bool Equals(PlayAreaTheme? other)
         {
             return ReferenceEquals(this, other)
-                || base.Equals((RoomMusicTrack?)other);
+                || base.Equals(other);
         }
 
         /// <summary>Copies every member for exact-type cloning.</summary>
@@ -668,7 +668,7 @@ public abstract partial record RoomMusicTrack
         public bool Equals(Silence? other)
         {
             return ReferenceEquals(this, other)
-                || base.Equals((RoomMusicTrack?)other);
+                || base.Equals(other);
         }
 
         /// <summary>Copies every member for exact-type cloning.</summary>

@@ -12,7 +12,7 @@ public sealed partial class SoundRequestHandshakes<TLibrary, TSound> : IStateGra
 /// argument. Then come the record's own fields, which are none, and then the base's Awaited.
 /// </summary>
 private void __StateWriteRestoreOrder_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_AwaitingHandshake(IStateGraphWriter __writer)
-{ __writer.Fields( 1 ); __writer.Field( __StateArgumentField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_AwaitingHandshake_0 ); __writer.Write( (object?) Awaited ); __StateWriteOwn_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_AwaitingHandshake(__writer); __StateWriteOwnAll_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake(__writer); }
+{ __writer.Fields( 1 ); __writer.Field( __StateArgumentField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_AwaitingHandshake_0 ); __writer.Write( Awaited ); __StateWriteOwn_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_AwaitingHandshake(__writer); __StateWriteOwnAll_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake(__writer); }
 
 private void __StateWriteOwn_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_AwaitingHandshake(IStateGraphWriter __writer)
 { __writer.Fields( 0 ); }

@@ -14,23 +14,23 @@ protected RequestedSound< TSound >? __StateArgument_SuperMetroid_Core_Compatibil
 /// value is then written again as the record's own field.
 /// </summary>
 protected void __StateWriteRestoreOrder_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake(IStateGraphWriter __writer)
-{ __writer.Fields( 1 ); __writer.Field( __StateArgumentField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake_0 ); __writer.Write( (object?) Awaited ); __StateWriteOwn_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake(__writer); }
+{ __writer.Fields( 1 ); __writer.Field( __StateArgumentField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake_0 ); __writer.Write( Awaited ); __StateWriteOwn_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake(__writer); }
 
 protected void __StateWriteOwn_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake(IStateGraphWriter __writer)
-{ __writer.Fields( 1 ); __writer.Field( __StateField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake_0 ); __writer.Write( (object?) Awaited ); }
+{ __writer.Fields( 1 ); __writer.Field( __StateField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake_0 ); __writer.Write( Awaited ); }
 
 /// <summary>
 /// This writes the same content as the own-field writer. Each subtype's writer calls it after its
 /// own fields.
 /// </summary>
 protected void __StateWriteOwnAll_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake(IStateGraphWriter __writer)
-{ __writer.Fields( 1 ); __writer.Field( __StateField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake_0 ); __writer.Write( (object?) Awaited ); }
+{ __writer.Fields( 1 ); __writer.Field( __StateField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake_0 ); __writer.Write( Awaited ); }
 
 /// <summary>
 /// Awaited is passed as object, so a handshake awaiting nothing is visited as a null child.
 /// </summary>
 protected void __StateVisitOwn_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake(IStateGraphVisitor __visitor)
-{ __visitor.Child( __StateField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake_0, (object?) Awaited ); }
+{ __visitor.Child( __StateField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake_0, Awaited ); }
 
 protected void __StateVisit_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake(IStateGraphVisitor __visitor)
 { __StateVisitOwn_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake(__visitor); }

@@ -12,7 +12,7 @@ public sealed partial class SoundRequestHandshakes<TLibrary, TSound> : IStateGra
 /// them. Hold follows again as an own field, then the base's Awaited.
 /// </summary>
 private void __StateWriteRestoreOrder_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_HoldingHandshake(IStateGraphWriter __writer)
-{ __writer.Fields( 2 ); __writer.Field( __StateArgumentField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_HoldingHandshake_0 ); __writer.Write( (object?) Awaited ); __writer.Field( __StateArgumentField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_HoldingHandshake_1 ); __writer.Write( Hold ); __StateWriteOwn_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_HoldingHandshake(__writer); __StateWriteOwnAll_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake(__writer); }
+{ __writer.Fields( 2 ); __writer.Field( __StateArgumentField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_HoldingHandshake_0 ); __writer.Write( Awaited ); __writer.Field( __StateArgumentField_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_HoldingHandshake_1 ); __writer.Write( Hold ); __StateWriteOwn_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_HoldingHandshake(__writer); __StateWriteOwnAll_SuperMetroid_Core_Compatibility_SoundRequestHandshakes_2_Handshake(__writer); }
 
 /// <summary>
 /// Hold is the only field this record adds over Handshake.

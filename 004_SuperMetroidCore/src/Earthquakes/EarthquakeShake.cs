@@ -49,7 +49,7 @@ public readonly partial record struct EarthquakeShake(
                     ? center
                     : Offset16<RoomPixels>.Zero,
                 Background: EarthquakeShakeDefinitions.SceneryReaches.Contains(Reach)
-                    ? new Offset16<BackgroundPixels>((int)center.X, (int)center.Y)
+                    ? new Offset16<BackgroundPixels>(center.X, center.Y)
                     : Offset16<BackgroundPixels>.Zero,
                 Projectile: ShakesEnemies ? center : Offset16<RoomPixels>.Zero);
         }

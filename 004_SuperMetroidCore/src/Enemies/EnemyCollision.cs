@@ -83,7 +83,7 @@ internal sealed partial class EnemyCollision
             return true;
         }
 
-        int gap = place.Position.Y.Whole - (int)place.Radius.Y - (samus.Position.Y.Whole + (int)samus.Kinematics.Radius.Y);
+        int gap = place.Position.Y.Whole - place.Radius.Y - (samus.Position.Y.Whole + samus.Kinematics.Radius.Y);
         return Math.Abs(samus.Position.X.Whole - place.Position.X.Whole) < place.Radius.X + samus.Kinematics.Radius.X
             && gap >= 0 && gap <= bias;
     }

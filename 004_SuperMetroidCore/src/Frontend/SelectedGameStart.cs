@@ -127,7 +127,7 @@ internal abstract partial record SelectedGameStart : IStateGraphNode
 		{
 			__writer.Fields(1);
 			__writer.Field(__StateArgumentField_SuperMetroid_Core_Frontend_SelectedGameStart_SpacetimeRestart_0);
-			__writer.Write((SuperMetroidSaveSlot)Slot);
+			__writer.Write(Slot);
 			__StateWriteOwn_SuperMetroid_Core_Frontend_SelectedGameStart_SpacetimeRestart(__writer);
 			__StateWriteOwnAll_SuperMetroid_Core_Frontend_SelectedGameStart(__writer);
 		}
@@ -135,12 +135,12 @@ internal abstract partial record SelectedGameStart : IStateGraphNode
 		{
 			__writer.Fields(1);
 			__writer.Field(__StateField_SuperMetroid_Core_Frontend_SelectedGameStart_SpacetimeRestart_0);
-			__writer.Write((SuperMetroidSaveSlot)Slot);
+			__writer.Write(Slot);
 		}
 		void __StateVisitOwn_SuperMetroid_Core_Frontend_SelectedGameStart_SpacetimeRestart(IStateGraphVisitor __visitor)
 		{
 			// Slot is the only child visited. The base contributes none.
-			__visitor.Child(__StateField_SuperMetroid_Core_Frontend_SelectedGameStart_SpacetimeRestart_0, (SuperMetroidSaveSlot)Slot);
+			__visitor.Child(__StateField_SuperMetroid_Core_Frontend_SelectedGameStart_SpacetimeRestart_0, Slot);
 		}
 		void __StateVisit_SuperMetroid_Core_Frontend_SelectedGameStart_SpacetimeRestart(IStateGraphVisitor __visitor)
 		{

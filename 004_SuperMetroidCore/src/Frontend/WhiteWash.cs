@@ -14,7 +14,7 @@ internal sealed partial class WhiteWash
     private readonly PacedFadeSteps fade;
     private WhiteWash(PacedFadeSteps fade) => this.fade = fade;
     internal bool IsGone => fade.IsComplete;
-    internal ScreenTintLayer Layer => new((ShownColour)Colour(fade.Left));
+    internal ScreenTintLayer Layer => new(Colour(fade.Left));
     internal static WhiteWash FullWhite(int updatesPerStep, int firstStepUpdate)
         => new(new PacedFadeSteps(Steps, updatesPerStep, firstStepUpdate));
     /// <summary>

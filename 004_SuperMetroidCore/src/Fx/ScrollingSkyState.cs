@@ -94,7 +94,7 @@ public sealed partial class ScrollingSkyState
 		}
 
 		return new ScrollingSkyLayer(
-			(int)(camera - Position16<RoomPixels>.Zero).Y,
+			(camera - Position16<RoomPixels>.Zero).Y,
 			shown.MoveToImmutable(),
 			ShowsDrift);
 	}

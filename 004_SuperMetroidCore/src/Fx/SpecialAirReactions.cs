@@ -22,7 +22,7 @@ public static partial class SpecialAirReactions
     /// Nothing on both sides, so this table adds no effect for them.
     /// </summary>
     private static readonly IdentityTable<SpecialAirReaction, SpecialAirReactionEffects> Reactions =
-        new((IReadOnlyDictionary<SpecialAirReaction, SpecialAirReactionEffects>)new Dictionary<SpecialAirReaction, SpecialAirReactionEffects>
+        new(new Dictionary<SpecialAirReaction, SpecialAirReactionEffects>
         {
             // Plants act only on a body inside them, and collision probes pass through them. Sand
             // types act both inside and on collision. Speed blocks and Chozo hands act only on

@@ -47,7 +47,7 @@ internal readonly partial record struct TextureDrift
     }
 
     internal Offset16<OverlayPixels> Whole =>
-        new((int)across.Whole, (int)down.Whole);
+        new(across.Whole, down.Whole);
 
     public static TextureDrift operator +(TextureDrift drift, PixelVelocity<OverlayPixels> velocity) =>
         new(

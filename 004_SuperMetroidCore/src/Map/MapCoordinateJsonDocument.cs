@@ -8,7 +8,7 @@ public sealed partial record MapCoordinateJsonDocument(int X, int Y)
 {
     public static MapCoordinateJsonDocument FromCell(Position16<MapTiles> cell)
     {
-        return new((int)cell.X, (int)cell.Y);
+        return new(cell.X, cell.Y);
     }
 
     /// <summary>

@@ -211,9 +211,9 @@ public sealed partial record GameplaySceneLayer : DisplayLayer, IStateGraphNode
     private void __StateVisitOwn_SuperMetroid_Core_Rendering_GameplaySceneLayer(IStateGraphVisitor __visitor)
     {
         __visitor.Child(__StateField_SuperMetroid_Core_Rendering_GameplaySceneLayer_1, this.Rooms);
-        __visitor.Child(__StateField_SuperMetroid_Core_Rendering_GameplaySceneLayer_2, (object)this.BackgroundLineScrolls);
+        __visitor.Child(__StateField_SuperMetroid_Core_Rendering_GameplaySceneLayer_2, this.BackgroundLineScrolls);
         __visitor.Child(__StateField_SuperMetroid_Core_Rendering_GameplaySceneLayer_3, this.BossBody);
-        __visitor.Child(__StateField_SuperMetroid_Core_Rendering_GameplaySceneLayer_4, (object)this.Bands);
+        __visitor.Child(__StateField_SuperMetroid_Core_Rendering_GameplaySceneLayer_4, this.Bands);
     }
 
     private void __StateVisit_SuperMetroid_Core_Rendering_GameplaySceneLayer(IStateGraphVisitor __visitor)

@@ -938,7 +938,7 @@ public sealed partial class SamusState : IStateGraphNode
         __writer.Field(__StateField_SuperMetroid_Core_Samus_SamusState_35);
         // Boxing turns an empty nullable into null, and the reader reads the value back as a
         // Nullable<HudItem>.
-        __writer.Write((object?)AutoCancelledItem);
+        __writer.Write(AutoCancelledItem);
         __writer.Field(__StateField_SuperMetroid_Core_Samus_SamusState_36);
         __writer.WriteEnum<SuperMetroid.Core.Progression.SamusBeamFlags>(EquippedBeams);
         __writer.Field(__StateField_SuperMetroid_Core_Samus_SamusState_37);
@@ -958,9 +958,9 @@ public sealed partial class SamusState : IStateGraphNode
         __writer.Field(__StateField_SuperMetroid_Core_Samus_SamusState_44);
         __writer.WriteEnum<SamusMetroidAttachmentShade>(MetroidAttachmentShade);
         __writer.Field(__StateField_SuperMetroid_Core_Samus_SamusState_45);
-        __writer.Write((object?)MorphBallBounceState);
+        __writer.Write(MorphBallBounceState);
         __writer.Field(__StateField_SuperMetroid_Core_Samus_SamusState_46);
-        __writer.Write((object?)BombJump);
+        __writer.Write(BombJump);
         __writer.Field(__StateField_SuperMetroid_Core_Samus_SamusState_47);
         __writer.Write(BombJumpPhase);
         __writer.Field(__StateField_SuperMetroid_Core_Samus_SamusState_48);

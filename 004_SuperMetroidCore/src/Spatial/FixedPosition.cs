@@ -14,7 +14,7 @@ public readonly partial record struct FixedPosition<TSpace>(FixedCoordinate X, F
     /// <summary>
     /// Drops both fractions: whole 7 with fraction 0xC000 gives 7.
     /// </summary>
-    public Position16<TSpace> Whole => new((int)X.Whole, (int)Y.Whole);
+    public Position16<TSpace> Whole => new(X.Whole, Y.Whole);
     public static FixedPosition<TSpace> FromWhole(Position16<TSpace> whole) => new(FixedCoordinate.FromWhole(whole.X), FixedCoordinate.FromWhole(whole.Y));
     /// <summary>
     /// Replaces the whole parts and keeps both fractions.

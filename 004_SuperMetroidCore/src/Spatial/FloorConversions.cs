@@ -8,8 +8,8 @@ public static partial class FloorConversions
     /// Reuses the room coordinates unchanged as a floor offset: room point (40, 12) becomes floor
     /// offset (40, 12).
     /// </summary>
-    public static Offset16<FloorPixels> AsFloorOffset(this Position16<RoomPixels> point) => new((int)point.X, (int)point.Y);
-    public static Offset16<FloorPixels> AsFloorOffset(this Offset16<RoomPixels> foregroundView) => new((int)foregroundView.X, (int)foregroundView.Y);
+    public static Offset16<FloorPixels> AsFloorOffset(this Position16<RoomPixels> point) => new(point.X, point.Y);
+    public static Offset16<FloorPixels> AsFloorOffset(this Offset16<RoomPixels> foregroundView) => new(foregroundView.X, foregroundView.Y);
 
     /// <summary>
     /// Registers only a name; a static class has no instances to write.

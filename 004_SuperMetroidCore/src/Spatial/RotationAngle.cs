@@ -25,7 +25,7 @@ public readonly partial record struct RotationAngle : IComparable<RotationAngle>
     public static RotationAngle Zero { get; } = FromSteps(0);
 
     /// <summary>One raw value: the finest turn the type can express.</summary>
-    public static RotationAngle FinestTurn { get; } = new((ushort) 1);
+    public static RotationAngle FinestTurn { get; } = new(1);
 
     /// <summary>An eighth of a turn.</summary>
     public static RotationAngle EighthTurn { get; } = FromSteps(StepsPerTurn / 8);
@@ -69,7 +69,7 @@ public readonly partial record struct RotationAngle : IComparable<RotationAngle>
             "PowerOfTwoFraction.InFinestUnits(numerator, denominator, FractionsPerStep)")));
 
     /// <summary>The angle half way through the given step.</summary>
-    public static RotationAngle MiddleOfStep(TrigonometryAngle step) => FromSteps((int) step.RawValue, FractionsPerStep / 2);
+    public static RotationAngle MiddleOfStep(TrigonometryAngle step) => FromSteps(step.RawValue, FractionsPerStep / 2);
 
     /// <summary>The angle of a raw value, wrapped onto one turn.</summary>
     public static RotationAngle NormalizeRaw(int rawValue) => new((ushort) rawValue);

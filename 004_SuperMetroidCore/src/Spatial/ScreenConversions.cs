@@ -11,7 +11,7 @@ public static partial class ScreenConversions
     {
         Offset16<RoomPixels> offset = room - camera;
         // Components carry over unchanged: one room pixel is taken as exactly one screen pixel.
-        return new Offset16<ScreenPixels>((int)offset.X, (int)offset.Y);
+        return new Offset16<ScreenPixels>(offset.X, offset.Y);
     }
 
     #endregion

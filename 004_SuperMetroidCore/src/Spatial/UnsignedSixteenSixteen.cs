@@ -44,7 +44,7 @@ public readonly partial record struct UnsignedSixteenSixteen : IEquatable<Unsign
 
     /// <summary>An unsigned value from its packed whole/fraction words.</summary>
     public static UnsignedSixteenSixteen FromRaw(uint rawValue) =>
-        new((int)(ushort)(rawValue >> 16), (int)(ushort)rawValue);
+        new((ushort)(rawValue >> 16), (ushort)rawValue);
 
     /// <summary>The value whose packed count is the whole pixels times the share.</summary>
     public static UnsignedSixteenSixteen ShareOfWholePixels(int wholePixels, int share) =>

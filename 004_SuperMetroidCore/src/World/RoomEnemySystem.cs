@@ -460,7 +460,7 @@ public sealed partial class RoomEnemySystem
             _interactiveCollisionBodies.Add(new SolidEnemyCollisionBody(
                 enemyPlace,
                 enemyPlace.Position.Whole,
-                new Extent16<RoomPixels>((int)enemyPlace.Radius.X, (int)enemyPlace.Radius.Y),
+                new Extent16<RoomPixels>(enemyPlace.Radius.X, enemyPlace.Radius.Y),
                 enemyPlace.Freeze.IsRunning || enemyPlace.Contact.HasAny(EnemyContact.SolidToSamus)));
         }
 

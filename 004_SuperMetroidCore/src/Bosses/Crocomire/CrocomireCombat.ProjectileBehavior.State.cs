@@ -49,7 +49,7 @@ namespace SuperMetroid.Core.Bosses.Crocomire
                 __writer.Field(__StateArgumentField_SuperMetroid_Core_Bosses_Crocomire_CrocomireCombat_CrocomireProjectileBehavior_3);
                 // Shot is boxed so that a null segment, as Debris has, is written as null instead
                 // of an enum value.
-                __writer.Write((object)shot);
+                __writer.Write(shot);
                 __StateWriteOwn_SuperMetroid_Core_Bosses_Crocomire_CrocomireCombat_CrocomireProjectileBehavior(__writer);
                 __StateWriteOwnAll_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileMotionBehavior_1(__writer);
                 __StateWriteOwnAll_SuperMetroid_Core_Enemies_Projectiles_EnemyProjectileBehavior(__writer);

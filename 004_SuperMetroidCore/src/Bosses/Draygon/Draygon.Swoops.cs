@@ -106,7 +106,7 @@ sealed partial class DraygonSwoops : IStateGraphNode
 
       DraygonSwoopPath path = new DraygonSwoopPath(
          heights.ToImmutable(),
-         (int)state.Body.Position.Y.Whole);
+         state.Body.Position.Y.Whole);
       int entryCount = path.EntryCount;
       int distance = DistanceAcrossRoomEdge.Between(state.LeftSideReset.X, samus.Position.X.Whole);
       SetDraygonSwoopVelocity(state, distance, entryCount, HorizontalDirection.Right);

@@ -102,9 +102,9 @@ internal sealed partial class DraygonDeath(
         deathsAndDrops.SpawnEnemyDropScatter(
             EnemyDefinitionId.DraygonBody,
             16,
-            (int)DraygonArenaDefinitions.DeathDropOrigin.X,
+            DraygonArenaDefinitions.DeathDropOrigin.X,
             EnemyDropScatterDefinitions.WideArenaHorizontalScatter,
-            (int)DraygonArenaDefinitions.DeathDropOrigin.Y,
+            DraygonArenaDefinitions.DeathDropOrigin.Y,
             EnemyDropScatterDefinitions.ArenaBandVerticalScatter,
             samus);
         DeleteDraygonPart(body);

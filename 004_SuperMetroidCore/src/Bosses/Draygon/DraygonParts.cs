@@ -300,7 +300,7 @@ internal sealed partial class DraygonParts : IStateGraphNode
 		// The dust cloud appears at Samus's X and 16px below her position.
 		_effectActors.SpawnRoomEffectActor(
 			new Spatial.Position16<Spatial.RoomPixels>(
-				(int)samus.Position.X.Whole,
+				samus.Position.X.Whole,
 				samus.Position.Y.Whole + 16),
 			SuperMetroid.Core.Enemies.EffectActors.RoomEffectActorKind.BigDustCloud,
 			SuperMetroid.Core.Enemies.SpriteGraphics.SharedStandard);

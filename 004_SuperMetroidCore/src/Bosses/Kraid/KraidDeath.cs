@@ -184,7 +184,7 @@ internal sealed partial class KraidDeath : IStateGraphNode
 		// From here the body runs the Sunk phases, starting at HideBody.
 		state.BodyState.Run = new KraidStageRun.Sunk(KraidSunkPhase.HideBody);
 		_cameraDistance.Request(CameraDistanceMode.NormalTracking);
-		_deathsAndDrops.SpawnEnemyDropScatter(EnemyDefinitionId.Kraid, 16, (int)KraidArenaDefinitions.DeathDropOrigin.X, EnemyDropScatterDefinitions.WideArenaHorizontalScatter, (int)KraidArenaDefinitions.DeathDropOrigin.Y, EnemyDropScatterDefinitions.ArenaBandVerticalScatter, samus);
+		_deathsAndDrops.SpawnEnemyDropScatter(EnemyDefinitionId.Kraid, 16, KraidArenaDefinitions.DeathDropOrigin.X, EnemyDropScatterDefinitions.WideArenaHorizontalScatter, KraidArenaDefinitions.DeathDropOrigin.Y, EnemyDropScatterDefinitions.ArenaBandVerticalScatter, samus);
 		// Resets the fade step count before the Sunk background fade-in.
 		_presentation.FadeStepCount.Reset();
 	}

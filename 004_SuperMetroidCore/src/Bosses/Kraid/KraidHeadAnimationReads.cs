@@ -75,7 +75,7 @@ internal readonly partial record struct KraidHeadAnimationReads : IStateGraphNod
         visitor.Child(OuterStateField, Outer);
         visitor.Child(InnerStateField, Inner);
         // Growth is boxed to object here, while Outer and Inner are passed without a cast.
-        visitor.Child(GrowthStateField, (object)Growth);
+        visitor.Child(GrowthStateField, Growth);
     }
 
     /// <summary>

@@ -156,7 +156,7 @@ internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedF
                 // Over a fixed 193 frames it rises to height 104 at its current X. The timer ends
                 // the rise whether or not the height was reached.
                 GraduallyAccelerateBabyMetroid(place, state, 16,
-                    new Position16<RoomPixels>((int)place.Position.X.Whole, 104), camera);
+                    new Position16<RoomPixels>(place.Position.X.Whole, 104), camera);
                 if (state.StateTimer.StepRunsOut())
                 {
                     // The room reopens only after the rise, mirroring the closing in
@@ -196,7 +196,7 @@ internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedF
                 return;
             case BabyMetroidAction.RiseAfterDrainingSamus:
                 GraduallyAccelerateBabyMetroid(place, state, 16,
-                    new Position16<RoomPixels>((int)samus.Position.X.Whole, 104), camera);
+                    new Position16<RoomPixels>(samus.Position.X.Whole, 104), camera);
                 if (state.StateTimer.StepRunsOut())
                 {
                     RequestBabyMetroidSound(BabyMetroidSoundDefinitions.FlyAwayCry);

@@ -176,7 +176,7 @@ public sealed partial class BabyMetroidEnemyState : IStateGraphNode
         __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_BabyMetroidEnemyState_11);
         // Boxing the nullable pulse turns a missing pulse into a null object. The reader reads it
         // back as a nullable pulse.
-        __writer.Write((object?)MembraneShown);
+        __writer.Write(MembraneShown);
         __writer.Field(__StateField_SuperMetroid_Core_Bosses_MotherBrain_BabyMetroidEnemyState_12);
         __writer.WriteScalar<bool>(ReactsToSamus);
     }

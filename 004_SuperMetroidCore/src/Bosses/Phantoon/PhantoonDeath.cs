@@ -251,9 +251,9 @@ internal sealed partial class PhantoonDeath
         }
 
         _deathsAndDrops.SpawnEnemyDropScatter(EnemyDefinitionId.PhantoonBody, 16,
-            (int)PhantoonArenaDefinitions.DeathDropOrigin.X,
+            PhantoonArenaDefinitions.DeathDropOrigin.X,
             EnemyDropScatterDefinitions.NarrowArenaHorizontalScatter,
-            (int)PhantoonArenaDefinitions.DeathDropOrigin.Y,
+            PhantoonArenaDefinitions.DeathDropOrigin.Y,
             EnemyDropScatterDefinitions.ArenaBandVerticalScatter,
             samus);
 

@@ -32,7 +32,7 @@ public sealed partial class PhantoonStartingFlamesState : IStateGraphNode
 	}
 	private void __StateVisitOwn_SuperMetroid_Core_Bosses_Phantoon_PhantoonStartingFlamesState( IStateGraphVisitor __visitor )
 	{
-		__visitor.Child( __StateField_SuperMetroid_Core_Bosses_Phantoon_PhantoonStartingFlamesState_0, (object)NextFlame );
+		__visitor.Child( __StateField_SuperMetroid_Core_Bosses_Phantoon_PhantoonStartingFlamesState_0, NextFlame );
 		return;
 	}
 	private void __StateVisit_SuperMetroid_Core_Bosses_Phantoon_PhantoonStartingFlamesState( IStateGraphVisitor __visitor )

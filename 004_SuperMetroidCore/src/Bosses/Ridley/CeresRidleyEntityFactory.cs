@@ -28,7 +28,7 @@ internal sealed partial class CeresRidleyEntityFactory : IEnemyEntityFactory
 	/// </summary>
 	public void OfferCreations(EnemySpeciesRegistrar registrar) =>
 		Ensure.NotNull(registrar)
-			.Spawns<EnemySpawnSettings>((IReadOnlyList<EnemyDefinitionId>)[
+			.Spawns<EnemySpawnSettings>([
 				EnemyDefinitionId.RidleyCeres],
 				CreateRidley);
 

@@ -218,7 +218,7 @@ internal sealed partial class CeresRidleyFlight : IStateGraphNode
         AccelerateRidleyToward(
             place,
             state.Flight,
-            new Position16<RoomPixels>((int)place.Position.X.Whole, 88),
+            new Position16<RoomPixels>(place.Position.X.Whole, 88),
             CeresRidleyFlightDefinitions.HoverDivisor);
         // Bands on Y: below 80, the give-up timer counts down toward a swoop. At 128 or more,
         // Ridley keeps closing in. From 80 through 127, fireballing starts.

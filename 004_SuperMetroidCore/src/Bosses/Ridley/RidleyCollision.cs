@@ -101,7 +101,7 @@ internal static partial class RidleyCollision
     __registry.Dictionary<EnemyFrameId, ImmutableArray<RidleyCollisionComponent>>();
     // Resolves the ComponentsOf delegate by name, and only for a null target, because the method
     // is static.
-    __registry.Method<Func<EnemyFrameId, ImmutableArray<RidleyCollisionComponent>>>("SuperMetroid.Core.Bosses.Ridley.RidleyCollision::ComponentsOf(SuperMetroid.Core.Enemies.Artwork.EnemyFrameId)", target => target is null ? (Func<EnemyFrameId, ImmutableArray<RidleyCollisionComponent>>)ComponentsOf : null);
+    __registry.Method<Func<EnemyFrameId, ImmutableArray<RidleyCollisionComponent>>>("SuperMetroid.Core.Bosses.Ridley.RidleyCollision::ComponentsOf(SuperMetroid.Core.Enemies.Artwork.EnemyFrameId)", target => target is null ? ComponentsOf : null);
     __registry.Enum<EnemyFrameId>(new StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId"));
     __registry.ImmutableArray<RidleyCollisionComponent>();
     __registry.Dictionary<EnemyFrameId, ImmutableArray<RidleyCollisionComponent>>();

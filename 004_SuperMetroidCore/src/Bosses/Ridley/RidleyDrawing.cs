@@ -55,7 +55,7 @@ internal sealed partial class RidleyDrawing
 
 		// The cast picks LINQ's Reverse, which yields a reversed sequence and leaves the stored
 		// order untouched.
-		foreach (var picture in ((IEnumerable<RidleyTailLinkPicture>)ridley.Tail.LinkPictures).Reverse())
+		foreach (var picture in ridley.Tail.LinkPictures.Reverse())
 		{
 			DrawTailFrame(
 				sprites,

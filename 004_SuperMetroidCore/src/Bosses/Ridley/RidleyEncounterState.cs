@@ -468,7 +468,7 @@ public abstract partial class RidleyEncounterState : IStateGraphNode
                 __writer.Field(__StateArgumentField_SuperMetroid_Core_Bosses_Ridley_RidleyEncounterState_EncounterStep_InFight_1_0);
                 // TPhase is unconstrained, so the phase is boxed. The writer sees its run-time
                 // type, not a compile-time enum.
-                __writer.Write((object)Phase);
+                __writer.Write(Phase);
                 __StateWriteOwn_SuperMetroid_Core_Bosses_Ridley_RidleyEncounterState_EncounterStep_InFight_1(__writer);
                 __StateWriteOwnAll_SuperMetroid_Core_Bosses_Ridley_RidleyEncounterState_EncounterStep(__writer);
             }
@@ -477,14 +477,14 @@ public abstract partial class RidleyEncounterState : IStateGraphNode
             {
                 __writer.Fields(1);
                 __writer.Field(__StateField_SuperMetroid_Core_Bosses_Ridley_RidleyEncounterState_EncounterStep_InFight_1_0);
-                __writer.Write((object)Phase);
+                __writer.Write(Phase);
             }
 
             private void __StateVisitOwn_SuperMetroid_Core_Bosses_Ridley_RidleyEncounterState_EncounterStep_InFight_1(IStateGraphVisitor __visitor)
             {
                 // Unlike the reveal arm, the fight phase is also visited as a child, passed boxed
                 // for the same reason as when written.
-                __visitor.Child(__StateField_SuperMetroid_Core_Bosses_Ridley_RidleyEncounterState_EncounterStep_InFight_1_0, (object)Phase);
+                __visitor.Child(__StateField_SuperMetroid_Core_Bosses_Ridley_RidleyEncounterState_EncounterStep_InFight_1_0, Phase);
             }
 
             private void __StateVisit_SuperMetroid_Core_Bosses_Ridley_RidleyEncounterState_EncounterStep_InFight_1(IStateGraphVisitor __visitor)

@@ -56,7 +56,7 @@ internal sealed partial class RidleyFlight : IStateGraphNode
     }
     internal static Offset16<RoomPixels> SignedPlace(RoomEnemyPlace place) => SignedPlace(place.Position.Whole);
     internal static Offset16<RoomPixels> SignedPlace(Position16<RoomPixels> position) => OffRoomPlaces.Signed(position);
-    static int SignedPlace(FixedCoordinate coordinate) => OffRoomPlaces.Signed((int)coordinate.Whole);
+    static int SignedPlace(FixedCoordinate coordinate) => OffRoomPlaces.Signed(coordinate.Whole);
     internal static void UpdateSwoopVelocity(
         RidleyFlightState flight, TurnStep turn, RotationAngle targetAngle, SignedEightEight targetSpeed)
     {

@@ -177,9 +177,9 @@ internal sealed partial class SporeSpawnBehavior
 		_deathsAndDrops.SpawnEnemyDropScatter(
 			EnemyDefinitionId.SporeSpawn,
 			16,
-			(int)SporeSpawnArenaDefinitions.DeathDropCorner.X,
+			SporeSpawnArenaDefinitions.DeathDropCorner.X,
 			SporeSpawnRandomDefinitions.DropX,
-			(int)SporeSpawnArenaDefinitions.DeathDropCorner.Y,
+			SporeSpawnArenaDefinitions.DeathDropCorner.Y,
 			SporeSpawnRandomDefinitions.DropY,
 			samus);
 }

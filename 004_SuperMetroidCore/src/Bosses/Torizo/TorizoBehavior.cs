@@ -323,9 +323,9 @@ internal sealed partial class TorizoBehavior :
         _deathsAndDrops.SpawnEnemyDropScatter(
             TorizoDeathDefinitions.DeathDropChances,
             16,
-            (int)arena.Corner.X,
+            arena.Corner.X,
             arena.HorizontalScatter,
-            (int)arena.Corner.Y,
+            arena.Corner.Y,
             arena.VerticalScatter,
             samus);
         // The elevator track is requested after the drops are scattered.

@@ -24,7 +24,7 @@ internal sealed partial class TorizoColours : IStateGraphNode
             PictureShading shading = PictureShading.Shaded(TorizoShades.Shared);
             // A fade that has not moved yet counts as no fade, so the settled look shows
             // unblended.
-            TorizoLook? active = this.fade is { Moved: > 0 } ? this.target : (TorizoLook?)null;
+            TorizoLook? active = this.fade is { Moved: > 0 } ? this.target : null;
             shading = active is {} look && this.fade is { } progress
                 ? shading.With(new PictureShadeFade(
                     PictureShading.Shaded(TorizoShades.Body(this.settled)),

@@ -25,7 +25,7 @@ public sealed partial class EnemyArtworkVariant<TSheet>
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Artwork_EnemyArtworkVariant_1_3);
         // Sheet is written as object because TSheet is only constrained to class. The writer
         // therefore sees it only as an object.
-        __writer.Write((object)Sheet);
+        __writer.Write(Sheet);
     }
 
     private void __StateVisitOwn_SuperMetroid_Core_Enemies_Artwork_EnemyArtworkVariant_1(global::SuperMetroid.Core.IStateGraphVisitor __visitor)
@@ -34,7 +34,7 @@ public sealed partial class EnemyArtworkVariant<TSheet>
         __visitor.Child(__StateField_SuperMetroid_Core_Enemies_Artwork_EnemyArtworkVariant_1_0, changingEncounters);
         __visitor.Child(__StateField_SuperMetroid_Core_Enemies_Artwork_EnemyArtworkVariant_1_1, corpsePictures);
         __visitor.Child(__StateField_SuperMetroid_Core_Enemies_Artwork_EnemyArtworkVariant_1_2, Name);
-        __visitor.Child(__StateField_SuperMetroid_Core_Enemies_Artwork_EnemyArtworkVariant_1_3, (object)Sheet);
+        __visitor.Child(__StateField_SuperMetroid_Core_Enemies_Artwork_EnemyArtworkVariant_1_3, Sheet);
     }
 
     private void __StateVisit_SuperMetroid_Core_Enemies_Artwork_EnemyArtworkVariant_1(global::SuperMetroid.Core.IStateGraphVisitor __visitor)

@@ -95,13 +95,13 @@ internal sealed partial class BeetomEntity : CommonParticipationEnemyEntity, IEn
   /// instance matches. Any other definition defers to the base.
   /// </summary>
   public override bool ReactsToTouch =>
-    (object)Occupant.Definition.Touch == BeetomReactions.Touch || base.ReactsToTouch;
+    Occupant.Definition.Touch == BeetomReactions.Touch || base.ReactsToTouch;
 
   public override void ReactToTouch(EnemyTouchContext context)
   {
     // This test must stay in step with ReactsToTouch, or a touch would be reported but handled by
     // the wrong path.
-    if ((object)Occupant.Definition.Touch == BeetomReactions.Touch)
+    if (Occupant.Definition.Touch == BeetomReactions.Touch)
     {
       species.ReactToBeetomTouch(context, state);
       return;
@@ -115,7 +115,7 @@ internal sealed partial class BeetomEntity : CommonParticipationEnemyEntity, IEn
     get
     {
       // Occupants whose shot definition is not the Beetom instance keep the common shot reaction.
-      if ((object)Occupant.Definition.Shot != BeetomReactions.Shot)
+      if (Occupant.Definition.Shot != BeetomReactions.Shot)
       {
         return base.ShotReaction;
       }
@@ -127,7 +127,7 @@ internal sealed partial class BeetomEntity : CommonParticipationEnemyEntity, IEn
   public override EnemyBombReaction CommonBombDamageReaction(EnemyBombContext context)
   {
     // Bomb damage is keyed on the selected shot reaction, not on the occupant's touch definition.
-    if ((object)context.SelectedShot != BeetomReactions.Shot)
+    if (context.SelectedShot != BeetomReactions.Shot)
     {
       return base.CommonBombDamageReaction(context);
     }
@@ -137,7 +137,7 @@ internal sealed partial class BeetomEntity : CommonParticipationEnemyEntity, IEn
 
   public bool OwnsPrivateShotReaction(EnemyReaction reaction)
   {
-    return (object)reaction == BeetomReactions.Shot;
+    return reaction == BeetomReactions.Shot;
   }
   
 }

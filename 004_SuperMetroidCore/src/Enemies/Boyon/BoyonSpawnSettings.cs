@@ -179,7 +179,7 @@ namespace SuperMetroid.Core.Enemies.Boyon
         {
             // other's fields are read only after base.Equals returns true, so a null other has to
             // be rejected by the base check.
-            return (object)this == other || (base.Equals((EnemySpawnSettings?)other) && EqualityComparer<int>.Default.Equals(speedMultiplier, other.speedMultiplier) && EqualityComparer<int>.Default.Equals(jumpHeight, other.jumpHeight) && EqualityComparer<int>.Default.Equals(triggerDistance, other.triggerDistance));
+            return (object)this == other || (base.Equals(other) && EqualityComparer<int>.Default.Equals(speedMultiplier, other.speedMultiplier) && EqualityComparer<int>.Default.Equals(jumpHeight, other.jumpHeight) && EqualityComparer<int>.Default.Equals(triggerDistance, other.triggerDistance));
         }
         /// <summary>
         /// Used by with-expressions. It copies the fields directly and runs no init accessors.

@@ -165,7 +165,7 @@ internal sealed partial class DeadTorizoBehavior : IEnemySpecies, IEnemySpawnFac
         int roll = _room.Random.Read();
         _projectiles.SpawnDustOrExplosion(
             new Position16<RoomPixels>(CorpseDustDefinitions.TorizoSpread.Of(roll) + DeadTorizoCorpseDefinitions.DustOrigin.X,
-                (int)DeadTorizoCorpseDefinitions.DustOrigin.Y),
+                DeadTorizoCorpseDefinitions.DustOrigin.Y),
             DustExplosionAnimation.CorpseDustCloud);
         // The sound plays only on cadence passes, not for every finished row.
         if (CorpseCadenceDefinitions.DustSound.IsDue(_frameContext.EnemyPassCount))

@@ -254,7 +254,7 @@ internal sealed partial class HibashiBehavior : IEnemySpecies, IEnemySpawnFactor
         // delegate only for a null target.
         __registry.Method<global::System.Action<global::SuperMetroid.Core.Enemies.RoomEnemyPlace, global::SuperMetroid.Core.Enemies.Hibashi.HibashiEnemyState>>(
             @"SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior::FinishHibashiActivity(SuperMetroid.Core.Enemies.RoomEnemyPlace,SuperMetroid.Core.Enemies.Hibashi.HibashiEnemyState)",
-            (global::System.Object __target) => __target is not null ? null : (global::System.Action<global::SuperMetroid.Core.Enemies.RoomEnemyPlace, global::SuperMetroid.Core.Enemies.Hibashi.HibashiEnemyState>)FinishHibashiActivity);
+            (global::System.Object __target) => __target is not null ? null : FinishHibashiActivity);
         global::SuperMetroid.Core.Enemies.Hibashi.HibashiCueReactions<global::SuperMetroid.Core.Enemies.Hibashi.HibashiBehavior.ApplyHibashiCueContext>.__StateRegister(__registry);
                 // Exposes the static reaction set under a fixed name, so saved state can refer to
                 // it.

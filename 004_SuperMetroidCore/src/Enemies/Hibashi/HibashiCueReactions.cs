@@ -62,11 +62,11 @@ internal sealed partial record HibashiCueReactions<TContext>(
         // under its own name.
         __registry.Node(new StateGraphName("SuperMetroid.Core.Enemies.Hibashi.HibashiCueReactions`1", typeof(TContext)), (__writer, __value) =>
         {
-            HibashiCueReactions<TContext> __typed = (HibashiCueReactions<TContext>)__value;
+            HibashiCueReactions<TContext> __typed = __value;
             __typed.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Hibashi_HibashiCueReactions_1(__writer);
         }, (__reader) => new HibashiCueReactions<TContext>(__reader, default), (__value, __visitor) =>
         {
-            HibashiCueReactions<TContext> __typed = (HibashiCueReactions<TContext>)__value;
+            HibashiCueReactions<TContext> __typed = __value;
             __typed.__StateVisit_SuperMetroid_Core_Enemies_Hibashi_HibashiCueReactions_1(__visitor);
         }, null);
     }

@@ -128,11 +128,11 @@ public sealed partial class HibashiEnemyState : IStateGraphNode
         if (!__registry.Begin(typeof(HibashiEnemyState))) return;
         __registry.Node(new StateGraphName("SuperMetroid.Core.Enemies.Hibashi.HibashiEnemyState"), (__writer, __value) =>
         {
-            HibashiEnemyState __typed = (HibashiEnemyState)__value;
+            HibashiEnemyState __typed = __value;
             __typed.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Hibashi_HibashiEnemyState(__writer);
         }, (__reader) => new HibashiEnemyState(__reader, default), (__value, __visitor) =>
         {
-            HibashiEnemyState __typed = (HibashiEnemyState)__value;
+            HibashiEnemyState __typed = __value;
             __typed.__StateVisit_SuperMetroid_Core_Enemies_Hibashi_HibashiEnemyState(__visitor);
         }, null);
         // Registers the enums and the playback type that this state writes, so they resolve when
@@ -252,11 +252,11 @@ internal sealed partial class HibashiEntity : CommonParticipationEnemyEntity, IE
         if (!__registry.Begin(typeof(HibashiEntity))) return;
         __registry.Node(new StateGraphName("SuperMetroid.Core.Enemies.Hibashi.HibashiEntity"), (__writer, __value) =>
         {
-            HibashiEntity __typed = (HibashiEntity)__value;
+            HibashiEntity __typed = __value;
             __typed.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Hibashi_HibashiEntity(__writer);
         }, (__reader) => new HibashiEntity(__reader, default), (__value, __visitor) =>
         {
-            HibashiEntity __typed = (HibashiEntity)__value;
+            HibashiEntity __typed = __value;
             __typed.__StateVisit_SuperMetroid_Core_Enemies_Hibashi_HibashiEntity(__visitor);
         }, null);
     }
@@ -314,11 +314,11 @@ internal readonly partial record struct HibashiEruptionPicture(EnemyFrameId Pict
         if (!__registry.Begin(typeof(HibashiEruptionPicture))) return;
         __registry.Node(new StateGraphName("SuperMetroid.Core.Enemies.Hibashi.HibashiEruptionPicture"), (__writer, __value) =>
         {
-            HibashiEruptionPicture __typed = (HibashiEruptionPicture)__value;
+            HibashiEruptionPicture __typed = __value;
             __typed.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Hibashi_HibashiEruptionPicture(__writer);
         }, (__reader) => new HibashiEruptionPicture(__reader, default), (__value, __visitor) =>
         {
-            HibashiEruptionPicture __typed = (HibashiEruptionPicture)__value;
+            HibashiEruptionPicture __typed = __value;
             __typed.__StateVisit_SuperMetroid_Core_Enemies_Hibashi_HibashiEruptionPicture(__visitor);
         }, "SuperMetroid.Core.Enemies.Hibashi.HibashiEruptionPicture{(Picture):SuperMetroid.Core.Enemies.Artwork.EnemyFrameId;(Updates):int;Picture:SuperMetroid.Core.Enemies.Artwork.EnemyFrameId;Updates:int;}");
         __registry.Enum<EnemyFrameId>(new StateGraphName("SuperMetroid.Core.Enemies.Artwork.EnemyFrameId"), false);

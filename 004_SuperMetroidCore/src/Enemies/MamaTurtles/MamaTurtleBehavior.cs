@@ -906,7 +906,7 @@ internal sealed partial class MamaTurtleBehavior : IEnemySpecies, IEnemyEntityFa
         {
             samus.Kinematics.ExtraDisplacement +=
                 new Offset16<RoomPixels>(
-                    (int)state.Velocity.X,
+                    state.Velocity.X,
                     0
                 );
         }
@@ -1191,7 +1191,7 @@ internal sealed partial class MamaTurtleBehavior : IEnemySpecies, IEnemyEntityFa
                         MamaTurtleAnimations.StartingWith(segment),
                         AnimationPlace.StartOfAnimation
                     )
-                    : (AnimationContinuation<MamaTurtleSegment>?)null
+                    : null
         );
         state.Playback = playback;
     }
@@ -1221,7 +1221,7 @@ internal sealed partial class MamaTurtleBehavior : IEnemySpecies, IEnemyEntityFa
                         BabyTurtleAnimations.StartingWith(segment),
                         AnimationPlace.StartOfAnimation
                     )
-                    : (AnimationContinuation<BabyTurtleSegment>?)null
+                    : null
         );
         state.Playback = playback;
     }

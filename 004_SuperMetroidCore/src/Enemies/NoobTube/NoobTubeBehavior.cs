@@ -48,14 +48,14 @@ internal sealed partial class NoobTubeBehavior(
             {
                 // Each piece's own column starts at the whole X of the spawn place, and all later
                 // sideways motion moves this column rather than the projectile.
-                TubePieces.Pieces.Start(projectile, new NoobTubeDebrisState((int)place.X));
+                TubePieces.Pieces.Start(projectile, new NoobTubeDebrisState(place.X));
                 // Only the crack takes both coordinates here. Shards and bubbles take only Y, and
                 // their drawn or snapped X comes from the debris column.
                 projectile.Position = projectile.Position.WithWhole(place);
             },
             [NoobTubeProjectileDefinition.Shard] = (piece, projectile, place) =>
             {
-                TubePieces.Pieces.Start(projectile, new NoobTubeDebrisState((int)place.X));
+                TubePieces.Pieces.Start(projectile, new NoobTubeDebrisState(place.X));
                 projectile.Position = projectile.Position.WithWholeY(place.Y);
                 // A shard inherits the piece's full velocity. A bubble, below, takes only its Y
                 // and keeps the projectile's X velocity.
@@ -63,7 +63,7 @@ internal sealed partial class NoobTubeBehavior(
             },
             [NoobTubeProjectileDefinition.ReleasedAirBubble] = (piece, projectile, place) =>
             {
-                TubePieces.Pieces.Start(projectile, new NoobTubeDebrisState((int)place.X));
+                TubePieces.Pieces.Start(projectile, new NoobTubeDebrisState(place.X));
                 projectile.Position = projectile.Position.WithWholeY(place.Y);
                 projectile.Velocity = projectile.Velocity.WithY(piece.Velocity.Y);
             },

@@ -28,7 +28,7 @@ internal abstract partial class EnemyProjectileSilentAnimation<TSegment, TFrame>
         ref AnimationPlace place) =>
         Segments.PlayToNextFrame(ref animation, ref place,
             static (NoAnimationCue cue, AnimationPlayback<TSegment> _) =>
-                (AnimationContinuation<TSegment>?)null);
+                null);
 
     /// <summary>
     /// The base's fields are written before this level's, in the same order the restore

@@ -58,7 +58,7 @@ internal sealed partial class EnemyProjectileTerrainCollision : EnemyProjectileB
                 // The projectile's extent is clipped to this block; the upper end is inclusive.
                 // For example, centre 40, radius 4 and a block starting at 32 give from = max(32,
                 // 36) = 36 and to = min(BlockEnd(32), 43).
-                int from = Math.Max((int)blockStart, center - radius);
+                int from = Math.Max(blockStart, center - radius);
                 int to = Math.Min(RoomGridConversions.BlockEnd(blockStart), center + radius - 1);
                 for (int half = RoomGridConversions.HalfBlockOf(from); half <= RoomGridConversions.HalfBlockOf(to); half++)
                 {

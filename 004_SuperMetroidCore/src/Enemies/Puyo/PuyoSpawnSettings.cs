@@ -117,7 +117,7 @@ internal sealed partial record PuyoSpawnSettings(int HopCooldown, int HopDistanc
     {
         // The cast to Object forces a reference comparison. The record's own == calls Equals, so
         // using it here would recurse.
-        return (Object?)this == other || (base.Equals((EnemySpawnSettings?)other) && EqualityComparer<Int32>.Default.Equals(this.HopCooldown, other.HopCooldown) && EqualityComparer<Int32>.Default.Equals(this.HopDistance, other.HopDistance));
+        return (Object?)this == other || (base.Equals(other) && EqualityComparer<Int32>.Default.Equals(this.HopCooldown, other.HopCooldown) && EqualityComparer<Int32>.Default.Equals(this.HopDistance, other.HopDistance));
     }
 
     /// <summary>

@@ -49,17 +49,17 @@ public sealed partial class GerutaEnemyState : IStateGraphNode
         // field for field.
         __writer.Fields(6);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Rios_GerutaEnemyState_0);
-        __writer.WriteValue((global::SuperMetroid.Core.Animation.AnimationPlayback<GerutaSegment>)Playback);
+        __writer.WriteValue(Playback);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Rios_GerutaEnemyState_1);
-        __writer.Write((global::SuperMetroid.Core.Compatibility.RioAnimationFinish)Finish);
+        __writer.Write(Finish);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Rios_GerutaEnemyState_2);
-        __writer.WriteScalar((System.Int32)FollowerYOffset);
+        __writer.WriteScalar(FollowerYOffset);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Rios_GerutaEnemyState_3);
-        __writer.WriteEnum((global::SuperMetroid.Core.Enemies.Rios.GerutaFlames)Flames);
+        __writer.WriteEnum(Flames);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Rios_GerutaEnemyState_4);
-        __writer.WriteValue((global::SuperMetroid.Core.Spatial.PixelVelocity<global::SuperMetroid.Core.Spatial.RoomPixels>)Velocity);
+        __writer.WriteValue(Velocity);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Rios_GerutaEnemyState_5);
-        __writer.WriteEnum((global::SuperMetroid.Core.Enemies.Rios.GerutaAction)Action);
+        __writer.WriteEnum(Action);
     }
 
     private void __StateVisitOwn_SuperMetroid_Core_Enemies_Rios_GerutaEnemyState(IStateGraphVisitor __visitor)
@@ -107,9 +107,9 @@ public sealed partial class GerutaEnemyState : IStateGraphNode
         if (!__registry.Begin(typeof(global::SuperMetroid.Core.Enemies.Rios.GerutaEnemyState))) { return; }
         __registry.Node<global::SuperMetroid.Core.Enemies.Rios.GerutaEnemyState>(
             new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaEnemyState"),
-            static (__writer, __value) => { ((global::SuperMetroid.Core.Enemies.Rios.GerutaEnemyState)__value).__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Rios_GerutaEnemyState(__writer); },
+            static (__writer, __value) => { __value.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Rios_GerutaEnemyState(__writer); },
             static (__reader) => new global::SuperMetroid.Core.Enemies.Rios.GerutaEnemyState(__reader, default),
-            static (__value, __visitor) => { ((global::SuperMetroid.Core.Enemies.Rios.GerutaEnemyState)__value).__StateVisit_SuperMetroid_Core_Enemies_Rios_GerutaEnemyState(__visitor); });
+            static (__value, __visitor) => { __value.__StateVisit_SuperMetroid_Core_Enemies_Rios_GerutaEnemyState(__visitor); });
         // The enum is registered before AnimationPlayback of that enum, which uses it.
         __registry.Enum<global::SuperMetroid.Core.Enemies.Rios.GerutaSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaSegment"), false);
         global::SuperMetroid.Core.Animation.AnimationPlayback<global::SuperMetroid.Core.Enemies.Rios.GerutaSegment>.__StateRegister(__registry);

@@ -42,15 +42,15 @@ internal sealed partial class GerutaEntity : CommonParticipationEnemyEntity, IEn
     {
         __writer.Fields(4);
         __writer.Field(__StateArgumentField_SuperMetroid_Core_Enemies_Rios_GerutaEntity_0);
-        __writer.Write((global::SuperMetroid.Core.Enemies.Rios.GerutaBehavior)behavior);
+        __writer.Write(behavior);
         __writer.Field(__StateArgumentField_SuperMetroid_Core_Enemies_Rios_GerutaEntity_1);
         // The base-class constructor arguments come from the base accessors, in the order
         // occupant, place, common.
-        __writer.Write((global::SuperMetroid.Core.Enemies.RoomEnemyOccupant)__StateArgument_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity_0());
+        __writer.Write(__StateArgument_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity_0());
         __writer.Field(__StateArgumentField_SuperMetroid_Core_Enemies_Rios_GerutaEntity_2);
-        __writer.Write((global::SuperMetroid.Core.Enemies.RoomEnemyPlace)__StateArgument_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity_1());
+        __writer.Write(__StateArgument_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity_1());
         __writer.Field(__StateArgumentField_SuperMetroid_Core_Enemies_Rios_GerutaEntity_3);
-        __writer.Write((global::SuperMetroid.Core.Enemies.EnemyCommonParticipation)__StateArgument_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity_2());
+        __writer.Write(__StateArgument_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity_2());
         __StateWriteOwn_SuperMetroid_Core_Enemies_Rios_GerutaEntity(__writer);
         __StateWriteOwnAll_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity(__writer);
     }
@@ -61,7 +61,7 @@ internal sealed partial class GerutaEntity : CommonParticipationEnemyEntity, IEn
         // argument.
         __writer.Fields(1);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Rios_GerutaEntity_0);
-        __writer.Write((global::SuperMetroid.Core.Enemies.Rios.GerutaEnemyState)State);
+        __writer.Write(State);
     }
 
     private void __StateVisitOwn_SuperMetroid_Core_Enemies_Rios_GerutaEntity(IStateGraphVisitor __visitor)
@@ -86,9 +86,9 @@ internal sealed partial class GerutaEntity : CommonParticipationEnemyEntity, IEn
         if (!__registry.Begin(typeof(global::SuperMetroid.Core.Enemies.Rios.GerutaEntity))) { return; }
         __registry.Node<global::SuperMetroid.Core.Enemies.Rios.GerutaEntity>(
             new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaEntity"),
-            static (__writer, __value) => { ((global::SuperMetroid.Core.Enemies.Rios.GerutaEntity)__value).__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Rios_GerutaEntity(__writer); },
+            static (__writer, __value) => { __value.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Rios_GerutaEntity(__writer); },
             static (__reader) => new global::SuperMetroid.Core.Enemies.Rios.GerutaEntity(__reader, default),
-            static (__value, __visitor) => { ((global::SuperMetroid.Core.Enemies.Rios.GerutaEntity)__value).__StateVisit_SuperMetroid_Core_Enemies_Rios_GerutaEntity(__visitor); });
+            static (__value, __visitor) => { __value.__StateVisit_SuperMetroid_Core_Enemies_Rios_GerutaEntity(__visitor); });
     }
 
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Enemies_Rios_GerutaEntity_0 = new StateGraphField("SuperMetroid.Core.Enemies.Rios.GerutaEntity", "State");

@@ -57,15 +57,15 @@ internal sealed partial class GerutaFollowerEntity : CommonParticipationEnemyEnt
         // state. The state travels as a constructor argument, not as an own field.
         __writer.Fields(5);
         __writer.Field(__StateArgumentField_SuperMetroid_Core_Enemies_Rios_GerutaFollowerEntity_0);
-        __writer.Write((global::SuperMetroid.Core.Enemies.Rios.GerutaBehavior)behavior);
+        __writer.Write(behavior);
         __writer.Field(__StateArgumentField_SuperMetroid_Core_Enemies_Rios_GerutaFollowerEntity_1);
-        __writer.Write((global::SuperMetroid.Core.Enemies.RoomEnemyOccupant)__StateArgument_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity_0());
+        __writer.Write(__StateArgument_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity_0());
         __writer.Field(__StateArgumentField_SuperMetroid_Core_Enemies_Rios_GerutaFollowerEntity_2);
-        __writer.Write((global::SuperMetroid.Core.Enemies.RoomEnemyPlace)__StateArgument_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity_1());
+        __writer.Write(__StateArgument_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity_1());
         __writer.Field(__StateArgumentField_SuperMetroid_Core_Enemies_Rios_GerutaFollowerEntity_3);
-        __writer.Write((global::SuperMetroid.Core.Enemies.EnemyCommonParticipation)__StateArgument_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity_2());
+        __writer.Write(__StateArgument_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity_2());
         __writer.Field(__StateArgumentField_SuperMetroid_Core_Enemies_Rios_GerutaFollowerEntity_4);
-        __writer.Write((global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerState)state);
+        __writer.Write(state);
         __StateWriteOwn_SuperMetroid_Core_Enemies_Rios_GerutaFollowerEntity(__writer);
         __StateWriteOwnAll_SuperMetroid_Core_Enemies_CommonParticipationEnemyEntity(__writer);
     }
@@ -99,9 +99,9 @@ internal sealed partial class GerutaFollowerEntity : CommonParticipationEnemyEnt
         if (!__registry.Begin(typeof(global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerEntity))) { return; }
         __registry.Node<global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerEntity>(
             new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaFollowerEntity"),
-            static (__writer, __value) => { ((global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerEntity)__value).__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Rios_GerutaFollowerEntity(__writer); },
+            static (__writer, __value) => { __value.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Rios_GerutaFollowerEntity(__writer); },
             static (__reader) => new global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerEntity(__reader, default),
-            static (__value, __visitor) => { ((global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerEntity)__value).__StateVisit_SuperMetroid_Core_Enemies_Rios_GerutaFollowerEntity(__visitor); });
+            static (__value, __visitor) => { __value.__StateVisit_SuperMetroid_Core_Enemies_Rios_GerutaFollowerEntity(__visitor); });
     }
 
     private static readonly StateGraphField __StateField_SuperMetroid_Core_Enemies_Rios_GerutaFollowerEntity_0 = new StateGraphField("SuperMetroid.Core.Enemies.Rios.GerutaFollowerEntity", "state");

@@ -37,11 +37,11 @@ public sealed partial class GerutaFollowerState : IStateGraphNode
         // other nodes.
         __writer.Fields(3);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Rios_GerutaFollowerState_0);
-        __writer.WriteValue((global::SuperMetroid.Core.Animation.AnimationPlayback<GerutaSegment>)Playback);
+        __writer.WriteValue(Playback);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Rios_GerutaFollowerState_1);
-        __writer.Write((global::SuperMetroid.Core.Enemies.Rios.GerutaEnemyState)Parent);
+        __writer.Write(Parent);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Rios_GerutaFollowerState_2);
-        __writer.Write((global::SuperMetroid.Core.Enemies.RoomEnemyPlace)ParentPlace);
+        __writer.Write(ParentPlace);
     }
 
     private void __StateVisitOwn_SuperMetroid_Core_Enemies_Rios_GerutaFollowerState(IStateGraphVisitor __visitor)
@@ -81,9 +81,9 @@ public sealed partial class GerutaFollowerState : IStateGraphNode
         if (!__registry.Begin(typeof(global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerState))) { return; }
         __registry.Node<global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerState>(
             new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaFollowerState"),
-            static (__writer, __value) => { ((global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerState)__value).__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Rios_GerutaFollowerState(__writer); },
+            static (__writer, __value) => { __value.__StateWriteRestoreOrder_SuperMetroid_Core_Enemies_Rios_GerutaFollowerState(__writer); },
             static (__reader) => new global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerState(__reader, default),
-            static (__value, __visitor) => { ((global::SuperMetroid.Core.Enemies.Rios.GerutaFollowerState)__value).__StateVisit_SuperMetroid_Core_Enemies_Rios_GerutaFollowerState(__visitor); });
+            static (__value, __visitor) => { __value.__StateVisit_SuperMetroid_Core_Enemies_Rios_GerutaFollowerState(__visitor); });
         // The enum is registered before AnimationPlayback of that enum, which uses it.
         __registry.Enum<global::SuperMetroid.Core.Enemies.Rios.GerutaSegment>(new StateGraphName("SuperMetroid.Core.Enemies.Rios.GerutaSegment"), false);
         global::SuperMetroid.Core.Animation.AnimationPlayback<global::SuperMetroid.Core.Enemies.Rios.GerutaSegment>.__StateRegister(__registry);

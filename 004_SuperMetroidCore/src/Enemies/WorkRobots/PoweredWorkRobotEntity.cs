@@ -177,7 +177,7 @@ public sealed partial class UnpoweredWorkRobotEnemyState : IStateGraphNode
 
     private void __StateVisitOwn_SuperMetroid_Core_Enemies_WorkRobots_UnpoweredWorkRobotEnemyState(global::SuperMetroid.Core.IStateGraphVisitor __visitor)
     {
-        __visitor.Child(__StateField_SuperMetroid_Core_Enemies_WorkRobots_UnpoweredWorkRobotEnemyState_0, (this.Playback as global::System.Object));
+        __visitor.Child(__StateField_SuperMetroid_Core_Enemies_WorkRobots_UnpoweredWorkRobotEnemyState_0, this.Playback);
     }
 
     private void __StateVisit_SuperMetroid_Core_Enemies_WorkRobots_UnpoweredWorkRobotEnemyState(global::SuperMetroid.Core.IStateGraphVisitor __visitor)

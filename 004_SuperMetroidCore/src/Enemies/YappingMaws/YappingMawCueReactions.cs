@@ -158,9 +158,9 @@ namespace SuperMetroid.Core.Enemies.YappingMaws {
             // nested values.
             RuntimeHelpers.EnsureSufficientExecutionStack();
             builder.Append("HoldSamus = ");
-            builder.Append((object)HoldSamus);
+            builder.Append(HoldSamus);
             builder.Append(", Signal = ");
-            builder.Append((object)Signal);
+            builder.Append(Signal);
             return true;
         }
 
@@ -372,9 +372,9 @@ namespace SuperMetroid.Core.Enemies.YappingMaws {
         private bool PrintMembers(StringBuilder builder)
         {
             builder.Append("WholeUnits = ");
-            builder.Append(((object)WholeUnits).ToString());
+            builder.Append(WholeUnits.ToString());
             builder.Append(", IsNegative = ");
-            builder.Append(((object)IsNegative).ToString());
+            builder.Append(IsNegative.ToString());
             return true;
         }
 

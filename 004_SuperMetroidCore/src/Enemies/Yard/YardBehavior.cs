@@ -106,7 +106,7 @@ public sealed partial class YardEnemyState : IStateGraphNode
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Yard_YardEnemyState_3);
         // The value is boxed so that a missing hiding animation is written as null, and it is read
         // back as a nullable YardSegment.
-        __writer.Write((object?)HidingAnimation);
+        __writer.Write(HidingAnimation);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Yard_YardEnemyState_4);
         __writer.WriteScalar(ConsecutiveTurnCounter);
         __writer.Field(__StateField_SuperMetroid_Core_Enemies_Yard_YardEnemyState_5);

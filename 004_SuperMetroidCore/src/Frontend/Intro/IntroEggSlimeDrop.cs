@@ -135,7 +135,7 @@ internal sealed partial class IntroEggSlimeDrop : IStateGraphNode
     {
         // The phase is an enum and is not visited.
         __visitor.Child(__StateField_SuperMetroid_Core_Frontend_Intro_IntroEggSlimeDrop_0, sprite);
-        __visitor.Child(__StateField_SuperMetroid_Core_Frontend_Intro_IntroEggSlimeDrop_1, (object)_launch);
+        __visitor.Child(__StateField_SuperMetroid_Core_Frontend_Intro_IntroEggSlimeDrop_1, _launch);
         __visitor.Child(__StateField_SuperMetroid_Core_Frontend_Intro_IntroEggSlimeDrop_2, _fall);
     }
 

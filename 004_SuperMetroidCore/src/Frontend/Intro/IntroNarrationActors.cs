@@ -269,7 +269,7 @@ internal sealed partial class IntroNarrationActors : IStateGraphNode
         __writer.Field(__StateField_SuperMetroid_Core_Frontend_Intro_IntroNarrationActors_8);
         __writer.Write(subtitles);
         __writer.Field(__StateField_SuperMetroid_Core_Frontend_Intro_IntroNarrationActors_9);
-        __writer.Write((object?)AwaitingInputPage);
+        __writer.Write(AwaitingInputPage);
         __writer.Field(__StateField_SuperMetroid_Core_Frontend_Intro_IntroNarrationActors_10);
         __writer.WriteScalar<bool>(FinalHoldEnded);
         __writer.Field(__StateField_SuperMetroid_Core_Frontend_Intro_IntroNarrationActors_11);
@@ -368,7 +368,7 @@ internal sealed partial class IntroNarrationActors : IStateGraphNode
         Offset16<ScreenPixels>.__StateRegister(__registry);
         __registry.Method<Action<IntroNarrationPageId>>(
             "SuperMetroid.Core.Frontend.Intro.IntroNarrationActors::MarkAwaitingInput(SuperMetroid.Core.Frontend.Intro.Artwork.IntroNarrationPageId)",
-            __target => __target is IntroNarrationActors __typed ? (Action<IntroNarrationPageId>)__typed.MarkAwaitingInput : null);
+            __target => __target is IntroNarrationActors __typed ? __typed.MarkAwaitingInput : null);
     }
     static readonly StateGraphField __StateField_SuperMetroid_Core_Frontend_Intro_IntroNarrationActors_0 = new StateGraphField("SuperMetroid.Core.Frontend.Intro.IntroNarrationActors", "audio");
     static readonly StateGraphField __StateField_SuperMetroid_Core_Frontend_Intro_IntroNarrationActors_1 = new StateGraphField("SuperMetroid.Core.Frontend.Intro.IntroNarrationActors", "text");

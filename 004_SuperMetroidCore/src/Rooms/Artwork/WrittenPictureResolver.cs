@@ -74,7 +74,7 @@ public sealed partial class WrittenPictureResolver(WrittenPictureSheet sheet) :
     {
         // The cast makes this a reference comparison, so a different overlay with equal content
         // still rebuilds. On the first call source is null, so nothing is reused.
-        bool unchanged = (object)overlay == source
+        bool unchanged = overlay == source
                          && shown.Length == frames.Length;
 
         for( int index = 0; unchanged && index < frames.Length; index++ )

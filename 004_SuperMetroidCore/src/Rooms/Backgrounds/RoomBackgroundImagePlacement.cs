@@ -43,7 +43,7 @@ public sealed partial class RoomBackgroundImagePlacement
         Ensure.NotNull(image);
         // A 256 by 128 picture gives one piece at 0,0 reading from 0,0 that exactly fills both; a
         // picture with a zero side throws.
-        var size = new Extent16<BackgroundPixels>((int)image.Size.X, (int)image.Size.Y);
+        var size = new Extent16<BackgroundPixels>(image.Size.X, image.Size.Y);
         // The fresh array is wrapped without copying, and nothing else holds it.
         return new RoomBackgroundImagePlacement(
             image,

@@ -46,7 +46,7 @@ internal sealed partial class PlacedDoor(DoorLock placed) : IStateGraphNode
     {
         __writer.Fields(1);
         __writer.Field(__StateArgumentField_SuperMetroid_Core_Rooms_Doors_PlacedDoor_0);
-        __writer.Write((object)(Placed));
+        __writer.Write(Placed);
         __StateWriteOwn_SuperMetroid_Core_Rooms_Doors_PlacedDoor(__writer);
     }
 
@@ -56,7 +56,7 @@ internal sealed partial class PlacedDoor(DoorLock placed) : IStateGraphNode
         // Spent.
         __writer.Fields(2);
         __writer.Field(__StateField_SuperMetroid_Core_Rooms_Doors_PlacedDoor_0);
-        __writer.Write((object)(Placed));
+        __writer.Write(Placed);
         __writer.Field(__StateField_SuperMetroid_Core_Rooms_Doors_PlacedDoor_1);
         __writer.WriteScalar(Spent);
     }

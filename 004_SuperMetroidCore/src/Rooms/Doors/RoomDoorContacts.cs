@@ -56,9 +56,9 @@ internal sealed partial class RoomDoorContacts : IStateGraphNode
     {
         __writer.Fields(2);
         __writer.Field(__StateField_SuperMetroid_Core_Rooms_Doors_RoomDoorContacts_0);
-        __writer.Write((object)(ElevatorStand));
+        __writer.Write(ElevatorStand);
         __writer.Field(__StateField_SuperMetroid_Core_Rooms_Doors_RoomDoorContacts_1);
-        __writer.Write((object?)(EnteredDoor));
+        __writer.Write(EnteredDoor);
     }
 
     private void __StateVisitOwn_SuperMetroid_Core_Rooms_Doors_RoomDoorContacts(IStateGraphVisitor __visitor)

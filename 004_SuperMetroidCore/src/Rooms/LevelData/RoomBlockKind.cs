@@ -278,7 +278,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
             // IWholeBlockReader<TAnswer>. A reader that only implements IRoomBlockReader<TAnswer>
             // throws InvalidCastException here for every whole kind. The two extension kinds
             // answer IRoomBlockReader<TAnswer> directly and never reach this cast.
-            return Read((IWholeBlockReader<TAnswer>) reader);
+            return Read(reader);
         }
         
         /// <summary>
@@ -405,7 +405,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
         public virtual bool Equals(Whole? other)
         {
             // Whole adds nothing to compare, so the base type test decides.
-            return (object) this == other || (base.Equals((RoomBlockKind?)other));
+            return (object) this == other || (base.Equals(other));
         }
         
         /// <summary>
@@ -546,7 +546,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
         /// </summary>
         public bool Equals(Air? other)
         {
-            return (object) this == other || (base.Equals((Whole?)other));
+            return (object) this == other || (base.Equals(other));
         }
         
         /// <summary>
@@ -670,7 +670,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
 
         public bool Equals(Slope? other)
         {
-            return (object) this == other || (base.Equals((Whole?)other));
+            return (object) this == other || (base.Equals(other));
         }
         
         private Slope(Slope original)
@@ -794,7 +794,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
 
         public bool Equals(HorizontalExtension? other)
         {
-            return (object) this == other || (base.Equals((RoomBlockKind?)other));
+            return (object) this == other || (base.Equals(other));
         }
         
         private HorizontalExtension(HorizontalExtension original)
@@ -910,7 +910,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
 
         public bool Equals(VerticalExtension? other)
         {
-            return (object) this == other || (base.Equals((RoomBlockKind?)other));
+            return (object) this == other || (base.Equals(other));
         }
         
         private VerticalExtension(VerticalExtension original)
@@ -1023,7 +1023,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
 
         public bool Equals(UnrevealedAir? other)
         {
-            return (object) this == other || (base.Equals((Whole?)other));
+            return (object) this == other || (base.Equals(other));
         }
         
         private UnrevealedAir(UnrevealedAir original)
@@ -1136,7 +1136,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
 
         public bool Equals(SolidBlock? other)
         {
-            return (object) this == other || (base.Equals((Whole?)other));
+            return (object) this == other || (base.Equals(other));
         }
         
         private SolidBlock(SolidBlock original)
@@ -1248,7 +1248,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
 
         public bool Equals(DoorBlock? other)
         {
-            return (object) this == other || (base.Equals((Whole?)other));
+            return (object) this == other || (base.Equals(other));
         }
         
         private DoorBlock(DoorBlock original)
@@ -1397,7 +1397,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
         {
             // Equal only when the type and the reaction both match. A SpikeBlock with the same
             // reaction differs, because its EqualityContract differs.
-            return (object) this == other || (base.Equals((Whole?)other) && EqualityComparer<SpikeReaction>.Default.Equals(Reaction, other.Reaction));
+            return (object) this == other || (base.Equals(other) && EqualityComparer<SpikeReaction>.Default.Equals(Reaction, other.Reaction));
         }
         
         /// <summary>
@@ -1540,7 +1540,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
         {
             // Equal only for the same type and reaction. A SpikeAir with the same reaction is not
             // equal.
-            return (object) this == other || (base.Equals((Whole?)other) && EqualityComparer<SpikeReaction>.Default.Equals(Reaction, other.Reaction));
+            return (object) this == other || (base.Equals(other) && EqualityComparer<SpikeReaction>.Default.Equals(Reaction, other.Reaction));
         }
         
         private SpikeBlock(SpikeBlock original)
@@ -1674,7 +1674,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
 
         public bool Equals(SpecialAir? other)
         {
-            return (object) this == other || (base.Equals((Whole?)other) && EqualityComparer<SpecialAirReaction>.Default.Equals(Reaction, other.Reaction));
+            return (object) this == other || (base.Equals(other) && EqualityComparer<SpecialAirReaction>.Default.Equals(Reaction, other.Reaction));
         }
         
         private SpecialAir(SpecialAir original)
@@ -1808,7 +1808,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
         {
             // Equal only when the type and the reaction match. SpecialAir uses a different
             // reaction enum, so the two kinds never compare equal.
-            return (object) this == other || (base.Equals((Whole?)other) && EqualityComparer<SpecialBlockReaction>.Default.Equals(Reaction, other.Reaction));
+            return (object) this == other || (base.Equals(other) && EqualityComparer<SpecialBlockReaction>.Default.Equals(Reaction, other.Reaction));
         }
         
         private SpecialBlock(SpecialBlock original)
@@ -1942,7 +1942,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
         {
             // Equal only for the same type and reaction. A ShootableBlock with the same reaction
             // is not equal.
-            return (object) this == other || (base.Equals((Whole?)other) && EqualityComparer<ShootableReaction>.Default.Equals(Reaction, other.Reaction));
+            return (object) this == other || (base.Equals(other) && EqualityComparer<ShootableReaction>.Default.Equals(Reaction, other.Reaction));
         }
         
         private ShootableAir(ShootableAir original)
@@ -2075,7 +2075,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
 
         public bool Equals(ShootableBlock? other)
         {
-            return (object) this == other || (base.Equals((Whole?)other) && EqualityComparer<ShootableReaction>.Default.Equals(Reaction, other.Reaction));
+            return (object) this == other || (base.Equals(other) && EqualityComparer<ShootableReaction>.Default.Equals(Reaction, other.Reaction));
         }
         
         private ShootableBlock(ShootableBlock original)
@@ -2209,7 +2209,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
         {
             // Equal only when the type and the reaction match. A BombableBlock with the same
             // reaction differs.
-            return (object) this == other || (base.Equals((Whole?)other) && EqualityComparer<BombableReaction>.Default.Equals(Reaction, other.Reaction));
+            return (object) this == other || (base.Equals(other) && EqualityComparer<BombableReaction>.Default.Equals(Reaction, other.Reaction));
         }
         
         private BombableAir(BombableAir original)
@@ -2340,7 +2340,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
 
         public bool Equals(BombableBlock? other)
         {
-            return (object) this == other || (base.Equals((Whole?)other) && EqualityComparer<BombableReaction>.Default.Equals(Reaction, other.Reaction));
+            return (object) this == other || (base.Equals(other) && EqualityComparer<BombableReaction>.Default.Equals(Reaction, other.Reaction));
         }
         
         private BombableBlock(BombableBlock original)
@@ -2474,7 +2474,7 @@ public abstract partial record RoomBlockKind : IStateGraphNode
         public bool Equals(GrappleBlock? other)
         {
             // Equal only for another GrappleBlock carrying the same reaction.
-            return (object) this == other || (base.Equals((Whole?)other) && EqualityComparer<GrappleReaction>.Default.Equals(Reaction, other.Reaction));
+            return (object) this == other || (base.Equals(other) && EqualityComparer<GrappleReaction>.Default.Equals(Reaction, other.Reaction));
         }
         
         private GrappleBlock(GrappleBlock original)

@@ -66,7 +66,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects
             __registry.Array<global::SuperMetroid.Core.Rooms.RoomObjects.RoomObjectPlace>();
             // IsHeld is registered by name so that a delegate bound to a list's IsHeld can be
             // stored. A target of any other type gives null.
-            __registry.Method<global::System.Func<global::System.Int32, global::System.Boolean>>("SuperMetroid.Core.Rooms.RoomObjects.RoomObjectPlaceList::IsHeld(int)", __target => __target is global::SuperMetroid.Core.Rooms.RoomObjects.RoomObjectPlaceList __value ? (global::System.Func<global::System.Int32, global::System.Boolean>)__value.IsHeld : null);
+            __registry.Method<global::System.Func<global::System.Int32, global::System.Boolean>>("SuperMetroid.Core.Rooms.RoomObjects.RoomObjectPlaceList::IsHeld(int)", __target => __target is global::SuperMetroid.Core.Rooms.RoomObjects.RoomObjectPlaceList __value ? __value.IsHeld : null);
         }
     }
 }

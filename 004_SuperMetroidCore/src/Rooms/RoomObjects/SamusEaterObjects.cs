@@ -64,7 +64,7 @@ internal sealed partial class SamusEaterObjects : IStateGraphNode
     {
         IRoomSamus samus = _samus.Current;
         // Only the whole-pixel part of the position is replaced with the held point.
-        samus.Position = samus.Position.WithWhole(new((int)held.X, (int)held.Y));
+        samus.Position = samus.Position.WithWhole(new(held.X, held.Y));
         // Refreshed on every hold call, so invincibility keeps going for as long as she is held.
         samus.InvincibilityTimer = samus.InvincibilityTimer.Sustained(16);
     }

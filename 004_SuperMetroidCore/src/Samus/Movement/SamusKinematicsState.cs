@@ -38,7 +38,7 @@ public sealed partial class SamusKinematicsState : IStateGraphNode
         get
         {
             var position = new Position16<RoomPixels>(
-                (int)Position.X.Whole,
+                Position.X.Whole,
                 TerrainScanEdges.Edge(BottomBoundary - 1));
             return position;
         }

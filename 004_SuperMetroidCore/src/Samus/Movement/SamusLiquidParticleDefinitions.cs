@@ -69,9 +69,9 @@ internal static partial class SamusLiquidParticleDefinitions
             __registry.Sequence<SuperMetroid.Core.Spatial.Offset16<SuperMetroid.Core.Spatial.RoomPixels>>();
         // Only these four members are catalogued; the landing pairs and the constants are not.
         __registry.Catalog(typeof(SamusLiquidParticleDefinitions), new StateGraphName("SuperMetroid.Core.Samus.Movement.SamusLiquidParticleDefinitions"),
-	        new StateGraphCatalogMember("AtOnce", () => (object)AtOnce),
-	        new StateGraphCatalogMember("DivingSplashStart", () => (object)DivingSplashStart),
-	        new StateGraphCatalogMember("OneUpdateLate", () => (object)OneUpdateLate),
-	        new StateGraphCatalogMember("ShallowSplashes", () => (object)ShallowSplashes));
+	        new StateGraphCatalogMember("AtOnce", () => AtOnce),
+	        new StateGraphCatalogMember("DivingSplashStart", () => DivingSplashStart),
+	        new StateGraphCatalogMember("OneUpdateLate", () => OneUpdateLate),
+	        new StateGraphCatalogMember("ShallowSplashes", () => ShallowSplashes));
     }
 }

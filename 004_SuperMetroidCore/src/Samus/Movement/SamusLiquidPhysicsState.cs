@@ -416,7 +416,7 @@ public sealed partial class SamusLiquidPhysicsState : IStateGraphNode
         // spray wait is released either way.
         if (SamusAtmosphericEffects.WaterSplashFor(movementType) == default)
         {
-            _particles.Spawn(SamusParticleKindDefinitions.DivingSplash, new Position16<RoomPixels>((int)samus.Position.X.Whole, UntestedWaterSurfaceLine), SamusLiquidParticleDefinitions.DivingSplashStart);
+            _particles.Spawn(SamusParticleKindDefinitions.DivingSplash, new Position16<RoomPixels>(samus.Position.X.Whole, UntestedWaterSurfaceLine), SamusLiquidParticleDefinitions.DivingSplashStart);
             EffectWaits.ReleaseSpray();
             return;
         }
@@ -438,7 +438,7 @@ public sealed partial class SamusLiquidPhysicsState : IStateGraphNode
             && EffectWaits.BubbleCanForm)
         {
             EffectWaits.HoldBubbles(SpawnParticle(SamusParticleKindDefinitions.Bubbles,
-                new Position16<RoomPixels>((int)samus.Position.X.Whole, top + 6), SamusLiquidParticleDefinitions.AtOnce));
+                new Position16<RoomPixels>(samus.Position.X.Whole, top + 6), SamusLiquidParticleDefinitions.AtOnce));
             int roll = random.Generate();
             QueueSound(SamusBreathBubbleDefinitions.SoundsLow.IsTakenBy(roll) ? EnemySound.LowBubbles : EnemySound.HighBubbles, SoundRequestPriority.Normal);
         }

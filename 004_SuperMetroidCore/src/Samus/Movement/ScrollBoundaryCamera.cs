@@ -92,8 +92,8 @@ public sealed partial class ScrollBoundaryCamera : IStateGraphNode
         // Autoscroll applies the state later.
         int maximumY=RoomGridConversions.ScreenToPixels(Scrolls.Size.Y-1)+31;
         Position16<RoomPixels> bounded=new(
-            Math.Clamp((int)requested.X,0,maximumX),
-            Math.Clamp((int)requested.Y,0,maximumY));
+            Math.Clamp(requested.X,0,maximumX),
+            Math.Clamp(requested.Y,0,maximumY));
         Position=FixedPosition<RoomPixels>.FromWhole(bounded);
         // The ideal gets the same clamped point, so the overshoot checks start level with the
         // camera.

@@ -176,27 +176,27 @@ internal sealed partial record SamusAnimationCueCases<TContext, TResult>(System.
         // Appending a delegate as object calls its ToString, which gives the delegate type name
         // rather than the target method. Different handlers of the same delegate type print
         // identically.
-        builder.Append((object)this.Hold);
+        builder.Append(this.Hold);
         builder.Append(", LoopUnlessLowEnergy = ");
-        builder.Append((object)this.LoopUnlessLowEnergy);
+        builder.Append(this.LoopUnlessLowEnergy);
         builder.Append(", InstallDrainedFall = ");
-        builder.Append((object)this.InstallDrainedFall);
+        builder.Append(this.InstallDrainedFall);
         builder.Append(", TurnTransition = ");
-        builder.Append((object)this.TurnTransition);
+        builder.Append(this.TurnTransition);
         builder.Append(", ItemAirborneTransition = ");
-        builder.Append((object)this.ItemAirborneTransition);
+        builder.Append(this.ItemAirborneTransition);
         builder.Append(", WallJumpSelect = ");
-        builder.Append((object)this.WallJumpSelect);
+        builder.Append(this.WallJumpSelect);
         builder.Append(", VerticalSpeedTransition = ");
-        builder.Append((object)this.VerticalSpeedTransition);
+        builder.Append(this.VerticalSpeedTransition);
         builder.Append(", ItemTransition = ");
-        builder.Append((object)this.ItemTransition);
+        builder.Append(this.ItemTransition);
         builder.Append(", Transition = ");
-        builder.Append((object)this.Transition);
+        builder.Append(this.Transition);
         builder.Append(", Repeat = ");
-        builder.Append((object)this.Repeat);
+        builder.Append(this.Repeat);
         builder.Append(", Restart = ");
-        builder.Append((object)this.Restart);
+        builder.Append(this.Restart);
         return true;
     }
 

@@ -288,7 +288,7 @@ internal static partial class SamusGroundedPoseTransitions
         SamusTransitionShot? shotBeforeTransition =
             moonwalking
                 ? SamusTransitionShot.FromPose(samus)
-                : (SamusTransitionShot?)null;
+                : null;
 
         // The Jump flag is tested bitwise. The default input of None never takes the spin jump.
         if (moonwalking &&

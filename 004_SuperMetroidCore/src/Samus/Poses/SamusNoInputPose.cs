@@ -81,7 +81,7 @@ public readonly partial record struct SamusNoInputPose : IStateGraphNode, IEquat
 		__writer.Fields(1);
 		__writer.Field(__StateField_SuperMetroid_Core_Samus_Poses_SamusNoInputPose_0);
 		// When the current pose is kept, _pose is null, so null is what gets written.
-		__writer.Write((object)_pose);
+		__writer.Write(_pose);
 	}
 
 	private void __StateVisit_SuperMetroid_Core_Samus_Poses_SamusNoInputPose(IStateGraphVisitor __visitor)

@@ -16,7 +16,7 @@ internal static partial class SamusTurningAimKeys
 {
     internal static InstalledKeys<SamusTurningAim> Installed { get; } =
         new InstalledKeys<SamusTurningAim>(
-            (IReadOnlyDictionary<SamusTurningAim, string>)new Dictionary<SamusTurningAim, string>
+            new Dictionary<SamusTurningAim, string>
             {
                 [SamusTurningAim.Up] = "Up",
                 [SamusTurningAim.Neutral] = "Neutral",

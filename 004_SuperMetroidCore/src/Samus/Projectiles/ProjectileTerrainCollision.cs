@@ -127,20 +127,20 @@ internal sealed partial class ProjectileTerrainCollision
             : TerrainScanEdges.Edge(projectile.Position.X.Whole + projectile.Radius.X - 1);
         int along = RoomGridConversions.PixelToBlock(barrier);
         // A shot whose leading column or covered rows lie past the room's extent touches nothing.
-        if ((int)along >= terrain.Level.Size.X || (int)firstCross >= terrain.Level.Size.Y
-            || (int)lastCross >= terrain.Level.Size.Y)
+        if (along >= terrain.Level.Size.X || firstCross >= terrain.Level.Size.Y
+            || lastCross >= terrain.Level.Size.Y)
         {
             return false;
         }
 
         bool restartScan = true;
-        int lastIndex = (int)lastCross - (int)firstCross;
-        for (int crossIndex = (int)firstCross; crossIndex <= (int)lastCross; crossIndex++)
+        int lastIndex = lastCross - firstCross;
+        for (int crossIndex = firstCross; crossIndex <= lastCross; crossIndex++)
         {
             RoomCollisionBlock block = terrain.Level.GetCollisionBlock(
                 new Position16<RoomBlocks>(along, crossIndex));
             ShotSpan span = ShotSpan.At(
-                crossIndex - (int)firstCross,
+                crossIndex - firstCross,
                 lastIndex,
                 barrier);
             if (!RunShotReaction(
@@ -179,20 +179,20 @@ internal sealed partial class ProjectileTerrainCollision
             ? TerrainScanEdges.Edge(projectile.Position.Y.Whole - projectile.Radius.Y)
             : TerrainScanEdges.Edge(projectile.Position.Y.Whole + projectile.Radius.Y - 1);
         int along = RoomGridConversions.PixelToBlock(barrier);
-        if ((int)along >= terrain.Level.Size.Y || (int)firstCross >= terrain.Level.Size.X
-            || (int)lastCross >= terrain.Level.Size.X)
+        if (along >= terrain.Level.Size.Y || firstCross >= terrain.Level.Size.X
+            || lastCross >= terrain.Level.Size.X)
         {
             return false;
         }
 
         bool restartScan = true;
-        int lastIndex = (int)lastCross - (int)firstCross;
-        for (int crossIndex = (int)firstCross; crossIndex <= (int)lastCross; crossIndex++)
+        int lastIndex = lastCross - firstCross;
+        for (int crossIndex = firstCross; crossIndex <= lastCross; crossIndex++)
         {
             RoomCollisionBlock block = terrain.Level.GetCollisionBlock(
                 new Position16<RoomBlocks>(crossIndex, along));
             ShotSpan span = ShotSpan.At(
-                crossIndex - (int)firstCross,
+                crossIndex - firstCross,
                 lastIndex,
                 barrier);
             if (!RunShotReaction(
@@ -338,8 +338,8 @@ internal sealed partial class ProjectileTerrainCollision
                 ? RoomGridConversions.PixelToBlock(projectile.Position.Y.Whole)
                 : RoomGridConversions.PixelToBlock(projectile.Position.X.Whole);
             int slopeCrossCell = axis is Axis.Horizontal
-                ? (int)block.At.Y
-                : (int)block.At.X;
+                ? block.At.Y
+                : block.At.X;
             // A non-square slope is tested only when the shot's centre lies in the same row
             // (horizontal scan) or column (vertical scan) as the slope block. Slope blocks beside
             // the centre let the shot pass.
@@ -501,20 +501,20 @@ internal sealed partial class ProjectileTerrainCollision
         // edge. Diagonal shots move on both axes.
         if (axes.Horizontal == HorizontalDirection.Right)
         {
-            held.Position += new Offset16<RoomPixels>((int)projectile.Radius.X, 0);
+            held.Position += new Offset16<RoomPixels>(projectile.Radius.X, 0);
         }
         else if (axes.Horizontal == HorizontalDirection.Left)
         {
-            held.Position -= new Offset16<RoomPixels>((int)projectile.Radius.X, 0);
+            held.Position -= new Offset16<RoomPixels>(projectile.Radius.X, 0);
         }
 
         if (axes.Vertical == VerticalDirection.Up)
         {
-            held.Position -= new Offset16<RoomPixels>(0, (int)projectile.Radius.Y);
+            held.Position -= new Offset16<RoomPixels>(0, projectile.Radius.Y);
         }
         else if (axes.Vertical == VerticalDirection.Down)
         {
-            held.Position += new Offset16<RoomPixels>(0, (int)projectile.Radius.Y);
+            held.Position += new Offset16<RoomPixels>(0, projectile.Radius.Y);
         }
 
         held.Type = held.Type.AsFamily(SamusProjectileFamily.BeamExplosion);

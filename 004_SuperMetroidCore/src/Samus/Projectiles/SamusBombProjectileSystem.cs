@@ -303,7 +303,7 @@ namespace SuperMetroid.Core.Samus.Projectiles
                 }
 
                 SpriteSheetFrame frame = sheet.Frame(frameName);
-                sprites.Add((SpriteDraw)new SamusColouredDraw(new SpriteSource(SpriteSourceKind.SamusBomb), frame, screenPosition));
+                sprites.Add(new SamusColouredDraw(new SpriteSource(SpriteSourceKind.SamusBomb), frame, screenPosition));
             }
         }
 
@@ -705,8 +705,8 @@ namespace SuperMetroid.Core.Samus.Projectiles
                 return true;
             }
 
-            int offsetX = RoomGridConversions.OffsetWithinBlock((int)bomb.Position.X.Whole, block.Behavior.Slope.FlipsHorizontally);
-            int offsetY = RoomGridConversions.OffsetWithinBlock((int)bomb.Position.Y.Whole, block.Behavior.Slope.FlipsVertically);
+            int offsetX = RoomGridConversions.OffsetWithinBlock(bomb.Position.X.Whole, block.Behavior.Slope.FlipsHorizontally);
+            int offsetY = RoomGridConversions.OffsetWithinBlock(bomb.Position.Y.Whole, block.Behavior.Slope.FlipsVertically);
             // Offsets are mirrored for flipped slopes. The bomb collides when the slope height at
             // its column is at or below its offset within the block.
             return block.Behavior.Slope.Shape.HeightAt(offsetX) <= offsetY;

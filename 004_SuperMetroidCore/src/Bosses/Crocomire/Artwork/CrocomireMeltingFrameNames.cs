@@ -8,7 +8,7 @@ internal static partial class CrocomireMeltingFrameNames
 	/// Only Flesh and BareSkull have names here; any other illustration has no entry.
 	/// </summary>
 	private static readonly IdentityTable<CrocomireMeltingIllustration, string> Keys =
-		new((IReadOnlyDictionary<CrocomireMeltingIllustration, string>)new Dictionary<CrocomireMeltingIllustration, string>
+		new(new Dictionary<CrocomireMeltingIllustration, string>
 		{
 			[CrocomireMeltingIllustration.Flesh] = "MeltingFlesh",
 			[CrocomireMeltingIllustration.BareSkull] = "MeltingBareSkull"

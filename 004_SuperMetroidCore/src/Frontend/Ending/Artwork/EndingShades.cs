@@ -146,7 +146,7 @@ public static partial class EndingShades
         // only for a null target, because Drawn is static.
         __registry.Method<Func<EndingSpriteColouring, PictureShade>>(
             "SuperMetroid.Core.Frontend.Ending.Artwork.EndingShades::Drawn(SuperMetroid.Core.Frontend.Ending.Artwork.EndingSpriteColouring)",
-            static __target => __target is null ? static __argument => global::SuperMetroid.Core.Frontend.Ending.Artwork.EndingShades.Drawn((global::SuperMetroid.Core.Frontend.Ending.Artwork.EndingSpriteColouring)__argument!) : null);
+            static __target => __target is null ? static __argument => global::SuperMetroid.Core.Frontend.Ending.Artwork.EndingShades.Drawn(__argument!) : null);
         __registry.Enum<EndingSpriteColouring>(
             new StateGraphName("SuperMetroid.Core.Frontend.Ending.Artwork.EndingSpriteColouring"));
         __registry.FrozenDictionary<EndingSpriteColouring, string>();

@@ -13,11 +13,11 @@ internal sealed partial record NorfairPipeBugFormation : global::SuperMetroid.Co
     /// Holds the list reference exactly as passed to the constructor or init, with no copy made
     /// here.
     /// </summary>
-    private readonly global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.Core.Enemies.PipeBugs.NorfairPipeBugMember> lki;
+    private readonly global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.Core.Enemies.PipeBugs.NorfairPipeBugMember> members;
 
     public NorfairPipeBugFormation(global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.Core.Enemies.PipeBugs.NorfairPipeBugMember> Members) : base()
     {
-        lki = Members;
+        members = Members;
     }
 
 
@@ -28,8 +28,8 @@ internal sealed partial record NorfairPipeBugFormation : global::SuperMetroid.Co
 
     public global::System.Collections.Generic.IReadOnlyList<global::SuperMetroid.Core.Enemies.PipeBugs.NorfairPipeBugMember> Members
     {
-        get => lki;
-        init => lki = value;
+        get => members;
+        init => members = value;
     }
 
     /// <summary>

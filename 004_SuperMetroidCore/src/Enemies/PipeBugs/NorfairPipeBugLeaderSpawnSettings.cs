@@ -10,14 +10,14 @@ internal sealed partial record NorfairPipeBugLeaderSpawnSettings : global::Super
     /// <summary>
     /// No range check is made: zero, negative and any other int value are stored as given.
     /// </summary>
-    private readonly int lkk;
+    private readonly int triggerWidth;
 
     /// <summary>
     /// TriggerWidth is kept here, and Speed is passed to the shared base record.
     /// </summary>
     public NorfairPipeBugLeaderSpawnSettings(int TriggerWidth, global::SuperMetroid.Core.Spatial.SignedSixteenSixteen Speed) : base(Speed)
     {
-        lkk = TriggerWidth;
+        triggerWidth = TriggerWidth;
     }
 
 
@@ -28,8 +28,8 @@ internal sealed partial record NorfairPipeBugLeaderSpawnSettings : global::Super
 
     public int TriggerWidth
     {
-        get => lkk;
-        init => lkk = value;
+        get => triggerWidth;
+        init => triggerWidth = value;
     }
 
     private void __StateWriteRestoreOrder_SuperMetroid_Core_Enemies_PipeBugs_NorfairPipeBugLeaderSpawnSettings(global::SuperMetroid.Core.IStateGraphWriter __writer)

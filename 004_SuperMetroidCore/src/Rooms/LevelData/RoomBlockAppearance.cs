@@ -12,17 +12,17 @@ public readonly partial record struct RoomBlockAppearance : IStateGraphNode
     /// </summary>
     private readonly int block;
     private readonly CollectiblePairBlock pairBlock;
-    private readonly RoomBlockShown inf;
+    private readonly RoomBlockShown shows;
     /// <summary>
     /// default(RoomBlockAppearance) skips this initializer and zeroes every field.
     /// </summary>
-    private readonly BlockMirroring ing = BlockMirroring.None;
+    private readonly BlockMirroring mirroring = BlockMirroring.None;
 
     private RoomBlockAppearance(int block, CollectiblePairBlock pairBlock, RoomBlockShown shows, BlockMirroring mirroring)
     {
         this.block = block;
         this.pairBlock = pairBlock;
-        inf = shows;
+        this.shows = shows;
         // Goes through the init accessor, so every construction path validates the mirroring.
         Mirroring = mirroring;
     }
@@ -42,7 +42,7 @@ public readonly partial record struct RoomBlockAppearance : IStateGraphNode
     /// <summary>
     /// How the appearance is shown.
     /// </summary>
-    public RoomBlockShown Shows => inf;
+    public RoomBlockShown Shows => shows;
 
     /// <summary>
     /// The shown block of the tileset.
@@ -78,10 +78,10 @@ public readonly partial record struct RoomBlockAppearance : IStateGraphNode
     /// </summary>
     public BlockMirroring Mirroring
     {
-        get => ing;
+        get => mirroring;
         // Rejects out-of-range values here, so both WithMirroring and restoring throw
         // ArgumentOutOfRangeException on them.
-        init => ing = Validate(value);
+        init => mirroring = Validate(value);
     }
 
     /// <summary>
@@ -141,7 +141,7 @@ public readonly partial record struct RoomBlockAppearance : IStateGraphNode
         __reader.Field(__StateField_SuperMetroid_Core_Rooms_LevelData_RoomBlockAppearance_1);
         pairBlock = __reader.Read<global::SuperMetroid.Core.Rooms.LevelData.CollectiblePairBlock>();
         __reader.Field(__StateField_SuperMetroid_Core_Rooms_LevelData_RoomBlockAppearance_2);
-        inf = __reader.ReadEnum<global::SuperMetroid.Core.Rooms.LevelData.RoomBlockShown>();
+        shows = __reader.ReadEnum<global::SuperMetroid.Core.Rooms.LevelData.RoomBlockShown>();
         __reader.Field(__StateField_SuperMetroid_Core_Rooms_LevelData_RoomBlockAppearance_3);
         // Assigned through the init accessor, so a restored mirroring outside None..Both throws
         // ArgumentOutOfRangeException. The restored Shows value gets no such check.

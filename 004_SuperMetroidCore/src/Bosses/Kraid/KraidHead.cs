@@ -3,7 +3,6 @@ using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Spatial;
-using KraidRngValues = SuperMetroid.Core.Bosses.Kraid.KraidRandomDefinitions;
 
 namespace SuperMetroid.Core.Bosses.Kraid;
 
@@ -220,6 +219,6 @@ internal sealed partial class KraidHead(
 	}
 
 	internal int ChooseKraidThinkingUpdates() =>
-		KraidRngValues.ThinkingDelaySteps.Choose(_room.Random.Read())
+		KraidRandomDefinitions.ThinkingDelaySteps.Choose(_room.Random.Read())
 		* 64;
 }

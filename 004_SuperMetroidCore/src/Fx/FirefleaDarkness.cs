@@ -20,5 +20,5 @@ public readonly partial record struct FirefleaDarkness : IStateGraphNode
             ? this
             : new FirefleaDarkness(FirefleasKilled + 1);
 
-    internal bool HoldsFlash => FirefleasKilled >= 5;
+    internal bool HoldsFlash => FirefleasKilled >= FirefleaFxDefinitions.KilledToHoldFlash;
 }

@@ -537,13 +537,13 @@ public sealed partial class RoomFxOverlayState : IGameplayShadingSource
         PlaceLiquid(camera, waterDrift.Whole);
         // The first argument is frames per wave phase and the second is the number of phases. The
         // overlay wave takes 10 frames per phase, and the background wave 6.
-        waterOverlayWave = waterOverlayWave.Advanced(10, WaterWaveDefinitions.SurfaceWaveform.Length);
+        waterOverlayWave = waterOverlayWave.Advanced(WaterWaveDefinitions.OverlayWavePhaseDuration, WaterWaveDefinitions.SurfaceWaveform.Length);
 
         // Drift is added after placement, so it shows on the next step.
         if (Liquid is RoomWater { SurfaceDrift: true }) waterDrift += WaterSurfaceDrift;
         if (!RunsWaterBackgroundWave) return;
 
-        waterBackgroundWave = waterBackgroundWave.Advanced(6, WaterWaveDefinitions.BackgroundWaveform.Length);
+        waterBackgroundWave = waterBackgroundWave.Advanced(WaterWaveDefinitions.BackgroundWavePhaseDuration, WaterWaveDefinitions.BackgroundWaveform.Length);
     }
 
     /// <summary>Whether this fx type waves the background and its water asks for the
@@ -572,7 +572,7 @@ public sealed partial class RoomFxOverlayState : IGameplayShadingSource
 
     /// <summary>Frames per haze phase: four for vertical haze, six otherwise.</summary>
     private int HazePhaseDuration =>
-        Liquid is RoomLavaOrAcid { Haze: HeatHazeDirection.Vertical } ? 4 : 6;
+        Liquid is RoomLavaOrAcid { Haze: HeatHazeDirection.Vertical } ? LavaAcidWaveDefinitions.VerticalWavePhaseDuration : LavaAcidWaveDefinitions.HorizontalWavePhaseDuration;
 
     /// <summary>
     /// Stepping row for each <see cref="LiquidRisePhase"/>: a dormant level waits for

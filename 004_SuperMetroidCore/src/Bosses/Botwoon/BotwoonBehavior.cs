@@ -637,7 +637,7 @@ internal sealed partial class BotwoonBehavior : EnemyProjectileMotionBehavior<Bo
                         new Position16<RoomPixels>(
                             RandomSampleFieldSelections.Next(_room.Random,
                                         BotwoonDeathDefinitions.SmallExplosionX) +
-                                    224,
+                                    BotwoonDeathDefinitions.SmallExplosionLeft,
                             WallExplosionBandTop(state) +
                             RandomSampleFieldSelections.Next(_room.Random, BotwoonDeathDefinitions.ExplosionYJitter)),
                         RoomEffectActorKind.SmokePuff,

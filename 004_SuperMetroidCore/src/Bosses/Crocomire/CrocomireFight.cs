@@ -336,7 +336,7 @@ internal sealed partial class CrocomireFight : IStateGraphNode
             {
                 // Wakes only when Samus is within 224 pixels horizontally. A gap of exactly 224
                 // leaves him dormant.
-                if (Math.Abs(state.Body.Position.X.Whole - samus.Position.X.Whole) >= 224)
+                if (Math.Abs(state.Body.Position.X.Whole - samus.Position.X.Whole) >= CrocomireFightDefinitions.WakeDistance)
                 {
                     return null;
                 }

@@ -232,7 +232,7 @@ internal sealed partial class CrocomireSkeleton
         var death = state.Death;
         // Horizontal movement stops at x=224, but the fall wait below keeps counting regardless,
         // so the stage length is set by the 80-frame wait alone.
-        if (state.Body.Position.X.Whole < 224)
+        if (state.Body.Position.X.Whole < CrocomireSkeletonDefinitions.BreakOutEndX)
         {
             state.SkeletonVelocity = AccelerateCrocomireSkeleton(state.SkeletonVelocity, CrocomireSkeletonDefinitions.BreakOut);
             state.Body.Position = state.Body.Position.WithX(state.Body.Position.X.MovedBy(state.SkeletonVelocity));

@@ -589,7 +589,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                         state.Flight,
                         new Position16<RoomPixels>(
                             RidleyMovementTargets.CarryRelease.For(state.Flight.FacingDirection),
-                            224),
+                            NorfairRidleyArenaDefinitions.CarryReleaseY),
                         divisor: 16);
                 },
                 // enemy 0xEE37 follows enemy 0xE97D to canonical $0230/$0020

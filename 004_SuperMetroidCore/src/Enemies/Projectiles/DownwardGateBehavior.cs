@@ -52,8 +52,8 @@ internal sealed partial class DownwardGateBehavior(EnemyProjectileEngine project
         // (four blocks) lower. For example, block (3, 2) gives (48, 32) when closed and (48, 96)
         // when moving.
         projectile.Position = projectile.Position.WithWhole(new Position16<RoomPixels>(
-            request.RoomObjectBlock.X * 16,
-            request.RoomObjectBlock.Y * 16 + (request.Kind == DownwardGateProjectileKind.Moving ? 64 : 0)));
+            request.RoomObjectBlock.X * RoomGridConversions.BlockPixels,
+            request.RoomObjectBlock.Y * RoomGridConversions.BlockPixels + (request.Kind == DownwardGateProjectileKind.Moving ? 64 : 0)));
         Gate.Gates.Start(projectile, new DownwardGateState(
             request.RoomObjectBlock,
             closed ? DownwardGateProjectileSegment.Closed : DownwardGateProjectileSegment.Moving));

@@ -41,7 +41,7 @@ public abstract partial record AttractDemoSamusSetup
         /// Places the position one pose Y radius above the floor row's top edge, at 16 pixels per
         /// row; floorRow 12 with radius 21 gives y = 192 - 21 = 171.
         /// </summary>
-        public AttractDemoSamusStaging OnFloor(int x, int floorRow) => At(new(x, floorRow * 16 - SamusPoseMetadata.ReadPoseYRadius(Pose)));
+        public AttractDemoSamusStaging OnFloor(int x, int floorRow) => At(new(x, floorRow * RoomGridConversions.BlockPixels - SamusPoseMetadata.ReadPoseYRadius(Pose)));
         internal override void Apply(SamusState samus)
         {
             // Null Energy leaves Health as it already is.

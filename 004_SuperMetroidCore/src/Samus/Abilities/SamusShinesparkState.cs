@@ -137,7 +137,7 @@ public sealed partial class SamusShinesparkState : IStateGraphNode
         // lasts 180 updates.
         if (!speedBoostCounter.IsAtFullStage) return false;
 
-        ShineTimer = UpdateCountdown.For(180);
+        ShineTimer = UpdateCountdown.For(ShinesparkDefinitions.StoredShineFrames);
         _colouring.Take(SamusSpecialColouringKind.SpeedBoosterShine);
         ShineGlow = ShineGlowStart;
         Phase = ShinesparkPhase.Stored;
@@ -189,7 +189,7 @@ public sealed partial class SamusShinesparkState : IStateGraphNode
         samus.HorizontalSpeed.BaseSpeed = default;
         samus.BombJump = null;
         _acceleration.StartSpark(ShinesparkDefinitions.WindupInitialVerticalAcceleration);
-        WindupCountdown = UpdateCountdown.For(30);
+        WindupCountdown = UpdateCountdown.For(ShinesparkDefinitions.WindupFrames);
         // 60 outlasts the 30-frame windup, so the flash does not end before the moving frames
         // start refreshing it.
         ShineTimer = UpdateCountdown.For(60);
@@ -277,7 +277,7 @@ public sealed partial class SamusShinesparkState : IStateGraphNode
         // Every moving frame reasserts the shinespark body attack and the hurt flash hold at 8. It
         // also captures the speed-echo position before either axis moves.
         samus.HorizontalSpeed.BodyAttack = SamusBodyAttack.Shinespark;
-        samus.HurtFlash.HoldAt(8);
+        samus.HurtFlash.HoldAt(ShinesparkDefinitions.MovingSparkHurtFlashCount);
         samus.HorizontalSpeed.CaptureSpeedEchoPosition(frame.GameTimeFrames, samus.Position.Whole);
 
         BlockMoveResult? horizontalResult = null;
@@ -412,7 +412,7 @@ public sealed partial class SamusShinesparkState : IStateGraphNode
             int previousRadius = CrashRadius;
             // Expanding grows the radius by 4 per frame and switches after the frame that starts
             // from 12. The radius therefore runs 4, 8, 12, 16, and orbiting always begins at 16.
-            CrashRadius += 4;
+            CrashRadius += ShinesparkDefinitions.CrashRadiusStep;
 
             if (previousRadius >= 12)
             {
@@ -435,14 +435,14 @@ public sealed partial class SamusShinesparkState : IStateGraphNode
         {
             // Contracting steps back down by 4 from 16 (12, 8, 4, 0). The exact test for 0 relies
             // on the radius staying a multiple of 4.
-            CrashRadius -= 4;
+            CrashRadius -= ShinesparkDefinitions.CrashRadiusStep;
 
             if (CrashRadius == 0)
             {
                 // Reaching 0 starts a 30-frame hold and resets the stage and both angles, so the
                 // next crash begins from the expanding stage at angle zero.
                 Phase = ShinesparkPhase.CrashHold;
-                CrashHoldCountdown = UpdateCountdown.For(30);
+                CrashHoldCountdown = UpdateCountdown.For(ShinesparkDefinitions.CrashHoldFrames);
                 CrashOrbitStage = ShinesparkCrashOrbitStage.Expanding;
                 FirstCrashEchoAngle = RotationAngle.Zero;
                 SecondCrashEchoAngle = RotationAngle.Zero;
@@ -531,7 +531,7 @@ public sealed partial class SamusShinesparkState : IStateGraphNode
         ShinesparkCrashEcho echo = flight.Echo;
         // The echo moves 8 further out per frame, measured from Samus's current position, so it
         // follows Samus as it spreads: 8, 16, 24 and so on.
-        flight.Radius += 8;
+        flight.Radius += ShinesparkDefinitions.EchoRadiusStep;
         Position16<RoomPixels> center = samus.Position.Whole
             + OffsetAlong(flight.Angle.ToAngle(), ShinesparkEchoReturn.PlacementRadius(flight.Radius));
 

@@ -52,7 +52,7 @@ namespace SuperMetroid.Core.Samus.Grapple
             samus.HorizontalSpeed.AccelerationMode = SamusAccelerationMode.Decelerating;
             // Faster swings turn the angle back by fewer steps. For example, 4 whole steps of
             // speed gives 64 - 12 = 52 steps.
-            var turnBackSteps = 64 - (3 * angular.WholeSteps);
+            var turnBackSteps = GrappleBeamDefinitions.Physics.ReleaseLeadSteps - (GrappleBeamDefinitions.Physics.ReleaseLeadStepsPerSwingStep * angular.WholeSteps);
             var cosine = UnitComponent.SineOf(grapple.Angle.TurnedBySteps(-turnBackSteps).ToTrigonometryAngle());
             samus.HorizontalSpeed.BaseSpeed = cosine.VelocityOf(doubled).Magnitude();
         }
@@ -309,7 +309,7 @@ namespace SuperMetroid.Core.Samus.Grapple
 
                     // Bounces back for 16 updates at half speed. While the timer runs, a newly
                     // pressed Jump can add an impulse.
-                    grapple.CollisionBounceTimer = UpdateCountdown.For(16);
+                    grapple.CollisionBounceTimer = UpdateCountdown.For(GrappleBeamDefinitions.Physics.CollisionBounceFrames);
                     grapple.AngularVelocity = ReversedAtHalfSpeed(grapple.AngularVelocity);
                     grapple.JumpImpulse = ReversedAtHalfSpeed(grapple.JumpImpulse);
                     break;
@@ -367,7 +367,7 @@ namespace SuperMetroid.Core.Samus.Grapple
         {
             // The anchor lands at block start +7 when the rope component is negative and +8
             // otherwise, so both directions measure from the block centre.
-            return RoomGridConversions.BlockStart(anchor) + (ropeComponent.IsNegative ? 7 : 8);
+            return RoomGridConversions.BlockStart(anchor) + (ropeComponent.IsNegative ? GrappleBeamDefinitions.Swing.AnchorBiasTowardNegative : GrappleBeamDefinitions.Swing.AnchorBiasTowardPositive);
         }
 
         private static IdentityTable<RoomCollisionType, Func<SamusState, RoomCollisionBlock, bool>> IsSwingCollisionForRoomCollisionType => isSwingCollisionForRoomCollisionType ??= new IdentityTable<RoomCollisionType, Func<SamusState, RoomCollisionBlock, bool>>(new Dictionary<RoomCollisionType, Func<SamusState, RoomCollisionBlock, bool>>

@@ -282,7 +282,7 @@ public sealed partial class SamusLiquidPhysicsState : IStateGraphNode
             _periodicDamage.Accumulate(liquid == RoomFxType.Lava ? SamusLiquidDamageDefinitions.Lava : SamusLiquidDamageDefinitions.Acid);
             // The energy sound plays only on its cadence frames and only while health is at least
             // 71; damage accumulates on every frame regardless.
-            if (SamusCadenceDefinitions.LiquidDamageSound.IsDue(frameCounter) && samus.Health >= 71)
+            if (SamusCadenceDefinitions.LiquidDamageSound.IsDue(frameCounter) && samus.Health >= SamusLiquidDamageDefinitions.DamageSoundLeastEnergy)
             {
                 QueueSound(RoomSound.IncrementalEnergy, SoundRequestPriority.Low);
             }
@@ -453,14 +453,14 @@ public sealed partial class SamusLiquidPhysicsState : IStateGraphNode
             int x = samus.Position.X.Whole;
             // Four spray particles, two to each side; the waits are counted from the first one
             // and from the delayed middle pair.
-            _particles.SpawnLavaSpray(new Position16<RoomPixels>(x + 6, surface), SamusLiquidParticleDefinitions.AtOnce, HorizontalDirection.Right);
+            _particles.SpawnLavaSpray(new Position16<RoomPixels>(x + SamusLiquidParticleDefinitions.LavaSprayOuterOffset, surface), SamusLiquidParticleDefinitions.AtOnce, HorizontalDirection.Right);
             // The spray wait counts from an outer particle started at once; the bubble wait below
             // counts from the inner pair started one update late.
             EffectWaits.HoldSpray(SamusParticle.UpdatesUntilFinished(SamusParticleKind.LavaSpray, AnimationPlace.StartOfAnimation, SamusLiquidParticleDefinitions.AtOnce));
             _particles.SpawnLavaSpray(new Position16<RoomPixels>(x, surface), SamusLiquidParticleDefinitions.OneUpdateLate, HorizontalDirection.Right);
             _particles.SpawnLavaSpray(new Position16<RoomPixels>(x, surface), SamusLiquidParticleDefinitions.OneUpdateLate, HorizontalDirection.Left);
             EffectWaits.HoldBubbles(SamusParticle.UpdatesUntilFinished(SamusParticleKind.LavaSpray, AnimationPlace.StartOfAnimation, SamusLiquidParticleDefinitions.OneUpdateLate));
-            _particles.SpawnLavaSpray(new Position16<RoomPixels>(x - 6, surface), SamusLiquidParticleDefinitions.AtOnce, HorizontalDirection.Left);
+            _particles.SpawnLavaSpray(new Position16<RoomPixels>(x - SamusLiquidParticleDefinitions.LavaSprayOuterOffset, surface), SamusLiquidParticleDefinitions.AtOnce, HorizontalDirection.Left);
             if (SamusCadenceDefinitions.LavaSpraySound.IsDue(frameCounter))
             {
                 QueueSound(EnemySound.LiquidDamage, SoundRequestPriority.Normal);
@@ -503,8 +503,8 @@ public sealed partial class SamusLiquidPhysicsState : IStateGraphNode
         bool facingLeft = SamusPoseMetadata.IsFacing(samus, SamusFacingDirection.Left);
         // The leading foot is 12 pixels ahead of Samus and the trailing foot 8 behind, both 16
         // below her position: at X 100 facing right they land at 112 and 92.
-        int right = facingLeft ? samus.Position.X.Whole - 12 : samus.Position.X.Whole + 12;
-        int left = facingLeft ? samus.Position.X.Whole + 8 : samus.Position.X.Whole - 8;
+        int right = facingLeft ? samus.Position.X.Whole - SamusLiquidParticleDefinitions.FootstepLeadingAhead : samus.Position.X.Whole + SamusLiquidParticleDefinitions.FootstepLeadingAhead;
+        int left = facingLeft ? samus.Position.X.Whole + SamusLiquidParticleDefinitions.FootstepTrailingBehind : samus.Position.X.Whole - SamusLiquidParticleDefinitions.FootstepTrailingBehind;
         int y = samus.Position.Y.Whole + 16;
         // The leading particle starts one update late, and its lifetime is what the dust pair
         // holds the spray wait for.

@@ -208,7 +208,7 @@ internal sealed partial class BeamFiring : IStateGraphNode
         InitializePosition(samus, projectile);
         projectile.Trail = UpdateCountdown.Lasting(4);
         projectile.PicturedBeams = projectile.Type.BeamCombination;
-        InteractionImmunity = UpdateCountdown.Lasting(10);
+        InteractionImmunity = UpdateCountdown.Lasting(ProjectileTimingDefinitions.BeamInteractionImmunity);
         samus.ChargingSound.Cancel();
         var combination = projectile.Type.BeamCombination;
         var beamSegment = SamusProjectileSelection.BeamShotAnimation(
@@ -274,7 +274,7 @@ internal sealed partial class BeamFiring : IStateGraphNode
             1000);
         occupant.Direction = direction;
         InitializePosition(samus, occupant);
-        InteractionImmunity = UpdateCountdown.Lasting(10);
+        InteractionImmunity = UpdateCountdown.Lasting(ProjectileTimingDefinitions.BeamInteractionImmunity);
         samus.ChargingSound.Cancel();
         // The picture follows the equipped beams, although the shot type is always charged Plasma.
         occupant.PicturedBeams = SamusBeamCombinations.Of(samus.EquippedBeams);
@@ -289,7 +289,7 @@ internal sealed partial class BeamFiring : IStateGraphNode
         occupant.Install(SamusShotBehaviors.HyperBeam);
         InitializePowerBeamVelocity(samus.ProjectileInheritance, occupant, _unauthoredFiring);
         // Overwrites the one-update cooldown set above.
-        samusBombs.SetSharedCooldown(21);
+        samusBombs.SetSharedCooldown(SamusProjectileCooldownDefinitions.HyperBeamShot);
         var hyperSoundCue = SamusProjectileSoundRouting.Resolve(
             charged: true,
             SamusBeamCombination.Plasma);
@@ -344,7 +344,7 @@ internal sealed partial class BeamFiring : IStateGraphNode
         projectile.Direction = direction;
         InitializePosition(samus, projectile);
         _pool.ShotCount.CountShot();
-        InteractionImmunity = UpdateCountdown.Lasting(20);
+        InteractionImmunity = UpdateCountdown.Lasting(ProjectileTimingDefinitions.MissileInteractionImmunity);
         // Loaded is non-zero here, so the decrement never wraps.
         if (super) samus.SuperMissiles = CountsRunBelowZero.DecrementWrapping(samus.SuperMissiles);
         else samus.Missiles = CountsRunBelowZero.DecrementWrapping(samus.Missiles);
@@ -368,7 +368,7 @@ internal sealed partial class BeamFiring : IStateGraphNode
                 new MissileShotState(new SamusMissileIgnition.Pending()));
         }
 
-        samusBombs.SetSharedCooldown(super ? 20 : 10);
+        samusBombs.SetSharedCooldown(super ? SamusProjectileCooldownDefinitions.SuperMissileShot : SamusProjectileCooldownDefinitions.MissileShot);
         // An auto-cancelled item returns to the beam after one missile. Otherwise the HUD falls
         // back to the beam once the selected ammo reaches zero.
         if (samus.AutoCancelledItem is not null)

@@ -519,7 +519,7 @@ internal sealed partial class ProjectileTerrainCollision
 
         held.Type = held.Type.AsFamily(SamusProjectileFamily.BeamExplosion);
         held.Animation = SamusProjectilePlayback.Start(SamusProjectileSegment.BeamExplosion);
-        held.Damage = 8;
+        held.Damage = SamusProjectileDamageDefinitions.ExplosionDamage;
         // Clearing the behavior stops the explosion from moving or scanning terrain further.
         held.Behavior = null;
     }
@@ -544,7 +544,7 @@ internal sealed partial class ProjectileTerrainCollision
         held.Type = held.Type.AsFamily(SamusProjectileFamily.MissileExplosion);
         held.Animation = SamusProjectilePlayback.Start(
             super ? SamusProjectileSegment.SuperMissileExplosion : SamusProjectileSegment.MissileExplosion);
-        held.Damage = 8;
+        held.Damage = SamusProjectileDamageDefinitions.ExplosionDamage;
         held.Behavior = null;
         if (super)
         {
@@ -552,9 +552,9 @@ internal sealed partial class ProjectileTerrainCollision
         }
 
         // The shared bomb cooldown is capped at 20 on impact. Lower values are left as they are.
-        if (samusBombs.CooldownTimer > 20)
+        if (samusBombs.CooldownTimer > SamusProjectileCooldownDefinitions.WallImpactCooldownCap)
         {
-            samusBombs.SetSharedCooldown(20);
+            samusBombs.SetSharedCooldown(SamusProjectileCooldownDefinitions.WallImpactCooldownCap);
         }
     }
 

@@ -418,7 +418,7 @@ namespace SuperMetroid.Core.Samus.Projectiles
             InitializeBomb(placed);
             // This replaces the one-update lengthening from TryReserveBomb. Power bombs block the
             // next bomb for 40 updates and normal bombs for 16.
-            _cooldown.Restart(powerBomb ? 40 : 16);
+            _cooldown.Restart(powerBomb ? MorphBallBombDefinitions.PowerBombCooldown : MorphBallBombDefinitions.NormalBombCooldown);
             if (powerBomb)
             {
                 // A power bomb selected by auto-cancel returns the HUD to Beam after one use.
@@ -495,7 +495,7 @@ namespace SuperMetroid.Core.Samus.Projectiles
             BombCounter = PlaceCount;
             _cooldown.Restart(16);
             // The spread charge restarts at 192, and the beam charge is cleared.
-            samus.BombSpreadCharge = UpdateCountdown.Lasting(192);
+            samus.BombSpreadCharge = UpdateCountdown.Lasting(MorphBallBombDefinitions.DownChargeTimeoutUpdates);
             samus.BeamCharge.ClearCount();
         }
 

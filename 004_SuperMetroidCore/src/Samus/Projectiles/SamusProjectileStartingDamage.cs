@@ -20,7 +20,7 @@ internal abstract partial record SamusProjectileStartingDamage
         /// </summary>
         internal override int Damage => SamusProjectileDamageDefinitions.UnchargedBeamDamage
             .TryGetValue(Beams, out int damage)
-            ? Charged ? damage * 3 : damage
+            ? Charged ? damage * SamusProjectileDamageDefinitions.ChargedBeamDamageMultiplier : damage
             : throw new System.InvalidOperationException($"{Beams} has no beam shot kind of its own.");
     }
 

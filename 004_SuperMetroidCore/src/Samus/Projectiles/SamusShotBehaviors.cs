@@ -48,7 +48,7 @@ internal static partial class SamusShotBehaviors {
     /// The plain fired beam.
     internal static SamusShotBehavior Beam { get; } = new BeamFlight();
 
-    internal static WaveBeamFlight UnchargedWaveBeamTrail { get; } = new WaveBeamFlight(3);
+    internal static WaveBeamFlight UnchargedWaveBeamTrail { get; } = new WaveBeamFlight(ProjectileTimingDefinitions.UnchargedWaveTrailInterval);
 
     internal static WaveBeamFlight WaveBeamTrail { get; } = new WaveBeamFlight(4);
 

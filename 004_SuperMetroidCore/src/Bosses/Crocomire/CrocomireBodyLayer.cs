@@ -71,7 +71,7 @@ sealed partial class CrocomireBodyLayer : IStateGraphNode {
         var body = state.Body;
         var tongue = state.Tongue;
         // The tongue sits 23 pixels right of the body on the same row.
-        tongue.Position = tongue.Position.WithWhole(new Position16<RoomPixels>(body.Position.X.Whole + 23,
+        tongue.Position = tongue.Position.WithWhole(new Position16<RoomPixels>(body.Position.X.Whole + CrocomireFightDefinitions.TongueBodyXOffset,
             body.Position.Y.Whole));
         tongue.DrawOffset = Offset16<RoomPixels>.Zero;
     }

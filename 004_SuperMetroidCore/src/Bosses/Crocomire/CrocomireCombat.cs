@@ -148,10 +148,10 @@ internal sealed partial class CrocomireCombat : IStateGraphNode
             return;
         // The counter is reset to 3 on every power bomb, even one that lands during an existing
         // charge. The flash and the animation start only on the first.
-        state.StepCounter = 3;
+        state.StepCounter = CrocomireFightDefinitions.PowerBombSteps;
         if (state.Phase == CrocomirePhase.PowerBombCharge)
             return;
-        body.HurtFlash.Lengthen(4);
+        body.HurtFlash.Lengthen(CrocomireFightDefinitions.PowerBombFlash);
         body.MarkHurt();
         state.Phase = CrocomirePhase.PowerBombCharge;
         CrocomireEncounterAccess.StartCrocomireBodyAnimation(state, SelectCrocomirePowerBombAnimation(state));

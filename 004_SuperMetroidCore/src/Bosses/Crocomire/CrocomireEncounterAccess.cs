@@ -61,7 +61,7 @@ internal sealed partial class CrocomireEncounterAccess : IStateGraphNode
         _projectiles.SpawnDustOrExplosion(
             new Position16<RoomPixels>(
                 state.Body.Position.X.Whole + xOffset + CrocomireRandomDefinitions.DustJitter.Of(draw),
-                state.Body.Position.Y.Whole + state.Body.Radius.Y - 16),
+                state.Body.Position.Y.Whole + state.Body.Radius.Y - CrocomireFightDefinitions.DustAboveBodyBottom),
             DustExplosionAnimation.BigDustCloud);
     }
 }

@@ -354,7 +354,7 @@ internal sealed partial class CrocomireFight : IStateGraphNode
                 }
                 // Shares the 768 threshold with BackingOffSpikeWall, so backing off ends exactly
                 // where the charge begins.
-                if (state.Body.Position.X.Whole < 768)
+                if (state.Body.Position.X.Whole < CrocomireFightDefinitions.SpikeWallChargeX)
                 {
                     state.Phase = CrocomirePhase.NearSpikeWallCharge;
                     return CrocomireBodyAnimation.NearSpikeWallCharge;
@@ -398,7 +398,7 @@ internal sealed partial class CrocomireFight : IStateGraphNode
             },
             [CrocomirePhase.BackingOffSpikeWall] = (state, samus) =>
             {
-                if (state.Body.Position.X.Whole >= 768)
+                if (state.Body.Position.X.Whole >= CrocomireFightDefinitions.SpikeWallChargeX)
                 {
                     state.Phase = CrocomirePhase.SteppingForward;
                     return CrocomireBodyAnimation.StepForward;

@@ -232,7 +232,7 @@ internal sealed partial class CeresEscape : IGameplayShadingSource
     internal bool RunStart()
     {
         Warning.Phase = CeresSelfDestructPhase.WaitingForWarning;
-        Warning.PhaseWait.LastFor(7);
+        Warning.PhaseWait.LastFor(CeresSelfDestructWarningDefinitions.BeforeWarningUpdates);
         return true;
     }
 
@@ -246,7 +246,7 @@ internal sealed partial class CeresEscape : IGameplayShadingSource
         _presentation.ShowLook(
             CeresEscapeWarningLookDefinitions.WarningLook);
         Warning.Phase = CeresSelfDestructPhase.WaitingForTitle;
-        Warning.PhaseWait.LastFor(8);
+        Warning.PhaseWait.LastFor(CeresSelfDestructWarningDefinitions.BeforeTitleUpdates);
         return true;
     }
 
@@ -268,7 +268,7 @@ internal sealed partial class CeresEscape : IGameplayShadingSource
             _audio,
             MusicRequest.SelectTrack(MusicTrack.Escape));
         Warning.Phase = CeresSelfDestructPhase.HoldingTitle;
-        Warning.PhaseWait.LastFor(128);
+        Warning.PhaseWait.LastFor(CeresSelfDestructWarningDefinitions.TitleHoldUpdates);
         return false;
     }
 
@@ -292,7 +292,7 @@ internal sealed partial class CeresEscape : IGameplayShadingSource
         {
             Warning.Phase =
                 CeresSelfDestructPhase.JapaneseSubtitle(typewriter);
-            Warning.PhaseWait.LastFor(32);
+            Warning.PhaseWait.LastFor(CeresSelfDestructWarningDefinitions.JapaneseSubtitleWaitUpdates);
         }
         else
         {

@@ -192,7 +192,7 @@ public sealed partial class CeresRidleyPhase
         // that tick already sees them.
         RidleyFlight.StartAnimation(state.Flight, place, RidleyAnimations.CeresLunge);
         state.Phase = LungeMain;
-        state.PhaseTimer.LastFor(65);
+        state.PhaseTimer.LastFor(CeresRidleyFlightDefinitions.LungeUpdates);
         CeresRidleyFlight.TickCeresRidleyLunge(place, state, samus);
     }
 

@@ -395,7 +395,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                     // The duration is the random roll plus 33; a roll of 16 makes the sweep last
                     // 49 updates.
                     state.PhaseTimer.LastFor(
-                        RidleyRandomDefinitions.WallSweepTimer.Of(_room.Random.Read()) + 33);
+                        RidleyRandomDefinitions.WallSweepTimer.Of(_room.Random.Read()) + NorfairRidleyMotionDefinitions.WallSweepFirstLegLeastUpdates);
                     Combat.TickNorfairRidleyWallSweep(
                         place,
                         state,
@@ -534,7 +534,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                     if (state.PhaseTimer.StepRunsOut())
                     {
                         state.Phase = NorfairRidleyPhase.CarryRise;
-                        state.PhaseTimer.LastFor(33);
+                        state.PhaseTimer.LastFor(NorfairRidleyMotionDefinitions.CarryRiseUpdates);
                     }
                 },
                 [NorfairRidleyPhase.CarryRise] = (
@@ -555,7 +555,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                         state.Tail.ExtensionSpeed = RidleyTailDefinitions.StandardExtensionSpeed;
                         NorfairRidleyDeath.ReleaseNorfairRidleyGrab(state, samus);
                         state.Phase = NorfairRidleyPhase.CarryRelease;
-                        state.PhaseTimer.LastFor(65);
+                        state.PhaseTimer.LastFor(NorfairRidleyMotionDefinitions.CarryReleaseUpdates);
                         return;
                     }
                     // This keeps the anchor's X and climbs toward Y 256.
@@ -590,7 +590,7 @@ internal sealed partial class NorfairRidleyBehavior : IEnemySpecies, IRidleyReve
                         new Position16<RoomPixels>(
                             RidleyMovementTargets.CarryRelease.For(state.Flight.FacingDirection),
                             NorfairRidleyArenaDefinitions.CarryReleaseY),
-                        divisor: 16);
+                        divisor: NorfairRidleyMotionDefinitions.CarryDivisor);
                 },
                 // enemy 0xEE37 follows enemy 0xE97D to canonical $0230/$0020
                 // before enemy 0xF0F1 starts the slow sag.

@@ -83,7 +83,7 @@ internal sealed partial class NorfairRidleyDeath : IEnemyJoiningFactory<RidleyBr
         state.DeathExplosionTimer.LastFor(1);
         state.NextDeathExplosion = NorfairRidleyState.FirstDeathExplosion;
         state.Phase = NorfairRidleyPhase.DeathExplosions;
-        state.PhaseTimer.LastFor(161);
+        state.PhaseTimer.LastFor(NorfairRidleyMotionDefinitions.DeathExplosionUpdates);
         // Running the new phase on this same update avoids an idle frame at the phase switch.
         TickNorfairRidleyDeathExplosions(body, state, samus);
     }
@@ -127,7 +127,7 @@ internal sealed partial class NorfairRidleyDeath : IEnemyJoiningFactory<RidleyBr
         }
 
         state.Phase = NorfairRidleyPhase.DeathFinish;
-        state.PhaseTimer.LastFor(257);
+        state.PhaseTimer.LastFor(NorfairRidleyMotionDefinitions.DeathFinishUpdates);
     }
 
     internal void TickNorfairRidleyDeathFinish(RoomEnemyPlace body, NorfairRidleyState state, SamusState samus)

@@ -12,7 +12,7 @@ internal sealed partial class GoldenTorizoVariant : TorizoVariant {
         artwork: EncounterArtwork.GoldenTorizo,
         statueColouring: TorizoLookKind.GoldenInitial,
         secretCode: GoldenTorizoCodeDefinitions.Code,
-        firstAttackMissiles: 32) {
+        firstAttackMissiles: TorizoDecisionDefinitions.GoldenFirstAttackMissiles) {
   }
 
   /// <summary>

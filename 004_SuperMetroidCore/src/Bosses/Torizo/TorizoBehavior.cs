@@ -715,7 +715,7 @@ internal sealed partial class TorizoBehavior :
                 inputs) =>
             {
                 // Bomb orbs are spawned three to a cue. The golden orb cue spawns one.
-                for (int index = 0; index < 3; index++)
+                for (int index = 0; index < TorizoChozoOrbDefinitions.BombTorizoOrbsPerBurst; index++)
                 {
                     Attacks.SpawnBombTorizoChozoOrb(
                         occupant,
@@ -772,7 +772,7 @@ internal sealed partial class TorizoBehavior :
                 // The test is exact equality on the whole-pixel row. If the body moves past 375
                 // without stopping on it, this cue never switches to settling and the dropping
                 // pose keeps playing.
-                if (torizo.Position.Y.Whole != 375)
+                if (torizo.Position.Y.Whole != TorizoDecisionDefinitions.GoldenFloorY)
                 {
                     return null;
                 }
@@ -1054,7 +1054,7 @@ internal sealed partial class TorizoBehavior :
                     // Random.Generate is called only when health is at or below 1928, because ||
                     // stops at the first true test. Above that, no random number is drawn, so how
                     // many numbers this cue uses from the room generator depends on health.
-                    if (torizo.Health > 1928
+                    if (torizo.Health > TorizoDecisionDefinitions.GoldenEggsHealth
                         || !TorizoRandomRolls.
                             LowHealthEggs.IsTakenBy(
                                 _room.Random.Generate()))
@@ -1078,7 +1078,7 @@ internal sealed partial class TorizoBehavior :
                         inputs,
                         continuation) =>
                 {
-                    if (torizo.Health <= 10800
+                    if (torizo.Health <= TorizoDecisionDefinitions.GoldenStaggerHealth
                         || !state.Stunned)
                     {
                         return null;

@@ -49,7 +49,7 @@ internal sealed partial class TorizoChoices : IStateGraphNode
         var distance = Math.Abs(samus.Position.X.Whole - torizo.Position.X.Whole);
         var morphed = SamusPoseTraits.IsIn(samus.Pose, SamusPoseFamily.TorizoSitDownBall);
         // Torizo starts this branch only when Samus is morphed close behind it.
-        if (!TorizoFacing.FacesSamus(torizo, state, samus) && distance >= 4 && distance < 40 && morphed)
+        if (!TorizoFacing.FacesSamus(torizo, state, samus) && distance >= TorizoDecisionDefinitions.MorphedBehindNearest && distance < TorizoDecisionDefinitions.MorphedBehindFarthest && morphed)
         {
             // This reset restarts the count that lets the repeated jump fire at eight.
             state.DecisionCounter = 0;
@@ -69,7 +69,7 @@ internal sealed partial class TorizoChoices : IStateGraphNode
         // within 32 through 95 pixels. At 96 apart, nothing is drawn.
         var distance = Math.Abs(samus.Position.X.Whole - torizo.Position.X.Whole);
         // A faced distance from 32 through 95 attempts the medium-range branch only when its random draw succeeds.
-        if (TorizoFacing.FacesSamus(torizo, state, samus) && distance >= 32 && distance < 96 && TorizoRandomRolls.MediumRangeAttack.IsTakenBy(_room.Random.Generate()))
+        if (TorizoFacing.FacesSamus(torizo, state, samus) && distance >= TorizoDecisionDefinitions.MediumRangeNearest && distance < TorizoDecisionDefinitions.MediumRangeFarthest && TorizoRandomRolls.MediumRangeAttack.IsTakenBy(_room.Random.Generate()))
         {
             // The saved continuation is the instruction already selected before the branch.
             state.InterruptedWalk = continuation;
@@ -88,14 +88,14 @@ internal sealed partial class TorizoChoices : IStateGraphNode
         // Distance and facing are checked before any random draw, so a near or unfaced Samus
         // consumes nothing.
         var distanceX = Math.Abs(samus.Position.X.Whole - torizo.Position.X.Whole);
-        if (distanceX < 112 || !TorizoFacing.FacesSamus(torizo, state, samus))
+        if (distanceX < TorizoDecisionDefinitions.ForwardLeapDistance || !TorizoFacing.FacesSamus(torizo, state, samus))
         {
             return null;
         }
 
         // Above 360 frames the leap skips both the input test and the roll. At 360 or fewer, Left
         // or Right must be held and the roll must not take it.
-        if (state.SamusSpaceJumpFrames <= 360)
+        if (state.SamusSpaceJumpFrames <= TorizoDecisionDefinitions.SpaceJumpLeapFrames)
         {
             // No random number is generated unless Left or Right is held.
             if (!GameplayActions.HasAny(controllerInput, GameplayAction.Left | GameplayAction.Right) || TorizoRandomDefinitions.ForwardLeap.IsTakenBy(_room.Random.Generate()))
@@ -205,7 +205,7 @@ internal sealed partial class TorizoChoices : IStateGraphNode
     internal static AnimationContinuation<TorizoBodySegment>? SelectBombTorizoCloseBehindBranch(RoomEnemyPlace torizo, TorizoEnemyState state, SamusState samus, AnimationPlayback<TorizoBodySegment> continuation, TorizoAnimation target)
     {
         // Samus 56 pixels away or more is out of reach of this branch.
-        if (Math.Abs(samus.Position.X.Whole - torizo.Position.X.Whole) >= 56)
+        if (Math.Abs(samus.Position.X.Whole - torizo.Position.X.Whole) >= TorizoDecisionDefinitions.CloseBehindDistance)
         {
             return null;
         }
@@ -227,7 +227,7 @@ internal sealed partial class TorizoChoices : IStateGraphNode
     internal static AnimationContinuation<TorizoBodySegment>? SelectBombTorizoCloseFrontJump(RoomEnemyPlace torizo, TorizoEnemyState state, SamusState samus, TorizoAnimation target)
     {
         // Unlike the golden repeated jump, this jump leaves the decision counter unchanged.
-        if (Math.Abs(samus.Position.X.Whole - torizo.Position.X.Whole) >= 32 || !TorizoFacing.FacesSamus(torizo, state, samus))
+        if (Math.Abs(samus.Position.X.Whole - torizo.Position.X.Whole) >= TorizoDecisionDefinitions.CloseInFrontDistance || !TorizoFacing.FacesSamus(torizo, state, samus))
         {
             return null;
         }

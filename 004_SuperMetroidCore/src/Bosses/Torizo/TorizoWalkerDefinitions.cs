@@ -10,7 +10,7 @@ internal static partial class TorizoWalkerDefinitions
     /// The turning-left animation fills the facing-right slot and turning-right the facing-left
     /// one. Golden's turn delay is 16, against 72 for both Bomb walkers.
     /// </summary>
-    internal static TorizoWalker BombTorizo { get; } = new(TorizoAnimation.TurningLeft, TorizoAnimation.TurningRight, 72);
-    internal static TorizoWalker FacelessBombTorizo { get; } = new(TorizoAnimation.FacelessTurningLeft, TorizoAnimation.FacelessTurningRight, 72);
-    internal static TorizoWalker GoldenTorizo { get; } = new(TorizoAnimation.GoldenTurningLeft, TorizoAnimation.GoldenTurningRight, 16);
+    internal static TorizoWalker BombTorizo { get; } = new(TorizoAnimation.TurningLeft, TorizoAnimation.TurningRight, TorizoDecisionDefinitions.BombTurnDelay);
+    internal static TorizoWalker FacelessBombTorizo { get; } = new(TorizoAnimation.FacelessTurningLeft, TorizoAnimation.FacelessTurningRight, TorizoDecisionDefinitions.BombTurnDelay);
+    internal static TorizoWalker GoldenTorizo { get; } = new(TorizoAnimation.GoldenTurningLeft, TorizoAnimation.GoldenTurningRight, TorizoDecisionDefinitions.GoldenTurnDelay);
 }

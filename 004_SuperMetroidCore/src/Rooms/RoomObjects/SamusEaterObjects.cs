@@ -66,7 +66,7 @@ internal sealed partial class SamusEaterObjects : IStateGraphNode
         // Only the whole-pixel part of the position is replaced with the held point.
         samus.Position = samus.Position.WithWhole(new(held.X, held.Y));
         // Refreshed on every hold call, so invincibility keeps going for as long as she is held.
-        samus.InvincibilityTimer = samus.InvincibilityTimer.Sustained(16);
+        samus.InvincibilityTimer = samus.InvincibilityTimer.Sustained(SamusEaterObjectDefinitions.HeldInvincibilityFrames);
     }
 
     internal void DamageSamus()
@@ -81,7 +81,7 @@ internal sealed partial class SamusEaterObjects : IStateGraphNode
     {
         // Start replaces the timer instead of sustaining it, so every release gives a fresh count
         // of 48.
-        _samus.Current.InvincibilityTimer = WrappingCountdown.Start(48);
+        _samus.Current.InvincibilityTimer = WrappingCountdown.Start(SamusEaterObjectDefinitions.ReleaseInvincibilityFrames);
     }
 
     private void __StateWriteRestoreOrder_SuperMetroid_Core_Rooms_RoomObjects_SamusEaterObjects(IStateGraphWriter __writer)

@@ -105,7 +105,7 @@ internal sealed partial class DraygonCannonObject : RoomObjectBehaviour, IShoota
     private void CountHit(RoomObjectPlace place, RoomObjectStepContext context, bool destroysAtOnce)
     {
         // Three missile hits destroy the cannon (one hit from a super missile).
-        if (!destroysAtOnce && Hits + 1 < 3)
+        if (!destroysAtOnce && Hits + 1 < DraygonCannonDefinitions.HitsToDestroy)
         {
             Hits++;
             Show(place, context, _look.HitFlash, DraygonCannonPhase.Flashing);

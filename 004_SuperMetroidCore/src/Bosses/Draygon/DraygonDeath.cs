@@ -53,7 +53,7 @@ internal sealed partial class DraygonDeath(
         state.Step = DraygonPhaseSteps.DyingWaitForEvirs();
         parts.RequestDraygonMusic(MusicRequest.SelectTrack(MusicTrack.Elevator));
 
-        state.BurialWait.LastFor(416);
+        state.BurialWait.LastFor(DraygonArenaDefinitions.BurialWaitUpdates);
 
         state.BodyPart.StartAnimation(DraygonSegment.Rest);
 

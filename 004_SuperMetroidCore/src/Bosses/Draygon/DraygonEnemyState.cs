@@ -158,7 +158,7 @@ public sealed partial class DraygonEnemyState : IBossBodyShowing
     /// The intro starts with a stage lasting 256 updates.
     /// </summary>
     public UpdateCountdown IntroStage { get; internal set; } =
-        UpdateCountdown.Lasting(256);
+        UpdateCountdown.Lasting(DraygonArenaDefinitions.IntroUpdates);
     public BossCountdown BurialWait { get; } = new();
 
     /// Counts down the current half of a swoop.

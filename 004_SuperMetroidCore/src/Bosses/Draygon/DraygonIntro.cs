@@ -28,7 +28,7 @@ internal sealed partial class DraygonIntro(Enemies.EffectActors.RoomEffectActors
     state.Step = DraygonPhaseSteps.IntroDance();
     state.IntroStage = UpdateCountdown.Lasting(1232);
     state.LeftSideReset = state.Body.Position.Whole;
-    state.RightSideResetX = Compatibility.OffRoomPlaces.Place(state.LeftSideReset.X + 672);
+    state.RightSideResetX = Compatibility.OffRoomPlaces.Place(state.LeftSideReset.X + DraygonArenaDefinitions.RightSideResetDistance);
     // Drops any fraction so the body starts exactly on the left reset.
     state.Body.Position = state.Body.Position.WithWhole(state.LeftSideReset);
     state.SwoopAcceleration = DraygonSwoopDefinitions.InitialAcceleration;

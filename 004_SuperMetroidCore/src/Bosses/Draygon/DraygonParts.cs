@@ -271,8 +271,8 @@ internal sealed partial class DraygonParts : IStateGraphNode
 		// Subtracting 64 centres the scatter on the body, e.g. a scatter value of 0 places the
 		// effect 64px left of or above the body, and 64 places it on the body.
 		var offset = new Spatial.Offset16<Spatial.RoomPixels>(
-			DraygonRandomDefinitions.DyingScatterX.Of(random) - 64,
-			DraygonRandomDefinitions.DyingScatterY.Of(random) - 64);
+			DraygonRandomDefinitions.DyingScatterX.Of(random) - DraygonArenaDefinitions.DyingScatterReach,
+			DraygonRandomDefinitions.DyingScatterY.Of(random) - DraygonArenaDefinitions.DyingScatterReach);
 		_effectActors.SpawnRoomEffectActor(
 			state.Body.Position.Whole + offset, kind, SuperMetroid.Core.Enemies.SpriteGraphics.SharedStandard);
 	}
@@ -301,7 +301,7 @@ internal sealed partial class DraygonParts : IStateGraphNode
 		_effectActors.SpawnRoomEffectActor(
 			new Spatial.Position16<Spatial.RoomPixels>(
 				samus.Position.X.Whole,
-				samus.Position.Y.Whole + 16),
+				samus.Position.Y.Whole + DraygonArenaDefinitions.TailHitDustBelowSamus),
 			SuperMetroid.Core.Enemies.EffectActors.RoomEffectActorKind.BigDustCloud,
 			SuperMetroid.Core.Enemies.SpriteGraphics.SharedStandard);
 	}

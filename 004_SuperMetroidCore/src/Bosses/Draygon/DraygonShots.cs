@@ -164,7 +164,7 @@ internal sealed partial class DraygonShots : IStateGraphNode
             var slowdown = samus.SlowdownLevel + 1;
             // Slowdown tops out at 5. At that level, further goop does not attach and leaves the
             // slowdown unchanged.
-            if (slowdown >= 6) return;
+            if (slowdown >= DraygonArenaDefinitions.GoopSlowdownLimit) return;
 
             samus.SlowdownLevel = slowdown;
             Attached.Start(goop, new DraygonGoopAttachedState(slowdown));
@@ -194,7 +194,7 @@ internal sealed partial class DraygonShots : IStateGraphNode
             var attached = Attached.Of(goop);
             goop.Position = goop.Position.WithWhole(new(
                 samus.Position.X.Whole,
-                samus.Position.Y.Whole + attached.StackPosition * 4 - 12));
+                samus.Position.Y.Whole + attached.StackPosition * DraygonArenaDefinitions.GoopStackSpacing - 12));
 
             // When the goop wears off, it is removed the same way as when it is shaken off, so
             // slowdown drops by one.

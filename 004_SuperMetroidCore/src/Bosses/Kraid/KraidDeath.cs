@@ -90,9 +90,9 @@ internal sealed partial class KraidDeath : IStateGraphNode
 				dying.Phase = KraidDeathPhase.Sink;
 				// The first rock-spit sound comes 43 steps after sinking starts, and each later
 				// one 30 steps apart.
-				state.SinkRumbleWait.LastFor(43);
+				state.SinkRumbleWait.LastFor(KraidArenaDefinitions.SinkFirstSoundUpdates);
 				body.Contact = body.Contact.With(EnemyContact.SolidToSamus);
-				_earthquake.Start(new EarthquakeShake(EarthquakeStrength.Light, EarthquakeDirection.Vertical, EarthquakeReach.RoomBlocks), 256);
+				_earthquake.Start(new EarthquakeShake(EarthquakeStrength.Light, EarthquakeDirection.Vertical, EarthquakeReach.RoomBlocks), KraidArenaDefinitions.SinkShakeUpdates);
 				state.ArmState.StartAnimation(KraidPartSegment.ArmRisingOrSinking);
 				state.FootState.StartAnimation(KraidPartSegment.FootInitial);
 				state.FootState.Phase = KraidFootPhase.Resting;
@@ -165,7 +165,7 @@ internal sealed partial class KraidDeath : IStateGraphNode
 		if (state.SinkRumbleWait.StepRunsOut())
 		{
 			_access.RequestKraidSound(KraidSoundDefinitions.RockSpit);
-			state.SinkRumbleWait.LastFor(30);
+			state.SinkRumbleWait.LastFor(KraidArenaDefinitions.SinkSoundIntervalUpdates);
 		}
 		// The step is looked up before the move, so the schedule is keyed by the Y the body had at
 		// the start of this call.

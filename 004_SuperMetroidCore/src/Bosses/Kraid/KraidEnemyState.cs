@@ -140,12 +140,12 @@ public sealed partial class KraidEnemyState : IStateGraphNode
 
     internal void HoldHeadUntilRise()
     {
-        HeadHold.LastFor(64);
+        HeadHold.LastFor(KraidArenaDefinitions.RiseHeadDelayUpdates);
     }
 
     internal void HoldClosedMouth()
     {
-        HeadHold.LastFor(90);
+        HeadHold.LastFor(KraidArenaDefinitions.MouthClosedHeadDelayUpdates);
     }
 
     internal void ArmMouthReopens()

@@ -220,5 +220,5 @@ internal sealed partial class KraidHead(
 
 	internal int ChooseKraidThinkingUpdates() =>
 		KraidRandomDefinitions.ThinkingDelaySteps.Choose(_room.Random.Read())
-		* 64;
+		* KraidArenaDefinitions.ThinkingDelayStepUpdates;
 }

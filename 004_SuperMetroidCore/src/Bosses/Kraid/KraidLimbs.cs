@@ -148,12 +148,12 @@ internal sealed partial class KraidLimbs
         }
 
         fight.Phase = KraidFightPhase.HeadAnimationBeforeGrowth;
-        state.BodyState.PhaseWait.LastFor(180);
+        state.BodyState.PhaseWait.LastFor(KraidArenaDefinitions.GrowthHeadAnimationUpdates);
         fight.Head.ResumeRoarForGrowth(state.HeadHold);
         _earthquake.Start(new EarthquakeShake(
             EarthquakeStrength.Medium,
             EarthquakeDirection.Vertical,
-            EarthquakeReach.RoomBlocks), 340);
+            EarthquakeReach.RoomBlocks), KraidArenaDefinitions.GrowthShakeUpdates);
         // Putting the foot back to Resting stops the foot phases from calling this again after
         // growth has begun.
         state.FootState.StartAnimation(KraidPartSegment.FootInitial);

@@ -57,7 +57,7 @@ internal sealed partial class KraidProjectiles(
         opening.ShowFirstPose(KraidPartSegment.NailLoop);
         opening.Phase = KraidNailPhase.WaitBeforeLaunch;
         // Each nail stays hidden for 64 updates before its first launch.
-        opening.PhaseWait.LastFor(64);
+        opening.PhaseWait.LastFor(KraidArenaDefinitions.NailLaunchDelayUpdates);
         return state;
     }
 
@@ -151,7 +151,7 @@ internal sealed partial class KraidProjectiles(
             // minus the nail's width. It sits 128 pixels below the arm.
             nail.Position = nail.Position.WithWhole(new(
                 RoomGridConversions.BlockStart(body.Position.X.Whole - body.Radius.X - nail.Radius.X),
-                part.Kraid.Parts.Arm.Position.Y.Whole + 128));
+                part.Kraid.Parts.Arm.Position.Y.Whole + KraidArenaDefinitions.NailLaunchBelowArm));
         }
         else
         {
@@ -250,10 +250,10 @@ internal sealed partial class KraidProjectiles(
         lint.Presence = lint.Presence.Without(EnemyPresence.Hidden);
         lint.Position = lint.Position.WithWholeX(EmergedLintX(part));
         part.LintTravel++;
-        if (part.LintTravel >= 32)
+        if (part.LintTravel >= KraidArenaDefinitions.LintEmergePixels)
         {
             part.Phase = KraidLintPhase.Charge;
-            part.PhaseWait.LastFor(30);
+            part.PhaseWait.LastFor(KraidArenaDefinitions.LintChargeUpdates);
         }
     }
 

@@ -63,7 +63,7 @@ internal sealed partial class KraidRise
         _cameraDistance.Request(CameraDistanceMode.BossTracking);
         ApplyKraidScrolls(KraidScrollLayout.Initial);
         // Raised to 164 once growth releases the camera.
-        state.EjectionLimitY = 324;
+        state.EjectionLimitY = KraidArenaDefinitions.FirstPhaseEjectionLimitY;
         state.InitialHealth = body.Health;
         state.InitializeBodyLayer();
         body.Position = body.Position.WithWhole(KraidArenaDefinitions.RiseStart);
@@ -73,7 +73,7 @@ internal sealed partial class KraidRise
         state.BodyState.Run = new KraidStageRun.Rising(KraidRisePhase.RestrictSamusToFirstScreen);
         // Counted down by the RestrictSamusToFirstScreen phase, so Samus waits 300 updates before
         // the body shows.
-        state.BodyState.PhaseWait.LastFor(300);
+        state.BodyState.PhaseWait.LastFor(KraidArenaDefinitions.RiseWaitUpdates);
         state.HoldHeadUntilRise();
         state.Colours.ShowBandEyes(_head.BandEyes(KraidHead.InitialBand(body, state)));
         _earthquake.ChangeShake(KraidRiseDefinitions.RiseShake);
@@ -117,7 +117,7 @@ internal sealed partial class KraidRise
             case KraidGrowthPhase.ReleaseCamera:
                 ApplyKraidScrolls(KraidScrollLayout.Grown);
                 growth.Phase = KraidGrowthPhase.BreakCeilingPlatforms;
-                state.EjectionLimitY = 164;
+                state.EjectionLimitY = KraidArenaDefinitions.GrownEjectionLimitY;
                 break;
             case KraidGrowthPhase.BreakCeilingPlatforms:
                 if (KraidCadenceDefinitions.CeilingBreakRock.IsDue(body.FrameCounter))
@@ -230,7 +230,7 @@ internal sealed partial class KraidRise
         // Rocks always start at room Y 432, whatever the body's height.
         rock.Position = FixedPosition<RoomPixels>.FromWhole(new Position16<RoomPixels>(
             body.Position.X.Whole + direction,
-            432));
+            KraidArenaDefinitions.RisingRockY));
         rock.Velocity = new PixelVelocity<RoomPixels>(
             KraidRandomDefinitions.RisingRockXSpeed.Of(rockRandom),
             KraidRockLaunchDefinitions.RisingRockRise);
@@ -263,7 +263,7 @@ internal sealed partial class KraidRise
                 rising.Phase = KraidRisePhase.SlowRocks;
                 // Slow rocks last 120 updates, then fast rocks 96; both cadences are keyed to the
                 // updates left in this wait.
-                state.BodyState.RisingRocksWait.LastFor(120);
+                state.BodyState.RisingRocksWait.LastFor(KraidArenaDefinitions.RiseSlowRocksUpdates);
                 // RaiseBody times its rocks from the quake's remaining frames, so the quake has to
                 // start before that phase.
                 _earthquake.RunFor(496);
@@ -275,7 +275,7 @@ internal sealed partial class KraidRise
                 if (state.BodyState.RisingRocksWait.StepRunsOut())
                 {
                     rising.Phase = KraidRisePhase.FastRocks;
-                    state.BodyState.RisingRocksWait.LastFor(96);
+                    state.BodyState.RisingRocksWait.LastFor(KraidArenaDefinitions.RiseFastRocksUpdates);
                 }
                 else if (KraidCadenceDefinitions.FirstRiseRock.IsDue(
                     state.BodyState.RisingRocksWait.UpdatesLeft))

@@ -53,8 +53,8 @@ public sealed partial class PhantoonBodyWaveEffect : IStateGraphNode
     private static readonly IdentityTable<PhantoonWaveLength, int> PeriodByLength =
         new IdentityTable<PhantoonWaveLength, int>(new Dictionary<PhantoonWaveLength, int>
         {
-            [PhantoonWaveLength.Short] = 64,
-            [PhantoonWaveLength.Long] = 128,
+            [PhantoonWaveLength.Short] = PhantoonWaveDefinitions.ShortPeriod,
+            [PhantoonWaveLength.Long] = PhantoonWaveDefinitions.LongPeriod,
         });
 
     private static int Period(PhantoonWaveLength length)

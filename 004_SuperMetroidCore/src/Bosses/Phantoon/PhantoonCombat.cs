@@ -178,7 +178,7 @@ internal sealed partial class PhantoonCombat
                 // Damage adds up across hits within one round, e.g. three hits of 100 reach the
                 // 300 threshold.
                 state.Round.Damage += damage;
-                if (state.Round.Damage >= 300)
+                if (state.Round.Damage >= PhantoonPatternDefinitions.RoundDamageThreshold)
                 {
                     // While swooping, reaching 300 only cuts the phase wait to 1 update.
                     // Round.Damage is not reset on this path.
@@ -260,7 +260,7 @@ internal sealed partial class PhantoonCombat
         owner.Casuals.Start(flame, new PhantoonCasualFlameState());
         // The 8-pixel drop for the landing pose is undone by the 8-pixel rise before bouncing, so
         // the two must stay paired.
-        flame.Position = flame.Position.WithWholeY(flame.Position.Y.Whole + 8);
+        flame.Position = flame.Position.WithWholeY(flame.Position.Y.Whole + PhantoonArenaDefinitions.FlameLandingDrop);
     }
 
     internal static void RunPhantoonCasualFlameLandingPause(
@@ -293,7 +293,7 @@ internal sealed partial class PhantoonCombat
             casual.Bounces++;
             // The first landing bounces at CasualFirstBounceSpeed and the second at
             // CasualLaterBounceSpeed. The third landing makes the flame rest.
-            if (casual.Bounces >= 3)
+            if (casual.Bounces >= PhantoonArenaDefinitions.CasualBounces)
             {
                 RestPhantoonCasualFlame(owner, flame);
             }
@@ -464,8 +464,8 @@ internal sealed partial class PhantoonCombat
             flame.StartMotion(IntroOrbiting);
             // The flame holds radius 48 for 181 updates, then loses 1 on each due OrbitCloses
             // tick. It therefore takes 48 due ticks to reach 0.
-            flameState.FullRadiusHold.LastFor(181);
-            flameState.Radius = 48;
+            flameState.FullRadiusHold.LastFor(PhantoonFlameMotionDefinitions.IntroCircleHoldUpdates);
+            flameState.Radius = PhantoonFlameMotionDefinitions.IntroCircleRadius;
         }
 
         private void RunPhantoonStartingFlameOrbit(EnemyProjectile flame, int frameCounter)

@@ -64,11 +64,11 @@ internal sealed partial class PhantoonDeath
         // alternate between fading in and fading out.
         if (PhantoonCadenceDefinitions.DyingFadeIn.IsInSecondHalfAt(state.Death.FadeCycles))
         {
-            _phantoonPresentation.AdvancePhantoonFadeIn(body, state, 12);
+            _phantoonPresentation.AdvancePhantoonFadeIn(body, state, PhantoonColorDefinitions.BodyFadeSteps);
         }
         else
         {
-            _patterns.AdvancePhantoonFadeOut(state, 12);
+            _patterns.AdvancePhantoonFadeOut(state, PhantoonColorDefinitions.BodyFadeSteps);
         }
 
         if (!state.BodyFade.IsFinished)
@@ -80,13 +80,13 @@ internal sealed partial class PhantoonDeath
         state.Death.FadeCycles += 1;
         // FadeCycles counts finished passes. It reaches 10 when the tenth pass finishes, and only
         // then does the parade begin.
-        if (state.Death.FadeCycles < 10)
+        if (state.Death.FadeCycles < PhantoonArenaDefinitions.DyingFadeCycles)
         {
             return;
         }
 
         state.Phase = PhantoonPhase.DyingExplosions;
-        state.PhaseWait.LastFor(15);
+        state.PhaseWait.LastFor(PhantoonArenaDefinitions.FirstDyingExplosionUpdates);
         state.Death.NextExplosion = PhantoonDeathExplosions.First;
         state.Death.ExplosionPasses = 0;
     }
@@ -127,7 +127,7 @@ internal sealed partial class PhantoonDeath
         state.Death.ExplosionPasses += 1;
         // ExplosionPasses counts completed runs through the chain. It reaches 3 at the end of the
         // third run.
-        if (state.Death.ExplosionPasses >= 3)
+        if (state.Death.ExplosionPasses >= PhantoonDeathExplosionDefinitions.PassCount)
         {
             state.Phase = PhantoonPhase.BeginFinalWavyDeath;
         }
@@ -278,7 +278,7 @@ internal sealed partial class PhantoonDeath
     {
         // A non-null index means another palette step was taken. A null index means the steps are
         // exhausted, so the full powered palette is applied and completion is reported.
-        if (state.ShipPowerOn.TakeStep(12) is { } index)
+        if (state.ShipPowerOn.TakeStep(PhantoonColorDefinitions.PowerOnSteps) is { } index)
         {
             state.Colours.PowerOn(index);
             return false;

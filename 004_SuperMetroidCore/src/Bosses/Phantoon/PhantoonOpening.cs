@@ -102,7 +102,7 @@ internal sealed partial class PhantoonOpening : IStateGraphNode
         state.BodyVisibilityRequest = PhantoonBodyVisibilityRequest.Show;
         // RunPhantoonWavyFadeIn counts this 120-frame wait down. If it runs out before the
         // amplitude settles, the amplitude starts shrinking.
-        state.PhaseWait.LastFor(120);
+        state.PhaseWait.LastFor(PhantoonArenaDefinitions.WavyFadeInUpdates);
         state.Wave.Amplitude = PhantoonWaveDefinitions.IntroAmplitude;
         // The fade-in starts with shrinking off.
         state.Wave.AmplitudeShrinking = false;
@@ -120,7 +120,7 @@ internal sealed partial class PhantoonOpening : IStateGraphNode
     internal void RunPhantoonWavyFadeIn(RoomEnemyPlace body, PhantoonEnemyState state)
     {
         // Until the amplitude settles, a run-out wait turns the amplitude to shrinking.
-        _presentation.AdvancePhantoonFadeIn(body, state, 12);
+        _presentation.AdvancePhantoonFadeIn(body, state, PhantoonColorDefinitions.BodyFadeSteps);
         // The fade advances on every call, including the one on which the amplitude settles.
         if (PhantoonPresentation.AdvancePhantoonWaveAmplitude(
                 state.Wave,
@@ -131,7 +131,7 @@ internal sealed partial class PhantoonOpening : IStateGraphNode
             // only wait left for the pattern pick.
             state.Phase = PhantoonPhase.PickFirstRoundPattern;
             state.BodyVisibilityRequest = PhantoonBodyVisibilityRequest.Show;
-            state.PhaseWait.LastFor(30);
+            state.PhaseWait.LastFor(PhantoonArenaDefinitions.FirstRoundPickUpdates);
             return;
         }
         // The wait is stepped only while the amplitude has not settled.

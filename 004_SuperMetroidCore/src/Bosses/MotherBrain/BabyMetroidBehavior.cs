@@ -110,7 +110,7 @@ internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedF
             // same frame it is set.
             case BabyMetroidAction.BeginEntranceDelay:
                 state.Action = BabyMetroidAction.EntranceDelay;
-                state.StateTimer.LastFor(465);
+                state.StateTimer.LastFor(BabyMetroidFightDefinitions.EntranceDelayUpdates);
                 goto case BabyMetroidAction.EntranceDelay;
             case BabyMetroidAction.EntranceDelay:
                 if (state.StateTimer.StepRunsOut())
@@ -150,13 +150,13 @@ internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedF
                 // By now the victim slot must hold a dead Sidehopper, or this throws.
                 DeadSidehopperBehavior.ActivateDeadSidehopperVictim(RequireBabyMetroidVictimCorpse(place).State);
                 state.Action = BabyMetroidAction.RiseAfterFeeding;
-                state.StateTimer.LastFor(193);
+                state.StateTimer.LastFor(BabyMetroidFightDefinitions.RiseUpdates);
                 goto case BabyMetroidAction.RiseAfterFeeding;
             case BabyMetroidAction.RiseAfterFeeding:
                 // Over a fixed 193 frames it rises to height 104 at its current X. The timer ends
                 // the rise whether or not the height was reached.
                 GraduallyAccelerateBabyMetroid(place, state, 16,
-                    new Position16<RoomPixels>(place.Position.X.Whole, 104), camera);
+                    new Position16<RoomPixels>(place.Position.X.Whole, BabyMetroidFightDefinitions.RiseY), camera);
                 if (state.StateTimer.StepRunsOut())
                 {
                     // The room reopens only after the rise, mirroring the closing in
@@ -184,19 +184,19 @@ internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedF
                 return;
             case BabyMetroidAction.BeginPostDrainPause:
                 state.Action = BabyMetroidAction.PostDrainPause;
-                state.StateTimer.LastFor(121);
+                state.StateTimer.LastFor(BabyMetroidFightDefinitions.PostDrainPauseUpdates);
                 goto case BabyMetroidAction.PostDrainPause;
             case BabyMetroidAction.PostDrainPause:
                 if (state.StateTimer.StepRunsOut())
                 {
                     state.Action = BabyMetroidAction.RiseAfterDrainingSamus;
-                    state.StateTimer.LastFor(193);
+                    state.StateTimer.LastFor(BabyMetroidFightDefinitions.RiseUpdates);
                     goto case BabyMetroidAction.RiseAfterDrainingSamus;
                 }
                 return;
             case BabyMetroidAction.RiseAfterDrainingSamus:
                 GraduallyAccelerateBabyMetroid(place, state, 16,
-                    new Position16<RoomPixels>(samus.Position.X.Whole, 104), camera);
+                    new Position16<RoomPixels>(samus.Position.X.Whole, BabyMetroidFightDefinitions.RiseY), camera);
                 if (state.StateTimer.StepRunsOut())
                 {
                     RequestBabyMetroidSound(BabyMetroidSoundDefinitions.FlyAwayCry);
@@ -204,7 +204,7 @@ internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedF
                     // It flies left of Samus for 89 frames, then right of her for 89 more. After
                     // that it holds her for 257 frames in the Remorse animation.
                     state.DepartureSide = HorizontalDirection.Left;
-                    state.StateTimer.LastFor(89);
+                    state.StateTimer.LastFor(BabyMetroidFightDefinitions.FlyBesideUpdates);
                     SetBabyMetroidAnimation(place, state, BabyMetroidSegment.LatchedOn);
                     goto case BabyMetroidAction.FlyBesideSamus;
                 }
@@ -225,7 +225,7 @@ internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedF
                     goto case BabyMetroidAction.FlyBesideSamus;
                 }
                 state.Action = BabyMetroidAction.HoldSamusBeforeRelease;
-                state.StateTimer.LastFor(257);
+                state.StateTimer.LastFor(BabyMetroidFightDefinitions.HoldBeforeReleaseUpdates);
                 SetBabyMetroidAnimation(place, state, BabyMetroidSegment.Remorse);
                 return;
             }
@@ -316,7 +316,7 @@ internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedF
         state.PaceMembrane(BabyMetroidMembranePace.Feeding);
         // It ignores touches and shots for the whole 320-frame feed.
         state.ReactsToSamus = false;
-        state.SidehopperDrain.LastFor(320);
+        state.SidehopperDrain.LastFor(BabyMetroidFightDefinitions.SidehopperDrainUpdates);
     }
 
     private void DrainBabyMetroidVictim(RoomEnemyPlace place, BabyMetroidEnemyState state)
@@ -367,7 +367,7 @@ internal sealed partial class BabyMetroidBehavior : IEnemySpecies, IEnemyLoadedF
         }
         if (MotherBrainRandomDefinitions.BabyMetroidHoverRestarts.IsTakenBy(_room.Random.Read()))
             state.SamusHeightHover = BossCountdown.Lasting(32);
-        return followed.WithY(80);
+        return followed.WithY(BabyMetroidFightDefinitions.HoverY);
     }
 
     /// <summary>

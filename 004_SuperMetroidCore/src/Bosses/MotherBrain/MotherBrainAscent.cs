@@ -53,7 +53,7 @@ internal sealed partial class MotherBrainAscent
         // Phase two starts with fresh head health, 0x4650 (18000).
         state.Head.Health = 0x4650;
         state.AscentPhase = MotherBrainAscentPhase.PauseForSuspense;
-        state.PhaseTimer.LastFor(129);
+        state.PhaseTimer.LastFor(MotherBrainWaitDefinitions.SuspenseUpdates);
         // Calling the next step at once lets its timer take its first step in this same update,
         // not the next one.
         PauseBeforeMotherBrainRises(state);
@@ -65,7 +65,7 @@ internal sealed partial class MotherBrainAscent
             return;
 
         state.AscentPhase = MotherBrainAscentPhase.PrepareForRising;
-        state.PhaseTimer.LastFor(33);
+        state.PhaseTimer.LastFor(MotherBrainWaitDefinitions.BeforeRisingUpdates);
         PrepareMotherBrainForRising(state);
     }
 
@@ -83,7 +83,7 @@ internal sealed partial class MotherBrainAscent
             MotherBrainHeadSegment.WholeHeadMouthClosed
         );
         state.AscentPhase = MotherBrainAscentPhase.WaitBeforePause;
-        state.PhaseTimer.LastFor(12);
+        state.PhaseTimer.LastFor(MotherBrainWaitDefinitions.BeforePauseUpdates);
         WaitBeforeMotherBrainAscentPause(state);
     }
 
@@ -200,7 +200,7 @@ internal sealed partial class MotherBrainAscent
         );
         state.Phase2FightPhase = MotherBrainPhase2FightPhase.StretchingBringHeadUp;
         state.NeckTurnPerUpdate = MotherBrainNeckTurnDefinitions.Slow;
-        state.PhaseTimer.LastFor(257);
+        state.PhaseTimer.LastFor(MotherBrainWaitDefinitions.StretchUpdates);
         BringMotherBrainHeadBackUp(state);
     }
 
@@ -212,7 +212,7 @@ internal sealed partial class MotherBrainAscent
         state.LowerNeckMovement = MotherBrainNeckMovement.BobDown;
         state.UpperNeckMovement = MotherBrainNeckMovement.BobUp;
         state.Phase2FightPhase = MotherBrainPhase2FightPhase.StretchingFinish;
-        state.PhaseTimer.LastFor(65);
+        state.PhaseTimer.LastFor(MotherBrainWaitDefinitions.AfterStretchUpdates);
         FinishMotherBrainStretching(state);
     }
 

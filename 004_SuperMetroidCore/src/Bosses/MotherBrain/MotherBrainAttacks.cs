@@ -153,7 +153,7 @@ internal sealed partial class MotherBrainAttacks : IStateGraphNode
     {
         // The cooldown is set before branching. An animation-only choice therefore waits 64 steps
         // in Cooldown before EndAttack returns to Thinking.
-        state.AttackCooldown.LastFor(64);
+        state.AttackCooldown.LastFor(MotherBrainWaitDefinitions.AttackCooldownUpdates);
         state.AttackPhase = MotherBrainAttackPhase.Cooldown;
 
         int attackSelector = _room.Random.Read();
@@ -338,7 +338,7 @@ internal sealed partial class MotherBrainAttacks : IStateGraphNode
         // follow.
         state.NeckTurnPerUpdate = MotherBrainNeckTurnDefinitions.Quick;
         state.Phase2FightPhase = MotherBrainPhase2FightPhase.LaserPositionHeadSlowlyAndFire;
-        state.PhaseTimer.LastFor(5);
+        state.PhaseTimer.LastFor(MotherBrainWaitDefinitions.LaserQuickAimUpdates);
     }
 
     internal static void PositionMotherBrainHeadSlowlyAndFireLaser(MotherBrainEnemyState state)

@@ -204,7 +204,7 @@ internal sealed partial class MotherBrainBehavior : IEnemySpecies, IEnemyJoining
             // The pauses before the flash are 65, 33, 13 and 9 timer steps, 120 in all, with Samus
             // locked after the first and unlocked after the third.
             state.DescentPhase = MotherBrainDescentPhase.PauseBeforeLock;
-            state.PhaseTimer.LastFor(65);
+            state.PhaseTimer.LastFor(MotherBrainWaitDefinitions.BeforeLockUpdates);
             // The lock pause runs at once, so its first step of the 65 is taken on this frame.
             RunMotherBrainPauseBeforeLock(state, samus);
         },
@@ -218,7 +218,7 @@ internal sealed partial class MotherBrainBehavior : IEnemySpecies, IEnemyJoining
             _motherBrainEncounter.RequestMusic(MusicRequest.LoadDataSet(MusicDataSet.MotherBrain),
                 MusicQueueDelay.Shortest);
             state.DescentPhase = MotherBrainDescentPhase.PauseBeforeUnlock;
-            state.PhaseTimer.LastFor(13);
+            state.PhaseTimer.LastFor(MotherBrainWaitDefinitions.BeforeUnlockUpdates);
             RunMotherBrainFakeDeath(state, samus);
         },
         [MotherBrainDescentPhase.PauseBeforeUnlock] = (state, samus) =>
@@ -226,7 +226,7 @@ internal sealed partial class MotherBrainBehavior : IEnemySpecies, IEnemyJoining
             if (!state.PhaseTimer.StepRunsOut()) return;
             samus.Control.Unlock();
             state.DescentPhase = MotherBrainDescentPhase.PauseBeforeFlash;
-            state.PhaseTimer.LastFor(9);
+            state.PhaseTimer.LastFor(MotherBrainWaitDefinitions.BeforeFlashUpdates);
             RunMotherBrainFakeDeath(state, samus);
         },
         [MotherBrainDescentPhase.PauseBeforeFlash] = (state, samus) =>
@@ -269,7 +269,7 @@ internal sealed partial class MotherBrainBehavior : IEnemySpecies, IEnemyJoining
         // Closing the arena screen here keeps the camera inside the arena while Samus is locked.
         _room.Services.RoomScroll.Write(MotherBrainFightDefinitions.ArenaClosedScreen, RoomScrollState.Closed);
         state.DescentPhase = MotherBrainDescentPhase.PauseBeforeMusic;
-        state.PhaseTimer.LastFor(33);
+        state.PhaseTimer.LastFor(MotherBrainWaitDefinitions.BeforeMusicUpdates);
         RunMotherBrainFakeDeath(state, samus);
     }
 

@@ -86,7 +86,7 @@ internal sealed partial class MotherBrainFinishSamusOffPhases
         }
 
         _state.FinishOffPhase = MotherBrainFinishOffPhase.Admire;
-        Encounter.PhaseTimer.LastFor(17);
+        Encounter.PhaseTimer.LastFor(MotherBrainWaitDefinitions.AdmireUpdates);
         return true;
     }
 
@@ -99,7 +99,7 @@ internal sealed partial class MotherBrainFinishSamusOffPhases
         {
             _state.SetHeadAnimation(MotherBrainHeadSegment.StretchingPhase2);
             _state.FinishOffPhase = MotherBrainFinishOffPhase.ChargeFinalBeam;
-            Encounter.PhaseTimer.LastFor(257);
+            Encounter.PhaseTimer.LastFor(MotherBrainWaitDefinitions.FinalBeamChargeUpdates);
         }
 
         return false;
@@ -134,7 +134,7 @@ internal sealed partial class MotherBrainFinishSamusOffPhases
             _state.BabyMetroidSpawned = true;
             requests.Start(MotherBrainStepEffect.BabySpawn);
             _state.FinishOffPhase = MotherBrainFinishOffPhase.FireFinalBeam;
-            Encounter.PhaseTimer.LastFor(257);
+            Encounter.PhaseTimer.LastFor(MotherBrainWaitDefinitions.FinalBeamFireDelayUpdates);
         }
 
         return false;

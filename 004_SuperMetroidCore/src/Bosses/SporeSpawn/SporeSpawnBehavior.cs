@@ -258,8 +258,8 @@ internal sealed partial class SporeSpawnBehavior : IEnemySpecies, IEnemySpawnFac
 			// One random value feeds both dust coordinates, which are offset from (96, 480).
 			var noise = _room.Random.Generate();
 			_effectActors.SpawnRoomEffectActor(new Position16<RoomPixels>(
-				SporeSpawnRandomDefinitions.IdleDustX.Of(noise) + 96,
-				SporeSpawnRandomDefinitions.IdleDustY.Of(noise) + 480),
+				SporeSpawnRandomDefinitions.IdleDustX.Of(noise) + SporeSpawnArenaDefinitions.IdleDustLeft,
+				SporeSpawnRandomDefinitions.IdleDustY.Of(noise) + SporeSpawnArenaDefinitions.IdleDustTop),
 				RoomEffectActorKind.BigDustCloud,
 				SpriteGraphics.SharedStandard);
 		}

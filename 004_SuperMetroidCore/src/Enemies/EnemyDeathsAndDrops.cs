@@ -271,7 +271,7 @@ internal sealed partial class EnemyDeathsAndDrops : EnemyProjectileMotionBehavio
         int totalEnergy = samus.Health + samus.ReserveEnergy;
         // The critical-energy bias has a dead band: it turns on below 30 total energy, off at 50
         // or more, and between them keeps the value stored in the session.
-        if (totalEnergy < 30)
+        if (totalEnergy < EnemyDropSelectionDefinitions.CriticalEnergy)
         {
             _room.Session.CriticalEnergyDropBias = true;
         }
@@ -396,7 +396,7 @@ internal sealed partial class EnemyDeathsAndDrops : EnemyProjectileMotionBehavio
         switch (kind)
         {
             case EnemyPickupKind.SmallEnergy:
-                RestoreEnemyDropEnergy(samus, 5);
+                RestoreEnemyDropEnergy(samus, EnemyPickupDefinitions.SmallEnergyAmount);
                 RequestPickupSound(EnemySound.SmallEnergyPickup);
                 break;
             case EnemyPickupKind.BigEnergy:

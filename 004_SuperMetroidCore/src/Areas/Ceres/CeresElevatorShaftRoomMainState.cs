@@ -107,7 +107,7 @@ public sealed partial class CeresElevatorShaftRoomMainState : IStateGraphNode
         // vertically, so a jump or fall through it does not trigger.
         return samus.Position.X.Whole > 112
                && samus.Position.X.Whole <= 144
-               && samus.Position.Y.Whole >= 75
+               && samus.Position.Y.Whole >= CeresElevatorDepartureDefinitions.TriggerTopY
                && samus.Position.Y.Whole < 128
                && !samus.Kinematics.VerticalVelocity.IsMoving;
     }

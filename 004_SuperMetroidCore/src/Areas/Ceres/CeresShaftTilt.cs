@@ -14,9 +14,9 @@ public readonly partial struct CeresShaftTilt : IStateGraphNode, IEquatable<Cere
     /// </summary>
     public static CeresShaftTilt Level { get; } = new(0);
 
-    public static CeresShaftTilt FullClockwise { get; } = new(34);
+    public static CeresShaftTilt FullClockwise { get; } = new(CeresShaftRotationDefinitions.FullTiltSteps);
 
-    public static CeresShaftTilt FullAnticlockwise { get; } = new(-34);
+    public static CeresShaftTilt FullAnticlockwise { get; } = new(-CeresShaftRotationDefinitions.FullTiltSteps);
 
     /// <summary>
     /// This is the only state, and equality, the hash and the saved form all rest on it.
@@ -45,7 +45,7 @@ public readonly partial struct CeresShaftTilt : IStateGraphNode, IEquatable<Cere
     /// The angle in steps from a full anticlockwise tilt: zero at full
     /// anticlockwise rotation, and 68 at full clockwise.
     /// </summary>
-    public int StepsFromFullAnticlockwise => StepsFromLevel + 34;
+    public int StepsFromFullAnticlockwise => StepsFromLevel + CeresShaftRotationDefinitions.FullTiltSteps;
 
     /// <summary>
     /// The angle in radians, as the grid that places the steam speaks it.

@@ -119,7 +119,7 @@ internal sealed partial class BotwoonBehavior : EnemyProjectileMotionBehavior<Bo
         if (state.Death == BotwoonDeathProgress.AwaitingTailExit && state.ExitTransitionComplete) {
             state.Death = BotwoonDeathProgress.Dying;
             state.Phase = BotwoonPhase.DeathDelay;
-            state.PreFallWait.LastFor(16);
+            state.PreFallWait.LastFor(BotwoonDeathDefinitions.PreFallWaitUpdates);
             state.ExitTransitionComplete = false;
         }
         RunBotwoonMainForBotwoonPhase[state.Phase].Invoke(occupant, head, state, samus);
@@ -589,7 +589,7 @@ internal sealed partial class BotwoonBehavior : EnemyProjectileMotionBehavior<Bo
     private void BeginBotwoonWallExplosions(BotwoonEnemyState state, SamusState samus) {
         state.Phase = BotwoonPhase.WallExplosions;
         _passEvents.Publish(new BotwoonWallChange(BotwoonWallMutation.Crumble));
-        for (int drop = 0; drop < 16; drop++) {
+        for (int drop = 0; drop < BotwoonDeathDefinitions.WallDropCount; drop++) {
             int sample = _room.Random.Generate();
             Position16<RoomPixels> dropPosition =
                 new(BotwoonDeathDefinitions.DropX.Of(sample) + 64,
@@ -616,12 +616,12 @@ internal sealed partial class BotwoonBehavior : EnemyProjectileMotionBehavior<Bo
         }
         if (state.WallSequence.Age >= 64) {
             if (state.LargeExplosionWait.StepRunsOut()) {
-                state.LargeExplosionWait.LastFor(13);
+                state.LargeExplosionWait.LastFor(BotwoonDeathDefinitions.LargeExplosionInterval);
                 _effectActors.SpawnRoomEffectActor(
                     new Position16<RoomPixels>(
                         RandomSampleFieldSelections.Next(_room.Random,
                                     BotwoonDeathDefinitions.LargeExplosionX) +
-                                232,
+                                BotwoonDeathDefinitions.LargeExplosionLeft,
                         WallExplosionBandTop(state) +
                         RandomSampleFieldSelections.Next(_room.Random, BotwoonDeathDefinitions.ExplosionYJitter)),
                     RoomEffectActorKind.BigExplosion,
@@ -631,7 +631,7 @@ internal sealed partial class BotwoonBehavior : EnemyProjectileMotionBehavior<Bo
                 RequestBotwoonSound(BotwoonSoundDefinitions.Explosion);
             }
             if (state.SmallExplosionWait.StepRunsOut()) {
-                state.SmallExplosionWait.LastFor(5);
+                state.SmallExplosionWait.LastFor(BotwoonDeathDefinitions.SmallExplosionInterval);
                 for (int burst = 0; burst < 2; burst++) {
                     _effectActors.SpawnRoomEffectActor(
                         new Position16<RoomPixels>(

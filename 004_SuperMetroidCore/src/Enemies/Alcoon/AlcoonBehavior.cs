@@ -139,7 +139,7 @@ internal sealed partial class AlcoonBehavior : IEnemySpecies, IEnemyLoadedFactor
         // The hidden alcoon sits at spawn height, so the check uses LandingY, where it will stand
         // once it emerges. It activates only within 32 pixels vertically and 80 horizontally.
         var verticalDistance = Math.Abs(state.LandingY - samus.Position.Y.Whole);
-        if (verticalDistance >= 32)
+        if (verticalDistance >= AlcoonMotionDefinitions.EmergeYDistance)
         {
             return;
         }

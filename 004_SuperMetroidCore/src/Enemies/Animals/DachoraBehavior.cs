@@ -511,7 +511,7 @@ internal sealed partial class DachoraBehavior : IEnemySpecies, IEnemySpawnFactor
             // Only the whole-pixel position is copied from the body. The echo keeps its own
             // fraction.
             place.Position = place.Position.WithWhole(body.Position.Whole);
-            echoState.Lifetime = UpdateCountdown.For(8);
+            echoState.Lifetime = UpdateCountdown.For(DachoraTimingDefinitions.EchoLifetime);
             // Even-indexed echoes show on odd frames and odd-indexed ones on even frames, so
             // neighbouring echoes flash out of step.
             echoState.ShowsOnOddFrames = index % 2 == 0;

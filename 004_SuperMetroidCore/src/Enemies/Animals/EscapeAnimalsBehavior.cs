@@ -299,7 +299,7 @@ internal sealed partial class EscapeAnimalsBehavior
     // surface, or when its surface Y is 206 or more
     // (inclusive).
     private static bool IsAcidLow(SamusState samus) =>
-        samus.LiquidPhysics.LavaAcidSurfaceY is not { } surfaceY || surfaceY >= 206;
+        samus.LiquidPhysics.LavaAcidSurfaceY is not { } surfaceY || surfaceY >= EscapeAnimalMotionDefinitions.LowAcidSurfaceY;
 
     private static void AddEscapeAnimalX(RoomEnemyPlace place, SignedSixteenSixteen displacement) =>
         place.Position = place.Position.WithX(

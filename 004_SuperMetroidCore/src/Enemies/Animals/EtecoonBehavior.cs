@@ -195,7 +195,7 @@ internal sealed partial class EtecoonBehavior
         // Ceiling hit: the rise stops here and gravity takes over from zero. The animation holds 3
         // updates on the crest.
         SetEtecoonVerticalVelocity(state, SignedSixteenSixteen.Zero);
-        place.AnimationClock.HoldFor(3);
+        place.AnimationClock.HoldFor(EtecoonTimingDefinitions.CrestHold);
         state.Playback = EtecoonAnimations.LeftHopFromCrest;
     }
 
@@ -362,7 +362,7 @@ internal sealed partial class EtecoonBehavior
     {
         MoveEtecoonHorizontally(place, state, level);
         // Stops once X drops below 537. The right-hand counterparts stop at 600 or more.
-        if (place.Position.X.Whole >= 537)
+        if (place.Position.X.Whole >= EtecoonRouteDefinitions.FirstTeachingX)
             return;
 
         state.ActionTimer = UpdateCountdown.For(11);
@@ -373,7 +373,7 @@ internal sealed partial class EtecoonBehavior
     private void RunEtecoonMoveRightToTeachingStart(RoomEnemyPlace place, EtecoonEnemyState state, RoomLevelData level)
     {
         MoveEtecoonHorizontally(place, state, level);
-        if (place.Position.X.Whole < 600)
+        if (place.Position.X.Whole < EtecoonRouteDefinitions.RunStartX)
             return;
 
         state.ActionTimer = UpdateCountdown.For(11);
@@ -399,7 +399,7 @@ internal sealed partial class EtecoonBehavior
     {
         MoveEtecoonHorizontally(place, state, level);
         MoveEtecoonVertically(place, state, samus, level);
-        if (place.Position.X.Whole < 680)
+        if (place.Position.X.Whole < EtecoonRouteDefinitions.LongJumpMidpointX)
             return;
 
         StartEtecoonAnimation(place, state, EtecoonSegment.RunningRight);
@@ -413,7 +413,7 @@ internal sealed partial class EtecoonBehavior
     private void RunEtecoonRightAfterLongJump(RoomEnemyPlace place, EtecoonEnemyState state, RoomLevelData level)
     {
         MoveEtecoonHorizontally(place, state, level);
-        if (place.Position.X.Whole < 840)
+        if (place.Position.X.Whole < EtecoonRouteDefinitions.LongJumpEndX)
             return;
 
         StartEtecoonAnimation(place, state, EtecoonSegment.JumpingRight);

@@ -192,7 +192,7 @@ internal sealed partial class BeetomBehavior : IEnemySpecies, IEnemyLoadedFactor
         // Ledge probe. Shift 8 pixels ahead and try to sink 1 pixel. In this class a true result
         // from a terrain move means it was blocked, so a false result here means there is no floor
         // ahead.
-        var tilesMoved = TowardDirection.Toward(8, direction);
+        var tilesMoved = TowardDirection.Toward(BeetomMotionDefinitions.LedgeProbeReach, direction);
         place.Position = place.Position.WithWholeX(place.Position.X.Whole + tilesMoved);
         if (!_terrain.MoveEnemyVertically(level, place, SignedSixteenSixteen.FromWholePixels(1)))
         {

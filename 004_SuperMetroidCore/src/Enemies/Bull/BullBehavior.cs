@@ -215,7 +215,7 @@ internal sealed partial class BullBehavior : IEnemySpecies, IEnemySpawnFactory<B
         // it stops, then goes back to MovementDelay and re-aims at Samus.
         state.Action = BullAction.Decelerating;
         // 48 updates, counted down by RunBullMain on every update.
-        state.ShotReactionDisableTimer = UpdateCountdown.For(48);
+        state.ShotReactionDisableTimer = UpdateCountdown.For(BullMovementDefinitions.ShotReactionGuardDuration);
     }
 
     /// <summary>A bomb that left the health unchanged kicks the bull.</summary>

@@ -192,7 +192,7 @@ internal sealed partial class ChozoStatueBehavior : IEnemySpecies, IEnemySpawnFa
                             ChozoStatueFxData.LoweringVelocity),
                     [ChozoStatueCueKind.SetLoweredAcidPosition] =
                         state => _roomFx.FxOverlay.SetLiquidLevel(
-                            722),
+                            ChozoStatueRoomDefinitions.LoweredAcidY),
                     [ChozoStatueCueKind.UnlockSamus] =
                         state => EnableChozoStatueSamusControls(),
                     [ChozoStatueCueKind.PlayGrabSound] =

@@ -154,5 +154,5 @@ internal sealed partial class ChozoStatueObjects : IChozoStatueHand
     private static Position16<RoomBlocks> SecondSlopeBlock =>
         ChozoStatueRoomDefinitions.FirstSlopeBlock + Offset16<RoomBlocks>.OneRight;
 
-    internal void SetLoweredAcidHeight() => _roomFx.SetLiquidLevel(722);
+    internal void SetLoweredAcidHeight() => _roomFx.SetLiquidLevel(ChozoStatueRoomDefinitions.LoweredAcidY);
 }

@@ -285,7 +285,7 @@ internal void RunDeadSidehopperState(RoomEnemyPlace place, DeadSidehopperEnemySt
 
         // After the first wait, each drain stage lasts 8 counts. Shading follows the layout, so it
         // is copied to the place after every stage.
-        state.DrainStageWait.Restart(8);
+        state.DrainStageWait.Restart(DeadSidehopperVictimDefinitions.DrainUpdatesPerStage);
         state.Layout = state.Layout.DrainedOneStep();
         place.Shading = state.Shading;
         if (!state.IsDrained)

@@ -161,7 +161,7 @@ internal sealed partial class DragonBehavior(
         // Rising and sinking both run 49 ticks and move one pixel on every tick, including the
         // final one. The sink therefore undoes the rise exactly, and the body returns to its
         // hidden height. Change both counts together.
-        bodyState.ActionTimer = UpdateCountdown.For(49);
+        bodyState.ActionTimer = UpdateCountdown.For(DragonTimingDefinitions.RiseOrSinkDuration);
         bodyState.Action = DragonAction.Rising;
         // Compares whole pixels only. When Samus is level with the body, it faces right.
         bodyState.Facing = samus.Position.X.Whole < body.Position.X.Whole

@@ -335,7 +335,7 @@ internal sealed partial class EvirBehavior : IEnemySpecies, IEnemyEntityFactory
         Position16<RoomPixels> camera)
     {
         // The spit must leave the view plus a 256-pixel margin before it regenerates.
-        if (EnemyView.ContainsWithMargin(projectile.Position.Whole, camera, 256)) return;
+        if (EnemyView.ContainsWithMargin(projectile.Position.Whole, camera, EvirMotionDefinitions.SpitRegenerationMargin)) return;
         // Regeneration waits for the body's freeze to end; until then the spit keeps flying.
         if (state.Body.Freeze.IsRunning) return;
         state.Action = EvirSpitAction.Regenerating;

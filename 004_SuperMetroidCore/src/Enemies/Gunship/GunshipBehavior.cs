@@ -720,9 +720,9 @@ internal sealed partial class GunshipBehavior : IEnemyEntityFactory, IStateGraph
 		RoomEnemyPlace entrancePad = gunshipPieces.EntrancePad;
 		// Top at Samus - 17, pad at top - 1, bottom hull at Samus + 23. With Samus at 1000 that
 		// gives top 983, pad 982 and bottom 1023.
-		top.Position = OffRoomPlaces.WithWholeY(top.Position, samusY - 17);
+		top.Position = OffRoomPlaces.WithWholeY(top.Position, samusY - GunshipMotionDefinitions.TopHullAboveSamus);
 		entrancePad.Position = OffRoomPlaces.WithWholeY(entrancePad.Position, top.Position.Y.Whole - 1);
-		bottom.Position = OffRoomPlaces.WithWholeY(bottom.Position, samusY + 23);
+		bottom.Position = OffRoomPlaces.WithWholeY(bottom.Position, samusY + GunshipMotionDefinitions.BottomHullBelowSamus);
 	}
 
 	/// <summary>

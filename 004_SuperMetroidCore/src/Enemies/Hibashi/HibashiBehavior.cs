@@ -135,7 +135,7 @@ internal sealed partial class HibashiBehavior : IEnemySpecies, IEnemySpawnFactor
         // 0, so the hitbox has no width until a Restored step sets it to 8.
         if (step.Width is HibashiStepWidth.Restored)
         {
-            hitbox.Radius = hitbox.Radius.WithX(8);
+            hitbox.Radius = hitbox.Radius.WithX(HibashiDefinitions.RestoredHalfWidth);
         }
     }
 

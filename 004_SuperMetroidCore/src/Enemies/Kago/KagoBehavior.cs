@@ -69,7 +69,7 @@ internal sealed partial class KagoBehavior : IEnemySpecies, IEnemySpawnFactory<K
         KagoEnemyState state)
     {
         // The quake starts on every shot, before the hit is counted.
-        _earthquake.Start(KagoDefinitions.ShotQuake, 16);
+        _earthquake.Start(KagoDefinitions.ShotQuake, KagoDefinitions.ShotQuakeDuration);
         if (state.HitsTaken == 0)
         {
             // The Fast animation starts from its beginning. Stepping on the next update shows it
@@ -303,7 +303,7 @@ internal sealed partial class KagoBehavior : IEnemySpecies, IEnemySpawnFactory<K
             int bugJumpRandomNumber = room.Random.Read();
             // Negative Y is upward. For example, a step count of 2 gives an initial speed of -10
             // pixels.
-            int bugJumpDelta = 8 + KagoDefinitions.JumpHeightSteps.Of(bugJumpRandomNumber);
+            int bugJumpDelta = KagoDefinitions.BaseJumpSpeedPixels + KagoDefinitions.JumpHeightSteps.Of(bugJumpRandomNumber);
             projectile.Velocity = projectile.Velocity.WithY(-SignedEightEight.FromPixels(bugJumpDelta));
             int bugSourceDistance = Bugs.Of(projectile).Source.Position.X.Whole - projectile.Position.X.Whole;
             // A bug 0x30 (48) or more pixels from its hive always jumps back toward it. For

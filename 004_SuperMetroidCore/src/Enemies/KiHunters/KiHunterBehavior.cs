@@ -759,9 +759,9 @@ internal sealed partial class KiHunterBehavior : IEnemySpecies, IEnemyEntityFact
         // The spat direction is stored per projectile so the launch step can read it back.
         Acid.Spits.Start(acid, new KiHunterAcidState(direction));
         acid.Velocity = acid.Velocity.WithX(TowardDirection.Toward(KiHunterMotionDefinitions.AcidHorizontalSpeed, direction));
-        acid.Position = acid.Position.WithWholeX(body.Position.X.Whole + TowardDirection.Toward(22, direction));
+        acid.Position = acid.Position.WithWholeX(body.Position.X.Whole + TowardDirection.Toward(KiHunterMotionDefinitions.AcidSpitReach, direction));
         acid.Velocity = acid.Velocity.WithY(SignedEightEight.Zero);
-        acid.Position = acid.Position.WithWholeY(body.Position.Y.Whole - 16).WithoutFractions();
+        acid.Position = acid.Position.WithWholeY(body.Position.Y.Whole - KiHunterMotionDefinitions.AcidSpitHeight).WithoutFractions();
     }
 
     /// <summary>

@@ -425,7 +425,7 @@ internal sealed partial class MagdolliteBehavior(EnemyRoomBinding room, SuperMet
         var head = partners.Composite.Head;
         head.Radius = head.Radius.WithY(System.Math.Max(
             head.Position.Whole.Y - overlay.Position.Whole.Y + 2,
-            8));
+            MagdolliteMotionDefinitions.SmallestHeadRadius));
     }
 
     /// <summary>

@@ -595,7 +595,7 @@ internal sealed partial class MamaTurtleBehavior : IEnemySpecies, IEnemyEntityFa
         if (_terrain.MoveEnemyHorizontallyIgnoringNonSquareSlopes(level, mama, state.Velocity.X))
         {
             ReverseMamaTurtleAtWall(state);
-            _earthquake.Start(MamaTurtleMotionDefinitions.WallQuake, 16);
+            _earthquake.Start(MamaTurtleMotionDefinitions.WallQuake, MamaTurtleMotionDefinitions.WallQuakeDuration);
             _audio.QueueEnemySound(
                 EnemySoundEffectDefinitions.MamaTurtleWallSound,
                 SoundRequestPriority.Normal

@@ -43,7 +43,7 @@ internal sealed partial class OumBehavior : IEnemySpecies, IEnemySpawnFactory<En
         {
             Facing = HorizontalDirection.Right,
             ShowsSpawnIdle = true,
-            AttackCooldown = UpdateCountdown.Lasting(129),
+            AttackCooldown = UpdateCountdown.Lasting(OumMotionDefinitions.InitialAttackCooldown),
             Heading = HorizontalDirection.Right,
             RemainingBounces = 3,
             Playback = new AnimationPlayback<OumSegment>(

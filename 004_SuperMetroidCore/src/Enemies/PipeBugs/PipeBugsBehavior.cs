@@ -64,8 +64,8 @@ internal sealed partial class PipeBugsBehavior(EnemyPlaces places) : IEnemySpeci
                 SpawnPosition = place.Position.Whole,
             };
             // With spawn Y 200, the bug has to reach Y 184 or higher before it may fly.
-            brinstarPipeBugState.EmergenceTopY = brinstarPipeBugState.SpawnPosition.Y - 16;
-            brinstarPipeBugState.RespawnDelay = UpdateCountdown.For(48);
+            brinstarPipeBugState.EmergenceTopY = brinstarPipeBugState.SpawnPosition.Y - PipeBugDefinitions.BrinstarEmergenceHeight;
+            brinstarPipeBugState.RespawnDelay = UpdateCountdown.For(PipeBugDefinitions.BrinstarRespawnWait);
             // The starting animation always faces Left. The waiting step picks the real facing
             // once Samus is in range.
             brinstarPipeBugState.Playback = new AnimationPlayback<PipeBugSegment>(
@@ -496,8 +496,8 @@ internal sealed partial class PipeBugsBehavior(EnemyPlaces places) : IEnemySpeci
             // A left-facing bug triggers when Samus is 1 to 192 pixels to its left. A right-facing
             // bug triggers when she is 0 to 191 pixels to its right.
             bool yOffsetIsInRange = yellowPipeBugSpawnSettings.Facing == HorizontalDirection.Left
-                ? horizontalSeparation < 0 && horizontalSeparation >= -192
-                : horizontalSeparation >= 0 && horizontalSeparation < 192;
+                ? horizontalSeparation < 0 && horizontalSeparation >= -PipeBugDefinitions.YellowTriggerDistance
+                : horizontalSeparation >= 0 && horizontalSeparation < PipeBugDefinitions.YellowTriggerDistance;
             // In either case, Samus must also be within 47 pixels vertically.
             if (!yOffsetIsInRange || Math.Abs(place.Position.Y.Whole - samus.Position.Y.Whole) >= 48)
             {
@@ -506,7 +506,7 @@ internal sealed partial class PipeBugsBehavior(EnemyPlaces places) : IEnemySpeci
             // The bug is shown at the start of the 24-update delay, so it is visible while it
             // still sits in place.
             place.Presence = place.Presence.Without(EnemyPresence.Hidden);
-            state.EmergenceDelay = UpdateCountdown.For(24);
+            state.EmergenceDelay = UpdateCountdown.For(PipeBugDefinitions.YellowEmergenceDelay);
             state.Action = YellowPipeBugAction.EmergenceDelay;
         }
 

@@ -495,7 +495,7 @@ internal sealed partial class EnemyProjectileEngine : IStateGraphNode
 
         SamusSuitDamage.Hurt(samus, projectile.Damage);
         // Set here on each hit, so a later hit in the same pass sets it again.
-        samus.InvincibilityTimer = WrappingCountdown.Start(96);
+        samus.InvincibilityTimer = WrappingCountdown.Start(EnemyCollisionDefinitions.SamusProjectileHitInvincibilityUpdates);
         // Equal X gives MovedRight.
         KnockbackHorizontalDirection direction = samus.Position.X.Whole < projectile.Position.X.Whole
             ? KnockbackHorizontalDirection.MovedLeft

@@ -57,7 +57,7 @@ internal sealed partial class RioBehavior : IEnemySpecies, IEnemySpawnFactory<En
                     // Only horizontal distance is checked, so Samus anywhere above or below still
                     // triggers the dive. Waiting continues while the gap is 160 or more whole
                     // pixels; a gap of 159 launches.
-                    if (Math.Abs(samus.Position.X.Whole - place.Position.X.Whole) >= 160)
+                    if (Math.Abs(samus.Position.X.Whole - place.Position.X.Whole) >= RioLaunchDefinitions.RioTriggerDistance)
                         return;
 
                     state.Velocity = new PixelVelocity<RoomPixels>(

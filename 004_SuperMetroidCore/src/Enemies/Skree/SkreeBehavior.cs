@@ -76,7 +76,7 @@ internal sealed partial class SkreeBehavior : IEnemySpecies, Enemies.IEnemySpawn
 	{
 		// Probes 6 pixels below, the same distance as the step taken further down, so the floor is
 		// checked before the Skree moves into it.
-		if (EnemyTerrain.EnemyMeetsAttachmentBlockBelow(level, place, SignedSixteenSixteen.FromWholePixels(6)))
+		if (EnemyTerrain.EnemyMeetsAttachmentBlockBelow(level, place, SignedSixteenSixteen.FromWholePixels(SkreeMotionDefinitions.DiveStep)))
 		{
 			place.AnimationClock.Restart();
 			// The burrow runs for 21 updates, sinking one pixel per update until the countdown

@@ -199,8 +199,8 @@ internal sealed partial class NinjaSpacePirateBehavior : IEnemySpecies, IEnemyEn
     private static bool TryNinjaPirateStandingKick(
         RoomEnemyPlace place, NinjaSpacePirateEnemyState state, SamusState samus)
     {
-        if (Math.Abs(samus.Position.X.Whole - place.Position.X.Whole) >= 40
-            || Math.Abs(samus.Position.Y.Whole - place.Position.Y.Whole) >= 40)
+        if (Math.Abs(samus.Position.X.Whole - place.Position.X.Whole) >= SpacePirateMotionDefinitions.NinjaKickDistance
+            || Math.Abs(samus.Position.Y.Whole - place.Position.Y.Whole) >= SpacePirateMotionDefinitions.NinjaKickDistance)
         {
             return false;
         }

@@ -152,7 +152,7 @@ internal sealed partial class WallSpacePirateBehavior :
         // of 11 or more snaps forward to the next block.
         int x = place.Position.X.Whole;
         place.Position = place.Position.WithWholeX(
-            RoomGridConversions.OffsetWithinBlock(x) < 11
+            RoomGridConversions.OffsetWithinBlock(x) < SpacePirateMotionDefinitions.WallSnapForwardFrom
                 ? RoomGridConversions.HalfBlockStart(x)
                 : RoomGridConversions.NextBlockStart(x));
     }
@@ -220,7 +220,7 @@ internal sealed partial class WallSpacePirateBehavior :
         WallSpacePirateSpawnSettings wallSpacePirateSpawnSettings, HorizontalDirection direction)
     {
         // The sound plays only when a laser was actually spawned.
-        if (Walking.SpawnSpacePirateLaser(occupant, direction, 16,
+        if (Walking.SpawnSpacePirateLaser(occupant, direction, SpacePirateMotionDefinitions.WallLaserMuzzleAbove,
             wallSpacePirateSpawnSettings.LaserSpeed))
             Walking.RequestSpacePirateSound(EnemySoundEffectDefinitions.WallPirateLaserSound);
     }

@@ -127,7 +127,7 @@ internal sealed partial class YappingMawBehavior : IEnemySpecies, IEnemySpawnFac
         state.DistanceToSamus = distance;
         // Within 32 pixels the maw does not bite. The grab cooldown is restarted on every such
         // update instead.
-        if (distance < 32)
+        if (distance < YappingMawAttackDefinitions.GrabSafetyDistance)
         {
             state.GrabCooldown = YappingMawGrabCooldown.Started(48);
             return;

@@ -73,7 +73,7 @@ public sealed partial class YardEnemyState : IStateGraphNode
     internal bool TurnsSuppressed => TurnSuppressionPassesLeft.IsRunning;
 
     /// <summary>Suppresses turns for the next sixteen passes.</summary>
-    internal void SuppressTurns() => TurnSuppressionPassesLeft = UpdateCountdown.Lasting(16);
+    internal void SuppressTurns() => TurnSuppressionPassesLeft = UpdateCountdown.Lasting(YardMotionDefinitions.TurnSuppressionPasses);
 
     public SuperMetroid.Core.Spatial.SignedEightEight CrawlSpeed { get; internal set; }
 

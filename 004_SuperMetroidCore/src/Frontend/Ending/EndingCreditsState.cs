@@ -390,7 +390,7 @@ internal sealed partial class EndingCreditsState : IFrontendScreen, IEndingActor
         bool elapsed = PhaseHold.Count();
         CreditsRoll.FadeWaitingBackdrop(PhaseHold.Age);
         if (elapsed)
-            Enter(EndingCreditsPhase.PostCreditsWaitingBackdrop, 180);
+            Enter(EndingCreditsPhase.PostCreditsWaitingBackdrop, EndingSequenceDefinitions.Timing.WaitingBackdropFrames);
         return true;
     }
 
@@ -439,7 +439,7 @@ internal sealed partial class EndingCreditsState : IFrontendScreen, IEndingActor
             // handled here goes to the escape scenes.
             case EndingSceneCue.EndZebesExplosion:
                 Stage.Colours.Flash(EndingFlash.ExplosionWhiteout, RgbColor.White);
-                Enter(EndingCreditsPhase.WaitForPlanetEscapeMusic, 120);
+                Enter(EndingCreditsPhase.WaitForPlanetEscapeMusic, EndingSequenceDefinitions.Timing.PlanetEscapeMusicWaitFrames);
                 break;
             case EndingSceneCue.TransitionToCredits:
                 Stage.StartFastFade();
@@ -458,7 +458,7 @@ internal sealed partial class EndingCreditsState : IFrontendScreen, IEndingActor
         {
             CreditsRoll.SetupPostCreditsBlank();
             // A 60-update blank screen follows the credits before the post-credits fade starts.
-            Enter(EndingCreditsPhase.PostCreditsBlank, 60);
+            Enter(EndingCreditsPhase.PostCreditsBlank, EndingSequenceDefinitions.Timing.PostCreditsBlankFrames);
         }
     }
 
@@ -518,7 +518,7 @@ internal sealed partial class EndingCreditsState : IFrontendScreen, IEndingActor
         }
         scene.Typing.Step();
         if (scene.Typing.Completed)
-            Show(new EndingItemPercentageDropScene(), 40);
+            Show(new EndingItemPercentageDropScene(), EndingSequenceDefinitions.Timing.ItemPercentageDropUpdates);
     }
 
     private void StepAtmosphericTransform(FloorZoomStep zoomStep)

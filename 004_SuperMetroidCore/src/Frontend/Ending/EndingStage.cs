@@ -29,8 +29,8 @@ internal sealed partial class EndingStage(
     /// </summary>
     public EndingReward EndingReward => gameTimeHours switch
     {
-        < 3 => EndingReward.Suitless,
-        < 10 => EndingReward.Helmetless,
+        < EndingSequenceDefinitions.Rewards.SuitlessMaximumHoursExclusive => EndingReward.Suitless,
+        < EndingSequenceDefinitions.Rewards.HelmetlessMaximumHoursExclusive => EndingReward.Helmetless,
         _ => EndingReward.Armored
     };
 

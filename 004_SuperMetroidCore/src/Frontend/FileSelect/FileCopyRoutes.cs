@@ -37,12 +37,12 @@ internal static partial class FileCopyRoutes
     private static IdentityTable<FileCopyRoute, FileCopyArrowPlacement> Arrows => field ??= new IdentityTable<FileCopyRoute, FileCopyArrowPlacement>(
         new Dictionary<FileCopyRoute, FileCopyArrowPlacement>
         {
-            [FileCopyRoute.AToB] = new(FileCopyArrowShape.ShortDown, 88),
-            [FileCopyRoute.AToC] = new(FileCopyArrowShape.LongDown, 104),
-            [FileCopyRoute.BToA] = new(FileCopyArrowShape.ShortUp, 88),
-            [FileCopyRoute.BToC] = new(FileCopyArrowShape.ShortDown, 120),
-            [FileCopyRoute.CToA] = new(FileCopyArrowShape.LongUp, 104),
-            [FileCopyRoute.CToB] = new(FileCopyArrowShape.ShortUp, 120)
+            [FileCopyRoute.AToB] = new(FileCopyArrowShape.ShortDown, FileCopyArrowDefinitions.UpperShortArrowY),
+            [FileCopyRoute.AToC] = new(FileCopyArrowShape.LongDown, FileCopyArrowDefinitions.LongArrowY),
+            [FileCopyRoute.BToA] = new(FileCopyArrowShape.ShortUp, FileCopyArrowDefinitions.UpperShortArrowY),
+            [FileCopyRoute.BToC] = new(FileCopyArrowShape.ShortDown, FileCopyArrowDefinitions.LowerShortArrowY),
+            [FileCopyRoute.CToA] = new(FileCopyArrowShape.LongUp, FileCopyArrowDefinitions.LongArrowY),
+            [FileCopyRoute.CToB] = new(FileCopyArrowShape.ShortUp, FileCopyArrowDefinitions.LowerShortArrowY)
         });
 
     /// <summary>

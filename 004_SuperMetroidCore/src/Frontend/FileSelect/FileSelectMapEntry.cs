@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Frontend.FileSelect;
 [StateGraph]
 public sealed partial class FileSelectMapEntry : IStateGraphNode
 {
-    readonly UpdateCountdown blackHold = UpdateCountdown.Lasting(20);
+    readonly UpdateCountdown blackHold = UpdateCountdown.Lasting(FileSelectMapDefinitions.EntryBlackHoldUpdates);
     int revealSteps;
 
     public FileSelectMapEntryPhase Phase { get; private set; }

@@ -46,8 +46,8 @@ internal sealed partial record ShownFileSelectPage(SelectedFileSelectPage Select
             // Seven tanks per row, starting four glyphs right of the energy anchor. Tanks 0–6 go
             // one row below it and tanks 7–13 on its row (tank 8: column 5, slot 0).
             int column = 4 + (tank % 7), slot = 1 - tank / 7;
-            int x = layout.EnergyAnchor.X + column * 8;
-            int y = layout.EnergyAnchor.Y + slot * 8;
+            int x = layout.EnergyAnchor.X + column * FileSelectEnergyTankDefinitions.TankPixels;
+            int y = layout.EnergyAnchor.Y + slot * FileSelectEnergyTankDefinitions.TankPixels;
             yield return new(FileSelectParts.TankFrame(tank < filled), new(x, y));
         }
         yield return new(FileSelectParts.DigitFrame(save.Hours / 10), layout.TimeValueAnchor);

@@ -47,8 +47,8 @@ public readonly partial record struct MapScrollLimits
 
         // Fallbacks kept for any axis with no revealed cell; a fully unrevealed map gives 208,
         // 224, 8 and 88 px.
-        var left = 26;
-        var right = 28;
+        var left = MapFramingDefinitions.UnrevealedLeftColumn;
+        var right = MapFramingDefinitions.UnrevealedRightColumn;
         var top = 1;
         var bottom = 11;
 

@@ -490,7 +490,7 @@ public sealed partial class TitleSequenceState : IFrontendScreen, IComposedFront
                                 .TitleLogoFade;
                         logoHold =
                             UpdateCountdown.For(
-                                32
+                                TitleSequenceDefinitions.Timing.LogoHoldFrames
                             );
                         colourEffects.StartScreen(
                             ColourEffectId
@@ -1003,7 +1003,7 @@ public sealed partial class TitleSequenceState : IFrontendScreen, IComposedFront
         // If no confirm press arrives within 900 updates on the title screen, it fades out to the
         // demo.
         IdleTimeout = UpdateCountdown.For(
-            900
+            TitleSequenceDefinitions.Timing.TitleScreenIdleTimeoutFrames
         );
         fade.Show(DisplayBrightness.Full);
     }

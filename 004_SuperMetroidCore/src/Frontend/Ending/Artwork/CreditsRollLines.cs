@@ -37,8 +37,8 @@ public static partial class CreditsRollLines
     /// <summary>Pixel height of a row in the given style.</summary>
     public static int HeightOf(CreditsLineStyle style) => style switch
     {
-        CreditsLineStyle.Small => 8,
-        CreditsLineStyle.Large => 16,
+        CreditsLineStyle.Small => CreditsRollDefinitions.SmallLineHeight,
+        CreditsLineStyle.Large => CreditsRollDefinitions.LargeLineHeight,
         _ => throw new ArgumentOutOfRangeException(nameof(style), style, "Undefined credits line style."),
     };
 

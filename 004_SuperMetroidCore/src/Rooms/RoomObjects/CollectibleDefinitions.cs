@@ -39,17 +39,17 @@ internal static partial class CollectibleDefinitions {
                 CollectiblePickupConsequence.Nothing,
                 CollectiblePictureSource.SharedTankBlocks),
             [InWorldCollectibleKind.MissileTank] = new CollectibleDefinition(
-                CollectibleGrant.MissileTank(5),
+                CollectibleGrant.MissileTank(CollectibleCapacityDefinitions.MissileTankMissiles),
                 GameplayMessageId.MissileTank,
                 CollectiblePickupConsequence.Nothing,
                 CollectiblePictureSource.SharedTankBlocks),
             [InWorldCollectibleKind.SuperMissileTank] = new CollectibleDefinition(
-                CollectibleGrant.SuperMissileTank(5),
+                CollectibleGrant.SuperMissileTank(CollectibleCapacityDefinitions.SuperMissileTankSuperMissiles),
                 GameplayMessageId.SuperMissileTank,
                 CollectiblePickupConsequence.Nothing,
                 CollectiblePictureSource.SharedTankBlocks),
             [InWorldCollectibleKind.PowerBombTank] = new CollectibleDefinition(
-                CollectibleGrant.PowerBombTank(5),
+                CollectibleGrant.PowerBombTank(CollectibleCapacityDefinitions.PowerBombTankPowerBombs),
                 GameplayMessageId.PowerBombTank,
                 CollectiblePickupConsequence.Nothing,
                 CollectiblePictureSource.SharedTankBlocks),

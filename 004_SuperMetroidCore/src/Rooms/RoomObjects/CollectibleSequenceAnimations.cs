@@ -67,7 +67,7 @@ namespace SuperMetroid.Core.Rooms.RoomObjects
                     Show(CollectibleObjectDraws.Family.Of(CollectibleDraw.ShotBlockDust), 4),
                     Show(CollectibleObjectDraws.Family.Of(CollectibleDraw.ShotBlockCracking), 4),
                 ],
-                [CollectibleSequence.CollectedShotBlockEmpty] = [Show(RoomObjectCollectibleDrawDefinitions.Empty, 176)],
+                [CollectibleSequence.CollectedShotBlockEmpty] = [Show(RoomObjectCollectibleDrawDefinitions.Empty, CollectibleTimingDefinitions.CollectedShotBlockEmptyUpdates)],
                 [CollectibleSequence.ShotBlockRespawn] =
                 [
                     Show(ShotBlockObjectDraws.Breakup(BlockArrangement.Single, BlockBreakupStage.Dust), 4),

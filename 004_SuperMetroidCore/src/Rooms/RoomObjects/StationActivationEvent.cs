@@ -128,7 +128,7 @@ internal static partial class StationAnimationDefinitions
         [StationAnimation.Energy] = Looping(StationAnimation.Energy),
         [StationAnimation.Missile] = Looping(StationAnimation.Missile),
         [StationAnimation.SaveIdle] = Looping(StationAnimation.SaveIdle),
-        [StationAnimation.SaveFlash] = new Animation<StationAnimation>([Segments.Repeated(StationAnimation.SaveFlash, 21)], AnimationEnd.Stops)
+        [StationAnimation.SaveFlash] = new Animation<StationAnimation>([Segments.Repeated(StationAnimation.SaveFlash, SaveStationAnimationDefinitions.SaveAnimationLoops)], AnimationEnd.Stops)
     };
 
     /// <summary>

@@ -74,7 +74,7 @@ internal static partial class SamusPosturePoseTransitions
             // This extra 10-pixel subtraction from Y applies only when jumping from a plain
             // crouch, on top of the collision resolution. For example, a resolution of 3 gives a
             // net Y change of -7.
-            samus.Kinematics.Position -= new Offset16<RoomPixels>(0, 10);
+            samus.Kinematics.Position -= new Offset16<RoomPixels>(0, SamusPoseCollisionDefinitions.CrouchJumpLift);
         }
 
         samus.ChangePose(targetPose);

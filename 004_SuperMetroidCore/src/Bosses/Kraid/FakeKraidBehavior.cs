@@ -284,7 +284,7 @@ internal sealed partial class FakeKraidBehavior
     {
         // Both globs start 4 pixels ahead of the boss in the firing direction and 16 pixels off
         // its Y (see SpawnFakeKraidSpit). They differ only by launch velocity.
-        var xOffset = TowardDirection.Toward(4, direction);
+        var xOffset = TowardDirection.Toward(FakeKraidProjectileDefinitions.SpitAheadPixels, direction);
 
         foreach (var spit in FakeKraidProjectileDefinitions.SpitsInLaunchOrder)
         {

@@ -40,7 +40,7 @@ internal sealed partial class KraidBackdropColours : IGameplayShadingSource
         // Must run before running is replaced, because Shows reads it. An interrupted fade then
         // restarts from its part-faded look instead of jumping back.
         StartedFrom = Shows;
-        running = new RunningKraidBackdropFade(fade, StepCountedFadeProgress.Started(13));
+        running = new RunningKraidBackdropFade(fade, StepCountedFadeProgress.Started(KraidBackgroundDefinitions.BackdropFadeLastStep));
     }
     /// <summary>
     /// Snaps to the given colours, dropping any fade in progress.

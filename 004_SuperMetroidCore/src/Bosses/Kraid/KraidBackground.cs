@@ -39,7 +39,7 @@ internal sealed partial class KraidBackground
 
 		// A partial step is taken while the count is at most 13. Starting from zero, that is 14
 		// steps, and the next call completes the fade, resets the count and returns true.
-		if (_presentation.FadeStepCount.Step <= 13)
+		if (_presentation.FadeStepCount.Step <= KraidBackgroundDefinitions.BackdropFadeLastStep)
 		{
 			colours.Step(fade);
 			_presentation.FadeStepCount.Advance();

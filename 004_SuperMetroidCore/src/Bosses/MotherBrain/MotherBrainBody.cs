@@ -293,7 +293,7 @@ internal sealed partial class MotherBrainBody
     private void RunMotherBrainFootstep(MotherBrainEnemyState state)
     {
         // Every footstep shakes the room. The footstep sound plays only in the drained form.
-        _earthquake.Start(MotherBrainFightDefinitions.FootstepShake, 4);
+        _earthquake.Start(MotherBrainFightDefinitions.FootstepShake, MotherBrainFightDefinitions.FootstepShakeUpdates);
         if (state.Form == MotherBrainForm.DrainedByBabyMetroid)
         {
             _motherBrainEncounter.RequestCueSound((SoundEffectId)RoomSound.MotherBrainFootstep);

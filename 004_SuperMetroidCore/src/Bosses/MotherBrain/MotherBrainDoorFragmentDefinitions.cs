@@ -51,5 +51,5 @@ internal sealed partial class MotherBrainDoorFragmentState : EnemyProjectileStat
     /// <summary>
     /// Each fragment's lifetime countdown starts at 33 when it is created.
     /// </summary>
-    internal MotherBrainDoorFragmentState() => Lifetime.LastFor(33);
+    internal MotherBrainDoorFragmentState() => Lifetime.LastFor(MotherBrainDeathDefinitions.DoorFragmentLifetimeUpdates);
 }

@@ -80,7 +80,7 @@ internal sealed partial class MotherBrainDrainedByBabyPhases : IStateGraphNode
     internal bool StaggerWhileFiringBeam(MotherBrainRainbowBeamStepRequests requests)
     {
         // Restarted whenever it stops, so she keeps shaking for as long as this phase runs.
-        if (!Encounter.BrainShake.IsShaking) Encounter.BrainShake.ShakeFor(50);
+        if (!Encounter.BrainShake.IsShaking) Encounter.BrainShake.ShakeFor(MotherBrainFightDefinitions.BrainShakeUpdates);
         requests.Start(MotherBrainStepEffect.RainbowColours);
         StepPainfulWalking();
         var stage = PainfulWalkingStage.Entry;

@@ -257,12 +257,12 @@ internal sealed partial class MotherBrainFakeDeath(MotherBrainFakeDeathDependenc
         // The head stays 56 pixels above the main tube. It lands when the tube's whole Y reaches
         // 252 (252 - 56 = 196), so the tube has been hidden since 244 for the last 8 pixels.
         head.Position = state.Head.Position.WithWholeY(
-            tube.Position.Y.Whole - 56
+            tube.Position.Y.Whole - MotherBrainTubeCollapseDefinitions.HeadAboveMainTube
         );
         if (state.Head.Position.Y.Whole >= 196)
         {
             StopMotherBrainRoomFlash(state);
-            _earthquake.Start(MotherBrainTubeCollapseDefinitions.LandingShake, 32);
+            _earthquake.Start(MotherBrainTubeCollapseDefinitions.LandingShake, MotherBrainTubeCollapseDefinitions.LandingShakeUpdates);
 
             // Do not put a decode-index 0x008 event into the shared queue: in the
             // ROM it targets remaining object slot zero, whose collision member is

@@ -275,7 +275,7 @@ internal sealed partial class MotherBrainHead : IStateGraphNode
     {
         [MotherBrainHeadCueKind.ShakeBrain] = (state, _) =>
         {
-            state.BrainShake.ShakeFor(50);
+            state.BrainShake.ShakeFor(MotherBrainFightDefinitions.BrainShakeUpdates);
             return null;
         },
         [MotherBrainHeadCueKind.SpawnDrool] = (state, _) =>

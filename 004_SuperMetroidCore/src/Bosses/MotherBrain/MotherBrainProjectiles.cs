@@ -431,7 +431,7 @@ internal sealed partial class MotherBrainProjectiles : IStateGraphNode
                 beam.Delete();
                 dependencies.Projectiles.SpawnDustOrExplosion(beamPosition, DustExplosionAnimation.BigExplosion);
                 dependencies.Encounter.RequestCueSound(MotherBrainSoundDefinitions.Explosion);
-                dependencies.Earthquake.Start(MotherBrainFightDefinitions.ProjectileExplosionShake, 10);
+                dependencies.Earthquake.Start(MotherBrainFightDefinitions.ProjectileExplosionShake, MotherBrainFightDefinitions.ProjectileExplosionShakeUpdates);
                 return;
             }
 
@@ -507,7 +507,7 @@ internal sealed partial class MotherBrainProjectiles : IStateGraphNode
             {
                 // Leaving the bounds shakes the room before the ring explodes. Hits on Samus or
                 // the baby do not shake it.
-                dependencies.Earthquake.Start(MotherBrainFightDefinitions.ProjectileExplosionShake, 10);
+                dependencies.Earthquake.Start(MotherBrainFightDefinitions.ProjectileExplosionShake, MotherBrainFightDefinitions.ProjectileExplosionShakeUpdates);
                 ExplodeMotherBrainOnionRing(ring, ring.Position.Whole);
             }
         }
@@ -671,7 +671,7 @@ internal sealed partial class MotherBrainProjectiles : IStateGraphNode
         drool.Position = drool.Position.AdvanceY(drool.Velocity.Y.ToSixteenSixteenDelta());
         // Drool lands at Y 215 or below. It is raised 4 pixels and switched to the floor-hit
         // animation.
-        if (drool.Position.Y.Whole < 215)
+        if (drool.Position.Y.Whole < MotherBrainFightDefinitions.DroolFloorY)
             return;
 
         drool.Position = drool.Position.WithWholeY(drool.Position.Y.Whole - 4);

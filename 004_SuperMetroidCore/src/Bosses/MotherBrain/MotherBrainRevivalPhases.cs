@@ -114,7 +114,7 @@ internal sealed partial class MotherBrainRevivalPhases : IStateGraphNode
     {
         if (Encounter.PhaseTimer.StepRunsOut())
         {
-            _ = _state.RequestWalkForward(80, MotherBrainWalkSpeed.Fast);
+            _ = _state.RequestWalkForward(MotherBrainLateFightDefinitions.BabyWalkUpX, MotherBrainWalkSpeed.Fast);
 
             if (_state.BodyPosition.X > 80)
             {
@@ -148,7 +148,7 @@ internal sealed partial class MotherBrainRevivalPhases : IStateGraphNode
         if (_state.MakeBodyStandUp())
         {
             _state.RevivalPhase = MotherBrainRevivalPhase.MurderBabyAttack;
-            _ = _state.RequestWalkForward(80, MotherBrainWalkSpeed.ReallySlow);
+            _ = _state.RequestWalkForward(MotherBrainLateFightDefinitions.BabyWalkUpX, MotherBrainWalkSpeed.ReallySlow);
 
             return true;
         }

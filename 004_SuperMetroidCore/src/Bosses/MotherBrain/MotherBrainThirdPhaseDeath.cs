@@ -222,10 +222,10 @@ internal sealed partial class MotherBrainThirdPhaseDeath : IStateGraphNode
         var fallenPosition = _state.BrainPosition + new Offset16<RoomPixels>(0, wholeFallPixels);
         // 196 is the floor line. Landing snaps Y to exactly 196, so a fall step that would
         // overshoot never shows the brain below the floor.
-        if (fallenPosition.Y >= 196)
+        if (fallenPosition.Y >= MotherBrainFightDefinitions.BrainFloorY)
         {
             requests.StartEarthquake(MotherBrainDeathDefinitions.BrainLandingEarthquake, 20);
-            _state.MoveBrainTo(_state.BrainPosition.WithY(196));
+            _state.MoveBrainTo(_state.BrainPosition.WithY(MotherBrainFightDefinitions.BrainFloorY));
             _state.DeathPhase = MotherBrainDeathPhase.BrainSettles;
             // 6 updates before the corpse counts as settled.
             Encounter.PhaseTimer.LastFor(6);

@@ -100,7 +100,7 @@ internal sealed partial class MotherBrainThirdPhaseFight : IStateGraphNode
 
                     // Second retreat leg: another 14 back from where the first ended, at the
                     // slower Fast speed.
-                    Phase3TargetXPosition = _state.BodyPosition.X - 14;
+                    Phase3TargetXPosition = _state.BodyPosition.X - MotherBrainLateFightDefinitions.Phase3RetreatPixels;
                     Phase3WalkingPhase = MotherBrainPhase3WalkingPhase.RetreatSlowly;
                     return;
                 default:
@@ -143,7 +143,7 @@ internal sealed partial class MotherBrainThirdPhaseFight : IStateGraphNode
                 case MotherBrainPhase3NeckPhase.StartHyperBeamRecoil:
                     Encounter.NeckMovementEnabled = true;
                     _state.SetHeadAnimation(MotherBrainHeadSegment.HyperBeamRecoil);
-                    Encounter.BrainShake.ShakeFor(50);
+                    Encounter.BrainShake.ShakeFor(MotherBrainFightDefinitions.BrainShakeUpdates);
                     Encounter.NeckTurnPerUpdate = MotherBrainNeckTurnDefinitions.HyperBeamRecoil;
                     Encounter.LowerNeckMovement = MotherBrainNeckMovement.Raise;
                     Encounter.UpperNeckMovement = MotherBrainNeckMovement.Raise;

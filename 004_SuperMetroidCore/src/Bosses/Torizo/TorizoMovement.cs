@@ -154,7 +154,7 @@ sealed partial class TorizoMovement : IStateGraphNode
 			// grounded Torizo from shaking the room every frame.
 			if (!state.Velocity.Y.IsNegative && !state.FallsAtRestingSpeed)
 			{
-				_earthquake.Start(LandingShake, 32);
+				_earthquake.Start(LandingShake, TorizoMotionDefinitions.LandingQuakeUpdates);
 				state.FallAtRestingSpeed();
 			}
 
@@ -179,7 +179,7 @@ sealed partial class TorizoMovement : IStateGraphNode
 			TorizoBody.StartTorizoBodyAnimation(torizo, state, TorizoAnimations.Start(state.Landing));
 			state.FallAtRestingSpeed();
 			// Unlike the gravity step, a landing from a leap always shakes the room.
-			_earthquake.Start(LandingShake, 32);
+			_earthquake.Start(LandingShake, TorizoMotionDefinitions.LandingQuakeUpdates);
 			return;
 		}
 

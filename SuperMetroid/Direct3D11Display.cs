@@ -9,9 +9,9 @@ using SuperMetroid.Rendering.Direct3D11.Frames;
 namespace SuperMetroid;
 
 /// <summary>
-/// The display where Direct3D11 exists: a window whose client area part 002's renderer presents
+/// The display where Direct3D11 exists: a window whose client area Rendering.Direct3D11's renderer presents
 /// each display packet to, and whose keys, held while it has the focus, are the controller (the same
-/// keys as <see cref="ConsoleKeyboard"/>). A removed or reset device is recreated as part 002's
+/// keys as <see cref="ConsoleKeyboard"/>). A removed or reset device is recreated as Rendering.Direct3D11's
 /// recovery policy allows, and what was lost is reported.
 /// </summary>
 [SupportedOSPlatform("windows")]

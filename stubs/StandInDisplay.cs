@@ -1,5 +1,5 @@
-// A plain stand-in display, for machines without Direct3D11 (the program presents with part 002's
-// Direct3D11 renderer where Direct3D11 exists). It receives each display packet the game hands out
+// A plain stand-in display, for machines without Direct3D11 (the program presents with the
+// Rendering.Direct3D11 renderer where Direct3D11 exists). It receives each display packet the game hands out
 // and reports, as a line of text, what the packet shows: the frame, the phase and the scenes it
 // holds. It draws nothing, and it writes a line only when what is shown changes.
 using SuperMetroid.Core.Frontend;

@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Rooms.Scrolling;
 /// </summary>
 /// <remarks>
 /// The cells of each explicit layout are the game's own scroll tables, which this repository
-/// doesn't hold (part 001 knows only where each table starts in the game image). Until they are
+/// doesn't hold (AssetExtraction knows only where each table starts in the game image). Until they are
 /// listed here, an explicit layout holds no cells and <see cref="RoomScrollGrid.FromDefinition"/>
 /// refuses its room.
 /// </remarks>

@@ -252,8 +252,8 @@ internal static partial class SamusOverreadDecoding
                 // into pixels.
                 int record = 9487057 + beams.TableIndex * 2 * 2;
                 return new SamusOverreadDocument.LaunchSpeeds(
-                    new SignedEightEight((int)cartridge.ReadCartridgeWord(record)).Pixels,
-                    new SignedEightEight((int)cartridge.ReadCartridgeWord(record + 2)).Pixels);
+                    new SignedEightEight(cartridge.ReadCartridgeWord(record)).Pixels,
+                    new SignedEightEight(cartridge.ReadCartridgeWord(record + 2)).Pixels);
             });
     }
 
@@ -264,9 +264,9 @@ internal static partial class SamusOverreadDecoding
         return SamusBeamCombinationKeys.ListedOrder.Where(beams => !beams.CanBeEquipped).ToDictionary(
             beams => SamusBeamCombinationKeys.Installed.Of(beams),
             beams => new SamusOverreadDocument.Cooldowns(
-                (int)cartridge.ReadCartridgeByte(9486932 + beams.TableIndex),
-                (int)cartridge.ReadCartridgeByte(9486948 + beams.TableIndex),
-                (int)cartridge.ReadCartridgeByte(9486979 + beams.TableIndex)));
+                cartridge.ReadCartridgeByte(9486932 + beams.TableIndex),
+                cartridge.ReadCartridgeByte(9486948 + beams.TableIndex),
+                cartridge.ReadCartridgeByte(9486979 + beams.TableIndex)));
     }
 
     private static Dictionary<string, SamusOverreadDocument.CrashDepartures> DrainedCrashDepartures(
@@ -278,8 +278,8 @@ internal static partial class SamusOverreadDecoding
             // numbers above Crashing reads the base plus 4 and 5.
             int record = 9491654 + (SamusPoseNumbers.Number(pose) - SamusPoseNumbers.Number(SamusPoseId.DrainedStandingRightPose)) * 2;
             return new SamusOverreadDocument.CrashDepartures(
-                (int)cartridge.ReadCartridgeByte(record),
-                (int)cartridge.ReadCartridgeByte(record + 1));
+                cartridge.ReadCartridgeByte(record),
+                cartridge.ReadCartridgeByte(record + 1));
         });
     }
 }

@@ -98,7 +98,7 @@ internal static partial class SamusOverreadDecoding
     {
         // These are offsets 0 to 245 of saved progression. A null entry means no byte was copied
         // there.
-        byte?[] written = new byte?[246];
+        byte?[] written = new byte?[ProgressionSliceLayout.ByteCount];
         // Each slot's destination starts one word further along: slot 0 starts at 2 and slot 4 at
         // 10.
         int sourceAddress = (slot + 1) * 2;
@@ -152,34 +152,34 @@ internal static partial class SamusOverreadDecoding
         int? startupRoute = null;
         // The startup route is the little-endian word at offsets 244 and 245. It is decoded only
         // when both bytes were copied, and 245 bytes alone throws.
-        if (copied > 244)
+        if (copied > ProgressionSliceLayout.LoadingGameStateOffset)
         {
-            if (copied < 246)
+            if (copied < ProgressionSliceLayout.ByteCount)
                 throw new InvalidDataException("SpaceTime's copy replaces only half the saved loading state.");
-            startupRoute = BinaryPrimitives.ReadUInt16LittleEndian(prefix.AsSpan(244));
+            startupRoute = BinaryPrimitives.ReadUInt16LittleEndian(prefix.AsSpan(ProgressionSliceLayout.LoadingGameStateOffset));
         }
-        BitTablePrefix events = ProgressionTableCodec.PrefixOverwrite(Leading(0, 8));
+        BitTablePrefix events = ProgressionTableCodec.PrefixOverwrite(Leading(ProgressionSliceLayout.EventsOffset, ProgressionSliceLayout.BossBitsOffset));
         SamusOverreadDocument.DecidedMembers storyEvents = Named(
             ProgressionTableCodec.StoryEventsOf(events),
             StoryEventKeys.SavedOrder,
             storyEvent => StoryEventKeys.Installed.Of(storyEvent));
         int? zebetites = ProgressionTableCodec.ZebetitesDestroyedOf(events);
-        Dictionary<string, IReadOnlyList<string>> bosses = ProgressionTableCodec.AreaBossesPrefix(Leading(8, 16)).ToDictionary(
+        Dictionary<string, IReadOnlyList<string>> bosses = ProgressionTableCodec.AreaBossesPrefix(Leading(ProgressionSliceLayout.BossBitsOffset, ProgressionSliceLayout.RoomChozoBitsOffset)).ToDictionary(
             area => AreaIdKeys.Installed.Of(area.Key),
             IReadOnlyList<string> (area) => [.. BossFlagNames(area.Value)]);
         SamusOverreadDocument.DecidedMembers items = Named(
-            ProgressionTableCodec.CollectedItemsOf(ProgressionTableCodec.PrefixOverwrite(Leading(80, 144))),
+            ProgressionTableCodec.CollectedItemsOf(ProgressionTableCodec.PrefixOverwrite(Leading(ProgressionSliceLayout.CollectedItemBitsOffset, ProgressionSliceLayout.OpenedDoorBitsOffset))),
             ItemLocationDefinitions.All,
             location => location.Name);
         SamusOverreadDocument.DecidedMembers doors = Named(
-            ProgressionTableCodec.OpenedDoorsOf(ProgressionTableCodec.PrefixOverwrite(Leading(144, 208))),
+            ProgressionTableCodec.OpenedDoorsOf(ProgressionTableCodec.PrefixOverwrite(Leading(ProgressionSliceLayout.OpenedDoorBitsOffset, ProgressionSliceLayout.PaddingOffset))),
             LockedDoorDefinitions.All,
             door => door.Name);
         SamusOverreadDocument.DecidedMembers stations = Named(
-            ProgressionTableCodec.UsedStationsOf(ProgressionTableCodec.UsedStationsPrefix(Leading(216, 232))),
+            ProgressionTableCodec.UsedStationsOf(ProgressionTableCodec.UsedStationsPrefix(Leading(ProgressionSliceLayout.UsedSaveStationsOffset, ProgressionSliceLayout.MapStationsOffset))),
             LoadStationDefinitions.Usable,
             station => station.Name);
-        Dictionary<string, bool> maps = ProgressionTableCodec.AreaMapsPrefix(Leading(232, 244)).ToDictionary(
+        Dictionary<string, bool> maps = ProgressionTableCodec.AreaMapsPrefix(Leading(ProgressionSliceLayout.MapStationsOffset, ProgressionSliceLayout.LoadingGameStateOffset)).ToDictionary(
             area => AreaIdKeys.Installed.Of(area.Key),
             area => area.Value);
         string? startup = startupRoute is int route

@@ -36,7 +36,7 @@ public static partial class GameplayEffectCapture
         // drawn area, so a surface below the screen yields an empty range.
         var firstWaterLine = waterSurfaceScreenY + 1;
         return new SampledScrollWave(
-            (int)backgroundScroll.X,
+            backgroundScroll.X,
             WaterWaveDefinitions.BackgroundWaveform,
             SampledScrollWave.PhaseWhere(waterBackgroundWavePhase + PhaseInBackgroundBlock(backgroundScroll.Y), firstWaterLine, WaterWaveDefinitions.BackgroundWaveform.Length),
             Math.Clamp(firstWaterLine, HudHeight, Height),
@@ -223,7 +223,7 @@ public static partial class GameplayEffectCapture
             oval.Radii.Y == 0
                 ? ScreenWindow.Closed
                 : ScreenWindow.Of(
-                    WindowOval.Ellipse(ScreenConversions.RelativeToCamera(oval.Centre, cameraPosition), new Extent16<ScreenPixels>((int)oval.Radii.X, (int)oval.Radii.Y)),
+                    WindowOval.Ellipse(ScreenConversions.RelativeToCamera(oval.Centre, cameraPosition), new Extent16<ScreenPixels>(oval.Radii.X, oval.Radii.Y)),
                     HudHeight,
                     Height),
             oval.Colour,

@@ -741,7 +741,7 @@ internal sealed partial class PauseMenuState : IMenuFrontendScreen, IComposedFro
             // while the flicker cadence is not in its hidden half.
             var level = remainder / 14;
             if (level < 4 && remainder % 14 != 0 &&
-                !PauseCadenceDefinitions.ReserveFlickerStepHidden.IsInSecondHalfAt((int)pauseFrameCount))
+                !PauseCadenceDefinitions.ReserveFlickerStepHidden.IsInSecondHalfAt(pauseFrameCount))
                 ++level;
             DrawReserveTank(PauseReserveTankParts.FillLevel(level), slot++);
         }

@@ -156,7 +156,7 @@ public sealed partial class SamusProjectileOccupant : IStateGraphNode
       __writer.Fields(15);
       __writer.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_0); __writer.Write(this.Projectile);
       __writer.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_1); __writer.WriteValue<global::SuperMetroid.Core.Progression.SamusProjectileType>(this.Type);
-      __writer.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_2); __writer.WriteScalar((int)this.Damage);
+      __writer.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_2); __writer.WriteScalar(this.Damage);
       __writer.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_3); __writer.Write(this.KindState);
       __writer.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_4); __writer.WriteEnum(this.PicturedBeams);
       __writer.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_5); __writer.WriteEnum(this.Direction);
@@ -203,7 +203,7 @@ public sealed partial class SamusProjectileOccupant : IStateGraphNode
       __reader.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_1); this.Type = __reader.Read<global::SuperMetroid.Core.Progression.SamusProjectileType>();
       // Assigned through the setter, so a stored damage below 1 fails the same range check as a
       // live assignment.
-      __reader.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_2); this.Damage = (int)__reader.ReadScalar<int>();
+      __reader.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_2); this.Damage = __reader.ReadScalar<int>();
       __reader.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_3); this.KindState = __reader.Read<global::SuperMetroid.Core.Samus.Projectiles.SamusShotKindState>();
       __reader.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_4); this.PicturedBeams = __reader.ReadEnum<global::SuperMetroid.Core.Progression.SamusBeamCombination>();
       __reader.Field(__StateField_SuperMetroid_Core_Samus_Projectiles_SamusProjectileOccupant_5); this.Direction = __reader.ReadEnum<global::SuperMetroid.Core.Samus.Projectiles.SamusProjectileDirection>();

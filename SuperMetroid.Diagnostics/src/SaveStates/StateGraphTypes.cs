@@ -288,7 +288,7 @@ internal sealed partial class StateGraphTypes : IStateGraphRegistry, IStateGraph
     /// </summary>
     internal StateGraphType For(object value)
     {
-        StateGraphType? type = Find(value)
+        return Find(value)
             ?? throw new NotSupportedException(
                 value is Delegate
                     // a delegate's body is the method it calls: a lambda - or a method callable only
@@ -298,7 +298,6 @@ internal sealed partial class StateGraphTypes : IStateGraphRegistry, IStateGraph
                     // a value no generated member or rebuild names
                     : $"Debugger state cannot hold {value.GetType().FullName}: no generated members "
                     + "or registered rebuild name it");
-        return type;
     }
 
     /// <summary>
@@ -444,10 +443,9 @@ internal sealed partial class StateGraphTypes : IStateGraphRegistry, IStateGraph
     {
         // A name this build cannot resolve, even after declaring everything, is reported as a file
         // version mismatch.
-        StateGraphType? found = this.Indexed(this.byName, name)
+        return this.Indexed(this.byName, name)
             ?? throw new InvalidDataException(
                 $"Unsupported debugger state version: the state names type '{name}', which this build does not have.");
-        return found;
     }
 
     /// <summary>The type a persisted name denotes, resolved as

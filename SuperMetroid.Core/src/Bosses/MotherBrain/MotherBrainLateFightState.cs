@@ -7,7 +7,7 @@ namespace SuperMetroid.Core.Bosses.MotherBrain;
 /// ends and the mural door can open (metroid1-rainbow-beam.asm through
 /// metroid4-death-explosion.asm).
 ///
-/// One instance is preallocated inside the encounter (realization §6) so the
+/// One instance is preallocated inside the encounter so the
 /// Baby-battle trigger can seed the 11 bytes of state the fade steps read — the
 /// rainbow phase timer and the dialogue kept animation frame (bank B4 C1F3/C22A).
 /// Every value the encounter holds lives in one of three RAM ranges: the 40

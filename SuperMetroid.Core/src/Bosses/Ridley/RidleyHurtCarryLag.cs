@@ -6,7 +6,7 @@ namespace SuperMetroid.Core.Bosses.Ridley;
 [StateGraph]
 public sealed partial class RidleyHurtCarryLag
 {
-	///<summary>Simple-four tail lag currently held by §23's authority.</summary>
+	///<summary>Simple-four tail lag currently held.</summary>
 	public int Built { get; private set; }
 
 	///<summary>RidleyDraw 8C99's surviving tail/wing flash half.</summary>

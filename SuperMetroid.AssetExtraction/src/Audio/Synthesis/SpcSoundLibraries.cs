@@ -301,11 +301,11 @@ internal sealed partial class SpcSoundLibraries
             _voices.currentChannelBit = _voices.currentChannelBit & soundChannel.ChannelMask;
             _voices.noiseEnable = _voices.noiseEnable & soundChannel.ChannelMask;
          }
-         int num;
+         int soundByte;
          do
          {
-            num = ReadSoundByte(soundChannel);
-            if ( SpcSoundEffectProgramCodec.Is( num, SpcSoundEffectOpcode.SetAdsr ) )
+            soundByte = ReadSoundByte(soundChannel);
+            if ( SpcSoundEffectProgramCodec.Is( soundByte, SpcSoundEffectOpcode.SetAdsr ) )
             {
                soundChannel.AdsrSettings = ReadSoundByte(soundChannel);
                soundChannel.AdsrSettings = soundChannel.AdsrSettings | LittleEndianBytes.Word(0, ReadSoundByte(soundChannel));
@@ -316,10 +316,10 @@ internal sealed partial class SpcSoundLibraries
                continue;
             }
 
-            if ( SpcSoundEffectProgramCodec.Is( num, SpcSoundEffectOpcode.PitchSlideLegato ) ||
-                  SpcSoundEffectProgramCodec.Is( num, SpcSoundEffectOpcode.PitchSlide ) )
+            if ( SpcSoundEffectProgramCodec.Is( soundByte, SpcSoundEffectOpcode.PitchSlideLegato ) ||
+                  SpcSoundEffectProgramCodec.Is( soundByte, SpcSoundEffectOpcode.PitchSlide ) )
             {
-               soundChannel.SlideForm = SpcDriverSnapshot.SlideFormOf( num );
+               soundChannel.SlideForm = SpcDriverSnapshot.SlideFormOf( soundByte );
                soundChannel.SubnoteDelta = ReadSoundByte(soundChannel);
                 soundChannel.TargetNote = ReadSoundByte(soundChannel);
                if ( soundChannel.Slide == SoundEffectSlide.Off )
@@ -330,30 +330,30 @@ internal sealed partial class SpcSoundLibraries
                // After a slide command the next byte is read at once and goes through the
                // remaining checks, so a slide always leads straight into another command or a
                // note.
-               num = ReadSoundByte(soundChannel);
+               soundByte = ReadSoundByte(soundChannel);
             }
 
-            if ( SpcSoundEffectProgramCodec.Is( num, SpcSoundEffectOpcode.End ) )
+            if ( SpcSoundEffectProgramCodec.Is( soundByte, SpcSoundEffectOpcode.End ) )
             {
                ResetSoundChannel(library, soundChannel);
                return;
             }
 
-            if ( SpcSoundEffectProgramCodec.Is( num, SpcSoundEffectOpcode.BeginRepeat ) )
+            if ( SpcSoundEffectProgramCodec.Is( soundByte, SpcSoundEffectOpcode.BeginRepeat ) )
             {
                // The counter is the number of passes through the body. A count of 3 gives three
                // passes; a count of 0 wraps to 255 at the first EndRepeat, giving 256 passes.
                soundChannel.RepeatCounter = ReadSoundByte(soundChannel);
                soundChannel.RepeatPoint = soundChannel.PointerIndex;
-               num = ReadSoundByte(soundChannel);
+               soundByte = ReadSoundByte(soundChannel);
             }
 
-            if ( SpcSoundEffectProgramCodec.Is( num, SpcSoundEffectOpcode.RepeatForever ) ||
-                  SpcSoundEffectProgramCodec.Is( num, SpcSoundEffectOpcode.EndRepeat ) )
+            if ( SpcSoundEffectProgramCodec.Is( soundByte, SpcSoundEffectOpcode.RepeatForever ) ||
+                  SpcSoundEffectProgramCodec.Is( soundByte, SpcSoundEffectOpcode.EndRepeat ) )
             {
                // RepeatForever always jumps back; EndRepeat jumps only while the counter stays
                // nonzero.
-               if ( SpcSoundEffectProgramCodec.Is( num, SpcSoundEffectOpcode.EndRepeat ) )
+               if ( SpcSoundEffectProgramCodec.Is( soundByte, SpcSoundEffectOpcode.EndRepeat ) )
                {
                   soundChannel.RepeatCounter = SpcDriverWrap.Byte( soundChannel.RepeatCounter - 1 );
                   if ( soundChannel.RepeatCounter == 0 )
@@ -365,10 +365,10 @@ internal sealed partial class SpcSoundLibraries
                // The jump resumes at the byte after the counter. The byte read there is only
                // tested for EnableNoise below; anything else is taken as a note's instrument.
                soundChannel.PointerIndex = soundChannel.RepeatPoint;
-               num = ReadSoundByte(soundChannel);
+               soundByte = ReadSoundByte(soundChannel);
             }
 
-            if ( SpcSoundEffectProgramCodec.Is( num, SpcSoundEffectOpcode.EnableNoise ) )
+            if ( SpcSoundEffectProgramCodec.Is( soundByte, SpcSoundEffectOpcode.EnableNoise ) )
             {
                _voices.noiseEnable = _voices.noiseEnable | soundChannel.VoiceBitset;
                continue;
@@ -378,16 +378,16 @@ internal sealed partial class SpcSoundLibraries
          } while ( true );
 
          ManagedSpcMusicChannel voice = channels[soundChannel.VoiceIndex >> 1];
-         _voices.SetInstrumentWithoutSavingId(voice, num);
+         _voices.SetInstrumentWithoutSavingId(voice, soundByte);
             voice.FinalVolume = ReadSoundByte(soundChannel);
          voice.PanFlags = 0;
          _voices.WriteVolume(voice, SpcFixedPoint.FromWhole(ReadSoundByte(soundChannel)));
-         num = ReadSoundByte(soundChannel);
+         soundByte = ReadSoundByte(soundChannel);
          // Byte 246 keeps the current Note and Subnote, so the pitch carries on from where a slide
          // left it.
-         if ( num != 246 )
+         if ( soundByte != 246 )
          {
-            soundChannel.Note = num;
+            soundChannel.Note = soundByte;
             soundChannel.Subnote = 0;
          }
 

@@ -11,7 +11,7 @@ internal static partial class WorkRobotAnimations
     /// as a plain stride frame. Moving one update between them shifts when the try happens within
     /// the pose without changing the stride timing.
     /// </summary>
-    private const int LaserTryAfterUpdates = 1;
+    private const int BeforeLaserTryUpdates = 1;
     private const int AfterLaserTryUpdates = 9;
 
     /// <summary>
@@ -351,7 +351,7 @@ internal static partial class WorkRobotAnimations
         Cue(new WorkRobotCue.Signal(WorkRobotCueKind.CountDownLaserCooldown));
 
     /// <summary>
-    /// Holds one pose for LaserTryAfterUpdates + AfterLaserTryUpdates = 1 + 9 = 10 updates, with
+    /// Holds one pose for BeforeLaserTryUpdates + AfterLaserTryUpdates = 1 + 9 = 10 updates, with
     /// the TryLaser cue placed after the first update. The cue carries the segment to switch to
     /// when the laser is fired. The pose keeps the same 10-update length as the plain stride frames
     /// beside it.
@@ -361,7 +361,7 @@ internal static partial class WorkRobotAnimations
         WorkRobotLaser laser,
         WorkRobotSegment firing) =>
         [
-            Show(pose, LaserTryAfterUpdates),
+            Show(pose, BeforeLaserTryUpdates),
             Cue(new WorkRobotCue.TryLaser(laser, firing)),
             Show(pose, AfterLaserTryUpdates)
         ];

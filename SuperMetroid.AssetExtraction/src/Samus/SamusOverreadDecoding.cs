@@ -43,19 +43,19 @@ internal static partial class SamusOverreadDecoding
         SpaceTimeOverwrites(IImportCartridgeSource cartridge, SamusProjectileListLayout lists)
     {
         Dictionary<string, IReadOnlyDictionary<string, IReadOnlyDictionary<string, SamusOverreadDocument.Overwrite?>>> shots = new();
-        foreach (var s in SpaceTimeShotPrograms())
+        foreach (var segment in SpaceTimeShotPrograms())
         {
             Dictionary<string, IReadOnlyDictionary<string, SamusOverreadDocument.Overwrite?>> readers = new();
             // The loop includes Count, so the position after the last beat is covered as well.
-            for (int beat = 0; beat <= SamusProjectileAnimations.Segments.Beats(s).Count; beat++)
+            for (int beat = 0; beat <= SamusProjectileAnimations.Segments.Beats(segment).Count; beat++)
             {
-                int place = lists.Position(new SamusProjectileSegmentBeat(s, beat));
+                int place = lists.Position(new SamusProjectileSegmentBeat(segment, beat));
                 readers.Add(beat.ToString(CultureInfo.InvariantCulture), Enumerable.Range(0, 5).ToDictionary(
                     SamusOverreadFormat.ShotPlaceName,
                     slot => SpaceTimeOverwrite(cartridge, place, slot),
                     StringComparer.Ordinal));
             }
-            shots.Add(SamusProjectileSegmentKeys.Installed.Of(s), readers);
+            shots.Add(SamusProjectileSegmentKeys.Installed.Of(segment), readers);
         }
         return shots;
     }
@@ -101,24 +101,24 @@ internal static partial class SamusOverreadDecoding
         byte?[] written = new byte?[ProgressionSliceLayout.ByteCount];
         // Each slot's destination starts one word further along: slot 0 starts at 2 and slot 4 at
         // 10.
-        int sourceAddress = (slot + 1) * 2;
+        int destination = (slot + 1) * 2;
         // The source walks upward two bytes at a time, and the wrap is masked to 16 bits. The loop
         // stops only when the start minus 32 is no longer negative as a signed word. A start of
         // 0x8020 or above therefore runs to 0xFFFF, wraps, and continues through 0 to 30. A start
         // from 0x8000 to 0x801F copies nothing.
-        for (int sourceAddress16GroupStart = ((place - 8) + 2) & 0xFFFF;
-             (short)(sourceAddress16GroupStart - 32) < 0;
-             sourceAddress16GroupStart = (sourceAddress16GroupStart + 2) & 0xFFFF)
+        for (int source = ((place - 8) + 2) & 0xFFFF;
+             (short)(source - 32) < 0;
+             source = (source + 2) & 0xFFFF)
         {
             for (int wordInGroup = 0; wordInGroup < 2; wordInGroup++)
             {
                 // The destination minus 5728 gives the progression offset. For slot 0 the
                 // destination starts at 2, so the first 2863 words land below progression and are
                 // skipped.
-                int offset = sourceAddress + wordInGroup - 5728;
+                int offset = destination + wordInGroup - 5728;
                 if (offset >= 0 && offset < written.Length)
                 {
-                    int copySource = sourceAddress16GroupStart + wordInGroup;
+                    int copySource = source + wordInGroup;
                     // This is checked only for bytes that land in progression. Bank 0x80 offsets
                     // below 0x8000 are not cartridge data, so there is no value here to report.
                     if (copySource < 32768 || copySource > 65535)
@@ -127,7 +127,7 @@ internal static partial class SamusOverreadDecoding
                     written[offset] = cartridge.ReadCartridgeByte(0x800000 | copySource);
                 }
             }
-            sourceAddress = (sourceAddress + 2) & 0xFFFF;
+            destination = (destination + 2) & 0xFFFF;
         }
         return ProgressionOverwrite(written);
     }

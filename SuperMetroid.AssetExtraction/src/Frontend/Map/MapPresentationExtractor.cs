@@ -126,8 +126,8 @@ public static partial class MapPresentationExtractor
         IndexedPng.Write(pauseGraphicsPng, pauseShape, pauseGraphics,
             SnesGraphics.DiagnosticPalette(16));
         var pausePixels = pauseGraphicsPng.ToArray();
-        using (var stream = new FileStream(PathOf("pause-ui-tiles.png"), FileMode.CreateNew, FileAccess.Write)) stream.Write(pausePixels);
-        hashes.Add("pause-ui-tiles.png", Convert.ToHexString(SHA256.HashData(pausePixels)));
+        using (var stream = new FileStream(PathOf(PauseTileAtlasFormat.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(pausePixels);
+        hashes.Add(PauseTileAtlasFormat.FileName, Convert.ToHexString(SHA256.HashData(pausePixels)));
         // The HUD sheet is 2bpp, 16 bytes per tile, so 4096 bytes also give 256 tiles. Its palette
         // below has 2^2 = 4 entries to match.
         var hudGraphics = SnesGraphics.DecodePlanarTiles(
@@ -137,9 +137,9 @@ public static partial class MapPresentationExtractor
         IndexedPng.Write(hudGraphicsPng, hudShape, hudGraphics,
             SnesGraphics.DiagnosticPalette(4));
         var hud = hudGraphicsPng.ToArray();
-        using (var stream = new FileStream(PathOf("hud-tiles.png"), FileMode.CreateNew, FileAccess.Write)) stream.Write(hud);
-        hashes.Add("hud-tiles.png", Convert.ToHexString(SHA256.HashData(hud)));
-        WriteSplit("map-highlight-cycle.json", "map-highlight-colours.json",
+        using (var stream = new FileStream(PathOf(HudTileAtlasFormat.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(hud);
+        hashes.Add(HudTileAtlasFormat.FileName, Convert.ToHexString(SHA256.HashData(hud)));
+        WriteSplit(MapHighlightTimingFile.FileName, MapPaletteCycleFile.FileName,
             MapPaletteCycleExtractor.Extract(bus), MapHighlightTimingFile.Extract);
         // These bytes are kept because scene-colours.json is built from them further down.
         var mapPalettes = MapStaticPalettesExtractor.Extract(bus);
@@ -176,8 +176,8 @@ public static partial class MapPresentationExtractor
         using (var stream = new FileStream(PathOf("map-save-markers.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(saveMarkers);
         hashes.Add("map-save-markers.json", Convert.ToHexString(SHA256.HashData(saveMarkers)));
         var arrows = MapArrowExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("map-arrows.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(arrows);
-        hashes.Add("map-arrows.json", Convert.ToHexString(SHA256.HashData(arrows)));
+        using (var stream = new FileStream(PathOf(MapArrowFormat.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(arrows);
+        hashes.Add(MapArrowFormat.FileName, Convert.ToHexString(SHA256.HashData(arrows)));
         var scenes = MapScreenExtractor.Extract(bus);
         // Each file name comes from the extractor itself. A name used anywhere else in this run
         // makes CreateNew throw.
@@ -195,12 +195,12 @@ public static partial class MapPresentationExtractor
         using (var stream = new FileStream(PathOf("pause-backdrops.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(backdrops);
         hashes.Add("pause-backdrops.json", Convert.ToHexString(SHA256.HashData(backdrops)));
         var wireframes = Frontend.Pause.PauseWireframeExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("pause-wireframes.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(wireframes);
-        hashes.Add("pause-wireframes.json", Convert.ToHexString(SHA256.HashData(wireframes)));
-        WriteSplit("pause-selectors.json", "pause-selector-artwork.json",
+        using (var stream = new FileStream(PathOf(PauseWireframeDefinitions.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(wireframes);
+        hashes.Add(PauseWireframeDefinitions.FileName, Convert.ToHexString(SHA256.HashData(wireframes)));
+        WriteSplit(PauseSelectorFormat.FileName, PauseSelectorFormat.ArtworkFileName,
             Frontend.Pause.PauseSelectorExtractor.Extract(bus),
             PauseSelectorLayoutFile.Extract);
-        WriteSplit("pause-reserve-tanks.json", "pause-reserve-tank-artwork.json",
+        WriteSplit(PauseReserveTankFormat.FileName, PauseReserveTankFormat.ArtworkFileName,
             Frontend.Pause.PauseReserveTankExtractor.Extract(bus),
             PauseReserveTankLayoutFile.Extract);
         var reserveUi = Frontend.Pause.PauseReserveUiExtractor.Extract(bus);
@@ -215,31 +215,31 @@ public static partial class MapPresentationExtractor
         // This is the only extractor here that takes no cartridge input, so its output and hash do
         // not vary with the cartridge.
         var timer = EscapeTimerPresentationExtractor.Extract();
-        using (var stream = new FileStream(PathOf("escape-timer.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(timer);
-        hashes.Add("escape-timer.json", Convert.ToHexString(SHA256.HashData(timer)));
+        using (var stream = new FileStream(PathOf(EscapeTimerLayoutDefinitions.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(timer);
+        hashes.Add(EscapeTimerLayoutDefinitions.FileName, Convert.ToHexString(SHA256.HashData(timer)));
         var timerTiles = EscapeTimerTileAtlasExtractor.Extract(bus);
         using (var stream = new FileStream(PathOf("escape-timer-tiles.png"), FileMode.CreateNew, FileAccess.Write)) stream.Write(timerTiles);
         hashes.Add("escape-timer-tiles.png", Convert.ToHexString(SHA256.HashData(timerTiles)));
         var gameplayHudArtwork = GameplayHudPresentationExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("gameplay-hud-artwork.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(gameplayHudArtwork);
-        hashes.Add("gameplay-hud-artwork.json", Convert.ToHexString(SHA256.HashData(gameplayHudArtwork)));
+        using (var stream = new FileStream(PathOf(GameplayHudDocumentDefinitions.ArtworkFileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(gameplayHudArtwork);
+        hashes.Add(GameplayHudDocumentDefinitions.ArtworkFileName, Convert.ToHexString(SHA256.HashData(gameplayHudArtwork)));
         // The layout is decoded from the artwork bytes just written rather than extracted again,
         // so gameplay-hud.json always agrees with gameplay-hud-artwork.json.
         var gameplayHud = GameplayHudLayoutFile.Encode(
             GameplayHudPresentationFile.Read(new MemoryStream(gameplayHudArtwork, false)));
-        using (var stream = new FileStream(PathOf("gameplay-hud.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(gameplayHud);
-        hashes.Add("gameplay-hud.json", Convert.ToHexString(SHA256.HashData(gameplayHud)));
-        WriteSplit("game-over.json", "game-over-artwork.json",
+        using (var stream = new FileStream(PathOf(GameplayHudDocumentDefinitions.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(gameplayHud);
+        hashes.Add(GameplayHudDocumentDefinitions.FileName, Convert.ToHexString(SHA256.HashData(gameplayHud)));
+        WriteSplit(GameOverPresentationFormat.FileName, GameOverPresentationFormat.ArtworkFileName,
             GameOverPresentationExtractor.Extract(bus), GameOverLayoutFile.Extract);
-        WriteSplit("options-menu.json", "options-menu-artwork.json",
+        WriteSplit(GameOptionsPresentationFormat.FileName, GameOptionsPresentationFormat.ArtworkFileName,
             GameOptionsPresentationExtractor.Extract(bus), GameOptionsLayoutFile.Extract);
         // This extractor returns layout and artwork together, so both files are written here
         // instead of through WriteSplit.
         var fileSelect = FileSelectPresentationExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("file-select.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(fileSelect.Layout);
-        hashes.Add("file-select.json", Convert.ToHexString(SHA256.HashData(fileSelect.Layout)));
-        using (var stream = new FileStream(PathOf("file-select-artwork.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(fileSelect.Artwork);
-        hashes.Add("file-select-artwork.json", Convert.ToHexString(SHA256.HashData(fileSelect.Artwork)));
+        using (var stream = new FileStream(PathOf(FileSelectPresentationFormat.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(fileSelect.Layout);
+        hashes.Add(FileSelectPresentationFormat.FileName, Convert.ToHexString(SHA256.HashData(fileSelect.Layout)));
+        using (var stream = new FileStream(PathOf(FileSelectPresentationFormat.ArtworkFileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(fileSelect.Artwork);
+        hashes.Add(FileSelectPresentationFormat.ArtworkFileName, Convert.ToHexString(SHA256.HashData(fileSelect.Artwork)));
         var gameplayMessageTitles = GameplayMessageTitleExtractor.Extract(bus);
         using (var stream = new FileStream(PathOf("gameplay-message-titles.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(gameplayMessageTitles);
         hashes.Add("gameplay-message-titles.json", Convert.ToHexString(SHA256.HashData(gameplayMessageTitles)));
@@ -250,8 +250,8 @@ public static partial class MapPresentationExtractor
         using (var stream = new FileStream(PathOf("gameplay-message-notices.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(gameplayMessageNotices);
         hashes.Add("gameplay-message-notices.json", Convert.ToHexString(SHA256.HashData(gameplayMessageNotices)));
         var typewriter = EscapeTypewriterExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("escape-typewriter.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(typewriter);
-        hashes.Add("escape-typewriter.json", Convert.ToHexString(SHA256.HashData(typewriter)));
+        using (var stream = new FileStream(PathOf(EscapeTypewriterDocumentDefinitions.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(typewriter);
+        hashes.Add(EscapeTypewriterDocumentDefinitions.FileName, Convert.ToHexString(SHA256.HashData(typewriter)));
         var introNarration = IntroNarrationExtractor.Extract(bus);
         using (var stream = new FileStream(PathOf("intro-narration.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(introNarration);
         hashes.Add("intro-narration.json", Convert.ToHexString(SHA256.HashData(introNarration)));
@@ -282,60 +282,60 @@ public static partial class MapPresentationExtractor
         // As with map-palettes.json, these bytes are read back below, so this step must stay
         // before scene-colours.json.
         var titlePalette = TitlePaletteExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("title-palette.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(titlePalette);
-        hashes.Add("title-palette.json", Convert.ToHexString(SHA256.HashData(titlePalette)));
+        using (var stream = new FileStream(PathOf(Frontend.Title.Artwork.TitlePaletteFormat.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(titlePalette);
+        hashes.Add(Frontend.Title.Artwork.TitlePaletteFormat.FileName, Convert.ToHexString(SHA256.HashData(titlePalette)));
         // Built from the two palette files as written, so its content follows whatever those files
         // hold.
         var sceneColours = SceneColourFiles.Extract(
             TitlePaletteFile.Read(new MemoryStream(titlePalette, false)),
             MapStaticPalettesFile.Read(new MemoryStream(mapPalettes, false)));
-        using (var stream = new FileStream(PathOf("scene-colours.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(sceneColours);
-        hashes.Add("scene-colours.json", Convert.ToHexString(SHA256.HashData(sceneColours)));
+        using (var stream = new FileStream(PathOf(SceneColourFiles.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(sceneColours);
+        hashes.Add(SceneColourFiles.FileName, Convert.ToHexString(SHA256.HashData(sceneColours)));
         var titleGradient = TitleGradientExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("title-gradient.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(titleGradient);
-        hashes.Add("title-gradient.json", Convert.ToHexString(SHA256.HashData(titleGradient)));
+        using (var stream = new FileStream(PathOf(TitleGradientFile.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(titleGradient);
+        hashes.Add(TitleGradientFile.FileName, Convert.ToHexString(SHA256.HashData(titleGradient)));
         var paletteEffects = RoomPaletteFxPresentationExtractor.Extract(bus);
         using (var stream = new FileStream(PathOf("room-palette-effects.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(paletteEffects);
         hashes.Add("room-palette-effects.json", Convert.ToHexString(SHA256.HashData(paletteEffects)));
         var health = MotherBrainHealthPaletteExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("mother-brain-health-palette.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(health);
-        hashes.Add("mother-brain-health-palette.json", Convert.ToHexString(SHA256.HashData(health)));
+        using (var stream = new FileStream(PathOf(MotherBrainHealthPaletteFile.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(health);
+        hashes.Add(MotherBrainHealthPaletteFile.FileName, Convert.ToHexString(SHA256.HashData(health)));
         var rainbow = MotherBrainRainbowPaletteExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("mother-brain-rainbow-palette.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(rainbow);
-        hashes.Add("mother-brain-rainbow-palette.json", Convert.ToHexString(SHA256.HashData(rainbow)));
+        using (var stream = new FileStream(PathOf(MotherBrainRainbowPaletteFile.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(rainbow);
+        hashes.Add(MotherBrainRainbowPaletteFile.FileName, Convert.ToHexString(SHA256.HashData(rainbow)));
         var beams = MotherBrainBeamColourExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("mother-brain-beam-colours.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(beams);
-        hashes.Add("mother-brain-beam-colours.json", Convert.ToHexString(SHA256.HashData(beams)));
+        using (var stream = new FileStream(PathOf(MotherBrainBeamColourFile.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(beams);
+        hashes.Add(MotherBrainBeamColourFile.FileName, Convert.ToHexString(SHA256.HashData(beams)));
         var roomColors = MotherBrainRoomColorExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("mother-brain-room-colors.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(roomColors);
-        hashes.Add("mother-brain-room-colors.json", Convert.ToHexString(SHA256.HashData(roomColors)));
+        using (var stream = new FileStream(PathOf(Bosses.MotherBrain.Artwork.MotherBrainRoomColorFormat.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(roomColors);
+        hashes.Add(Bosses.MotherBrain.Artwork.MotherBrainRoomColorFormat.FileName, Convert.ToHexString(SHA256.HashData(roomColors)));
         var fxAtlas = RoomFxBlockAnimationAtlasExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("room-fx-block-animations.png"), FileMode.CreateNew, FileAccess.Write)) stream.Write(fxAtlas);
-        hashes.Add("room-fx-block-animations.png", Convert.ToHexString(SHA256.HashData(fxAtlas)));
+        using (var stream = new FileStream(PathOf(RoomFxBlockAnimationAtlasFile.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(fxAtlas);
+        hashes.Add(RoomFxBlockAnimationAtlasFile.FileName, Convert.ToHexString(SHA256.HashData(fxAtlas)));
         var layer3 = RoomFxLayer3TilemapExtractor.Extract(bus);
         using (var stream = new FileStream(PathOf("room-fx-layer3-tilemaps.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(layer3);
         hashes.Add("room-fx-layer3-tilemaps.json", Convert.ToHexString(SHA256.HashData(layer3)));
         var fxPalettes = RoomFxPaletteBlendExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("room-fx-blend-palettes.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(fxPalettes);
-        hashes.Add("room-fx-blend-palettes.json", Convert.ToHexString(SHA256.HashData(fxPalettes)));
+        using (var stream = new FileStream(PathOf(Fx.Artwork.RoomFxPaletteBlendDefinitions.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(fxPalettes);
+        hashes.Add(Fx.Artwork.RoomFxPaletteBlendDefinitions.FileName, Convert.ToHexString(SHA256.HashData(fxPalettes)));
         var glow = PowerBombGlowColorExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("power-bomb-glow-colors.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(glow);
-        hashes.Add("power-bomb-glow-colors.json", Convert.ToHexString(SHA256.HashData(glow)));
+        using (var stream = new FileStream(PathOf(PowerBombGlowColorFile.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(glow);
+        hashes.Add(PowerBombGlowColorFile.FileName, Convert.ToHexString(SHA256.HashData(glow)));
         var visorColours = SamusVisorColorExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("samus-visor-colors.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(visorColours);
-        hashes.Add("samus-visor-colors.json", Convert.ToHexString(SHA256.HashData(visorColours)));
+        using (var stream = new FileStream(PathOf(SamusVisorColorFile.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(visorColours);
+        hashes.Add(SamusVisorColorFile.FileName, Convert.ToHexString(SHA256.HashData(visorColours)));
         var hurtColours = SamusHurtColorExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("samus-hurt-colors.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(hurtColours);
-        hashes.Add("samus-hurt-colors.json", Convert.ToHexString(SHA256.HashData(hurtColours)));
+        using (var stream = new FileStream(PathOf(SamusHurtColorFile.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(hurtColours);
+        hashes.Add(SamusHurtColorFile.FileName, Convert.ToHexString(SHA256.HashData(hurtColours)));
         var suit = SamusSuitColorExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("samus-suit-colors.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(suit);
-        hashes.Add("samus-suit-colors.json", Convert.ToHexString(SHA256.HashData(suit)));
+        using (var stream = new FileStream(PathOf(SamusSuitColorFile.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(suit);
+        hashes.Add(SamusSuitColorFile.FileName, Convert.ToHexString(SHA256.HashData(suit)));
         var fullBodyColours = SamusFullBodyCycleColorExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("samus-full-body-cycle-colors.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(fullBodyColours);
-        hashes.Add("samus-full-body-cycle-colors.json", Convert.ToHexString(SHA256.HashData(fullBodyColours)));
+        using (var stream = new FileStream(PathOf(SamusFullBodyCycleColorFormat.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(fullBodyColours);
+        hashes.Add(SamusFullBodyCycleColorFormat.FileName, Convert.ToHexString(SHA256.HashData(fullBodyColours)));
         var introColours = CrystalFlashColorExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("crystal-flash-colors.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(introColours);
-        hashes.Add("crystal-flash-colors.json", Convert.ToHexString(SHA256.HashData(introColours)));
+        using (var stream = new FileStream(PathOf(CrystalFlashColorFile.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(introColours);
+        hashes.Add(CrystalFlashColorFile.FileName, Convert.ToHexString(SHA256.HashData(introColours)));
         var chargeColours = SamusChargeColorExtractor.Extract(bus);
         using (var stream = new FileStream(PathOf("samus-charge-colors.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(chargeColours);
         hashes.Add("samus-charge-colors.json", Convert.ToHexString(SHA256.HashData(chargeColours)));
@@ -343,11 +343,11 @@ public static partial class MapPresentationExtractor
         using (var stream = new FileStream(PathOf("ceres-ridley-colors.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(ridleyColours);
         hashes.Add("ceres-ridley-colors.json", Convert.ToHexString(SHA256.HashData(ridleyColours)));
         var ridleyMode7Colours = Bosses.Ridley.CeresRidleyMode7ColorExtractor.Extract(bus);
-        using (var stream = new FileStream(PathOf("ceres-ridley-mode7-colors.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(ridleyMode7Colours);
-        hashes.Add("ceres-ridley-mode7-colors.json", Convert.ToHexString(SHA256.HashData(ridleyMode7Colours)));
+        using (var stream = new FileStream(PathOf(Bosses.Ridley.Artwork.CeresRidleyFloorColorFormat.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(ridleyMode7Colours);
+        hashes.Add(Bosses.Ridley.Artwork.CeresRidleyFloorColorFormat.FileName, Convert.ToHexString(SHA256.HashData(ridleyMode7Colours)));
         var ridleyGetaway = Bosses.Ridley.CeresRidleyGetawayBoostDelayFiles.Extract(bus);
-        using (var stream = new FileStream(PathOf("ceres-ridley-getaway-boost-delays.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(ridleyGetaway);
-        hashes.Add("ceres-ridley-getaway-boost-delays.json", Convert.ToHexString(SHA256.HashData(ridleyGetaway)));
+        using (var stream = new FileStream(PathOf(Bosses.Ridley.Artwork.CeresRidleyGetawayBoostDelayFormat.FileName), FileMode.CreateNew, FileAccess.Write)) stream.Write(ridleyGetaway);
+        hashes.Add(Bosses.Ridley.Artwork.CeresRidleyGetawayBoostDelayFormat.FileName, Convert.ToHexString(SHA256.HashData(ridleyGetaway)));
         var hyperBeamColours = SamusHyperBeamColorExtractor.Extract(bus);
         using (var stream = new FileStream(PathOf("samus-hyper-beam-colors.json"), FileMode.CreateNew, FileAccess.Write)) stream.Write(hyperBeamColours);
         hashes.Add("samus-hyper-beam-colors.json", Convert.ToHexString(SHA256.HashData(hyperBeamColours)));

@@ -46,8 +46,8 @@ public static partial class MapPresentationFiles
     internal static readonly string[] PageFiles =
     [
         "map-tiles.png",
-        "pause-ui-tiles.png",
-        "hud-tiles.png",
+        PauseTileAtlasFormat.FileName,
+        HudTileAtlasFormat.FileName,
         "world-map-foreground.png",
         "world-map-background.png",
         "map-objects.png",
@@ -57,15 +57,15 @@ public static partial class MapPresentationFiles
         "title-mode7-tiles.png",
         "title-object-tiles.png",
         "title-baby-tiles.png",
-        "room-fx-block-animations.png",
+        RoomFxBlockAnimationAtlasFile.FileName,
     ];
 
     /// <summary>The presentation's source documents, which the installation's manifest lists.</summary>
     internal static readonly string[] ImportDocumentFiles =
     [
-        "file-select-artwork.json",
+        FileSelectPresentationFormat.ArtworkFileName,
         "pause-backdrops.json",
-        "pause-wireframes.json",
+        PauseWireframeDefinitions.FileName,
         "pause-equipment-base.json",
         "pause-equipment-labels.json",
         "pause-reserve-ui.json",
@@ -73,14 +73,14 @@ public static partial class MapPresentationFiles
         "gameplay-message-titles.json",
         "gameplay-message-panels.json",
         "gameplay-message-notices.json",
-        "gameplay-hud-artwork.json",
+        GameplayHudDocumentDefinitions.ArtworkFileName,
         "map-sprites.json",
         "title-mode7-map.json",
         "map-screens.json",
-        "pause-selector-artwork.json",
-        "pause-reserve-tank-artwork.json",
-        "game-over-artwork.json",
-        "options-menu-artwork.json",
+        PauseSelectorFormat.ArtworkFileName,
+        PauseReserveTankFormat.ArtworkFileName,
+        GameOverPresentationFormat.ArtworkFileName,
+        GameOptionsPresentationFormat.ArtworkFileName,
         "ending-text-artwork.json",
         "ending-credits.json",
     ];
@@ -89,22 +89,22 @@ public static partial class MapPresentationFiles
     internal static readonly string[] ImportColourFiles =
     [
         "map-palettes.json",
-        "title-palette.json",
-        "mother-brain-health-palette.json",
-        "mother-brain-room-colors.json",
-        "room-fx-blend-palettes.json",
-        "samus-visor-colors.json",
-        "samus-hurt-colors.json",
-        "samus-suit-colors.json",
-        "samus-full-body-cycle-colors.json",
-        "crystal-flash-colors.json",
+        Frontend.Title.Artwork.TitlePaletteFormat.FileName,
+        MotherBrainHealthPaletteFile.FileName,
+        Bosses.MotherBrain.Artwork.MotherBrainRoomColorFormat.FileName,
+        Fx.Artwork.RoomFxPaletteBlendDefinitions.FileName,
+        SamusVisorColorFile.FileName,
+        SamusHurtColorFile.FileName,
+        SamusSuitColorFile.FileName,
+        SamusFullBodyCycleColorFormat.FileName,
+        CrystalFlashColorFile.FileName,
         "samus-charge-colors.json",
         "ceres-ridley-colors.json",
-        "ceres-ridley-mode7-colors.json",
+        Bosses.Ridley.Artwork.CeresRidleyFloorColorFormat.FileName,
         "samus-hyper-beam-colors.json",
-        "mother-brain-rainbow-palette.json",
+        MotherBrainRainbowPaletteFile.FileName,
         "room-palette-effects.json",
-        "map-highlight-colours.json"
+        MapPaletteCycleFile.FileName
     ];
 
     /// <summary>The files the import directory supplies and the presentation directory does not.</summary>
@@ -134,11 +134,11 @@ public static partial class MapPresentationFiles
         ImportPresentationCharacters presentationCharacters = new(
             new(
                 Page("map-tiles.png", "map tile atlas", s => MapTileCharacters.Read(s)),
-                Page("hud-tiles.png", "HUD tile atlas", s => HudTileAtlasPng.Read(s)),
-                Page("pause-ui-tiles.png", "pause artwork", s => MapTileCharacters.Read(s))),
+                Page(HudTileAtlasFormat.FileName, "HUD tile atlas", s => HudTileAtlasPng.Read(s)),
+                Page(PauseTileAtlasFormat.FileName, "pause artwork", s => MapTileCharacters.Read(s))),
             Pages(["map-sprites.json", "map-objects.png"], "map sprites", s => MapSpriteArtwork.Read(s[0], s[1])),
             Page("escape-timer-tiles.png", "escape timer artwork", s => EscapeTimerCharacters.Read(s)),
-            Page("room-fx-block-animations.png", "room-FX presentation", s => RoomFxBlockAnimationAtlasPng.Read(s)),
+            Page(RoomFxBlockAnimationAtlasFile.FileName, "room-FX presentation", s => RoomFxBlockAnimationAtlasPng.Read(s)),
             Pages(["world-map-foreground.png", "world-map-background.png"], "world-map PNG artwork", s => WorldMapCharacters.Read(s[0], s[1])),
             Page("intro-font.png", "intro font", s => IntroFontCharacters.Read(s)),
             Page("ending-font.png", "ending font", s => EndingFontCharacters.Read(s)),
@@ -146,29 +146,29 @@ public static partial class MapPresentationFiles
                 s => TitleGraphicsCharacters.Read(s[0], s[1], s[2], s[3])));
         ImportPresentationColours presentationColours = new(
             new(
-                Colour("samus-visor-colors.json", "Samus visor colors", s => SamusVisorColorFile.Read(s)),
-                Colour("samus-hurt-colors.json", "Samus hurt colors", s => SamusHurtColorFile.Read(s)),
-                Colour("samus-suit-colors.json", "Samus suit colors", s => SamusSuitColorFile.Read(s)),
-                Colour("samus-full-body-cycle-colors.json", "Samus full-body cycle colors", s => SamusFullBodyCycleColorFile.Read(s).ToColours()),
+                Colour(SamusVisorColorFile.FileName, "Samus visor colors", s => SamusVisorColorFile.Read(s)),
+                Colour(SamusHurtColorFile.FileName, "Samus hurt colors", s => SamusHurtColorFile.Read(s)),
+                Colour(SamusSuitColorFile.FileName, "Samus suit colors", s => SamusSuitColorFile.Read(s)),
+                Colour(SamusFullBodyCycleColorFormat.FileName, "Samus full-body cycle colors", s => SamusFullBodyCycleColorFile.Read(s).ToColours()),
                 Colour("samus-charge-colors.json", "Samus charge colors", s => SamusChargeColorFile.Read(s).ToColours()),
                 Colour("samus-hyper-beam-colors.json", "Samus Hyper Beam colors", s => SamusHyperBeamColorFile.Read(s).ToColours()),
-                Colour("crystal-flash-colors.json", "Crystal Flash colors", s => CrystalFlashColorFile.Read(s))),
-            Colour("title-palette.json", "title palette", s => TitlePaletteFile.Read(s)),
+                Colour(CrystalFlashColorFile.FileName, "Crystal Flash colors", s => CrystalFlashColorFile.Read(s))),
+            Colour(Frontend.Title.Artwork.TitlePaletteFormat.FileName, "title palette", s => TitlePaletteFile.Read(s)),
             Colour("map-palettes.json", "map palettes", s => MapStaticPalettesFile.Read(s)),
             Colour("ceres-ridley-colors.json", "Ceres Ridley colors", s => CeresRidleyColorFile.Read(s)),
-            Colour("ceres-ridley-mode7-colors.json", "Ceres Ridley Mode-7 colors", s => CeresRidleyMode7ColorFile.Read(s)),
-            Colour("mother-brain-health-palette.json", "Mother Brain health palette", s => MotherBrainHealthPaletteFile.Read(s)),
-            Colour("mother-brain-room-colors.json", "Mother Brain room colors", s => MotherBrainRoomColorFile.Read(s)),
-            Colour("room-fx-blend-palettes.json", "room-FX blends", s => RoomFxPaletteBlendFile.Read(s)),
+            Colour(Bosses.Ridley.Artwork.CeresRidleyFloorColorFormat.FileName, "Ceres Ridley Mode-7 colors", s => CeresRidleyMode7ColorFile.Read(s)),
+            Colour(MotherBrainHealthPaletteFile.FileName, "Mother Brain health palette", s => MotherBrainHealthPaletteFile.Read(s)),
+            Colour(Bosses.MotherBrain.Artwork.MotherBrainRoomColorFormat.FileName, "Mother Brain room colors", s => MotherBrainRoomColorFile.Read(s)),
+            Colour(Fx.Artwork.RoomFxPaletteBlendDefinitions.FileName, "room-FX blends", s => RoomFxPaletteBlendFile.Read(s)),
             Colour("room-palette-effects.json", "room palette effects", s => RoomPaletteFxPresentationFile.Read(s)),
-            Colour("mother-brain-rainbow-palette.json", "Mother Brain rainbow palette", s => MotherBrainRainbowPaletteFile.Read(s)),
-            Colour("map-highlight-colours.json", "map highlight colours", s => MapPaletteCycleFile.Read(s)));
+            Colour(MotherBrainRainbowPaletteFile.FileName, "Mother Brain rainbow palette", s => MotherBrainRainbowPaletteFile.Read(s)),
+            Colour(MapPaletteCycleFile.FileName, "map highlight colours", s => MapPaletteCycleFile.Read(s)));
         ImportPresentationDocuments presentationDocuments = new(
-            Compile([installed.Read("file-select.json"), installed.Read("file-select-artwork.json")],
-                ["file-select.json", "file-select-artwork.json"], installed, "file-select artwork",
+            Compile([installed.Read(FileSelectPresentationFormat.FileName), installed.Read(FileSelectPresentationFormat.ArtworkFileName)],
+                [FileSelectPresentationFormat.FileName, FileSelectPresentationFormat.ArtworkFileName], installed, "file-select artwork",
                 streams => FileSelectSourcePresentation.Load(streams[0], streams[1])),
             new(Document("pause-backdrops.json", "pause backdrop", s => PauseBackdropPresentation.Load(s)),
-                Document("pause-wireframes.json", "pause wireframes", s => PauseWireframePresentation.Load(s)),
+                Document(PauseWireframeDefinitions.FileName, "pause wireframes", s => PauseWireframePresentation.Load(s)),
                 Document("pause-equipment-base.json", "pause equipment base", s => PauseEquipmentBasePresentation.Load(s)),
                 Document("pause-equipment-labels.json", "pause equipment labels", s => PauseEquipmentLabelPresentation.Load(s)),
                 Document("pause-reserve-ui.json", "reserve UI presentation", s => PauseReserveUiFile.Read(s))),
@@ -176,12 +176,12 @@ public static partial class MapPresentationFiles
             new(Document("gameplay-message-titles.json", "gameplay-message titles", s => GameplayMessageTitlePresentation.Load(s)),
                 Document("gameplay-message-panels.json", "gameplay-message panels", s => GameplayMessagePanelPresentation.Load(s)),
                 Document("gameplay-message-notices.json", "gameplay-message notices", s => GameplayMessageNoticePresentation.Load(s))),
-            Document("gameplay-hud-artwork.json", "gameplay HUD presentation", s => GameplayHudPresentationFile.Read(s)),
+            Document(GameplayHudDocumentDefinitions.ArtworkFileName, "gameplay HUD presentation", s => GameplayHudPresentationFile.Read(s)),
             Document("map-screens.json", "map screens", s => MapScreenPresentation.Load(s)),
-            new(Document("pause-selector-artwork.json", "pause selectors", s => PauseSelectorSourcePresentation.Load(s)),
-                Document("pause-reserve-tank-artwork.json", "reserve tank presentation", s => PauseReserveTankSourcePresentation.Load(s)),
-                Document("game-over-artwork.json", "game-over presentation", s => GameOverSourcePresentation.Load(s)),
-                Document("options-menu-artwork.json", "options-menu presentation", s => GameOptionsSourcePresentation.Load(s)),
+            new(Document(PauseSelectorFormat.ArtworkFileName, "pause selectors", s => PauseSelectorSourcePresentation.Load(s)),
+                Document(PauseReserveTankFormat.ArtworkFileName, "reserve tank presentation", s => PauseReserveTankSourcePresentation.Load(s)),
+                Document(GameOverPresentationFormat.ArtworkFileName, "game-over presentation", s => GameOverSourcePresentation.Load(s)),
+                Document(GameOptionsPresentationFormat.ArtworkFileName, "options-menu presentation", s => GameOptionsSourcePresentation.Load(s)),
                 Document("ending-text-artwork.json", "ending text", s => EndingTextPresentation.Load(s))),
             Document("ending-credits.json", "staff credits", s => CreditsPresentation.Load(s)));
         // This must follow every Read above. Called any earlier, it would report files that are
@@ -259,37 +259,37 @@ public static partial class MapPresentationFiles
         // Each Hashed call folds its file into the identity before compiling it, and the calls run
         // in this order. Moving, adding or removing one changes ContentIdentity for identical
         // files.
-        MapHighlightCycle cycle = Hashed("map-highlight-cycle.json", "map highlight cycle", s => MapHighlightTimingFile.Read(s));
+        MapHighlightCycle cycle = Hashed(MapHighlightTimingFile.FileName, "map highlight cycle", s => MapHighlightTimingFile.Read(s));
         // This one file supplies three outputs below: Backdrops, TitleBackdrop and CeresHaze.
-        SceneColours scene = Hashed("scene-colours.json", "scene colours", s => SceneColourFiles.Read(s));
+        SceneColours scene = Hashed(SceneColourFiles.FileName, "scene colours", s => SceneColourFiles.Read(s));
         WorldMapLabelPositions worldMap = Hashed("world-map-labels.json", "world-map labels", s => WorldMapLabelFile.Read(s));
         MapStationPositions stations = Hashed("map-station-labels.json", "map station labels", s => MapStationLayoutFile.Read(s));
         MapLandmarkPositions landmarks = Hashed("map-landmarks.json", "map landmarks", s => MapLandmarkFile.Read(s));
         MapSaveMarkerPositions saveMarkers = Hashed("map-save-markers.json", "save markers", s => MapSaveMarkerFile.Read(s));
-        MapArrowPresentation arrows = Hashed("map-arrows.json", "map arrows", s => MapArrowFile.Read(s));
+        MapArrowPresentation arrows = Hashed(Artwork.MapArrowFormat.FileName, "map arrows", s => MapArrowFile.Read(s));
 
-        PauseSelectorPresentation selectors = Hashed("pause-selectors.json", "pause selector layout",
+        PauseSelectorPresentation selectors = Hashed(PauseSelectorFormat.FileName, "pause selector layout",
             s => PauseSelectorLayoutFile.Read(s));
-        PauseReserveTankPresentation reserveTanks = Hashed("pause-reserve-tanks.json", "reserve tank layout",
+        PauseReserveTankPresentation reserveTanks = Hashed(PauseReserveTankFormat.FileName, "reserve tank layout",
             s => PauseReserveTankLayoutFile.Read(s));
-        EscapeTimerPresentation timer = Hashed("escape-timer.json", "escape timer presentation",
+        EscapeTimerPresentation timer = Hashed(EscapeTimerLayoutDefinitions.FileName, "escape timer presentation",
             s => EscapeTimerPresentationFile.Load(s));
-        GameplayHudPresentation hud = Hashed("gameplay-hud.json", "gameplay HUD layout", s => GameplayHudLayoutFile.Read(s));
-        GameOverPresentation gameOver = Hashed("game-over.json", "game-over layout", s => GameOverLayoutFile.Read(s));
-        GameOptionsPresentation options = Hashed("options-menu.json", "options-menu layout", s => GameOptionsLayoutFile.Read(s));
-        FileSelectPresentation fileSelect = Hashed("file-select.json", "file-select presentation",
+        GameplayHudPresentation hud = Hashed(GameplayHudDocumentDefinitions.FileName, "gameplay HUD layout", s => GameplayHudLayoutFile.Read(s));
+        GameOverPresentation gameOver = Hashed(GameOverPresentationFormat.FileName, "game-over layout", s => GameOverLayoutFile.Read(s));
+        GameOptionsPresentation options = Hashed(GameOptionsPresentationFormat.FileName, "options-menu layout", s => GameOptionsLayoutFile.Read(s));
+        FileSelectPresentation fileSelect = Hashed(FileSelectPresentationFormat.FileName, "file-select presentation",
             s => FileSelectSourcePresentation.ReadLayout(s));
-        EscapeTypewriterPresentation typewriter = Hashed("escape-typewriter.json", "escape typewriter",
+        EscapeTypewriterPresentation typewriter = Hashed(EscapeTypewriterDocumentDefinitions.FileName, "escape typewriter",
             s => EscapeTypewriterPresentationFile.Load(s));
         IntroNarrationPresentation narration = Hashed("intro-narration.json", "intro narration", s => IntroNarrationFile.Read(s));
         EndingTypewriterText ending = Hashed("ending-text.json", "ending typewriter text",
             s => EndingTextPresentation.ReadTypewriter(s));
-        TitleGradientPresentation titleGradient = Hashed("title-gradient.json", "title gradient", s => TitleGradientFile.Read(s));
-        MotherBrainRainbowBeamColours beam = Hashed("mother-brain-beam-colours.json",
+        TitleGradientPresentation titleGradient = Hashed(TitleGradientFile.FileName, "title gradient", s => TitleGradientFile.Read(s));
+        MotherBrainRainbowBeamColours beam = Hashed(MotherBrainBeamColourFile.FileName,
             "Mother Brain beam colours", s => MotherBrainBeamColourFile.Read(s));
-        InstalledPowerBombGlowColors powerBombGlowColors = Hashed("power-bomb-glow-colors.json",
+        InstalledPowerBombGlowColors powerBombGlowColors = Hashed(PowerBombGlowColorFile.FileName,
             "Power Bomb glow colours", s => PowerBombGlowColorFile.Read(s));
-        CeresRidleyGetawayBoostDelays ridleyBoostDelays = Hashed("ceres-ridley-getaway-boost-delays.json",
+        CeresRidleyGetawayBoostDelays ridleyBoostDelays = Hashed(Bosses.Ridley.Artwork.CeresRidleyGetawayBoostDelayFormat.FileName,
             "Ceres Ridley getaway boost delays", s => CeresRidleyGetawayBoostDelayFiles.Read(s));
 
         return new()

@@ -3,6 +3,7 @@ using SuperMetroid.AssetExtraction.Bosses.Ridley;
 using SuperMetroid.AssetExtraction.Enemies;
 using SuperMetroid.AssetExtraction.Rooms.Artwork;
 using SuperMetroid.AssetExtraction.Video;
+using SuperMetroid.AssetExtraction.World.Artwork;
 using SuperMetroid.Core.Bosses.Crocomire.Artwork;
 
 namespace SuperMetroid.Tests.AssetExtraction;
@@ -48,5 +49,25 @@ public class EnemyArtworkFileTests
 
         Assert.Throws<InvalidDataException>(() =>
             CrocomireMeltingArtwork.Load(flesh, skull, new MemoryStream(Tilemap(256)), new MemoryStream(Tilemap(255))));
+    }
+
+    [Fact]
+    public void ExtendedCompositionsHoldAsManyComponentsAsTheirRunDeclares()
+    {
+        // The Mother Brain body's run declares a bound of 10 components.
+        var body = EnemyExtendedFrameDefinitions.FramesOf(EnemyExtendedFrameFamily.MotherBrainBody).First();
+        var document = new EnemyExtendedFrameDocument
+        {
+            Version = EnemyExtendedFrameSchema.Revision,
+            Frames = EnemyExtendedFrameDefinitions.Frames.ToDictionary(frame => frame.Name, frame => frame == body
+                ? [.. Enumerable.Range(0, 10).Select(_ => new EnemyExtendedVisualComponent { OffsetX = 0, OffsetY = 0, Parts = [] })]
+                : Array.Empty<EnemyExtendedVisualComponent>()),
+            DisplayFrames = EnemyExtendedFrameDefinitions.Frames.ToDictionary(frame => frame.Name, frame => frame.Name),
+        };
+        var json = new MemoryStream(System.Text.Json.JsonSerializer.SerializeToUtf8Bytes(document,
+            new System.Text.Json.JsonSerializerOptions { PropertyNamingPolicy = System.Text.Json.JsonNamingPolicy.CamelCase }));
+
+        Assert.True(EnemyExtendedFrameDocuments.Load(json).TryGetDisplay(body.Frame, out ReadOnlyMemory<EnemyExtendedDrawComponent> components));
+        Assert.Equal(10, components.Length);
     }
 }

@@ -23,11 +23,13 @@ internal static partial class EnemyExtendedFrameBounds
     /// <summary>Gets the sprite components <paramref name="frame" />'s artwork may occupy.</summary>
     internal static int MaximumSpriteComponents(EnemyFrameName frame)
     {
-        // Only Crocomire skeleton frames get more than MaximumComponents. 13 is also the bound the
-        // skeleton run declares in FamilyRuns, so the two must change together.
+        // Crocomire skeleton frames get 13, also the bound the skeleton run declares in FamilyRuns,
+        // so the two must change together. Other frames take the bound their run declares (10 for
+        // the Mother Brain body), and MaximumComponents when no run holds them.
         return CrocomireSkeletonVisualDefinitions.IsFrame(frame.Frame)
             ? 13
-            : EnemyExtendedFrameDefinitions.MaximumComponents;
+            : EnemyExtendedFrameDefinitions.FamilyRuns.Where(run => run.Frames.Contains(frame.Frame))
+                .Select(run => run.MaximumComponents).DefaultIfEmpty(EnemyExtendedFrameDefinitions.MaximumComponents).First();
     }
 
     internal static void __StateRegister(IStateGraphRegistry __registry)

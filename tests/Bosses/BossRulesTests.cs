@@ -75,6 +75,19 @@ public class BossRulesTests
     }
 
     [Fact]
+    public void PhantoonsBodyStaysHiddenOnceHisDeathHidesItForGood()
+    {
+        static RoomEnemyPlace Place(int ordinal) => new(ordinal, new RemovedEnemyLeftovers<IEnemyEntity>());
+        PhantoonEnemyState phantoon = new(Uninitialised<RoomEnemyOccupant>(), Place(0), Place(1), Place(2), Place(3));
+        PhantoonDeath.ClearPhantoonDeathGraphics(phantoon);
+
+        phantoon.BodyVisibility.Step(phantoon);
+        phantoon.BodyVisibility.Step(phantoon);
+
+        Assert.Equal(PhantoonBodyVisibility.Hidden, phantoon.BodyVisibility.Visibility);
+    }
+
+    [Fact]
     public void MotherBrainsNeckBobsBetweenItsLimitsAndRisesWhenSamusComesLevel()
     {
         var lower = RotationAngle.FromSteps(44);

@@ -11,16 +11,16 @@ public sealed partial class PhantoonBodyVisibilityEffect : IStateGraphNode
     public int DisplayedPixelationBlockSize { get; private set; } = 1;
 
     /// <summary>
-    /// Visibility resets to Shown every step. Translucency wins over any request. An unset request
-    /// hides the body just like HideForGood, but only HideForGood sets the flag that skips later
-    /// checks.
+    /// Visibility resets to Shown every step until the body is hidden for good. Translucency wins
+    /// over any request. An unset request hides the body just like HideForGood, but only
+    /// HideForGood sets the flag that keeps it hidden and skips later checks.
     /// </summary>
     public void Step(PhantoonEnemyState boss)
     {
         Ensure.NotNull(boss);
-        Visibility = PhantoonBodyVisibility.Shown;
         if (_ended)
             return;
+        Visibility = PhantoonBodyVisibility.Shown;
         if (boss.Translucent)
         {
             Visibility = PhantoonBodyVisibility.Translucent;

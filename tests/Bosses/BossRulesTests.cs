@@ -30,6 +30,19 @@ public class BossRulesTests
     }
 
     [Fact]
+    public void KraidsFootReachesForwardThroughThePlacesItWalksBackFrom()
+    {
+        // The forward walk and the lunge retrace the backward walk's reaching frames in reverse.
+        Offset16<RoomPixels>[] Reaching(KraidPartSegment segment) => [.. KraidAnimations.Segments.Beats(segment)
+            .Select(beat => beat.ShownFrame).OfType<KraidPartPose>()
+            .Where(pose => pose.Picture == EnemyFrameId.KraidFootReaching).Select(pose => pose.Placement)];
+
+        Offset16<RoomPixels>[] backward = Reaching(KraidPartSegment.FootWalkingBackward);
+        Assert.Equal(backward.Reverse(), Reaching(KraidPartSegment.FootWalkingForward));
+        Assert.Equal(backward.Reverse(), Reaching(KraidPartSegment.FootLungeForward));
+    }
+
+    [Fact]
     public void SporeSpawnCollidesOnlyThroughItsOwnFrames()
     {
         Assert.True(SporeSpawnCollision.IsFrame(EnemyFrameId.SporeSpawnOpen));

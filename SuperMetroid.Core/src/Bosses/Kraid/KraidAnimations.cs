@@ -275,7 +275,7 @@ internal static partial class KraidAnimations
 		Step(EnemyFrameId.KraidFootReaching, new(2, 0), durations[19]),
 		Cue(KraidPartCue.RaiseBody),
 		Cue(KraidPartCue.StepLeft),
-		Step(EnemyFrameId.KraidFootReaching, new(2, 0), durations[20]),
+		Step(EnemyFrameId.KraidFootReaching, new(4, 0), durations[20]),
 		Cue(KraidPartCue.RaiseBody),
 		Cue(KraidPartCue.StepLeft),
 		Step(EnemyFrameId.KraidFootRaised, new(-6, 11), durations[21]),

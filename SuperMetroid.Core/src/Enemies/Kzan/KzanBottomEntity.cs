@@ -7,7 +7,7 @@ internal sealed partial class KzanBottomEntity(
     RoomEnemyPlace place,
     EnemyCommonParticipation common,
     RoomEnemyPlace top
-) : CommonParticipationEnemyEntity(occupant, place, common), IEnemyInitialization
+) : CommonParticipationEnemyEntity(occupant, place, common), IEnemyInitialization, IEnemyAi
 {
     /// <summary>
     /// The top is looked up once, at construction, and kept from then on.

@@ -384,7 +384,7 @@ internal sealed partial class WorkRobotBehavior : IEnemySpecies, IEnemyEntityFac
         {
             state.Playback = new(
                 WorkRobotAnimations.StartingWith(
-                    samus.Position.X.Whole < robot.Position.X.Whole
+                    samus.Position.X.Whole > robot.Position.X.Whole
                         ? WorkRobotSegment.FacingLeftShotSamusBehind
                         : WorkRobotSegment.FacingLeftShotSamusAhead),
                 AnimationPlace.StartOfAnimation);

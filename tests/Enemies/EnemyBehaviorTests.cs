@@ -1,12 +1,40 @@
 using System.Runtime.CompilerServices;
+using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
+using SuperMetroid.Core.Enemies.Beetom;
 using SuperMetroid.Core.Enemies.Kzan;
+using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Spatial;
+using SuperMetroid.Core.World;
 
 namespace SuperMetroid.Tests.Enemies;
 
 public class EnemyBehaviorTests
 {
+    /// <summary>
+    /// A Beetom far from Samus hops left as often as right, short and long, over the eight values
+    /// the low three bits of its draw take.
+    /// </summary>
+    [Fact]
+    public void AFarBeetomHopsLeftAsOftenAsRight()
+    {
+        var random = new SharedRandom();
+        var services = new RoomEnemyRuntimeServices(new SharedGameState(random), null!, null!, null!, null!, null!);
+        var room = new EnemyRoomBinding(Uninitialised<EnemySession>(), Uninitialised<CompiledRoomEnemyDefinitions>(), services, AreaId.Brinstar);
+        var beetom = new BeetomBehavior(room, null!, null!, null!, null!, null!);
+        var hops = new List<(BeetomAction, HorizontalDirection)>();
+        for (var value = 0; value < 8; value++)
+        {
+            while ((random.State.Next().Value & 7) != value) random.Advance();
+            var state = new BeetomEnemyState(null, BeetomAction.ChooseIdleCrawlOrHop);
+            beetom.ChooseDistantBeetomAction(state);
+            if (state.Action != BeetomAction.StartIdling) hops.Add((state.Action, state.Heading));
+        }
+
+        foreach (var hop in new[] { BeetomAction.StartShortHop, BeetomAction.StartLongHop })
+            Assert.Equal(hops.Count(h => h == (hop, HorizontalDirection.Left)), hops.Count(h => h == (hop, HorizontalDirection.Right)));
+    }
+
     /// <summary>
     /// A Kzan's bottom runs its main AI and so keeps under the top as the top moves.
     /// </summary>

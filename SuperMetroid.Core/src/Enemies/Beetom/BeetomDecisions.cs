@@ -12,7 +12,7 @@ internal static partial class BeetomDecisions
         RandomSampleField.OneOf(8),
         new WeightedRandomOutcome<BeetomDistantChoice>(2, new(BeetomAction.StartIdling, null)),
         new WeightedRandomOutcome<BeetomDistantChoice>(1, new(BeetomAction.StartShortHop, Core.Spatial.HorizontalDirection.Left)),
-        new WeightedRandomOutcome<BeetomDistantChoice>(1, new(BeetomAction.StartLongHop, Core.Spatial.HorizontalDirection.Right)),
+        new WeightedRandomOutcome<BeetomDistantChoice>(1, new(BeetomAction.StartShortHop, Core.Spatial.HorizontalDirection.Right)),
         new WeightedRandomOutcome<BeetomDistantChoice>(1, new(BeetomAction.StartShortHop, Core.Spatial.HorizontalDirection.Left)),
         new WeightedRandomOutcome<BeetomDistantChoice>(1, new(BeetomAction.StartShortHop, Core.Spatial.HorizontalDirection.Right)),
         new WeightedRandomOutcome<BeetomDistantChoice>(1, new(BeetomAction.StartLongHop, Core.Spatial.HorizontalDirection.Left)),

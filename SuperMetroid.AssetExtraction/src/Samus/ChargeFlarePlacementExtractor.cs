@@ -13,8 +13,8 @@ public static partial class ChargeFlarePlacementExtractor
     public const string FileName = "charge-flare-placement.json";
 
     /// <summary>
-    /// Writes one offset per muzzle placement under the same key that Load looks up, so the written
-    /// set matches what Load checks for.
+    /// Writes one offset per placement of the muzzle source under the same key that Load looks up, so
+    /// the written set matches what Load checks for.
     /// </summary>
     public static byte[] Extract(ISnesAddressSpace bus)
     {

@@ -5,12 +5,12 @@ using SuperMetroid.Core.Spatial;
 namespace SuperMetroid.Core.Samus.Artwork;
 
 /// <summary>Where a charge flare source draws its flare, as offsets installed for each placement.</summary>
-/// <remarks>A source holds one offset for each projectile direction, both standing and running; the Grapple Beam
-/// also holds one for each turning aim while standing.</remarks>
+/// <remarks>A source holds one offset for each projectile direction, both standing and running, and also one for
+/// each turning aim while standing.</remarks>
 public partial class ChargeFlarePlacements
 {
     /// <remarks>The installed offset for each placement — each running state crossed with a projectile direction, and
-    /// for the Grapple Beam also each turning aim while standing.</remarks>
+    /// also each turning aim while standing.</remarks>
     internal readonly Dictionary<ChargeFlarePlacement, Offset16<RoomPixels>> offsets;
 
     /// <summary>
@@ -60,9 +60,9 @@ public partial class ChargeFlarePlacements
         foreach (bool running in (bool[]) [false, true])
             foreach (SamusProjectileDirection direction in DirectionOrder)
                 yield return new(running, new SamusFlareAim.AtMuzzle(direction));
-        // Only the Grapple Beam adds turning placements, and only while standing. Its three
-        // turning aims bring it to 23 placements in all.
-        if (source == ChargeFlareSource.Grapple)
+        // The beam and the Grapple Beam add turning placements, only while standing. Their three
+        // turning aims bring each to 23 placements in all.
+        if (source is ChargeFlareSource.Beam or ChargeFlareSource.Grapple)
             foreach (SamusTurningAim aim in TurningAimOrder)
                 yield return new(false, new SamusFlareAim.WhileTurning(aim));
     }

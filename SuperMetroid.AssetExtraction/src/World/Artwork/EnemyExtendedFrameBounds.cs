@@ -25,11 +25,10 @@ internal static partial class EnemyExtendedFrameBounds
     {
         // Crocomire skeleton frames get 13, also the bound the skeleton run declares in FamilyRuns,
         // so the two must change together. Other frames take the bound their run declares (10 for
-        // the Mother Brain body), and MaximumComponents when no run holds them.
+        // the Mother Brain body).
         return CrocomireSkeletonVisualDefinitions.IsFrame(frame.Frame)
             ? 13
-            : EnemyExtendedFrameDefinitions.FamilyRuns.Where(run => run.Frames.Contains(frame.Frame))
-                .Select(run => run.MaximumComponents).DefaultIfEmpty(EnemyExtendedFrameDefinitions.MaximumComponents).First();
+            : EnemyExtendedFrameFamilies.RunOf(frame.Frame).MaximumComponents;
     }
 
     internal static void __StateRegister(IStateGraphRegistry __registry)

@@ -16,8 +16,7 @@ internal static partial class EnemyExtendedFrameDefinitions
     internal const string FileName = "enemy-walking-pirate-compositions.json";
 
     /// <summary>
-    /// Default bound for runs that declare no other, and the fallback of
-    /// EnemyExtendedFrameBounds.MaximumSpriteComponents.
+    /// Default bound for runs that declare no other.
     /// </summary>
     internal const int MaximumComponents = 8;
 

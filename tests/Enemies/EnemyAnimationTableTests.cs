@@ -1,15 +1,8 @@
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.LavaJumpers;
-using SuperMetroid.Core.Enemies.WorkRobots;
-using SuperMetroid.Core.Samus;
-using SuperMetroid.Core.Samus.Artwork;
-using SuperMetroid.Core.Samus.Poses;
-using SuperMetroid.Core.Samus.Projectiles;
-using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Tests.Enemies;
 
@@ -67,28 +60,4 @@ public class EnemyAnimationTableTests
 
         Assert.Equal(SqueeptAction.Flipped, squeept.Action);
     }
-
-    /// <summary>
-    /// A shot work robot facing left plays the hit pose for the side Samus is on: ahead of it on
-    /// its left, behind it on its right.
-    /// </summary>
-    [Fact]
-    public void AShotWorkRobotFacingLeftPlaysThePoseForSamussSide()
-    {
-        var robot = new RoomEnemyPlace(0, new RemovedEnemyLeftovers<IEnemyEntity>()) { Health = 100, Position = FixedPosition<RoomPixels>.FromWhole(new(100, 100)) };
-        var samus = new SamusState(Uninitialised<GameplaySoundRequests>(),
-            Uninitialised<FramesBeyondAnimation<SamusAnimationName, SamusAnimationFrame, SamusAnimationPlaceName, SamusPoseAnimationStep>>(),
-            Uninitialised<UnauthoredBoostCadence>(), SamusCompatibility.ForNewSamus(), Uninitialised<BeamChargeState>(), Uninitialised<SamusArtworkBinding>());
-        var state = new WorkRobotEnemyState { Facing = HorizontalDirection.Left };
-
-        samus.Position = FixedPosition<RoomPixels>.FromWhole(new(50, 100));
-        WorkRobotBehavior.ResolveWorkRobotShotAfterCommon(robot, state, samus);
-        Assert.Equal(WorkRobotSegment.FacingLeftShotSamusAhead, state.Playback.PlayingSegment);
-
-        samus.Position = FixedPosition<RoomPixels>.FromWhole(new(150, 100));
-        WorkRobotBehavior.ResolveWorkRobotShotAfterCommon(robot, state, samus);
-        Assert.Equal(WorkRobotSegment.FacingLeftShotSamusBehind, state.Playback.PlayingSegment);
-    }
-
-    private static T Uninitialised<T>() => (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
 }

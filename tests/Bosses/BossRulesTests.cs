@@ -43,6 +43,21 @@ public class BossRulesTests
     }
 
     [Fact]
+    public void KraidsLungeStepsTheBodyWithTheFramesTheWalkDoes()
+    {
+        // Each StepLeft moves the body as the frame after it is shown.
+        KraidPartPose?[] Stepped(KraidPartSegment segment)
+        {
+            IReadOnlyList<AnimationBeat<KraidPartPose, KraidPartCue>> beats = KraidAnimations.Segments.Beats(segment);
+            return [.. beats.Select((beat, at) => (beat, at))
+                .Where(pair => pair.beat is AnimationBeat<KraidPartPose, KraidPartCue>.Event { Raised: KraidPartCue.StepLeft })
+                .Select(pair => beats.Skip(pair.at).Select(beat => beat.ShownFrame).First(frame => frame != null))];
+        }
+
+        Assert.Equal(Stepped(KraidPartSegment.FootWalkingForward), Stepped(KraidPartSegment.FootLungeForward));
+    }
+
+    [Fact]
     public void SporeSpawnCollidesOnlyThroughItsOwnFrames()
     {
         Assert.True(SporeSpawnCollision.IsFrame(EnemyFrameId.SporeSpawnOpen));

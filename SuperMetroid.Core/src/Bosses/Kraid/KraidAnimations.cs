@@ -37,8 +37,8 @@ internal static partial class KraidAnimations
 		[KraidPartSegment.FootLungeForward] =
 		[
 			.. ForwardStep(LungeStepDurations),
-			Step(EnemyFrameId.KraidFootPlanted, new(-6, 0), duration: 1),
 			Cue(KraidPartCue.StepLeft),
+			Step(EnemyFrameId.KraidFootPlanted, new(-6, 0), duration: 1),
 			Mark(KraidPartCue.WalkReachesEnd),
 			Show(EnemyFrameId.KraidFootPlanted, duration: 1)
 		],

@@ -1,6 +1,8 @@
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Enemies;
 using SuperMetroid.AssetExtraction.Enemies.Artwork;
+using SuperMetroid.Core.Rooms.RoomObjects;
+using SuperMetroid.Core.World.RoomStates;
 
 namespace SuperMetroid.Tests.AssetExtraction;
 
@@ -16,6 +18,20 @@ public class EnemyInstalledKeyTests
             Assert.True(CommonSpawnerKeys.Installed.TryParse(key, out CommonSpawner parsed));
             Assert.Equal(common.Spawner, parsed);
         }
+    }
+
+    [Fact]
+    public void CommonSpawnersRunInTheStatesThatPlaceOrSetUpTheirObjects()
+    {
+        // The Climb's escape state destroys the Old Tourian shaft wall; a placed downward gate runs the gate's spawner.
+        RoomStateSettings gated = CrateriaRoomStateDefinitions.ClimbDefault with
+        {
+            ObjectPopulation = new("gated", [new RoomObjectPlacement(new(0, 0), new DownwardGateSetup())]),
+        };
+
+        Assert.Contains(CommonSpawners.RunningIn([CrateriaRoomStateDefinitions.ClimbWhenZebesTimebombSet], []),
+            common => common.Spawner == CommonSpawner.OldTourianEscapeShaftWallBehavior);
+        Assert.Contains(CommonSpawners.RunningIn([gated], []), common => common.Spawner == CommonSpawner.DownwardGateBehavior);
     }
 
     [Fact]

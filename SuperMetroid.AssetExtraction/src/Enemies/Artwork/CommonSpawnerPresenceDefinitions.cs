@@ -17,10 +17,12 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly RoomObjectKind[] EyeDoors =
     [
-        RoomObjectKind.EyeDoorRed,
-        RoomObjectKind.EyeDoorGreen,
-        RoomObjectKind.EyeDoorYellow,
-        RoomObjectKind.EyeDoorBlue,
+        RoomObjectKind.EyeDoorEyeFacingRight,
+        RoomObjectKind.EyeDoorFacingRight,
+        RoomObjectKind.EyeDoorBottomFacingRight,
+        RoomObjectKind.EyeDoorEyeFacingLeft,
+        RoomObjectKind.EyeDoorFacingLeft,
+        RoomObjectKind.EyeDoorBottomFacingLeft,
     ];
 
     /// <summary>
@@ -29,10 +31,8 @@ internal static partial class CommonSpawnerPresenceDefinitions
     /// </summary>
     private static readonly RoomObjectKind[] Gates =
     [
-        RoomObjectKind.RedOpeningFacingRight,
-        RoomObjectKind.RedOpeningFacingLeft,
-        RoomObjectKind.RedYellowOpeningFacingRight,
-        RoomObjectKind.RedYellowOpeningFacingLeft,
+        RoomObjectKind.DownwardGate,
+        RoomObjectKind.DownwardGateShotBlock,
     ];
 
     /// <summary>
@@ -68,7 +68,7 @@ internal static partial class CommonSpawnerPresenceDefinitions
     ];
 
     /// <summary>
-    /// The main behaviors of the states that run the falling debris and tiles.
+    /// The main behaviors of the states that run the falling tiles.
     /// </summary>
     private static readonly RoomMainBehavior[] FallingDebris =
     [
@@ -187,7 +187,7 @@ internal static partial class CommonSpawnerPresenceDefinitions
             },
             [CommonSpawner.IndestructibleDebris] = new()
             {
-                Mains = FallingDebris,
+                Setups = [RoomSetupBehavior.AutoDestroyWallDuringEscape],
             },
             [CommonSpawner.FallingTile] = new()
             {

@@ -36,7 +36,7 @@ public sealed partial class SamusAtmosphericSourceArtwork : IStateGraphNode
             return false;
         }
 
-        // Any picture value other than Footsteps reads from the lava-and-dust frames.
+        // Any picture value other than FootstepSplash reads from the lava-and-dust frames.
         attributes = (pictures == SamusAtmosphericPictures.FootstepSplash
                 ? FootstepSplash
                 : LavaAndDust)[frame];

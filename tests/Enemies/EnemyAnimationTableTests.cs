@@ -3,6 +3,8 @@ using System.Runtime.CompilerServices;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.LavaJumpers;
+using SuperMetroid.Core.Enemies.PipeBugs;
+using SuperMetroid.Core.Spatial;
 
 namespace SuperMetroid.Tests.Enemies;
 
@@ -59,5 +61,15 @@ public class EnemyAnimationTableTests
             SqueeptBehavior.AdvanceSqueeptTypedAnimation(place, squeept);
 
         Assert.Equal(SqueeptAction.Flipped, squeept.Action);
+    }
+
+    /// <summary>
+    /// A Zeb, placed with the Weak kind, rises and shoots with the Zeb's own frames.
+    /// </summary>
+    [Fact]
+    public void AZebRisesAndShootsWithTheZebSegments()
+    {
+        Assert.Equal(PipeBugSegment.ZebRisingLeft, PipeBugAnimationChoices.Rising(BrinstarPipeBugKind.Weak, HorizontalDirection.Left));
+        Assert.Equal(PipeBugSegment.ZebShootingRight, PipeBugAnimationChoices.Shooting(BrinstarPipeBugKind.Weak, HorizontalDirection.Right));
     }
 }

@@ -12,17 +12,17 @@ namespace SuperMetroid.Core.Enemies.PipeBugs;
 internal static partial class PipeBugAnimationChoices
 {
 	/// <summary>
-	/// Any kind other than Zeb gets the Zebbo segments, here and in Shooting.
+	/// Any kind other than Weak, the Zeb's, gets the Zebbo segments, here and in Shooting.
 	/// </summary>
 	internal static PipeBugSegment Rising(BrinstarPipeBugKind kind, HorizontalDirection facing) => kind switch
 	{
-		BrinstarPipeBugKind.Zeb => Facing(facing, PipeBugSegment.ZebRisingLeft, PipeBugSegment.ZebRisingRight),
+		BrinstarPipeBugKind.Weak => Facing(facing, PipeBugSegment.ZebRisingLeft, PipeBugSegment.ZebRisingRight),
 		_ => Facing(facing, PipeBugSegment.ZebboRisingLeft, PipeBugSegment.ZebboRisingRight),
 	};
 
 	internal static PipeBugSegment Shooting(BrinstarPipeBugKind kind, HorizontalDirection facing) => kind switch
 	{
-		BrinstarPipeBugKind.Zeb => Facing(facing, PipeBugSegment.ZebShootingLeft, PipeBugSegment.ZebShootingRight),
+		BrinstarPipeBugKind.Weak => Facing(facing, PipeBugSegment.ZebShootingLeft, PipeBugSegment.ZebShootingRight),
 		_ => Facing(facing, PipeBugSegment.ZebboShootingLeft, PipeBugSegment.ZebboShootingRight),
 	};
 

@@ -44,7 +44,6 @@ internal enum BrinstarPipeBugKind
 {
     Weak,
     Strong,
-    Zeb
 }
 
 /// <summary>

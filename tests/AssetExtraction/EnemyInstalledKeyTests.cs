@@ -1,6 +1,8 @@
 using SuperMetroid.AssetExtraction.Artwork;
 using SuperMetroid.AssetExtraction.Enemies;
 using SuperMetroid.AssetExtraction.Enemies.Artwork;
+using SuperMetroid.Core.Enemies.Cacatac;
+using SuperMetroid.Core.Enemies.Projectiles;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.World.RoomStates;
 
@@ -50,5 +52,18 @@ public class EnemyInstalledKeyTests
 
         Assert.Equal(new PaletteRgb5 { Red = (int)EnemyAuxiliaryPalette.Wrecker, Green = 0, Blue = 0 }.ToRgbColor(),
             catalog.Resolve(EnemyAuxiliaryPalette.Wrecker, 0, 0));
+    }
+
+    [Fact]
+    public void EachCacatacSpikeDirectionHoldsTheInstalledSpikeFrameOfItsOwnName()
+    {
+        HashSet<string> installed = [.. EnemyProjectilePresentationFrameSets.All.ToArray().Select(frame => frame.Name)];
+        string[] held = [.. Enum.GetValues<CacatacSpikeDirection>().Select(direction =>
+            EnemyProjectileFrameNameDefinitions.Names[CacatacProjectileAnimations.Segments.Beats(direction).Single().ShownFrame!.Value])];
+
+        Assert.Subset(installed, held.ToHashSet());
+        Assert.Equal(held.Length, held.Distinct().Count());
+        Assert.Equal("cacatac_spike_up", EnemyProjectileFrameNameDefinitions.Names[
+            CacatacProjectileAnimations.Segments.Beats(CacatacSpikeDirection.Up).Single().ShownFrame!.Value]);
     }
 }

@@ -12,16 +12,16 @@ internal static partial class CacatacProjectileAnimations
     internal static UnpausedAnimationSegments<CacatacSpikeDirection, EnemyProjectileFrameId, EnemyProjectileCommonCue> Segments { get; } = new(
         new Dictionary<CacatacSpikeDirection, AnimationBeat<EnemyProjectileFrameId, EnemyProjectileCommonCue>.Unpaused[]>
         {
-            [CacatacSpikeDirection.LeftFacingUp] = [Hold(EnemyProjectileFrameId.CacatacSpikeLeft)],
-            [CacatacSpikeDirection.UpLeft] = [Hold(EnemyProjectileFrameId.CacatacSpikeLeftDown)],
-            [CacatacSpikeDirection.Up] = [Hold(EnemyProjectileFrameId.CacatacSpikeDown)],
-            [CacatacSpikeDirection.UpRight] = [Hold(EnemyProjectileFrameId.CacatacSpikeRightDown)],
-            [CacatacSpikeDirection.RightFacingUp] = [Hold(EnemyProjectileFrameId.CacatacSpikeRight)],
-            [CacatacSpikeDirection.LeftFacingDown] = [Hold(EnemyProjectileFrameId.CacatacSpikeLeft)],
-            [CacatacSpikeDirection.DownLeft] = [Hold(EnemyProjectileFrameId.CacatacSpikeLeftDown)],
+            [CacatacSpikeDirection.LeftFacingUp] = [Hold(EnemyProjectileFrameId.CacatacSpikeLeftHigh)],
+            [CacatacSpikeDirection.UpLeft] = [Hold(EnemyProjectileFrameId.CacatacSpikeUpLeft)],
+            [CacatacSpikeDirection.Up] = [Hold(EnemyProjectileFrameId.CacatacSpikeUp)],
+            [CacatacSpikeDirection.UpRight] = [Hold(EnemyProjectileFrameId.CacatacSpikeUpRight)],
+            [CacatacSpikeDirection.RightFacingUp] = [Hold(EnemyProjectileFrameId.CacatacSpikeRightHigh)],
+            [CacatacSpikeDirection.LeftFacingDown] = [Hold(EnemyProjectileFrameId.CacatacSpikeLeftLow)],
+            [CacatacSpikeDirection.DownLeft] = [Hold(EnemyProjectileFrameId.CacatacSpikeDownLeft)],
             [CacatacSpikeDirection.Down] = [Hold(EnemyProjectileFrameId.CacatacSpikeDown)],
-            [CacatacSpikeDirection.DownRight] = [Hold(EnemyProjectileFrameId.CacatacSpikeRightDown)],
-            [CacatacSpikeDirection.RightFacingDown] = [Hold(EnemyProjectileFrameId.CacatacSpikeRight)]
+            [CacatacSpikeDirection.DownRight] = [Hold(EnemyProjectileFrameId.CacatacSpikeDownRight)],
+            [CacatacSpikeDirection.RightFacingDown] = [Hold(EnemyProjectileFrameId.CacatacSpikeRightLow)]
         });
 
     /// <summary>

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using SuperMetroid.Core.Animation;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Bosses.Kraid;
@@ -14,6 +13,7 @@ using SuperMetroid.Core.Samus.Poses;
 using SuperMetroid.Core.Samus.Projectiles;
 using SuperMetroid.Core.Spatial;
 using SuperMetroid.Tests.StateGraph;
+using static SuperMetroid.Tests.TestObjects;
 
 namespace SuperMetroid.Tests.Bosses;
 
@@ -173,6 +173,4 @@ public class BossRulesTests
         Assert.Equal(MotherBrainLateFightStage.Reviving, restored.Stage);
         Assert.Equal(MotherBrainRevivalPhase.ShowSignsOfLife, restored.RevivalPhase);
     }
-
-    private static T Uninitialised<T>() => (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
 }

@@ -1,5 +1,4 @@
 using System.Collections.Frozen;
-using System.Runtime.CompilerServices;
 using SuperMetroid.AssetExtraction.Audio;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Audio;
@@ -14,6 +13,7 @@ using SuperMetroid.Diagnostics.Configuration;
 using SuperMetroid.Diagnostics.Saves;
 using SuperMetroid.Diagnostics.SaveStates;
 using SuperMetroid.Diagnostics.Sessions;
+using static SuperMetroid.Tests.TestObjects;
 
 namespace SuperMetroid.Tests.Diagnostics;
 
@@ -77,7 +77,7 @@ public class DebuggerSaveStateTests
         // Play's save states bind the installed session content. Artwork can only be installed
         // from a cartridge image, so this content's artwork is an empty shell.
         var clips = new ClipAudioLibrary(new BeatLength(1, 1), [], [], [], new InstalledClipFiles(Path.GetTempPath(), AudioSession.SampleRate));
-        var content = new InstalledSessionContent((GameArtwork)RuntimeHelpers.GetUninitializedObject(typeof(GameArtwork)), clips);
+        var content = new InstalledSessionContent(Uninitialised<GameArtwork>(), clips);
 
         using var state = new MemoryStream();
         DebuggerObjectGraphSerializer.Serialize(state, new object[] { clips, content }, new BoundObjectGraph([content]));
@@ -122,6 +122,4 @@ public class DebuggerSaveStateTests
         }
         Assert.Equal(15, restored.CurrentFrame.FrameNumber);
     }
-
-    private static T Uninitialised<T>() => (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
 }

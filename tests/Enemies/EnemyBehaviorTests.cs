@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
@@ -12,6 +11,7 @@ using SuperMetroid.Core.Samus.Poses;
 using SuperMetroid.Core.Samus.Projectiles;
 using SuperMetroid.Core.Spatial;
 using SuperMetroid.Core.World;
+using static SuperMetroid.Tests.TestObjects;
 
 namespace SuperMetroid.Tests.Enemies;
 
@@ -82,6 +82,4 @@ public class EnemyBehaviorTests
         WorkRobotBehavior.ResolveWorkRobotShotAfterCommon(robot, state, samus);
         Assert.Equal(WorkRobotSegment.FacingLeftShotSamusBehind, state.Playback.PlayingSegment);
     }
-
-    private static T Uninitialised<T>() => (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
 }

@@ -22,6 +22,7 @@ using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Samus.Grapple;
 using SuperMetroid.Diagnostics.SaveStates;
+using static SuperMetroid.Tests.TestObjects;
 
 namespace SuperMetroid.Tests.StateGraph;
 
@@ -245,6 +246,4 @@ public sealed class StateGraphGeneratorTests
             .GetField("_cues", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(restored));
         Assert.Equal(FallingSparkSegment.HitFloor, restored.PlayingSegment);
     }
-
-    private static T Uninitialised<T>() => (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
 }

@@ -57,13 +57,13 @@ public class EnemyInstalledKeyTests
     [Fact]
     public void EachCacatacSpikeDirectionHoldsTheInstalledSpikeFrameOfItsOwnName()
     {
+        static string Held(CacatacSpikeDirection direction) =>
+            EnemyProjectileFrameNameDefinitions.Names[CacatacProjectileAnimations.Segments.Beats(direction).Single().ShownFrame!.Value];
         HashSet<string> installed = [.. EnemyProjectilePresentationFrameSets.All.ToArray().Select(frame => frame.Name)];
-        string[] held = [.. Enum.GetValues<CacatacSpikeDirection>().Select(direction =>
-            EnemyProjectileFrameNameDefinitions.Names[CacatacProjectileAnimations.Segments.Beats(direction).Single().ShownFrame!.Value])];
+        string[] held = [.. Enum.GetValues<CacatacSpikeDirection>().Select(Held)];
 
         Assert.Subset(installed, held.ToHashSet());
         Assert.Equal(held.Length, held.Distinct().Count());
-        Assert.Equal("cacatac_spike_up", EnemyProjectileFrameNameDefinitions.Names[
-            CacatacProjectileAnimations.Segments.Beats(CacatacSpikeDirection.Up).Single().ShownFrame!.Value]);
+        Assert.Equal("cacatac_spike_up", Held(CacatacSpikeDirection.Up));
     }
 }

@@ -40,8 +40,8 @@ public static partial class QuicksandDefinitions
         UpwardSpeedLimit: SignedSixteenSixteen.FromPixelFraction(7, 2));
 
     /// <summary>
-    /// This is the same 9/8 as the suitless Vertical rate, but it is a separate value. Changing one
-    /// leaves the other as it is.
+    /// This is the same 9/8 as the suitless StationaryDisplacement, but it is a separate value.
+    /// Changing one leaves the other as it is.
     /// </summary>
     internal static readonly SignedSixteenSixteen SubmergingSinkDisplacement = SignedSixteenSixteen.FromPixelFraction(9, 8);
 
@@ -53,7 +53,7 @@ public static partial class QuicksandDefinitions
     internal static readonly SignedSixteenSixteen FastSandfallDisplacement = SignedSixteenSixteen.FromPixelFraction(7, 4);
 
     /// <summary>
-    /// This is far smaller than either suit's VerticalStationaryProbeLimit of 5/2 or 7/2.
+    /// This is far smaller than either suit's UpwardSpeedLimit of 5/2 or 7/2.
     /// </summary>
     internal static readonly SignedSixteenSixteen StationarySurfaceProbeLimit = SignedSixteenSixteen.FromPixelFraction(3, 16);
 }

@@ -1,5 +1,16 @@
+using SuperMetroid.Core.Audio;
+using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Progression;
+using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Doors;
+using SuperMetroid.Core.Rooms.LevelData;
+using SuperMetroid.Core.Rooms.RoomObjects;
+using SuperMetroid.Core.Samus;
+using SuperMetroid.Core.Samus.Artwork;
+using SuperMetroid.Core.Samus.Poses;
+using SuperMetroid.Core.Samus.Projectiles;
+using SuperMetroid.Core.Spatial;
+using static SuperMetroid.Tests.TestObjects;
 
 namespace SuperMetroid.Tests.Rooms;
 
@@ -11,5 +22,67 @@ public class EyeDoorShotTests
         // The eye counts a read shot as a flinch or destroys itself at once; no other hit is taken.
         Assert.Equal(EyeDoorHit.Flinches, EyeDoorShotDefinitions.Hits[SamusProjectileFamily.Missile]);
         Assert.All(EyeDoorShotDefinitions.Hits.Values, hit => Assert.Contains(hit, new[] { EyeDoorHit.Flinches, EyeDoorHit.DestroysAtOnce }));
+    }
+
+    private sealed class PlainDrawing : IRoomObjectDrawing
+    {
+        public RoomObjectFrameImage Image(RoomObjectDraw draw) => new(new Dictionary<Offset16<RoomBlocks>, RoomBlockAppearance>
+        {
+            [Offset16<RoomBlocks>.Of(0, 0)] = RoomBlockAppearance.Nothing,
+        });
+
+        public RoomBlockAppearance SetupBlock(RoomObjectSetupBlock block) => throw new NotSupportedException();
+    }
+
+    private sealed class SamusAccess(IRoomSamus samus) : IRoomSamusAccess
+    {
+        public IRoomSamus Current => samus;
+    }
+
+    private sealed class EyeDoorRoom(DoorObjects doors, EyeDoorObjects eyeDoors) : IRoomObjects
+    {
+        public IRoomObjectDrawing Drawing { get; } = new PlainDrawing();
+        public BlockReactionObjects BlockReactions => throw new NotSupportedException();
+        public IStoryEvents Events => throw new NotSupportedException();
+        public RoomObjectSoundQueue Sounds => throw new NotSupportedException();
+        public CollectibleObjects CollectibleObjects => throw new NotSupportedException();
+        public StationObjects Stations => throw new NotSupportedException();
+        public DoorObjects DoorObjects => doors;
+        public EyeDoorObjects EyeDoors => eyeDoors;
+        public GreyDoorObjects GreyDoors => throw new NotSupportedException();
+        public void DeleteObject(RoomObjectPlace place) => place.Delete();
+    }
+
+    [Fact]
+    public void AnEyeDoorPartRestsWhileItsDoorIsShutAndLeavesOnceItOpens()
+    {
+        var system = new SharedGameState(new SharedRandom());
+        var locked = LockedDoorDefinitions.KraidEyeDoorEyeDoorFacingLeft;
+        var sounds = Uninitialised<RoomObjectSoundQueue>();
+        // Samus stands at the room's corner, far from the part.
+        var samus = new SamusState(Uninitialised<GameplaySoundRequests>(),
+            Uninitialised<FramesBeyondAnimation<SamusAnimationName, SamusAnimationFrame, SamusAnimationPlaceName, SamusPoseAnimationStep>>(),
+            Uninitialised<UnauthoredBoostCadence>(), SamusCompatibility.ForNewSamus(), Uninitialised<BeamChargeState>(), Uninitialised<SamusArtworkBinding>());
+        var room = new EyeDoorRoom(
+            new DoorObjects(system, Uninitialised<RoomObjectPlaceList>(), sounds, new ShotOpenedCapClosing<LockedDoor>(locked)),
+            new EyeDoorObjects(system, new SamusAccess(new SamusRoomView(samus)), null!, sounds));
+        var terrain = Enumerable.Repeat(new RoomTerrainBlock(RoomBlockAppearance.Nothing, RoomCollisionType.Air), 256).ToArray();
+        // Air everywhere, over behaviours that let the part's spike block stand.
+        var behaviours = Enumerable.Repeat(RoomBlockBehavior.Reacting(SpikeReaction.Harmless), 256).ToArray();
+        var background = Enumerable.Repeat(RoomBlockAppearance.Nothing, 256).ToArray();
+        var level = new RoomLevelData(new Extent16<RoomBlocks>(16, 16), new RoomLevelPlanes(terrain, behaviours, background),
+            RoomLevelData.NothingBeyondGrid(), []);
+        var part = new EyeDoorBottomObject(EyeDoorOrientation.Left, new PlacedDoor(new DoorLock(locked, DoorOpeningPersistence.Persistent)));
+        var place = new RoomObjectPlace { Block = Position16<RoomBlocks>.Of(8, 8) };
+        place.Become(part);
+        var context = new RoomObjectStepContext(room, level, default, new RoomObjectStepOutcome());
+
+        part.Update(place, context);
+        Assert.True(place.Active);
+        Assert.Equal(EyeDoorPartPhase.Still, part.Phase);
+
+        system.OpenDoor(locked);
+        part.Update(place, context);
+        Assert.False(place.Active);
     }
 }

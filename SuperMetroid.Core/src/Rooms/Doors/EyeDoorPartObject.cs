@@ -18,7 +18,7 @@ internal abstract class EyeDoorPartObject : SilentSequencedRoomObject<EyeDoorPar
     internal EyeDoorPart Part { get; }
     internal EyeDoorOrientation Orientation => Part.Orientation;
     internal PlacedDoor Door { get; }
-    internal EyeDoorPartPhase Phase { get; set; }
+    internal EyeDoorPartPhase Phase { get; set; } = EyeDoorPartPhase.Placed;
     internal bool WaitsForOpenedDoor { get; set; }
 
     private protected void LeaveOnNextUpdate()
@@ -74,6 +74,7 @@ internal abstract class EyeDoorPartObject : SilentSequencedRoomObject<EyeDoorPar
             }
             else
             {
+                WaitsForOpenedDoor = true;
                 Look(place, context);
             }
         },

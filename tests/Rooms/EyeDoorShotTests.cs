@@ -63,18 +63,17 @@ public class EyeDoorShotTests
         var samus = new SamusState(Uninitialised<GameplaySoundRequests>(),
             Uninitialised<FramesBeyondAnimation<SamusAnimationName, SamusAnimationFrame, SamusAnimationPlaceName, SamusPoseAnimationStep>>(),
             Uninitialised<UnauthoredBoostCadence>(), SamusCompatibility.ForNewSamus(), Uninitialised<BeamChargeState>(), Uninitialised<SamusArtworkBinding>());
+        var eyeDoors = new EyeDoorObjects(system, new SamusAccess(new SamusRoomView(samus)), null!, sounds);
         var room = new EyeDoorRoom(
-            new DoorObjects(system, Uninitialised<RoomObjectPlaceList>(), sounds, new ShotOpenedCapClosing<LockedDoor>(locked)),
-            new EyeDoorObjects(system, new SamusAccess(new SamusRoomView(samus)), null!, sounds));
+            new DoorObjects(system, Uninitialised<RoomObjectPlaceList>(), sounds, new ShotOpenedCapClosing<LockedDoor>(locked)), eyeDoors);
         var terrain = Enumerable.Repeat(new RoomTerrainBlock(RoomBlockAppearance.Nothing, RoomCollisionType.Air), 256).ToArray();
-        // Air everywhere, over behaviours that let the part's spike block stand.
-        var behaviours = Enumerable.Repeat(RoomBlockBehavior.Reacting(SpikeReaction.Harmless), 256).ToArray();
+        var behaviours = Enumerable.Repeat(RoomBlockBehavior.None, 256).ToArray();
         var background = Enumerable.Repeat(RoomBlockAppearance.Nothing, 256).ToArray();
         var level = new RoomLevelData(new Extent16<RoomBlocks>(16, 16), new RoomLevelPlanes(terrain, behaviours, background),
             RoomLevelData.NothingBeyondGrid(), []);
-        var part = new EyeDoorBottomObject(EyeDoorOrientation.Left, new PlacedDoor(new DoorLock(locked, DoorOpeningPersistence.Persistent)));
         var place = new RoomObjectPlace { Block = Position16<RoomBlocks>.Of(8, 8) };
-        place.Become(part);
+        eyeDoors.SetupEyeDoorPart(level, place, new EyeDoorPart(EyeDoorBodyPart.Bottom, EyeDoorOrientation.Left), new DoorLock(locked, DoorOpeningPersistence.Persistent));
+        var part = Assert.IsType<EyeDoorBottomObject>(place.Behaviour);
         var context = new RoomObjectStepContext(room, level, default, new RoomObjectStepOutcome());
 
         part.Update(place, context);

@@ -30,7 +30,8 @@ internal static partial class EyeDoorDefinitions
         RoomBlockBehavior.Reacting(ShootableReaction.ResidentObjectTrigger);
 
     /// <summary>
-    /// Closed components react to nothing, matching their placeholder collision above.
+    /// Closed components react to nothing, matching their placeholder collision above: a spike
+    /// block whose spike is harmless.
     /// </summary>
-    public static readonly RoomBlockBehavior ClosedComponentBehavior = RoomBlockBehavior.None;
+    public static readonly RoomBlockBehavior ClosedComponentBehavior = RoomBlockBehavior.Reacting(SpikeReaction.Harmless);
 }

@@ -18,7 +18,7 @@ public readonly partial record struct MorphBallEyeBeamCone(
     RgbColor Color)
 {
     /// <summary>
-    /// Gets the draw phase; only <see cref="MorphBallEyeBeamPhase.Hit"/> omits the butt rectangle.
+    /// Gets the draw phase; a <see cref="MorphBallEyeBeamPhase.PendingInitialization"/> beam is not drawn.
     /// </summary>
     public MorphBallEyeBeamPhase Phase { get; init; } = Phase;
     /// <summary>

@@ -28,7 +28,7 @@ internal sealed partial class EndingTypewriter : IStateGraphNode
         inventory = setup.Inventory;
         language = setup.Language;
         this.sequence = sequence;
-        // Materialized here so line-length errors surface when the typewriter is created.
+        // Copied here, as the text hands out a span of its own characters.
         Characters = Ensure.NotNull(setup.Text, "setup.Text").CharactersOf(sequence).ToArray();
         var segments = EndingTypewriterAnimations.Segments(sequence, Characters);
         typing = AnimationPlayer<EndingTextSequence, EndingTypewriterTyping, EndingTypewriterCue>.Starting(segments, EndingTypewriterAnimations.Typing(segments, sequence));

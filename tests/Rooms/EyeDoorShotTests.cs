@@ -1,7 +1,6 @@
 using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Progression;
-using SuperMetroid.Core.Rooms;
 using SuperMetroid.Core.Rooms.Doors;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
@@ -24,35 +23,6 @@ public class EyeDoorShotTests
         Assert.All(EyeDoorShotDefinitions.Hits.Values, hit => Assert.Contains(hit, new[] { EyeDoorHit.Flinches, EyeDoorHit.DestroysAtOnce }));
     }
 
-    private sealed class PlainDrawing : IRoomObjectDrawing
-    {
-        public RoomObjectFrameImage Image(RoomObjectDraw draw) => new(new Dictionary<Offset16<RoomBlocks>, RoomBlockAppearance>
-        {
-            [Offset16<RoomBlocks>.Of(0, 0)] = RoomBlockAppearance.Nothing,
-        });
-
-        public RoomBlockAppearance SetupBlock(RoomObjectSetupBlock block) => throw new NotSupportedException();
-    }
-
-    private sealed class SamusAccess(IRoomSamus samus) : IRoomSamusAccess
-    {
-        public IRoomSamus Current => samus;
-    }
-
-    private sealed class EyeDoorRoom(DoorObjects doors, EyeDoorObjects eyeDoors) : IRoomObjects
-    {
-        public IRoomObjectDrawing Drawing { get; } = new PlainDrawing();
-        public BlockReactionObjects BlockReactions => throw new NotSupportedException();
-        public IStoryEvents Events => throw new NotSupportedException();
-        public RoomObjectSoundQueue Sounds => throw new NotSupportedException();
-        public CollectibleObjects CollectibleObjects => throw new NotSupportedException();
-        public StationObjects Stations => throw new NotSupportedException();
-        public DoorObjects DoorObjects => doors;
-        public EyeDoorObjects EyeDoors => eyeDoors;
-        public GreyDoorObjects GreyDoors => throw new NotSupportedException();
-        public void DeleteObject(RoomObjectPlace place) => place.Delete();
-    }
-
     [Fact]
     public void AnEyeDoorPartRestsWhileItsDoorIsShutAndLeavesOnceItOpens()
     {
@@ -63,8 +33,8 @@ public class EyeDoorShotTests
         var samus = new SamusState(Uninitialised<GameplaySoundRequests>(),
             Uninitialised<FramesBeyondAnimation<SamusAnimationName, SamusAnimationFrame, SamusAnimationPlaceName, SamusPoseAnimationStep>>(),
             Uninitialised<UnauthoredBoostCadence>(), SamusCompatibility.ForNewSamus(), Uninitialised<BeamChargeState>(), Uninitialised<SamusArtworkBinding>());
-        var eyeDoors = new EyeDoorObjects(system, new SamusAccess(new SamusRoomView(samus)), null!, sounds);
-        var room = new EyeDoorRoom(
+        var eyeDoors = new EyeDoorObjects(system, new SamusFrameState(samus), null!, sounds);
+        var room = new TestRoomObjects(
             new DoorObjects(system, Uninitialised<RoomObjectPlaceList>(), sounds, new ShotOpenedCapClosing<LockedDoor>(locked)), eyeDoors);
         var terrain = Enumerable.Repeat(new RoomTerrainBlock(RoomBlockAppearance.Nothing, RoomCollisionType.Air), 256).ToArray();
         var behaviours = Enumerable.Repeat(RoomBlockBehavior.None, 256).ToArray();

@@ -1,5 +1,4 @@
 using SuperMetroid.Core.Progression;
-using SuperMetroid.Core.Rooms.Doors;
 using SuperMetroid.Core.Rooms.LevelData;
 using SuperMetroid.Core.Rooms.RoomObjects;
 using SuperMetroid.Core.Spatial;
@@ -8,29 +7,6 @@ namespace SuperMetroid.Tests.Rooms;
 
 public class SaveStationStepTests
 {
-    private sealed class PlainDrawing : IRoomObjectDrawing
-    {
-        public RoomObjectFrameImage Image(RoomObjectDraw draw) => new(
-            (from x in Enumerable.Range(-8, 17) from y in Enumerable.Range(-8, 17) select Offset16<RoomBlocks>.Of(x, y))
-                .ToDictionary(cell => cell, _ => RoomBlockAppearance.Nothing));
-
-        public RoomBlockAppearance SetupBlock(RoomObjectSetupBlock block) => throw new NotSupportedException();
-    }
-
-    private sealed class DrawingOnly : IRoomObjects
-    {
-        public IRoomObjectDrawing Drawing { get; } = new PlainDrawing();
-        public BlockReactionObjects BlockReactions => throw new NotSupportedException();
-        public IStoryEvents Events => throw new NotSupportedException();
-        public RoomObjectSoundQueue Sounds => throw new NotSupportedException();
-        public CollectibleObjects CollectibleObjects => throw new NotSupportedException();
-        public StationObjects Stations => throw new NotSupportedException();
-        public DoorObjects DoorObjects => throw new NotSupportedException();
-        public EyeDoorObjects EyeDoors => throw new NotSupportedException();
-        public GreyDoorObjects GreyDoors => throw new NotSupportedException();
-        public void DeleteObject(RoomObjectPlace place) => throw new NotSupportedException();
-    }
-
     [Fact]
     public void AnIdleSaveStationAnimatesItsPodAndAsksToSaveWhenTouched()
     {
@@ -44,7 +20,7 @@ public class SaveStationStepTests
         var background = Enumerable.Repeat(RoomBlockAppearance.Nothing, 256).ToArray();
         var level = new RoomLevelData(new Extent16<RoomBlocks>(16, 16), new RoomLevelPlanes(terrain, behaviours, background),
             RoomLevelData.NothingBeyondGrid(), []);
-        var context = new RoomObjectStepContext(new DrawingOnly(), level, default, outcome);
+        var context = new RoomObjectStepContext(new TestRoomObjects(), level, default, outcome);
 
         station.Update(place, context);
         Assert.Equal(SaveStationPhase.Idle, station.SavePhase);

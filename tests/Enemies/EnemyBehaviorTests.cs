@@ -1,14 +1,9 @@
-using SuperMetroid.Core.Audio;
 using SuperMetroid.Core.Compatibility;
 using SuperMetroid.Core.Enemies;
 using SuperMetroid.Core.Enemies.Beetom;
 using SuperMetroid.Core.Enemies.Kzan;
 using SuperMetroid.Core.Enemies.WorkRobots;
 using SuperMetroid.Core.Progression;
-using SuperMetroid.Core.Samus;
-using SuperMetroid.Core.Samus.Artwork;
-using SuperMetroid.Core.Samus.Poses;
-using SuperMetroid.Core.Samus.Projectiles;
 using SuperMetroid.Core.Spatial;
 using SuperMetroid.Core.World;
 using static SuperMetroid.Tests.TestObjects;
@@ -69,9 +64,7 @@ public class EnemyBehaviorTests
     public void AShotWorkRobotFacingLeftPlaysThePoseForSamussSide()
     {
         var robot = new RoomEnemyPlace(0, new RemovedEnemyLeftovers<IEnemyEntity>()) { Health = 100, Position = FixedPosition<RoomPixels>.FromWhole(new(100, 100)) };
-        var samus = new SamusState(Uninitialised<GameplaySoundRequests>(),
-            Uninitialised<FramesBeyondAnimation<SamusAnimationName, SamusAnimationFrame, SamusAnimationPlaceName, SamusPoseAnimationStep>>(),
-            Uninitialised<UnauthoredBoostCadence>(), SamusCompatibility.ForNewSamus(), Uninitialised<BeamChargeState>(), Uninitialised<SamusArtworkBinding>());
+        var samus = NewSamus();
         var state = new WorkRobotEnemyState { Facing = HorizontalDirection.Left };
 
         samus.Position = FixedPosition<RoomPixels>.FromWhole(new(50, 100));

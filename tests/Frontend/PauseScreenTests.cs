@@ -1,10 +1,10 @@
-using System.Runtime.CompilerServices;
 using SuperMetroid.Core.Assets;
 using SuperMetroid.Core.Frontend.Artwork;
 using SuperMetroid.Core.Frontend.Map.Artwork;
 using SuperMetroid.Core.Frontend.Pause;
 using SuperMetroid.Core.Progression;
 using SuperMetroid.Core.Spatial;
+using static SuperMetroid.Tests.TestObjects;
 
 namespace SuperMetroid.Tests.Frontend;
 
@@ -26,7 +26,7 @@ public class PauseScreenTests
             [SpriteSheetId.PausePictures] = new SpriteSheet(image, new() { [litMapName] = litMap }, blanks),
         });
         // The screen reads only the pause backdrop of the installed content.
-        var content = (InstalledScreenContent)RuntimeHelpers.GetUninitializedObject(typeof(InstalledScreenContent))
+        var content = Uninitialised<InstalledScreenContent>()
             with { Backdrops = new MenuBackdrops(default, default, []) };
         var screen = new PauseScreen(content, sheets);
 

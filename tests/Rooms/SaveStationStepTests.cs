@@ -15,11 +15,7 @@ public class SaveStationStepTests
         place.Become(station);
         var outcome = new RoomObjectStepOutcome();
         // Air everywhere, over behaviours that let the station's special blocks stand.
-        var terrain = Enumerable.Repeat(new RoomTerrainBlock(RoomBlockAppearance.Nothing, RoomCollisionType.Air), 256).ToArray();
-        var behaviours = Enumerable.Repeat(RoomBlockBehavior.Reacting(SpecialBlockReaction.RespawningCrumble1x1), 256).ToArray();
-        var background = Enumerable.Repeat(RoomBlockAppearance.Nothing, 256).ToArray();
-        var level = new RoomLevelData(new Extent16<RoomBlocks>(16, 16), new RoomLevelPlanes(terrain, behaviours, background),
-            RoomLevelData.NothingBeyondGrid(), []);
+        var level = TestRoomObjects.AirRoom(RoomBlockBehavior.Reacting(SpecialBlockReaction.RespawningCrumble1x1));
         var context = new RoomObjectStepContext(new TestRoomObjects(), level, default, outcome);
 
         station.Update(place, context);

@@ -18,6 +18,14 @@ internal sealed class TestRoomObjects(DoorObjects? doors = null, EyeDoorObjects?
         public RoomBlockAppearance SetupBlock(RoomObjectSetupBlock block) => throw new NotSupportedException();
     }
 
+    /// <summary>A 16 by 16 room of air over one behaviour, with nothing past its grid.</summary>
+    internal static RoomLevelData AirRoom(RoomBlockBehavior behaviour) => new(new Extent16<RoomBlocks>(16, 16),
+        new RoomLevelPlanes(
+            Enumerable.Repeat(new RoomTerrainBlock(RoomBlockAppearance.Nothing, RoomCollisionType.Air), 256).ToArray(),
+            Enumerable.Repeat(behaviour, 256).ToArray(),
+            Enumerable.Repeat(RoomBlockAppearance.Nothing, 256).ToArray()),
+        RoomLevelData.NothingBeyondGrid(), []);
+
     public IRoomObjectDrawing Drawing { get; } = new PlainDrawing();
     public BlockReactionObjects BlockReactions => throw new NotSupportedException();
     public IStoryEvents Events => throw new NotSupportedException();
